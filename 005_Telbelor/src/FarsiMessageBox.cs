@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Telbelor
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    class FarsiMessageBox
+    {
+    }
+}

@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+using Telbelor.Model.Common;
+using Telbelor.Model.Data;
+using Telbelor.DA;
+using System.Management;
+using System.Data.SqlClient;
+using System.Net.NetworkInformation;
+using System.Printing;
+using Janus.Data;
+
+namespace Telbelor
+{
+    public partial class HomePage : Form
+    {
+#region Declare
+
+public static string ActiveForm_ListText = "Main";
+
+public static string TAG_CODE = "";
+public static string TAG_SERIAL = "";
+public static string TAG_ACTIVE = "";
+public static string TAG_ADMIN = "";
+public static string TAG_KIT = "";
+
+public static string mySerial = "";
+
+#endregion
+       
+    }
+}

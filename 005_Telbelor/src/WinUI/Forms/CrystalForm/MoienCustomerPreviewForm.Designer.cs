@@ -1,0 +1,65 @@
+namespace Telbelor.WinUI.Forms.CrystalForm
+{
+    partial class MoienCustomerPreviewForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            this.button_Email = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // crystalReportViewer1
+            // 
+            this.crystalReportViewer1.ActiveViewIndex = -1;
+            this.crystalReportViewer1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.crystalReportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.crystalReportViewer1.Location = new System.Drawing.Point(0, 0);
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.SelectionFormula = "";
+            this.crystalReportViewer1.Size = new System.Drawing.Size(762, 461);
+            this.crystalReportViewer1.TabIndex = 0;
+            this.crystalReportViewer1.ViewTimeSelectionFormula = "";
+            this.crystalReportViewer1.Paint += new System.Windows.Forms.PaintEventHandler(this.crystalReportViewer1_Paint);
+            // 
+            // button_Email
+            // 
+            this.button_Email.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.button_Email.Location = new System.Drawing.Point(642, 0);
+            this.button_Email.Name = "button_Email";
+            this.button_Email.Size = new System.Drawing.Size(120, 29);
+            this.button_Email.TabIndex = 1;
+            this.button_Email.Text = "ارسال ایمیل";
+            this.button_Email.UseCompatibleTextRendering = true;
+            this.button_Email.UseVisualStyleBackColor = true;
+            this.button_Email.Click += new System.EventHandler(this.button_Email_Click);
+            // 
+            // MoienCustomerPreviewForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(762, 461);
+            this.Controls.Add(this.button_Email);
+            this.Controls.Add(this.crystalReportViewer1);
+            this.Location = new System.Drawing.Point(0, 0);
+            this.Name = "MoienCustomerPreviewForm";
+            this.Load += new System.EventHandler(this.MoienCustomerPreviewForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MoienCustomerPreviewForm_FormClosed);
+            this.ResumeLayout(false);
+
+        }
+
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+        private System.Windows.Forms.Button button_Email;
+    }
+}

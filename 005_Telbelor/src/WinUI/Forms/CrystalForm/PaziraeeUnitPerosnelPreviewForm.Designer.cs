@@ -1,0 +1,58 @@
+using System.ComponentModel;
+
+namespace Telbelor.WinUI.Forms.CrystalForm
+{
+    public partial class PaziraeeUnitPerosnelPreviewForm
+    {
+        private IContainer components;
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            this.SuspendLayout();
+            // 
+            // crystalReportViewer1
+            // 
+            this.crystalReportViewer1.ActiveViewIndex = -1;
+            this.crystalReportViewer1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.crystalReportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.crystalReportViewer1.Location = new System.Drawing.Point(0, 0);
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.SelectionFormula = "";
+            this.crystalReportViewer1.Size = new System.Drawing.Size(715, 474);
+            this.crystalReportViewer1.TabIndex = 0;
+            this.crystalReportViewer1.ViewTimeSelectionFormula = "";
+            // 
+            // PaziraeeUnitPerosnelPreviewForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(715, 474);
+            this.Controls.Add(this.crystalReportViewer1);
+            this.Location = new System.Drawing.Point(0, 0);
+            this.Name = "PaziraeeUnitPerosnelPreviewForm";
+            this.Load += new System.EventHandler(this.PaziraeeUnitPerosnelPreviewForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.PaziraeeUnitPerosnelPreviewForm_FormClosed);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,397 @@
+namespace Telbelor.WinUI.Forms.CrystalForm
+{
+    using CrystalDecisions.Shared;
+    using Telbelor.Model.PrintDATA;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing.Printing;
+
+    public class ProductAmaniMandehPreviewForm : BasePrintPreviewForm
+    {
+        private IContainer components;
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+        private ReportsForm.ProductAmaniMandeh_CrystalReport rpt;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            base.SuspendLayout();
+            this.crystalReportViewer1.ActiveViewIndex = -1;
+            this.crystalReportViewer1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.crystalReportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.crystalReportViewer1.Location = new System.Drawing.Point(0, 0);
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.SelectionFormula = "";
+            this.crystalReportViewer1.Size = new System.Drawing.Size(0x220, 0x181);
+            this.crystalReportViewer1.TabIndex = 0;
+            this.crystalReportViewer1.ViewTimeSelectionFormula = "";
+            base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            base.ClientSize = new System.Drawing.Size(0x220, 0x181);
+            base.Controls.Add(this.crystalReportViewer1);
+            base.Location = new System.Drawing.Point(0, 0);
+            base.Name = "ProductAmaniMandehPreviewForm";
+            base.Load += new EventHandler(this.ProductAmaniMandehPreviewForm_Load);
+            base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ProductAmaniMandehPreviewForm_FormClosed);
+            base.ResumeLayout(false);
+        }
+
+        public ProductAmaniMandehPreviewForm()
+        {
+            this.InitializeComponent();
+        }
+
+        public ProductAmaniMandehPreviewForm(WinUI.Forms.DataSet.PreInvoiceAmaniMandeh_DataSet ds, AdvancedPrintDATA AdvancedPrint_Data, char _PreInvoiceType)
+        {
+            this.InitializeComponent();
+            // 'A' selects the lent-out title and any other value the borrowed title. The same text
+            // is passed to the report as ReportTitle1 below.
+            if (_PreInvoiceType == 'A')
+            {
+                this.Text = "گزارش کالای امانت داده شده ";
+            }
+            else
+            {
+                this.Text = "گزارش کالای امانت گرفته شده ";
+            }
+            new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            this.rpt = new ReportsForm.ProductAmaniMandeh_CrystalReport();
+            CrystalDecisions.CrystalReports.Engine.Section section = this.rpt.ReportDefinition.Sections["Section2"];
+            CrystalDecisions.CrystalReports.Engine.Section section2 = this.rpt.ReportDefinition.Sections["Section3"];
+            CrystalDecisions.CrystalReports.Engine.Section section3 = this.rpt.ReportDefinition.Sections["Section4"];
+            // Settings are multiplied by 0x37 (55) to get report units. For example, a
+            // ReportRow_Height of 5 gives a detail height of 5 * 55 - 20 = 255.
+            section2.Height = (AdvancedPrint_Data.ReportRow_Height * 0x37) - 20;
+            PrintDocument document = new PrintDocument();
+            document.PrinterSettings.PrinterName = AdvancedPrint_Data.MyPrinter;
+            this.rpt.PrintOptions.PrinterName = AdvancedPrint_Data.MyPrinter;
+            PageMargins margins = new PageMargins();
+            margins.topMargin = AdvancedPrint_Data.UpMargin * 0x37;
+            // Both sides have a fixed 0x113 (275). Only the right side adds the user's margin, so
+            // a RigthMargin of 2 gives 275 + 110 = 385.
+            margins.rightMargin = 0x113 + (AdvancedPrint_Data.RigthMargin * 0x37);
+            margins.leftMargin = 0x113;
+            margins.bottomMargin = AdvancedPrint_Data.BottomMargin * 0x37;
+            this.rpt.PrintOptions.ApplyPageMargins(margins);
+            for (int i = 0; i < document.PrinterSettings.PaperSizes.Count; i++)
+            {
+                int num2 = 0;
+                if (document.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
+                {
+                    // The paper's numeric kind is read from a non-public field of PaperSize and
+                    // cast straight to Crystal's PaperSize enum. Only the first printer paper
+                    // whose name matches is used. If none matches, the report keeps its own paper
+                    // size.
+                    num2 = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(document.PrinterSettings.PaperSizes[i]));
+                    this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) num2;
+                    break;
+                }
+            }
+            this.rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
+            if (AdvancedPrint_Data.IsLandScape)
+            {
+                this.rpt.PrintOptions.PaperOrientation = PaperOrientation.Landscape;
+            }
+            else
+            {
+                this.rpt.PrintOptions.PaperOrientation = PaperOrientation.Portrait;
+            }
+            // This is read only after margins, paper size and orientation are applied, so the
+            // width reflects all three. Moving those steps below this line would lay the columns
+            // out against the wrong width.
+            int pageContentWidth = this.rpt.PrintOptions.PageContentWidth;
+            CrystalDecisions.CrystalReports.Engine.FieldObject obj2 = section.ReportObjects["ReportTitle1"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+            // The title is centred in the content width. If it is wider than the page, it is
+            // pinned to the left edge rather than given a negative offset.
+            if ((pageContentWidth - obj2.Width) >= 0)
+            {
+                obj2.Left = (pageContentWidth - obj2.Width) / 2;
+            }
+            else
+            {
+                obj2.Left = 0;
+            }
+            obj2.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+            CrystalDecisions.CrystalReports.Engine.FieldObject obj3 = section.ReportObjects["TozihateTitr"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+            if ((pageContentWidth - obj3.Width) >= 0)
+            {
+                obj3.Left = (pageContentWidth - obj3.Width) / 2;
+            }
+            else
+            {
+                obj3.Left = 0;
+            }
+            obj3.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+            obj3.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TozihateTitrColorCode);
+            System.Drawing.FontStyle regular = System.Drawing.FontStyle.Regular;
+            // The checks run in this order, so "regular" anywhere in the string cancels "bold".
+            // Italic, strikeout and underline are added on top of either. For example, "Bold,
+            // Italic" gives Bold | Italic.
+            if (AdvancedPrint_Data.TozihateTitrFontStyle.ToLower().IndexOf("bold") >= 0)
+            {
+                regular = System.Drawing.FontStyle.Bold;
+            }
+            if (AdvancedPrint_Data.TozihateTitrFontStyle.ToLower().IndexOf("regular") >= 0)
+            {
+                regular = System.Drawing.FontStyle.Regular;
+            }
+            if (AdvancedPrint_Data.TozihateTitrFontStyle.ToLower().IndexOf("italic") >= 0)
+            {
+                regular |= System.Drawing.FontStyle.Italic;
+            }
+            if (AdvancedPrint_Data.TozihateTitrFontStyle.ToLower().IndexOf("strikeout") >= 0)
+            {
+                regular |= System.Drawing.FontStyle.Strikeout;
+            }
+            if (AdvancedPrint_Data.TozihateTitrFontStyle.ToLower().IndexOf("underline") >= 0)
+            {
+                regular |= System.Drawing.FontStyle.Underline;
+            }
+            System.Drawing.Font font = new System.Drawing.Font(AdvancedPrint_Data.TozihateTitrFontName, (float) AdvancedPrint_Data.TozihateTitrFontSize, regular);
+            obj3.ApplyFont(font);
+            obj3.Height = AdvancedPrint_Data.ReportTitle_Height * 0x37;
+            CrystalDecisions.CrystalReports.Engine.BoxObject obj4 = section.ReportObjects["TitleBox"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
+            // The column-title box starts 55 units below the bottom of the description title. Its
+            // height comes from ReportColTitleHeight.
+            obj4.Top = (obj3.Top + obj3.Height) + 0x37;
+            obj4.Bottom = obj4.Top + (AdvancedPrint_Data.ReportColTitleHeight * 0x37);
+            obj4.Left = 0;
+            obj4.Right = pageContentWidth;
+            obj4.EnableExtendToBottomOfSection = true;
+            obj4.FillColor = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrBackColor);
+            obj4.LineThickness = 30;
+            System.Drawing.FontStyle style2 = System.Drawing.FontStyle.Regular;
+            if (AdvancedPrint_Data.TitrFontStyle.ToLower().IndexOf("bold") >= 0)
+            {
+                style2 = System.Drawing.FontStyle.Bold;
+            }
+            if (AdvancedPrint_Data.TitrFontStyle.ToLower().IndexOf("regular") >= 0)
+            {
+                style2 = System.Drawing.FontStyle.Regular;
+            }
+            if (AdvancedPrint_Data.TitrFontStyle.ToLower().IndexOf("italic") >= 0)
+            {
+                style2 |= System.Drawing.FontStyle.Italic;
+            }
+            if (AdvancedPrint_Data.TitrFontStyle.ToLower().IndexOf("strikeout") >= 0)
+            {
+                style2 |= System.Drawing.FontStyle.Strikeout;
+            }
+            if (AdvancedPrint_Data.TitrFontStyle.ToLower().IndexOf("underline") >= 0)
+            {
+                style2 |= System.Drawing.FontStyle.Underline;
+            }
+            System.Drawing.Font font2 = new System.Drawing.Font(AdvancedPrint_Data.TitrFontName, (float) AdvancedPrint_Data.TitrFontSize, style2);
+            CrystalDecisions.CrystalReports.Engine.BoxObject obj5 = section2.ReportObjects["BoxDetail"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
+            obj5.Left = 0;
+            obj5.Right = pageContentWidth;
+            obj5.Top = 0;
+            obj5.Bottom = 0;
+            obj5.LineThickness = 30;
+            CrystalDecisions.CrystalReports.Engine.LineObject obj6 = section2.ReportObjects["LineHorDetail"] as CrystalDecisions.CrystalReports.Engine.LineObject;
+            if (AdvancedPrint_Data.HorizentalLine)
+            {
+                obj6.Left = 0;
+                obj6.Right = this.rpt.PrintOptions.PageContentWidth;
+                obj6.EnableExtendToBottomOfSection = true;
+            }
+            else
+            {
+                obj6.ObjectFormat.EnableSuppress = true;
+            }
+            CrystalDecisions.CrystalReports.Engine.FieldObject obj7 = section2.ReportObjects["TotalFew"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+            // The total stays hidden unless the Few column is placed in the loop below.
+            obj7.ObjectFormat.EnableSuppress = true;
+            int num4 = 0;
+            int num5 = num4;
+            // Visible columns are laid out from the right edge leftwards, each taking its width
+            // plus a 40 unit gap. For example, with a content width of 10000 and a column Pahna of
+            // 20, the width is 1100 and the column's left edge is 10000 - 1140 = 8860.
+            for (num4 = 0; num4 < AdvancedPrint_Data.Cust_Print.Count; num4++)
+            {
+                obj3 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num4].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                CrystalDecisions.CrystalReports.Engine.TextObject obj8 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num4].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (AdvancedPrint_Data.Cust_Print[num4].Namayesh)
+                {
+                    if (obj3 != null)
+                    {
+                        regular = System.Drawing.FontStyle.Regular;
+                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("bold") >= 0)
+                        {
+                            regular = System.Drawing.FontStyle.Bold;
+                        }
+                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("regular") >= 0)
+                        {
+                            regular = System.Drawing.FontStyle.Regular;
+                        }
+                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("italic") >= 0)
+                        {
+                            regular |= System.Drawing.FontStyle.Italic;
+                        }
+                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
+                        {
+                            regular |= System.Drawing.FontStyle.Strikeout;
+                        }
+                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("underline") >= 0)
+                        {
+                            regular |= System.Drawing.FontStyle.Underline;
+                        }
+                        System.Drawing.Font font3 = new System.Drawing.Font(AdvancedPrint_Data.Cust_Print[num4].GhalamName, (float) AdvancedPrint_Data.Cust_Print[num4].GhalamSize, regular);
+                        obj3.ApplyFont(font3);
+                        switch (AdvancedPrint_Data.Cust_Print[num4].JahateNamayesh)
+                        {
+                            case 1:
+                                obj3.ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
+                                break;
+
+                            case 2:
+                                obj3.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+                                break;
+
+                            case 3:
+                                obj3.ObjectFormat.HorizontalAlignment = Alignment.RightAlign;
+                                break;
+                        }
+                        // Each data field fills the full height of the detail section, which was
+                        // set from ReportRow_Height above.
+                        obj3.Height = section2.Height;
+                        obj3.Width = AdvancedPrint_Data.Cust_Print[num4].Pahna * 0x37;
+                        pageContentWidth -= obj3.Width + 40;
+                        // The first column that no longer fits is hidden and the loop stops. num4
+                        // then still holds that column's index, and the loop after this one hides
+                        // it and every later column.
+                        if (pageContentWidth >= 0)
+                        {
+                            obj3.Left = pageContentWidth;
+                            obj3.Top = 0;
+                            obj8.ApplyFont(font2);
+                            obj8.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrColorCode);
+                            obj8.Left = pageContentWidth;
+                            obj8.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+                            obj8.Text = AdvancedPrint_Data.Cust_Print[num4].OnvaneTitr;
+                            obj8.Width = obj3.Width;
+                            obj8.Height = AdvancedPrint_Data.ReportColTitleHeight * 0x37;
+                            // The column title's top is placed at the vertical middle of the title
+                            // box.
+                            obj8.Top = obj4.Top + ((obj4.Bottom - obj4.Top) / 2);
+                            // num5 tracks the last column that was placed, which is the leftmost
+                            // one. It stays 0 if no column fits.
+                            num5 = num4;
+                            // The total is hidden unless the Few column is placed. When it is, the
+                            // total takes that column's font, position, width and alignment.
+                            if (AdvancedPrint_Data.Cust_Print[num4].FieldName == "Few")
+                            {
+                                obj7.ApplyFont(font3);
+                                obj7.Left = obj8.Left;
+                                obj7.Width = obj8.Width;
+                                obj7.ObjectFormat.HorizontalAlignment = obj3.ObjectFormat.HorizontalAlignment;
+                                obj7.ObjectFormat.EnableSuppress = false;
+                            }
+                        }
+                        else
+                        {
+                            obj3.ObjectFormat.EnableSuppress = true;
+                            obj8.ObjectFormat.EnableSuppress = true;
+                            break;
+                        }
+                        if (AdvancedPrint_Data.VerticalLine)
+                        {
+                            obj3.Border.LeftLineStyle = LineStyle.SingleLine;
+                        }
+                    }
+                }
+                else
+                {
+                    obj3.ObjectFormat.EnableSuppress = true;
+                    obj8.ObjectFormat.EnableSuppress = true;
+                }
+            }
+            // The leftmost placed column loses its left border, so it does not draw a line beside
+            // the box edge.
+            obj3 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num5].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+            CrystalDecisions.CrystalReports.Engine.TextObject obj9 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num5].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+            obj3.Border.LeftLineStyle = LineStyle.NoLine;
+            obj9.Border.LeftLineStyle = LineStyle.NoLine;
+            // After a full pass num4 equals Count, so this loop does nothing. It runs only when
+            // the layout loop stopped early.
+            for (int j = num4; j < AdvancedPrint_Data.Cust_Print.Count; j++)
+            {
+                obj3 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                obj9 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (obj3 != null)
+                {
+                    obj3.ObjectFormat.EnableSuppress = true;
+                    obj9.ObjectFormat.EnableSuppress = true;
+                }
+            }
+            // The data source and parameters are set after all layout changes to the report
+            // definition.
+            this.rpt.SetDataSource(ds);
+            this.rpt.SetParameterValue("ReportDate", AdvancedPrint_Data.ReportDate);
+            this.rpt.SetParameterValue("ReportTitle1", this.Text);
+            this.rpt.SetParameterValue("TozihateTitr", AdvancedPrint_Data.TozihateTitr);
+            this.rpt.SetParameterValue("ConditionIsForBackOrForeColor", AdvancedPrint_Data.ConditionIsForBackOrForeColor);
+            for (num4 = 0; num4 < AdvancedPrint_Data.Cust_Print.Count; num4++)
+            {
+                // Each column's fore colour is passed as three separate R, G and B parameters
+                // named after the field. The alpha part of the colour code is not passed.
+                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FR", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).R);
+                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FG", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).G);
+                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FB", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).B);
+            }
+            this.crystalReportViewer1.ReportSource = this.rpt;
+            this.crystalReportViewer1.Zoom(100);
+            ds = null;
+        }
+
+        private void ProductAmaniMandehPreviewForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+            // The viewer is disposed before the report it displays is closed and disposed.
+            this.crystalReportViewer1.Dispose();
+            this.rpt.Close();
+            this.rpt.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        private void ProductAmaniMandehPreviewForm_Load(object sender, EventArgs e)
+        {
+            this.crystalReportViewer1.ShowCloseButton = false;
+            this.crystalReportViewer1.ShowGroupTreeButton = false;
+            this.crystalReportViewer1.ShowRefreshButton = false;
+            this.crystalReportViewer1.DisplayBackgroundEdge = false;
+            this.crystalReportViewer1.DisplayGroupTree = false;
+            this.crystalReportViewer1.DisplayStatusBar = false;
+            this.crystalReportViewer1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.crystalReportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            string tAG_CODE = HomePage.TAG_CODE;
+            if (tAG_CODE != null)
+            {
+                // Codes 10, 11 and 12, and also 21 and 22, hide the export button. A null code or
+                // any other code leaves the button as it is.
+                if (!(tAG_CODE == "10") && !(tAG_CODE == "11") && !(tAG_CODE == "12"))
+                {
+                    if (!(tAG_CODE == "21") && !(tAG_CODE == "22"))
+                    {
+                        return;
+                    }
+                }
+                else
+                {
+                    this.crystalReportViewer1.ShowExportButton = false;
+                    return;
+                }
+                this.crystalReportViewer1.ShowExportButton = false;
+            }
+        }
+    }
+}

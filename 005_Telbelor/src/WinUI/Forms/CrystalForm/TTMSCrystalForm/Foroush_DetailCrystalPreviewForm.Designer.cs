@@ -1,0 +1,65 @@
+namespace Telbelor.WinUI.Forms.CrystalForm.TTMSCrystalForm
+{
+    partial class Foroush_DetailCrystalPreviewForm
+    {
+        #region Designer
+
+        private System.ComponentModel.IContainer components = null;
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            this.SuspendLayout();
+            // 
+            // crystalReportViewer1
+            // 
+            this.crystalReportViewer1.ActiveViewIndex = -1;
+            this.crystalReportViewer1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.crystalReportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.crystalReportViewer1.Location = new System.Drawing.Point(0, 0);
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.SelectionFormula = "";
+            this.crystalReportViewer1.Size = new System.Drawing.Size(597, 555);
+            this.crystalReportViewer1.TabIndex = 0;
+            this.crystalReportViewer1.ViewTimeSelectionFormula = "";
+            // 
+            // Foroush_DetailCrystalPreviewForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(597, 555);
+            this.Controls.Add(this.crystalReportViewer1);
+            this.Location = new System.Drawing.Point(0, 0);
+            this.Name = "Foroush_DetailCrystalPreviewForm";
+            this.Load += new System.EventHandler(this.Foroush_DetailCrystalPreviewForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Foroush_DetailCrystalPreviewForm_FormClosing);
+            this.ResumeLayout(false);
+
+
+        }
+
+        #endregion 
+
+        #endregion
+
+
+    }
+}

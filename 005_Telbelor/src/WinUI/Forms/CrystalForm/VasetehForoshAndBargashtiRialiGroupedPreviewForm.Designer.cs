@@ -1,0 +1,63 @@
+namespace Telbelor.WinUI.Forms.CrystalForm
+{
+    partial class VasetehForoshAndBargashtiRialiGroupedPreviewForm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            this.SuspendLayout();
+            // 
+            // crystalReportViewer1
+            // 
+            this.crystalReportViewer1.ActiveViewIndex = -1;
+            this.crystalReportViewer1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.crystalReportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.crystalReportViewer1.Location = new System.Drawing.Point(0, 0);
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.SelectionFormula = "";
+            this.crystalReportViewer1.Size = new System.Drawing.Size(634, 591);
+            this.crystalReportViewer1.TabIndex = 0;
+            this.crystalReportViewer1.ViewTimeSelectionFormula = "";
+            // 
+            // VasetehForoshAndBargashtiRialiGroupedPreviewForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(634, 591);
+            this.Controls.Add(this.crystalReportViewer1);
+            this.Location = new System.Drawing.Point(0, 0);
+            this.Name = "VasetehForoshAndBargashtiRialiGroupedPreviewForm";
+            this.Load += new System.EventHandler(this.VasetehForoshAndBargashtiRialiGroupedPreviewForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.VasetehForoshAndBargashtiRialiGroupedPreviewForm_FormClosed);
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+
+    }
+}

@@ -1,0 +1,1687 @@
+namespace Telbelor.WinUI.Forms
+{
+    public partial class InvoiceForm : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Prints one quick-sale invoice. When _IsFishPrint is true it prints the customer receipt,
+        /// may print a manager copy, then prints any lottery coupons and returns. Otherwise it
+        /// prints the formal invoice on its own printer. Both paths load the invoice again by
+        /// _SpeedInvoiceId. Both also stop without printing if adjustment 6, 8 or 1 has no alias
+        /// name.
+        /// </summary>
+        private void RestSpeedInvoicePrintForCustomer(int _SpeedInvoiceId, bool _IsFishPrint)
+        {
+            if (_IsFishPrint)
+            {
+                m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
+                if (m_MyPcDefaultDA == null) m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
+                Telbelor.DA.AdjustmentDA adjustmentDA = new Telbelor.DA.AdjustmentDA();
+                Telbelor.DA.SpeedInvoiceDA speedInvoiceDA = new Telbelor.DA.SpeedInvoiceDA();
+                Telbelor.WinUI.Forms.ReportsForm.SpeedInvoice1_CrystalReport rpt = new Telbelor.WinUI.Forms.ReportsForm.SpeedInvoice1_CrystalReport();
+                System.Drawing.Printing.PrinterSettings printerSettings = new System.Drawing.Printing.PrinterSettings();
+                System.Drawing.Printing.PrintDocument printDocument = new System.Drawing.Printing.PrintDocument();
+                string text = "";
+                string text2 = "";
+                // Workstation settings are keyed by the trimmed, lower-case host name, so every
+                // user on this machine shares the same printer choice.
+                text = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
+                text2 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize");
+                // First use on a workstation: the system default printer and its default paper are
+                // saved as this workstation's receipt settings, so later prints use them without
+                // asking.
+                if (text == "")
+                {
+                    text = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
+                    m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName", text);
+                    text2 = printerSettings.DefaultPageSettings.PaperSize.PaperName;
+                    m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize", text2);
+                }
+                printDocument.PrinterSettings.PrinterName = text;
+                rpt.PrintOptions.PrinterName = text;
+                CrystalDecisions.Shared.PageMargins pageMargins = default(CrystalDecisions.Shared.PageMargins);
+                int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
+                int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
+                pageMargins.topMargin = 0;
+                // Margins are stored as whole steps and multiplied by 55. A stored 4 gives a
+                // margin of 220. Top and bottom are always 0.
+                pageMargins.rightMargin = idByName * 55;
+                pageMargins.leftMargin = idByName2 * 55;
+                pageMargins.bottomMargin = 0;
+                rpt.PrintOptions.ApplyPageMargins(pageMargins);
+                for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
+                {
+                    int num = 0;
+                    if (printDocument.PrinterSettings.PaperSizes[i].PaperName == text2)
+                    {
+                        // Crystal has no PaperSize overload that takes a System.Drawing paper, so
+                        // the private "kind" field is read by reflection and its number is cast
+                        // straight to the Crystal PaperSize enum. This relies on both enums using
+                        // the same numbers. If the field is missing, GetField returns null and
+                        // this line throws. If no paper name matches text2, the report keeps the
+                        // paper size it was designed with.
+                        num = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[i]));
+                        rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
+                        break;
+                    }
+                }
+                rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
+                rpt.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Portrait;
+                int pageContentWidth = rpt.PrintOptions.PageContentWidth;
+                CrystalDecisions.CrystalReports.Engine.Section section = rpt.ReportDefinition.Sections["Section1"];
+                CrystalDecisions.CrystalReports.Engine.Section section2 = rpt.ReportDefinition.Sections["Section2"];
+                CrystalDecisions.CrystalReports.Engine.Section section3 = rpt.ReportDefinition.Sections["Section3"];
+                CrystalDecisions.CrystalReports.Engine.Section section4 = rpt.ReportDefinition.Sections["Section4"];
+                bool boolByName = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SpeedInvoiceAfzoodehSoori");
+                rpt.ReportFooterSection_AfzoodehSoori.SectionFormat.EnableSuppress = !boolByName;
+                // A stored row height of 0 or 1 falls back to 275. Larger values are steps of 55,
+                // so a stored 6 gives 330.
+                if (m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "FishprintRowHeight") <= 1) section3.Height = 275;
+                else section3.Height = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "FishprintRowHeight") * 55;
+                // This fixed height is copied to ProductCode and TakhfifInCodeRow below, so this
+                // assignment must come before those two lines.
+                rpt.DetailSection2.Height = 220;
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject = (section3.ReportObjects["ProductCode"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                fieldObject.Height = rpt.DetailSection2.Height;
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject2 = (section3.ReportObjects["TakhfifInCodeRow"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                fieldObject2.Height = rpt.DetailSection2.Height;
+                Telbelor.DA.SoftwareSettingDA softwareSettingDA = new Telbelor.DA.SoftwareSettingDA();
+
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject3 = (section2.ReportObjects["Sarbarg1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                if (pageContentWidth - fieldObject3.Width >= 0) fieldObject3.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject3.Left = 0;
+                fieldObject3.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                string text3 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontName");
+                string stringByName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontStyle");
+                System.Drawing.FontStyle style = System.Drawing.FontStyle.Regular;
+                // The style text is matched by substring, in this order. "bold" sets Bold, but a
+                // later "regular" resets the style to Regular. italic, strikeout and underline are
+                // then OR'd in. So "Bold Italic" gives Bold|Italic, while "Regular Bold" gives
+                // Regular.
+                if (stringByName.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (stringByName.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (stringByName.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (stringByName.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (stringByName.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontSize");
+                int idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1ForeColorCode");
+                // The colour setting is a packed ARGB integer, the same form that Color.ToArgb
+                // produces.
+                fieldObject3.Color = System.Drawing.Color.FromArgb(idByName4);
+                // If no font name is saved, a fixed bold font is used and the saved size is
+                // ignored. If a name is saved, the saved size is used as it stands. A size of 0
+                // makes the Font constructor throw ArgumentException.
+                System.Drawing.Font font = new System.Drawing.Font("B Tehran", 20f, System.Drawing.FontStyle.Bold);
+                if (text3 != "") font = new System.Drawing.Font(text3, (float)idByName3, style);
+                fieldObject3.ApplyFont(font);
+
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject4 = (section2.ReportObjects["Sarbarg2"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                if (pageContentWidth - fieldObject4.Width > 0) fieldObject4.Left = (pageContentWidth - fieldObject4.Width) / 2; else fieldObject4.Left = 0;
+                fieldObject4.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                string text4 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontName");
+                string stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontStyle");
+                style = System.Drawing.FontStyle.Regular;
+                if (stringByName2.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (stringByName2.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (stringByName2.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (stringByName2.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (stringByName2.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int idByName5 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontSize");
+                int idByName6 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2ForeColorCode");
+                fieldObject4.Color = System.Drawing.Color.FromArgb(idByName6);
+                System.Drawing.Font font2 = new System.Drawing.Font("B Tehran", 20f, System.Drawing.FontStyle.Bold);
+                if (text4 != "") font2 = new System.Drawing.Font(text4, (float)idByName5, style);
+                fieldObject4.ApplyFont(font2);
+
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject5 = (section4.ReportObjects["EndComment1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                if (pageContentWidth - fieldObject5.Width >= 0) fieldObject5.Left = (pageContentWidth - fieldObject5.Width) / 2; else fieldObject5.Left = 0;
+                fieldObject5.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                string text5 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontName");
+                string stringByName3 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontStyle");
+                style = System.Drawing.FontStyle.Regular;
+                if (stringByName3.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (stringByName3.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (stringByName3.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (stringByName3.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (stringByName3.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int idByName7 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontSize");
+                int idByName8 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1ForeColorCode");
+                fieldObject5.Color = System.Drawing.Color.FromArgb(idByName8);
+                System.Drawing.Font font3 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
+                if (text5 != "") font3 = new System.Drawing.Font(text5, (float)idByName7, style);
+                fieldObject5.ApplyFont(font3);
+
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject6 = (section2.ReportObjects["EndComment2"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                if (pageContentWidth - fieldObject3.Width >= 0) fieldObject6.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject6.Left = 0;
+                fieldObject6.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                string text6 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontName");
+                string stringByName4 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontStyle");
+                style = System.Drawing.FontStyle.Regular;
+                if (stringByName4.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (stringByName4.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (stringByName4.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (stringByName4.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (stringByName4.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int idByName9 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontSize");
+                int idByName10 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2ForeColorCode");
+                fieldObject6.Color = System.Drawing.Color.FromArgb(idByName10);
+                System.Drawing.Font font4 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
+                if (text6 != "") font4 = new System.Drawing.Font(text6, (float)idByName9, style);
+                fieldObject6.ApplyFont(font4);
+
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject7 = (section2.ReportObjects["EndComment3"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                if (pageContentWidth - fieldObject3.Width >= 0) fieldObject7.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject7.Left = 0;
+                fieldObject7.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                string text7 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontName");
+                string stringByName5 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontStyle");
+                style = System.Drawing.FontStyle.Regular;
+                if (stringByName5.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (stringByName5.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (stringByName5.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (stringByName5.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (stringByName5.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int idByName11 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontSize");
+                int idByName12 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3ForeColorCode");
+                fieldObject7.Color = System.Drawing.Color.FromArgb(idByName12);
+                System.Drawing.Font font5 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
+                if (text7 != "") font5 = new System.Drawing.Font(text7, (float)idByName11, style);
+                fieldObject7.ApplyFont(font5);
+
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject8 = (section2.ReportObjects["EndComment4"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                if (pageContentWidth - fieldObject3.Width >= 0) fieldObject8.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject8.Left = 0;
+                fieldObject8.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                string text8 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontName");
+                string stringByName6 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontStyle");
+                style = System.Drawing.FontStyle.Regular;
+                if (stringByName6.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (stringByName6.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (stringByName6.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (stringByName6.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (stringByName6.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int idByName13 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontSize");
+                int idByName14 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4ForeColorCode");
+                fieldObject8.Color = System.Drawing.Color.FromArgb(idByName14);
+                System.Drawing.Font font6 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
+                if (text8 != "") font6 = new System.Drawing.Font(text8, (float)idByName13, style);
+                fieldObject8.ApplyFont(font6);
+
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject9 = (section2.ReportObjects["EndComment5"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                if (pageContentWidth - fieldObject3.Width >= 0) fieldObject9.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject9.Left = 0;
+                fieldObject9.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                string text9 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontName");
+                string stringByName7 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontStyle");
+                style = System.Drawing.FontStyle.Regular;
+                if (stringByName7.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (stringByName7.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (stringByName7.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (stringByName7.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (stringByName7.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int idByName15 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontSize");
+                int idByName16 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5ForeColorCode");
+                fieldObject9.Color = System.Drawing.Color.FromArgb(idByName16);
+                System.Drawing.Font font7 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
+                if (text9 != "") font7 = new System.Drawing.Font(text9, (float)idByName15, style);
+                fieldObject9.ApplyFont(font7);
+
+                CrystalDecisions.CrystalReports.Engine.BoxObject boxObject = (section2.ReportObjects["Box_Top"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
+                boxObject.Left = 0; boxObject.Right = pageContentWidth;
+                if (!m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepBorder")) boxObject.ObjectFormat.EnableSuppress = true;
+                CrystalDecisions.CrystalReports.Engine.LineObject lineObject = (section.ReportObjects["Line_Sarbarg2"] as CrystalDecisions.CrystalReports.Engine.LineObject);
+                lineObject.Left = 0; lineObject.Right = pageContentWidth;
+                CrystalDecisions.CrystalReports.Engine.BoxObject boxObject2 = (section4.ReportObjects["Box_End"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
+                boxObject2.Left = 0; boxObject2.Right = pageContentWidth;
+                CrystalDecisions.CrystalReports.Engine.LineObject lineObject2 = (section4.ReportObjects["Line_End2"] as CrystalDecisions.CrystalReports.Engine.LineObject);
+                lineObject2.Left = 0; lineObject2.Right = pageContentWidth;
+                CrystalDecisions.CrystalReports.Engine.BoxObject boxObject3 = (section2.ReportObjects["TitleBox"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
+                boxObject3.Left = 0; boxObject3.Right = pageContentWidth; boxObject3.EnableExtendToBottomOfSection = true;
+                CrystalDecisions.CrystalReports.Engine.BoxObject boxObject4 = (section3.ReportObjects["BoxDetail"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
+                boxObject4.Left = 0; boxObject4.Right = pageContentWidth; boxObject4.Top = 0; boxObject4.Bottom = 0;
+                CrystalDecisions.CrystalReports.Engine.LineObject lineObject3 = (section3.ReportObjects["LineHorDetail"] as CrystalDecisions.CrystalReports.Engine.LineObject);
+                lineObject3.Left = 0; lineObject3.Right = rpt.PrintOptions.PageContentWidth; lineObject3.EnableExtendToBottomOfSection = true;
+                CrystalDecisions.CrystalReports.Engine.LineObject lineObject4 = (section3.ReportObjects["LineHorDetail2"] as CrystalDecisions.CrystalReports.Engine.LineObject);
+                lineObject4.Left = 0; lineObject4.Right = rpt.PrintOptions.PageContentWidth; lineObject4.EnableExtendToBottomOfSection = true;
+                CrystalDecisions.CrystalReports.Engine.LineObject lineObject5 = (section3.ReportObjects["LineStorePrice"] as CrystalDecisions.CrystalReports.Engine.LineObject);
+                lineObject5.Left = 0; lineObject5.Right = rpt.PrintOptions.PageContentWidth;
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject10 = (section3.ReportObjects["StorePrice"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                // Hiding the product-code line here is not undone by the SpeedInvoiceHorLine
+                // branch below, because that branch only sets the line's position.
+                if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SpeedPrintWithProductCode"))
+                {
+                    lineObject3.ObjectFormat.EnableSuppress = true;
+                }
+                if (m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceHorLine"))
+                {
+                    lineObject3.Left = 0; lineObject3.Right = rpt.PrintOptions.PageContentWidth; lineObject3.EnableExtendToBottomOfSection = true;
+                }
+                else
+                {
+                    lineObject3.ObjectFormat.EnableSuppress = true;
+                }
+
+                // index starts at 0 so it is still a valid list position when no column gets
+                // placed.
+                int num2 = 0;
+                int index = num2;
+                string text10 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepDefaultName");
+                Telbelor.DA.PrintDA.AdvancedPrintSetupDA advancedPrintSetupDA = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
+                System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> byName = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSetting", text10);
+                // No saved layout under this name, so the built-in column set is used. UOMName and
+                // DiscountPercent are listed but have their show flag set to false. The last two
+                // numbers of each entry feed JahateNamayesh (alignment 1 to 3) and Pahna (width in
+                // 55-unit steps).
+                if (byName.Count == 0)
+                {
+                    byName = new System.Collections.Generic.List<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA>();
+                    int idInPrint = 1;
+                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("ProductName", "نام کالا", "نام کالا", true, idInPrint++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 3, 30));
+                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Few", "تعداد", "تعداد", true, idInPrint++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
+                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("UOMName", "نام واحد", "واحد", false, idInPrint++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 8));
+                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Price", "قیمت واحد", "فی", true, idInPrint++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 15));
+                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("DiscountPercent", "تخفیف", "تخفیف", false, idInPrint++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
+                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, idInPrint++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 25));
+                }
+                for (num2 = 0; num2 < byName.Count; num2++)
+                {
+                    CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject11 = (section3.ReportObjects[byName[num2].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                    CrystalDecisions.CrystalReports.Engine.TextObject textObject = (section3.ReportObjects[byName[num2].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                    if (byName[num2].Namayesh)
+                    {
+                        if (fieldObject11 != null)
+                        {
+                            System.Drawing.FontStyle style2 = System.Drawing.FontStyle.Regular;
+                            if (byName[num2].GhalamStyle.ToLower().IndexOf("bold") >= 0) style2 = System.Drawing.FontStyle.Bold;
+                            if (byName[num2].GhalamStyle.ToLower().IndexOf("regular") >= 0) style2 = System.Drawing.FontStyle.Regular;
+                            if (byName[num2].GhalamStyle.ToLower().IndexOf("italic") >= 0) style2 |= System.Drawing.FontStyle.Italic;
+                            if (byName[num2].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style2 |= System.Drawing.FontStyle.Strikeout;
+                            if (byName[num2].GhalamStyle.ToLower().IndexOf("underline") >= 0) style2 |= System.Drawing.FontStyle.Underline;
+                            System.Drawing.Font columnFont = new System.Drawing.Font(byName[num2].GhalamName, (float)byName[num2].GhalamSize, style2);
+                            fieldObject11.ApplyFont(columnFont);
+                            switch (byName[num2].JahateNamayesh)
+                            {
+                                case 1: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign; break;
+                                case 2: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign; break;
+                                case 3: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.RightAlign; break;
+                            }
+                            fieldObject11.Height = section3.Height;
+                            fieldObject11.Width = byName[num2].Pahna * 55;
+                            // Columns are laid out from the right edge leftwards. Each shown
+                            // column uses up its width plus a 40-unit gap from the remaining
+                            // width. With 4000 free, ProductName at Pahna 30 is 1650 wide and
+                            // lands at 4000 - 1650 - 40 = 2310. Few at Pahna 7 is 385 wide and
+                            // lands at 2310 - 385 - 40 = 1885.
+                            pageContentWidth = pageContentWidth - fieldObject11.Width - 40;
+                            // A negative remainder means this column does not fit. It is hidden
+                            // and the loop stops. num2 is left on this column, and the loop after
+                            // the next block hides every later entry.
+                            if (pageContentWidth >= 0)
+                            {
+                                fieldObject11.Left = pageContentWidth; fieldObject11.Top = 0;
+                                textObject.Left = pageContentWidth;
+                                textObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                                textObject.Text = byName[num2].OnvaneTitr;
+                                textObject.Width = fieldObject11.Width;
+                                // index ends on the last column that was placed, which is the
+                                // leftmost one. Its left border is cleared below so the receipt
+                                // has no line on its outer left edge.
+                                index = num2;
+                                // StorePrice takes the font of Price or TotalPrice. If both are
+                                // placed, TotalPrice's font wins because it comes later in the
+                                // list.
+                                if (byName[num2].FieldName == "Price" || byName[num2].FieldName == "TotalPrice") fieldObject10.ApplyFont(columnFont);
+                            }
+                            else
+                            {
+                                fieldObject11.ObjectFormat.EnableSuppress = true;
+                                textObject.ObjectFormat.EnableSuppress = true;
+                                break;
+                            }
+                            if (m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceVerLine")) fieldObject11.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.SingleLine;
+                        }
+                    }
+                    else
+                    {
+                        fieldObject11.ObjectFormat.EnableSuppress = true;
+                        textObject.ObjectFormat.EnableSuppress = true;
+                    }
+                }
+                // byName[index] is read even if no column was placed. index then stays 0, so the
+                // first entry is used.
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject12 = (section3.ReportObjects[byName[index].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                CrystalDecisions.CrystalReports.Engine.TextObject textObject2 = (section3.ReportObjects[byName[index].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                fieldObject12.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+                textObject2.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+                // This starts at num2, where the layout loop stopped. After a full pass num2
+                // equals byName.Count and nothing is hidden. After a break it hides the column
+                // that did not fit and all the entries that follow it.
+                for (int i = num2; i < byName.Count; i++)
+                {
+                    fieldObject12 = (section3.ReportObjects[byName[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                    textObject2 = (section3.ReportObjects[byName[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                    if (fieldObject12 != null)
+                    {
+                        fieldObject12.ObjectFormat.EnableSuppress = true;
+                        textObject2.ObjectFormat.EnableSuppress = true;
+                    }
+                }
+
+                Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet speedInvoice_DataSet = new Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet();
+                Telbelor.Model.Data.SpeedInvoiceDATA byId = speedInvoiceDA.GetById(_SpeedInvoiceId);
+                decimal num8 = new decimal(0);
+                bool boolByName2 = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoicePrintCustomerMandeh");
+                // The customer balance is only queried when the option is on. Otherwise every row
+                // carries 0 and the balance footer is hidden.
+                if (boolByName2) num8 = m_CustomerDA.RetMandehHesabWithForiNesiyeh(byId.theCustomer.CustomerId);
+                rpt.ReportFooterSection_CustomerMandeh.SectionFormat.EnableSuppress = !boolByName2;
+                for (int j = 0; j < byId.theSpeedInvoiceItem.Count; j++)
+                {
+                    System.Data.DataRow dataRow = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].NewRow();
+                    dataRow["SpeedInvoiceId"] = _SpeedInvoiceId;
+                    dataRow["StartDate"] = byId.StartDate;
+                    dataRow["StartTime"] = byId.StartTime;
+                    dataRow["CustomerCode"] = byId.theCustomer.CustomerCode;
+                    // Empty text fields are replaced with "---" so the printed cell is never
+                    // blank. Whitespace-only values count as empty because of Trim().
+                    if (dataRow["CustomerCode"].ToString().Trim() == "") dataRow["CustomerCode"] = "---";
+                    dataRow["CustomerName"] = byId.theCustomer.FirstName + " " + byId.theCustomer.LastName;
+                    if (dataRow["CustomerName"].ToString().Trim() == "") dataRow["CustomerName"] = "---";
+                    dataRow["Address"] = byId.theCustomer.Address;
+                    if (dataRow["Address"].ToString().Trim() == "") dataRow["Address"] = "---";
+                    dataRow["UserName"] = byId.theUser.UserName;
+                    if (dataRow["UserName"].ToString().Trim() == "") dataRow["UserName"] = "---";
+                    // The courier name is taken only when a vaseteh is attached. Otherwise it is
+                    // set to empty and then falls through to "---" on the next check.
+                    if (byId.TheSpeedInvoiceVaseteh.Thevaseteh != null)
+                    {
+                        dataRow["PeikName"] = byId.TheSpeedInvoiceVaseteh.Thevaseteh.FirstName + " " + byId.TheSpeedInvoiceVaseteh.Thevaseteh.LastName;
+                    }
+                    else
+                    {
+                        dataRow["PeikName"] = "";
+                    }
+                    if (dataRow["PeikName"].ToString().Trim() == "") dataRow["PeikName"] = "---";
+                    dataRow["ProductName"] = byId.theSpeedInvoiceItem[j].TheProduct.ProductName;
+                    dataRow["Few"] = byId.theSpeedInvoiceItem[j].Few;
+                    dataRow["UOMName"] = byId.theSpeedInvoiceItem[j].theUOM.UOMName;
+                    dataRow["Price"] = byId.theSpeedInvoiceItem[j].Price;
+                    dataRow["TotalPrice"] = byId.theSpeedInvoiceItem[j].TotalPrice;
+                    dataRow["FNaghd"] = byId.FNaghd;
+                    dataRow["FNesieh"] = byId.FNesieh;
+                    dataRow["Bon"] = byId.Bon;
+                    dataRow["FCart"] = byId.Fcart;
+                    dataRow["SubTotalPrice"] = byId.SubTotalPrice;
+                    dataRow["TotalDiscount"] = byId.TotalDiscount;
+                    dataRow["TotalCharge"] = byId.TotalCharge;
+                    dataRow["Description"] = byId.Description;
+                    if (dataRow["Description"].ToString().Trim() == "") dataRow["Description"] = "---";
+                    dataRow["DeskNumber"] = byId.DeskNumber;
+                    dataRow["Outer_Order"] = byId.Outer_Order;
+                    dataRow["PlaceId"] = byId.theSpeedInvoiceItem[j].TheProduct.PlaceId;
+                    dataRow["KitchenId"] = byId.theSpeedInvoiceItem[j].TheProduct.KitchenId;
+                    dataRow["ItemDescription"] = byId.theSpeedInvoiceItem[j].Description;
+                    if (dataRow["ItemDescription"].ToString().Trim() == "") dataRow["ItemDescription"] = "---";
+                    dataRow["InvoiceType"] = byId.InvoiceType;
+                    dataRow["LocationName"] = byId.TheLocation.LocationName;
+                    if (dataRow["LocationName"].ToString().Trim() == "") dataRow["LocationName"] = "---";
+                    dataRow["FewGuest"] = byId.FewGuest.ToString();
+                    dataRow["OfficeTel"] = byId.theCustomer.OfficeTel;
+                    if (dataRow["OfficeTel"].ToString().Trim() == "") dataRow["OfficeTel"] = "---";
+                    dataRow["OfficeMobile"] = byId.theCustomer.OfficeMobile;
+                    if (dataRow["OfficeMobile"].ToString().Trim() == "") dataRow["OfficeMobile"] = "---";
+                    dataRow["ProductCode"] = byId.theSpeedInvoiceItem[j].ProductCode;
+                    dataRow["DiscountPercent"] = byId.theSpeedInvoiceItem[j].DiscountPercent;
+                    dataRow["DiscountValue"] = byId.theSpeedInvoiceItem[j].DiscountValue;
+                    dataRow["TotalProduct"] = byId.TotalProduct;
+                    dataRow["RowSubTotalPrice"] = byId.theSpeedInvoiceItem[j].SubTotalPrice;
+                    dataRow["CustomerMandeh"] = num8;
+                    string firstTime = byId.theSpeedInvoiceItem[j].FirstTime;
+                    string endTime = byId.theSpeedInvoiceItem[j].EndTime;
+                    // Items without both a start time and an end time get an empty TimeWork.
+                    if (firstTime == "" || endTime == "") dataRow["TimeWork"] = "";
+                    else
+                    {
+                        System.TimeSpan t = System.TimeSpan.Parse(firstTime);
+                        System.TimeSpan t2 = System.TimeSpan.Parse(endTime);
+                        System.TimeSpan t3 = t2 - t;
+                        // TimeWork is minutes multiplied by quantity: 60 × Few × hours. Running
+                        // 10:00 to 11:30 with Few 2 gives 60 × 2 × 1.5 = 180. TimeSpan.Parse
+                        // throws on text it cannot read.
+                        string text11 = m_CommonDA.FixedMyNumber((new decimal(60) * byId.theSpeedInvoiceItem[j].Few * (decimal)t3.TotalHours).ToString());
+                        // An end time earlier than the start is treated as crossing midnight. Both
+                        // times are rebuilt on today and tomorrow, so 23:00 to 01:00 counts as 2
+                        // hours (120 minutes for Few 1). This rebuild needs the first five
+                        // characters to be "HH:mm".
+                        if (t2 < t)
+                        {
+                            System.DateTime now = System.DateTime.Now;
+                            System.DateTime dateTime = now.AddDays(1.0);
+                            System.DateTime t4 = new System.DateTime(now.Year, now.Month, now.Day, System.Convert.ToInt32(firstTime.Substring(0, 2)), System.Convert.ToInt32(firstTime.Substring(3, 2)), 0);
+                            System.DateTime t5 = new System.DateTime(dateTime.Year, dateTime.Month, dateTime.Day, System.Convert.ToInt32(endTime.Substring(0, 2)), System.Convert.ToInt32(endTime.Substring(3, 2)), 0);
+                            System.TimeSpan t6 = t5.Subtract(t4);
+                            text11 = m_CommonDA.FixedMyNumber((new decimal(60) * byId.theSpeedInvoiceItem[j].Few * (decimal)t6.TotalHours).ToString());
+                        }
+                        dataRow["TimeWork"] = text11;
+                    }
+                    speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows.Add(dataRow);
+                }
+                Telbelor.DA.SpeedInvoiceAdjustmentDA speedInvoiceAdjustmentDA = new Telbelor.DA.SpeedInvoiceAdjustmentDA();
+                System.Collections.Generic.IList<Telbelor.Model.Data.SpeedInvoiceAdjustmentDATA> speedInvoiceAdjustmentBySpeedInvoiceId = speedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId);
+                decimal num9 = new decimal(0); decimal num10 = new decimal(0); decimal num11 = new decimal(0);
+                int idByName17 = softwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
+                int idByName18 = softwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
+                int idByName19 = softwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
+                // Adjustments are matched against the three ids configured in software settings.
+                // Any other adjustment id is ignored. If one id appears more than once, the last
+                // amount wins.
+                for (int k = 0; k < speedInvoiceAdjustmentBySpeedInvoiceId.Count; k++)
+                {
+                    if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == idByName19) num11 = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
+                    else if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == idByName17) num9 = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
+                    else if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == idByName18) num10 = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
+                }
+                // Exactly one adjustment row is always added, even with no adjustments. Its
+                // amounts are then 0.
+                System.Data.DataRow dataRow2 = speedInvoice_DataSet.Tables["SpeedAdjustmentDT"].NewRow();
+                dataRow2["SpeedInvoiceId"] = _SpeedInvoiceId;
+                dataRow2["Service"] = num9;
+                dataRow2["Afzoodeh"] = num10;
+                dataRow2["Discount"] = num11;
+                speedInvoice_DataSet.Tables["SpeedAdjustmentDT"].Rows.Add(dataRow2);
+                string conStr = Telbelor.WinUI.Forms.SplashForm.ConStr;
+                using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(conStr))
+                {
+                    using (System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand())
+                    {
+                        sqlCommand.Connection = sqlConnection;
+                        sqlCommand.CommandType = System.Data.CommandType.Text;
+                        sqlCommand.CommandText = "SELECT     InvoiceArm As Arm  FROM         dbo.InvoiceArm";
+                        sqlCommand.Parameters.Clear();
+                        // If the arm query fails, the user sees the message and printing carries
+                        // on with SpeedInvoiceArmDT left empty.
+                        try
+                        {
+                            sqlConnection.Open();
+                            using (System.Data.SqlClient.SqlDataAdapter sqlDataAdapter = new System.Data.SqlClient.SqlDataAdapter(sqlCommand))
+                            {
+                                sqlDataAdapter.SelectCommand = sqlCommand;
+                                // A CommandTimeout of 0 means the query waits with no time limit.
+                                sqlDataAdapter.SelectCommand.CommandTimeout = 0;
+                                sqlDataAdapter.Fill(speedInvoice_DataSet, "SpeedInvoiceArmDT");
+                            }
+                        }
+                        catch (System.Exception exception8)
+                        {
+                            MsgBox.ShowMessage(0, exception8.Message, "خطا  ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                        }
+                    }
+                }
+                // Address and customer code start hidden and are shown only when the customer
+                // record asks for them.
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject13 = (section4.ReportObjects["Address1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject14 = (section4.ReportObjects["CustomerCode1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                CrystalDecisions.CrystalReports.Engine.TextObject textObject3 = (section4.ReportObjects["Text_Code"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                fieldObject13.ObjectFormat.EnableSuppress = true;
+                fieldObject14.ObjectFormat.EnableSuppress = true;
+                textObject3.ObjectFormat.EnableSuppress = true;
+                if (byId.theCustomer.PrintAddress) fieldObject13.ObjectFormat.EnableSuppress = false;
+                if (byId.theCustomer.PrintCode)
+                {
+                    fieldObject14.ObjectFormat.EnableSuppress = false;
+                    textObject3.ObjectFormat.EnableSuppress = false;
+                }
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject15 = (section2.ReportObjects["Text_DeskNumber"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject16 = (section2.ReportObjects["DeskNumber"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                // Desk number fields stay visible only when mych is 'D' or 'R'.
+                if (mych != 'D' && mych != 'R')
+                {
+                    fieldObject15.ObjectFormat.EnableSuppress = true;
+                    fieldObject16.ObjectFormat.EnableSuppress = true;
+                }
+                // Payable total = subtotal + service + surcharge − discount. For example, 100000 +
+                // 10000 + 9000 − 5000 = 114000. Convert.ToInt64 rounds any fraction to the nearest
+                // whole number, with halves going to the even side.
+                long num12 = System.Convert.ToInt64(byId.SubTotalPrice + num9 + num10 - num11);
+                bool boolByName3 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintQRBarcode");
+                // The QR section prints only when the option is on and PrintQRBarcodeinPrint
+                // returns both images. Otherwise the section is hidden.
+                if (boolByName3)
+                {
+                    string text12 = ""; string text13 = "";
+                    PrintQRBarcodeinPrint(m_CommonDA.Gerdkardan(num12), out text12, out text13);
+                    if (text12 != "" && text13 != "")
+                    {
+                        System.Data.DataRow dataRow3 = speedInvoice_DataSet.Tables["QRDT"].NewRow();
+                        dataRow3["QR1"] = Telbelor.Model.Data.KFCQRBarcode.Picture_Helper.ConvertBase64ToByte(text12);
+                        dataRow3["QR2"] = Telbelor.Model.Data.KFCQRBarcode.Picture_Helper.ConvertBase64ToByte(text13);
+                        speedInvoice_DataSet.Tables["QRDT"].Rows.Add(dataRow3);
+                    }
+                    else
+                    {
+                        rpt.ReportFooterSection_QR.SectionFormat.EnableSuppress = true;
+                    }
+                }
+                else
+                {
+                    rpt.ReportFooterSection_QR.SectionFormat.EnableSuppress = true;
+                }
+                rpt.SetDataSource(speedInvoice_DataSet);
+                rpt.SetParameterValue("JameKoleInvoice", m_CommonDA.Gerdkardan(num12));
+                // The surcharge parameter is 8.2569% of the total, made whole and then passed
+                // through Gerdkardan. For 114000 this is 9412.87, which becomes 9413 before
+                // Gerdkardan.
+                long num13 = m_CommonDA.Gerdkardan(System.Convert.ToInt64((double)num12 * 8.2569 / 100.0));
+                rpt.SetParameterValue("AfzoodehSoori", num13);
+                string stringByName8 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1");
+                // The first header section is hidden only when there is no border and Sarbarg1 is
+                // blank.
+                if (!m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepBorder") && stringByName8.Trim() == "") rpt.ReportHeaderSection3.SectionFormat.EnableSuppress = true;
+                m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
+                rpt.SetParameterValue("Sarbarg1", stringByName8);
+                string stringByName9 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2");
+                if (stringByName9.Trim() == "") rpt.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
+                rpt.SetParameterValue("Sarbarg2", stringByName9);
+                if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DontShowNakhalesRowInFori")) rpt.ReportFooterSection_Nakhales.SectionFormat.EnableSuppress = true;
+                if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "EndBarcodeNoPrint")) rpt.ReportFooterSection_EndBarcode.SectionFormat.EnableSuppress = true;
+                if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DontShowEzafatKosoratInFori")) rpt.ReportFooterSection_Adjustment.SectionFormat.EnableSuppress = true;
+                if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DontShowNahveTasviyehInFori")) rpt.ReportFooterSection_Tasviyeh.SectionFormat.EnableSuppress = true;
+                // The barcode joins the Shamsi date digits, the start time digits and the invoice
+                // id: yyyy + MM + dd + HHmmss + id. It relies on fixed positions: date text
+                // "yyyy/MM/dd" and time text "HH:mm:ss". Shorter text makes Substring throw.
+                string text14 = m_CommonDA.MiladiToShamsi(byId.StartDate);
+                string text15 = text14.Substring(0, 4);
+                string text16 = text14.Substring(5, 2);
+                string text17 = text14.Substring(8, 2);
+                int num14 = byId.SpeedInvoiceId;
+                string text18 = num14.ToString();
+                string text19 = byId.StartTime.Substring(0, 2);
+                string text20 = byId.StartTime.Substring(3, 2);
+                string text21 = byId.StartTime.Substring(6, 2);
+                string text22 = text19 + text20 + text21;
+                // The same barcode is reused on every lottery coupon row below.
+                string totalBarcode = string.Concat(text15, text16, text17, text22, text18);
+                rpt.SetParameterValue("TotalBarcode", totalBarcode);
+                rpt.SetParameterValue("EndComment1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1"));
+                rpt.SetParameterValue("Endcomment2", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2"));
+                rpt.SetParameterValue("Endcomment3", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3"));
+                rpt.SetParameterValue("Endcomment4", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4"));
+                rpt.SetParameterValue("Endcomment5", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5"));
+                CrystalDecisions.CrystalReports.Engine.ReportObject armObject = section.ReportObjects["Arm1"];
+                bool boolByName4 = m_InvoicePrintSettingDA.GetBoolByName("HasArm");
+                rpt.SetParameterValue("HasArm", boolByName4);
+                rpt.SetParameterValue("CurrencyText", m_InvoicePrintSettingDA.GetStringLowByName("UnitMali"));
+                rpt.SetParameterValue("PrintCode", byId.theCustomer.PrintCode);
+                rpt.SetParameterValue("PrintAddress", byId.theCustomer.PrintAddress);
+                rpt.SetParameterValue("WithProductCode", m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SpeedPrintWithProductCode"));
+                rpt.SetParameterValue("PrintCommentRowInFori", softwareSettingDA.GetBoolByName("PrintCommentRowInFori"));
+                bool boolByName5 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "KalamNoPrint");
+                // When the Kalam section is hidden, a single space is still passed so the Kalam
+                // parameter always has a value.
+                string text23 = " ";
+                if (!boolByName5)
+                {
+                    Telbelor.DA.KalamDA kalamDA = new Telbelor.DA.KalamDA();
+                    text23 = kalamDA.GetKalam();
+                }
+                else
+                {
+                    rpt.ReportFooterSection_Kalam.SectionFormat.EnableSuppress = true;
+                }
+                rpt.SetParameterValue("Kalam", text23);
+                bool boolByName6 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "NoPrintWelvevikSite");
+                rpt.ReportFooterSection_PoweredBy.SectionFormat.EnableSuppress = boolByName6;
+                CrystalDecisions.CrystalReports.Engine.TextObject textObject4 = (section4.ReportObjects["Text_Title"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                // For invoice type 'S' the dine-in or take-away title is always hidden. Otherwise
+                // it shows only when the Text_Title setting is on.
+                if (byId.InvoiceType == 'S') textObject4.ObjectFormat.EnableSuppress = true;
+                else if (softwareSettingDA.GetBoolByName("Text_Title"))
+                {
+                    if (byId.Outer_Order) textObject4.Text = "بیرون بَر";
+                    else textObject4.Text = "حضوری";
+                }
+                else
+                {
+                    textObject4.ObjectFormat.EnableSuppress = true;
+                }
+                // Adjustments 6, 8 and 1 must have alias names. If any is missing, the method
+                // returns here and nothing is printed for this invoice.
+                Telbelor.Model.Data.AdjustmentDATA byId2 = adjustmentDA.GetById(6);
+                if (byId2.AdjustmentAliasName == null)
+                {
+                    MsgBox.ShowMessage(0, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    return;
+                }
+                rpt.SetParameterValue("ServiceText", byId2.AdjustmentAliasName);
+                byId2 = adjustmentDA.GetById(8);
+                if (byId2.AdjustmentAliasName == null)
+                {
+                    MsgBox.ShowMessage(0, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    return;
+                }
+                rpt.SetParameterValue("AfzoodehText", byId2.AdjustmentAliasName);
+                byId2 = adjustmentDA.GetById(1);
+                if (byId2.AdjustmentAliasName == null)
+                {
+                    MsgBox.ShowMessage(0, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    return;
+                }
+                rpt.SetParameterValue("DiscountText", byId2.AdjustmentAliasName);
+
+                Telbelor.WinUI.Forms.DataSet.Lottery_DataSet lottery_DataSet = new Telbelor.WinUI.Forms.DataSet.Lottery_DataSet();
+                // Lottery coupons need both the Lottery kit and the ActiveLattery setting. In
+                // every other case the lottery sections are hidden and empty parameter values are
+                // passed.
+                if (SplashForm._Kit.IndexOf("Lottery") >= 0 && softwareSettingDA.GetBoolByName("ActiveLattery"))
+                {
+                    Telbelor.DA.LotteryNumbersDA lotteryNumbersDA = new Telbelor.DA.LotteryNumbersDA();
+                    int idByName20 = softwareSettingDA.GetIdByName("LottoryType");
+                    // LottoryType 0 gives one coupon for a total at or above a threshold. Type 1
+                    // gives one coupon per full step of the total. Any other value sets no lottery
+                    // parameters at all.
+                    switch (idByName20)
+                    {
+                        case 0:
+                            {
+                                decimal decimalByName = softwareSettingDA.GetDecimalByName("PriceInLottery");
+                                if (byId.TotalPrice >= decimalByName)
+                                {
+                                    // In NewMode every print inserts a new lottery record and adds
+                                    // a coupon row to lottery_DataSet. Only rows added to
+                                    // lottery_DataSet are printed as coupons after the receipt.
+                                    if (NewMode)
+                                    {
+                                        Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA = new Telbelor.Model.Data.LotteryNumbersDATA();
+                                        lotteryNumbersDATA.SpeedInvoiceId = byId.SpeedInvoiceId;
+                                        lotteryNumbersDATA.StartDate = byId.StartDate;
+                                        lotteryNumbersDATA.StartTime = byId.StartTime;
+                                        lotteryNumbersDATA.IsActive = true;
+                                        int num15 = lotteryNumbersDA.Insert(lotteryNumbersDATA);
+                                        System.DateTime dateByName = softwareSettingDA.GetDateByName("LatteryDate");
+                                        System.Data.DataRow dataRow4 = lottery_DataSet.Tables["LotteryDT"].NewRow();
+                                        dataRow4["SpeedInvoiceId"] = lotteryNumbersDATA.SpeedInvoiceId;
+                                        dataRow4["LotteryId"] = num15;
+                                        dataRow4["LotteryDate"] = dateByName;
+                                        dataRow4["TotalBarcode"] = totalBarcode;
+                                        lottery_DataSet.Tables["LotteryDT"].Rows.Add(dataRow4);
+                                        rpt.SetParameterValue("NewLotteryId", num15.ToString());
+                                        rpt.SetParameterValue("LotteryId", num15);
+                                        rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
+                                        CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject18 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                        string stringByName10 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                        string text24 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                        style = System.Drawing.FontStyle.Regular;
+                                        if (text24.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                        if (text24.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                        if (text24.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                        if (text24.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                        if (text24.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                        int idByName21 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                        font = new System.Drawing.Font(stringByName10, (float)idByName21, style);
+                                        fieldObject18.ApplyFont(font);
+                                        rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
+                                        CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject19 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                        string stringByName11 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                        text24 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                        style = System.Drawing.FontStyle.Regular;
+                                        if (text24.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                        if (text24.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                        if (text24.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                        if (text24.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                        if (text24.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                        int idByName22 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                        font = new System.Drawing.Font(stringByName11, (float)idByName22, style);
+                                        fieldObject19.ApplyFont(font);
+                                        rpt.SetParameterValue("LotteryDate", dateByName);
+                                        bool boolByName7 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                        rpt.SetParameterValue("DontPrintLotteryDate", boolByName7);
+                                    }
+                                    else
+                                    {
+                                        // On a reprint, an existing coupon is looked up by invoice
+                                        // id and by the first ten characters of
+                                        // StartDate.ToString(). That text depends on the current
+                                        // culture's date format.
+                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "') AND (StartDate='" + byId.StartDate.ToString().Substring(0, 10) + "')");
+                                        // No coupon exists yet for this reprint, so one is
+                                        // created. This is the same as the NewMode branch above.
+                                        if (list.Count == 0)
+                                        {
+                                            Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA2 = new Telbelor.Model.Data.LotteryNumbersDATA();
+                                            lotteryNumbersDATA2.SpeedInvoiceId = byId.SpeedInvoiceId;
+                                            lotteryNumbersDATA2.StartDate = byId.StartDate;
+                                            lotteryNumbersDATA2.StartTime = byId.StartTime;
+                                            lotteryNumbersDATA2.IsActive = true;
+                                            int num16 = lotteryNumbersDA.Insert(lotteryNumbersDATA2);
+                                            System.DateTime dateByName2 = softwareSettingDA.GetDateByName("LatteryDate");
+                                            System.Data.DataRow dataRow5 = lottery_DataSet.Tables["LotteryDT"].NewRow();
+                                            dataRow5["SpeedInvoiceId"] = lotteryNumbersDATA2.SpeedInvoiceId;
+                                            dataRow5["LotteryId"] = num16;
+                                            dataRow5["LotteryDate"] = dateByName2;
+                                            dataRow5["TotalBarcode"] = totalBarcode;
+                                            lottery_DataSet.Tables["LotteryDT"].Rows.Add(dataRow5);
+                                            rpt.SetParameterValue("NewLotteryId", num16.ToString());
+                                            rpt.SetParameterValue("LotteryId", num16);
+                                            rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
+                                            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject20 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                            string stringByName12 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                            string text25 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                            style = System.Drawing.FontStyle.Regular;
+                                            if (text25.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                            if (text25.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                            if (text25.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                            if (text25.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                            if (text25.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                            int idByName23 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                            font = new System.Drawing.Font(stringByName12, (float)idByName23, style);
+                                            fieldObject20.ApplyFont(font);
+                                            rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
+                                            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject21 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                            string stringByName13 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                            text25 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                            style = System.Drawing.FontStyle.Regular;
+                                            if (text25.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                            if (text25.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                            if (text25.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                            if (text25.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                            if (text25.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                            int idByName24 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                            font = new System.Drawing.Font(stringByName13, (float)idByName24, style);
+                                            fieldObject21.ApplyFont(font);
+                                            rpt.SetParameterValue("LotteryDate", dateByName2);
+                                            bool boolByName8 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName8);
+                                        }
+                                        else
+                                        {
+                                            // A coupon already exists. Its id is reused and shown
+                                            // again; no new record is inserted.
+                                            Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate = lotteryNumbersDA.GetBySpeedInvoiceId(byId.SpeedInvoiceId, byId.StartDate);
+                                            if (byInvoiceIdAndDate != null)
+                                            {
+                                                System.DateTime dateByName3 = softwareSettingDA.GetDateByName("LatteryDate");
+                                                System.Data.DataRow dataRow6 = lottery_DataSet.Tables["LotteryDT"].NewRow();
+                                                dataRow6["SpeedInvoiceId"] = byInvoiceIdAndDate.SpeedInvoiceId;
+                                                dataRow6["LotteryId"] = byInvoiceIdAndDate.LotteryId;
+                                                dataRow6["LotteryDate"] = dateByName3;
+                                                dataRow6["TotalBarcode"] = totalBarcode;
+                                                lottery_DataSet.Tables["LotteryDT"].Rows.Add(dataRow6);
+                                                rpt.SetParameterValue("NewLotteryId", byInvoiceIdAndDate.LotteryId.ToString());
+                                                rpt.SetParameterValue("LotteryId", byInvoiceIdAndDate.LotteryId);
+                                                rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
+                                                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject22 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                                string stringByName14 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                                string text26 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                                style = System.Drawing.FontStyle.Regular;
+                                                if (text26.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                                if (text26.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                                if (text26.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                                if (text26.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                                if (text26.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                                int idByName25 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                                font = new System.Drawing.Font(stringByName14, (float)idByName25, style);
+                                                fieldObject22.ApplyFont(font);
+                                                rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
+                                                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject23 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                                string stringByName15 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                                text26 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                                style = System.Drawing.FontStyle.Regular;
+                                                if (text26.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                                if (text26.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                                if (text26.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                                if (text26.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                                if (text26.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                                int idByName26 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                                font = new System.Drawing.Font(stringByName15, (float)idByName26, style);
+                                                fieldObject23.ApplyFont(font);
+                                                rpt.SetParameterValue("LotteryDate", dateByName3);
+                                                bool boolByName9 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                                rpt.SetParameterValue("DontPrintLotteryDate", boolByName9);
+                                            }
+                                            else
+                                            {
+                                                rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                                rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                                rpt.SetParameterValue("NewLotteryId", "");
+                                                rpt.SetParameterValue("LotteryId", 0);
+                                                rpt.SetParameterValue("Text1Lottery", "");
+                                                rpt.SetParameterValue("Text2Lottery", "");
+                                                string text27 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                                rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text27));
+                                                bool boolByName10 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                                rpt.SetParameterValue("DontPrintLotteryDate", boolByName10);
+                                            }
+                                        }
+                                    }
+                                }
+                                else if (NewMode)
+                                {
+                                    rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                    rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                    rpt.SetParameterValue("NewLotteryId", "");
+                                    rpt.SetParameterValue("LotteryId", 0);
+                                    rpt.SetParameterValue("Text1Lottery", "");
+                                    rpt.SetParameterValue("Text2Lottery", "");
+                                    string text28 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text28));
+                                    bool boolByName11 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                    rpt.SetParameterValue("DontPrintLotteryDate", boolByName11);
+                                }
+                                else
+                                {
+                                    // A reprinted invoice that is now below the threshold loses
+                                    // its earlier coupon. The existing record is deleted and the
+                                    // lottery sections are hidden.
+                                    System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list2 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "')");
+                                    if (list2.Count > 0)
+                                    {
+                                        Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate2 = lotteryNumbersDA.GetBySpeedInvoiceId(byId.SpeedInvoiceId, byId.StartDate);
+                                        if (byInvoiceIdAndDate2 != null)
+                                        {
+                                            lotteryNumbersDA.Delete(byInvoiceIdAndDate2.LotteryId);
+                                            rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                            rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                            rpt.SetParameterValue("NewLotteryId", "");
+                                            rpt.SetParameterValue("LotteryId", 0);
+                                            rpt.SetParameterValue("Text1Lottery", "");
+                                            rpt.SetParameterValue("Text2Lottery", "");
+                                            string text29 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text29));
+                                            bool boolByName12 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName12);
+                                        }
+                                        else
+                                        {
+                                            rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                            rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                            rpt.SetParameterValue("NewLotteryId", "");
+                                            rpt.SetParameterValue("LotteryId", 0);
+                                            rpt.SetParameterValue("Text1Lottery", "");
+                                            rpt.SetParameterValue("Text2Lottery", "");
+                                            string text30 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text30));
+                                            bool boolByName13 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName13);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                        rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                        rpt.SetParameterValue("NewLotteryId", "");
+                                        rpt.SetParameterValue("LotteryId", 0);
+                                        rpt.SetParameterValue("Text1Lottery", "");
+                                        rpt.SetParameterValue("Text2Lottery", "");
+                                        string text31 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                        rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text31));
+                                        bool boolByName14 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                        rpt.SetParameterValue("DontPrintLotteryDate", boolByName14);
+                                    }
+                                }
+                                break;
+                            }
+                        case 1:
+                            {
+                                decimal decimalByName2 = softwareSettingDA.GetDecimalByName("PriceChandEmtiaze");
+                                // Points are the total divided by PriceChandEmtiaze, truncated.
+                                // For example, 250000 / 100000 gives 2 coupons. A setting of 0
+                                // throws DivideByZeroException.
+                                int pointCount = (int)(byId.TotalPrice / decimalByName2);
+                                if (pointCount > 0)
+                                {
+                                    if (NewMode)
+                                    {
+                                        Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA3 = new Telbelor.Model.Data.LotteryNumbersDATA();
+                                        lotteryNumbersDATA3.SpeedInvoiceId = byId.SpeedInvoiceId;
+                                        lotteryNumbersDATA3.StartDate = byId.StartDate;
+                                        lotteryNumbersDATA3.StartTime = byId.StartTime;
+                                        lotteryNumbersDATA3.IsActive = true;
+                                        int lotteryId = lotteryNumbersDA.Insert(lotteryNumbersDATA3);
+                                        System.DateTime dateByName4 = softwareSettingDA.GetDateByName("LatteryDate");
+                                        System.Data.DataRow pointRow = lottery_DataSet.Tables["LotteryDT"].NewRow();
+                                        pointRow["SpeedInvoiceId"] = lotteryNumbersDATA3.SpeedInvoiceId;
+                                        pointRow["LotteryId"] = lotteryId;
+                                        pointRow["LotteryDate"] = dateByName4;
+                                        pointRow["TotalBarcode"] = totalBarcode;
+                                        lottery_DataSet.Tables["LotteryDT"].Rows.Add(pointRow);
+                                        string lotteryText = lotteryId.ToString();
+                                        // The first coupon is inserted above. This loop inserts
+                                        // the remaining pointCount − 1 from the same data object,
+                                        // and each insert returns a new id.
+                                        for (int p = 1; p < pointCount; p++)
+                                        {
+                                            lotteryId = lotteryNumbersDA.Insert(lotteryNumbersDATA3);
+                                            pointRow = lottery_DataSet.Tables["LotteryDT"].NewRow();
+                                            pointRow["SpeedInvoiceId"] = lotteryNumbersDATA3.SpeedInvoiceId;
+                                            pointRow["LotteryId"] = lotteryId;
+                                            pointRow["LotteryDate"] = dateByName4;
+                                            pointRow["TotalBarcode"] = totalBarcode;
+                                            lottery_DataSet.Tables["LotteryDT"].Rows.Add(pointRow);
+                                        }
+                                        // With more than one point, the printed text shows the
+                                        // first and last ids returned and the point count.
+                                        if (pointCount > 1) lotteryText = "From: " + lotteryText + "\n To: " + lotteryId + "\nتعداد امتیاز : " + pointCount.ToString();
+                                        rpt.SetParameterValue("LotteryId", lotteryId);
+                                        rpt.SetParameterValue("NewLotteryId", lotteryText);
+                                        rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
+                                        CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject36 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                        string stringByName24 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                        string text52 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                        style = System.Drawing.FontStyle.Regular;
+                                        if (text52.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                        if (text52.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                        if (text52.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                        if (text52.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                        if (text52.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                        int idByName41 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                        font = new System.Drawing.Font(stringByName24, (float)idByName41, style);
+                                        fieldObject36.ApplyFont(font);
+                                        rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
+                                        CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject37 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                        string stringByName25 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                        text52 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                        style = System.Drawing.FontStyle.Regular;
+                                        if (text52.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                        if (text52.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                        if (text52.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                        if (text52.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                        if (text52.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                        int idByName42 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                        font = new System.Drawing.Font(stringByName25, (float)idByName42, style);
+                                        fieldObject37.ApplyFont(font);
+                                        rpt.SetParameterValue("LotteryDate", dateByName4);
+                                        bool boolByName18 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                        rpt.SetParameterValue("DontPrintLotteryDate", boolByName18);
+                                    }
+                                    else
+                                    {
+                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list3 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "') AND (StartDate='" + byId.StartDate.ToString().Substring(0, 10) + "')");
+                                        if (list3.Count == 0)
+                                        {
+                                            Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA4 = new Telbelor.Model.Data.LotteryNumbersDATA();
+                                            lotteryNumbersDATA4.SpeedInvoiceId = byId.SpeedInvoiceId;
+                                            lotteryNumbersDATA4.StartDate = byId.StartDate;
+                                            lotteryNumbersDATA4.StartTime = byId.StartTime;
+                                            lotteryNumbersDATA4.IsActive = true;
+                                            // On a reprint with no earlier coupons, records are
+                                            // inserted but no rows are added to lottery_DataSet.
+                                            // The receipt shows the id range, and no coupon papers
+                                            // are printed.
+                                            int lotteryId2 = lotteryNumbersDA.Insert(lotteryNumbersDATA4);
+                                            string lotteryText2 = lotteryId2.ToString();
+                                            for (int q = 1; q < pointCount; q++)
+                                            {
+                                                lotteryId2 = lotteryNumbersDA.Insert(lotteryNumbersDATA4);
+                                            }
+                                            if (pointCount > 1) lotteryText2 = "From: " + lotteryText2 + "\n To: " + lotteryId2 + "\nتعداد امتیاز : " + pointCount.ToString();
+                                            rpt.SetParameterValue("LotteryId", lotteryId2);
+                                            rpt.SetParameterValue("NewLotteryId", lotteryText2);
+                                            rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
+                                            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject38 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                            string stringByName26 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                            string text53 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                            style = System.Drawing.FontStyle.Regular;
+                                            if (text53.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                            if (text53.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                            if (text53.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                            if (text53.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                            if (text53.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                            int idByName43 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                            font = new System.Drawing.Font(stringByName26, (float)idByName43, style);
+                                            fieldObject38.ApplyFont(font);
+                                            rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
+                                            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject39 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                            string stringByName27 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                            text53 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                            style = System.Drawing.FontStyle.Regular;
+                                            if (text53.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                            if (text53.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                            if (text53.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                            if (text53.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                            if (text53.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                            int idByName44 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                            font = new System.Drawing.Font(stringByName27, (float)idByName44, style);
+                                            fieldObject39.ApplyFont(font);
+                                            System.DateTime dateByName5 = softwareSettingDA.GetDateByName("LatteryDate");
+                                            rpt.SetParameterValue("LotteryDate", dateByName5);
+                                            bool boolByName19 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName19);
+                                        }
+                                        else
+                                        {
+                                            // Earlier coupons exist, so NewLotteryId is left empty
+                                            // and only LotteryId is shown.
+                                            Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate3 = lotteryNumbersDA.GetBySpeedInvoiceId(byId.SpeedInvoiceId, byId.StartDate);
+                                            if (byInvoiceIdAndDate3 != null)
+                                            {
+                                                rpt.SetParameterValue("NewLotteryId", "");
+                                                rpt.SetParameterValue("LotteryId", byInvoiceIdAndDate3.LotteryId);
+                                                rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
+                                                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject40 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                                string stringByName28 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                                string text54 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                                style = System.Drawing.FontStyle.Regular;
+                                                if (text54.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                                if (text54.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                                if (text54.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                                if (text54.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                                if (text54.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                                int idByName45 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                                font = new System.Drawing.Font(stringByName28, (float)idByName45, style);
+                                                fieldObject40.ApplyFont(font);
+                                                rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
+                                                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject41 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                                                string stringByName29 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                                text54 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                                style = System.Drawing.FontStyle.Regular;
+                                                if (text54.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                                if (text54.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                                if (text54.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                                if (text54.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                                if (text54.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                                int idByName46 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                                font = new System.Drawing.Font(stringByName29, (float)idByName46, style);
+                                                fieldObject41.ApplyFont(font);
+                                                System.DateTime dateByName6 = softwareSettingDA.GetDateByName("LatteryDate");
+                                                rpt.SetParameterValue("LotteryDate", dateByName6);
+                                                bool boolByName20 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                                rpt.SetParameterValue("DontPrintLotteryDate", boolByName20);
+                                            }
+                                            else
+                                            {
+                                                rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                                rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                                rpt.SetParameterValue("NewLotteryId", "");
+                                                rpt.SetParameterValue("LotteryId", 0);
+                                                rpt.SetParameterValue("Text1Lottery", "");
+                                                rpt.SetParameterValue("Text2Lottery", "");
+                                                string text55 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                                rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text55));
+                                                bool boolByName21 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                                rpt.SetParameterValue("DontPrintLotteryDate", boolByName21);
+                                            }
+                                        }
+                                    }
+                                }
+                                else if (NewMode)
+                                {
+                                    rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                    rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                    rpt.SetParameterValue("NewLotteryId", "");
+                                    rpt.SetParameterValue("LotteryId", 0);
+                                    rpt.SetParameterValue("Text1Lottery", "");
+                                    rpt.SetParameterValue("Text2Lottery", "");
+                                    string text56 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text56));
+                                    bool boolByName22 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                    rpt.SetParameterValue("DontPrintLotteryDate", boolByName22);
+                                }
+                                else
+                                {
+                                    System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list4 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "')");
+                                    if (list4.Count > 0)
+                                    {
+                                        Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate4 = lotteryNumbersDA.GetBySpeedInvoiceId(byId.SpeedInvoiceId, byId.StartDate);
+                                        if (byInvoiceIdAndDate4 != null)
+                                        {
+                                            // Type 1 can create several records per invoice, so
+                                            // all of them are removed by invoice id rather than
+                                            // one by LotteryId.
+                                            lotteryNumbersDA.DeleteMutli(byId.SpeedInvoiceId);
+                                            rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                            rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                            rpt.SetParameterValue("NewLotteryId", "");
+                                            rpt.SetParameterValue("LotteryId", 0);
+                                            rpt.SetParameterValue("Text1Lottery", "");
+                                            rpt.SetParameterValue("Text2Lottery", "");
+                                            string text57 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text57));
+                                            bool boolByName23 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName23);
+                                        }
+                                        else
+                                        {
+                                            rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                            rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                            rpt.SetParameterValue("NewLotteryId", "");
+                                            rpt.SetParameterValue("LotteryId", 0);
+                                            rpt.SetParameterValue("Text1Lottery", "");
+                                            rpt.SetParameterValue("Text2Lottery", "");
+                                            string text58 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text58));
+                                            bool boolByName24 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName24);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                                        rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                                        rpt.SetParameterValue("NewLotteryId", "");
+                                        rpt.SetParameterValue("LotteryId", 0);
+                                        rpt.SetParameterValue("Text1Lottery", "");
+                                        rpt.SetParameterValue("Text2Lottery", "");
+                                        string text59 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                        rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text59));
+                                        bool boolByName25 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                        rpt.SetParameterValue("DontPrintLotteryDate", boolByName25);
+                                    }
+                                }
+                                break;
+                            }
+                        default:
+                            break;
+                    }
+                }
+                else
+                {
+                    rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
+                    rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
+                    rpt.SetParameterValue("NewLotteryId", "");
+                    rpt.SetParameterValue("LotteryId", 0);
+                    rpt.SetParameterValue("Text1Lottery", "");
+                    rpt.SetParameterValue("Text2Lottery", "");
+                    string text33 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text33));
+                    bool boolByName16 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                    rpt.SetParameterValue("DontPrintLotteryDate", boolByName16);
+                }
+                // The customer copy prints first. The manager copy below reuses the same report
+                // and data, with only the printer, margins and paper changed.
+                rpt.PrintToPrinter(1, false, 0, 0);
+                bool boolByName17 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintInvoiceForModir");
+                if (boolByName17)
+                {
+                    // The manager copy prints only when the option is on and FewPrintModir is
+                    // above zero.
+                    int idByName27 = m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().Trim().ToLower(), "FewPrintModir");
+                    if (idByName27 > 0)
+                    {
+                        string stringByName16 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPrinterName");
+                        string stringByName17 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPaperSize");
+                        printerSettings = new System.Drawing.Printing.PrinterSettings();
+                        printDocument = new System.Drawing.Printing.PrintDocument();
+                        text = stringByName16;
+                        text2 = stringByName17;
+                        if (text == "")
+                        {
+                            text = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
+                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName", text);
+                            text2 = printerSettings.DefaultPageSettings.PaperSize.PaperName;
+                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize", text2);
+                        }
+                        printDocument.PrinterSettings.PrinterName = text;
+                        rpt.PrintOptions.PrinterName = text;
+                        pageMargins = default(CrystalDecisions.Shared.PageMargins);
+                        idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
+                        idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
+                        pageMargins.topMargin = 0;
+                        pageMargins.rightMargin = idByName * 55;
+                        pageMargins.leftMargin = idByName2 * 55;
+                        pageMargins.bottomMargin = 0;
+                        rpt.PrintOptions.ApplyPageMargins(pageMargins);
+                        for (int num17 = 0; num17 < printDocument.PrinterSettings.PaperSizes.Count; num17++)
+                        {
+                            int num18 = 0;
+                            if (printDocument.PrinterSettings.PaperSizes[num17].PaperName == text2)
+                            {
+                                num18 = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[num17].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[num17]));
+                                rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num18;
+                                break;
+                            }
+                        }
+                        rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
+                        rpt.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Portrait;
+                        // pageContentWidth is refreshed for the new paper, but the layout is not
+                        // recalculated, so the manager copy keeps the column positions computed
+                        // for the customer paper.
+                        pageContentWidth = rpt.PrintOptions.PageContentWidth;
+                        rpt.PrintToPrinter(1, false, 0, 0);
+                    }
+                }
+                // The report is closed and disposed, and finalizers are run, before the coupons
+                // print, so the report's print engine resources are released first.
+                speedInvoice_DataSet = null;
+                rpt.Close();
+                rpt.Dispose();
+                System.GC.Collect();
+                System.GC.WaitForPendingFinalizers();
+                // One coupon paper is printed per row collected in lottery_DataSet. When no
+                // coupons were produced this loop does nothing.
+                for (int l = 0; l < lottery_DataSet.Tables["LotteryDT"].Rows.Count; l++)
+                {
+                    string text34 = System.Convert.ToString(lottery_DataSet.Tables["LotteryDT"].Rows[l]["LotteryId"]);
+                    System.DateTime dateTime2 = System.Convert.ToDateTime(lottery_DataSet.Tables["LotteryDT"].Rows[l]["LotteryDate"]);
+                    string text35 = System.Convert.ToString(lottery_DataSet.Tables["LotteryDT"].Rows[l]["TotalBarcode"]);
+                    PrintLotteryPaper(text34, dateTime2, text35, CustomerMobile);
+                }
+                return;
+            }
+
+            Telbelor.WinUI.Forms.ReportsForm.SpeedInvoiceRasmi_CrystalReport speedInvoiceRasmi_CrystalReport = new Telbelor.WinUI.Forms.ReportsForm.SpeedInvoiceRasmi_CrystalReport();
+            m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
+            if (m_MyPcDefaultDA == null) m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
+            Telbelor.DA.AdjustmentDA adjustmentDA2 = new Telbelor.DA.AdjustmentDA();
+            Telbelor.DA.SpeedInvoiceDA speedInvoiceDA2 = new Telbelor.DA.SpeedInvoiceDA();
+            System.Drawing.Printing.PrinterSettings printerSettings2 = new System.Drawing.Printing.PrinterSettings();
+            System.Drawing.Printing.PrintDocument printDocument2 = new System.Drawing.Printing.PrintDocument();
+            string text36 = "";
+            string text37 = "";
+            text36 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPrinterName");
+            text37 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPaperSize");
+            // A missing printer name or paper size on the formal path triggers a warning and a
+            // print dialog that starts on the system default. Cancelling ends the method without
+            // printing. The choice made here is not saved, so the dialog appears again next time.
+            if (text36 == "" || text37 == "")
+            {
+                System.Windows.Forms.MessageBox.Show("کاربر گرامی : تنظیمات چاپگر رسمی را انجام نداده اید");
+                text36 = printerSettings2.DefaultPageSettings.PrinterSettings.PrinterName;
+                text37 = printerSettings2.DefaultPageSettings.PaperSize.PaperName;
+                printDialog1.ShowNetwork = true;
+                printDialog1.UseEXDialog = false;
+                printDialog1.PrinterSettings.PrinterName = text36;
+                if (printDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    text36 = printDialog1.PrinterSettings.PrinterName;
+                    text37 = printDialog1.PrinterSettings.DefaultPageSettings.PaperSize.PaperName;
+                }
+                else
+                {
+                    return;
+                }
+            }
+            printDocument2.PrinterSettings.PrinterName = text36;
+            speedInvoiceRasmi_CrystalReport.PrintOptions.PrinterName = text36;
+            CrystalDecisions.Shared.PageMargins pageMargins2 = default(CrystalDecisions.Shared.PageMargins);
+            int idByName28 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRightFori");
+            int idByName29 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiLeftFori");
+            pageMargins2.topMargin = 0;
+            pageMargins2.rightMargin = idByName28 * 55;
+            pageMargins2.leftMargin = idByName29 * 55;
+            pageMargins2.bottomMargin = 0;
+            speedInvoiceRasmi_CrystalReport.PrintOptions.ApplyPageMargins(pageMargins2);
+            for (int num19 = 0; num19 < printDocument2.PrinterSettings.PaperSizes.Count; num19++)
+            {
+                int num20 = 0;
+                if (printDocument2.PrinterSettings.PaperSizes[num19].PaperName == text37)
+                {
+                    num20 = System.Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[num19].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument2.PrinterSettings.PaperSizes[num19]));
+                    speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num20;
+                    break;
+                }
+            }
+            speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
+            // Only the formal invoice can switch to landscape; the receipt path always prints
+            // portrait.
+            if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "IsLandScapeRasmi")) speedInvoiceRasmi_CrystalReport.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Landscape;
+            else speedInvoiceRasmi_CrystalReport.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Portrait;
+            // pageContentWidth2 is read after the margins, paper and orientation are set, because
+            // all three change the usable width.
+            int pageContentWidth2 = speedInvoiceRasmi_CrystalReport.PrintOptions.PageContentWidth;
+            CrystalDecisions.CrystalReports.Engine.Section section5 = speedInvoiceRasmi_CrystalReport.ReportDefinition.Sections["Section1"];
+            CrystalDecisions.CrystalReports.Engine.Section section6 = speedInvoiceRasmi_CrystalReport.ReportDefinition.Sections["Section2"];
+            CrystalDecisions.CrystalReports.Engine.Section section7 = speedInvoiceRasmi_CrystalReport.ReportDefinition.Sections["Section3"];
+            CrystalDecisions.CrystalReports.Engine.Section section8 = speedInvoiceRasmi_CrystalReport.ReportDefinition.Sections["Section4"];
+            CrystalDecisions.CrystalReports.Engine.Section section9 = speedInvoiceRasmi_CrystalReport.ReportDefinition.Sections["Section5"];
+            Telbelor.DA.SoftwareSettingDA softwareSettingDA2 = new Telbelor.DA.SoftwareSettingDA();
+
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject24 = (section6.ReportObjects["Sarbarg1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            if (pageContentWidth2 - fieldObject24.Width > 0) fieldObject24.Left = (pageContentWidth2 - fieldObject24.Width) / 2; else fieldObject24.Left = 0;
+            fieldObject24.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+            string text38 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontName");
+            string stringByName18 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontStyle");
+            System.Drawing.FontStyle style3 = System.Drawing.FontStyle.Regular;
+            if (stringByName18.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
+            if (stringByName18.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
+            if (stringByName18.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
+            if (stringByName18.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
+            if (stringByName18.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
+            int idByName30 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontSize");
+            int idByName31 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1ForeColorCode");
+            fieldObject24.Color = System.Drawing.Color.FromArgb(idByName31);
+            System.Drawing.Font font8 = new System.Drawing.Font("B Tehran", 20f, System.Drawing.FontStyle.Bold);
+            if (text38 != "") font8 = new System.Drawing.Font(text38, (float)idByName30, style3);
+            fieldObject24.ApplyFont(font8);
+
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject25 = (section6.ReportObjects["Sarbarg2"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            if (pageContentWidth2 - fieldObject25.Width > 0) fieldObject25.Left = (pageContentWidth2 - fieldObject25.Width) / 2; else fieldObject25.Left = 0;
+            fieldObject25.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+            string text39 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontName");
+            string stringByName19 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontStyle");
+            style3 = System.Drawing.FontStyle.Regular;
+            if (stringByName19.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
+            if (stringByName19.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
+            if (stringByName19.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
+            if (stringByName19.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
+            if (stringByName19.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
+            int idByName32 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontSize");
+            int idByName33 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2ForeColorCode");
+            fieldObject25.Color = System.Drawing.Color.FromArgb(idByName33);
+            System.Drawing.Font font9 = new System.Drawing.Font("B Tehran", 20f, System.Drawing.FontStyle.Bold);
+            if (text39 != "") font9 = new System.Drawing.Font(text39, (float)idByName32, style3);
+            fieldObject25.ApplyFont(font9);
+
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject26 = (section9.ReportObjects["EndComment1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            if (pageContentWidth2 - fieldObject26.Width >= 0) fieldObject26.Left = (pageContentWidth2 - fieldObject26.Width) / 2; else fieldObject26.Left = 0;
+            fieldObject26.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+            string text40 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontName");
+            string stringByName20 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontStyle");
+            style3 = System.Drawing.FontStyle.Regular;
+            if (stringByName20.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
+            if (stringByName20.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
+            if (stringByName20.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
+            if (stringByName20.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
+            if (stringByName20.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
+            int idByName34 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontSize");
+            int idByName35 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1ForeColorCode");
+            fieldObject26.Color = System.Drawing.Color.FromArgb(idByName35);
+            System.Drawing.Font font10 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
+            if (text40 != "") font10 = new System.Drawing.Font(text40, (float)idByName34, style3);
+            fieldObject26.ApplyFont(font10);
+
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject27 = (section9.ReportObjects["EndComment2"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            if (pageContentWidth2 - fieldObject27.Width >= 0) fieldObject27.Left = (pageContentWidth2 - fieldObject27.Width) / 2; else fieldObject27.Left = 0;
+            fieldObject27.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+            string text41 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontName");
+            string stringByName21 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontStyle");
+            style3 = System.Drawing.FontStyle.Regular;
+            if (stringByName21.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
+            if (stringByName21.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
+            if (stringByName21.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
+            if (stringByName21.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
+            if (stringByName21.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
+            int idByName36 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontSize");
+            int idByName37 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2ForeColorCode");
+            fieldObject27.Color = System.Drawing.Color.FromArgb(idByName37);
+            System.Drawing.Font font11 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
+            if (text41 != "") font11 = new System.Drawing.Font(text41, (float)idByName36, style3);
+            fieldObject27.ApplyFont(font11);
+
+            CrystalDecisions.CrystalReports.Engine.BoxObject boxObject5 = (section6.ReportObjects["Box_Top"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
+            // The border box is sized to Sarbarg1 with 30 units of padding on the left, instead of
+            // spanning the whole page like the receipt box.
+            boxObject5.Left = fieldObject24.Left - 30;
+            boxObject5.Right = boxObject5.Left + fieldObject24.Width + 30;
+            if (!m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRepBorder")) boxObject5.ObjectFormat.EnableSuppress = true;
+            CrystalDecisions.CrystalReports.Engine.BoxObject boxObject6 = (section8.ReportObjects["Box_End"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
+            boxObject6.Left = 0; boxObject6.Right = pageContentWidth2;
+            CrystalDecisions.CrystalReports.Engine.BoxObject boxObject7 = (section6.ReportObjects["TitleBox"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
+            boxObject7.Left = 0; boxObject7.Right = pageContentWidth2; boxObject7.EnableExtendToBottomOfSection = true;
+            CrystalDecisions.CrystalReports.Engine.BoxObject boxObject8 = (section7.ReportObjects["BoxDetail"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
+            boxObject8.Left = 0; boxObject8.Right = pageContentWidth2; boxObject8.Top = 0; boxObject8.Bottom = 0;
+            CrystalDecisions.CrystalReports.Engine.LineObject lineObject6 = (section7.ReportObjects["LineHorDetail"] as CrystalDecisions.CrystalReports.Engine.LineObject);
+            lineObject6.Left = 0; lineObject6.Right = speedInvoiceRasmi_CrystalReport.PrintOptions.PageContentWidth; lineObject6.EnableExtendToBottomOfSection = true;
+            // If the horizontal line option is off, the detail line is hidden; if it is on, the
+            // line keeps the width set just above.
+            if (m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiHorLine"))
+            {
+                lineObject6.Left = 0; lineObject6.Right = speedInvoiceRasmi_CrystalReport.PrintOptions.PageContentWidth; lineObject6.EnableExtendToBottomOfSection = true;
+            }
+            else
+            {
+                lineObject6.ObjectFormat.EnableSuppress = true;
+            }
+
+            int num21 = 0;
+            int index3 = num21;
+            string text42 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRepDefaultName");
+            Telbelor.DA.PrintDA.AdvancedPrintSetupDA advancedPrintSetupDA2 = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
+            System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> byName2 = advancedPrintSetupDA2.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSetting", text42);
+            // No saved formal layout, so a default is used. It adds a Row column, shows the unit,
+            // and has no discount column.
+            if (byName2.Count == 0)
+            {
+                byName2 = new System.Collections.Generic.List<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA>();
+                int idInPrint3 = 1;
+                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Row", "ردیف", "ردیف", true, idInPrint3++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
+                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("ProductName", "نام کالا", "نام کالا", true, idInPrint3++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 3, 30));
+                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Few", "تعداد", "تعداد", true, idInPrint3++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
+                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("UOMName", "نام واحد", "واحد", true, idInPrint3++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 8));
+                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Price", "قیمت واحد", "فی", true, idInPrint3++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 15));
+                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, idInPrint3++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 25));
+            }
+            for (num21 = 0; num21 < byName2.Count; num21++)
+            {
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject28 = (section7.ReportObjects[byName2[num21].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                CrystalDecisions.CrystalReports.Engine.TextObject textObject5 = (section7.ReportObjects[byName2[num21].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                if (byName2[num21].Namayesh)
+                {
+                    if (fieldObject28 != null)
+                    {
+                        System.Drawing.FontStyle style4 = System.Drawing.FontStyle.Regular;
+                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("bold") >= 0) style4 = System.Drawing.FontStyle.Bold;
+                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("regular") >= 0) style4 = System.Drawing.FontStyle.Regular;
+                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("italic") >= 0) style4 |= System.Drawing.FontStyle.Italic;
+                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style4 |= System.Drawing.FontStyle.Strikeout;
+                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("underline") >= 0) style4 |= System.Drawing.FontStyle.Underline;
+                        System.Drawing.Font columnFont2 = new System.Drawing.Font(byName2[num21].GhalamName, (float)byName2[num21].GhalamSize, style4);
+                        fieldObject28.ApplyFont(columnFont2);
+                        switch (byName2[num21].JahateNamayesh)
+                        {
+                            case 1: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign; break;
+                            case 2: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign; break;
+                            case 3: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.RightAlign; break;
+                        }
+                        fieldObject28.Height = section7.Height;
+                        fieldObject28.Width = byName2[num21].Pahna * 55;
+                        // Same right-to-left layout as the receipt: each column takes its width
+                        // plus a 40-unit gap from what is left, and the first column that does not
+                        // fit stops the loop.
+                        pageContentWidth2 = pageContentWidth2 - fieldObject28.Width - 40;
+                        if (pageContentWidth2 >= 0)
+                        {
+                            fieldObject28.Left = pageContentWidth2; fieldObject28.Top = 0;
+                            textObject5.Left = pageContentWidth2;
+                            textObject5.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                            textObject5.Text = byName2[num21].OnvaneTitr;
+                            textObject5.Width = fieldObject28.Width;
+                            index3 = num21;
+                        }
+                        else
+                        {
+                            fieldObject28.ObjectFormat.EnableSuppress = true;
+                            textObject5.ObjectFormat.EnableSuppress = true;
+                            break;
+                        }
+                        if (m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiVerLine")) fieldObject28.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.SingleLine;
+                    }
+                }
+                else
+                {
+                    fieldObject28.ObjectFormat.EnableSuppress = true;
+                    textObject5.ObjectFormat.EnableSuppress = true;
+                }
+            }
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject29 = (section7.ReportObjects[byName2[index3].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            CrystalDecisions.CrystalReports.Engine.TextObject textObject6 = (section7.ReportObjects[byName2[index3].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+            fieldObject29.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+            textObject6.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+            // Entries from the one that did not fit onwards are hidden. After a full pass num21
+            // equals the count and nothing is hidden.
+            for (int m = num21; m < byName2.Count; m++)
+            {
+                fieldObject29 = (section7.ReportObjects[byName2[m].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                textObject6 = (section7.ReportObjects[byName2[m].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                if (fieldObject29 != null)
+                {
+                    fieldObject29.ObjectFormat.EnableSuppress = true;
+                    textObject6.ObjectFormat.EnableSuppress = true;
+                }
+            }
+
+            Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet speedInvoice_DataSet2 = new Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet();
+            Telbelor.Model.Data.SpeedInvoiceDATA byId3 = speedInvoiceDA2.GetById(_SpeedInvoiceId);
+            // The formal rows carry fewer columns than the receipt rows, and an empty CustomerName
+            // is not replaced with "---".
+            for (int n = 0; n < byId3.theSpeedInvoiceItem.Count; n++)
+            {
+                System.Data.DataRow rasmiRow = speedInvoice_DataSet2.Tables["SpeedInvoiceDT"].NewRow();
+                rasmiRow["SpeedInvoiceId"] = _SpeedInvoiceId;
+                rasmiRow["StartDate"] = byId3.StartDate;
+                rasmiRow["StartTime"] = byId3.StartTime;
+                rasmiRow["CustomerCode"] = byId3.theCustomer.CustomerCode;
+                if (rasmiRow["CustomerCode"].ToString().Trim() == "") rasmiRow["CustomerCode"] = "---";
+                rasmiRow["CustomerName"] = byId3.theCustomer.FirstName + " " + byId3.theCustomer.LastName;
+                rasmiRow["Address"] = byId3.theCustomer.Address;
+                if (rasmiRow["Address"].ToString().Trim() == "") rasmiRow["Address"] = "---";
+                rasmiRow["UserName"] = byId3.theUser.UserName;
+                if (rasmiRow["UserName"].ToString().Trim() == "") rasmiRow["UserName"] = "---";
+                if (byId3.TheSpeedInvoiceVaseteh.Thevaseteh != null)
+                {
+                    rasmiRow["PeikName"] = byId3.TheSpeedInvoiceVaseteh.Thevaseteh.FirstName + " " + byId3.TheSpeedInvoiceVaseteh.Thevaseteh.LastName;
+                }
+                else
+                {
+                    rasmiRow["PeikName"] = "";
+                }
+                if (rasmiRow["PeikName"].ToString().Trim() == "") rasmiRow["PeikName"] = "---";
+                rasmiRow["ProductName"] = byId3.theSpeedInvoiceItem[n].TheProduct.ProductName;
+                rasmiRow["Few"] = byId3.theSpeedInvoiceItem[n].Few;
+                rasmiRow["UOMName"] = byId3.theSpeedInvoiceItem[n].theUOM.UOMName;
+                rasmiRow["Price"] = byId3.theSpeedInvoiceItem[n].Price;
+                rasmiRow["TotalPrice"] = byId3.theSpeedInvoiceItem[n].TotalPrice;
+                rasmiRow["FNaghd"] = byId3.FNaghd;
+                rasmiRow["FNesieh"] = byId3.FNesieh;
+                rasmiRow["Bon"] = byId3.Bon;
+                rasmiRow["FCart"] = byId3.Fcart;
+                rasmiRow["SubTotalPrice"] = byId3.SubTotalPrice;
+                rasmiRow["TotalDiscount"] = byId3.TotalDiscount;
+                rasmiRow["TotalCharge"] = byId3.TotalCharge;
+                rasmiRow["Description"] = byId3.Description;
+                if (rasmiRow["Description"].ToString().Trim() == "") rasmiRow["Description"] = "---";
+                rasmiRow["DeskNumber"] = byId3.DeskNumber;
+                rasmiRow["Outer_Order"] = byId3.Outer_Order;
+                rasmiRow["PlaceId"] = byId3.theSpeedInvoiceItem[n].TheProduct.PlaceId;
+                rasmiRow["KitchenId"] = byId3.theSpeedInvoiceItem[n].TheProduct.KitchenId;
+                rasmiRow["ItemDescription"] = byId3.theSpeedInvoiceItem[n].Description;
+                if (rasmiRow["ItemDescription"].ToString().Trim() == "") rasmiRow["ItemDescription"] = "---";
+                rasmiRow["InvoiceType"] = byId3.InvoiceType;
+                rasmiRow["LocationName"] = byId3.TheLocation.LocationName;
+                if (rasmiRow["LocationName"].ToString().Trim() == "") rasmiRow["LocationName"] = "---";
+                rasmiRow["FewGuest"] = byId3.FewGuest.ToString();
+                speedInvoice_DataSet2.Tables["SpeedInvoiceDT"].Rows.Add(rasmiRow);
+            }
+            Telbelor.DA.SpeedInvoiceAdjustmentDA speedInvoiceAdjustmentDA2 = new Telbelor.DA.SpeedInvoiceAdjustmentDA();
+            System.Collections.Generic.IList<Telbelor.Model.Data.SpeedInvoiceAdjustmentDATA> rasmiAdjustments = speedInvoiceAdjustmentDA2.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId);
+            decimal num28 = new decimal(0); decimal num29 = new decimal(0); decimal num30 = new decimal(0);
+            int idByName38 = softwareSettingDA2.GetIdByName("ForiServiceAdjustmentId");
+            int idByName39 = softwareSettingDA2.GetIdByName("ForiAfzoodehAdjustmentId");
+            int idByName40 = softwareSettingDA2.GetIdByName("ForiTakhfifAdjustmentId");
+            for (int r = 0; r < rasmiAdjustments.Count; r++)
+            {
+                if (rasmiAdjustments[r].AdjustmentId == idByName40) num30 = rasmiAdjustments[r].Amount;
+                else if (rasmiAdjustments[r].AdjustmentId == idByName38) num28 = rasmiAdjustments[r].Amount;
+                else if (rasmiAdjustments[r].AdjustmentId == idByName39) num29 = rasmiAdjustments[r].Amount;
+            }
+            System.Data.DataRow rasmiAdjustmentRow = speedInvoice_DataSet2.Tables["SpeedAdjustmentDT"].NewRow();
+            rasmiAdjustmentRow["SpeedInvoiceId"] = _SpeedInvoiceId;
+            rasmiAdjustmentRow["Service"] = num28;
+            rasmiAdjustmentRow["Afzoodeh"] = num29;
+            rasmiAdjustmentRow["Discount"] = num30;
+            speedInvoice_DataSet2.Tables["SpeedAdjustmentDT"].Rows.Add(rasmiAdjustmentRow);
+            string conStr2 = Telbelor.WinUI.Forms.SplashForm.ConStr;
+            using (System.Data.SqlClient.SqlConnection sqlConnection2 = new System.Data.SqlClient.SqlConnection(conStr2))
+            {
+                using (System.Data.SqlClient.SqlCommand sqlCommand2 = new System.Data.SqlClient.SqlCommand())
+                {
+                    sqlCommand2.Connection = sqlConnection2;
+                    sqlCommand2.CommandType = System.Data.CommandType.Text;
+                    sqlCommand2.CommandText = "SELECT     InvoiceArm As Arm  FROM         dbo.InvoiceArm";
+                    sqlCommand2.Parameters.Clear();
+                    try
+                    {
+                        sqlConnection2.Open();
+                        using (System.Data.SqlClient.SqlDataAdapter sqlDataAdapter2 = new System.Data.SqlClient.SqlDataAdapter(sqlCommand2))
+                        {
+                            sqlDataAdapter2.SelectCommand = sqlCommand2;
+                            sqlDataAdapter2.SelectCommand.CommandTimeout = 0;
+                            sqlDataAdapter2.Fill(speedInvoice_DataSet2, "SpeedInvoiceArmDT");
+                        }
+                    }
+                    catch (System.Exception exception9)
+                    {
+                        MsgBox.ShowMessage(0, exception9.Message, "خطا  ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    }
+                }
+            }
+            // The column loop used up pageContentWidth2, so it is read again before the header
+            // fields are right-aligned.
+            pageContentWidth2 = speedInvoiceRasmi_CrystalReport.PrintOptions.PageContentWidth;
+            CrystalDecisions.CrystalReports.Engine.TextObject textObject7 = (section6.ReportObjects["Text_Shomareh"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+            // Header labels sit 40 units in from the right edge. Each value sits to the left of
+            // its label with another 40-unit gap.
+            textObject7.Left = pageContentWidth2 - textObject7.Width - 40;
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject30 = (section6.ReportObjects["SpeedInvoiceId1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            fieldObject30.Left = textObject7.Left - fieldObject30.Width - 40;
+            CrystalDecisions.CrystalReports.Engine.TextObject textObject8 = (section6.ReportObjects["Text_CustomerName"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+            textObject8.Left = pageContentWidth2 - textObject8.Width - 40;
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject31 = (section6.ReportObjects["CustomerName1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            // The customer name is placed from the right edge with an 80-unit inset, not relative
+            // to its label.
+            fieldObject31.Left = pageContentWidth2 - fieldObject31.Width - 80;
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject32 = (section8.ReportObjects["Description1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            fieldObject32.Left = pageContentWidth2 - fieldObject32.Width - 40;
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject33 = (section9.ReportObjects["EndComment1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            // EndComment1 is stretched to the page width less 40, which overrides the centring
+            // applied earlier.
+            fieldObject33.Width = pageContentWidth2 - 40;
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject34 = (section6.ReportObjects["Text_DeskNumber"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject35 = (section6.ReportObjects["DeskNumber"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            if (mych != 'D' && mych != 'R')
+            {
+                fieldObject34.ObjectFormat.EnableSuppress = true;
+                fieldObject35.ObjectFormat.EnableSuppress = true;
+            }
+            speedInvoiceRasmi_CrystalReport.SetDataSource(speedInvoice_DataSet2);
+            m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("Sarbarg1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1"));
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("Sarbarg2", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2"));
+            string text43 = m_CommonDA.MiladiToShamsi(byId3.StartDate);
+            string text44 = text43.Substring(0, 4);
+            string text45 = text43.Substring(5, 2);
+            string text46 = text43.Substring(8, 2);
+            int num27 = byId3.SpeedInvoiceId;
+            string text47 = num27.ToString();
+            string text48 = byId3.StartTime.Substring(0, 2);
+            string text49 = byId3.StartTime.Substring(3, 2);
+            string text50 = byId3.StartTime.Substring(6, 2);
+            // Same barcode layout as the receipt: yyyy + MM + dd + HHmmss + invoice id. It has the
+            // same fixed-position requirements on the date and time text.
+            string text51 = text48 + text49 + text50 + text47;
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("TotalBarcode", text44 + text45 + text46 + text51);
+            string stringByName22 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment");
+            // An empty end comment is passed as a single space, so the parameter always gets a
+            // non-empty value.
+            if (stringByName22 == "") stringByName22 = " ";
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment1", stringByName22);
+            string stringByName23 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2");
+            if (stringByName23 == "") stringByName23 = " ";
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment2", stringByName23);
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("CurencyText", m_InvoicePrintSettingDA.GetStringLowByName("UnitMali"));
+            // Same alias requirement as the receipt: a missing alias for adjustment 6, 8 or 1
+            // stops the method before printing.
+            Telbelor.Model.Data.AdjustmentDATA byId4 = adjustmentDA2.GetById(6);
+            if (byId4.AdjustmentAliasName == null)
+            {
+                MsgBox.ShowMessage(0, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                return;
+            }
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("ServiceText", byId4.AdjustmentAliasName);
+            byId4 = adjustmentDA2.GetById(8);
+            if (byId4.AdjustmentAliasName == null)
+            {
+                MsgBox.ShowMessage(0, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                return;
+            }
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("AfzoodehText", byId4.AdjustmentAliasName);
+            byId4 = adjustmentDA2.GetById(1);
+            if (byId4.AdjustmentAliasName == null)
+            {
+                MsgBox.ShowMessage(0, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                return;
+            }
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("DiscountText", byId4.AdjustmentAliasName);
+            speedInvoiceRasmi_CrystalReport.PrintToPrinter(1, false, 0, 0);
+            speedInvoice_DataSet2 = null;
+            speedInvoiceRasmi_CrystalReport.Close();
+            speedInvoiceRasmi_CrystalReport.Dispose();
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+        }
+    }
+}

@@ -1,0 +1,354 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Data;
+using System.IO.Ports;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+namespace Telbelor.WinUI.Forms {
+    public partial class InvoiceForm : Form {
+
+        #region Events
+
+        private void button_Refresh_Click(object sender, EventArgs e) {
+            Refresh_Invoice();
+        }
+
+        private void button_DellAllRow_Click(object sender, EventArgs e) {
+            DellAllRowInvoice();
+            gridEX1.Select();
+        }
+
+        #endregion Events
+
+        #region Functions
+
+        /// <summary>
+        /// Recomputes the invoice totals from the grid and writes the amount due and its split into
+        /// the payment fields. 'S' and 'D' take the sale path, 'R' the return path, and any other
+        /// mode changes nothing.
+        /// </summary>
+        private void Refresh_NumericTotalPrice() {
+            int CurrRowIndex;
+            decimal Total, R_TotalPrice;
+            int i;
+            long GholdormizansharjTedadi;
+            int CurrRowIndex_Return;
+            decimal Total_Return, R_TotalPrice_Return;
+            int j;
+            decimal MinKharidForGettingRFIDSharj;
+            bool NotChangeTotalPriceAfterDiscountRFID;
+            long GholdormizansharjTedadiReturn;
+
+            #region Foorosh
+
+            if (mych == 'S' || mych == 'D') {
+                CurrRowIndex = gridEX1.Row;
+                Total = 0;
+                R_TotalPrice = 0;
+                // Stops at RowCount - 2, so the grid's last row is never summed. Only rows 0
+                // through RowCount - 2 count toward the total.
+                for (i = 0; i <= gridEX1.RowCount - 2; i++) {
+                    // Moving the current row is what makes GetValue read line i. The caller's row
+                    // is restored after the loop.
+                    gridEX1.Row = i;
+                    // The '/' is turned into '.' so the text parses as a decimal.
+                    // Convert.ToDecimal still parses with the current culture.
+                    R_TotalPrice = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.'));
+                    // Each line is rounded to a whole number before it is added, because "N0"
+                    // keeps no decimals. For example, 12.5 and 3.4 become 13 and 3, giving 16
+                    // instead of 15.9. The "N0" text also carries group separators, so this parse
+                    // depends on the culture reading them back.
+                    Total += Convert.ToDecimal(String.Format("{0:N0}", R_TotalPrice));
+                }
+                
+                numericEditBox_TotalPrice.Value = Total;
+
+                #region Service
+
+                // A percent service charge is skipped when checkBox_BiroonBar is checked. In that
+                // case the service box keeps whatever value it already had.
+                if (ServiceIsByPercent && !checkBox_BiroonBar.Checked)
+                    numericEditBox_Service.Value = Convert.ToDecimal(textBox_ServiceDarsad.Text.Replace('/', '.')) * Convert.ToDecimal(numericEditBox_TotalPrice.Value) / 100;
+
+                #endregion Service
+
+                #region Discount
+
+                // IndexOf(...) > 0 misses a match at position 0, so "RFID" must not start _Kit. On
+                // this branch the discount always comes from the text-box percent, and the
+                // customer's TakhfifPersent is ignored.
+                if (SplashForm._Kit.IndexOf("RFID") > 0)
+                    numericEditBox_Discount.Value = Convert.ToDecimal(textBox_DiscountDarsad.Text.Replace('/', '.')) * Convert.ToDecimal(numericEditBox_TotalPrice.Value) / 100;
+                else {
+
+                    if (DiscountIsByPercent) {
+                        // A customer percent of zero falls back to the percent typed in the text
+                        // box. Any nonzero customer percent takes priority over it.
+                        if (my_SpeedInvoiceDATA.theCustomer.TakhfifPersent == 0)
+                            numericEditBox_Discount.Value = Convert.ToDecimal(textBox_DiscountDarsad.Text.Replace('/', '.')) * Convert.ToDecimal(numericEditBox_TotalPrice.Value) / 100;
+                        else
+                            numericEditBox_Discount.Value = my_SpeedInvoiceDATA.theCustomer.TakhfifPersent * Convert.ToDecimal(numericEditBox_TotalPrice.Value) / 100;
+                    }
+                }
+
+                #endregion Discount
+
+                #region Afzoodeh
+
+                if (AfzoodehIsPercent) {
+                    // Surcharge is charged on the total after discount. For example, a total of
+                    // 1000, a discount of 100 and 10% gives 90.
+                    numericEditBox_Afzoodeh.Value = Convert.ToDecimal(textBox_AfzoodehDarsad.Text.Replace('/', '.')) * (Convert.ToDecimal(numericEditBox_TotalPrice.Value) - Convert.ToDecimal(numericEditBox_Discount.Value)) / 100;
+                }
+
+                #endregion Afzoodeh
+
+                #region Ghabele Pardakht
+
+                // When the RFID kit is present and auto-charge is on, the discount is normally
+                // left out of the amount due. It is subtracted only when the purchase is below a
+                // nonzero minimum and NotChangeTotalPriceAfterDiscountRFID is false.
+                if (SplashForm._Kit.IndexOf("RFID") > 0 && m_SoftwareSettingDA.GetBoolByName("AutoShajRFIDAfterZakhirehInvoice")) {
+                    MinKharidForGettingRFIDSharj = m_SoftwareSettingDA.GetDecimalByName("MinKharidForGettingRFIDSharj");
+                    if (MinKharidForGettingRFIDSharj == 0)
+                        numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value);
+                    else {
+                        if (Convert.ToDecimal(numericEditBox_TotalPrice.Value) >= MinKharidForGettingRFIDSharj)
+                            numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value);
+                        else {
+                            NotChangeTotalPriceAfterDiscountRFID = m_SoftwareSettingDA.GetBoolByName("NotChangeTotalPriceAfterDiscountRFID");
+                            if (NotChangeTotalPriceAfterDiscountRFID)
+                                numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value);
+                            else
+                                numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value) - Convert.ToDecimal(numericEditBox_Discount.Value);
+                        }
+                    }
+                }
+                else
+                    numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value) - Convert.ToDecimal(numericEditBox_Discount.Value);
+
+                // Rounding and the customer display only run for a positive amount due. A zero or
+                // negative amount keeps its unrounded value and is not sent to the display.
+                if (Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) > 0) {
+                    // Convert.ToInt64 rounds half to even, so 1234.5 becomes 1234. The rounding
+                    // adjustment is measured from this whole number.
+                    GholdormizansharjTedadi = Convert.ToInt64(numericEditBox_GhabelePardakht.Value);
+                    numericEditBox_GhabelePardakht.Value = m_CommonDA.Gerdkardan(GholdormizansharjTedadi);
+                    // The rounding difference is the rounded amount minus the pre-rounded one. It
+                    // is negative when Gerdkardan rounds down.
+                    numericEditBox_GerdShodeh.Value = Convert.ToInt64(numericEditBox_GhabelePardakht.Value) - GholdormizansharjTedadi;
+                    WriteTotalToCustomerDisplay(Convert.ToDecimal(numericEditBox_GhabelePardakht.Value));
+                }
+                else {
+                    numericEditBox_GerdShodeh.Value = 0;
+                }
+
+                #endregion Ghabele Pardakht
+                
+                #region Nokteh Poorsantaji
+
+                // A staff meal zeroes the extras and the other payment fields and sends the whole
+                // amount to Nesiyeh. This runs after the amount due is set, so zeroing service,
+                // surcharge and discount here does not change it.
+                if (checkBox_PersoneliFood.Checked) {
+                    numericEditBox_Afzoodeh.Value = 0;
+                    numericEditBox_Service.Value = 0;
+                    numericEditBox_Discount.Value = 0;
+                    numericEditBox_Naghd.Value = 0;
+                    numericEditBox_Nesiyeh.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
+                    numericEditBox_Bon.Value = 0;
+                    numericEditBox_Pos.Value = 0;
+                }
+                else {
+                    if (!_IsBargashti) {
+                        if (!checkBox_BiroonBar.Checked) {
+                            int AfterForoshOk;
+                            AfterForoshOk = m_SoftwareSettingDA.GetIdByName("AfterForoshOk");
+                            // The configured default decides which single payment field receives
+                            // the remainder after Bon. Values other than 1, 2 and 4 leave every
+                            // payment field untouched.
+                            switch (AfterForoshOk) {
+                                case 1:
+                                    if (my_SpeedInvoiceDATA.FNesieh == 0)
+                                        numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value);
+                                    else
+                                        numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - my_SpeedInvoiceDATA.FNesieh - Convert.ToDecimal(numericEditBox_Bon.Value);
+                                    break;
+
+                                case 2:
+                                    // Nesiyeh is filled only when no cash amount is already
+                                    // recorded. Otherwise the field is left as it is.
+                                    if (my_SpeedInvoiceDATA.FNaghd == 0)
+                                        numericEditBox_Nesiyeh.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value);
+                                    break;
+
+                                case 4:
+                                    // The card field is filled only once a bank card is chosen.
+                                    if (comboBox_CartBank.SelectedValue != null)
+                                        numericEditBox_Pos.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value);
+                                    break;
+                            }
+                        }
+                        else {
+                            // When checkBox_BiroonBar is checked, the split happens only if a
+                            // courier is chosen. The courier amount goes to Nesiyeh and cash and
+                            // card are cleared.
+                            if (checkBox_Peik.Checked && comboBox_Peik.SelectedValue != null) {
+                                numericEditBox_Naghd.Value = 0;
+                                numericEditBox_Pos.Value = 0;
+                                numericEditBox_Nesiyeh.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value);
+                            }
+                        }
+                    }
+                    else {
+                        int AfterKharidOk;
+                        AfterKharidOk = m_SoftwareSettingDA.GetIdByName("AfterKharidOk");
+                        switch (AfterKharidOk) {
+                            case 1:
+                                if (my_SpeedInvoiceDATA.FNesieh == 0)
+                                    numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value);
+                                else
+                                    numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - my_SpeedInvoiceDATA.FNesieh - Convert.ToDecimal(numericEditBox_Bon.Value);
+                                break;
+
+                            case 2:
+                                if (my_SpeedInvoiceDATA.FNaghd == 0)
+                                    numericEditBox_Nesiyeh.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value);
+                                break;
+                        }
+                    }
+                }
+
+                #endregion Nokteh Poorsantaji
+
+                // Restores the row the user was on before the summing loop moved it. The guard is
+                // there in case rows were removed meanwhile.
+                if (CurrRowIndex < gridEX1.RowCount)
+                    gridEX1.Row = CurrRowIndex;
+            }
+
+            #endregion Foorosh
+
+            #region Return
+
+            else if (mych == 'R') {
+                CurrRowIndex_Return = gridEX1.Row;
+                Total_Return = 0;
+                R_TotalPrice_Return = 0;
+                for (j = 0; j <= gridEX1.RowCount - 2; j++) {
+                    gridEX1.Row = j;
+                    R_TotalPrice_Return = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.'));
+                    Total_Return += Convert.ToDecimal(String.Format("{0:N0}", R_TotalPrice_Return));
+                }
+
+                // The return path does not recompute service, discount or surcharge. It uses the
+                // values already in those boxes.
+                numericEditBox_TotalPrice.Value = Total_Return;
+
+                #region Ghabele Pardakht
+
+                if (SplashForm._Kit.IndexOf("RFID") > 0 && m_SoftwareSettingDA.GetBoolByName("AutoShajRFIDAfterZakhirehInvoice")) {
+                    MinKharidForGettingRFIDSharj = m_SoftwareSettingDA.GetDecimalByName("MinKharidForGettingRFIDSharj");
+                    if (MinKharidForGettingRFIDSharj == 0)
+                        numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value);
+                    else {
+                        if (Convert.ToDecimal(numericEditBox_TotalPrice.Value) >= MinKharidForGettingRFIDSharj)
+                            numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value);
+                        else {
+                            NotChangeTotalPriceAfterDiscountRFID = m_SoftwareSettingDA.GetBoolByName("NotChangeTotalPriceAfterDiscountRFID");
+                            if (NotChangeTotalPriceAfterDiscountRFID)
+                                numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value);
+                            else
+                                numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value) - Convert.ToDecimal(numericEditBox_Discount.Value);
+                        }
+                    }
+                }
+                else
+                    numericEditBox_GhabelePardakht.Value = Convert.ToDecimal(numericEditBox_TotalPrice.Value) + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Afzoodeh.Value) - Convert.ToDecimal(numericEditBox_Discount.Value);
+
+                if (Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) > 0) {
+                    GholdormizansharjTedadiReturn = Convert.ToInt64(numericEditBox_GhabelePardakht.Value);
+                    numericEditBox_GhabelePardakht.Value = m_CommonDA.Gerdkardan(GholdormizansharjTedadiReturn);
+                    numericEditBox_GerdShodeh.Value = Convert.ToInt64(numericEditBox_GhabelePardakht.Value) - GholdormizansharjTedadiReturn;
+                    WriteTotalToCustomerDisplay(Convert.ToDecimal(numericEditBox_GhabelePardakht.Value));
+                }
+                else
+                    numericEditBox_GerdShodeh.Value = 0;
+
+                #endregion Ghabele Pardakht
+
+                #region Nokteh Poorsantaji
+
+                if (checkBox_PersoneliFood.Checked) {
+                    numericEditBox_Afzoodeh.Value = 0;
+                    numericEditBox_Service.Value = 0;
+                    numericEditBox_Discount.Value = 0;
+                    numericEditBox_Naghd.Value = 0;
+                    numericEditBox_Nesiyeh.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
+                    numericEditBox_Bon.Value = 0;
+                    numericEditBox_Pos.Value = 0;
+                }
+                else {
+                    if (!_IsBargashti) {
+                        if (!checkBox_BiroonBar.Checked) {
+                            // Unlike the sale path, return amounts ignore Bon when they are split.
+                            // The 'R' branch also reads my_InvoiceDATA here, while the other cases
+                            // read my_SpeedInvoiceDATA.
+                            int AfterForoshOk = m_SoftwareSettingDA.GetIdByName("AfterForoshOk");
+                            switch (AfterForoshOk) {
+                                case 1:
+                                    if (my_InvoiceDATA.FNesieh == 0)
+                                        numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
+
+                                    break;
+
+                                case 2:
+                                    if (my_InvoiceDATA.FNaghd == 0)
+                                        numericEditBox_Nesiyeh.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
+
+                                    break;
+
+                                case 4:
+                                    if (comboBox_CartBank.SelectedValue != null)
+                                        numericEditBox_Pos.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
+                                    break;
+                            }
+                        }
+                        else {
+                            if (checkBox_Peik.Checked && comboBox_Peik.SelectedValue != null) {
+                                numericEditBox_Naghd.Value = 0;
+                                numericEditBox_Pos.Value = 0;
+                                numericEditBox_Nesiyeh.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
+                            }
+                        }
+                    }
+                    else {
+                        switch (m_SoftwareSettingDA.GetIdByName("AfterKharidOk")) {
+                            case 1:
+                                if (my_SpeedInvoiceDATA.FNesieh == 0)
+                                    numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
+                                else
+                                    numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - my_SpeedInvoiceDATA.FNesieh;
+                                break;
+
+                            case 2:
+                                if (my_SpeedInvoiceDATA.FNaghd == 0)
+                                    numericEditBox_Nesiyeh.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
+
+                                break;
+                        }
+                    }
+                }
+
+                #endregion Nokteh Poorsantaji
+
+                if (CurrRowIndex_Return < gridEX1.RowCount) gridEX1.Row = CurrRowIndex_Return;
+            }
+
+            #endregion Return
+        }
+
+        #endregion Functions
+    }
+}

@@ -1,0 +1,158 @@
+using System.Data;
+using System.Windows.Forms;
+
+namespace Telbelor.WinUI.Forms
+{
+    public partial class InvoiceForm : Form
+    {
+        private void SetEditPreInvoiceForm(Telbelor.Model.Data.PreInvoiceDATA EditPreInvoice)
+        {
+            m_RoomDA = new Telbelor.DA.RoomDA();
+            m_Room_CustomerDA = new Telbelor.DA.Room_CustomerDA();
+            this.Text = "اصلاح پیش فاکتور";
+            // Edit type 1 collapses the left panel and hides the settings button and separators.
+            if (myeditType == 1)
+            {
+                this.splitContainer1.Panel1Collapsed = true;
+                this.toolStripButton_SoftwareSetting.Visible = false;
+                this.toolStripButton_SoftwareSetting.Enabled = false;
+                this.toolStripSeparator2.Visible = false;
+                this.toolStripSeparator3.Visible = false;
+                this.toolStripSeparator4.Visible = false;
+                this.toolStripSeparator5.Visible = false;
+            }
+            m_CustomerDA = new CustomerDA();
+            m_CommonDA = new Telbelor.DA.CommonDA();
+            m_ProductDA = new ProductDA();
+            m_ProUOMDA = new Telbelor.DA.Pro_UOMDA();
+            m_ProductCodeDA = new Telbelor.DA.ProductCodeDA();
+            m_SoftwareSettingDA = new Telbelor.DA.SoftwareSettingDA();
+            m_RestShiftDA = new Telbelor.DA.RestShiftDA();
+            m_PreInvoiceDA = new Telbelor.DA.PreInvoiceDA();
+
+            this.toolStripTextBox1.Text = EditPreInvoice.PreInvoiceNumber.ToString();
+            mych = EditPreInvoice.PreInvoiceType;
+
+            this.label_Shift.Visible = false;
+            this.comboBox_Shift.Visible = false;
+
+            DataSet theDataSet = new DataSet();
+
+            this.toolStripLabel2.Text = "پیش فاکتور";
+            // The customer list holds only active customers with Kharid set; selecting a customer
+            // id outside that list leaves no customer selected.
+            theDataSet = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1) ");
+            this.comboBox_Customer.DataSource = theDataSet.Tables["Customer"];
+            this.comboBox_Customer.DisplayMember = "CustomerName";
+            this.comboBox_Customer.ValueMember = "CustomerId";
+            theDataSet = null;
+
+            // Customer fields come from my_PreInvoiceDATA, not from the EditPreInvoice parameter,
+            // so both must refer to the same pre-invoice.
+            this.comboBox_Customer.SelectedValue = this.my_PreInvoiceDATA.CustomerId;
+            this.textBox_CustomerCode.Text = this.my_PreInvoiceDATA.theCustomer.CustomerCode;
+            this.textBox_Address.Text = this.my_PreInvoiceDATA.theCustomer.Address;
+            this.textBox_OfficeTel.Text = this.my_PreInvoiceDATA.theCustomer.OfficeTel;
+            this.textBox_OfficeMobile.Text = this.my_PreInvoiceDATA.theCustomer.OfficeMobile;
+            if (myeditType == 2)
+            {
+                this.checkBox_PrintHavaleh.Visible = false;
+            }
+            // Must precede the item loop, which reads this text for the purchase price lookup.
+            this.maskedEditBox_InvoiceDate.Text = this.m_CommonDA.MiladiToShamsi(this.my_PreInvoiceDATA.PreInvoiceDate);
+            this.textBox_InvoiceDescription.Text = EditPreInvoice.Description;
+            for (int i = 0; i < EditPreInvoice.ThePreInvoiceItem.Count; i++)
+            {
+                // Rows are addressed by index, so the grid must already hold at least as many rows
+                // as there are items, or SetValue writes to the wrong row.
+                this.gridEX1.Row = i;
+                this.gridEX1.SetValue("InvoiceItemId", EditPreInvoice.ThePreInvoiceItem[i].PreInvoiceItemId);
+                this.gridEX1.SetValue("InvoiceId", EditPreInvoice.ThePreInvoiceItem[i].PreInvoiceId);
+                this.gridEX1.SetValue("AnbarId", EditPreInvoice.ThePreInvoiceItem[i].AnbarId);
+                this.gridEX1.SetValue("ProductId", EditPreInvoice.ThePreInvoiceItem[i].ProductId);
+                this.gridEX1.SetValue("BaseUOMId", EditPreInvoice.ThePreInvoiceItem[i].BaseUOMId);
+                this.gridEX1.SetValue("UOMId", EditPreInvoice.ThePreInvoiceItem[i].UOMId);
+                this.gridEX1.SetValue("RowNumber", i + 1);
+                this.gridEX1.SetValue("ProductMainGroupName", EditPreInvoice.ThePreInvoiceItem[i].theProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
+                this.gridEX1.SetValue("ProductSubGroupName", EditPreInvoice.ThePreInvoiceItem[i].theProduct.theProductSubGroup.ProductSubGroupName);
+                this.gridEX1.SetValue("ProductCode", EditPreInvoice.ThePreInvoiceItem[i].ProductCode);
+                this.gridEX1.SetValue("ProductName", EditPreInvoice.ThePreInvoiceItem[i].theProduct.ProductName);
+                this.gridEX1.SetValue("Few", this.m_CommonDA.FixedMyNumber(EditPreInvoice.ThePreInvoiceItem[i].Few.ToString()));
+                this.gridEX1.SetValue("Vazn", this.m_CommonDA.FixedMyNumber(EditPreInvoice.ThePreInvoiceItem[i].Vazn.ToString()));
+                this.gridEX1.SetValue("UOMName", EditPreInvoice.ThePreInvoiceItem[i].theUOM.UOMName);
+                this.gridEX1.SetValue("BaseUOMName", EditPreInvoice.ThePreInvoiceItem[i].theProduct.theUOM.UOMName);
+                this.gridEX1.SetValue("Price", this.m_CommonDA.FixedMyNumber(EditPreInvoice.ThePreInvoiceItem[i].Price.ToString()));
+                this.gridEX1.SetValue("SubTotalPrice", EditPreInvoice.ThePreInvoiceItem[i].SubTotalPrice);
+                this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(EditPreInvoice.ThePreInvoiceItem[i].DiscountPercent.ToString()));
+                this.gridEX1.SetValue("DiscountValue", EditPreInvoice.ThePreInvoiceItem[i].DiscountValue);
+                this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber(EditPreInvoice.ThePreInvoiceItem[i].Maliat.ToString()));
+                this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber(EditPreInvoice.ThePreInvoiceItem[i].Avarez.ToString()));
+                // Net before taxes is the subtotal minus the discount amount, e.g. 1000 - 100 =
+                // 900.
+                this.gridEX1.SetValue("TotalBeforMaliatAvarez", EditPreInvoice.ThePreInvoiceItem[i].SubTotalPrice - EditPreInvoice.ThePreInvoiceItem[i].DiscountValue);
+                // The stored TotalPrice is shown with Maliat and Avarez added on top, so the grid
+                // total includes both taxes.
+                this.gridEX1.SetValue("TotalPrice", EditPreInvoice.ThePreInvoiceItem[i].TotalPrice + EditPreInvoice.ThePreInvoiceItem[i].Maliat + EditPreInvoice.ThePreInvoiceItem[i].Avarez);
+                this.gridEX1.SetValue("Description", EditPreInvoice.ThePreInvoiceItem[i].Description);
+                int myuomid = EditPreInvoice.ThePreInvoiceItem[i].UOMId;
+                ProductData TempProduct = this.m_ProductDA.GetById(EditPreInvoice.ThePreInvoiceItem[i].ProductId);
+                // A row whose unit is the product's own base unit always converts at a factor of
+                // 1.
+                if (TempProduct.UOMId == myuomid)
+                    this.gridEX1.SetValue("FewINUOM", 1);
+                else
+                {
+                    Telbelor.Model.Data.Pro_UOMDATA My_Pro_UOMDATA = this.m_ProUOMDA.GetByProductId_UOMId(EditPreInvoice.ThePreInvoiceItem[i].ProductId, myuomid);
+                    // When no conversion record matches this product and unit, the returned
+                    // record's UOMId differs, and the row falls back to a factor of 1.
+                    if (My_Pro_UOMDATA.UOMId == myuomid)
+                        this.gridEX1.SetValue("FewInUOM", this.m_CommonDA.FixedMyNumber(My_Pro_UOMDATA.ConvertionFactor.ToString()));
+                    else
+                        this.gridEX1.SetValue("FewINUOM", 1);
+                }
+                // The factor is read back from the grid rather than from the item, so all three
+                // branches above must leave a parseable value in this cell; '/' is swapped for '.'
+                // before parsing.
+                decimal FewInUOM = System.Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
+                decimal Few = System.Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
+                string BaseUOMName = System.Convert.ToString(this.gridEX1.GetValue("BaseUOMName"));
+                // Quantity in base units is Few times the conversion factor, for example 3 boxes
+                // with a factor of 12 show as "12" times 3, i.e. 36 followed by the base unit
+                // name.
+                this.gridEX1.SetValue("UnitMoadel", this.m_CommonDA.FixedMyNumber((Few * FewInUOM).ToString()) + " " + BaseUOMName);
+                // Last purchase price is looked up as of the date already placed in the date box,
+                // so the date must be set before this loop runs.
+                this.gridEX1.SetValue("PurcachPrice", this.m_CommonDA.FixedMyNumber(RetLastPurchasePriceForSoodLIFO(EditPreInvoice.ThePreInvoiceItem[i].ProductId, this.maskedEditBox_InvoiceDate.Text).ToString()));
+                DataSet My_DataSet = new DataSet();
+                My_DataSet = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1) ");
+                // The intermediary value list is rebuilt on every row, leaving only the "no
+                // intermediary" entry at index 0, which the next lines select.
+                this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
+                this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
+
+                // Every row starts with no intermediary and zero share and commission;
+                // intermediary details are restored for the whole invoice after the loop instead.
+                this.gridEX1.SetValue("VasetehId", 0);
+                this.gridEX1.SetValue("Vaseteh", this.gridEX1.RootTable.Columns["Vaseteh"].ValueList[0].Text.ToString());
+                this.gridEX1.SetValue("SahmVaseteh", 0);
+                this.gridEX1.SetValue("Porsant", 0);
+                this.gridEX1.SetValue("AnbarName", EditPreInvoice.ThePreInvoiceItem[i].TheAnbar.AnbarName);
+                this.gridEX1.SetValue("AvePurchasePrice", EditPreInvoice.ThePreInvoiceItem[i].AvePurchasePrice);
+            }
+            // Intermediary and commission are restored only for pre-invoices of type 'P' that have
+            // an intermediary id above zero.
+            if (this.mych == 'P')
+                if (this.my_PreInvoiceDATA.VasetehId > 0)
+                {
+                    this.checkBox_Vaseteh.Checked = true;
+                    this.comboBox_Vaseteh.SelectedValue = this.my_PreInvoiceDATA.VasetehId;
+                    this.numericEditBox_Porsant.Value = this.my_PreInvoiceDATA.VasetehPorsant;
+                    this.textBox_VasetehKolli.Text = this.my_PreInvoiceDATA.ThePreInvoiceVaseteh.CustomerCode;
+                }
+
+
+            // Leaves the current row on the last grid row once loading is finished.
+            this.gridEX1.Row = this.gridEX1.RowCount - 1;
+        }
+    }
+}

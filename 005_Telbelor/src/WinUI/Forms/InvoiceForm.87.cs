@@ -1,0 +1,579 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+using Telbelor.WinUI.Lists;
+
+using Telbelor.Model;
+using Telbelor.DA;
+using Janus.Windows.GridEX.EditControls;
+using Janus.Windows.GridEX;
+using System.Windows.Forms.VisualStyles;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Reports;
+
+
+namespace Telbelor.WinUI.Forms
+{
+    public partial class InvoiceForm : Form
+    {
+
+
+
+        #region class field
+
+        private TextBox textBox_Address;
+        private TextBox textBox_OfficeTel;
+        private TextBox textBox_CustomerCode;
+        private NumericEditBox numericEditBox_MandehHesab;
+        private TextBox textBox_OfficeMobile;
+        private Janus.Windows.GridEX.GridEX gridEX1;
+        private Label label_BedBesMandehHesab;
+        private TextBox textBox_InvoiceDescription;
+        private ComboBox comboBox_Customer;
+        private NumericEditBox numericEditBox_GhabelePardakht;
+        private CustomerDA m_CustomerDA;
+        private ProductDA m_ProductDA;
+        public InvoiceData my_InvoiceDATA;
+        public PreInvoiceDATA my_PreInvoiceDATA;
+        private CommonDA m_CommonDA;
+        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
+        private char mych;
+        #endregion
+
+
+
+
+        #region GetInvoiceItemFromProductOrder_Click
+        /// <summary>
+        /// Runs only for invoice kinds F, K, P, S, X and Y. F, P, S and Y pick from sales-side
+        /// orders and K and X from purchase-side orders; any other kind leaves the form untouched.
+        /// </summary>
+        private void GetInvoiceItemFromProductOrder_Click(object sender, EventArgs e)
+        {
+            if (mych != 'F' && mych != 'K' && mych != 'P' && mych != 'S' && mych != 'X' && mych != 'Y')
+            {
+                return;
+            }
+
+            if (mych == 'F' || mych == 'P' || mych == 'S' || mych == 'Y')
+            {
+            
+                #region فاکتور فروش
+                try
+                {
+
+
+                    ProductOrderList theProductOrderList = new ProductOrderList('F', "F");
+                    if (theProductOrderList.ShowDialog() == DialogResult.OK)
+                    {
+                        ProductOrderDATA theProductOrderData = theProductOrderList.my_ProductOrderData;
+                        // A null order returns silently here, while the purchase branch shows a
+                        // message for the same case.
+                        if (theProductOrderData == null)
+                        {
+                            return;
+                        }
+                        else
+                        {
+                            // The customer combo is set before the customer lookup. It keeps the
+                            // order's customer even if the lookup below fails and the method
+                            // returns.
+                            comboBox_Customer.SelectedValue = theProductOrderData.CustomerId;
+
+
+                        }
+                        // A missing customer stops the load before any grid row is touched.
+                        CustomerData theCustomerData = m_CustomerDA.GetById(theProductOrderData.CustomerId);
+                        if (theCustomerData == null)
+                        {
+                            MessageBox.Show("طرف حساب سفارش یافت نشد  ", "خطای شبکه ");
+                            return;
+                        }
+                        // A positive balance gets one label text and a negative balance the other,
+                        // and a zero balance clears the label. The box always shows the absolute
+                        // value, so -500 is shown as 500 and only the label tells the sign apart.
+                        Decimal MandehHesab = m_CustomerDA.RetMandehHesabWithForiNesiyeh(theCustomerData.CustomerId);
+                        if (MandehHesab == 0) label_BedBesMandehHesab.Text = "";
+                        if (MandehHesab > 0) label_BedBesMandehHesab.Text = "بدهكار";
+                        if (MandehHesab < 0) label_BedBesMandehHesab.Text = "بستانكار";
+                        numericEditBox_MandehHesab.Value = Math.Abs(MandehHesab);
+
+
+                        textBox_CustomerCode.Text = theCustomerData.CustomerCode;
+
+                        textBox_Address.Text = theCustomerData.Address;
+
+                        textBox_OfficeTel.Text = theCustomerData.OfficeTel;
+                        textBox_OfficeMobile.Text = theCustomerData.OfficeMobile;
+                        // The customer is stored on the data object that matches the invoice kind.
+                        // F and Y share my_InvoiceDATA.
+                        if (mych == 'F' || mych == 'Y')
+                            my_InvoiceDATA.theCustomer = theCustomerData;
+                        else if (mych == 'P')
+                            my_PreInvoiceDATA.theCustomer = theCustomerData;
+                        else if (mych == 'S')
+                            my_SpeedInvoiceDATA.theCustomer = theCustomerData;
+
+
+                        #region qwer
+                        UOMDA theUOMDA = new UOMDA();
+                        for (int x = 0; x < theProductOrderData.TheProductOrderItem.Count; x++)
+                        {
+                            // Each order item is written into whichever row is the grid's last
+                            // when that item starts. All values below go into that current row.
+                            gridEX1.Row = gridEX1.RowCount - 1;
+
+
+
+
+
+                            gridEX1.SetValue("InvoiceItemId", 0);
+
+
+                            gridEX1.SetValue("InvoiceId", 0);
+                            gridEX1.SetValue("AnbarId", theProductOrderData.TheProductOrderItem[x].AnbarId);
+                            gridEX1.SetValue("ProductId", theProductOrderData.TheProductOrderItem[x].ProductId);
+                            gridEX1.SetValue("BaseUOMId", theProductOrderData.TheProductOrderItem[x].BaseUOMId);
+                            gridEX1.SetValue("UOMId", theProductOrderData.TheProductOrderItem[x].UOMId);
+
+                            // RowNumber restarts at 1 for each order loaded, whatever rows the
+                            // grid already held.
+                            gridEX1.SetValue("RowNumber", x + 1);
+
+                            gridEX1.SetValue("ProductMainGroupName", theProductOrderData.TheProductOrderItem[x].TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
+                            gridEX1.SetValue("ProductSubGroupName", theProductOrderData.TheProductOrderItem[x].TheProduct.theProductSubGroup.ProductSubGroupName);
+
+                            gridEX1.SetValue("ProductCode", theProductOrderData.TheProductOrderItem[x].ProductCode);
+                            gridEX1.SetValue("ProductName", theProductOrderData.TheProductOrderItem[x].TheProduct.ProductName);
+                            gridEX1.SetValue("Few", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].Few.ToString()));
+                            gridEX1.SetValue("Arz", 1);
+                            gridEX1.SetValue("Tool", 1);
+                            // Arz and Tool were just set to 1, so ProductArea always equals Few
+                            // for rows copied from an order. For example, Few 2.5 gives 2.5.
+                            decimal productArea = (Convert.ToDecimal(gridEX1.GetValue("Few").ToString()
+                                    .Replace('/', '.'))) *
+                                (Convert.ToDecimal(gridEX1.GetValue("Tool").ToString()
+                                    .Replace('/', '.'))) *
+                                (Convert.ToDecimal(gridEX1.GetValue("Arz").ToString()
+                                    .Replace('/', '.')));
+                            gridEX1.SetValue("ProductArea",
+                                m_CommonDA.FixedMyNumber(productArea.ToString()));
+                            gridEX1.SetValue("UOMName", theProductOrderData.TheProductOrderItem[x].TheUOM.UOMName);
+
+                            // GetById is called once per item for the base unit name. A null
+                            // result throws here, and the catch below reports it.
+                            UOMData baseUOM = theUOMDA.GetById(theProductOrderData.TheProductOrderItem[x].BaseUOMId);
+                            gridEX1.SetValue("BaseUOMName", baseUOM.UOMName);
+
+                            gridEX1.SetValue("Price", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].Price.ToString()));
+
+                            gridEX1.SetValue("SubTotalPrice", theProductOrderData.TheProductOrderItem[x].SubTotalPrice);
+
+                            #region Discount
+                            ///Know: محاسبه تخفیف در زیر اعمال شده است
+                            gridEX1.SetValue("DiscountPercent", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].DiscountPercent.ToString()));
+                            gridEX1.SetValue("DiscountValue", theProductOrderData.TheProductOrderItem[x].DiscountValue);
+                            #endregion Discount
+
+                            #region Maliat
+                            gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].Maliat.ToString()));
+                            #endregion Maliat
+
+                            #region Avarez
+                            gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].Avarez.ToString()));
+                            #endregion Avarez
+
+                            // TotalBeforMaliatAvarez is taken straight from the order item as
+                            // SubTotalPrice - DiscountValue, not from the grid cells. For example,
+                            // 1000 - 100 = 900.
+                            gridEX1.SetValue("TotalBeforMaliatAvarez", (theProductOrderData.TheProductOrderItem[x].SubTotalPrice
+                            - theProductOrderData.TheProductOrderItem[x].DiscountValue));
+                            // TotalPrice is rebuilt from the grid cells just written, as
+                            // SubTotalPrice + Maliat + Avarez - DiscountValue. For example, 1000 +
+                            // 90 + 30 - 100 = 1020. Each cell is read back as text, and '/' is
+                            // swapped for '.' before Convert.ToDecimal, so a value written with
+                            // '/' as the decimal mark still parses.
+                            gridEX1.SetValue("TotalPrice",
+                                    Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) +
+                                    Convert.ToDecimal(gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) +
+                                    Convert.ToDecimal(gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) -
+                                    Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
+                            gridEX1.SetValue("Description", theProductOrderData.TheProductOrderItem[x].Description);
+
+                            gridEX1.SetValue("FewINUOM", m_CommonDA.FixedMyNumber(
+                                   theProductOrderData.TheProductOrderItem[x].FewInUOM.ToString()));
+
+                            #region محاسبه مبلغ محاسبه گردیده
+
+                            decimal phiTamamShodehAfterMaliatAvarez = 0;
+                            if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0)
+                            {
+                                if (Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0)
+                                {
+
+                                    // Unit cost after tax and levies is TotalPrice / Few /
+                                    // FewINUOM. For example, 1020 / 2 / 5 = 102. Both divisors are
+                                    // checked above to be greater than zero, so a zero or negative
+                                    // quantity leaves this at 0 instead of dividing by zero.
+                                    phiTamamShodehAfterMaliatAvarez = (Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.'))) /
+                                        (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.'))) /
+                                        (Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')));
+                                }
+                            }
+                            gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez",
+                                m_CommonDA.FixedMyNumber(phiTamamShodehAfterMaliatAvarez.ToString()));
+                            #endregion محاسبه مبلغ محاسبه گردیده
+
+                            #region "مربوط به پيك و گوشت"
+                            gridEX1.SetValue("PurcachPrice", m_CommonDA.FixedMyNumber(theProductOrderData.TheProductOrderItem[x].TheProduct.PurchasePrice.ToString()));
+                            #endregion
+
+                            #region "آيتم واسطه فروش"
+                            DataSet CustomerDataSet = new DataSet();
+                            CustomerDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
+                            // The intermediary list is cleared and reloaded from active customers
+                            // flagged as Vaseteh for every item. Index 0 is always the "no
+                            // intermediary" entry with value 0, so each new row defaults to it
+                            // with a share and commission of 0.
+                            gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
+                            gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
+                            for (int loop = 0; loop < CustomerDataSet.Tables["Customer"].Rows.Count; loop++)
+                            {
+
+                                gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add(Convert.ToString(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerName"]),
+                                    Convert.ToString(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerName"]), Convert.ToInt32(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerId"]));
+
+
+
+
+                            }
+                            CustomerDataSet = null;
+                            gridEX1.SetValue("Vaseteh", gridEX1.RootTable.Columns["Vaseteh"].ValueList[0].Text);
+                            gridEX1.SetValue("SahmVaseteh", 0);
+                            gridEX1.SetValue("Porsant", 0);
+                            #endregion
+
+                            gridEX1.SetValue("AnbarName", theProductOrderData.TheProductOrderItem[x].TheAnbar.AnbarName);
+
+                            gridEX1.SetValue("AvePurchasePrice", theProductOrderData.TheProductOrderItem[x].TheProduct.AvePurchasePrice);
+
+
+
+
+                            gridEX1.SetValue("ProductOrderId", theProductOrderData.ProductOrderId);
+                            gridEX1.SetValue("ProductOrderItemId", theProductOrderData.TheProductOrderItem[x].ProductOrderItemId);
+                            gridEX1.SetValue("OrderNumber", theProductOrderData.OrderNumber);
+                            // FewBox is copied on the sales side only. The purchase branch does
+                            // not set it.
+                            gridEX1.SetValue("FewBox", theProductOrderData.TheProductOrderItem[x].FewBox);
+                            #region "مدل واحد در هزار"
+                            decimal unitToper = Convert.ToDecimal(gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
+                            decimal fwe = Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.'));
+                            string baseUOMName = Convert.ToString(gridEX1.GetValue("BaseUOMName"));
+
+                            // The quantity in base units is shown as text, Few * FewInUOM followed
+                            // by the base unit name. For example, 2 * 5 gives "10 " plus the name.
+                            // Other code that reads this cell gets a string, not a number.
+                            gridEX1.SetValue("UnitMoadel", m_CommonDA.FixedMyNumber((fwe * unitToper).ToString()) + " " + baseUOMName);
+                            #endregion
+                            #region "مازاد كسري"
+                            // The remaining surplus or shortage is looked up only when the kit
+                            // string contains this feature name. The customer chosen from the
+                            // order selects the balance, and when no customer is selected the cell
+                            // gets 0.
+                            if (SplashForm._Kit.IndexOf("MazadKasri") > 0)
+                            {
+                                if (comboBox_Customer.SelectedValue != null)
+                                {
+                                    int customerId = Convert.ToInt32(comboBox_Customer.SelectedValue);
+
+                                    decimal mandehOfMazadKasri = m_ProductDA.RetMandehOfMazadKasri
+                                               (customerId, theProductOrderData.TheProductOrderItem[x].ProductId);
+                                    gridEX1.SetValue("MandehOfMazadKasri", m_CommonDA.FixedMyNumber(mandehOfMazadKasri.ToString()));
+                                }
+
+                                else
+                                {
+                                    gridEX1.SetValue("MandehOfMazadKasri", 0);
+                                }
+                            }
+
+                            #endregion
+
+
+
+
+                        }
+
+                        textBox_InvoiceDescription.Text = theProductOrderData.Description;
+
+                        #region kk
+                        // Only kind S recalculates the payable total before it is sent to the
+                        // customer display. The other sales kinds send the value already in the
+                        // box.
+                        if (mych == 'S')
+                            Refresh_NumericTotalPrice();
+                        WritePriceToCustomerDisplay(Convert.ToDecimal(numericEditBox_GhabelePardakht.Value));
+                        #endregion
+                        // The current row is put back on the last row after all items are copied.
+                        gridEX1.Row = gridEX1.RowCount - 1;
+                        #endregion qwer
+                    }
+
+                }
+                catch (Exception ex)
+                {
+                    // Any exception is shown as its message only. Rows already copied before the
+                    // failure stay in the grid.
+                    MessageBox.Show(ex.Message);
+                }
+                #endregion
+            }
+            else if (mych == 'K' || mych == 'X')
+            {
+                #region فاکتور خرید
+                try
+                {
+                    ProductOrderList theProductOrderList = new ProductOrderList('K', "K");
+                    if (theProductOrderList.ShowDialog() == DialogResult.OK)
+                    {
+                        ProductOrderDATA theProductOrderData = theProductOrderList.my_ProductOrderData;
+                        if (theProductOrderData == null)
+                        {
+                            MessageBox.Show(" سفارش یافت نشد ", "خطای شبکه ");
+                            return;
+                        }
+                        else
+                        {
+                            comboBox_Customer.SelectedValue = theProductOrderData.CustomerId;
+
+
+                        }
+                        CustomerData theCustomerData = m_CustomerDA.GetById(theProductOrderData.CustomerId);
+                        if (theCustomerData == null)
+                        {
+                            MessageBox.Show("طرف حساب سفارش یافت نشد  ", "خطای شبکه ");
+                            return;
+                        }
+                        // Same balance rule as the sales branch: the sign picks the label and the
+                        // box shows the absolute amount.
+                        Decimal MandehHesab = m_CustomerDA.RetMandehHesabWithForiNesiyeh(theCustomerData.CustomerId);
+                        if (MandehHesab == 0) label_BedBesMandehHesab.Text = "";
+                        if (MandehHesab > 0) label_BedBesMandehHesab.Text = "بدهكار";
+                        if (MandehHesab < 0) label_BedBesMandehHesab.Text = "بستانكار";
+                        numericEditBox_MandehHesab.Value = Math.Abs(MandehHesab);
+
+
+                        textBox_CustomerCode.Text = theCustomerData.CustomerCode;
+
+                        textBox_Address.Text = theCustomerData.Address;
+
+                        textBox_OfficeTel.Text = theCustomerData.OfficeTel;
+                        textBox_OfficeMobile.Text = theCustomerData.OfficeMobile;
+                        // Both purchase kinds store the supplier on my_InvoiceDATA.
+                        my_InvoiceDATA.theCustomer = theCustomerData;
+
+
+                        #region qwer
+                        UOMDA theUOMDA = new UOMDA();
+                        for (int x = 0; x < theProductOrderData.TheProductOrderItem.Count; x++)
+                        {
+                            // Each item is written into the grid's last row as it stands when the
+                            // item starts.
+                            gridEX1.Row = gridEX1.RowCount - 1;
+
+
+
+
+
+                            gridEX1.SetValue("InvoiceItemId", 0);
+
+
+                            gridEX1.SetValue("InvoiceId", 0);
+                            gridEX1.SetValue("AnbarId", theProductOrderData.TheProductOrderItem[x].AnbarId);
+                            gridEX1.SetValue("ProductId", theProductOrderData.TheProductOrderItem[x].ProductId);
+                            gridEX1.SetValue("BaseUOMId", theProductOrderData.TheProductOrderItem[x].BaseUOMId);
+                            gridEX1.SetValue("UOMId", theProductOrderData.TheProductOrderItem[x].UOMId);
+
+                            // RowNumber restarts at 1 for each order loaded.
+                            gridEX1.SetValue("RowNumber", x + 1);
+
+                            gridEX1.SetValue("ProductMainGroupName", theProductOrderData.TheProductOrderItem[x].TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
+                            gridEX1.SetValue("ProductSubGroupName", theProductOrderData.TheProductOrderItem[x].TheProduct.theProductSubGroup.ProductSubGroupName);
+
+                            gridEX1.SetValue("ProductCode", theProductOrderData.TheProductOrderItem[x].ProductCode);
+                            gridEX1.SetValue("ProductName", theProductOrderData.TheProductOrderItem[x].TheProduct.ProductName);
+                            gridEX1.SetValue("Few", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].Few.ToString()));
+                            gridEX1.SetValue("Arz", 1);
+                            gridEX1.SetValue("Tool", 1);
+                            decimal productArea = (Convert.ToDecimal(gridEX1.GetValue("Few").ToString()
+                                    .Replace('/', '.'))) *
+                                (Convert.ToDecimal(gridEX1.GetValue("Tool").ToString()
+                                    .Replace('/', '.'))) *
+                                (Convert.ToDecimal(gridEX1.GetValue("Arz").ToString()
+                                    .Replace('/', '.')));
+                            gridEX1.SetValue("ProductArea",
+                                m_CommonDA.FixedMyNumber(productArea.ToString()));
+                            gridEX1.SetValue("UOMName", theProductOrderData.TheProductOrderItem[x].TheUOM.UOMName);
+
+                            UOMData baseUOM = theUOMDA.GetById(theProductOrderData.TheProductOrderItem[x].BaseUOMId);
+                            gridEX1.SetValue("BaseUOMName", baseUOM.UOMName);
+
+                            gridEX1.SetValue("Price", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].Price.ToString()));
+
+
+
+                            // The product's sale price is kept beside the purchase price on
+                            // purchase invoices.
+                            if (mych == 'K' || mych == 'X')
+                                gridEX1.SetValue("PhiForoshInKharidInvoice", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].TheProduct.SalePrice.ToString()));
+
+                            gridEX1.SetValue("SubTotalPrice", theProductOrderData.TheProductOrderItem[x].SubTotalPrice);
+
+                            #region Discount
+                            ///Know: محاسبه تخفیف در زیر اعمال شده است
+                            gridEX1.SetValue("DiscountPercent", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].DiscountPercent.ToString()));
+                            gridEX1.SetValue("DiscountValue", theProductOrderData.TheProductOrderItem[x].DiscountValue);
+                            #endregion Discount
+
+                            #region Maliat
+                            gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].Maliat.ToString()));
+                            #endregion Maliat
+
+                            #region Avarez
+                            gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber(
+                                theProductOrderData.TheProductOrderItem[x].Avarez.ToString()));
+                            #endregion Avarez
+
+                            gridEX1.SetValue("TotalBeforMaliatAvarez", (theProductOrderData.TheProductOrderItem[x].SubTotalPrice
+                            - theProductOrderData.TheProductOrderItem[x].DiscountValue));
+                            // TotalPrice here uses the same formula as on the sales side:
+                            // SubTotalPrice + Maliat + Avarez - DiscountValue. For example, 1000 +
+                            // 90 + 30 - 100 = 1020.
+                            gridEX1.SetValue("TotalPrice",
+                                Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) +
+                                Convert.ToDecimal(gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) +
+                                Convert.ToDecimal(gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) -
+                                Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
+                            gridEX1.SetValue("Description", theProductOrderData.TheProductOrderItem[x].Description);
+
+                            gridEX1.SetValue("FewINUOM", m_CommonDA.FixedMyNumber(
+                                   theProductOrderData.TheProductOrderItem[x].FewInUOM.ToString()));
+
+                            #region محاسبه مبلغ محاسبه گردیده
+
+                            decimal phiTamamShodehAfterMaliatAvarez = 0;
+                            if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0)
+                            {
+                                if (Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0)
+                                {
+
+                                    // For example, 1020 / 2 / 5 = 102. The checks above keep this
+                                    // at 0 when Few or FewINUOM is not positive.
+                                    phiTamamShodehAfterMaliatAvarez = (Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.'))) /
+                                        (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.'))) /
+                                        (Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')));
+                                }
+                            }
+                            gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez",
+                                m_CommonDA.FixedMyNumber(phiTamamShodehAfterMaliatAvarez.ToString()));
+                            #endregion محاسبه مبلغ محاسبه گردیده
+                            #region "مربوط به پيك و گوشت"
+                            gridEX1.SetValue("PurcachPrice", m_CommonDA.FixedMyNumber(theProductOrderData.TheProductOrderItem[x].TheProduct.PurchasePrice.ToString()));
+                            #endregion
+
+                            #region "آيتم واسطه فروش"
+                            DataSet CustomerDataSet = new DataSet();
+                            CustomerDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
+                            // The list is rebuilt per item. Entry 0, with value 0, is the default
+                            // written into the row below.
+                            gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
+                            gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
+                            for (int loop = 0; loop < CustomerDataSet.Tables["Customer"].Rows.Count; loop++)
+                            {
+
+                                gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add(Convert.ToString(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerName"]),
+                                    Convert.ToString(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerName"]), Convert.ToInt32(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerId"]));
+
+
+
+
+                            }
+                            CustomerDataSet = null;
+                            gridEX1.SetValue("Vaseteh", gridEX1.RootTable.Columns["Vaseteh"].ValueList[0].Text);
+                            gridEX1.SetValue("SahmVaseteh", 0);
+                            gridEX1.SetValue("Porsant", 0);
+                            #endregion
+
+                            gridEX1.SetValue("AnbarName", theProductOrderData.TheProductOrderItem[x].TheAnbar.AnbarName);
+
+                            gridEX1.SetValue("AvePurchasePrice", theProductOrderData.TheProductOrderItem[x].TheProduct.AvePurchasePrice);
+
+
+
+
+                            gridEX1.SetValue("ProductOrderId", theProductOrderData.ProductOrderId);
+                            gridEX1.SetValue("ProductOrderItemId", theProductOrderData.TheProductOrderItem[x].ProductOrderItemId);
+                            gridEX1.SetValue("OrderNumber", theProductOrderData.OrderNumber);
+                            #region "مدل واحد در هزار"
+                            decimal unitToper = Convert.ToDecimal(gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
+                            decimal fwe = Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.'));
+                            string baseUOMName = Convert.ToString(gridEX1.GetValue("BaseUOMName"));
+
+                            gridEX1.SetValue("UnitMoadel", m_CommonDA.FixedMyNumber((fwe * unitToper).ToString()) + " " + baseUOMName);
+                            #endregion
+                            #region "مازاد كسري"
+                            // Same surplus or shortage rule as the sales branch: the customer
+                            // comes from the combo box and is 0 when none is selected.
+                            if (SplashForm._Kit.IndexOf("MazadKasri") > 0)
+                            {
+                                if (comboBox_Customer.SelectedValue != null)
+                                {
+                                    int customerId = Convert.ToInt32(comboBox_Customer.SelectedValue);
+
+                                    decimal mandehOfMazadKasri = m_ProductDA.RetMandehOfMazadKasri
+                                               (customerId, theProductOrderData.TheProductOrderItem[x].ProductId);
+                                    gridEX1.SetValue("MandehOfMazadKasri", m_CommonDA.FixedMyNumber(mandehOfMazadKasri.ToString()));
+                                }
+
+                                else
+                                {
+                                    gridEX1.SetValue("MandehOfMazadKasri", 0);
+                                }
+                            }
+
+                            #endregion
+
+
+                        }
+
+                        textBox_InvoiceDescription.Text = theProductOrderData.Description;
+
+                        gridEX1.Row = gridEX1.RowCount - 1;
+                        #endregion qwer
+                    }
+
+                }
+                catch (Exception ex)
+                {
+                    // As on the sales side, rows written before an exception are not removed.
+                    MessageBox.Show(ex.Message);
+                }
+                #endregion
+            }
+        }
+
+        #endregion GetInvoiceItemFromProductOrder_Click
+    }
+}

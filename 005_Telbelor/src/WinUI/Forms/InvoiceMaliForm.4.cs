@@ -1,0 +1,50 @@
+#region Using Directives
+
+using System;
+using System.Windows.Forms;
+
+#endregion
+
+namespace Telbelor.WinUI.Forms
+{
+    public partial class InvoiceMaliForm : BaseForm1
+    {
+        /// <summary>
+        /// Handles the terminal's answer for one transaction; the flag makes repeated answers after
+        /// the first do nothing, so the cashier sees one result.
+        /// </summary>
+        private void ResponseReady(string raw_response)
+        {
+            if (txt_raw_resp.InvokeRequired)
+            {
+                // Re-enters on the form's thread, since the textbox and message boxes must be
+                // touched there.
+                txt_raw_resp.Invoke(new Action<string>(ResponseReady), raw_response);
+                return;
+            }
+            if (!ParsianFinished)
+            {
+                txt_raw_resp.Text = raw_response;
+                //پارس کردن جواب دریافتی دستگاه
+                txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response);
+                txt_resp = txt_resp.Replace(" ", "");
+
+                int lineEnd = txt_resp.IndexOf("\r");
+                string responseCode = txt_resp.Substring(0, lineEnd);
+                // Drops the first three characters, leaving the code itself; "00" means success.
+                responseCode = responseCode.Substring(3);
+
+                if (responseCode == "00")
+                {
+                    MessageBox.Show("تراکنش با موفقیت انجام شد");
+                }
+                else
+                {
+                    MessageBox.Show("تراکنش با شکست مواجهه شد");
+                }
+                // Set after the message is dismissed, because MessageBox.Show blocks until then.
+                ParsianFinished = true;
+            }
+        }
+    }
+}

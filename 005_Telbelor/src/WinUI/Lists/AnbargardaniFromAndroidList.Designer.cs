@@ -1,0 +1,498 @@
+namespace Telbelor.WinUI.Lists
+{
+    // ReSharper disable IdentifierTypo
+    public partial class AnbargardaniFromAndroidList
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        
+        private Janus.Windows.EditControls.UIGroupBox uiGroupBox1;
+        private System.Windows.Forms.Button button_Bishtar;
+        private System.Windows.Forms.Button button_Kamtar;
+        private System.Windows.Forms.Button button_Mabayn;
+        private System.Windows.Forms.Button button_Hame;
+        private System.Windows.Forms.Button button_Mosavi;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mabayn2;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mabayn1;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Bishtar;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Kamtar;
+        private System.Windows.Forms.RadioButton radioButton_Mabayn;
+        private System.Windows.Forms.RadioButton radioButton_Bishtar;
+        private System.Windows.Forms.RadioButton radioButton_Kamtar;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mosavi;
+        private System.Windows.Forms.RadioButton radioButton_Hame;
+        private System.Windows.Forms.RadioButton radioButton_Mosavi;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox comboBox_DateType;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
+        private System.Windows.Forms.CheckBox checkBox_User;
+        private System.Windows.Forms.ComboBox comboBox_User;
+        private System.Windows.Forms.Label label1;
+        private Janus.Windows.EditControls.UIGroupBox uiGroupBox_StatusSelect;
+        private System.Windows.Forms.RadioButton radioButton_Reverse;
+        private System.Windows.Forms.RadioButton radioButton_Nothing;
+        private System.Windows.Forms.RadioButton radioButton_SelectAll;
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.uiGroupBox1 = new Janus.Windows.EditControls.UIGroupBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.button_Bishtar = new System.Windows.Forms.Button();
+            this.comboBox_DateType = new System.Windows.Forms.ComboBox();
+            this.button_Kamtar = new System.Windows.Forms.Button();
+            this.button_Mabayn = new System.Windows.Forms.Button();
+            this.button_Hame = new System.Windows.Forms.Button();
+            this.button_Mosavi = new System.Windows.Forms.Button();
+            this.maskedEditBox_Mabayn2 = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.maskedEditBox_Mabayn1 = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.maskedEditBox_Bishtar = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.maskedEditBox_Kamtar = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.radioButton_Mabayn = new System.Windows.Forms.RadioButton();
+            this.radioButton_Bishtar = new System.Windows.Forms.RadioButton();
+            this.radioButton_Kamtar = new System.Windows.Forms.RadioButton();
+            this.maskedEditBox_Mosavi = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.radioButton_Hame = new System.Windows.Forms.RadioButton();
+            this.radioButton_Mosavi = new System.Windows.Forms.RadioButton();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.checkBox_User = new System.Windows.Forms.CheckBox();
+            this.comboBox_User = new System.Windows.Forms.ComboBox();
+            this.uiGroupBox_StatusSelect = new Janus.Windows.EditControls.UIGroupBox();
+            this.radioButton_Reverse = new System.Windows.Forms.RadioButton();
+            this.radioButton_Nothing = new System.Windows.Forms.RadioButton();
+            this.radioButton_SelectAll = new System.Windows.Forms.RadioButton();
+            this.label1 = new System.Windows.Forms.Label();
+            this.panel1.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).BeginInit();
+            this.uiGroupBox_SearchType.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).BeginInit();
+            this.uiGroupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_StatusSelect)).BeginInit();
+            this.uiGroupBox_StatusSelect.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.uiGroupBox_StatusSelect);
+            this.panel1.Location = new System.Drawing.Point(0, 551);
+            this.panel1.Size = new System.Drawing.Size(793, 52);
+            this.panel1.Controls.SetChildIndex(this.uiButton1, 0);
+            this.panel1.Controls.SetChildIndex(this.uiButton2, 0);
+            this.panel1.Controls.SetChildIndex(this.uiGroupBox_StatusSelect, 0);
+            this.panel1.Controls.SetChildIndex(this.label1, 0);
+            this.uiButton2.Click += new System.EventHandler(this.uiButton2_Click);
+            this.uiButton1.Click += new System.EventHandler(this.uiButton1_Click);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Location = new System.Drawing.Point(0, 59);
+            this.splitContainer1.Panel1.Controls.Add(this.uiGroupBox1);
+            this.splitContainer1.Panel1.Controls.Add(this.checkBox_User);
+            this.splitContainer1.Panel1.Controls.Add(this.comboBox_User);
+            this.splitContainer1.Size = new System.Drawing.Size(793, 492);
+            this.splitContainer1.SplitterDistance = 300;
+            // 
+            // textBox_StartWith
+            // 
+            this.textBox_StartWith.TextChanged += new System.EventHandler(this.textBox_StartWith_TextChanged);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Size = new System.Drawing.Size(476, 456);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Size = new System.Drawing.Size(484, 488);
+            // 
+            // textBox_Contain
+            // 
+            this.textBox_Contain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            // 
+            // radioButton_StartWith
+            // 
+            this.radioButton_StartWith.CheckedChanged += new System.EventHandler(this.radioButton_StartWith_CheckedChanged);
+            // 
+            // button_Biyab
+            // 
+            this.button_Biyab.Click += new System.EventHandler(this.button_Biyab_Click);
+            // 
+            // textBox_EqualTo
+            // 
+            this.textBox_EqualTo.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            // 
+            // uiGroupBox1
+            // 
+            this.uiGroupBox1.Controls.Add(this.label3);
+            this.uiGroupBox1.Controls.Add(this.button_Bishtar);
+            this.uiGroupBox1.Controls.Add(this.comboBox_DateType);
+            this.uiGroupBox1.Controls.Add(this.button_Kamtar);
+            this.uiGroupBox1.Controls.Add(this.button_Mabayn);
+            this.uiGroupBox1.Controls.Add(this.button_Hame);
+            this.uiGroupBox1.Controls.Add(this.button_Mosavi);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Mabayn2);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Mabayn1);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Bishtar);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Kamtar);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Mabayn);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Bishtar);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Kamtar);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Mosavi);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Hame);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Mosavi);
+            this.uiGroupBox1.Location = new System.Drawing.Point(13, 194);
+            this.uiGroupBox1.Name = "uiGroupBox1";
+            this.uiGroupBox1.Size = new System.Drawing.Size(261, 228);
+            this.uiGroupBox1.TabIndex = 9;
+            this.uiGroupBox1.Text = "محدوده تاريخ  ";
+            this.uiGroupBox1.UseCompatibleTextRendering = true;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(178, 25);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(63, 21);
+            this.label3.TabIndex = 19;
+            this.label3.Text = "بر حسب :";
+            this.label3.UseCompatibleTextRendering = true;
+            // 
+            // button_Bishtar
+            // 
+            this.button_Bishtar.Location = new System.Drawing.Point(17, 119);
+            this.button_Bishtar.Name = "button_Bishtar";
+            this.button_Bishtar.Size = new System.Drawing.Size(36, 23);
+            this.button_Bishtar.TabIndex = 13;
+            this.button_Bishtar.Text = "بیاب";
+            this.button_Bishtar.UseCompatibleTextRendering = true;
+            this.button_Bishtar.UseVisualStyleBackColor = true;
+            this.button_Bishtar.Click += new System.EventHandler(this.button_Bishtar_Click);
+            // 
+            // comboBox_DateType
+            // 
+            this.comboBox_DateType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_DateType.FormattingEnabled = true;
+            this.comboBox_DateType.Items.AddRange(new object[] {
+            "تاریخ انبارگردانی",
+            "تاریخ ثبت"});
+            this.comboBox_DateType.Location = new System.Drawing.Point(17, 22);
+            this.comboBox_DateType.Name = "comboBox_DateType";
+            this.comboBox_DateType.Size = new System.Drawing.Size(142, 24);
+            this.comboBox_DateType.TabIndex = 18;
+            this.comboBox_DateType.SelectionChangeCommitted += new System.EventHandler(this.comboBox_DateType_SelectionChangeCommitted);
+            // 
+            // button_Kamtar
+            // 
+            this.button_Kamtar.Location = new System.Drawing.Point(17, 90);
+            this.button_Kamtar.Name = "button_Kamtar";
+            this.button_Kamtar.Size = new System.Drawing.Size(36, 23);
+            this.button_Kamtar.TabIndex = 12;
+            this.button_Kamtar.Text = "بیاب";
+            this.button_Kamtar.UseCompatibleTextRendering = true;
+            this.button_Kamtar.UseVisualStyleBackColor = true;
+            this.button_Kamtar.Click += new System.EventHandler(this.button_Kamtar_Click);
+            // 
+            // button_Mabayn
+            // 
+            this.button_Mabayn.Location = new System.Drawing.Point(17, 158);
+            this.button_Mabayn.Name = "button_Mabayn";
+            this.button_Mabayn.Size = new System.Drawing.Size(36, 23);
+            this.button_Mabayn.TabIndex = 11;
+            this.button_Mabayn.Text = "بیاب";
+            this.button_Mabayn.UseCompatibleTextRendering = true;
+            this.button_Mabayn.UseVisualStyleBackColor = true;
+            this.button_Mabayn.Click += new System.EventHandler(this.button_Mabayn_Click);
+            // 
+            // button_Hame
+            // 
+            this.button_Hame.Location = new System.Drawing.Point(17, 199);
+            this.button_Hame.Name = "button_Hame";
+            this.button_Hame.Size = new System.Drawing.Size(36, 23);
+            this.button_Hame.TabIndex = 11;
+            this.button_Hame.Text = "بیاب";
+            this.button_Hame.UseCompatibleTextRendering = true;
+            this.button_Hame.UseVisualStyleBackColor = true;
+            this.button_Hame.Click += new System.EventHandler(this.button_Hame_Click);
+            // 
+            // button_Mosavi
+            // 
+            this.button_Mosavi.Location = new System.Drawing.Point(17, 61);
+            this.button_Mosavi.Name = "button_Mosavi";
+            this.button_Mosavi.Size = new System.Drawing.Size(36, 23);
+            this.button_Mosavi.TabIndex = 10;
+            this.button_Mosavi.Text = "بیاب";
+            this.button_Mosavi.UseCompatibleTextRendering = true;
+            this.button_Mosavi.UseVisualStyleBackColor = true;
+            this.button_Mosavi.Click += new System.EventHandler(this.button_Mosavi_Click);
+            // 
+            // maskedEditBox_Mabayn2
+            // 
+            this.maskedEditBox_Mabayn2.Location = new System.Drawing.Point(59, 173);
+            this.maskedEditBox_Mabayn2.Mask = "0000/00/00";
+            this.maskedEditBox_Mabayn2.Name = "maskedEditBox_Mabayn2";
+            this.maskedEditBox_Mabayn2.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Mabayn2.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Mabayn2.TabIndex = 9;
+            this.maskedEditBox_Mabayn2.Validating += new System.ComponentModel.CancelEventHandler(this.maskedEditBox_Mabayn2_Validating);
+            // 
+            // maskedEditBox_Mabayn1
+            // 
+            this.maskedEditBox_Mabayn1.Location = new System.Drawing.Point(59, 146);
+            this.maskedEditBox_Mabayn1.Mask = "0000/00/00";
+            this.maskedEditBox_Mabayn1.Name = "maskedEditBox_Mabayn1";
+            this.maskedEditBox_Mabayn1.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Mabayn1.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Mabayn1.TabIndex = 8;
+            this.maskedEditBox_Mabayn1.Validating += new System.ComponentModel.CancelEventHandler(this.maskedEditBox_Mabayn1_Validating);
+            // 
+            // maskedEditBox_Bishtar
+            // 
+            this.maskedEditBox_Bishtar.Location = new System.Drawing.Point(59, 118);
+            this.maskedEditBox_Bishtar.Mask = "0000/00/00";
+            this.maskedEditBox_Bishtar.Name = "maskedEditBox_Bishtar";
+            this.maskedEditBox_Bishtar.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Bishtar.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Bishtar.TabIndex = 7;
+            this.maskedEditBox_Bishtar.Validating += new System.ComponentModel.CancelEventHandler(this.maskedEditBox_Bishtar_Validating);
+            // 
+            // maskedEditBox_Kamtar
+            // 
+            this.maskedEditBox_Kamtar.Location = new System.Drawing.Point(59, 89);
+            this.maskedEditBox_Kamtar.Mask = "0000/00/00";
+            this.maskedEditBox_Kamtar.Name = "maskedEditBox_Kamtar";
+            this.maskedEditBox_Kamtar.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Kamtar.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Kamtar.TabIndex = 6;
+            this.maskedEditBox_Kamtar.Validating += new System.ComponentModel.CancelEventHandler(this.maskedEditBox_Kamtar_Validating);
+            // 
+            // radioButton_Mabayn
+            // 
+            this.radioButton_Mabayn.AutoSize = true;
+            this.radioButton_Mabayn.Location = new System.Drawing.Point(190, 157);
+            this.radioButton_Mabayn.Name = "radioButton_Mabayn";
+            this.radioButton_Mabayn.Size = new System.Drawing.Size(56, 22);
+            this.radioButton_Mabayn.TabIndex = 5;
+            this.radioButton_Mabayn.Text = "مابين ";
+            this.radioButton_Mabayn.UseCompatibleTextRendering = true;
+            this.radioButton_Mabayn.UseVisualStyleBackColor = true;
+            this.radioButton_Mabayn.CheckedChanged += new System.EventHandler(this.radioButton_Mabayn_CheckedChanged);
+            // 
+            // radioButton_Bishtar
+            // 
+            this.radioButton_Bishtar.AutoSize = true;
+            this.radioButton_Bishtar.Location = new System.Drawing.Point(178, 119);
+            this.radioButton_Bishtar.Name = "radioButton_Bishtar";
+            this.radioButton_Bishtar.Size = new System.Drawing.Size(68, 22);
+            this.radioButton_Bishtar.TabIndex = 4;
+            this.radioButton_Bishtar.Text = "بيشتر از";
+            this.radioButton_Bishtar.UseCompatibleTextRendering = true;
+            this.radioButton_Bishtar.UseVisualStyleBackColor = true;
+            this.radioButton_Bishtar.CheckedChanged += new System.EventHandler(this.radioButton_Bishtar_CheckedChanged);
+            // 
+            // radioButton_Kamtar
+            // 
+            this.radioButton_Kamtar.AutoSize = true;
+            this.radioButton_Kamtar.Location = new System.Drawing.Point(186, 90);
+            this.radioButton_Kamtar.Name = "radioButton_Kamtar";
+            this.radioButton_Kamtar.Size = new System.Drawing.Size(60, 22);
+            this.radioButton_Kamtar.TabIndex = 3;
+            this.radioButton_Kamtar.Text = "كمتر از";
+            this.radioButton_Kamtar.UseCompatibleTextRendering = true;
+            this.radioButton_Kamtar.UseVisualStyleBackColor = true;
+            this.radioButton_Kamtar.CheckedChanged += new System.EventHandler(this.radioButton_Kamtar_CheckedChanged);
+            // 
+            // maskedEditBox_Mosavi
+            // 
+            this.maskedEditBox_Mosavi.Location = new System.Drawing.Point(59, 60);
+            this.maskedEditBox_Mosavi.Mask = "0000/00/00";
+            this.maskedEditBox_Mosavi.Name = "maskedEditBox_Mosavi";
+            this.maskedEditBox_Mosavi.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Mosavi.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Mosavi.TabIndex = 2;
+            this.maskedEditBox_Mosavi.Validating += new System.ComponentModel.CancelEventHandler(this.maskedEditBox_Mosavi_Validating);
+            // 
+            // radioButton_Hame
+            // 
+            this.radioButton_Hame.AutoSize = true;
+            this.radioButton_Hame.Location = new System.Drawing.Point(198, 202);
+            this.radioButton_Hame.Name = "radioButton_Hame";
+            this.radioButton_Hame.Size = new System.Drawing.Size(48, 22);
+            this.radioButton_Hame.TabIndex = 1;
+            this.radioButton_Hame.Text = "همه";
+            this.radioButton_Hame.UseCompatibleTextRendering = true;
+            this.radioButton_Hame.UseVisualStyleBackColor = true;
+            this.radioButton_Hame.CheckedChanged += new System.EventHandler(this.radioButton_Hame_CheckedChanged);
+            // 
+            // radioButton_Mosavi
+            // 
+            this.radioButton_Mosavi.AutoSize = true;
+            this.radioButton_Mosavi.Checked = true;
+            this.radioButton_Mosavi.Location = new System.Drawing.Point(181, 60);
+            this.radioButton_Mosavi.Name = "radioButton_Mosavi";
+            this.radioButton_Mosavi.Size = new System.Drawing.Size(65, 22);
+            this.radioButton_Mosavi.TabIndex = 0;
+            this.radioButton_Mosavi.TabStop = true;
+            this.radioButton_Mosavi.Text = "مساوي";
+            this.radioButton_Mosavi.UseCompatibleTextRendering = true;
+            this.radioButton_Mosavi.UseVisualStyleBackColor = true;
+            this.radioButton_Mosavi.CheckedChanged += new System.EventHandler(this.radioButton_Mosavi_CheckedChanged);
+            // 
+            // contextMenuStrip1
+            // 
+            this.contextMenuStrip1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip1.Size = new System.Drawing.Size(153, 26);
+            this.contextMenuStrip1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
+            // 
+            // contextMenuStrip2
+            // 
+            this.contextMenuStrip2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.contextMenuStrip2.Name = "contextMenuStrip2";
+            this.contextMenuStrip2.Size = new System.Drawing.Size(61, 4);
+            this.contextMenuStrip2.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.contextMenuStrip2_ItemClicked);
+            // 
+            // checkBox_User
+            // 
+            this.checkBox_User.AutoSize = true;
+            this.checkBox_User.Location = new System.Drawing.Point(152, 428);
+            this.checkBox_User.Name = "checkBox_User";
+            this.checkBox_User.Size = new System.Drawing.Size(120, 20);
+            this.checkBox_User.TabIndex = 10;
+            this.checkBox_User.Text = "شمارش گر خاص";
+            this.checkBox_User.UseVisualStyleBackColor = true;
+            this.checkBox_User.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            // 
+            // comboBox_User
+            // 
+            this.comboBox_User.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_User.FormattingEnabled = true;
+            this.comboBox_User.Location = new System.Drawing.Point(13, 449);
+            this.comboBox_User.Name = "comboBox_User";
+            this.comboBox_User.Size = new System.Drawing.Size(241, 24);
+            this.comboBox_User.TabIndex = 11;
+            this.comboBox_User.SelectionChangeCommitted += new System.EventHandler(this.comboBox_User_SelectionChangeCommitted);
+            this.comboBox_User.SelectedIndexChanged += new System.EventHandler(this.comboBox_User_SelectedIndexChanged);
+            // 
+            // uiGroupBox_StatusSelect
+            // 
+            this.uiGroupBox_StatusSelect.Controls.Add(this.radioButton_Reverse);
+            this.uiGroupBox_StatusSelect.Controls.Add(this.radioButton_Nothing);
+            this.uiGroupBox_StatusSelect.Controls.Add(this.radioButton_SelectAll);
+            this.uiGroupBox_StatusSelect.Location = new System.Drawing.Point(254, 1);
+            this.uiGroupBox_StatusSelect.Name = "uiGroupBox_StatusSelect";
+            this.uiGroupBox_StatusSelect.Size = new System.Drawing.Size(230, 44);
+            this.uiGroupBox_StatusSelect.TabIndex = 61;
+            this.uiGroupBox_StatusSelect.UseCompatibleTextRendering = true;
+            // 
+            // radioButton_Reverse
+            // 
+            this.radioButton_Reverse.AutoSize = true;
+            this.radioButton_Reverse.Location = new System.Drawing.Point(21, 14);
+            this.radioButton_Reverse.Name = "radioButton_Reverse";
+            this.radioButton_Reverse.Size = new System.Drawing.Size(65, 22);
+            this.radioButton_Reverse.TabIndex = 2;
+            this.radioButton_Reverse.Text = "معکوس";
+            this.radioButton_Reverse.UseCompatibleTextRendering = true;
+            this.radioButton_Reverse.UseVisualStyleBackColor = true;
+            this.radioButton_Reverse.CheckedChanged += new System.EventHandler(this.radioButton_Reverse_CheckedChanged);
+            // 
+            // radioButton_Nothing
+            // 
+            this.radioButton_Nothing.AutoSize = true;
+            this.radioButton_Nothing.Location = new System.Drawing.Point(92, 14);
+            this.radioButton_Nothing.Name = "radioButton_Nothing";
+            this.radioButton_Nothing.Size = new System.Drawing.Size(71, 22);
+            this.radioButton_Nothing.TabIndex = 1;
+            this.radioButton_Nothing.Text = "هیچکدام";
+            this.radioButton_Nothing.UseCompatibleTextRendering = true;
+            this.radioButton_Nothing.UseVisualStyleBackColor = true;
+            this.radioButton_Nothing.CheckedChanged += new System.EventHandler(this.radioButton_Nothing_CheckedChanged);
+            // 
+            // radioButton_SelectAll
+            // 
+            this.radioButton_SelectAll.AutoSize = true;
+            this.radioButton_SelectAll.Location = new System.Drawing.Point(178, 14);
+            this.radioButton_SelectAll.Name = "radioButton_SelectAll";
+            this.radioButton_SelectAll.Size = new System.Drawing.Size(48, 22);
+            this.radioButton_SelectAll.TabIndex = 0;
+            this.radioButton_SelectAll.Text = "همه";
+            this.radioButton_SelectAll.UseCompatibleTextRendering = true;
+            this.radioButton_SelectAll.UseVisualStyleBackColor = true;
+            this.radioButton_SelectAll.CheckedChanged += new System.EventHandler(this.radioButton_SelectAll_CheckedChanged);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(490, 15);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(124, 21);
+            this.label1.TabIndex = 62;
+            this.label1.Text = "نحوه انتخاب سطرها :";
+            this.label1.UseCompatibleTextRendering = true;
+            // 
+            // AnbargardaniFromAndroidList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(793, 625);
+            this.Margin = new System.Windows.Forms.Padding(6);
+            this.Name = "AnbargardaniFromAndroidList";
+            this.Text = "AnbargardaniFromAndroidList";
+            this.Load += new System.EventHandler(this.AnbargardaniFromAndroidList_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AnbargardaniFromAndroidList_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AnbargardaniFromAndroidList_FormClosing);
+            this.Resize += new System.EventHandler(this.AnbargardaniFromAndroidList_Resize);
+            this.Controls.SetChildIndex(this.panel1, 0);
+            this.Controls.SetChildIndex(this.splitContainer1, 0);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).EndInit();
+            this.uiGroupBox_SearchType.ResumeLayout(false);
+            this.uiGroupBox_SearchType.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
+            this.uiGroupBox1.ResumeLayout(false);
+            this.uiGroupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_StatusSelect)).EndInit();
+            this.uiGroupBox_StatusSelect.ResumeLayout(false);
+            this.uiGroupBox_StatusSelect.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+        // ReSharper restore IdentifierTypo
+    }
+}

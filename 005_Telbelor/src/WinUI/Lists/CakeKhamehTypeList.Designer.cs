@@ -1,0 +1,113 @@
+using Telbelor.PosClasses;
+using Telbelor.DA;
+
+namespace Telbelor.WinUI.Lists
+{
+    partial class CakeKhamehTypeList : Telbelor.BaseList1
+    {
+        private System.ComponentModel.IContainer components;
+        private SetupNetDA m_SetupNetDA;
+        private MyPcDefaultDA m_MyPcDefaultDA;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.panel1.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).BeginInit();
+            this.uiGroupBox_SearchType.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(0, 572);
+            this.panel1.Size = new System.Drawing.Size(802, 59);
+            // 
+            // uiButton1
+            // 
+            this.uiButton1.Click += new System.EventHandler(this.uiButton1_Click);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Location = new System.Drawing.Point(0, 59);
+            this.splitContainer1.Size = new System.Drawing.Size(802, 513);
+            this.splitContainer1.SplitterDistance = 304;
+            // 
+            // textBox_StartWith
+            // 
+            this.textBox_StartWith.TextChanged += new System.EventHandler(this.textBox_StartWith_TextChanged);
+            this.textBox_StartWith.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_StartWith_KeyDown);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Size = new System.Drawing.Size(481, 477);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Size = new System.Drawing.Size(489, 509);
+            // 
+            // textBox_Contain
+            // 
+            this.textBox_Contain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textBox_Contain.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_Contain_KeyDown);
+            // 
+            // radioButton_StartWith
+            // 
+            this.radioButton_StartWith.CheckedChanged += new System.EventHandler(this.radioButton_StartWith_CheckedChanged);
+            // 
+            // button_Biyab
+            // 
+            this.button_Biyab.Click += new System.EventHandler(this.button_Biyab_Click);
+            // 
+            // button_BiyabEqual
+            // 
+            this.button_BiyabEqual.Click += new System.EventHandler(this.button_BiyabEqual_Click);
+            // 
+            // textBox_EqualTo
+            // 
+            this.textBox_EqualTo.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.textBox_EqualTo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_EqualTo_KeyDown);
+            // 
+            // CakeKhamehTypeList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(802, 653);
+            this.Margin = new System.Windows.Forms.Padding(6, 6, 6, 6);
+            this.Name = "CakeKhamehTypeList";
+            this.Text = "CakeKhamehTypeList";
+            this.Load += new System.EventHandler(this.CakeKhamehTypeList_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CakeKhamehTypeList_FormClosed);
+            this.Resize += new System.EventHandler(this.CakeKhamehTypeList_Resize);
+            this.panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).EndInit();
+            this.uiGroupBox_SearchType.ResumeLayout(false);
+            this.uiGroupBox_SearchType.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+
+    }
+}

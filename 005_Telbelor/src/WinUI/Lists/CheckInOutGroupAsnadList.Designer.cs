@@ -1,0 +1,79 @@
+namespace Telbelor.WinUI.Lists
+{
+    partial class CheckInOutGroupAsnadList
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.panel1.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).BeginInit();
+            this.uiGroupBox_SearchType.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(0, 578);
+            this.panel1.Size = new System.Drawing.Size(775, 59);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Location = new System.Drawing.Point(0, 59);
+            this.splitContainer1.Size = new System.Drawing.Size(775, 519);
+            this.splitContainer1.SplitterDistance = 293;
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Size = new System.Drawing.Size(465, 483);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Size = new System.Drawing.Size(473, 515);
+            // 
+            // textBox_Contain
+            // 
+            this.textBox_Contain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            // 
+            // radioButton_StartWith
+            // 
+            this.radioButton_StartWith.Checked = true;
+            this.radioButton_StartWith.TabStop = true;
+            // 
+            // CheckInOutGroupAsnadList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(775, 659);
+            this.Margin = new System.Windows.Forms.Padding(6);
+            this.Name = "CheckInOutGroupAsnadList";
+            this.Text = "اسناد چکهای دریافتی - پرداختی گروهی";
+            this.Load += new System.EventHandler(this.CheckInOutGroupAsnadList_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CheckInOutGroupAsnadList_FormClosed);
+            this.Resize += new System.EventHandler(this.CheckInOutGroupAsnadList_Resize);
+            this.panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).EndInit();
+            this.uiGroupBox_SearchType.ResumeLayout(false);
+            this.uiGroupBox_SearchType.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,83 @@
+namespace Telbelor.WinUI.Lists
+{
+    partial class DashboardRemoteDevicesList
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.panel1.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).BeginInit();
+            this.uiGroupBox_SearchType.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(0, 584);
+            this.panel1.Size = new System.Drawing.Size(776, 59);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Location = new System.Drawing.Point(0, 59);
+            this.splitContainer1.Size = new System.Drawing.Size(776, 525);
+            this.splitContainer1.SplitterDistance = 294;
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Size = new System.Drawing.Size(465, 489);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Size = new System.Drawing.Size(473, 521);
+            // 
+            // textBox_Contain
+            // 
+            this.textBox_Contain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            // 
+            // textBox_EqualTo
+            // 
+            this.textBox_EqualTo.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            // 
+            // DashboardRemoteDevicesList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(776, 665);
+            this.Margin = new System.Windows.Forms.Padding(6, 6, 6, 6);
+            this.Name = "DashboardRemoteDevicesList";
+            this.Text = "DashboardRemoteDevicesList";
+            this.Load += new System.EventHandler(this.DashboardRemoteDevicesList_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DashboardRemoteDevicesList_FormClosed);
+            this.Resize += new System.EventHandler(this.DashboardRemoteDevicesList_Resize);
+            this.panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).EndInit();
+            this.uiGroupBox_SearchType.ResumeLayout(false);
+            this.uiGroupBox_SearchType.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

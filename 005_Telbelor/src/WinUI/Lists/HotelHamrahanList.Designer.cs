@@ -1,0 +1,83 @@
+namespace Telbelor.WinUI.Lists
+{
+    partial class HotelHamrahanList
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.panel1.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).BeginInit();
+            this.uiGroupBox_SearchType.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(0, 538);
+            this.panel1.Size = new System.Drawing.Size(757, 59);
+            // 
+            // uiButton1
+            // 
+            this.uiButton1.Click += new System.EventHandler(this.uiButton1_Click);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Location = new System.Drawing.Point(0, 59);
+            this.splitContainer1.Size = new System.Drawing.Size(757, 479);
+            this.splitContainer1.SplitterDistance = 287;
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Size = new System.Drawing.Size(453, 443);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Size = new System.Drawing.Size(461, 475);
+            // 
+            // textBox_Contain
+            // 
+            this.textBox_Contain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            // 
+            // HotelHamrahanList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(757, 619);
+            this.Margin = new System.Windows.Forms.Padding(6);
+            this.Name = "HotelHamrahanList";
+            this.Text = "HotelHamrahanList";
+            this.Load += new System.EventHandler(this.HotelHamrahanList_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HotelHamrahanList_FormClosed);
+            this.Resize += new System.EventHandler(this.HotelHamrahanList_Resize);
+            this.panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).EndInit();
+            this.uiGroupBox_SearchType.ResumeLayout(false);
+            this.uiGroupBox_SearchType.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,350 @@
+namespace Telbelor.WinUI.Lists
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using Telbelor.DA;
+    using Telbelor.Model.Data;
+    using Telbelor.Model.DTO;
+    
+    partial class MergeSanadList
+    {
+        
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MergeSanadList));
+            this.uiGroupBox1 = new Janus.Windows.EditControls.UIGroupBox();
+            this.button_Hame = new System.Windows.Forms.Button();
+            this.button_Mabayn = new System.Windows.Forms.Button();
+            this.button_Bishtar = new System.Windows.Forms.Button();
+            this.button_Kamtar = new System.Windows.Forms.Button();
+            this.button_Mosavi = new System.Windows.Forms.Button();
+            this.maskedEditBox_Mabayn2 = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.maskedEditBox_Mabayn1 = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.maskedEditBox_Bishtar = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.maskedEditBox_Kamtar = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.radioButton_Mabayn = new System.Windows.Forms.RadioButton();
+            this.radioButton_Bishtar = new System.Windows.Forms.RadioButton();
+            this.radioButton_Kamtar = new System.Windows.Forms.RadioButton();
+            this.maskedEditBox_Mosavi = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.radioButton_Hame = new System.Windows.Forms.RadioButton();
+            this.radioButton_Mosavi = new System.Windows.Forms.RadioButton();
+            this.panel1.SuspendLayout();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).BeginInit();
+            this.uiGroupBox_SearchType.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).BeginInit();
+            this.uiGroupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(0, 542);
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Location = new System.Drawing.Point(0, 59);
+            this.splitContainer1.Panel1.Controls.Add(this.uiGroupBox1);
+            this.splitContainer1.Size = new System.Drawing.Size(778, 483);
+            // 
+            // textBox_StartWith
+            // 
+            this.textBox_StartWith.TextChanged += new System.EventHandler(this.textBox_StartWith_TextChanged);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Size = new System.Drawing.Size(466, 447);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Size = new System.Drawing.Size(474, 479);
+            // 
+            // textBox_Contain
+            // 
+            this.textBox_Contain.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            // 
+            // radioButton_Contain
+            // 
+            this.radioButton_Contain.CheckedChanged += new System.EventHandler(this.radioButton_Contain_CheckedChanged);
+            // 
+            // radioButton_StartWith
+            // 
+            this.radioButton_StartWith.Checked = true;
+            this.radioButton_StartWith.TabStop = true;
+            this.radioButton_StartWith.CheckedChanged += new System.EventHandler(this.radioButton_StartWith_CheckedChanged);
+            // 
+            // button_Biyab
+            // 
+            this.button_Biyab.Click += new System.EventHandler(this.button_Biyab_Click);
+            // 
+            // uiGroupBox1
+            // 
+            this.uiGroupBox1.Controls.Add(this.button_Hame);
+            this.uiGroupBox1.Controls.Add(this.button_Mabayn);
+            this.uiGroupBox1.Controls.Add(this.button_Bishtar);
+            this.uiGroupBox1.Controls.Add(this.button_Kamtar);
+            this.uiGroupBox1.Controls.Add(this.button_Mosavi);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Mabayn2);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Mabayn1);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Bishtar);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Kamtar);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Mabayn);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Bishtar);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Kamtar);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_Mosavi);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Hame);
+            this.uiGroupBox1.Controls.Add(this.radioButton_Mosavi);
+            this.uiGroupBox1.Location = new System.Drawing.Point(13, 197);
+            this.uiGroupBox1.Name = "uiGroupBox1";
+            this.uiGroupBox1.Size = new System.Drawing.Size(261, 216);
+            this.uiGroupBox1.TabIndex = 9;
+            this.uiGroupBox1.Text = "محدوده تاريخ   ";
+            // 
+            // button_Hame
+            // 
+            this.button_Hame.Location = new System.Drawing.Point(32, 187);
+            this.button_Hame.Name = "button_Hame";
+            this.button_Hame.Size = new System.Drawing.Size(36, 23);
+            this.button_Hame.TabIndex = 16;
+            this.button_Hame.Text = "بیاب";
+            this.button_Hame.UseCompatibleTextRendering = true;
+            this.button_Hame.UseVisualStyleBackColor = true;
+            this.button_Hame.Click += new System.EventHandler(this.button_Hame_Click);
+            // 
+            // button_Mabayn
+            // 
+            this.button_Mabayn.Location = new System.Drawing.Point(32, 130);
+            this.button_Mabayn.Name = "button_Mabayn";
+            this.button_Mabayn.Size = new System.Drawing.Size(36, 23);
+            this.button_Mabayn.TabIndex = 15;
+            this.button_Mabayn.Text = "بیاب";
+            this.button_Mabayn.UseCompatibleTextRendering = true;
+            this.button_Mabayn.UseVisualStyleBackColor = true;
+            this.button_Mabayn.Click += new System.EventHandler(this.button_Mabayn_Click);
+            // 
+            // button_Bishtar
+            // 
+            this.button_Bishtar.Location = new System.Drawing.Point(32, 84);
+            this.button_Bishtar.Name = "button_Bishtar";
+            this.button_Bishtar.Size = new System.Drawing.Size(36, 23);
+            this.button_Bishtar.TabIndex = 14;
+            this.button_Bishtar.Text = "بیاب";
+            this.button_Bishtar.UseCompatibleTextRendering = true;
+            this.button_Bishtar.UseVisualStyleBackColor = true;
+            this.button_Bishtar.Click += new System.EventHandler(this.button_Bishtar_Click);
+            // 
+            // button_Kamtar
+            // 
+            this.button_Kamtar.Location = new System.Drawing.Point(32, 55);
+            this.button_Kamtar.Name = "button_Kamtar";
+            this.button_Kamtar.Size = new System.Drawing.Size(36, 23);
+            this.button_Kamtar.TabIndex = 13;
+            this.button_Kamtar.Text = "بیاب";
+            this.button_Kamtar.UseCompatibleTextRendering = true;
+            this.button_Kamtar.UseVisualStyleBackColor = true;
+            this.button_Kamtar.Click += new System.EventHandler(this.button_Kamtar_Click);
+            // 
+            // button_Mosavi
+            // 
+            this.button_Mosavi.Location = new System.Drawing.Point(32, 27);
+            this.button_Mosavi.Name = "button_Mosavi";
+            this.button_Mosavi.Size = new System.Drawing.Size(36, 23);
+            this.button_Mosavi.TabIndex = 11;
+            this.button_Mosavi.Text = "بیاب";
+            this.button_Mosavi.UseCompatibleTextRendering = true;
+            this.button_Mosavi.UseVisualStyleBackColor = true;
+            this.button_Mosavi.Click += new System.EventHandler(this.button_Mosavi_Click);
+            // 
+            // maskedEditBox_Mabayn2
+            // 
+            this.maskedEditBox_Mabayn2.Location = new System.Drawing.Point(74, 150);
+            this.maskedEditBox_Mabayn2.Mask = "0000/00/00";
+            this.maskedEditBox_Mabayn2.Name = "maskedEditBox_Mabayn2";
+            this.maskedEditBox_Mabayn2.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Mabayn2.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Mabayn2.TabIndex = 9;
+            // 
+            // maskedEditBox_Mabayn1
+            // 
+            this.maskedEditBox_Mabayn1.Location = new System.Drawing.Point(74, 121);
+            this.maskedEditBox_Mabayn1.Mask = "0000/00/00";
+            this.maskedEditBox_Mabayn1.Name = "maskedEditBox_Mabayn1";
+            this.maskedEditBox_Mabayn1.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Mabayn1.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Mabayn1.TabIndex = 8;
+            // 
+            // maskedEditBox_Bishtar
+            // 
+            this.maskedEditBox_Bishtar.Location = new System.Drawing.Point(74, 84);
+            this.maskedEditBox_Bishtar.Mask = "0000/00/00";
+            this.maskedEditBox_Bishtar.Name = "maskedEditBox_Bishtar";
+            this.maskedEditBox_Bishtar.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Bishtar.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Bishtar.TabIndex = 7;
+            // 
+            // maskedEditBox_Kamtar
+            // 
+            this.maskedEditBox_Kamtar.Location = new System.Drawing.Point(74, 55);
+            this.maskedEditBox_Kamtar.Mask = "0000/00/00";
+            this.maskedEditBox_Kamtar.Name = "maskedEditBox_Kamtar";
+            this.maskedEditBox_Kamtar.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Kamtar.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Kamtar.TabIndex = 6;
+            // 
+            // radioButton_Mabayn
+            // 
+            this.radioButton_Mabayn.AutoSize = true;
+            this.radioButton_Mabayn.Location = new System.Drawing.Point(192, 133);
+            this.radioButton_Mabayn.Name = "radioButton_Mabayn";
+            this.radioButton_Mabayn.Size = new System.Drawing.Size(56, 20);
+            this.radioButton_Mabayn.TabIndex = 5;
+            this.radioButton_Mabayn.TabStop = true;
+            this.radioButton_Mabayn.Text = "مابين";
+            this.radioButton_Mabayn.UseVisualStyleBackColor = true;
+            this.radioButton_Mabayn.CheckedChanged += new System.EventHandler(this.radioButton_Mabayn_CheckedChanged);
+            // 
+            // radioButton_Bishtar
+            // 
+            this.radioButton_Bishtar.AutoSize = true;
+            this.radioButton_Bishtar.Location = new System.Drawing.Point(180, 85);
+            this.radioButton_Bishtar.Name = "radioButton_Bishtar";
+            this.radioButton_Bishtar.Size = new System.Drawing.Size(68, 22);
+            this.radioButton_Bishtar.TabIndex = 4;
+            this.radioButton_Bishtar.TabStop = true;
+            this.radioButton_Bishtar.Text = "بيشتر از";
+            this.radioButton_Bishtar.UseCompatibleTextRendering = true;
+            this.radioButton_Bishtar.UseVisualStyleBackColor = true;
+            this.radioButton_Bishtar.CheckedChanged += new System.EventHandler(this.radioButton_Bishtar_CheckedChanged);
+            // 
+            // radioButton_Kamtar
+            // 
+            this.radioButton_Kamtar.AutoSize = true;
+            this.radioButton_Kamtar.Location = new System.Drawing.Point(188, 55);
+            this.radioButton_Kamtar.Name = "radioButton_Kamtar";
+            this.radioButton_Kamtar.Size = new System.Drawing.Size(60, 22);
+            this.radioButton_Kamtar.TabIndex = 3;
+            this.radioButton_Kamtar.TabStop = true;
+            this.radioButton_Kamtar.Text = "كمتر از";
+            this.radioButton_Kamtar.UseCompatibleTextRendering = true;
+            this.radioButton_Kamtar.UseVisualStyleBackColor = true;
+            this.radioButton_Kamtar.CheckedChanged += new System.EventHandler(this.radioButton_Kamtar_CheckedChanged);
+            // 
+            // maskedEditBox_Mosavi
+            // 
+            this.maskedEditBox_Mosavi.Location = new System.Drawing.Point(74, 26);
+            this.maskedEditBox_Mosavi.Mask = "0000/00/00";
+            this.maskedEditBox_Mosavi.Name = "maskedEditBox_Mosavi";
+            this.maskedEditBox_Mosavi.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.maskedEditBox_Mosavi.Size = new System.Drawing.Size(100, 23);
+            this.maskedEditBox_Mosavi.TabIndex = 2;
+            // 
+            // radioButton_Hame
+            // 
+            this.radioButton_Hame.AutoSize = true;
+            this.radioButton_Hame.Location = new System.Drawing.Point(198, 190);
+            this.radioButton_Hame.Name = "radioButton_Hame";
+            this.radioButton_Hame.Size = new System.Drawing.Size(50, 20);
+            this.radioButton_Hame.TabIndex = 1;
+            this.radioButton_Hame.TabStop = true;
+            this.radioButton_Hame.Text = "همه";
+            this.radioButton_Hame.UseVisualStyleBackColor = true;
+            this.radioButton_Hame.CheckedChanged += new System.EventHandler(this.radioButton_Hame_CheckedChanged);
+            // 
+            // radioButton_Mosavi
+            // 
+            this.radioButton_Mosavi.AutoSize = true;
+            this.radioButton_Mosavi.Location = new System.Drawing.Point(181, 28);
+            this.radioButton_Mosavi.Name = "radioButton_Mosavi";
+            this.radioButton_Mosavi.Size = new System.Drawing.Size(67, 20);
+            this.radioButton_Mosavi.TabIndex = 0;
+            this.radioButton_Mosavi.TabStop = true;
+            this.radioButton_Mosavi.Text = "مساوي";
+            this.radioButton_Mosavi.UseVisualStyleBackColor = true;
+            this.radioButton_Mosavi.CheckedChanged += new System.EventHandler(this.radioButton_Mosavi_CheckedChanged);
+            // 
+            // MergeSanadList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(778, 623);
+            this.Margin = new System.Windows.Forms.Padding(6);
+            this.Name = "MergeSanadList";
+            this.Text = "MergeSanadList";
+            this.Load += new System.EventHandler(this.MergeSanadList_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MergeSanadList_FormClosed);
+            this.Resize += new System.EventHandler(this.MergeSanadList_Resize);
+            this.panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel1.PerformLayout();
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            this.splitContainer1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox_SearchType)).EndInit();
+            this.uiGroupBox_SearchType.ResumeLayout(false);
+            this.uiGroupBox_SearchType.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).EndInit();
+            this.uiGroupBox1.ResumeLayout(false);
+            this.uiGroupBox1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+        #endregion
+
+        private Janus.Windows.EditControls.UIGroupBox uiGroupBox1;
+        private System.Windows.Forms.Button button_Hame;
+        private System.Windows.Forms.Button button_Mabayn;
+        private System.Windows.Forms.Button button_Bishtar;
+        private System.Windows.Forms.Button button_Kamtar;
+        private System.Windows.Forms.Button button_Mosavi;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mabayn2;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mabayn1;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Bishtar;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Kamtar;
+        private System.Windows.Forms.RadioButton radioButton_Mabayn;
+        private System.Windows.Forms.RadioButton radioButton_Bishtar;
+        private System.Windows.Forms.RadioButton radioButton_Kamtar;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mosavi;
+        private System.Windows.Forms.RadioButton radioButton_Hame;
+        private System.Windows.Forms.RadioButton radioButton_Mosavi;
+        #region ========Varibales========
+        private SoftwareSettingDA m_SoftwareSettingDA;
+        private SanadDA m_SanadDA;
+        private CommonDA m_CommonDA;
+        public SanadDATA mySanad_Data;
+        private bool _TitleClick;
+        private SetupNetDA m_SetupNetDA;
+        public static bool _NoSagsnd;
+        #endregion
+    
+    }
+}
