@@ -13,18 +13,18 @@ namespace CRUFL_ZeroPoint
 
     {
         /// <summary>
-        /// Throws on null, and parse fails on empty or non-numeric text. With "." as the culture's
-        /// decimal mark, "12/3400" becomes 12.340000 and then "12/34".
+        /// Throws on null, and parse fails on empty or non-numeric text. "12/3400" becomes
+        /// 12.340000 and then "12/34".
         /// </summary>
         public string FixedMyNumber(string myZeroNumber)
         {
 
             string output = "";
             myZeroNumber = myZeroNumber.Replace('/', '.');
-            // Parsing and N6 formatting follow the current culture, so "." has to be that
-            // culture's decimal mark for the slash swap to work.
-            decimal workingNumber = decimal.Parse(myZeroNumber);
-            myZeroNumber = String.Format("{0:N6}", workingNumber);
+            // Parsing and N6 formatting use the invariant culture, so "." is the decimal mark
+            // that the slash swap needs whatever the machine's culture.
+            decimal workingNumber = decimal.Parse(myZeroNumber, System.Globalization.CultureInfo.InvariantCulture);
+            myZeroNumber = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:N6}", workingNumber);
 
 
             if (workingNumber < 0)
