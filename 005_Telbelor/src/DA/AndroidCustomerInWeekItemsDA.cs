@@ -4,7 +4,6 @@ using System.Linq;
 using Telbelor.Model.Data;
 using System.Data.SqlClient;
 using System.Data;
-using Telbelor.DA.Common;
 using Telbelor.WinUI.Forms;
 
 

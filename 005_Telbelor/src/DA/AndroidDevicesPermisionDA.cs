@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbelor.DA.Common;
 using Telbelor.Model.Data;
 using System.Data.SqlClient;
 using System.Data;

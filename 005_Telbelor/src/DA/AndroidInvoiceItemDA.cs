@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Telbelor.Model;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Util;
 using System.Data;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbelor.Model.Enum;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System.Data.OleDb;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using Transitions;
 
 namespace Telbelor.DA
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Transitions;
 using Telbelor.WinUI.Forms;
 namespace Telbelor.DA
 {

@@ -1,5 +1,4 @@
 using Telbelor.Model.Data;
-using Telbelor.Model.Search;
 using System;
 using System.Collections;
 using System.Collections.Generic;

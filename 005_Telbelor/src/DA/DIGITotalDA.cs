@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Net;
 using System.Windows.Forms;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using Telbelor.Model.Data;
 
 

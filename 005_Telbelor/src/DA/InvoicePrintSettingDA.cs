@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.Entity;
 
 namespace Telbelor.DA
 {

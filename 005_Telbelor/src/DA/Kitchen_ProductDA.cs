@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbelor.Model.Rep;
 using System.Collections.Generic;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using SqlDbType = System.Data.SqlDbType;
 using Telbelor.WinUI.Forms;
-using Telbelor.AL;
 using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;

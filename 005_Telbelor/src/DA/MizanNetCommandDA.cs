@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using com.pec.DataProvider;
-using com.pec.ObjectModel;
 
 using System.Data.SqlClient;
 using SqlDbType = System.Data.SqlDbType;

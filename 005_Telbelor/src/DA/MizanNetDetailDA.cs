@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Query;
 namespace Telbelor.DA
 {
     public class MizanNetDetailDA

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Query;
 namespace Telbelor.DA
 {
     public class NoSefareshOfCustomerReasonDA

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.CheckClass;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.DA

@@ -1,9 +1,6 @@
 using System;
-using PecPos.LIB;
-using PecPos.ENT ;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using FarsiLibrary.Win;
 using Telbelor.Model.Data;
 namespace Telbelor.DA
     {

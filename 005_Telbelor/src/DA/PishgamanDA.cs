@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using SqlDbType = System.Data.SqlDbType;
 using Telbelor.WinUI.Forms;
-using Telbelor.AL;
 using System.Data;
 using System.Windows.Forms;
 

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using PecPos.LIB;
-using PecPos.ENT ;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using FarsiLibrary.Win;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 

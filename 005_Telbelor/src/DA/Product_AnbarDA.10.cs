@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Telbelor.Model;
-using Telbelor.Model.ViewModel;
 using System.Windows.Forms;
 using Telbelor.Model.DTO;
 

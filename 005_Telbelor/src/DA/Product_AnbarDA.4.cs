@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using Telbelor.Commen;
 using Telbelor.Model.Data;
 using System.Windows.Forms;
 using Telbelor.Model.DTO;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbelor.Model.Core;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 

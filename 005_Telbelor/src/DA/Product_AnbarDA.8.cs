@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Classes;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.Model.DTO;

@@ -5,7 +5,6 @@ namespace Telbelor.DA
     using System.Data;
     using System.Data.SqlClient;
     using System.Windows.Forms;
-    using Telbelor.WinUI.DataSetSource;
     using Telbelor.Model.Data;
     using Telbelor.Model.DTO;
     using Telbelor.WinUI.Forms;

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using Telbelor.Model.Criteria;
-using Telbelor.WinUI.UserControls;
 using Telbelor.Model.DTO;
 
 namespace Telbelor.DA

@@ -5,14 +5,9 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Data.Sql;
 using System.Windows.Forms;
-using ModulContract.IUI;
-using ModulContract.IData;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using School.DA;
-using School.Model.Data;
-using School.Model.DTO;
 
 namespace Telbelor.DA
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
-using Telbelor.Model.Entities;
 using Telbelor.Model.DTO;
 using System.Data;
 

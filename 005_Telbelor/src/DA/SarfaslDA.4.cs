@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Carrier;
 using System.Data.SqlClient;
 using System.Data;
 using Telbelor.Model.Data;

@@ -5,9 +5,8 @@ using System.Data;
 
 namespace Telbelor.DA
 {
-    public class SarfaslDA
+    public partial class SarfaslDA
     {
-        private String _ConSTR;
         public bool CreateHazinehTempDB(string[,] myhazineList)
         {
             bool mybool = false;

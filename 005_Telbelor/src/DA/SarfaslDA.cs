@@ -12,7 +12,7 @@ using Telbelor.WinUI.Forms;
 
 namespace Telbelor.DA
 {
-   public class SarfaslDA
+   public partial class SarfaslDA
     {
         private string _ConSTR;
 

@@ -1,4 +1,3 @@
-using Telbelor.Library.Functions;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System;

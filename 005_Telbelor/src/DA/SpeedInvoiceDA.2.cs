@@ -1,12 +1,8 @@
-using FirebirdSql.Data.Firebird;
 using Telbelor.Model.Data;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.Model.Common;
 using System.Data.SqlClient;
-using Telbelor.Model.Report;
-using Telbelor.DA.Report;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Dynamic;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data.Sql;
 using System.Drawing.Design;
 using Telbelor.Model.Data;
-using FarasooCOMPort;
-using FirebirdSql.Data.Firebird;
 
 
 namespace Telbelor.DA

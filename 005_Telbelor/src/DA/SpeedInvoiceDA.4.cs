@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using Telbelor.Model.Data;
-using Farsi;
 namespace Telbelor.DA
 {
     public partial class SpeedInvoiceDA

@@ -6,7 +6,6 @@ using System.Data;
 using Telbelor.Model.DTO;
 using System.Windows.Forms;
 using Telbelor.Model;
-using Telbelor.Model.ConstantContext;
 namespace Telbelor.DA
 {
     public partial class SpeedInvoiceDA

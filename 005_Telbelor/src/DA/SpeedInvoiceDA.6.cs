@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using Telbelor.Common;
 using Telbelor.Model.Data;
 namespace Telbelor.DA
 {

@@ -4,10 +4,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using System.Data;
-using Telbelor.CommonData;
-using PosData;
 using Telbelor.Model.DTO;
-using Telbelor.Tree;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.DA

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Telbelor.Model.Interfaces;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.Data;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Telbelor.Library.Functions;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System;

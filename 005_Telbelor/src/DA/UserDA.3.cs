@@ -3,8 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Reports;
-using Telbelor.UI.Services;
 
 namespace Telbelor.DA
 {

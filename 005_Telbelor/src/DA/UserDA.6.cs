@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Telbelor.Model.Interfaces;
 using Janus.Windows.GridEX;
 using Telbelor.WinUI.Forms;
 using System.Collections;

@@ -4,7 +4,7 @@ using System.Data;
 
 namespace Telbelor.DA
 {
-    public class UserDA
+    public partial class UserDA
     {
         public DataTable Login(string _LoginName, string _Password)
         {

@@ -7,7 +7,6 @@ using System.Data;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System.Windows.Forms;
-using Telbelor.Reports;
 using Telbelor.WinUI.Forms;
 
 

@@ -1,7 +1,6 @@
 using System;
 using Telbelor.Model.Data.MyClient;
 using System.Windows.Forms;
-using Telbelor.Model.SqlClient;
 using System.Data.SqlClient;
 using System.Data;
 

@@ -4,7 +4,6 @@ namespace Telbelor.DA.MyClient
     using System.Data;
     using System.Data.SqlClient;
     using System.Windows.Forms;
-    using Telbelor.WinUI.DataSetSource;
     using Telbelor.Model.Data;
     using Telbelor.Model.Data.MyClient;
     using Telbelor.Model.DTO;

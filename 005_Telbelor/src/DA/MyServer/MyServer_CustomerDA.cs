@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.Data.MyServer;
-using Telbelor.Model.Data.StoreData;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.DA.MyServer

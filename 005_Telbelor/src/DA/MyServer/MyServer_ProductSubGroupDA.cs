@@ -5,7 +5,6 @@ namespace Telbelor.DA.MyServer
     using Telbelor.Model.Data.MyServer;
     using System.Data;
     using System.Data.SqlClient;
-    using Telbelor.Model.Data.MyServer.MyServer_DTO;
     using Telbelor.WinUI.Forms;
 
     public class MyServer_ProductSubGroupDA

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbelor.Model.Rep;
 
 using Telbelor.Model.Data.MyServer;
 

@@ -6,7 +6,6 @@ using System.Data;
 using Telbelor.Model.Data.SalaryData;
 using Telbelor.Model;
 using Telbelor.Model.DTO.SalaryDTO;
-using Telbelor.Model.Common;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.DA.SalarayDA
