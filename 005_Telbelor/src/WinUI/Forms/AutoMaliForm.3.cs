@@ -121,7 +121,6 @@ namespace Telbelor.WinUI.Forms
         }
  
         #region Public Warper Date
-        private bool _Closing = true;
         TextBox txt_raw_resp = new TextBox();
         string txt_resp = "";
         string userkeytxt = "USER_KEY_PLACEHOLDER";

@@ -18,7 +18,6 @@ namespace Telbelor.WinUI.Forms
     public partial class AutoMaliForm : BaseForm1
     {
         #region Variable And Properies
-        private AutomaliFormDATA AutoMaliData;
         private CommonDA m_CommonDA = new CommonDA();
         private BankAccountsDA m_BankAccountsDA = new BankAccountsDA();
         private CustomerDA m_CustomerDA = new CustomerDA();
@@ -28,8 +27,6 @@ namespace Telbelor.WinUI.Forms
         private DataSet _SearchDataset = new DataSet();
 
         #region
-        PCPOS PasargadPos;
-        SerialIngenico IranKishPos;
         public static int _12LastFromSarfasl = 0;
         public static int _12LastToSarfasl = 0;
         private bool _Closing = false;   

@@ -37,15 +37,8 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         public System.Collections.Generic.IList<Telbelor.Model.DTO.CheckKharjiDTO> CheckKharji_List;
         private bool NeweMode;
-        private Telbelor.DA.CommonDA m_CommonDA;
-        private Telbelor.DA.BankAccountsDA m_BankAccountsDA;
-        private CustomerDA m_CustomerDA;
-        private Telbelor.DA.SarfaslDA m_SarfaslDA;
-        private Telbelor.DA.SoftwareSettingDA m_SoftwareSettingDA;
-        private Telbelor.DA.InvoicePrintSettingDA m_InvoicePrintSettingDA;
         private string _ShomarehFerestandeh;
         private Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA;
-        private System.Data.DataSet _SearchDataset;
         private PcPosClassLibrary.PCPOS PasargadPos;
         private Kiccc.Ing.PcPos.Serial.SerialIngenico IranKishPos;
         private POS_PC.Transaction MellatPos;
@@ -79,17 +72,8 @@ namespace Telbelor.WinUI.Forms
         public static int _10LastToSarfasl;
         public static int _11LastFromSarfasl;
         public static int _11LastToSarfasl;
-        public static int _12LastFromSarfasl;
-        public static int _12LastToSarfasl;
         private InvoiceData _InvoiceFromInvoiceTasvieh;
         private Telbelor.Model.Data.TaxAdvantageDATA _FromTaxAdvantage;
         private Telbelor.Model.Data.SanadDATA TahatorSanad;
-
-        public AutoMaliForm()
-        {
-            // Must run before anything touches a designer control, because those fields stay null
-            // until this call assigns them.
-            InitializeComponent();
-        }
     }
 }

@@ -19,43 +19,9 @@ namespace Telbelor.WinUI.Forms
         int _FewWith = 30;
         int _PriceWith = 50;
 
-        Rest_ProductMenuDA m_Rest_ProductMenuDA;
-        SoftwareSettingDA m_SoftwareSettingDA;
-        Product_AnbarDA m_Product_AnbarDA;
-        Rest_ProductMenuItemDA m_Rest_ProductMenuItemDA;
-        CustomerDA m_CustomerDA;
-        CommonDA m_CommonDA;
-        InvoiceDA m_InvoiceDA;
-        InvoiceAdjustmentDA m_InvoiceAdjustmentDA;
-        AdjustmentDA m_AdjustmentDA;
-        BankAccountsDA m_BankAccountsDA;
-        SarfaslDA m_SarfaslDA;
-        InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        RestInvoiceLocationDA m_RestInvoiceLocationDA;
-        RestShiftDA m_RestShiftDA;
-
         System.Windows.Forms.Label myLable;
         Janus.Windows.GridEX.EditControls.NumericEditBox myFewNumeric;
         Janus.Windows.GridEX.EditControls.NumericEditBox myPriceNumeric;
-
-        /// <summary>
-        /// Public so the caller can read the invoice this form builds or edits.
-        /// </summary>
-        public InvoiceData my_InvoiceDATA;
-        int _ShiftId;
-        RestShiftDATA myShiftData;
-        /// <summary>
-        /// Keeps the number the invoice had when it was opened for editing. The toolbar text box
-        /// can show a different number later.
-        /// </summary>
-        int _OldInvoiceNumber;
-        /// <summary>
-        /// 0 in the new-order constructor and after RefreshTab. Otherwise it is the value the
-        /// caller passed.
-        /// </summary>
-        int _MyEditType;
-
-        MyPcDefaultDA m_MyPcDefaultDA;
 
         /// <summary>
         /// Sets up a new order for the given shift. Every lookup combo is filled and bound before

@@ -110,9 +110,6 @@ namespace Telbelor.WinUI.Forms
         Telbelor.DA.InvoicePrintSettingDA m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
         Telbelor.DA.RestInvoiceLocationDA m_RestInvoiceLocationDA = new Telbelor.DA.RestInvoiceLocationDA();
         Telbelor.DA.RestShiftDA m_RestShiftDA = new Telbelor.DA.RestShiftDA();
-        private Label myLable;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox myFewNumeric;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox myPriceNumeric;
 
         /// <summary>
         /// This is public and created here, so it is never null on a new form unless a caller

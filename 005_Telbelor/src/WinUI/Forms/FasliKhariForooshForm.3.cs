@@ -697,20 +697,5 @@ namespace Telbelor.WinUI.Forms
                 }
             }
         }
-
-        /// <summary>
-        /// Turns user-typed text into a numeric SQL literal that is written in the invariant
-        /// culture, so any local decimal separator never reaches the query text.
-        /// NumberStyles.Number accepts a sign, thousands separators and a decimal point, so "
-        /// 1,250.5 " becomes "1250.5". Null, blank or unparsable text becomes the literal NULL. A
-        /// comparison with NULL is never true, so a filter built from such input matches no rows.
-        /// </summary>
-        private static string ToSqlNumber(string text)
-        {
-            decimal value;
-            if (text != null && decimal.TryParse(text.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
-                return value.ToString(CultureInfo.InvariantCulture);
-            return "NULL";
-        }
     }
 }

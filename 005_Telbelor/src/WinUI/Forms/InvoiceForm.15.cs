@@ -22,9 +22,6 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        private Janus.Windows.GridEX.GridEX gridEX1;
-
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GhabelePardakht;
         private Panel panel_ProductImage;
         private PictureBox pictureBox_ProductImage;
         private bool ShowImageOfProductInInvoice = false;
@@ -36,7 +33,6 @@ namespace Telbelor.WinUI.Forms
         private Telbelor.DA.CommonDA m_CommonDA = new Telbelor.DA.CommonDA();
         private Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
         private bool SetAvarezMaliatInFori = false;
-        char mych = (char)0;
 
         /// <summary>
         /// Maps the Persian yeh and kaf to their Arabic code points, so text run through here

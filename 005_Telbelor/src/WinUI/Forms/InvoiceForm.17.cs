@@ -26,8 +26,6 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        private InvoiceDA m_InvoiceDA;
-        private CommonDA m_CommonDA;
 
         /// <summary>
         /// Returns zero only if neither source gives a price.

@@ -15,12 +15,9 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        SetupNetDA m_SetupNetDA;
         bool NewMode;
 
         #region Kitchen
-
-        MyPcDefaultDA m_MyPcDefaultDA;
 
         /// <summary>
         /// Prints one kitchen ticket for one workstation. Place 2 takes printer and paper names as

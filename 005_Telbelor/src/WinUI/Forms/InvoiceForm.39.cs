@@ -17,9 +17,7 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        SetupNetDA m_SetupNetDA;
         InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        MyPcDefaultDA m_MyPcDefaultDA;
 
         private void PrintSeparateProductByVasetehSatri(SeparateProductByVasetehSatri ds)
         {

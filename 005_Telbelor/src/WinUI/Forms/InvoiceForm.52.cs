@@ -10,17 +10,8 @@ namespace Telbelor.WinUI.Forms
     public partial class InvoiceForm : System.Windows.Forms.Form
     {
         List<RepeatedRadinInvoiceDTO> RepeatedRadinInvoiceList = null;
-        SoftwareSettingDA m_SoftwareSettingDA = null;
-        SetupNetDA m_SetupNetDA = null;
-        private CustomerDA m_CustomerDA;
-        public InvoiceData my_InvoiceDATA;
-        private bool NewMode;
-        private SpeedInvoiceDA m_SpeedInvoiceDA;
-        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
         private bool _IsBargashti;
         private bool _DiscountWithRFID;
-        private char mych;
-        private bool _NoPrintJustSabteFish;
 
         private void ZakhirehMovaghatButtonClick()
         {

@@ -19,47 +19,16 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-
-        private ToolStripTextBox toolStripTextBox1;
         private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_InvoiceDate;
-        private Janus.Windows.GridEX.GridEX gridEX1;
-        private TextBox textBox_InvoiceDescription;
-        private ComboBox comboBox_Customer;
-        private CheckBox checkBox_BiroonBar;
         private ComboBox comboBox_Peik;
-        private CheckBox checkBox_Peik;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Service;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GhabelePardakht;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_TotalPrice;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Discount;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Nesiyeh;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Naghd;
         private TextBox textBox_TotalFew;
-        private ComboBox comboBox_CartBank;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Pos;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Afzoodeh;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Bon;
- 
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GerdShodeh;
-        private TextBox textBox_AfzoodehDarsad;
-        private CheckBox checkBox_UseBon;
-       
-
-        private SoftwareSettingDA m_SoftwareSettingDA;
         private SetupNetDA m_SetupNetDA=new SetupNetDA();
-        private CustomerDA m_CustomerDA = new CustomerDA();
-        private Product_AnbarDA m_Product_AnbarDA = new Product_AnbarDA();
         private AnbarDA m_AnbarDA = new AnbarDA();
         private ProductDA m_ProductDA = new ProductDA();
         private InvoiceDA m_InvoiceDA = new InvoiceDA();
         public InvoiceData my_InvoiceDATA = new InvoiceData();
         private Pro_UOMDA m_ProUOMDA = new Pro_UOMDA();
-        private CommonDA m_CommonDA = new CommonDA();
         public SpeedInvoiceDATA my_SpeedInvoiceDATA=new SpeedInvoiceDATA(); 
-
-        private bool _IsBargashti;
-        private char mych;
-        private int NumericEditBox_Flag;
 
         //نقطه سفارش  . حداقل مقدار . حداکثر مقدار
 

@@ -18,14 +18,6 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        private GridEX gridEX1;
-        private CustomerDA m_CustomerDA;
-        private AnbarDA m_AnbarDA;
-        private ProductDA m_ProductDA;
-        public InvoiceData my_InvoiceDATA;
-        private Pro_UOMDA m_ProUOMDA;
-        private CommonDA m_CommonDA;
-        private char mych;
 
         private void GotoFirstRow_Click(object sender, EventArgs e)
         {

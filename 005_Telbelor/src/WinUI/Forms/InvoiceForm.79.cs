@@ -23,48 +23,19 @@ public partial class InvoiceForm : System.Windows.Forms.Form
         private System.Windows.Forms.TextBox textBox_OfficeTel;
         private System.Windows.Forms.TextBox textBox_CustomerCode;
         private System.Windows.Forms.ToolStripTextBox toolStripTextBox1;
-        private NumericEditBox numericEditBox_MandehHesab;
         private System.Windows.Forms.TextBox textBox_OfficeMobile;
-        private MaskedEditBox maskedEditBox_InvoiceDate;
-        private GridEX gridEX1;
         private System.Windows.Forms.Label label_BedBesMandehHesab;
         private System.Windows.Forms.TextBox textBox_InvoiceDescription;
-        private NumericEditBox numericEditBox_Porsant;
         private System.Windows.Forms.ComboBox comboBox_Vaseteh;
         private System.Windows.Forms.CheckBox checkBox_Vaseteh;
-        private System.Windows.Forms.ComboBox comboBox_Customer;
         private System.Windows.Forms.ComboBox comboBox_Shift;
-        private NumericEditBox numericEditBox_Service;
-        private NumericEditBox numericEditBox_GhabelePardakht;
-        private NumericEditBox numericEditBox_TotalPrice;
-        private NumericEditBox numericEditBox_Discount;
         private FontDialog fontDialog1;
-        private NumericEditBox numericEditBox_Afzoodeh;
-        private NumericEditBox numericEditBox_LastSpeedInvoiceTotalPrice;
-        private NumericEditBox numericEditBox_LastSpeedInvoiceNumber;
-        private NumericEditBox numericEditBox_Sood;
-        private NumericEditBox numericEditBox_GerdShodeh;
-        private System.Windows.Forms.TextBox textBox_RFID;
         private System.Windows.Forms.Label label_RFID_Message;
         private System.Windows.Forms.TextBox textBox_AfzoodehDarsad;
-        private System.Windows.Forms.TextBox textBox_DiscountDarsad;
         private System.Windows.Forms.Label label_FewInvoiceOfCustomerInInvoiceForm;
-        private Telbelor.DA.SoftwareSettingDA m_SoftwareSettingDA;
-        private Telbelor.DA.SetupNetDA m_SetupNetDA;
-        private CustomerDA m_CustomerDA;
-        private Telbelor.DA.Product_AnbarDA m_Product_AnbarDA;
-        private ProductDA m_ProductDA;
-        private InvoiceDA m_InvoiceDA;
-        public InvoiceData my_InvoiceDATA;
         public Telbelor.Model.Data.PreInvoiceDATA my_PreInvoiceDATA;
-        private Telbelor.DA.CommonDA m_CommonDA;
         private Telbelor.DA.SpeedInvoiceDA m_SpeedInvoiceDA;
-        public Telbelor.Model.Data.SpeedInvoiceDATA my_SpeedInvoiceDATA;
-        private Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA;
         private bool _NoKitchenPrint = false;
-        private bool FewInvoiceOfCustomerInInvoiceForm;
-        private int myeditType = 0;
-        char mych;
         private void OpenCash_Click(object sender, EventArgs e)
         {
             // Per-machine settings are looked up by the host name, trimmed and lowercased, so the
@@ -294,7 +265,6 @@ public partial class InvoiceForm : System.Windows.Forms.Form
                 m_SetupNetDA.UpdateDecimal(HomePage.CurrentUser_Data.UserId, "LastSpeedInvoiceFontSize", (decimal)fontDialog1.Font.Size);
             }
         }
-        private bool DiscountIsByPercent = false;
         
         private void textBox_OfficeTel_KeyDown(object sender, KeyEventArgs e)
         {

@@ -16,25 +16,10 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        private SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
         #region CustomerCode && OfficeMobile
-
-        private CustomerDA m_CustomerDA = new CustomerDA();
-        private ProductDA m_ProductDA = new ProductDA();
         #endregion
-
-        private InvoiceDA m_InvoiceDA = new InvoiceDA();
-
-        public InvoiceData my_InvoiceDATA;
-        public PreInvoiceDATA my_PreInvoiceDATA;
-        private CommonDA m_CommonDA = new CommonDA();
-        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
-        private MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
         private bool FewInvoiceOfCustomerInInvoiceForm = false;
         #region CustomerCode && OfficeMobile
-        private int myeditType;
-        char mych;
-        private bool DiscountIsByPercent;
         /// <summary>
         /// Runs only on Enter. It looks up the customer by code and fills the form, balance,
         /// commissions, prices, serials and discounts for that customer. Every step below depends

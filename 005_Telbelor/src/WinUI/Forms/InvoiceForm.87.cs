@@ -21,24 +21,6 @@ namespace Telbelor.WinUI.Forms
 
 
         #region class field
-
-        private TextBox textBox_Address;
-        private TextBox textBox_OfficeTel;
-        private TextBox textBox_CustomerCode;
-        private NumericEditBox numericEditBox_MandehHesab;
-        private TextBox textBox_OfficeMobile;
-        private Janus.Windows.GridEX.GridEX gridEX1;
-        private Label label_BedBesMandehHesab;
-        private TextBox textBox_InvoiceDescription;
-        private ComboBox comboBox_Customer;
-        private NumericEditBox numericEditBox_GhabelePardakht;
-        private CustomerDA m_CustomerDA;
-        private ProductDA m_ProductDA;
-        public InvoiceData my_InvoiceDATA;
-        public PreInvoiceDATA my_PreInvoiceDATA;
-        private CommonDA m_CommonDA;
-        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
-        private char mych;
         #endregion
 
 

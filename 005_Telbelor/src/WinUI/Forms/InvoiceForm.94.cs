@@ -12,23 +12,8 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        private GridEX gridEX1;
-        private ComboBox comboBox_Customer;
-        private NumericEditBox numericEditBox_GhabelePardakht;
         private ComboBox comboBox_SarfaslForZayeatMasrafi;
         private CheckBox checkBox_SarfaslZayeatMasrafi;
-        private SoftwareSettingDA m_SoftwareSettingDA;
-        private CustomerDA m_CustomerDA;
-        private ProductDA m_ProductDA;
-        private InvoiceDA m_InvoiceDA;
-        public InvoiceData my_InvoiceDATA;
-        public PreInvoiceDATA my_PreInvoiceDATA;
-        private Pro_UOMDA m_ProUOMDA;
-        private CommonDA m_CommonDA;
-        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
-        private MyPcDefaultDA m_MyPcDefaultDA;
-        private bool SetAvarezMaliatInFori;
-        private char mych;
 
 
         /// <summary>

@@ -41,24 +41,15 @@ namespace Telbelor.WinUI.Forms
         private ToolStrip toolStrip1;
         private Panel panel_Top;
         private Label label1;
-        private TextBox textBox_Address;
         private Label label4;
-        private TextBox textBox_OfficeTel;
         private Label label3;
-        private TextBox textBox_CustomerCode;
         private Label label2;
-        private ToolStripTextBox toolStripTextBox1;
         private ToolStripLabel toolStripLabel1;
         private ToolStripSeparator toolStripSeparator1;
         private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_MandehHesab;
-        private TextBox textBox_OfficeMobile;
         private Label label7;
-        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_InvoiceDate;
         private Label label6;
         private Panel panel2;
-        private GridEX gridEX1;
-        private Label label_BedBesMandehHesab;
-        private TextBox textBox_InvoiceDescription;
         private Panel panel3;
         private Button button3;
         private Button button2;
@@ -69,7 +60,6 @@ namespace Telbelor.WinUI.Forms
         private ToolStripSeparator toolStripMenuItem1;
         private ToolStripMenuItem معينطرفحسابToolStripMenuItem;
         private ToolStripMenuItem SoftwareSetting_MenuStrip;
-        private ToolStripLabel toolStripLabel2;
         private CheckBox checkBox_PrintInvoice;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem عملياتفاكتورToolStripMenuItem;
@@ -93,8 +83,6 @@ namespace Telbelor.WinUI.Forms
         private ToolStripMenuItem SixPrint;
         private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Porsant;
         private Label label_Porsant;
-        private ComboBox comboBox_Vaseteh;
-        private CheckBox checkBox_Vaseteh;
         private SplitContainer splitContainer1;
         private Panel panel5;
         private TabControl tabControl1;
@@ -109,13 +97,8 @@ namespace Telbelor.WinUI.Forms
         /// independently; each needs its own interval and handler.
         /// </summary>
         private Timer timer1;
-        private ComboBox comboBox_Customer;
-        private CheckBox checkBox_BiroonBar;
-        private ComboBox comboBox_Peik;
-        private CheckBox checkBox_Peik;
         private ToolStripMenuItem PrintBarcode;
         private Label label_Shift;
-        private ComboBox comboBox_Shift;
         private ErrorProvider errorProvider1;
         private ToolStripSeparator toolStripMenuItem3;
         private ToolStripMenuItem ماشینحسابToolStripMenuItem;
@@ -125,19 +108,13 @@ namespace Telbelor.WinUI.Forms
         private System.IO.Ports.SerialPort serialPort2;
         private Panel panel6;
         private Janus.Windows.EditControls.UIGroupBox uiGroupBox3;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Service;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GhabelePardakht;
         private Label label5;
         private Label label12;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_TotalPrice;
         private Label label13;
         private Label label17;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Discount;
         private Panel panel8;
-        private Button button_ZakhirehFori;
         private Button button_Refresh;
         private Button button_Calculator;
-        private Button button_ZakhirehMovaghat;
         private Button button_Farakhani;
         private Button button_DellAllRow;
         private Button button_DelOneRow;
@@ -147,10 +124,7 @@ namespace Telbelor.WinUI.Forms
         private Button button_EnteghlVajhNesiyeh;
         private Label label18;
         private Label label20;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Nesiyeh;
         private Button button_EnteghlVajhNaghd;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Naghd;
-        private FontDialog fontDialog1;
         private ToolStripSeparator toolStripMenuItem5;
         private ToolStripSeparator toolStripMenuItem6;
         private ToolStripMenuItem RefreshInvoice;
@@ -162,17 +136,10 @@ namespace Telbelor.WinUI.Forms
         private ToolStripMenuItem HavalehInOut;
         private ToolStripSeparator toolStripMenuItem8;
         private Button button_TotalFew;
-        private TextBox textBox_TotalFew;
         private Label label_TotalFew;
         private Label label9;
         private CheckBox checkBox_PrintHavaleh;
-        private Button button_EnteghlVajhPos;
-        private Label label10;
-        private ComboBox comboBox_CartBank;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Pos;
-        private Label label8;
         private Label label11;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Afzoodeh;
         private Label label15;
         private ToolStripMenuItem EstelamPrice;
         private ToolStripMenuItem EstelamPriceF;
@@ -223,14 +190,11 @@ namespace Telbelor.WinUI.Forms
         private Button button_DelMovaghat8;
         private Button button_RefreshMovhaghat;
         private ComboBox comboBox_UserForMovaghat;
-        private Label label26;
         private Label label25;
         private Label label24;
         private ToolStripMenuItem EditAvePrice;
         private ToolStripMenuItem Kardex;
         private ToolStripMenuItem RemoteOrderToInvoice;
-        private Button button_EnteghlVajhBon;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Bon;
         private SplitContainer splitContainer2;
         private TabControl tabControl2;
         private Button button_PrinterQueue;
@@ -238,15 +202,11 @@ namespace Telbelor.WinUI.Forms
         private ToolStripMenuItem PreInvoiceToInvoice;
         private ToolStripSeparator toolStripMenuItem_UnderAndroid;
         private ToolStripSeparator toolStripMenuItem11;
-        private CheckBox checkBox_PersoneliFood;
         private ComboBox comboBox_MHazineh;
         private CheckBox checkBox_Mhazineh;
         private ToolStripMenuItem DelRowComment;
         private Button button_Bargashti;
-        private Button button_TahvilCake;
-        private Button button_SefareshCake;
         private Button button_Sood;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Sood;
         private ToolStripLabel toolStripLabel_MyDate;
         private Label label_UseMovaghat;
         private Panel panel4;
@@ -274,7 +234,6 @@ namespace Telbelor.WinUI.Forms
         private ToolStripMenuItem GetProductCodeFromTextFile;
         private OpenFileDialog openFileDialog1;
         private Label label_GerdShodeh;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GerdShodeh;
         private ToolStripMenuItem OpenCash;
         private ToolStripMenuItem DefineInOtherAnbar;
         private Button button_RePrintLastInvoice;
@@ -283,13 +242,9 @@ namespace Telbelor.WinUI.Forms
         private ToolStripSeparator toolStripMenuItem12;
         private ToolStripMenuItem ConvertAndroidInvoiceToInvoice;
         private ToolStripMenuItem DiscountSatriForooshInAyyam;
-        private Panel panel_ProductImage;
-        private PictureBox pictureBox_ProductImage;
         private CheckBox checkBox_Room;
         private ComboBox comboBox_Room;
         private Button button_SayerButton;
-        private ComboBox comboBox_SarfaslForZayeatMasrafi;
-        private CheckBox checkBox_SarfaslZayeatMasrafi;
         private ToolStripButton toolStripButton_Kitchen;
         private ToolStripSeparator toolStripSeparator6;
         private ToolStripButton toolStripButton_FirstSpeedInvoice;
@@ -303,7 +258,6 @@ namespace Telbelor.WinUI.Forms
         private ToolStripSeparator toolStripSeparator10;
         private ToolStripSeparator toolStripSeparator11;
         private ToolStripMenuItem SelectProductFromHavaleh;
-        private TextBox textBox_RFID;
         private Label label_RFID;
         private ToolStripMenuItem Report;
         private ToolStripMenuItem CallerIdReport;
@@ -323,10 +277,8 @@ namespace Telbelor.WinUI.Forms
         private Button button_CancelPaziresh;
         private Button button_Paziresh;
         private ToolStripMenuItem PrintBarcodeListi;
-        private Button button_SendToPos;
         private ToolStripMenuItem GetInvoiceItemFromMarkaz;
         private ToolStripMenuItem UnknownMobileReport;
-        private Label label_RFID_Message;
         private Timer timer_Maifer;
         private ToolStripMenuItem SetExistByZeroByKharidInvoice;
         private CheckBox checkBox_PrintInvoiceInPakhshJustNesieh;
@@ -348,8 +300,6 @@ namespace Telbelor.WinUI.Forms
         private ToolStripMenuItem GardeshMazadKasriItem;
         private TextBox textBox_ServiceDarsad;
         private PrintDialog printDialog2;
-        private TextBox textBox_AfzoodehDarsad;
-        private TextBox textBox_DiscountDarsad;
         private Label label16;
         private ToolStripMenuItem Sabegheh;
         private ToolStripMenuItem DecreaseFewInvoiceItem;
@@ -360,8 +310,6 @@ namespace Telbelor.WinUI.Forms
         private ToolStripMenuItem TakhfifValueChange;
         private ToolStripMenuItem PriceValueChange;
         private ToolStripMenuItem ChangeDarsadasiFewCol;
-        private Label label_FewInvoiceOfCustomerInInvoiceForm;
-        private CheckBox checkBox_UseBon;
         private ToolStripMenuItem LoadFromSefareshChap;
         private ToolStripMenuItem LoadFromInvoiceK;
         private TabControl tabControl_Category;
@@ -369,53 +317,23 @@ namespace Telbelor.WinUI.Forms
         private Timer ParsianTimer;
         private ImageList imageList_Menu;
         private Button button_GetRFIDSharj;
-        private CheckBox checkBox_GetRFIDSharj;
         private ToolStripMenuItem CompareInvoiceItemWithExcellFile;
 
         #endregion
 
         #region Init
-
-        private List<RepeatedRadinInvoiceDTO> RepeatedRadinInvoiceList;
         private IList<RFIDSharjIdSelectedListDATA> MyRFIDSharjIdSelectedList;
         private bool _TahvilCake;
         private SefareshCakeDATA my_SefareshCake;
-        private bool ShowImageOfProductInInvoice;
         private RoomDA m_RoomDA;
         private Room_CustomerDA m_Room_CustomerDA;
         private SMSCenterDA m_SMSCenterDA;
         private ExpenseCenterDA m_ExpenseCenterDA;
-        private SoftwareSettingDA m_SoftwareSettingDA;
-        private SetupNetDA m_SetupNetDA;
-        private CustomerDA m_CustomerDA;
-        private Product_AnbarDA m_Product_AnbarDA;
-        private AnbarDA m_AnbarDA;
-        private ProductDA m_ProductDA;
-        private InvoiceDA m_InvoiceDA;
         private InvoiceItemDA m_InvoiceItemDA;
-        /// <summary>
-        /// Public, so code outside this form can read or replace the current invoice object;
-        /// changing its type or lifetime affects those callers.
-        /// </summary>
-        public InvoiceData my_InvoiceDATA;
-        /// <summary>
-        /// Public for the same reason as the invoice field above.
-        /// </summary>
-        public PreInvoiceDATA my_PreInvoiceDATA;
-        private Pro_UOMDA m_ProUOMDA;
         private ProductCodeDA m_ProductCodeDA;
-        private ProductData ProData_Current;
         private Product_AnbarDATA ProAnbarData_Current;
-        private bool NewMode;
         private PreInvoiceDA m_PreInvoiceDA;
-        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        private CommonDA m_CommonDA;
-        private SpeedInvoiceDA m_SpeedInvoiceDA;
         private SpeedInvoiceItemDA m_SpeedInvoiceItemDA;
-        /// <summary>
-        /// Public for the same reason as the invoice field above.
-        /// </summary>
-        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
         private UserDA m_UserDA;
         private Rest_ProductMenuDA m_Rest_ProductMenuDA;
         private Rest_ProductMenuItemDA m_Rest_ProductMenuItemDA;
@@ -475,10 +393,8 @@ namespace Telbelor.WinUI.Forms
         /// them is tracked as current at a time.
         /// </summary>
         private int _ActiveCallerIdLodId;
-        private MyPcDefaultDA m_MyPcDefaultDA;
         private string _CustomerDispalyTitle;
         private string _CustomerDispalyEnd;
-        private bool _NoKitchenPrint;
         private string _ShomarehFerestandeh;
         private bool _HasTajmiDIGI;
         private bool _HasTajmiDIBAL;
@@ -509,10 +425,8 @@ namespace Telbelor.WinUI.Forms
         private bool ConvertMarkazInvoiceToInvoice_FLAG;
         private InvoiceFromMarkazDATA _MyInvoiceFromMarkaz;
         private int _AndroidInvoiceIdForDeleteFromConvertAndroidInvoiceToInvoice;
-        private bool _IsBargashti;
         private bool _FaktorSabtShod;
         private int _CurrentSpeedInvoiceIdForTopButtons;
-        private bool _DiscountWithRFID;
         private CallerIdLogDA m_CallerIdLogDA;
         private bool _IsRePrint;
         private bool _ForceClose;
@@ -524,7 +438,6 @@ namespace Telbelor.WinUI.Forms
         private SerialIngenico IranKishPos;
         private POS_PC.Transaction MellatPos;
         private short _BlockNO;
-        private bool SetAvarezMaliatInFori;
         private bool FANAVA_BoleanInit;
         private PcPosBusiness SedadPcPos;
         private PosInterface.PCPos AsanPardakhtPos;
@@ -540,7 +453,6 @@ namespace Telbelor.WinUI.Forms
         private clsMessage.request_s req;
         private string _EshantionText;
         private bool SelectUserInInvoice;
-        private bool FewInvoiceOfCustomerInInvoiceForm;
         private bool PrintBonPaperInFori;
         private string CustomerMobile;
 

@@ -45,18 +45,6 @@ namespace Telbelor.WinUI.Forms
 		
 			    #region DataAccesses
 			    
-			    
-			    
-			    
-			        
-			        
-			        
-			        
-			        
-			    
-			    private MyPcDefaultDA m_MyPcDefaultDA;
-			    private SpeedInvoiceDA m_SpeedInvoiceDA;
-			    
 			    #endregion
     	    #endregion
     

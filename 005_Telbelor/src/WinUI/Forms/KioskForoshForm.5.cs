@@ -13,7 +13,6 @@ namespace Telbelor.WinUI.Forms
     {
         #region *** Variable & Const ***
         private ProductData ProData_Current = null;
-        MyPcDefaultDA m_MyPcDefaultDA = null;
         SoftwareSettingDA m_SoftwareSettingDA = null;
         CommonDA m_CommonDA = null;
 

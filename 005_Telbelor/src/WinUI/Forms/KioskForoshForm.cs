@@ -17,14 +17,9 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class KioskForoshForm : Form
     {
-        ProductData ProData_Current;
         InvoicePrintSettingDA m_InvoicePrintSettingDA;
         int _DefaultCustIdForFac;
-        MyPcDefaultDA m_MyPcDefaultDA;
-        SoftwareSettingDA m_SoftwareSettingDA;
         PPC_ProductMenuCategoryDA m_PPC_ProductMenuCategoryDA;
-        CommonDA m_CommonDA;
-        SetupNetDA m_SetupNetDA;
         Rest_ProductMenuDA m_Rest_ProductMenuDA;
         Rest_ProductMenuItemDA m_Rest_ProductMenuItemDA;
         Product_AnbarDA m_Product_AnbarDA;
@@ -33,11 +28,9 @@ namespace Telbelor.WinUI.Forms
         CustomerDA m_CustomerDA;
         UserDA m_UserDA;
         BankAccountsDA m_BankAccountsDA;
-        ProductDA m_ProductDA;
         ProductCodeDA m_ProductCodeDA;
         AnbarDA m_AnbarDA;
         UOMDA m_UOMDA;
-        SpeedInvoiceDA m_SpeedInvoiceDA;
         Pro_UOMDA m_ProUOMDA;
 
         string myCustomerDisplayPortName;
@@ -53,8 +46,6 @@ namespace Telbelor.WinUI.Forms
 
 
         private bool NewMode;
-
-        private char _InvoiceType;
 
         //======================= Pasargad POS
         PcPosClassLibrary.PCPOS PasargadPos;
@@ -97,14 +88,10 @@ namespace Telbelor.WinUI.Forms
         int KioskConnectedPosId;
         BankAccountsDATA MyAccount;
 
-        bool SetAvarezMaliatInFori;
-        string _EshantionText;
-
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panel_Bottom;
         private System.Windows.Forms.Label label4;
         private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_TotalPrice;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GhabelePardakht;
         private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Afzoodeh;
         private System.Windows.Forms.Label label9;
         private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Service;
@@ -118,7 +105,6 @@ namespace Telbelor.WinUI.Forms
         private System.Windows.Forms.ToolTip toolTip1;
         private System.IO.Ports.SerialPort serialPort1;
         private System.IO.Ports.SerialPort serialPort2;
-        private System.Windows.Forms.FontDialog fontDialog1;
         private System.Windows.Forms.PrintDialog printDialog1;
         private System.Windows.Forms.Panel panel_Top;
         private System.Windows.Forms.Button button1;
@@ -128,7 +114,6 @@ namespace Telbelor.WinUI.Forms
         private System.Windows.Forms.ToolStripLabel toolStripLabel_Welvevik;
         private System.Windows.Forms.Panel panel_PcCategory;
         private System.Windows.Forms.Panel panel_Sarbarg;
-        private Janus.Windows.GridEX.GridEX gridEX1;
         private System.Windows.Forms.TextBox textBox_ServiceDarsad;
         private System.Windows.Forms.TextBox textBox_AfzoodehDarsad;
         private System.Windows.Forms.TextBox textBox_DiscountDarsad;

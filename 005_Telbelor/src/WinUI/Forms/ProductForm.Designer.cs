@@ -241,7 +241,6 @@ namespace Telbelor.WinUI.Forms {
         private bool NewMode;
         private Telbelor.DA.CommonDA m_CommonDA;
         private Telbelor.DA.AnbarDA m_AnbarDA;
-        public bool _IsFromInvoice;
         private Telbelor.DA.KitchenDA m_KitchenDA;
         private bool _IsFirstDoreh;
         private Telbelor.DA.SoftwareSettingDA m_SoftwareSettingDA;
@@ -250,7 +249,6 @@ namespace Telbelor.WinUI.Forms {
         private int X_Click;
         private int Y_Click;
         private bool _TitleClick;
-        private bool _IsFromTextFileBarcode;
         public int _AnbarIdForTextFile;
         public int _ProductIdForTextFile;
         private Telbelor.DA.CountryDA m_CountryDA;

@@ -27,19 +27,8 @@ namespace Telbelor.WinUI.Forms
     /// Sales form: prints kitchen tickets through the Crystal report, writes the total to the pole
     /// display on serialPort2, and queues outgoing text messages in the SMS center table.
     /// </summary>
-    public class RestaurantForoshForm : Form
+    public partial class RestaurantForoshForm : Form
     {
-        private CustomerDA m_CustomerDA;
-        private SoftwareSettingDA m_SoftwareSettingDA;
-        private CommonDA m_CommonDA;
-        private SetupNetDA m_SetupNetDA;
-        private MyPcDefaultDA m_MyPcDefaultDA;
-        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        private bool NewMode;
-        private string _CustomerDispalyEnd;
-        string _ShomarehFerestandeh;
-        private SMSCenterDA m_SMSCenterDA;
-        private SerialPort serialPort2;
 
         /// <summary>
         /// Prints one kitchen ticket for a place. Every call builds a new report object, lays it

@@ -19,14 +19,10 @@ namespace Telbelor.WinUI.Forms
         CommonDA m_CommonDA = new CommonDA();
         SetupNetDA m_SetupNetDA = new SetupNetDA();
         ProductDA m_ProductDA = new ProductDA();
-        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
-        ProductData ProData_Current;
         MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
         Rest_ProductMenuItemDA m_Rest_ProductMenuItemDA = new Rest_ProductMenuItemDA();
         Product_AnbarDA m_Product_AnbarDA = new Product_AnbarDA();
         #endregion
-
-        string _CustomerDispalyTitle;
 
         /// <summary>
         /// The sender's Name must be a numeric string; it is the button number within the current
@@ -233,14 +229,6 @@ namespace Telbelor.WinUI.Forms
             }
                 
         }
-
-        /// <summary>
-        /// When a flag below is false, the matching amount box keeps whatever was entered by hand
-        /// and is not recomputed.
-        /// </summary>
-        bool ServiceIsByPercent = false;
-        bool DiscountIsByPercent = false;
-        bool AfzoodehIsPercent = false;
 
         /// <summary>
         /// Sends the title, then one line to the serial customer display: the current row's price
@@ -845,24 +833,6 @@ namespace Telbelor.WinUI.Forms
             return input.Replace("ی", "ي").Replace("ک", "ك");
         }
         #region ptivate variables
-        private Janus.Windows.UI.Tab.UITab uiTab_Menu;
-        private Janus.Windows.GridEX.GridEX gridEX1;
-        private System.Windows.Forms.CheckBox checkBox_BiroonBar;
-        private System.Windows.Forms.CheckBox checkBox_Peik;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Discount;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_DiscountDarsad;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_AfzoodehDarsad;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_ServiceDarsad;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Afzoodeh;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Service;
-        private System.Windows.Forms.ComboBox comboBox_Peik;
-        private System.Windows.Forms.ComboBox comboBox_CartBank;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Pos;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Nesiyeh;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Naghd;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GhabelePardakht;
-        private System.IO.Ports.SerialPort serialPort2; private System.Windows.Forms.CheckBox checkBox_PersoneliFood;
-        private System.Windows.Forms.FontDialog fontDialog1; private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_TotalPrice;
         #endregion
 
 

@@ -22,21 +22,14 @@ namespace Telbelor.WinUI.Forms
     public partial class RestaurantForoshForm : Form
     {
         CustomerDA m_CustomerDA;
-        Telbelor.DA.SoftwareSettingDA m_SoftwareSettingDA;
         Telbelor.DA.UserDA m_UserDA;
         Telbelor.DA.BankAccountsDA m_BankAccountsDA;
         Telbelor.DA.AdjustmentDA m_AdjustmentDA;
-        Telbelor.DA.CommonDA m_CommonDA;
-        Telbelor.DA.SetupNetDA m_SetupNetDA;
-        ProductDA m_ProductDA;
         public Telbelor.Model.Data.SpeedInvoiceDATA my_SpeedInvoiceDATA;
         ProductData ProData_Current;
         Telbelor.DA.ProductCodeDA m_ProductCodeDA;
-        Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA;
         Telbelor.DA.Rest_ProductMenuDA m_Rest_ProductMenuDA;
-        Telbelor.DA.Rest_ProductMenuItemDA m_Rest_ProductMenuItemDA;
         Telbelor.DA.RestInvoiceLocationDA m_RestInvoiceLocationDA;
-        Telbelor.DA.Product_AnbarDA m_Product_AnbarDA;
         Telbelor.DA.LocationNumbersDA m_LocationNumbersDA;
         Telbelor.DA.InvoicePrintSettingDA m_InvoicePrintSettingDA;
         UOMDA m_UOMDA;

@@ -117,7 +117,6 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private bool NewMode;
         private bool _Error = false;
-        private Telbelor.DA.SefareshCakeDA m_SefareshCakeDA;
 
         /// <summary>
         /// This public field has no initializer, so it is null until set. Callers outside the form
