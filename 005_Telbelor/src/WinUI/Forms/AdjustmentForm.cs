@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Telbelor.WinUI.Lists;
 using Telbelor.DA;
 using Telbelor.Model;
-using Telbelor.DA.DAO;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 

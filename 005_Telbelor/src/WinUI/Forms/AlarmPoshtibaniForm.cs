@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Janus.Data;
 using Telbelor.DA;
-using Telbelor.DA.DataSet;
 using Janus.Windows.GridEX;
-using Telbelor.Domain;
-using Telbelor.ReportControler.Report;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -7,16 +7,7 @@ namespace Telbelor.WinUI.Forms
     using System.Windows.Forms;
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.Shared;
-    using DA;
-    using DA.PrintDA;
-    using DataSet;
-    using Forms.ReportsForm;
     using Janus.Windows.GridEX.EditControls;
-    using Lists;
-    using Model.Data;
-    using Model.Data.PrintDATA;
-    using SPPA.IOClass;
-    using Salaton;
     using System.Collections.Generic;
     using System.Net;
     using System.Drawing.Printing;

@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Telbelor.Classes;
 using Janus.Windows.GridEX;
 using CrystalDecisions.Windows.Forms;
 

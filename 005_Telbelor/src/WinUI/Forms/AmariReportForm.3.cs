@@ -6,15 +6,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.BE;
 using Telbelor.DA;
-using Telbelor.Janus.test;
 using System.Data.Common;
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using PcPosClassLibrary;
-using Telbelor.Janus.POST;
 namespace Telbelor.WinUI.Forms
 {
     public partial class AmariReportForm : BaseForm1

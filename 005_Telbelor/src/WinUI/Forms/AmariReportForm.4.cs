@@ -9,12 +9,6 @@ using PCPOS.Data.Interface;
 using PCPOS.Model;
 using PCPOS.Model.DTO;
 using PCPOS.Model.DTODetail;
-using Telbelor.BusinessLogic;
-using Telbelor.BusinessLogic.Interface;
-using Telbelor.Configuration;
-using Telbelor.Utility;
-using Telbelor.WinUI.Classes;
-using Telbelor.WinUI.Properties;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Data.OleDb;
 using System.Data;
 using System.Data.SqlClient;
-using WelvevikIngCoreLib;
 using System.Transactions;
 using System.ServiceModel;
 using Telbelor.DA;

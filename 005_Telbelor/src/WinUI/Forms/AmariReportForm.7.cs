@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
-using Telbelor.Common;
 using Telbelor.DA;
 
 namespace Telbelor.WinUI.Forms

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.Reports_Shared;
 
 namespace Telbelor.WinUI.Forms {
     public partial class AmariReportForm : BaseForm1 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.WinUI.Supply_Chain;
 using System.Drawing.Drawing2D;
 
 namespace Telbelor.WinUI.Forms

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.WinUI.Controls;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
-using Telbelor.Service;
 using Telbelor.Model;
 
 

@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telbelor.BLL;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Interface;
-using Telbelor.Model.DATA;
 using Telbelor.Model;
 using Janus.Windows.GridEX;
-using Telbelor.BLL.Accouting;
 using System.Drawing.Printing;
 
 namespace Telbelor.WinUI.Forms

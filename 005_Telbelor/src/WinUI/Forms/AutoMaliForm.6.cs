@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.BL;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;

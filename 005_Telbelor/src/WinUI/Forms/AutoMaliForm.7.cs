@@ -5,11 +5,8 @@ namespace Telbelor.WinUI.Forms
     using Janus.Windows.GridEX;
     using Janus.Windows.GridEX.EditControls;
     using Newtonsoft.Json;
-    using Telbelor.DataAccess;
-    using Telbelor.Joze;
     using Telbelor.Model.Data;
     using Telbelor.Model.DTO;
-    using Telbelor.WinUI.Printing;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -3,14 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.DA;
-using Telbelor.ListBL;
 using Telbelor.Model.Data;
-using Telbelor.CrystalReports.Accounting;
 
 using PosInterface;
 using System.Drawing.Printing;
 using Kiccc.Ing.PcPos.Serial;
-using Common.Control;
 using PcPosClassLibrary;
 
 namespace Telbelor.WinUI.Forms

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Baran.Framework.Business_Layer;
 
 namespace Telbelor.WinUI.Forms
 {

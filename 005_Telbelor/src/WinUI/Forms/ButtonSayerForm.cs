@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbelor.Data.Content;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.WinUI.Lists;
 using Telbelor.Model.DTO;
-using Telbelor.Model.helper;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Janus.Windows.UI.StatusBar;

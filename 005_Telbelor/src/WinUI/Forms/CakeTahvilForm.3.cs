@@ -6,7 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Dialogs;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.Model.Data.KFCQRBarcode;

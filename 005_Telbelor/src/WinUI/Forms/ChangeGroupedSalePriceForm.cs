@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
-using Telbelor.BS;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -8,7 +8,6 @@ using Telbelor.DA;
 using System.Drawing.Printing;
 using System.Net;
 using System.Drawing.Design;
-using ReportViewer.Handler;
 using System.Collections;
 using System.IO;
 using System.Drawing;

@@ -5,7 +5,6 @@ using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using System.Data.SqlTypes;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using DataAccessAdapter;
 using System.Linq;
 
 

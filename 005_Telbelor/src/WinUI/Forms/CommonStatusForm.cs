@@ -10,7 +10,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Lists;
-using Telbelor.Report.Reports;
 
 namespace Telbelor.WinUI.Forms
 {

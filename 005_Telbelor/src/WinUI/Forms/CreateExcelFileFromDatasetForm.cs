@@ -6,11 +6,8 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.BL;
 using Telbelor.DA;
-using Telbelor.IDA;
 using Telbelor.Properties;
-using Telbelor.WinUI.Classes;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Telbelor.WinUI.Forms

@@ -8,7 +8,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
 using Telbelor.DA;
-using Telbelor.WinUI.Forms.EntityForm;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -1,5 +1,4 @@
 using Telbelor.DA;
-using Telbelor.Model.Data.Customs;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;

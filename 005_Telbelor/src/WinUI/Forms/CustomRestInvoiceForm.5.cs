@@ -4,18 +4,10 @@ using System.Windows.Forms;
 using System.Data.SqlClient; 
 using Janus.Windows.GridEX; 
 using Excel = Microsoft.Office.Interop.Excel;
-using IcTestDriver;
-using InterOpSSR1175;
 using Telbelor.Model;
 using Telbelor.DA;
-using Telbelor.WinUI.PublicClasses;
-using Telbelor.WinUI.Main;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Reports;
-using Telbelor.WinUI.Reports.CrystalReports;
 using Telbelor.Model.Data;
-using Telbelor.DA.Package; 
-using Telbelor.DA.CustomData;
 using System.Linq;
 
 namespace Telbelor.WinUI.Forms

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Commander;
 using Telbelor.DA;
-using Telbelor.Model.Model.ModelMessages;
-using Telbelor.WinUI.FormControl;
-using UJStorageReports.Forms;
 #endregion
 
 namespace Telbelor.WinUI.Forms

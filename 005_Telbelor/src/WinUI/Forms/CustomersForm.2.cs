@@ -3,15 +3,8 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
-using Telbelor.Models;
 using System.Data.Linq;
 using System.Media;
-using Telbelor.Models.Entities;
-using Telbelor.Logic.ORM;
-using Telbelor.Logic.Tools;
-using Telbelor.Logic.Classes;
-using Telbelor.Logic.Utilities;
-using Health.Logic.Classes;
 
 namespace Telbelor.WinUI.Forms
 {

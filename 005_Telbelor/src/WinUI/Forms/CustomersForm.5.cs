@@ -5,17 +5,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Telbelor.Lib;
-using Telbelor.Lib.NewClasses;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Lists;
-using Telbelor.Lib.Pakhsh;
 using Telbelor.DA;
 
 using Bitmap = System.Drawing.Bitmap;
-using Telbelor.Logic;
 using Properties = Telbelor.Properties;
 
 namespace Telbelor.WinUI.Forms

@@ -1,17 +1,13 @@
 using System;
 using Janus.Windows.EditControls;
 using Telbelor.DA;
-using Telbelor.DataSets;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Lists;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.Data.LeitnerQuiz;
-using Telbelor.Data.LeitnerQuiz.Forms;
 using Telbelor.Model;
 using Telbelor.Model.Data;
-using Telbelor.Common;
 using System.Collections.Generic;
 using System.IO;
 

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.WinUI.Components;
 using Telbelor.Model.DTO;
 namespace Telbelor.WinUI.Forms
 {

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Collections;
 using System.IO.Ports;
 using Telbelor.DA;
-using Telbelor.WinUI.Report;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using PcPosClassLibrary;

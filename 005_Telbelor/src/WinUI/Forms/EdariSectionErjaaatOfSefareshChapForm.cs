@@ -7,7 +7,6 @@ using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using System.Data.SqlClient;
-using Telbelor.WinUI.Report;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Telbelor.WinUI.Forms

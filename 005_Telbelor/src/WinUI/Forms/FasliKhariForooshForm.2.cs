@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Janus.Windows.GridEX.EditControls;
-using Welvevik.Classes.DataAccess;
-using Welvevik.Classes.Data;
 
 namespace Telbelor.WinUI.Forms
 {

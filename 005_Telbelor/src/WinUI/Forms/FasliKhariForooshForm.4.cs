@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.WinUI.Reports;
 using Janus.Windows.GridEX;
 using System.IO;
 using System.Windows.Forms.VisualStyles;
 using Telbelor.Model.Data.TTMSDATA;
-using Telbelor.Model.Data.UTLData;
 using System.Data.OleDb;
 using System.Data.Sql;
-using DynamicFactoryNamespace;
 using System.Data.Odbc;
 using System.Globalization;
-using Util;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -6,12 +6,8 @@ using System.IO;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using Telbelor.Model.Data.TTMSDATA;
-using Telbelor.Model.Laws;
-using Telbelor.Model.Laws.DataAccess.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Telbelor.WinUI.Classes;
-using Telbelor.BLL.RemputationClasses;
 using Telbelor.Model.Data;
 
 namespace Telbelor.WinUI.Forms

@@ -1,13 +1,11 @@
 namespace Telbelor.WinUI.Forms
 {
-    using Common.Tools;
     using Janus.Windows.EditControls;
     using Janus.Windows.GridEX.EditControls;
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Windows.Interface;
 
     public partial class FasliKhariForooshForm : BaseForm1
     {

@@ -6,11 +6,8 @@ using System.Data.SqlClient;
 
 using Telbelor.DA;
 
-using Telbelor.Lib;
 
-using Telbelor.BL;
 
-using Telbelor.Service;
 
 
 

@@ -12,8 +12,6 @@ using System.Drawing.Printing;
 using System.Net.NetworkInformation;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Views.Session;
-using Telbelor.Model.Common;
 
 
 namespace Telbelor.WinUI.Forms

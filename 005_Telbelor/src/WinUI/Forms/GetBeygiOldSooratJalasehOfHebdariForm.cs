@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.WinUI.Classes;
 using Telbelor.Model.DTO;
 using System.Drawing;
 using Telbelor.Model.Data;

@@ -3,15 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.ComponentModel;
-using Telbelor.Models.Enums;
-using Telbelor.Utility.BLL;
-using Telbelor.Utility.Domain;
 using Telbelor.Model.Data;
-using Telbelor.Utility;
-using Telbelor.Utility.DbManager;
-using Telbelor.Utility.DbUtility;
-using Telbelor.WinUI.Report;
-using Telbelor.WinUI.Class;
 
 namespace Telbelor.WinUI.Forms
 {

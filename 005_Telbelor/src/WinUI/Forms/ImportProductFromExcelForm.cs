@@ -11,7 +11,6 @@ using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Reportes;
 using Keys = System.Windows.Forms.Keys;
 using MessageBox = System.Windows.Forms.MessageBox;
 #endregion

@@ -2,7 +2,6 @@ using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;

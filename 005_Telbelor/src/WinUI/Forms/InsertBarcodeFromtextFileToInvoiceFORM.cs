@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
-using Telbelor.Model.Common;
-using Telbelor.Model.DTO.Report;
 using Telbelor.DA;
 namespace Telbelor.WinUI.Forms
 {

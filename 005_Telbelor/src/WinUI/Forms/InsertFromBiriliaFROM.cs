@@ -1,4 +1,3 @@
-using Telbelor.Common;
 using Telbelor.DA;
 using System;
 using System.Data;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using Telbelor.Model.Data;
 using PcPosClassLib;
-using Telbelor.BL;
 using Telbelor.DA;
 using System.IO.Ports;
 using Kiccc.Ing.PcPos;

@@ -14,7 +14,6 @@ using Janus.Windows.UI.Tab;
 using System.Drawing;
 using System.IO;
 using Janus.Windows.UI.CommandBars;
-using Telbelor.WinUI.Documetns;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
@@ -35,18 +34,12 @@ using System.IO.Ports;
 using System.IO.Pipes;
 using mshtml;
 using System.Net.NetworkInformation;
-using ssp_lib;
 using Kiccc.Ing.PcPos;
 using System.Printing;
-using Model.DTO;
-using Scale;
-using Telbelor.WinUI.Forms.Accounting;
-using ssk_DLL;
 using Janus.Commander;
 using Farasoo.COMPort;
 using System.Management;
 
-using Telbelor.WinUI.HelperForm;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -4,9 +4,6 @@ using NewDLL.Database.TableAccesMethods;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.Service;
-using Telbelor.Service.Interface;
-using SharedClass;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,7 +13,6 @@ using System.IO.Ports;
 using System.Net;
 using System.Windows.Forms;
 using POS_PC;
-using Welvevik;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -16,9 +16,6 @@ using System.Drawing.Imaging;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
-using Telbelor.DA.Helper;
-using Telbelor.BL;
-using Telbelor.Model.Helper;
 using Kiccc.Ing.PcPos;
 using System.Data;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Var;
 
 using Janus.Windows.GridEX.EditControls;
 using System.Collections;
@@ -11,7 +10,6 @@ using System.Collections;
 using Janus.Windows.EditControls;
 using SSSPCPOSLib;
 using VPCPOS;
-using Telbelor.DAL.Convertor;
 using System.Windows;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;

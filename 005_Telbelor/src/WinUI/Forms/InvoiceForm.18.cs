@@ -10,10 +10,8 @@ using Telbelor.DA;
 using Janus.Data;
 using System.IO;
 using Telbelor.Model.Data;
-using SqlDA;
 using System.Drawing.Printing;
 using System.Xml.XPath;
-using Telbelor.Model.Data.AnbarData;
 using Farsman.Devices.Shopping.PcPos.Barcode;
 using Telbelor.WinUI.Lists;
 

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.BS;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Online_Taxation;
 
 
 namespace Telbelor.WinUI.Forms

@@ -6,16 +6,11 @@ namespace Telbelor.WinUI.Forms
     using System.Data.SqlClient;
     using System.Drawing;
     using System.Windows.Forms;
-    using Business;
-    using Bussiness;
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.Shared;
     using CrystalDecisions.Windows.Forms;
     using Janus.Windows.GridEX;
     using Newtonsoft.Json;
-    using Tables;
-    using Utility;
-    using Utility.ClassArash;
     public partial class InvoiceForm:Form{
         /// <summary>
         /// Lays out the bottom panel and the left settlement panel; cash, credit and service amount

@@ -8,18 +8,11 @@ using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.Forms.Helper;
-using Telbelor.Model.Helper;
-using Telbelor.ML;
 using System.Drawing.Printing;
 using System.Reflection;
 using CrystalDecisions.Shared;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.DA.NetWork;
-using Telbelor.Model.Model.DTO;
-using Telbelor.Model.Model.NetWork;
-using Telbelor.DA.Controller;
 
 namespace Telbelor.WinUI.Forms {
 	public partial class InvoiceForm: Form {

@@ -10,10 +10,8 @@ using Janus.Windows.GridEX;
 using Telbelor.WinUI;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.WinUI.Controls;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
-using DataGridViewAutoFilter;
 using System.Reflection;
 using POS_PC_v3;
 

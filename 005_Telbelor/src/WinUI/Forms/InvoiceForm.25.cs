@@ -7,7 +7,6 @@ using System.IO.Ports;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms.ReportsForm;
-using Telbelor.WinUI.Forms.ConstantsForms;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceProcess;
@@ -15,8 +14,6 @@ using System.Drawing.Design;
 using PosInterface;
 using System.Drawing.Printing;
 using CrystalDecisions.Shared;
-using Welvevik.Classes;
-using Telbelor.WinUI.Classes;
 #endregion
 namespace Telbelor.WinUI.Forms
 {

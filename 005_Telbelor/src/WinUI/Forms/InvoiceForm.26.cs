@@ -14,7 +14,6 @@ using System.Net;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using PERSISTENCELayer;
 using System.Drawing.Imaging;
 using FarasooCOMPort;
 

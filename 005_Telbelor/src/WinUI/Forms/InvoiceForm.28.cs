@@ -14,7 +14,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Model.Enum;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.Model.DTO;

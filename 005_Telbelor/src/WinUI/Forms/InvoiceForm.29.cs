@@ -9,19 +9,13 @@ using System.Net;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Forms.CustomerForms;
 using System.Drawing.Printing;
 using CrystalDecisions.Shared;
-using Telbelor.WinUI.ClassHelper.New;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.Product;
 using static Telbelor.WinUI.Forms.AnbardariForms.AddProductFromAnbardariForm;
-using Telbelor.DA.Dto;
 using Kiccc.Ing.PcPos;
-using Telbelor.WinUI.Forms.OtherControls;
 using PcPosClassLibrary;
-using Telbelor.WinUI.Forms.Print;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -5,10 +5,8 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Util;
 using Janus.Windows.CalendarCombo;
 using System.Timers;
-using Telbelor.PrinterPackage;
 using System.Drawing.Printing;
 using Kiccc.PcPos.PosPrint;
 using Kiccc.PcPos.Kds.Protokol;
@@ -29,7 +27,6 @@ using Newtonsoft.Json;
 
 
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.Controlling;
 
 
 namespace Telbelor.WinUI.Forms

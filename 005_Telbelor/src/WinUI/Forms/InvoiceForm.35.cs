@@ -11,7 +11,6 @@ using Telbelor.Model.Data.PrintDATA;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using PosInterface;
-using Telbelor.WinUI.PrintGeneral;
 using System.Drawing.Printing;
 using Janus.Windows.GridEX;
 using System.Collections.Generic;

@@ -1,13 +1,6 @@
-using Practice;
-using Practice.Model.Data;
-using DH.SmartPOS.Print;
-using Practice.Model;
-using Practice.BLL.Utility;
 using PcTransaction;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Practice.BLL.GeneralServices;
-using Practice.BLL.Services;
 using System.IO.Ports;
 using System.Windows.Forms;
 using FarasooCOMPort;
@@ -18,16 +11,11 @@ using GMap.NET.WindowsForms.Markers;
 using GMap.NET.WindowsForms;
 using GMap.NET;
 using GMap.NET.WindowsForms.ToolTips;
-using Practice.BLL.Interface;
 using System.ServiceProcess;
-using Practice.WinTools.ShetabUtility;
 using AxInterop.TINYLib;
 using System.Drawing.Printing;
 using Telbelor.Model.Data.KFCQRBarcode;
-using AccountDatabase;
 using Newtonsoft.Json;
-using Practice.DataLayer;
-using Practice.NET.Payment.MehrIranPayment;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -14,10 +14,6 @@ using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.TMPOS.Code.Transfers;
-using Telbelor.WinUI.CLS;
-using INIFILE;
-using Telbelor.Share;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -9,9 +9,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Operation;
-using Telbelor.WinUI.Report;
-using Telbelor.WinUI.Report.Customer;
 #endregion
 
 namespace Telbelor.WinUI.Forms

@@ -5,20 +5,12 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using Telbelor.Model.Data;
 using Commander;
-using Telbelor.DAExceptions;
 using Microsoft.Office.Interop.Excel;
-using Telbelor.WinUI.StartUpSettingHelpForms;
-using Telbelor.DAExceptions.SharedQty;
 using Janus.Windows.ButtonBar;
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.ToolForms.StartupSetting;
 using Telbelor.DA;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.ToolForms;
-using Telbelor.Controller;
-using Welvevik.BarcodeDAR.Forms;
 using System.Data.OleDb;
-using Telbelor.DAExceptions.BarcodeZone;
 using Telbelor.WinUI.Forms.CrystalForm;
 
 

@@ -4,10 +4,8 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
-using Telbelor.BL;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Utilities;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Telbelor.WinUI.Forms;
-using Telbelor.ReportUI.Forms;
-using Telbelor.Common;
 
 using Kiccc.Ing.PcPos;
 

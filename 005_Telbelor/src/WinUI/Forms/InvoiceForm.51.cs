@@ -7,11 +7,6 @@ using Janus.Windows.GridEX;
 
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.BLL;
-using Telbelor.BLL.Common;
-using Telbelor.Help;
-using UI_Library;
-using UI_Library.Miscellaneous;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -1,8 +1,5 @@
 using Janus.Windows.GridEX;
 using Newtonsoft.Json;
-using Telbelor.Model.Data.Enums;
-using Telbelor.Model.ReportDataset;
-using Telbelor.WinUI.PcPos;
 using SSP1126.PcPos.Net2;
 using System;
 using System.Collections;
@@ -17,9 +14,6 @@ using Commander.Util;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.Service;
-using Telbelor.Service.Configuration;
-using Telbelor.WinUI.Dataset;
 using System.Diagnostics.Eventing;
 namespace Telbelor.WinUI.Forms
 {

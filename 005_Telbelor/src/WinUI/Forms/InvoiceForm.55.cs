@@ -1,20 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Telbelor.SQL;
-using Telbelor.Windows_UI;
 using SSP1126.PcPos.Net2;
 using TosanProtocol;
 using PcPos.Commands;
 using POS_PC;
 using System.Drawing.Drawing2D;
-using Telbelor.UI.Forms;
-using Telbelor.UI.Usercontrolls;
 using System.Printing;
-using Telbelor.WinUI.UserControllers;
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.Forms.MessageBoxdotnet;
-using Telbelor.User.winui.UserConrolls;
-using Telbelor.WinUI.CashForms ;
 
 namespace Telbelor.WinUI.Forms
 {

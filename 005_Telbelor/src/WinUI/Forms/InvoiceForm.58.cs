@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Iran.Utility;
 
 
-using Telbelor.WinUI.Reports.DataSet2.Tables;
-using Telbelor.WinUI.Reports.DataSet2.TableAdapters;
 using System.Security.Permissions;
 using Microsoft.Win32.SafeHandles;
 using AxTINYLib;

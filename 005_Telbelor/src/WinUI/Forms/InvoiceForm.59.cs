@@ -9,10 +9,6 @@ using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Janus.Windows.GridEX;
-using Telbelor.Model.Report.DTO;
-using Telbelor.WinUI.Forms.EditForm;
-using Telbelor.WinUI.Forms.EditForm.CaseEntries;
-using Telbelor.WinUI.Forms.RdlcReportForm;
 using Telbelor.WinUI.Lists;
 
 namespace Telbelor.WinUI.Forms

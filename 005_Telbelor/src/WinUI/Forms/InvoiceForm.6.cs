@@ -8,7 +8,6 @@ using System.IO.Ports;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
-using Telbelor.IDA;
 
 namespace Telbelor.WinUI.Forms
 {

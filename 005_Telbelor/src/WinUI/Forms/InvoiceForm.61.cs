@@ -5,12 +5,8 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
-using Telbelor.Model.Base.Finance;
-using Telbelor.Model.Base.Practice;
 using Telbelor.Model.Data;
 using Telbelor.Properties;
-using Telbelor.WinUI.Properties;
-using Telbelor.technic;
 
 #endregion
 

@@ -11,7 +11,6 @@ using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.MyMessageBox;
 
 namespace Telbelor.WinUI.Forms;
 

@@ -5,22 +5,15 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.WinUI.Forms;
 
-using Telbelor.WinUI.Controls;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
 using Janus.Data;
 using Janus.Windows.GridEX;
-using BascOnline.Api;
-using BlueChips.COM;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.WinUI.Report;
 using System.Net;
 using System.Drawing.Printing;
 using Newtonsoft.Json;
-using Q.ScaleLibrary.ScaleDll;
-using Q.ScaleLibrary;
-using SemnanTozinProtocol;
 using POS_PC;
 using System.Xml.Xsl;
 

@@ -17,7 +17,6 @@ using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
-using Telbelor.Forms;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;

@@ -11,8 +11,6 @@ using Telbelor.DA;
 using System.Net.Security;
 using System.Net;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.WinUI.Forms.ProductBranch;
-using Telbelor.WinUI.Forms.CRPOS;
 using System.Collections;
 namespace Telbelor.WinUI.Forms
 {

@@ -5,8 +5,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Janus.Windows.GridEX;
 using System.Data.SqlClient;
-using Telbelor.Model.ChapRasid;
-using Telbelor.WinUI.Reports;
 using System.Net;
 using System.ServiceProcess;
 using TosanProtocol;
@@ -16,7 +14,6 @@ using Newtonsoft.Json.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
 using GMap.NET;
 
-using Telbelor.Common;
 using System.Drawing.Imaging;
 using System.Printing;
 using CrystalDecisions.CrystalReports.Engine;

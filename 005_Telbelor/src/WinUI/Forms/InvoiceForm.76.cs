@@ -4,17 +4,12 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.Business;
 using Telbelor.DA;
-using Telbelor.Localization;
 using Telbelor.Model;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Lists.SefareshCakeLists;
 using CustomerData = Telbelor.Model.CustomerData;
 using Telbelor.Model.Data;
-using Telbelor.Reports;
 using Telbelor.WinUI.Lists;
-using Telbelor.pchPosDriver;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -10,7 +10,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using PcPos;
 using SSP1126.PcPos.Net2.Hardware;
 using Excel = Microsoft.Office.Interop.Excel;
-using PersianDate.Standard;
 using POS.PC;
 using System.Data.SqlClient;
 using POS_PC;
@@ -20,9 +19,6 @@ using System.IO.Ports;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using POS_PC_v3.Classes.Bll;
-using Telbelor.Model.Entity;
-using Telbelor.Utility;
-using Telbelor.Model.Utilities;
 namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form

@@ -8,13 +8,11 @@ using System.Drawing.Printing;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.DA;
-using Telbelor.DAL.Model.DA;
 using PcPosClassLibrary;
 using Microsoft.Win32;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Telbelor.WinUI.Forms.Printer;
 namespace Telbelor.WinUI.Forms
 {
 public partial class InvoiceForm : System.Windows.Forms.Form

@@ -5,13 +5,8 @@ using Telbelor;
 using Telbelor.DA;
 using System.Net;
 using System.Printing;
-using Telbelor.Model.Classes;
-using Telbelor.Base.Common;
 using Telbelor.Model.Data;
-using Telbelor.DA.WebService;
-using Telbelor.WinUI.Base.Common;
 using System.Data.SqlClient;
-using Telbelor.DA.ProductControl;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Telbelor.WinUI.Forms

@@ -1,9 +1,6 @@
-using Telbelor.Actors;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.UserControlz;
-using Telbelor.WinUI.Printer;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

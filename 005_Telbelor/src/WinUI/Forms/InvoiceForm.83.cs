@@ -4,18 +4,14 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.Reports.Customer;
-using Telbelor.Common;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Commander;
 using System.IO.Ports;
-using Telbelor.WinUI.Reports;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.WinUI.Lists;
 using System.Drawing.Printing;
 using System.Net;
-using Telbelor.Model.Enums;
 
 namespace Telbelor.WinUI.Forms
 {

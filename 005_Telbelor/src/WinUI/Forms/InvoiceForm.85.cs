@@ -5,21 +5,13 @@ using System.Collections.Generic;
 using System.Net;
 using System.Windows.Forms;
 using PcPosClassLibrary;
-using Telbelor.Classes;
-using Telbelor.Classes.ReportDefFiles;
-using Telbelor.Model.BLL;
 using Telbelor.Model.Data;
-using Telbelor.Model.DbBase;
-using Telbelor.WinUI.User_Created_Objects.ComboBox;
 using Kiccc.Ing.PcPos.Serial;
 using SSP1126.PcPos.Infrastructure;
 using PosInterface;
 using VPCPOS;
 using Intek.PcPosLibrary;
-using Protocol3000.Library.Common;
-using Protocol3000.Library.Enums;
 using System.Resources;
-using MyXtraMessageBxDll;
 
 #endregion
 

@@ -10,7 +10,6 @@ using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.GridEX;
 using System.Windows.Forms.VisualStyles;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Reports;
 
 
 namespace Telbelor.WinUI.Forms

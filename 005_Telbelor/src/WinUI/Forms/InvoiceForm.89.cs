@@ -13,8 +13,6 @@ using Telbelor.Model.DTO;
 using NewDLL;
 
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
-using Telbelor.Model.Data.ViewModel;
-using Telbelor.Facade;
 using Telbelor.WinUI.Lists;
 
 

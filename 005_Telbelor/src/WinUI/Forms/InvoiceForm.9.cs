@@ -1,18 +1,14 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Telbelor.WinUI.DataSets;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Janus.Windows.GridEX;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using PcPos.Model.Data;
-using FireBirdSql;
 using FirebirdSql.Data.Firebird;
-using Telbelor.Reports;
 using CrystalDecisions.CrystalReports.Engine;
-using Telbelor.AutoCompleteHepler;
 
 
 namespace Telbelor.WinUI.Forms

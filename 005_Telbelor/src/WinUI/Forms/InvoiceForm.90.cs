@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.WinUI;
-using Telbelor.WinUI.Reports;
 
 namespace Telbelor.WinUI.Forms
 {

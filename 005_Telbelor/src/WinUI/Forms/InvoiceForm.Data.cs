@@ -4,14 +4,11 @@ using Janus.Windows.UI.Table;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model;
-using Telbelor.Model.Report;
-using Telbelor.Model.Report.DataSets;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using CrystalDecisions.Shared;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
-using EatRestaurant;
 using System.ServiceProcess;
 using Newtonsoft.Json.Linq;
 using PcPos;
@@ -26,7 +23,6 @@ using SSP1126.PcPos.BaseClasses;
 using SSP1126.PcPos.Infrastructure;
 using SSP1126.PcPos.Base.Model;
 using Kiccc.Ing.PcPos.Tcp;
-using Telbelor.WinUI.Classes;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -1,13 +1,11 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.WinUI.UserControls;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.StatusBar;
-using Telbelor.WinUI.Controls;
 using Janus.Windows.UI.Tab;
 using Janus.Windows.Calendar;
 

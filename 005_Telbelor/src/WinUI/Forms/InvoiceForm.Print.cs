@@ -14,13 +14,6 @@ using CrystalDecisions.CrystalReports.Engine;
 
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
-using Telbelor.ByPassPrinter;
-using Telbelor.Model.Data.BillDate;
-using Telbelor.DB.Engine;
-using Telbelor.Model.Data.Base;
-using Telbelor.EL;
-using Telbelor.Model.Data.BillKindData;
-using Telbelor.UI;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.GridEX;
 using Newtonsoft.Json.Linq;

@@ -1,12 +1,8 @@
 using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
-using NewPosPrinterDLL;
-using Telbelor.BLL.Classes;
-using Telbelor.DAL.Classes;
 using POS_PC;
 using POS_PC_v3;
 using PosInterface;
-using Telbelor.WinUI.Forms.Batha;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

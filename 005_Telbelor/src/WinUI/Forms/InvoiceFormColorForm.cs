@@ -5,7 +5,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.CommandBars;
 using Telbelor.Model.Data;
-using Telbelor.Logic;
 using Telbelor.DA;
 
 namespace Telbelor.WinUI.Forms

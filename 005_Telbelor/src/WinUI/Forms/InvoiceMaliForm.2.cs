@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.Common;
-using Telbelor.Base;
-using Telbelor.Lists;
 using SSP1126.PcPos.BaseClasses;
 using System.Printing;
 using SSP1126.PcPos.Infrastructure;
@@ -13,7 +10,6 @@ using SSP1126.PcPos.Infrastructure.ResultConstants;
 using SSP1126.PcPos.Infrastructure.SettingsConstants;
 using Telbelor.WinUI.Lists;
 using IranCity.WBus.MobilePos;
-using Telbelor.WinUI.Classes;
 
 using System.Xml.Serialization;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Bitform;
 using System.Data;
 using System.IO.Ports;
-using Telbelor.WinUI.Reports;
 using Telbelor.WinUI.Lists;
 using Telbelor.Model.Data;
 using CrystalDecisions.CrystalReports.Engine;

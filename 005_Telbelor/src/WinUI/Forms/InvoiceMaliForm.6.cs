@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Janus.Windows.GridEX;
 using SSPCCSMS;
 using POS_PC;
-using SyrelioDataAccess;
 using Commander;
 
 namespace Telbelor.WinUI.Forms

@@ -9,19 +9,15 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.CommandBars;
 using Janus.Windows.EditControls;
-using Telbelor.Model.IData;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Classes;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
 
 using System.Collections;
 
 
-using Practice4.Model.Data;
 
 
-using enamad;
 
 using pec.pcpos;
 using pec.pcpos.networkao;
@@ -34,10 +30,8 @@ using KIC.PcPos;
 
 using Kiccc.Ing.PcPos;
 using SSP1126.PcPos.BaseClasses;
-using E_201_CL_ASPNET;
 
 using CrystalDecisions.CrystalReports.Engine;
-using ST_Connect_ActiveX;
 using PcPosDll; using PosInterface;
 using Saman;
 using SamanIransamaneh;

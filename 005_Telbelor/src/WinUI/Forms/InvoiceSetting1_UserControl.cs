@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using Janus.Windows.GridEX;
 using Telbelor.Model.Data;
 using System.Net;
-using Audit;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using WinMsg;
 using Janus.Windows.GridEX;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Classes;
 using Telbelor.WinUI.Lists;
 
 namespace Telbelor.WinUI.Forms

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 
 using Telbelor.Model;
 using Telbelor.Model.DTO;
-using Telbelor.SharedClasses;
 using Telbelor.DA;
-using Telbelor.WindowsUIControls;
 using POS_PC;
 using Janus.Windows.GridEX;
 using System.Data;

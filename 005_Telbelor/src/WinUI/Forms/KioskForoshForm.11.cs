@@ -8,14 +8,11 @@ using System.Net;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using Telbelor.Model.Data;
-using Telbelor.Model.Search;
-using Telbelor.Model.Interface;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.DataSet;
 using Janus.Windows.CalendarCombo;
 using Janus.Windows.GridEX;
 using System.Linq;
-using SampleReport;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -16,8 +16,6 @@ using Telbelor.Model.Data;
 using System.IO.Ports;
 using System.Security.Permissions;
 using Telbelor.WinUI.Forms.ReportsForm;
-using Telbelor.BLL;
-using Telbelor.WinUI.Reports;
 using Telbelor.DA.PrintDA;
 using System.Net.NetworkInformation;
 using Telbelor.Model.Data.PrintDATA;

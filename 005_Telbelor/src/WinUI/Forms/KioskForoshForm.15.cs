@@ -11,14 +11,11 @@ using Telbelor.Model.Data.PrintDATA;
 using Janus.Windows.UI.Tab;
 using Janus.Windows.GridEX;
 using System.Data;
-using Telbelor.WinUI.Forms.Dialogs;
-using Telbelor.WinUI.Classes;
 using System.Collections;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.WinUI.Forms.DataSet;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Telbelor.Model.Data.SanadDATA;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -16,7 +16,6 @@ using Newtonsoft.Json;
 using SSP1126.PcPos.Net2;
 using POS_PC_v3;
 using Newtonsoft.Json.Bson;
-using Telbelor.EMail;
 using System.ServiceProcess;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.DA;

@@ -6,7 +6,6 @@ using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.UI;
 using System.Xml.XPath;
 using System.Net;
 using System.IO.Ports;

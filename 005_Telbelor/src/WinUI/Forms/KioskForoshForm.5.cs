@@ -1,6 +1,4 @@
-using Telbelor.BE;
 using Telbelor.DA;
-using PublicClass;
 using System;
 using System.Data;
 using System.Drawing;

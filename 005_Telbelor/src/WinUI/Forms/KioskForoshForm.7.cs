@@ -5,16 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.Model;
 using Telbelor.Model.Data;
-using Telbelor.Model.Search;
 using Telbelor.DA;
-using Telbelor.WinUI.Forms.ReportForms;
 using POS_PC;
 using Telbelor.Model.DTO;
-using Misc;
 using NewDLL;
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.Forms.PosForms;
-using Negar2.Forms.Print;  
 
 namespace Telbelor.WinUI.Forms
 {

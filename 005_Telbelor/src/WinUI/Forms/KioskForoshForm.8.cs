@@ -1,4 +1,3 @@
-using Telbelor.AccessData;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -10,23 +9,18 @@ using TosanProtocol.Enums;
 using FarasooCOMPort;
 using System.IO.Ports;
 using SolriVel;
-using Transaction_and_report_keepper;
 using Janus.Data;
 using NewDLL;
-using Telbelor.OutsideForms;
 using CrystalDecisions.CrystalReports.Engine;
 using SSP1126.PcPos.Infrastructure;
 using PcPosClassLibrary;
 using Janus.Windows.UI;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.GridEX;
-using Telbelor.Statics_Voids;
-using Telbelor.WinUI.Copies;
 using PosInterface;
 using VPCPOS;
 using TosanProtocol;
 using Commander.Bean;
-using ExcelPortOperations;
 namespace Telbelor.WinUI.Forms
 {
     public partial class KioskForoshForm : Form

@@ -16,11 +16,6 @@ using Telbelor.WinUI;
 using CrystalDecisions.CrystalReports;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.Model.Data;
-using Telbelor.Model.Contracts;
-using Telbelor.WinUI.Classes;
-using Telbelor.WinUI.Forms.Product;
-using Telbelor.WinUI.Forms.SpeedInvoice;
-using Telbelor.Services.Contracts;
 using Janus.Windows.UI.Dock;
 
 #endregion Name Spaces

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Data.CIDR;
 using SSP1126.PcPos.BaseClasses;
 using SSP1126.PcPos.Infrastructure;
 using Kiccc.Ing.PcPos.Serial;

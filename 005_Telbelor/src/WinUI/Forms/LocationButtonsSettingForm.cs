@@ -1,5 +1,3 @@
-using Telbelor.BL;
-using Telbelor.Choice;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using System;

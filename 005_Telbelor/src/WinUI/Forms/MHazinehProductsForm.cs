@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
-using DA;
 using System.Data;
 
 namespace Telbelor.WinUI.Forms

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.DA;
-using Telbelor.DA.BaseDA;
 using System.Data.SqlClient;
 
 namespace Telbelor.WinUI.Forms

@@ -19,35 +19,12 @@ using Janus.Windows.UI.Tab;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.DA;
-using Telbelor.DA.GeneralDA;
 using Telbelor.DA.PrintDA;
-using Telbelor.Model.Data.AccountingDATA;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Model.Data.EquipmentsDATA;
-using Telbelor.Model.Data.PersonelDATA;
-using Telbelor.Model.Data.FacilitiesDATA;
-using Telbelor.Model.Service;
-using Telbelor.Model.Service.PcPosDA;
-using Telbelor.Model.Service.GeneralService;
 using PosInterface;
-using Telbelor.WinUI.Forms.GeneralForms;
-using ModHesabFaktor;
-using Telbelor.Model.Service.BranchSanadCheckDA;
-using Telbelor.WinUI.Forms.InvoiceForms;
-using Telbelor.Model.Data.CommonConenctionData;
-using Telbelor.Model.Service.BranchCheckDA;
-using Telbelor.Model.Service.AboutPayGetDA;
-using Telbelor.WinUI.Forms.PersonelForms;
-using Telbelor.WinUI.Forms.FacilitiesForms;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.Model.Data.EmployeeDATA;
-using Telbelor.DA.PersonelDA;
-using Telbelor.Model.Data.AccontingDATA;
-using Telbelor.Model.Data.AccountingData;
-using Telbelor.Model.Service.SMSDA;
-using Telbelor.Model.Service.SmsDA;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Model.Report;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Lists;
 

@@ -5,10 +5,8 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Class;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Partials;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -4,10 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
-using Telbelor.UI.General;
-using Telbelor.Model.Entity;
 using Telbelor.DA;
-using Telbelor.WinUI.AccountingManagement.Forms;
 using Janus.Windows.GridEX.EditControls;
 
 namespace Telbelor.WinUI.Forms

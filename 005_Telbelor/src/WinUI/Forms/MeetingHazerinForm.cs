@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
-using Telbelor.Bll.ViewModel;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Telbelor.Model.DTO;
 using System.Data.SqlClient;
 using Telbelor.DA;
-using Telbelor.Tools;
 using Telbelor.Model.Data;
 namespace Telbelor.WinUI.Forms
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.BO;
 using Telbelor.DA;
 using Janus.Windows.GridEX;
 using System.Data.SqlClient;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.WinUI.Lists;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Helper;
 namespace Telbelor.WinUI.Forms
 {
     public partial class PakhshCenterForm : BaseForm1

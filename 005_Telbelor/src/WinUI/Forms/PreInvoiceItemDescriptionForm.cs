@@ -2,15 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using Telbelor.Models.Enums;
-using Telbelor.Utility.BLL;
-using Telbelor.Utility.Domain;
 using Telbelor.Model.Data;
-using Telbelor.Utility;
-using Telbelor.Utility.DbManager;
-using Telbelor.Utility.DbUtility;
-using Telbelor.WinUI.Report;
-using Telbelor.WinUI.Class;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 

@@ -8,7 +8,6 @@ using Janus.Windows.GridEX;
 using PcPosClassLibrary;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Tools;
 using System.Drawing.Printing;
 using Telbelor.Model.DTO;
 

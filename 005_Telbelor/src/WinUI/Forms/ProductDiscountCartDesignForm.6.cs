@@ -1,4 +1,3 @@
-using Telbelor.Model.Database;
 using Telbelor.Model.Data;
 using System;
 using System.Windows.Forms;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.DAL;
-using Telbelor.WinUI.Forms.Buy;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.EditControls;
 using System.Collections.Generic;
-using Telbelor.WinUI.AddressService;
 using System.Data.SqlClient;
-using Telbelor.WinUI.Balance;
 namespace Telbelor.WinUI.Forms
 {
     public partial class ProductForm : BaseForm1

@@ -9,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using Excel = Microsoft.Office.Interop.Excel;
 using Telbelor;
-using Telbelor.WinUI.FA_Forms;
 using POSInterface;
 using PCPOS;
 namespace Telbelor.WinUI.Forms

@@ -2,7 +2,6 @@ namespace Telbelor.WinUI.Forms
 {
     using Commander;
     using Telbelor.DA;
-    using Telbelor.Libraries;
     using Telbelor.Model.Data;
     using Telbelor.Model.DTO;
     using Telbelor.WinUI;

@@ -6,18 +6,13 @@ using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using System.IO;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Reports;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Telbelor.LicBuilder.Lic;
 using System.ComponentModel;
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.Popups;
-using Telbelor.Commanders;
 using System.Data;
 
 using System.Xml.Serialization;
-using Telbelor.WinUI.Printing;
 using System.Data.SqlClient;
 
 using Microsoft.Office.Interop.Excel;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Shared;
 using Janus.Windows.GridEX;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
@@ -15,17 +14,11 @@ using Telbelor.WinUI.Lists;
 using Janus.Windows.GridEX.EditControls;
 using Pec.PcPos;
 using System.IO.Ports;
-using Telbelor.Model.DataSets;
-using Telbelor.Model.Data.TableAdapters;
 using SolriVel;
-using RamanSCALE;
-using Escales;
 using NewDLL;
-using SoftwareSetting.BusinessLogic;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using PosInterface;
-using Tose;
 
 namespace Telbelor.WinUI.Forms
 {

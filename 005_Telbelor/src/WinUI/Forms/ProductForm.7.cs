@@ -1,8 +1,6 @@
 using Telbelor.DA;
-using Telbelor.Model.Config;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.SoftwareSetting;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Lists;
 using System;
@@ -14,7 +12,6 @@ using System.ComponentModel;
 using Janus.Windows.GridEX;
 using System.Collections;
 using Janus.Windows.GridEX.EditControls;
-using Hardware;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using System.Data.SqlClient;
-using Telbelor.WinUI.Forms.Customer;
-using ShoppingToolBox;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 
 

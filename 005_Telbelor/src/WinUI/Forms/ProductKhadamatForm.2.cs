@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.DAO;
 using Telbelor.WinUI.Lists;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;

@@ -4,12 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 
-using Telbelor.BLL;
-using Telbelor.Model.Interface;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
 using Telbelor.Model;
-using Telbelor.Common;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -10,14 +10,10 @@ using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.InteropServices;
 
-using Telbelor.Enum;
 using Telbelor.WinUI;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.BL;
-using Telbelor.BL.Common;
-using Telbelor.WinUI.Settings;
 
 
 namespace Telbelor.WinUI.Forms

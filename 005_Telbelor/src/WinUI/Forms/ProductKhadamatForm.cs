@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.SqlServer;
-using Telbelor.Const;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
 

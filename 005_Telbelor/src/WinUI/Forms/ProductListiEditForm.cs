@@ -4,7 +4,6 @@ namespace Telbelor.WinUI.Forms
     using Telbelor;
     using Telbelor.DA;
     using Telbelor.Model.Data;
-    using Telbelor.Print;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

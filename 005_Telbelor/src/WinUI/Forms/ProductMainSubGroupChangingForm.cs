@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.WinUI.FormControl;
 using Telbelor.WinUI.Lists;
 
 

@@ -1,17 +1,8 @@
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
-using Telbelor.DA.Repositories.Implementations;
-using Telbelor.DA.IRepositories;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.WinUI.Forms.DataSet_Second;
 using Telbelor.WinUI.Forms.ReportsForm;
-using NornevelClient.Forms.Customer;
-using NornevelClient.Forms.EtebarSanjiForms;
-using NornevelClient.Forms.Product;
-using NornevelClient.Forms.ReportsForm;
-using NornevelClient.Forms.Share;
-using NornevelClient.Printer.Abstractoin;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -26,7 +17,6 @@ using Telbelor.WinUI.Forms.DataSet;
 using System.Linq.Expressions;
 using DataSet = System.Data.DataSet;
 using System.Security.AccessControl;
-using NornevelClient.Printer.Abstractoin.Entities.Sale;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -10,22 +10,16 @@ using Telbelor.DA;
 using Telbelor.WinUI.Lists;
 using Newtonsoft.Json;
 using System.IO.Pipes;
-using Telbelor.DataManager;
 using Janus.Data;
-using Telbelor.Model.GoldData;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Kiccc.Ing.PcPos;
 using Kiccc.Ing.PcPos.Models;
 using POS_PC.Controller;
-using Telbelor.BarCodeManager.Algoritems;
 using POS_PC.Enum;
 using PcPosClassLibrary;
 using POS_PC.Models;
-using Telbelor.WinUI.Forms.ReportForms.SaleReport;
-using Telbelor.DA.Fiscal;
 using POS_PC.WinUi.Forms;
-using Telbelor.DA.Extentions;
 
 
 namespace Telbelor.WinUI.Forms

@@ -10,12 +10,9 @@ using System.Data.OleDb;
 using System.Drawing.Printing;
 using CrystalDecisions.Shared;
 using Telbelor.Model.DTO;
-using Telbelor.Print;
 using System.IO.Ports;
 using FarasooCOMPort;
-using Telbelor.Model.Code;
 using Excel = Microsoft.Office.Interop.Excel;
-using Telbelor.Model.Repository;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -6,12 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.BL;
 using Telbelor.DA;
-using Telbelor.DA.Extensions;
 using Telbelor.Model.DTO;
 
-using NetAccessControl;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -11,9 +11,7 @@ using PcPos.Model.DataHelper;
 using PcPos.Model.Dto;
 using POS.WinUI.Printing_Labels;
 using Telbelor.DA;
-using Telbelor.Das.Dll;
 using Telbelor.Model.Data;
-using Telbelor.Model.DataHelper;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Lists;
 using POS.Classes;
@@ -24,7 +22,6 @@ using POS.Model.DTO;
 using POS.WinUI.bankfacility;
 using POS.WinUI.Lists.Product;
 using POS.WinUI.Lists.SalesPurchase;
-using Telbelor.Model.DMC;
 using Commander.Data;
 using Commander.Model.Data;
 using Commander.Model.DTO;
@@ -33,7 +30,6 @@ using System.Data.SqlTypes;
 using POS.Model.DMC;
 using Tosan_Protocol;
 using PcPos;
-using ProductOrderForm;
 using System.Linq;
 
 namespace Telbelor.WinUI.Forms

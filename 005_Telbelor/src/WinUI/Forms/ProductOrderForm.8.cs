@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Reports;
 using Janus.Windows.GridEX;
 
 namespace Telbelor.WinUI.Forms

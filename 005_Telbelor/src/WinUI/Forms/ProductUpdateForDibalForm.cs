@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
-using Telbelor.WinUI.NetModels;
 
 namespace Telbelor.WinUI.Forms
 {

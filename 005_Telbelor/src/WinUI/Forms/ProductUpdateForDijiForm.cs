@@ -1,4 +1,3 @@
-using Telbelor.Bussiness;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;

@@ -8,10 +8,7 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI;
-using Telbelor.Common;
 using Telbelor.DA;
-using Telbelor.Entity;
-using rislib;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -1,6 +1,5 @@
 namespace Telbelor.WinUI.Forms
 {
-    using global::MyWelvevik;
     using global::Telbelor.DA;
     using global::Telbelor.Model.Data;
     using global::Telbelor.Model.DTO;

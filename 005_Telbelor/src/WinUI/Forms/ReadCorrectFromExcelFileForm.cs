@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Telbelor.BusinessRules;
 using System.IO;
 using System.Data.OleDb;
 using Telbelor.DA;

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Telbelor.Model.Data;
-using Telbelor.WinUI.CustomControls;
-using Telbelor.Model.BLL;
 
-using Telbelor.Utilities;
 using PcPosDll;
 
 

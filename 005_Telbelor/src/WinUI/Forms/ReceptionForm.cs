@@ -11,7 +11,6 @@ using POS_PC;
 
 using PcPosDll;
 using System.Diagnostics.CodeAnalysis;
-using Model;
 using PosInterface;
 using SSP1126.PcPos.BaseClasses;
 using SSP1126.PcPos.Infrastructure;

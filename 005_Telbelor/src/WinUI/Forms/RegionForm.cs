@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model;
-using Telbelor.BL;
-using Telbelor.BL_Part;
 using Janus.Windows.GridEX;
 using Telbelor.WinUI.Lists;
 using Telbelor.Model.DTO;

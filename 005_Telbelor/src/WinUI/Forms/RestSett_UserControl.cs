@@ -32,8 +32,8 @@ namespace Telbelor.WinUI.Forms
         private SarfaslDA m_SarfaslDA;
         private MyPcDefaultDA m_MyPcDefaultDA;
 
-        private DataSet _SearchDataset1;
-        private DataSet _SearchDataset2;
+        private System.Data.DataSet _SearchDataset1;
+        private System.Data.DataSet _SearchDataset2;
         #endregion Private Fields
 
         public RestSett_UserControl()

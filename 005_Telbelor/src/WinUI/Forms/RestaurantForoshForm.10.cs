@@ -15,8 +15,6 @@ using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;
-using FunctionLibrary;
-using Model;
 
 
 #endregion REGION

@@ -1,7 +1,6 @@
 using System;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Utility;
 using System.Windows.Forms;
 using SSP1126.PcPos.Net2;
 using PcPosClassLibrary;

@@ -1,9 +1,6 @@
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Model.DataAccess;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Reports;
-using Telbelor.WinUI.Reports.People;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.Eventing.Reader;

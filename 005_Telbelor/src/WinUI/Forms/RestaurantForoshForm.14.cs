@@ -6,10 +6,8 @@ using Janus.Windows.GridEX;
 using Janus.Windows.UI.Dock;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Data.RptData;
 using Telbelor.Model;
 using System.Data.SqlClient;
-using Telbelor.Helper;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.WinUI.Forms

@@ -9,12 +9,8 @@ using Janus.Windows.UI.Tab;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Payam;
-using Telbelor.WinUI.Setting;
-using Telbelor.WinUI.Tanzimat;
 using System.IO.Ports;
 using System.Net;
-using NADI;
 using PECURELib;
 using SSP1126.PcPos.Infrastructure;
 using SSP1126.PcPos.BaseClasses;
@@ -23,7 +19,6 @@ using Intek.PcPosLibrary.TGlobalUtils;
 using Janus.Windows.GridEX.EditControls;
 using SolriVelInterface;
 using VpcPosLib;
-using Telbelor.Model.DTO.PosPayment;
 
 namespace Telbelor.WinUI.Forms
 {

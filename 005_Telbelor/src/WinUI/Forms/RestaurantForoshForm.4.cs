@@ -1,24 +1,10 @@
-using Telbelor.Libraries.Data.Financial;
-using Telbelor.Model.ADO;
-using Telbelor.Model.BO;
 using Telbelor.Model.Data;
-using Telbelor.Model.Public;
-using Telbelor.Presentation.Commands;
-using Telbelor.Presentation.Command.Exceptions;
-using Telbelor.Presentation.Interfaces;
-using Telbelor.Presentation.Presenters;
-using Telbelor.WinUI.Handlers;
-using Telbelor.WinUI.Properties;
-using Telbelor.WinUI.UserControls;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Telbelor.Libraries.Data;
-using NewUsers;
-using Telbelor.WinUI.Forms.Tourism;
 
 
 

@@ -4,29 +4,19 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
-using Telbelor.CommonClass;
 using CrystalDecisions.CrystalReports.Engine;
-using JetPos.DataSet2TableAdapters;
-using JetPos.DataSet1TableAdapters;
-using Telbelor.DA.JshopDA;
 using Telbelor.Model.Data;
-using Telbelor.Model.Data.JshopDATA;
 using System.Drawing;
 using System.Printing;
 
 using System.Drawing.Printing;
 
 using Telbelor.WinUI.Forms.ReportsForm;
-using Telbelor.WinUI.Forms.Printing.Restaurant_Printing;
-using Telbelor.CommonClass.LongNumberToString;
-using Telbelor.DA.IotDA;
 
 using System.Net;
 using System.Reflection;
-using Telbelor.WinUI.Classes;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.DA.JshopDA.RestaurantDA;
 using System.ServiceProcess;
 
 namespace Telbelor.WinUI.Forms

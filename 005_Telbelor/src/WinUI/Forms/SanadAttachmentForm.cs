@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using Telbelor.DA;
-using Telbelor.Prompt;
-using Telbelor.Model.Enum;
 using Telbelor.Model.DTO;
-using Telbelor.Prompt.Message;
 using Telbelor.Model.Data;
 
 namespace Telbelor.WinUI.Forms

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.DataAccess.KasbokarDataSetTableAdapters;
 using Telbelor.WinUI.Forms;
 namespace Telbelor.WinUI.Forms
 {

@@ -2,19 +2,11 @@ using Telbelor.Model.DTO;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.Controller;
 using Janus.Windows.GridEX;
-using IxleVo.CustomeClasses;
 using Telbelor.Model;
 using System.Collections.Generic;
-using IxleVo.Commen;
-using IxleVo.Classes;
-using IxleVo.Forms;
 using Janus.Data;
-using lib_Firebird;
 using Telbelor.DA;
-using IxleVo.WinUI;
-using IxleVo.Properties;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Forms.Common;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -1,14 +1,5 @@
-using Classes.States;
-using Commen;
-using Telbelor.WinUI.Classes;
-using POSTest.WinUI.src;
-using POSTest.WinUI.Utility;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Framework.WinUI;
-using Classes;
-using Framework.WinUI.Utility;
-using Modules;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using System.IO.Ports;
-using Telbelor.Common;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.WinUI.Forms

@@ -1,15 +1,5 @@
-using BaseInformationClassLibrary;
-using BusinessLayerClassLibrary.BaseInformation;
-using BusinessLayerClassLibrary.Sefareshe_Pakhte_Food;
-using BusinessLayerClassLibrary.TableDefinition;
-using DataLayerClassLibrary;
-using EntityLayerClassLibrary;
-using EntityLayerClassLibrary.BaseInformation;
-using EntityLayerClassLibrary.SefareshFoodEL;
-using EntityLayerClassLibrary.TableDefinition;
 using Janus.Data;
 using Janus.Windows.GridEX;
-using ReportTools.Receipt;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

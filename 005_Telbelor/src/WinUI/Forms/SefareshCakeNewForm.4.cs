@@ -13,11 +13,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Janus.Windows.GridEX;
 using Telbelor.Model.Data;
-using Telbelor.BL;
-using Telbelor.WinUI.Controls;
 using Telbelor.DA;
-using Telbelor.WinUI.Forms.UsersForm;
-using Telbelor.WinUI.Forms.SefareshCakeForm;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
 

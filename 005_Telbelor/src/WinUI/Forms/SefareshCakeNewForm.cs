@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Telbelor.Common;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Commander;

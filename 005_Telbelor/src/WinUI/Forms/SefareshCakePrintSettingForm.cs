@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.DataClasses;
 using Janus.Windows.GridEX;
 using System.Media;
 using System.Data.SqlClient;

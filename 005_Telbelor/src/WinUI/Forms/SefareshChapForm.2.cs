@@ -4,7 +4,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Lists;
-using PrintBoy2;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,10 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Report;
-using dorrozo.Tools;
-using QUALALIO.WinUI.Forms;
-using QUALALIO.AcReport;
 namespace Telbelor.WinUI.Forms
 {
     public partial class SefareshChapForm : BaseForm1

@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Tab;
-using MsgBox;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -1,19 +1,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.BL;
-using Telbelor.ContractInterface;
 using Telbelor.DA;
-using Telbelor.Extentions;
 using Telbelor.Model.Data;
 using Telbelor.Model;
-using Telbelor.WinUI.Forms.Seller;
-using Telbelor.Model.ViewModel;
-using Telbelor.Model.Advertisement;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.EditControls;
-using Telbelor.WinUI.Utilities;
 
 
 namespace Telbelor.WinUI.Forms

@@ -4,16 +4,13 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Reports;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Telbelor.Model.Warehouse;
 using System.ComponentModel;
-using Telbelor.DA.Interfaces;
 using System.Net;
 
 namespace Telbelor.WinUI.Forms

@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Telbelor.Common;
-using Telbelor.Common.Commands;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
-using Telbelor.Common.ReportGenerators;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 

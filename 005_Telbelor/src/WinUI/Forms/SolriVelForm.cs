@@ -1,21 +1,15 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Telbelor.WinUI.Classes;
 
 
-using CommSvr;
 using Commander;
 
 
 using Janus.Windows.GridEX;
 
-using Telbelor.DataLayer;
 using Telbelor.Model.Data;
-using Telbelor.BLL;
-using Telbelor.WinUI.Utility;
 using Janus.Windows.UI;
-using Telbelor.DataLayerIB;
 using Janus.Windows.GridEX.EditControls;
 
 

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Janus.Windows.GridEX;
-using MsgBox_NS;
 using Telbelor.WinUI.Forms.DataSet;
 using  Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.Model.DTO;

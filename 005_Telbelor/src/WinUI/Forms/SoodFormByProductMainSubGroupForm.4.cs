@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Business;
 using System.Data;
-using Telbelor.WinUI.Report;
 using Telbelor;
 using CrystalDecisions.Shared;
 

@@ -9,7 +9,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Telbelor.MsgBoxPersian;
 using Telbelor.WinUI.Forms.ReportsForm;
 using System.Data.SqlClient;
 using System.Data;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbelor.Business;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -5,12 +5,8 @@ namespace Telbelor.WinUI.Forms
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using Forms;
     using Janus.Windows.GridEX;
     using Janus.Windows.GridEX.EditControls;
-    using Model.Data;
-    using DA;
-    using Lists;
 
     /// <summary>
     /// Dialog that records a new daily note or edits an existing one. The note object in

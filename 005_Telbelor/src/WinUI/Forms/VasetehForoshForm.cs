@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.GridEX;
-using Telbelor.ReportPrint;
 using System.Data.SqlClient;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;

@@ -5,9 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using fa = Welvevik.WinUI.Class.Utility.Utility_FA;
-using Welvevik.WinUI.Class;
 
-using Welvevik.WinUI.Class.Utility;
 
 using Telbelor.WinUI.Forms.ReportsForm;
 using CrystalDecisions.CrystalReports.Engine;
@@ -16,7 +14,6 @@ using System.Drawing.Printing;
 using System.Reflection;
 using System.Net;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.DA.DTO;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 

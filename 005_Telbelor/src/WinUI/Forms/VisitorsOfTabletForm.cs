@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Telbelor.DA;
-using Telbelor.DA.PlugIn;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.DataSet;
-using Telbelor.Model.DataBase;
 using Telbelor.WinUI.Lists;
 
 namespace Telbelor.WinUI.Forms

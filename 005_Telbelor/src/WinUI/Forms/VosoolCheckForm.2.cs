@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbelor.BA;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;

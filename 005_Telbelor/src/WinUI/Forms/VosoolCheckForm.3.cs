@@ -9,22 +9,12 @@ using Telbelor.DA;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using System.Drawing.Printing;
-using Telbelor.BLL;
-using Telbelor.BLL.Accounting;
-using Telbelor.BLL.Inventory;
-using Telbelor.BLL.ReportSource;
 using Telbelor.WinUI.Forms.ReportsForm;
-using Telbelor.WinUI.Classes;
 using CrystalDecisions.Shared;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.DataAccess.Data;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.BLL.Person;
-using Telbelor.Model.Model;
-using Telbelor.BLL.PrintBLL;
 using CrystalDecisions.Windows.Forms;
-using Telbelor.Model.Entity;
 namespace Telbelor.WinUI.Forms
 {
     public partial class VosoolCheckForm : BaseForm1 

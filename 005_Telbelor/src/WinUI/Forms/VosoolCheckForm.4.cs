@@ -11,7 +11,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
 using Telbelor.Model.Data;
-using NortaroComponents;
 
 namespace Telbelor.WinUI.Forms
 {

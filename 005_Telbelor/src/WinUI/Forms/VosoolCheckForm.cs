@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using Telbelor.DTO;
-using Telbelor.Data;
 using Telbelor.DA;
 using System.Data;
-using Telbelor.Reports;
-using Telbelor.WinUI.Reports;
 using Janus.Windows.GridEX;
-using Telbelor.Common;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 
