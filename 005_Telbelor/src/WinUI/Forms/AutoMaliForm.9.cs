@@ -21,7 +21,7 @@ namespace Telbelor.WinUI.Forms
         private SarfaslDA m_SarfaslDA = new SarfaslDA();
         private SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
         private InvoicePrintSettingDA m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
-        private DataSet _SearchDataset = new DataSet();
+        private System.Data.DataSet _SearchDataset = new System.Data.DataSet();
 
         #region
         public static int _12LastFromSarfasl = 0;

@@ -901,7 +901,7 @@ namespace Telbelor.WinUI.Forms
             ProductListGridEXStatic = this.gridEX1;
         }
 
-        private void RefreshGrid(DataSet myINDS)
+        private void RefreshGrid(System.Data.DataSet myINDS)
         {
             this.label_Wait.Visible = true;
             this.label_Wait.Update();
