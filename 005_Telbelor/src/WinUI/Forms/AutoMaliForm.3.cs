@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.WinUI.Controls;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
-using Telbelor.Service;
 using Telbelor.Model;
 
 
@@ -121,7 +119,6 @@ namespace Telbelor.WinUI.Forms
         }
  
         #region Public Warper Date
-        private bool _Closing = true;
         TextBox txt_raw_resp = new TextBox();
         string txt_resp = "";
         string userkeytxt = "USER_KEY_PLACEHOLDER";

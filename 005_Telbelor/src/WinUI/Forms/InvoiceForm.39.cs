@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using Telbelor.DTO;
 using Telbelor.DA;
-using Telbelor.BL;
 using CrystalDecisions.CrystalReports.Engine;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX.EditControls;
@@ -17,9 +15,7 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        SetupNetDA m_SetupNetDA;
         InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        MyPcDefaultDA m_MyPcDefaultDA;
 
         private void PrintSeparateProductByVasetehSatri(SeparateProductByVasetehSatri ds)
         {

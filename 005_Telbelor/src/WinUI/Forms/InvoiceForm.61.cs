@@ -5,12 +5,8 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
-using Telbelor.Model.Base.Finance;
-using Telbelor.Model.Base.Practice;
 using Telbelor.Model.Data;
 using Telbelor.Properties;
-using Telbelor.WinUI.Properties;
-using Telbelor.technic;
 
 #endregion
 
@@ -18,14 +14,6 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        private GridEX gridEX1;
-        private CustomerDA m_CustomerDA;
-        private AnbarDA m_AnbarDA;
-        private ProductDA m_ProductDA;
-        public InvoiceData my_InvoiceDATA;
-        private Pro_UOMDA m_ProUOMDA;
-        private CommonDA m_CommonDA;
-        private char mych;
 
         private void GotoFirstRow_Click(object sender, EventArgs e)
         {
