@@ -1250,7 +1250,7 @@ namespace SolriVel
         /// نام bsd در پروتکل اختصاصی ترازو به مفهوم جمع ایستا است
         /// </summary>
         [Browsable(false)]
-        private byte BSD(byte[] bytes, string s)
+        private byte BSD(byte[] bytes, string s = "")
         {
             #region
             byte varBSS = 0;

@@ -24,7 +24,7 @@ namespace SolriVel
                 var par = new byte[(4 + 48)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetShopName);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetShopName);
                 var NewShopName = ShopName.Trim();
                 var temp = "";
                 // The text is turned into a comma-separated list of decimal byte codes, one per
@@ -72,7 +72,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetCurrency);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetCurrency);
                 par[4] = Currency;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -92,7 +92,7 @@ namespace SolriVel
                 var par = new byte[4];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetIdleText);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetIdleText);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
                 result = this.sendTOcom(Len, buffer);
@@ -118,7 +118,7 @@ namespace SolriVel
                 var par = new byte[Len];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetIdleText);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetIdleText);
                 var NewShopName = IdleText.Trim();
                 var temp = "";
                 FillConvertStringToCodeDesimal(NewShopName, ref temp);
@@ -157,7 +157,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetIdleTime);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetIdleTime);
                 par[4] = IdleTime;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -177,7 +177,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetIdleMode);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetIdleMode);
                 par[4] = IdleMode;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -197,7 +197,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetIdleTextSpeed);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetIdleTextSpeed);
                 par[4] = IdleSpeed;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -217,7 +217,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetIdleTextDisplayType);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetIdleTextDisplayType);
                 par[4] = IdleTextDisplayType;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -237,7 +237,7 @@ namespace SolriVel
                 var par = new byte[4];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetScaleNo);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetScaleNo);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
                 result = this.sendTOcom(Len, buffer);
@@ -256,7 +256,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetScaleNo);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetScaleNo);
                 par[4] = ScaleNo;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -276,7 +276,7 @@ namespace SolriVel
                 var par = new byte[4];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetBoothNo);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetBoothNo);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
                 result = this.sendTOcom(Len, buffer);
@@ -295,7 +295,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetBoothNo);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetBoothNo);
                 par[4] = BoothNo;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -315,7 +315,7 @@ namespace SolriVel
                 var par = new byte[4];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetLabelFirstMessage);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetLabelFirstMessage);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
                 result = this.sendTOcom(Len, buffer);
@@ -339,7 +339,7 @@ namespace SolriVel
                 var par = new byte[56];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetLabelFirstMessage);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetLabelFirstMessage);
                 var NewShopName = LabelFirstMessage.Trim();
                 var temp = "";
                 FillConvertStringToCodeDesimal(NewShopName, ref temp);
@@ -376,7 +376,7 @@ namespace SolriVel
                 var par = new byte[4];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetLabelLastMessage);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetLabelLastMessage);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
                 result = this.sendTOcom(Len, buffer);
@@ -399,7 +399,7 @@ namespace SolriVel
                 var par = new byte[56];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetLabelLastMessage);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetLabelLastMessage);
                 var NewShopName = LabelLastMessage.Trim();
                 var temp = "";
                 FillConvertStringToCodeDesimal(NewShopName, ref temp);
@@ -436,7 +436,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetBarcodeDigitsPrint);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetBarcodeDigitsPrint);
                 // The flag travels as one byte, 1 for true and 0 for false; the same encoding is
                 // used by the other bool setters in this class.
                 par[4] = Convert.ToByte(Type ? 1 : 0);
@@ -458,7 +458,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetLabelDigitType);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetLabelDigitFaEn);
                 par[4] = Convert.ToByte(Type ? 1 : 0);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -478,7 +478,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetLabelExitMode);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetLabelExitMode);
                 par[4] = Convert.ToByte(Type ? 1 : 0);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -498,7 +498,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetResetLabelNumberMode);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetResetLabelNumberMode);
                 par[4] = Mode;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -518,7 +518,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaCodeOfMemory);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaCodeOfMemory);
                 par[4] = MemoryKey;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -545,7 +545,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((KalaCode % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetKalaCodeOfMemory);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetKalaCodeOfMemory);
                 par[4] = MemoryKey;
                 par[5] = kc2;
                 par[6] = kc1;
@@ -567,7 +567,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaGroup);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaGroup);
                 par[4] = kalaGroupNo;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -595,7 +595,7 @@ namespace SolriVel
                 var st = temp.Split(',');
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetKalaGroup);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetKalaGroup);
                 par[4] = KalaGroupNo;
                 // This flag uses 170 for active and 0 for inactive, while product records use 170
                 // and 255.
@@ -629,7 +629,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetDiscountGroup);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetDiscountGroup);
                 par[4] = DiscountGroupNo;
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -657,7 +657,7 @@ namespace SolriVel
                 var st = temp.Split(',');
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetDiscountGroup);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetDiscountGroup);
                 par[4] = DiscountGroupNo;
                 par[5] = DiscountPercent;
                 try
@@ -695,7 +695,7 @@ namespace SolriVel
                 var par = new byte[4];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetEmalTakhfif);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetEmalTakhfif);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
                 result = this.sendTOcom(Len, buffer);
@@ -714,7 +714,7 @@ namespace SolriVel
                 var par = new byte[(4 + 1)];
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetEmalTakhfif);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetEmalTakhfif);
                 par[4] = Convert.ToByte(Type ? 1 : 0);
                 par[1] = BSD(par);
                 var buffer = System.Text.Encoding.GetEncoding(1256).GetChars(par);
@@ -742,7 +742,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaInfo);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKala);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -765,7 +765,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaActive);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaActive);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -788,7 +788,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaName);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaName);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -811,7 +811,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaBarcode);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaBarcode);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -834,7 +834,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaVaziat);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaVaziat);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -857,7 +857,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaFiForosh);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaFiForosh);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -880,7 +880,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaGorooh);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaGorooh);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -903,7 +903,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaTarikhTolid);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaTarikhTolid);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -926,7 +926,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaTarikhEngheza);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaTarikhEngheza);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -949,7 +949,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaGoroohTakhfif);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaGoroohTakhfif);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -972,7 +972,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.GetKalaSharh);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_GetKalaSharh);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[1] = BSD(par);
@@ -1059,7 +1059,7 @@ namespace SolriVel
             var enghza2 = System.Convert.ToByte((YearTarikhEngheza % 256));
             par[0] = UniqueCodePC;
             par[2] = Len;
-            par[3] = System.Convert.ToByte((int) CalbevanComnand.SetKalaInfo);
+            par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetKala);
             par[4] = kc2;
             par[5] = kc1;
             par[6] = System.Convert.ToByte(Active ? 170 : 255);
@@ -1149,7 +1149,7 @@ namespace SolriVel
                 var kc2 = System.Convert.ToByte((Code % 256));
                 par[0] = UniqueCodePC;
                 par[2] = Len;
-                par[3] = System.Convert.ToByte((int) CalbevanComnand.SetKalaActive);
+                par[3] = System.Convert.ToByte((int) NewProtocolCommandNumber._PCCmd_SetKalaActive);
                 par[4] = kc2;
                 par[5] = kc1;
                 par[6] = System.Convert.ToByte(Active ? 170 : 255);

@@ -1,7 +1,7 @@
 namespace SolriVel
 {
 
-    public class SolriVel
+    public partial class SolriVel
     {
         /// <summary>
         /// Turns str into the scale's code list and stores it in Code as decimal codes joined by
