@@ -1475,6 +1475,9 @@ namespace SolriVel
                 // Sleeping 1 ms each pass keeps the loop from spinning at full CPU. The actual
                 // pause is usually longer because of the system timer resolution.
                 Thread.Sleep(1);
+                // Mono raises no DataReceived, so there the port's bytes are handed on here.
+                if (mySerialPort != null && mySerialPort.IsOpen && mySerialPort.BytesToRead > 0 && Type.GetType("Mono.Runtime") != null)
+                    DataReceivedHandler(mySerialPort, null);
                 // These flags are set elsewhere while this loop runs. Any one of them ends the
                 // wait on the current pass.
                 if (SAnswered || SBusy || WrongAck || SValid)
