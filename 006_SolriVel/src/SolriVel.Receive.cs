@@ -75,7 +75,7 @@ namespace SolriVel
                     Answer.Add(Version1);
                     break;
                 case 0x0D:
-                    Model = b[4];
+                    _ModelName(Model = b[4]);
                     Answer.Add(Model);
                     break;
                 case 0x0E:

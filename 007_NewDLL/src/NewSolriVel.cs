@@ -1063,7 +1063,7 @@ namespace NewDLL
                             if (solriVels[ScaleId]._GetFirmwareVersion())
                             {
                                 solriVels[ScaleId].BeforeStatus = false;
-                                solriVels[ScaleId]._GetScaleModel();
+                                result1 = solriVels[ScaleId]._GetScaleModel();
 
                                 // The clock is sent in the Persian calendar, so the year sent is
                                 // the Shamsi year, not the Gregorian one.
