@@ -1,5 +1,6 @@
 // Stand-in for a shop scale and a weight display (devices, not the real ones): it answers the
-// SolriVel driver's new-protocol frames (77, checksum, length, command, data; answers 88, ...)
+// SolriVel driver's new-protocol frames (77 (27 for the serial number), checksum, length, command,
+// data; answers 88, ...)
 // over TCP on 127.0.0.1 and over a pseudo serial port (socat pty pair), from the state its caller
 // gives it on standard input, and writes the weight display's text ("ST,GS,+<weight>kg") to
 // another pty. Arguments: --tcp PORT, --pty PATH, --display PATH. Input lines: "weight N",
@@ -93,7 +94,7 @@ static class Program
                 buf.Add(chunk[i]);
             while (buf.Count > 2)
             {
-                if (buf[0] != 77 || buf[2] < 4)
+                if ((buf[0] != 77 && buf[0] != 27) || buf[2] < 4)
                 {
                     buf.RemoveAt(0);
                     continue;
