@@ -1,0 +1,164 @@
+// Part of the stand-in for Microsoft SQL Server (see Program.cs): one T-SQL statement in PostgreSQL's words,
+// its variables and parameters bound as PostgreSQL parameters.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Npgsql;
+using NpgsqlTypes;
+
+class Tr
+{
+    readonly Session s; readonly Ctx c;
+    public readonly List<NpgsqlParameter> Ps = new List<NpgsqlParameter>();
+    readonly Dictionary<string, string> idx = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+    public Tr(Session s, Ctx c) { this.s = s; this.c = c; }
+
+    static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "NOLOCK", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "READPAST", "TABLOCK", "TABLOCKX", "PAGLOCK", "READUNCOMMITTED", "READCOMMITTED", "NOWAIT", "XLOCK", "INDEX" };
+
+    static bool Dbo(Tok k) => k.Name && k.T.Equals("dbo", StringComparison.OrdinalIgnoreCase);
+
+    public string X(List<Tok> t) => X(t, 0, t.Count);
+
+    public string X(List<Tok> t, int a, int b)
+    {
+        var o = new StringBuilder();
+        void Add(string x)
+        {
+            if (o.Length > 0 && x != "." && o[o.Length - 1] != '.' && o[o.Length - 1] != '(' && x != ")" && x != ",") o.Append(' ');
+            o.Append(x);
+        }
+        int depth = 0; var pend = new List<(int d, string lim)>();
+        void Flush(int d) { for (int q = pend.Count - 1; q >= 0; q--) if (pend[q].d >= d) { Add("LIMIT " + pend[q].lim); pend.RemoveAt(q); } }
+        bool Next(int i, string op) => i + 1 < b && t[i + 1].Op(op);
+        for (int i = a; i < b; i++)
+        {
+            var k = t[i];
+            if (k.Op("(")) { depth++; Add("("); continue; }
+            if (k.Op(")")) { Flush(depth); depth--; Add(")"); continue; }
+            if (k.Is("UNION") || k.Is("EXCEPT") || k.Is("INTERSECT")) Flush(depth);
+            if (k.Is("ORDER") && pend.Count == 0 && depth == 0 && false) { }
+            if (k.Name)
+            {
+                // [db].[dbo].name, db..name, dbo.name -> name
+                if (i + 2 < b && t[i + 1].Op(".") && (t[i + 2].Op(".") || (Dbo(t[i + 2]) && i + 3 < b && t[i + 3].Op(".")))) { i += t[i + 2].Op(".") ? 1 : 2; continue; }
+                if (Dbo(k) && Next(i, ".")) { i++; continue; }
+            }
+            if (k.K == K.Word)
+            {
+                string u = k.T.ToUpperInvariant();
+                if (u == "TOP")
+                {
+                    string lim;
+                    if (Next(i, "(")) { int j = Sql.Match(t, i + 1); lim = X(t, i + 2, j); i = j; } else { lim = X(t, i + 1, i + 2); i++; }
+                    bool pct = i + 1 < b && t[i + 1].Is("PERCENT"); if (pct) i++;
+                    if (i + 2 < b && t[i + 1].Is("WITH") && t[i + 2].Is("TIES")) i += 2;
+                    if (!pct) pend.Add((depth, lim));
+                    continue;
+                }
+                if (Next(i, "("))
+                {
+                    int j = Sql.Match(t, i + 1);
+                    switch (u)
+                    {
+                        case "ISNULL": Add("COALESCE"); continue;
+                        case "CHAR": case "NCHAR": Add("chr"); continue;
+                        case "CAST":
+                            {
+                                int asAt = -1, d = 0;
+                                for (int q = i + 1; q < j; q++) { if (t[q].Op("(")) d++; else if (t[q].Op(")")) d--; else if (d == 1 && t[q].Is("AS")) asAt = q; }
+                                Add("CAST(" + X(t, i + 2, asAt) + " AS " + Sql.PgType(t.GetRange(asAt + 1, j - asAt - 1), true) + ")");
+                                i = j; continue;
+                            }
+                        case "CONVERT":
+                            {
+                                var args = Split(t, i + 2, j);
+                                string type = Sql.PgType(args[0], true), e = X(args[1]);
+                                string fmt = args.Count > 2 ? Style(args[2][0].T) : null;
+                                Add(fmt != null && (type.StartsWith("varchar") || type.StartsWith("char") || type == "text") ? "CAST(to_char(" + e + ", '" + fmt + "') AS " + type + ")" : "CAST(" + e + " AS " + type + ")");
+                                i = j; continue;
+                            }
+                        case "COUNT": Add("CAST(COUNT(" + X(t, i + 2, j) + ") AS integer)"); i = j; continue;
+                        case "SCOPE_IDENTITY": case "IDENT_CURRENT": Add(P("@@identity", "numeric", s.LastId) + "::numeric(38,0)"); i = j; continue;
+                        case "WITH": if (i + 2 < b && Hints.Contains(t[i + 2].T)) { i = j; continue; } break;
+                    }
+                }
+                if (u == "COLLATE") { i++; continue; }
+                if (u == "GETDATE" || u == "LEN") { Add(k.T); continue; }
+                if (k.T.StartsWith("#")) { Add(Sql.Q(k.T)); continue; }
+                if (Sql.PgReserved.Contains(k.Low) && !Next(i, "(")) { Add(Sql.Q(k.T)); continue; }
+                Add(k.T); continue;
+            }
+            switch (k.K)
+            {
+                case K.Id: Add(Sql.Q(k.T)); continue;
+                case K.Str: Add("'" + k.T.Replace("'", "''") + "'"); continue;
+                case K.Num: Add(k.T.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? "'\\x" + k.T.Substring(2) + "'::bytea" : k.T); continue;
+                case K.Var: Add(VarRef(k.T)); continue;
+            }
+            Add(k.T);
+        }
+        Flush(0);
+        return o.ToString();
+    }
+
+    static List<List<Tok>> Split(List<Tok> t, int a, int b)
+    {
+        var r = new List<List<Tok>> { new List<Tok>() }; int d = 0;
+        for (int i = a; i < b; i++)
+        {
+            if (t[i].Op("(")) d++; else if (t[i].Op(")")) d--;
+            if (d == 0 && t[i].Op(",")) { r.Add(new List<Tok>()); continue; }
+            r[r.Count - 1].Add(t[i]);
+        }
+        return r;
+    }
+
+    static string Style(string n) => n switch
+    {
+        "108" or "8" => "HH24:MI:SS", "111" => "YYYY/MM/DD", "11" => "YY/MM/DD", "112" => "YYYYMMDD", "120" or "20" => "YYYY-MM-DD HH24:MI:SS",
+        "121" or "21" => "YYYY-MM-DD HH24:MI:SS.MS", "103" => "DD/MM/YYYY", "101" => "MM/DD/YYYY", "102" => "YYYY.MM.DD", "23" => "YYYY-MM-DD",
+        "114" => "HH24:MI:SS:MS", _ => null
+    };
+
+    string VarRef(string name)
+    {
+        switch (name.ToUpperInvariant())
+        {
+            case "@@ROWCOUNT": return s.RowCount.ToString();
+            case "@@IDENTITY": return P("@@identity", "numeric", s.LastId) + "::numeric(38,0)";
+            case "@@ERROR": return "0";
+            case "@@TRANCOUNT": return s.TranCount.ToString();
+            case "@@SPID": return "51";
+            case "@@VERSION": return "'Microsoft SQL Server 2019 (stand-in over PostgreSQL)'";
+        }
+        if (name.StartsWith("@@")) throw new TsqlError(50000, name + " is not handled by the SQL Server stand-in.");
+        var v = s.VarOf(name, c);
+        return P(name, v.Type, v.Value);
+    }
+
+    string P(string name, string type, object value)
+    {
+        if (idx.TryGetValue(name, out var r)) return r;
+        var p = new NpgsqlParameter { Value = value ?? DBNull.Value };
+        switch (Session.Base(type))
+        {
+            case "int": p.NpgsqlDbType = NpgsqlDbType.Integer; break;
+            case "bigint": p.NpgsqlDbType = NpgsqlDbType.Bigint; break;
+            case "smallint": p.NpgsqlDbType = NpgsqlDbType.Smallint; break;
+            case "tinyint": p.NpgsqlDbType = NpgsqlDbType.Smallint; if (value is byte by) p.Value = (short)by; break;
+            case "bit": p.NpgsqlDbType = NpgsqlDbType.Boolean; break;
+            case "decimal": case "numeric": case "money": case "smallmoney": p.NpgsqlDbType = NpgsqlDbType.Numeric; break;
+            case "float": p.NpgsqlDbType = NpgsqlDbType.Double; break;
+            case "real": p.NpgsqlDbType = NpgsqlDbType.Real; break;
+            case "datetime": case "smalldatetime": case "datetime2": p.NpgsqlDbType = NpgsqlDbType.Timestamp; break;
+            case "date": p.NpgsqlDbType = NpgsqlDbType.Date; break;
+            case "time": p.NpgsqlDbType = NpgsqlDbType.Time; break;
+            case "varbinary": case "binary": case "image": case "timestamp": case "rowversion": p.NpgsqlDbType = NpgsqlDbType.Bytea; break;
+            case "uniqueidentifier": p.NpgsqlDbType = NpgsqlDbType.Uuid; break;
+            default: p.NpgsqlDbType = NpgsqlDbType.Unknown; if (value != null && !(value is DBNull) && !(value is string)) p.Value = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); break;
+        }
+        Ps.Add(p);
+        return idx[name] = "$" + Ps.Count;
+    }
+}
