@@ -37,7 +37,7 @@ partial class Session
     NpgsqlConnection pg; NpgsqlTransaction tx; int txCount;
     string db;
     object lastId = DBNull.Value; long rowCount;
-    bool noCount; int depth;
+    bool noCount; int depth, gen;
     public object LastId => lastId;
     public long RowCount => rowCount;
     public int TranCount => txCount;
@@ -49,6 +49,7 @@ partial class Session
         Rollback();
         pg?.Dispose();
         pg = new NpgsqlConnection(Pg.Cs(name)); pg.Open(); db = name;
+        gen = Pg.Gen.GetValueOrDefault(name.ToLowerInvariant());
     }
 
     string Key(string name) => db.ToLowerInvariant() + "|" + name.ToLowerInvariant();
@@ -707,6 +708,7 @@ partial class Session
         using (var f = File.OpenRead(file)) f.ReadExactly(head, 0, Math.Min(5, (int)f.Length));
         if (Encoding.ASCII.GetString(head) == "PGDMP")
         {
+            Pg.Scalar(name, Pg.Cast);
             try { Pg.Tool("pg_restore", "--no-owner", "-d", name, file); }
             catch (TsqlError) { if (Pg.Scalar(name, "SELECT count(*) FROM pg_class WHERE relnamespace = 'public'::regnamespace") is long n && n == 0) throw; }
             Pg.Ready(name);

@@ -54,8 +54,9 @@ static class Program
 // The PostgreSQL side: one database for each SQL Server database.
 static class Pg
 {
-    static readonly string Base = "Host=" + (Environment.GetEnvironmentVariable("PGHOST") ?? "127.0.0.1") + ";Port=5432;Username=tds;Password=tds;Search Path=public,tsql;Timeout=15;Command Timeout=0;Timezone=" + TimeZoneInfo.Local.Id + ";";
+    static readonly string Base = "Host=" + (Environment.GetEnvironmentVariable("PGHOST") ?? "127.0.0.1") + ";Port=5432;Username=tds;Password=tds;Search Path=public,tsql;Timeout=15;Include Error Detail=true;Command Timeout=0;Timezone=" + TimeZoneInfo.Local.Id + ";";
     public static string Cs(string db) => Base + "Database=" + db;
+    public static readonly ConcurrentDictionary<string, int> Gen = new ConcurrentDictionary<string, int>();
     static readonly ConcurrentDictionary<string, bool> ready = new ConcurrentDictionary<string, bool>();
 
     public static object Scalar(string db, string sql, params object[] args)
@@ -81,18 +82,19 @@ static class Pg
         NpgsqlConnection.ClearAllPools();
         Scalar("postgres", "DROP DATABASE IF EXISTS " + QC(name) + " WITH (FORCE)");
         ready.TryRemove(name, out _);
+        Gen.AddOrUpdate(name.ToLowerInvariant(), 1, (_, g) => g + 1);
         Engine.Forget(name);
     }
 
     // Helper objects that give PostgreSQL the T-SQL functions, operators and catalog views the code uses.
-    const string Setup = @"
+    public const string Cast = "UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype AND castcontext <> 'i';";
+    const string Setup = Cast + @"
 CREATE SCHEMA IF NOT EXISTS tsql;
 CREATE SEQUENCE IF NOT EXISTS tsql.rv;
 CREATE TABLE IF NOT EXISTS tsql.procs(name text PRIMARY KEY, src text NOT NULL);
 CREATE TABLE IF NOT EXISTS tsql.names(lname text PRIMARY KEY, name text NOT NULL);
 CREATE TABLE IF NOT EXISTS tsql.files(db text PRIMARY KEY, path text NOT NULL);
 DO $$ BEGIN CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat); EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
-UPDATE pg_cast SET castcontext = 'i' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype AND castcontext <> 'i';
 CREATE OR REPLACE FUNCTION tsql.getdate() RETURNS timestamp(3) AS 'SELECT localtimestamp(3)' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.getutcdate() RETURNS timestamp(3) AS 'SELECT (now() AT TIME ZONE ''UTC'')::timestamp(3)' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.len(text) RETURNS int AS 'SELECT length(rtrim($1))' LANGUAGE sql IMMUTABLE;

@@ -60,6 +60,7 @@ partial class Session
                 var (type, status, data) = Read();
                 o = new W();
                 if ((status & 0x08) != 0 && type != 0x12 && type != 0x10) Reset();
+                if (db != null && gen != Pg.Gen.GetValueOrDefault(db.ToLowerInvariant()) && Pg.Find(db) is string again) { tx = null; txCount = 0; Open(again); }
                 switch (type)
                 {
                     case 0x12:

@@ -41,7 +41,7 @@ class Tr
             if (k.Name)
             {
                 // [db].[dbo].name, db..name, dbo.name -> name
-                if (i + 2 < b && t[i + 1].Op(".") && (t[i + 2].Op(".") || (Dbo(t[i + 2]) && i + 3 < b && t[i + 3].Op(".")))) { i += t[i + 2].Op(".") ? 1 : 2; continue; }
+                if (i + 2 < b && t[i + 1].Op(".") && (t[i + 2].Op(".") || (Dbo(t[i + 2]) && i + 3 < b && t[i + 3].Op(".")))) { i += t[i + 2].Op(".") ? 2 : 3; continue; }
                 if (Dbo(k) && Next(i, ".")) { i++; continue; }
             }
             if (k.K == K.Word)
@@ -78,7 +78,7 @@ class Tr
                                 Add(fmt != null && (type.StartsWith("varchar") || type.StartsWith("char") || type == "text") ? "CAST(to_char(" + e + ", '" + fmt + "') AS " + type + ")" : "CAST(" + e + " AS " + type + ")");
                                 i = j; continue;
                             }
-                        case "COUNT": Add("CAST(COUNT(" + X(t, i + 2, j) + ") AS integer)"); i = j; continue;
+                        case "COUNT": if (j + 1 < b && t[j + 1].Is("OVER")) break; Add("CAST(COUNT(" + X(t, i + 2, j) + ") AS integer)"); i = j; continue;
                         case "SCOPE_IDENTITY": case "IDENT_CURRENT": Add(P("@@identity", "numeric", s.LastId) + "::numeric(38,0)"); i = j; continue;
                         case "WITH": if (i + 2 < b && Hints.Contains(t[i + 2].T)) { i = j; continue; } break;
                     }
@@ -156,7 +156,10 @@ class Tr
             case "time": p.NpgsqlDbType = NpgsqlDbType.Time; break;
             case "varbinary": case "binary": case "image": case "timestamp": case "rowversion": p.NpgsqlDbType = NpgsqlDbType.Bytea; break;
             case "uniqueidentifier": p.NpgsqlDbType = NpgsqlDbType.Uuid; break;
-            default: p.NpgsqlDbType = NpgsqlDbType.Unknown; if (value != null && !(value is DBNull) && !(value is string)) p.Value = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); break;
+            default:
+                // Text goes in as a literal: PostgreSQL types it from where it stands, as T-SQL converts strings.
+                if (value == null || value is DBNull) return "NULL";
+                return "'" + Convert.ToString(value is bool bv ? (bv ? "1" : "0") : value, System.Globalization.CultureInfo.InvariantCulture).Replace("\0", "").Replace("'", "''") + "'";
         }
         Ps.Add(p);
         return idx[name] = "$" + Ps.Count;
