@@ -111,6 +111,7 @@ CREATE OR REPLACE FUNCTION tsql.round(double precision, int) RETURNS double prec
 CREATE OR REPLACE FUNCTION tsql.isnumeric(text) RETURNS int AS 'SELECT CASE WHEN $1 ~ ''^\s*[-+]?[0-9]*\.?[0-9]+\s*$'' THEN 1 ELSE 0 END' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.db_name() RETURNS text AS 'SELECT current_database()::text' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.object_id(text) RETURNS int AS 'SELECT COALESCE(to_regclass(lower(regexp_replace($1, ''^(\[?dbo\]?\.)|[\[\]]'', '''', ''gi'')))::oid::int, (SELECT 1 FROM tsql.procs WHERE name = lower(regexp_replace($1, ''^(\[?dbo\]?\.)|[\[\]]'', '''', ''gi''))))' LANGUAGE sql;
+CREATE OR REPLACE FUNCTION tsql.object_id(text, text) RETURNS int AS 'SELECT tsql.object_id($1)' LANGUAGE sql;
 CREATE OR REPLACE VIEW tsql.sysdatabases AS SELECT datname::text AS name, oid::int AS dbid FROM pg_database WHERE NOT datistemplate AND datname <> 'postgres';
 CREATE OR REPLACE VIEW tsql.sysobjects AS SELECT COALESCE(n.name, c.relname::text) AS name, c.oid::int AS id, CASE c.relkind WHEN 'v' THEN 'V' ELSE 'U' END AS xtype
   FROM pg_class c LEFT JOIN tsql.names n ON n.lname = c.relname WHERE c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v')

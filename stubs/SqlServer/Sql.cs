@@ -143,7 +143,7 @@ static class Sql
             if (x.Op("(")) depth++; else if (x.Op(")")) depth--;
             else if (x.Is("CASE")) cs++;
             else if (x.Is("END") && cs > 0) cs--;
-            else if (depth == 0 && r.T.Count > 0 && x.K == K.Word && Starts.Contains(x.T))
+            else if (depth == 0 && cs == 0 && r.T.Count > 0 && x.K == K.Word && Starts.Contains(x.T))
             {
                 var prev = r.T[r.T.Count - 1]; string w = x.T.ToUpperInvariant();
                 bool cont = false;
