@@ -95,6 +95,7 @@ CREATE TABLE IF NOT EXISTS tsql.procs(name text PRIMARY KEY, src text NOT NULL);
 CREATE TABLE IF NOT EXISTS tsql.names(lname text PRIMARY KEY, name text NOT NULL);
 CREATE TABLE IF NOT EXISTS tsql.files(db text PRIMARY KEY, path text NOT NULL);
 DO $$ BEGIN CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat); EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
+DO $$ BEGIN CREATE CAST (varchar AS integer) WITH INOUT AS IMPLICIT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION tsql.getdate() RETURNS timestamp(3) AS 'SELECT localtimestamp(3)' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.getutcdate() RETURNS timestamp(3) AS 'SELECT (now() AT TIME ZONE ''UTC'')::timestamp(3)' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.len(text) RETURNS int AS 'SELECT length(rtrim($1))' LANGUAGE sql IMMUTABLE;

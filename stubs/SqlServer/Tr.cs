@@ -37,7 +37,6 @@ class Tr
             if (k.Op("(")) { depth++; Add("("); continue; }
             if (k.Op(")")) { Flush(depth); depth--; Add(")"); continue; }
             if (k.Is("UNION") || k.Is("EXCEPT") || k.Is("INTERSECT")) Flush(depth);
-            if (k.Is("ORDER") && pend.Count == 0 && depth == 0 && false) { }
             if (k.Name)
             {
                 // [db].[dbo].name, db..name, dbo.name -> name
