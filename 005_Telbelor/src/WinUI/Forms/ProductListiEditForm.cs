@@ -4,7 +4,6 @@ namespace Telbelor.WinUI.Forms
     using Telbelor;
     using Telbelor.DA;
     using Telbelor.Model.Data;
-    using Telbelor.Print;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -902,7 +901,7 @@ namespace Telbelor.WinUI.Forms
             ProductListGridEXStatic = this.gridEX1;
         }
 
-        private void RefreshGrid(DataSet myINDS)
+        private void RefreshGrid(System.Data.DataSet myINDS)
         {
             this.label_Wait.Visible = true;
             this.label_Wait.Update();
