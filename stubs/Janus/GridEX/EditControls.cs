@@ -107,7 +107,7 @@ namespace Janus.Windows.GridEX.EditControls
     public class IntegerUpDown : NumericUpDown
     {
         TextAlignment _textAlignment;
-        public IntegerUpDown() { Maximum = 100; }
+        public IntegerUpDown() { Maximum = int.MaxValue; }
         public new int Value { get { return (int)base.Value; } set { base.Value = Math.Max(base.Minimum, Math.Min(base.Maximum, value)); } }
         public new int Maximum { get { return (int)base.Maximum; } set { base.Maximum = value; } }
         public new int Minimum { get { return (int)base.Minimum; } set { base.Minimum = value; } }
@@ -158,11 +158,12 @@ namespace Janus.Windows.GridEX.EditControls
         public string ButtonOKText { get; set; } = "OK";
         public string ButtonCancelText { get; set; } = "Cancel";
         public bool UseCompatibleTextRendering { get; set; }
-        public event EventHandler CheckedValuesChanged;
+        public event EventHandler CheckedValuesChanged, ButtonClick, CloseUp;
 
         protected override void OnDropDown(EventArgs e)
         {
             base.OnDropDown(e);
+            ButtonClick?.Invoke(this, e);
             BeginInvoke((Action)ShowChecks);
         }
 
@@ -187,7 +188,7 @@ namespace Janus.Windows.GridEX.EditControls
                 f.Controls.Add(buttons);
                 f.Location = PointToScreen(new Point(0, Height));
                 f.Size = new Size(list.Width, 228);
-                if (f.ShowDialog(this) != DialogResult.OK) return;
+                if (f.ShowDialog(this) != DialogResult.OK) { CloseUp?.Invoke(this, EventArgs.Empty); return; }
                 for (int i = 0; i < DropDownList.RowCount; i++)
                 {
                     DropDownList.Row = i;
@@ -195,6 +196,7 @@ namespace Janus.Windows.GridEX.EditControls
                 }
             }
             CheckedValuesChanged?.Invoke(this, EventArgs.Empty);
+            CloseUp?.Invoke(this, EventArgs.Empty);
         }
     }
 }

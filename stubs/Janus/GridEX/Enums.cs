@@ -4,7 +4,7 @@ namespace Janus.Windows.GridEX
     public enum InheritableBoolean { Default, True, False }
     public enum BoundMode { Bound, Unbound }
     public enum EditType { Default, NoEdit, TextBox, DropDownList, Combo }
-    public enum ButtonStyle { NoButton, TextBox, Ellipsis, Button, EditButton, DropDown, DropDownList, Combo, Spinner }
+    public enum ButtonStyle { Default, NoButton, TextBox, Ellipsis, Button, EditButton, DropDown, DropDownList, Combo, Spinner, TextBoxWithButton, EllipsisButton, ButtonCell }
     public enum CellButtonDisplayMode { Default, Always }
     public enum TextAlignment { Empty, Near, Center, Far }
     public enum RowType { Record, NewRecord, TotalRow, GroupHeader }

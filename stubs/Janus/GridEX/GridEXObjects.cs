@@ -40,16 +40,17 @@ namespace Janus.Windows.GridEX
 
     public class GridEXValueListItem
     {
-        public GridEXValueListItem(object value, string text) { Value = value; Text = text; }
+        public GridEXValueListItem(object value, string text, int imageIndex) { Value = value; Text = text; ImageIndex = imageIndex; }
         public object Value { get; set; }
+        public int ImageIndex { get; set; }
         public string Text { get; set; }
     }
 
     /// <summary>Value/text pairs of a column: the cell keeps the value and shows the text.</summary>
     public class GridEXValueListItemCollection : List<GridEXValueListItem>
     {
-        public GridEXValueListItem Add(object value, string text) { var i = new GridEXValueListItem(value, text); Add(i); return i; }
-        public GridEXValueListItem Add(object value, string text, int imageIndex) { return Add(value, text); }
+        public GridEXValueListItem Add(object value, string text) { return Add(value, text, -1); }
+        public GridEXValueListItem Add(object value, string text, int imageIndex) { var i = new GridEXValueListItem(value, text, imageIndex); Add(i); return i; }
     }
 
     public class GridEXColumn
@@ -77,7 +78,7 @@ namespace Janus.Windows.GridEX
         /// <summary>The grid of choices this column drops down (the layout would name it; made on first use).</summary>
         public GridEXDropDown DropDown { get { return _dropDown ?? (_dropDown = new GridEXDropDown()); } set { _dropDown = value; } }
         internal bool HasDropDown { get { return _dropDown != null && _dropDown.RowCount > 0 || ValueList.Count > 0; } }
-        internal bool HasButton { get { return ButtonStyle != ButtonStyle.NoButton && ButtonStyle != ButtonStyle.TextBox || _dropDown != null || ValueList.Count > 0 || EditType == EditType.DropDownList || EditType == EditType.Combo; } }
+        internal bool HasButton { get { return ButtonStyle != ButtonStyle.NoButton && ButtonStyle != ButtonStyle.TextBox && ButtonStyle != ButtonStyle.Default || _dropDown != null || ValueList.Count > 0 || EditType == EditType.DropDownList || EditType == EditType.Combo; } }
     }
 
     /// <summary>The columns of a table; a key not yet present makes its column, as the (empty) design-time layout would have.</summary>
@@ -118,7 +119,19 @@ namespace Janus.Windows.GridEX
         internal GridEXCell(GridEXRow row, GridEXColumn column) { _row = row; Column = column; }
         public GridEXColumn Column { get; }
         public object Value { get { return _row.Grid.GetCellValue(_row.RowIndex, Column); } set { _row.Grid.SetCellValue(_row.RowIndex, Column, value); } }
-        public string Text { get { return _row.Grid.CellText(Column, Value); } }
+        /// <summary>The shown text; setting it stores the value of the value-list item with that text, or the text itself.</summary>
+        public string Text
+        {
+            get { return _row.Grid.CellText(Column, Value); }
+            set
+            {
+                if (Text == value) return;
+                var i = Column.ValueList.Find(x => x.Text == value);
+                Value = i != null ? i.Value : value;
+            }
+        }
+        /// <summary>The image index of the value-list item the cell holds, or -1.</summary>
+        public int ImageIndex { get { var i = _row.Grid.ValueListItem(Column, Value); return i == null ? -1 : i.ImageIndex; } }
     }
 
     public class GridEXCellCollection
