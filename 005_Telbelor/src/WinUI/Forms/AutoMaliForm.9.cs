@@ -3,14 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.DA;
-using Telbelor.ListBL;
 using Telbelor.Model.Data;
-using Telbelor.CrystalReports.Accounting;
 
 using PosInterface;
 using System.Drawing.Printing;
 using Kiccc.Ing.PcPos.Serial;
-using Common.Control;
 using PcPosClassLibrary;
 
 namespace Telbelor.WinUI.Forms
@@ -18,18 +15,15 @@ namespace Telbelor.WinUI.Forms
     public partial class AutoMaliForm : BaseForm1
     {
         #region Variable And Properies
-        private AutomaliFormDATA AutoMaliData;
         private CommonDA m_CommonDA = new CommonDA();
         private BankAccountsDA m_BankAccountsDA = new BankAccountsDA();
         private CustomerDA m_CustomerDA = new CustomerDA();
         private SarfaslDA m_SarfaslDA = new SarfaslDA();
         private SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
         private InvoicePrintSettingDA m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
-        private DataSet _SearchDataset = new DataSet();
+        private System.Data.DataSet _SearchDataset = new System.Data.DataSet();
 
         #region
-        PCPOS PasargadPos;
-        SerialIngenico IranKishPos;
         public static int _12LastFromSarfasl = 0;
         public static int _12LastToSarfasl = 0;
         private bool _Closing = false;   

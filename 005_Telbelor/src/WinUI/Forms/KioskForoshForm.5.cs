@@ -1,6 +1,4 @@
-using Telbelor.BE;
 using Telbelor.DA;
-using PublicClass;
 using System;
 using System.Data;
 using System.Drawing;
@@ -13,7 +11,6 @@ namespace Telbelor.WinUI.Forms
     {
         #region *** Variable & Const ***
         private ProductData ProData_Current = null;
-        MyPcDefaultDA m_MyPcDefaultDA = null;
         SoftwareSettingDA m_SoftwareSettingDA = null;
         CommonDA m_CommonDA = null;
 
