@@ -16,8 +16,8 @@ namespace Janus.Windows.GridEX.EditControls
         }
     }
 
-    /// <summary>A text box with an optional button at its end that raises ButtonClick.</summary>
-    public class EditBase : TextBox
+    /// <summary>A text box (masked when given a mask) with an optional button at its end that raises ButtonClick.</summary>
+    public class EditBase : MaskedTextBox
     {
         readonly Button _button = new Button { Dock = DockStyle.Right, Width = 22, Visible = false, Text = "…", Cursor = Cursors.Default };
         EditButtonStyle _buttonStyle;
@@ -92,15 +92,10 @@ namespace Janus.Windows.GridEX.EditControls
     }
 
     /// <summary>A masked box; Text holds the typed characters with the mask's literals (e.g. 1402/01/15).</summary>
-    public class MaskedEditBox : MaskedTextBox
+    public class MaskedEditBox : EditBase
     {
-        TextAlignment _textAlignment;
         public MaskedEditBox() { Culture = CultureInfo.InvariantCulture; }
         public bool Numeric { get; set; }
-        public TextAlignment TextAlignment { get { return _textAlignment; } set { _textAlignment = value; TextAlign = Align.Of(value); } }
-        public bool UseCompatibleTextRendering { get; set; }
-        public Color DisabledBackColor { get; set; }
-        public Font ButtonFont { get; set; }
     }
 
     /// <summary>An up-down box of whole numbers.</summary>
