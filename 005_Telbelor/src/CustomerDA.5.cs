@@ -11,7 +11,6 @@ namespace Telbelor
 {
     public partial class CustomerDA
     {
-        string _ConSTR;
 
         public void UpdateFirstBedBes(CustomerData myCustomer, decimal FirstBedBes, out int NetWorkCode, bool WithMessage=true)
         {

@@ -11,7 +11,7 @@ using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 namespace Telbelor
 {
-    public class CustomerDA
+    public partial class CustomerDA
     {
         Telbelor.DA.SarfaslDA m_SarfaslDA;
         string _ConSTR;

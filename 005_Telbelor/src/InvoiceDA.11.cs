@@ -9,7 +9,6 @@ namespace Telbelor
 {
     public partial class InvoiceDA
     {
-        string _ConSTR;
 
         #region InvoiceHavaleh
         public void DeleteHavaleh(int Invoice_Id, int Invoice_IdDest)

@@ -17,11 +17,10 @@ namespace Telbelor
     /// <summary>
     /// This object represents the properties and methods of a Invoice.
     /// </summary>
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
         #region Private Fields
 
-        private string _ConSTR;
 
         #endregion Private Fields
 

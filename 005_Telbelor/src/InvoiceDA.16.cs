@@ -6,9 +6,8 @@ using System.Windows.Forms;
 
 namespace Telbelor
 {
-    public  class InvoiceDA
+    public partial class InvoiceDA
     {
-        string _ConSTR;
 
         public  decimal SumTotalBargashtOfUserKholaseFY(DateTime _StartDate, DateTime _EndDate, int _UserId, int _VasetehId, IList<int> _MyCustomerList)
         {

@@ -11,12 +11,8 @@ namespace Telbelor
     /// Reads invoice rows and their related records. Each method opens its own connection and
     /// disposes it before returning.
     /// </summary>
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
-        /// <summary>
-        /// The connection string used by every method. Nothing in this class assigns it.
-        /// </summary>
-        private string _ConSTR;
         /// <summary>
         /// Returns the voucher id of an invoice. It returns 0 when the SanadId column is null or
         /// the read fails; a read failure is shown in a right-to-left error box.

@@ -15,9 +15,8 @@ namespace Telbelor
     /// <summary>
     /// Data access for invoice documents, working against the connection string in _ConSTR.
     /// </summary>
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
-        private string _ConSTR;
         /// <summary>
         /// Loads the invoice whose SanadId matches, then its related records. Any failure in either
         /// stage returns null instead of throwing.

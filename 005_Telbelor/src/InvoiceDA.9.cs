@@ -16,7 +16,6 @@ namespace Telbelor
     public partial class InvoiceDA
     {
         #region 'Fields"
-        private string _ConSTR = Common.ConStr ;
         #endregion
         #region public Methods
 

@@ -7,7 +7,7 @@ using System.Data;
 
 namespace Telbelor
 {
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
         private string _ConSTR;
         public InvoiceDA()

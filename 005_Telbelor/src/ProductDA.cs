@@ -8,7 +8,7 @@ using Telbelor.WinUI.Forms;
 namespace Telbelor
 {
 
-    public class ProductDA
+    public partial class ProductDA
     {
         string _ConSTR;
         public ProductDA()
