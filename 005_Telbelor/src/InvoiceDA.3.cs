@@ -307,7 +307,7 @@ namespace Telbelor
             bool IsOk = true;
             InvoiceItemDA IDA = new InvoiceItemDA();
             Telbelor.DA.Product_AnbarDA PADA = new DA.Product_AnbarDA();
-            Telbelor.DA.ProductDA PDA = new DA.ProductDA();
+            ProductDA PDA = new ProductDA();
             Telbelor.DA.SoftwareSettingDA SDA = new SoftwareSettingDA();
             Telbelor.DA.MyPcDefaultDA MyPcDefaultData = new DA.MyPcDefaultDA();
             Telbelor.DA.Product_Serial_InvoiceDA thePSBDA = new DA.Product_Serial_InvoiceDA();

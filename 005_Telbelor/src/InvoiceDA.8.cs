@@ -78,7 +78,7 @@ namespace Telbelor
 
             InvoiceData InvoiceData_fromD2 = new InvoiceData();
             InvoiceData_fromD2 = GetById(Invoice_DataDest.InvoiceId);
-            Telbelor.DA.ProductDA ProductDA = new Telbelor.DA.ProductDA();
+            ProductDA ProductDA = new ProductDA();
             Telbelor.DA.Product_Serial_InvoiceDA Product_Serial_InvoiceDA = new Telbelor.DA.Product_Serial_InvoiceDA();
             Telbelor.DA.Product_SerialDA Product_SerialDA = new Telbelor.DA.Product_SerialDA();
 

@@ -24,7 +24,7 @@ namespace Telbelor.Model.Data
 
         private int _CustomerId;
 
-        private Model.Data.CustomerData _theCustomer;
+        private CustomerData _theCustomer;
 
         private int _FromBankAccountId;
 
@@ -72,7 +72,7 @@ namespace Telbelor.Model.Data
         private SarfaslDATA _theSarfaslForBon;
 
         private int _VasetehId;
-        private Model.Data.CustomerData _TheVaseteh;
+        private CustomerData _TheVaseteh;
 
 
         private IList<MultiCardInSanadDATA> _theMultiCardInSanad;
@@ -142,13 +142,13 @@ namespace Telbelor.Model.Data
             set { _CustomerId = value; }
         }
 
-        public Model.Data.CustomerData theCustomer
+        public CustomerData theCustomer
         {
             get
             {
                 if (_theCustomer == null)
                 {
-                    _theCustomer = new Model.Data.CustomerData();
+                    _theCustomer = new CustomerData();
                 }
                 return _theCustomer;
             }
@@ -355,13 +355,13 @@ namespace Telbelor.Model.Data
             set { _VasetehId = value; }
         }
 
-        public Model.Data.CustomerData TheVaseteh
+        public CustomerData TheVaseteh
         {
             get
             {
                 if (_TheVaseteh == null)
                 {
-                    _TheVaseteh = new Model.Data.CustomerData();
+                    _TheVaseteh = new CustomerData();
                 }
                 return _TheVaseteh;
             }

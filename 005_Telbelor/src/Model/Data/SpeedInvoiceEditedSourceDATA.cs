@@ -36,8 +36,8 @@ namespace Telbelor.Model.Data
         /// Reading it builds a blank CustomerData but does not set CustomerId, so the id and the
         /// object can disagree.
         /// </summary>
-        private Data.CustomerData _theCustomer;
-        public Data.CustomerData theCustomer
+        private CustomerData _theCustomer;
+        public CustomerData theCustomer
         {
             get { if (_theCustomer == null) { _theCustomer = new CustomerData(); } return _theCustomer; }
             set { _theCustomer = value; }
@@ -97,8 +97,8 @@ namespace Telbelor.Model.Data
         /// The same lazy pattern as the other links; a blank StatusData means it was never set, not
         /// that the status is empty.
         /// </summary>
-        private Data.StatusData _theStatus;
-        public Data.StatusData theStatus
+        private StatusData _theStatus;
+        public StatusData theStatus
         {
             get { if (_theStatus == null) { _theStatus = new StatusData(); } return _theStatus; }
             set { _theStatus = value; }
