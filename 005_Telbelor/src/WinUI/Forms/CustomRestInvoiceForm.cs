@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Commander;
 using Telbelor.DA;
-using Telbelor.Model.Model.ModelMessages;
-using Telbelor.WinUI.FormControl;
-using UJStorageReports.Forms;
 #endregion
 
 namespace Telbelor.WinUI.Forms
@@ -110,9 +107,6 @@ namespace Telbelor.WinUI.Forms
         Telbelor.DA.InvoicePrintSettingDA m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
         Telbelor.DA.RestInvoiceLocationDA m_RestInvoiceLocationDA = new Telbelor.DA.RestInvoiceLocationDA();
         Telbelor.DA.RestShiftDA m_RestShiftDA = new Telbelor.DA.RestShiftDA();
-        private Label myLable;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox myFewNumeric;
-        private Janus.Windows.GridEX.EditControls.NumericEditBox myPriceNumeric;
 
         /// <summary>
         /// This is public and created here, so it is never null on a new form unless a caller

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.Common;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.TTMSDATA;
 using Telbelor.WinUI.Forms.AdvancedPrintForm.TTMSAdvancedPrintForm;
 using Telbelor.WinUI.Forms.CrystalForm.TTMSCrystalForm;
-using Telbelor.WinUI.Forms.DataSet.TTMSDataSet;
-using Telbelor.WinUI.GridEXStyle;
 using CheckBox = System.Windows.Forms.CheckBox;
 using ComboBox = System.Windows.Forms.ComboBox;
 using ErrorProvider = System.Windows.Forms.ErrorProvider;
@@ -696,21 +693,6 @@ namespace Telbelor.WinUI.Forms
                     com.ExecuteNonQuery();
                 }
             }
-        }
-
-        /// <summary>
-        /// Turns user-typed text into a numeric SQL literal that is written in the invariant
-        /// culture, so any local decimal separator never reaches the query text.
-        /// NumberStyles.Number accepts a sign, thousands separators and a decimal point, so "
-        /// 1,250.5 " becomes "1250.5". Null, blank or unparsable text becomes the literal NULL. A
-        /// comparison with NULL is never true, so a filter built from such input matches no rows.
-        /// </summary>
-        private static string ToSqlNumber(string text)
-        {
-            decimal value;
-            if (text != null && decimal.TryParse(text.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out value))
-                return value.ToString(CultureInfo.InvariantCulture);
-            return "NULL";
         }
     }
 }

@@ -4,9 +4,6 @@ using NewDLL.Database.TableAccesMethods;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.Service;
-using Telbelor.Service.Interface;
-using SharedClass;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,15 +13,11 @@ using System.IO.Ports;
 using System.Net;
 using System.Windows.Forms;
 using POS_PC;
-using Welvevik;
 
 namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
     {
-        private Janus.Windows.GridEX.GridEX gridEX1;
-
-        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GhabelePardakht;
         private Panel panel_ProductImage;
         private PictureBox pictureBox_ProductImage;
         private bool ShowImageOfProductInInvoice = false;
@@ -36,7 +29,6 @@ namespace Telbelor.WinUI.Forms
         private Telbelor.DA.CommonDA m_CommonDA = new Telbelor.DA.CommonDA();
         private Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
         private bool SetAvarezMaliatInFori = false;
-        char mych = (char)0;
 
         /// <summary>
         /// Maps the Persian yeh and kaf to their Arabic code points, so text run through here

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Telbelor.Common;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Commander;
@@ -117,7 +116,6 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private bool NewMode;
         private bool _Error = false;
-        private Telbelor.DA.SefareshCakeDA m_SefareshCakeDA;
 
         /// <summary>
         /// This public field has no initializer, so it is null until set. Callers outside the form
