@@ -4,9 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Telbelor.Model.Base;
 using Telbelor.DA;
-using Telbelor.Model.SpRetVal;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 namespace Telbelor

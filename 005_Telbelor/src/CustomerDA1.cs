@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telbelor.Common;
 using Telbelor.DA;
 
 namespace Telbelor

@@ -1,18 +1,9 @@
 using System;
 using System.Windows.Forms;
-using BaseAccounting.Business;
-using BaseAccounting.Data;
-using Embriodata;
 using PcPos.Data;
-using Telbelor.Business;
-using Telbelor.Data;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Forms.POS;
-using Telbelor.WinUI.Forms.Setting;
-using Telbelor.WinUI.Forms.Workshop;
 using Telbelor.WinUI.Lists;
 using Telbelor.WinUI.Reports;
-using POS_DOT_NET;
 namespace Telbelor
 {
     public partial class HomePage : Form

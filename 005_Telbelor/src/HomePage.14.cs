@@ -1,12 +1,9 @@
 using System.Windows.Forms;
-using Telbelor.Model.Common;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using System.Management;
 using System.Data.SqlClient;
 using System.Net.NetworkInformation;
-using System.Printing;
-using Janus.Data;
 
 namespace Telbelor
 {

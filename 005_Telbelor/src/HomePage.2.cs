@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.BO;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.ButtonBar;
 using Microsoft.Office.Interop.Excel;
 using Telbelor.WinUI.Reports;
 using System.Threading;
 using NewDLL;
-using Janus.Data;
 using System.ServiceProcess;
 
 namespace Telbelor

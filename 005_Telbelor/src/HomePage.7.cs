@@ -9,7 +9,6 @@ using Telbelor.DA;
 using Janus.Windows.GridEX.EditControls;
 using System.Data.SqlClient;
 using Telbelor.Model;
-using Telbelor.WinUI.Forms.Production;
 using System.Collections;
 using Telbelor.Model.Data;
 using System.Data.OleDb;

@@ -5,12 +5,9 @@ using Telbelor.DA;
 using Janus.Windows.UI.CommandBars;
 using System.Diagnostics;
 using Telbelor.Model.Data;
-using Telbelor.DB;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Tools;
 using Telbelor.WinUI.Reports;
 using System.Data.SqlClient;
-using Telbelor.Classes;
 
 namespace Telbelor
 {

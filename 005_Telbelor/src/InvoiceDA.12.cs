@@ -4,14 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Telbelor.UI;
-using Telbelor.BLL;
 using Telbelor.DA;
-using Telbelor.BLL.Administrator;
-using AccountingPCSample;
-using AccountingPCSample.BLL.Administrator;
-using ENT;
-using VALSANO.DA;
 
 namespace Telbelor
 {

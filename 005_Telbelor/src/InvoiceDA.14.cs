@@ -5,8 +5,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Telbelor.Model;
-using Telbelor.BLL;
-using Telbelor.Para;
 using System.Data.SqlClient;
 using Telbelor.Model.DTO;
 

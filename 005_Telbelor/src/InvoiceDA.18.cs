@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Telbelor;
 using Telbelor.Model.Data;
 using System.Collections;
-using Telbelor.Validation;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.DataSet;
 using CrystalDecisions.Shared;

@@ -5,9 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.DA.Sanad;
 using Telbelor.Model.Data;
-using Telbelor.Revievable;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor

@@ -1,15 +1,9 @@
 using System;
 using System.Data.SqlClient;
 using System.Data; 
-using PosDB.Model.Data;
-using PosDB.Model.CustomData;
 using System.Windows.Forms ;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using SanadDataEntry;
-using PosDB.DA;
-using PosDB.DA.CustomDA;
-using Telbelor.Cls;
 
 namespace Telbelor
 {

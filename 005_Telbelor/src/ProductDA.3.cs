@@ -7,7 +7,6 @@ namespace Telbelor
     using System.Data.SqlClient;
     using System.Windows.Forms;
     using Telbelor;
-    using Telbelor.BL;
     using Telbelor.DA;
     using Telbelor.WinUI.Forms;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Telbelor.WinUI.Forms;
-using Telbelor.ClassData;
 using Telbelor.DA;
 using System.Data;
 using System.Data.SqlClient;

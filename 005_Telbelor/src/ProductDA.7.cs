@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data;
-using Telbelor.UserManagement.DA;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.DTO;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbelor.DTO;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor

@@ -1,9 +1,6 @@
-using Practice;
-using Telbelor.Langauage;
 using Telbelor.Model.DTO;
 using System.Data.SqlClient;
 using Telbelor.Model.Data;
-using Practice.Utilities;
 
 namespace Telbelor.Model.DTO
 {

@@ -1,7 +1,4 @@
-using Practice;
 using System.Data.SqlClient;
-using Telbelor.Langauage;
-using Practice.Utilities;
 using System.Windows.Forms;
 using Telbelor.Model.DTO;
 

@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using Practice;
-using Telbelor.Langauage;
 using Telbelor.Model.DTO;
 namespace Telbelor.Model.DTO
 {

@@ -1,6 +1,5 @@
 using Telbelor.Model.DTO;
 using System.Data.SqlClient;
-using Telbelor.Langauage;
 using Commander;
 namespace Telbelor.Model.DTO
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Telbelor.Model.Data;
-using Telbelor.Classes;
 
 namespace Telbelor.Model.DTO
 {

@@ -1,6 +1,4 @@
-using Practice;
 using System.Data.SqlClient;
-using Telbelor.Langauage;
 using Telbelor.Model.DTO;
 
 namespace Telbelor.Model.DTO

@@ -1,5 +1,4 @@
 using System;
-using Telbelor.Classes;
 
 namespace Telbelor.Model.DTO
 {

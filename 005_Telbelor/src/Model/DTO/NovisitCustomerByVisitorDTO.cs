@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Practice;
 using Telbelor.Model.DTO;
 
 namespace Telbelor.Model.DTO

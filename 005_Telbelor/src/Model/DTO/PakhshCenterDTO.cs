@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using Practice;
-using Telbelor.Langauage;
 namespace Telbelor.Model.DTO
 {
     /// <summary>

@@ -1,10 +1,7 @@
-using Practice;
 using System.Data.SqlClient;
-using Telbelor.Langauage;
 using System.Windows.Forms;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
-using Practice.Utilities;
 
 namespace Telbelor.Model.DTO
 {

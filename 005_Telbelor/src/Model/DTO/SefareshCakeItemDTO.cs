@@ -1,5 +1,4 @@
 using Commander;
-using Practice;
 using System.Data.SqlClient;
 namespace Telbelor.Model.DTO
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Practice;
 
 namespace Telbelor.Model.DTO
 {

@@ -1,5 +1,3 @@
-using Practice;
-using Telbelor.Langauage;
 using Telbelor.Model.DTO;
 using System;
 using System.Data.SqlClient;

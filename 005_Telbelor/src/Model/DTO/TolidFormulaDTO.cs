@@ -1,4 +1,3 @@
-using Practice;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System.Data.SqlClient;

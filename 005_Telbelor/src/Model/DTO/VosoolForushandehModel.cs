@@ -1,9 +1,7 @@
 using System;
 using System.Data.SqlClient;
-using Practice;
 using Telbelor.Model.DTO;
 using System.Windows.Forms;
-using Telbelor.Langauage;
 using NewDLL;
 
 namespace Telbelor.Model.DTO

@@ -1,4 +1,3 @@
-using Practice;
 using System.Data.SqlClient;
 using Telbelor.Model.DTO;
 namespace Telbelor.Model.Data

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Telbelor.Util;
 using System.Collections;
 
 namespace Telbelor.Model.Data

@@ -1,5 +1,4 @@
 using System;
-using Telbelor.Util;
 
 namespace Telbelor.Model.Data
 {

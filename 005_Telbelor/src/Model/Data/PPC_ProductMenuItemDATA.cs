@@ -1,4 +1,3 @@
-using Telbelor.Util;
 
 namespace Telbelor.Model.Data
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Telbelor.Classes;
 
 namespace Telbelor.Model.Data
 {

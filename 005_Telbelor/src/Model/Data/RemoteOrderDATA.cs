@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Telbelor.Util;
 using System.Collections;
 
 namespace Telbelor.Model.Data

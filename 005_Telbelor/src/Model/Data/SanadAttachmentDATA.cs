@@ -1,4 +1,3 @@
-using PosUserControlLibrary;
 
 
 namespace Telbelor.Model.Data

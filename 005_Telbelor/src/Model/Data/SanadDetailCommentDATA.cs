@@ -1,4 +1,3 @@
-using Telbelor.Classes;
 
 namespace Telbelor.Model.Data
 {

@@ -1,5 +1,4 @@
 using System;
-using PosUserControlLibrary;
 
 
 namespace Telbelor.Model.Data
