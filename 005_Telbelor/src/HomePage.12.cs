@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PcPos.Data;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
 using Telbelor.WinUI.Reports;

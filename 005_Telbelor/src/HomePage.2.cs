@@ -6,7 +6,6 @@ using Janus.Windows.ButtonBar;
 using Microsoft.Office.Interop.Excel;
 using Telbelor.WinUI.Reports;
 using System.Threading;
-using NewDLL;
 using System.ServiceProcess;
 
 namespace Telbelor

@@ -5,7 +5,6 @@ using Telbelor.Model;
 using Telbelor.WinUI.Lists;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using MsgBox = Telbelor.Common.MsgBox;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 
@@ -975,7 +974,7 @@ namespace Telbelor
                         }
                         else
                         {
-                            Common.MsgBox.ShowMessage(0, "مشتری مربوط به شارژ شماره ثابت " + RFIDSharj.RFIDSharjId.ToString() + " یافت نشد ", "اخطار  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "مشتری مربوط به شارژ شماره ثابت " + RFIDSharj.RFIDSharjId.ToString() + " یافت نشد ", "اخطار  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
                     }
                 }

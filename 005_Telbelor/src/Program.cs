@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using POS_PC.HelperClasses;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
 using Telbelor.DA;

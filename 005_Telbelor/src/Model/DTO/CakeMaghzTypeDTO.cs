@@ -1,6 +1,5 @@
 using Telbelor.Model.DTO;
 using System.Data.SqlClient;
-using Commander;
 namespace Telbelor.Model.DTO
 {
     #region #CakeMaghzTypeDTO

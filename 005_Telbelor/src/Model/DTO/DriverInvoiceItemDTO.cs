@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using Telbelor.Model.DTO;
 using System.Windows.Forms;
-using NewDLL;
 
 namespace Telbelor.Model.DTO
 {

@@ -1,4 +1,3 @@
-using Commander;
 using System.Data.SqlClient;
 namespace Telbelor.Model.DTO
 {

@@ -1,4 +1,3 @@
-using PcPosClassLibrary;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,3 @@
-using PcPosClassLibrary;
 
 namespace Telbelor.Model.Data
 {

@@ -1,4 +1,3 @@
-using PcPosClassLibrary;
 using System.Collections.Generic;
 
 namespace Telbelor.Model.Data

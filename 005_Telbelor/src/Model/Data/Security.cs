@@ -1,5 +1,4 @@
 using Telbelor.Model.Data.TTMSDATA;
-using Commander;
 
 namespace Telbelor.Model.Data
 {
