@@ -5,8 +5,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Telbelor.Model;
-using Telbelor.BLL;
-using Telbelor.Para;
 using System.Data.SqlClient;
 using Telbelor.Model.DTO;
 
@@ -17,11 +15,10 @@ namespace Telbelor
     /// <summary>
     /// This object represents the properties and methods of a Invoice.
     /// </summary>
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
         #region Private Fields
 
-        private string _ConSTR;
 
         #endregion Private Fields
 

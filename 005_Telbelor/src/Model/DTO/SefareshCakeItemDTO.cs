@@ -1,5 +1,3 @@
-using Commander;
-using Practice;
 using System.Data.SqlClient;
 namespace Telbelor.Model.DTO
 {
