@@ -39,7 +39,7 @@ namespace CrystalDecisions.Windows.Forms
                 foreach (var t in r.Tables())
                 {
                     var page = new TabPage(t.TableName);
-                    page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = t, ReadOnly = true });
+                    page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = t, ReadOnly = true, AllowUserToAddRows = false });
                     tabs.TabPages.Add(page);
                 }
         }
