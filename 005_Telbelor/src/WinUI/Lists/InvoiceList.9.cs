@@ -16,7 +16,6 @@ namespace Telbelor.WinUI.Lists
     {
         #region '  Private Fields  '
 
-        private IContainer components;
 
      
 

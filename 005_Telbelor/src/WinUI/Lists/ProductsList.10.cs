@@ -16,14 +16,6 @@ namespace Telbelor.WinUI.Lists
 {
     public partial class ProductsList : BaseList1
     {
-        public static string ColumnSearch;
-        public static string _SortMode;
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
-        public static string WhereSqlGrid;
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
 
         /// <summary>
         /// Converts a quantity typed in a box into a number literal for the SQL text. A '/' counts
@@ -779,7 +771,6 @@ namespace Telbelor.WinUI.Lists
             }
         }
 
-        public static String _ContainText;
 
         private void textBox_Contain_TextChanged (object sender, EventArgs e)
         {

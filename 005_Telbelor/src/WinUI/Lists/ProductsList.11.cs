@@ -9,8 +9,6 @@ namespace Telbelor.WinUI.Lists
 {
     public partial class ProductsList : BaseList1
     {
-        public static string ColumnSearch, myWhereStr;
-        public static string WhereSqlMain, WhereSqlSub, WhereSqlGrid, WhereSqlIsActive, WhereSqlAnbar,WhereExist;
 
         private void comboBox_Anbar_KeyPress(object sender, KeyPressEventArgs e)
         {

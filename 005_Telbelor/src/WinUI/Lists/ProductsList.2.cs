@@ -22,15 +22,6 @@ namespace Telbelor.WinUI.Lists
         /// These filter fragments and the search column are static, so they are shared by every
         /// ProductsList instance. The constructor rebuilds most of them on each open.
         /// </summary>
-        public static string ColumnSearch;
-        public static string _SortMode;
-        public static string myWhereStr;
-        public static string WhereSqlMain = ""; 
-        public static string WhereSqlSub = "";
-        public static string WhereSqlGrid = "";
-        public static string WhereSqlIsActive = "";
-        public static string WhereSqlAnbar = "";
-        public static string WhereExist = "";
         /// <summary>
         /// ch is the character typed before the list opened; ' ' means any or unknown. FacType
         /// picks the stock and article filter. IsInvoiceMivitraForm drops the active, stock and

@@ -23,15 +23,6 @@ namespace Telbelor.WinUI.Lists
         /// These statics are shared by every instance of the list, so opening a second picker
         /// overwrites the search column, sort mode and filter text the first one uses.
         /// </summary>
-        public static string ColumnSearch;
-        public static string _SortMode;
-        public static string myWhereStr;
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
-        public static string WhereSqlGrid;
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
 
 
 

@@ -14,15 +14,6 @@ namespace Telbelor.WinUI.Lists
 {
     public partial class ProductsList : BaseList1
     {
-        public static string ColumnSearch;
-        public static string _SortMode;
-        public static string myWhereStr;
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
-        public static string WhereSqlGrid;
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
 
         /// <summary>
         /// Search column, sort mode and every WHERE fragment are static, so they are shared by all

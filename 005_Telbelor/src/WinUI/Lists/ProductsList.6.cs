@@ -10,22 +10,13 @@ namespace Telbelor.WinUI.Lists
     public partial class ProductsList : BaseList1
     {
         //--پراپرتیها    
-        public static string ColumnSearch;
-        public static string _SortMode;             //--بر اساس بر روی ستون هدر گرید کبیک کند و مشخص شود که بر اساس کدام ستون عمل مرتب سازی گرید جواب دهد
-        public static string myWhereStr;
 
 
 
         #region جداولی که در جستجو وجود دارد برای گرید اصلی و تجمعی
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
         //--برای گرید
-        public static string WhereSqlGrid;
 
         #region state 2 ConceptModel
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
         #endregion
         #endregion
 

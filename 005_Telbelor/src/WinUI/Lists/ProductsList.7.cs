@@ -17,15 +17,6 @@ namespace Telbelor.WinUI.Lists
 
 
 
-        public static string ColumnSearch;
-        public static string _SortMode;
-        public static string myWhereStr;
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
-        public static string WhereSqlGrid;
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
         protected override void ToolStripMenuItem_Sayer3_Click(object sender, EventArgs e)
         {
             if (dataGridView1.CurrentRow != null)

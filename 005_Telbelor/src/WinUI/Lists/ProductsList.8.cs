@@ -938,13 +938,6 @@ namespace Telbelor.WinUI.Lists
         /// These are static, so every ProductsList instance shares one search column and one set of
         /// filter fragments. Each fragment is empty or begins with " AND ".
         /// </summary>
-        public static string ColumnSearch;
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
-        public static string WhereSqlGrid;
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
 
 
  

@@ -15,19 +15,16 @@ namespace Telbelor.WinUI.Lists
         /// it and rewrite it. The sort code uses it as a grid column name, and the contains search
         /// may set it to a qualified SQL column name.
         /// </summary>
-        public static string ColumnSearch;
         /// <summary>
         /// Holds " ASC " or " DESC ", with surrounding spaces. The keyboard sort compares against "
         /// ASC " exactly, so any other value is treated as DESC and flips to ASC.
         /// </summary>
-        public static string _SortMode;
 
         /// <summary>
         /// These filter fragments are static, so every open ProductsList shares them. Only
         /// WhereExist starts as an empty string; the others start null, and C# string concatenation
         /// treats null as empty, so the first WhereSqlGrid build still works.
         /// </summary>
-        public static string myWhereStr, WhereSqlMain, WhereSqlSub, WhereSqlGrid, WhereSqlIsActive, WhereSqlAnbar, WhereExist = "";
 
         void radioButton3_CheckedChanged(object sender, EventArgs e)
         {

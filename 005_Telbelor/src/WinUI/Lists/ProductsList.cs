@@ -640,26 +640,12 @@ namespace Telbelor.WinUI.Lists
         public static int _LastMaingroupId;
         public static int _LastSubGroupId;
         public static int _LastAnbarId;
-        public static string ColumnSearch;
-        public static string _SortMode;
-        public static string myWhereStr;
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
-        public static string WhereSqlGrid;
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
 
         public static bool _RunnigCellFormatting;
         private bool _FirstCharIn;
         private char _FirstChar;
         private MyPcDefaultDA m_MyPcDefaultDA;
 
-        private void ProductsList_FormClosed(object sender, FormClosedEventArgs e)
-        {
-
-            framework.FrameworkForms.Close("Pageproducts");
-        }
 
 
 

@@ -22,9 +22,6 @@ namespace Telbelor.WinUI.Lists
         /// Per-user settings store. Every lookup below passes the current user's id, so two users
         /// on one workstation can print different layouts.
         /// </summary>
-        SetupNetDA m_SetupNetDA;
-        SefareshCakeDA m_SefareshCakeDA;
-        public SefareshCakeDATA My_SefareshCakeDATA;
         #endregion
 
         #region متد های پر کاربرد کلاس
