@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Telbelor.WinUI.Lists
 {
-    public partial class ScaleSabaList : BaseList.BaseList1
+    public partial class ScaleSabaList : BaseList1
     {
         #region " Properties "
 

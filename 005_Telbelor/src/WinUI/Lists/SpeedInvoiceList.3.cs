@@ -399,7 +399,7 @@ namespace Telbelor.WinUI.Lists
             if (e.RowIndex >= 0)
             {
                 
-                if (this.HomePage.CurrentUser_Data.SuperVisor == true || m_SoftwareSettingDA.GetBoolByName("DetailViewJustForModirInFori") == true)
+                if (HomePage.CurrentUser_Data.SuperVisor == true || m_SoftwareSettingDA.GetBoolByName("DetailViewJustForModirInFori") == true)
                 {
                     SpeedInvoiceId = System.Convert.ToInt32(dataGridView1.Rows[e.RowIndex].Cells["SpeedInvoiceId"].Value);
 
@@ -437,7 +437,7 @@ namespace Telbelor.WinUI.Lists
                     #endregion
 
                     #region Security
-                    if (!this.HomePage.CurrentUser_Data.SuperVisor && m_SoftwareSettingDA.GetBoolByName("PriceViewJustForModirInFori") == false)
+                    if (!HomePage.CurrentUser_Data.SuperVisor && m_SoftwareSettingDA.GetBoolByName("PriceViewJustForModirInFori") == false)
                     {
                         dataGridView2.Columns["Price"].Visible = false;
                         dataGridView2.Columns["SubTotalPrice"].Visible = false;

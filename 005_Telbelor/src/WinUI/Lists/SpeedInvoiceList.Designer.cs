@@ -827,6 +827,62 @@ namespace Telbelor.WinUI.Lists
         }
 
         #endregion
+
+        private System.Windows.Forms.ToolStripMenuItem CustomerPrintRasmiSettingRestForiInvoice;
+        private System.Windows.Forms.ToolStripMenuItem CustomerPrintSettingRestForiInvoice;
+        private System.Windows.Forms.ToolStripMenuItem KitchenPrintSettingRestForiInvoice;
+        private System.Windows.Forms.Button button_Calc;
+        private System.Windows.Forms.Button button_SendSMS;
+        private System.Windows.Forms.CheckBox checkBox_TwoDate;
+        private System.Windows.Forms.ComboBox comboBox_SpeedInvoiceType;
+        private System.Windows.Forms.ComboBox comboBox_User;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip3;
+        private System.Windows.Forms.DataGridView dataGridView_Cart;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label_Bon;
+        private System.Windows.Forms.Label label_FNaghd;
+        private System.Windows.Forms.Label label_FNesieh;
+        private System.Windows.Forms.Label label_GerdShodeh;
+        private System.Windows.Forms.Label label_Pos;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mabayn1;
+        private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mabayn2;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Bon;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Ezafat;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_FNaghd;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_FNesieh;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_GerdShodeh;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Kosorat;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Pos;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_SoodByAvePurchasePrice;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_SoodByPurchasePrice;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_SubTotalPrice;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_SumBargashti;
+        private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_TotalPrice;
+        private System.Windows.Forms.Panel panel_Cart;
+        private System.Windows.Forms.PrintDialog printDialog1;
+        private System.Windows.Forms.RadioButton radioButton_Hame;
+        private System.Windows.Forms.RadioButton radioButton_Kamel;
+        private System.Windows.Forms.RadioButton radioButton_Naghes;
+        private System.Windows.Forms.RadioButton radioButton_SoodAll;
+        private System.Windows.Forms.RadioButton radioButton_SoodCurrent;
+        private System.Windows.Forms.Timer timer_AutoSabtSpeedInvoiceInDibal;
+        private System.Windows.Forms.Timer timer_AutoSabtSpeedInvoiceInDiji;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private Janus.Windows.EditControls.UIGroupBox uiGroupBox_ShowSood;
+        private Janus.Windows.EditControls.UIGroupBox uiGroupBox_Status;
     }
 }
 

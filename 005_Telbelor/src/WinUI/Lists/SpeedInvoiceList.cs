@@ -13,6 +13,62 @@ namespace Telbelor.WinUI.Lists
 {
     public partial class SpeedInvoiceList : BaseList1
     {
+        private CommonDA m_CommonDA;
+        private SpeedInvoiceDA m_SpeedInvoiceDA;
+        private SpeedInvoiceItemDA m_SpeedInvoiceItemDA;
+        private MyPcDefaultDA m_MyPcDefaultDA;
+        private SoftwareSettingDA m_SoftwareSettingDA;
+        private SetupNetDA m_SetupNetDA;
+        private UserDA m_UserDA;
+        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
+        private SMSCenterDA m_SMSCenterDA;
+        private Telbelor.Model.Data.UserDATA myUser;
+        private Telbelor.Model.Data.SpeedInvoiceDATA my_SpeedInvoiceDATA;
+        private DataGridView dv;
+        private char MyInvoiceType;
+        private bool _IsBargashti;
+        private string myWhereStr = "";
+        private string myStatusSTR = "";
+        private string ColumnSearch = "SpeedInvoiceId";
+        private string _SortMode = " ASC ";
+
+        /// <summary>Quick-sale list of one invoice type ('S' shop, 'D' restaurant); IsBargashti opens it to pick an invoice for a return.</summary>
+        public SpeedInvoiceList(char _InvoiceType, bool IsBargashti)
+        {
+            InitializeComponent();
+            m_CommonDA = new CommonDA();
+            m_SpeedInvoiceDA = new SpeedInvoiceDA();
+            m_SpeedInvoiceItemDA = new SpeedInvoiceItemDA();
+            m_MyPcDefaultDA = new MyPcDefaultDA();
+            m_SoftwareSettingDA = new SoftwareSettingDA();
+            m_SetupNetDA = new SetupNetDA();
+            m_UserDA = new UserDA();
+            m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
+            MyInvoiceType = _InvoiceType;
+            _IsBargashti = IsBargashti;
+            myUser = m_UserDA.GetById(HomePage.CurrentUser_Data.UserId);
+            maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+            maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+            DataSet ds = m_UserDA.FindAllUser(" Where ( IsActive = 1 ) ");
+            DataRow dr = ds.Tables["Users"].NewRow();
+            dr["UserName"] = "همه کاربران";
+            dr["UserId"] = 0;
+            ds.Tables["Users"].Rows.Add(dr);
+            comboBox_User.DataSource = ds.Tables["Users"];
+            comboBox_User.DisplayMember = "UserName";
+            comboBox_User.ValueMember = "UserId";
+            comboBox_User.SelectedValue = HomePage.CurrentUser_Data.UserId;
+            switch (m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultStatusInvoice"))
+            {
+                case 2: radioButton_Naghes.Checked = true; myStatusSTR = " and ( dbo.SpeedInvoice.StatusId=2 )"; break;
+                case 3: radioButton_Hame.Checked = true; myStatusSTR = ""; break;
+                default: radioButton_Kamel.Checked = true; myStatusSTR = " and ( dbo.SpeedInvoice.StatusId=1 )"; break;
+            }
+            label_NoeSortValue.Text = "صعودی";
+            comboBox_SpeedInvoiceType.SelectedIndex = 0;
+            dv = dataGridView1;
+        }
+
         /// <summary>
         /// Load handler: restores the saved window geometry, starts the auto-save timers, applies
         /// per-user permissions to the toolbar, builds the "سایر" dropdown, and locks editing once
