@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class AnbarStatus_DataSet : ReportDataSet
+    {
+        public AnbarStatus_DataSet()
+            : base("AnbarStatusDT ProductId ProductCode ProductName Exist AvePurchasePrice SubTotalPrice BackNumberR:Int32 BackNumberG:Int32 BackNumberB:Int32 ForeColorR:Int32 ForeColorG:Int32 ForeColorB:Int32")
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class Havaleh_DataSet : ReportDataSet
+    {
+        public Havaleh_DataSet()
+            : base("ProductSerial InvoiceId:Int32 ProductId:Int32 ProductSerialDescription",
+                   "HavalehDT",
+                   "HavalehItemDT")
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Telbelor.WinUI.Forms.DataSet.HoghoghDataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class FishHoghoghi_DataSet : Telbelor.WinUI.Forms.DataSet.ReportDataSet
+    {
+        public FishHoghoghi_DataSet()
+            : base("MainFishDT HoghoghDastmozdId FullName CustomerCode Year Month Number SumHoghoghMazaya SumKasr KhalesePardakhti Description",
+                   "PayehDT HoghoghDastmozdId TitleInHoghoghFish Price Number",
+                   "MazayaDT HoghoghDastmozdId TitleInHoghoghFish Price Number",
+                   "KosoratDT HoghoghDastmozdId TitleInHoghoghFish Price Number",
+                   "Customer")
+        {
+        }
+    }
+}

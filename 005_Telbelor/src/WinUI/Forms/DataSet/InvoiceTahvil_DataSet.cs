@@ -1,0 +1,12 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class InvoiceTahvil_DataSet : ReportDataSet
+    {
+        public InvoiceTahvil_DataSet()
+            : base("InvoiceTahvilDT InvoiceTahvilId InvoiceTahvilNumber TahvilDate TahvilTime UserName TahvilGirandeh Description",
+                   "InvoiceTahvilItemDT InvoiceTahvilItemId InvoiceTahvilId InvoiceNumber ProductMainGroupName ProductSubGroupName ProductCode ProductName FewTahvil Description FullName")
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class InvoiceTajmiee_DataSet : ReportDataSet
+    {
+        public InvoiceTajmiee_DataSet()
+            : base("InvoiceTajmieeDT InvoiceDate SumFNaghd SumFcart SumFCheck SumFNesieh SumBon SumSubTotalPrice SumTotalDiscount SumTotalCharge SumTotalPrice SumTotalProduct SumMaliat SumAvarez")
+        {
+        }
+    }
+}

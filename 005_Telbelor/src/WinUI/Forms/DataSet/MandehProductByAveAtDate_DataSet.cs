@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class MandehProductByAveAtDate_DataSet : ReportDataSet
+    {
+        public MandehProductByAveAtDate_DataSet()
+            : base("MandehProductByAveAtDateDT AnbarId:Int32 ProductId:Int32 AnbarName ProductMainGroupName ProductSubGroupName ProductCode ProductName Mandeh:Decimal AvePurchasePrice:Decimal TotalPrice PurchasePrice:Decimal TotalPriceByPurchasePrice")
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class MoienCustomerA4Grouped_DataSet : ReportDataSet
+    {
+        public MoienCustomerA4Grouped_DataSet()
+            : base("MoienCustomerA4DT SanadId:Int32 SanadNumber SanadDate Comment InvoiceDescription CommentLine Few UOMName Price Bed Bes Mandeh TypeLine TextInvoiceTitle",
+                   "MoienCustomerA4GroupedManghoolDT",
+                   "MoienCustomerA4GroupedDT SanadId:Int32 SanadNumber SanadDate Comment CommentLine Few UOMName Price Bed Bes Mandeh TypeLine TextInvoiceTitle CustomerId")
+        {
+        }
+    }
+}

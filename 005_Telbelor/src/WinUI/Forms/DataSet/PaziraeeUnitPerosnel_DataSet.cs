@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class PaziraeeUnitPerosnel_DataSet : ReportDataSet
+    {
+        public PaziraeeUnitPerosnel_DataSet()
+            : base("PaziraeeUnitPerosnelDT PaziraeeUnitPerosnelId UnitName ModirName DegreeGroup Address FirstName LastName FatherName ShenasnamehNo CodeMelli Sex BirthDay Tahsilat Reshteh NoeTakhassos OnvaneShoghli StartWorkingDate MizaneSabegheKar NoeMaharat SatheMaharat AshnaeeBeZabanType Bimeh TaahholStatus FewFarzand Mobile")
+        {
+        }
+    }
+}

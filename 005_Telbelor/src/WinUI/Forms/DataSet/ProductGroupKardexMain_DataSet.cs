@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class ProductGroupKardexMain_DataSet : ReportDataSet
+    {
+        public ProductGroupKardexMain_DataSet()
+            : base("ProductGroupKardexMainDT MandehKol AnbarId:Int32 ProductId:Int32 AnbarName ProductMainGroupName ProductSubGroupName ProductCode ProductName AvvaleDoreh TayeDoreh:Decimal VaredehKol:Decimal SaderehKol:Decimal PhiKolVaredeh:Decimal PhiKolSadereh:Decimal PhiKolMandeh BackNumberR BackNumberG BackNumberB ForeColorR ForeColorG ForeColorB GroupFlag:Int32 SarGrooh")
+        {
+        }
+    }
+}

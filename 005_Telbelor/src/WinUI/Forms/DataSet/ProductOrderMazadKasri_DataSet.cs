@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class ProductOrderMazadKasri_DataSet : ReportDataSet
+    {
+        public ProductOrderMazadKasri_DataSet()
+            : base("MazadKasriDT ProductOrderId ProductOrderItemId Few UOMName InvoiceType InvoiceTypeDesc ProductId InvoiceDate:DateTime TimeUser UserName FewInOrder UOMNameInOrder ProductName OrderDate OrderTime OrderType FullName OrderNumber Mandeh:Decimal")
+        {
+        }
+    }
+}

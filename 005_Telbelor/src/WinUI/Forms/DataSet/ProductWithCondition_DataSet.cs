@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class ProductWithCondition_DataSet : ReportDataSet
+    {
+        public ProductWithCondition_DataSet()
+            : base("ProductWithConditionDT AnbarName ProductMainGroupName ProductSubGroupName ProductCode ProductName Exist UOMName MinValue MaxValue ReorderPoint ProductFanniCode")
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class SefareshFishPrint_DataSet : ReportDataSet
+    {
+        public SefareshFishPrint_DataSet()
+            : base("SefareshDT SefareshId:Int32 SefareshNumber CustomerName SefareshDate TahvilDate SefareshBarcode TahvilTime BeyanehNaghd Comment CustomerTel CustomerMobile Beyaneh",
+                   "SefarehItemDT SefareshItemId SefareshId ProductName Few Price TextOnCake Description")
+        {
+        }
+    }
+}

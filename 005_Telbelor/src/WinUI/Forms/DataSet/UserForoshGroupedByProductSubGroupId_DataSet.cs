@@ -1,0 +1,14 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class UserForoshGroupedByProductSubGroupId_DataSet : ReportDataSet
+    {
+        public UserForoshGroupedByProductSubGroupId_DataSet()
+            : base("UserForoshGroupedByProductSubGroupIdDT",
+                   "UserForoshGroupedByProductMainGroupDT",
+                   "UserForoshGroupedByProductMainGroupAndSubGroupIdDT",
+                   "ProductMainGroup ProductMainGroupName ProductMainGroupId")
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class VasetehBedehkaran_DataSet : ReportDataSet
+    {
+        public VasetehBedehkaran_DataSet()
+            : base("VasetehBedehkaranDT CustomerId:Int32 VasetehId:Int32 CustomerCode CustomerName CustomerTel CustomerMobile CustomerAddress VasetehName VasetehTel VasetehMobile VasetehCode SumBed:Decimal")
+        {
+        }
+    }
+}

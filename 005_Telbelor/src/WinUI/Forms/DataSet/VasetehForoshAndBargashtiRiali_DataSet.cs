@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class VasetehForoshAndBargashtiRiali_DataSet : ReportDataSet
+    {
+        public VasetehForoshAndBargashtiRiali_DataSet()
+            : base("VasetehForoshAndBargashtiRialiDT SumTotalPriceF SumDiscountSatriF SumDiscountKolliF SumPorsantSatriF SumPorsantKolliF SumTotalPriceFMinusSumDiscountF SumTotalPriceY SumDiscountSatriY SumDiscountKolliY SumPorsantSatriY SumPorsantKolliY SumTotalPriceYMinusSumDiscountY Mandeh SumNaghdF SumCheckF SumCartF SumNesiehF SumNaghdY SumCheckY SumCartY SumNesiehY KhalesNaghd KhalesCheck KhalesCart KhalesNesieh")
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class VasetehKhalesForosh_DataSet : ReportDataSet
+    {
+        public VasetehKhalesForosh_DataSet()
+            : base("Customer",
+                   "VasetehDT ProductId:Int32 ProductName MainUOMName SecondUOMName BaseUOMId:Int32 UOMId:Int32 SumFewForoshByMainUOM:Decimal SumFewForoshBySecondUOM:Decimal SumFewBarForoshByMainUOM:Decimal SumFewBarForoshBySecondUOM:Decimal KhalesForoshByMainUOM:Decimal KhalesForoshBySecondUOM:Decimal VasetehId:Int32 VasetehName")
+        {
+        }
+    }
+}
