@@ -5,9 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.DA.Sanad;
 using Telbelor.Model.Data;
-using Telbelor.Revievable;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor
@@ -15,9 +13,8 @@ namespace Telbelor
     /// <summary>
     /// Data access for invoice documents, working against the connection string in _ConSTR.
     /// </summary>
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
-        private string _ConSTR;
         /// <summary>
         /// Loads the invoice whose SanadId matches, then its related records. Any failure in either
         /// stage returns null instead of throwing.
@@ -308,7 +305,7 @@ namespace Telbelor
             bool IsOk = true;
             InvoiceItemDA IDA = new InvoiceItemDA();
             Telbelor.DA.Product_AnbarDA PADA = new DA.Product_AnbarDA();
-            Telbelor.DA.ProductDA PDA = new DA.ProductDA();
+            ProductDA PDA = new ProductDA();
             Telbelor.DA.SoftwareSettingDA SDA = new SoftwareSettingDA();
             Telbelor.DA.MyPcDefaultDA MyPcDefaultData = new DA.MyPcDefaultDA();
             Telbelor.DA.Product_Serial_InvoiceDA thePSBDA = new DA.Product_Serial_InvoiceDA();
