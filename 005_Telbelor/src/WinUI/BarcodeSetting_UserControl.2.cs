@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Janus.Data;
 using Telbelor.DA;
-using Telbelor.Reporting;
 using Telbelor.Model.Data;
 
 using System.Drawing.Imaging;

@@ -11,10 +11,7 @@ using CrystalDecisions.CrystalReports.Engine;
 
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using Telbelor.Class;
 using Telbelor.Model;
-using Telbelor.Model.EntityFramework;
-using Telbelor.WinUI.Reports;
 using Telbelor.Model.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using Telbelor.Classes;
 using System.Net;
 
 

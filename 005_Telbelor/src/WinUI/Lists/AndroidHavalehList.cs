@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
-using Telbelor.Common;
 using Telbelor.DA;
 using Telbelor.DA.Impl;
 using Telbelor.Model.DTO;

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Telbelor.Common;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Report;
 using System.IO;
 using System.Drawing;
 

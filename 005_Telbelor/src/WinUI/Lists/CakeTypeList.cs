@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Wisdom;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -6,14 +6,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 
-using Telbelor.Common;
 using Telbelor.Model;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
 using Telbelor.WinUI.Common;
 using System.Linq;
 using WarrantyManagement.BLL;
-using Telbelor.Controller;
 
 
 namespace Telbelor.WinUI.Lists

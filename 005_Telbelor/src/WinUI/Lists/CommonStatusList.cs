@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.Dock;
-using Telbelor.Model.Default;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Prints;
-using Telbelor.WinUI.Messages;
 using System.Net;
 
 namespace Telbelor.WinUI.Lists

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Tools;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -4,7 +4,6 @@ using System.Net;
 using System.Windows.Forms;
 using System.Data;
 using Telbelor.DA;
-using Telbelor.WinUI.Reports;
 using Telbelor.WinUI.Forms;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.Model.Data;

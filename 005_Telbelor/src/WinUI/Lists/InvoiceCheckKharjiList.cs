@@ -11,14 +11,12 @@ using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
-using Telbelor.WinUI.Reports;
 using Telbelor.WinUI.DataSetting.Buying;
 using Telbelor.WinUI.DataSetting.Selling;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Databasecontrol;
 using Micromind.DataControls;
-using Telbelor.Common;
 using PosControl;
 
 namespace Telbelor.WinUI.Lists

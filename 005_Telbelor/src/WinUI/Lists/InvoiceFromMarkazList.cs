@@ -11,8 +11,6 @@ using Janus.Windows.UI;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
-using Telbelor.Utility;
-using Telbelor.WinUI.Reports;
 using System.Collections;
 
 namespace Telbelor.WinUI.Lists

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using Telbelor.DTO;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;

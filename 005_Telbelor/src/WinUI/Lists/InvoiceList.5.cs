@@ -8,7 +8,6 @@ using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using PcPosi;
 using Telbelor.WinUI.Forms.CrystalForm;
-using Telbelor.WinUI.Forms.DataSet.TableAdapters;
    
 
 namespace Telbelor.WinUI.Lists

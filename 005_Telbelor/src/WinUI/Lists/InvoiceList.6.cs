@@ -1,16 +1,12 @@
-using FarasooCOMPort;
 using SolriVel;
 using Commander;
 using Microsoft.Office.Interop.Excel;
 using Telbelor.DA;
 using Telbelor.DA.Reports;
 using Telbelor.Integrations.Taam;
-using Telbelor.Model.Code;
 using Telbelor.Model.DTO;
 using Telbelor.Printing;
 using Telbelor.Theme;
-using Telbelor.WinUI.Forms.Print;
-using Telbelor.WinUI.Reports;
 using SMS_Common;
 using System;
 using System.ComponentModel;

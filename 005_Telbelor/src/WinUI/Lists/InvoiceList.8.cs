@@ -3,22 +3,14 @@ using System.Windows.Forms;
 using PCS.Core.Sales.Model;
 using PCS.Core.Sales.Enum;
 using PCS.Core.User.Logic;
-using Telbelor.Core.ModulesBussinesLog.ModulesDA;
-using Telbelor.Data.Commons;
-using Telbelor.Common;
-using Telbelor.WinUI.Commons;
-using Telbelor.WinUI.Commons.Grid;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.Core.ModulesBussinesLog.ModulesData;
 using System.Data;
 using Janus.Windows.Common;
 using Janus.Windows.GridEX;
-using Telbelor.Data;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SqlClient;
-using Telbelor.Data.Helper.Conneciton;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Net;
-using Telbelor.WinUI.Reports;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.DTO;
 using Telbelor.Model;

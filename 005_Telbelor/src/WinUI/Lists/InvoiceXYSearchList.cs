@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 using Telbelor;
-using Telbelor.Classes;
 
 namespace Telbelor.WinUI.Lists
 {

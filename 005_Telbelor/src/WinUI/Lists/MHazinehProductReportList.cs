@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
-using Telbelor.WinUI.Reports.CrystalReports;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Reports.CrystalReports.Old_Report;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -6,7 +6,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model;
 using Telbelor.WinUI.Forms;
-using Telbelor.Classes;
 
 namespace Telbelor.WinUI.Lists
 {

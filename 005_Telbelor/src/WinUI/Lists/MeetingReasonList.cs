@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Telbelor.Model.Common;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Janus.Windows.GridEX;

@@ -1,6 +1,5 @@
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Reports;
 using Telbelor.WinUI.Forms;
 using System;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.Common;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.DTO;

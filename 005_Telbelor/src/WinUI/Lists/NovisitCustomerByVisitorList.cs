@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.DataAccess;
 using Telbelor.Model.Data;
 using Telbelor.Model.Info;
 using Telbelor.Model.DTO;

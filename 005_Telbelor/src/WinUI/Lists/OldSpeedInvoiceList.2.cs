@@ -10,7 +10,6 @@ using Telbelor.Model.DTO;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.PrintDialogForms;
-using Telbelor.Enum;
 
 using Telbelor.WinUI.PrintDialogForms.Printer_PanelClass;
 

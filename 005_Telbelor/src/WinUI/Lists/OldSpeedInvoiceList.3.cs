@@ -10,7 +10,6 @@ using CrystalDecisions.Shared;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Reports;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
 using MyPersianDateInterface;

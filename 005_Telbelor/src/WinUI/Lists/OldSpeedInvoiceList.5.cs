@@ -14,18 +14,13 @@ using System.Collections;
 using Janus.Windows.GridEX;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.Data.KFCQRBarcode;
-using Telbelor.WinUI.Forms.Objects.NornevelTransactionListWebSite;
-using Telbelor.WinUI.Forms.DataSet.SuperNornevel;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.WinUI.Forms.Objects;
 using System.ComponentModel;
 using Exception = System.Exception;
 using pecpc;
 using System.Drawing.Printing;
-using Telbelor.WinUI.Lists.CustomList;
 using FarasuiFiscal;
-using Telbelor.WinUI.Reg;
 
 namespace Telbelor.WinUI.Lists
 {

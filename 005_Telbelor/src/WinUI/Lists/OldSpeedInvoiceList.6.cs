@@ -8,7 +8,6 @@ namespace Telbelor.WinUI.Lists
     using Janus.Windows.GridEX;
     using Practice.Logic;
     using Telbelor.DA;
-    using Telbelor.Logic;
     using Telbelor.Model.Data;
     using CrystalDecisions.Shared;
     using Janus.Windows.GridEX.Export;

@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 using PosInterface;
 using Telbelor.DA;
-using Telbelor.WinUI.Forms.Reports;
 using Telbelor.Model.Data;
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.SubForms;
-using Telbelor.WinUI.Utils;
 using Welvevik.Utils.Infra;
 using Welvevik.Utils.Data;
 using Welvevik.Utils.SQutils;

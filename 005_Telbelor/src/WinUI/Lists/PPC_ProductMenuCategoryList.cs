@@ -6,9 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Model.Report;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Report;
 using Telbelor.WinUI.Utils;
 
 namespace Telbelor.WinUI.Lists

@@ -6,7 +6,6 @@ using Telbelor.Model;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
 using System.Security.Cryptography;
-using Telbelor.WinUI.Printing;
 using Telbelor.Model.Data;
 
 namespace Telbelor.WinUI.Lists

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Reports.CrystalReports;
 
 namespace Telbelor.WinUI.Lists
 {

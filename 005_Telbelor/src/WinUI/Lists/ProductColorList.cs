@@ -4,7 +4,6 @@ using Telbelor.WinUI.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using System.Data;
-using Telbelor.WinUI.Helper;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Excel;
 

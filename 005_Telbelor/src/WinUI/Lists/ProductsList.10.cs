@@ -4,13 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Reports;
 using System.Data.SqlClient;
 using System.Data;
-using Telbelor.WinUI.WinForms.Forms.MyClass;
 using System.Net;
 using System.Globalization;
-using Telbelor.WinUI.WinForms.Forms.Code;
 
 namespace Telbelor.WinUI.Lists
 {

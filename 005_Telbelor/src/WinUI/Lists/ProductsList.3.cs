@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using Telbelor.Print;
-using Telbelor.Report;
 using System.Linq;
 using Telbelor.Model.DTO;
 

@@ -9,7 +9,6 @@ using InTopCorporatePcPos.DTO;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
-using Telbelor.Model.Entity;
 namespace Telbelor.WinUI.Lists
 {
     public partial class ProductsList : BaseList1

@@ -10,7 +10,6 @@ using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
-using Telbelor.WinUI.Forms.TranslateForm;
 
 
 namespace Telbelor.WinUI.Lists

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using Telbelor.DA;
-using Telbelor.Model.ADO;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
 using System.Runtime.InteropServices;

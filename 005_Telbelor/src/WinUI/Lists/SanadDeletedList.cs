@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net;
-using Telbelor.Lists;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Model.Service;
 namespace Telbelor.WinUI.Lists
 {
     public partial class SanadDetailCommentsList : Telbelor.WinUI.Lists.BaseList1

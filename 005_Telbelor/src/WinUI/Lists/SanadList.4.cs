@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.Framework.PersianClasses;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.DGS;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.WinUI.Lists

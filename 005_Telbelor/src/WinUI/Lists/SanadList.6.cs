@@ -10,8 +10,6 @@ using Telbelor.WinUI;
 using Telbelor.WinUI.Lists;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
-using Telbelor.WinUI.Forms.ReportClasses;
-using Telbelor.WinUI.Forms.ReportClasses.NamayeshgahForm;
 
 namespace Telbelor.WinUI.Lists
 {

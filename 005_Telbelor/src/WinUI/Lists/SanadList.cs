@@ -12,10 +12,8 @@ using Telbelor.WinUI.PersiaCalendar;
 using Telbelor.Model.Data;
 using Telbelor.Model;
 using Telbelor.DA;
-using Telbelor.Tools;
 using System.Collections.Generic;
 using GMap.NET;
-using Telbelor.WinUI.Reports;
 using Newtonsoft.Json;
 
 namespace Telbelor.WinUI.Lists

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.WinUI.Properties;
 
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;

@@ -8,7 +8,6 @@ using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Access;
 using Telbelor.Model.Data;
-using Telbelor.Model.Enum;
 using Telbelor.Model.Filter;
 using Telbelor.Model.Function;
 using Telbelor.Model.List;

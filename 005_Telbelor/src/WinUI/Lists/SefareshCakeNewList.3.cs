@@ -15,8 +15,6 @@ using CrystalDecisions.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Report;
-using Telbelor.WinUI.Messages;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using System.Data.SqlClient;

@@ -1,6 +1,5 @@
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Classes;
 using System;
 using System.Data;
 using System.Windows.Forms;

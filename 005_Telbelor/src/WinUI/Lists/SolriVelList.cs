@@ -10,7 +10,6 @@ using NewDLL;
 
 using Janus.Windows.UI.CommandBars;
 using Telbelor.DA;
-using Telbelor.Utilities;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.WinUI.Lists

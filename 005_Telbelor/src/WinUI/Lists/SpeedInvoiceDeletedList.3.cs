@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Classes;
-using Telbelor.WinUI.Controls;
 using MsgBox = Telbelor.WinUI.Classes.MsgBox;
 using System.Data.SqlClient;
 

@@ -13,7 +13,6 @@ using System.Net.NetworkInformation;
 using System.Net;
 using System.Net.Sockets;
 using Telbelor.Model.Data.KFCQRBarcode;
-using Telbelor.Classes;
 using CrystalDecisions.Shared;
 using DataTable = System.Data.DataTable;
 using Exception = System.Exception;

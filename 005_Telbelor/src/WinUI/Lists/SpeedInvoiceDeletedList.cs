@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Telbelor.Core.Class;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;

@@ -1,9 +1,7 @@
 namespace Telbelor.WinUI.Lists
 {
         using ClassLibrary;
-        using Telbelor.BL;
         using Telbelor.DA;
-        using Telbelor.UI.WinUI;
         using Microsoft.VisualBasic;
         using System;
         using System.Drawing;

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.IO.Ports;
 using System.Collections;
 using System.Xml.XPath;
-using Telbelor.Bussiness;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model;

@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Code.FortoseInvoice;
-using Telbelor.Code.FortoseInvoice.Business;
-using Telbelor.Code.FortoseInvoice.UI.Output;
 using System.Data.SqlClient;
-using Telbelor.Data;
 
 namespace Telbelor.WinUI.Lists
 {

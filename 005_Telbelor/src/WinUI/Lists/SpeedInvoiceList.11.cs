@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Telbelor.Utility;
-using Telbelor.DTO;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Core;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Telbelor.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.Controls;
 using Telbelor.DA;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Controls;
 using Telbelor.WinUI.Forms;
 using System.Collections.Generic;
 using Telbelor.Model.DTO;

@@ -3,12 +3,9 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
 using Telbelor;
-using Telbelor.DA.Proxy;
-using Telbelor.WinUI.UserControls;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.CustomeControls;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
-using Telbelor.Logic;
 using Telbelor.DA;
 using Janus.Windows.GridEX;
 using Telbelor.Model.DTO;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbelor.Model.Entities;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.Data.KFCQRBarcode;

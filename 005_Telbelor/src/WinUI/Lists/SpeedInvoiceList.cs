@@ -7,7 +7,6 @@ using Janus.Windows.GridEX;
 using Telbelor.Model;
 using System.Drawing;
 using PosInterface;
-using Telbelor.Common;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -8,7 +8,6 @@ using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.FormsTransferData;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.Data;
-using Telbelor.BL;
 using Janus.Windows.ButtonBar;
 using Janus.Windows.EditControls;
 

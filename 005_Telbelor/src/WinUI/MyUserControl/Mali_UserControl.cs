@@ -6,7 +6,6 @@ using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Forms.Report;
 
 namespace Telbelor.WinUI.MyUserControl
 {

@@ -8,7 +8,6 @@ using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Lists;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Forms.Product;
 
 namespace Telbelor.WinUI.MyUserControl
 {
