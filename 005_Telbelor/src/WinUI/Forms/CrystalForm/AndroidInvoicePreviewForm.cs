@@ -3,13 +3,11 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.WinUI.Forms.PosForm;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Drawing.Printing;
 using Telbelor.Model.PrintDATA;
 using System.Reflection;
-using Commands;
 
 namespace Telbelor.WinUI.Forms.CrystalForm
 {

@@ -1,6 +1,4 @@
-using Telbelor.BLL.DbSchemaTableAdapters;
 using Telbelor.Model.PrintDATA;
-using Telbelor.Utilities;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;
 using System;
@@ -8,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using FontStyle = System.Drawing.FontStyle;
-using SectionCode = CrystalDecisions.CrystalReports.Engine.SectionCode;
 using ReportDocument = CrystalDecisions.CrystalReports.Engine.ReportDocument;
 using FieldObject = CrystalDecisions.CrystalReports.Engine.FieldObject;
 using LineObject = CrystalDecisions.CrystalReports.Engine.LineObject;

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Telbelor.WinUI.Forms.ReportsForm;
-using Authentication;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.Model.Sale;
 using Telbelor.Model.PrintDATA;
-using Telbelor.Business;
 using System.Drawing.Printing;
 using System.Reflection;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Telbelor.Model;
-using Telbelor.WinUI.Core;
 using System.Data;
 using System.Printing;
 using Telbelor.WinUI.Forms.ReportsForm;
@@ -10,7 +9,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Drawing;
 using Telbelor.Model.PrintDATA;
-using Telbelor.WinUI.Forms.Base;
 
 namespace Telbelor.WinUI.Forms.CrystalForm
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.Model.Common;
-using Telbelor.Model.SystemConfiguration;
 using System.Drawing.Printing;
 using Telbelor.Model.PrintDATA;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Telbelor.Model.Common;
-using Telbelor.Model.SystemConfiguration;
 using System.Drawing.Printing;
 using Telbelor.Model.PrintDATA;
 

@@ -1,6 +1,5 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Model.ReportModel;
 using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.PrintDATA;

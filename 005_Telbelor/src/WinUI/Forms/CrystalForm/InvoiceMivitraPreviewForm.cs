@@ -1,12 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Kiccc.Classes;
-using Telbelor.BL;
-using Telbelor.BL.Factor;
-using Telbelor.BusinesLogic;
 using Telbelor.DA;
-using Telbelor.Model.Factor;
 using Telbelor.Model.PrintDATA;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;

@@ -7,7 +7,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Drawing.Text;
 using CrystalDecisions.Shared;
 
-using PcPos;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.Model.PrintDATA;
 using Telbelor.DA;

@@ -1,6 +1,4 @@
 using Telbelor.DA;
-using Telbelor.Funcs;
-using Telbelor.Model.LogData;
 using Telbelor.Model.PrintDATA;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
@@ -13,7 +11,6 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Telbelor.WinUI.Forms.ReportsForm;
-using Telbelor.Model.Logic;
 
 
 namespace Telbelor.WinUI.Forms.CrystalForm

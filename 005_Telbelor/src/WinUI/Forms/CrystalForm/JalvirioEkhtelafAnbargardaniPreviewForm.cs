@@ -6,7 +6,6 @@ using Telbelor.Model.PrintDATA;
 using System.Drawing;
 using System.Drawing.Printing;
 using Telbelor.DA;
-using Telbelor.Model.CLASS;
 using Telbelor.WinUI.Forms.ReportsForm;
 using System.Data;
 

@@ -12,7 +12,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
     /// Print preview of the account-balance summary. The whole report layout is built in code from
     /// AdvancedPrint_Data before the data is bound.
     /// </summary>
-    public class KholaseVaziyatPreviewForm : Telbelor.BasePrintPreviewForm 
+    public class KholaseVaziyatPreviewForm : BasePrintPreviewForm 
     {
         private System.ComponentModel.IContainer components;
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;

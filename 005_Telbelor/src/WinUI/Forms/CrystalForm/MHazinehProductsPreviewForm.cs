@@ -9,7 +9,6 @@ using System.Linq.Expressions;
 
 using Telbelor.DA;
 using Telbelor.Model.PrintDATA;
-using Telbelor.WinUI.Class;
 using Telbelor.WinUI.Forms.DataSet;
 
 using CrystalDecisions.Shared;

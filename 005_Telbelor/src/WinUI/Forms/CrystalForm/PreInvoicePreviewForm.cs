@@ -12,7 +12,7 @@ using System.Drawing.Printing;
 
 namespace Telbelor.WinUI.Forms.CrystalForm
 {
-    public partial class PreInvoicePreviewForm : Telbelor.WinUI.Forms.CrystalForm.BasePrintPreviewForm
+    public partial class PreInvoicePreviewForm : BasePrintPreviewForm
     {
         private InvoicePrintSettingDA m_InvoicePrintSettingDA;
         private SoftwareSettingDA m_SoftwareSettingDA;

@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using Telbelor.Model.PrintDATA;
 using System.Data;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.Model.DataBase;
 using System.Reflection;
-using Telbelor.WinUI.Classes;
 using System.Drawing;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;
-using Telbelor.Code;
 
 
 namespace Telbelor.WinUI.Forms.CrystalForm

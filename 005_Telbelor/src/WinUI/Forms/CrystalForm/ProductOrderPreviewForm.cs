@@ -7,7 +7,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.ShopForm;
 using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.PrintDATA;

@@ -10,7 +10,7 @@ using System.Drawing.Printing;
 
 namespace Telbelor.WinUI.Forms.CrystalForm
 {
-    public class ProductPreviewForm : Telbelor.WinUI.Forms.CrystalForm.BasePrintPreviewForm
+    public class ProductPreviewForm : BasePrintPreviewForm
     {
         Telbelor.WinUI.Forms.ReportsForm.Product_CrystalReport rpt;
 

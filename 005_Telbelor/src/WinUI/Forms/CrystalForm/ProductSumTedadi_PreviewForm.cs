@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using Telbelor.Controller.Printing;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.Model.PrintDATA;
 using Telbelor.WinUI.Forms.ReportsForm;

@@ -13,20 +13,6 @@ namespace Telbelor.WinUI.Forms.CrystalForm
     public partial class SarfaslPreviewForm : BasePrintPreviewForm
     {
         #region Constructor
-        InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        SoftwareSettingDA m_SoftwareSettingDA;
-        SarfaslDA m_SarfaslDA;
-        CommonDA m_CommonDA;
-        DaftarRooznameh_Report1 rpt;
-        DaftarRooznamehOneRow_Report rpt1;
-        DaftarRooznameh_Report2 rpt2;
-        Sarfasl1_CrystalReport rpt3;
-        Sarfasl1GroupByDate_CrystalReport rpt4;
-        SarfaslKolInOneRow_CrystalReport rpt5;
-        SarfaslColMoienTafziliMerge_CrystalReport rpt6;
-
-        DaftarRooznamehMergeSanad_Report rptMerge;
-
         /// <summary>
         /// Builds the layout of rpt6 from the saved print setup and then binds ds.
         /// AdvancedPrint_Data.Cust_Print must hold entries up to index 6, and each of entries 1 to

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.DA;
-using Telbelor.Entity;
 
 using Telbelor.WinUI.Forms.ReportsForm;
 
@@ -30,9 +29,6 @@ namespace Telbelor.WinUI.Forms.CrystalForm
         private SarfaslKolInOneRow_CrystalReport rpt5;
         private SarfaslColMoienTafziliMerge_CrystalReport rpt6;
         private DaftarRooznamehMergeSanad_Report rptMerge;
-
-        private System.ComponentModel.IContainer components;
-        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
 
         public SarfaslPreviewForm()
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Telbelor.Common.Extensions;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;

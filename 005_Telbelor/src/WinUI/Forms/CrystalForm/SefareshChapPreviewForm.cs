@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using Telbelor.Logic;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.DA;
 using Telbelor.Model;

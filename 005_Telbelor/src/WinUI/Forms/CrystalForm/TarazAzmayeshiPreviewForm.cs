@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.Model.Common;
 using Telbelor.Model.PrintDATA;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;

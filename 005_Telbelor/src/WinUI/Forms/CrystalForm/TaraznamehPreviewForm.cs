@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.WinUI.Libraries.Commands;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.DA;
@@ -18,7 +17,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
     /// Balance-sheet preview: builds asset and liability-plus-equity rows on a background worker,
     /// adds a balancing profit-and-loss row, then shows the report in the viewer.
     /// </summary>
-    public class TaraznamehPreviewForm : Telbelor.WinUI.Libraries.Commands.BasePrintPreviewForm
+    public class TaraznamehPreviewForm : BasePrintPreviewForm
 	{
 		private System.ComponentModel.IContainer components;
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;

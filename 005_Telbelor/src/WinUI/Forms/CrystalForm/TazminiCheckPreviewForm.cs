@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Telbelor.Acc;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.Model.PrintDATA;

@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Telbelor.ConstantStringValues;
 using Telbelor.DA;
 using Telbelor.Model.PrintDATA;
 using Telbelor.WinUI.Forms.DataSet;

@@ -6,8 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Telbelor.DA;
 using CrystalDecisions.Shared;
-using Telbelor.DataSetReportTableAdapters;
-using PersianLibrary;
 using System.Net;
 using Telbelor.WinUI.Forms.ReportsForm.HoghoghReportForm;
 
@@ -19,7 +17,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm.Hoghogh
         private SoftwareSettingDA m_SoftwareSettingDA;
         private MyPcDefaultDA m_MyPcDefaultDA;
         private bool Taki = false;
-        private FishHoghogh_CrystalReport rpt;
+        private FishHoghoghi_CrystalReport rpt;
 
         public FisheHoghoghiPreviewForm(Telbelor.WinUI.Forms.DataSet.HoghoghDataSet.FishHoghoghi_DataSet ds, bool _Taki)
         {
@@ -28,7 +26,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm.Hoghogh
             m_SoftwareSettingDA = new SoftwareSettingDA();
             m_MyPcDefaultDA = new MyPcDefaultDA();
             this.Taki = _Taki;
-            rpt = new FishHoghogh_CrystalReport();
+            rpt = new FishHoghoghi_CrystalReport();
 
             CrystalDecisions.CrystalReports.Engine.Section SectionReportHeader = rpt.ReportDefinition.Sections["Section2"];
             CrystalDecisions.CrystalReports.Engine.Section SectionReportFooter = rpt.ReportDefinition.Sections["Section3"];

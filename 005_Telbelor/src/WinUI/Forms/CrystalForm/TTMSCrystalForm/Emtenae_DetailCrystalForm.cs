@@ -8,7 +8,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
 using Telbelor.Model.PrintDATA;
-using Telbelor.Services.CommonService;
 using Telbelor.WinUI.Forms.DataSet.TTMSDataSet;
 using System.Media;
 using Telbelor.WinUI.Forms.ReportsForm.TTMSReportForm;

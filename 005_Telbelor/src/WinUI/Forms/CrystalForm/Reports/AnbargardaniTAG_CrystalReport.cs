@@ -1,0 +1,6 @@
+namespace Telbelor.WinUI.Forms.ReportsForm
+{
+    public class AnbargardaniTAG_CrystalReport : CrystalDecisions.CrystalReports.Engine.ReportClass
+    {
+    }
+}

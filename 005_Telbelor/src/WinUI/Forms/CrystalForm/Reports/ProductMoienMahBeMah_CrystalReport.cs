@@ -1,0 +1,7 @@
+namespace Telbelor.WinUI.Forms.ReportsForm
+{
+    public class ProductMoienMahBeMah_CrystalReport : CrystalDecisions.CrystalReports.Engine.ReportClass
+    {
+        public CrystalDecisions.CrystalReports.Engine.Section GroupFooterSection1 => ReportDefinition.Sections["GroupFooterSection1"];
+    }
+}

@@ -1,0 +1,6 @@
+namespace Telbelor.WinUI.Forms.ReportsForm
+{
+    public class ResidMali_Report : CrystalDecisions.CrystalReports.Engine.ReportClass
+    {
+    }
+}

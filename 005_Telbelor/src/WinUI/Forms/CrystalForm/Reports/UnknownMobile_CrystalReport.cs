@@ -1,0 +1,6 @@
+namespace Telbelor.WinUI.Forms.ReportsForm
+{
+    public class UnknownMobile_CrystalReport : CrystalDecisions.CrystalReports.Engine.ReportClass
+    {
+    }
+}
