@@ -281,9 +281,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // Each gets one byte of the column's fore colour.
             for (wloop = 0; wloop < AdvancedPrint_Data.Cust_Print.Count; wloop++)
             {
-                rpt.SetParameterValue((object)(AdvancedPrint_Data.Cust_Print[wloop].FieldName + "FR"), (object)Color.FromArgb(AdvancedPrint_Data.Cust_Print[wloop].GhalamForeColorCode).R);
-                rpt.SetParameterValue((object)(AdvancedPrint_Data.Cust_Print[wloop].FieldName + "FG"), (object)Color.FromArgb(AdvancedPrint_Data.Cust_Print[wloop].GhalamForeColorCode).G);
-                rpt.SetParameterValue((object)(AdvancedPrint_Data.Cust_Print[wloop].FieldName + "FB"), (object)Color.FromArgb(AdvancedPrint_Data.Cust_Print[wloop].GhalamForeColorCode).B);
+                rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[wloop].FieldName + "FR", (object)Color.FromArgb(AdvancedPrint_Data.Cust_Print[wloop].GhalamForeColorCode).R);
+                rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[wloop].FieldName + "FG", (object)Color.FromArgb(AdvancedPrint_Data.Cust_Print[wloop].GhalamForeColorCode).G);
+                rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[wloop].FieldName + "FB", (object)Color.FromArgb(AdvancedPrint_Data.Cust_Print[wloop].GhalamForeColorCode).B);
             }
             this.crystalReportViewer1.ReportSource = rpt;
             this.crystalReportViewer1.Zoom(100);

@@ -1018,7 +1018,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     if (myProduct.ProductCode.Length < 4 || remainder != 0)
                     {
 
-                        MsgBox.ShowMessage(MSGICON.ERROR, "کابر گرامی !  \n\nبعلت اینکه در تنظیمات چاپ بارکد از نوع 128C   استفاده نموده اید \nکد کالا باید زوج و حداقل چهار رقم باشد .", "هشدار بارکد", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, "کابر گرامی !  \n\nبعلت اینکه در تنظیمات چاپ بارکد از نوع 128C   استفاده نموده اید \nکد کالا باید زوج و حداقل چهار رقم باشد .", "هشدار بارکد", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         // Returning here skips the try block below, so the viewer is never given a
                         // report source. rpt is still assigned, though, which FormClosed relies on
                         // when it closes it.
@@ -1033,7 +1033,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     if (myProduct.ProductCode.Length != 13)
                     {
 
-                        MsgBox.ShowMessage(MSGICON.ERROR, "کابر گرامی !  \n\nبعلت اینکه در تنظیمات چاپ بارکد از نوع EAN-13  استفاده نموده اید \nکد کالا باید 13 رقمی باشد .", "هشدار بارکد", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, "کابر گرامی !  \n\nبعلت اینکه در تنظیمات چاپ بارکد از نوع EAN-13  استفاده نموده اید \nکد کالا باید 13 رقمی باشد .", "هشدار بارکد", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         return;
                     }
                     rpt.SetParameterValue("BarcodeType", 2);

@@ -457,7 +457,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 			string tAG_CODE;
 			// Codes 10, 11, 12, 21 and 22 hide the export button. A null or any other code keeps
 			// it.
-			if ((tAG_CODE = Telbelor.WinUI.Forms.HomePage.TAG_CODE) != null)
+			if ((tAG_CODE = HomePage.TAG_CODE) != null)
 			{
 				if (!(tAG_CODE == "10") && !(tAG_CODE == "11") && !(tAG_CODE == "12"))
 				{

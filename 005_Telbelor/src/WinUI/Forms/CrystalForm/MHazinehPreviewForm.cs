@@ -598,7 +598,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
             // Export is hidden only for codes 10, 11, 12, 21 and 22. Any other code keeps the
             // viewer's default export button.
-            switch (Telbelor.WinUI.Forms.HomePage.TAG_CODE)
+            switch (HomePage.TAG_CODE)
             {
                 case "10":
                     crystalReportViewer1.ShowExportButton = (false);

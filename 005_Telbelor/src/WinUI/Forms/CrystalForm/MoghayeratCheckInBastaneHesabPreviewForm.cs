@@ -469,7 +469,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
             // These TAG_CODE values hide the Export button. All other codes keep the viewer's
             // default.
-            switch (Telbelor.WinUI.Forms.HomePage.TAG_CODE)
+            switch (HomePage.TAG_CODE)
             {
                 case "10":
                     {

@@ -536,12 +536,12 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 TextObject Vazn1 = sfirst.ReportObjects["Vazn1"] as TextObject;
                 FieldObject Vazn = sdetail.ReportObjects["Vazn"] as FieldObject;
                 TextObject ExistDarVazn1 = sfirst.ReportObjects["ExistDarVazn1"] as TextObject;
-                FieldObject ExistDarVazn = sdetail.ReportObjects["ExistDarVazn"] as FieldObject;
+                FieldObject ExistDarVazn2 = sdetail.ReportObjects["ExistDarVazn"] as FieldObject;
 
                 Vazn1.ObjectFormat.EnableSuppress = true;
                 Vazn.ObjectFormat.EnableSuppress = true;
                 ExistDarVazn1.ObjectFormat.EnableSuppress = true;
-                ExistDarVazn.ObjectFormat.EnableSuppress = true;
+                ExistDarVazn2.ObjectFormat.EnableSuppress = true;
 
                 rpt.SetParameterValue("VaznFR", 0);
                 rpt.SetParameterValue("VaznFG", 0);

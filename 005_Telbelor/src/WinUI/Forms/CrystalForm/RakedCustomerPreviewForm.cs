@@ -236,8 +236,8 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         { rkeyFontStyle = rkeyFontStyle | FontStyle.Strikeout; }
                         if (AdvancedPrint_Data.Cust_Print[colIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0)
                         { rkeyFontStyle = rkeyFontStyle | FontStyle.Underline; }
-                        Font rKeyEditFont = new Font(AdvancedPrint_Data.Cust_Print[colIndex].GhalamName, AdvancedPrint_Data.Cust_Print[colIndex].GhalamSize, rkeyFontStyle);
-                        l_DynamicTextObject.ApplyFont(rKeyEditFont);
+                        Font rKeyEditFont2 = new Font(AdvancedPrint_Data.Cust_Print[colIndex].GhalamName, AdvancedPrint_Data.Cust_Print[colIndex].GhalamSize, rkeyFontStyle);
+                        l_DynamicTextObject.ApplyFont(rKeyEditFont2);
 
                         // Values 1, 2 and 3 give left, centre and right alignment. Any other value
                         // keeps the alignment from the report design.
@@ -274,7 +274,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
                             if (AdvancedPrint_Data.Cust_Print[colIndex].FieldName == "CustomerMandeh")
                             {
-                                l_TotalCustomerMandeh.ApplyFont(rKeyEditFont);
+                                l_TotalCustomerMandeh.ApplyFont(rKeyEditFont2);
                                 l_TotalCustomerMandeh.Left = l_TextObject.Left;
                                 l_TotalCustomerMandeh.Width = l_TextObject.Width;
                                 l_TotalCustomerMandeh.ObjectFormat.HorizontalAlignment = l_DynamicTextObject.ObjectFormat.HorizontalAlignment;

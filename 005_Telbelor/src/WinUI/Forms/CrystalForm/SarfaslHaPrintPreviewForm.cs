@@ -79,7 +79,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
             }
 
-            rpt.PrintOptions.PaperSource = PaperSource.Auto;
+            rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
             if(AdvancedPrint_Data.IsLandScape)
                 rpt.PrintOptions.PaperOrientation = PaperOrientation.Landscape;
             else

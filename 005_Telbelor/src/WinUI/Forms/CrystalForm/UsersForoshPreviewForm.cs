@@ -1970,7 +1970,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     }
                     // The success message appears only after the writer has been closed. Any
                     // exception skips it and shows the exception message instead.
-                    MsgBox.ShowMessageFarsi(MsgBox.MessageId.AfterOperation, "کاربر گرامی : \n\nفایل درخواستی در مسیر مورد نظر ایجاد شد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفایل درخواستی در مسیر مورد نظر ایجاد شد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 }
                 catch (Exception ex)
                 {

@@ -68,7 +68,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm.Hoghogh
                 }
             }
 
-            rpt.PrintOptions.PaperSource = PaperSource.Auto;
+            rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
             rpt.PrintOptions.PaperOrientation = PaperOrientation.Portrait;
 
             // Read only after the margins and paper size are applied, so the centring below uses
