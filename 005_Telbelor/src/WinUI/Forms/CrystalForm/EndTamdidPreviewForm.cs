@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace Telbelor.WinUI.Forms.CrystalForm
+{
+    /// <summary>
+    /// Shows the EndTamdid report. Written from Unitesting's preview button, which opens it with
+    /// no data or parameters.
+    /// </summary>
+    public class EndTamdidPreviewForm : BasePrintPreviewForm
+    {
+        public EndTamdidPreviewForm()
+        {
+            Controls.Add(new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = new ReportsForm.EndTamdid_CrystalReport() });
+        }
+    }
+}
