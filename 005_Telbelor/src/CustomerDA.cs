@@ -4,14 +4,12 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Telbelor.Model.Base;
 using Telbelor.DA;
-using Telbelor.Model.SpRetVal;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 namespace Telbelor
 {
-    public class CustomerDA
+    public partial class CustomerDA
     {
         Telbelor.DA.SarfaslDA m_SarfaslDA;
         string _ConSTR;

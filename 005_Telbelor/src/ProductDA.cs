@@ -2,13 +2,12 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Telbelor.DTO;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor
 {
 
-    public class ProductDA
+    public partial class ProductDA
     {
         string _ConSTR;
         public ProductDA()
