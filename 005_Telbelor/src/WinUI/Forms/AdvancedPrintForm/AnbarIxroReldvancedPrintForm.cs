@@ -4,22 +4,16 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
-using Telbelor.Entities;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Forms.PartnerForms;
-using Telbelor.WinUI.Forms.ProductForms;
-using Telbelor.WinUI.Forms.UserForms;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using System.Data;
-using Telbelor.WinUI.Forms.UserControls;
 using System.Drawing;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Janus.Windows.GridEX;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.Model;
-using Telbelor.Code;
 
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

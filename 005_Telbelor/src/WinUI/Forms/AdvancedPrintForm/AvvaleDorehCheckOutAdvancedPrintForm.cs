@@ -17,7 +17,6 @@ using Telbelor.Model.PrintDTO;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Lists;
-using WinUIMessageBoxLibrary;
 using Keys=System.Windows.Forms.Keys; 
 #endregion
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Telbelor.Model;
-using Telbelor.Model.BackOffice;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDATA;

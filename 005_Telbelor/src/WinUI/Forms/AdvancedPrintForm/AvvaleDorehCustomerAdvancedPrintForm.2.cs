@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.Lib.MethodClass;
 using Telbelor.Model;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -7,20 +7,9 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.DA;
-using Telbelor.DA.Common;
-using Telbelor.Model.CommonDTO.Invoice;
-using Telbelor.DA.InvoiceDA;
 using Telbelor.Model.PrintDATA;
-using Telbelor.Model.CommonDTO.Customer;
-using Telbelor.Model.CommonDTO.ForSale;
-using Telbelor.Model.CommonDTO.BankHesab;
 using Telbelor.Model.PrintDTO;
 using Telbelor.Model;
-using Telbelor.Model.CommonDTO;
-using Telbelor.WinUI.Common;
-using Telbelor.WinUI.Forms.UsersGrouping;
-using Telbelor.Exceptions;
-using Telbelor.DA.AccountingDocDA;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

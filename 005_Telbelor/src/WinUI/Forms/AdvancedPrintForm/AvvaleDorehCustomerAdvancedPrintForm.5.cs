@@ -6,14 +6,8 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using Janus.Windows.CalendarCombo;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Practice.DAL.DL.MiscDbDatasetTableAdapters;
-using Practice.DAL.DL.MainDbDatasetTableAdapters;
-using PccLib.General;
-using PccLib.WinFormGeneral;
-using ReportViewer;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.BL.Connection;
 using Janus.Windows.GridEX;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

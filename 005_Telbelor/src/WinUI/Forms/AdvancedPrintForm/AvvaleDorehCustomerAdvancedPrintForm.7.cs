@@ -5,13 +5,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using PcPos;
-using PosInterface;
 using Telbelor.WinUI.Lists;
-using Commander;
 using System.Drawing.Text;
-using Janus.Data;
-using pec.pcpos;
 
 #endregion
 

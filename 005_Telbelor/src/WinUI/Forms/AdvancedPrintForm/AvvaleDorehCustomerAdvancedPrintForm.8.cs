@@ -4,10 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using ClassLibrary.Classes;
 using Janus.Windows.GridEX;
-using Telbelor.APP.Customers.Models;
-using Telbelor.APP.Customers.Services;
 using Telbelor.WinUI.Lists;
 
 

@@ -7,12 +7,10 @@ using Janus.Windows.GridEX.EditControls;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using Telbelor.Model.PrintDTO;
-using Telbelor.Model.PrintDTO.ReportSearchModel;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDATA;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
-using Telbelor.WinUI.Controls;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     public partial class AvvaleDorehCustomerAdvancedPrintForm : BaseAdvanced

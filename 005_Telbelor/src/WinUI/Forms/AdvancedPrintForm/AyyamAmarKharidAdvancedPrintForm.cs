@@ -13,16 +13,11 @@ using System.Xml.XPath;
 using System.Drawing.Text;
 
 using Excel=Microsoft.Office.Interop.Excel;
-using Telbelor.BA;
-using Telbelor.Tools.ArabicFarsi;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDTO;
-using Telbelor.Model.DataGridDS;
-using Telbelor.Model.ViewListDS;
-using Telbelor.Model.Data.SetupDATA;
 using Telbelor.Model.PrintDATA;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -8,8 +8,6 @@ using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.PrintDATA;
 using System.Net;
-using PcPos;
-using PcPosClassLibrary;
 using System.Collections;
 using Telbelor.Model.Data.PrintDATA;
 

@@ -13,7 +13,6 @@ using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
-using Telbelor.Model.Report;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Lists;

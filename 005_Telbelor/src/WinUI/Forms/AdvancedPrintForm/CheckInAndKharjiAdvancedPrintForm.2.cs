@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Telbelor.WinUI.Forms.FormBase;
-using Telbelor.Model.Tables;
 using System.Drawing.Printing;
 using Telbelor.Model;
 using System.Data.OleDb;
 using System.Net.Sockets;
 using Janus.Windows.ButtonBar;
-using Telbelor.Model.DATA;
 using System.Dynamic;
 using Telbelor.Model.PrintDTO;
 using Telbelor.Model.PrintDATA;

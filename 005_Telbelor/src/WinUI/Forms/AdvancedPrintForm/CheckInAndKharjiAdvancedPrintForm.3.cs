@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.Model.DTO_s;
 using Telbelor.Model.PrintDTO;
 using Telbelor.Model.PrintDATA;
 using System.Data.SqlClient;

@@ -1,11 +1,7 @@
-using Telbelor.BL.Decrypting;
-using Telbelor.BL.PrintReport;
-using Telbelor.BL.Setting;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.WinUI.CrystalReportViewer;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -8,29 +8,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
     using System.Windows.Forms;
     using Janus.Windows.GridEX.EditControls;
     using Janus.Windows.UI.Dock;
-    using Telbelor.DA.BankDA;
-    using Telbelor.DA.CheckDA;
-    using Telbelor.DA.PersonalCostsDA;
     using Telbelor.DA.PrintDA;
-    using Telbelor.DA.SanadDA;
-    using Telbelor.DBConnection;
-    using Telbelor.DBConnection.Services;
     using Telbelor.Model.PrintDATA;
-    using Telbelor.Model.Data.CheckDATA;
-    using Telbelor.Model.Db.Base;
-    using Telbelor.Model.Db.Checks;
     using Telbelor.Properties;
-    using Telbelor.WinUI.Reports.PrintForms.CrystalReports;
-    using Telbelor.WinUI.Reports.ReportForms;
     using Telbelor.Model;
-    using Telbelor.DA.UserDA;
-    using PcPosClassLibrary.Definitions;
-    using Telbelor.ExtraFunctions.InvoicePrintModule;
-    using Telbelor.WinUI.PackageUI;
-    using Telbelor.Model.Db.Confing;
     using Telbelor.Model.Data.PrintDATA;
-    using Telbelor.Model.Data.InvoiceDATA;
-    using Telbelor.DA.InvoiceDA;
     using Telbelor.DA;
 
     public partial class CheckInAndKharjiAdvancedPrintForm : Telbelor.WinUI.Forms.AdvancedPrintForm.BaseAdvanced

@@ -3,19 +3,13 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.Service.IService;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.Service.Service;
 
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     public partial class CheckInAndKharjiAdvancedPrintForm : BaseAdvanced
     {
-        private Telbelor.Model.PrintDATA.AdvancedPrintDATA myAdvancedPrintData;
-        private Telbelor.DA.CommonDA m_CommonDA;
-        private bool myCheckIn_Out;
-        private bool myWhereChanged;
         private void editBox_TitrColorFont_Click(object sender, EventArgs e)
         {
             System.Drawing.FontStyle font_Satyle;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Telbelor.DataAccess;
-using Telbelor.DataModel;
 using Janus.Windows.GridEX.EditControls;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.CommandBars;
 using Microsoft.Win32;

@@ -1,14 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.Model.Entity;
-using Telbelor.WinUI.Forms.TableParclesForm;
 using Telbelor.Model.PrintDATA;
 using CrystalDecisions.CrystalReports.Engine;
-using Telbelor.Common.Print;
 using Telbelor.DA.PrintDA;
 using System.ServiceProcess;
-using Telbelor.DA.CommonDAClasses;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

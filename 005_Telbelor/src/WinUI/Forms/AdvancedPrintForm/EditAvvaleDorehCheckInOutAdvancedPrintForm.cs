@@ -10,7 +10,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Data.SqlClient;
-using Telbelor.Logic;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDTO;

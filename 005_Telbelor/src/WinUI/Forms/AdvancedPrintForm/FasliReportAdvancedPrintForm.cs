@@ -9,7 +9,6 @@ using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
-using Telbelor.Reports;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
 

@@ -9,7 +9,6 @@ using Janus.Windows.GridEX;
 using Telbelor.Model;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
-using Telbelor.WinUI.Controls;
 using Telbelor.WinUI.Forms.CrystalForm;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -17,7 +17,6 @@ using Telbelor.Model.Data.PrintDATA;
 using System.Drawing;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.PrinterDriver;
 using System.Drawing.Printing;
 using Telbelor.Model.PrintDATA;
 

@@ -14,7 +14,6 @@ using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.GridEXExport;
 using Telbelor.WinUI.Lists;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

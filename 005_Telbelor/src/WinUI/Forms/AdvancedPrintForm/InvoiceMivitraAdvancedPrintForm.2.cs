@@ -11,9 +11,7 @@ using Telbelor.Model.PrintDATA;
 using System.Net;
 using System.Xml.Linq;
 using System.Data;
-using S1Framework;
 using System.Drawing.Text;
-using Telbelor.WinUI.Forms.InvoiceForm;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -7,8 +7,6 @@ using Telbelor.Model.PrintDTO;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model;
 using Telbelor.DA;
-using Telbelor.WinUI.WinControl;
-using Janus.Windows.UI.StatusBar;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

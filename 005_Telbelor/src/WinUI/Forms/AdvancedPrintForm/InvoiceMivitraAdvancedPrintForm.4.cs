@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using NewDLL;
-using Telbelor.Framework.Classes;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -6,14 +6,9 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Report;
-using Telbelor.WinUI.Validations;
-using Telbelor.WinUI.WinData;
-using Telbelor.WinUI.WinBase;
 using Janus.Windows.EditControls;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
@@ -16,7 +15,6 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     public partial class InvoiceMivitraAdvancedPrintForm : BaseAdvanced
     {
-        private CustomerDA m_CustomerDA;
 
         /// <summary>
         /// Opens the value picker for the ConditionValue cell of the current condition row. Which

@@ -6,10 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Model.Object.PrintOBJ;
-using Telbelor.WinUI.Forms.Print;
-using Telbelor.BL;
-using Telbelor.WinUI.Forms.SetupForm;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Telbelor.Model;
-using Telbelor.DAL;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDATA;
 

@@ -1,20 +1,16 @@
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Telbelor;
-using Telbelor.Library;
-using Telbelor.Model.Print;
 using Telbelor.DA.PrintDA;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     public partial class InvoiceMivitraAdvancedPrintForm : BaseAdvanced 
     {
-        int myReportType;
         int ProductMAinGroupId;
         Telbelor.Model.PrintDATA.AdvancedPrintDATA myAdvancedPrintData;
 
         System.Globalization.PersianCalendar farsiDate;
-        Telbelor.DA.CommonDA m_CommonDA;
         Telbelor.DA.SetupNetDA m_SetupNetDA;
         CustomerDA m_CustomerDA;
         Telbelor.DA.SoftwareSettingDA m_SoftwareSettingDA;

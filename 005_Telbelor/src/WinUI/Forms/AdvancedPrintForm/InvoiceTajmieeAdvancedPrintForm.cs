@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.GridEX;
-using Janus.Windows.CalendarCombo;
 using System.Net;
 
 using Telbelor.WinUI.Forms;
@@ -16,16 +15,10 @@ using Telbelor.Model.PrintDTO;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Detail_DATA;
-using Telbelor.Model.MasterDATA;
-using Telbelor.Model.Detail_DTO;
-using Telbelor.Model.Master_DTO;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.WinUI.Forms.CrystalForm;
-using Telbelor.DA.Data.DetailDA;
 using Telbelor.WinUI.Forms.DataSet;
-using ixdenixLib.BL.Setup;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -8,7 +8,6 @@ using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using System.Drawing;
 using Telbelor.WinUI.Forms.CrystalForm;
-using Telbelor.WinUI.Package;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

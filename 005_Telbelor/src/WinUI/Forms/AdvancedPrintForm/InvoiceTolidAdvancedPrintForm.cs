@@ -10,16 +10,13 @@ using System.Windows.Forms;
 
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Janus.Windows.UI.CommandBars;
 
 using Telbelor.Model;
 using Telbelor.Model.Data;
-using Telbelor.Model.DataLog;
 using Telbelor.Model.PrintDTO;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.DA;
-using Telbelor.DA.ReportDA;
 using Telbelor.DA.PrintDA;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Lists;

@@ -9,8 +9,6 @@ using Telbelor.DA.PrintDA;
 using System.Net;
 using Telbelor.WinUI.Forms.CrystalForm;
 using System.Drawing;
-using Telbelor.Model.Data.ProductDATA;
-using Telbelor.Model.Data.SanadDATA.VoroodiDATA;
 
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.Core;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDATA;

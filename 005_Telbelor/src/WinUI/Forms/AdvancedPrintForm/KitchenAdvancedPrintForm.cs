@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Model.PrintDAO;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using Telbelor.DA.PrintDA;
-using ObjectCtrl;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
@@ -15,8 +13,6 @@ using Telbelor.WinUI.Forms;
 using System.Net;
 using System.IO.Ports;
 using Telbelor.Model;
-using Telbelor.WinUI.Forms.DisplayControlSaleForm;
-using yasPosLB;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -2,8 +2,6 @@ using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Model.Domain;
-using Telbelor.Model.Domain.Inventory;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using System;
@@ -15,7 +13,6 @@ using System.Net;
 using System.Windows.Forms;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.Model.CommonData;
 using System.Collections;
 using Janus.Windows.GridEX;
 

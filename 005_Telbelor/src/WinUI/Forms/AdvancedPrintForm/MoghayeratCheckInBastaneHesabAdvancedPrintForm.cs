@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.Dock;
@@ -12,17 +11,10 @@ using Janus.Windows.UI.Tab;
 using Telbelor.DA.PrintDA;
 using Telbelor.DA;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Model.PrintData;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
-using Telbelor.Model.PrintModel;
-using Telbelor.Service;
-using Telbelor.Service.Treasury;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.Setup;
-using Telbelor.Model.CustomModel;
-using Telbelor.Model.Treasury;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     public partial class MoghayeratCheckInBastaneHesabAdvancedPrintForm : BaseAdvanced

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.DA.PrintDA;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Utilities;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -1,11 +1,9 @@
-using Telbelor.Code;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Properties;
 using Telbelor.WinUI;
-using Telbelor.WinUI.Forms.PrintForm;
 using System.IO.Ports;
 using System.Windows.Forms;
 

@@ -14,7 +14,6 @@ using Telbelor.Model.PrintDTO;
 using Telbelor.DA;
 using System.Net;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Tools;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -15,7 +15,6 @@ using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using Telbelor.Model.Data.InvoicePrintSetting;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -9,8 +9,6 @@ using System.ComponentModel;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.Data.PrintDATA;
 using System.Drawing;
-using Telbelor.Classes;
-using Janus.Windows.GridEX.Export;
 #endregion
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

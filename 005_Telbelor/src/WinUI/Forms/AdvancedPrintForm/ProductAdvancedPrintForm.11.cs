@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using System.Data;
-using Telbelor.Controller;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Common;
-using Telbelor.Language.Resource;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

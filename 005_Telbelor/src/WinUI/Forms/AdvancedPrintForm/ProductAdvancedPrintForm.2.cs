@@ -5,15 +5,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.Model.DATA;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using System.Net;
-using Telbelor.PCPOS;
 using Janus.Windows.UI.CommandBars;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.AdvancedPrint;
 using System.Collections;
 
 

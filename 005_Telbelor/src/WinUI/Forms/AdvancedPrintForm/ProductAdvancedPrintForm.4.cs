@@ -5,7 +5,6 @@ using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.VisualControls;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 

@@ -2,7 +2,6 @@ using System;
 using Janus.Windows.GridEX;
 using System.Windows.Forms;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Classes;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using System.Collections.Generic;

@@ -10,7 +10,6 @@ using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.DA.PrintDA;
 using Telbelor.WinUI.Lists;
-using Telbelor.DA.ReportDA;
 using System.Drawing.Printing;
 #endregion
 

@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.DA.PrintDA;
 using Telbelor.DA;
-using Telbelor.DA.filter;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Model.filter;
-using Telbelor.Model.filter.PrintFilter;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -10,7 +10,6 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
     {
         Telbelor.Model.PrintDATA.AdvancedPrintDATA myAdvancedPrintData;
         System.Globalization.PersianCalendar farsiDate;
-        Telbelor.DA.CommonDA m_CommonDA;
         Telbelor.DA.SetupNetDA m_SetupNetDA;
         Telbelor.DA.PrintDA.AdvancedPrintSetupDA m_AdvancedPrintSetupDA;
         Telbelor.DA.AdvancedPrintSetupSaveDetailDA m_AdvancedPrintSetupSaveDetailDA;

@@ -8,7 +8,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Net;
 using Janus.Windows.GridEX;
-using Janus.Windows.Common.Dialogs;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Telbelor.Model.PrintDATA;

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.DA.SoftwareForCompany.CompanyDA.ProductsOfBranchsDA;
-using Telbelor.Model.Data.Products;
-using Telbelor.Model.Data.SoftwareForCompany.CompanyData.ProductsOfBranchsData;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.Utilities;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

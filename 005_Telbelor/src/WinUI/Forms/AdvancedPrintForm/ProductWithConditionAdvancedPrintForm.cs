@@ -8,7 +8,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using Telbelor.Model.PrintDATA;
-using FarsiLibrary.Win;
 using System.Globalization;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;

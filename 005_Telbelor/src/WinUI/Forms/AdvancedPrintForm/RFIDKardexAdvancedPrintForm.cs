@@ -16,7 +16,6 @@ using Telbelor.Model.Data;
 using Telbelor.Model.PrintDATA;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.CrystalForm;
-using Telbelor.WinUI.Forms.Base;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

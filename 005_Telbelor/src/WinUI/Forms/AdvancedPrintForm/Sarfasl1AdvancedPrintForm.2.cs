@@ -4,12 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.Library;
-using Telbelor.Library.Message;
-using Telbelor.Model.Common;
 using Telbelor.Model.Data;
-using Telbelor.Model.Report;
-using Telbelor.WinUI.Forms.Form;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     public partial class Sarfasl1AdvancedPrintForm : BaseAdvanced

@@ -10,7 +10,6 @@ using Telbelor.Model.PrintDATA;
 using Telbelor.Model;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
-using Telbelor.WinUI.WinUI_MessageDialog;
 using Telbelor.Model.Data;
 using Janus.Windows.UI.Tab;
 using Janus.Windows.GridEX.EditControls;

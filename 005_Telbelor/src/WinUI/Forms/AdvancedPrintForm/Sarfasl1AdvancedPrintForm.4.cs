@@ -4,15 +4,12 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Telbelor.DA;
-using Telbelor.DA.SanadTafzili;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data;
-using Telbelor.DA.WinUISecurity;
 using Telbelor.WinUI.Lists;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using System.Collections.Generic;
-using Telbelor.Printing.WinUI.Reports;
 
 using System.Windows.Forms;
 

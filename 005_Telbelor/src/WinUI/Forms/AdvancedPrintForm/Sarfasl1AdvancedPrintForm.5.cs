@@ -4,20 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ClassLibrary1;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Telbelor.BL;
-using PecJspHesabdariDesktopUI.DtDstSugnt;
-using PecJspHesabdariDesktopUI.DtstSarDtr;
-using PecJspHesabdariDesktopUI.RpDtr;
-using pecJOZVDANSH;
 using Telbelor.DA;
-using Telbelor.DO;
-using Telbelor.DO.Comon;
-using Telbelor.Helper;
-using Telbelor.HelperLibrary;
-using Telbelor.WinUI.Forms.Helpers;
 
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

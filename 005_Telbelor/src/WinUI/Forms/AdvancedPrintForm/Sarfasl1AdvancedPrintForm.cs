@@ -30,7 +30,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         private SarfaslDATA _theSarfasl;
         private InvoicePrintSettingDA m_InvoicePrintSettingDA;
         private int _MHazinehId;
-        private DataSet _SearchDataset;
+        private System.Data.DataSet _SearchDataset;
         private IList<string> LastSilmilarSarfaslCodeList;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.CheckBox checkBox_ShowKolInOneRow;

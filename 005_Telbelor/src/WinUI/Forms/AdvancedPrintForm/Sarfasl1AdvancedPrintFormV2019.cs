@@ -8,7 +8,6 @@ using System.Data;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.DA;
-using Telbelor.WinUI.Forms.LookUpForms;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -13,11 +13,9 @@ using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDATA;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
-using Telbelor.Model.DrpDTO;
 using Telbelor.WinUI.Forms.DataSet;
 using System.Data.SqlClient;
 using Telbelor.WinUI.Forms.CrystalForm;
-using System.Printing;
 
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

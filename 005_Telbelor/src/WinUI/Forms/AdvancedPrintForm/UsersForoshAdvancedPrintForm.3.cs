@@ -6,31 +6,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using Janus.Windows.GridEX;
-using System.Printing;
 using Telbelor.Model;
-using Telbelor.Model.WCF;
 using Telbelor.Model.Data;
-using Telbelor.Model.DATA;
 using Telbelor.Model.DTO;
-using Telbelor.Model.ProcedureTBL;
-using Telbelor.Model.View;
 
-using Telbelor.Model.PcPos;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
-using Telbelor.Model.OldERD;
-using Telbelor.Model.OldERD.DTO;
-using Telbelor.Model.OldERD.PrintDTO;
-using Telbelor.Model.PrintEnum;
-using Telbelor.Model.NotSaved.PrintDATA;
-using Telbelor.Model.NotSaved.PrintDTO;
-using Telbelor.Model.NotSaved;
-using Telbelor.Model.NotSaved.DATA;
-using Telbelor.Model.NotSaved.DTO;
-using Telbelor.Model.NotSaved.ViewList;
 
 using Telbelor.DA;
-using Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintTableFormChield;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -10,8 +10,6 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
     using Telbelor.Model.PrintDATA;
     using Telbelor.Model.PrintDTO;
     using Telbelor.WinUI.Forms.CrystalForm;
-    using Telbelor.Model.ReportDATA;
-    using Telbelor.Model.ReportDTO;
 
     public partial class UsersForoshAdvancedPrintForm : BaseAdvanced
     {

@@ -6,13 +6,11 @@ using System.Windows.Forms;
 
 using Janus.Windows.GridEX;
 
-using Telbelor.DataBaseType;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.Data.PrintDATA;
 using System.Collections;
-using Telbelor.Model.Data.DAType;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -16,7 +16,6 @@ using Telbelor.Model.PrintDTO;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.GozareshForm;
 using System.Data.SqlClient;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -15,9 +15,6 @@ using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Generic;
-using Telbelor.WinUI.Properties;
-using Telbelor.WinUIMessageBoxService.ManageMsgBox;
 using System.Net;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -15,7 +15,7 @@ namespace Telbelor.WinUI.Forms.ReportsForm {
     /// Report source that lets the viewer cache the label report; the three settings below are
     /// fixed and their setters discard values.
     /// </summary>
-    [ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
+    [ToolboxBitmap(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
     public class CachedBarCode_CrystalReport : Component, ICachedReport {
         
         public CachedBarCode_CrystalReport() {

@@ -672,7 +672,7 @@ namespace Telbelor.WinUI.Forms.ReportsForm {
     /// Cached companion that hands out fresh instances of the report above through ICachedReport.
     /// Every property is fixed, and every setter discards the assigned value.
     /// </summary>
-    [ToolboxBitmapAttribute(typeof(ExportOptions),"report.bmp")]
+    [ToolboxBitmapAttribute(typeof(CrystalDecisions.Shared.ExportOptions),"report.bmp")]
     public class CachedMoienCustomerWithProductUseA4_CrystalReport : Component, ICachedReport
     {
         public CachedMoienCustomerWithProductUseA4_CrystalReport()

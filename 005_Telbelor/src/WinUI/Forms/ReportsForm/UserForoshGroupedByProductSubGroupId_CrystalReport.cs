@@ -230,7 +230,7 @@ namespace Telbelor.WinUI.Forms.ReportsForm {
         }
     }
 
-    [ToolboxBitmapAttribute(typeof(ExportOptions),"report.bmp")]
+    [ToolboxBitmapAttribute(typeof(CrystalDecisions.Shared.ExportOptions),"report.bmp")]
     public class CachedUserForoshGroupedByProductSubGroupId_CrystalReport : Component, ICachedReport
     {
         public CachedUserForoshGroupedByProductSubGroupId_CrystalReport()

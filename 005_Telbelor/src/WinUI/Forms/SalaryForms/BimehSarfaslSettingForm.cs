@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Telbelor;
-using Telbelor.Classes;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.Model;

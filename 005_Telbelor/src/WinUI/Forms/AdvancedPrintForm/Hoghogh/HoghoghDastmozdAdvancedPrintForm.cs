@@ -13,12 +13,8 @@ using Telbelor.Model.PrintDTO;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.Data.HoghoghData;
-using Telbelor.WinUI.Forms.DataSet.HoghoghDataSet;
 using System.Data.SqlClient;
-using Telbelor.WinUI.Forms.Search;
-using Telbelor.WinUI.Codes;
 using Telbelor.WinUI.Forms.CrystalForm.Hoghogh;
-using Telbelor.WinUI.Forms.Base;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm.Hoghogh
 {
     /// <summary>

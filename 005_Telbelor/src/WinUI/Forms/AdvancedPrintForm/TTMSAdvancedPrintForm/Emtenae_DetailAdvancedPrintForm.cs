@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Janus.Data;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
