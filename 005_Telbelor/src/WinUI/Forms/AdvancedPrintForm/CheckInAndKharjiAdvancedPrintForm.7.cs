@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using Janus.Windows.GridEX.EditControls;
 using System.Data.SqlClient;
+using MyColorOfficeForm = Telbelor.WinUI.Forms.AdvancedPrintForm;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
