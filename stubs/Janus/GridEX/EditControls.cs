@@ -16,8 +16,8 @@ namespace Janus.Windows.GridEX.EditControls
         }
     }
 
-    /// <summary>A text box with an optional button at its end that raises ButtonClick.</summary>
-    public class EditBase : TextBox
+    /// <summary>A text box (masked when given a mask) with an optional button at its end that raises ButtonClick.</summary>
+    public class EditBase : MaskedTextBox
     {
         readonly Button _button = new Button { Dock = DockStyle.Right, Width = 22, Visible = false, Text = "…", Cursor = Cursors.Default };
         EditButtonStyle _buttonStyle;
@@ -92,22 +92,17 @@ namespace Janus.Windows.GridEX.EditControls
     }
 
     /// <summary>A masked box; Text holds the typed characters with the mask's literals (e.g. 1402/01/15).</summary>
-    public class MaskedEditBox : MaskedTextBox
+    public class MaskedEditBox : EditBase
     {
-        TextAlignment _textAlignment;
         public MaskedEditBox() { Culture = CultureInfo.InvariantCulture; }
         public bool Numeric { get; set; }
-        public TextAlignment TextAlignment { get { return _textAlignment; } set { _textAlignment = value; TextAlign = Align.Of(value); } }
-        public bool UseCompatibleTextRendering { get; set; }
-        public Color DisabledBackColor { get; set; }
-        public Font ButtonFont { get; set; }
     }
 
     /// <summary>An up-down box of whole numbers.</summary>
     public class IntegerUpDown : NumericUpDown
     {
         TextAlignment _textAlignment;
-        public IntegerUpDown() { Maximum = 100; }
+        public IntegerUpDown() { Maximum = int.MaxValue; }
         public new int Value { get { return (int)base.Value; } set { base.Value = Math.Max(base.Minimum, Math.Min(base.Maximum, value)); } }
         public new int Maximum { get { return (int)base.Maximum; } set { base.Maximum = value; } }
         public new int Minimum { get { return (int)base.Minimum; } set { base.Minimum = value; } }
@@ -158,11 +153,12 @@ namespace Janus.Windows.GridEX.EditControls
         public string ButtonOKText { get; set; } = "OK";
         public string ButtonCancelText { get; set; } = "Cancel";
         public bool UseCompatibleTextRendering { get; set; }
-        public event EventHandler CheckedValuesChanged;
+        public event EventHandler CheckedValuesChanged, ButtonClick, CloseUp;
 
         protected override void OnDropDown(EventArgs e)
         {
             base.OnDropDown(e);
+            ButtonClick?.Invoke(this, e);
             BeginInvoke((Action)ShowChecks);
         }
 
@@ -187,7 +183,7 @@ namespace Janus.Windows.GridEX.EditControls
                 f.Controls.Add(buttons);
                 f.Location = PointToScreen(new Point(0, Height));
                 f.Size = new Size(list.Width, 228);
-                if (f.ShowDialog(this) != DialogResult.OK) return;
+                if (f.ShowDialog(this) != DialogResult.OK) { CloseUp?.Invoke(this, EventArgs.Empty); return; }
                 for (int i = 0; i < DropDownList.RowCount; i++)
                 {
                     DropDownList.Row = i;
@@ -195,6 +191,7 @@ namespace Janus.Windows.GridEX.EditControls
                 }
             }
             CheckedValuesChanged?.Invoke(this, EventArgs.Empty);
+            CloseUp?.Invoke(this, EventArgs.Empty);
         }
     }
 }
