@@ -532,7 +532,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void button_DeleteTitle_Click(object sender, EventArgs e)
         {
-            if (MsgBox.ShowMessage((int)WinUICommonDefin.MessegeboxType.Normal, "آیا از حذف عنوان گزارش مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+            if (MsgBox.ShowMessage(0, "آیا از حذف عنوان گزارش مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
             {
                 // The layout is deleted by tab Name, then its page is removed.
                 m_AdvancedPrintSetupDA.Delete(HomePage.CurrentUser_Data.UserId, "AnbarGardaniSetting", tabControl1.SelectedTab.Name);
@@ -862,7 +862,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 if (myTableChangedByUser && myTableChenged && e.TabPage.Name.Trim() != "tabPage_Default")
                 {
                     myTableChenged = false;
-                    if (MsgBox.ShowMessage((int)WinUICommonDefin.MessegeboxType.Normal, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {
                         SavemyTable();
                     }
@@ -880,9 +880,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 if (myTableChangedByUser && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
                 {
-                    if (MsgBox.ShowMessage((int)WinUICommonDefin.MessegeboxType.Normal, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                    if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {
-                        if (MsgBox.ShowMessage((int)WinUICommonDefin.MessegeboxType.Normal, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                        if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
                             SavemyTable();
                         }

@@ -799,13 +799,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (MsgBox.ShowMessage(Question_No_Yes, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "",
+                if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "",
                                MessageBoxButtons.YesNo,
                                System.Windows.Forms.MessageBoxIcon.Question,
                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign |
                                MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
-                    if (MsgBox.ShowMessage(Question_No_Yes, "آیا از تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "",
+                    if (MsgBox.ShowMessage(0, "آیا از تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "",
                                MessageBoxButtons.YesNo,
                                System.Windows.Forms.MessageBoxIcon.Question,
                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign |

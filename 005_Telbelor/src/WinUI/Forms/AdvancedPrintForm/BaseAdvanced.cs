@@ -643,7 +643,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (gridEX_Where.CurrentRow != null)
             {
-                DialogResult result = MsgBox.ShowMessage(MessageType.ModernMetroUI, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult result = MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question,  MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 if (result == DialogResult.OK)
                 {
@@ -659,7 +659,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (gridEX_Where.CurrentRow != null)
             {
-                DialogResult result = MsgBox.ShowMessage(MessageType.ModernMetroUI, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult result = MsgBox.ShowMessage(0, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Warning,  MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 if (result == DialogResult.OK)
                 {
@@ -674,7 +674,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (gridEX_Color.CurrentRow != null)
             {
-                DialogResult result = MsgBox.ShowMessage(MessageType.ModernMetroUI, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult result = MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question,  MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 if (result == DialogResult.OK)
                 {
@@ -688,7 +688,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (gridEX_Color.CurrentRow != null)
             {
-                DialogResult result = MsgBox.ShowMessage(MessageType.ModernMetroUI, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult result = MsgBox.ShowMessage(0, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 if (result == DialogResult.OK)
                 {

@@ -800,7 +800,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 // The flag is cleared before asking, so answering No drops the pending edits
                 // instead of asking again on the next switch.
                 myTableChenged = false;
-                if (MsgBox.ShowMessage(MsgButton.YesNo, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
+                if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                                       "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                       MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)) == DialogResult.Yes)
                 {
@@ -817,11 +817,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (myTableChangedByUser == true && myTableChenged == true && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (MsgBox.ShowMessage(MsgButton.YesNo, "آیا میخواهید از این فرم خارج شوید ؟", " ",
+                if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ",
                                       "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                       MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)) == DialogResult.Yes)
                 {
-                    if (MsgBox.ShowMessage(MsgButton.YesNo, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                                  "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                  MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)) == DialogResult.Yes)
                     {
@@ -1054,7 +1054,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     }
                     catch (Exception exc)
                     {
-                        MsgBox.ShowMessage(MsgButton.OK, exc.Message, "خطا  ", "تائید", "", "",
+                        MsgBox.ShowMessage(0, exc.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK,
                                            MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                                            (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));

@@ -741,7 +741,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception exc)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, exc.Message, "خطا  ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, exc.Message, "خطا  ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                 }
             }
 
@@ -1120,7 +1120,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     if (e.TabPage.Name.Trim() != "tabPage_Default")
                     {
                         myTableChenged = false;
-                        if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", 
+                        if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", 
                                                                      "بله", "خیر", "", 
                                                                      System.Windows.Forms.MessageBoxButtons.YesNo, 
                                                                      System.Windows.Forms.MessageBoxIcon.Question, 
@@ -1147,7 +1147,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 if (tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
                 {
-                    if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0,
+                    if (MsgBox.ShowMessage(0,
                         "آیا میخواهید از این فرم خارج شوید ؟", " ",
                         "بله", "خیر", "",
                         System.Windows.Forms.MessageBoxButtons.YesNo,
@@ -1158,7 +1158,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         ==
                         System.Windows.Forms.DialogResult.Yes)
                     {
-                        if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0,
+                        if (MsgBox.ShowMessage(0,
                             "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                             "بله", "خیر", "",
                             System.Windows.Forms.MessageBoxButtons.YesNo,

@@ -679,7 +679,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", ""
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", ""
                                 , MessageBoxButtons.OK
                                 , MessageBoxIcon.Error
                                 , MessageBoxDefaultButton.Button1
@@ -763,7 +763,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", ""
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", ""
                                 , MessageBoxButtons.OK
                                 , MessageBoxIcon.Error
                                 , MessageBoxDefaultButton.Button1
@@ -1130,7 +1130,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             if (e.TabPage != null && myTableChangedByUser && myTableChenged && e.TabPage.Name.Trim() != "tabPage_Default")
             {
                 myTableChenged = false;
-                if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", ""
+                if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", ""
                                                             , MessageBoxButtons.YesNo
                                                             , MessageBoxIcon.Question
                                                             , MessageBoxDefaultButton.Button1
@@ -1151,13 +1151,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", ""
+                if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", ""
                                                            , MessageBoxButtons.YesNo
                                                            , MessageBoxIcon.Question
                                                            , MessageBoxDefaultButton.Button1
                                                            , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
-                    if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", ""
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", ""
                                                             , MessageBoxButtons.YesNo
                                                             , MessageBoxIcon.Question
                                                             , MessageBoxDefaultButton.Button1

@@ -691,7 +691,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     // Cleared before asking, so answering "No" discards the pending change and the
                     // user is not asked again on the next switch or on close.
                     myTableChenged = false;
-                    if (MsgBox.ShowMessage(MessageBoxIcon.None, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "",
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {
                         SavemyTable();
@@ -713,10 +713,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 if (myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
                 {
-                    if (MsgBox.ShowMessage(MessageBoxIcon.None, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "",
+                    if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {
-                        if (MsgBox.ShowMessage(MessageBoxIcon.None, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "",
+                        if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
                             SavemyTable();

@@ -505,7 +505,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         private void button_DeleteTitle_Click(object sender, EventArgs e)
         {
             if (MsgBox.ShowMessage(
-            MsgBox.Icon.Question,
+            0,
             "آیا از حذف عنوان گزارش مطمئن هستید ؟",
             " ",
             "بله",
@@ -858,7 +858,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         // the next switch does not ask again.
                         myTableChenged = false;
                         if (MsgBox.ShowMessage(
-                                MsgBox.Icon.Question,
+                                0,
                                 "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                                 " ",
                                 "بله",
@@ -882,7 +882,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     {
                         if
                         (MsgBox.ShowMessage(
-                                    MsgBox.Icon.Question,
+                                    0,
                                     "آیا میخواهید از این فرم خارج شوید ؟",
                                     " ",
                                     "بله",
@@ -894,7 +894,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
                             if (MsgBox.ShowMessage(
-                                MsgBox.Icon.Question,
+                                0,
                                 "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                                 " ",
                                 "بله",

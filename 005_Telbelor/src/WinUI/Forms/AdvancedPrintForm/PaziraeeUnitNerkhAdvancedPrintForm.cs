@@ -896,7 +896,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         // The flag is cleared before the prompt. After either answer, the grid
                         // counts as unchanged until the next cell edit.
                         myTableChenged = false;
-                        if (MsgBox.ShowMessage(MsgBoxIcon.Question, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله",
+                        if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله",
                             "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                             MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
@@ -916,11 +916,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 // The first question confirms leaving. Answering No cancels the close. The second
                 // question decides whether to save, and No there closes without saving.
-                if (MsgBox.ShowMessage(MsgBoxIcon.Question, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله",
+                if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله",
                     "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxIcon.Question, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله",
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله",
                         "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {

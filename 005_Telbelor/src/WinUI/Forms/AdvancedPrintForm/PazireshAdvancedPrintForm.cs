@@ -913,7 +913,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 // The flag is cleared before the prompt, so answering No also drops the changes,
                 // and the prompt is not raised twice.
                 myTableChenged = false;
-                if (Telbelor.MsgBox.ShowMessage(Telbelor.MsgBox.Type.Message, "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
+                if (Telbelor.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                     " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1,
                     System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading) == DialogResult.Yes)
@@ -934,14 +934,14 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (myTableChangedByUser && this.myTableChenged && this.tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (Telbelor.MsgBox.ShowMessage(Telbelor.MsgBox.Type.Message, "آیا میخواهید از این فرم خارج شوید ؟",
+                if (Telbelor.MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟",
                     " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1,
                     System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
 
 
-                    if (Telbelor.MsgBox.ShowMessage(Telbelor.MsgBox.Type.Message, "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
+                    if (Telbelor.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                         " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1,
                         System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading) == DialogResult.Yes)

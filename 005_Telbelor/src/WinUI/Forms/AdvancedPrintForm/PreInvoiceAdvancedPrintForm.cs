@@ -626,7 +626,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.MsgBox.ShowMessage(Kiccc.Ing.PcPos.Print.Icon.Error, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
+                        Telbelor.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                        MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
@@ -685,7 +685,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.MsgBox.ShowMessage(Kiccc.Ing.PcPos.Print.Icon.Error, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
+                        Telbelor.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                        MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
@@ -744,7 +744,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.MsgBox.ShowMessage(Kiccc.Ing.PcPos.Print.Icon.Error, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
+                        Telbelor.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                        MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
@@ -779,7 +779,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.MsgBox.ShowMessage(Kiccc.Ing.PcPos.Print.Icon.Error, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
+                        Telbelor.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                        MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
@@ -1501,7 +1501,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 if (myTableChangedByUser && myTableChenged && e.TabPage.Name.Trim() != "tabPage_Default")
                 {
                     myTableChenged = false;
-                    if (Telbelor.MsgBox.ShowMessage(Kiccc.Ing.PcPos.Print.Icon.Information, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
+                    if (Telbelor.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
                                                    MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                                    MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {
@@ -1515,11 +1515,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (Telbelor.MsgBox.ShowMessage(Kiccc.Ing.PcPos.Print.Icon.Information, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
+                if (Telbelor.MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
                                                    MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                                    MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
-                    if (Telbelor.MsgBox.ShowMessage(Kiccc.Ing.PcPos.Print.Icon.Information, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
+                    if (Telbelor.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo,
                                                    MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                                    MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {

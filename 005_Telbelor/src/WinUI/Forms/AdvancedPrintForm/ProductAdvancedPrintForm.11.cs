@@ -28,7 +28,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 // leaving the tab again does not ask twice.
                 myTableChenged = false;
                 if (MsgBox.ShowMessage(
-                            eMessageBoxTypes.MainMsg,
+                            0,
                             "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                             " ",
                             "بله",
@@ -52,7 +52,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
                 if (MsgBox.ShowMessage(
-                            eMessageBoxTypes.MainMsg,
+                            0,
                             "آیا میخواهید از این فرم خارج شوید ؟",
                             " ",
                             "بله",
@@ -66,7 +66,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
 
                     if (MsgBox.ShowMessage(
-                            eMessageBoxTypes.MainMsg,
+                            0,
                             "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                             " ",
                             "بله",

@@ -1143,7 +1143,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     {
                         // After an error the dataset stays empty, so the "no data" message below
                         // is also shown and the preview is not opened.
-                        MsgBox.ShowMessage(AlertMessage.ERROR, ex.Message, "خطا  ",
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ",
                                       "تائید", "", "", MessageBoxButtons.OK,
                                       MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                                       MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -1546,7 +1546,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 if (myTableChangedByUser && myTableChenged && e.TabPage.Name.Trim() != "tabPage_Default")
                 {
                     myTableChenged = false;
-                    if (MsgBox.ShowMessage(AlertMessage.ERROR, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                                           "بله", "خیر", "", MessageBoxButtons.YesNo,
                                           MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
@@ -1562,12 +1562,12 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // question comes second.
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (MsgBox.ShowMessage(AlertMessage.ERROR, "آیا میخواهید از این فرم خارج شوید ؟", " ",
+                if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ",
                                       "بله", "خیر", "", MessageBoxButtons.YesNo,
                                       MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                       MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
-                    if (MsgBox.ShowMessage(AlertMessage.ERROR, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                                           "بله", "خیر", "", MessageBoxButtons.YesNo,
                                           MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)

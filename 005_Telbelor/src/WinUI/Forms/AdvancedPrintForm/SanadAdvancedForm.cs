@@ -1094,7 +1094,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                      MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
@@ -1119,7 +1119,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                      MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
@@ -1147,7 +1147,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                      MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
@@ -1218,7 +1218,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                      MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
@@ -1243,7 +1243,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                      MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
@@ -1316,7 +1316,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                          MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                          MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
@@ -1387,7 +1387,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                          MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                          MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
@@ -1454,7 +1454,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                      MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
@@ -1479,7 +1479,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                                      MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
@@ -1849,7 +1849,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     if (e.TabPage.Name.Trim() != "tabPage_Default")
                     {
                         myTableChenged = false;
-                        if (MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
+                        if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                            "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                            == System.Windows.Forms.DialogResult.Yes)
@@ -1869,13 +1869,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 if (tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
                 {
-                    if (MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, "آیا میخواهید از این فرم خارج شوید ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ",
                            "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                            == System.Windows.Forms.DialogResult.Yes)
                     {
 
-                        if (MsgBox.ShowMessage(MsgBox.Kind.OnlyMessage, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
+                        if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                                "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                                == System.Windows.Forms.DialogResult.Yes)

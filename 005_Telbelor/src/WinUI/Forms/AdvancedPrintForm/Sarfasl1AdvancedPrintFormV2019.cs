@@ -241,7 +241,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                         finally
@@ -413,7 +413,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
                         }
@@ -586,7 +586,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
                         }
@@ -791,7 +791,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                         finally
@@ -916,7 +916,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 catch (Exception E)
                                 {
-                                    MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                    MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                                 }
                             }
@@ -1024,7 +1024,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 catch (Exception E)
                                 {
-                                    MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                    MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                                 }
                             }
@@ -1497,7 +1497,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 catch (Exception E)
                                 {
-                                    MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                    MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 }
                             }
                             finally
@@ -1589,7 +1589,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
                         }
@@ -1641,7 +1641,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
                         }

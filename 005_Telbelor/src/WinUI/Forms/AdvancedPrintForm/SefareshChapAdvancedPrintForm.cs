@@ -2118,7 +2118,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 myTableChenged = false;
 
-                if (MsgBox.ShowMessage(MsgBoxId.OK_Cancel, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
+                if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                 "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
@@ -2133,11 +2133,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // question only decides whether the table is saved.
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (MsgBox.ShowMessage(MsgBoxId.OK_Cancel, "آیا میخواهید از این فرم خارج شوید ؟", " ",
+                if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ",
                 "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxId.OK_Cancel, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ",
                     "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {

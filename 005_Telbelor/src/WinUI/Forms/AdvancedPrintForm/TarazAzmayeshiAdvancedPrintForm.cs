@@ -16,6 +16,7 @@ using Telbelor.DA.PrintDA;
 using Telbelor.WinUI.Forms.DataSet;
 using System.Data.SqlClient;
 using Telbelor.WinUI.Forms.CrystalForm;
+using System.Printing;
 
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm

@@ -589,7 +589,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage((int)TypeMsg.Messageerror, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     
                 }
@@ -638,7 +638,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage((int)TypeMsg.Messageerror, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     
                 }
@@ -672,7 +672,7 @@ FROM         dbo.TolidFormula INNER JOIN
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage((int)TypeMsg.Messageerror, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     
                 }
@@ -1226,7 +1226,7 @@ FROM         dbo.TolidFormula INNER JOIN
                 myTableChenged = false;
 
                 if (
-                 MsgBox.ShowMessage((int)TypeMsg.MessageQuestion, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                 MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                    MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                   == DialogResult.Yes)
                 {
@@ -1241,12 +1241,12 @@ FROM         dbo.TolidFormula INNER JOIN
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
                 if (
-                  MsgBox.ShowMessage((int)TypeMsg.MessageQuestion, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                  MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                    == DialogResult.Yes)
                 {
                     if (
-                     MsgBox.ShowMessage((int)TypeMsg.MessageQuestion, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                     MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                       == DialogResult.Yes)
                     {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 using Janus.Windows.GridEX;
+using System.Printing;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
