@@ -148,22 +148,22 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // Price.
             int iPerioty = 1;
             FillList("Radif",                   "ردیف",                  "ردیف",                  true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                    "نمونه قلم", (int)EJahateNamayesh.Center, 10);
+                    "نمونه قلم", 2, 10);
 
             FillList("CheckNumber",                 "شماره چک",             "شماره چک",                 true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-               "نمونه قلم", (int)EJahateNamayesh.Center, 35);            
+               "نمونه قلم", 2, 35);            
 
             FillList("SanadId",                   "شماره ثابت سند",                  "شماره ثابت سند",                  true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                    "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                    "نمونه قلم", 2, 25);
 
             FillList("SanadNumber",                 "شماره سند",             "شماره سند",                 true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-               "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+               "نمونه قلم", 2, 25);
 
             FillList("SanadDate",                   "تاریخ سند",                  "تاریخ سند",                  true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                    "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                    "نمونه قلم", 2, 25);
 
             FillList("Price",                 "مبلغ چک",             "مبلغ چک",                 true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-               "نمونه قلم", (int)EJahateNamayesh.Left, 35);
+               "نمونه قلم", 1, 35);
 
             fillmyTableGrid(myAdvancedPrintData);
 
@@ -583,22 +583,22 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     int iPerioty = 1;
                     FillList("Radif", "ردیف", "ردیف", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                "نمونه قلم", (int)EJahateNamayesh.Center, 10);
+                "نمونه قلم", 2, 10);
 
                     FillList("CheckNumber", "شماره چک", "شماره چک", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                       "نمونه قلم", (int)EJahateNamayesh.Center, 35);
+                       "نمونه قلم", 2, 35);
 
                     FillList("SanadId", "شماره ثابت سند", "شماره ثابت سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                            "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                            "نمونه قلم", 2, 25);
 
                     FillList("SanadNumber", "شماره سند", "شماره سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                       "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                       "نمونه قلم", 2, 25);
 
                     FillList("SanadDate", "تاریخ سند", "تاریخ سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                            "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                            "نمونه قلم", 2, 25);
 
                     FillList("Price", "مبلغ چک", "مبلغ چک", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                       "نمونه قلم", (int)EJahateNamayesh.Left, 35);
+                       "نمونه قلم", 1, 35);
 
 
                     fillmyTableGrid(myAdvancedPrintData);
@@ -622,22 +622,22 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                         int iPerioty = 1;
                         FillList("Radif", "ردیف", "ردیف", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                    "نمونه قلم", (int)EJahateNamayesh.Center, 10);
+                    "نمونه قلم", 2, 10);
 
                         FillList("CheckNumber", "شماره چک", "شماره چک", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                           "نمونه قلم", (int)EJahateNamayesh.Center, 35);
+                           "نمونه قلم", 2, 35);
 
                         FillList("SanadId", "شماره ثابت سند", "شماره ثابت سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                                "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                                "نمونه قلم", 2, 25);
 
                         FillList("SanadNumber", "شماره سند", "شماره سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                           "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                           "نمونه قلم", 2, 25);
 
                         FillList("SanadDate", "تاریخ سند", "تاریخ سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                                "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                                "نمونه قلم", 2, 25);
 
                         FillList("Price", "مبلغ چک", "مبلغ چک", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                           "نمونه قلم", (int)EJahateNamayesh.Left, 35);
+                           "نمونه قلم", 1, 35);
                     
 
                         fillmyTableGrid(myAdvancedPrintData);

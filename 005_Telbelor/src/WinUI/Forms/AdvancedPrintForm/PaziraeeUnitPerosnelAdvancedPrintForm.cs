@@ -173,7 +173,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 8,
                                 Color.White.ToArgb());
 
@@ -188,7 +188,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 30,
                                 Color.White.ToArgb());
 
@@ -203,7 +203,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 30,
                                 Color.White.ToArgb());
 
@@ -218,7 +218,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 30,
                                 Color.White.ToArgb());
 
@@ -233,7 +233,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -248,7 +248,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -263,7 +263,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 10,
                                 Color.White.ToArgb());
 
@@ -278,7 +278,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -293,7 +293,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -308,7 +308,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -323,7 +323,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -338,7 +338,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -353,7 +353,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -368,7 +368,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 10,
                                 Color.White.ToArgb());
 
@@ -383,7 +383,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -398,7 +398,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -413,7 +413,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -428,7 +428,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -443,7 +443,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -458,7 +458,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 10,
                                 Color.White.ToArgb());
 
@@ -473,7 +473,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 Color.Black.ToArgb(),
                                 "Bold",
                                 "نمونه قلم",
-                                (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                2,
                                 15,
                                 Color.White.ToArgb());
 
@@ -1139,7 +1139,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         8,
                                         Color.White.ToArgb());
 
@@ -1154,7 +1154,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         30,
                                         Color.White.ToArgb());
 
@@ -1169,7 +1169,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         30,
                                         Color.White.ToArgb());
 
@@ -1184,7 +1184,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         30,
                                         Color.White.ToArgb());
 
@@ -1199,7 +1199,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1214,7 +1214,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1229,7 +1229,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         10,
                                         Color.White.ToArgb());
 
@@ -1244,7 +1244,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1259,7 +1259,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1274,7 +1274,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1289,7 +1289,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1304,7 +1304,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1319,7 +1319,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1334,7 +1334,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         10,
                                         Color.White.ToArgb());
 
@@ -1349,7 +1349,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1364,7 +1364,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1379,7 +1379,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1394,7 +1394,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1409,7 +1409,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1424,7 +1424,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         10,
                                         Color.White.ToArgb());
 
@@ -1439,7 +1439,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         Color.Black.ToArgb(),
                                         "Bold",
                                         "نمونه قلم",
-                                        (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                        2,
                                         15,
                                         Color.White.ToArgb());
 
@@ -1488,7 +1488,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             8,
                                             Color.White.ToArgb());
 
@@ -1503,7 +1503,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             30,
                                             Color.White.ToArgb());
 
@@ -1518,7 +1518,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             30,
                                             Color.White.ToArgb());
 
@@ -1533,7 +1533,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             30,
                                             Color.White.ToArgb());
 
@@ -1548,7 +1548,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1563,7 +1563,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1578,7 +1578,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             10,
                                             Color.White.ToArgb());
 
@@ -1593,7 +1593,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1608,7 +1608,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1623,7 +1623,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1638,7 +1638,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1653,7 +1653,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1668,7 +1668,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1683,7 +1683,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             10,
                                             Color.White.ToArgb());
 
@@ -1698,7 +1698,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1713,7 +1713,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1728,7 +1728,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1743,7 +1743,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1758,7 +1758,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 
@@ -1773,7 +1773,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             10,
                                             Color.White.ToArgb());
 
@@ -1788,7 +1788,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                             Color.Black.ToArgb(),
                                             "Bold",
                                             "نمونه قلم",
-                                            (int)AdvancedPrintDATA.eAdvancedPrintNameyeshList.Center,
+                                            2,
                                             15,
                                             Color.White.ToArgb());
 

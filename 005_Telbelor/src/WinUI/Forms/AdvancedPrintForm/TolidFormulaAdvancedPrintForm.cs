@@ -146,14 +146,14 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             tabControl2.SelectedTab = tabControl2.TabPages["tabPage_Where"];
 
             int _Col = 1;
-            this.FillList("Radif", "ردیف", "ردیف", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 8, Color.White.ToArgb());
-            this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 20, Color.White.ToArgb());
-            this.FillList("Few", "تعداد", "تعداد", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
+            this.FillList("Radif", "ردیف", "ردیف", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 8, Color.White.ToArgb());
+            this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20, Color.White.ToArgb());
+            this.FillList("Few", "تعداد", "تعداد", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
 
 
             fillmyTableGrid(this.myAdvancedPrintData);
@@ -1166,14 +1166,14 @@ FROM         dbo.TolidFormula INNER JOIN
                     gridEX_Table.ClearItems();
                     _Col1 = 1;
                     myAdvancedPrintData = new Telbelor.Model.PrintDATA.AdvancedPrintDATA();
-                    this.FillList("Radif", "ردیف", "ردیف", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 8, Color.White.ToArgb());
-                    this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 20, Color.White.ToArgb());
-                    this.FillList("Few", "تعداد", "تعداد", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
+                    this.FillList("Radif", "ردیف", "ردیف", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 8, Color.White.ToArgb());
+                    this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20, Color.White.ToArgb());
+                    this.FillList("Few", "تعداد", "تعداد", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
 
                     fillmyTableGrid(this.myAdvancedPrintData);
 
@@ -1193,14 +1193,14 @@ FROM         dbo.TolidFormula INNER JOIN
                         gridEX_Table.ClearItems();
                         _Col1 = 1;
                         myAdvancedPrintData = new Telbelor.Model.PrintDATA.AdvancedPrintDATA();
-                        this.FillList("Radif", "ردیف", "ردیف", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 8, Color.White.ToArgb());
-                        this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 20, Color.White.ToArgb());
-                        this.FillList("Few", "تعداد", "تعداد", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
+                        this.FillList("Radif", "ردیف", "ردیف", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 8, Color.White.ToArgb());
+                        this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20, Color.White.ToArgb());
+                        this.FillList("Few", "تعداد", "تعداد", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
                         fillmyTableGrid(this.myAdvancedPrintData);
                     }
                     gridEX_Table.Row = 0;
