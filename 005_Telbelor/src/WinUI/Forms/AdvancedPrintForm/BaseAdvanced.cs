@@ -54,7 +54,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             gridEX_Color.AddItem();
             gridEX_Where.AddItem();
         }
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        protected void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBox1.Checked == false)
             {
@@ -188,7 +188,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         /// arrays, then the second snapshot is written into row t1 and the first into row t2. Each
         /// row then gets cell 4 from the other snapshot.
         /// </summary>
-        private void gridEX_Table_CellValueChanged(object sender, ColumnActionEventArgs e)
+        protected void gridEX_Table_CellValueChanged(object sender, ColumnActionEventArgs e)
         {
             if (e.Column != null && e.Column.Key == "Col")
             {
@@ -728,7 +728,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 return;
             }
         }
-        private void tabControl1_Selected(object sender, TabControlEventArgs e)
+        protected void tabControl1_Selected(object sender, TabControlEventArgs e)
         {
             if (e.TabPage != null)
             {
@@ -844,7 +844,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             gridEX_Table.Dispose();
             gridEX_Where.Dispose();
         }
-        private void button_SaveAs_Click(object sender, EventArgs e)
+        protected void button_SaveAs_Click(object sender, EventArgs e)
         {
 
         }

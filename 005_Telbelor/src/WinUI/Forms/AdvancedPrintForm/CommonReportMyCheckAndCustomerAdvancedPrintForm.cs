@@ -84,7 +84,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             SarresidTo = _SarresidTo;
         }
         #region ******************************************************************************** Events
-        private void CommonReportMyCheckAndCustomerAdvancedPrintForm_Load(object sender, EventArgs e)
+        private void CommonReportMyCheckAndCustomerAdvancedPrintForm_Load(object sender, EventArgs e1)
         {
             m_MyPcDefaultDA = new MyPcDefaultDA();
             m_SetupNetDA = new SetupNetDA();

@@ -538,19 +538,19 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             myAdvancedPrintData.CustPrintColor = "";
             if (this.radioButton_No.Checked)
             {
-                myAdvancedPrintData.ConditionIsForBackOrForeColor = Convert.ToInt32(enumRadioButtonSelectForAdvancedPrint.EntekhabNashode);
+                myAdvancedPrintData.ConditionIsForBackOrForeColor = 1;
             }
             else if (this.radioButton_Value.Checked)
             {
-                myAdvancedPrintData.ConditionIsForBackOrForeColor = Convert.ToInt32(enumRadioButtonSelectForAdvancedPrint.BeRangeMeqdar);
+                myAdvancedPrintData.ConditionIsForBackOrForeColor = 2;
             }
             else if (this.radioButton_Back.Checked)
             {
-                myAdvancedPrintData.ConditionIsForBackOrForeColor = Convert.ToInt32(enumRadioButtonSelectForAdvancedPrint.BeRangeBack);
+                myAdvancedPrintData.ConditionIsForBackOrForeColor = 3;
             }
             else
             {
-                myAdvancedPrintData.ConditionIsForBackOrForeColor = Convert.ToInt32(enumRadioButtonSelectForAdvancedPrint.BeRangeFore);
+                myAdvancedPrintData.ConditionIsForBackOrForeColor = 4;
             }
 
             // Colors are passed as separate R, G and B integers taken from the sample boxes' back

@@ -889,7 +889,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
            
                     }
                     comboBox_TarhPrint.SelectedIndex = 0;   
-                    string myDefaultTab = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "InvoiceTitrRepDefaultName");
+                    myDefaultTab = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "InvoiceTitrRepDefaultName");
                     if (myDefaultTab == "")
                     {
                         comboBox_TarhPrint.SelectedIndex = 0;

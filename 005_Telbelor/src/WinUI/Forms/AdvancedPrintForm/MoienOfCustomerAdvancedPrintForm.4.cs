@@ -38,10 +38,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 myCustomerId = Convert.ToInt32(comboBox_Customer.SelectedValue);
             }
             CustomersList myCustomerList = new WinUI.Lists.CustomersList(e.KeyChar, "FullName", false);
-            DataSet ds;
+            System.Data.DataSet ds;
             if (myCustomerList.ShowDialog() == DialogResult.OK)
             {
-                ds = new DataSet();
+                ds = new System.Data.DataSet();
                 ds = m_CustomerDA.FindAllCustomer(" WHERE   ( IsActive = 1 ) ");
                 comboBox_Customer.DataSource = ds.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";
@@ -67,7 +67,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 // On cancel the list is still rebound and the earlier selection restored, so the
                 // combo shows the same customer as before the key was pressed.
-                ds = new DataSet();
+                ds = new System.Data.DataSet();
                 ds = m_CustomerDA.FindAllCustomer(" WHERE   ( IsActive = 1 ) ");
                 comboBox_Customer.DataSource = ds.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";
@@ -257,7 +257,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             if (checkBox_Vaseteh.Checked)
             {
                 comboBox_Vaseteh.Enabled = true;
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1) AND (IsActive=1) ");
                 comboBox_Vaseteh.DataSource = ds.Tables["Customer"];
                 comboBox_Vaseteh.DisplayMember = "CustomerName";

@@ -418,7 +418,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             }
             if (checkBox_SayerCodeha.Checked)
             {
-                DataSet ds_ProductCodes = new DataSet();
+                System.Data.DataSet ds_ProductCodes = new System.Data.DataSet();
                 ds_ProductCodes = m_ProductCodeDA.FindAllProductCode(myAdvancedPrintData.CustPrintWhere + " AND (dbo.ProductCodes.ProductCode IS NOT NULL)");
 
                 int index = 0;

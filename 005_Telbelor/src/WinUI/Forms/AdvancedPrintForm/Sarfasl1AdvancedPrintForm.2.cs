@@ -26,7 +26,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 checkedComboBox1.Text = "";
                 checkBox_SimilarSarfaslCode.Visible = false;
                 checkedComboBox1.Visible = false;
-                DataSet reportDataSet = new DataSet();
+                System.Data.DataSet reportDataSet = new System.Data.DataSet();
                 // Report types 0, 1 and 2 list every Moein-level account; 3 and 4 restrict the
                 // list to Col_Code '101' and '102'. Any other value leaves the DataSet empty, so
                 // the Tables lookup below yields null and the combo gets no rows.
@@ -107,7 +107,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 // Starts as an empty object so the SarfaslCode check below can run even when the
                 // combo has no selection.
                 SarfaslDATA theSarfasl = new SarfaslDATA();
-                DataSet reportDataSet = new DataSet();
+                System.Data.DataSet reportDataSet = new System.Data.DataSet();
                 reportDataSet = m_SarfaslDA.FindSarfaslDataSet(" WHERE     Col_Code<>'' and Moien_Code<>'' and Tafzili_Code<>'' ");
                 comboBox_Sarfasl.DataSource = reportDataSet.Tables["Sarfasl"];
                 comboBox_Sarfasl.DisplayMember = "SarfaslName";

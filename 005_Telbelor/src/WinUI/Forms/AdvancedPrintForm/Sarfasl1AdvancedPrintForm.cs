@@ -665,7 +665,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 this.checkBox_SimilarSarfaslCode.Visible = false;
                 this.checkedComboBox1.Visible = false;
 
-                DataSet SetfacturDataS = new DataSet();
+                System.Data.DataSet SetfacturDataS = new System.Data.DataSet();
                 // Only top-level accounts are listed: a Col_Code with empty Moein and Tafzili
                 // codes.
                 SetfacturDataS = m_SarfaslDA.FindSarfaslDataSet(" WHERE     Col_Code<>'' and Moien_Code='' and Tafzili_Code='' ");

@@ -1674,7 +1674,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     catch (System.Exception exp)
                     {
                         MsgBox.ShowMessage
-                            (MsgBoxId.OK_Cancel, exp.Message.ToString(), "خطا  ", "تائید", "", "",
+                            (0, exp.Message.ToString(), "خطا  ", "تائید", "", "",
                             MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                             MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }

@@ -878,7 +878,7 @@ FROM         dbo.TolidFormula INNER JOIN
                         
                         case "dbo.TolidFormula.TolidFormulaId":
                         #region
-                        TolidFormulaList _TolidFormulaList = new TolidFormulaList((int)TolidFormulaTypeLine.فرمول_تولید);
+                        TolidFormulaList _TolidFormulaList = new TolidFormulaList(0);
                         if (_TolidFormulaList.ShowDialog() == DialogResult.OK)
                         {
                             

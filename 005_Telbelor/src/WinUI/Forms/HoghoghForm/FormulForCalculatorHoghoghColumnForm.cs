@@ -30,7 +30,7 @@ namespace Telbelor.WinUI.Forms.HoghoghForm
             this.HoghoghFormulList = new List<HoghoghFormulDTO>();
             this.My_HoghoghColumn = myHoghoghColumn;
 
-            DataSet dt = new DataSet();
+            System.Data.DataSet dt = new System.Data.DataSet();
             // Only active columns of the same Year and Month are offered, and this column is
             // excluded, so a formula cannot refer to its own column directly.
             string mycondition = " Where (IsActive=1) AND (Year=" + My_HoghoghColumn.Year + ") AND  (Month=" + My_HoghoghColumn.Month + ") AND (HoghoghColumnId <>" + My_HoghoghColumn.HoghoghColumnId + ")";

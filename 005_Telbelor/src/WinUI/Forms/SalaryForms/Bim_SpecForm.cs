@@ -35,7 +35,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
 
             NewMode = true;
 
-            DataSet ds;
+            System.Data.DataSet ds;
             // Only customers flagged Personel=1 can be chosen as employees.
             ds = m_CustomerDA.FindAllCustomer(" Where Personel=1");
             comboBox_Karmand.DataSource = ds.Tables["Customer"];

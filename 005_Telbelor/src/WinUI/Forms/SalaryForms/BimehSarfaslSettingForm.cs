@@ -535,7 +535,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
             // Only accounts that have a Col_Code and an empty Moien_Code and Tafzili_Code are
             // offered. This means a pick here is always a top-level code from group 6. The wages,
             // benefits, unemployment and employer-share pickers use the same filter.
-            DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
 
             // Lists the query result with a code column and a name column. _ret returns the
             // SarfaslId of the chosen row.
@@ -567,7 +567,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
         /// </summary>
         private void button_SarfaslForBimehBikari_Click(object sender, EventArgs e)
         {
-            DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
@@ -591,7 +591,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
         /// </summary>
         private void button_SarfaslForBimehKarfarma_Click(object sender, EventArgs e)
         {
-            DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
@@ -618,7 +618,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
         {
             // Unlike the other five pickers, this one lists group 4 instead of group 6. The
             // remaining conditions are the same.
-            DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=4 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=4 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
@@ -642,7 +642,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
         /// </summary>
         private void button_SarfaslForBimehHoghoghMahaneh_Click(object sender, EventArgs e)
         {
-            DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
@@ -666,7 +666,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
         /// </summary>
         private void button_SarfaslForBimehMazayaMahaneh_Click(object sender, EventArgs e)
         {
-            DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
