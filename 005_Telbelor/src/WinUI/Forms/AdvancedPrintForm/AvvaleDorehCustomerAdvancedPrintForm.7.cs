@@ -5,7 +5,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
+using PosInterface;
 using Telbelor.WinUI.Lists;
+using Commander;
 using System.Drawing.Text;
 
 #endregion

@@ -8,6 +8,7 @@ using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.PrintDATA;
 using System.Net;
+using PcPosClassLibrary;
 using System.Collections;
 using Telbelor.Model.Data.PrintDATA;
 
