@@ -8,7 +8,6 @@ using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.PrintDATA;
 using System.Net;
-using PcPos;
 using PcPosClassLibrary;
 using System.Collections;
 using Telbelor.Model.Data.PrintDATA;
@@ -56,7 +55,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             gridEX_Color.AddItem();
             gridEX_Where.AddItem();
         }
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        protected void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBox1.Checked == false)
             {
@@ -190,7 +189,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         /// arrays, then the second snapshot is written into row t1 and the first into row t2. Each
         /// row then gets cell 4 from the other snapshot.
         /// </summary>
-        private void gridEX_Table_CellValueChanged(object sender, ColumnActionEventArgs e)
+        protected void gridEX_Table_CellValueChanged(object sender, ColumnActionEventArgs e)
         {
             if (e.Column != null && e.Column.Key == "Col")
             {
@@ -645,7 +644,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (gridEX_Where.CurrentRow != null)
             {
-                DialogResult result = MsgBox.ShowMessage(MessageType.ModernMetroUI, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult result = MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question,  MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 if (result == DialogResult.OK)
                 {
@@ -661,7 +660,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (gridEX_Where.CurrentRow != null)
             {
-                DialogResult result = MsgBox.ShowMessage(MessageType.ModernMetroUI, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult result = MsgBox.ShowMessage(0, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Warning,  MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 if (result == DialogResult.OK)
                 {
@@ -676,7 +675,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (gridEX_Color.CurrentRow != null)
             {
-                DialogResult result = MsgBox.ShowMessage(MessageType.ModernMetroUI, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult result = MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question,  MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 if (result == DialogResult.OK)
                 {
@@ -690,7 +689,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (gridEX_Color.CurrentRow != null)
             {
-                DialogResult result = MsgBox.ShowMessage(MessageType.ModernMetroUI, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult result = MsgBox.ShowMessage(0, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 if (result == DialogResult.OK)
                 {
@@ -730,7 +729,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 return;
             }
         }
-        private void tabControl1_Selected(object sender, TabControlEventArgs e)
+        protected void tabControl1_Selected(object sender, TabControlEventArgs e)
         {
             if (e.TabPage != null)
             {
@@ -846,7 +845,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             gridEX_Table.Dispose();
             gridEX_Where.Dispose();
         }
-        private void button_SaveAs_Click(object sender, EventArgs e)
+        protected void button_SaveAs_Click(object sender, EventArgs e)
         {
 
         }

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Telbelor.DataAccess;
-using Telbelor.DataModel;
 using Janus.Windows.GridEX.EditControls;
 using System.Data.SqlClient;
+using MyColorOfficeForm = Telbelor.WinUI.Forms.AdvancedPrintForm;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -8,7 +8,6 @@ using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using System.Drawing;
 using Telbelor.WinUI.Forms.CrystalForm;
-using Telbelor.WinUI.Package;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
@@ -815,7 +814,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.WinUI.Package.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
 
 

@@ -8,7 +8,6 @@ using System.Data;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.DA;
-using Telbelor.WinUI.Forms.LookUpForms;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
@@ -242,7 +241,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                         finally
@@ -414,7 +413,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
                         }
@@ -587,7 +586,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
                         }
@@ -792,7 +791,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                         finally
@@ -917,7 +916,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 catch (Exception E)
                                 {
-                                    MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                    MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                                 }
                             }
@@ -1025,7 +1024,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 catch (Exception E)
                                 {
-                                    MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                    MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                                 }
                             }
@@ -1498,7 +1497,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 catch (Exception E)
                                 {
-                                    MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                    MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 }
                             }
                             finally
@@ -1590,7 +1589,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
                         }
@@ -1642,7 +1641,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception E)
                             {
-                                MsgBox.ShowMessage(MsgIconType.WARNING, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, E.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
                         }
