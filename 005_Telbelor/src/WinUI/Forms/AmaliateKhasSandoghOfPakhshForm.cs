@@ -747,7 +747,7 @@ namespace Telbelor.WinUI.Forms
                 IList<CustomerDTO> objCustomerDTO = m_CustomerDA.FindDTO(" Where (Vaseteh=1) AND (CustomerCode='" + this.textBox_VasetehCode.Text.Trim().Replace("'", "''") + "')");
                 if (objCustomerDTO.Count == 0)
                 {
-                    MsgBox.ShowMessageFarsi(MsgBox.ICON.Muntion, "کاربر گرامی : \n\nواسطه ای با این کد یافت نشد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nواسطه ای با این کد یافت نشد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
                 CustomerData objVaseteh;
@@ -1641,7 +1641,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     // On a failed fill the error is shown and printing goes on with whatever
                     // tables were already filled.
-                    MsgBox.ShowMessage(MsgBox.ICON.Critical, MyError.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, MyError.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 }
 
 
@@ -1683,7 +1683,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 catch (Exception MyError)
                 {
-                    MsgBox.ShowMessage(MsgBox.ICON.Critical, MyError.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, MyError.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 }
 
 
@@ -1787,7 +1787,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 catch (Exception MyError)
                 {
-                    MsgBox.ShowMessage(MsgBox.ICON.Critical, MyError.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, MyError.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 }
 
 

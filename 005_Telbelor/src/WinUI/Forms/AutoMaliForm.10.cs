@@ -258,7 +258,7 @@ namespace Telbelor.WinUI.Forms
             // queued.
             if (theCustomer.OfficeMobile == "")
             {
-                MsgBox.ShowMessage(MsgBox.icon.Exclamation, " برای طرف حساب   " + theCustomer.FirstName + " " + theCustomer.LastName +
+                MsgBox.ShowMessage(0, " برای طرف حساب   " + theCustomer.FirstName + " " + theCustomer.LastName +
                     " شماره موبایلی ثبت نشده است ", "اخطار  ", "تائید", "", "", MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
             }
@@ -278,7 +278,7 @@ namespace Telbelor.WinUI.Forms
                     // Without a sender number no message is queued at all.
                     if (_ShomarehFerestandeh == "")
                     {
-                        MsgBox.ShowMessage(MsgBox.icon.Exclamation, "کاربر گرامی :\nلطفا در فرم تنظیمات نرم افزار / امنیتی ، شماره فرستنده را وارد نمائید ." +
+                        MsgBox.ShowMessage(0, "کاربر گرامی :\nلطفا در فرم تنظیمات نرم افزار / امنیتی ، شماره فرستنده را وارد نمائید ." +
                             "\nشماره فرستنده را میتوانید از طریق سامانه www.sms-panel.example دریافت نمائید .",
                             "شماره فرستنده", "تائید", "", "", MessageBoxButtons.OK,
                             MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -388,7 +388,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    MsgBox.ShowMessage(MsgBox.icon.Exclamation, "کاربر گرامی ، \n برای ارسال اس ام اس لطفااز طریق منوی تنظیمات مدیریتی / تنظیمات نرم افزار / قسمت امنیتی ، \n گزینه در این کامپیوتر ، ارسال اس ام اس انجام گیرد \n را علامتدار کنید .", " تائیدیه ", "تائید", "", "", MessageBoxButtons.OK,
+                    MsgBox.ShowMessage(0, "کاربر گرامی ، \n برای ارسال اس ام اس لطفااز طریق منوی تنظیمات مدیریتی / تنظیمات نرم افزار / قسمت امنیتی ، \n گزینه در این کامپیوتر ، ارسال اس ام اس انجام گیرد \n را علامتدار کنید .", " تائیدیه ", "تائید", "", "", MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }

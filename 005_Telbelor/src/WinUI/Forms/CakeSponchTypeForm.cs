@@ -201,7 +201,7 @@ namespace Telbelor.WinUI.Forms
             if (lstCakeSponchType.Count > 0 && NewMode == true)
             {
                 string message = "نوع اسپونچ تكراري است . آيا ثبت شود ؟";
-                DialogResult dr = MsgBox.ShowMessage(MessageBoxDefaultButton.Button1, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult dr = MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dr == DialogResult.OK)
                 {
@@ -300,7 +300,7 @@ namespace Telbelor.WinUI.Forms
             if (lstCakeSponchType.Count > 0 && NewMode == true)
             {
                 string message = "نوع اسپونچ تكراري است . آيا ثبت شود ؟";
-                DialogResult dr = MsgBox.ShowMessage(MessageBoxDefaultButton.Button1, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult dr = MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dr == DialogResult.OK)
                 {

@@ -58,7 +58,7 @@ namespace Telbelor.WinUI.Forms
                                         PasargadPos.Sale(Convert.ToInt64(numericEditBox_Pos.Value));
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                                 case 1:
                                     if (theBankAccount.TheBankAccount_Pos.LanPort != 0 && theBankAccount.TheBankAccount_Pos.LanIP != "")
@@ -68,7 +68,7 @@ namespace Telbelor.WinUI.Forms
                                         PasargadPos.Sale(Convert.ToInt64(numericEditBox_Pos.Value));
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                         }
@@ -227,10 +227,10 @@ namespace Telbelor.WinUI.Forms
                                             }
                                         }
                                         else
-                                            MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا مشخصات دستگاه پوز خود را در قسمت معرفی حسابهای بانکی کامل نمایید ");
+                                            MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا مشخصات دستگاه پوز خود را در قسمت معرفی حسابهای بانکی کامل نمایید ");
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                         }
@@ -264,7 +264,7 @@ namespace Telbelor.WinUI.Forms
                                             MessageBox.Show(rc.ToString());
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                                 case 1:
                                     if (theBankAccount.TheBankAccount_Pos.LanPort != 0)
@@ -291,7 +291,7 @@ namespace Telbelor.WinUI.Forms
                                         } while (!MellatPos.IS_FATAL_ERROR(rc)); // خطای نامشخص
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                         }
@@ -333,7 +333,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                                 case 1:
                                     // The network branch requires only the IP; no port is read for
@@ -355,7 +355,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا آی پی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                         }
@@ -448,10 +448,10 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                                 case 1:
-                                    MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                         }
@@ -466,7 +466,7 @@ namespace Telbelor.WinUI.Forms
                                     {
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                                 case 1:
                                     if (theBankAccount.TheBankAccount_Pos.LanPort != 0 && theBankAccount.TheBankAccount_Pos.LanIP != "")
@@ -487,7 +487,7 @@ namespace Telbelor.WinUI.Forms
                                         SedadPcPos.AsyncPcPosTransaction();
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                         }
@@ -502,7 +502,7 @@ namespace Telbelor.WinUI.Forms
                                     {
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                                 case 1:
                                     if (theBankAccount.TheBankAccount_Pos.LanPort != 0 && theBankAccount.TheBankAccount_Pos.LanIP != "")
@@ -526,7 +526,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                         }
@@ -568,7 +568,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                                 case 1:
                                     if (theBankAccount.TheBankAccount_Pos.LanPort != 0 && theBankAccount.TheBankAccount_Pos.LanIP != "")
@@ -588,7 +588,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                         }
@@ -616,7 +616,7 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     else
                                     {
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                         // Returning here keeps the shared steps below the switch
                                         // from building and sending a transaction with no serial
                                         // port.
@@ -631,7 +631,7 @@ namespace Telbelor.WinUI.Forms
                                         VPCpos.IPPort = theBankAccount.TheBankAccount_Pos.LanPort;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ");
                                     break;
                             }
                             // This and the following steps run after the switch for both
@@ -752,7 +752,7 @@ namespace Telbelor.WinUI.Forms
                         #endregion
                     }
                     else
-                        MsgBox.ShowMessageFarsi((int)MsgIcon.Information, "کاربر گرامی : \n\nاین حساب بانکی شما در وضعیت آنلاین تنظیم نشده است ");
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nاین حساب بانکی شما در وضعیت آنلاین تنظیم نشده است ");
                 }
 
             }

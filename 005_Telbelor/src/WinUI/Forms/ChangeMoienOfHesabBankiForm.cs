@@ -76,7 +76,7 @@ namespace Telbelor.WinUI.Forms
 
             if (comboBox_Moien.SelectedValue != null)
             {
-                if (PcPos.MsgBox.ShowMessageFarsi(MsgBox.StandardButtons.Yes,
+                if (MsgBox.ShowMessageFarsi(0,
                                                  "کاربر گرامی : \n" +
                                                   "با تغییر معین حساب بانکی مورد نظر ، همه سندهای مربوط به این حساب با سرفصل انتخاب شده تغییر می بابد \n" +
                                                   "آیا از تغییر معین حساب مربوطه اطمینان دارید ؟",

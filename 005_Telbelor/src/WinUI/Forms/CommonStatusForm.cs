@@ -198,7 +198,7 @@ namespace Telbelor.WinUI.Forms
       string strMsg = "نام وضعیت عمومی تكراري است . آيا ثبت شود ؟";
       IList<CommonStatusDTO> commonStatusDtoList = this.m_CommonStatusDA.FindDTO(" where CommonStatusName='" + this.textBox1.Text.Replace("'", "''") + "'");
       if (commonStatusDtoList.Count > 0 && this.NewMode)
-        flag = MsgBox.ShowMessage(MessageBoxHeader.HasWaitingTransaction, strMsg, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK;
+        flag = MsgBox.ShowMessage(0, strMsg, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK;
       if (this._Error || !flag)
         return;
       int num1 = this.CommonStatus_Data.CommonStatusId;
@@ -245,7 +245,7 @@ namespace Telbelor.WinUI.Forms
       string strMsg = "نام وضعیت عمومی تكراري است . آيا ثبت شود ؟";
       IList<CommonStatusDTO> commonStatusDtoList = this.m_CommonStatusDA.FindDTO(" where CommonStatusName='" + this.textBox1.Text.Replace("'", "''") + "'");
       if (commonStatusDtoList.Count > 0 && this.NewMode)
-        flag = MsgBox.ShowMessage(MessageBoxHeader.HasWaitingTransaction, strMsg, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK;
+        flag = MsgBox.ShowMessage(0, strMsg, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK;
       if (this._Error || !flag)
         return;
       int num1 = this.CommonStatus_Data.CommonStatusId;

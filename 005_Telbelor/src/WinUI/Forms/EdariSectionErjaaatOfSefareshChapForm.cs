@@ -169,7 +169,7 @@ namespace Telbelor.WinUI.Forms
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            if (MsgBox.ShowMessage(MessageKind.Question, "آیا از ثبت عملیات مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+            if (MsgBox.ShowMessage(0, "آیا از ثبت عملیات مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
             {
                 IList<EdariSectionErjaaatOfSefareshChapDATA> EdariSectionErjaaatOfSefareshChaps = new List<EdariSectionErjaaatOfSefareshChapDATA>();
                 // One timestamp is taken for the whole batch, so every referral saved by this
@@ -229,7 +229,7 @@ namespace Telbelor.WinUI.Forms
                                 {
                                     string strEdariSectionName = Convert.ToString(dataGridView1.Rows[i].Cells["EdariSectionName"].Value);
                                     string strEdariSubSectionName = Convert.ToString(dataGridView1.Rows[i].Cells["EdariSubSectionName"].Value);
-                                    MsgBox.ShowMessage(MessageKind.Question, "کاربر گرامی : \n\nبدلیل اینکه " +
+                                    MsgBox.ShowMessage(0, "کاربر گرامی : \n\nبدلیل اینکه " +
                                         "این سفارش از این بخش ،به بخشهای دیگر ارجاع شده است لذا نمی توانید آنرا حذف نمایید \nردیف " + (i + 1).ToString() + "\n"
                                         + "نام بخش = " + strEdariSectionName + "\n" + "نام زیر بخش = " + strEdariSubSectionName, " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     return;

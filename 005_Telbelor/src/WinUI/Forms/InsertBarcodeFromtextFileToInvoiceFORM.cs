@@ -176,7 +176,7 @@ namespace Telbelor.WinUI.Forms
                                             // button, drops this line.
                                             if (SafeFarsiStr(_DTO.ProductName).Trim() != SafeFarsiStr(ProductName).Trim())
                                             {
-                                                if (MsgBox.ShowMessage(DialogResult.None, "کاربر گرامی : " + "\n\n" + "نام کالای مربوط به بارکد " + ProductCode + " در فایل متنی = " + ProductName.Trim()
+                                                if (MsgBox.ShowMessage(0, "کاربر گرامی : " + "\n\n" + "نام کالای مربوط به بارکد " + ProductCode + " در فایل متنی = " + ProductName.Trim()
                               + "\n" + "نام کالای مربوط به بارکد " + ProductCode + " در نرم افزار = " + _DTO.ProductName.Trim() + "\n" + "این دو نام با هم برابر نمی باشد "
                               + "\n\n" + "این بارکد برای این دو کالا تکراری ثبت شده است " + "\n\n" + "آیا ادامه می دهید؟", " ",
                                   "بله", "خیر", "",
@@ -251,7 +251,7 @@ namespace Telbelor.WinUI.Forms
                                         _DTO.FewInUOM = 1;
                                         if (SafeFarsiStr(_DTO.ProductName).Trim() != SafeFarsiStr(ProductName).Trim())
                                         {
-                                            if (MsgBox.ShowMessage(DialogResult.None, "کاربر گرامی : " + "\n\n" + "نام کالای مربوط به بارکد " + ProductCode + " در فایل متنی = " + ProductName.Trim()
+                                            if (MsgBox.ShowMessage(0, "کاربر گرامی : " + "\n\n" + "نام کالای مربوط به بارکد " + ProductCode + " در فایل متنی = " + ProductName.Trim()
                           + "\n" + "نام کالای مربوط به بارکد " + ProductCode + " در نرم افزار = " + _DTO.ProductName.Trim() + "\n" + "این دو نام با هم برابر نمی باشد "
                           + "\n\n" + "این بارکد برای این دو کالا تکراری ثبت شده است " + "\n\n" + "آیا ادامه می دهید؟", " ",
                               "بله", "خیر", "",
@@ -300,7 +300,7 @@ namespace Telbelor.WinUI.Forms
                                 _DTO.FewInUOM = 1;
                                 if (SafeFarsiStr(_DTO.ProductName).Trim() != SafeFarsiStr(ProductName).Trim())
                                 {
-                                    if (MsgBox.ShowMessage(DialogResult.None, "کاربر گرامی : " + "\n\n" + "نام کالای مربوط به بارکد " + ProductCode + " در فایل متنی = " + ProductName.Trim()
+                                    if (MsgBox.ShowMessage(0, "کاربر گرامی : " + "\n\n" + "نام کالای مربوط به بارکد " + ProductCode + " در فایل متنی = " + ProductName.Trim()
                                 + "\n" + "نام کالای مربوط به بارکد " + ProductCode + " در نرم افزار = " + _DTO.ProductName.Trim() + "\n" + "این دو نام با هم برابر نمی باشد "
                                 + "\n\n" + "این بارکد برای این دو کالا تکراری ثبت شده است " + "\n\n" + "آیا ادامه می دهید؟", " ",
                                     "بله", "خیر", "",
@@ -408,7 +408,7 @@ namespace Telbelor.WinUI.Forms
                 bool _Flag = m_Product_AnbarDA.IsDefineProductIdInAnbarId(_DTO.AnbarId, _DTO.ProductId);
                 if (_Flag == false)
                 {
-                    if (MsgBox.ShowMessage(DialogResult.None, "کاربر گرامی : " + "\n\n" + "نام کالای " + _DTO.ProductName + " در انبار " + comboBox_Anbar.Text + " تعریف نشده است " + "\n\n"
+                    if (MsgBox.ShowMessage(0, "کاربر گرامی : " + "\n\n" + "نام کالای " + _DTO.ProductName + " در انبار " + comboBox_Anbar.Text + " تعریف نشده است " + "\n\n"
                      + "آیا این کالا در انبار فوق تعریف گردد ؟",
                                   " ", "بله", "خیر", "",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,

@@ -256,7 +256,7 @@ namespace Telbelor.WinUI.Forms
                if( m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.'))> m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                {
                    do
-               {} while (MsgBox.ShowMessage(Message.MessageStyle.YesNoCancel_Question, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"," ","بله", "خیر", "", MessageBoxButtons.YesNo,MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)!=DialogResult.Yes);
+               {} while (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"," ","بله", "خیر", "", MessageBoxButtons.YesNo,MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)!=DialogResult.Yes);
 
                }
 

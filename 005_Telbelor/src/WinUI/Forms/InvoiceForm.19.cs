@@ -414,7 +414,7 @@ namespace Telbelor.WinUI.Forms
                                     DialogResult dialogResult;
                                     do
                                     {
-                                        dialogResult = MsgBox.ShowMessage(MessageBoxIcon.None,
+                                        dialogResult = MsgBox.ShowMessage(0,
                                             "کاربر گرامی : \n" + "\n" +
                                             " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n" +
                                             "\n" + "آیا ادامه می دهید؟",
@@ -659,7 +659,7 @@ namespace Telbelor.WinUI.Forms
                                     DialogResult dialogResult;
                                     do
                                     {
-                                        dialogResult = MsgBox.ShowMessage(MessageBoxIcon.None,
+                                        dialogResult = MsgBox.ShowMessage(0,
                                             "کاربر گرامی : \n" + "\n" +
                                             " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n" +
                                             "\n" + "آیا ادامه می دهید؟",

@@ -107,7 +107,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    MsgBox.ShowMessage((int)MessageKind.Information,
+                    MsgBox.ShowMessage(0,
                                            "کاربر گرامی : \n انتخاب یک شیفت الزامی می باشد ",
                                            " ", "تائید", "", "",
                                            MessageBoxButtons.OK,
@@ -135,7 +135,7 @@ namespace Telbelor.WinUI.Forms
                         Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) < 0 || 
                         Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) <= 0 )
                     {
-                        MsgBox.ShowMessageFarsi((int)MessageKind.Information, "کاربر گرامی : \n\nمبلغ در ردیف " + (i + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", "تایید",
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nمبلغ در ردیف " + (i + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", "تایید",
                                               "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         return;
                     }
@@ -150,7 +150,7 @@ namespace Telbelor.WinUI.Forms
                     // staff meal. A single other product stops the save.
                     if ((checkBox_PersoneliFood.Checked && tmpInvoiceItemData.TheProduct.Personeli == false))
                     {
-                        MsgBox.ShowMessageFarsi((int)MessageKind.Information, "کاربر گرامی : \n\nبا توجه به اینکه گزینه غذاهای پرسنلی را انتخاب نموده اید \n"
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nبا توجه به اینکه گزینه غذاهای پرسنلی را انتخاب نموده اید \n"
                             + tmpInvoiceItemData.TheProduct.ProductName + "\n جزء غذاهای پرسنلی نمی باشد ، لطفا این غذا را حذف نمایید ", " ", "تایید",
                                               "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         return;
@@ -283,7 +283,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         if (tmpInvoiceItemData.price < tmpInvoiceItemData.TheProduct.PurchasePrice)
                         {
-                            MsgBox.ShowMessage((int)MessageKind.Information,
+                            MsgBox.ShowMessage(0,
                                                "کاربر گرامی : \n\n قیمت فروش کالای  " + tmpInvoiceItemData.TheProduct.ProductName +
                                                " در ردیف " + (gridEX1.Row + 1).ToString() + "\nاز آخرین قیمت خرید آن ، کمتر شده است \n\nلطفا این مورد را به مدیر سیستم اطلاع دهید",
                                                " ", "تایید", "", "",
@@ -294,7 +294,7 @@ namespace Telbelor.WinUI.Forms
                         }
                         else if (tmpInvoiceItemData.price == tmpInvoiceItemData.TheProduct.PurchasePrice)
                         {
-                            MsgBox.ShowMessage((int)MessageKind.Information,
+                            MsgBox.ShowMessage(0,
                                               "کاربر گرامی : \n\n قیمت فروش کالای  " + tmpInvoiceItemData.TheProduct.ProductName +
                                               " در ردیف " + (gridEX1.Row + 1).ToString() + "\nبا آخرین قیمت خرید آن ، برابر شده است \n\nلطفا این مورد را به مدیر سیستم اطلاع دهید",
                                               " ", "تایید", "", "",
@@ -422,7 +422,7 @@ namespace Telbelor.WinUI.Forms
                 // stops the save with nothing written.
                 if (my_InvoiceDATA.TotalPrice != my_InvoiceDATA.FNaghd + my_InvoiceDATA.FNesieh + my_InvoiceDATA.FCart)
                 {
-                    MsgBox.ShowMessage((int)MessageKind.Information,
+                    MsgBox.ShowMessage(0,
                                               "جمع مبالغ نقد ، نسیه و کارت با مبلغ کل برابر نمی باشد " +
                                               "\nلطفا بررسی فرمایید" +
                                               "\nبه دلیل خطای پیش آمده فاکتور ثبت نمی شود "
@@ -557,7 +557,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        hgr = MsgBox.ShowMessage((int)MessageKind.Information,
+                        hgr = MsgBox.ShowMessage(0,
                                                  "آیا کل سفارش ، در آشپزخانه( ها ) چاپ گردد ؟",
                                                  "چاپ سفارش", "بله",
                                                  "خیر", "", MessageBoxButtons.YesNo,

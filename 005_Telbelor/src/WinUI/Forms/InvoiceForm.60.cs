@@ -147,7 +147,7 @@ namespace Telbelor.WinUI.Forms
                                 decimal LimitValue = (TotalPriceNahai * LimitPercentTakhfif) / 100;
                                 if (tempDiscount > LimitValue)
                                 {
-                                    MsgBox.ShowMessageFarsi(StaticCls.MyMsgBoxDefaultButton.Button1, "کاربر گرامی : \n\n مقدار تخفیف کلی در نظر گرفته شده ، بیشتر از حد مجاز می باشد ", " ");
+                                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n مقدار تخفیف کلی در نظر گرفته شده ، بیشتر از حد مجاز می باشد ", " ");
                                     return;
                                 }
                             }
@@ -179,7 +179,7 @@ namespace Telbelor.WinUI.Forms
                                     bool IsPersonel = m_CustomerDA.IsPersonelGetById(System.Convert.ToInt32(comboBox_Customer.SelectedValue));
                                     if (!IsPersonel)
                                     {
-                                        MsgBox.ShowMessageFarsi(StaticCls.MyMsgBoxDefaultButton.Button1, "کاربر گرامی : \n\n طرف حساب فاکتور ، جزء کارمندان نمی باشد ، لذا نمی توانید از غذای پرسنلی استفاده نمایید ", " ");
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n طرف حساب فاکتور ، جزء کارمندان نمی باشد ، لذا نمی توانید از غذای پرسنلی استفاده نمایید ", " ");
                                         return;
                                     }
                                 }
@@ -322,31 +322,31 @@ namespace Telbelor.WinUI.Forms
                                 }
                                 else
                                 {
-                                    MsgBox.ShowMessageFarsi(StaticCls.MyMsgBoxDefaultButton.Button1, "کاربر گرامی : \n\n موجودی کالای " + KalaName + " \nبرای فروش در انبار موجود نمی باشد ", " ");
+                                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n موجودی کالای " + KalaName + " \nبرای فروش در انبار موجود نمی باشد ", " ");
                                     return;
                                 }
                             }
                             else
                             {
-                                MsgBox.ShowMessageFarsi(StaticCls.MyMsgBoxDefaultButton.Button1, "کاربر گرامی : \n\n طرف حسابی انتخاب نشده است . ", " ");
+                                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n طرف حسابی انتخاب نشده است . ", " ");
                                 return;
                             }
                         }
                         else
                         {
-                            MsgBox.ShowMessage(StaticCls.MyMsgBoxDefaultButton.Button1, "جمع مبالغ نقد ، نسیه و کارت با مبلغ خالص برابر نمی باشد ", " ", "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "جمع مبالغ نقد ، نسیه و کارت با مبلغ خالص برابر نمی باشد ", " ", "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                             return;
                         }
                     }
                     else
                     {
-                        MsgBox.ShowMessage(StaticCls.MyMsgBoxDefaultButton.Button1, "جمع جبری مبالغ خالص ، سرویس ، تخفیف و ارزش افزوده با مبلغ قابل پرداخت برابر نمی باشد \nلطفا بررسی فرمایید", " ", "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, "جمع جبری مبالغ خالص ، سرویس ، تخفیف و ارزش افزوده با مبلغ قابل پرداخت برابر نمی باشد \nلطفا بررسی فرمایید", " ", "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                         return;
                     }
                 }
                 else
                 {
-                    MsgBox.ShowMessage(StaticCls.MyMsgBoxDefaultButton.Button1, "مبلغ منفی مورد قبول نمی باشد ", " ", "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "مبلغ منفی مورد قبول نمی باشد ", " ", "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                 }
             }
         }
@@ -402,7 +402,7 @@ namespace Telbelor.WinUI.Forms
                 // is shown.
                 if (PrinterName == "")
                 {
-                    MsgBox.ShowMessage(StaticCls.MyMsgBoxDefaultButton.Button1, "کاربر گرامی : \nهیچ چاپگری در کامپیوتر شما، معرفی نشده است", "خطا  ", "تائید", "", "");
+                    MsgBox.ShowMessage(0, "کاربر گرامی : \nهیچ چاپگری در کامپیوتر شما، معرفی نشده است", "خطا  ", "تائید", "", "");
                     return;
                 }
                 report.PrintOptions.PrinterName = PrinterName;
@@ -451,7 +451,7 @@ namespace Telbelor.WinUI.Forms
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(StaticCls.MyMsgBoxDefaultButton.Button1, ex.Message, "خطا  ", "تائید", "", "");
+                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "");
             }
         }
 

@@ -41,7 +41,7 @@ namespace Telbelor.WinUI.Forms
                 // اگر طرف حساب مورد نظر وجود داشت
                 if (ilc.Count == 0)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nطرف حسابی با این کد یافت نشد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nطرف حسابی با این کد یافت نشد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
                 // The DTO list gives only the id. The full record is read again, and it can come
@@ -307,7 +307,7 @@ namespace Telbelor.WinUI.Forms
                 // اگر طرف حساب مورد نظر وجود داشت
                 if (ilc.Count == 0)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nطرف حسابی با این شماره موبایل یافت نشد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nطرف حسابی با این شماره موبایل یافت نشد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }
                 CustomerData cd = m_CustomerDA.GetById(Convert.ToInt32(ilc[0].CustomerId));

@@ -173,7 +173,7 @@ namespace Telbelor.WinUI.Forms
       DecreaseFewInvoiceItemForm decreaseFewInvoiceItemForm = new DecreaseFewInvoiceItemForm();
       // Reducing quantities changes stock, cash and bank balances, so the user must confirm both
       // the dialog and the warning before any line is touched.
-      if (decreaseFewInvoiceItemForm.ShowDialog() != DialogResult.OK || MsgBox.ShowMessage(MessageType.Question, "کاربر گرامی : \n\n با کاهش تعداد اقلام فاکتور ، موجودی انبار ، صندوق و بانک تحت تآثیر قرار خواهند گرفت \n  آیا از کاهش تعداد مطمئن هستید ؟", "اخطار", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
+      if (decreaseFewInvoiceItemForm.ShowDialog() != DialogResult.OK || MsgBox.ShowMessage(0, "کاربر گرامی : \n\n با کاهش تعداد اقلام فاکتور ، موجودی انبار ، صندوق و بانک تحت تآثیر قرار خواهند گرفت \n  آیا از کاهش تعداد مطمئن هستید ؟", "اخطار", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
         return;
       decimal percentDiscount = decreaseFewInvoiceItemForm._PercentDiscount;
       // The loop stops at RowCount - 1, so the last grid row is never recalculated; each pass
@@ -368,7 +368,7 @@ namespace Telbelor.WinUI.Forms
     private void FewColChange_Click(object sender, EventArgs e)
     {
       DecreaseFewInvoiceItemForm decreaseFewInvoiceItemForm = new DecreaseFewInvoiceItemForm();
-      if (decreaseFewInvoiceItemForm.ShowDialog() != DialogResult.OK || MsgBox.ShowMessage(MessageType.Question, "کاربر گرامی : \n\nآیا از تغییر مقدار ستون تعداد فاکتور مطمئن هستید ؟", "اخطار", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
+      if (decreaseFewInvoiceItemForm.ShowDialog() != DialogResult.OK || MsgBox.ShowMessage(0, "کاربر گرامی : \n\nآیا از تغییر مقدار ستون تعداد فاکتور مطمئن هستید ؟", "اخطار", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
         return;
       decimal percentDiscount = decreaseFewInvoiceItemForm._PercentDiscount;
       for (int row = 0; row < this.gridEX1.RowCount - 1; ++row)

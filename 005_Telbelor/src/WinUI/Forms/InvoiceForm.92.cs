@@ -21,7 +21,7 @@ namespace Telbelor.WinUI.Forms
         private void ChangeDarsadasiFewCol_Click(object sender, EventArgs e)
         {
             DecreaseFewInvoiceItemForm frm = new DecreaseFewInvoiceItemForm();
-            if (frm.ShowDialog() == DialogResult.OK && MsgBox.ShowMessage(MsgBox.ResultFlag.RightToLeft, "کاربر گرامی : \n\nآیا از کاهش درصدی تعداد اقلام فاکتور مطمئن هستید ؟", "اخطار", "بله", "خیر", "",
+            if (frm.ShowDialog() == DialogResult.OK && MsgBox.ShowMessage(0, "کاربر گرامی : \n\nآیا از کاهش درصدی تعداد اقلام فاکتور مطمئن هستید ؟", "اخطار", "بله", "خیر", "",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation,
                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
             {
@@ -337,7 +337,7 @@ namespace Telbelor.WinUI.Forms
                                 || Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) < 0 ||
                                 Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) <= 0)
                                 {
-                                    MsgBox.ShowMessageFarsi(MsgBox.ResultFlag.RightToLeft, "کاربر گرامی : \n\nمبلغ در ردیف " + (i + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nمبلغ در ردیف " + (i + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     return;
                                 }
 

@@ -591,7 +591,7 @@ namespace Telbelor.WinUI.Forms
         {
             // With no current row, which includes an empty list, no prompt is shown and nothing is
             // deleted.
-            if (dataGridView_DiscountInSeasons.CurrentRow != null && MsgBox.ShowMessage(MsgBox.MessageType.Normal, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ",
+            if (dataGridView_DiscountInSeasons.CurrentRow != null && MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ",
                                        "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
             {
@@ -800,7 +800,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Because of the current-row check, an empty list never prompts. The deletion itself
             // removes every row, not just the selected one.
-            if (dataGridView_DiscountInSeasons.CurrentRow != null && MsgBox.ShowMessage(MsgBox.MessageType.Normal, " آیا از حذف همه سطرهای تخفیف مطمئن هستید ؟", " ",
+            if (dataGridView_DiscountInSeasons.CurrentRow != null && MsgBox.ShowMessage(0, " آیا از حذف همه سطرهای تخفیف مطمئن هستید ؟", " ",
                                        "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
             {

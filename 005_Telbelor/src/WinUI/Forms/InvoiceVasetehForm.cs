@@ -393,7 +393,7 @@ namespace Telbelor.WinUI.Forms
             // the grid.
             if (gridEX1.CurrentRow.RowType == RowType.Record)
             {
-            if (MsgBox.ShowMessage(MsgType.Normal, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+            if (MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
             {
                 gridEX1.CurrentRow.Delete();
                 if (gridEX1.RowCount == 0)
@@ -404,7 +404,7 @@ namespace Telbelor.WinUI.Forms
 
         private void حذفکلسطرهاToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (MsgBox.ShowMessage(MsgType.Normal, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+            if (MsgBox.ShowMessage(0, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
             {
                 // Row 0 is deleted RowCount - 1 times, so the last row survives. An empty row is
                 // then added for entry.

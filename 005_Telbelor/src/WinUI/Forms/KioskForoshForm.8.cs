@@ -78,7 +78,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -93,7 +93,7 @@ namespace Telbelor.WinUI.Forms
                                         PasargadPos.Sale(Convert.ToInt64(numericEditBox_GhabelePardakht.Value));
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -272,12 +272,12 @@ namespace Telbelor.WinUI.Forms
                                             }
                                         }
                                         else
-                                            MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا مشخصات دستگاه پوز خود را در قسمت معرفی حسابهای بانکی کامل نمایید ", " ",
+                                            MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا مشخصات دستگاه پوز خود را در قسمت معرفی حسابهای بانکی کامل نمایید ", " ",
                                                 "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 // The network connection type takes no action for this terminal
@@ -330,7 +330,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -365,7 +365,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -420,7 +420,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -448,7 +448,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -532,13 +532,13 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 // The network type for this terminal only repeats the serial-port
                                 // prompt and never contacts the terminal.
                                 case 1:
-                                    MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                         "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -559,7 +559,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -583,7 +583,7 @@ namespace Telbelor.WinUI.Forms
                                         SedadPcPos.AsyncPcPosTransaction();
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -604,7 +604,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -635,7 +635,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -670,7 +670,7 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     else
                                     {
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                         // A missing COM port returns here, so nothing is sent.
                                         return;
@@ -684,7 +684,7 @@ namespace Telbelor.WinUI.Forms
                                         COM.IPPort = MyAccount.TheBankAccount_Pos.LanPort;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -831,7 +831,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -856,7 +856,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -864,7 +864,7 @@ namespace Telbelor.WinUI.Forms
                         #endregion
                     }
                     else
-                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nاین حساب بانکی شما در وضعیت آنلاین تنظیم نشده است ", " ",
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nاین حساب بانکی شما در وضعیت آنلاین تنظیم نشده است ", " ",
                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
             }

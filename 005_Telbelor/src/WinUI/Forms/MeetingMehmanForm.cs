@@ -331,7 +331,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        MsgBox.ShowMessageFarsi(DialogResult.None, "کاربر گرامی : \n\nاین مهمان در لیست وجود دارد ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nاین مهمان در لیست وجود دارد ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }
             }

@@ -853,7 +853,7 @@ namespace Telbelor.WinUI.Forms
                 // is ever stored, whatever the range.
                 if (_FinalSum == 0)
                 {
-                    MsgBox.ShowMessageFarsi((int)BaseForm.ShowMessageType.Information, "کاربر گرامی :" + "\n" + "\n" +
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی :" + "\n" + "\n" +
                       "مبلغ کل دریافتی/پرداختی صفر می باشد ، لطفا بررسی نمایید", " ", "تایید");
                     return;
                 }
@@ -862,7 +862,7 @@ namespace Telbelor.WinUI.Forms
                 // Any match stops the save before Insert, and nothing is written.
                 if (_Res.Count > 0)
                 {
-                    MsgBox.ShowMessageFarsi((int)BaseForm.ShowMessageType.Information, "کاربر گرامی :" + "\n" + "\n" +
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی :" + "\n" + "\n" +
                                                                                         "در این بازه زمانی ، محاسبه مالیات بر ارزش افزوده انجام و ثبت شده است ، لطفا بازه زمانی را اصلاح فرمایید", " ", "تایید");
                     return;
                 }
@@ -947,7 +947,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (_FinalSum == 0)
                 {
-                    MsgBox.ShowMessageFarsi((int)BaseForm.ShowMessageType.Information, "کاربر گرامی :" + "\n" + "\n" +
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی :" + "\n" + "\n" +
                       "مبلغ کل دریافتی/پرداختی صفر می باشد ، لطفا بررسی نمایید", " ", "تایید");
                     return;
                 }
@@ -956,7 +956,7 @@ namespace Telbelor.WinUI.Forms
                 var _Res = m_TaxAdvantageDA.FindDTOTekrariInBazeZamani(My_TaxAdvantageDATA.TaxAdvantageId, " WHERE   ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' <= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' >= FromDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' >= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' <= ToDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' <= ToDate   AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' >= ToDate )");
                 if (_Res.Count > 0)
                 {
-                    MsgBox.ShowMessageFarsi((int)BaseForm.ShowMessageType.Information, "کاربر گرامی :" + "\n" + "\n" +
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی :" + "\n" + "\n" +
                                                                                         "در این بازه زمانی ، محاسبه مالیات بر ارزش افزوده انجام و ثبت شده است ، لطفا بازه زمانی را اصلاح فرمایید", " ", "تایید");
                     return;
                 }

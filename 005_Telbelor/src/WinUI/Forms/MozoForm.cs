@@ -415,7 +415,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     if (this.m_MozoDA.FindDTO(" where MozoCode='" + this.textBox_MozoCode.Text.Trim().Replace("'", "''") + "'").Count > 0)
                     {
-                        int num = (int)MsgBox.ShowMessage(MsgBoxStyle.YesOnly, "شماره کارتن تكراري است . ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        int num = (int)MsgBox.ShowMessage(0, "شماره کارتن تكراري است . ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         // The duplicate is reported by message box only. No field is flagged, and
                         // nothing is saved.
                         this._Error = false;
@@ -424,7 +424,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else if (this.m_MozoDA.FindDTO(" where MozoId <> " + (object)this.Mozo_Data.MozoId + " AND MozoCode='" + this.textBox_MozoCode.Text.Trim().Replace("'", "''") + "'").Count > 0)
                 {
-                    int num = (int)MsgBox.ShowMessage(MsgBoxStyle.YesOnly, "شماره کارتن تكراري است . ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    int num = (int)MsgBox.ShowMessage(0, "شماره کارتن تكراري است . ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     this._Error = false;
                     return;
                 }
@@ -520,14 +520,14 @@ namespace Telbelor.WinUI.Forms
                 {
                     if (this.m_MozoDA.FindDTO(" where MozoCode='" + this.textBox_MozoCode.Text.Trim().Replace("'", "''") + "'").Count > 0)
                     {
-                        int num = (int)MsgBox.ShowMessage(MsgBoxStyle.YesOnly, "شماره کارتن تكراري است . ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        int num = (int)MsgBox.ShowMessage(0, "شماره کارتن تكراري است . ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         this._Error = false;
                         return;
                     }
                 }
                 else if (this.m_MozoDA.FindDTO(" where MozoId <> " + (object)this.Mozo_Data.MozoId + " AND MozoCode='" + this.textBox_MozoCode.Text.Trim().Replace("'", "''") + "'").Count > 0)
                 {
-                    int num = (int)MsgBox.ShowMessage(MsgBoxStyle.YesOnly, "شماره کارتن تكراري است . ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    int num = (int)MsgBox.ShowMessage(0, "شماره کارتن تكراري است . ", " ", "بله", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     this._Error = false;
                     return;
                 }

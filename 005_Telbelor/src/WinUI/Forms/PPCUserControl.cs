@@ -738,7 +738,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SyncAndroidMenuWithPcMenu_Click(object sender, EventArgs e)
         {
-            if (MsgBox.ShowMessage(Msg.Question, "کاربر گرامی : "
+            if (MsgBox.ShowMessage(0, "کاربر گرامی : "
                 + "\n\n"
                 + "با انجام این گزینه منوی موجود در اندروید همانند منوی کامپیوتر خواهد شد. "
                 + " \n بعد از انجام این عملیات ، لطفا از برنامه اندروید خارج شوید و مجدد اجرا نمایید"
@@ -804,7 +804,7 @@ namespace Telbelor.WinUI.Forms
                         #endregion SyncAndroidMenu
                     }
                     else
-                        if (MsgBox.ShowMessage(Msg.Question, "کاربر گرامی : "
+                        if (MsgBox.ShowMessage(0, "کاربر گرامی : "
                         + "\n\n"
                         + "هیچ شناسه ای انتخاب نشده است ."
                         + "آیا میخواهید همه شناسه های منوی اندروید حذف گردند ؟"

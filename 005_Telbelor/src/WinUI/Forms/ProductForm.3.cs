@@ -66,7 +66,7 @@ namespace Telbelor.WinUI.Forms
             {
                 if (Convert.ToDecimal(textBox_Exist.Text.Replace('/', '.')) > 0 && Convert.ToDecimal(textBox_AvePurcachsePrice.Text.Replace('/', '.')) == 0)
                 { 
-                    MsgBox.ShowMessage(MessageType.Warning, "کابر گرامی : \nچون در اول دوره قرار دارید ، اگر برای کالایی موجودی تعریف می نمایید ، ورود قیمت میانگین کالا اجباری می باشد .\nحاصل ضرب موجودی در فی میانگین خرید ، جزئی از سرمایه اول دوره شما محسوب می شود ", "هشدار اول دوره", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign); _Error = true;  
+                    MsgBox.ShowMessage(0, "کابر گرامی : \nچون در اول دوره قرار دارید ، اگر برای کالایی موجودی تعریف می نمایید ، ورود قیمت میانگین کالا اجباری می باشد .\nحاصل ضرب موجودی در فی میانگین خرید ، جزئی از سرمایه اول دوره شما محسوب می شود ", "هشدار اول دوره", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign); _Error = true;  
                 }
                 else
                     _Error = false;
@@ -318,7 +318,7 @@ namespace Telbelor.WinUI.Forms
                 // combo values are compared as integers.
                 if (checkBox_UOM2.Checked && Convert.ToInt32(comboBox_BaseUOM.SelectedValue) == Convert.ToInt32(comboBox_UOM2.SelectedValue))
                 {
-                    MsgBox.ShowMessage(MessageType.Error, "کاربر گرامی : \n\nواحد سنجش و واحد دوم نمی تواند با هم برابر باشند ، لطفا اصلاح نمایید", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign); _OK=false;
+                    MsgBox.ShowMessage(0, "کاربر گرامی : \n\nواحد سنجش و واحد دوم نمی تواند با هم برابر باشند ، لطفا اصلاح نمایید", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign); _OK=false;
                 }
 
                     #endregion
@@ -463,7 +463,7 @@ namespace Telbelor.WinUI.Forms
                     decimal _Sal=ProductAnbar_Data.TheProduct.SalePrice - ProductAnbar_Data.TheProduct.SalePrice * ProductAnbar_Data.TheProduct.PercentDiscount / 100;
                     if (_Sal < ProductAnbar_Data.TheProduct.PurchasePrice)
                     {
-                        MsgBox.ShowMessageFarsi(MessageType.Error, "کاربر گرامی : \n\nبا احتساب تخفیف در نظر گرفته شده ، قیمت فروش کالا کمتر از آخرین قیمت خرید کالا شده است ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nبا احتساب تخفیف در نظر گرفته شده ، قیمت فروش کالا کمتر از آخرین قیمت خرید کالا شده است ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
                     if (pictureBox1.Image != null)
                     {
@@ -628,7 +628,7 @@ namespace Telbelor.WinUI.Forms
                                     _str += " به علت وجود فاکتور برای این کالا ، تغییر واحد سنجش   \n";
                                     _str += " موجب تغییر واحد سنجش این کالا در تمام فاکتورهای موجود می شود . \n";
                                     _str += "\n  آیا از تغییر واحد سنجش مطمئن هستید؟";
-                                    if (MsgBox.ShowMessage(MessageType.Error, _str, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) ==
+                                    if (MsgBox.ShowMessage(0, _str, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) ==
                                         DialogResult.No)
                                         _ChangeDetailInvoiceItem = false;
                                 }
@@ -701,7 +701,7 @@ namespace Telbelor.WinUI.Forms
                                     ProductData _String = m_ProductDA.GetById(_ProductId);
                                     string _msg = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
                                     _msg += "مکان دیده شده قسمت مشخصات اصلی در کالای   " + _String.ProductName;
-                                    if (MsgBox.ShowMessage(MessageType.Error, _msg, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) ==
+                                    if (MsgBox.ShowMessage(0, _msg, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) ==
                                     DialogResult.Yes)
                                     {
                                         int BazdidKonandeh = 0;
@@ -722,7 +722,7 @@ namespace Telbelor.WinUI.Forms
                                         ProductData _String = m_ProductDA.GetById(_ProductId2);
                                         string _msg = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
                                         _msg += "مکان دیده شده قسمت سایر کدها در کالای   " + _String.ProductName;
-                                        if (MsgBox.ShowMessage(MessageType.Error, _msg, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) ==
+                                        if (MsgBox.ShowMessage(0, _msg, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) ==
                                     DialogResult.Yes)
                                         {
                                             int BazdidKonandeh = 0;
@@ -743,7 +743,7 @@ namespace Telbelor.WinUI.Forms
                                             ProductData _String = m_ProductDA.GetById(_ProductId3);
                                             string _msg = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
                                             _msg += "مکان دیده شده قسمت واحدهای فرعی در کالای   " + _String.ProductName;
-                                            if (MsgBox.ShowMessage(MessageType.Error, _msg, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) ==
+                                            if (MsgBox.ShowMessage(0, _msg, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) ==
                                         DialogResult.Yes)
                                             {
                                                 int BazdidKonandeh = 0;

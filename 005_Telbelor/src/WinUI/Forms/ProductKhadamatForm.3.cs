@@ -880,7 +880,7 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 MsgBox.ShowMessage(
-                                        MessageType.Information,
+                                        0,
                                         "کاربر گرامی \n\nجهت تولید کد 13 رقمی دستی ، تعداد ارقام کد وارد شده باید حداکثر، 12 رقم باشد",
                                         " ",
                                         "تایید",

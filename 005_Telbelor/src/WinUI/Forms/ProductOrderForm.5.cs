@@ -71,7 +71,7 @@ namespace Telbelor.WinUI.Forms
                             var ProductId = gridEX1.GetValue("ProductId");
                             if (ProductId != null)
                             {
-                                while (MsgBox.ShowMessage(enuMsgButtons.Yes | enuMsgButtons.No | enuMsgButtons.RightAlign, "کاربر گرامی :" + "\n" + "\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید" + "\n" + "\n" + "آیا ادامه می دهید؟") != DialogResult.Yes) ;
+                                while (MsgBox.ShowMessage(0, "کاربر گرامی :" + "\n" + "\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید" + "\n" + "\n" + "آیا ادامه می دهید؟") != DialogResult.Yes) ;
                                 e.Handled = true;
                                 gridEX1.Select();
                                 gridEX1.Row = gridEX1.RowCount - 1;
@@ -87,7 +87,7 @@ namespace Telbelor.WinUI.Forms
                         e.Handled = true;
                         if (Char.IsNumber(e.KeyChar) && ColName == "ProductName" && m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "UseBarcodeReader"))
                         {
-                            while (MsgBox.ShowMessage(enuMsgButtons.Yes | enuMsgButtons.No | enuMsgButtons.RightAlign, "کاربر گرامی :" + "\n" + "\n" + "چنانچه قصد وارد نمودن بارکد را دارید" + "\n" + " ابتدا باید در ستون کد کالا قرار بگیرید . " + "\n" + "\n" + "آیا ادامه می دهید ؟") != DialogResult.Yes) ;
+                            while (MsgBox.ShowMessage(0, "کاربر گرامی :" + "\n" + "\n" + "چنانچه قصد وارد نمودن بارکد را دارید" + "\n" + " ابتدا باید در ستون کد کالا قرار بگیرید . " + "\n" + "\n" + "آیا ادامه می دهید ؟") != DialogResult.Yes) ;
                         }
                         Pro_UOMDATA my_ProUOM = new Pro_UOMDATA();
                         
@@ -102,19 +102,19 @@ namespace Telbelor.WinUI.Forms
                                 {
                                     if (ColName == "ProductCode" && !product.TheProduct.IsActive)
                                     {
-                                        MsgBox.ShowMessage(enuMsgButtons.Ok, "کالای وارد شده غیر فعال می باشد" + "\n" + product.TheProduct.ProductName, "اخطار");
+                                        MsgBox.ShowMessage(0, "کالای وارد شده غیر فعال می باشد" + "\n" + product.TheProduct.ProductName, "اخطار");
                                         return;
                                     }
                                     if (_OrderType == 'K' && product.TheProduct.Model == "#*Not_Article*#")
                                     {
-                                        MsgBox.ShowMessage(enuMsgButtons.Ok, "کار خدماتی را نمیتوانید وارد نمایید" + "\n" + product.TheProduct.ProductName, "اخطار");
+                                        MsgBox.ShowMessage(0, "کار خدماتی را نمیتوانید وارد نمایید" + "\n" + product.TheProduct.ProductName, "اخطار");
                                         return;
                                     }
 
                                     int MainRow = gridEX1.Row;
                                     bool ReplaceTrueFalse = true;
                                     if (gridEX1.GetValue("ProductId") != null)
-                                        if (MsgBox.ShowMessage(enuMsgButtons.Yes | enuMsgButtons.No | enuMsgButtons.RightAlign, "آیا کالای انتخاب شده ، جایگزین سطر جاری شود ؟", " ") == DialogResult.No)
+                                        if (MsgBox.ShowMessage(0, "آیا کالای انتخاب شده ، جایگزین سطر جاری شود ؟", " ") == DialogResult.No)
                                         {
                                             gridEX1.Row = gridEX1.RowCount - 1;
                                             ReplaceTrueFalse = false;
@@ -531,9 +531,9 @@ namespace Telbelor.WinUI.Forms
                                         catch
                                         { }
                                     if (ColName == "ProductCode")
-                                        MsgBox.ShowMessage(enuMsgButtons.Ok, "كد يافت نشد");
+                                        MsgBox.ShowMessage(0, "كد يافت نشد");
                                     else
-                                        MsgBox.ShowMessage(enuMsgButtons.Ok, "نام يافت نشد");
+                                        MsgBox.ShowMessage(0, "نام يافت نشد");
                                 }
                             }
                         }
@@ -548,19 +548,19 @@ namespace Telbelor.WinUI.Forms
                                 {
                                     if (ColName == "ProductCode" && !product.TheProduct.IsActive)
                                     {
-                                        MsgBox.ShowMessage(enuMsgButtons.Ok, "کالای وارد شده غیر فعال می باشد" + "\n" + product.TheProduct.ProductName, "اخطار");
+                                        MsgBox.ShowMessage(0, "کالای وارد شده غیر فعال می باشد" + "\n" + product.TheProduct.ProductName, "اخطار");
                                         return;
                                     }
                                     if (_OrderType == 'K' && product.TheProduct.Model == "#*Not_Article*#")
                                     {
-                                        MsgBox.ShowMessage(enuMsgButtons.Ok, "کار خدماتی را نمیتوانید وارد نمایید" + "\n" + product.TheProduct.ProductName, "اخطار");
+                                        MsgBox.ShowMessage(0, "کار خدماتی را نمیتوانید وارد نمایید" + "\n" + product.TheProduct.ProductName, "اخطار");
                                         return;
                                     }
 
                                     int MainRow = gridEX1.Row;
                                     bool ReplaceTrueFalse = true;
                                     if (gridEX1.GetValue("ProductId") != null)
-                                        if (MsgBox.ShowMessage(enuMsgButtons.Yes | enuMsgButtons.No | enuMsgButtons.RightAlign, "آیا کالای انتخاب شده ، جایگزین سطر جاری شود ؟", " ") == DialogResult.No)
+                                        if (MsgBox.ShowMessage(0, "آیا کالای انتخاب شده ، جایگزین سطر جاری شود ؟", " ") == DialogResult.No)
                                         {
                                             gridEX1.Row = gridEX1.RowCount - 1;
                                             ReplaceTrueFalse = false;
@@ -963,9 +963,9 @@ namespace Telbelor.WinUI.Forms
                                         catch
                                         { }
                                     if (ColName == "ProductCode")
-                                        MsgBox.ShowMessage(enuMsgButtons.Ok, "كد يافت نشد");
+                                        MsgBox.ShowMessage(0, "كد يافت نشد");
                                     else
-                                        MsgBox.ShowMessage(enuMsgButtons.Ok, "نام يافت نشد");
+                                        MsgBox.ShowMessage(0, "نام يافت نشد");
                                 }
                             }
                         }

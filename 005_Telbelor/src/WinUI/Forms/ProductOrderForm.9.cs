@@ -118,7 +118,7 @@ namespace Telbelor.WinUI.Forms
                 String Msg;
                 Msg = "سطرهايي كه جمع مبلغ آنها منفی ميباشد ، حذف ميگردد.\n";
                 Msg += "آيا ادامه ميدهيد؟";
-                if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(DataManager.MessageType.Ok, Msg, " ", "بله", "خیر", "",
+                if (MsgBox.ShowMessage(0, Msg, " ", "بله", "خیر", "",
                                                              MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                                                              MessageBoxDefaultButton.Button1,
                                                              MessageBoxOptions.RightAlign |
@@ -330,7 +330,7 @@ namespace Telbelor.WinUI.Forms
                         }
                         else
                         {
-                            MsgBox.ShowMessageFarsi(DataManager.MessageType.Ok, "کاربر گرامی : \n ایمیل طرف حساب فاکتور تنظیم نشده است ، جهت ارسال ایمیل باید \nدر قسمت مشخصات شخصی طرف حساب ، ایمیل را وارد نمایید"
+                            MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n ایمیل طرف حساب فاکتور تنظیم نشده است ، جهت ارسال ایمیل باید \nدر قسمت مشخصات شخصی طرف حساب ، ایمیل را وارد نمایید"
                                                     , " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
                     }
@@ -468,7 +468,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        MsgBox.ShowMessageFarsi(DataManager.MessageType.Ok, "کاربر گرامی : \n ایمیل طرف حساب فاکتور تنظیم نشده است ، جهت ارسال ایمیل باید \nدر قسمت مشخصات شخصی طرف حساب ، ایمیل را وارد نمایید"
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n ایمیل طرف حساب فاکتور تنظیم نشده است ، جهت ارسال ایمیل باید \nدر قسمت مشخصات شخصی طرف حساب ، ایمیل را وارد نمایید"
                                                 , " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     }
                 }

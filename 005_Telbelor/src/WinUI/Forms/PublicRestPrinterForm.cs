@@ -152,7 +152,7 @@ namespace Telbelor.WinUI.Forms
             // With no current row nothing happens; otherwise a row is removed only after OK in the
             // confirmation.
             if (dataGridView_Kitchens.CurrentRow != null)
-                if (MsgBox.ShowMessage(MsgBox.Ctrl.Alt.SimpleMsgBox, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر",
+                if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر",
                 "",
                                 MessageBoxButtons.OKCancel,
                                     MessageBoxIcon.Question,

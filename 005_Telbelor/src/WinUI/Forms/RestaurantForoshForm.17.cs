@@ -143,7 +143,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (gridEX1.RowCount > 1)
             {
-                DialogResult result = (MsgBox.ShowMessage(MessageType.WarningMessage, "کاربر گرامی : " + "\n" + "\n" + "کالاهایی در فاکتور درج شده است ، توجه نمایید که با فراخوانی " + "\n" + "فاکتور موقت ، کالاهای درج شده ، حذف می شوند . " + "\n" + "آیا می خواهید ادامه دهید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                DialogResult result = (MsgBox.ShowMessage(0, "کاربر گرامی : " + "\n" + "\n" + "کالاهایی در فاکتور درج شده است ، توجه نمایید که با فراخوانی " + "\n" + "فاکتور موقت ، کالاهای درج شده ، حذف می شوند . " + "\n" + "آیا می خواهید ادامه دهید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                 if (result == DialogResult.No)
                 {
                     gridEX1.Select();

@@ -168,7 +168,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_DeleteAttachment_Click(object sender, EventArgs e)
         {
-            if (MsgBox.ShowMessage(Telbelor.Prompt.Message.MessageType.YesNo, "آیا از حذف سطر انتخاب شده مطمئن هستید ؟", "تائیدیه ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+            if (MsgBox.ShowMessage(0, "آیا از حذف سطر انتخاب شده مطمئن هستید ؟", "تائیدیه ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
             {
                 IList<SanadAttachmentDTO> mySanadAttachmentDtoList = new List<SanadAttachmentDTO>();
 

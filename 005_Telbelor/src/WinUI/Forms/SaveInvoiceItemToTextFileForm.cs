@@ -170,7 +170,7 @@ namespace Telbelor.WinUI.Forms
                         if (pcode == "")
                         {
 
-                            MsgBox.ShowMessageFarsi((int)enmMsgBoxFarsi.TaieedOnly, "کاربر گرامی : \n\nکالای " + UserName + "\nدر ردیف " + (i + 1).ToString() + " فاقد کد می باشد \nلطفا اصلاح فرمایید ",
+                            MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nکالای " + UserName + "\nدر ردیف " + (i + 1).ToString() + " فاقد کد می باشد \nلطفا اصلاح فرمایید ",
      " ",
      "تایید", "");
                             // Returning here skips the Close() at the end, so the form stays open
@@ -210,7 +210,7 @@ namespace Telbelor.WinUI.Forms
                         if (pcode == "")
                         {
 
-                            MsgBox.ShowMessageFarsi((int)enmMsgBoxFarsi.TaieedOnly, "کاربر گرامی : \n\nکالای " + UserName + "\nدر ردیف " + (i + 1).ToString() + " فاقد کد می باشد \nلطفا اصلاح فرمایید ",
+                            MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nکالای " + UserName + "\nدر ردیف " + (i + 1).ToString() + " فاقد کد می باشد \nلطفا اصلاح فرمایید ",
      " ",
      "تایید", "");
                             return;
@@ -228,7 +228,7 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                 }
-                MsgBox.ShowMessageFarsi((int)enmMsgBoxFarsi.TaieedOnly, "کاربر گرامی : \n\nفایل درخواستی در مسیر مورد نظر ایجاد شد",
+                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفایل درخواستی در مسیر مورد نظر ایجاد شد",
       " ",
       "تایید", "");
             }

@@ -296,7 +296,7 @@ namespace Telbelor.WinUI.Forms
                 // Service items are marked by this Model value and cannot be produced.
                 if (_mySefareshChapData.My_Invoice_TolidDATA.TheProduct.Model == "#*Not_Article*#")
                 {
-                    MsgBox.ShowMessageFarsi(MsgbuttonType.OK, "کابر گرامی : \n\nنام کالا نمی تواند یک کار خدماتی باشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    MsgBox.ShowMessageFarsi(0, "کابر گرامی : \n\nنام کالا نمی تواند یک کار خدماتی باشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
 

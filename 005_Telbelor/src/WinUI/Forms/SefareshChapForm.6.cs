@@ -504,7 +504,7 @@ namespace Telbelor.WinUI.Forms
             // Deleting is allowed only for a production item entered without a formula.
             if (checkBox_HasProductTolidi.Checked == true && checkBox_HasTolidFormula.Checked == false)
                 if (gridEX1.CurrentRow.RowType == RowType.Record)
-                    if (MsgBox.ShowMessage(Enums.MessageType.Question, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "",
+                    if (MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "",
                                                    System.Windows.Forms.MessageBoxButtons.OKCancel,
                                                    System.Windows.Forms.MessageBoxIcon.Question,
                                                    System.Windows.Forms.MessageBoxDefaultButton.Button1,
@@ -515,7 +515,7 @@ namespace Telbelor.WinUI.Forms
         private void DelAllRow_Click(object sender, EventArgs e)
         {
             if (checkBox_HasProductTolidi.Checked == true && checkBox_HasTolidFormula.Checked == false)
-                if (MsgBox.ShowMessage(Enums.MessageType.Question, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "",
+                if (MsgBox.ShowMessage(0, "آیا میخواهید همه سطرها حذف شود ؟", " ", "بله", "خیر", "",
                                 System.Windows.Forms.MessageBoxButtons.OKCancel,
                                 System.Windows.Forms.MessageBoxIcon.Exclamation,
                                 System.Windows.Forms.MessageBoxDefaultButton.Button1,

@@ -174,7 +174,7 @@ namespace Telbelor.WinUI.Forms
                 if (list.Count > 0)
                 {
                     string str = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(MsgBox.IconType.Person, str, " ", "بله", "خیر", "",
+                    if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "",
                          MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                                                   System.Windows.Forms.DialogResult.OK)
                         Estelam = true;
@@ -189,7 +189,7 @@ namespace Telbelor.WinUI.Forms
                     if (list.Count > 0)
                     {
                         string str = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(MsgBox.IconType.Person, str, " ", "تایید", "", "",
+                        MsgBox.ShowMessage(0, str, " ", "تایید", "", "",
                              MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Estelam = false;
                         return;
@@ -204,7 +204,7 @@ namespace Telbelor.WinUI.Forms
                 if (list.Count > 0)
                 {
                     string str = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(MsgBox.IconType.Person, str, " ", "بله", "خیر", "",
+                    if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "",
                            MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                                               System.Windows.Forms.DialogResult.OK)
                         Estelam = true;
@@ -217,7 +217,7 @@ namespace Telbelor.WinUI.Forms
                     if (list.Count > 0)
                     {
                         string str = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(MsgBox.IconType.Person, str, " ", "تایید", "", "",
+                        MsgBox.ShowMessage(0, str, " ", "تایید", "", "",
                               MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Estelam = false;
                         return;
@@ -329,7 +329,7 @@ namespace Telbelor.WinUI.Forms
                 if (list.Count > 0)
                 {
                     string str = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(MsgBox.IconType.Person, str, " ", "بله", "خیر", "",
+                    if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "",
                          MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                                                   System.Windows.Forms.DialogResult.OK)
                         Estelam = true;
@@ -342,7 +342,7 @@ namespace Telbelor.WinUI.Forms
                     if (list.Count > 0)
                     {
                         string str = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(MsgBox.IconType.Person, str, " ", "تایید", "", "",
+                        MsgBox.ShowMessage(0, str, " ", "تایید", "", "",
                              MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Estelam = false;
                         return;
@@ -355,7 +355,7 @@ namespace Telbelor.WinUI.Forms
                 if (list.Count > 0)
                 {
                     string str = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(MsgBox.IconType.Person, str, " ", "بله", "خیر", "",
+                    if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "",
                            MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                                               System.Windows.Forms.DialogResult.OK)
                         Estelam = true;
@@ -368,7 +368,7 @@ namespace Telbelor.WinUI.Forms
                     if (list.Count > 0)
                     {
                         string str = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(MsgBox.IconType.Person, str, " ", "تایید", "", "",
+                        MsgBox.ShowMessage(0, str, " ", "تایید", "", "",
                               MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Estelam = false;
                         return;

@@ -371,7 +371,7 @@ namespace Telbelor.WinUI.Forms
                 IList<CustomerDTO> FindedCustomerList = m_CustomerDA.FindDTO(" Where (Vaseteh=1) AND (CustomerCode='" + textBox_VasetehCode.Text.Trim().Replace("'", "''") + "')");
                 if (FindedCustomerList.Count == 0)
                 {
-                    Telbelor.WinUI.MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nواسطه ای با این کد یافت نشد", " ", "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nواسطه ای با این کد یافت نشد", " ", "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     return;
                 }
 

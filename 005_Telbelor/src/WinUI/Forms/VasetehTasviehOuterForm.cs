@@ -152,7 +152,7 @@ namespace Telbelor.WinUI.Forms
         {
             // An empty grid returns before the confirmation prompt.
             if (dataGridView1.RowCount == 0) return;
-            if (MsgBox.ShowMessageFarsi(MsgBox.Message.Message, "کاربر گرامی : \n\nفاکتور های انتخاب شده از حالت نسیه به نقد تغییر می یابند . \nآیا از ادامه عملیات مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            if (MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفاکتور های انتخاب شده از حالت نسیه به نقد تغییر می یابند . \nآیا از ادامه عملیات مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 bool IsSelect = false;
                 for (int i = 0; i < dataGridView1.RowCount; i++)
@@ -173,7 +173,7 @@ namespace Telbelor.WinUI.Forms
                 // written.
                 if (!IsSelect)
                 {
-                    MsgBox.ShowMessageFarsi(MsgBox.Message.Message, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     return;
                 }
                 if (IsSelect)
@@ -401,7 +401,7 @@ namespace Telbelor.WinUI.Forms
                     rpt = null;
                 }
             }
-            else { MsgBox.ShowMessageFarsi(MsgBox.Message.Message, "کاربر گرامی : \n\nفاکتور بیرون بری که نسیه باشد یافت نشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1); }
+            else { MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفاکتور بیرون بری که نسیه باشد یافت نشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1); }
         }
         private void button_PrintAllVaseteh_Click(object sender, EventArgs e)
         {
@@ -498,7 +498,7 @@ namespace Telbelor.WinUI.Forms
                     rpt = null;
                 }
             }
-            else { MsgBox.ShowMessageFarsi(MsgBox.Message.Message, "کاربر گرامی : \n\nفاکتور بیرون بری که نسیه باشد یافت نشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1); }
+            else { MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفاکتور بیرون بری که نسیه باشد یافت نشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1); }
         }
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {

@@ -29,7 +29,7 @@ namespace Telbelor.WinUI.Forms
             {
                 return;
             }
-            if (MsgBox.ShowMessage(NortaroComponents.MessageBoxStyle.MsoMessageBox, "آیا از ثبت عملیات مطمئن هستید ؟", " ", "بله", "خیر", "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != System.Windows.Forms.DialogResult.Yes)
+            if (MsgBox.ShowMessage(0, "آیا از ثبت عملیات مطمئن هستید ؟", " ", "بله", "خیر", "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != System.Windows.Forms.DialogResult.Yes)
             {
                 dataGridView1.Select();
                 maskedEditBox_SanadDate.Select();
@@ -77,7 +77,7 @@ namespace Telbelor.WinUI.Forms
                             DateTime PardakhtSanadDate = m_SanadDA.GetSanadDateBySanadId(PardakhtSanadId);
                             if (Sanad.SanadDate < PardakhtSanadDate)
                             {
-                                MsgBox.ShowMessageFarsi(MessageBoxStyle.MsoMessageBox, "کاربر گرامی : \nتاریخ وصول چک از تاریخ پرداخت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \nتاریخ وصول چک از تاریخ پرداخت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 error = true;
                                 dataGridView1.Rows[j].Cells["IsSelect"].Value = false;
                                 break;
@@ -148,7 +148,7 @@ namespace Telbelor.WinUI.Forms
                             DateTime DaryaftSanadDate = m_SanadDA.GetSanadDateBySanadId(DaryaftSanadId);
                             if (Sanad.SanadDate < DaryaftSanadDate)
                             {
-                                MsgBox.ShowMessageFarsi(MessageBoxStyle.MsoMessageBox, "کاربر گرامی : \nتاریخ وصول چک از تاریخ دریافت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \nتاریخ وصول چک از تاریخ دریافت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 error = true;
                                 dataGridView1.Rows[j].Cells["IsSelect"].Value = false;
                                 break;
@@ -212,7 +212,7 @@ namespace Telbelor.WinUI.Forms
                                     DateTime DaryaftSanadDate = m_SanadDA.GetSanadDateBySanadId(DaryaftSanadId);
                                     if (Sanad.SanadDate < DaryaftSanadDate)
                                     {
-                                        MsgBox.ShowMessageFarsi(MessageBoxStyle.MsoMessageBox, "کاربر گرامی : \nتاریخ به حساب خواباندن چک از تاریخ دریافت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \nتاریخ به حساب خواباندن چک از تاریخ دریافت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                         error = true;
                                         dataGridView1.Rows[j].Cells["IsSelect"].Value = false;
                                         break;
@@ -258,7 +258,7 @@ namespace Telbelor.WinUI.Forms
                             DateTime DaryaftSanadDate = m_SanadDA.GetSanadDateBySanadId(DaryaftSanadId);
                             if (Sanad.SanadDate < DaryaftSanadDate)
                             {
-                                MsgBox.ShowMessageFarsi(MessageBoxStyle.MsoMessageBox, "کاربر گرامی : \nتاریخ وصول چک از تاریخ دریافت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \nتاریخ وصول چک از تاریخ دریافت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 error = true;
                                 dataGridView1.Rows[j].Cells["IsSelect"].Value = false;
                                 break;
@@ -326,7 +326,7 @@ namespace Telbelor.WinUI.Forms
                             DateTime DaryaftSanadDate = m_SanadDA.GetSanadDateBySanadId(DaryaftSanadId);
                             if (Sanad.SanadDate < DaryaftSanadDate)
                             {
-                                MsgBox.ShowMessageFarsi(MessageBoxStyle.MsoMessageBox, "کاربر گرامی : \nتاریخ برگشت چک از تاریخ دریافت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \nتاریخ برگشت چک از تاریخ دریافت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 error = true;
                                 dataGridView1.Rows[j].Cells["IsSelect"].Value = false;
                                 break;
@@ -503,7 +503,7 @@ namespace Telbelor.WinUI.Forms
                             string saNumber = VSanad.SanadNumber1.ToString();
                             if (VSanad.SanadNumber2 > 0)
                                 saNumber = saNumber + "/" + VSanad.SanadNumber2.ToString();
-                            MsgBox.ShowMessage(MessageBoxStyle.MsoMessageBox, "کاربر گرامی :\n چک انتخابی از نوع بانک به بانک/صندوق می باشد \nبرای عودت از حالت وصول می بایست سند مربوطه را اصلاح نمائید و چک مربوطه را حذف نمائید .\nشماره سند = " + saNumber + " می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "کاربر گرامی :\n چک انتخابی از نوع بانک به بانک/صندوق می باشد \nبرای عودت از حالت وصول می بایست سند مربوطه را اصلاح نمائید و چک مربوطه را حذف نمائید .\nشماره سند = " + saNumber + " می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         }
                         else if (CheckIdUndoList.Count > 1)
                             m_SanadDA.Update_UndoCheck_PardakhtiDaryafti(VSanad, MyCheck.CheckId, 2);
@@ -576,7 +576,7 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                     if (isDone)
-                        MsgBox.ShowMessage(MessageBoxStyle.MsoMessageBox, "عملیات انجام شد", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, "عملیات انجام شد", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                     FillGridByType(FlagSelection);
                     break;
@@ -598,7 +598,7 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                     if (isDone)
-                        MsgBox.ShowMessage(MessageBoxStyle.MsoMessageBox, "عملیات انجام شد", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, "عملیات انجام شد", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                     FillGridByType(FlagSelection);
                     break;
@@ -622,7 +622,7 @@ namespace Telbelor.WinUI.Forms
                             DateTime PardakhtSanadDate = m_SanadDA.GetSanadDateBySanadId(PardakhtSanadId);
                             if (Sanad.SanadDate < PardakhtSanadDate)
                             {
-                                MsgBox.ShowMessageFarsi(MessageBoxStyle.MsoMessageBox, "کاربر گرامی : \nتاریخ برگشت چک از تاریخ پرداخت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \nتاریخ برگشت چک از تاریخ پرداخت چک نباید کمتر باشد \nلطفا اصلاح نمایید ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                 error = true;
                                 dataGridView1.Rows[j].Cells["IsSelect"].Value = false;
                                 break;
