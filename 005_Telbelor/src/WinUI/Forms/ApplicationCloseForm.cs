@@ -37,7 +37,7 @@ namespace Telbelor.WinUI.Forms
               {
                   _NoSag2pro = true;
                   myBook.Initialize = false;
-                  MsgBox.ShowMessage(0, GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                  MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                   System.Windows.Forms.Application.Exit();
                   this.Close(); return;
               }
@@ -75,7 +75,7 @@ namespace Telbelor.WinUI.Forms
                   if (myBook.TinyErrCode != 0)
                   {
                       _NoSag2pro = true;
-                      MsgBox.ShowMessage(0,GET_SUITABLE_PM (myBook.TinyErrCode ) , "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                      MsgBox.ShowMessage(0,SplashForm.GET_SUITABLE_PM(myBook.TinyErrCode ) , "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                       System.Windows.Forms.Application.Exit();
                       this.Close(); 
                       return;
@@ -102,7 +102,7 @@ namespace Telbelor.WinUI.Forms
               else
               {
                   _NoSag2pro = true;
-                  MsgBox.ShowMessage(0, GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                  MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                   System.Windows.Forms.Application.Exit();
                   this.Close();
               }

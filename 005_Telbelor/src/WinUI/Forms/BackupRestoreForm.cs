@@ -44,7 +44,7 @@ namespace Telbelor.WinUI.Forms
                     // code can tell that the lock check failed.
                     _Noniazpro = true;
                     myBook.Initialize = false;
-                    MsgBox.ShowMessage(0, GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     // Application.Exit does not stop this method, so the return below is what
                     // keeps the remaining checks from running after a failure.
                     System.Windows.Forms.Application.Exit();
@@ -95,7 +95,7 @@ namespace Telbelor.WinUI.Forms
                     if (myBook.TinyErrCode != 0)
                     {
                         _Noniazpro = true;
-                        MsgBox.ShowMessage(0, GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         System.Windows.Forms.Application.Exit();
                         this.Close();
                         return;
@@ -122,7 +122,7 @@ namespace Telbelor.WinUI.Forms
                 else
                 {
                     _Noniazpro = true;
-                    MsgBox.ShowMessage(0, GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(myBook.TinyErrCode), "خطای قفل ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     System.Windows.Forms.Application.Exit();
                     this.Close();
 

@@ -618,7 +618,7 @@ namespace Telbelor.WinUI.Forms
         /// <summary>
         /// Maps lock error codes 0 to 10 to text. Any other code gives "Unknown  Error".
         /// </summary>
-        string GET_SUITABLE_PM(int iErrorNbr)
+        internal static string GET_SUITABLE_PM(int iErrorNbr)
         {
             string stResult = "";
             switch (iErrorNbr)
