@@ -62,7 +62,7 @@ namespace Telbelor.WinUI.Forms
 
         VPCPOS.clsMessage transaction;
         VPCPOS.clsMessage.request_s req;
-        static Callback callback_pin = new Callback();
+        static CIDR.Callback callback_pin;
 
         //======================
         bool FANAVA_BoleanInit;

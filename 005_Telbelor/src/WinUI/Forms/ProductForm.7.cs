@@ -15,7 +15,7 @@ using Janus.Windows.GridEX.EditControls;
 
 namespace Telbelor.WinUI.Forms
 {
-    public partial class ProductForm : Telbelor.View.BaseForm1
+    public partial class ProductForm : BaseForm1
     {
         /// <summary>
         /// The scale barcode controls are usable only for a non-weighed scale item. Defining the
