@@ -9,7 +9,6 @@ using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
 using Janus.Windows.EditControls;
-using Janus.Data;
 using Janus.Windows.UI.Tab;
 using System.Drawing;
 using System.IO;

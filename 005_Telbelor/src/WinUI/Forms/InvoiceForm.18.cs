@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using Janus.Windows.GridEX;
 using Kiccc.Ing.PcPos;
 using Telbelor.DA;
-using Janus.Data;
 using System.IO;
 using Telbelor.Model.Data;
 using System.Drawing.Printing;

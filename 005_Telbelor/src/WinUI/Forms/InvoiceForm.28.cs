@@ -8,7 +8,6 @@ using PcPos;
 using Commander;
 using System.Drawing.Printing;
 using System.Printing;
-using FarasooCOMPort;
 using System.Xml.Serialization;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
@@ -20,7 +19,6 @@ using Telbelor.Model.DTO;
 using CrystalDecisions.Shared;
 using CrystalDecisions.ReportSource  ;
 using mshtml;
-using Janus.Data;
 
 using System.ServiceProcess;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Janus.Windows.CalendarCombo;
 using System.Timers;
 using System.Drawing.Printing;
 using Kiccc.PcPos.PosPrint;

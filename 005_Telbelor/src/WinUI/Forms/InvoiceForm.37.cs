@@ -3,7 +3,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.IO.Ports;
 using System.Windows.Forms;
-using FarasooCOMPort;
 using System.Data.SqlClient;
 using Janus.Windows.GridEX;
 using System.Drawing;

@@ -6,7 +6,6 @@ using System.Net;
 using System.Windows.Forms;
 using ADOX;
 using Commander;
-using Janus.Data;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Newtonsoft.Json;

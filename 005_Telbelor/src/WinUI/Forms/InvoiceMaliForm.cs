@@ -23,7 +23,6 @@ using pec.pcpos;
 using pec.pcpos.networkao;
 
 
-using FarasooCOMPort;
 
 using PcPosClassLibrary;
 using KIC.PcPos;

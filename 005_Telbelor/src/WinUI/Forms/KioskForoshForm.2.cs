@@ -9,7 +9,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using FarasooCOMPort;
 using Commander;
 using System.IO.Ports;
 using Newtonsoft.Json;

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.InteropServices;
 

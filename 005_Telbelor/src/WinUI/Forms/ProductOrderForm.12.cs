@@ -10,7 +10,6 @@ using Telbelor.DA;
 using Telbelor.WinUI.Lists;
 using Newtonsoft.Json;
 using System.IO.Pipes;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Kiccc.Ing.PcPos;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Windows.Forms;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using PcPos.Classes;
 using PcPos.Controller;

@@ -10,7 +10,6 @@ using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
 using Janus.Windows.GridEX;
 using GMap.NET;
-using FarasooCOMPort;
 using System.Linq;
 using System.Collections;
 using System.Runtime.Remoting;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Tab;
 using Telbelor.DA;
 using Telbelor.Model.Data;
