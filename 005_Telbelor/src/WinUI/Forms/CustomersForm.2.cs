@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
-using System.Data.Linq;
 using System.Media;
 
 namespace Telbelor.WinUI.Forms

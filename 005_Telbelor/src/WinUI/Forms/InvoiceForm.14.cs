@@ -23,8 +23,6 @@ using System.ComponentModel;
 using System.Net.NetworkInformation;
 using PosInterface;
 using PcPosClassLibrary;
-using static Telbelor.WinUI.Forms.NoInvoiceForm;
-using static Telbelor.WinUI.Forms.KafkToKafesForm;
 using Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable;
 using TextBox = System.Windows.Forms.TextBox;
@@ -35,7 +33,6 @@ using mshtml;
 using System.Net.NetworkInformation;
 using Kiccc.Ing.PcPos;
 using System.Printing;
-using Janus.Commander;
 using Farasoo.COMPort;
 using System.Management;
 

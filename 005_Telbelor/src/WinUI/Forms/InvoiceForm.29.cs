@@ -13,7 +13,6 @@ using System.Drawing.Printing;
 using CrystalDecisions.Shared;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
-using static Telbelor.WinUI.Forms.AnbardariForms.AddProductFromAnbardariForm;
 using Kiccc.Ing.PcPos;
 using PcPosClassLibrary;
 

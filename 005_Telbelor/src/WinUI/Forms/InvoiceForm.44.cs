@@ -20,7 +20,6 @@ using System.ComponentModel;
 using Telbelor.Model.Data;
 using System.Collections;
 using Telbelor.WinUI.Lists;
-using static Telbelor.Model.StaticClass;
 using Point = System.Drawing.Point;
 
 namespace Telbelor.WinUI.Forms

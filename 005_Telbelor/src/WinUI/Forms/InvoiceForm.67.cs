@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using System.ServiceProcess;
 using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
-using Janus.Windows.UI.CommandBars.Builder;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
 using Janus.Windows.GridEX;

@@ -15,7 +15,6 @@ using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
 using CustomerData = Telbelor.Model.Data.CustomerDATA;
 using CustomerDTO = Telbelor.Model.DTO.CustomerDTO;
-using WinApplication = Telbelor.WinUI.Startup.Application;
 using Janus.Windows.GridEX.EditControls;
 
 namespace Telbelor.WinUI.Forms

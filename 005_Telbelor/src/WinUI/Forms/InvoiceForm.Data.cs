@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Janus.Windows.UI.Table;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model;

@@ -6,7 +6,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
-using Janus.Windows.Calendar;
 
 namespace Telbelor.WinUI.Forms
 {

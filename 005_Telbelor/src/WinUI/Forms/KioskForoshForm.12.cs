@@ -16,7 +16,6 @@ using Kiccc.Ing.PcPos;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms.DataSet;
-using TableAppearance = Janus.Windows.GridEX.TableAppearance;
 
 #endregion
 

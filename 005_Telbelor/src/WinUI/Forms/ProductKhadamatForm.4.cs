@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.IO;
 
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.InteropServices;
 
 using Telbelor.WinUI;
 using Telbelor.WinUI.Forms;

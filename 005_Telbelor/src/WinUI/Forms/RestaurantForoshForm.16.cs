@@ -23,7 +23,6 @@ using System.ServiceProcess;
 using Microsoft.Office.Interop.Excel;
 using Commander;
 using Kiccc.Ing.PcPos;
-using ATT = AllNewSPCommand.clsATT;
 using CardTech;
 using System.Runtime.InteropServices.ComTypes;
 using System.Media;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using fa = Welvevik.WinUI.Class.Utility.Utility_FA;
 
 
 using Telbelor.WinUI.Forms.ReportsForm;
