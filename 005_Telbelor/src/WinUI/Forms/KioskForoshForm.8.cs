@@ -6,10 +6,8 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Xml;
 using TosanProtocol.Enums;
-using FarasooCOMPort;
 using System.IO.Ports;
 using SolriVel;
-using Janus.Data;
 using NewDLL;
 using CrystalDecisions.CrystalReports.Engine;
 using SSP1126.PcPos.Infrastructure;
@@ -78,7 +76,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -93,7 +91,7 @@ namespace Telbelor.WinUI.Forms
                                         PasargadPos.Sale(Convert.ToInt64(numericEditBox_GhabelePardakht.Value));
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -272,12 +270,12 @@ namespace Telbelor.WinUI.Forms
                                             }
                                         }
                                         else
-                                            MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا مشخصات دستگاه پوز خود را در قسمت معرفی حسابهای بانکی کامل نمایید ", " ",
+                                            MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا مشخصات دستگاه پوز خود را در قسمت معرفی حسابهای بانکی کامل نمایید ", " ",
                                                 "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 // The network connection type takes no action for this terminal
@@ -330,7 +328,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -365,7 +363,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -420,7 +418,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -448,7 +446,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -532,13 +530,13 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 // The network type for this terminal only repeats the serial-port
                                 // prompt and never contacts the terminal.
                                 case 1:
-                                    MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                         "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -559,7 +557,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -583,7 +581,7 @@ namespace Telbelor.WinUI.Forms
                                         SedadPcPos.AsyncPcPosTransaction();
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -604,7 +602,7 @@ namespace Telbelor.WinUI.Forms
                                         return;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -635,7 +633,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -670,7 +668,7 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     else
                                     {
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                         // A missing COM port returns here, so nothing is sent.
                                         return;
@@ -684,7 +682,7 @@ namespace Telbelor.WinUI.Forms
                                         COM.IPPort = MyAccount.TheBankAccount_Pos.LanPort;
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -831,7 +829,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                                 case 1:
@@ -856,7 +854,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                     }
                                     else
-                                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
+                                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ",
                                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                     break;
                             }
@@ -864,7 +862,7 @@ namespace Telbelor.WinUI.Forms
                         #endregion
                     }
                     else
-                        MsgBox.ShowMessageFarsi(MessageType.Information, "کاربر گرامی : \n\nاین حساب بانکی شما در وضعیت آنلاین تنظیم نشده است ", " ",
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nاین حساب بانکی شما در وضعیت آنلاین تنظیم نشده است ", " ",
                             "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
             }
