@@ -1,0 +1,79 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // A new company database made as the program's new-company path makes it (SplashForm.SELDB): the empty
+    // DataSql.NULL files copied to DATASQL\DATAn and attached with sp_attach_db through the server named in InitPrg.txt.
+    public class CompanyDatabase : IDisposable
+    {
+        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        public readonly string Name = "Welvevik" + DateTime.Now.ToString("HHmmssfff");
+        public readonly string ConStr, MasterConStr;
+
+        public CompanyDatabase()
+        {
+            string server = "", user = "", password = "";
+            foreach (var l in File.ReadAllLines(Path.Combine(Dir, "InitPrg.txt")))
+            {
+                if (l.StartsWith("servername=")) server = l.Substring(11);
+                if (l.StartsWith("userid=")) user = l.Substring(7);
+                if (l.StartsWith("password=")) password = l.Substring(9);
+            }
+            StartServer();
+            // The program's connection strings for a server other than this machine (DataBaseDA, SplashForm.SELDB).
+            string cs = "Data Source=" + server + "\\SQLEXPRESS;Initial Catalog={0};Integrated Security=False;User Id=" + user + ";Password=" + password + ";";
+            MasterConStr = string.Format(cs, "master");
+            ConStr = string.Format(cs, Name);
+            string data = Path.Combine(Dir, "DATASQL", "DATA" + Name);
+            Directory.CreateDirectory(data);
+            File.Copy(Path.Combine(Dir, "DataSql.NULL", "Welvevik.MDF"), Path.Combine(data, "Welvevik.MDF"), true);
+            File.Copy(Path.Combine(Dir, "DataSql.NULL", "Welvevik_Log.LDF"), Path.Combine(data, "Welvevik_Log.LDF"), true);
+            using (var c = new SqlConnection(MasterConStr))
+            using (var cmd = new SqlCommand("exec sp_attach_db @dbName=@DbName,@filename1=@FileName1,@filename2=@FileName2", c))
+            {
+                cmd.CommandTimeout = 600;
+                cmd.Parameters.AddWithValue("@DbName", Name);
+                cmd.Parameters.AddWithValue("@FileName1", Path.Combine(data, "Welvevik.MDF"));
+                cmd.Parameters.AddWithValue("@FileName2", Path.Combine(data, "Welvevik_Log.LDF"));
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        // The SQL Server stand-in (stubs/SqlServer) is started when nothing answers on 1433.
+        static void StartServer()
+        {
+            try { using (new TcpClient("127.0.0.1", 1433)) return; } catch (SocketException) { }
+            string d = Dir;
+            while (d != null && !File.Exists(Path.Combine(d, "stubs", "SqlServer", "start.sh"))) d = Path.GetDirectoryName(d);
+            using (var p = Process.Start(new ProcessStartInfo("bash", Path.Combine(d, "stubs", "SqlServer", "start.sh")) { UseShellExecute = false }))
+                p.WaitForExit();
+        }
+
+        public object Scalar(string sql, params object[] args)
+        {
+            using (var c = new SqlConnection(ConStr))
+            using (var cmd = new SqlCommand(sql, c))
+            {
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                c.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public void Dispose()
+        {
+            SqlConnection.ClearAllPools();
+            using (var c = new SqlConnection(MasterConStr))
+            using (var cmd = new SqlCommand("DROP DATABASE [" + Name + "]", c)) { c.Open(); cmd.ExecuteNonQuery(); }
+        }
+    }
+
+    [CollectionDefinition("db")]
+    public class DbCollection : ICollectionFixture<CompanyDatabase> { }
+}
