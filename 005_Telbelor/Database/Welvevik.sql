@@ -590,7 +590,8 @@ CREATE TABLE [dbo].[Check] (
   [VosoolDate] datetime,
   [VosoolSanadId] int,
   [myTimeStamp] timestamp,
-  [BankToBank] bit DEFAULT 0
+  [BankToBank] bit DEFAULT 0,
+  [SendSMSToModir] bit DEFAULT 0
 )
 GO
 
@@ -1281,6 +1282,7 @@ CREATE TABLE [dbo].[HoghoghColFormulDefault] (
   [HoghoghColumnId] int,
   [Id] int,
   [IndexNumber] int,
+  [Type] int,
   [Value] decimal(18, 3)
 )
 GO
@@ -1966,10 +1968,20 @@ CREATE TABLE [dbo].[MizanNetShopname] (
 GO
 
 CREATE TABLE [dbo].[MizanNetTotal] (
+  [TotalID] int,
   [ScaleID] int,
+  [ReceiptNo] int,
   [SpeedInvoiceId] int,
   [TotalBarcode] nvarchar(250),
-  [WelvevikAutoSabt] nvarchar(250)
+  [NTrans] int,
+  [SubDiscAmt] int,
+  [DiscAmt] int,
+  [AmtOfATax] int,
+  [PriceWTax] int,
+  [AmtOfVTax] int,
+  [SaleDateTime] datetime,
+  [ClerkNo] int,
+  [WelvevikAutoSabt] int
 )
 GO
 
@@ -4944,11 +4956,12 @@ CREATE PROCEDURE [dbo].[InsertToCustomer]
   @PakhshZoneId int,
   @Mobile2 nvarchar(max),
   @Mobile3 nvarchar(max),
-  @VasetehGroupId int
+  @VasetehGroupId int,
+  @Picture varbinary(max) = NULL
 AS
 SET NOCOUNT ON
-INSERT INTO [dbo].[Customer] ([CustomerCode], [FirstName], [LastName], [FullName], [Col_Code_Bed], [Moien_Code_Bed], [Tafzili_Code_Bed], [Col_Code_Bes], [Moien_Code_Bes], [Tafzili_Code_Bes], [Address], [OfficeTel], [OfficeMobile], [Description], [AliasName], [EconomoicCode], [ContactDate], [NationCode], [FaxNo], [Email], [WebSite], [ConnectCustName], [ConnectCustTel], [ConnectCustMobile], [TakhfifPersent], [MohlatTasviyeh], [Etebar], [FactOutOfEtebar], [SumTakhfif], [FirstBedBes], [IsActive], [Kharid], [Foroosh], [Personel], [Vaseteh], [Porsant], [VasetehCode], [VasetehPorsant], [InBlackList], [SellTypeId], [NoNesieh], [SendSms], [ActiveRamz], [CustomerRamz], [UseSMSTankYou], [PrintCode], [PrintAddress], [SmsToMobileJanebi], [RemoteOrderRamz], [IsMalek], [IsSaken], [MalekId], [CodePosti], [PriceByLastKharid], [Job], [MasirId], [RegionId], [Reserve1], [Reserve2], [Reserve3], [Reserve4], [Melliyat], [CityCode], [ShakhsType], [KharidarType], [ForoshandehType], [Col_Code_BesInMarkaz], [Moien_Code_BesInMarkaz], [Tafzili_Code_BesInMarkaz], [CustomerGroupId], [CustomerWorkTypeId], [CustomerWorkId], [PakhshCenterId], [PakhshZoneId], [Mobile2], [Mobile3], [VasetehGroupId])
-VALUES (@CustomerCode, @FirstName, @LastName, @FullName, @Col_Code_Bed, @Moien_Code_Bed, @Tafzili_Code_Bed, @Col_Code_Bes, @Moien_Code_Bes, @Tafzili_Code_Bes, @Address, @OfficeTel, @OfficeMobile, @Description, @AliasName, @EconomoicCode, @ContactDate, @NationCode, @FaxNo, @Email, @WebSite, @ConnectCustName, @ConnectCustTel, @ConnectCustMobile, @TakhfifPersent, @MohlatTasviyeh, @Etebar, @FactOutOfEtebar, @SumTakhfif, @FirstBedBes, @IsActive, @Kharid, @Foroosh, @Personel, @Vaseteh, @Porsant, @VasetehCode, @VasetehPorsant, @InBlackList, @SellTypeId, @NoNesieh, @SendSms, @ActiveRamz, @CustomerRamz, @UseSMSTankYou, @PrintCode, @PrintAddress, @SmsToMobileJanebi, @RemoteOrderRamz, @IsMalek, @IsSaken, @MalekId, @CodePosti, @PriceByLastKharid, @Job, @MasirId, @RegionId, @Reserve1, @Reserve2, @Reserve3, @Reserve4, @Melliyat, @CityCode, @ShakhsType, @KharidarType, @ForoshandehType, @Col_Code_BesInMarkaz, @Moien_Code_BesInMarkaz, @Tafzili_Code_BesInMarkaz, @CustomerGroupId, @CustomerWorkTypeId, @CustomerWorkId, @PakhshCenterId, @PakhshZoneId, @Mobile2, @Mobile3, @VasetehGroupId)
+INSERT INTO [dbo].[Customer] ([Picture], [CustomerCode], [FirstName], [LastName], [FullName], [Col_Code_Bed], [Moien_Code_Bed], [Tafzili_Code_Bed], [Col_Code_Bes], [Moien_Code_Bes], [Tafzili_Code_Bes], [Address], [OfficeTel], [OfficeMobile], [Description], [AliasName], [EconomoicCode], [ContactDate], [NationCode], [FaxNo], [Email], [WebSite], [ConnectCustName], [ConnectCustTel], [ConnectCustMobile], [TakhfifPersent], [MohlatTasviyeh], [Etebar], [FactOutOfEtebar], [SumTakhfif], [FirstBedBes], [IsActive], [Kharid], [Foroosh], [Personel], [Vaseteh], [Porsant], [VasetehCode], [VasetehPorsant], [InBlackList], [SellTypeId], [NoNesieh], [SendSms], [ActiveRamz], [CustomerRamz], [UseSMSTankYou], [PrintCode], [PrintAddress], [SmsToMobileJanebi], [RemoteOrderRamz], [IsMalek], [IsSaken], [MalekId], [CodePosti], [PriceByLastKharid], [Job], [MasirId], [RegionId], [Reserve1], [Reserve2], [Reserve3], [Reserve4], [Melliyat], [CityCode], [ShakhsType], [KharidarType], [ForoshandehType], [Col_Code_BesInMarkaz], [Moien_Code_BesInMarkaz], [Tafzili_Code_BesInMarkaz], [CustomerGroupId], [CustomerWorkTypeId], [CustomerWorkId], [PakhshCenterId], [PakhshZoneId], [Mobile2], [Mobile3], [VasetehGroupId])
+VALUES (@Picture, @CustomerCode, @FirstName, @LastName, @FullName, @Col_Code_Bed, @Moien_Code_Bed, @Tafzili_Code_Bed, @Col_Code_Bes, @Moien_Code_Bes, @Tafzili_Code_Bes, @Address, @OfficeTel, @OfficeMobile, @Description, @AliasName, @EconomoicCode, @ContactDate, @NationCode, @FaxNo, @Email, @WebSite, @ConnectCustName, @ConnectCustTel, @ConnectCustMobile, @TakhfifPersent, @MohlatTasviyeh, @Etebar, @FactOutOfEtebar, @SumTakhfif, @FirstBedBes, @IsActive, @Kharid, @Foroosh, @Personel, @Vaseteh, @Porsant, @VasetehCode, @VasetehPorsant, @InBlackList, @SellTypeId, @NoNesieh, @SendSms, @ActiveRamz, @CustomerRamz, @UseSMSTankYou, @PrintCode, @PrintAddress, @SmsToMobileJanebi, @RemoteOrderRamz, @IsMalek, @IsSaken, @MalekId, @CodePosti, @PriceByLastKharid, @Job, @MasirId, @RegionId, @Reserve1, @Reserve2, @Reserve3, @Reserve4, @Melliyat, @CityCode, @ShakhsType, @KharidarType, @ForoshandehType, @Col_Code_BesInMarkaz, @Moien_Code_BesInMarkaz, @Tafzili_Code_BesInMarkaz, @CustomerGroupId, @CustomerWorkTypeId, @CustomerWorkId, @PakhshCenterId, @PakhshZoneId, @Mobile2, @Mobile3, @VasetehGroupId)
 SELECT CAST(SCOPE_IDENTITY() AS int)
 GO
 
@@ -5624,11 +5637,12 @@ CREATE PROCEDURE [dbo].[InsertToProduct]
   @ForceDiscountByValue bit,
   @ProductSizeCode nvarchar(max),
   @ProductColorCode nvarchar(max),
-  @SectionOfDibal int
+  @SectionOfDibal int,
+  @Picture varbinary(max) = NULL
 AS
 SET NOCOUNT ON
-INSERT INTO [dbo].[Product] ([AnbarId], [ProductSubGroupId], [UOMId], [ProductCode], [ProductName], [SalePrice], [LastSalePrice], [FirstPurchasePrice], [PurchasePrice], [AvePurchasePrice], [IsActive], [Model], [P_Country], [Description], [KitchenId], [PlaceId], [UserId], [VasetehPercent], [IsSaleWithDiscount], [SalePriceWithDiscount], [SoodType], [Personeli], [PluNo], [WeightUnit], [Tarazoee], [UOMId2], [UOM2Value], [Include_MaliatAvarez], [Maliat], [Avarez], [SarfaslIdForHazinehZayeat], [ProductFanniCode], [BarcodeForScale], [Makan], [PercentDiscount], [PhiTamamShodehAfterMaliatAvarez], [ProductSize], [ProductColor], [SortCode], [SarfaslIdForForosh], [SarfaslIdForKharid], [SarfaslIdForBarForosh], [SarfaslIdForBarKharid], [MohlatTasviyeh], [HasOtherKitchen], [OtherKitchenId], [Vazn], [CountryId], [BrandId], [TaminkonandehBarcode], [Taminkonandehcode], [PagePLU], [PLUKey], [ForFishPrinting], [ProductArea], [MasrafkonandehPrice], [SarfaslIdForKhadamat], [SarfaslIdForMasrafi], [Tool], [Arz], [Jens], [PaperOfChap], [IsCake], [DiscountValue], [ForceDiscountByValue], [ProductSizeCode], [ProductColorCode], [SectionOfDibal])
-VALUES (@AnbarId, @ProductSubGroupId, @UOMId, @ProductCode, @ProductName, @SalePrice, @LastSalePrice, @FirstPurchasePrice, @PurchasePrice, @AvePurchasePrice, @IsActive, @Model, @P_Country, @Description, @KitchenId, @PlaceId, @UserId, @VasetehPercent, @IsSaleWithDiscount, @SalePriceWithDiscount, @SoodType, @Personeli, @PluNo, @WeightUnit, @Tarazoee, @UOMId2, @UOM2Value, @Include_MaliatAvarez, @Maliat, @Avarez, @SarfaslIdForHazinehZayeat, @ProductFanniCode, @BarcodeForScale, @Makan, @PercentDiscount, @PhiTamamShodehAfterMaliatAvarez, @ProductSize, @ProductColor, @SortCode, @SarfaslIdForForosh, @SarfaslIdForKharid, @SarfaslIdForBarForosh, @SarfaslIdForBarKharid, @MohlatTasviyeh, @HasOtherKitchen, @OtherKitchenId, @Vazn, @CountryId, @BrandId, @TaminkonandehBarcode, @Taminkonandehcode, @PagePLU, @PLUKey, @ForFishPrinting, @ProductArea, @MasrafkonandehPrice, @SarfaslIdForKhadamat, @SarfaslIdForMasrafi, @Tool, @Arz, @Jens, @PaperOfChap, @IsCake, @DiscountValue, @ForceDiscountByValue, @ProductSizeCode, @ProductColorCode, @SectionOfDibal)
+INSERT INTO [dbo].[Product] ([Picture], [AnbarId], [ProductSubGroupId], [UOMId], [ProductCode], [ProductName], [SalePrice], [LastSalePrice], [FirstPurchasePrice], [PurchasePrice], [AvePurchasePrice], [IsActive], [Model], [P_Country], [Description], [KitchenId], [PlaceId], [UserId], [VasetehPercent], [IsSaleWithDiscount], [SalePriceWithDiscount], [SoodType], [Personeli], [PluNo], [WeightUnit], [Tarazoee], [UOMId2], [UOM2Value], [Include_MaliatAvarez], [Maliat], [Avarez], [SarfaslIdForHazinehZayeat], [ProductFanniCode], [BarcodeForScale], [Makan], [PercentDiscount], [PhiTamamShodehAfterMaliatAvarez], [ProductSize], [ProductColor], [SortCode], [SarfaslIdForForosh], [SarfaslIdForKharid], [SarfaslIdForBarForosh], [SarfaslIdForBarKharid], [MohlatTasviyeh], [HasOtherKitchen], [OtherKitchenId], [Vazn], [CountryId], [BrandId], [TaminkonandehBarcode], [Taminkonandehcode], [PagePLU], [PLUKey], [ForFishPrinting], [ProductArea], [MasrafkonandehPrice], [SarfaslIdForKhadamat], [SarfaslIdForMasrafi], [Tool], [Arz], [Jens], [PaperOfChap], [IsCake], [DiscountValue], [ForceDiscountByValue], [ProductSizeCode], [ProductColorCode], [SectionOfDibal])
+VALUES (@Picture, @AnbarId, @ProductSubGroupId, @UOMId, @ProductCode, @ProductName, @SalePrice, @LastSalePrice, @FirstPurchasePrice, @PurchasePrice, @AvePurchasePrice, @IsActive, @Model, @P_Country, @Description, @KitchenId, @PlaceId, @UserId, @VasetehPercent, @IsSaleWithDiscount, @SalePriceWithDiscount, @SoodType, @Personeli, @PluNo, @WeightUnit, @Tarazoee, @UOMId2, @UOM2Value, @Include_MaliatAvarez, @Maliat, @Avarez, @SarfaslIdForHazinehZayeat, @ProductFanniCode, @BarcodeForScale, @Makan, @PercentDiscount, @PhiTamamShodehAfterMaliatAvarez, @ProductSize, @ProductColor, @SortCode, @SarfaslIdForForosh, @SarfaslIdForKharid, @SarfaslIdForBarForosh, @SarfaslIdForBarKharid, @MohlatTasviyeh, @HasOtherKitchen, @OtherKitchenId, @Vazn, @CountryId, @BrandId, @TaminkonandehBarcode, @Taminkonandehcode, @PagePLU, @PLUKey, @ForFishPrinting, @ProductArea, @MasrafkonandehPrice, @SarfaslIdForKhadamat, @SarfaslIdForMasrafi, @Tool, @Arz, @Jens, @PaperOfChap, @IsCake, @DiscountValue, @ForceDiscountByValue, @ProductSizeCode, @ProductColorCode, @SectionOfDibal)
 SELECT CAST(SCOPE_IDENTITY() AS int)
 GO
 
@@ -5821,7 +5835,7 @@ CREATE PROCEDURE [dbo].[InsertToRest_ProductMenu]
   @BackColorG int,
   @BackColorB int,
   @PPC_ProductMenuCategoryId int,
-  @Picture varbinary(max)
+  @Picture varbinary(max) = NULL
 AS
 SET NOCOUNT ON
 INSERT INTO [dbo].[Rest_ProductMenu] ([TabName], [TabOrder], [IsActive], [Shenaseh], [BackColorR], [BackColorG], [BackColorB], [PPC_ProductMenuCategoryId], [Picture])
@@ -6572,6 +6586,14 @@ SET NOCOUNT ON
 SELECT ISNULL(MAX(CAST([LevelCode] AS int)), 0) + 1 FROM [dbo].[VasetehLevel]
 GO
 
+-- The callers pick the second name by whether a picture goes with the row (@Picture is optional above).
+CREATE SYNONYM [dbo].[InsertToCustomer2] FOR [dbo].[InsertToCustomer]
+GO
+CREATE SYNONYM [dbo].[InsertToProduct2] FOR [dbo].[InsertToProduct]
+GO
+CREATE SYNONYM [dbo].[InsertToRest_ProductMenu2] FOR [dbo].[InsertToRest_ProductMenu]
+GO
+
 -- Views ----------------------------------------------------------------------------------------
 -- Customer's ledger codes (its debtor account).
 CREATE VIEW [dbo].[ViewCustomer] AS
@@ -6599,6 +6621,53 @@ SELECT s.SarfaslCode, s.SarfaslName, s.Col_Code, s.Moien_Code, s.Tafzili_Code, s
   d.Bed AS sumBed, d.Bes AS sumBes, d.Bed - d.Bes AS sum_mandeh
 FROM dbo.Sarfasl s INNER JOIN dbo.SanadDetail d ON d.Col_Code = s.Col_Code AND (s.Moien_Code = '' OR d.Moien_Code = s.Moien_Code) AND (s.Tafzili_Code = '' OR d.Tafzili_Code = s.Tafzili_Code)
   INNER JOIN dbo.Sanad n ON n.SanadId = d.SanadId
+GO
+
+-- Stock card (Product_AnbarDA, kardex and profit reports): one row per invoice line that moves stock,
+-- in: K purchase, Y sale return, G transfer in; out: F sale, R restaurant sale, X purchase return, Z waste, Q use, H transfer out.
+CREATE VIEW [dbo].[KardexWithoutAmani] AS
+SELECT i.InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.InvoiceDate, i.TimeUser, ISNULL(i.ExpenseCenterId, 0) AS ExpenseCenterId, i.CustomerId,
+  CASE WHEN i.InvoiceType IN ('K', 'Y', 'G') THEN ii.Few ELSE 0 END AS Varedeh, CASE WHEN i.InvoiceType IN ('K', 'Y', 'G') THEN 0 ELSE ii.Few END AS Sadereh,
+  CASE WHEN i.InvoiceType IN ('K', 'Y', 'G') THEN ii.Price ELSE 0 END AS PhiVaredeh, CASE WHEN i.InvoiceType IN ('K', 'Y', 'G') THEN ii.Few * ii.Price ELSE 0 END AS PhiKolVaredeh,
+  CASE WHEN i.InvoiceType IN ('K', 'Y', 'G') THEN 0 ELSE ii.Price END AS PhiSadereh, CASE WHEN i.InvoiceType IN ('K', 'Y', 'G') THEN 0 ELSE ii.Few * ii.Price END AS PhiKolSadereh,
+  p.ProductName, p.ProductCode, g.ProductMainGroupId, p.ProductSubGroupId, ii.Description, i.Description AS InvoiceDescription, c.FullName AS CustomerName, u.UserName, a.AnbarName,
+  CASE i.InvoiceType WHEN 'K' THEN N'خريد' WHEN 'Y' THEN N'برگشت از فروش' WHEN 'G' THEN N'حواله ورود' WHEN 'F' THEN N'فروش' WHEN 'R' THEN N'فروش' WHEN 'X' THEN N'برگشت از خريد'
+    WHEN 'Z' THEN N'ضايعات' WHEN 'Q' THEN N'مصرفي' ELSE N'حواله خروج' END AS NoeSanad, ISNULL(ii.ProductArea, 0) AS Area
+FROM dbo.Invoice i INNER JOIN dbo.InvoiceItem ii ON ii.InvoiceId = i.InvoiceId INNER JOIN dbo.Product p ON p.ProductId = ii.ProductId
+  LEFT JOIN dbo.ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId LEFT JOIN dbo.Customer c ON c.CustomerId = i.CustomerId
+  LEFT JOIN dbo.Users u ON u.UserId = i.UserId LEFT JOIN dbo.Anbar a ON a.AnbarId = ii.AnbarId
+WHERE i.InvoiceType IN ('K', 'Y', 'G', 'F', 'R', 'X', 'Z', 'Q', 'H')
+GO
+-- The same where stock is kept by area (the kit's ProductArea): the line's area is the quantity.
+CREATE VIEW [dbo].[KardexWithoutAmaniArea] AS
+SELECT InvoiceId, SanadId, AnbarId, ProductId, InvoiceDate, TimeUser, ExpenseCenterId, CustomerId,
+  CASE WHEN Varedeh <> 0 THEN Area ELSE 0 END AS Varedeh, CASE WHEN Varedeh <> 0 THEN 0 ELSE Area END AS Sadereh,
+  PhiVaredeh, CASE WHEN Varedeh <> 0 THEN Area * PhiVaredeh ELSE 0 END AS PhiKolVaredeh, PhiSadereh, CASE WHEN Varedeh <> 0 THEN 0 ELSE Area * PhiSadereh END AS PhiKolSadereh,
+  ProductName, ProductCode, ProductMainGroupId, ProductSubGroupId, Description, InvoiceDescription, CustomerName, UserName, AnbarName, NoeSanad, Area
+FROM dbo.KardexWithoutAmani
+GO
+-- Goods on consignment (PreInvoice): A given out, B taken in.
+CREATE VIEW [dbo].[KardexOnlyAmani] AS
+SELECT i.PreInvoiceId AS InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.PreInvoiceDate AS InvoiceDate, i.TimeUser, 0 AS ExpenseCenterId, i.CustomerId,
+  CASE WHEN i.PreInvoiceType = 'B' THEN ii.Few ELSE 0 END AS Varedeh, CASE WHEN i.PreInvoiceType = 'B' THEN 0 ELSE ii.Few END AS Sadereh,
+  CASE WHEN i.PreInvoiceType = 'B' THEN ii.Price ELSE 0 END AS PhiVaredeh, CASE WHEN i.PreInvoiceType = 'B' THEN ii.Few * ii.Price ELSE 0 END AS PhiKolVaredeh,
+  CASE WHEN i.PreInvoiceType = 'B' THEN 0 ELSE ii.Price END AS PhiSadereh, CASE WHEN i.PreInvoiceType = 'B' THEN 0 ELSE ii.Few * ii.Price END AS PhiKolSadereh,
+  p.ProductName, p.ProductCode, g.ProductMainGroupId, p.ProductSubGroupId, ii.Description, i.Description AS InvoiceDescription, c.FullName AS CustomerName, u.UserName, a.AnbarName,
+  CASE WHEN i.PreInvoiceType = 'B' THEN N'اماني دريافتي' ELSE N'اماني پرداختي' END AS NoeSanad, 0 AS Area
+FROM dbo.PreInvoice i INNER JOIN dbo.PreInvoiceItem ii ON ii.PreInvoiceId = i.PreInvoiceId INNER JOIN dbo.Product p ON p.ProductId = ii.ProductId
+  LEFT JOIN dbo.ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId LEFT JOIN dbo.Customer c ON c.CustomerId = i.CustomerId
+  LEFT JOIN dbo.Users u ON u.UserId = i.UserId LEFT JOIN dbo.Anbar a ON a.AnbarId = ii.AnbarId
+WHERE i.PreInvoiceType IN ('A', 'B')
+GO
+CREATE VIEW [dbo].[ProductKardexAll] AS
+SELECT * FROM dbo.KardexWithoutAmani UNION ALL SELECT * FROM dbo.KardexOnlyAmani
+GO
+CREATE VIEW [dbo].[ProductKardexAllArea] AS
+SELECT * FROM dbo.KardexWithoutAmaniArea UNION ALL SELECT * FROM dbo.KardexOnlyAmani
+GO
+-- Scale sales totals as the scale program writes them.
+CREATE VIEW [dbo].[MizanNetViewTotal] AS
+SELECT * FROM dbo.MizanNetTotal
 GO
 
 -- Next codes of the chart of accounts (Moien and Tafzili codes are 4 digits) -------------------

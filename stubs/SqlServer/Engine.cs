@@ -539,6 +539,14 @@ partial class Session
             return;
         }
         if (t[0].Is("CREATE") && what == "TABLE") { CreateTable(t, c); return; }
+        if (t[0].Is("CREATE") && what == "SYNONYM")
+        {
+            // CREATE SYNONYM name FOR proc: the procedure under a second name.
+            int f = t.FindIndex(x => x.Is("FOR"));
+            Query("INSERT INTO tsql.procs(name, src) SELECT '" + t[Skip(t, 2)].Low.Replace("'", "''") + "', src FROM tsql.procs WHERE name = '" + t[Skip(t, f + 1)].Low.Replace("'", "''") + "'", null, 0);
+            SaveNames(t);
+            return;
+        }
         if (t[0].Is("DROP") && (what == "PROCEDURE" || what == "PROC"))
         {
             foreach (var a in Args(t, t[2].Is("IF") ? 4 : 2))

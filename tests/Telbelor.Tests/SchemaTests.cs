@@ -15,7 +15,7 @@ namespace Telbelor.Tests
         public void EveryTableViewAndProcedureOfTheTemplateIsInTheNewCompany()
         {
             string sql = File.ReadAllText(Path.Combine(CompanyDatabase.Dir, "DataSql.NULL", "Welvevik.MDF"));
-            var names = Regex.Matches(sql, @"^CREATE\s+(TABLE|VIEW|PROC(EDURE)?)\s+(\[?dbo\]?\.)?\[?([^\]\s(]+)", RegexOptions.Multiline | RegexOptions.IgnoreCase)
+            var names = Regex.Matches(sql, @"^CREATE\s+(TABLE|VIEW|SYNONYM|PROC(EDURE)?)\s+(\[?dbo\]?\.)?\[?([^\]\s(]+)", RegexOptions.Multiline | RegexOptions.IgnoreCase)
                 .Cast<Match>().Select(m => m.Groups[4].Value).ToList();
             Assert.True(names.Count > 400);
             var missing = names.Where(n => (int)db.Scalar("SELECT count(*) FROM sysobjects WHERE name = @p0", n) == 0).ToList();
