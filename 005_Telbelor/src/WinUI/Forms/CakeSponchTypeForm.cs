@@ -8,7 +8,6 @@ using Telbelor.WinUI.Lists;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Janus.Windows.UI.StatusBar;
 
 namespace Telbelor.WinUI.Forms
 {
@@ -201,7 +200,7 @@ namespace Telbelor.WinUI.Forms
             if (lstCakeSponchType.Count > 0 && NewMode == true)
             {
                 string message = "نوع اسپونچ تكراري است . آيا ثبت شود ؟";
-                DialogResult dr = MsgBox.ShowMessage(MessageBoxDefaultButton.Button1, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult dr = MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dr == DialogResult.OK)
                 {
@@ -300,7 +299,7 @@ namespace Telbelor.WinUI.Forms
             if (lstCakeSponchType.Count > 0 && NewMode == true)
             {
                 string message = "نوع اسپونچ تكراري است . آيا ثبت شود ؟";
-                DialogResult dr = MsgBox.ShowMessage(MessageBoxDefaultButton.Button1, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                DialogResult dr = MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dr == DialogResult.OK)
                 {

@@ -8,7 +8,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using System.Data.SqlClient;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Tab;
 
 namespace Telbelor.WinUI.Forms
@@ -296,7 +295,7 @@ namespace Telbelor.WinUI.Forms
                 // Service items are marked by this Model value and cannot be produced.
                 if (_mySefareshChapData.My_Invoice_TolidDATA.TheProduct.Model == "#*Not_Article*#")
                 {
-                    MsgBox.ShowMessageFarsi(MsgbuttonType.OK, "کابر گرامی : \n\nنام کالا نمی تواند یک کار خدماتی باشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    MsgBox.ShowMessageFarsi(0, "کابر گرامی : \n\nنام کالا نمی تواند یک کار خدماتی باشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
                 }
 
