@@ -6079,10 +6079,10 @@ CREATE PROCEDURE [dbo].[InsertToSpeedInvoiceItem]
   @DiscountValue decimal(18, 3),
   @FirstTime nvarchar(max),
   @EndTime nvarchar(max),
-  @KitchenId int,
-  @OtherKitchen int,
-  @Maliat decimal(18, 3),
-  @Avarez decimal(18, 3)
+  @KitchenId int = NULL,
+  @OtherKitchen int = NULL,
+  @Maliat decimal(18, 3) = NULL,
+  @Avarez decimal(18, 3) = NULL
 AS
 SET NOCOUNT ON
 INSERT INTO [dbo].[SpeedInvoiceItem] ([SpeedInvoiceId], [AnbarId], [ProductId], [ProductCode], [BaseUOMId], [UOMId], [Few], [FewInUOM], [Price], [TotalPrice], [Description], [PurchasePrice], [AvePurchasePrice], [IsSaleWithDiscount], [SubTotalPrice], [DiscountPercent], [DiscountValue], [FirstTime], [EndTime], [KitchenId], [OtherKitchen], [Maliat], [Avarez])

@@ -13,7 +13,7 @@ namespace Telbelor.Tests
     {
         public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
         public readonly string Name = "Welvevik" + DateTime.Now.ToString("HHmmssfff");
-        public readonly string ConStr, MasterConStr;
+        public readonly string ConStr, MasterConStr, DataDir;
 
         public CompanyDatabase()
         {
@@ -29,7 +29,7 @@ namespace Telbelor.Tests
             string cs = "Data Source=" + server + "\\SQLEXPRESS;Initial Catalog={0};Integrated Security=False;User Id=" + user + ";Password=" + password + ";";
             MasterConStr = string.Format(cs, "master");
             ConStr = string.Format(cs, Name);
-            string data = Path.Combine(Dir, "DATASQL", "DATA" + Name);
+            string data = DataDir = Path.Combine(Dir, "DATASQL", "DATA" + Name);
             Directory.CreateDirectory(data);
             File.Copy(Path.Combine(Dir, "DataSql.NULL", "Welvevik.MDF"), Path.Combine(data, "Welvevik.MDF"), true);
             File.Copy(Path.Combine(Dir, "DataSql.NULL", "Welvevik_Log.LDF"), Path.Combine(data, "Welvevik_Log.LDF"), true);
@@ -71,6 +71,7 @@ namespace Telbelor.Tests
             SqlConnection.ClearAllPools();
             using (var c = new SqlConnection(MasterConStr))
             using (var cmd = new SqlCommand("DROP DATABASE [" + Name + "]", c)) { c.Open(); cmd.ExecuteNonQuery(); }
+            Directory.Delete(DataDir, true);
         }
     }
 
