@@ -7,6 +7,7 @@ namespace Telbelor.DA
    public class DibalScaleSalesDA
     {
        private string _ConSTR;
+       internal string ConSTR { get { return _ConSTR; } }
        public DibalScaleSalesDA()
        {
            SoftwareSettingDA sftwareDA = new SoftwareSettingDA();
