@@ -40,7 +40,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MsgType.None ,ex.Message.ToString(),"خطا  ","تائید" );
+                        MsgBox.ShowMessage(0 ,ex.Message.ToString(),"خطا  ","تائید" );
                     }
                 }
             }
@@ -92,7 +92,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                        Anbar_DATA=null;
-                       MsgBox.ShowMessage(MsgType.None, ex.Message.ToString(), "خطا  ", "تائید");
+                       MsgBox.ShowMessage(0, ex.Message.ToString(), "خطا  ", "تائید");
                     }
                 }
             }
@@ -121,7 +121,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         ReturnValue=0;
-                        MsgBox.ShowMessage(MsgType.None, ex.Message.ToString(), "خطا  ", "تائید");
+                        MsgBox.ShowMessage(0, ex.Message.ToString(), "خطا  ", "تائید");
                     }
                 }
             }
@@ -168,7 +168,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MsgType.None, ex.Message.ToString(), "خطا  ", "تائید");
+                        MsgBox.ShowMessage(0, ex.Message.ToString(), "خطا  ", "تائید");
                     }
                 }
             }
@@ -269,7 +269,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         Result = false;
-                       MsgBox.ShowMessage(MsgType.None, ex.Message.ToString(), "خطا  ", "تائید");
+                       MsgBox.ShowMessage(0, ex.Message.ToString(), "خطا  ", "تائید");
                     }
 
                 }
@@ -308,7 +308,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MsgType.None, ex.Message.ToString(), "خطا  ", "تائید");
+                        MsgBox.ShowMessage(0, ex.Message.ToString(), "خطا  ", "تائید");
                     }
                 }
             }

@@ -39,7 +39,7 @@ namespace Telbelor.DA
 
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MsgType.None, ex.Message.ToString(), "خطا  ", "تائید");
+                        MsgBox.ShowMessage(0, ex.Message.ToString(), "خطا  ", "تائید");
                     }
 
                 }
@@ -86,14 +86,14 @@ namespace Telbelor.DA
                             catch (Exception ex)
                             {
                                 trans.Rollback();
-                                MsgBox.ShowMessage(MsgType.None, ex.Message.ToString(), "خطا  ", "تائید");
+                                MsgBox.ShowMessage(0, ex.Message.ToString(), "خطا  ", "تائید");
                             }
                         }
                     }
 
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MsgType.None, ex.Message.ToString(), "خطا  ", "تائید");
+                        MsgBox.ShowMessage(0, ex.Message.ToString(), "خطا  ", "تائید");
                     }
 
                 }

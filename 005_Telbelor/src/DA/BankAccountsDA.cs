@@ -108,7 +108,7 @@ namespace Telbelor.DA
                             catch (Exception ex2)
                             {
                                 myTran.Rollback();
-                                MsgBox.ShowMessage(MessageBoxIcon.None, ex2.Message,
+                                MsgBox.ShowMessage(0, ex2.Message,
                                                   "خطا  ",
                                                   "تائید", "", "",
                                                   MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -159,7 +159,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                        MsgBox.ShowMessage(0, ex.Message,
                                           "خطا  ",
                                           "تائید", "", "",
                                           MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -209,7 +209,7 @@ FROM         dbo.BankAccounts INNER JOIN
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                        MsgBox.ShowMessage(0, ex.Message,
                                           "خطا  ",
                                           "تائید", "", "",
                                           MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -259,7 +259,7 @@ FROM         dbo.BankAccounts INNER JOIN
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                        MsgBox.ShowMessage(0, ex.Message,
                                           "خطا  ",
                                           "تائید", "", "",
                                           MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -318,7 +318,7 @@ FROM         dbo.BankAccounts INNER JOIN
                     catch (Exception ex)
                     {
                         AccountsData = null;
-                        MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                        MsgBox.ShowMessage(0, ex.Message,
                                         "خطا  ",
                                         "تائید", "", "",
                                         MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -502,7 +502,7 @@ FROM         dbo.BankAccounts INNER JOIN
                     catch (Exception ex)
                     {
                         AccountsData = null;
-                        MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                        MsgBox.ShowMessage(0, ex.Message,
                                         "خطا  ",
                                         "تائید", "", "",
                                         MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -707,7 +707,7 @@ FROM         dbo.BankAccounts INNER JOIN
                     catch (Exception ex)
                     {
                         AccountsData = null;
-                        MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                        MsgBox.ShowMessage(0, ex.Message,
                                         "خطا  ",
                                         "تائید", "", "",
                                         MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -785,7 +785,7 @@ FROM         dbo.BankAccounts INNER JOIN
                 if (theBankAccounts.Count >= 1)
                 {
 
-                    MsgBox.ShowMessage(MessageBoxIcon.None, "  اين شماره حساب در اين بانك تكراري است ، قبلا ثبت شده است ",
+                    MsgBox.ShowMessage(0, "  اين شماره حساب در اين بانك تكراري است ، قبلا ثبت شده است ",
                             "خطا  ",
                             "تائید", "", "",
                             MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -924,7 +924,7 @@ FROM         dbo.BankAccounts INNER JOIN
                                 catch (Exception ex2)
                                 {
                                     MyTrn.Rollback();
-                                    MsgBox.ShowMessage(MessageBoxIcon.None, ex2.Message,
+                                    MsgBox.ShowMessage(0, ex2.Message,
                                                      "خطا  ",
                                                      "تائید", "", "",
                                                      MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -990,7 +990,7 @@ FROM         dbo.BankAccounts INNER JOIN
                             catch (Exception ex2)
                             {
                                 RetVaue = 0;
-                                MsgBox.ShowMessage(MessageBoxIcon.None, ex2.Message,
+                                MsgBox.ShowMessage(0, ex2.Message,
                                                  "خطا  ",
                                                  "تائید", "", "",
                                                  MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1089,7 +1089,7 @@ FROM         dbo.BankAccounts INNER JOIN
                             {
                                 RetValue = false;
                                 myTran.Rollback();
-                                MsgBox.ShowMessage(MessageBoxIcon.None, ex2.Message,
+                                MsgBox.ShowMessage(0, ex2.Message,
                                             "خطا  ",
                                             "تائید", "", "",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1101,7 +1101,7 @@ FROM         dbo.BankAccounts INNER JOIN
                     catch (Exception ex)
                     {
                         RetValue = false;
-                        MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                        MsgBox.ShowMessage(0, ex.Message,
                                         "خطا  ",
                                         "تائید", "", "",
                                         MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1158,7 +1158,7 @@ FROM         dbo.BankAccounts INNER JOIN
                             catch (Exception ex2)
                             {
                                 myTran.Rollback();
-                                MsgBox.ShowMessage(MessageBoxIcon.None, ex2.Message,
+                                MsgBox.ShowMessage(0, ex2.Message,
                                             "خطا  ",
                                             "تائید", "", "",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1170,7 +1170,7 @@ FROM         dbo.BankAccounts INNER JOIN
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                        MsgBox.ShowMessage(0, ex.Message,
                                         "خطا  ",
                                         "تائید", "", "",
                                         MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1437,7 +1437,7 @@ FROM         dbo.BankAccounts INNER JOIN
                                                 }
                                                 catch (Exception ex3)
                                                 {
-                                                    MsgBox.ShowMessage(MessageBoxIcon.None, ex3.Message,
+                                                    MsgBox.ShowMessage(0, ex3.Message,
                                                             "خطا  ",
                                                             "تائید", "", "",
                                                             MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1448,7 +1448,7 @@ FROM         dbo.BankAccounts INNER JOIN
                                             }
                                             if (myNameHesabe.Count > 1)
                                             {
-                                                MsgBox.ShowMessage(MessageBoxIcon.None, "  اين شماره حساب در اين بانك تكراري است ، قبلا ثبت شده است ",
+                                                MsgBox.ShowMessage(0, "  اين شماره حساب در اين بانك تكراري است ، قبلا ثبت شده است ",
                                                         "خطا  ",
                                                         "تائید", "", "",
                                                         MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1476,7 +1476,7 @@ FROM         dbo.BankAccounts INNER JOIN
                                 {
                                     myTran.Rollback();
                                     NetWorkCode = -1;
-                                    MsgBox.ShowMessage(MessageBoxIcon.None, ex2.Message,
+                                    MsgBox.ShowMessage(0, ex2.Message,
                                                    "خطا  ",
                                                    "تائید", "", "",
                                                    MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1488,7 +1488,7 @@ FROM         dbo.BankAccounts INNER JOIN
                         catch (Exception ex)
                         {
                             NetWorkCode = -1;
-                            MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                            MsgBox.ShowMessage(0, ex.Message,
                                             "خطا  ",
                                             "تائید", "", "",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1585,7 +1585,7 @@ FROM         dbo.BankAccounts INNER JOIN
                             }
                             catch (Exception ex2)
                             {
-                                MsgBox.ShowMessage(MessageBoxIcon.None, ex2.Message,
+                                MsgBox.ShowMessage(0, ex2.Message,
                                             "خطا  ",
                                             "تائید", "", "",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1596,7 +1596,7 @@ FROM         dbo.BankAccounts INNER JOIN
                         }
                         catch (Exception ex)
                         {
-                            MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                            MsgBox.ShowMessage(0, ex.Message,
                                             "خطا  ",
                                             "تائید", "", "",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error,
@@ -1751,7 +1751,7 @@ FROM         dbo.BankAccounts INNER JOIN
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage(MessageBoxIcon.None, ex.Message,
+                MsgBox.ShowMessage(0, ex.Message,
                                                  "خطا  ",
                                                  "تائید", "", "",
                                                  MessageBoxButtons.OK, MessageBoxIcon.Error,

@@ -69,7 +69,7 @@ namespace Telbelor.DA
             }
             catch (Exception ex)
             {
-                MsgBox.ShowMessage((int)StoreBalanceConstants.TrnType.Other, ex.Message, "خطا  ", "تائید");
+                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید");
                 rdr.Close();
             }
             finally

@@ -67,7 +67,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MessageId.UnDefineMesage, ex.Message);
+                        MsgBox.ShowMessage(0, ex.Message);
                     }
                 }
             }
@@ -119,7 +119,7 @@ namespace Telbelor.DA
                     {
                         MyCakeMaghzType = null;
 
-                        MsgBox.ShowMessage(MessageId.UnDefineMesage, ex.Message);
+                        MsgBox.ShowMessage(0, ex.Message);
                     }
                 }
             }
@@ -163,7 +163,7 @@ namespace Telbelor.DA
                     {
                         NewCakeMaghzTypeId = 0;
 
-                        MsgBox.ShowMessage(MessageId.UnDefineMesage, ex.Message);
+                        MsgBox.ShowMessage(0, ex.Message);
                     }
                 }
             }
@@ -232,7 +232,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MessageId.UnDefineMesage, ex.Message);
+                        MsgBox.ShowMessage(0, ex.Message);
                     }
                 }
             }
@@ -359,7 +359,7 @@ namespace Telbelor.DA
                     {
                         DeleteActionResult = false;
 
-                        MsgBox.ShowMessage(MessageId.UnDefineMesage, ex.Message);
+                        MsgBox.ShowMessage(0, ex.Message);
                     }
                 }
             }

@@ -87,7 +87,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         CallerIdLogData = null;
-                        MsgBox.ShowMessage((int)StoreBalanceConstants.TrnType.Other, ex.Message, "خطا  ", "تائید");
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید");
                     }
                 }
             }
@@ -119,7 +119,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage((int)StoreBalanceConstants.TrnType.Other, ex.Message, "خطا  ", "تائید");
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید");
 
                     }
                 }
@@ -143,7 +143,7 @@ namespace Telbelor.DA
                         conn.Open();
                         comm.ExecuteNonQuery();
                     }
-                    catch (Exception ex) { MsgBox.ShowMessage((int)StoreBalanceConstants.TrnType.Other, ex.Message, "خطا  ", "تائید"); }
+                    catch (Exception ex) { MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید"); }
                 }
             }
         }
@@ -196,7 +196,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage((int)StoreBalanceConstants.TrnType.Other, ex.Message, "خطا  ", "تائید");
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید");
 
                     }
                 }

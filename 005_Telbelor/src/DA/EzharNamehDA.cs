@@ -76,7 +76,7 @@ namespace Telbelor.DA
                                 GeneratedEzharNamehId = 0;
                                 sqlTransaction.Rollback();
 
-                                MsgBox.ShowMessage(MsgBox.Type.UYARI, Ex1.Message, "خطا  ", "تائید", "", "");
+                                MsgBox.ShowMessage(0, Ex1.Message, "خطا  ", "تائید", "", "");
                             } 
                             
 
@@ -156,7 +156,7 @@ namespace Telbelor.DA
 
                                 res = false;
                                 sqlTransaction.Rollback();
-                                MsgBox.ShowMessage(MsgBox.Type.UYARI, Ex1.Message, "خطا  ", "تائید", "", "");
+                                MsgBox.ShowMessage(0, Ex1.Message, "خطا  ", "تائید", "", "");
 
 
                             }
@@ -230,7 +230,7 @@ namespace Telbelor.DA
                     catch (Exception Ex)
                     {
                         EzharNamehData = null;
-                        MsgBox.ShowMessage(MsgBox.Type.UYARI, Ex.Message, "خطا  ", "تائید", "", "");
+                        MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "");
                     }
                 }
             }

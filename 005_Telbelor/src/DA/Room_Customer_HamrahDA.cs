@@ -290,7 +290,7 @@ namespace Telbelor.DA
                     ret = null;
 
 
-                    MsgBox.ShowMessage(MsgBox.Enums.MessageDialogType.ErrorMessage,
+                    MsgBox.ShowMessage(0,
                             Ex.Message, "خطا  ",
                             "تائید",
                             "", "",

@@ -859,7 +859,7 @@ namespace Telbelor.DA
                             catch (Exception ex)
                             {
                                 tr.Rollback();
-                                MsgBox.ShowMessage(MsgBox.MessageType.OkOnly, "عملیات با موفقیت انجام نشد " + ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, "عملیات با موفقیت انجام نشد " + ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
 

@@ -106,7 +106,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception theException)
                     {
-                        MsgBox.ShowMessage(MessageType.Errore, theException.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, theException.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                     }
                 }
@@ -183,7 +183,7 @@ namespace Telbelor.DA
                                 // The inner catch rolls back and shows the error, so the outer
                                 // catch only sees failures from Open or BeginTransaction.
                                 theTransaction.Rollback();
-                                MsgBox.ShowMessage(MessageType.Errore, theException2.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, theException2.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -249,7 +249,7 @@ namespace Telbelor.DA
                             catch (Exception theException2)
                             {
                                 theTransaction.Rollback();
-                                MsgBox.ShowMessage(MessageType.Errore, theException2.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, theException2.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -315,7 +315,7 @@ namespace Telbelor.DA
                             catch (Exception theException2)
                             {
                                 theTransaction.Rollback();
-                                MsgBox.ShowMessage(MessageType.Errore, theException2.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, theException2.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -352,7 +352,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception theException)
                     {
-                        MsgBox.ShowMessage(MessageType.Errore, theException.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, theException.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                 }
             }
@@ -462,7 +462,7 @@ namespace Telbelor.DA
                             catch (Exception theException2)
                             {
                                 theTransaction.Rollback();
-                                MsgBox.ShowMessage(MessageType.Errore, theException2.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, theException2.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }

@@ -205,7 +205,7 @@ namespace Telbelor.DA
                                 // showing the error.
                                 NetWorkCode = 1;
                                 mySqlTransaction.Rollback();
-                                MsgBox.ShowMessage(MessageStyle.Error, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
+                                MsgBox.ShowMessage(0, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                                                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
@@ -393,7 +393,7 @@ namespace Telbelor.DA
                         // A null here makes the lookups below throw, and the outer catch keeps the
                         // result null.
                         mySD = null;
-                        MsgBox.ShowMessage(MessageStyle.Error, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
+                        MsgBox.ShowMessage(0, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                                                                                    MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                                                                                    MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
@@ -629,7 +629,7 @@ namespace Telbelor.DA
                                 // Every row written above is undone, and the error is only shown,
                                 // not rethrown.
                                 mySqlTransaction.Rollback();
-                                MsgBox.ShowMessage(MessageStyle.Error, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
+                                MsgBox.ShowMessage(0, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                                                                                        MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                                                                                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }

@@ -64,7 +64,7 @@ namespace Telbelor.DA
                     // Callers must check for null, because the message has already been shown
                     // here.
                     theSpeedInvoiceVasetehEditedDestDATA = null;
-                    MessageBox.Show(ex.Message);
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
             }
             return theSpeedInvoiceVasetehEditedDestDATA;

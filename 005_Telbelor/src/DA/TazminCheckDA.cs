@@ -77,7 +77,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         _TazminCheckDATA = null;
-                        MsgBox.ShowMessage(MsgBox.MsgTypes.Exclamation,
+                        MsgBox.ShowMessage(0,
                                             ex.Message,
                                             "خطا  ",
                                             "تائید",
@@ -205,7 +205,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         _Identity = 0;
-                        MsgBox.ShowMessage(MsgBox.MsgTypes.Exclamation,
+                        MsgBox.ShowMessage(0,
                                             ex.Message,
                                             "خطا  ",
                                             "تائید",
@@ -237,7 +237,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MsgBox.MsgTypes.Exclamation,
+                        MsgBox.ShowMessage(0,
                                             ex.Message,
                                             "خطا  ",
                                             "تائید",
@@ -304,7 +304,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MsgBox.MsgTypes.Exclamation,
+                        MsgBox.ShowMessage(0,
                                             ex.Message,
                                             "خطا  ",
                                             "تائید",
@@ -357,7 +357,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(MsgBox.MsgTypes.Exclamation,
+                        MsgBox.ShowMessage(0,
                                             ex.Message,
                                             "خطا  ",
                                             "تائید",

@@ -80,7 +80,7 @@ namespace Telbelor.DA
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage((int)MsgBox.MessageButtons.Ok, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                 MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                                                             MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
@@ -157,7 +157,7 @@ namespace Telbelor.DA
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage((int)MsgBox.MessageButtons.Ok, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                 MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                                                             MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
@@ -186,7 +186,7 @@ namespace Telbelor.DA
                         }
                         catch (Exception Ex)
                         {
-                            MsgBox.ShowMessage((int)MsgBox.MessageButtons.Ok, Ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                 MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                                                             MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 

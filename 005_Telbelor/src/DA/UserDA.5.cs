@@ -934,7 +934,7 @@ namespace Telbelor.DA
                         // swallowed. The caller does not receive the exception, and the row is
                         // left exactly as it was before the call, because a single UPDATE either
                         // applies completely or not at all.
-                        MsgBox.ShowMessage(MsgBox.LargeNumbers.One, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                 }
             }

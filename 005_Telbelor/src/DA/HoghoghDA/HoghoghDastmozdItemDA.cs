@@ -105,7 +105,7 @@ namespace Telbelor.DA.HoghoghDA
            }
            catch (Exception ex)
            {
-               MsgBox.ShowMessage(MsgBox.MessageType.Error, ex.Message,"خطا  ");
+               MsgBox.ShowMessage(0, ex.Message,"خطا  ");
                myReader.Close();
            }
            finally
@@ -500,7 +500,7 @@ namespace Telbelor.DA.HoghoghDA
            }
            catch (Exception ex)
            {
-               MsgBox.ShowMessage(MsgBox.MessageType.Error, ex.Message,"خطا  ");
+               MsgBox.ShowMessage(0, ex.Message,"خطا  ");
                myReader.Close();
                HoghoghDastmozdItemData = null;
            }
