@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.Model.DTO;
-using PcPos ;
 
 //-------------------------------
 namespace Telbelor.DA

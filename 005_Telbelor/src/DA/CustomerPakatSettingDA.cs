@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using PcPos ;
 
 //-----------------------------------
 namespace Telbelor.DA

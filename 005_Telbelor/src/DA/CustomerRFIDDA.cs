@@ -183,7 +183,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.WinUI.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                               MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                 }
@@ -232,7 +232,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.WinUI.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                               MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                 }

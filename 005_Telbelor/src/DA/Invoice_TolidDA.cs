@@ -127,7 +127,7 @@ namespace Telbelor.DA
                 catch (Exception e)
                 {
                     TempInvoiceTolidData = null;
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, e.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, e.Message, "خطا  ", "تائید", "", "",
                                         MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                         MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -211,7 +211,7 @@ namespace Telbelor.DA
                 catch (Exception ex)
                 {
 
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                       MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                      MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -451,7 +451,7 @@ namespace Telbelor.DA
                             ReturnValue = 0;
                             TheTransaction.Rollback();
 
-                            Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                           MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                         }
@@ -835,7 +835,7 @@ namespace Telbelor.DA
                         {
                             NetWorkCode = -2;
                             TheTransaction.Rollback();
-                            Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                           MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                          MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                         }
@@ -1092,7 +1092,7 @@ namespace Telbelor.DA
                         catch (Exception ex)
                         {
                             TheTransaction.Rollback();
-                            Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                            MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                           MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                          MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                         }
@@ -1148,7 +1148,7 @@ namespace Telbelor.DA
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -1200,7 +1200,7 @@ namespace Telbelor.DA
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -1253,7 +1253,7 @@ namespace Telbelor.DA
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -1306,7 +1306,7 @@ namespace Telbelor.DA
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -1347,7 +1347,7 @@ namespace Telbelor.DA
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -1390,7 +1390,7 @@ namespace Telbelor.DA
                 catch (Exception ex)
                 {
 
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -1486,7 +1486,7 @@ namespace Telbelor.DA
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -1533,7 +1533,7 @@ namespace Telbelor.DA
                 }
                 catch (Exception e)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, e.Message, "خطا  ", "تائید", "", "",
+                    MsgBox.ShowMessage(0, e.Message, "خطا  ", "تائید", "", "",
                                            MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                                           MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }

@@ -119,7 +119,7 @@ namespace Telbelor.DA
                    catch (Exception ex)
                    {
                        theTempData = null;
-                       Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                       MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                         MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
@@ -507,7 +507,7 @@ namespace Telbelor.DA
                    }
                    catch (Exception ex)
                    {
-                       Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                       MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                 MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
@@ -556,7 +556,7 @@ namespace Telbelor.DA
                    }
                    catch (Exception ex)
                    {
-                       Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                       MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                 MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
@@ -636,7 +636,7 @@ namespace Telbelor.DA
                            {
                                theTransaction.Rollback();
 
-                               Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
+                               MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                 MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 

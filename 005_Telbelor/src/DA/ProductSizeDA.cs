@@ -58,7 +58,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.WinUI.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "",
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "",
                                             "", MessageBoxButtons.OK,
                                            MessageBoxIcon.Error,
                                            MessageBoxDefaultButton.Button1,
@@ -98,7 +98,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        Telbelor.WinUI.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "",
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "",
                                         "", MessageBoxButtons.OK,
                                        MessageBoxIcon.Error,
                                        MessageBoxDefaultButton.Button1,
@@ -370,7 +370,7 @@ namespace Telbelor.DA
 
                         ProductSize_Data = null;
 
-                        Telbelor.WinUI.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "",
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "",
                                     "", MessageBoxButtons.OK,
                                    MessageBoxIcon.Error,
                                    MessageBoxDefaultButton.Button1,
