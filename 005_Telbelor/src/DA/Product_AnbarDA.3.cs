@@ -74,7 +74,7 @@ namespace Telbelor.DA
             }
             try
             {
-                DA.ProductDA _ProductDA = new ProductDA();
+                ProductDA _ProductDA = new ProductDA();
                 _MyObject.TheProduct = _ProductDA.GetById(_MyObject.ProductId);
 
                 AnbarDA _AnbarDA = new AnbarDA();

@@ -22,7 +22,7 @@ namespace Telbelor.DA
             Telbelor.DA.CommonDA myCMDA = new CommonDA();
             Telbelor.DA.SanadDA mySanadDA = new SanadDA();
             Telbelor.DA.SoftwareSettingDA mySoftwareSettingDA = new SoftwareSettingDA();
-            Telbelor.DA.CustomerDA myCustomerDA = new CustomerDA();
+            CustomerDA myCustomerDA = new CustomerDA();
             Telbelor.Model.Data.CustomerData myCU_DATA = new CustomerData();
             Telbelor.DA.SarfaslDA mySarfaslDA = new SarfaslDA();
             Telbelor.Model.Data.SarfaslDATA mySarfaslDATA = new Telbelor.Model.Data.SarfaslDATA();

@@ -83,7 +83,7 @@ namespace Telbelor.DA.SalarayDA
                 //****************   خواندن مشخصات  مشتری  برای این پرسنلی و الحاق به پرسنلی
                 if (PersonliData != null && PersonliData.CustomerId > 0)
                 {
-                    Telbelor.DA.SalarayDA.CustomerDA _CustomerDA = new Telbelor.DA.SalarayDA.CustomerDA();
+                    CustomerDA _CustomerDA = new CustomerDA();
                     PersonliData.TheCustomer = _CustomerDA.GetById(PersonliData.CustomerId);
                 }
                 //*****************  تا اینجا خواندن خواص مشتری  از بانک به حافظه 
