@@ -23,7 +23,7 @@ namespace Telbelor.DA
             Telbelor.DA.SanadDA mySanadDA = new SanadDA();
             Telbelor.DA.SoftwareSettingDA mySoftwareSettingDA = new SoftwareSettingDA();
             CustomerDA myCustomerDA = new CustomerDA();
-            Telbelor.Model.Data.CustomerData myCU_DATA = new CustomerData();
+            CustomerData myCU_DATA = new CustomerData();
             Telbelor.DA.SarfaslDA mySarfaslDA = new SarfaslDA();
             Telbelor.Model.Data.SarfaslDATA mySarfaslDATA = new Telbelor.Model.Data.SarfaslDATA();
 
