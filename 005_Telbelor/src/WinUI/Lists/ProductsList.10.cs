@@ -4,26 +4,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Reports;
 using System.Data.SqlClient;
 using System.Data;
-using Telbelor.WinUI.WinForms.Forms.MyClass;
 using System.Net;
 using System.Globalization;
-using Telbelor.WinUI.WinForms.Forms.Code;
 
 namespace Telbelor.WinUI.Lists
 {
     public partial class ProductsList : BaseList1
     {
-        public static string ColumnSearch;
-        public static string _SortMode;
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
-        public static string WhereSqlGrid;
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
 
         /// <summary>
         /// Converts a quantity typed in a box into a number literal for the SQL text. A '/' counts
@@ -779,7 +768,6 @@ namespace Telbelor.WinUI.Lists
             }
         }
 
-        public static String _ContainText;
 
         private void textBox_Contain_TextChanged (object sender, EventArgs e)
         {

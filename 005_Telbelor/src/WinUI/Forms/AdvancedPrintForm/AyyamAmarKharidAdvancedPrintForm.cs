@@ -13,16 +13,11 @@ using System.Xml.XPath;
 using System.Drawing.Text;
 
 using Excel=Microsoft.Office.Interop.Excel;
-using Telbelor.BA;
-using Telbelor.Tools.ArabicFarsi;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.PrintDTO;
-using Telbelor.Model.DataGridDS;
-using Telbelor.Model.ViewListDS;
-using Telbelor.Model.Data.SetupDATA;
 using Telbelor.Model.PrintDATA;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
@@ -847,7 +842,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 if (myTableChangedByUser && myTableChenged && e.TabPage.Name.Trim() != "tabPage_Default")
                 {
                     myTableChenged = false;
-                    if (MsgBox.ShowMessage(MsgBoxType.Question, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {
                         SavemyTable();
                     }
@@ -864,9 +859,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (MsgBox.ShowMessage(MsgBoxType.Question, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxType.Question, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                     {
                         SavemyTable();
                     }

@@ -14,7 +14,6 @@ using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.GridEXExport;
 using Telbelor.WinUI.Lists;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
@@ -539,19 +538,19 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             myAdvancedPrintData.CustPrintColor = "";
             if (this.radioButton_No.Checked)
             {
-                myAdvancedPrintData.ConditionIsForBackOrForeColor = Convert.ToInt32(enumRadioButtonSelectForAdvancedPrint.EntekhabNashode);
+                myAdvancedPrintData.ConditionIsForBackOrForeColor = 1;
             }
             else if (this.radioButton_Value.Checked)
             {
-                myAdvancedPrintData.ConditionIsForBackOrForeColor = Convert.ToInt32(enumRadioButtonSelectForAdvancedPrint.BeRangeMeqdar);
+                myAdvancedPrintData.ConditionIsForBackOrForeColor = 2;
             }
             else if (this.radioButton_Back.Checked)
             {
-                myAdvancedPrintData.ConditionIsForBackOrForeColor = Convert.ToInt32(enumRadioButtonSelectForAdvancedPrint.BeRangeBack);
+                myAdvancedPrintData.ConditionIsForBackOrForeColor = 3;
             }
             else
             {
-                myAdvancedPrintData.ConditionIsForBackOrForeColor = Convert.ToInt32(enumRadioButtonSelectForAdvancedPrint.BeRangeFore);
+                myAdvancedPrintData.ConditionIsForBackOrForeColor = 4;
             }
 
             // Colors are passed as separate R, G and B integers taken from the sample boxes' back
@@ -680,7 +679,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", ""
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", ""
                                 , MessageBoxButtons.OK
                                 , MessageBoxIcon.Error
                                 , MessageBoxDefaultButton.Button1
@@ -764,7 +763,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception ex)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", ""
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", ""
                                 , MessageBoxButtons.OK
                                 , MessageBoxIcon.Error
                                 , MessageBoxDefaultButton.Button1
@@ -1131,7 +1130,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             if (e.TabPage != null && myTableChangedByUser && myTableChenged && e.TabPage.Name.Trim() != "tabPage_Default")
             {
                 myTableChenged = false;
-                if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", ""
+                if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", ""
                                                             , MessageBoxButtons.YesNo
                                                             , MessageBoxIcon.Question
                                                             , MessageBoxDefaultButton.Button1
@@ -1152,13 +1151,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
-                if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", ""
+                if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", ""
                                                            , MessageBoxButtons.YesNo
                                                            , MessageBoxIcon.Question
                                                            , MessageBoxDefaultButton.Button1
                                                            , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                 {
-                    if (Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", ""
+                    if (MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", ""
                                                             , MessageBoxButtons.YesNo
                                                             , MessageBoxIcon.Question
                                                             , MessageBoxDefaultButton.Button1

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.Dock;
@@ -12,17 +11,10 @@ using Janus.Windows.UI.Tab;
 using Telbelor.DA.PrintDA;
 using Telbelor.DA;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Model.PrintData;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
-using Telbelor.Model.PrintModel;
-using Telbelor.Service;
-using Telbelor.Service.Treasury;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.Setup;
-using Telbelor.Model.CustomModel;
-using Telbelor.Model.Treasury;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     public partial class MoghayeratCheckInBastaneHesabAdvancedPrintForm : BaseAdvanced
@@ -156,22 +148,22 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // Price.
             int iPerioty = 1;
             FillList("Radif",                   "ردیف",                  "ردیف",                  true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                    "نمونه قلم", (int)EJahateNamayesh.Center, 10);
+                    "نمونه قلم", 2, 10);
 
             FillList("CheckNumber",                 "شماره چک",             "شماره چک",                 true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-               "نمونه قلم", (int)EJahateNamayesh.Center, 35);            
+               "نمونه قلم", 2, 35);            
 
             FillList("SanadId",                   "شماره ثابت سند",                  "شماره ثابت سند",                  true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                    "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                    "نمونه قلم", 2, 25);
 
             FillList("SanadNumber",                 "شماره سند",             "شماره سند",                 true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-               "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+               "نمونه قلم", 2, 25);
 
             FillList("SanadDate",                   "تاریخ سند",                  "تاریخ سند",                  true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                    "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                    "نمونه قلم", 2, 25);
 
             FillList("Price",                 "مبلغ چک",             "مبلغ چک",                 true,   iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-               "نمونه قلم", (int)EJahateNamayesh.Left, 35);
+               "نمونه قلم", 1, 35);
 
             fillmyTableGrid(myAdvancedPrintData);
 
@@ -513,7 +505,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         private void button_DeleteTitle_Click(object sender, EventArgs e)
         {
             if (MsgBox.ShowMessage(
-            MsgBox.Icon.Question,
+            0,
             "آیا از حذف عنوان گزارش مطمئن هستید ؟",
             " ",
             "بله",
@@ -591,22 +583,22 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     int iPerioty = 1;
                     FillList("Radif", "ردیف", "ردیف", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                "نمونه قلم", (int)EJahateNamayesh.Center, 10);
+                "نمونه قلم", 2, 10);
 
                     FillList("CheckNumber", "شماره چک", "شماره چک", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                       "نمونه قلم", (int)EJahateNamayesh.Center, 35);
+                       "نمونه قلم", 2, 35);
 
                     FillList("SanadId", "شماره ثابت سند", "شماره ثابت سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                            "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                            "نمونه قلم", 2, 25);
 
                     FillList("SanadNumber", "شماره سند", "شماره سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                       "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                       "نمونه قلم", 2, 25);
 
                     FillList("SanadDate", "تاریخ سند", "تاریخ سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                            "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                            "نمونه قلم", 2, 25);
 
                     FillList("Price", "مبلغ چک", "مبلغ چک", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                       "نمونه قلم", (int)EJahateNamayesh.Left, 35);
+                       "نمونه قلم", 1, 35);
 
 
                     fillmyTableGrid(myAdvancedPrintData);
@@ -630,22 +622,22 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                         int iPerioty = 1;
                         FillList("Radif", "ردیف", "ردیف", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                    "نمونه قلم", (int)EJahateNamayesh.Center, 10);
+                    "نمونه قلم", 2, 10);
 
                         FillList("CheckNumber", "شماره چک", "شماره چک", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                           "نمونه قلم", (int)EJahateNamayesh.Center, 35);
+                           "نمونه قلم", 2, 35);
 
                         FillList("SanadId", "شماره ثابت سند", "شماره ثابت سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                                "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                                "نمونه قلم", 2, 25);
 
                         FillList("SanadNumber", "شماره سند", "شماره سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                           "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                           "نمونه قلم", 2, 25);
 
                         FillList("SanadDate", "تاریخ سند", "تاریخ سند", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                                "نمونه قلم", (int)EJahateNamayesh.Center, 25);
+                                "نمونه قلم", 2, 25);
 
                         FillList("Price", "مبلغ چک", "مبلغ چک", true, iPerioty++, "B Nazanin", 12, Color.Black.ToArgb(), FontStyle.Bold.ToString(),
-                           "نمونه قلم", (int)EJahateNamayesh.Left, 35);
+                           "نمونه قلم", 1, 35);
                     
 
                         fillmyTableGrid(myAdvancedPrintData);
@@ -866,7 +858,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         // the next switch does not ask again.
                         myTableChenged = false;
                         if (MsgBox.ShowMessage(
-                                MsgBox.Icon.Question,
+                                0,
                                 "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                                 " ",
                                 "بله",
@@ -890,7 +882,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     {
                         if
                         (MsgBox.ShowMessage(
-                                    MsgBox.Icon.Question,
+                                    0,
                                     "آیا میخواهید از این فرم خارج شوید ؟",
                                     " ",
                                     "بله",
@@ -902,7 +894,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
                             if (MsgBox.ShowMessage(
-                                MsgBox.Icon.Question,
+                                0,
                                 "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                                 " ",
                                 "بله",

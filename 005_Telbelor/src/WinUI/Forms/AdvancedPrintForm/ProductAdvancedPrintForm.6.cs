@@ -5,11 +5,8 @@ using System.Drawing;
 using Janus.Windows.GridEX;
 using Telbelor.Model.PrintDTO;
 using System.Data.SqlClient;
-using Telbelor.DataModel;
 using Telbelor.Model.PrintDATA;
 using System.Data;
-using Telbelor.Model.Constans;
-using Telbelor.DataModel.ReportDTO;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.DA;
@@ -421,7 +418,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             }
             if (checkBox_SayerCodeha.Checked)
             {
-                DataSet ds_ProductCodes = new DataSet();
+                System.Data.DataSet ds_ProductCodes = new System.Data.DataSet();
                 ds_ProductCodes = m_ProductCodeDA.FindAllProductCode(myAdvancedPrintData.CustPrintWhere + " AND (dbo.ProductCodes.ProductCode IS NOT NULL)");
 
                 int index = 0;
