@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Telbelor.WinUI.Properties;
 
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
@@ -22,9 +21,6 @@ namespace Telbelor.WinUI.Lists
         /// Per-user settings store. Every lookup below passes the current user's id, so two users
         /// on one workstation can print different layouts.
         /// </summary>
-        SetupNetDA m_SetupNetDA;
-        SefareshCakeDA m_SefareshCakeDA;
-        public SefareshCakeDATA My_SefareshCakeDATA;
         #endregion
 
         #region متد های پر کاربرد کلاس

@@ -11,9 +11,7 @@ using Telbelor.Model.PrintDATA;
 using System.Net;
 using System.Xml.Linq;
 using System.Data;
-using S1Framework;
 using System.Drawing.Text;
-using Telbelor.WinUI.Forms.InvoiceForm;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
@@ -891,7 +889,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
            
                     }
                     comboBox_TarhPrint.SelectedIndex = 0;   
-                    string myDefaultTab = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "InvoiceTitrRepDefaultName");
+                    myDefaultTab = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "InvoiceTitrRepDefaultName");
                     if (myDefaultTab == "")
                     {
                         comboBox_TarhPrint.SelectedIndex = 0;

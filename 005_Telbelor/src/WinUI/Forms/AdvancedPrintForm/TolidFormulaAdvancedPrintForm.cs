@@ -8,13 +8,11 @@ using System.Text;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.Model.PrintDTO;
-using PcPos;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.Data.PrintDATA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Model.PrintModel;
 using System.Globalization;
 using Telbelor.WinUI.Forms.CrystalForm;
 using System.Data.SqlClient;
@@ -148,14 +146,14 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             tabControl2.SelectedTab = tabControl2.TabPages["tabPage_Where"];
 
             int _Col = 1;
-            this.FillList("Radif", "ردیف", "ردیف", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 8, Color.White.ToArgb());
-            this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 20, Color.White.ToArgb());
-            this.FillList("Few", "تعداد", "تعداد", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-            this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
+            this.FillList("Radif", "ردیف", "ردیف", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 8, Color.White.ToArgb());
+            this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20, Color.White.ToArgb());
+            this.FillList("Few", "تعداد", "تعداد", true, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+            this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
 
 
             fillmyTableGrid(this.myAdvancedPrintData);
@@ -591,7 +589,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage((int)TypeMsg.Messageerror, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     
                 }
@@ -640,7 +638,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage((int)TypeMsg.Messageerror, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     
                 }
@@ -674,7 +672,7 @@ FROM         dbo.TolidFormula INNER JOIN
                 }
                 catch (Exception ex)
                 {
-                    MsgBox.ShowMessage((int)TypeMsg.Messageerror, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     
                 }
@@ -880,7 +878,7 @@ FROM         dbo.TolidFormula INNER JOIN
                         
                         case "dbo.TolidFormula.TolidFormulaId":
                         #region
-                        TolidFormulaList _TolidFormulaList = new TolidFormulaList((int)TolidFormulaTypeLine.فرمول_تولید);
+                        TolidFormulaList _TolidFormulaList = new TolidFormulaList(0);
                         if (_TolidFormulaList.ShowDialog() == DialogResult.OK)
                         {
                             
@@ -1168,14 +1166,14 @@ FROM         dbo.TolidFormula INNER JOIN
                     gridEX_Table.ClearItems();
                     _Col1 = 1;
                     myAdvancedPrintData = new Telbelor.Model.PrintDATA.AdvancedPrintDATA();
-                    this.FillList("Radif", "ردیف", "ردیف", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 8, Color.White.ToArgb());
-                    this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 20, Color.White.ToArgb());
-                    this.FillList("Few", "تعداد", "تعداد", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                    this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
+                    this.FillList("Radif", "ردیف", "ردیف", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 8, Color.White.ToArgb());
+                    this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20, Color.White.ToArgb());
+                    this.FillList("Few", "تعداد", "تعداد", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                    this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
 
                     fillmyTableGrid(this.myAdvancedPrintData);
 
@@ -1195,14 +1193,14 @@ FROM         dbo.TolidFormula INNER JOIN
                         gridEX_Table.ClearItems();
                         _Col1 = 1;
                         myAdvancedPrintData = new Telbelor.Model.PrintDATA.AdvancedPrintDATA();
-                        this.FillList("Radif", "ردیف", "ردیف", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 8, Color.White.ToArgb());
-                        this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 20, Color.White.ToArgb());
-                        this.FillList("Few", "تعداد", "تعداد", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
-                        this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", (int)PrintContentAlignment.MiddleCenter, 15, Color.White.ToArgb());
+                        this.FillList("Radif", "ردیف", "ردیف", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 8, Color.White.ToArgb());
+                        this.FillList("ProductCode", "کد کالا", "کد کالا", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("ProductName", "نام کالا", "نام کالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20, Color.White.ToArgb());
+                        this.FillList("Few", "تعداد", "تعداد", true, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("UOMName", "نام واحد", "نام واحد", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("FewInUOM", "مقدار در واحد", "مقدار در واحد", false, _Col1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("BaseUOMName", "واحد سنجش", "واحد سنجش", false, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
+                        this.FillList("Description", "شرح كالا", "شرح كالا", true, _Col1++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15, Color.White.ToArgb());
                         fillmyTableGrid(this.myAdvancedPrintData);
                     }
                     gridEX_Table.Row = 0;
@@ -1228,7 +1226,7 @@ FROM         dbo.TolidFormula INNER JOIN
                 myTableChenged = false;
 
                 if (
-                 MsgBox.ShowMessage((int)TypeMsg.MessageQuestion, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                 MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                    MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                   == DialogResult.Yes)
                 {
@@ -1243,12 +1241,12 @@ FROM         dbo.TolidFormula INNER JOIN
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
                 if (
-                  MsgBox.ShowMessage((int)TypeMsg.MessageQuestion, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                  MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                    == DialogResult.Yes)
                 {
                     if (
-                     MsgBox.ShowMessage((int)TypeMsg.MessageQuestion, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                     MsgBox.ShowMessage(0, "آیا تغییرات اعمال شده ، ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)
                       == DialogResult.Yes)
                     {

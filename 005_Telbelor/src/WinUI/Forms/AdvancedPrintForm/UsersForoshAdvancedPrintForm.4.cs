@@ -10,8 +10,6 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
     using Telbelor.Model.PrintDATA;
     using Telbelor.Model.PrintDTO;
     using Telbelor.WinUI.Forms.CrystalForm;
-    using Telbelor.Model.ReportDATA;
-    using Telbelor.Model.ReportDTO;
 
     public partial class UsersForoshAdvancedPrintForm : BaseAdvanced
     {
@@ -510,7 +508,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -609,7 +607,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -675,7 +673,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -710,7 +708,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -848,7 +846,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -875,7 +873,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -902,7 +900,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -935,7 +933,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -967,7 +965,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1005,7 +1003,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1049,7 +1047,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1092,7 +1090,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1185,7 +1183,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1225,7 +1223,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1265,7 +1263,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1300,7 +1298,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1408,7 +1406,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1435,7 +1433,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1462,7 +1460,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1498,7 +1496,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1533,7 +1531,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1572,7 +1570,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1616,7 +1614,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
@@ -1658,7 +1656,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             catch (Exception Ex)
                             {
-                                MsgBox.ShowMessage(MessageId.Exception, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }
