@@ -32,7 +32,7 @@ namespace Telbelor
             // the number.
             if (mobile == "")
             {
-                MsgBox.ShowMessage(Message_Status.Warning,
+                MsgBox.ShowMessage(0,
                         " برای طرف حساب" + "   " + FullName + " شماره موبایلی ثبت نشده است ", "اخطار  ");
                 return;
             }
@@ -46,7 +46,7 @@ namespace Telbelor
                 // user is told where to set it.
                 if (ShomarehFerestandeh == "")
                 {
-                    MsgBox.ShowMessage(Message_Status.Warning,
+                    MsgBox.ShowMessage(0,
                     "کاربر گرامی :" + "\n" + "لطفا در فرم تنظیمات نرم افزار / امنیتی ، شماره فرستنده را وارد نمائید ." + "\n" + "شماره فرستنده را میتوانید از طریق سامانه " + " www.sms-panel.example " + "دریافت نمائید .", "شماره فرستنده");
                     return;
                 }
@@ -93,7 +93,7 @@ namespace Telbelor
             }
             else
             {
-                MsgBox.ShowMessage(Message_Status.Warning, "کاربر گرامی ، \n برای ارسال اس ام اس لطفااز طریق منوی تنظیمات مدیریتی / تنظیمات نرم افزار / قسمت امنیتی ، \n گزینه در این کامپیوتر ، ارسال اس ام اس انجام گیرد \n را علامتدار کنید .", " تائیدیه ",
+                MsgBox.ShowMessage(0, "کاربر گرامی ، \n برای ارسال اس ام اس لطفااز طریق منوی تنظیمات مدیریتی / تنظیمات نرم افزار / قسمت امنیتی ، \n گزینه در این کامپیوتر ، ارسال اس ام اس انجام گیرد \n را علامتدار کنید .", " تائیدیه ",
                     "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }

@@ -491,7 +491,6 @@ namespace Telbelor
             FirstDoreh.Size = new Size (94, 50);
             FirstDoreh.Text = "   اطلاعات اول دوره   ";
             FirstDoreh.TextImageRelation = TextImageRelation.ImageAboveText;
-            FirstDoreh.Click += new EventHandler (this.AvvaleDoreh_Click);
             // 
             // SarfaslHesabDariFirstDoreh
             // 
@@ -500,7 +499,7 @@ namespace Telbelor
             SarfaslHesabDariFirstDoreh.ShortcutKeys = Keys.H | Keys.Control;
             SarfaslHesabDariFirstDoreh.Size = new Size (296, 22);
             SarfaslHesabDariFirstDoreh.Text = "سرفصلهاي حسابداري";
-            SarfaslHesabDariFirstDoreh.Click += new EventHandler (this.سرفصلحسابداريToolStripMenuItem_Click);
+            SarfaslHesabDariFirstDoreh.Click += new EventHandler (this.SarfaslhayeHesabdari_Click);
             // 
             // CustomerFirstDoreh
             // 
@@ -509,7 +508,7 @@ namespace Telbelor
             CustomerFirstDoreh.ShortcutKeys = Keys.A | Keys.Control;
             CustomerFirstDoreh.Size = new Size (296, 22);
             CustomerFirstDoreh.Text = "طرف حساب";
-            CustomerFirstDoreh.Click += new EventHandler (this.اشخاصToolStripMenuItem_Click);
+            CustomerFirstDoreh.Click += new EventHandler (this.Moshtarian_Click);
             // 
             // ProductFirstDoreh
             // 
@@ -517,7 +516,7 @@ namespace Telbelor
             ProductFirstDoreh.ShortcutKeys = Keys.F3 | Keys.Control;
             ProductFirstDoreh.Size = new Size (296, 22);
             ProductFirstDoreh.Text = "كالا و کارهای خدماتی";
-            ProductFirstDoreh.Click += new EventHandler (this.كالاToolStripMenuItem1_Click);
+            ProductFirstDoreh.Click += new EventHandler (this.كالاToolStripMenuItem_Click);
             // 
             // BankAccountFirstDoreh
             // 
@@ -536,7 +535,7 @@ namespace Telbelor
             BankAccount1FirstDoreh.ShortcutKeys = Keys.B | Keys.Control;
             BankAccount1FirstDoreh.Size = new Size (241, 22);
             BankAccount1FirstDoreh.Text = "افتتاح حسابهاي بانكي";
-            BankAccount1FirstDoreh.Click += new EventHandler (this.افتتاححسابهايبانكيToolStripMenuItem_Click);
+            BankAccount1FirstDoreh.Click += new EventHandler (this.HesabeBanki_Click);
             // 
             // MojodiBankSandoghAccountFirstDoreh
             // 
@@ -606,7 +605,7 @@ namespace Telbelor
             SoftwareSettingFirstDoreh.ShortcutKeys = Keys.S | Keys.Control;
             SoftwareSettingFirstDoreh.Size = new Size (296, 22);
             SoftwareSettingFirstDoreh.Text = "تنظيمات نرم افزار";
-            SoftwareSettingFirstDoreh.Click += new EventHandler (this.تنظيماتنرمافزارToolStripMenuItem_Click);
+            SoftwareSettingFirstDoreh.Click += new EventHandler (this.TanzimateNarmafzar_Click);
             // 
             // ImportPakhshCustomerFromExcelFirstDoreh
             // 
@@ -633,7 +632,6 @@ namespace Telbelor
             EndDorehFirstDoreh.ShortcutKeys = Keys.N | Keys.Control;
             EndDorehFirstDoreh.Size = new Size (296, 22);
             EndDorehFirstDoreh.Text = "انتهاي عمليات اول دوره ";
-            EndDorehFirstDoreh.Click += new EventHandler (this.انتهايعملياتاولدورهToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -646,7 +644,7 @@ namespace Telbelor
             GetBackupFirstDoreh.ShortcutKeys = Keys.G | Keys.Control;
             GetBackupFirstDoreh.Size = new Size (296, 22);
             GetBackupFirstDoreh.Text = "تهيه و بازيابي كپي پشتيبان";
-            GetBackupFirstDoreh.Click += new EventHandler (this.تهيهوبازيابيكپيپشتيبانToolStripMenuItem_Click);
+            GetBackupFirstDoreh.Click += new EventHandler (this.ذخيرهوبازيابيكپيپشتيبانToolStripMenuItem_Click);
             // 
             // ExitSoftwareFirstDoreh
             // 
@@ -654,7 +652,7 @@ namespace Telbelor
             ExitSoftwareFirstDoreh.ShortcutKeys = Keys.X | Keys.Alt;
             ExitSoftwareFirstDoreh.Size = new Size (296, 22);
             ExitSoftwareFirstDoreh.Text = "خروج از نرم افزار";
-            ExitSoftwareFirstDoreh.Click += new EventHandler (this.خروجToolStripMenuItem_Click);
+            ExitSoftwareFirstDoreh.Click += new EventHandler (this.Khoroj_Click);
             // 
             // برگرداناطلاعاتبهجدولکالاToolStripMenuItem
             // 
@@ -1145,7 +1143,6 @@ namespace Telbelor
             ABPInvoice.ShortcutKeys = Keys.F3 | Keys.Alt;
             ABPInvoice.Size = new Size (246, 22);
             ABPInvoice.Text = "پیش فاکتور و امانی";
-            ABPInvoice.Click += new EventHandler (this.سريدومToolStripMenuItem_Click);
             // 
             // ForiInvoice
             // 
@@ -1153,7 +1150,7 @@ namespace Telbelor
             ForiInvoice.ShortcutKeys = Keys.F | Keys.Control | Keys.Alt;
             ForiInvoice.Size = new Size (246, 22);
             ForiInvoice.Text = "فروش فوري ";
-            ForiInvoice.Click += new EventHandler (this.فروشفوريToolStripMenuItem_Click);
+            ForiInvoice.Click += new EventHandler (this.button_ForiF_Click);
             // 
             // ForiArshiveS
             // 
@@ -1341,7 +1338,6 @@ namespace Telbelor
             Mali.Name = "Mali";
             Mali.Size = new Size (109, 50);
             Mali.Text = "     عمليات مالي     ";
-            Mali.Click += new EventHandler (this.AmaliateMali_Click);
             // 
             // SarfaslHesabdari
             // 
@@ -1448,7 +1444,6 @@ namespace Telbelor
             Checkes.Name = "Checkes";
             Checkes.Size = new Size (251, 22);
             Checkes.Text = "چكها";
-            Checkes.Click += new EventHandler (this.چكهاToolStripMenuItem_Click);
             // 
             // VosoolCheckes
             // 
@@ -1663,7 +1658,6 @@ namespace Telbelor
             Reports.Name = "Reports";
             Reports.Size = new Size (89, 50);
             Reports.Text = "     گزارشات     ";
-            Reports.Click += new EventHandler (this.Gozareshat_Click);
             // 
             // CommonReports
             // 
@@ -1751,7 +1745,6 @@ namespace Telbelor
             Hesabdari.Name = "Hesabdari";
             Hesabdari.Size = new Size (288, 22);
             Hesabdari.Text = "حسابداري";
-            Hesabdari.Click += new EventHandler (this.Hesabsari_Click);
             // 
             // Rooznameh
             // 
@@ -1775,7 +1768,7 @@ namespace Telbelor
             MoienCustomer.ShortcutKeys = Keys.M | Keys.Control;
             MoienCustomer.Size = new Size (229, 22);
             MoienCustomer.Text = "معين اشخاص";
-            MoienCustomer.Click += new EventHandler (this.MoieneAshkhas_Click);
+            MoienCustomer.Click += new EventHandler (this.Moien_Click);
             // 
             // MoienSandogh
             // 
@@ -2239,10 +2232,6 @@ namespace Telbelor
             splitContainer1.Panel2.Controls.Add (pictureBox1);
             splitContainer1.Panel2.Controls.Add (panel_Fori);
             splitContainer1.Panel2.RightToLeft = RightToLeft.Yes;
-            splitContainer1.Panel2.Paint += new PaintEventHandler (this.splitContainer1_Panel2_Paint);
-            splitContainer1.Panel2.DragOver += new DragEventHandler (this.splitContainer1_Panel2_DragOver);
-            splitContainer1.Panel2.DragDrop += new DragEventHandler (this.splitContainer1_Panel2_DragDrop);
-            splitContainer1.Panel2.DragEnter += new DragEventHandler (splitContainer1_Panel2_DragEnter);
             splitContainer1.Size = new Size (766, 551);
             splitContainer1.SplitterDistance = 184;
             splitContainer1.TabIndex = 6;
@@ -2319,7 +2308,6 @@ namespace Telbelor
             buttonBar2.VisualStyleAreas.ControlBorderStyle = Janus.Windows.ButtonBar.VisualStyle.Office2003;
             buttonBar2.VisualStyleAreas.GroupsStyle = Janus.Windows.ButtonBar.VisualStyle.Office2003;
             buttonBar2.VisualStyleAreas.ItemsStyle = Janus.Windows.ButtonBar.VisualStyle.Office2003;
-            buttonBar2.ItemClick += new Janus.Windows.ButtonBar.ItemEventHandler (this.buttonBar2_ItemClick);
             // 
             // contextMenuStrip1
             // 
@@ -2398,7 +2386,6 @@ namespace Telbelor
             تاریخToolStripMenuItem.Name = "تاریخToolStripMenuItem";
             تاریخToolStripMenuItem.Size = new Size (188, 22);
             تاریخToolStripMenuItem.Text = "تاریخ";
-            تاریخToolStripMenuItem.Click += new EventHandler (this.تاریخToolStripMenuItem_Click);
             // 
             // بصورتعددیToolStripMenuItem
             // 
@@ -2713,7 +2700,6 @@ namespace Telbelor
             label_ShowMoshakhaseh.UseCompatibleTextRendering = true;
             label_ShowMoshakhaseh.LocationChanged += new EventHandler (this.label_ShowMoshakhaseh_LocationChanged);
             label_ShowMoshakhaseh.MouseDown += new MouseEventHandler (this.label_ShowMoshakhaseh_MouseDown);
-            label_ShowMoshakhaseh.MouseEnter += new EventHandler (this.label_ShowMoshakhaseh_MouseEnter);
             // 
             // label_UserShow
             // 
@@ -2727,9 +2713,6 @@ namespace Telbelor
             label_UserShow.TabIndex = 5;
             label_UserShow.Text = "label_UserShow";
             label_UserShow.UseCompatibleTextRendering = true;
-            label_UserShow.LocationChanged += new EventHandler (this.label_UserShow_LocationChanged);
-            label_UserShow.MouseDown += new MouseEventHandler (this.label_UserShow_MouseDown);
-            label_UserShow.MouseEnter += new EventHandler (this.label_UserShow_MouseEnter);
             // 
             // label_ShowTime
             // 
@@ -2743,9 +2726,6 @@ namespace Telbelor
             label_ShowTime.TabIndex = 4;
             label_ShowTime.Text = "label_ShowTime";
             label_ShowTime.UseCompatibleTextRendering = true;
-            label_ShowTime.LocationChanged += new EventHandler (this.label_ShowTime_LocationChanged);
-            label_ShowTime.MouseDown += new MouseEventHandler (this.label_ShowTime_MouseDown);
-            label_ShowTime.MouseEnter += new EventHandler (this.label_ShowTime_MouseEnter);
             // 
             // label_ShowDateShamsiNumeric
             // 
@@ -2759,9 +2739,6 @@ namespace Telbelor
             label_ShowDateShamsiNumeric.TabIndex = 3;
             label_ShowDateShamsiNumeric.Text = "label_ShowDateShamsiNumeric";
             label_ShowDateShamsiNumeric.UseCompatibleTextRendering = true;
-            label_ShowDateShamsiNumeric.LocationChanged += new EventHandler (this.label_ShowDate_LocationChanged);
-            label_ShowDateShamsiNumeric.MouseDown += new MouseEventHandler (this.label_ShowDate_MouseDown);
-            label_ShowDateShamsiNumeric.MouseEnter += new EventHandler (this.label_ShowDate_MouseEnter);
             // 
             // pictureBox1
             // 
@@ -3085,7 +3062,7 @@ namespace Telbelor
             // timer1
             // 
             timer1.Interval = 10;
-            timer1.Tick += new EventHandler (this.timer1_Tick);
+            timer1.Tick += new EventHandler (this.timer2_Tick);
             // 
             // openFileDialog1
             // 
@@ -3370,10 +3347,9 @@ namespace Telbelor
             WindowState = FormWindowState.Maximized;
             Deactivate += new EventHandler (this.HomePage_Deactivate);
             Load += new EventHandler (this.HomePage_Load);
-            Activated += new EventHandler (this.HomePage_Activated);
+            Activated += new EventHandler (this.HomePage_Enter);
             Enter += new EventHandler (this.HomePage_Enter);
             FormClosed += new FormClosedEventHandler (this.HomePage_FormClosed);
-            FormClosing += new FormClosingEventHandler (this.HomePage_FormClosing);
             menuStrip1.ResumeLayout (false);
             menuStrip1.PerformLayout ();
             ((System.ComponentModel.ISupportInitialize)(uiPanel7)).EndInit ();

@@ -20,6 +20,7 @@ public static string TAG_ADMIN = "";
 public static string TAG_KIT = "";
 
 public static string mySerial = "";
+public static string mydata = "";
 
 #endregion
        

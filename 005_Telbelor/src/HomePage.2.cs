@@ -4,7 +4,6 @@ using Telbelor.DA;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.ButtonBar;
 using Microsoft.Office.Interop.Excel;
-using Telbelor.WinUI.Reports;
 using System.Threading;
 using System.ServiceProcess;
 
@@ -98,7 +97,7 @@ namespace Telbelor
                     mydata = myBook.DataPartition;
                     if (!Telbelor.WinUI.Forms.SplashForm._ShowShobeSelect)
                     {
-                        SoftwareSetting _SoftwareSetting = m_SoftwareSettingDA.GetStringByName("WelvevikSerial");
+                        string _SoftwareSetting = m_SoftwareSettingDA.GetStringByName("WelvevikSerial");
                         m_SoftwareSettingDA.UpdateString("WelvevikSerial", EncryptionDA.Encrypt(TAG_SERIAL, "YOUR_SERIAL_ENCRYPTION_KEY"));
                     }
                 }
@@ -197,7 +196,7 @@ namespace Telbelor
                         mydata = myBook.DataPartition;
                         if (!Telbelor.WinUI.Forms.SplashForm._ShowShobeSelect)
                         {
-                            SoftwareSetting _SoftwareSetting = m_SoftwareSettingDA.GetStringByName("WelvevikSerial");
+                            string _SoftwareSetting = m_SoftwareSettingDA.GetStringByName("WelvevikSerial");
                             m_SoftwareSettingDA.UpdateString("WelvevikSerial", EncryptionDA.Encrypt(TAG_SERIAL, "YOUR_SERIAL_ENCRYPTION_KEY"));
                         }
                     }

@@ -6,7 +6,6 @@ using Janus.Windows.UI.CommandBars;
 using System.Diagnostics;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
-using Telbelor.WinUI.Reports;
 using System.Data.SqlClient;
 
 namespace Telbelor
@@ -125,7 +124,7 @@ namespace Telbelor
         /// </summary>
         private void linkLabel1_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            DialogResult dr1 = MsgBox.ShowMessage(TMessageBoxIcon.Question, "آیا به اینترنت متصل هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            DialogResult dr1 = MsgBox.ShowMessage(0, "آیا به اینترنت متصل هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
             if (dr1 == DialogResult.Yes)
             {
                 string fileName = "http://www.vendor.example";
@@ -145,7 +144,7 @@ namespace Telbelor
         {
             try
             {
-                Telbelor.WinUI.Forms.CompanyForm frm = new WinUI.Forms.CompanyForm(TCompanyTitle.ContactUs);
+                Telbelor.WinUI.Forms.CompanyForm frm = new WinUI.Forms.CompanyForm(4);
                 frm.ShowDialog();
             }
             catch (Exception e1)
@@ -157,7 +156,7 @@ namespace Telbelor
         {
             try
             {
-                Telbelor.WinUI.Forms.CompanyForm frm = new WinUI.Forms.CompanyForm(TCompanyTitle.Mazaya);
+                Telbelor.WinUI.Forms.CompanyForm frm = new WinUI.Forms.CompanyForm(6);
                 frm.ShowDialog();
             }
             catch (Exception e1)
@@ -169,7 +168,7 @@ namespace Telbelor
         {
             try
             {
-                Telbelor.WinUI.Forms.CompanyForm frm = new WinUI.Forms.CompanyForm(TCompanyTitle.OtherVersion);
+                Telbelor.WinUI.Forms.CompanyForm frm = new WinUI.Forms.CompanyForm(2);
                 frm.ShowDialog();
             }
             catch (Exception e1)
@@ -327,14 +326,14 @@ namespace Telbelor
                     {
                         if (CurrentUser_Data.TaeedRestForiInvoiceFromModir == false && CurrentUser_Data.SuperVisor == false && CurrentUser_Data.UserMiani == false)
                         {
-                            MsgBox.ShowMessage(TMessageBoxIcon.Question, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;
                         }
                         else
                             if (CurrentUser_Data.SuperVisor == false && CurrentUser_Data.UserMiani == true
                             && m_SoftwareSettingDA.GetBoolByName("UserMianiCanTaeedSandogh") == false)
                         {
-                            MsgBox.ShowMessage(TMessageBoxIcon.Question, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;
                         }
                     }
@@ -386,14 +385,14 @@ namespace Telbelor
                     {
                         if (CurrentUser_Data.TaeedForiInvoiceFromModir == false && CurrentUser_Data.SuperVisor == false && CurrentUser_Data.UserMiani==false)
                         {
-                            MsgBox.ShowMessage(TMessageBoxIcon.Question, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;
                         }
                         else
                             if (CurrentUser_Data.SuperVisor == false && CurrentUser_Data.UserMiani == true
                             && m_SoftwareSettingDA.GetBoolByName("UserMianiCanTaeedSandogh") == false)
                         { 
-                      MsgBox.ShowMessage(TMessageBoxIcon.Question, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                      MsgBox.ShowMessage(0, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                            
                             return;
                         }
@@ -527,14 +526,14 @@ namespace Telbelor
                         if (CurrentUser_Data.TaeedForiInvoiceFromModir == false && CurrentUser_Data.SuperVisor == false && CurrentUser_Data.UserMiani==false)
                         {
 
-                            MsgBox.ShowMessage(TMessageBoxIcon.Question, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;
                         }
                         else
                             if (CurrentUser_Data.SuperVisor == false && CurrentUser_Data.UserMiani == true
                             && m_SoftwareSettingDA.GetBoolByName("UserMianiCanTaeedSandogh") == false)
                         {
-                          MsgBox.ShowMessage(TMessageBoxIcon.Question, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                          MsgBox.ShowMessage(0, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             return;
                         }
@@ -585,14 +584,14 @@ namespace Telbelor
                         // TaeedRestForiInvoiceFromModir, the approval right for kind 'D' invoices.
                         if (CurrentUser_Data.TaeedRestForiInvoiceFromModir == false && CurrentUser_Data.SuperVisor == false && CurrentUser_Data.UserMiani == false)
                         {
-                            MsgBox.ShowMessage(TMessageBoxIcon.Question, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;
                         }
                         else
                             if (CurrentUser_Data.SuperVisor == false && CurrentUser_Data.UserMiani == true
                             && m_SoftwareSettingDA.GetBoolByName("UserMianiCanTaeedSandogh") == false)
                         {
-                            MsgBox.ShowMessage(TMessageBoxIcon.Question, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            MsgBox.ShowMessage(0, "کاربر گرامی : تائید صندوق ، فقط توسط مدیر سیستم امکانپذیر می باشد", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;
                         }
                         // Same date-grouped flow as above for kind 'D'. The not-found message
@@ -789,7 +788,7 @@ namespace Telbelor
                     DateTime current_miladi = m_CommonDA.ShamsiToMiladi(current_shamsi);
                     if (frm._SanadDate < current_miladi)
                     {
-                        MsgBox.ShowMessageFarsi(TMessageBoxIcon.Question, "کاربر گرامی : \nشما به تاریخ روز قبل ، مجاز به ثبت سند نمی باشید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \nشما به تاریخ روز قبل ، مجاز به ثبت سند نمی باشید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                         return;
                     }
                 }
@@ -994,7 +993,7 @@ namespace Telbelor
             string Message = "لطفا قبل از تعريف كاربر جديد / اصلاح / حذف و يا تعيين سطح دسترسي ";
             Message += "\n";
             Message += "از نرم افزار خود كپي پشتيبان تهيه فرمائيد ";
-            DialogResult DR = MsgBox.ShowMessage(TMessageBoxIcon.Question, Message, "هشدار ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            DialogResult DR = MsgBox.ShowMessage(0, Message, "هشدار ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
             UserList frm = new UserList(true);
             frm.ShowDialog();
         }

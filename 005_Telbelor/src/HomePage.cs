@@ -87,6 +87,22 @@ namespace Telbelor
         bool _UnknownError;
 
         /// <summary>
+        /// Opens the main window for the signed-in user. The hardware lock is checked here;
+        /// HomePage_Load closes the program when it refused (retLockERR).
+        /// </summary>
+        public HomePage(UserDATA User)
+        {
+            InitializeComponent();
+            CurrentUser_Data = User;
+            retLockERR = CheckTinyHID();
+            SetChangeUser();
+            ApplySettings();
+            label_UserShow.Text = "کاربر : " + User.UserName;
+            label_ShowTime.Text = "زمان سیستم : " + m_CommonDA.CurrentTimeLong();
+            label_ShowMoshakhaseh.Text = m_SoftwareSettingDA.GetStringByName("MyName");
+        }
+
+        /// <summary>
         /// Designer container for components that need disposing with the form.
         /// </summary>
         private IContainer components;

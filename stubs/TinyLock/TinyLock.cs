@@ -22,7 +22,7 @@ namespace AxTINYLib
         public string ServerIP { get; set; }
         public int TinyErrCode => 1;
         public string SpecialID => "";
-        public string DataPartition => "";
+        public string DataPartition { get; set; } = "";
         public void BeginInit() { }
         public void EndInit() { }
     }
