@@ -320,7 +320,7 @@ namespace Telbelor
                                 // The error is also shown to the user here; the exception is not
                                 // rethrown.
                                 NetWorkCode = -2;
-                                MsgBox.ShowMessage(eMsgForm.InternalMessage, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 #endregion
                             }
                         }
@@ -329,7 +329,7 @@ namespace Telbelor
                     {
                         NetWorkCode = -2;
                         #region مدیریت پیغام خطای دیتابیس
-                        MsgBox.ShowMessage(eMsgForm.InternalMessage, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         #endregion
 
                     }
@@ -601,7 +601,7 @@ namespace Telbelor
                             catch (Exception ex)
                             {
                                 _Tran.Rollback();
-                                MsgBox.ShowMessage(eMsgForm.InternalMessage, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
                     }

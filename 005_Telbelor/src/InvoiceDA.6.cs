@@ -38,7 +38,7 @@ namespace Telbelor
             {
 
                 MsgBox.ShowMessage(
-                        MyMessageBox.Type.Ok, 
+                        0, 
                           " برای طرف حساب   " + theCustomer.FirstName + " " + theCustomer.LastName
                          +" شماره موبایلی ثبت نشده است "
                          , "اخطار  "
@@ -65,7 +65,7 @@ namespace Telbelor
                 if (ShomarehFerestandeh == "")
                 {
                     MsgBox.ShowMessage(
-                 MyMessageBox.Type.Ok,
+                 0,
                  "کاربر گرامی :\nلطفا در فرم تنظیمات نرم افزار / امنیتی ، شماره فرستنده را وارد نمائید .\nشماره فرستنده را میتوانید از طریق سامانه www.smspanel.example دریافت نمائید .",
                  "شماره فرستنده",
                  "تائید", "", ""
@@ -161,7 +161,7 @@ namespace Telbelor
             else 
             {
                 MsgBox.ShowMessage(
-                      MyMessageBox.Type.Ok,
+                      0,
                       "کاربر گرامی ، \n برای ارسال اس ام اس لطفااز طریق منوی "
                      + "تنظیمات مدیریتی / تنظیمات نرم افزار / قسمت امنیتی ،"
                     + " \n گزینه در این کامپیوتر ، ارسال اس ام اس انجام گیرد " + "\n"
@@ -224,7 +224,7 @@ namespace Telbelor
                         // On a failure the error is only shown. The method still returns the
                         // DataSet, which may then hold no "Invoice" table or only part of one.
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -285,7 +285,7 @@ namespace Telbelor
                     {
 
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -359,7 +359,7 @@ namespace Telbelor
                     {
 
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -432,7 +432,7 @@ namespace Telbelor
                     {
 
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -582,7 +582,7 @@ namespace Telbelor
                     {
 
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -720,7 +720,7 @@ namespace Telbelor
                     {
 
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -829,7 +829,7 @@ namespace Telbelor
                     {
 
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -937,7 +937,7 @@ namespace Telbelor
                     {
 
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -1048,7 +1048,7 @@ namespace Telbelor
                     {
 
                         MsgBox.ShowMessage(
-                         MyMessageBox.Type.Ok, ex.Message, "خطا  "
+                         0, ex.Message, "خطا  "
                          , "تائید", "", ""
                          , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1
                          , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);

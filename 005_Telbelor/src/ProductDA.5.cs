@@ -1,5 +1,5 @@
 using System;
-using Janus.Windows.UI.CommandBars;
+using Telbelor.DA;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;

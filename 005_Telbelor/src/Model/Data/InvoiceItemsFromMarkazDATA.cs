@@ -3,10 +3,10 @@ namespace Telbelor.Model.Data
     public class InvoiceItemsFromMarkazDATA
     {
         private int _InvoiceItemsFromMarkazId;
-        private int _InvoiceFromMarkozId;
+        private int _InvoiceFromMarkazId;
         private int _ProductId;
-        private float _Few;
-        private double _Price;
+        private decimal _Few;
+        private decimal _Price;
         private double _Ezafat;
         private double _Takhfif;
         private string _Description;
@@ -17,22 +17,22 @@ namespace Telbelor.Model.Data
             get { return _InvoiceItemsFromMarkazId; }
             set { _InvoiceItemsFromMarkazId = value; }
         }
-        public int InvoiceFromMarkozId
+        public int InvoiceFromMarkazId
         {
-            get { return _InvoiceFromMarkozId ; }
-            set { _InvoiceFromMarkozId  = value; }
+            get { return _InvoiceFromMarkazId ; }
+            set { _InvoiceFromMarkazId  = value; }
         }
         public int ProductId
         {
             get { return _ProductId; }
             set { _ProductId = value; }
         }
-        public float Few
+        public decimal Few
         {
             get { return _Few; }
             set { _Few = value; }
         }
-        public double Price
+        public decimal Price
         {
             get { return _Price; }
             set { _Price = value; }
@@ -52,5 +52,17 @@ namespace Telbelor.Model.Data
             get { return _Description; }
             set { _Description = value; }
         }
+        public int AnbarId { get; set; }
+        public string ProductCode { get; set; }
+        public int BaseUOMId { get; set; }
+        public int UOMId { get; set; }
+        public decimal FewInUOM { get; set; }
+        public decimal DiscountPercent { get; set; }
+        public decimal DiscountValue { get; set; }
+        public decimal SubTotalPrice { get; set; }
+        public decimal TotalPrice { get; set; }
+        public decimal Maliat { get; set; }
+        public decimal Avarez { get; set; }
+        public int MohlatTasviyeh { get; set; }
     }
 }

@@ -26,4 +26,10 @@ namespace Telbelor.Model.Data.KFCQRBarcode
 
         public static string ToJson(this Requset json) => JsonConvert.SerializeObject(json, Converter.Settings);
     }
+
+    // The one JSON setting set the reply and the request are read and written with.
+    internal static class Converter
+    {
+        public static readonly JsonSerializerSettings Settings = new JsonSerializerSettings { MetadataPropertyHandling = MetadataPropertyHandling.Ignore, DateParseHandling = DateParseHandling.None };
+    }
 }
