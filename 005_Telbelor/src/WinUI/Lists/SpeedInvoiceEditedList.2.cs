@@ -1,7 +1,6 @@
 using Janus.Windows.EditControls;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
-using Telbelor.ReportViewer;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

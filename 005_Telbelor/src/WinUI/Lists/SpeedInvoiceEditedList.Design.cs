@@ -1,6 +1,5 @@
 namespace Telbelor.WinUI.Lists
 {
-        using ClassLibrary;
         using Telbelor.DA;
         using Microsoft.VisualBasic;
         using System;

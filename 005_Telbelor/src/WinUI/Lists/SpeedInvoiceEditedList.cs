@@ -11,7 +11,6 @@ using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model;
 using System.ComponentModel;
-using Telbelor.WinUI.General_Reports;
 
 namespace Telbelor.WinUI.Lists
 {
@@ -20,6 +19,18 @@ namespace Telbelor.WinUI.Lists
         string myWhereStr = "";
         string WhereDateSqlDataGrid = "";
         string WhereUserId = "";
+        char MyInvoiceType;
+        private ToolStripMenuItem t1;
+        CommonDA m_CommonDA;
+        SpeedInvoiceEditedSourceDA m_SpeedInvoiceEditedSourceDA;
+        SpeedInvoiceEditedSourceItemDA m_SpeedInvoiceEditedSourceItemDA;
+        SpeedInvoiceEditedDestDA m_SpeedInvoiceEditedDestDA;
+        SpeedInvoiceEditedDestItemDA m_SpeedInvoiceEditedDestItemDA;
+        MyPcDefaultDA m_MyPcDefaultDA;
+        SoftwareSettingDA m_SoftwareSettingDA;
+        SetupNetDA m_SetupNetDA;
+        UserDA m_UserDA;
+        SpeedInvoiceDA m_SpeedInvoiceDA;
 
         /// <summary>
         /// Builds the whole screen once. The invoice type chooses which location columns can
