@@ -5,18 +5,10 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
-using POS_PC.Classes;
-using POS_PC.Classes.Config;
-using POS_PC.DataAccess.DAO;
-using POS_PC.DataAccess.DAO.Setup;
-using POS_PC.WinUI.Forms.CrystalForm;
-using POS_PC.WinUI.Forms.PublicForms;
-using POS_PC.WinUI.UserControls;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.CrystalForm;
 
-using POS_PC.WinUI.Forms.Setup;
 using PosInterface;
 
 namespace Telbelor.WinUI.Lists

@@ -18,11 +18,9 @@ using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using System.Data.SqlClient;
-using MD.PersianDateTime;
 
 using System.Data.OleDb;
 
-using The_SMS_Sender_BLL;
 using Telbelor.WinUI.Forms.ReportsForm;
 
 namespace Telbelor.WinUI.Lists

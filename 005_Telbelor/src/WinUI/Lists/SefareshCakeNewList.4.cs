@@ -8,11 +8,9 @@ using System.Security.Principal;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using Telbelor.Model.Setting;
 using System.IO.Ports;
-using Telbelor.WinUI.Classes.SamandServerClass;
 using Telbelor.WinUI.Forms.ReportsForm;
-using SSPPCLib;    
+using KFCQRBarcode = Telbelor.Model.Data.KFCQRBarcode;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -3,7 +3,6 @@ using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.KFCQRBarcode;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.Model.Domain;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;

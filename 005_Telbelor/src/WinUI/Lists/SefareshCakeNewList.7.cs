@@ -15,7 +15,6 @@ using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.Model.Data;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using Telbelor.WinUI.Forms.RestService;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.Model.DTO;
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.WinUI.Forms;
-using Model.Classes;
+using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Janus.Windows.GridEX;
@@ -15,6 +15,165 @@ namespace Telbelor.WinUI.Lists
 {
     public partial class SefareshCakeNewList : Form
     {
+        CommonDA m_CommonDA;
+        SetupNetDA m_SetupNetDA;
+        SoftwareSettingDA m_SoftwareSettingDA;
+        InvoicePrintSettingDA m_InvoicePrintSettingDA;
+        CustomerDA m_CustomerDA;
+        UserDA m_UserDA;
+        SefareshCakeDA m_SefareshCakeDA;
+        SefareshCakeItemDA m_SefareshCakeItemDA;
+        MyPcDefaultDA m_MyPcDefaultDA;
+        InvoiceDA m_InvoiceDA;
+
+        private string ColumnSearch = "SefareshCakeNumber";
+        private string WhereSqlDataGrid = "";
+        private string WhereSefareshStatusSqlDataGrid = "";
+        private string WhereTahvilDateSqlDataGrid = "";
+        private string WhereSefareshUserSqlDataGrid = "";
+        private string _SortMode = " ASC ";
+        private bool _TitleClick = false;
+        private ToolStripMenuItem t1;
+        public SefareshCakeDATA My_SefareshCakeDATA;
+
+        public SefareshCakeNewList() : this(0, true, false, 0)
+        {
+        }
+
+        /// <summary>
+        /// Opens the list on the orders of status _Status (comboBox1's index), the status combo
+        /// enabled or not. With _ByDays the delivery dates run from today to _Days days ahead,
+        /// otherwise they are today's.
+        /// </summary>
+        public SefareshCakeNewList(int _Status, bool _EnabledStatusComboBox, bool _ByDays, int _Days)
+        {
+            InitializeComponent();
+            m_CommonDA = new CommonDA();
+            m_SetupNetDA = new SetupNetDA();
+            m_SoftwareSettingDA = new SoftwareSettingDA();
+            m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
+            m_CustomerDA = new CustomerDA();
+            m_UserDA = new UserDA();
+            m_SefareshCakeDA = new SefareshCakeDA();
+            m_SefareshCakeItemDA = new SefareshCakeItemDA();
+            m_MyPcDefaultDA = new MyPcDefaultDA();
+            m_InvoiceDA = new InvoiceDA();
+
+            comboBox1.SelectedIndex = _Status;
+            comboBox1.Enabled = _EnabledStatusComboBox;
+            WhereSefareshStatusSqlDataGrid = " ( dbo.SefareshCake.Status = " + _Status + ") ";
+
+            DataSet ds = m_UserDA.FindAllUser(" Where ( IsActive = 1 ) ");
+            DataRow newrow = ds.Tables["Users"].NewRow();
+            newrow["UserName"] = "همه کاربران";
+            newrow["UserId"] = 0;
+            ds.Tables["Users"].Rows.Add(newrow);
+            comboBox_User.DataSource = ds.Tables["Users"];
+            comboBox_User.DisplayMember = "UserName";
+            comboBox_User.ValueMember = "UserId";
+            comboBox_User.SelectedValue = HomePage.CurrentUser_Data.UserId;
+            WhereSefareshUserSqlDataGrid = " ( dbo.SefareshCake.UserId = " + Convert.ToInt32(comboBox_User.SelectedValue) + ")";
+
+            maskedEditBox_Mosavi.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+            maskedEditBox_Kamtar.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+            maskedEditBox_Bishtar.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+            maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+            maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now.AddDays(_Days));
+            // The date buttons set the delivery date clause and load the grid.
+            if (_ByDays)
+            {
+                radioButton_Mabayn.Checked = true;
+                button_Mabayn_Click(null, null);
+            }
+            else
+            {
+                radioButton_Mosavi.Checked = true;
+                button_Mosavi_Click(null, null);
+            }
+
+            dataGridView1.Columns["SefareshCakeId"].Visible = false;
+            dataGridView1.Columns["SefareshCakeNumber"].HeaderText = "شماره سفارش";
+            dataGridView1.Columns["SefareshDahandehName"].HeaderText = "سفارش دهنده";
+            dataGridView1.Columns["SefareshDahandehTel"].HeaderText = "تلفن سفارش دهنده";
+            dataGridView1.Columns["TahivilGirandehName"].HeaderText = "سفارش گیرنده";
+            dataGridView1.Columns["TahivilGirandehTel"].HeaderText = "تلفن سفارش گیرنده";
+            dataGridView1.Columns["SefareshDate"].HeaderText = "تاریخ سفارش";
+            dataGridView1.Columns["TahvilDate"].HeaderText = "تاریخ تحویل";
+            dataGridView1.Columns["TahvilTime"].HeaderText = "زمان تحویل";
+            dataGridView1.Columns["BeyanehNaghd"].HeaderText = "بیعانه نقدی";
+            dataGridView1.Columns["BeyanehCart"].HeaderText = "بیعانه کارت";
+            dataGridView1.Columns["Comment"].HeaderText = "توضیحات";
+            dataGridView1.Columns["TahvilStatus"].HeaderText = "وضعیت سفارش";
+            dataGridView1.Columns["UserName"].HeaderText = "نام کاربر";
+            dataGridView1.Columns["BeyanehNaghd"].DefaultCellStyle.Format = "N0";
+            dataGridView1.Columns["BeyanehCart"].DefaultCellStyle.Format = "N0";
+
+            // The column menu: each column as the user last left it, the order number always shown.
+            IList<ListColumnDTO> ColumnDtoList = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "ColSefareshCakeNewList");
+            for (int i = 1; i < dataGridView1.ColumnCount; i++)
+            {
+                t1 = new ToolStripMenuItem();
+                t1.CheckOnClick = true;
+                t1.Text = dataGridView1.Columns[i].HeaderText;
+                t1.Name = dataGridView1.Columns[i].Name;
+                t1.Checked = true;
+                t1.Enabled = t1.Name != "SefareshCakeNumber";
+                for (int j = 0; j < ColumnDtoList.Count; j++)
+                {
+                    if (t1.Enabled && "ColSefareshCakeNewList" + t1.Name == ColumnDtoList[j].Name)
+                    {
+                        t1.Checked = ColumnDtoList[j].HasShow;
+                        dataGridView1.Columns[i].Visible = ColumnDtoList[j].HasShow;
+                        dataGridView1.Columns[i].Width = ColumnDtoList[j].ColWidth;
+                        break;
+                    }
+                }
+                contextMenuStrip1.Items.Add(t1);
+            }
+            dataGridView1.ContextMenuStrip = contextMenuStrip1;
+
+            if (dataGridView1.Rows.Count > 0)
+            {
+                int SefareshCakeId = Convert.ToInt32(dataGridView1.Rows[0].Cells["SefareshCakeId"].Value);
+                RefreshDataGridViewDown(SefareshCakeId);
+                RefreshDataGridViewAmaniDown(SefareshCakeId);
+            }
+            label_NoeSortValue.Text = "صعودی";
+            label_SearchValue.Text = "شماره سفارش";
+            textBox_StartWith.Select();
+        }
+
+        /// <summary>
+        /// Opens the current order for editing while it is undelivered (0) or ready (2); a
+        /// delivered (1) or blacklisted (3) order is not edited.
+        /// </summary>
+        private void EditSefareshRow()
+        {
+            if (dataGridView1.CurrentRow != null)
+            {
+                SefareshCakeDATA data = m_SefareshCakeDA.GetById(Convert.ToInt32(dataGridView1.CurrentRow.Cells["SefareshCakeId"].Value));
+                if (data == null)
+                {
+                    MessageBox.Show("سفارش مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    RefreshGrid();
+                    return;
+                }
+                switch (data.Status)
+                {
+                    case 0:
+                    case 2:
+                        new SefareshCakeNewForm(data).ShowDialog();
+                        RefreshGrid();
+                        break;
+                    case 1:
+                        MessageBox.Show("کاربر گرامی : \n\nسفارش مورد نظر تحویل داده شده است و قابل اصلاح نمی باشد");
+                        break;
+                    case 3:
+                        MessageBox.Show("کاربر گرامی : \n\nسفارش مورد نظر در لیست سیاه قرار دارد و قابل اصلاح نمی باشد");
+                        break;
+                }
+            }
+        }
 
         /// <summary>
         /// Deletes the current order after confirmation and, for a delivered order that has an
