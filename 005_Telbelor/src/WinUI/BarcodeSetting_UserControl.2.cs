@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Janus.Data;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 

@@ -15,7 +15,6 @@ using Telbelor.Model;
 using Telbelor.Model.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Janus.Windows.GridEX.Export;
 
 using System.Data.SqlClient;
 

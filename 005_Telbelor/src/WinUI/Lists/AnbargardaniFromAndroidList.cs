@@ -10,7 +10,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using System.Collections;
 using Janus.Windows.GridEX;
-using BlLayer;
 using Telbelor.Model;
 using Microsoft.Office.Interop.Excel;
 

@@ -6,10 +6,7 @@ using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.DA.Impl;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Messages;
-using Telbelor.WinUI.Records;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Net;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.Model.DAO;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;

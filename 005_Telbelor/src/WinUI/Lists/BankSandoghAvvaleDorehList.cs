@@ -1,4 +1,3 @@
-using Telbelor.Common.Messages;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;

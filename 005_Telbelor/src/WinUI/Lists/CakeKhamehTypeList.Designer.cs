@@ -1,4 +1,3 @@
-using Telbelor.PosClasses;
 using Telbelor.DA;
 
 namespace Telbelor.WinUI.Lists

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
-using Telbelor.Enums;
-using Telbelor.PosClasses;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
 

@@ -9,24 +9,10 @@ using System.Data.Common;
 using Janus.Windows.EditControls;
 using Telbelor;
 using Telbelor.DA;
-using Telbelor.DA.ReportDA;
 using Telbelor.Model.Data;
-using MaliSoftware;
 
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
-using Telbelor.WinUI.Forms.ReportForm;
-using Telbelor.WinUI.Forms.ReportForm.GozaresheMosht;
-using Telbelor.WinUI.Forms.ReportForm.BalanceForm;
-using Telbelor.WinUI.Forms.ReportForm.GradeforForm;
-using Telbelor.WinUI.Forms.ReportForm.Sanad;
-using Telbelor.WinUI.Forms.ReportForm.FaktorForm;
-using Telbelor.WinUI.Forms.ReportForm.Anbar;
-using Telbelor.WinUI.Forms.ReportForm.AccountForm;
-using Telbelor.WinUI.Forms.EDITORS;
-using Welvevik.Operation;
-using Welvevik.Helper;
-using Welvevik.Structure.NewGridEx;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -9,9 +9,7 @@ using System.Collections;
 using Telbelor.Model;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
-using Telbelor.WinUI.Common;
 using System.Linq;
-using WarrantyManagement.BLL;
 
 
 namespace Telbelor.WinUI.Lists

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ExtensionMethods;
 using Telbelor.DA;
 using System.Net;
 using Telbelor.Model.Data;

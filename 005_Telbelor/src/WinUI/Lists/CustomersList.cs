@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Commander;
 using System.Collections.Generic;
-using Janus.Data;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;

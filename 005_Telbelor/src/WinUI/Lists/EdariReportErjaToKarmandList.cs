@@ -9,9 +9,7 @@ using Janus.Windows.GridEX.EditControls;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System.Collections.Generic;
-using Telbelor.Dapper;
 using System.Linq;
-using Telbelor.WinUI.Reports.Erja;
 using System.Linq.Expressions;
 
 namespace Telbelor.WinUI.Lists

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Net;
 using System.Windows.Forms;
-using Janus.Data;
 using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.Data;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Telbelor.WinUI.Controls.Commons;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 

@@ -9,9 +9,6 @@ using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Databasecontrol;
-using Micromind.DataControls;
-using PosControl;
 
 namespace Telbelor.WinUI.Lists
 {

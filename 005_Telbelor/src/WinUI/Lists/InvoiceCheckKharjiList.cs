@@ -4,20 +4,14 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.WinUI.DataSetting;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.Dock;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.EditControls;
-using Telbelor.WinUI.DataSetting.Buying;
-using Telbelor.WinUI.DataSetting.Selling;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Databasecontrol;
-using Micromind.DataControls;
-using PosControl;
 
 namespace Telbelor.WinUI.Lists
 {

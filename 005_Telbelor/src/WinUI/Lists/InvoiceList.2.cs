@@ -7,8 +7,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Domain;
-using Telbelor.WinUI.Forms.Invoice;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.WinUI.Lists

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.DataModel;
 using Telbelor.WinUI.Forms;
-using Telbelor.CommonLibrary.WinControl;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
-using PcPosi;
 using Telbelor.WinUI.Forms.CrystalForm;
    
 

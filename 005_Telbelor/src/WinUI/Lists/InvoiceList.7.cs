@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Telbelor.Model.Data.InvoiceATTR;
 
 
 using System.Data.SqlClient;
@@ -14,31 +13,19 @@ using System.Net;
 using Telbelor.WinUI.Forms;
 
 using Telbelor.DA;
-using Telbelor.DA.Bank;
-using Telbelor.DA.Financial;
-using Telbelor.DA.Product;
-using Telbelor.DA.DTOConverter.Product;
-using Telbelor.DA.Financial.DTOConverter;
-using Telbelor.Model.Data.CustomerATTR;
 using Janus.Windows.GridEX;
 
-using Telbelor.DA.Car;
 
 
 using PosInterface;
-using Telbelor.DA.Bank.Converter;
 using System.Drawing.Printing;
-using Telbelor.DA.UOM;
 using System.Reflection;
 using Telbelor.WinUI.Lists;
 using PcPosClassLibrary;
-using Telbelor.DA.BedBesDA;
-using Telbelor.Model.BedBes;
 
 using SolriVel;
 
 using Microsoft.Win32;
-using SerialAPI;
 	
 
 namespace Telbelor.WinUI.Lists

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PCS.Core.Sales.Model;
-using PCS.Core.Sales.Enum;
-using PCS.Core.User.Logic;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;

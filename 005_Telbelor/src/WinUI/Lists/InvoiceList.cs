@@ -7,8 +7,6 @@ using System.Net;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.DTO;
 using Telbelor.Model;
-using Reports_Invoice.XSD;
-using Mapping = Telbelor.Model.Mapping;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -7,13 +7,10 @@ using Telbelor;
 using Janus.Windows.GridEX;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.WinUI.SearchForms;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Forms.DataSet;
-using LicenceCenter;
 using Telbelor.Model.DTO;
-using Telbelor.Code;
 namespace Telbelor.WinUI.Lists
 {
     public partial class Invoice_TolidList : BaseList1

@@ -4,9 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Model.Info;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Filters;
 using Telbelor.WinUI.Forms;
 
 namespace Telbelor.WinUI.Lists

@@ -9,9 +9,7 @@ using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.PrintDialogForms;
 
-using Telbelor.WinUI.PrintDialogForms.Printer_PanelClass;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -12,7 +12,6 @@ using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
-using MyPersianDateInterface;
 using Janus.Windows.ExplorerBar;
 using Telbelor.Model.Data.KFCQRBarcode;
 #endregion

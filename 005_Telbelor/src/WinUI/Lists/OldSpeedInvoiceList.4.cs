@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.BusineesLogic;
 using Telbelor.Model.Data;
 using System.Drawing.Printing;
 using CrystalDecisions.Shared;
@@ -12,14 +11,11 @@ using Telbelor.DA.PrintDA;
 using Telbelor.WinUI.Forms.ReportsForm;
 using System.Net;
 using System.Data.SqlClient;
-using Telbelor.Model.Data.PaygiriKhoroodDATA;
 using Telbelor.Model.Data.PrintDATA;
 using Newtonsoft.Json;
 using System.Data;
-using Telbelor.BusineesLogic.PaygiriKhoroodBLL;
 using System.Xml.Serialization;
 using Telbelor.Model.Data.KFCQRBarcode;
-using Telbelor.Model.Data.FreeFromPrinterDATA;
 namespace Telbelor.WinUI.Lists
 {
     public partial class OldSpeedInvoiceList : BaseList1

@@ -18,9 +18,7 @@ using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data.PrintDATA;
 using System.ComponentModel;
 using Exception = System.Exception;
-using pecpc;
 using System.Drawing.Printing;
-using FarasuiFiscal;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -6,11 +6,9 @@ namespace Telbelor.WinUI.Lists
     using System.Drawing.Printing;
     using System.Windows.Forms;
     using Janus.Windows.GridEX;
-    using Practice.Logic;
     using Telbelor.DA;
     using Telbelor.Model.Data;
     using CrystalDecisions.Shared;
-    using Janus.Windows.GridEX.Export;
     using Janus.Windows.GridEX.EditControls;
 
 

@@ -3,9 +3,6 @@ using PosInterface;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Janus.Windows.GridEX;
-using Welvevik.Utils.Infra;
-using Welvevik.Utils.Data;
-using Welvevik.Utils.SQutils;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Utils;
 
 namespace Telbelor.WinUI.Lists
 {

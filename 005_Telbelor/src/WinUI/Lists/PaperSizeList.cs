@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
-using Praise;
 using Telbelor.WinUI.Forms;
  
 

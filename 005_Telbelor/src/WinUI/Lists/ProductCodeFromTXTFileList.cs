@@ -8,8 +8,6 @@ using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Print;
-using Telbelor.WinUI.Print.CrystalPrint;
 
 namespace Telbelor.WinUI.Lists
 {

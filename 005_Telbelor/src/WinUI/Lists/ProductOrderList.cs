@@ -10,7 +10,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
-using Telbelor.Model.Validation;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 

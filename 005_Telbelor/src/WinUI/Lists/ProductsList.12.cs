@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Welvevik.Common;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -1,13 +1,10 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Janus.Windows.GridEX;
-using pec.pcpos;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Logic;
-using PcPos;
 using System;
 using System.Collections.Generic;
 using System.Data;

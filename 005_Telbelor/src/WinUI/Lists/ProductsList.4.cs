@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Net;
 using System.Windows.Forms;
-using InTopCorporatePcPos.DTO;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;

@@ -6,7 +6,6 @@ using Telbelor.DA;
 using Telbelor.WinUI;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
-using VPCPOSDLL.Class;
 using Janus.Windows.UI.CommandBars;
 using PosInterface;
 using Commander;

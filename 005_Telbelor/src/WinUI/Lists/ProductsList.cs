@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Framwork;
-using Telbelor.WinUI.Reports.ProductReports;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.DTO;
 using System.Collections;

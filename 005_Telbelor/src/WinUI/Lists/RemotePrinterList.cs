@@ -8,7 +8,6 @@ using Telbelor.WinUI.Forms;
 using System.Runtime.InteropServices;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX;
-using Telbelor.WinUI.Others;
 using System.Linq;
 using System.Data;
 

@@ -9,7 +9,6 @@ using Janus.Windows.UI.CommandBars;
 
 using System.Data.SqlClient;
 using System.Data.Odbc;
-using FirebirdSql.Data.Firebird;
 using System.Data.OleDb;
 
 
@@ -17,9 +16,6 @@ using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 
-using Telbelor.WinUI.Objects;
-using Telbelor.WinUI.Objects.StaticObjects;
-using Telbelor.WinUI.Objects.FunctionObjects;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Forms.DataSet;

@@ -8,7 +8,6 @@ using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Forms;
-using Telbelor.Classes.TozihatKala;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -4,12 +4,8 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using AxTINYLib;
-using DataLayer;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using KP.Welvevik.Classes.Reports;
-using KP.Welvevik.Classes.Common;
-using KP.Welvevik.Classes.Common.Utility;
 
 #endregion
 

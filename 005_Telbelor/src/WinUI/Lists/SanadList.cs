@@ -7,13 +7,10 @@ using Janus.Windows.UI.Tab;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
-using Telbelor.Config;
-using Telbelor.WinUI.PersiaCalendar;
 using Telbelor.Model.Data;
 using Telbelor.Model;
 using Telbelor.DA;
 using System.Collections.Generic;
-using GMap.NET;
 using Newtonsoft.Json;
 
 namespace Telbelor.WinUI.Lists

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.Model.DAL;
 using Telbelor.Model.Data;
-using Telbelor.DA.Factory;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Reports.Automat;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Forms;
 

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Telbelor.Model.Data;
-using Telbelor.Model.Domain;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Additions;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -6,15 +6,8 @@ using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
-using Telbelor.Model.Access;
 using Telbelor.Model.Data;
-using Telbelor.Model.Filter;
-using Telbelor.Model.Function;
-using Telbelor.Model.List;
-using Telbelor.Model.Security;
-using Telbelor.WinUI.Helpers;
 using System.Reflection;
-using Telbelor.WinUI.Helpers.Error_Handling;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
 

@@ -10,7 +10,6 @@ using Telbelor.WinUI;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;
-using Telbelor.WinUI.Panels;
 using System.Net;
 
 namespace Telbelor.WinUI.Lists

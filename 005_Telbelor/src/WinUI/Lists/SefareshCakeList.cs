@@ -4,20 +4,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using Telbelor.DA;
-using Telbelor.Messages;
-using Telbelor.WinUI.DIaLog;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.Prints;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.Prints.Cash1;
-using Telbelor.WinUI.Prints.PrintKhoordeh;
-using Telbelor.WinUI.Prints.PrintRiz;
-using Telbelor.WinUI.Prints.PrintReciveDan;
-using Telbelor.WinUI.Prints.PrintReciveKeshteh;
-using Telbelor.WinUI.Prints.PrintReciveKhoshkbar;
-using Telbelor.WinUI.Prints.PrintReciveMorgh;
-using Telbelor.WinUI.Forms.FormsMDI_v3;
 
 
 namespace Telbelor.WinUI.Lists

@@ -15,7 +15,6 @@ using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.BaseInformations;
 using Telbelor.WinUI.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;

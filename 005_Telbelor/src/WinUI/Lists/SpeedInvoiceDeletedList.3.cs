@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using MsgBox = Telbelor.WinUI.Classes.MsgBox;
 using System.Data.SqlClient;
 
 namespace Telbelor.WinUI.Lists

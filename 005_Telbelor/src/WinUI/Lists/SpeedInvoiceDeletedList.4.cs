@@ -2,7 +2,6 @@ using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;
-using Telbelor.WinUI.BaseForms;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.ReportsForm;

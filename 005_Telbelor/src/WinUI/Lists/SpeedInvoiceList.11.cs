@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.Core;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Telbelor.Controls;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.Data.PrintDATA;

@@ -6,8 +6,6 @@ using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
 using System.Collections.Generic;
 using Telbelor.Model.DTO;
-using Telbelor.Model.Global;
-using Telbelor.WinUI.Charts;
 
 
 namespace Telbelor.WinUI.Lists

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using Telbelor.WinUI.PublicMessageForm;
 using Telbelor.Model.DTO;
 using System.IO;
 namespace Telbelor.WinUI.Lists

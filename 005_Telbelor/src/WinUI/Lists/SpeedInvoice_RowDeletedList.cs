@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
-using Telbelor.WinUI.BaseForm;
 
 namespace Telbelor.WinUI.Lists
 {

@@ -1,4 +1,3 @@
-using Telbelor.BUS;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Telbelor.WinUI.Buttons;
 using TreeView = System.Windows.Forms.TreeView;
 using Label = System.Windows.Forms.Label;
 using System.ComponentModel;

@@ -2,9 +2,6 @@ using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
-using Practice.WinUI;
-using Elrinia.BaseDataLayer;
-using Elrinia.CommonControl;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.MyUserControl;
 
