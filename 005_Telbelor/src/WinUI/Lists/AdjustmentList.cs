@@ -259,10 +259,10 @@ private void AdjustmentList_Load(object sender, EventArgs e)
     }
     dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
     dataGridView2.Visible = false;
-    int Left = m_SetupNetDA.GetIdByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "AdjustmentListFormLeft");
-    int Top = m_SetupNetDA.GetIdByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "AdjustmentListFormTop");
-    int Height = m_SetupNetDA.GetIdByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "AdjustmentListFormHeight");
-    int Width = m_SetupNetDA.GetIdByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "AdjustmentListFormWidth");
+    int Left = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "AdjustmentListFormLeft");
+    int Top = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "AdjustmentListFormTop");
+    int Height = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "AdjustmentListFormHeight");
+    int Width = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "AdjustmentListFormWidth");
     if (Height > 0 && Width > 0)
     {
         this.Left = Left;
@@ -274,11 +274,11 @@ private void AdjustmentList_Load(object sender, EventArgs e)
     _IsFirstDoreh = m_SanadDA.IsFirstDoreh();
     if (_IsFirstDoreh == true)
     {
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.AdjustmentFirstDoreh == false && Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == false)
+        if (HomePage.CurrentUser_Data.AdjustmentFirstDoreh == false && HomePage.CurrentUser_Data.SuperVisor == false)
         {
             this.Close();
         }
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.NewAdjustmentFirstDoreh == true || Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == true)
+        if (HomePage.CurrentUser_Data.NewAdjustmentFirstDoreh == true || HomePage.CurrentUser_Data.SuperVisor == true)
         {
             New_toolStripButton.Enabled = true;
         }
@@ -286,7 +286,7 @@ private void AdjustmentList_Load(object sender, EventArgs e)
         {
             New_toolStripButton.Enabled = false;
         }
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.EditAdjustmentFirstDoreh == true || Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == true)
+        if (HomePage.CurrentUser_Data.EditAdjustmentFirstDoreh == true || HomePage.CurrentUser_Data.SuperVisor == true)
         {
             Edit_toolStripButton.Enabled = true;
         }
@@ -294,7 +294,7 @@ private void AdjustmentList_Load(object sender, EventArgs e)
         {
             Edit_toolStripButton.Enabled = false;
         }
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.DeleteAdjustmentFirstDoreh == true || Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == true)
+        if (HomePage.CurrentUser_Data.DeleteAdjustmentFirstDoreh == true || HomePage.CurrentUser_Data.SuperVisor == true)
         {
             Delete_toolStripButton.Enabled = true;
         }
@@ -305,11 +305,11 @@ private void AdjustmentList_Load(object sender, EventArgs e)
     }
     else
     {
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.Adjustment == false && Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == false)
+        if (HomePage.CurrentUser_Data.Adjustment == false && HomePage.CurrentUser_Data.SuperVisor == false)
         {
             this.Close();
         }
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.NewAdjustment == true || Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == true)
+        if (HomePage.CurrentUser_Data.NewAdjustment == true || HomePage.CurrentUser_Data.SuperVisor == true)
         {
             New_toolStripButton.Enabled = true;
         }
@@ -317,7 +317,7 @@ private void AdjustmentList_Load(object sender, EventArgs e)
         {
             New_toolStripButton.Enabled = false;
         }
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.EditAdjustment == true || Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == true)
+        if (HomePage.CurrentUser_Data.EditAdjustment == true || HomePage.CurrentUser_Data.SuperVisor == true)
         {
             Edit_toolStripButton.Enabled = true;
         }
@@ -325,7 +325,7 @@ private void AdjustmentList_Load(object sender, EventArgs e)
         {
             Edit_toolStripButton.Enabled = false;
         }
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.DeleteAdjustment == true || Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == true)
+        if (HomePage.CurrentUser_Data.DeleteAdjustment == true || HomePage.CurrentUser_Data.SuperVisor == true)
         {
             Delete_toolStripButton.Enabled = true;
         }
@@ -342,7 +342,7 @@ private void AdjustmentList_Load(object sender, EventArgs e)
     Sayer_toolStripButton.Visible = false;
     toolStripSeparator5.Visible = false;
     toolStripSeparator4.Visible = false;
-    if (Telbelor.WinUI.Forms.HomePage.TAG_CODE == "21")
+    if (HomePage.TAG_CODE == "21")
     {
         toolStrip1.Visible = false;
         toolStrip1.Enabled = false;
@@ -355,14 +355,14 @@ protected override void New_toolStripButton_Click(object sender, EventArgs e)
 {
     if (_IsFirstDoreh == true)
     {
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.NewAdjustmentFirstDoreh == false && Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == false)
+        if (HomePage.CurrentUser_Data.NewAdjustmentFirstDoreh == false && HomePage.CurrentUser_Data.SuperVisor == false)
         {
             return;
         }
     }
     else
     {
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.NewAdjustment == false && Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == false)
+        if (HomePage.CurrentUser_Data.NewAdjustment == false && HomePage.CurrentUser_Data.SuperVisor == false)
         {
             return;
         }
@@ -385,14 +385,14 @@ private void Edit()
 {
     if (_IsFirstDoreh == true)
     {
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.EditAdjustmentFirstDoreh == false && Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == false)
+        if (HomePage.CurrentUser_Data.EditAdjustmentFirstDoreh == false && HomePage.CurrentUser_Data.SuperVisor == false)
         {
             return;
         }
     }
     else
     {
-        if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.EditAdjustment == false && Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == false)
+        if (HomePage.CurrentUser_Data.EditAdjustment == false && HomePage.CurrentUser_Data.SuperVisor == false)
         {
             return;
         }
@@ -428,14 +428,14 @@ protected override void Delete_toolStripButton_Click(object sender, EventArgs e)
     {
         if (_IsFirstDoreh == true)
         {
-            if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.DeleteAdjustmentFirstDoreh == false && Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == false)
+            if (HomePage.CurrentUser_Data.DeleteAdjustmentFirstDoreh == false && HomePage.CurrentUser_Data.SuperVisor == false)
             {
                 return;
             }
         }
         else
         {
-            if (Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.DeleteAdjustment == false && Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.SuperVisor == false)
+            if (HomePage.CurrentUser_Data.DeleteAdjustment == false && HomePage.CurrentUser_Data.SuperVisor == false)
             {
                 return;
             }
@@ -655,10 +655,10 @@ private void AdjustmentList_Resize(object sender, EventArgs e)
 #region private void AdjustmentList_FormClosed(object sender, FormClosedEventArgs e)
 private void AdjustmentList_FormClosed(object sender, FormClosedEventArgs e)
 {
-    m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "AdjustmentListFormLeft", this.Location.X);
-    m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "AdjustmentListFormTop", this.Location.Y);
-    m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "AdjustmentListFormHeight", this.Height);
-    m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "AdjustmentListFormWidth", this.Width);
+    m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "AdjustmentListFormLeft", this.Location.X);
+    m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "AdjustmentListFormTop", this.Location.Y);
+    m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "AdjustmentListFormHeight", this.Height);
+    m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "AdjustmentListFormWidth", this.Width);
     dv = null;
 }
 #endregion

@@ -206,10 +206,10 @@ namespace Telbelor.WinUI.Lists
             Sayer_toolStripButton.Visible = false;
             toolStripSeparator4.Visible = false;
             toolStripSeparator5.Visible = false;
-            int formLeft = m_SetupNetDA.GetIdByName(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormLeft");
-            int formTop = m_SetupNetDA.GetIdByName(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormTop");
-            int formHeight = m_SetupNetDA.GetIdByName(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormHeight");
-            int formWidth = m_SetupNetDA.GetIdByName(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormWidth");
+            int formLeft = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormLeft");
+            int formTop = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormTop");
+            int formHeight = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormHeight");
+            int formWidth = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormWidth");
             // Saved bounds are applied only when both saved height and width are positive; left
             // and top are never applied on their own.
             if ((formHeight > 0) && (formWidth > 0))
@@ -219,8 +219,8 @@ namespace Telbelor.WinUI.Lists
                 this.Height = formHeight;
                 this.Width = formWidth;
             }
-            int WidthCakeMaghzTypeName = m_SetupNetDA.GetIdByName(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListCakeMaghzTypeName");
-            int WidthPriceAddedValue = m_SetupNetDA.GetIdByName(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListPriceAddedValue");
+            int WidthCakeMaghzTypeName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListCakeMaghzTypeName");
+            int WidthPriceAddedValue = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListPriceAddedValue");
             // A width of zero or less counts as not saved and keeps the designer width.
             if (WidthCakeMaghzTypeName > 0) { dataGridView1.Columns["CakeMaghzTypeName"].Width = WidthCakeMaghzTypeName; }
             if (WidthPriceAddedValue > 0) { dataGridView1.Columns["PriceAddedValue"].Width = WidthPriceAddedValue; }
@@ -534,16 +534,16 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         protected override void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
-            m_SetupNetDA.UpdateId(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeList" + e.Column.Name, dataGridView1.Columns[e.Column.Name].Width);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeList" + e.Column.Name, dataGridView1.Columns[e.Column.Name].Width);
         }
 
         private void CakeMaghzTypeList_FormClosed(object sender, FormClosedEventArgs e)
         {
             // These four keys must match the ones read in Load.
-            m_SetupNetDA.UpdateId(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(Forms.HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormWidth", this.Width);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormLeft", Location.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormTop", Location.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormHeight", this.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormWidth", this.Width);
             // Drops the static grid reference so no handler reaches this closed window's grid.
             dv = null;
         }

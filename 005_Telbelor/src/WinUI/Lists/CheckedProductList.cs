@@ -24,7 +24,7 @@ namespace Telbelor.WinUI.Lists
         private Telbelor.DA.Product_AnbarDA m_Product_AnbarDA;
         private Telbelor.DA.ProductMainGroupDA m_ProductMainGroupDA;
         private Telbelor.DA.ProductSubGroupDA m_ProductSubGroupDA;
-        private Telbelor.DA.ProductDA m_ProductDA;
+        private ProductDA m_ProductDA;
         private Telbelor.DA.Kitchen_ProductDA m_Kitchen_ProductDA;
         private Telbelor.DA.CommonDA m_CommonDA;
         
@@ -75,7 +75,7 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA = new Telbelor.DA.SetupNetDA();
             m_ProductMainGroupDA = new Telbelor.DA.ProductMainGroupDA();
             m_ProductSubGroupDA = new Telbelor.DA.ProductSubGroupDA();
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new ProductDA();
             // _SortMode is always " ASC " at construction, so the label starts at ascending.
             if(_SortMode==" ASC ")
             {
@@ -195,7 +195,7 @@ namespace Telbelor.WinUI.Lists
             m_AnbarDA = new Telbelor.DA.AnbarDA();
             m_ProductMainGroupDA = new Telbelor.DA.ProductMainGroupDA();
             m_ProductSubGroupDA = new Telbelor.DA.ProductSubGroupDA();
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new ProductDA();
             m_Product_AnbarDA = new Telbelor.DA.Product_AnbarDA();
             m_CommonDA = new Telbelor.DA.CommonDA();
 
@@ -313,7 +313,7 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA = new Telbelor.DA.SetupNetDA();
             m_ProductMainGroupDA = new Telbelor.DA.ProductMainGroupDA();
             m_ProductSubGroupDA = new Telbelor.DA.ProductSubGroupDA();
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new ProductDA();
             uiGroupBox_Anbar.Visible = false;
 
             if (_SortMode == " ASC ")
@@ -428,7 +428,7 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA = new Telbelor.DA.SetupNetDA();
             m_ProductMainGroupDA = new Telbelor.DA.ProductMainGroupDA();
             m_ProductSubGroupDA = new Telbelor.DA.ProductSubGroupDA();
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new ProductDA();
             m_AnbarDA = new Telbelor.DA.AnbarDA();
             // Puts the form in tag-printing mode. uiButton1_Click reads this flag after the
             // kitchen check.

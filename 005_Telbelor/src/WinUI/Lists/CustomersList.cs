@@ -26,7 +26,7 @@ namespace Telbelor.WinUI.Lists
         public static string WhereSqlSaken = "";
         public static string WhereSqlVaseteh = "";
         public static string _ContainText = "";
-        private Telbelor.DA.CustomerDA m_CustomerDA;
+        private CustomerDA m_CustomerDA;
         public CustomerData myCustomerData;
         private Telbelor.DA.CustomerPrintDA m_CustomerPrintDA;
         private Telbelor.DA.BankAccountsDA m_BankAccountsDA;
@@ -53,7 +53,7 @@ namespace Telbelor.WinUI.Lists
 
             DoubleClickIsForEdit = true;
             
-            m_CustomerDA = new Telbelor.DA.CustomerDA();
+            m_CustomerDA = new CustomerDA();
             m_BankAccountsDA = new Telbelor.DA.BankAccountsDA();
             m_CustomerPrintDA = new Telbelor.DA.CustomerPrintDA();
             m_SetupNetDA = new Telbelor.DA.SetupNetDA();
@@ -238,7 +238,7 @@ namespace Telbelor.WinUI.Lists
 
 
 
-            m_CustomerDA = new Telbelor.DA.CustomerDA();
+            m_CustomerDA = new CustomerDA();
             m_BankAccountsDA = new Telbelor.DA.BankAccountsDA();
             m_CustomerPrintDA = new Telbelor.DA.CustomerPrintDA();
             myCustomerData = new CustomerData();
@@ -427,7 +427,7 @@ namespace Telbelor.WinUI.Lists
         public CustomersList(char InputChar, string _ColumnSearch, bool _IsVaseteh)
         {
             InitializeComponent();
-            m_CustomerDA = new Telbelor.DA.CustomerDA();
+            m_CustomerDA = new CustomerDA();
             m_BankAccountsDA = new Telbelor.DA.BankAccountsDA();
             m_CustomerPrintDA = new Telbelor.DA.CustomerPrintDA();
             myCustomerData = new CustomerData();
@@ -1157,7 +1157,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "کاربر گرامی ، \n برای ارسال اس ام اس لطفااز طریق منوی تنظیمات مدیریتی / تنظیمات نرم افزار / قسمت امنیتی ، \n گزینه در این کامپیوتر ، ارسال اس ام اس انجام گیرد \n را علامتدار کنید .", " تائیدیه ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                        MsgBox.ShowMessage(0, "کاربر گرامی ، \n برای ارسال اس ام اس لطفااز طریق منوی تنظیمات مدیریتی / تنظیمات نرم افزار / قسمت امنیتی ، \n گزینه در این کامپیوتر ، ارسال اس ام اس انجام گیرد \n را علامتدار کنید .", " تائیدیه ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
 
                     }
                 }
@@ -1709,7 +1709,7 @@ namespace Telbelor.WinUI.Lists
                 CustomerData TheCustomerData = m_CustomerDA.GetById(CustomerId);
                 if (TheCustomerData == null)
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                     RefreshGrid();
                     return;
                 }
@@ -1726,7 +1726,7 @@ namespace Telbelor.WinUI.Lists
                 }
                 else
                 {
-                    Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "برای این طرف حساب شماره موبایلی ثبت نشده است ", "خطا ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "برای این طرف حساب شماره موبایلی ثبت نشده است ", "خطا ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
 
                 }
             }

@@ -31,7 +31,7 @@ namespace Telbelor.WinUI.Lists
         {
             InitializeComponent();
             m_OldSpeedInvoiceDA = new OldSpeedInvoiceDA();
-            m_CustomerDA = new Telbelor.DA.CustomerDA();
+            m_CustomerDA = new CustomerDA();
             m_CommonDA = new CommonDA();
             m_UserDA = new UserDA();
             m_SoftwareSettingDA = new SoftwareSettingDA();
@@ -343,7 +343,7 @@ namespace Telbelor.WinUI.Lists
             comboBox_User.DisplayMember = "UserName";
             comboBox_User.ValueMember = "UserId";
             dsUser = null;
-            comboBox_User.SelectedValue = Forms.HomePage.CurrentUser_Data.UserId;
+            comboBox_User.SelectedValue = HomePage.CurrentUser_Data.UserId;
 
             if (!_IsBargashti)
             {

@@ -303,10 +303,10 @@ namespace Telbelor.WinUI.Lists
         private void SearchSanadByCommentLineList_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Position and size are saved per user on close, under the keys Load reads back.
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineListFormWidth", this.Width);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineListFormLeft", Location.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineListFormTop", Location.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineListFormHeight", this.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineListFormWidth", this.Width);
         }
 
         private void SearchSanadByCommentLineList_Resize(object sender, EventArgs e)
@@ -318,7 +318,7 @@ namespace Telbelor.WinUI.Lists
         protected override void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
             // Each width change is written immediately, under the key the constructor reads.
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineList" + e.Column.Name, dataGridView1.Columns[e.Column.Name].Width);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SearchSanadByCommentLineList" + e.Column.Name, dataGridView1.Columns[e.Column.Name].Width);
         }
              
         private void PrintSanad_Click(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace Telbelor.WinUI.Lists
         private Telbelor.DA.Product_AnbarDA m_Product_AnbarDA;
         private Telbelor.DA.ProductMainGroupDA m_ProductMainGroupDA;
         private Telbelor.DA.ProductSubGroupDA m_ProductSubGroupDA;
-        private Telbelor.DA.ProductDA m_ProductDA;
+        private ProductDA m_ProductDA;
         private Telbelor.DA.CommonDA m_CommonDA;
 
         private string ColumnSearch = "ProductName";

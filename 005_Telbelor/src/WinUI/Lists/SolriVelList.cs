@@ -90,7 +90,7 @@ namespace Telbelor.WinUI.Lists
             { label_NoeSortValue.Text = "نزولی"; }
 
             dv = dataGridView1;
-            IList<Telbelor.Model.DTO.ListColumnDTO> list = m_SetupNetDA.FindDTO(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelList");
+            IList<Telbelor.Model.DTO.ListColumnDTO> list = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "SolriVelList");
 
        
             // When this user has no saved column settings, IP and network port are hidden. ScaleId
@@ -113,8 +113,8 @@ namespace Telbelor.WinUI.Lists
 
                             t1.Checked = true;
                             t1.Enabled = false;
-                            m_SetupNetDA.UpdateBool(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelList" + t1.Name, true);
-                            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelList" + t1.Name, 100);
+                            m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "SolriVelList" + t1.Name, true);
+                            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SolriVelList" + t1.Name, 100);
 
                         }
                         else
@@ -295,14 +295,14 @@ namespace Telbelor.WinUI.Lists
 
             // Visibility and width are saved under the same key for every click, including names
             // that reach the default case.
-            m_SetupNetDA.UpdateBool(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelList" + e.ClickedItem.Name, dv.Columns[e.ClickedItem.Name].Visible);
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelList" + e.ClickedItem.Name, dv.Columns[e.ClickedItem.Name].Width);
+            m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "SolriVelList" + e.ClickedItem.Name, dv.Columns[e.ClickedItem.Name].Visible);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SolriVelList" + e.ClickedItem.Name, dv.Columns[e.ClickedItem.Name].Width);
         }
 
         protected override void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
             // Every width change is saved at once, so the constructor finds it next time.
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelList" + e.Column.Name, dv.Columns[e.Column.Name].Width);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SolriVelList" + e.Column.Name, dv.Columns[e.Column.Name].Width);
         }
         #endregion
 
@@ -381,7 +381,7 @@ namespace Telbelor.WinUI.Lists
             else
             {
 
-                DialogResult dr = Telbelor.WinUI.Forms.MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", 
+                DialogResult dr = MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", 
                     System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button1,
                      System.Windows.Forms.MessageBoxOptions.RightAlign|System.Windows.Forms.MessageBoxOptions.RtlReading);
                 if (dr == DialogResult.OK)
@@ -580,10 +580,10 @@ namespace Telbelor.WinUI.Lists
         private void SolriVelList_FormClosed(object sender, FormClosedEventArgs e)
         {
             // The saved placement is read back in the Load handler.
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "SolriVelListFormWidth", this.Width);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SolriVelListFormLeft", this.Location.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SolriVelListFormTop", this.Location.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SolriVelListFormHeight", this.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "SolriVelListFormWidth", this.Width);
         }
 
         protected override void ToolStripMenuItem_Sayer1_Click(object sender, EventArgs e)

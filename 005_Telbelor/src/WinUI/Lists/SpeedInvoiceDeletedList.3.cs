@@ -536,7 +536,7 @@ namespace Telbelor.WinUI.Lists
         {
             if (dataGridView1.CurrentRow != null)
             {
-                if (Telbelor.WinUI.Classes.MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nبه وضعیت فاکتور دقت نمایید :که آیا فاکتور حذف شده کامل بوده و یا ناقص ؟   \n\nآیا از چاپ فاکتور مطمئن می باشید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+                if (MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nبه وضعیت فاکتور دقت نمایید :که آیا فاکتور حذف شده کامل بوده و یا ناقص ؟   \n\nآیا از چاپ فاکتور مطمئن می باشید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
                     return;
 
                 long SpeedInvoiceDeletedId = Convert.ToInt64(dataGridView1.CurrentRow.Cells["SpeedInvoiceDeletedId"].Value);
