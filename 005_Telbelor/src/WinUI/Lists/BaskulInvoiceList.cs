@@ -88,10 +88,10 @@ namespace Telbelor.WinUI.Lists
             int x = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "DefaultSearchColInvoiceList");
             switch (x)
             {
-                case (int)DefaultSearchCol.InvoiceNumber:
+                case 0:
                     ColumnSearch = "InvoiceNumber";
                     break;
-                case (int)DefaultSearchCol.FullName:
+                case 1:
                     ColumnSearch = "FullName";
                     break;
 

@@ -182,7 +182,7 @@ namespace Telbelor.WinUI.Lists
                     this.dataGridView1.DataSource = m_CakeKhamehTypeDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
                     return;
                 }
-                if (MsgBox.ShowMessage(MsgCaption.Saler, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.OK)
                 {
                     // The row is read again after confirmation because the dialog waits on the
                     // user, and another user may delete the row in the meantime.

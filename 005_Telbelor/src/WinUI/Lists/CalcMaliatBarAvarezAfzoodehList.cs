@@ -632,7 +632,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        MsgBox.ShowMessageFarsi(_Const.MsgBoxIcon.Hand
+                        MsgBox.ShowMessageFarsi(0
                           , "کاربر گرامی :\n\n" +
                           "به دلیل تغییر سرفصلهای مالیات و عوارض ، امکان حذف و یا اصلاح وجود ندارد", " "
                           , "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -670,7 +670,7 @@ namespace Telbelor.WinUI.Lists
                     if (tmpBoolKharid)
                     {
 
-                        if (MsgBox.ShowMessage(_Const.MsgBoxIcon.Hand, "آیا از حذف مطمئن هستید ؟", " ",
+                        if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ",
                                                      "بله", "خیر", "",
                                                      MessageBoxButtons.OKCancel,
                                                      MessageBoxIcon.Question,
@@ -692,7 +692,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        MsgBox.ShowMessageFarsi(_Const.MsgBoxIcon.Hand
+                        MsgBox.ShowMessageFarsi(0
                            , "کاربر گرامی :\n\n" +
                            "به دلیل تغییر سرفصلهای مالیات و عوارض ، امکان حذف و یا اصلاح وجود ندارد", " "
                            , "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);

@@ -493,7 +493,7 @@ namespace Telbelor.WinUI.Lists
                 }
                 else
                 {
-                    if (MsgBox.ShowMessage(DialougeTypes.MULTI_FUNCTIONAL,
+                    if (MsgBox.ShowMessage(0,
                                         " آیا از حذف سطر مربوطه مطمئن هستید ؟",
                                         " ",
                                         "بله",

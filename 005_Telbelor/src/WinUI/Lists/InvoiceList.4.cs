@@ -131,7 +131,7 @@ namespace Telbelor.WinUI.Lists
                 int UserId = m_InvoiceDA.GetUserIdByInvoiceId(p_Id);
                 // Only an OK result goes on to the delete checks. Cancel or closing the dialog
                 // falls through and does nothing.
-                if (MsgBox.ShowMessage(MessageBoxIcon.None, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "",
+                if (MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "",
                           MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                           MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != System.Windows.Forms.DialogResult.OK)
                 {
@@ -172,7 +172,7 @@ namespace Telbelor.WinUI.Lists
                             // The period end date is converted to Shamsi for the message only.
                             string m_ToDate = m_CommonDA.MiladiToShamsi(m_TaxAdvantage_Data.ToDate);
                             msg = "مالیات و عوارض تا تاریخ  " + m_ToDate + " محاسبه و ثبت شده است ، امکان حذف فاکتور وجود ندارد ";
-                            MsgBox.ShowMessageFarsi(MessageBoxIcon.None, "کاربر گرامی :\n\n" + msg, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                            MsgBox.ShowMessageFarsi(0, "کاربر گرامی :\n\n" + msg, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                                  MessageBoxDefaultButton.Button1);
                             return;
                         }
@@ -184,7 +184,7 @@ namespace Telbelor.WinUI.Lists
                         if (CanHazfTahator == false)
                         {
                             msg = "مبلغ مالیات و عوارض تاریخ این فاکتور محاسبه و سند تهاتر ثبت گردیده است ، امکان حذف فاکتور وجود ندارد";
-                            MsgBox.ShowMessage(MessageBoxIcon.None, "کابر گرامی : \n\n " + msg,
+                            MsgBox.ShowMessage(0, "کابر گرامی : \n\n " + msg,
                                                     " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                                                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;
@@ -196,7 +196,7 @@ namespace Telbelor.WinUI.Lists
                     int msiSefareshCakeInvoiceId = m_SefareshCakeDA.FindSefareshCakeInvoiceIdFromSanadId(SanadId);
                     if (msiSefareshCakeInvoiceId > 0)
                     {
-                        MsgBox.ShowMessageFarsi(MessageBoxIcon.None, "کاربر گرامی \n\nسند انتخاب شده مربوط به فاکتور تحویل کیک می باشد \nلذا با حذف تحویل کیک مربوطه این سند بطور اتوماتیک حذف می شود",
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی \n\nسند انتخاب شده مربوط به فاکتور تحویل کیک می باشد \nلذا با حذف تحویل کیک مربوطه این سند بطور اتوماتیک حذف می شود",
                                          " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         return;
                     }
@@ -271,7 +271,7 @@ namespace Telbelor.WinUI.Lists
                     int AnbarGardaniId = m_AnbarGardaniDA.GetAnbarGardaniIdFromInvoiceId(p_Id);
                     if (AnbarGardaniId > 0)
                     {
-                        MsgBox.ShowMessageFarsi(MessageBoxIcon.None, "کاربر گرامی : \n\nفاکتور مورد نظر مربوط به انبارگردانی شماره " + AnbarGardaniId.ToString() + " می باشد \n" +
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفاکتور مورد نظر مربوط به انبارگردانی شماره " + AnbarGardaniId.ToString() + " می باشد \n" +
                             "لذا جهت حذف این فاکتور ، انبارگردانی مربوطه را حذف نمایید",
                                                " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         return;
@@ -281,7 +281,7 @@ namespace Telbelor.WinUI.Lists
                     int DriverInvoiceId = m_DriverInvoiceItemDA.FindDriverInvoiceIdByInvoiceId(p_Id);
                     if (DriverInvoiceId > 0)
                     {
-                        MsgBox.ShowMessageFarsi(MessageBoxIcon.None, "کاربر گرامی : \n\nفاکتور مورد نظر در لیست فاکتورهای راننده پخش به شماره ثبت  " + DriverInvoiceId.ToString() + " می باشد \n"+
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفاکتور مورد نظر در لیست فاکتورهای راننده پخش به شماره ثبت  " + DriverInvoiceId.ToString() + " می باشد \n"+
                             "لذا جهت حذف این فاکتور ، باید از لیست فاکتورهای اختصاص داده شده به راننده پخش حذف گردد",
                                              " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         return;
@@ -612,7 +612,7 @@ namespace Telbelor.WinUI.Lists
                         TaxAdvantageDATA m_TaxAdvantage_Data = m_TaxAdvantageDA.GetById(TaxAdvantageId);
                         string m_ToDate = m_CommonDA.MiladiToShamsi(m_TaxAdvantage_Data.ToDate);
                         msg = "مالیات و عوارض تا تاریخ  " + m_ToDate + " محاسبه و ثبت شده است ، امکان اصلاح فاکتور وجود ندارد ";
-                        MsgBox.ShowMessageFarsi(MessageBoxIcon.None, "کاربر گرامی :\n\n" + msg, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی :\n\n" + msg, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                              MessageBoxDefaultButton.Button1);
                         return;
                     }
@@ -623,7 +623,7 @@ namespace Telbelor.WinUI.Lists
                     if (CanHazfTahator == false)
                     {
                         msg = "مبلغ مالیات و عوارض تاریخ این فاکتور محاسبه و سند تهاتر ثبت گردیده است ، امکان اصلاح فاکتور وجود ندارد";
-                        MsgBox.ShowMessageFarsi(MessageBoxIcon.None, "کاربر گرامی :\n\n" + msg, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی :\n\n" + msg, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning,
                                                 MessageBoxDefaultButton.Button1);
                         return;
                     }
@@ -634,7 +634,7 @@ namespace Telbelor.WinUI.Lists
                 int msiSefareshCakeInvoiceId = m_SefareshCakeDA.FindSefareshCakeInvoiceIdFromSanadId(SanadId);
                 if (msiSefareshCakeInvoiceId > 0)
                 {
-                    MsgBox.ShowMessageFarsi(MessageBoxIcon.None, "کاربر گرامی \n\nسند انتخاب شده مربوط به فاکتور تحویل کیک می باشد \nلذا با اصلاح تحویل کیک مربوطه این سند بطور اتوماتیک اصلاح می شود",
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی \n\nسند انتخاب شده مربوط به فاکتور تحویل کیک می باشد \nلذا با اصلاح تحویل کیک مربوطه این سند بطور اتوماتیک اصلاح می شود",
                      " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
                 }

@@ -312,7 +312,7 @@ namespace Telbelor.WinUI.Lists
                 Forms.ChangeUserOfInvoice theNewJ = new Forms.ChangeUserOfInvoice(Invoiceta.theUsers.UserName);
                 if (theNewJ.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    if (MsgBox.ShowMessage(MsgCategory.Normal, "کابر گرامی ! \n\n آیا از تغییر کاربر فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                    if (MsgBox.ShowMessage(0, "کابر گرامی ! \n\n آیا از تغییر کاربر فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.Yes)
                     {
                         m_InvoiceDA.ChangeUserOfInvoice(InvoiceId, theNewJ.User_Id);
                         int rowIndex = dataGridView1.CurrentRow.Index;
@@ -358,7 +358,7 @@ namespace Telbelor.WinUI.Lists
                 Forms.ChangeClockOfInvoice theNewJ = new Forms.ChangeClockOfInvoice(Invoiceta.TimeUser);
                 if (theNewJ.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    if (MsgBox.ShowMessage(MsgCategory.Normal, "کابر گرامی ! \n\n آیا از تغییر ساعت فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                    if (MsgBox.ShowMessage(0, "کابر گرامی ! \n\n آیا از تغییر ساعت فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.Yes)
                     {
                         m_InvoiceDA.ChangeClockOfInvoice(InvoiceId, theNewJ.NewClock);
                         int rowIndex = dataGridView1.CurrentRow.Index;

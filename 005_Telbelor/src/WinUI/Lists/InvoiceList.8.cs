@@ -263,7 +263,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(PCS.Data.Common.MessageShowType.MessageBox, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                     }
                 }
             }
@@ -291,7 +291,7 @@ namespace Telbelor.WinUI.Lists
                         }
                         catch (Exception ex)
                         {
-                            MsgBox.ShowMessage(PCS.Data.Common.MessageShowType.MessageBox, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                            MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                         }
                     }
                 }
@@ -322,7 +322,7 @@ namespace Telbelor.WinUI.Lists
                             }
                             catch (Exception ex)
                             {
-                                MsgBox.ShowMessage(PCS.Data.Common.MessageShowType.MessageBox, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                             }
                         }
                     }

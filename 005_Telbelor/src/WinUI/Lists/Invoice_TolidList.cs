@@ -149,7 +149,7 @@ namespace Telbelor.WinUI.Lists
             
 
             dv = dataGridView1;
-            List<ListColumnDTO> listcolumn = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "Invoice_TolidList");
+            IList<ListColumnDTO> listcolumn = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "Invoice_TolidList");
             if (listcolumn.Count == 0)
             {
                 // Starts at 1, so column 0 never gets a menu entry.

@@ -897,21 +897,21 @@ namespace Telbelor.WinUI.Lists
                 AdjustmentDATA m_AdjustmentDATA = m_AdjustmentDA.GetById(6);
                 if (m_AdjustmentDATA.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(MessageBoxIcon.None, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 m_CrystalReport.SetParameterValue("ServiceText", m_AdjustmentDATA.AdjustmentAliasName);
                 m_AdjustmentDATA = m_AdjustmentDA.GetById(8);
                 if (m_AdjustmentDATA.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(MessageBoxIcon.None, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 m_CrystalReport.SetParameterValue("AfzoodehText", m_AdjustmentDATA.AdjustmentAliasName);
                 m_AdjustmentDATA = m_AdjustmentDA.GetById(1);
                 if (m_AdjustmentDATA.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(MessageBoxIcon.None, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 m_CrystalReport.SetParameterValue("DiscountText", m_AdjustmentDATA.AdjustmentAliasName);
@@ -1443,21 +1443,21 @@ namespace Telbelor.WinUI.Lists
                 AdjustmentDATA m_AdjustmentDATA = m_AdjustmentDA.GetById(6);
                 if (m_AdjustmentDATA.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(MessageBoxIcon.None, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 m_CrystalReport.SetParameterValue("ServiceText", m_AdjustmentDATA.AdjustmentAliasName);
                 m_AdjustmentDATA = m_AdjustmentDA.GetById(8);
                 if (m_AdjustmentDATA.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(MessageBoxIcon.None, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 m_CrystalReport.SetParameterValue("AfzoodehText", m_AdjustmentDATA.AdjustmentAliasName);
                 m_AdjustmentDATA = m_AdjustmentDA.GetById(1);
                 if (m_AdjustmentDATA.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(MessageBoxIcon.None, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 m_CrystalReport.SetParameterValue("DiscountText", m_AdjustmentDATA.AdjustmentAliasName);

@@ -185,7 +185,7 @@ namespace Telbelor.WinUI.Lists
 
             if (radioButton_Contain.Checked)
             {
-                myWhereStr = " Where (1=1)  AND (" + ColumnSearch + " Like '%" + Common.SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                myWhereStr = " Where (1=1)  AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
             }
             else
             {
@@ -264,7 +264,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     return;
                 }
-                if (Common.MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                 {
                     paperSize = m_PaperSizeDA.GetById(Id);
                     if (paperSize == null)
@@ -367,7 +367,7 @@ namespace Telbelor.WinUI.Lists
         {
             for (int i = 0; i < dv.RowCount; i++)
             {
-                if (dv.Rows[i].Cells[Telbelor.WinUI.Lists.PaperSizeList.ColumnSearch].Value.ToString().StartsWith(Common.SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (dv.Rows[i].Cells[Telbelor.WinUI.Lists.PaperSizeList.ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
                     dv.CurrentCell = dv.Rows[i].Cells[Telbelor.WinUI.Lists.PaperSizeList.ColumnSearch];
                     dv.FirstDisplayedScrollingRowIndex = i;
@@ -393,7 +393,7 @@ namespace Telbelor.WinUI.Lists
 
                     for (int i = 0; i < dv.RowCount; i++)
                     {
-                        if (dv.Rows[i].Cells[Telbelor.WinUI.Lists.PaperSizeList.ColumnSearch].Value.ToString().StartsWith(Common.SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        if (dv.Rows[i].Cells[Telbelor.WinUI.Lists.PaperSizeList.ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
                             dv.CurrentCell = dv.Rows[i].Cells[Telbelor.WinUI.Lists.PaperSizeList.ColumnSearch];
                             dv.FirstDisplayedScrollingRowIndex = i;
@@ -414,7 +414,7 @@ namespace Telbelor.WinUI.Lists
         {
             if (textBox_Contain.Text.Length > 0)
             {
-                myWhereStr = " Where (1=1)  AND (" + ColumnSearch + " Like '%" + Common.SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                myWhereStr = " Where (1=1)  AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                 dataGridView1.DataSource = m_PaperSizeDA.FindDTO(myWhereStr + " Order by " + ColumnSearch + _SortMode);
 
 

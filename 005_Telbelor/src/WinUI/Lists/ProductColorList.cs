@@ -173,7 +173,7 @@ namespace Telbelor.WinUI.Lists
                     dataGridView1.DataSource = m_ProductColorDA.FindDTO(myWhereStr + " Order by " + ColumnSearch + _SortMode);
                     return;
                 }
-                if (MsgBox.ShowMessage(MessageBoxIcon.None, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر",
+                if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر",
                         "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.OK)
                 {

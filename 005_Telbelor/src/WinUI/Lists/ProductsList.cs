@@ -666,7 +666,7 @@ namespace Telbelor.WinUI.Lists
                     ff = dataGridView1.Columns[x].DisplayIndex;
                     if (ff == x)
                     {
-                        m_SetupNetDA.UpdateNumber(HomePage.CurrentUser_Data.UserId, "ProductList" + dataGridView1.Columns[x].Name, dataGridView1.Columns[x].Width);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductList" + dataGridView1.Columns[x].Name, dataGridView1.Columns[x].Width);
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ProductList" + dataGridView1.Columns[x].Name, dataGridView1.Columns[x].Visible);
                     }
                 }

@@ -30,7 +30,7 @@ namespace Telbelor.WinUI.Lists
 				{
 					_NoSagsnd = true;
 					this.myBook.Initialize = false;
-					MsgBox.ShowMessage(0, GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
+					MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
 						MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
 						MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					// Application.Exit returns to the caller, so Close on the next line still
@@ -81,7 +81,7 @@ namespace Telbelor.WinUI.Lists
 					if (this.myBook.TinyErrCode != 0)
 					{
 						_NoSagsnd = true;
-						MsgBox.ShowMessage(0, GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
+						MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
 							MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
 							MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 						Application.Exit();
@@ -116,7 +116,7 @@ namespace Telbelor.WinUI.Lists
 				else
 				{
 					_NoSagsnd = true;
-					MsgBox.ShowMessage(0, GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
+					MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
 						MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
 						MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					Application.Exit();

@@ -263,6 +263,12 @@ namespace Telbelor.WinUI.Lists
              
         #region چیدمان فرم
 
+        // Wired by the designer; the list's own lock check is its only work found.
+        private void SanadList_Load(object sender, EventArgs e)
+        {
+            CheckTinyHID();
+        }
+
         private void SanadList_Resize(object sender, EventArgs e)
         {
             splitContainer1.SplitterDistance = 291;

@@ -96,7 +96,7 @@ namespace Telbelor.WinUI.Lists
 					if (((t1.Name == "LevelName" || t1.Name == "LevelCode") || t1.Name == "VasetehCode") || t1.Name == "VasetehName" || t1.Name == "ParentVasetehCode" || t1.Name == "ParentVasetehName")
 					{
 						t1.Checked = true;
-						m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "VasetehLevelColList" + t1.Name, val: true);
+						m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "VasetehLevelColList" + t1.Name, true);
 						m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "VasetehLevelColList" + t1.Name, 100);
 					}
 					else
