@@ -33,6 +33,7 @@ namespace Telbelor.WinUI.Lists
         private string _SortMode = " ASC ";
         private bool _TitleClick = false;
         private ToolStripMenuItem t1;
+        private ToolStripMenuItem tsmi1;
 
         SefareshCakeDA m_SefareshCakeDA;
         SefareshCakeItemDA m_SefareshCakeItemDA;
