@@ -191,7 +191,7 @@ namespace Telbelor.WinUI
         {
             if (textBox_BarcodePrinterName.Text == "")
             {
-                MsgBox.ShowMessage(MsgBox.MessageType.Warning,
+                MsgBox.ShowMessage(0,
                                    "لطفا نام چاپگر را تنظیم نمائید", "اخطار", "تائید", "", "",
                                    MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                                    MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -325,7 +325,7 @@ namespace Telbelor.WinUI
 
         private void button_Delete_Click(object sender, EventArgs e)
         {
-            if (MsgBox.ShowMessage(MsgBox.MessageType.Warning, "آیا از حذف عنوان گزارش مطمئن هستید ؟", " ",
+            if (MsgBox.ShowMessage(0, "آیا از حذف عنوان گزارش مطمئن هستید ؟", " ",
                 "بله", "خیر", "",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)

@@ -326,7 +326,7 @@ namespace Telbelor.WinUI.Lists
                     }
                 }
                 // The dialog is given OKCancel, so the yes answer comes back as DialogResult.OK.
-                if (MsgBox.ShowMessage(MsgBox.MessageType.YesNo, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "dd", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "dd", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                 {
                     int I, Code;
                     // The row index is taken before reloading so the selection can be put back

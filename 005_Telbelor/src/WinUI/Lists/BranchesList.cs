@@ -547,7 +547,7 @@ namespace Telbelor.WinUI.Lists
                     return;
                 }
 
-                if (MsgBox.ShowMessage(MsgBox.MessageType.AlertWithQuestion, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                 {
                     e_dto = m_BranchesDA.GetByBranchSerial(_Code);
                     if (e_dto == null)

@@ -712,7 +712,7 @@ namespace Telbelor.WinUI.Lists
             int LCustomerId = m_SoftwareSettingDA.GetIdByName("DefaultCustomerIdForTahator");
             if (LCustomerId == 0)
             {
-                MsgBox.ShowMessageFarsi(MsgBoxIcon.Hand
+                MsgBox.ShowMessageFarsi(0
              , "کاربر گرامی :\n\n" +
              "از مسیر تنظیمات نرم افزار/ستونهای فاکتور در قسمت تهاتر ، نام طرف حساب مروبطه را تنظیم نمایید\n" +
              "پیشنهاد میشود یک طرف حساب حقوقی به نام معاونت مالیات بر ارزش افزوده تعریف نمایید"
@@ -738,7 +738,7 @@ namespace Telbelor.WinUI.Lists
             }
             else
             {
-                MsgBox.ShowMessageFarsi(MsgBoxIcon.Hand
+                MsgBox.ShowMessageFarsi(0
              , "کاربر گرامی :\n\n" +
              "از مسیر تنظیمات نرم افزار/ستونهای فاکتور در قسمت تهاتر ، نام طرف حساب مروبطه را تنظیم نمایید\n" +
              "پیشنهاد میشود یک طرف حساب حقوقی به نام معاونت مالیات بر ارزش افزوده تعریف نمایید"
@@ -753,7 +753,7 @@ namespace Telbelor.WinUI.Lists
             int LCustomerId = m_SoftwareSettingDA.GetIdByName("DefaultCustomerIdForTahator");
             if (LCustomerId == 0)
             {
-                MsgBox.ShowMessageFarsi(MsgBoxIcon.Hand
+                MsgBox.ShowMessageFarsi(0
              , "کاربر گرامی :\n\n" +
              "از مسیر تنظیمات نرم افزار/ستونهای فاکتور در قسمت تهاتر ، نام طرف حساب مروبطه را تنظیم نمایید\n" +
              "پیشنهاد میشود یک طرف حساب حقوقی به نام معاونت مالیات بر ارزش افزوده تعریف نمایید"
@@ -779,7 +779,7 @@ namespace Telbelor.WinUI.Lists
             }
             else
             {
-                MsgBox.ShowMessageFarsi(MsgBoxIcon.Hand
+                MsgBox.ShowMessageFarsi(0
              , "کاربر گرامی :\n\n" +
              "از مسیر تنظیمات نرم افزار/ستونهای فاکتور در قسمت تهاتر ، نام طرف حساب مروبطه را تنظیم نمایید\n" +
              "پیشنهاد میشود یک طرف حساب حقوقی به نام معاونت مالیات بر ارزش افزوده تعریف نمایید"
@@ -797,7 +797,7 @@ namespace Telbelor.WinUI.Lists
                 TaxAdvantageDATA taxAdvantageDATA = m_TaxAdvantageDA.GetById(taxAdvantageId);
                 if (taxAdvantageDATA != null)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxIcon.Hand, "آیا از حذف مطمئن هستید ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ",
                                          "بله", "خیر", "",
                                          MessageBoxButtons.OKCancel,
                                          MessageBoxIcon.Question,
@@ -853,7 +853,7 @@ namespace Telbelor.WinUI.Lists
                 TaxAdvantageDATA taxAdvantageDATA = m_TaxAdvantageDA.GetById(taxAdvantageId);
                 if (taxAdvantageDATA != null)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxIcon.Hand, "آیا از حذف مطمئن هستید ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ",
                                         "بله", "خیر", "",
                                         MessageBoxButtons.OKCancel,
                                         MessageBoxIcon.Question,
@@ -895,7 +895,7 @@ namespace Telbelor.WinUI.Lists
                 TaxAdvantageDATA taxAdvantageDATA = m_TaxAdvantageDA.GetById(taxAdvantageId);
                 if (taxAdvantageDATA != null)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxIcon.Hand, "آیا از حذف مطمئن هستید ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ",
                                                      "بله", "خیر", "",
                                                      MessageBoxButtons.OKCancel,
                                                      MessageBoxIcon.Question,

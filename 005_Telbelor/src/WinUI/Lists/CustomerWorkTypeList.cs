@@ -207,7 +207,7 @@ namespace Telbelor.WinUI.Lists
                     return;
                 }
 
-                DialogResult result1 = MsgBox.ShowMessage(MsgBoxResult.None, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                DialogResult result1 = MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (result1 == DialogResult.OK)
                 {
                     tempCustomerWorkTypeDATA = m_CustomerWorkTypeDA.GetById(currentrowhandle);

@@ -123,7 +123,7 @@ namespace Telbelor.WinUI.Lists
         {
             if (dataGridView1.CurrentRow != null)
             {
-                var result = MsgBox.ShowMessage(MsgBoxType.Confirm,
+                var result = MsgBox.ShowMessage(0,
                     " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "");
                 if (result == DialogResult.OK)
                 {
@@ -184,7 +184,7 @@ namespace Telbelor.WinUI.Lists
         {
             if (dataGridView1.CurrentRow != null)
             {
-                var result = MsgBox.ShowMessage(MsgBoxType.Confirm,
+                var result = MsgBox.ShowMessage(0,
                     " آیا از حذف همه سطرهای تخفیف مطمئن هستید ؟", " ", "بله", "خیر", "");
                 if (result == DialogResult.OK)
                 {

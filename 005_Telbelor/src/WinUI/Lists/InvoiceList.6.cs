@@ -451,7 +451,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        MsgBox.ShowMessageFarsi(Telbelor.MsgCategory.Normal, "کاربر گرامی : \n ایمیل طرف حساب فاکتور تنظیم نشده است ، جهت ارسال ایمیل باید \nدر قسمت مشخصات شخصی طرف حساب ، ایمیل را وارد نمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n ایمیل طرف حساب فاکتور تنظیم نشده است ، جهت ارسال ایمیل باید \nدر قسمت مشخصات شخصی طرف حساب ، ایمیل را وارد نمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
                 }
                 else

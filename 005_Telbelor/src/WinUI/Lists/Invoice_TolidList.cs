@@ -491,7 +491,7 @@ namespace Telbelor.WinUI.Lists
                     return;
 
                 }
-                if (MsgBox.ShowMessage(MsgBox.BlackListResult.None, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ","بله","خیر","",MessageBoxButtons.OKCancel,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1,MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading ) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ","بله","خیر","",MessageBoxButtons.OKCancel,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1,MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading ) == DialogResult.OK)
                 {
                     // Read again after confirmation because the invoice may have been deleted
                     // while the dialog was open.

@@ -599,7 +599,7 @@ namespace Telbelor.WinUI.Lists
                 int NovisitCustomerByVisitorId = 0;
                 NovisitCustomerByVisitorId = System.Convert.ToInt32(dataGridView1.CurrentRow.Cells["NovisitCustomerByVisitorId"].Value);
 
-                if (MsgBox.ShowMessage(MsgBox.StandardMessages.DeleteRecord, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                 {
                     // Re-reads the row first, so a row another user already deleted gets a message
                     // instead of a second delete.

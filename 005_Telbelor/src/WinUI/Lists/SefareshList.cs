@@ -638,7 +638,7 @@ namespace Telbelor.WinUI.Lists
                     return;
 
                 }//if (_SefareshDATA == null)
-                if (MsgBox.ShowMessage(MsgBox.MsgType.Enum_MessageBox, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                 {
                     _SefareshDATA = m_SefareshDA.GetById(_Id);
                     if (_SefareshDATA == null)

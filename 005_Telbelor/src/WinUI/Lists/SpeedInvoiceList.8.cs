@@ -7,6 +7,7 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms.DataSet;
 using System.Data.SqlClient;
+using PrintDATA = Telbelor.Model.Data.PrintDATA;
 
 namespace Telbelor.WinUI.Lists
 {
