@@ -2,7 +2,7 @@ using Telbelor.DA;
 
 namespace Telbelor.WinUI.Lists
 {
-    partial class CakeKhamehTypeList : Telbelor.BaseList1
+    partial class CakeKhamehTypeList : BaseList1
     {
         private System.ComponentModel.IContainer components;
         private SetupNetDA m_SetupNetDA;
