@@ -483,7 +483,7 @@ namespace Telbelor.WinUI.Lists
             {
                 if (frm.myInvoiceData.InvoiceItem.Count > 0)
                 {
-                    AdvancedPrintForm.HavalehInOutAdvancedPrintForm frm1 = new AdvancedPrintForm.HavalehInOutAdvancedPrintForm(frm.myInvoiceData);
+                    Forms.AdvancedPrintForm.HavalehInOutAdvancedPrintForm frm1 = new Forms.AdvancedPrintForm.HavalehInOutAdvancedPrintForm(frm.myInvoiceData);
                     frm1.ShowDialog();
                 }
                 else

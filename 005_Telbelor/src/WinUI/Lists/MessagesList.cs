@@ -149,7 +149,7 @@ namespace Telbelor.WinUI.Lists
                 int _MessageID = 0;
                 _MessageID = Convert.ToInt32(dataGridView1.CurrentRow.Cells["MessageId"].Value);
 
-                if (Forms.MsgBox.ShowMessage(Forms.LanguageName.FA, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.OK)
                 {
                     if (m_MessageDA.Delete(_MessageID))
                     {

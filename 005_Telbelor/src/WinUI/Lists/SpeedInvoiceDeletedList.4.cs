@@ -1198,7 +1198,7 @@ namespace Telbelor.WinUI.Lists
                 AdjustmentDATA m_Adjustment = m_AdjustmentDA.GetById(6); //خدمت
                 if (m_Adjustment.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(Telbelor.WinUI.Forms.MessageBoxType.Ok, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 myRep.SetParameterValue("ServiceText", m_Adjustment.AdjustmentAliasName);
@@ -1208,7 +1208,7 @@ namespace Telbelor.WinUI.Lists
                 m_Adjustment = m_AdjustmentDA.GetById(8); //ارزش افزوده
                 if (m_Adjustment.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(Telbelor.WinUI.Forms.MessageBoxType.Ok, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 myRep.SetParameterValue("AfzoodehText", m_Adjustment.AdjustmentAliasName);
@@ -1218,7 +1218,7 @@ namespace Telbelor.WinUI.Lists
                 m_Adjustment = m_AdjustmentDA.GetById(1); //تخفیف فروش
                 if (m_Adjustment.AdjustmentAliasName == null)
                 {
-                    MsgBox.ShowMessage(Telbelor.WinUI.Forms.MessageBoxType.Ok, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MsgBox.ShowMessage(0, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
                 myRep.SetParameterValue("DiscountText", m_Adjustment.AdjustmentAliasName);

@@ -352,7 +352,7 @@ namespace Telbelor.WinUI.Lists
             {
                 return;
             }
-            AdvancedPrintForm.TazminCheckAdvancedPrintForm frm = new Telbelor.WinUI.Forms.AdvancedPrintForm.TazminCheckAdvancedPrintForm();
+            Forms.AdvancedPrintForm.TazminCheckAdvancedPrintForm frm = new Telbelor.WinUI.Forms.AdvancedPrintForm.TazminCheckAdvancedPrintForm();
             frm.ShowDialog();
         }
 
