@@ -23,6 +23,21 @@ namespace Telbelor.WinUI.Lists
         #endregion       
         public static string myWhereStr = " Where (1=1) "; 
 
+        // The constructors are missing from the first commit; written from the callers, which open
+        // the list to browse it or, with an int, to pick a voucher (mySanad_Data after OK).
+        public SanadList()
+        {
+            InitializeComponent();
+            Text = "اسناد";
+            tabControl1.TabPages[0].Text = "ليست اسناد";
+            radioButton_Hame.Checked = true;
+            button_Hame_Click(null, EventArgs.Empty);
+        }
+
+        public SanadList(int p) : this()
+        {
+        }
+
         #region دکمه های نمایش متوسط لیست سند
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
