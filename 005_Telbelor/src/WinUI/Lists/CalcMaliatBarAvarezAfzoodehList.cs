@@ -9,24 +9,10 @@ using System.Data.Common;
 using Janus.Windows.EditControls;
 using Telbelor;
 using Telbelor.DA;
-using Telbelor.DA.ReportDA;
 using Telbelor.Model.Data;
-using MaliSoftware;
 
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
-using Telbelor.WinUI.Forms.ReportForm;
-using Telbelor.WinUI.Forms.ReportForm.GozaresheMosht;
-using Telbelor.WinUI.Forms.ReportForm.BalanceForm;
-using Telbelor.WinUI.Forms.ReportForm.GradeforForm;
-using Telbelor.WinUI.Forms.ReportForm.Sanad;
-using Telbelor.WinUI.Forms.ReportForm.FaktorForm;
-using Telbelor.WinUI.Forms.ReportForm.Anbar;
-using Telbelor.WinUI.Forms.ReportForm.AccountForm;
-using Telbelor.WinUI.Forms.EDITORS;
-using Welvevik.Operation;
-using Welvevik.Helper;
-using Welvevik.Structure.NewGridEx;
 
 namespace Telbelor.WinUI.Lists
 {
@@ -646,7 +632,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        MsgBox.ShowMessageFarsi(_Const.MsgBoxIcon.Hand
+                        MsgBox.ShowMessageFarsi(0
                           , "کاربر گرامی :\n\n" +
                           "به دلیل تغییر سرفصلهای مالیات و عوارض ، امکان حذف و یا اصلاح وجود ندارد", " "
                           , "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -684,7 +670,7 @@ namespace Telbelor.WinUI.Lists
                     if (tmpBoolKharid)
                     {
 
-                        if (MsgBox.ShowMessage(_Const.MsgBoxIcon.Hand, "آیا از حذف مطمئن هستید ؟", " ",
+                        if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ",
                                                      "بله", "خیر", "",
                                                      MessageBoxButtons.OKCancel,
                                                      MessageBoxIcon.Question,
@@ -706,7 +692,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        MsgBox.ShowMessageFarsi(_Const.MsgBoxIcon.Hand
+                        MsgBox.ShowMessageFarsi(0
                            , "کاربر گرامی :\n\n" +
                            "به دلیل تغییر سرفصلهای مالیات و عوارض ، امکان حذف و یا اصلاح وجود ندارد", " "
                            , "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -726,7 +712,7 @@ namespace Telbelor.WinUI.Lists
             int LCustomerId = m_SoftwareSettingDA.GetIdByName("DefaultCustomerIdForTahator");
             if (LCustomerId == 0)
             {
-                MsgBox.ShowMessageFarsi(MsgBoxIcon.Hand
+                MsgBox.ShowMessageFarsi(0
              , "کاربر گرامی :\n\n" +
              "از مسیر تنظیمات نرم افزار/ستونهای فاکتور در قسمت تهاتر ، نام طرف حساب مروبطه را تنظیم نمایید\n" +
              "پیشنهاد میشود یک طرف حساب حقوقی به نام معاونت مالیات بر ارزش افزوده تعریف نمایید"
@@ -752,7 +738,7 @@ namespace Telbelor.WinUI.Lists
             }
             else
             {
-                MsgBox.ShowMessageFarsi(MsgBoxIcon.Hand
+                MsgBox.ShowMessageFarsi(0
              , "کاربر گرامی :\n\n" +
              "از مسیر تنظیمات نرم افزار/ستونهای فاکتور در قسمت تهاتر ، نام طرف حساب مروبطه را تنظیم نمایید\n" +
              "پیشنهاد میشود یک طرف حساب حقوقی به نام معاونت مالیات بر ارزش افزوده تعریف نمایید"
@@ -767,7 +753,7 @@ namespace Telbelor.WinUI.Lists
             int LCustomerId = m_SoftwareSettingDA.GetIdByName("DefaultCustomerIdForTahator");
             if (LCustomerId == 0)
             {
-                MsgBox.ShowMessageFarsi(MsgBoxIcon.Hand
+                MsgBox.ShowMessageFarsi(0
              , "کاربر گرامی :\n\n" +
              "از مسیر تنظیمات نرم افزار/ستونهای فاکتور در قسمت تهاتر ، نام طرف حساب مروبطه را تنظیم نمایید\n" +
              "پیشنهاد میشود یک طرف حساب حقوقی به نام معاونت مالیات بر ارزش افزوده تعریف نمایید"
@@ -793,7 +779,7 @@ namespace Telbelor.WinUI.Lists
             }
             else
             {
-                MsgBox.ShowMessageFarsi(MsgBoxIcon.Hand
+                MsgBox.ShowMessageFarsi(0
              , "کاربر گرامی :\n\n" +
              "از مسیر تنظیمات نرم افزار/ستونهای فاکتور در قسمت تهاتر ، نام طرف حساب مروبطه را تنظیم نمایید\n" +
              "پیشنهاد میشود یک طرف حساب حقوقی به نام معاونت مالیات بر ارزش افزوده تعریف نمایید"
@@ -811,7 +797,7 @@ namespace Telbelor.WinUI.Lists
                 TaxAdvantageDATA taxAdvantageDATA = m_TaxAdvantageDA.GetById(taxAdvantageId);
                 if (taxAdvantageDATA != null)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxIcon.Hand, "آیا از حذف مطمئن هستید ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ",
                                          "بله", "خیر", "",
                                          MessageBoxButtons.OKCancel,
                                          MessageBoxIcon.Question,
@@ -867,7 +853,7 @@ namespace Telbelor.WinUI.Lists
                 TaxAdvantageDATA taxAdvantageDATA = m_TaxAdvantageDA.GetById(taxAdvantageId);
                 if (taxAdvantageDATA != null)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxIcon.Hand, "آیا از حذف مطمئن هستید ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ",
                                         "بله", "خیر", "",
                                         MessageBoxButtons.OKCancel,
                                         MessageBoxIcon.Question,
@@ -909,7 +895,7 @@ namespace Telbelor.WinUI.Lists
                 TaxAdvantageDATA taxAdvantageDATA = m_TaxAdvantageDA.GetById(taxAdvantageId);
                 if (taxAdvantageDATA != null)
                 {
-                    if (MsgBox.ShowMessage(MsgBoxIcon.Hand, "آیا از حذف مطمئن هستید ؟", " ",
+                    if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ",
                                                      "بله", "خیر", "",
                                                      MessageBoxButtons.OKCancel,
                                                      MessageBoxIcon.Question,

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Telbelor.DataModel;
 using Telbelor.WinUI.Forms;
-using Telbelor.CommonLibrary.WinControl;
 
 namespace Telbelor.WinUI.Lists
 {
@@ -485,7 +483,7 @@ namespace Telbelor.WinUI.Lists
             {
                 if (frm.myInvoiceData.InvoiceItem.Count > 0)
                 {
-                    AdvancedPrintForm.HavalehInOutAdvancedPrintForm frm1 = new AdvancedPrintForm.HavalehInOutAdvancedPrintForm(frm.myInvoiceData);
+                    Forms.AdvancedPrintForm.HavalehInOutAdvancedPrintForm frm1 = new Forms.AdvancedPrintForm.HavalehInOutAdvancedPrintForm(frm.myInvoiceData);
                     frm1.ShowDialog();
                 }
                 else

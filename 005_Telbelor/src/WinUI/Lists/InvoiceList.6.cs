@@ -2,12 +2,7 @@ using SolriVel;
 using Commander;
 using Microsoft.Office.Interop.Excel;
 using Telbelor.DA;
-using Telbelor.DA.Reports;
-using Telbelor.Integrations.Taam;
 using Telbelor.Model.DTO;
-using Telbelor.Printing;
-using Telbelor.Theme;
-using SMS_Common;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -317,7 +312,7 @@ namespace Telbelor.WinUI.Lists
                 Forms.ChangeUserOfInvoice theNewJ = new Forms.ChangeUserOfInvoice(Invoiceta.theUsers.UserName);
                 if (theNewJ.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    if (MsgBox.ShowMessage(MsgCategory.Normal, "کابر گرامی ! \n\n آیا از تغییر کاربر فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                    if (MsgBox.ShowMessage(0, "کابر گرامی ! \n\n آیا از تغییر کاربر فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.Yes)
                     {
                         m_InvoiceDA.ChangeUserOfInvoice(InvoiceId, theNewJ.User_Id);
                         int rowIndex = dataGridView1.CurrentRow.Index;
@@ -363,7 +358,7 @@ namespace Telbelor.WinUI.Lists
                 Forms.ChangeClockOfInvoice theNewJ = new Forms.ChangeClockOfInvoice(Invoiceta.TimeUser);
                 if (theNewJ.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    if (MsgBox.ShowMessage(MsgCategory.Normal, "کابر گرامی ! \n\n آیا از تغییر ساعت فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.Yes)
+                    if (MsgBox.ShowMessage(0, "کابر گرامی ! \n\n آیا از تغییر ساعت فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign) == DialogResult.Yes)
                     {
                         m_InvoiceDA.ChangeClockOfInvoice(InvoiceId, theNewJ.NewClock);
                         int rowIndex = dataGridView1.CurrentRow.Index;
@@ -456,7 +451,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        MsgBox.ShowMessageFarsi(Telbelor.MsgCategory.Normal, "کاربر گرامی : \n ایمیل طرف حساب فاکتور تنظیم نشده است ، جهت ارسال ایمیل باید \nدر قسمت مشخصات شخصی طرف حساب ، ایمیل را وارد نمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n ایمیل طرف حساب فاکتور تنظیم نشده است ، جهت ارسال ایمیل باید \nدر قسمت مشخصات شخصی طرف حساب ، ایمیل را وارد نمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     }
                 }
                 else

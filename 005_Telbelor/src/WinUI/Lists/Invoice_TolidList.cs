@@ -7,13 +7,10 @@ using Telbelor;
 using Janus.Windows.GridEX;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.WinUI.SearchForms;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Forms.DataSet;
-using LicenceCenter;
 using Telbelor.Model.DTO;
-using Telbelor.Code;
 namespace Telbelor.WinUI.Lists
 {
     public partial class Invoice_TolidList : BaseList1
@@ -152,7 +149,7 @@ namespace Telbelor.WinUI.Lists
             
 
             dv = dataGridView1;
-            List<ListColumnDTO> listcolumn = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "Invoice_TolidList");
+            IList<ListColumnDTO> listcolumn = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "Invoice_TolidList");
             if (listcolumn.Count == 0)
             {
                 // Starts at 1, so column 0 never gets a menu entry.
@@ -494,7 +491,7 @@ namespace Telbelor.WinUI.Lists
                     return;
 
                 }
-                if (MsgBox.ShowMessage(MsgBox.BlackListResult.None, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ","بله","خیر","",MessageBoxButtons.OKCancel,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1,MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading ) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ","بله","خیر","",MessageBoxButtons.OKCancel,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1,MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading ) == DialogResult.OK)
                 {
                     // Read again after confirmation because the invoice may have been deleted
                     // while the dialog was open.

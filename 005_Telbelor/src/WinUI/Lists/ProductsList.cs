@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Telbelor.Framwork;
-using Telbelor.WinUI.Reports.ProductReports;
 using Telbelor.WinUI.Forms;
 using Telbelor.Model.DTO;
 using System.Collections;
@@ -668,7 +666,7 @@ namespace Telbelor.WinUI.Lists
                     ff = dataGridView1.Columns[x].DisplayIndex;
                     if (ff == x)
                     {
-                        m_SetupNetDA.UpdateNumber(HomePage.CurrentUser_Data.UserId, "ProductList" + dataGridView1.Columns[x].Name, dataGridView1.Columns[x].Width);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductList" + dataGridView1.Columns[x].Name, dataGridView1.Columns[x].Width);
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ProductList" + dataGridView1.Columns[x].Name, dataGridView1.Columns[x].Visible);
                     }
                 }

@@ -4,12 +4,8 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using AxTINYLib;
-using DataLayer;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
-using KP.Welvevik.Classes.Reports;
-using KP.Welvevik.Classes.Common;
-using KP.Welvevik.Classes.Common.Utility;
 
 #endregion
 
@@ -34,7 +30,7 @@ namespace Telbelor.WinUI.Lists
 				{
 					_NoSagsnd = true;
 					this.myBook.Initialize = false;
-					MsgBox.ShowMessage(0, GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
+					MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
 						MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
 						MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					// Application.Exit returns to the caller, so Close on the next line still
@@ -85,7 +81,7 @@ namespace Telbelor.WinUI.Lists
 					if (this.myBook.TinyErrCode != 0)
 					{
 						_NoSagsnd = true;
-						MsgBox.ShowMessage(0, GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
+						MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
 							MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
 							MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 						Application.Exit();
@@ -120,7 +116,7 @@ namespace Telbelor.WinUI.Lists
 				else
 				{
 					_NoSagsnd = true;
-					MsgBox.ShowMessage(0, GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
+					MsgBox.ShowMessage(0, SplashForm.GET_SUITABLE_PM(this.myBook.TinyErrCode), "خطای قفل ", "تائید", "", "",
 						MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
 						MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					Application.Exit();
