@@ -4,11 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using PCPOS.Data;
-using PCPOS.Data.Interface;
-using PCPOS.Model;
-using PCPOS.Model.DTO;
-using PCPOS.Model.DTODetail;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -13,7 +13,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Net;
 using SSP1126.PcPos.Infrastructure;
 using PcPosDll;
-using FarasooCOMPort;
 using PosInterface;
 using Kiccc.Ing.PcPos.Serial;
 using System.ServiceProcess;

@@ -8,7 +8,6 @@ using Telbelor.WinUI.Forms;
 using System.Net;
 using SSP1126.PcPos.BaseClasses;
 using SSP1126.PcPos.Infrastructure;
-using SSP1126.POS_PC;
 using System.Net.Mail;
 
 namespace Telbelor.WinUI.Forms

@@ -10,7 +10,6 @@ using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.TabbedMdi;
 using Janus.Windows.ButtonBar;
 using Janus.Windows.ExplorerBar;
 

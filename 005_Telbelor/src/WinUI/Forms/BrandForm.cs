@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using PosPcClasses;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.Model.DTO;

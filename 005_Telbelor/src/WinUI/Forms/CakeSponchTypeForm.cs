@@ -8,7 +8,6 @@ using Telbelor.WinUI.Lists;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Janus.Windows.UI.StatusBar;
 
 namespace Telbelor.WinUI.Forms
 {

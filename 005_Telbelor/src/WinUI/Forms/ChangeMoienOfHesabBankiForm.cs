@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Telbelor;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using PcPos;
 namespace Telbelor.WinUI.Forms
 {
     public partial class ChangeMoienOfHesabBankiForm : BaseForm1

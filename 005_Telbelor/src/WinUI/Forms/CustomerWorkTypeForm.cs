@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 
-using Janus.Data;
 using Telbelor;
 using Telbelor.DA;
 using Telbelor.Model.Data;

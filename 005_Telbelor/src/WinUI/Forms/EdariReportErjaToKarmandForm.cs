@@ -11,13 +11,8 @@ using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using PcPosClassLibrary;
-using SSP1126.PcPos.Net2;
-using PcPos.Common;
-using PcPos.Core;
 using System.Drawing.Printing;
 using Commander;
-using POS_PC_v3.SubForms;
-using POS_PC.ChangePrice;
 
 
 

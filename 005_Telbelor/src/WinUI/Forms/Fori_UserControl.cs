@@ -6,7 +6,6 @@ using System.Net;
 using System.Windows.Forms;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.GridEX;
-using Janus.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Net.NetworkInformation;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using Telbelor.Model.Data;
-using PcPosClassLib;
 using Telbelor.DA;
 using System.IO.Ports;
 using Kiccc.Ing.PcPos;

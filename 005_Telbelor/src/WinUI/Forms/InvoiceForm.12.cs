@@ -15,7 +15,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Kiccc.Ing.PcPos;
-using Kiccc.Ing.Model;
 namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form

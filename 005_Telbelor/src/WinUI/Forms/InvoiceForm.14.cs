@@ -9,7 +9,6 @@ using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
 using Janus.Windows.EditControls;
-using Janus.Data;
 using Janus.Windows.UI.Tab;
 using System.Drawing;
 using System.IO;
@@ -32,12 +31,9 @@ using TextBox = System.Windows.Forms.TextBox;
 using Button = System.Windows.Forms.Button;
 using System.IO.Ports;
 using System.IO.Pipes;
-using mshtml;
 using System.Net.NetworkInformation;
 using Kiccc.Ing.PcPos;
 using System.Printing;
-using Janus.Commander;
-using Farasoo.COMPort;
 using System.Management;
 
 

@@ -1,6 +1,5 @@
 using CrystalDecisions.Shared;
 using Janus.Windows.GridEX;
-using NewDLL.Database.TableAccesMethods;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Net;
 using System.Net.Sockets;
 using Janus.Windows.GridEX.EditControls;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.UI.CommandBars;
 using System.ComponentModel;

@@ -8,7 +8,6 @@ using Janus.Windows.GridEX.EditControls;
 using System.Collections;
 
 using Janus.Windows.EditControls;
-using SSSPCPOSLib;
 using VPCPOS;
 using System.Windows;
 using System.Runtime.Serialization.Formatters.Binary;

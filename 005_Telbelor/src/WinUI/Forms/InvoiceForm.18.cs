@@ -7,12 +7,10 @@ using System.Xml.Serialization;
 using Janus.Windows.GridEX;
 using Kiccc.Ing.PcPos;
 using Telbelor.DA;
-using Janus.Data;
 using System.IO;
 using Telbelor.Model.Data;
 using System.Drawing.Printing;
 using System.Xml.XPath;
-using Farsman.Devices.Shopping.PcPos.Barcode;
 using Telbelor.WinUI.Lists;
 
 namespace Telbelor.WinUI.Forms

@@ -8,7 +8,6 @@ using PcPosClassLibrary;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using SSP1126.PcPos.Net2;
 using System.Net;
 
 

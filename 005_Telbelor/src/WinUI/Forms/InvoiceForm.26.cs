@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using PcPosClassLibrary;
@@ -15,7 +14,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System.Drawing.Imaging;
-using FarasooCOMPort;
 
 
 namespace Telbelor.WinUI.Forms

@@ -6,7 +6,6 @@ using TosanProtocol;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using SolriVel;
-using SSP1126.PcPos.Net2;
 using POS_PC;
 using CrystalDecisions.Shared;
 using TINYLib;

@@ -4,11 +4,9 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using System.Net;
-using PcPos;
 using Commander;
 using System.Drawing.Printing;
 using System.Printing;
-using FarasooCOMPort;
 using System.Xml.Serialization;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
@@ -19,8 +17,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.Model.DTO;
 using CrystalDecisions.Shared;
 using CrystalDecisions.ReportSource  ;
-using mshtml;
-using Janus.Data;
 
 using System.ServiceProcess;
 

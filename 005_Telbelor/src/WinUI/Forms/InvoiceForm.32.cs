@@ -5,18 +5,10 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Janus.Windows.CalendarCombo;
 using System.Timers;
 using System.Drawing.Printing;
-using Kiccc.PcPos.PosPrint;
-using Kiccc.PcPos.Kds.Protokol;
-using Kiccc.PcPos.Kds;
 
-using Ens.PcPos;
-using PEC.Server;
-using PEC.Client;
 
-using EnsPcPos;
 using System.IO.Ports;
 
 using System.Net;

@@ -11,11 +11,7 @@ using System.Net;
 using Janus.Windows.GridEX.EditControls;
 using System.Drawing.Printing;
 using System.Net.Sockets;
-using GMap.NET.WindowsForms;
-using GMap.NET;
-using GMap.NET.WindowsForms.Markers;
 using System.Net.NetworkInformation;
-using GMap.NET.WindowsForms.ToolTips;
 using PosInterface;
 
 

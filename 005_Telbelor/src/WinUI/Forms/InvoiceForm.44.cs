@@ -10,7 +10,6 @@ using System.Media;
 using CrystalDecisions.Shared;
 using PcPosClassLibrary;
 using AxTINYLib;
-using AxSolriVel;
 using System.Data;
 using Telbelor.DA;
 using Janus.Windows.GridEX.EditControls;

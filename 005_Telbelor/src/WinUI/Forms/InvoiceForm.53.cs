@@ -1,6 +1,5 @@
 using Janus.Windows.GridEX;
 using Newtonsoft.Json;
-using SSP1126.PcPos.Net2;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,7 +9,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using Commander.Util;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;

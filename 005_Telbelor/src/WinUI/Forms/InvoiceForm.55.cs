@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using SSP1126.PcPos.Net2;
 using TosanProtocol;
-using PcPos.Commands;
 using POS_PC;
 using System.Drawing.Drawing2D;
 using System.Printing;

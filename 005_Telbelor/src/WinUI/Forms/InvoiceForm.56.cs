@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Newtonsoft.Json.Linq;
-using SSPCOMLib;
 
 namespace Telbelor.WinUI.Forms
 {

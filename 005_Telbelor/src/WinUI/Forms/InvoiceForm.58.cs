@@ -14,7 +14,6 @@ using System.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Telbelor.Model.DTO;
-using GMap.NET;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -8,17 +8,9 @@ using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
 using Kiccc.Ing.PcPos;
 using PosInterface;
-using PCPOS_Cheetah;
 using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization.Json;
 
-using Commander.Logic;
-using Commander.Utilities;
-using Commander.Utilities.Datedbf;
-using Commander.Utilities.TDbfConvert;
-using Commander.Utilities.TDbfConvert.TDbf;
-using Commander.Utilities.TDbfConvert.TDbf.dBase;
-using Commander.DALProcess;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -10,7 +10,6 @@ using System.Net;
 using System.Printing;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
-using Janus.Data;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model;

@@ -8,7 +8,6 @@ using Telbelor.WinUI.Forms;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.DA;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using System.Net;

@@ -9,11 +9,9 @@ using System.Collections.Generic;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
-using FarasooCOMPort;
 
 using SolriVel;
 
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 

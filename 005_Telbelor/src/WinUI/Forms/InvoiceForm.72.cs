@@ -17,7 +17,6 @@ using Janus.Windows.ButtonBar;
 using POS_PC_v3;
 using System.Drawing.Printing;
 using System.Data.OleDb;
-using FarasooCOMPort;
 
 using ccrTotalInvoice = CrystalDecisions.CrystalReports.Engine.ReportClass;
 namespace Telbelor.WinUI.Forms

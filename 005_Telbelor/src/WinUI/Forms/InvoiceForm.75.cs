@@ -8,16 +8,12 @@ using System.Data.SqlClient;
 using System.Net;
 using System.ServiceProcess;
 using TosanProtocol;
-using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms;
 using Newtonsoft.Json.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
-using GMap.NET;
 
 using System.Drawing.Imaging;
 using System.Printing;
 using CrystalDecisions.CrystalReports.Engine;
-using FirebirdSql.Data.Firebird;
 
 
 

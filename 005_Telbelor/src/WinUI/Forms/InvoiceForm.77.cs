@@ -7,18 +7,12 @@ using System.Data;
 using System.Collections;
 using Janus.Windows.GridEX;
 using CrystalDecisions.CrystalReports.Engine;
-using PcPos;
-using SSP1126.PcPos.Net2.Hardware;
 using Excel = Microsoft.Office.Interop.Excel;
-using POS.PC;
 using System.Data.SqlClient;
 using POS_PC;
-using POS;
-using pec;
 using System.IO.Ports;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using POS_PC_v3.Classes.Bll;
 namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form

@@ -8,7 +8,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.Model.Data;
 using Telbelor.DA;
-using Janus.Data;
 using Telbelor.WinUI.Lists;
 using System.Collections;
 using Telbelor.Model.DTO;

@@ -1,4 +1,3 @@
-using FarasooCOMPort;
 using Intek.PcPosLibrary;
 using Janus.Windows.GridEX;
 using SolriVel;

@@ -6,8 +6,6 @@ using Telbelor.DA;
 using Janus.Windows.GridEX;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using PcPos.Model.Data;
-using FirebirdSql.Data.Firebird;
 using CrystalDecisions.CrystalReports.Engine;
 
 

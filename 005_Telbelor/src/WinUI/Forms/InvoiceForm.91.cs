@@ -9,7 +9,6 @@ using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
 using NewDLL;
-using PcPos;
 using Telbelor.DA;
 using PcPosClassLibrary;
 using SSP1126;

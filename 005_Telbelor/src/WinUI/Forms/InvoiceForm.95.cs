@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Net.Mail;
 using TosanProtocol;
-using FarasooCOMPort;
 using PcPosClassLibrary;
 using SolriVel;
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Janus.Windows.UI.Table;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model;
@@ -11,7 +10,6 @@ using System.Xml.Serialization;
 using System.Data.SqlClient;
 using System.ServiceProcess;
 using Newtonsoft.Json.Linq;
-using PcPos;
 using PcPosClassLibrary;
 using VPCPOS;
 using POS_PC;
@@ -21,8 +19,6 @@ using PcPosDll;
 using Kiccc.Ing.PcPos.Serial;
 using SSP1126.PcPos.BaseClasses;
 using SSP1126.PcPos.Infrastructure;
-using SSP1126.PcPos.Base.Model;
-using Kiccc.Ing.PcPos.Tcp;
 
 namespace Telbelor.WinUI.Forms
 {

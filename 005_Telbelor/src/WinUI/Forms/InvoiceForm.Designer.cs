@@ -5,9 +5,7 @@ using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Tab;
-using Janus.Windows.Calendar;
 
 namespace Telbelor.WinUI.Forms
 {

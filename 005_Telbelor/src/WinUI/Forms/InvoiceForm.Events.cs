@@ -10,17 +10,11 @@ using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.Properties;
 using Janus.Windows.GridEX;
-using Microsoft.Practices.Unity;
-using PcPos;
 using System.Timers;
 using System.ServiceModel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections;
-using PcPosClassLibrary.commandProcessor;
-using PcPosClassLibrary.commandProcessor.Command;
-using PcPosClassLibrary.model;
-using log4net;
 using DataGridViewColumnCollection = System.Windows.Forms.DataGridViewColumnCollection;
 
 namespace Telbelor.WinUI.Forms

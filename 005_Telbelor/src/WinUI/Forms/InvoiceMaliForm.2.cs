@@ -4,12 +4,7 @@ using System.Windows.Forms;
 using SSP1126.PcPos.BaseClasses;
 using System.Printing;
 using SSP1126.PcPos.Infrastructure;
-using SSP1126.PcPos.Infrastructure.GeneralInterface;
-using SSP1126.PcPos.Infrastructure.TransactionConstants;
-using SSP1126.PcPos.Infrastructure.ResultConstants;
-using SSP1126.PcPos.Infrastructure.SettingsConstants;
 using Telbelor.WinUI.Lists;
-using IranCity.WBus.MobilePos;
 
 using System.Xml.Serialization;
 

@@ -12,7 +12,6 @@ using POS_PC_v3;
 using PosInterface;
 using VPCPOS;
 using SSP1126.PcPos.Infrastructure;
-using VPC;
 using TosanProtocol;
 using Commander;
 using System.Runtime.InteropServices;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Janus.Windows.GridEX;
-using SSPCCSMS;
 using POS_PC;
 using Commander;
 

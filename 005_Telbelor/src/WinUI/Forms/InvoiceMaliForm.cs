@@ -19,23 +19,16 @@ using System.Collections;
 
 
 
-using pec.pcpos;
-using pec.pcpos.networkao;
 
 
-using FarasooCOMPort;
 
 using PcPosClassLibrary;
-using KIC.PcPos;
 
 using Kiccc.Ing.PcPos;
 using SSP1126.PcPos.BaseClasses;
 
 using CrystalDecisions.CrystalReports.Engine;
 using PcPosDll; using PosInterface;
-using Saman;
-using SamanIransamaneh;
-using PCPOS;
 
 using System.Xml.XPath;
 using Message = VPCPOS.Message;

@@ -10,7 +10,6 @@ using System.Xml.XPath;
 using Telbelor.Model.Data;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.DataSet;
-using Janus.Windows.CalendarCombo;
 using Janus.Windows.GridEX;
 using System.Linq;
 

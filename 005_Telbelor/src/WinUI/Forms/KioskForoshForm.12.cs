@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Net;
 using System.Runtime.InteropServices;
-using PcPos;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using CrystalDecisions.CrystalReports.Engine;

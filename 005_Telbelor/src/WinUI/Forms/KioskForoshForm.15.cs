@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Janus.Windows.UI.CommandBars;
-using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Dock;
 using Telbelor.Model.Data;
 using Telbelor.DA;

@@ -9,8 +9,6 @@ using System.Data;
 using System.Drawing;
 using Excel = Microsoft.Office.Interop.Excel;
 using Telbelor;
-using POSInterface;
-using PCPOS;
 namespace Telbelor.WinUI.Forms
 {
     public partial class ProductForm : BaseForm1

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using Telbelor.DA;
 using Telbelor.WinUI.Lists;
 using Janus.Windows.GridEX.EditControls;
-using Pec.PcPos;
 using System.IO.Ports;
 using SolriVel;
 using NewDLL;

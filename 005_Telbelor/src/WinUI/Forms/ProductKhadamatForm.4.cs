@@ -6,9 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 
-using Janus.Data;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.InteropServices;
 
 using Telbelor.WinUI;
 using Telbelor.WinUI.Forms;

@@ -10,16 +10,10 @@ using Telbelor.DA;
 using Telbelor.WinUI.Lists;
 using Newtonsoft.Json;
 using System.IO.Pipes;
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Kiccc.Ing.PcPos;
-using Kiccc.Ing.PcPos.Models;
-using POS_PC.Controller;
-using POS_PC.Enum;
 using PcPosClassLibrary;
-using POS_PC.Models;
-using POS_PC.WinUi.Forms;
 
 
 namespace Telbelor.WinUI.Forms

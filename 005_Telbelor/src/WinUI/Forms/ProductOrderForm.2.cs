@@ -11,7 +11,6 @@ using System.Drawing.Printing;
 using CrystalDecisions.Shared;
 using Telbelor.Model.DTO;
 using System.IO.Ports;
-using FarasooCOMPort;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Telbelor.WinUI.Forms

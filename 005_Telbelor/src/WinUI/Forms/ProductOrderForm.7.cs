@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Janus.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.WinUI.Forms;

@@ -22,7 +22,6 @@ using System.Linq.Expressions;
 using Telbelor.DA;
 
 using Janus.Windows.GridEX;
-using PcPos;
 using Newtonsoft.Json;
 using Commander;
 using System.IO.Ports;

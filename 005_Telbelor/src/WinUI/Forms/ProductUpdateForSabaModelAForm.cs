@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using FarasooCommon;
 using Telbelor.DA;
 
 namespace Telbelor.WinUI.Forms

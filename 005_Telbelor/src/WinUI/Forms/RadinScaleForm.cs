@@ -4,7 +4,6 @@ namespace Telbelor.WinUI.Forms
     using global::Telbelor.Model.Data;
     using global::Telbelor.Model.DTO;
     using global::Telbelor.WinUI.Lists;
-    using Janus.Windows.CalendarCombo;
     using Janus.Windows.UI.CommandBars;
     using Janus.Windows.UI.Dock;
     using Janus.Windows.UI.Tab;

@@ -7,7 +7,6 @@ using Telbelor.Model.DTO;
 using Telbelor.DA;
 using Telbelor.WinUI.Lists;
 using Telbelor.WinUI.Forms;
-using FarasooCOMPort;
 
 namespace Telbelor.WinUI.Forms
 {

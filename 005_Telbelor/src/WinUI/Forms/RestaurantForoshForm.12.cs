@@ -2,11 +2,9 @@ using System;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using System.Windows.Forms;
-using SSP1126.PcPos.Net2;
 using PcPosClassLibrary;
 using Kiccc.Ing.PcPos;
 using POS_PC;
-using PcPos;
 using System.Data;
 
 namespace Telbelor.WinUI.Forms

@@ -14,8 +14,6 @@ using Telbelor.Model.DTO;
 using Telbelor.DA;
 using Telbelor.WinUI.Lists;
 using System.Drawing.Printing;
-using Janus.Data;
-using Janus.Windows.CalendarCombo;
 using POS_PC;
 using TosanProtocol;
 using Intek.PcPosLibrary;

@@ -4,21 +4,16 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Tab;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System.IO.Ports;
 using System.Net;
-using PECURELib;
 using SSP1126.PcPos.Infrastructure;
 using SSP1126.PcPos.BaseClasses;
 using Intek.PcPosLibrary;
-using Intek.PcPosLibrary.TGlobalUtils;
 using Janus.Windows.GridEX.EditControls;
-using SolriVelInterface;
-using VpcPosLib;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -8,13 +8,11 @@ using System.Net;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
-using PcPosClassLibrary.DA;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms.DataSet;
 using Kiccc.Ing.PcPos;
-using SSP1126.PcPos.Net2;
 using System.Net.Mail;
 using Microsoft.Office.Interop.Excel;
 

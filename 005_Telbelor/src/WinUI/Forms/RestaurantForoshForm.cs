@@ -15,7 +15,6 @@ using System.Net.NetworkInformation;
 using System.Drawing;
 using Janus.Windows.UI.Dock;
 using System.Printing;
-using Janus.Data;
 using TosanProtocol;
 namespace Telbelor.WinUI.Forms
 {

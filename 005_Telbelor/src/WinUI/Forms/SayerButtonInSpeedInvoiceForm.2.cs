@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.Model;
 using System.Collections.Generic;
-using Janus.Data;
 using Telbelor.DA;
 
 namespace Telbelor.WinUI.Forms

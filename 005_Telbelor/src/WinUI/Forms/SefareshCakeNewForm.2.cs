@@ -1,4 +1,3 @@
-using Janus.Data;
 using Janus.Windows.GridEX;
 using System;
 using System.Collections.Generic;

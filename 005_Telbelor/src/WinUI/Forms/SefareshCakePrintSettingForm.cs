@@ -5,9 +5,6 @@ using Telbelor.DA;
 using Janus.Windows.GridEX;
 using System.Media;
 using System.Data.SqlClient;
-using PosBankSepas;
-using ParbadVirtual;
-using PardakhtNovin;
 using System.Drawing.Printing;
 
 

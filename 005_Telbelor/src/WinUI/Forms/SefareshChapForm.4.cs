@@ -8,7 +8,6 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using System.Data.SqlClient;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.UI.StatusBar;
 using Janus.Windows.UI.Tab;
 
 namespace Telbelor.WinUI.Forms

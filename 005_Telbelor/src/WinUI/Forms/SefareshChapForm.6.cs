@@ -1,4 +1,3 @@
-using Janus.Data;
 using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;

@@ -7,7 +7,6 @@ using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
-using SSP1126.PcPos.Net2;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
-using Janus.Data;
-using Janus.Data.GridEX;
 using Janus.Windows.Common;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
