@@ -10,7 +10,6 @@ using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
-using Telbelor.WinUI.Forms.TranslateForm;
 
 
 namespace Telbelor.WinUI.Lists
@@ -938,13 +937,6 @@ namespace Telbelor.WinUI.Lists
         /// These are static, so every ProductsList instance shares one search column and one set of
         /// filter fragments. Each fragment is empty or begins with " AND ".
         /// </summary>
-        public static string ColumnSearch;
-        public static string WhereSqlMain;
-        public static string WhereSqlSub;
-        public static string WhereSqlGrid;
-        public static string WhereSqlIsActive;
-        public static string WhereSqlAnbar;
-        public static string WhereExist;
 
 
  

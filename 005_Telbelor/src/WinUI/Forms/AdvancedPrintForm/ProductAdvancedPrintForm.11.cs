@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using System.Data;
-using Telbelor.Controller;
 using Telbelor.DA;
 using Telbelor.Model.Data;
-using Telbelor.WinUI.Common;
-using Telbelor.Language.Resource;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
@@ -31,7 +28,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 // leaving the tab again does not ask twice.
                 myTableChenged = false;
                 if (MsgBox.ShowMessage(
-                            eMessageBoxTypes.MainMsg,
+                            0,
                             "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                             " ",
                             "بله",
@@ -55,7 +52,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             if (myTableChangedByUser && myTableChenged && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
             {
                 if (MsgBox.ShowMessage(
-                            eMessageBoxTypes.MainMsg,
+                            0,
                             "آیا میخواهید از این فرم خارج شوید ؟",
                             " ",
                             "بله",
@@ -69,7 +66,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
 
                     if (MsgBox.ShowMessage(
-                            eMessageBoxTypes.MainMsg,
+                            0,
                             "آیا تغییرات اعمال شده ، ذخیره گردد ؟",
                             " ",
                             "بله",

@@ -30,7 +30,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         private SarfaslDATA _theSarfasl;
         private InvoicePrintSettingDA m_InvoicePrintSettingDA;
         private int _MHazinehId;
-        private DataSet _SearchDataset;
+        private System.Data.DataSet _SearchDataset;
         private IList<string> LastSilmilarSarfaslCodeList;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.CheckBox checkBox_ShowKolInOneRow;
@@ -665,7 +665,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 this.checkBox_SimilarSarfaslCode.Visible = false;
                 this.checkedComboBox1.Visible = false;
 
-                DataSet SetfacturDataS = new DataSet();
+                System.Data.DataSet SetfacturDataS = new System.Data.DataSet();
                 // Only top-level accounts are listed: a Col_Code with empty Moein and Tafzili
                 // codes.
                 SetfacturDataS = m_SarfaslDA.FindSarfaslDataSet(" WHERE     Col_Code<>'' and Moien_Code='' and Tafzili_Code='' ");
