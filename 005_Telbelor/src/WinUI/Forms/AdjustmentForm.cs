@@ -425,8 +425,8 @@ namespace Telbelor.WinUI.Forms
 
             if (Eslist.ShowDialog() == DialogResult.OK)
             {
-                DataSet ESdataset;
-                ESdataset = new DataSet();
+                System.Data.DataSet ESdataset;
+                ESdataset = new System.Data.DataSet();
                 // Both branches rebind to the full unfiltered list, replacing the filtered list
                 // loaded by the type radios. Only the OK branch then selects the picked id.
                 ESdataset = m_SarfaslDA.FindSarfaslDataSet("");
@@ -439,8 +439,8 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ESdataset;
-                ESdataset = new DataSet();
+                System.Data.DataSet ESdataset;
+                ESdataset = new System.Data.DataSet();
                 ESdataset = m_SarfaslDA.FindSarfaslDataSet("");
                 comboBox1.DataSource = ESdataset.Tables["Sarfasl"];
                 comboBox1.DisplayMember = "SarfaslName";
@@ -653,8 +653,8 @@ namespace Telbelor.WinUI.Forms
         {
             if (radioButton1.Checked == true)
             {
-                DataSet ESdataset;
-                ESdataset = new DataSet();
+                System.Data.DataSet ESdataset;
+                ESdataset = new System.Data.DataSet();
                 // Both type radios load the same filter: GroupsId above 0, with empty Moien_code
                 // and Tafzili_Code. Rebinding resets the combo to its first row.
                 ESdataset = m_SarfaslDA.FindSarfasl(" Where (  dbo.Sarfasl.GroupsId >0 ) AND Moien_code='' AND Tafzili_Code=''");
@@ -674,8 +674,8 @@ namespace Telbelor.WinUI.Forms
         {
             if (radioButton2.Checked == true)
             {
-                DataSet ESdataset;
-                ESdataset = new DataSet();
+                System.Data.DataSet ESdataset;
+                ESdataset = new System.Data.DataSet();
                 ESdataset = m_SarfaslDA.FindSarfasl(" Where ( dbo.Sarfasl.GroupsId >0) AND Moien_code='' AND Tafzili_Code=''");
                 comboBox1.DataSource = ESdataset.Tables["Sarfasl"];
                 comboBox1.DisplayMember = "SarfaslName";

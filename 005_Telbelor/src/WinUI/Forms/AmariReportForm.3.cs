@@ -64,7 +64,7 @@ namespace Telbelor.WinUI.Forms
             dataGridView_AmarInvoice.Columns["TotalDiscount"].HeaderText = "کسورات";
             dataGridView_AmarInvoice.Columns["TotalCharge"].HeaderText = "اضافات";
  //###################################################################
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_MainDA.FindAllMain();
             comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
             comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -72,7 +72,7 @@ namespace Telbelor.WinUI.Forms
             ds = null;
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 ds1 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = ds1.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";

@@ -250,7 +250,7 @@ namespace Telbelor.WinUI.Forms
                 // The customer list is loaded again each time the checkbox is checked. The rows
                 // come from the "Customer" table in the returned DataSet, with the name displayed
                 // and the id kept as the value.
-                DataSet myDS = new DataSet();
+                System.Data.DataSet myDS = new System.Data.DataSet();
                 myDS = m_CustomerDA.FindAllCustomer(" ");
                 comboBox_Customer.DataSource = myDS.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";
@@ -331,7 +331,7 @@ namespace Telbelor.WinUI.Forms
             CustomersList m_CustomersList = new CustomersList(_Key, "FullName", false);
             if (m_CustomersList.ShowDialog() == DialogResult.OK)
             {
-                DataSet myDS = new DataSet();
+                System.Data.DataSet myDS = new System.Data.DataSet();
                 myDS = m_CustomerDA.FindAllCustomer(" ");
                 comboBox_Customer.DataSource = myDS.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";
@@ -346,7 +346,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // On cancel, the list is still reloaded, so the selection falls back to whatever
                 // row the fresh binding selects.
-                DataSet myDS = new DataSet();
+                System.Data.DataSet myDS = new System.Data.DataSet();
                 myDS = m_CustomerDA.FindAllCustomer(" ");
                 comboBox_Customer.DataSource = myDS.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";

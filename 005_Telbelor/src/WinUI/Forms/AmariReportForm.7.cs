@@ -149,7 +149,7 @@ namespace Telbelor.WinUI.Forms
 			// main group radio is off.
 			if (this.radioButton_SubGroup.Checked && this.comboBox_MainGroup.SelectedValue != null)
 			{
-				DataSet dataSet = new DataSet();
+				System.Data.DataSet dataSet = new System.Data.DataSet();
 				dataSet = this.m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
 				this.comboBox_SubGroup.DataSource = dataSet.Tables["ProductSubGroup"];
 				this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -225,7 +225,7 @@ namespace Telbelor.WinUI.Forms
 			// then rebuilt from this combo when the sub group radio is checked.
 			if (this.comboBox_MainGroup.SelectedValue != null && this.radioButton_MainGroup.Checked)
 			{
-				DataSet dataSet = new DataSet();
+				System.Data.DataSet dataSet = new System.Data.DataSet();
 				dataSet = this.m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
 				// The sub group list is refreshed here as well, so it never shows sub groups of a
 				// previously chosen main group.

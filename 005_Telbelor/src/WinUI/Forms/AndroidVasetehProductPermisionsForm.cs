@@ -54,21 +54,21 @@ namespace Telbelor.WinUI.Forms
             comboBox_Product.Enabled = false;
             button_GoMultiProduct.Enabled = false;
 
-            DataSet ds1 = new DataSet();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
             ds1 = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = ds1.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";
             comboBox_Anbar.ValueMember = "AnbarId";
             ds1 = null;
 
-            DataSet ds2 = new DataSet();
+            System.Data.DataSet ds2 = new System.Data.DataSet();
             ds2 = m_ProductMainGroupDA.FindAllMain();
             comboBox_ProductMainGroup.DataSource = ds2.Tables["ProductMainGroup"];
             comboBox_ProductMainGroup.DisplayMember = "ProductMainGroupName";
             comboBox_ProductMainGroup.ValueMember = "ProductMainGroupId";
             ds2 = null;
 
-            DataSet ds3 = new DataSet();
+            System.Data.DataSet ds3 = new System.Data.DataSet();
             // The sort order is passed in as a clause. The subgroup combo shows the MainSub
             // column, not the bare subgroup name.
             ds3 = m_ProductSubGroupDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
@@ -77,7 +77,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_ProductSubGroup.ValueMember = "ProductSubGroupId";
             ds3 = null;
 
-            DataSet ds4 = new DataSet();
+            System.Data.DataSet ds4 = new System.Data.DataSet();
             // Only active products are offered.
             ds4 = m_ProductDA.FindAllProduct(" where (IsActive=1) ");
             comboBox_Product.DataSource = ds4.Tables["Product"];

@@ -47,7 +47,7 @@ namespace Telbelor.WinUI.Forms
                     BankAccountList f3 = new BankAccountList(1);
                     if (f3.ShowDialog() == DialogResult.OK)
                     {
-                        DataSet myBankAccounts = new DataSet();
+                        System.Data.DataSet myBankAccounts = new System.Data.DataSet();
                         myBankAccounts = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 And IsActive = 1 ");
                         comboBox_ToSarfasl.DataSource = myBankAccounts.Tables["BankAccounts"];
                         comboBox_ToSarfasl.DisplayMember = "AccountNumber";
@@ -59,7 +59,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        DataSet myBankAccounts = new DataSet();
+                        System.Data.DataSet myBankAccounts = new System.Data.DataSet();
                         myBankAccounts = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0  And IsActive = 1 ");
                         comboBox_ToSarfasl.DataSource = myBankAccounts.Tables["BankAccounts"];
                         comboBox_ToSarfasl.DisplayMember = "AccountNumber";
@@ -106,7 +106,7 @@ namespace Telbelor.WinUI.Forms
                     CustomersList f2 = new CustomersList(e.KeyChar, "FullName", false);
                     if (f2.ShowDialog() == DialogResult.OK)
                     {
-                        DataSet myCustomer_Tbl_Dts = new DataSet();
+                        System.Data.DataSet myCustomer_Tbl_Dts = new System.Data.DataSet();
                         myCustomer_Tbl_Dts = m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
                         comboBox_ToSarfasl.DataSource = myCustomer_Tbl_Dts.Tables["Customer"];
                         comboBox_ToSarfasl.DisplayMember = "CustomerName";
@@ -138,7 +138,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        DataSet myCustomer_Tbl_Dts = new DataSet();
+                        System.Data.DataSet myCustomer_Tbl_Dts = new System.Data.DataSet();
                         myCustomer_Tbl_Dts = m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
                         comboBox_ToSarfasl.DataSource = myCustomer_Tbl_Dts.Tables["Customer"];
                         comboBox_ToSarfasl.DisplayMember = "CustomerName";

@@ -152,7 +152,7 @@ namespace Telbelor.WinUI.Forms
             label_TotalTextFarsi.Text = "صفر  " + m_InvoicePrintSettingDA.GetStringLowByName("UnitMali");
             maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             AutoMaliData.SanadDate = m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text);
-            DataSet dsSarfasl = new DataSet();
+            System.Data.DataSet dsSarfasl = new System.Data.DataSet();
 
             dsSarfasl = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Sandogh.DataSource = dsSarfasl.Tables["Sarfasl"];
@@ -169,7 +169,7 @@ namespace Telbelor.WinUI.Forms
                 this.Close();
             }
 
-            DataSet dsBankPos = new DataSet();
+            System.Data.DataSet dsBankPos = new System.Data.DataSet();
             dsBankPos = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
             comboBox_CartBank.DataSource = dsBankPos.Tables["BankAccounts"];
             comboBox_CartBank.DisplayMember = "AccountNumber";
@@ -218,7 +218,7 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             AutoMaliData.SanadDate = m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text);
 
-            DataSet dsSarfasl = new DataSet();
+            System.Data.DataSet dsSarfasl = new System.Data.DataSet();
             dsSarfasl = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Sandogh.DataSource = dsSarfasl.Tables["Sarfasl"];
             comboBox_Sandogh.DisplayMember = "SarfaslName";
@@ -234,7 +234,7 @@ namespace Telbelor.WinUI.Forms
                 this.Close();
             }
 
-            DataSet dsBankPos = new DataSet();
+            System.Data.DataSet dsBankPos = new System.Data.DataSet();
             dsBankPos = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
             comboBox_CartBank.DataSource = dsBankPos.Tables["BankAccounts"];
             comboBox_CartBank.DisplayMember = "AccountNumber";
@@ -359,7 +359,7 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             AutoMaliData.SanadDate = m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text);
 
-            DataSet dsSarfasl = new DataSet();
+            System.Data.DataSet dsSarfasl = new System.Data.DataSet();
             dsSarfasl = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Sandogh.DataSource = dsSarfasl.Tables["Sarfasl"];
             comboBox_Sandogh.DisplayMember = "SarfaslName";
@@ -375,7 +375,7 @@ namespace Telbelor.WinUI.Forms
                 this.Close();
             }
 
-            DataSet dsBankPos = new DataSet();
+            System.Data.DataSet dsBankPos = new System.Data.DataSet();
             dsBankPos = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
             comboBox_CartBank.DataSource = dsBankPos.Tables["BankAccounts"];
             comboBox_CartBank.DisplayMember = "AccountNumber";
@@ -510,7 +510,7 @@ namespace Telbelor.WinUI.Forms
 
             AutoMaliData.SanadDate = m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text);
 
-            DataSet dsSarfasl = new DataSet();
+            System.Data.DataSet dsSarfasl = new System.Data.DataSet();
             dsSarfasl = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Sandogh.DataSource = dsSarfasl.Tables["Sarfasl"];
             comboBox_Sandogh.DisplayMember = "SarfaslName";
@@ -526,7 +526,7 @@ namespace Telbelor.WinUI.Forms
                 this.Close();
             }
 
-            DataSet dsBankPos = new DataSet();
+            System.Data.DataSet dsBankPos = new System.Data.DataSet();
             dsBankPos = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
             comboBox_CartBank.DataSource = dsBankPos.Tables["BankAccounts"];
             comboBox_CartBank.DisplayMember = "AccountNumber";

@@ -55,7 +55,7 @@ namespace Telbelor.WinUI.Forms
                 this.textBox_SanadNO.Text = string.Format("{0:G0}", mySanad.SanadNumber1) + "/" + string.Format("{0:G0}", mySanad.SanadNumber2);
 
             //-------------قرار دادن مقادير پيش فرض-------------
-            DataSet myDataSet = new DataSet();
+            System.Data.DataSet myDataSet = new System.Data.DataSet();
             myDataSet = this.m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
 
             this.comboBox_Sandogh.DataSource = myDataSet.Tables["Sarfasl"];
@@ -87,7 +87,7 @@ namespace Telbelor.WinUI.Forms
 
 
             //--------------cartbank-------------------
-            DataSet myDataSet2 = new DataSet();
+            System.Data.DataSet myDataSet2 = new System.Data.DataSet();
 
             // Only company-owned accounts (CustomerId 0) that are active and marked as connected
             // to a card terminal are listed.

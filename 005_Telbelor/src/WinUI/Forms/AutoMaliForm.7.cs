@@ -67,7 +67,7 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_ToSarfasl.Visible = true;
                 this.comboBox_ToSarfasl.Enabled = true;
                 this.label2.Text = "از بانك ";
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 // Only the business's own active accounts are listed, meaning those with
                 // CustomerId 0 and IsActive 1. The same filter feeds the destination list below.
                 ds = this.m_BankAccountsDA.FindAllPosBank(" where CustomerId=0    And IsActive = 1 ");
@@ -87,7 +87,7 @@ namespace Telbelor.WinUI.Forms
                 // A separate DataSet is used here so the source and destination combos are bound
                 // to different tables. Selecting an account in one then does not move the
                 // selection in the other.
-                DataSet set2 = new DataSet();
+                System.Data.DataSet set2 = new System.Data.DataSet();
                 set2 = this.m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND IsActive = 1 ");
                 this.comboBox_ToSarfasl.DataSource = set2.Tables["BankAccounts"];
                 this.comboBox_ToSarfasl.DisplayMember = "AccountNumber";
@@ -185,7 +185,7 @@ namespace Telbelor.WinUI.Forms
                 this.label3.Text = "مبلغ واريزي ";
                 this.label4.Visible = false;
                 this.comboBox_ToSarfasl.Visible = false;
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = this.m_BankAccountsDA.FindAllPosBank(" where CustomerId=0  And IsActive = 1 ");
                 this.comboBox_FromSarfasl.DataSource = ds.Tables["BankAccounts"];
                 this.comboBox_FromSarfasl.DisplayMember = "AccountNumber";
@@ -283,7 +283,7 @@ namespace Telbelor.WinUI.Forms
                 this.AutoMaliData.SanadType = 3;
                 this.label2.Text = "از بانك ";
                 this.comboBox_ToSarfasl.Visible = false;
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = this.m_BankAccountsDA.FindAllPosBank(" where CustomerId=0    And IsActive = 1 ");
                 this.comboBox_FromSarfasl.DataSource = ds.Tables["BankAccounts"];
                 this.comboBox_FromSarfasl.DisplayMember = "AccountNumber";
@@ -413,7 +413,7 @@ namespace Telbelor.WinUI.Forms
                 this.AutoMaliData.SanadType = 4;
                 this.comboBox_ToSarfasl.Visible = false;
                 this.label2.Text = "نام طرف حساب";
-                DataSet customer = new DataSet();
+                System.Data.DataSet customer = new System.Data.DataSet();
                 // Only active customers are listed, and the selection is bound by CustomerId.
                 customer = this.m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
                 this.comboBox_FromSarfasl.DataSource = customer.Tables["Customer"];
@@ -579,7 +579,7 @@ namespace Telbelor.WinUI.Forms
                 this.AutoMaliData.SanadType = 5;
                 this.comboBox_ToSarfasl.Visible = false;
                 this.label2.Text = "نام طرف حساب";
-                DataSet customer = new DataSet();
+                System.Data.DataSet customer = new System.Data.DataSet();
                 customer = this.m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
                 this.comboBox_FromSarfasl.DataSource = customer.Tables["Customer"];
                 this.comboBox_FromSarfasl.DisplayMember = "CustomerName";
@@ -715,7 +715,7 @@ namespace Telbelor.WinUI.Forms
                 this.AutoMaliData.SanadType = 6;
                 this.comboBox_ToSarfasl.Visible = true;
                 this.label2.Text = "نام طرف حساب";
-                DataSet customer = new DataSet();
+                System.Data.DataSet customer = new System.Data.DataSet();
                 customer = this.m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
                 this.comboBox_FromSarfasl.DataSource = customer.Tables["Customer"];
                 this.comboBox_FromSarfasl.DisplayMember = "CustomerName";
@@ -739,7 +739,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 this.label4.Visible = true;
                 this.label4.Text = "به بانك ";
-                DataSet set2 = new DataSet();
+                System.Data.DataSet set2 = new System.Data.DataSet();
                 // The destination list has the same filter as the bank-only types, meaning only
                 // the business's own active accounts.
                 set2 = this.m_BankAccountsDA.FindAllPosBank(" where CustomerId=0   And IsActive = 1  ");

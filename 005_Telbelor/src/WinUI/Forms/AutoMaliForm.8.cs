@@ -127,7 +127,7 @@ namespace Telbelor.WinUI.Forms
 
                 this.label2.Text = "نوع حساب ";
 
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
 
                 // The lists only hold top-level accounts, since each query requires empty
                 // Moien_Code and Tafzili_Code.
@@ -191,7 +191,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     Telbelor.DA.ExpenseCenterDA m_ExpenseCenterDA = new Telbelor.DA.ExpenseCenterDA();
 
-                    DataSet ds2 = new DataSet();
+                    System.Data.DataSet ds2 = new System.Data.DataSet();
 
                     ds2 = m_ExpenseCenterDA.FindExpenseCenterDataSet(" ");
                     comboBox_ToSarfasl.DataSource = ds2.Tables["ExpenseCenter"];
@@ -324,7 +324,7 @@ namespace Telbelor.WinUI.Forms
 
                 this.label2.Text = "نوع حساب ";
 
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
 
                 // Tag codes outside these cases leave the previous data source on the combo and an
                 // empty search set.
@@ -503,7 +503,7 @@ namespace Telbelor.WinUI.Forms
 
                 this.label2.Text = "برداشت كننده ";
 
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
 
                 ds = m_SarfaslDA.FindSarfasl(" WHERE  (Col_Code = '404')   AND (Moien_Code = '') AND (Tafzili_Code = '') ");
                  comboBox_FromSarfasl.DataSource = ds.Tables["Sarfasl"];
@@ -625,7 +625,7 @@ namespace Telbelor.WinUI.Forms
 
                 this.label2.Text = "از بانك ";
 
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
 
                 // Only active accounts with CustomerId 0 are listed.
                 ds = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0   And IsActive = 1  ");
@@ -652,7 +652,7 @@ namespace Telbelor.WinUI.Forms
                 this.label4.Visible = true;
                 this.label4.Text = "نوع هزينه ";
 
-                DataSet ds2 = new DataSet();
+                System.Data.DataSet ds2 = new System.Data.DataSet();
                  // The second combo offers top-level accounts with Col_Code 601.
                  ds2 = m_SarfaslDA.FindSarfasl(" WHERE  (Col_Code = '601')   AND (Moien_Code = '') AND (Tafzili_Code = '') ");
                  comboBox_ToSarfasl.DataSource = ds2.Tables["Sarfasl"];
@@ -783,7 +783,7 @@ namespace Telbelor.WinUI.Forms
 
                 this.label2.Text = "محل سرمايه گذاري ";
 
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 // Top-level accounts with Col_Code 101 or 102.
                 ds1 = m_SarfaslDA.FindSarfasl(" WHERE  ((Col_Code = '101') OR (Col_Code = '102'))   AND (Moien_Code = '') AND (Tafzili_Code = '') ");
                  comboBox_FromSarfasl.DataSource = ds1.Tables["Sarfasl"];
@@ -805,7 +805,7 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_ToSarfasl.Visible = true;
                 this.comboBox_ToSarfasl.Enabled = true;
 
-                DataSet ds2 = new DataSet();
+                System.Data.DataSet ds2 = new System.Data.DataSet();
                  // Investors come from Col_Code 404, the same list the withdrawal handler uses.
                  ds2 = m_SarfaslDA.FindSarfasl(" WHERE  (Col_Code = '404')   AND (Moien_Code = '') AND (Tafzili_Code = '') ");
                  comboBox_ToSarfasl.DataSource = ds2.Tables["Sarfasl"];

@@ -89,7 +89,7 @@ namespace Telbelor.WinUI.Forms
                 // changing it here breaks those lookups.
                 AutoMaliData.SanadType = 12;
                 label2.Text = "از بانك ";
-                DataSet newDataset = new DataSet();
+                System.Data.DataSet newDataset = new System.Data.DataSet();
                 // Only active bank accounts with CustomerId 0 are offered as the source; the
                 // filter is passed as a raw where-clause fragment, so its text must stay valid SQL
                 // for FindAllPosBank.
@@ -118,7 +118,7 @@ namespace Telbelor.WinUI.Forms
                 this.label4.Visible = true;
                 this.label4.Text = "به طرف حساب ";
                 comboBox_ToSarfasl.Visible = true;
-                DataSet newDataset1 = new DataSet();
+                System.Data.DataSet newDataset1 = new System.Data.DataSet();
                 newDataset1 = m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
                 comboBox_ToSarfasl.DataSource = newDataset1.Tables["Customer"];
                 comboBox_ToSarfasl.DisplayMember = "CustomerName";
@@ -764,7 +764,7 @@ namespace Telbelor.WinUI.Forms
                     if (theForm.ShowDialog() == DialogResult.OK)
                     {
                        
-                        DataSet newDataset = new DataSet();
+                        System.Data.DataSet newDataset = new System.Data.DataSet();
                         // The list is reloaded after the picker closes so accounts added there
                         // appear; reloading resets the selection, which is why the returned
                         // account is reselected afterwards.
@@ -783,7 +783,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        DataSet newDataset = new DataSet();
+                        System.Data.DataSet newDataset = new System.Data.DataSet();
                         newDataset = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 And IsActive = 1 ");
                         this.comboBox_FromSarfasl.DataSource = newDataset.Tables["BankAccounts"];
                         comboBox_FromSarfasl.DisplayMember = "AccountNumber";
@@ -813,7 +813,7 @@ namespace Telbelor.WinUI.Forms
                     if (theCustomerForm.ShowDialog() == DialogResult.OK)
                     {
                         
-                            DataSet newDataset = new DataSet();
+                            System.Data.DataSet newDataset = new System.Data.DataSet();
                             newDataset = m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
                             this.comboBox_FromSarfasl.DataSource = newDataset.Tables["Customer"];
                             comboBox_FromSarfasl.DisplayMember = "CustomerName";
@@ -849,7 +849,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        DataSet newDataset = new DataSet();
+                        System.Data.DataSet newDataset = new System.Data.DataSet();
                         newDataset = m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
                         this.comboBox_FromSarfasl.DataSource = newDataset.Tables["Customer"];
                         comboBox_FromSarfasl.DisplayMember = "CustomerName";

@@ -27,7 +27,7 @@ namespace Telbelor.WinUI.Forms
             m_SarfaslDA = new SarfaslDA();
             m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             // Only rows whose Moien_Code and Tafzili_Code are both empty are listed.
             ds = m_SarfaslDA.FindSarfasl(" WHERE  (Moien_Code = '') AND (Tafzili_Code = '')");
             // The combo is bound here in the constructor, before Load runs, so the items exist

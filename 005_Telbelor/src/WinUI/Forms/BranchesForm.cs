@@ -28,7 +28,7 @@ namespace Telbelor.WinUI.Forms
             Branches_Data = new BranchesDATA();
             checkBox_IsActive.Visible = false;
             checkBox_IsActive.Checked = true;
-            DataSet DS = new DataSet();
+            System.Data.DataSet DS = new System.Data.DataSet();
             // Only customers with Kharid = 1 that are active are offered. The same filter is
             // repeated wherever the combo is rebound.
             DS = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1) ");
@@ -86,7 +86,7 @@ namespace Telbelor.WinUI.Forms
             textBox_BranchSerial.Enabled = false ; 
 
 
-            DataSet DS = new DataSet();
+            System.Data.DataSet DS = new System.Data.DataSet();
             DS = m_CustomerDA.FindAllCustomer(" WHERE   ( Kharid = 1 )  AND (IsActive=1) ");
             comboBox_Customer.DataSource = DS.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
@@ -651,7 +651,7 @@ namespace Telbelor.WinUI.Forms
                 // Both branches rebind the combo with the same Kharid/IsActive filter, so the list
                 // matches the current rows after the dialog closes. On OK the picked customer is
                 // then selected.
-                DataSet DS = new DataSet();
+                System.Data.DataSet DS = new System.Data.DataSet();
                 DS = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");
                 comboBox_Customer.DataSource = DS.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";
@@ -660,7 +660,7 @@ namespace Telbelor.WinUI.Forms
                 DS = null;
             }
             else {
-                DataSet DS = new DataSet();
+                System.Data.DataSet DS = new System.Data.DataSet();
                 DS = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 ) AND (IsActive=1) ");
                 comboBox_Customer.DataSource = DS.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";

@@ -615,7 +615,7 @@ namespace Telbelor.WinUI.Forms
 
             if (checkBox_Peik.Checked == true)
             {
-                DataSet Ds = new DataSet();
+                System.Data.DataSet Ds = new System.Data.DataSet();
                 // Only active customers flagged as couriers are listed. The returned set must
                 // contain a table named Customer.
                 Ds = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1) AND (IsActive=1) ");

@@ -1503,7 +1503,7 @@ namespace Telbelor.WinUI.Forms
             }
 
             Product_Serial_InvoiceDA pind = new Product_Serial_InvoiceDA();
-            DataSet ds1 = new DataSet();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
             ds1 = pind.FindAllSeialOfInvoice(" WHERE (dbo.Product_Serial_Invoice.InvoiceId =" + myInvoice.InvoiceId + " ) ");
             string pro = "";
             int P_Id=0;

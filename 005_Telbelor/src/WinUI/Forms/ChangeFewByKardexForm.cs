@@ -47,7 +47,7 @@ namespace Telbelor.WinUI.Forms
 
 
             {
-                DataSet dsAnbar = new DataSet();
+                System.Data.DataSet dsAnbar = new System.Data.DataSet();
                 dsAnbar = m_AnbarDA.FindAllAnbar();
                 comboBox_Anbar.DataSource = dsAnbar.Tables["Anbar"];
                 comboBox_Anbar.DisplayMember = "AnbarName";
@@ -63,7 +63,7 @@ namespace Telbelor.WinUI.Forms
                 if (comboBox_Anbar.SelectedValue != null)
                 {
                     {
-                        DataSet ds1 = new DataSet();
+                        System.Data.DataSet ds1 = new System.Data.DataSet();
                         ds1 = m_MainDA.FindAllMain();
                         comboBox_MainGroup.DataSource = ds1.Tables["ProductMainGroup"];
                         comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -73,7 +73,7 @@ namespace Telbelor.WinUI.Forms
 
                     }
                     {
-                        DataSet ds1 = new DataSet();
+                        System.Data.DataSet ds1 = new System.Data.DataSet();
                         ds1 = m_SubDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
                         comboBox_SubGroup.DataSource = ds1.Tables["ProductSubGroup"];
                         comboBox_SubGroup.DisplayMember = "MainSub";
@@ -83,7 +83,7 @@ namespace Telbelor.WinUI.Forms
                     }
 
                     {
-                        DataSet ds1 = new DataSet();
+                        System.Data.DataSet ds1 = new System.Data.DataSet();
                         // The product list holds only products of the preselected warehouse.
                         ds1 = m_ProductDA.FindAllProduct(" where Anbar.AnbarId=" + _AnbarId);
                         comboBox_Product.DataSource = ds1.Tables["Product"];
@@ -164,7 +164,7 @@ namespace Telbelor.WinUI.Forms
                     // SelectionChangeCommitted, so the reload is done here.
                     this.comboBox_Anbar.SelectedValue = list.myProductAnbar_Data.AnbarId;
 
-                    DataSet ds1 = new DataSet();
+                    System.Data.DataSet ds1 = new System.Data.DataSet();
                     ds1 = m_ProductDA.FindAllProduct(" where Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue));
                     comboBox_Product.DataSource = ds1.Tables["Product"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -177,7 +177,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     // On cancel the products are reloaded for the current warehouse, and no
                     // product is selected.
-                    DataSet ds1 = new DataSet();
+                    System.Data.DataSet ds1 = new System.Data.DataSet();
                     ds1 = m_ProductDA.FindAllProduct(" where Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue));
                     comboBox_Product.DataSource = ds1.Tables["Product"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -301,7 +301,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     {
                         int _AnbarId = Convert.ToInt32(_AnbarComboboxValue);
-                        DataSet ds1 = m_ProductDA.FindAllProduct(" where Anbar.AnbarId=" + (_AnbarId));
+                        System.Data.DataSet ds1 = m_ProductDA.FindAllProduct(" where Anbar.AnbarId=" + (_AnbarId));
                         // _MaxProgress is set before the first ReportProgress so ProgressChanged
                         // scales against this run's count. With an empty list the loop never runs.
                         _MaxProgress = ds1.Tables["Product"].Rows.Count;
@@ -339,7 +339,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // Products are chosen by main group only. The warehouse for each update comes from
                 // the saved warehouse selection.
-                DataSet ds1 = m_ProductDA.FindAllProduct(" Where dbo.ProductMainGroup.ProductMainGroupId =" + Convert.ToInt32(_ProductMainGroupComboValue));
+                System.Data.DataSet ds1 = m_ProductDA.FindAllProduct(" Where dbo.ProductMainGroup.ProductMainGroupId =" + Convert.ToInt32(_ProductMainGroupComboValue));
                 _MaxProgress = ds1.Tables["Product"].Rows.Count;
                 for (int i = 0; i < ds1.Tables["Product"].Rows.Count; i++)
                 {
@@ -369,7 +369,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // Products are chosen by sub group only. The warehouse for each update comes from
                 // the saved warehouse selection.
-                DataSet ds1 = m_ProductDA.FindAllProduct(" Where dbo.ProductSubGroup.ProductSubGroupId =" + Convert.ToInt32(_ProductSubGroupComboValue));
+                System.Data.DataSet ds1 = m_ProductDA.FindAllProduct(" Where dbo.ProductSubGroup.ProductSubGroupId =" + Convert.ToInt32(_ProductSubGroupComboValue));
                 _MaxProgress = ds1.Tables["Product"].Rows.Count;
                 for (int i = 0; i < ds1.Tables["Product"].Rows.Count; i++)
                 {
@@ -410,7 +410,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void comboBox_Anbar_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            DataSet ds1 = new DataSet();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
             ds1 = m_ProductDA.FindAllProduct(" where Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue));
             comboBox_Product.DataSource = ds1.Tables["Product"];
             comboBox_Product.DisplayMember = "ProductName";

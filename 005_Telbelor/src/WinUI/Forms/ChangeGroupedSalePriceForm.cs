@@ -24,13 +24,13 @@ namespace Telbelor.WinUI.Forms
              m_SubDA = new ProductSubGroupDA();
              m_CommonDA = new CommonDA();
              this.m_ProductDA = new ProductDA();
-            DataSet dataSetMain = new DataSet();
+            System.Data.DataSet dataSetMain = new System.Data.DataSet();
             dataSetMain = m_MainDA.FindAllMain();
             comboBox_MainGroup.DataSource= dataSetMain.Tables["ProductMainGroup"];
             comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
             comboBox_MainGroup.ValueMember = "ProductMainGroupId";
             dataSetMain = null;
-            DataSet dataSetSub = new DataSet();
+            System.Data.DataSet dataSetSub = new System.Data.DataSet();
             // Subgroups are listed by main group name and then subgroup name.
             dataSetSub = m_SubDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
             comboBox_SubGroup.DataSource = dataSetSub.Tables["ProductSubGroup"];
@@ -233,7 +233,7 @@ namespace Telbelor.WinUI.Forms
                         {
                             if (MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nدر صورتیکه با کاهش قیمت ، قیمت فروش کالا منفی گردد \n نرم افزار ، قیمت فروش منفی را به صفر تغییر می دهد \n\n آیا از ادامه عملیات مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                             DataSet _dataSetSub = m_SubDA.FindAllSub(mainGroupID);
+                             System.Data.DataSet _dataSetSub = m_SubDA.FindAllSub(mainGroupID);
                         // If the main group has no subgroups, nothing is changed but hasError
                         // stays false and success is still reported.
                         for (int s = 0; s < _dataSetSub.Tables["ProductSubGroup"].Rows.Count; s++)
@@ -263,7 +263,7 @@ namespace Telbelor.WinUI.Forms
                    }
                     else
                     {
-                        DataSet _dataSetSub = m_SubDA.FindAllSub(mainGroupID);
+                        System.Data.DataSet _dataSetSub = m_SubDA.FindAllSub(mainGroupID);
                         for (int s = 0; s < _dataSetSub.Tables["ProductSubGroup"].Rows.Count; s++)
                         {
                             subGroupID = Convert.ToInt32(_dataSetSub.Tables["ProductSubGroup"].Rows[s]["ProductSubGroupId"]);

@@ -32,7 +32,7 @@ namespace Telbelor.WinUI.Forms
             textBox_HesabName.Text = RetSarfaslData.SarfaslName;
             textBox_SarfaslCode.Text = RetSarfaslData.Col_Code + RetSarfaslData.Moien_Code + RetSarfaslData.Tafzili_Code;
 
-            DataSet dsComboBox = new DataSet();
+            System.Data.DataSet dsComboBox = new System.Data.DataSet();
             dsComboBox = m_BankAccountDA.FindAllMoienHesabBanki("");
             comboBox_Moien.DataSource = dsComboBox.Tables["Sarfasl"];
             comboBox_Moien.DisplayMember = "SarfaslName";

@@ -41,7 +41,7 @@ namespace Telbelor.WinUI.Forms
                 MessageBox.Show(ex.Message);
             }
 
-            DataSet userDataSet = new DataSet();
+            System.Data.DataSet userDataSet = new System.Data.DataSet();
 
             // Only active users are listed. The lines below look the table up by the name "Users",
             // so FindAllUser must return a table with that name.

@@ -53,7 +53,7 @@ namespace Telbelor.WinUI.Forms
             myShiftData = m_RestShiftDA.GetById(_ShiftId);
 
             //CustomerComboBoxFill
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 ) ");
             comboBox_Customer.DataSource = ds.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
@@ -61,7 +61,7 @@ namespace Telbelor.WinUI.Forms
             ds = null;
 
             //LocationComboBoxFill
-            DataSet dss = new DataSet();
+            System.Data.DataSet dss = new System.Data.DataSet();
             dss = m_RestInvoiceLocationDA.FindAllLocation();
             comboBox_Location.DataSource = dss.Tables["RestInvoiceLocation"];
             comboBox_Location.DisplayMember = "LocationName";
@@ -69,7 +69,7 @@ namespace Telbelor.WinUI.Forms
             dss = null;
 
             //ShiftComboBoxFill
-            DataSet dsss = new DataSet();
+            System.Data.DataSet dsss = new System.Data.DataSet();
             dsss = m_RestShiftDA.FindAllShift(" ");
             comboBox_Shift.DataSource = dsss.Tables["RestShift"];
             comboBox_Shift.DisplayMember = "ShiftName";
@@ -81,7 +81,7 @@ namespace Telbelor.WinUI.Forms
 
 
             //CashComboBoxFill
-            DataSet ds2 = new DataSet();
+            System.Data.DataSet ds2 = new System.Data.DataSet();
             ds2 = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Sandogh.DataSource = ds2.Tables["Sarfasl"];
             comboBox_Sandogh.DisplayMember = "SarfaslName";
@@ -109,7 +109,7 @@ namespace Telbelor.WinUI.Forms
             }
 
             //CartComboBoxFill
-            DataSet ds3 = new DataSet();
+            System.Data.DataSet ds3 = new System.Data.DataSet();
             ds3 = m_BankAccountsDA.FindAllPosBank
                 (" where CustomerId=0 AND Pos_Connected=1   "
                    + " And IsActive = 1 ");
@@ -199,7 +199,7 @@ namespace Telbelor.WinUI.Forms
             _OldInvoiceNumber = my_InvoiceDATA.InvoiceNumber;
 
             //LocationComboBoxFill
-            DataSet dss = new DataSet();
+            System.Data.DataSet dss = new System.Data.DataSet();
             dss = m_RestInvoiceLocationDA.FindAllLocation();
             comboBox_Location.DataSource = dss.Tables["RestInvoiceLocation"];
             comboBox_Location.DisplayMember = "LocationName";
@@ -232,7 +232,7 @@ namespace Telbelor.WinUI.Forms
             myShiftData = m_RestShiftDA.GetById(_ShiftId);
 
             //CustomerComboBoxFill
-            DataSet ds4 = new DataSet();
+            System.Data.DataSet ds4 = new System.Data.DataSet();
             ds4 = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 ) ");
             comboBox_Customer.DataSource = ds4.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
@@ -241,7 +241,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Customer.SelectedValue = my_InvoiceDATA.CustomerId;
 
             //ShiftComboBoxFill
-            DataSet dsss = new DataSet();
+            System.Data.DataSet dsss = new System.Data.DataSet();
             dsss = m_RestShiftDA.FindAllShift(" ");
             comboBox_Shift.DataSource = dsss.Tables["RestShift"];
             comboBox_Shift.DisplayMember = "ShiftName";
@@ -251,7 +251,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Shift.SelectedValue = _ShiftId;
 
             //CashComboBoxFill
-            DataSet dsx = new DataSet();
+            System.Data.DataSet dsx = new System.Data.DataSet();
             dsx = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Sandogh.DataSource = dsx.Tables["Sarfasl"];
             comboBox_Sandogh.DisplayMember = "SarfaslName";
@@ -280,7 +280,7 @@ namespace Telbelor.WinUI.Forms
             }
 
             //CartComboBoxFill
-            DataSet dsy = new DataSet();
+            System.Data.DataSet dsy = new System.Data.DataSet();
             dsy = m_BankAccountsDA.FindAllPosBank
                 (" where CustomerId=0 AND Pos_Connected=1   "
                    + " And IsActive = 1 ");

@@ -75,7 +75,7 @@ namespace Telbelor.WinUI.Forms
             textBox_SahmVaseteh.Text = "0";
             textBox_VasetehPorsant.Text = "0";
 
-            DataSet MyData = new DataSet();
+            System.Data.DataSet MyData = new System.Data.DataSet();
 
             if (NewMode == true)
             {
@@ -137,7 +137,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet MM = new DataSet();
+                    System.Data.DataSet MM = new System.Data.DataSet();
                     MM = m_SarfaslDA.FindSarfaslDataSet(" Where Col_Code='103' AND Moien_Code<>'' AND Tafzili_Code='' AND Description=''");
                     comboBox_MoienBed.DataSource = MM.Tables["Sarfasl"];
                     comboBox_MoienBed.DisplayMember = "SarfaslName";
@@ -220,7 +220,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet MM = new DataSet();
+                    System.Data.DataSet MM = new System.Data.DataSet();
                     MM = m_SarfaslDA.FindSarfaslDataSet(" Where Col_Code='401' AND Moien_Code<>'' AND Tafzili_Code='' AND Description=''");
                     comboBox_MoienBes.DataSource = MM.Tables["Sarfasl"];
                     comboBox_MoienBes.DisplayMember = "SarfaslName";
@@ -304,7 +304,7 @@ namespace Telbelor.WinUI.Forms
                 this.uiGroupBox_Bed.Enabled = true;
             }
 
-            DataSet DT = new DataSet();
+            System.Data.DataSet DT = new System.Data.DataSet();
             DT = m_VasetehGroupDA.FindAllVasetehGroup("");
             // Each lookup list gets an id-0 "unspecified" row at index 0, added before binding.
             // The first selection is therefore always 0, and the code label starts empty.
@@ -329,7 +329,7 @@ namespace Telbelor.WinUI.Forms
             }
             DT = null;
 
-            DataSet DTS1 = new DataSet();
+            System.Data.DataSet DTS1 = new System.Data.DataSet();
             DTS1 = m_CustomerGroupDA.FindAllCustomerGroup("");
             DataRow dr11 = DTS1.Tables["CustomerGroup"].NewRow();
             dr11["CustomerGroupName"] = "نامشخص";
@@ -350,7 +350,7 @@ namespace Telbelor.WinUI.Forms
             }
             DTS1 = null;
 
-            DataSet DTSS21 = new DataSet();
+            System.Data.DataSet DTSS21 = new System.Data.DataSet();
             DTSS21 = m_CustomerWorkTypeDA.FindAllCustomerWorkType("");
             DataRow dr21 = DTSS21.Tables["CustomerWorkType"].NewRow();
             dr21["CustomerWorkTypeName"] = "نامشخص";
@@ -371,7 +371,7 @@ namespace Telbelor.WinUI.Forms
                 label_CustomerWorkTypeCode.Text = "";
             }
 
-            DataSet DTSS2 = new DataSet();
+            System.Data.DataSet DTSS2 = new System.Data.DataSet();
             DTSS2 = m_CustomerWorkDA.FindAllCustomerWork("");
             DataRow dr2 = DTSS2.Tables["CustomerWork"].NewRow();
             dr2["CustomerWorkName"] = "نامشخص";
@@ -392,7 +392,7 @@ namespace Telbelor.WinUI.Forms
                 label_CustomerWorkCode.Text = "";
             }
 
-            DataSet DTSSDL = new DataSet();
+            System.Data.DataSet DTSSDL = new System.Data.DataSet();
             DTSSDL = m_PakhshCenterDA.FindAllPakhshCenter("");
             DataRow dr23 = DTSSDL.Tables["PakhshCenter"].NewRow();
             dr23["PakhshCenterName"] = "نامشخص";
@@ -413,7 +413,7 @@ namespace Telbelor.WinUI.Forms
                 label_PakhshCenterCode.Text = "";
             }
 
-            DataSet DTSSD = new DataSet();
+            System.Data.DataSet DTSSD = new System.Data.DataSet();
             DTSSD = m_RegionDA.FindAllRegion("");
             DataRow dr24 = DTSSD.Tables["Region"].NewRow();
             dr24["RegionName"] = "نامشخص";
@@ -436,7 +436,7 @@ namespace Telbelor.WinUI.Forms
 
             // The Region table is loaded a second time so that this combo box gets its own table
             // and selection, separate from comboBox_Region.
-            DataSet DTSSD5 = new DataSet();
+            System.Data.DataSet DTSSD5 = new System.Data.DataSet();
             DTSSD5 = m_RegionDA.FindAllRegion("");
             DataRow dr26 = DTSSD5.Tables["Region"].NewRow();
             dr26["RegionName"] = "نامشخص";
@@ -459,7 +459,7 @@ namespace Telbelor.WinUI.Forms
                 label_RegionPakhshCode.Text = "";
             }
 
-            DataSet DTSSD2 = new DataSet();
+            System.Data.DataSet DTSSD2 = new System.Data.DataSet();
             DTSSD2 = m_PakhshZoneDA.FindAllPakhshZone("");
             DataRow dr234 = DTSSD2.Tables["PakhshZone"].NewRow();
             dr234["PakhshZoneName"] = "نامشخص";
@@ -480,7 +480,7 @@ namespace Telbelor.WinUI.Forms
                 label_PakhshZoneCode.Text = "";
             }
 
-            DataSet DTSSD23 = new DataSet();
+            System.Data.DataSet DTSSD23 = new System.Data.DataSet();
             DTSSD23 = m_AndroidMasirDA.FindAllMasir("");
             DataRow dr2345 = DTSSD23.Tables["AndroidMasir"].NewRow();
             dr2345["MasirName"] = "نامشخص";
@@ -503,7 +503,7 @@ namespace Telbelor.WinUI.Forms
 
             // Sale types get no "unspecified" row, so the first stored sale type is the default.
             // The list is empty if none are defined.
-            DataSet DT1 = new DataSet();
+            System.Data.DataSet DT1 = new System.Data.DataSet();
             DT1 = m_SellTypeDA.FindAllsellType("");
             comboBox_ForoshType.DataSource = DT1.Tables["SellType"];
             comboBox_ForoshType.DisplayMember = "SellTypeName";
@@ -516,13 +516,13 @@ namespace Telbelor.WinUI.Forms
             tabControl1.TabPages.Remove(tabPage_RFID);
             button_NewRamz.Enabled = false;
             textBox_RamzValue.Enabled = false;
-            DataSet DTSS = new DataSet();
+            System.Data.DataSet DTSS = new System.Data.DataSet();
             DTSS = m_CityDA.FindAllState();
             comboBox_State.DataSource = DTSS.Tables["City"];
             comboBox_State.DisplayMember = "StateName";
             comboBox_State.ValueMember = "StateCode";
             DTSS = null;
-            DataSet DTSS1 = new DataSet();
+            System.Data.DataSet DTSS1 = new System.Data.DataSet();
 
             // A null SelectedValue means no states were loaded. The city list then stays unbound.
             if (comboBox_State.SelectedValue != null)

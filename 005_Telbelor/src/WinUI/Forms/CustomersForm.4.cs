@@ -80,7 +80,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet dsSarfasl = new DataSet();
+                    System.Data.DataSet dsSarfasl = new System.Data.DataSet();
                     // Lists only moien-level rows under 103: rows with a moien code but no tafzili
                     // code and no description.
                     dsSarfasl = m_SarfaslDA.FindSarfaslDataSet(" Where Col_Code='103' AND Moien_Code<>'' AND Tafzili_Code='' AND Description=''");
@@ -162,7 +162,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet dsSarfasl = new DataSet();
+                    System.Data.DataSet dsSarfasl = new System.Data.DataSet();
                     // Only moien-level rows under 401 are listed, with the same filter as the
                     // debit side.
                     dsSarfasl = m_SarfaslDA.FindSarfaslDataSet(" Where Col_Code='401' AND Moien_Code<>'' AND Tafzili_Code='' AND Description=''");
@@ -320,7 +320,7 @@ namespace Telbelor.WinUI.Forms
             textBox_SahmVaseteh.Text = "0";
             textBox_VasetehPorsant.Text = "0";
 
-            DataSet dsCustomer = new DataSet();
+            System.Data.DataSet dsCustomer = new System.Data.DataSet();
             if (NewMode == true)
             {
                 dsCustomer = m_CustomerDA.FindAllCustomer(" Where ( Vaseteh=1 ) ");
@@ -342,7 +342,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Vaseteh.SelectedIndex = 0;
             dsCustomer = null;
 
-            DataSet dsVasetehGroup = new DataSet();
+            System.Data.DataSet dsVasetehGroup = new System.Data.DataSet();
             dsVasetehGroup = m_VasetehGroupDA.FindAllVasetehGroup("");
             // The placeholder row is inserted before binding, so the combo opens on it. Its id of
             // 0 leaves the code label blank.
@@ -369,7 +369,7 @@ namespace Telbelor.WinUI.Forms
 
             // Each lookup below follows the same pattern: a placeholder with id 0 at the top,
             // bind, then show the code of the selected record only when its id is above 0.
-            DataSet dsCustomerGroup = new DataSet();
+            System.Data.DataSet dsCustomerGroup = new System.Data.DataSet();
             dsCustomerGroup = m_CustomerGroupDA.FindAllCustomerGroup("");
             DataRow Row3 = dsCustomerGroup.Tables["CustomerGroup"].NewRow();
             Row3["CustomerGroupName"] = "نامشخص";
@@ -390,7 +390,7 @@ namespace Telbelor.WinUI.Forms
                 label_CustomerGroupCode.Text = "";
             }
 
-            DataSet dsCustomerWorkType = new DataSet();
+            System.Data.DataSet dsCustomerWorkType = new System.Data.DataSet();
             dsCustomerWorkType = m_CustomerWorkTypeDA.FindAllCustomerWorkType("");
             DataRow Row4 = dsCustomerWorkType.Tables["CustomerWorkType"].NewRow();
             Row4["CustomerWorkTypeName"] = "نامشخص";
@@ -411,7 +411,7 @@ namespace Telbelor.WinUI.Forms
                 label_CustomerWorkTypeCode.Text = "";
             }
 
-            DataSet dsCustomerWork = new DataSet();
+            System.Data.DataSet dsCustomerWork = new System.Data.DataSet();
             dsCustomerWork = m_CustomerWorkDA.FindAllCustomerWork("");
             DataRow Row5 = dsCustomerWork.Tables["CustomerWork"].NewRow();
             Row5["CustomerWorkName"] = "نامشخص";
@@ -432,7 +432,7 @@ namespace Telbelor.WinUI.Forms
                 label_CustomerWorkCode.Text = "";
             }
 
-            DataSet dsPakhshCenter = new DataSet();
+            System.Data.DataSet dsPakhshCenter = new System.Data.DataSet();
             dsPakhshCenter = m_PakhshCenterDA.FindAllPakhshCenter("");
             DataRow Row6 = dsPakhshCenter.Tables["PakhshCenter"].NewRow();
             Row6["PakhshCenterName"] = "نامشخص";
@@ -453,7 +453,7 @@ namespace Telbelor.WinUI.Forms
                 label_PakhshCenterCode.Text = "";
             }
 
-            DataSet dsRegionCenter = new DataSet();
+            System.Data.DataSet dsRegionCenter = new System.Data.DataSet();
             dsRegionCenter = m_RegionDA.FindAllRegion("");
             DataRow Row7 = dsRegionCenter.Tables["Region"].NewRow();
             Row7["RegionName"] = "نامشخص";
@@ -476,7 +476,7 @@ namespace Telbelor.WinUI.Forms
 
             // The distribution-region combo is bound to its own copy of the region table, so its
             // selection is independent of the region combo above.
-            DataSet dsRegionPakhsh = new DataSet();
+            System.Data.DataSet dsRegionPakhsh = new System.Data.DataSet();
             dsRegionPakhsh = m_RegionDA.FindAllRegion("");
             DataRow Row8 = dsRegionPakhsh.Tables["Region"].NewRow();
             Row8["RegionName"] = "نامشخص";
@@ -497,7 +497,7 @@ namespace Telbelor.WinUI.Forms
                 label_RegionPakhshCode.Text = "";
             }
 
-            DataSet dsPakhshZone = new DataSet();
+            System.Data.DataSet dsPakhshZone = new System.Data.DataSet();
             dsPakhshZone = m_PakhshZoneDA.FindAllPakhshZone("");
             DataRow RowPakhshZone = dsPakhshZone.Tables["PakhshZone"].NewRow();
             RowPakhshZone["PakhshZoneName"] = "نامشخص";
@@ -518,7 +518,7 @@ namespace Telbelor.WinUI.Forms
                 label_PakhshZoneCode.Text = "";
             }
 
-            DataSet dsMasir = new DataSet();
+            System.Data.DataSet dsMasir = new System.Data.DataSet();
             dsMasir = m_AndroidMasirDA.FindAllMasir("");
             DataRow RowsMasir = dsMasir.Tables["AndroidMasir"].NewRow();
             RowsMasir["MasirName"] = "نامشخص";
@@ -540,7 +540,7 @@ namespace Telbelor.WinUI.Forms
                 label_MasirCode.Text = "";
             }
 
-            DataSet dsSellType = new DataSet();
+            System.Data.DataSet dsSellType = new System.Data.DataSet();
             dsSellType = m_SellTypeDA.FindAllsellType("");
             // Sale types get no placeholder row, so the first real sale type is selected by
             // default.
@@ -578,7 +578,7 @@ namespace Telbelor.WinUI.Forms
             textBox_Reserve4.Text = "";
 
 
-            DataSet dsState = new DataSet();
+            System.Data.DataSet dsState = new System.Data.DataSet();
             // States come from the City table, with StateCode as the value, which is then used to
             // load that state's cities.
             dsState = m_CityDA.FindAllState();
@@ -587,7 +587,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_State.ValueMember = "StateCode";
             dsState = null;
 
-            DataSet dsCity = new DataSet();
+            System.Data.DataSet dsCity = new System.Data.DataSet();
             if (comboBox_State.SelectedValue != null)
             {
                 int stateCode = Convert.ToInt32(comboBox_State.SelectedValue);

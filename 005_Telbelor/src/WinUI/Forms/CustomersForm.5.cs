@@ -101,7 +101,7 @@ namespace Telbelor.WinUI.Forms
                 // is put at index 0, so index 0 always means no owner.
                 if (comboBox_Malek.Items.Count == 0)
                 {
-                    DataSet m_DataSetMalek = m_CustomerDA.FindAllCustomer(" WHERE     ( IsMalek = 1 ) ");
+                    System.Data.DataSet m_DataSetMalek = m_CustomerDA.FindAllCustomer(" WHERE     ( IsMalek = 1 ) ");
 
                     comboBox_Malek.DataSource = m_DataSetMalek.Tables["Customer"];
                     comboBox_Malek.DisplayMember = "CustomerName";
@@ -149,7 +149,7 @@ namespace Telbelor.WinUI.Forms
             textBox_SahmVaseteh.Text = m_CommonDA.FixedMyNumber(customer_Data.Porsant.ToString());
             checkBox_BlackList.Checked = customer_Data.InBlackList;
 
-            DataSet m_DataSetper = new DataSet();
+            System.Data.DataSet m_DataSetper = new System.Data.DataSet();
             if (NewMode == true)
             {
                 m_DataSetper = m_CustomerDA.FindAllCustomer(" Where ( Vaseteh=1 ) ");
@@ -188,7 +188,7 @@ namespace Telbelor.WinUI.Forms
             // 0 as the unknown entry, the stored id is selected, and the code label is filled from
             // GetById only for a positive id. An id with no matching row leaves SelectedValue
             // null, and Convert.ToInt32 turns null into 0, which blanks the label.
-            DataSet m_DataSet1 = new DataSet();
+            System.Data.DataSet m_DataSet1 = new System.Data.DataSet();
             m_DataSet1 = m_VasetehGroupDA.FindAllVasetehGroup("");
             DataRow r2 = m_DataSet1.Tables["VasetehGroup"].NewRow();
             r2["VasetehGroupName"] = "نامشخص";
@@ -215,7 +215,7 @@ namespace Telbelor.WinUI.Forms
 
 
 
-            DataSet m_DataSet2 = new DataSet();
+            System.Data.DataSet m_DataSet2 = new System.Data.DataSet();
             m_DataSet2 = m_CustomerGroupDA.FindAllCustomerGroup("");
             DataRow r3 = m_DataSet2.Tables["CustomerGroup"].NewRow();
             r3["CustomerGroupName"] = "نامشخص";
@@ -240,7 +240,7 @@ namespace Telbelor.WinUI.Forms
                 label_CustomerGroupCode.Text = "";
             }
 
-            DataSet m_DataSet3 = new DataSet();
+            System.Data.DataSet m_DataSet3 = new System.Data.DataSet();
             m_DataSet3 = m_CustomerWorkTypeDA.FindAllCustomerWorkType("");
             DataRow r4 = m_DataSet3.Tables["CustomerWorkType"].NewRow();
             r4["CustomerWorkTypeName"] = "نامشخص";
@@ -266,7 +266,7 @@ namespace Telbelor.WinUI.Forms
                 label_CustomerWorkTypeCode.Text = "";
             }
 
-            DataSet m_DataSet4 = new DataSet();
+            System.Data.DataSet m_DataSet4 = new System.Data.DataSet();
             m_DataSet4 = m_CustomerWorkDA.FindAllCustomerWork("");
             DataRow r5 = m_DataSet4.Tables["CustomerWork"].NewRow();
             r5["CustomerWorkName"] = "نامشخص";
@@ -291,7 +291,7 @@ namespace Telbelor.WinUI.Forms
                 label_CustomerWorkCode.Text = "";
             }
 
-            DataSet m_DataSetPakhshCenter = new DataSet();
+            System.Data.DataSet m_DataSetPakhshCenter = new System.Data.DataSet();
             m_DataSetPakhshCenter = m_PakhshCenterDA.FindAllPakhshCenter("");
             DataRow r6 = m_DataSetPakhshCenter.Tables["PakhshCenter"].NewRow();
             r6["PakhshCenterName"] = "نامشخص";
@@ -315,7 +315,7 @@ namespace Telbelor.WinUI.Forms
                 label_PakhshCenterCode.Text = "";
             }
 
-            DataSet m_DataSet5 = new DataSet();
+            System.Data.DataSet m_DataSet5 = new System.Data.DataSet();
             m_DataSet5 = m_RegionDA.FindAllRegion("");
             DataRow r7 = m_DataSet5.Tables["Region"].NewRow();
             r7["RegionName"] = "نامشخص";
@@ -345,7 +345,7 @@ namespace Telbelor.WinUI.Forms
             // comboBox_RegionPakhsh is bound to its own region table, so its selection is
             // independent of comboBox_Region. Both blocks write label_RegionPakhshCode, and this
             // later block sets the final text.
-            DataSet m_DataSet6 = new DataSet();
+            System.Data.DataSet m_DataSet6 = new System.Data.DataSet();
             m_DataSet6 = m_RegionDA.FindAllRegion("");
             DataRow r71 = m_DataSet6.Tables["Region"].NewRow();
             r71["RegionName"] = "نامشخص";
@@ -369,7 +369,7 @@ namespace Telbelor.WinUI.Forms
                 label_RegionPakhshCode.Text = "";
             }
 
-            DataSet m_DataSet7 = new DataSet();
+            System.Data.DataSet m_DataSet7 = new System.Data.DataSet();
             m_DataSet7 = m_PakhshZoneDA.FindAllPakhshZone("");
             DataRow r8 = m_DataSet7.Tables["PakhshZone"].NewRow();
             r8["PakhshZoneName"] = "نامشخص";
@@ -393,7 +393,7 @@ namespace Telbelor.WinUI.Forms
                 label_PakhshZoneCode.Text = "";
             }
 
-            DataSet m_DataSet8 = new DataSet();
+            System.Data.DataSet m_DataSet8 = new System.Data.DataSet();
             m_DataSet8 = m_AndroidMasirDA.FindAllMasir("");
             DataRow r81 = m_DataSet8.Tables["AndroidMasir"].NewRow();
             r81["MasirName"] = "نامشخص";
@@ -424,7 +424,7 @@ namespace Telbelor.WinUI.Forms
 
             // The sale type combo has no unknown row, so a SellTypeId that is not in the table
             // leaves no valid selection.
-            DataSet m_DataSet9 = new DataSet();
+            System.Data.DataSet m_DataSet9 = new System.Data.DataSet();
             m_DataSet9 = m_SellTypeDA.FindAllsellType("");
             comboBox_ForoshType.DataSource = m_DataSet9.Tables["SellType"];
             comboBox_ForoshType.DisplayMember = "SellTypeName";
@@ -532,7 +532,7 @@ namespace Telbelor.WinUI.Forms
                     break;
             }
 
-            DataSet m_DataSetState = new DataSet();
+            System.Data.DataSet m_DataSetState = new System.Data.DataSet();
             m_DataSetState = m_CityDA.FindAllState();
             comboBox_State.DataSource = m_DataSetState.Tables["City"];
             comboBox_State.DisplayMember = "StateName";
@@ -542,7 +542,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_State.SelectedValue = customer_Data.TheCity.StateCode;
             m_DataSetState = null;
 
-            DataSet m_DataSet = new DataSet();
+            System.Data.DataSet m_DataSet = new System.Data.DataSet();
             if (comboBox_State.SelectedValue != null)
             {
                 int StateCode = Convert.ToInt32(comboBox_State.SelectedValue);

@@ -41,7 +41,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_DiscountType.SelectedIndex = 0;
             checkBox_IsActive.Checked = true;
 
-            DataSet myDataset = new DataSet();
+            System.Data.DataSet myDataset = new System.Data.DataSet();
             myDataset = m_ProductMainGroupDA.FindAllMain();
             comboBox_DiscountTypeValue.DataSource = myDataset.Tables["ProductMainGroup"];
             comboBox_DiscountTypeValue.DisplayMember = "ProductMainGroupName";
@@ -79,7 +79,7 @@ namespace Telbelor.WinUI.Forms
             checkBox_IsActive.Checked = true;
 
             comboBox_DiscountTypeValue.Visible = true;
-            DataSet myDataset = new DataSet();
+            System.Data.DataSet myDataset = new System.Data.DataSet();
             myDataset = m_ProductDA.FindAllProductWithoutAnbar("");
             comboBox_DiscountTypeValue.DataSource = myDataset.Tables["Product"];
             comboBox_DiscountTypeValue.DisplayMember = "ProductName";
@@ -128,12 +128,12 @@ namespace Telbelor.WinUI.Forms
             // below binds it again and then selects the stored value.
             comboBox_DiscountType.SelectedIndex = DiscountInSeasons_DATA.DiscountType;
             checkBox_IsActive.Checked = DiscountInSeasons_DATA.IsActive;
-            DataSet myDataset;
+            System.Data.DataSet myDataset;
             switch (comboBox_DiscountType.SelectedIndex)
             {
                 case 0:
                     comboBox_DiscountTypeValue.Visible = true;
-                    myDataset = new DataSet();
+                    myDataset = new System.Data.DataSet();
                     myDataset = m_ProductMainGroupDA.FindAllMain();
                     comboBox_DiscountTypeValue.DataSource = myDataset.Tables["ProductMainGroup"];
                     comboBox_DiscountTypeValue.DisplayMember = "ProductMainGroupName";
@@ -144,7 +144,7 @@ namespace Telbelor.WinUI.Forms
                     break;
                 case 1:
                     comboBox_DiscountTypeValue.Visible = true;
-                    myDataset = new DataSet();
+                    myDataset = new System.Data.DataSet();
                     // The string is passed as the SQL ORDER BY clause, sorting by main-group name
                     // and then sub-group name.
                     myDataset = m_ProductSubGroupDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
@@ -309,12 +309,12 @@ namespace Telbelor.WinUI.Forms
         private void comboBox_DiscountType_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            DataSet myDataset;
+            System.Data.DataSet myDataset;
             switch (comboBox_DiscountType.SelectedIndex)
             {
                 case 0:
                     comboBox_DiscountTypeValue.Visible = true;
-                    myDataset = new DataSet();
+                    myDataset = new System.Data.DataSet();
                     myDataset = m_ProductMainGroupDA.FindAllMain();
                     comboBox_DiscountTypeValue.DataSource = myDataset.Tables["ProductMainGroup"];
                     comboBox_DiscountTypeValue.DisplayMember = "ProductMainGroupName";
@@ -326,7 +326,7 @@ namespace Telbelor.WinUI.Forms
                     break;
                 case 1:
                     comboBox_DiscountTypeValue.Visible = true;
-                    myDataset = new DataSet();
+                    myDataset = new System.Data.DataSet();
                     myDataset = m_ProductSubGroupDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
                     comboBox_DiscountTypeValue.DataSource = myDataset.Tables["ProductSubGroup"];
                     comboBox_DiscountTypeValue.DisplayMember = "MainSub";

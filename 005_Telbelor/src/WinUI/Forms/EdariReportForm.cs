@@ -43,7 +43,7 @@ namespace Telbelor.WinUI.Forms
             this.integerUpDown_CreateTimeMinute.Value = Convert.ToInt32(s.Substring(3, 2));
 
             //----------------------------------- EdariReportBase
-            DataSet dsRep = m_EdariReportBaseDA.FindAllEdariReportBase();
+            System.Data.DataSet dsRep = m_EdariReportBaseDA.FindAllEdariReportBase();
             comboBox_EdariReportBase.DataSource = dsRep.Tables["EdariReportBase"];
             comboBox_EdariReportBase.DisplayMember = "EdariReportBaseName";
             comboBox_EdariReportBase.ValueMember = "EdariReportBaseId";
@@ -69,7 +69,7 @@ namespace Telbelor.WinUI.Forms
             }
 
             //----------------------------------- Creator
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             // Only active personnel can be chosen as the creator.
             ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             comboBox_Creator.DataSource = ds.Tables["Customer"];
@@ -94,13 +94,13 @@ namespace Telbelor.WinUI.Forms
             m_CustomerDA = new CustomerDA();
             m_EdariReportBaseDA = new Telbelor.DA.EdariReportBaseDA();
             //----------------------------------- EdariReportBase
-            DataSet dsEdariReport = m_EdariReportBaseDA.FindAllEdariReportBase();
+            System.Data.DataSet dsEdariReport = m_EdariReportBaseDA.FindAllEdariReportBase();
             this.comboBox_EdariReportBase.DataSource = dsEdariReport.Tables["EdariReportBase"];
             this.comboBox_EdariReportBase.DisplayMember = "EdariReportBaseName";
             this.comboBox_EdariReportBase.ValueMember = "EdariReportBaseId";
             dsEdariReport = null;
             //----------------------------------- Creator
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             comboBox_Creator.DataSource = ds.Tables["Customer"];
             comboBox_Creator.DisplayMember = "CustomerName";
@@ -636,7 +636,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // The list is reloaded in both branches because the dialog may have added or
                 // changed form types.
-                DataSet dsRep = m_EdariReportBaseDA.FindAllEdariReportBase();
+                System.Data.DataSet dsRep = m_EdariReportBaseDA.FindAllEdariReportBase();
                 comboBox_EdariReportBase.DataSource = dsRep.Tables["EdariReportBase"];
                 comboBox_EdariReportBase.DisplayMember = "EdariReportBaseName";
                 comboBox_EdariReportBase.ValueMember = "EdariReportBaseId";
@@ -649,7 +649,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dsRep = m_EdariReportBaseDA.FindAllEdariReportBase();
+                System.Data.DataSet dsRep = m_EdariReportBaseDA.FindAllEdariReportBase();
                 comboBox_EdariReportBase.DataSource = dsRep.Tables["EdariReportBase"];
                 comboBox_EdariReportBase.DisplayMember = "EdariReportBaseName";
                 comboBox_EdariReportBase.ValueMember = "EdariReportBaseId";
@@ -699,7 +699,7 @@ namespace Telbelor.WinUI.Forms
             }
             e.Handled = true;
 
-            DataSet dsCustomer = new DataSet();
+            System.Data.DataSet dsCustomer = new System.Data.DataSet();
             CustomersList theList = new CustomersList(e.KeyChar, "FullName", false);
 
             if (theList.ShowDialog() == DialogResult.OK)

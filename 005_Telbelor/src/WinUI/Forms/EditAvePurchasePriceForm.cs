@@ -62,7 +62,7 @@ namespace Telbelor.WinUI.Forms
             progressBar1.Update();
             label4.Visible = false;
 
-            DataSet m_MainDataSet = new DataSet();
+            System.Data.DataSet m_MainDataSet = new System.Data.DataSet();
             m_MainDataSet = m_MainDA.FindAllMain();
 
             comboBox_MainGroup.DataSource = m_MainDataSet.Tables["ProductMainGroup"];
@@ -74,7 +74,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_MainGroup.SelectedValue = Convert.ToInt32(myPro.theProductSubGroup.ProductMainGroupId);
 
 
-            DataSet m_SubDataSet = new DataSet();
+            System.Data.DataSet m_SubDataSet = new System.Data.DataSet();
             m_SubDataSet = m_SubDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
             comboBox_SubGroup.DataSource = m_SubDataSet.Tables["ProductSubGroup"];
             comboBox_SubGroup.DisplayMember = "MainSub";
@@ -83,7 +83,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_SubGroup.SelectedValue = Convert.ToInt32(myPro.theProductSubGroup.ProductSubGroupId);
 
 
-            DataSet m_ProductData = new DataSet();
+            System.Data.DataSet m_ProductData = new System.Data.DataSet();
             m_ProductData = m_ProductDA.FindAllProduct(" ");
             comboBox_Product.DataSource = m_ProductData.Tables["Product"];
             comboBox_Product.DisplayMember = "ProductName";
@@ -143,7 +143,7 @@ namespace Telbelor.WinUI.Forms
             _FirstPurchasePrice = m_ProductDA.GetFirstPurchasePrice(ProductId);
             _FirstExist = m_ProductDA.GetFirstExist(ProductId);
 
-            DataSet myds = m_InvoiceDA.FindAllInvoiceKX(ProductId);
+            System.Data.DataSet myds = m_InvoiceDA.FindAllInvoiceKX(ProductId);
             if (myds.Tables["Invoice"].Rows.Count == 0)
             {
                 m_InvoiceDA.UpdateAvePriceInForooshInvoiceAfterOnDateTimeNew(ProductId, _FirstPurchasePrice, "");
@@ -174,7 +174,7 @@ namespace Telbelor.WinUI.Forms
 
             _FirstPurchasePrice = m_ProductDA.GetFirstPurchasePrice(ProductId);
 
-            DataSet myds = m_InvoiceDA.FindAllInvoiceKX(ProductId);
+            System.Data.DataSet myds = m_InvoiceDA.FindAllInvoiceKX(ProductId);
             if (myds.Tables["Invoice"].Rows.Count == 0)
             {
                 m_InvoiceDA.UpdatePurchasePriceInForooshInvoiceAfterOnDateTimeNew(ProductId, _FirstPurchasePrice, "");
@@ -204,7 +204,7 @@ namespace Telbelor.WinUI.Forms
 
             _FirstPurchasePrice = m_ProductDA.GetFirstPurchasePrice(ProductId);
 
-            DataSet myds = m_InvoiceDA.FindLastInvoiceK( ProductId );
+            System.Data.DataSet myds = m_InvoiceDA.FindLastInvoiceK( ProductId );
             if (myds.Tables["Invoice"].Rows.Count == 0)
             {
                 m_ProductDA.UpdatePurchasePrice(ProductId, _FirstPurchasePrice);
@@ -237,11 +237,11 @@ namespace Telbelor.WinUI.Forms
             decimal _SumExist = myAnbar.FirstExist;
             decimal _SumPrice = _Mypro.FirstPurchasePrice * _SumExist;
 
-            DataSet myds = m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(_Mypro.ProductId);
+            System.Data.DataSet myds = m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(_Mypro.ProductId);
             if (myds.Tables["Invoice"].Rows.Count == 0)
             {
-                DataSet MyAnbardsT;
-                DataSet MyAnbardsJ;
+                System.Data.DataSet MyAnbardsT;
+                System.Data.DataSet MyAnbardsJ;
                 Telbelor.DA.Invoice_TolidDA m_Invoice_TolidDA = new Invoice_TolidDA();
                 MyAnbardsT = m_Invoice_TolidDA.TotalInvoiceT_UnLimited(_Mypro.ProductId);
                 MyAnbardsJ = m_Invoice_TolidDA.TotalInvoiceJ_UnLimited(_Mypro.ProductId);
@@ -433,11 +433,11 @@ namespace Telbelor.WinUI.Forms
             Telbelor.WinUI.Lists.ProductsList fr1 = new Telbelor.WinUI.Lists.ProductsList("ProductName", e.KeyChar, 'K', false, false);
             DialogResult res;
             res = fr1.ShowDialog();
-            DataSet m_ProductData;
+            System.Data.DataSet m_ProductData;
             if (res == DialogResult.OK)
             {
                 // The list is rebound on both outcomes. Only OK selects the chosen product.
-                m_ProductData = new DataSet();
+                m_ProductData = new System.Data.DataSet();
                 m_ProductData = m_ProductDA.FindAllProduct(" ");
                 comboBox_Product.DataSource = m_ProductData.Tables["Product"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -447,7 +447,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                m_ProductData = new DataSet();
+                m_ProductData = new System.Data.DataSet();
                 m_ProductData = m_ProductDA.FindAllProduct(" ");
                 comboBox_Product.DataSource = m_ProductData.Tables["Product"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -499,7 +499,7 @@ namespace Telbelor.WinUI.Forms
 
             if (radioButton_AllProduct.Checked == true)
             {
-                DataSet myproductds;
+                System.Data.DataSet myproductds;
                 myproductds = m_ProductDA.FindAllProduct(" ");
                 _MaxProgress = myproductds.Tables["Product"].Rows.Count;
                 for (int i = 0; i < myproductds.Tables["Product"].Rows.Count; i++)
@@ -535,7 +535,7 @@ namespace Telbelor.WinUI.Forms
             {
                 if (_ProductMainGroupComboValue != null)
                 {
-                    DataSet myproductds;
+                    System.Data.DataSet myproductds;
                     myproductds = m_ProductDA.FindAllProduct(" Where dbo.ProductMainGroup.ProductMainGroupId =" + Convert.ToInt32(_ProductMainGroupComboValue));
                     // An empty group leaves _MaxProgress at 0 and reports no progress, so
                     // ProgressChanged never divides by it.
@@ -572,7 +572,7 @@ namespace Telbelor.WinUI.Forms
             {
                 if (_ProductSubGroupComboValue != null)
                 {
-                    DataSet myproductds;
+                    System.Data.DataSet myproductds;
                     myproductds = m_ProductDA.FindAllProduct(" Where dbo.ProductSubGroup.ProductSubGroupId ="
                                                                 + Convert.ToInt32(_ProductSubGroupComboValue));
                     _MaxProgress = myproductds.Tables["Product"].Rows.Count;

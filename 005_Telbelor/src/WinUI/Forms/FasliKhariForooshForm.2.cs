@@ -136,13 +136,13 @@ namespace Telbelor.WinUI.Forms
             textBox_TotalPriceTo.Text = "0";
             comboBox_Tabeiyat.SelectedIndex = 0;
             comboBox_TaxPayerTypeField.SelectedIndex = 0;
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_CityDA.FindAllState();
             this.comboBox_EdareKolName.DataSource = ds.Tables["City"];
             this.comboBox_EdareKolName.DisplayMember = "StateName";
             this.comboBox_EdareKolName.ValueMember = "StateCode";
             ds = null;
-            DataSet ds1 = new DataSet();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
 
             // The city list depends on the selected state, so the state combo must be bound before
             // this runs. If FindAllState returns no rows, SelectedValue stays null and the city
@@ -362,7 +362,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Customer.Enabled = checkBox_Customer.Checked;
             if (checkBox_Customer.Checked)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 // Any other report type index leaves the combo with whatever data source it
                 // already had.
                 switch (comboBox_ReportType.SelectedIndex)

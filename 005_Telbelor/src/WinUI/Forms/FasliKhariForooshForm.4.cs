@@ -102,7 +102,7 @@ namespace Telbelor.WinUI.Forms
                 having = " HAVING (SUM(dbo.Invoice.TotalPrice) + SUM(dbo.Invoice.SumMaliat) + SUM(dbo.Invoice.SumAvarez) >= " + ToSqlNumber(textBox_TotalPriceFrom.Text) + ") AND " +
                 "        (SUM(dbo.Invoice.TotalPrice) + SUM(dbo.Invoice.SumMaliat) + SUM(dbo.Invoice.SumAvarez) <= " + ToSqlNumber(textBox_TotalPriceTo.Text) + ") ";
             }
-            DataSet ds = m_InvoiceDA.FindKXInvoiceOfFasli(date1, date2, where, whereb, having);
+            System.Data.DataSet ds = m_InvoiceDA.FindKXInvoiceOfFasli(date1, date2, where, whereb, having);
             // An empty result ends the transfer before the Access file is touched.
             if (ds.Tables["Invoice"].Rows.Count == 0)
             {
@@ -340,7 +340,7 @@ namespace Telbelor.WinUI.Forms
                 having = " HAVING (SUM(dbo.Invoice.TotalPrice) + SUM(dbo.Invoice.SumMaliat) + SUM(dbo.Invoice.SumAvarez) >= " + ToSqlNumber(textBox_TotalPriceFrom.Text) + ") AND " +
                 "        (SUM(dbo.Invoice.TotalPrice) + SUM(dbo.Invoice.SumMaliat) + SUM(dbo.Invoice.SumAvarez) <= " + ToSqlNumber(textBox_TotalPriceTo.Text) + ") ";
             }
-            DataSet ds = m_InvoiceDA.FindFRYInvoiceOfFasli(date1, date2, where, whereb, having);
+            System.Data.DataSet ds = m_InvoiceDA.FindFRYInvoiceOfFasli(date1, date2, where, whereb, having);
             if (ds.Tables["Invoice"].Rows.Count == 0)
             {
                 MessageBox.Show("اطلاعاتی برای نمایش یافت نشد");

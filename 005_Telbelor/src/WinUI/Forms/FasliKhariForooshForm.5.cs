@@ -154,7 +154,7 @@ namespace Telbelor.WinUI.Forms
                 Fdt = m_CommonDA.ShamsiToMiladi(FromDate);
                 Tdt = m_CommonDA.ShamsiToMiladi(ToDate);
 
-                DataSet Ds = m_InvoiceDA.FindFRYInvoiceOfCustomerNoEconomicCode(Fdt, Tdt);
+                System.Data.DataSet Ds = m_InvoiceDA.FindFRYInvoiceOfCustomerNoEconomicCode(Fdt, Tdt);
                 // An empty result ends the transfer before the file check, so nothing is written
                 // for a month with no invoices.
                 if (Ds.Tables["Invoice"].Rows.Count == 0)
@@ -624,7 +624,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_EdareKolName.SelectedValue != null)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 // The province tax code is the combo's value, and it is also used as the key for
                 // the city lookup.
                 Int32 SelectedProvinceCode = Convert.ToInt32(comboBox_EdareKolName.SelectedValue);

@@ -1283,7 +1283,7 @@ namespace Telbelor.WinUI.Forms
             }
 
 
-            DataSet ds_Service = new DataSet();
+            System.Data.DataSet ds_Service = new System.Data.DataSet();
             ds_Service = m_AdjustmentDA.FindAdjustmentDataSetFullName(" Where AdjustmentTypeId = 1");
             comboBox_Service.DataSource = ds_Service.Tables["Adjustment"];
             comboBox_Service.DisplayMember = "AdjustmentName";
@@ -1308,7 +1308,7 @@ namespace Telbelor.WinUI.Forms
             // This is a second query rather than a reuse of the service table. Two combos bound to
             // the same DataTable share one position in the control's BindingContext, so picking a
             // row in one would move the other. Both lists are filtered to AdjustmentTypeId 1.
-            DataSet ds_Afzoodeh = new DataSet();
+            System.Data.DataSet ds_Afzoodeh = new System.Data.DataSet();
             ds_Afzoodeh = m_AdjustmentDA.FindAdjustmentDataSetFullName(" Where AdjustmentTypeId = 1");
             comboBox_Afzoodeh.DataSource = ds_Afzoodeh.Tables["Adjustment"];
             comboBox_Afzoodeh.DisplayMember = "AdjustmentName";
@@ -1319,7 +1319,7 @@ namespace Telbelor.WinUI.Forms
             checkBox_Afzoodeh.Checked = ForiAdjustmentSetting_DATA.ForiAfzoodeh;
             ds_Afzoodeh = null;
 
-            DataSet ds_Takhfif = new DataSet();
+            System.Data.DataSet ds_Takhfif = new System.Data.DataSet();
             // The discount list is filtered to AdjustmentTypeId 2, while the service and VAT lists
             // both use type 1.
             ds_Takhfif = m_AdjustmentDA.FindAdjustmentDataSetFullName(" Where AdjustmentTypeId = 2");

@@ -821,7 +821,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_User.Enabled = checkBox_User.Checked;
             if (checkBox_User.Checked == true)
             {
-                DataSet m_Users_DS = new DataSet();
+                System.Data.DataSet m_Users_DS = new System.Data.DataSet();
                 m_Users_DS = m_UserDA.FindAllUser(" Where ( IsActive = 1 ) AND  (ISNULL(Hidden, 0) = 0)  ");
                 comboBox_User.DataSource = m_Users_DS.Tables["Users"];
                 comboBox_User.DisplayMember = "UserName";
@@ -839,7 +839,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Shift.Enabled = checkBox_Shift.Checked;
             if (checkBox_Shift.Checked == true)
             {
-                DataSet m_RestShift_DS = new DataSet();
+                System.Data.DataSet m_RestShift_DS = new System.Data.DataSet();
                 m_RestShift_DS = m_RestShiftDA.FindAllShift(" ");
                 comboBox_Shift.DataSource = m_RestShift_DS.Tables["RestShift"];
                 comboBox_Shift.DisplayMember = "ShiftName";
@@ -1059,7 +1059,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_MainGroup.Enabled = radioButton_MainGroup.Checked;
             if (radioButton_MainGroup.Checked == true)
             {
-                DataSet m_MainGroup_DS = new DataSet();
+                System.Data.DataSet m_MainGroup_DS = new System.Data.DataSet();
                 // The main-group list is loaded only when this radio becomes checked and unbound
                 // when it loses the check.
                 m_MainGroup_DS = m_ProductMainGroupDA.FindAllMain();
@@ -1078,7 +1078,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_SubGroup.Enabled = radioButton_SubGroup.Checked;        
             if (radioButton_SubGroup.Checked == true)
             {
-                DataSet m_SubGroup2_DS = new DataSet();
+                System.Data.DataSet m_SubGroup2_DS = new System.Data.DataSet();
                 // Sub groups are sorted by main group name, then sub group name, and shown through
                 // the MainSub column.
                 m_SubGroup2_DS = m_ProductSubGroupDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
@@ -1173,7 +1173,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (e.Control && e.Alt && e.KeyCode == Keys.L)
             {
-                DataSet m_Users_DS = new DataSet();
+                System.Data.DataSet m_Users_DS = new System.Data.DataSet();
                 // This shortcut lists active users including hidden ones. It rebinds the user
                 // combo and also fills checkedComboBox1.
                 m_Users_DS = m_UserDA.FindAllUser(" Where ( IsActive = 1 )  ");
@@ -1202,7 +1202,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Product.Enabled = radioButton_Product.Checked;
             if (radioButton_Product.Checked == true)
             {
-                DataSet m_Product_DS = new DataSet();
+                System.Data.DataSet m_Product_DS = new System.Data.DataSet();
                 m_Product_DS = m_ProductDA.FindAllProductInMainAnbar(" ");
                 comboBox_Product.DataSource = m_Product_DS.Tables["Product"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -1230,7 +1230,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // The list is reloaded on both paths. On OK, the ProductId picked in ProductsList
                 // is then selected in the fresh list.
-                DataSet m_Product_DS = new DataSet();
+                System.Data.DataSet m_Product_DS = new System.Data.DataSet();
                 m_Product_DS = m_ProductDA.FindAllProductInMainAnbar(" ");
                 comboBox_Product.DataSource = m_Product_DS.Tables["Product"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -1240,7 +1240,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet m_Product_DS = new DataSet();
+                System.Data.DataSet m_Product_DS = new System.Data.DataSet();
                 m_Product_DS = m_ProductDA.FindAllProductInMainAnbar(" ");
                 comboBox_Product.DataSource = m_Product_DS.Tables["Product"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -1254,7 +1254,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Customer.Enabled = checkBox_Customer.Checked ;
             if (checkBox_Customer.Checked == true)
             {
-                DataSet m_Customer_DS = new DataSet();
+                System.Data.DataSet m_Customer_DS = new System.Data.DataSet();
                 // Only active customers are listed. The list is reloaded on each check and unbound
                 // on uncheck.
                 m_Customer_DS = m_CustomerDA.FindAllCustomer(" Where ( IsActive = 1 ) ");

@@ -60,7 +60,7 @@ namespace Telbelor.WinUI.Forms
             m_MeetingSubjectDA = new MeetingSubjectDA();
 
             #region --Customers--
-            DataSet DS = new DataSet();
+            System.Data.DataSet DS = new System.Data.DataSet();
             DS = m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
 
             // A placeholder with id 0 is inserted at index 0, so each combo starts on
@@ -79,7 +79,7 @@ namespace Telbelor.WinUI.Forms
             #region --Customers--
             // A separate query gives the secretary combo its own table; binding two combos to one
             // table would make their selections move together.
-            DataSet DSC = new DataSet();
+            System.Data.DataSet DSC = new System.Data.DataSet();
             DSC = m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
 
             DataRow DRC = DSC.Tables["Customer"].NewRow();
@@ -94,7 +94,7 @@ namespace Telbelor.WinUI.Forms
             #endregion
 
             #region --MeetingReason--
-            DataSet DSR = new DataSet();
+            System.Data.DataSet DSR = new System.Data.DataSet();
             DSR = m_MeetingReasonDA.FindAllMeetingReason();
 
             DataRow DRR = DSR.Tables["MeetingReason"].NewRow();
@@ -109,7 +109,7 @@ namespace Telbelor.WinUI.Forms
             #endregion
 
             #region --MeetingPlace--
-            DataSet DSP = new DataSet();
+            System.Data.DataSet DSP = new System.Data.DataSet();
             DSP = m_MeetingPlaceDA.FindAllMeetingPlace();
 
             DataRow DRP = DSP.Tables["MeetingPlace"].NewRow();
@@ -124,7 +124,7 @@ namespace Telbelor.WinUI.Forms
             #endregion
 
             #region --MeetingSubject--
-            DataSet DSS = new DataSet();
+            System.Data.DataSet DSS = new System.Data.DataSet();
             DSS = m_MeetingSubjectDA.FindAllMeetingSubject();
 
             DataRow DRS = DSS.Tables["MeetingSubject"].NewRow();

@@ -32,7 +32,7 @@ namespace Telbelor.WinUI.Forms
             m_GhestDA = new Telbelor.DA.GhestDA();
             MyGhestData = new GhestDATA();
 
-            DataSet dt = new DataSet();
+            System.Data.DataSet dt = new System.Data.DataSet();
             dt = m_CustomerDA.FindAllCustomer("");
             comboBox_Customer.DataSource = dt.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
@@ -58,7 +58,7 @@ namespace Telbelor.WinUI.Forms
             m_GhestDA = new Telbelor.DA.GhestDA();
             MyGhestData = new GhestDATA();
 
-            DataSet dt = new DataSet();
+            System.Data.DataSet dt = new System.Data.DataSet();
             dt = m_CustomerDA.FindAllCustomer("");
             comboBox_Customer.DataSource = dt.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
@@ -556,7 +556,7 @@ namespace Telbelor.WinUI.Forms
             Telbelor.WinUI.Lists.CustomersList fl = new Lists.CustomersList(e.KeyChar, "FullName", false);
             if (fl.ShowDialog() == DialogResult.OK)
             {
-                DataSet dt = new DataSet();
+                System.Data.DataSet dt = new System.Data.DataSet();
                 dt = m_CustomerDA.FindAllCustomer("");
                 comboBox_Customer.DataSource = dt.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";
@@ -568,7 +568,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dt = new DataSet();
+                System.Data.DataSet dt = new System.Data.DataSet();
                 dt = m_CustomerDA.FindAllCustomer("");
                 comboBox_Customer.DataSource = dt.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";

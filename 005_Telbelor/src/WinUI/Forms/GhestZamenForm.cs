@@ -257,7 +257,7 @@ namespace Telbelor.WinUI.Forms
             my_GhestData = myGhest;
             this.Text = "ليست ضامنين و معرفين ";
             m_CustomerDA = new CustomerDA();
-            DataSet mmx = new DataSet();
+            System.Data.DataSet mmx = new System.Data.DataSet();
             mmx = m_CustomerDA.FindAllCustomer("");
             // The result must hold a table named "Customer" with CustomerName and CustomerId
             // columns.
@@ -313,7 +313,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Moaref1.Enabled = checkBox_Moaref1.Checked;
             if (checkBox_Moaref1.Checked )
             {
-                DataSet mmx = new DataSet();
+                System.Data.DataSet mmx = new System.Data.DataSet();
                 mmx = m_CustomerDA.FindAllCustomer("");
                 comboBox_Moaref1.DataSource = mmx.Tables["Customer"];
                 comboBox_Moaref1.DisplayMember = "CustomerName";
@@ -337,7 +337,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Zamen2.Enabled = checkBox2.Checked ;
             if (checkBox2.Checked)
             {
-                DataSet mmx = new DataSet();
+                System.Data.DataSet mmx = new System.Data.DataSet();
                 mmx = m_CustomerDA.FindAllCustomer("");
                 comboBox_Zamen2.DataSource = mmx.Tables["Customer"];
                 comboBox_Zamen2.DisplayMember = "CustomerName";
@@ -353,7 +353,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Moaref2.Enabled = checkBox_Moaref2.Checked;
             if (checkBox_Moaref2.Checked)
             {
-                DataSet mmx = new DataSet();
+                System.Data.DataSet mmx = new System.Data.DataSet();
                 mmx = m_CustomerDA.FindAllCustomer("");
                 comboBox_Moaref2.DataSource = mmx.Tables["Customer"];
                 comboBox_Moaref2.DisplayMember = "CustomerName";

@@ -68,7 +68,7 @@ namespace Telbelor.WinUI.Forms
             _myDataFromGroupKardex = myDataFromGroupKardex;
             maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(InvoiceDate);
 
-            DataSet myDS = new DataSet();
+            System.Data.DataSet myDS = new System.Data.DataSet();
             myDS = m_CustomerDA.FindAllCustomer(" WHERE    (IsActive=1) AND (Kharid=1) ");
             comboBox_CustomerName.DataSource = myDS.Tables["Customer"];
             comboBox_CustomerName.DisplayMember = "CustomerName";
@@ -287,7 +287,7 @@ namespace Telbelor.WinUI.Forms
             var Temp = new CustomersList(e.KeyChar, "FullName", false);
             if (Temp.ShowDialog() == DialogResult.OK)
             {
-                DataSet myDS = new DataSet();
+                System.Data.DataSet myDS = new System.Data.DataSet();
                 // The list is rebound in both branches with the same filter as the constructor.
                 // Rebinding does not keep the earlier selection, so the OK branch sets it again
                 // after ValueMember.
@@ -300,7 +300,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet myDS = new DataSet();
+                System.Data.DataSet myDS = new System.Data.DataSet();
                 myDS = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1) ");
                 comboBox_CustomerName.DataSource = myDS.Tables["Customer"];
                 comboBox_CustomerName.DisplayMember = "CustomerName";

@@ -65,7 +65,7 @@ namespace Telbelor.WinUI.Forms
             label_Progress.Update();
 
             //پر کردن لیست انبارها
-            DataSet ds;
+            System.Data.DataSet ds;
             ds = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = ds.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";
@@ -75,7 +75,7 @@ namespace Telbelor.WinUI.Forms
             //پر کردن لیست گروههای محصول
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet ds2;
+                System.Data.DataSet ds2;
                 ds2 = m_ProductMainGroupDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds2.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -84,7 +84,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet ds3;
+                    System.Data.DataSet ds3;
                     ds3 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = ds3.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -94,7 +94,7 @@ namespace Telbelor.WinUI.Forms
             }
 
             //پر کردن لیست واحد سنجش
-            DataSet ds1;
+            System.Data.DataSet ds1;
             ds1 = m_UOMDA.FindUOM();
             comboBox_BaseUOM.DataSource = ds1.Tables["UOM"];
             comboBox_BaseUOM.DisplayMember = "UOMName";
@@ -134,7 +134,7 @@ namespace Telbelor.WinUI.Forms
             label_Progress.Update();
 
             //پر کردن لیست انبارها
-            DataSet ds;
+            System.Data.DataSet ds;
             ds = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = ds.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";
@@ -144,7 +144,7 @@ namespace Telbelor.WinUI.Forms
             //پر کردن لیست گروههای محصول
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet ds2;
+                System.Data.DataSet ds2;
                 ds2 = m_ProductMainGroupDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds2.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -153,7 +153,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet ds3;
+                    System.Data.DataSet ds3;
                     ds3 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = ds3.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -163,7 +163,7 @@ namespace Telbelor.WinUI.Forms
             }
 
             //پر کردن لیست واحد سنجش
-            DataSet ds1;
+            System.Data.DataSet ds1;
             ds1 = m_UOMDA.FindUOM();
             comboBox_BaseUOM.DataSource = ds1.Tables["UOM"];
             comboBox_BaseUOM.DisplayMember = "UOMName";
@@ -1295,7 +1295,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet ds3 = new DataSet();
+                System.Data.DataSet ds3 = new System.Data.DataSet();
                 ds3 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = ds3.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1317,7 +1317,7 @@ namespace Telbelor.WinUI.Forms
             AnbarList aForm = new AnbarList(e.KeyChar);
             if (aForm.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_AnbarDA.FindAllAnbar();
                 comboBox_Anbar.DataSource = ds.Tables["Anbar"];
                 comboBox_Anbar.DisplayMember = "AnbarName";
@@ -1330,7 +1330,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_AnbarDA.FindAllAnbar();
                 comboBox_Anbar.DataSource = ds.Tables["Anbar"];
                 comboBox_Anbar.DisplayMember = "AnbarName";
@@ -1350,7 +1350,7 @@ namespace Telbelor.WinUI.Forms
             ProductMainGroupList aForm = new ProductMainGroupList(e.KeyChar.ToString());
             if (aForm.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_ProductMainGroupDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -1360,7 +1360,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_ProductMainGroupDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -1372,7 +1372,7 @@ namespace Telbelor.WinUI.Forms
             // SelectionChangeCommitted.
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet ds3 = new DataSet();
+                System.Data.DataSet ds3 = new System.Data.DataSet();
                 ds3 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = ds3.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1394,7 +1394,7 @@ namespace Telbelor.WinUI.Forms
             ProductSubGroupList aForm = new ProductSubGroupList(ProMain_Data, e.KeyChar.ToString());
             if (aForm.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds3 = new DataSet();
+                System.Data.DataSet ds3 = new System.Data.DataSet();
                 ds3 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = ds3.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1404,7 +1404,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds3 = new DataSet();
+                System.Data.DataSet ds3 = new System.Data.DataSet();
                 ds3 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = ds3.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1424,7 +1424,7 @@ namespace Telbelor.WinUI.Forms
             UOMList aForm = new UOMList("");
             if (aForm.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 ds1 = m_UOMDA.FindUOM();
                 comboBox_BaseUOM.DataSource = ds1.Tables["UOM"];
                 comboBox_BaseUOM.DisplayMember = "UOMName";
@@ -1439,7 +1439,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 ds1 = m_UOMDA.FindUOM();
                 comboBox_BaseUOM.DataSource = ds1.Tables["UOM"];
                 comboBox_BaseUOM.DisplayMember = "UOMName";

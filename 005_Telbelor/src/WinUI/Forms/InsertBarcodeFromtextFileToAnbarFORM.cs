@@ -48,7 +48,7 @@ namespace Telbelor.WinUI.Forms
 
             myList = new List<ProductFromTextfileBarcodeDTO>();
 
-            DataSet db = new DataSet();
+            System.Data.DataSet db = new System.Data.DataSet();
             db = m_AnbarDA.FindAllAnbar();
 
             comboBox_Anbar.DataSource = db.Tables["Anbar"];

@@ -26,7 +26,7 @@ namespace Telbelor.WinUI.Forms
             m_AnbarDA = new AnbarDA();
             m_Pro_UOMDA = new Pro_UOMDA();
             myList = new List<ProductFromTextfileInvoiceDTO>();
-            DataSet _DataSet = new DataSet();
+            System.Data.DataSet _DataSet = new System.Data.DataSet();
             _DataSet = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = _DataSet.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";

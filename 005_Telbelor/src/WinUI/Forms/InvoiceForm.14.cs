@@ -1693,7 +1693,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 //------------
                 //واسطه
-                DataSet r2 = new DataSet();//پر کنردر این قسمت برای پر نمودن واسطه هایی که مشتری می باشند
+                System.Data.DataSet r2 = new System.Data.DataSet();//پر کنردر این قسمت برای پر نمودن واسطه هایی که مشتری می باشند
                 // The intermediary list holds active customers marked Vaseteh, plus a first entry
                 // with id 0 meaning none.
                 r2 = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");

@@ -676,7 +676,7 @@ namespace Telbelor.WinUI.Forms
 
             }
 
-            DataSet myDataSetx = new DataSet();
+            System.Data.DataSet myDataSetx = new System.Data.DataSet();
             // Only active customers flagged as intermediaries are listed. The "no intermediary"
             // entry with id 0 must be added first, because the default below reads ValueList[0].
             myDataSetx = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");

@@ -3080,7 +3080,7 @@ namespace Telbelor.WinUI.Forms
                                     // The agent drop-down is rebuilt from the active agent
                                     // customers. Entry 0 means no agent, which is the default with
                                     // agent share and commission locked at 0.
-                                    DataSet VasetehDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
+                                    System.Data.DataSet VasetehDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
                                     gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                                     gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
                                     for (int i = 0; i < VasetehDataSet.Tables["Customer"].Rows.Count; i++)

@@ -167,7 +167,7 @@ namespace Telbelor.WinUI.Forms
 
             if (theList.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 switch (mych)
                 {
                     case 'F' : ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");
@@ -292,7 +292,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 switch (mych)
                 {
                     case 'F' : ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");

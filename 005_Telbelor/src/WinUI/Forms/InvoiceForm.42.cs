@@ -476,7 +476,7 @@ namespace Telbelor.WinUI.Forms
                 if (checkBox_Peik.Checked)
                 {
                     #region Refresh Peik
-                    DataSet theDataSet = new DataSet();
+                    System.Data.DataSet theDataSet = new System.Data.DataSet();
                     theDataSet = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1) AND (IsActive=1) ");
                     comboBox_Peik.DataSource = theDataSet.Tables["Customer"];
                     comboBox_Peik.DisplayMember = "CustomerName";
@@ -567,7 +567,7 @@ namespace Telbelor.WinUI.Forms
                 if (checkBox_Peik.Checked)
                 {
                     #region Refresh Peik
-                    DataSet theDataSet = new DataSet();
+                    System.Data.DataSet theDataSet = new System.Data.DataSet();
                     theDataSet = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1)  AND (IsActive=1)");
                     comboBox_Peik.DataSource = theDataSet.Tables["Customer"];
                     comboBox_Peik.DisplayMember = "CustomerName";

@@ -2262,7 +2262,7 @@ namespace Telbelor.WinUI.Forms
                         // Vaseteh. It always starts with a "none" entry whose value is 0, which
                         // the row then selects. The share and commission are set to 0 and made
                         // read-only.
-                        var ds = new DataSet();
+                        var ds = new System.Data.DataSet();
                         ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
                         gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                         gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);

@@ -1665,7 +1665,7 @@ namespace Telbelor.WinUI.Forms
                     }
 
                     #region Puttting ValueList To Vaseteh
-                    DataSet dsVaseteh = new DataSet();
+                    System.Data.DataSet dsVaseteh = new System.Data.DataSet();
                     // The broker list is rebuilt on every pick. Its first entry, value 0, means no
                     // broker. The new line starts there, with share and commission set to 0 and
                     // locked.

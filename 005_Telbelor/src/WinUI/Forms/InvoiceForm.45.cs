@@ -157,7 +157,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // The shift list is reloaded whether the search is confirmed or cancelled, so the
                 // combo always shows the current shift table.
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_RestShiftDA.FindAllShift(" ");
                 comboBox_Shift.DataSource = ds.Tables["RestShift"];
                 this.comboBox_Shift.DisplayMember = "ShiftName";
@@ -169,7 +169,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds2 = new DataSet();
+                System.Data.DataSet ds2 = new System.Data.DataSet();
                 ds2 = m_RestShiftDA.FindAllShift(" ");
                 comboBox_Shift.DataSource = ds2.Tables["RestShift"];
                 this.comboBox_Shift.DisplayMember = "ShiftName";

@@ -102,7 +102,7 @@ namespace Telbelor.WinUI.Forms
                 label_SelectUser.Visible = false;
             }
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
 
             switch (mych)
             {
@@ -120,7 +120,7 @@ namespace Telbelor.WinUI.Forms
                     toolStripTextBox1.Text = m_InvoiceDA.MaxInvoiceNumber(my_InvoiceDATA.InvoiceType).ToString();
                     if (SelectUserInInvoice)
                     {
-                        DataSet tmpDs = new DataSet();
+                        System.Data.DataSet tmpDs = new System.Data.DataSet();
                         tmpDs = m_UserDA.FindAllUser(" Where ( IsActive = 1 ) AND  (ISNULL(Hidden, 0) = 0)  ");
                         comboBox_User.DataSource = tmpDs.Tables["Users"];
                         comboBox_User.DisplayMember = "UserName";
@@ -170,7 +170,7 @@ namespace Telbelor.WinUI.Forms
                     toolStripTextBox1.Text = m_InvoiceDA.MaxInvoiceNumber(my_InvoiceDATA.InvoiceType).ToString();
                     if (SelectUserInInvoice)
                     {
-                        DataSet tmpDs = new DataSet();
+                        System.Data.DataSet tmpDs = new System.Data.DataSet();
                         tmpDs = m_UserDA.FindAllUser(" Where ( IsActive = 1 ) AND  (ISNULL(Hidden, 0) = 0)  ");
                         comboBox_User.DataSource = tmpDs.Tables["Users"];
                         comboBox_User.DisplayMember = "UserName";
@@ -263,7 +263,7 @@ namespace Telbelor.WinUI.Forms
                     comboBox_Customer.DisplayMember = "CustomerName";
                     comboBox_Customer.ValueMember = "CustomerId";
 
-                    DataSet ds1 = new DataSet();
+                    System.Data.DataSet ds1 = new System.Data.DataSet();
                     // The restaurant types load every shift (an empty filter) into the shift
                     // picker before the form is prepared.
                     ds1 = m_RestShiftDA.FindAllShift(" ");
@@ -286,7 +286,7 @@ namespace Telbelor.WinUI.Forms
                     comboBox_Customer.DisplayMember = "CustomerName";
                     comboBox_Customer.ValueMember = "CustomerId";
 
-                    DataSet ds11 = new DataSet();
+                    System.Data.DataSet ds11 = new System.Data.DataSet();
                     ds11 = m_RestShiftDA.FindAllShift(" ");
 
                     comboBox_Shift.DataSource = ds11.Tables["RestShift"];

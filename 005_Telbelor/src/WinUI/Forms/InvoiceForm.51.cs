@@ -341,7 +341,7 @@ namespace Telbelor.WinUI.Forms
                                         m_CommonDA.FixedMyNumber(PhiTamamShodeh.ToString()));
                                 }
 
-                                DataSet MyCustomerDS = new DataSet();
+                                System.Data.DataSet MyCustomerDS = new System.Data.DataSet();
                                 // The intermediary list is rebuilt from active customers marked as
                                 // intermediaries on every row, so it reflects the database at load
                                 // time.

@@ -29,7 +29,7 @@ namespace Telbelor.WinUI.Forms
 
       if (frmCustomerList.ShowDialog() == DialogResult.OK)
       {
-        DataSet myDataSet = new DataSet();
+        System.Data.DataSet myDataSet = new System.Data.DataSet();
         // Each invoice type reloads the combo with its own filter: Kharid for F, X, D, S and R;
         // Foroosh for K and Y; only IsActive for A, P and B.
         switch (mych)
@@ -193,7 +193,7 @@ namespace Telbelor.WinUI.Forms
       }
       else
       {
-        DataSet myDataSet = new DataSet();
+        System.Data.DataSet myDataSet = new System.Data.DataSet();
         switch (mych)
         {
           case ('F'):

@@ -328,7 +328,7 @@ namespace Telbelor.WinUI.Forms
             m_RestShiftDA = new RestShiftDA();
             m_BankAccountsDA = new BankAccountsDA();
 
-            DataSet SrcDataSetCustomer = new DataSet();
+            System.Data.DataSet SrcDataSetCustomer = new System.Data.DataSet();
             // Only active customers with Kharid = 1 are listed in the customer combo.
             SrcDataSetCustomer = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1) ");
             comboBox_Customer.DataSource = SrcDataSetCustomer.Tables["Customer"];
@@ -356,7 +356,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Peik.Visible = false;
             comboBox_Peik.Enabled = false;
 
-            DataSet SrcDataSetShift = new DataSet();
+            System.Data.DataSet SrcDataSetShift = new System.Data.DataSet();
             SrcDataSetShift = m_RestShiftDA.FindAllShift(" ");
             comboBox_Shift.DataSource = SrcDataSetShift.Tables["RestShift"];
             comboBox_Shift.DisplayMember = "ShiftName";
@@ -386,7 +386,7 @@ namespace Telbelor.WinUI.Forms
 
             checkBox_PersoneliFood.Checked = EditSpeedInvoice.Personeli;
 
-            DataSet SrcDataSetBank11 = new DataSet();
+            System.Data.DataSet SrcDataSetBank11 = new System.Data.DataSet();
             string PCm = Dns.GetHostName().Trim().ToLower();
 
             // The PC name goes straight into the SQL text, so single quotes are doubled to keep it

@@ -424,7 +424,7 @@ namespace Telbelor.WinUI.Forms
                                 }
                                 gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", m_CommonDA.FixedMyNumber(PhiTamamShodeh.ToString()));
                             }
-                            var ds = new DataSet();
+                            var ds = new System.Data.DataSet();
                             // The intermediary list is reloaded for every line. It holds active
                             // customers marked as intermediary.
                             ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");

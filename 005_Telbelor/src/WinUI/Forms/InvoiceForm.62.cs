@@ -277,7 +277,7 @@ namespace Telbelor.WinUI.Forms
                                     gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", m_CommonDA.FixedMyNumber(PhiTamamShodehAfterMaliatAvarez1.ToString()));
                                 }
 
-                                DataSet ds1 = new DataSet();
+                                System.Data.DataSet ds1 = new System.Data.DataSet();
                                 // The broker list is reloaded from active broker customers on
                                 // every pass of the loop. The list is cleared first so entries are
                                 // not duplicated.

@@ -427,7 +427,7 @@ namespace Telbelor.WinUI.Forms
                             }
 
 
-                            DataSet _DataSetTemp = new DataSet();
+                            System.Data.DataSet _DataSetTemp = new System.Data.DataSet();
                             // The broker value list is reloaded from active customers flagged as
                             // Vaseteh for every row written.
                             _DataSetTemp = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");

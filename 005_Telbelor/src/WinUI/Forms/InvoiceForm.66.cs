@@ -1070,7 +1070,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     this.gridEX1.SetValue("Description", "");
                 }
-                DataSet dataSet = new DataSet();
+                System.Data.DataSet dataSet = new System.Data.DataSet();
                 // The broker list is rebuilt for every scale line, including merged lines. Entry 0
                 // always means "no broker".
                 dataSet = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");

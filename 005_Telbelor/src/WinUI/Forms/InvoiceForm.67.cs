@@ -1408,7 +1408,7 @@ namespace Telbelor.WinUI.Forms
                 // The intermediary column's list is rebuilt for every detail. The first entry,
                 // with id 0, means no intermediary and becomes the row's value, and the share and
                 // commission columns are locked.
-                DataSet _SalesmanDataSet = new DataSet();
+                System.Data.DataSet _SalesmanDataSet = new System.Data.DataSet();
                 _SalesmanDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);

@@ -1386,7 +1386,7 @@ namespace Telbelor.WinUI.Forms
                     }
 
                     //Vaseteh////////////////////////////
-                    DataSet _VasetehListDataset = new DataSet();
+                    System.Data.DataSet _VasetehListDataset = new System.Data.DataSet();
                     // The list of active intermediaries is reloaded from the database for every
                     // item. It fills the Vaseteh drop-down.
                     _VasetehListDataset = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");

@@ -1293,7 +1293,7 @@ public partial class InvoiceForm : Form
             {
                 gridEX1.SetValue("Description", _theListOfGhabz.TheGhabzItem[j].Description);
             }
-            DataSet dataSet = new DataSet();
+            System.Data.DataSet dataSet = new System.Data.DataSet();
             // The intermediary list is queried again for every item of the receipt, and the
             // drop-down is rebuilt each time.
             dataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");

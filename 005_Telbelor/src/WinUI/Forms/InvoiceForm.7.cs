@@ -36,7 +36,7 @@ namespace Telbelor.WinUI.Forms
             this.label_Shift.Visible = false;
             this.comboBox_Shift.Visible = false;
 
-            DataSet theDataSet = new DataSet();
+            System.Data.DataSet theDataSet = new System.Data.DataSet();
 
             this.toolStripLabel2.Text = "پیش فاکتور";
             // The customer list holds only active customers with Kharid set; selecting a customer
@@ -123,7 +123,7 @@ namespace Telbelor.WinUI.Forms
                 // Last purchase price is looked up as of the date already placed in the date box,
                 // so the date must be set before this loop runs.
                 this.gridEX1.SetValue("PurcachPrice", this.m_CommonDA.FixedMyNumber(RetLastPurchasePriceForSoodLIFO(EditPreInvoice.ThePreInvoiceItem[i].ProductId, this.maskedEditBox_InvoiceDate.Text).ToString()));
-                DataSet My_DataSet = new DataSet();
+                System.Data.DataSet My_DataSet = new System.Data.DataSet();
                 My_DataSet = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1) ");
                 // The intermediary value list is rebuilt on every row, leaving only the "no
                 // intermediary" entry at index 0, which the next lines select.

@@ -1311,7 +1311,7 @@ namespace Telbelor.WinUI.Forms
                         gridEX1.SetValue("Description", "");
                     }
 
-                    DataSet ds_customer = new DataSet();
+                    System.Data.DataSet ds_customer = new System.Data.DataSet();
 
                     // The intermediary list holds only active customers flagged as Vaseteh, and it
                     // is rebuilt for every item.

@@ -1269,7 +1269,7 @@ namespace Telbelor.WinUI.Forms
                 #endregion
                 #region == واسطه
 
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 // The intermediary list is rebuilt from the database for every entry. It holds
                 // only active customers flagged as intermediaries.
                 ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");

@@ -1222,7 +1222,7 @@ namespace Telbelor.WinUI.Forms
                 #endregion
                 // The agent list is rebuilt for every record, from active customers flagged
                 // Vaseteh. Entry 0 is the "no agent" item with id 0.
-                DataSet vasetehList8 = new DataSet();
+                System.Data.DataSet vasetehList8 = new System.Data.DataSet();
                 vasetehList8 = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);

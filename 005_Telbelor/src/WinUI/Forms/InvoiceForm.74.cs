@@ -485,7 +485,7 @@ namespace Telbelor.WinUI.Forms
             // at the product's first purchase price. Example: 10 units at 50 gives a seed of 500
             // over a quantity of 10.
             decimal FinalPurchasePrice = _Mypro.FirstPurchasePrice * FinalForushPrice;
-            DataSet MyInvoiceDtSet = m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(_Mypro.ProductId);
+            System.Data.DataSet MyInvoiceDtSet = m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(_Mypro.ProductId);
 
             // With no K/X invoice rows, the average comes only from the seed, and only when no
             // production rows exist either.
@@ -499,8 +499,8 @@ namespace Telbelor.WinUI.Forms
                     FinalPurchasePrice = 0;
                 }
                 Invoice_TolidDA MyInvoice_TolidDA = new Invoice_TolidDA();
-                DataSet MyInvoice_TolidDataSet_Tolid = MyInvoice_TolidDA.TotalInvoiceT_UnLimited(_Mypro.ProductId);
-                DataSet MyInvoice_TolidDataSet_JanebiTolid = MyInvoice_TolidDA.TotalInvoiceJ_UnLimited(_Mypro.ProductId);
+                System.Data.DataSet MyInvoice_TolidDataSet_Tolid = MyInvoice_TolidDA.TotalInvoiceT_UnLimited(_Mypro.ProductId);
+                System.Data.DataSet MyInvoice_TolidDataSet_JanebiTolid = MyInvoice_TolidDA.TotalInvoiceJ_UnLimited(_Mypro.ProductId);
                 // Both production queries must be empty before the average is written. Otherwise
                 // this method leaves the stored average unchanged.
                 if (MyInvoice_TolidDataSet_Tolid.Tables["Invoice_Tolid"].Rows.Count == 0 && MyInvoice_TolidDataSet_JanebiTolid.Tables["Invoice_Tolid"].Rows.Count == 0)

@@ -179,7 +179,7 @@ namespace Telbelor.WinUI.Forms
                         gridEX1.SetValue("LastPhiForosh", m_CommonDA.FixedMyNumber(
                               m_InvoiceDA.FindLastPhiForoshForCustomer(rem.TheRemoteOrderItem[i].AnbarId, rem.TheRemoteOrderItem[i].ProductId, Convert.ToInt32(comboBox_Customer.SelectedValue)).ToString()));
 
-                    DataSet m_DataSet = new DataSet();
+                    System.Data.DataSet m_DataSet = new System.Data.DataSet();
                     // The list of intermediaries is reloaded from active customers flagged as
                     // Vaseteh on every item row, and the entry with value 0 for "no intermediary"
                     // is always first.

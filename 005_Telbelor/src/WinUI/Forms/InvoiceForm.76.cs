@@ -192,7 +192,7 @@ namespace Telbelor.WinUI.Forms
                     // The intermediary value list is rebuilt for every row from active customers
                     // flagged Vaseteh. Entry 0 is the "no intermediary" choice with value 0, and
                     // each row starts on that choice with zero share and commission.
-                    var ds0 = new DataSet();
+                    var ds0 = new System.Data.DataSet();
                     ds0 = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
                     gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                     gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
@@ -231,7 +231,7 @@ namespace Telbelor.WinUI.Forms
                 // position after index 0. A match at index 0 is skipped.
                 if (SplashForm._Kit.IndexOf("PakhsheSard") > 0)
                 {
-                    var ds = new DataSet();
+                    var ds = new System.Data.DataSet();
                     ds = m_CustomerDA.FindAllCustomer(" Where (Personel=1) ");
                     // A placeholder driver with id 0 is inserted first, so a pre-invoice with no
                     // driver still has a selectable entry.
@@ -286,7 +286,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     m_ExpenseCenterDA = new ExpenseCenterDA();
                 }
-                DataSet ds = m_ExpenseCenterDA.FindExpenseCenterDataSet(" ");
+                System.Data.DataSet ds = m_ExpenseCenterDA.FindExpenseCenterDataSet(" ");
 
                 comboBox_MHazineh.DataSource = ds.Tables["ExpenseCenter"];
                 comboBox_MHazineh.DisplayMember = "ExpenseCenterName";

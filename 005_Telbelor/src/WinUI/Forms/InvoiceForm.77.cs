@@ -106,7 +106,7 @@ namespace Telbelor.WinUI.Forms
 
             if (mySpeedInvoice != null)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");
 
                 comboBox_Customer.DataSource = ds.Tables["Customer"];
@@ -167,7 +167,7 @@ namespace Telbelor.WinUI.Forms
                 // shown only when the order is an outside order and has a courier id above 0.
                 if (mych == 'D')
                 {
-                    DataSet ds = new DataSet();
+                    System.Data.DataSet ds = new System.Data.DataSet();
                     ds = m_RestShiftDA.FindAllShift(" ");
 
                     comboBox_Shift.DataSource = ds.Tables["RestShift"];
@@ -201,7 +201,7 @@ namespace Telbelor.WinUI.Forms
 
             }
 
-            DataSet ds99 = new DataSet();
+            System.Data.DataSet ds99 = new System.Data.DataSet();
 
             // The host name is trimmed and lower-cased so it matches PcName the same way as the
             // per-PC settings lookup further down.

@@ -683,7 +683,7 @@ namespace Telbelor.WinUI.Forms
                         {
                             gridEX1.SetValue("Description", "");
                         }
-                        DataSet ds = new DataSet();
+                        System.Data.DataSet ds = new System.Data.DataSet();
                         // The Vaseteh value list is rebuilt for every imported row from active
                         // customers flagged Vaseteh. Entry 0 is fixed first, so the ValueList[0]
                         // read below always refers to it.
@@ -1272,7 +1272,7 @@ namespace Telbelor.WinUI.Forms
                                 {
                                     gridEX1.SetValue("Description", "");
                                 }
-                                DataSet ds = new DataSet();
+                                System.Data.DataSet ds = new System.Data.DataSet();
                                 ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
                                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);

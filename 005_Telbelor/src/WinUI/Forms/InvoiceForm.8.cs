@@ -78,7 +78,7 @@ namespace Telbelor.WinUI.Forms
             // The description is cleared for every type before the type-specific setup runs.
             textBox_InvoiceDescription.Text = "";
 
-            DataSet theDataSetfALL;
+            System.Data.DataSet theDataSetfALL;
             string PcName;
 
             switch (myInvoiceType)
@@ -504,7 +504,7 @@ namespace Telbelor.WinUI.Forms
                     textBox_OfficeTel.Text = my_SpeedInvoiceDATA.theCustomer.OfficeTel;
                     textBox_OfficeMobile.Text = my_SpeedInvoiceDATA.theCustomer.OfficeMobile;
 
-                    theDataSetfALL = new DataSet();
+                    theDataSetfALL = new System.Data.DataSet();
                     // The host name is trimmed and lowercased, and each single quote is doubled
                     // because the value is placed inside a quoted SQL literal. For example,
                     // "Shop's-PC" becomes "shop''s-pc".
@@ -587,7 +587,7 @@ namespace Telbelor.WinUI.Forms
                     textBox_OfficeTel.Text = my_InvoiceDATA.theCustomer.OfficeTel;
                     textBox_OfficeMobile.Text = my_InvoiceDATA.theCustomer.OfficeMobile;
 
-                    theDataSetfALL = new DataSet();
+                    theDataSetfALL = new System.Data.DataSet();
                     PcName = Dns.GetHostName().Trim().ToLower().Replace("'", "''");
                     // This uses the same filter as the quick sale branch: company accounts with a
                     // connected, active, online terminal assigned to this PC.
@@ -659,7 +659,7 @@ namespace Telbelor.WinUI.Forms
                     textBox_OfficeTel.Text = my_SpeedInvoiceDATA.theCustomer.OfficeTel;
                     textBox_OfficeMobile.Text = my_SpeedInvoiceDATA.theCustomer.OfficeMobile;
 
-                    theDataSetfALL = new DataSet();
+                    theDataSetfALL = new System.Data.DataSet();
                     PcName = Dns.GetHostName().Trim().ToLower().Replace("'", "''");
                     // The terminal lookup is the same one used by the other quick sale and
                     // restaurant branches.

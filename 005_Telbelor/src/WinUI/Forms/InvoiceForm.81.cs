@@ -192,7 +192,7 @@ namespace Telbelor.WinUI.Forms
                     // The intermediary list is rebuilt for every row from the active customers
                     // marked as intermediaries. Entry 0 is always the "no intermediary" item, and
                     // each row starts on it with zero share and commission.
-                    DataSet dt = new DataSet();
+                    System.Data.DataSet dt = new System.Data.DataSet();
                     dt = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
                     gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                     gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
@@ -376,7 +376,7 @@ namespace Telbelor.WinUI.Forms
             if (checkBox_Room.Checked == true)
             {
                 comboBox_Room.Visible = true;
-                DataSet dt = m_RoomDA.FindAllRoom(" WHERE     ( RoomStatus = 1) ");
+                System.Data.DataSet dt = m_RoomDA.FindAllRoom(" WHERE     ( RoomStatus = 1) ");
                 comboBox_Room.DataSource = dt.Tables["Room"];
                 comboBox_Room.DisplayMember = "RoomNumber";
                 comboBox_Room.ValueMember = "RoomNumber";
@@ -627,7 +627,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             e.Handled = true;
             SarfaslDA SarfaslDA_TMP = new SarfaslDA();
-            DataSet dt = SarfaslDA_TMP.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dt = SarfaslDA_TMP.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList MyList = new DynamicSearchList(' ', dt, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (MyList.ShowDialog() == DialogResult.OK && MyList._ret > 0)
             {

@@ -440,7 +440,7 @@ namespace Telbelor.WinUI.Forms
         {
             // The filter matches no product on purpose. It only brings back an empty "Product"
             // table with the right columns, and the Clear below makes sure no rows remain.
-            DataSet ds = m_ProductDA.FindAllProductForprintLableBarcodeListi("where (dbo.Product.ProductId=0)");
+            System.Data.DataSet ds = m_ProductDA.FindAllProductForprintLableBarcodeListi("where (dbo.Product.ProductId=0)");
             ds.Tables["Product"].Rows.Clear();
             // RowCount - 1 leaves out the last grid row, which is taken as the new-row
             // placeholder.

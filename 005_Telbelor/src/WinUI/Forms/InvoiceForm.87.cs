@@ -216,7 +216,7 @@ namespace Telbelor.WinUI.Forms
                             #endregion
 
                             #region "آيتم واسطه فروش"
-                            DataSet CustomerDataSet = new DataSet();
+                            System.Data.DataSet CustomerDataSet = new System.Data.DataSet();
                             CustomerDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
                             // The intermediary list is cleared and reloaded from active customers
                             // flagged as Vaseteh for every item. Index 0 is always the "no
@@ -475,7 +475,7 @@ namespace Telbelor.WinUI.Forms
                             #endregion
 
                             #region "آيتم واسطه فروش"
-                            DataSet CustomerDataSet = new DataSet();
+                            System.Data.DataSet CustomerDataSet = new System.Data.DataSet();
                             CustomerDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
                             // The list is rebuilt per item. Entry 0, with value 0, is the default
                             // written into the row below.

@@ -425,7 +425,7 @@ public partial class InvoiceForm : Form
             // The intermediary list is rebuilt for every imported row. Its first entry always
             // means "no intermediary" with id 0, and the row defaults to that entry with zero
             // share and commission.
-            DataSet vasetehCustomers = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
+            System.Data.DataSet vasetehCustomers = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
             this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
             this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add((object) "واسطه ندارد", "واسطه ندارد", 0);
             for (int customerIndex = 0; customerIndex < vasetehCustomers.Tables["Customer"].Rows.Count; ++customerIndex)
@@ -740,7 +740,7 @@ public partial class InvoiceForm : Form
                 this.gridEX1.SetValue("Description", (object) byAnbarIdProductId.TheProduct.Description);
               else
                 this.gridEX1.SetValue("Description", (object) "");
-              DataSet vasetehCustomers = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
+              System.Data.DataSet vasetehCustomers = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
               this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
               this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add((object) "واسطه ندارد", "واسطه ندارد", 0);
               for (int customerIndex = 0; customerIndex < vasetehCustomers.Tables["Customer"].Rows.Count; ++customerIndex)

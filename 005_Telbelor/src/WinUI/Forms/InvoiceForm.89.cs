@@ -240,7 +240,7 @@ namespace Telbelor.WinUI.Forms
 
                         #region ---- Set Vaseteh ----
 
-                        DataSet ds = new DataSet();
+                        System.Data.DataSet ds = new System.Data.DataSet();
                         // The Vaseteh value list is rebuilt from active customers marked Vaseteh
                         // for every imported row, so each line costs one more database query.
                         ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
@@ -456,7 +456,7 @@ namespace Telbelor.WinUI.Forms
 
                                 #region ---- Set Vaseteh ----
 
-                                DataSet ds = new DataSet();
+                                System.Data.DataSet ds = new System.Data.DataSet();
                                 ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
 
                                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();

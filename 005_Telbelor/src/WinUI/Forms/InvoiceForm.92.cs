@@ -559,7 +559,7 @@ namespace Telbelor.WinUI.Forms
                             this.gridEX1.SetValue("LastPhiForosh", m_CommonDA.FixedMyNumber(this.m_InvoiceDA.FindLastPhiForoshForCustomer(mySefareshChap.My_Invoice_TolidDATA.AnbarId, mySefareshChap.My_Invoice_TolidDATA.ProductId, Convert.ToInt32(this.comboBox_Customer.SelectedValue)).ToString()));
                     }
 
-                    DataSet VasetehCustomerDT = new DataSet();
+                    System.Data.DataSet VasetehCustomerDT = new System.Data.DataSet();
                     VasetehCustomerDT = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
                     // The Vaseteh list is rebuilt from the active customers that have Vaseteh = 1.
                     // Entry 0, with value 0, means no Vaseteh, and the new row is set to it.

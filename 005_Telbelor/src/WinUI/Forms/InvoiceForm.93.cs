@@ -179,8 +179,8 @@ namespace Telbelor.WinUI.Forms
                     // invoice date box, not the date of the source invoice.
                     gridEX1.SetValue("PurcachPrice", m_CommonDA.FixedMyNumber(RetLastPurchasePriceForSoodLIFO(MyInvoice.InvoiceItem[i].ProductId, maskedEditBox_InvoiceDate.Text).ToString()));
 
-                    DataSet ds;
-                    ds = new DataSet();
+                    System.Data.DataSet ds;
+                    ds = new System.Data.DataSet();
                     // Only active customers marked as agents (Vaseteh = 1) are offered as agents.
                     ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1) ");
 

@@ -703,7 +703,7 @@ namespace Telbelor.WinUI.Forms
 
                 // The Vaseteh value list is rebuilt from active Vaseteh customers for every
                 // imported row. Its first entry is the "none" choice with value 0.
-                DataSet _DataSet = new DataSet();
+                System.Data.DataSet _DataSet = new System.Data.DataSet();
                 _DataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);

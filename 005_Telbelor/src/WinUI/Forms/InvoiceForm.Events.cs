@@ -1398,7 +1398,7 @@ namespace Telbelor.WinUI.Forms
 
                         // The broker list is rebuilt from active customers flagged Vaseteh. Id 0
                         // is put first as the "no broker" entry.
-                        DataSet dsv = new DataSet();
+                        System.Data.DataSet dsv = new System.Data.DataSet();
                         dsv = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
                         gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                         gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
@@ -2676,7 +2676,7 @@ namespace Telbelor.WinUI.Forms
 
                         // The broker list is rebuilt the same way as in the alternate-unit block,
                         // with id 0 as the "no broker" entry.
-                        DataSet dsv = new DataSet();
+                        System.Data.DataSet dsv = new System.Data.DataSet();
                         dsv = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
                         gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
                         gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);

@@ -738,7 +738,7 @@ namespace Telbelor.WinUI.Forms
                 BranchesDATA BranchData = formList.Branch_Data;
                 if (BranchData != null)
                 {
-                    DataSet theDataSet = new DataSet();
+                    System.Data.DataSet theDataSet = new System.Data.DataSet();
                     // The combo is rebound to active branches only, and the selection is set to
                     // the branch picked in the list.
                     theDataSet = m_BranchesDA.FindAllBranch(" WHERE ( IsActive=1 ) ");
@@ -754,7 +754,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // On cancel the list is rebound without choosing a branch, so the serial box shows
                 // whatever the fresh binding selects.
-                DataSet theDataSet = new DataSet();
+                System.Data.DataSet theDataSet = new System.Data.DataSet();
                 theDataSet = m_BranchesDA.FindAllBranch(" WHERE ( IsActive=1 ) ");
                 comboBox_Branch.DataSource = theDataSet.Tables["Branches"];
                 comboBox_Branch.DisplayMember = "BranchName";

@@ -198,7 +198,7 @@ namespace Telbelor.WinUI.Forms
             }
             
             
-            DataSet ds1 = new DataSet();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
             // Cash boxes are the accounts under general code 101 with no moien or tafzili code.
             // With one box or fewer the combo is hidden, but the one entry is still the value used
             // when saving.
@@ -231,7 +231,7 @@ namespace Telbelor.WinUI.Forms
 
 
 
-            DataSet ds2 = new DataSet();
+            System.Data.DataSet ds2 = new System.Data.DataSet();
             // Only active company-owned (CustomerId = 0) accounts that have a connected POS are
             // listed. With none, the card amount box is disabled, so the card share stays zero.
             ds2 = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1");
@@ -640,7 +640,7 @@ namespace Telbelor.WinUI.Forms
             // "MainServer" must not be first. Branch selection is offered only on sales ('F').
             if (SplashForm._Kit.IndexOf("MainServer") > 0 && Invoice_Data.InvoiceType == 'F')
             {
-                DataSet ds3 = new DataSet();
+                System.Data.DataSet ds3 = new System.Data.DataSet();
                 ds3 = m_BranchesDA.FindAllBranch(" WHERE ( IsActive=1 ) ");
                 comboBox_Branch.DataSource = ds3.Tables["Branches"];
                 comboBox_Branch.DisplayMember = "BranchName";

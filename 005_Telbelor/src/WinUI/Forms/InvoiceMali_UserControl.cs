@@ -430,7 +430,7 @@ namespace Telbelor.WinUI.Forms
             // The list offers only column-level accounts of group 7, that is, rows with a column
             // code and no moien or tafzili code. The picked id is fetched again with GetById so
             // the name, code and stored id all come from the same record.
-            DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=7 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=7 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList pDynamicSearchList = new DynamicSearchList(' ', pDataSet, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             // If the dialog is cancelled or returns an id of zero or below, the previous selection
             // and the stored id are left unchanged.
@@ -448,7 +448,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Uses the same column-level filter as the income picker but with group 6. The agent
             // commission picker uses group 6 as well.
-            DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList pDynamicSearchList = new DynamicSearchList(' ', pDataSet, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (pDynamicSearchList.ShowDialog() == DialogResult.OK && pDynamicSearchList._ret > 0)
             {
@@ -506,7 +506,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Agent commission accounts come from group 6 at column level, the same list as the
             // rounding expense account.
-            DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList pDynamicSearchList = new DynamicSearchList(' ', pDataSet, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (pDynamicSearchList.ShowDialog() == DialogResult.OK && pDynamicSearchList._ret > 0)
             {
@@ -533,7 +533,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Both the waste and the consumption accounts are picked from group 10 at column
             // level, so the same account may be chosen for both.
-            DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=10 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=10 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList pDynamicSearchList = new DynamicSearchList(' ', pDataSet, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (pDynamicSearchList.ShowDialog() == DialogResult.OK && pDynamicSearchList._ret > 0)
             {
@@ -548,7 +548,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SarfaslForMasrafiBes_Click(object sender, EventArgs e)
         {
-            DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=10 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet pDataSet = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=10 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList pDynamicSearchList = new DynamicSearchList(' ', pDataSet, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (pDynamicSearchList.ShowDialog() == DialogResult.OK && pDynamicSearchList._ret > 0)
             {

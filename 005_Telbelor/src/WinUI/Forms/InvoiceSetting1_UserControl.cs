@@ -45,7 +45,7 @@ namespace Telbelor.WinUI.Forms
         {
             #region DefaultAnbar
 
-            DataSet DS_Anbar = new DataSet();
+            System.Data.DataSet DS_Anbar = new System.Data.DataSet();
             DS_Anbar = m_AnbarDA.FindAllAnbar();
             // With exactly one warehouse, the whole default-warehouse group is hidden. All seven
             // flags are written to storage as false and all seven ids as 0 straight away, on every
@@ -88,37 +88,37 @@ namespace Telbelor.WinUI.Forms
                 // Each combo gets its own DataSet from a separate FindAllAnbar call. Combos bound
                 // to the same DataTable in one BindingContext share a CurrencyManager, so picking
                 // a warehouse in one would move the selection in all seven.
-                DataSet DS_Anbar2 = new DataSet();
+                System.Data.DataSet DS_Anbar2 = new System.Data.DataSet();
                 DS_Anbar2 = m_AnbarDA.FindAllAnbar();
                 comboBox_KharidDefaultAnbarId.DataSource = DS_Anbar2.Tables["Anbar"];
                 comboBox_KharidDefaultAnbarId.DisplayMember = "AnbarName";
                 comboBox_KharidDefaultAnbarId.ValueMember = "AnbarId";
 
-                DataSet DS_Anbar3 = new DataSet();
+                System.Data.DataSet DS_Anbar3 = new System.Data.DataSet();
                 DS_Anbar3 = m_AnbarDA.FindAllAnbar();
                 comboBox_ZayeatDefaultAnbarId.DataSource = DS_Anbar3.Tables["Anbar"];
                 comboBox_ZayeatDefaultAnbarId.DisplayMember = "AnbarName";
                 comboBox_ZayeatDefaultAnbarId.ValueMember = "AnbarId";
 
-                DataSet DS_Anbar4 = new DataSet();
+                System.Data.DataSet DS_Anbar4 = new System.Data.DataSet();
                 DS_Anbar4 = m_AnbarDA.FindAllAnbar();
                 comboBox_BarForoshDefaultAnbarId.DataSource = DS_Anbar4.Tables["Anbar"];
                 comboBox_BarForoshDefaultAnbarId.DisplayMember = "AnbarName";
                 comboBox_BarForoshDefaultAnbarId.ValueMember = "AnbarId";
 
-                DataSet DS_Anbar5 = new DataSet();
+                System.Data.DataSet DS_Anbar5 = new System.Data.DataSet();
                 DS_Anbar5 = m_AnbarDA.FindAllAnbar();
                 comboBox_BarKharidDefaultAnbarId.DataSource = DS_Anbar5.Tables["Anbar"];
                 comboBox_BarKharidDefaultAnbarId.DisplayMember = "AnbarName";
                 comboBox_BarKharidDefaultAnbarId.ValueMember = "AnbarId";
 
-                DataSet DS_Anbar6 = new DataSet();
+                System.Data.DataSet DS_Anbar6 = new System.Data.DataSet();
                 DS_Anbar6 = m_AnbarDA.FindAllAnbar();
                 comboBox_MasrafiDefaultAnbarId.DataSource = DS_Anbar6.Tables["Anbar"];
                 comboBox_MasrafiDefaultAnbarId.DisplayMember = "AnbarName";
                 comboBox_MasrafiDefaultAnbarId.ValueMember = "AnbarId";
 
-                DataSet DS_Anbar7 = new DataSet();
+                System.Data.DataSet DS_Anbar7 = new System.Data.DataSet();
                 DS_Anbar7 = m_AnbarDA.FindAllAnbar();
                 comboBox_ForiDefaultAnbarId.DataSource = DS_Anbar7.Tables["Anbar"];
                 comboBox_ForiDefaultAnbarId.DisplayMember = "AnbarName";
@@ -137,7 +137,7 @@ namespace Telbelor.WinUI.Forms
             // Setting index 0 raises SelectedIndexChanged, and its case 0 already binds the main
             // groups to comboBox_DiscountTypeValue.
             comboBox_DiscountType.SelectedIndex = 0;
-            DataSet DS = new DataSet();
+            System.Data.DataSet DS = new System.Data.DataSet();
             DS = m_ProductMainGroupDA.FindAllMain();
             comboBox_DiscountTypeValue.DataSource = DS.Tables["ProductMainGroup"];
             comboBox_DiscountTypeValue.DisplayMember = "ProductMainGroupName";
@@ -642,7 +642,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         comboBox_DiscountTypeValue.Visible = true;
                         //-----------------------------------
-                        DataSet DS2 = new DataSet();
+                        System.Data.DataSet DS2 = new System.Data.DataSet();
                         DS2 = m_ProductMainGroupDA.FindAllMain();
                         comboBox_DiscountTypeValue.DataSource = DS2.Tables["ProductMainGroup"];
                         comboBox_DiscountTypeValue.DisplayMember = "ProductMainGroupName";
@@ -657,7 +657,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         comboBox_DiscountTypeValue.Visible = true;
                         //-----------------------------------
-                        DataSet DS3 = new DataSet();
+                        System.Data.DataSet DS3 = new System.Data.DataSet();
                         // The ORDER BY fragment is passed into the query as text and names the dbo
                         // tables directly. Sub groups come back sorted by main group name, then by
                         // their own name.
@@ -675,7 +675,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         comboBox_DiscountTypeValue.Visible = true;
                         //-----------------------------------
-                        DataSet DS5 = new DataSet();
+                        System.Data.DataSet DS5 = new System.Data.DataSet();
                         DS5 = m_ProductDA.FindAllProductWithoutAnbar("");
                         comboBox_DiscountTypeValue.DataSource = DS5.Tables["Product"];
                         comboBox_DiscountTypeValue.DisplayMember = "ProductName";

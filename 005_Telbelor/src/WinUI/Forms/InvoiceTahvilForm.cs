@@ -678,7 +678,7 @@ namespace Telbelor.WinUI.Forms
             CustomersList M2F = new CustomersList(e.KeyChar, "FullName", false);
             if (M2F.ShowDialog() == DialogResult.OK)
             {
-                DataSet DataSetCollectionCustomer = new DataSet();
+                System.Data.DataSet DataSetCollectionCustomer = new System.Data.DataSet();
                 // The customer list is reloaded before selecting, so the customer chosen in
                 // CustomersList is present in the combo.
                 DataSetCollectionCustomer = m_CustomerDA.FindAllCustomer(" ");
@@ -1613,7 +1613,7 @@ namespace Telbelor.WinUI.Forms
             {
                 comboBox_Customer.Enabled = true;
 
-                DataSet dataSet = new DataSet();
+                System.Data.DataSet dataSet = new System.Data.DataSet();
                 dataSet = m_CustomerDA.FindAllCustomer(" ");
                 comboBox_Customer.DataSource = dataSet.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";

@@ -537,7 +537,7 @@ namespace Telbelor.WinUI.Forms
             if (checkBox_UserTahvilDahandeh.Checked)
             {
                 comboBox_UserTahvilDahandeh.Enabled = true;
-                DataSet lDataSet = new DataSet();
+                System.Data.DataSet lDataSet = new System.Data.DataSet();
                 lDataSet = m_UserDA.FindAllUser(" Where ( IsActive = 1 ) ");
                 // An extra entry with UserId 0 is appended after the active users.
                 DataRow lRow = lDataSet.Tables["Users"].NewRow();
@@ -566,7 +566,7 @@ namespace Telbelor.WinUI.Forms
             if (checkBox_Customer.Checked)
             {
                 comboBox_Customer.Enabled = true;
-                DataSet lDataSet = new DataSet();
+                System.Data.DataSet lDataSet = new System.Data.DataSet();
                 lDataSet = m_CustomerDA.FindAllCustomer(" ");
                 comboBox_Customer.DataSource = lDataSet.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";
@@ -593,7 +593,7 @@ namespace Telbelor.WinUI.Forms
             CustomersList lList = new CustomersList(Convert.ToChar(e.KeyChar), "FullName", false);
             if (lList.ShowDialog() == DialogResult.OK)
             {
-                DataSet lDataSet = new DataSet();
+                System.Data.DataSet lDataSet = new System.Data.DataSet();
                 // Customers are reloaded before selecting, so a customer created from the list
                 // dialog is present in the source.
                 lDataSet = m_CustomerDA.FindAllCustomer(" ");

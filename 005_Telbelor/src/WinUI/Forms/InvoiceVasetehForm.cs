@@ -189,7 +189,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         // Only accounts of group 6 with Col_Code filled and empty Moien_Code and
                         // Tafzili_Code are offered.
-                        DataSet ds_Sarfasl = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+                        System.Data.DataSet ds_Sarfasl = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
                         DynamicSearchList Form1 = new DynamicSearchList(' ', ds_Sarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
                         if (Form1.ShowDialog() == DialogResult.OK)
                         {
@@ -460,7 +460,7 @@ namespace Telbelor.WinUI.Forms
                     case "HazinehSarfaslName":
                         if (gridEX1.CurrentRow.Cells["VasetehId"].Value != null)
                         {
-                            DataSet ds_Sarfasl = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+                            System.Data.DataSet ds_Sarfasl = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
                             DynamicSearchList Form1 = new DynamicSearchList(' ', ds_Sarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", @"کد سرفصل", "SarfaslName", @"نام سرفصل");
                             if (Form1.ShowDialog() == DialogResult.OK)
                             {

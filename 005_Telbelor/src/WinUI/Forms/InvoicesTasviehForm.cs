@@ -399,7 +399,7 @@ namespace Telbelor.WinUI.Forms
             radioButton_AllShift.Checked = true;
             comboBox_Shift.Enabled = false;
 
-            DataSet myDataSet2 = new DataSet();
+            System.Data.DataSet myDataSet2 = new System.Data.DataSet();
 
             // Shifts are bound once here, while the box is still hidden, so choosing the
             // restaurant type only has to show the group.
@@ -528,7 +528,7 @@ namespace Telbelor.WinUI.Forms
             // otherwise leaves SelectedValue null, so the customer filter is skipped.
             if (radioButton_OneCustomer.Checked)
             {
-                DataSet myDataSet = new DataSet();
+                System.Data.DataSet myDataSet = new System.Data.DataSet();
 
 
                     myDataSet = m_CustomerDA.FindAllCustomer("");
@@ -548,7 +548,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (radioButton_OneVaseteh.Checked)
             {
-                DataSet myDataSet = new DataSet();
+                System.Data.DataSet myDataSet = new System.Data.DataSet();
 
 
                 // Only rows with Vaseteh = 1 are offered as intermediaries. The text is passed to
@@ -577,7 +577,7 @@ namespace Telbelor.WinUI.Forms
             if (myCustomersList.ShowDialog() == DialogResult.OK)
             {
 
-                DataSet myDataSet = new DataSet();
+                System.Data.DataSet myDataSet = new System.Data.DataSet();
 
 
                     // The list is rebound on either dialog result, so the combo is always bound
@@ -595,7 +595,7 @@ namespace Telbelor.WinUI.Forms
             else
             {
 
-                DataSet myDataSet = new DataSet();
+                System.Data.DataSet myDataSet = new System.Data.DataSet();
 
 
                     myDataSet = m_CustomerDA.FindAllCustomer("");
@@ -617,7 +617,7 @@ namespace Telbelor.WinUI.Forms
             if (myCustomersList.ShowDialog() == DialogResult.OK)
             {
 
-                DataSet myDataSet = new DataSet();
+                System.Data.DataSet myDataSet = new System.Data.DataSet();
 
 
                     myDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) ");
@@ -633,7 +633,7 @@ namespace Telbelor.WinUI.Forms
             else
             {
 
-                DataSet myDataSet = new DataSet();
+                System.Data.DataSet myDataSet = new System.Data.DataSet();
 
 
                     myDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) ");
@@ -782,7 +782,7 @@ namespace Telbelor.WinUI.Forms
 
             if (myRestShiftList.ShowDialog() == DialogResult.OK)
             {
-                DataSet myDataSet = new DataSet();
+                System.Data.DataSet myDataSet = new System.Data.DataSet();
 
                 myDataSet = m_RestShiftDA.FindAllShift(" ");
                 comboBox_Shift.DataSource = myDataSet.Tables["RestShift"];
@@ -794,7 +794,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet myDataSet = new DataSet();
+                System.Data.DataSet myDataSet = new System.Data.DataSet();
 
                 myDataSet = m_RestShiftDA.FindAllShift(" ");
                 comboBox_Shift.DataSource = myDataSet.Tables["RestShift"];

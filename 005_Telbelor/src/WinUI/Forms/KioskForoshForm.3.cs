@@ -1492,7 +1492,7 @@ namespace Telbelor.WinUI.Forms
                 }
 
                 //پر کردن واسطه ها
-                DataSet VasetehDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
+                System.Data.DataSet VasetehDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
                 // The choices are rebuilt with a fixed entry of value 0 added first, so index 0 is
                 // always that entry. Active Customer rows with Vaseteh set follow it.
                 gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();

@@ -220,7 +220,7 @@ namespace Telbelor.WinUI.Forms
             //Kiosk Hesab Connected Pos
             label_KioskConnectedPosAlarm.Visible = false;
             label_KioskConnectedPosAlarm.Update();
-            DataSet ds1 = new DataSet();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
             // Same lowercased host name as the settings keys. Only accounts whose PcName matches
             // this computer are listed.
             string strPc = System.Net.Dns.GetHostName().Trim().ToLower();

@@ -362,14 +362,14 @@ namespace Telbelor.WinUI.Forms
             // is a single day.
             maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
-            System.Data.DataSet myDataSet = new DataSet();
+            System.Data.DataSet myDataSet = new System.Data.DataSet();
             myDataSet = m_ExpenseCenterDA.FindExpenseCenterDataSet("");
             comboBox_MHazineh.DataSource = myDataSet.Tables["ExpenseCenter"];
             comboBox_MHazineh.DisplayMember = "ExpenseCenterName";
             comboBox_MHazineh.ValueMember = "ExpenseCenterId";
             myDataSet = null;
 
-            System.Data.DataSet myDataSet1 = new DataSet();
+            System.Data.DataSet myDataSet1 = new System.Data.DataSet();
             myDataSet1 = m_MainDA.FindAllMain();
             comboBox_MainGroup.DataSource = myDataSet1.Tables["ProductMainGroup"];
             comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -380,7 +380,7 @@ namespace Telbelor.WinUI.Forms
             // after it unbound.
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                System.Data.DataSet myDataSet2 = new DataSet();
+                System.Data.DataSet myDataSet2 = new System.Data.DataSet();
                 myDataSet2 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = myDataSet2.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -389,7 +389,7 @@ namespace Telbelor.WinUI.Forms
                 
                 if (comboBox_SubGroup.SelectedValue !=null)
                 {
-                    System.Data.DataSet myDataSet3 = new DataSet();
+                    System.Data.DataSet myDataSet3 = new System.Data.DataSet();
 
                     // Products are filtered by both the selected subgroup id and its main group
                     // id. Both values go through Convert.ToInt32 before being joined into the
@@ -465,7 +465,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                System.Data.DataSet myDataSet2 = new DataSet();
+                System.Data.DataSet myDataSet2 = new System.Data.DataSet();
                 myDataSet2 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = myDataSet2.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -474,7 +474,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_SubGroup.SelectedValue != null)
                 {
-                    System.Data.DataSet myDataSet3 = new DataSet();
+                    System.Data.DataSet myDataSet3 = new System.Data.DataSet();
                     myDataSet3 = m_ProductDA.FindAllProductWithoutAnbar
                         (" Where (dbo.Product.ProductSubGroupId =" + Convert.ToInt32(comboBox_SubGroup.SelectedValue) + " ) AND ( dbo.ProductSubGroup.ProductMainGroupId= " + Convert.ToInt32(comboBox_MainGroup.SelectedValue) + ")");
                     comboBox_Product.DataSource = myDataSet3.Tables["Product"];
@@ -493,7 +493,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_SubGroup.SelectedValue != null)
             {
-                System.Data.DataSet myDataSet3 = new DataSet();
+                System.Data.DataSet myDataSet3 = new System.Data.DataSet();
                 myDataSet3 = m_ProductDA.FindAllProductWithoutAnbar
                     (" Where (dbo.Product.ProductSubGroupId =" + Convert.ToInt32(comboBox_SubGroup.SelectedValue) + " ) AND ( dbo.ProductSubGroup.ProductMainGroupId= " + Convert.ToInt32(comboBox_MainGroup.SelectedValue) + ")");
                 comboBox_Product.DataSource = myDataSet3.Tables["Product"];

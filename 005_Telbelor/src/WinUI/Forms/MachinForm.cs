@@ -333,7 +333,7 @@ namespace Telbelor.WinUI.Forms
             this.m_MachinDA = new MachinDA();
             this.m_CustomerDA = new CustomerDA();
             this.Text = "معرفی ماشین جدید";
-            System.Data.DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_CustomerDA.FindAllCustomer(" Where (Personel=1) ");
 
             this.comboBox_Driver.DataSource = ds.Tables["Customer"];
@@ -355,7 +355,7 @@ namespace Telbelor.WinUI.Forms
             this.m_CustomerDA = new CustomerDA();
             Machin_Data = myMachindata;
             this.Text = "اصلاح مشخصات ماشین";
-            System.Data.DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_CustomerDA.FindAllCustomer(" Where (Personel=1) ");
             this.comboBox_Driver.DataSource = ds.Tables["Customer"];
             this.comboBox_Driver.DisplayMember = "CustomerName";

@@ -29,7 +29,7 @@ namespace Telbelor.WinUI.Forms
             m_SanadDA = new SanadDA();
             m_Product_AnbarDA = new Product_AnbarDA(); 
 
-            DataSet dsAnbar = new DataSet();
+            System.Data.DataSet dsAnbar = new System.Data.DataSet();
             dsAnbar = m_AnbarDA.FindAllAnbar();
             DataRow newRow = dsAnbar.Tables["Anbar"].NewRow();
             newRow["AnbarName"] = "همه انبارها";
@@ -43,14 +43,14 @@ namespace Telbelor.WinUI.Forms
             comboBox_Anbar.ValueMember = "AnbarId";
             dsAnbar = null;
 
-            DataSet dsMain = new DataSet();
+            System.Data.DataSet dsMain = new System.Data.DataSet();
             dsMain = m_ProductMainGroupDA.FindAllMain();
             comboBox_MainGroup.DataSource = dsMain.Tables["ProductMainGroup"];
             comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
             comboBox_MainGroup.ValueMember = "ProductMainGroupId";
             dsMain = null;
 
-            DataSet dsSub = new DataSet();
+            System.Data.DataSet dsSub = new System.Data.DataSet();
             // Sorting by main group and then sub-group keeps each main group's sub-groups together
             // under their MainSub captions.
             dsSub = m_ProductSubGroupDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
@@ -146,7 +146,7 @@ namespace Telbelor.WinUI.Forms
 
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                DataSet dsAnbar = new DataSet();
+                System.Data.DataSet dsAnbar = new System.Data.DataSet();
                 dsAnbar = m_AnbarDA.FindAllAnbar();
                 DataRow newRow = dsAnbar.Tables["Anbar"].NewRow();
                 newRow["AnbarName"] = "همه انبارها";
@@ -163,7 +163,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dsAnbar = new DataSet();
+                System.Data.DataSet dsAnbar = new System.Data.DataSet();
                 dsAnbar = m_AnbarDA.FindAllAnbar();
                 DataRow newRow = dsAnbar.Tables["Anbar"].NewRow();
                 newRow["AnbarName"] = "همه انبارها";
@@ -183,7 +183,7 @@ namespace Telbelor.WinUI.Forms
 
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                DataSet dsMain = new DataSet();
+                System.Data.DataSet dsMain = new System.Data.DataSet();
                 dsMain = m_ProductMainGroupDA.FindAllMain();
                 comboBox_MainGroup.DataSource = dsMain.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -195,7 +195,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dsMain = new DataSet();
+                System.Data.DataSet dsMain = new System.Data.DataSet();
                 dsMain = m_ProductMainGroupDA.FindAllMain();
                 comboBox_MainGroup.DataSource = dsMain.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";

@@ -234,7 +234,7 @@ namespace Telbelor.WinUI.Forms
                                 // center" entry with id 0 is inserted at position 0.
                                 this.gridEX1.RootTable.Columns["ExpenseCenter"].ValueList.Clear();
 
-                                DataSet ds = new DataSet();
+                                System.Data.DataSet ds = new System.Data.DataSet();
                                 ds = m_ExpenseCenterDA.FindExpenseCenterDataSet(" ");
 
                                 DataRow dr;

@@ -22,7 +22,7 @@ namespace Telbelor.WinUI.Forms
             // to the cheque form.
             mySanad_Data.SanadDate = m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text);
             decimal Bes = 0;
-            DataSet myCheckDataSet = new DataSet();
+            System.Data.DataSet myCheckDataSet = new System.Data.DataSet();
             DataTable myTable = new DataTable("Sarfasl");
 
 
@@ -82,7 +82,7 @@ namespace Telbelor.WinUI.Forms
         {
             mySanad_Data.SanadDate = m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text);
             decimal Bed = 0;
-            DataSet myCheckDataSet = new DataSet();
+            System.Data.DataSet myCheckDataSet = new System.Data.DataSet();
             DataTable myTable = new DataTable("Sarfasl");
 
 
@@ -288,7 +288,7 @@ namespace Telbelor.WinUI.Forms
                     // The ExpenseCenter value list belongs to the column, not the row. It is
                     // cleared and rebuilt from a fresh query for every owner added.
                     gridEX1.RootTable.Columns["ExpenseCenter"].ValueList.Clear();
-                    DataSet myDataSet = new DataSet();
+                    System.Data.DataSet myDataSet = new System.Data.DataSet();
                     myDataSet = m_ExpenseCenterDA.FindExpenseCenterDataSet(" ");
 
                     DataRow drLineItem = myDataSet.Tables["ExpenseCenter"].NewRow();

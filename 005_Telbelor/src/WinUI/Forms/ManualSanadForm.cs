@@ -145,7 +145,7 @@ namespace Telbelor.WinUI.Forms
                     // The expense-center list is cleared and reloaded from the database for every
                     // line shown. This keeps it current, at the cost of one query per line.
                     this.gridEX1.RootTable.Columns["ExpenseCenter"].ValueList.Clear();
-                    DataSet dataSet = new DataSet();
+                    System.Data.DataSet dataSet = new System.Data.DataSet();
                     dataSet = m_ExpenseCenterDA.FindExpenseCenterDataSet(" ");
                     // Adds a "no expense center" entry with id 0 at position 0. Lines whose
                     // ExpenseCenterId is 0 or negative show the name from that first row.
@@ -292,7 +292,7 @@ namespace Telbelor.WinUI.Forms
                     this.gridEX1.SetValue("Bed", mySanad_Data.SanadDetails[i].Bed);
                     this.gridEX1.SetValue("Bes", mySanad_Data.SanadDetails[i].Bes);
                     this.gridEX1.RootTable.Columns["ExpenseCenter"].ValueList.Clear();
-                    DataSet dataSet = new DataSet();
+                    System.Data.DataSet dataSet = new System.Data.DataSet();
                     dataSet = m_ExpenseCenterDA.FindExpenseCenterDataSet(" ");
                     DataRow dataRow = dataSet.Tables["ExpenseCenter"].NewRow();
                     dataRow["ExpenseCenterId"] = 0;

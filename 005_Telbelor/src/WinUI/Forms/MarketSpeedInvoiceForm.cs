@@ -76,7 +76,7 @@ namespace Telbelor.WinUI.Forms
             checkBox_Peik.Visible = false;
             comboBox_Peik.Visible = false;
 
-            var ds = new DataSet();
+            var ds = new System.Data.DataSet();
             ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 ) AND (IsActive=1) ");
             comboBox_Customer.DataSource = ds.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";

@@ -605,7 +605,7 @@ namespace Telbelor.WinUI.Forms
 
             // Each lookup list gets a "unknown" row with id 0 at index 0. A new meeting therefore
             // starts with nothing chosen, and 0 is what gets saved when the user picks nothing.
-            DataSet theCustomer = new DataSet();
+            System.Data.DataSet theCustomer = new System.Data.DataSet();
             theCustomer = m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             DataRow NewCustomerRow = theCustomer.Tables["Customer"].NewRow();
             NewCustomerRow["CustomerName"] = "نامشخص";
@@ -619,7 +619,7 @@ namespace Telbelor.WinUI.Forms
             // Boss and secretary each get their own DataSet. If both combos were bound to one
             // table under the form's BindingContext, they would share a CurrencyManager, and
             // picking a chair would also move the secretary's selection.
-            DataSet theCustomer2 = new DataSet();
+            System.Data.DataSet theCustomer2 = new System.Data.DataSet();
             theCustomer2 = m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             DataRow NewCustomerRow2 = theCustomer2.Tables["Customer"].NewRow();
             NewCustomerRow2["CustomerName"] = "نامشخص";
@@ -630,7 +630,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_MeetingMonshi.ValueMember = "CustomerId";
             theCustomer2 = null;
 
-            DataSet theMeetingReason = new DataSet();
+            System.Data.DataSet theMeetingReason = new System.Data.DataSet();
             theMeetingReason = m_MeetingReasonDA.FindAllMeetingReason();
             DataRow NewMeetingReasonRow = theMeetingReason.Tables["MeetingReason"].NewRow();
             NewMeetingReasonRow["Reason"] = "نامشخص";
@@ -641,7 +641,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_MeetingReason.ValueMember = "MeetingReasonId";
             theMeetingReason = null;
 
-            DataSet theMeetingPlace = new DataSet();
+            System.Data.DataSet theMeetingPlace = new System.Data.DataSet();
             theMeetingPlace = m_MeetingPlaceDA.FindAllMeetingPlace();
             DataRow NewMeetingPlaceRow = theMeetingPlace.Tables["MeetingPlace"].NewRow();
             NewMeetingPlaceRow["Place"] = "نامشخص";
@@ -653,7 +653,7 @@ namespace Telbelor.WinUI.Forms
             theMeetingPlace = null;
 
 
-            DataSet theMeetingSubject = new DataSet();
+            System.Data.DataSet theMeetingSubject = new System.Data.DataSet();
             theMeetingSubject = m_MeetingSubjectDA.FindAllMeetingSubject();
             DataRow NewMeetingSubjectRow = theMeetingSubject.Tables["MeetingSubject"].NewRow();
             NewMeetingSubjectRow["Subject"] = "نامشخص";
@@ -700,7 +700,7 @@ namespace Telbelor.WinUI.Forms
             this.integerUpDown_MeetingEndTimeHour.Value = Convert.ToInt32(TheStatEndTime.Substring(0, 2));
             this.integerUpDown_MeetingEndTimeMinute.Value = Convert.ToInt32(TheStatEndTime.Substring(3, 2));
 
-            DataSet theCustomer = new DataSet();
+            System.Data.DataSet theCustomer = new System.Data.DataSet();
             theCustomer = m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             DataRow NewCustomerRow = theCustomer.Tables["Customer"].NewRow();
             NewCustomerRow["CustomerName"] = "نامشخص";
@@ -714,7 +714,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_MeetingBoss.SelectedValue = my_MeetingDATA.MeetingBossId;
             theCustomer = null;
 
-            DataSet theCustomer2 = new DataSet();
+            System.Data.DataSet theCustomer2 = new System.Data.DataSet();
             theCustomer2 = m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             DataRow NewCustomerRow2 = theCustomer2.Tables["Customer"].NewRow();
             NewCustomerRow2["CustomerName"] = "نامشخص";
@@ -726,7 +726,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_MeetingMonshi.SelectedValue = my_MeetingDATA.MeetingMonshiId;
             theCustomer2 = null;
 
-            DataSet theMeetingReason = new DataSet();
+            System.Data.DataSet theMeetingReason = new System.Data.DataSet();
             theMeetingReason = m_MeetingReasonDA.FindAllMeetingReason();
             DataRow NewMeetingReasonRow = theMeetingReason.Tables["MeetingReason"].NewRow();
             NewMeetingReasonRow["Reason"] = "نامشخص";
@@ -738,7 +738,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_MeetingReason.SelectedValue = my_MeetingDATA.MeetingReasonId;
             theMeetingReason = null;
 
-            DataSet theMeetingPlace = new DataSet();
+            System.Data.DataSet theMeetingPlace = new System.Data.DataSet();
             theMeetingPlace = m_MeetingPlaceDA.FindAllMeetingPlace();
             DataRow NewMeetingPlaceRow = theMeetingPlace.Tables["MeetingPlace"].NewRow();
             NewMeetingPlaceRow["Place"] = "نامشخص";
@@ -750,7 +750,7 @@ namespace Telbelor.WinUI.Forms
             theMeetingPlace = null;
             comboBox_MeetingPlace.SelectedValue = my_MeetingDATA.MeetingPlaceId;
 
-            DataSet theMeetingSubject = new DataSet();
+            System.Data.DataSet theMeetingSubject = new System.Data.DataSet();
             theMeetingSubject = m_MeetingSubjectDA.FindAllMeetingSubject();
             DataRow NewMeetingSubjectRow = theMeetingSubject.Tables["MeetingSubject"].NewRow();
             NewMeetingSubjectRow["Subject"] = "نامشخص";
@@ -1094,7 +1094,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             e.Handled = true;
 
-            DataSet theCustomer = new DataSet();
+            System.Data.DataSet theCustomer = new System.Data.DataSet();
             Telbelor.WinUI.Lists.CustomersList NewActivityTypeList = new Telbelor.WinUI.Lists.CustomersList(e.KeyChar, "FullName", false);
             if (NewActivityTypeList.ShowDialog() == DialogResult.OK)
             {
@@ -1128,7 +1128,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             e.Handled = true;
 
-            DataSet theCustomer = new DataSet();
+            System.Data.DataSet theCustomer = new System.Data.DataSet();
             Telbelor.WinUI.Lists.CustomersList NewActivityTypeList = new Telbelor.WinUI.Lists.CustomersList(e.KeyChar, "FullName", false);
             if (NewActivityTypeList.ShowDialog() == DialogResult.OK)
             {
@@ -1213,7 +1213,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             e.Handled = true;
 
-            DataSet theMeetingReason = new DataSet();
+            System.Data.DataSet theMeetingReason = new System.Data.DataSet();
             Telbelor.WinUI.Lists.MeetingReasonList NewMeetingReasonList = new Telbelor.WinUI.Lists.MeetingReasonList();
             if (NewMeetingReasonList.ShowDialog() == DialogResult.OK)
             {
@@ -1256,7 +1256,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             e.Handled = true;
 
-            DataSet theMeetingPlace = new DataSet();
+            System.Data.DataSet theMeetingPlace = new System.Data.DataSet();
             Telbelor.WinUI.Lists.MeetingPlaceList NewMeetingPlaceList = new Telbelor.WinUI.Lists.MeetingPlaceList();
             if (NewMeetingPlaceList.ShowDialog() == DialogResult.OK)
             {
@@ -1297,7 +1297,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             e.Handled = true;
 
-            DataSet theMeetingSubject = new DataSet();
+            System.Data.DataSet theMeetingSubject = new System.Data.DataSet();
             Telbelor.WinUI.Lists.MeetingSubjectList NewMeetingSubjectList = new Telbelor.WinUI.Lists.MeetingSubjectList();
             if (NewMeetingSubjectList.ShowDialog() == DialogResult.OK)
             {

@@ -254,7 +254,7 @@ namespace Telbelor.WinUI.Forms
             this.integerUpDown_CreateTimeMinute.Value = 0;
             // The creator list holds only active personnel, bound by CustomerId and shown by
             // CustomerName.
-            DataSet allCustomer = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
+            System.Data.DataSet allCustomer = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             this.comboBox_Creator.DataSource = (object)allCustomer.Tables["Customer"];
             this.comboBox_Creator.DisplayMember = "CustomerName";
             this.comboBox_Creator.ValueMember = "CustomerId";
@@ -295,7 +295,7 @@ namespace Telbelor.WinUI.Forms
             // 3-4, so "08:30" gives 8 and 30. A shorter or null string throws here.
             this.integerUpDown_CreateTimeHour.Value = Convert.ToInt32(createTime.Substring(0, 2));
             this.integerUpDown_CreateTimeMinute.Value = Convert.ToInt32(createTime.Substring(3, 2));
-            DataSet allCustomer = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
+            System.Data.DataSet allCustomer = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             this.comboBox_Creator.DataSource = (object)allCustomer.Tables["Customer"];
             this.comboBox_Creator.DisplayMember = "CustomerName";
             this.comboBox_Creator.ValueMember = "CustomerId";
@@ -627,7 +627,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // The combo is rebound in both branches so that customers added in the dialog
                 // appear. Only active personnel are listed.
-                DataSet allCustomer = this.m_CustomerDA.FindAllCustomer("WHERE ( Personel = 1 ) AND (IsActive=1) ");
+                System.Data.DataSet allCustomer = this.m_CustomerDA.FindAllCustomer("WHERE ( Personel = 1 ) AND (IsActive=1) ");
                 this.comboBox_Creator.DataSource = (object)allCustomer.Tables["Customer"];
                 this.comboBox_Creator.DisplayMember = "CustomerName";
                 this.comboBox_Creator.ValueMember = "CustomerId";
@@ -638,7 +638,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet allCustomer = this.m_CustomerDA.FindAllCustomer("WHERE ( Personel = 1 ) AND (IsActive=1) ");
+                System.Data.DataSet allCustomer = this.m_CustomerDA.FindAllCustomer("WHERE ( Personel = 1 ) AND (IsActive=1) ");
                 this.comboBox_Creator.DataSource = (object)allCustomer.Tables["Customer"];
                 this.comboBox_Creator.DisplayMember = "CustomerName";
                 this.comboBox_Creator.ValueMember = "CustomerId";

@@ -235,7 +235,7 @@ namespace Telbelor.WinUI.Forms
             }
             gridEX1.Row = gridEX1.RowCount - 1;
             //گرفتن مشخصات مشتري
-            DataSet myDs = new DataSet();
+            System.Data.DataSet myDs = new System.Data.DataSet();
             myDs = m_CustomerDA.FindAllCustomer("");
             comboBox_PPCDefaultCustomer.DataSource = myDs.Tables["Customer"];
             comboBox_PPCDefaultCustomer.DisplayMember = "CustomerName";
@@ -337,7 +337,7 @@ namespace Telbelor.WinUI.Forms
             textBox_EndCommentPrintKamari2.Text = PPCMenuProduct_Data.EndCommentPrintKamari2;
 
             //حق سرویس اندروید
-            DataSet Dset = new DataSet();
+            System.Data.DataSet Dset = new System.Data.DataSet();
             // The service and VAT combos use the same filter but take separate DataSets. Binding
             // two combos to one DataTable would share a CurrencyManager, and choosing in one would
             // move the other.
@@ -352,7 +352,7 @@ namespace Telbelor.WinUI.Forms
             checkBox_Service.Checked = PPCMenuProduct_Data.ForiServiceAndroid;
 
             //مالیات بر ارزش افزوده اندروید
-            DataSet Ds1 = new DataSet();
+            System.Data.DataSet Ds1 = new System.Data.DataSet();
             Ds1 = m_AdjustmentDA.FindAdjustmentDataSetFullName(" Where AdjustmentTypeId = 1");
             comboBox_Afzoodeh.DataSource = Ds1.Tables["Adjustment"];
             comboBox_Afzoodeh.DisplayMember = "AdjustmentName";
@@ -364,7 +364,7 @@ namespace Telbelor.WinUI.Forms
             Ds1 = null;
 
             //تخفیف اندروید
-            DataSet Ds2 = new DataSet();
+            System.Data.DataSet Ds2 = new System.Data.DataSet();
             // Discounts come from AdjustmentTypeId = 2. Service and VAT both come from type 1.
             Ds2 = m_AdjustmentDA.FindAdjustmentDataSetFullName(" Where AdjustmentTypeId = 2");
             comboBox_Takhfif.DataSource = Ds2.Tables["Adjustment"];
@@ -389,7 +389,7 @@ namespace Telbelor.WinUI.Forms
             checkBox_DoPrintOfCustomerPaper.Checked = PPCMenuProduct_Data.DoPrintOfCustomerPaper;
             
             PPCMenuProduct_Data.KitchenIdOfCustomerPaper = m_SoftwareSettingDA.GetIdByName("KitchenIdOfCustomerPaper");
-            DataSet myDs_Kitchen = m_KitchenDA.FindAllKitchen("");
+            System.Data.DataSet myDs_Kitchen = m_KitchenDA.FindAllKitchen("");
             comboBox_KitchenIdOfCustomerPaper.DataSource = myDs_Kitchen.Tables["Kitchen"];
             comboBox_KitchenIdOfCustomerPaper.DisplayMember = "KitchenName";
             comboBox_KitchenIdOfCustomerPaper.ValueMember = "KitchenId";
@@ -434,7 +434,7 @@ namespace Telbelor.WinUI.Forms
             // The list holds only products whose Model is the marker '#*Not_Article*#'. The
             // selection rule matches the kitchen combo: a stored id if above 0, otherwise the
             // bound first row.
-            DataSet myDs_Khadamat = m_ProductDA.FindAllProductInMainAnbar(" WHERE     (Model = '#*Not_Article*#') ");
+            System.Data.DataSet myDs_Khadamat = m_ProductDA.FindAllProductInMainAnbar(" WHERE     (Model = '#*Not_Article*#') ");
             comboBox_KhadamatOfBelit.DataSource = myDs_Khadamat.Tables["Product"];
             comboBox_KhadamatOfBelit.DisplayMember = "ProductName";
             comboBox_KhadamatOfBelit.ValueMember = "ProductId";

@@ -101,7 +101,7 @@ namespace Telbelor.WinUI.Forms
             checkedComboBox_User.DropDownList.ClearItems();
             m_PhoneBookGroupUserDA.DeleteAllUserByPhoneBookGroupId(myPhoneBookGroup.PhoneBookGroupId);
             checkedComboBox_User.Text = "";
-            DataSet dst_User = m_UserDA.FindAllUser("");
+            System.Data.DataSet dst_User = m_UserDA.FindAllUser("");
             for (int i = 0; i < dst_User.Tables["Users"].Rows.Count; i++)
             {
                 checkedComboBox_User.DropDownList.AddItem();

@@ -306,7 +306,7 @@ namespace Telbelor.WinUI.Forms
             m_CustomerDA = new CustomerDA();
             myCustomerId = CustomerId;
 
-            System.Data.DataSet DS = new DataSet();
+            System.Data.DataSet DS = new System.Data.DataSet();
             DS = m_CustomerDA.FindAllCustomer(" ");
 
             this.comboBox_Customer.DataSource = DS.Tables["Customer"];

@@ -60,7 +60,7 @@ namespace Telbelor.WinUI.Forms
             textBox_Tool.Text = "0";
             textBox_Arz.Text = "0";
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_PaperSizeDA.FindAllPaperSize();
             comboBox_PaperSize.DataSource = ds.Tables["PaperSize"];
             comboBox_PaperSize.DisplayMember = "PaperSizeName";
@@ -1194,7 +1194,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // The sizes are reloaded whether or not the dialog was confirmed, so additions or
                 // edits made in it show up. A returned size is selected only on OK.
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_PaperSizeDA.FindAllPaperSize();
                 comboBox_PaperSize.DataSource = ds.Tables["PaperSize"];
                 comboBox_PaperSize.DisplayMember = "PaperSizeName";
@@ -1207,7 +1207,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_PaperSizeDA.FindAllPaperSize();
                 comboBox_PaperSize.DataSource = ds.Tables["PaperSize"];
                 comboBox_PaperSize.DisplayMember = "PaperSizeName";

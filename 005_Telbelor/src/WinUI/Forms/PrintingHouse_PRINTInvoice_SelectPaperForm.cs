@@ -93,7 +93,7 @@ namespace Telbelor.WinUI.Forms
             _FewNeedBarg = FewNeedBarg;
             _Tool = Tool;
             _Arz = Arz;
-            DataSet m_Data = new DataSet();
+            System.Data.DataSet m_Data = new System.Data.DataSet();
 
             // Only products with PaperOfChap = 1 are listed. A NULL flag counts as 0, so unflagged
             // products never appear.
@@ -168,7 +168,7 @@ namespace Telbelor.WinUI.Forms
             _FewNeedBarg = FewNeedBarg;
             _Tool = Tool;
             _Arz = Arz;
-            DataSet m_Data = new DataSet();
+            System.Data.DataSet m_Data = new System.Data.DataSet();
 
             m_Data = m_ProductDA.FindAllProductSimple(" WHERE ISNULL(PaperOfChap,0) = 1 ");
             comboBox_Product.DataSource = m_Data.Tables["Product"];
@@ -356,7 +356,7 @@ namespace Telbelor.WinUI.Forms
                 ProductsList lst = new ProductsList("ProductName",e.KeyChar, 'K', false, false);
                 if (lst.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    DataSet m_ProductData = new DataSet();
+                    System.Data.DataSet m_ProductData = new System.Data.DataSet();
                     m_ProductData = m_ProductDA.FindAllProductSimple(" WHERE ISNULL(PaperOfChap,0) = 1 ");
                     comboBox_Product.DataSource = m_ProductData.Tables["Product"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -380,7 +380,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet m_ProductData = new DataSet();
+                    System.Data.DataSet m_ProductData = new System.Data.DataSet();
                     m_ProductData = m_ProductDA.FindAllProductSimple(" WHERE ISNULL(PaperOfChap,0) = 1 ");
                     comboBox_Product.DataSource = m_ProductData.Tables["Product"];
                     comboBox_Product.DisplayMember = "ProductName";

@@ -122,7 +122,7 @@ namespace Telbelor.WinUI.Forms
 
             #region AnbarComboboxFill
 
-            DataSet dt = new DataSet();
+            System.Data.DataSet dt = new System.Data.DataSet();
             dt = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = dt.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";
@@ -133,7 +133,7 @@ namespace Telbelor.WinUI.Forms
 
             #region ProductMainGroupComboboxFill
 
-            DataSet dtMainGroup = new DataSet();
+            System.Data.DataSet dtMainGroup = new System.Data.DataSet();
             dtMainGroup = m_ProductMainGroupDA.FindAllMain();
             comboBox_MainGroup.DataSource = dtMainGroup.Tables["ProductMainGroup"];
             comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -187,7 +187,7 @@ namespace Telbelor.WinUI.Forms
             {
                 #region SubGroup
 
-                DataSet dtSubGroup = new DataSet();
+                System.Data.DataSet dtSubGroup = new System.Data.DataSet();
                 dtSubGroup = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = dtSubGroup.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -200,7 +200,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     #region Product
 
-                    DataSet dtProduct = new DataSet();
+                    System.Data.DataSet dtProduct = new System.Data.DataSet();
                     dtProduct = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) + " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                     comboBox_Product.DataSource = dtProduct.Tables["Product"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -297,7 +297,7 @@ namespace Telbelor.WinUI.Forms
 
             #region AnbarComboboxFill
 
-            DataSet dt = new DataSet();
+            System.Data.DataSet dt = new System.Data.DataSet();
             dt = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = dt.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";
@@ -309,7 +309,7 @@ namespace Telbelor.WinUI.Forms
 
             #region ProductMainGroupComboboxFill
 
-            DataSet dtMainGroup = new DataSet();
+            System.Data.DataSet dtMainGroup = new System.Data.DataSet();
             dtMainGroup = m_ProductMainGroupDA.FindAllMain();
             comboBox_MainGroup.DataSource = dtMainGroup.Tables["ProductMainGroup"];
             comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -363,7 +363,7 @@ namespace Telbelor.WinUI.Forms
             {
                 #region SubGroup
 
-                DataSet dtSubGroup = new DataSet();
+                System.Data.DataSet dtSubGroup = new System.Data.DataSet();
                 dtSubGroup = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = dtSubGroup.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -377,7 +377,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     #region Product
 
-                    DataSet dtProduct = new DataSet();
+                    System.Data.DataSet dtProduct = new System.Data.DataSet();
                     dtProduct = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) + " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                     comboBox_Product.DataSource = dtProduct.Tables["Product"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -517,7 +517,7 @@ namespace Telbelor.WinUI.Forms
             {
                 #region SubGroup
 
-                DataSet dtSubGroup = new DataSet();
+                System.Data.DataSet dtSubGroup = new System.Data.DataSet();
                 dtSubGroup = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = dtSubGroup.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -530,7 +530,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     #region Product
 
-                    DataSet dtProduct = new DataSet();
+                    System.Data.DataSet dtProduct = new System.Data.DataSet();
                     dtProduct = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) + " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                     comboBox_Product.DataSource = dtProduct.Tables["Product"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -562,7 +562,7 @@ namespace Telbelor.WinUI.Forms
             {
                 #region Product
 
-                DataSet dtProduct = new DataSet();
+                System.Data.DataSet dtProduct = new System.Data.DataSet();
                 dtProduct = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) + " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                 comboBox_Product.DataSource = dtProduct.Tables["Product"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -2027,7 +2027,7 @@ namespace Telbelor.WinUI.Forms
             {
                 #region SubGroup
 
-                DataSet dtSubGroup = new DataSet();
+                System.Data.DataSet dtSubGroup = new System.Data.DataSet();
                 dtSubGroup = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = dtSubGroup.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2040,7 +2040,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     #region Product
 
-                    DataSet dtProduct = new DataSet();
+                    System.Data.DataSet dtProduct = new System.Data.DataSet();
                     dtProduct = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) + " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                     comboBox_Product.DataSource = dtProduct.Tables["Product"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -2095,7 +2095,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         #region SubGroup
 
-                        DataSet dtSubGroup = new DataSet();
+                        System.Data.DataSet dtSubGroup = new System.Data.DataSet();
                         dtSubGroup = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                         comboBox_SubGroup.DataSource = dtSubGroup.Tables["ProductSubGroup"];
                         comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2109,7 +2109,7 @@ namespace Telbelor.WinUI.Forms
                         {
                             #region Product
 
-                            DataSet dtProduct = new DataSet();
+                            System.Data.DataSet dtProduct = new System.Data.DataSet();
                             dtProduct = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) + " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                             comboBox_Product.DataSource = dtProduct.Tables["Product"];
                             comboBox_Product.DisplayMember = "ProductName";

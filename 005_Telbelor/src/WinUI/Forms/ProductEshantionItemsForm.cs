@@ -25,7 +25,7 @@ namespace Telbelor.WinUI.Forms
 
             my_ProductEshantionItems = new Telbelor.Model.Data.ProductEshantionItemsDATA();
 
-            DataSet dsProduct = m_ProductDA.FindAllAnbarProductSimple(" WHERE   (dbo.Product_Anbar.AnbarId = "+AnbarId+") AND (dbo.Product.IsActive = 1) AND (dbo.Product.Model <> '#*Not_Article*#')");
+            System.Data.DataSet dsProduct = m_ProductDA.FindAllAnbarProductSimple(" WHERE   (dbo.Product_Anbar.AnbarId = "+AnbarId+") AND (dbo.Product.IsActive = 1) AND (dbo.Product.Model <> '#*Not_Article*#')");
 
             comboBox_Product.DataSource = dsProduct.Tables["Product"];
             comboBox_Product.DisplayMember = "ProductName";
@@ -109,7 +109,7 @@ namespace Telbelor.WinUI.Forms
             Telbelor.WinUI.Lists.ProductsList frm = new Telbelor.WinUI.Lists.ProductsList("ProductName", e.KeyChar, 'K', false, false);
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                DataSet dsProduct = m_ProductDA.FindAllAnbarProductSimple(" WHERE   (dbo.Product_Anbar.AnbarId = " + AnbarId + ") AND (dbo.Product.IsActive = 1) AND (dbo.Product.Model <> '#*Not_Article*#')");
+                System.Data.DataSet dsProduct = m_ProductDA.FindAllAnbarProductSimple(" WHERE   (dbo.Product_Anbar.AnbarId = " + AnbarId + ") AND (dbo.Product.IsActive = 1) AND (dbo.Product.Model <> '#*Not_Article*#')");
 
                 comboBox_Product.DataSource = dsProduct.Tables["Product"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -125,7 +125,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dsProduct = m_ProductDA.FindAllAnbarProductSimple(" WHERE   (dbo.Product_Anbar.AnbarId = " + AnbarId + ") AND (dbo.Product.IsActive = 1) AND (dbo.Product.Model <> '#*Not_Article*#')");
+                System.Data.DataSet dsProduct = m_ProductDA.FindAllAnbarProductSimple(" WHERE   (dbo.Product_Anbar.AnbarId = " + AnbarId + ") AND (dbo.Product.IsActive = 1) AND (dbo.Product.Model <> '#*Not_Article*#')");
 
                 comboBox_Product.DataSource = dsProduct.Tables["Product"];
                 comboBox_Product.DisplayMember = "ProductName";

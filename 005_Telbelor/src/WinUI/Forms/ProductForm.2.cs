@@ -34,7 +34,7 @@ namespace Telbelor.WinUI.Forms
 
             checkBox_IsCake.Checked= ProAnbarData.TheProduct.IsCake;
             
-            DataSet ds00 = new DataSet();
+            System.Data.DataSet ds00 = new System.Data.DataSet();
             ds00 = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = ds00.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";
@@ -48,7 +48,7 @@ namespace Telbelor.WinUI.Forms
             if (comboBox_Anbar.SelectedValue != null)
             {
                 
-                DataSet ds0 = new DataSet();
+                System.Data.DataSet ds0 = new System.Data.DataSet();
                 ds0 = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds0.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -63,7 +63,7 @@ namespace Telbelor.WinUI.Forms
                     m_ProductMainGroup = m_MainDA.GetById(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     label_ProductMainGroupCode.Text = m_ProductMainGroup.ProductMainGroupCode;
 
-                    DataSet ds80 = new DataSet();
+                    System.Data.DataSet ds80 = new System.Data.DataSet();
                     // The subgroup list is narrowed to the selected main group, so the main group
                     // has to be set first or the stored subgroup may not be in the list.
                     ds80 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
@@ -113,7 +113,7 @@ namespace Telbelor.WinUI.Forms
                     textBox_UOM2Value.Text = "0";
                 }
 
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 ds1 = m_ProductSizeDA.FindAllProductSize();    
                 comboBox_ProductSize.DataSource = ds1.Tables["ProductSize"];
                 comboBox_ProductSize.DisplayMember = "ProductSizeName";
@@ -129,7 +129,7 @@ namespace Telbelor.WinUI.Forms
                     label_ProductSizeCode.Text = "";
                 }
                 
-                DataSet ds10 = new DataSet();
+                System.Data.DataSet ds10 = new System.Data.DataSet();
                 ds10 = m_ProductColorDA.FindAllProductColor();    
                 comboBox_ProductColor.DataSource = ds10.Tables["ProductColor"];
                 comboBox_ProductColor.DisplayMember = "ProductColorName";
@@ -297,7 +297,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 // The kitchen list is bound even when the combo is disabled, so the stored
                 // KitchenId still shows.
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_KitchenDA.FindAllKitchen("");
                 comboBox_Kitchen.DataSource = ds.Tables["Kitchen"];
                 comboBox_Kitchen.DisplayMember = "KitchenName";
@@ -523,7 +523,7 @@ namespace Telbelor.WinUI.Forms
                 // refreshed.
                 if (checkBox_HasOtherKitchen.Checked && comboBox_Kitchen.SelectedValue != null)
                 {
-                    DataSet ds5 = new DataSet();
+                    System.Data.DataSet ds5 = new System.Data.DataSet();
                     ds5 = m_KitchenDA.FindAllKitchen(" WHERE ( KitchenId !=" + Convert.ToInt32(comboBox_Kitchen.SelectedValue) + ") ");
                     comboBox_OtherKitchenId.DataSource = ds5.Tables["Kitchen"];
                     comboBox_OtherKitchenId.DisplayMember = "KitchenName";

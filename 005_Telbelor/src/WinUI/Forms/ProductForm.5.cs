@@ -819,7 +819,7 @@ namespace Telbelor.WinUI.Forms
                     if (_IsFromInvoice == false && _IsFromTextFileBarcode == false)
                     {
                         Product_AnbarDATA _Temp = m_Product_AnbarDA.GetById(_Product_AnbarId);
-                        DataSet ds = m_ProductDA.FindAllProduct(ProductsList.WhereSqlGrid + ProductsList.myWhereStr + " Order by " + ProductsList.ColumnSearch + ProductsList._SortMode);
+                        System.Data.DataSet ds = m_ProductDA.FindAllProduct(ProductsList.WhereSqlGrid + ProductsList.myWhereStr + " Order by " + ProductsList.ColumnSearch + ProductsList._SortMode);
                         ProductsList.dv.DataSource = ds.Tables["Product"];
 
                         for (int i = 0; i < ProductsList.dv.RowCount; i++)

@@ -729,7 +729,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     textBox_Exist2.Enabled = true;
                 }
-                DataSet ds2 = new DataSet();
+                System.Data.DataSet ds2 = new System.Data.DataSet();
 
                 ds2 = m_UOMDA.FindUOM();
 
@@ -777,7 +777,7 @@ namespace Telbelor.WinUI.Forms
                 // table as it is now. A unit is selected only when the list returned one.
                 if (fm.ShowDialog() == DialogResult.OK)
                 {
-                    DataSet ds1 = new DataSet();
+                    System.Data.DataSet ds1 = new System.Data.DataSet();
 
                     ds1 = m_UOMDA.FindUOM();
 
@@ -793,7 +793,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet ds1 = new DataSet();
+                    System.Data.DataSet ds1 = new System.Data.DataSet();
 
                     ds1 = m_UOMDA.FindUOM();
 

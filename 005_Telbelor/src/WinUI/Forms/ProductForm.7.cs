@@ -706,7 +706,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Lists only top-level headings, with a column code and no moien or tafzili code, for
             // this heading choice.
-            DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where dbo.Sarfasl.Eccense_GroupId=1 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where dbo.Sarfasl.Eccense_GroupId=1 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList frmSarfasl = new DynamicSearchList(' ', dsSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (frmSarfasl.ShowDialog() == DialogResult.OK)
             {
@@ -722,7 +722,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SarfaslForMasrafi_Click(object sender, EventArgs e)
         {
-            DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where dbo.Sarfasl.Eccense_GroupId=1 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where dbo.Sarfasl.Eccense_GroupId=1 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList frmSarfasl = new DynamicSearchList(' ', dsSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (frmSarfasl.ShowDialog() == DialogResult.OK)
             {
@@ -740,7 +740,7 @@ namespace Telbelor.WinUI.Forms
         {
             // The sales and purchase heading choices filter by a fixed group id, 9, 8, 11 or 10,
             // instead of by essence group.
-            DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=9 AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=9 AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList frmSarfasl = new DynamicSearchList(' ', dsSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (frmSarfasl.ShowDialog() == DialogResult.OK)
             {
@@ -756,7 +756,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SarfaslForKharid_Click(object sender, EventArgs e)
         {
-            DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=8 AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=8 AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList frmSarfasl = new DynamicSearchList(' ', dsSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (frmSarfasl.ShowDialog() == DialogResult.OK)
             {
@@ -772,7 +772,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SarfaslForBarForosh_Click(object sender, EventArgs e)
         {
-            DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=11 AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=11 AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList frmSarfasl = new DynamicSearchList(' ', dsSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (frmSarfasl.ShowDialog() == DialogResult.OK)
             {
@@ -790,7 +790,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SarfaslForBarKharid_Click(object sender, EventArgs e)
         {
-            DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=10 AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dsSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=10 AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList frmSarfasl = new DynamicSearchList(' ', dsSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (frmSarfasl.ShowDialog() == DialogResult.OK)
             {
@@ -863,7 +863,7 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_OtherKitchenId.Visible = true;
                 if (this.comboBox_Kitchen.SelectedValue != null)
                 {
-                    DataSet ds = new DataSet();
+                    System.Data.DataSet ds = new System.Data.DataSet();
                     ds = m_KitchenDA.FindAllKitchen(" WHERE ( KitchenId !=" + Convert.ToInt32(this.comboBox_Kitchen.SelectedValue) + ") ");
                     this.comboBox_OtherKitchenId.DataSource = ds.Tables["Kitchen"];
                     this.comboBox_OtherKitchenId.DisplayMember = "KitchenName";

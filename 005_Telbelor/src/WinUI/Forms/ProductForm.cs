@@ -140,7 +140,7 @@ namespace Telbelor.WinUI.Forms
             textBox_UOM2Value.Enabled = false;
 
             //-------------------------comboBox_Anbar-----------------------------------
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             // Bind the warehouses first. The group lists below are filled only when this combo
             // ends up with a selected value.
             ds = m_AnbarDA.FindAllAnbar();
@@ -155,7 +155,7 @@ namespace Telbelor.WinUI.Forms
 
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet ds_Main = new DataSet();
+                System.Data.DataSet ds_Main = new System.Data.DataSet();
                 ds_Main = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds_Main.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -170,7 +170,7 @@ namespace Telbelor.WinUI.Forms
                     ProductMainGroupDATA _MainData = m_MainDA.GetById(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     label_ProductMainGroupCode.Text = _MainData.ProductMainGroupCode;
 
-                    DataSet ds_Sub = new DataSet();
+                    System.Data.DataSet ds_Sub = new System.Data.DataSet();
                     // Subgroups are filtered by the selected main group, so they must be loaded
                     // after the main group combo is bound.
                     ds_Sub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
@@ -198,7 +198,7 @@ namespace Telbelor.WinUI.Forms
                 }
             }
             //------------------------------------------------------------------------
-            DataSet ds_UOM = new DataSet();
+            System.Data.DataSet ds_UOM = new System.Data.DataSet();
             ds_UOM = m_UOMDA.FindUOM();
             comboBox_BaseUOM.DataSource = ds_UOM.Tables["UOM"];
             comboBox_BaseUOM.DisplayMember = "UOMName";
@@ -211,7 +211,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_UOM2.ValueMember = "UOMId";
             ds_UOM = null;
             //-------------------------------------------------------------------------
-            DataSet ds_Size = new DataSet();
+            System.Data.DataSet ds_Size = new System.Data.DataSet();
             ds_Size = m_ProductSizeDA.FindAllProductSize();
             comboBox_ProductSize.DataSource = ds_Size.Tables["ProductSize"];
             comboBox_ProductSize.DisplayMember = "ProductSizeName";
@@ -230,7 +230,7 @@ namespace Telbelor.WinUI.Forms
                 label_ProductSizeCode.Text = "";
             }
             //--------------------------------------------------------------------------
-            DataSet ds_Color = new DataSet();
+            System.Data.DataSet ds_Color = new System.Data.DataSet();
             ds_Color = m_ProductColorDA.FindAllProductColor();
 
             comboBox_ProductColor.DataSource = ds_Color.Tables["ProductColor"];
@@ -247,7 +247,7 @@ namespace Telbelor.WinUI.Forms
                 label_ProductColorCode.Text = "";
             }
             //------------------------------------------------------------------------
-            DataSet ds_Country = new DataSet();
+            System.Data.DataSet ds_Country = new System.Data.DataSet();
             // The country list must never be empty. If nothing comes back, one row with code "1"
             // is inserted and the list is read again.
             ds_Country = m_CountryDA.FindAllCountry(" ");
@@ -272,7 +272,7 @@ namespace Telbelor.WinUI.Forms
             label_CountryCode.Text = _CountryData.CountryCode;
 
             //--------------------------------------------------------------------------
-            DataSet ds_Brand = new DataSet();
+            System.Data.DataSet ds_Brand = new System.Data.DataSet();
             ds_Brand = m_BrandDA.FindAllBrand("");
             // An extra row with BrandId 0 is put at index 0, so the brand combo defaults to this
             // "unknown" entry. The row exists only in the bound table and is never written back.
@@ -290,7 +290,7 @@ namespace Telbelor.WinUI.Forms
             textBox_TaminKonandeh.Text = "";
 
             //--------------------------------------------------------------------------
-            DataSet ds_Kit = new DataSet();
+            System.Data.DataSet ds_Kit = new System.Data.DataSet();
             // The kitchen list is bound even though its combo starts disabled. The radio buttons
             // decide later whether it is used.
             ds_Kit = m_KitchenDA.FindAllKitchen("");
@@ -320,7 +320,7 @@ namespace Telbelor.WinUI.Forms
                     ProductMainGroupDATA _MainData = m_MainDA.GetById(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     label_ProductMainGroupCode.Text = _MainData.ProductMainGroupCode;
 
-                    DataSet ds_Sub = new DataSet();
+                    System.Data.DataSet ds_Sub = new System.Data.DataSet();
                     ds_Sub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = ds_Sub.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -500,7 +500,7 @@ namespace Telbelor.WinUI.Forms
             textBox_UOM2Value.Enabled = false;
 
             //-------------------------comboBox_Anbar-----------------------------------
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             // Same binding sequence as the default constructor. There is no grid-row preselection
             // and no size or colour list here.
             ds = m_AnbarDA.FindAllAnbar();
@@ -514,7 +514,7 @@ namespace Telbelor.WinUI.Forms
             {
 
 
-                DataSet ds_Main = new DataSet();
+                System.Data.DataSet ds_Main = new System.Data.DataSet();
                 ds_Main = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds_Main.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -527,7 +527,7 @@ namespace Telbelor.WinUI.Forms
                     ProductMainGroupDATA _MainData = m_MainDA.GetById(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     label_ProductMainGroupCode.Text = _MainData.ProductMainGroupCode;
 
-                    DataSet ds_Sub = new DataSet();
+                    System.Data.DataSet ds_Sub = new System.Data.DataSet();
                     ds_Sub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = ds_Sub.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -552,7 +552,7 @@ namespace Telbelor.WinUI.Forms
                 }
             }
             //------------------------------------------------------------------------
-            DataSet ds_UOM = new DataSet();
+            System.Data.DataSet ds_UOM = new System.Data.DataSet();
             ds_UOM = m_UOMDA.FindUOM();
             comboBox_BaseUOM.DataSource = ds_UOM.Tables["UOM"];
             comboBox_BaseUOM.DisplayMember = "UOMName";
@@ -564,7 +564,7 @@ namespace Telbelor.WinUI.Forms
             ds_UOM = null;
 
             //------------------------------------------------------------------------
-            DataSet ds_Country = new DataSet();
+            System.Data.DataSet ds_Country = new System.Data.DataSet();
             ds_Country = m_CountryDA.FindAllCountry(" ");
             if (ds_Country.Tables["Country"].Rows.Count == 0)
             {
@@ -585,7 +585,7 @@ namespace Telbelor.WinUI.Forms
             label_CountryCode.Text = _CountryData.CountryCode;
 
             //--------------------------------------------------------------------------
-            DataSet ds_Brand = new DataSet();
+            System.Data.DataSet ds_Brand = new System.Data.DataSet();
             ds_Brand = m_BrandDA.FindAllBrand("");
 
             DataRow _TheBrandRow = ds_Brand.Tables["Brand"].NewRow();
@@ -602,7 +602,7 @@ namespace Telbelor.WinUI.Forms
             textBox_TaminKonandeh.Text = "";
 
             //--------------------------------------------------------------------------
-            DataSet ds_Kit = new DataSet();
+            System.Data.DataSet ds_Kit = new System.Data.DataSet();
             ds_Kit = m_KitchenDA.FindAllKitchen("");
             comboBox_Kitchen.DataSource = ds_Kit.Tables["Kitchen"];
 
@@ -704,7 +704,7 @@ namespace Telbelor.WinUI.Forms
 
             // Only the unit, country and brand lists are bound before FillForm. Warehouse, group,
             // kitchen, size and colour are left to FillForm.
-            DataSet ds_UOM = new DataSet();
+            System.Data.DataSet ds_UOM = new System.Data.DataSet();
             ds_UOM = m_UOMDA.FindUOM();
             comboBox_BaseUOM.DataSource = ds_UOM.Tables["UOM"];
             comboBox_BaseUOM.DisplayMember = "UOMName";
@@ -716,7 +716,7 @@ namespace Telbelor.WinUI.Forms
             ds_UOM = null;
 
             //------------------------------------------------------------------------
-            DataSet ds_Country = new DataSet();
+            System.Data.DataSet ds_Country = new System.Data.DataSet();
             ds_Country = m_CountryDA.FindAllCountry(" ");
             // The country list is seeded the same way as in the new-product constructors, so
             // FillForm always has at least one row to select.
@@ -736,7 +736,7 @@ namespace Telbelor.WinUI.Forms
             ds_Country = null;
 
             //--------------------------------------------------------------------------
-            DataSet ds_Brand = new DataSet();
+            System.Data.DataSet ds_Brand = new System.Data.DataSet();
             ds_Brand = m_BrandDA.FindAllBrand("");
             // The brand placeholder with id 0 is added before FillForm runs, so a product whose
             // brand is 0 can still be matched.

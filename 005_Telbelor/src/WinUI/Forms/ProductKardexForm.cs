@@ -39,7 +39,7 @@ namespace Telbelor.WinUI.Forms
             label_RavesheMohasebeh.Visible = false;
             comboBox_RavesheMohasebeh.Visible = false;
             label_ProductCode.Text = "";
-            DataSet myResultSet = new DataSet();
+            System.Data.DataSet myResultSet = new System.Data.DataSet();
             myResultSet = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = myResultSet.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";
@@ -48,7 +48,7 @@ namespace Telbelor.WinUI.Forms
 
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet myResultSet1 = new DataSet();
+                System.Data.DataSet myResultSet1 = new System.Data.DataSet();
                 myResultSet1 = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = myResultSet1.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -57,7 +57,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet myResultSet2 = new DataSet();
+                    System.Data.DataSet myResultSet2 = new System.Data.DataSet();
                     myResultSet2 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = myResultSet2.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -66,7 +66,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_SubGroup.SelectedValue != null)
                     {
-                        DataSet myResultSet3 = new DataSet();
+                        System.Data.DataSet myResultSet3 = new System.Data.DataSet();
                         myResultSet3 = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                         comboBox_Product.DataSource = myResultSet3.Tables["Product_Anbar"];
                         comboBox_Product.DisplayMember = "ProductName";
@@ -112,7 +112,7 @@ namespace Telbelor.WinUI.Forms
             label_RavesheMohasebeh.Visible = false;
             comboBox_RavesheMohasebeh.Visible = false;
             label_ProductCode.Text = "";
-            DataSet myResultSet = new DataSet();
+            System.Data.DataSet myResultSet = new System.Data.DataSet();
             myResultSet = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource = myResultSet.Tables["Anbar"];
             comboBox_Anbar.DisplayMember = "AnbarName";
@@ -124,7 +124,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Anbar.SelectedValue = myPro.AnbarId;
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet myResultSet1 = new DataSet();
+                System.Data.DataSet myResultSet1 = new System.Data.DataSet();
                 myResultSet1 = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = myResultSet1.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -133,7 +133,7 @@ namespace Telbelor.WinUI.Forms
                 comboBox_MainGroup.SelectedValue = myPro.TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupId;
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet myResultSet2 = new DataSet();
+                    System.Data.DataSet myResultSet2 = new System.Data.DataSet();
                     myResultSet2 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = myResultSet2.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -143,7 +143,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_SubGroup.SelectedValue != null)
                     {
-                        DataSet myResultSet3 = new DataSet();
+                        System.Data.DataSet myResultSet3 = new System.Data.DataSet();
                         myResultSet3 = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                         comboBox_Product.DataSource = myResultSet3.Tables["Product_Anbar"];
                         comboBox_Product.DisplayMember = "ProductName";
@@ -322,7 +322,7 @@ namespace Telbelor.WinUI.Forms
             // level.
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet myResultSet = new DataSet();
+                System.Data.DataSet myResultSet = new System.Data.DataSet();
                 myResultSet = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = myResultSet.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -331,7 +331,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_SubGroup.SelectedValue != null)
                 {
-                    DataSet myResultSet1 = new DataSet();
+                    System.Data.DataSet myResultSet1 = new System.Data.DataSet();
                     myResultSet1 = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                     comboBox_Product.DataSource = myResultSet1.Tables["Product_Anbar"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -357,7 +357,7 @@ namespace Telbelor.WinUI.Forms
 
             if (comboBox_SubGroup.SelectedValue != null)
             {
-                DataSet myResultSet = new DataSet();
+                System.Data.DataSet myResultSet = new System.Data.DataSet();
                 myResultSet = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                 comboBox_Product.DataSource = myResultSet.Tables["Product_Anbar"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -381,7 +381,7 @@ namespace Telbelor.WinUI.Forms
             label_ProductCode.Text = "";
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet myResultSet = new DataSet();
+                System.Data.DataSet myResultSet = new System.Data.DataSet();
                 myResultSet = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = myResultSet.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -390,7 +390,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet myResultSet1 = new DataSet();
+                    System.Data.DataSet myResultSet1 = new System.Data.DataSet();
                     myResultSet1 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = myResultSet1.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -399,7 +399,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_SubGroup.SelectedValue != null)
                     {
-                        DataSet myResultSet2 = new DataSet();
+                        System.Data.DataSet myResultSet2 = new System.Data.DataSet();
                         myResultSet2 = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                         comboBox_Product.DataSource = myResultSet2.Tables["Product_Anbar"];
                         comboBox_Product.DisplayMember = "ProductName";
@@ -449,7 +449,7 @@ namespace Telbelor.WinUI.Forms
                 // The list is reloaded in both branches, so rows added or changed inside the
                 // search dialog appear. Only OK moves the selection to the chosen warehouse;
                 // Cancel leaves the first row selected after rebinding.
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 myResult = m_AnbarDA.FindAllAnbar();
                 comboBox_Anbar.DataSource = myResult.Tables["Anbar"];
                 comboBox_Anbar.DisplayMember = "AnbarName";
@@ -459,7 +459,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 myResult = m_AnbarDA.FindAllAnbar();
                 comboBox_Anbar.DataSource = myResult.Tables["Anbar"];
                 comboBox_Anbar.DisplayMember = "AnbarName";
@@ -474,7 +474,7 @@ namespace Telbelor.WinUI.Forms
             label_ProductCode.Text = "";
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet myResultSet = new DataSet();
+                System.Data.DataSet myResultSet = new System.Data.DataSet();
                 myResultSet = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = myResultSet.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -483,7 +483,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet myResultSet1 = new DataSet();
+                    System.Data.DataSet myResultSet1 = new System.Data.DataSet();
                     myResultSet1 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = myResultSet1.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -492,7 +492,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_SubGroup.SelectedValue != null)
                     {
-                        DataSet myResultSet2 = new DataSet();
+                        System.Data.DataSet myResultSet2 = new System.Data.DataSet();
                         myResultSet2 = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                         comboBox_Product.DataSource = myResultSet2.Tables["Product_Anbar"];
                         comboBox_Product.DisplayMember = "ProductName";
@@ -519,7 +519,7 @@ namespace Telbelor.WinUI.Forms
 
             if (fm.ShowDialog() == DialogResult.OK)
             {
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 myResult = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = myResult.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -529,7 +529,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 myResult = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = myResult.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -542,7 +542,7 @@ namespace Telbelor.WinUI.Forms
 
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet myResultSet1 = new DataSet();
+                System.Data.DataSet myResultSet1 = new System.Data.DataSet();
                 myResultSet1 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = myResultSet1.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -551,7 +551,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_SubGroup.SelectedValue != null)
                 {
-                    DataSet myResultSet2 = new DataSet();
+                    System.Data.DataSet myResultSet2 = new System.Data.DataSet();
                     myResultSet2 = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                     comboBox_Product.DataSource = myResultSet2.Tables["Product_Anbar"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -575,8 +575,8 @@ namespace Telbelor.WinUI.Forms
 
             if (fm.ShowDialog() == DialogResult.OK)
             {
-                DataSet myResult;
-                myResult = new DataSet();
+                System.Data.DataSet myResult;
+                myResult = new System.Data.DataSet();
                 myResult = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = myResult.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -586,8 +586,8 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet myResult;
-                myResult = new DataSet();
+                System.Data.DataSet myResult;
+                myResult = new System.Data.DataSet();
                 myResult = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = myResult.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -598,7 +598,7 @@ namespace Telbelor.WinUI.Forms
             label_ProductCode.Text = "";
             if (comboBox_SubGroup.SelectedValue != null)
             {
-                DataSet myResultSet2 = new DataSet();
+                System.Data.DataSet myResultSet2 = new System.Data.DataSet();
                 myResultSet2 = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                 comboBox_Product.DataSource = myResultSet2.Tables["Product_Anbar"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -625,7 +625,7 @@ namespace Telbelor.WinUI.Forms
             ProductsList fm = new ProductsList("ProductName", e.KeyChar, 'K', false, false);
             if (fm.ShowDialog() == DialogResult.OK)
             {
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 myResult = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                 comboBox_Product.DataSource = myResult.Tables["Product_Anbar"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -637,7 +637,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 myResult = m_Product_AnbarDA.FindAllProductInAnbar(Convert.ToInt32(comboBox_Anbar.SelectedValue), Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                 comboBox_Product.DataSource = myResult.Tables["Product_Anbar"];
                 comboBox_Product.DisplayMember = "ProductName";
@@ -762,7 +762,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Customer.Enabled = checkBox_Customer.Checked;
             if (checkBox_Customer.Checked)
             {
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 // The list is refetched on every tick, so it reflects parties activated or
                 // deactivated since the last tick.
                 myResult = m_CustomerDA.FindAllCustomer(" WHERE  (IsActive=1) ");
@@ -790,7 +790,7 @@ namespace Telbelor.WinUI.Forms
             // Only active parties are listed.
             if (fm.ShowDialog() == DialogResult.OK)
             {
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 myResult = m_CustomerDA.FindAllCustomer(" WHERE  (IsActive=1)");
                 comboBox_Customer.DataSource = myResult.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";
@@ -800,7 +800,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet myResult = new DataSet();
+                System.Data.DataSet myResult = new System.Data.DataSet();
                 myResult = m_CustomerDA.FindAllCustomer(" WHERE     (IsActive=1)");
                 comboBox_Customer.DataSource = myResult.Tables["Customer"];
                 comboBox_Customer.DisplayMember = "CustomerName";

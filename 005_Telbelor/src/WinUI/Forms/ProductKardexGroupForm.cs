@@ -45,7 +45,7 @@ namespace Telbelor.WinUI.Forms
             label_RavesheMohasebeh.Visible = false;
             comboBox_RavesheMohasebeh.Visible = false;
 
-            DataSet ds_Anbars = new DataSet();
+            System.Data.DataSet ds_Anbars = new System.Data.DataSet();
             ds_Anbars = m_AnbarDA.FindAllAnbar();
             // Adds an all-warehouses row with id -1 at the end of the loaded table. Every rebind
             // of comboBox_Anbar must add it again, or that choice disappears.
@@ -59,7 +59,7 @@ namespace Telbelor.WinUI.Forms
             ds_Anbars = null;
 
 
-            DataSet ds_MainGroupes = new DataSet();
+            System.Data.DataSet ds_MainGroupes = new System.Data.DataSet();
             ds_MainGroupes = m_MainDA.FindAllMain();
             comboBox_MainGroup.DataSource = ds_MainGroupes.Tables["ProductMainGroup"];
             comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -67,7 +67,7 @@ namespace Telbelor.WinUI.Forms
             ds_MainGroupes = null;
 
 
-            DataSet ds_SubGroupes = new DataSet();
+            System.Data.DataSet ds_SubGroupes = new System.Data.DataSet();
             // The ORDER BY text is passed as a suffix, so subgroups are listed by main group name
             // and then by subgroup name.
             ds_SubGroupes = m_SubDA.FindAllSubMain(" Order By dbo.ProductMainGroup.ProductMainGroupName,dbo.ProductSubGroup.ProductSubGroupName ");
@@ -220,7 +220,7 @@ namespace Telbelor.WinUI.Forms
                 // Reloads from the data layer whether or not the dialog returns OK, so the combo
                 // reflects the current table. SelectedValue is set only after the new binding,
                 // because rebinding replaces the selection.
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -231,7 +231,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -250,7 +250,7 @@ namespace Telbelor.WinUI.Forms
 
             if (Form.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_AnbarDA.FindAllAnbar();
                 DataRow dr = ds.Tables["Anbar"].NewRow();
                 dr["AnbarName"] = "همه انبارها";
@@ -266,7 +266,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_AnbarDA.FindAllAnbar();
                 DataRow dr = ds.Tables["Anbar"].NewRow();
                 dr["AnbarName"] = "همه انبارها";

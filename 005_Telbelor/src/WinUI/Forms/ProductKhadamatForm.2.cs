@@ -429,7 +429,7 @@ namespace Telbelor.WinUI.Forms
                             ProductsList.ColumnSearch = "ProductFanniCode";
                         }
 
-                        DataSet d1 = m_ProductDA.FindAllProduct(ProductsList.WhereSqlGrid + ProductsList.myWhereStr + " Order by " + ProductsList.ColumnSearch + ProductsList._SortMode);
+                        System.Data.DataSet d1 = m_ProductDA.FindAllProduct(ProductsList.WhereSqlGrid + ProductsList.myWhereStr + " Order by " + ProductsList.ColumnSearch + ProductsList._SortMode);
                         ProductsList.dv.DataSource = d1.Tables["Product"];
 
 

@@ -75,7 +75,7 @@ namespace Telbelor.WinUI.Forms
             // The kitchen list is bound here, after the radio button is set, and the item's
             // KitchenId is selected only once binding is done. An empty filter string loads every
             // kitchen.
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_KitchenDA.FindAllKitchen("");
             comboBox_Kitchen.DataSource = ds.Tables["Kitchen"];
             comboBox_Kitchen.DisplayMember = "KitchenName";
@@ -132,7 +132,7 @@ namespace Telbelor.WinUI.Forms
             // picked twice. It is only filled when a main kitchen is actually selected.
             if (checkBox_HasOtherKitchen.Checked && comboBox_Kitchen.SelectedValue != null)
             {
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 // The id comes from Convert.ToInt32, so only an integer is placed into this WHERE
                 // text.
                 ds1 = m_KitchenDA.FindAllKitchen(" WHERE ( KitchenId !=" + Convert.ToInt32(comboBox_Kitchen.SelectedValue) + ") ");
@@ -184,7 +184,7 @@ namespace Telbelor.WinUI.Forms
             {
                 ProductMainGroupDATA _MainData = m_MainDA.GetById(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 label_ProductMainGroupCode.Text = _MainData.ProductMainGroupCode;
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = ds.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -255,7 +255,7 @@ namespace Telbelor.WinUI.Forms
                 // selected.
                 if (_List.ShowDialog() == DialogResult.OK)
                 {
-                    DataSet ds = new DataSet();
+                    System.Data.DataSet ds = new System.Data.DataSet();
                     ds = m_AnbarDA.FindAllAnbar();
                     comboBox_Anbar.DataSource = ds.Tables["Anbar"];
                     comboBox_Anbar.DisplayMember = "AnbarName";
@@ -264,7 +264,7 @@ namespace Telbelor.WinUI.Forms
                     comboBox_Anbar.SelectedValue = _List.Anbar_Data.AnbarId;
                     if (comboBox_Anbar.SelectedValue != null)
                     {
-                        DataSet ds1 = new DataSet();
+                        System.Data.DataSet ds1 = new System.Data.DataSet();
                         ds1 = m_MainDA.FindAllMain();
                         comboBox_MainGroup.DataSource = ds1.Tables["ProductMainGroup"];
                         comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -274,7 +274,7 @@ namespace Telbelor.WinUI.Forms
                         {
                             ProductMainGroupDATA _MainData = m_MainDA.GetById(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                             label_ProductMainGroupCode.Text = _MainData.ProductMainGroupCode;
-                            DataSet ds2 = new DataSet();
+                            System.Data.DataSet ds2 = new System.Data.DataSet();
                             ds2 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                             comboBox_SubGroup.DataSource = ds2.Tables["ProductSubGroup"];
                             comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -300,7 +300,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet ds = new DataSet();
+                    System.Data.DataSet ds = new System.Data.DataSet();
                     ds = m_AnbarDA.FindAllAnbar();
                     comboBox_Anbar.DataSource = ds.Tables["Anbar"];
                     comboBox_Anbar.DisplayMember = "AnbarName";
@@ -308,7 +308,7 @@ namespace Telbelor.WinUI.Forms
                     ds = null;
                     if (comboBox_Anbar.SelectedValue != null)
                     {
-                        DataSet ds1 = new DataSet();
+                        System.Data.DataSet ds1 = new System.Data.DataSet();
                         ds1 = m_MainDA.FindAllMain();
                         comboBox_MainGroup.DataSource = ds1.Tables["ProductMainGroup"];
                         comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -318,7 +318,7 @@ namespace Telbelor.WinUI.Forms
                         {
                             ProductMainGroupDATA _MainData = m_MainDA.GetById(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                             label_ProductMainGroupCode.Text = _MainData.ProductMainGroupCode;
-                            DataSet ds2 = new DataSet();
+                            System.Data.DataSet ds2 = new System.Data.DataSet();
                             ds2 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                             comboBox_SubGroup.DataSource = ds2.Tables["ProductSubGroup"];
                             comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -357,7 +357,7 @@ namespace Telbelor.WinUI.Forms
 
             if (_List.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -369,7 +369,7 @@ namespace Telbelor.WinUI.Forms
                     // The code is taken from the picker's result, so no second database lookup is
                     // needed here.
                     label_ProductMainGroupCode.Text = _List.ProMain_Data.ProductMainGroupCode;
-                    DataSet ds1 = new DataSet();
+                    System.Data.DataSet ds1 = new System.Data.DataSet();
                     ds1 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = ds1.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -394,7 +394,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -404,7 +404,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     ProductMainGroupDATA _MainData = m_MainDA.GetById(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     label_ProductMainGroupCode.Text = _MainData.ProductMainGroupCode;
-                    DataSet ds1 = new DataSet();
+                    System.Data.DataSet ds1 = new System.Data.DataSet();
                     ds1 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = ds1.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -458,7 +458,7 @@ namespace Telbelor.WinUI.Forms
 
             if (_List.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = ds.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -477,7 +477,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = ds.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -614,7 +614,7 @@ namespace Telbelor.WinUI.Forms
 
             if (_List.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_UOMDA.FindUOM();
                 comboBox_UOM.DataSource = ds.Tables["UOM"];
                 comboBox_UOM.DisplayMember = "UOMName";
@@ -624,7 +624,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_UOMDA.FindUOM();
                 comboBox_UOM.DataSource = ds.Tables["UOM"];
                 comboBox_UOM.DisplayMember = "UOMName";
@@ -824,7 +824,7 @@ namespace Telbelor.WinUI.Forms
             {
                 temp = Convert.ToInt32(comboBox_SarfaslMortabet.SelectedValue);
             }
-            DataSet _Data = new DataSet();
+            System.Data.DataSet _Data = new System.Data.DataSet();
             _Data = m_SarfaslDA.FindSarfasl(" where (dbo.Groups.GroupsId=7 OR dbo.Groups.GroupsId=9) AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             comboBox_SarfaslMortabet.DataSource = _Data.Tables["Sarfasl"];
             comboBox_SarfaslMortabet.DisplayMember = "SarfaslName";

@@ -214,7 +214,7 @@ namespace Telbelor.WinUI.Forms
 				// twice.
 				if(comboBox_Kitchen.SelectedValue != null)
 				{
-					DataSet myds=new DataSet();
+					System.Data.DataSet myds=new System.Data.DataSet();
 					myds=m_KitchenDA.FindAllKitchen(" WHERE ( KitchenId !="+Convert.ToInt32(comboBox_Kitchen.SelectedValue) + ") ");
 					comboBox_OtherKitchenId.DataSource=myds.Tables["Kitchen"];
 					comboBox_OtherKitchenId.DisplayMember="KitchenName";

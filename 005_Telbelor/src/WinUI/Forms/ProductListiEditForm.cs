@@ -66,7 +66,7 @@ namespace Telbelor.WinUI.Forms
             // The base clause always ends in a true condition, so every group filter can be
             // appended with a leading AND.
             this.WhereSqlGrid = " where (1=1) ";
-            DataSet set = new DataSet();
+            System.Data.DataSet set = new System.Data.DataSet();
             set = this.m_ProductMainGroupDA.FindAllMain();
             this.comboBox_MainGroup.DataSource = set.Tables["ProductMainGroup"];
             this.comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -77,7 +77,7 @@ namespace Telbelor.WinUI.Forms
             if (this.comboBox_MainGroup.SelectedValue != null)
             {
                 this.WhereSqlMain = " AND (ProductMainGroup.ProductMainGroupId )=" + Convert.ToInt32(this.comboBox_MainGroup.SelectedValue);
-                DataSet dataSet = new DataSet();
+                System.Data.DataSet dataSet = new System.Data.DataSet();
                 dataSet = this.m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                 this.comboBox_SubGroup.DataSource = dataSet.Tables["ProductSubGroup"];
                 this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -198,7 +198,7 @@ namespace Telbelor.WinUI.Forms
                 this.WhereSqlSub = "";
                 this.WhereSqlGrid = (this.WhereSqlGrid + this.WhereSqlMain) + this.WhereSqlSub;
             }
-            DataSet set = this.m_ProductDA.FindAllProductForEditListi(this.WhereSqlGrid);
+            System.Data.DataSet set = this.m_ProductDA.FindAllProductForEditListi(this.WhereSqlGrid);
             this.RefreshGrid(set);
             set = null;
         }
@@ -231,7 +231,7 @@ namespace Telbelor.WinUI.Forms
                 this.WhereSqlSub = "";
             }
             this.WhereSqlGrid = (this.WhereSqlGrid + this.WhereSqlMain) + this.WhereSqlSub;
-            DataSet set = this.m_ProductDA.FindAllProductForEditListi(this.WhereSqlGrid);
+            System.Data.DataSet set = this.m_ProductDA.FindAllProductForEditListi(this.WhereSqlGrid);
             this.RefreshGrid(set);
             set = null;
         }
@@ -259,7 +259,7 @@ namespace Telbelor.WinUI.Forms
             if (this.comboBox_MainGroup.SelectedValue != null)
             {
                 this.WhereSqlMain = " AND (ProductMainGroup.ProductMainGroupId )=" + Convert.ToInt32(this.comboBox_MainGroup.SelectedValue);
-                DataSet set = new DataSet();
+                System.Data.DataSet set = new System.Data.DataSet();
                 set = this.m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                 this.comboBox_SubGroup.DataSource = set.Tables["ProductSubGroup"];
                 this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";

@@ -30,7 +30,7 @@ namespace Telbelor.WinUI.Forms
             // In multi-product mode the product name and old group box are hidden. The new group
             // box moves up into their place.
             this.uiGroupBox4.Location = new Point(12, 25);
-            DataSet mainDs = new DataSet();
+            System.Data.DataSet mainDs = new System.Data.DataSet();
             mainDs = m_MainDA.FindAllMain();
 
             this.comboBox_MainGroup.DataSource = mainDs.Tables["ProductMainGroup"];
@@ -41,7 +41,7 @@ namespace Telbelor.WinUI.Forms
             // and confirming reports an empty main group.
             if (this.comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet subDs = new DataSet();
+                System.Data.DataSet subDs = new System.Data.DataSet();
                 subDs = m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                 this.comboBox_SubGroup.DataSource = subDs.Tables["ProductSubGroup"];
                 this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -61,7 +61,7 @@ namespace Telbelor.WinUI.Forms
             label_ProductName.Text = myProAnbar_Data.TheProduct.ProductName;
             label_OldMainGroupName.Text = myProAnbar_Data.TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName;
             label_OldSubGroupMain.Text = myProAnbar_Data.TheProduct.theProductSubGroup.ProductSubGroupName;
-            DataSet mainDs = new DataSet();
+            System.Data.DataSet mainDs = new System.Data.DataSet();
             mainDs = m_MainDA.FindAllMain();
             this.comboBox_MainGroup.DataSource = mainDs.Tables["ProductMainGroup"];
             this.comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -70,7 +70,7 @@ namespace Telbelor.WinUI.Forms
             this.comboBox_MainGroup.SelectedValue = Convert.ToInt32(myProAnbar_Data.TheProduct.theProductSubGroup.ProductMainGroupId);
             if (this.comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet subDs = new DataSet();
+                System.Data.DataSet subDs = new System.Data.DataSet();
                 subDs = m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
 
                 this.comboBox_SubGroup.DataSource = subDs.Tables["ProductSubGroup"];
@@ -107,7 +107,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     // Clears an earlier "main group empty" error once a group is chosen.
                     this.errorProvider1.SetError(this.comboBox_MainGroup, "");
-                    DataSet subDs = new DataSet();
+                    System.Data.DataSet subDs = new System.Data.DataSet();
                     subDs = m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                     this.comboBox_SubGroup.DataSource = subDs.Tables["ProductSubGroup"];
                     this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -189,7 +189,7 @@ namespace Telbelor.WinUI.Forms
             ProductMainGroupList mainGroupList = new ProductMainGroupList(e.KeyChar.ToString());
             if (mainGroupList.ShowDialog() == DialogResult.OK)
             {
-                DataSet mainDs = new DataSet();
+                System.Data.DataSet mainDs = new System.Data.DataSet();
                 mainDs = m_MainDA.FindAllMain();
 
                 this.comboBox_MainGroup.DataSource = mainDs.Tables["ProductMainGroup"];
@@ -200,7 +200,7 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_MainGroup.SelectedValue = mainGroupList.ProMain_Data.ProductMainGroupId;
                 if (this.comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet subDs = new DataSet();
+                    System.Data.DataSet subDs = new System.Data.DataSet();
                     subDs = m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                     this.comboBox_SubGroup.DataSource = subDs.Tables["ProductSubGroup"];
                     this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -212,7 +212,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // Even when the picker is cancelled, the main list is rebound and the sub list is
                 // reloaded for the main group that ends up selected.
-                DataSet mainDs = new DataSet();
+                System.Data.DataSet mainDs = new System.Data.DataSet();
                 mainDs = m_MainDA.FindAllMain();
 
                 this.comboBox_MainGroup.DataSource = mainDs.Tables["ProductMainGroup"];
@@ -222,7 +222,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (this.comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet subDs = new DataSet();
+                    System.Data.DataSet subDs = new System.Data.DataSet();
                     subDs = m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                     this.comboBox_SubGroup.DataSource = subDs.Tables["ProductSubGroup"];
                     this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -261,7 +261,7 @@ namespace Telbelor.WinUI.Forms
             if (subGroupList.ShowDialog() == DialogResult.OK)
             {
 
-                DataSet subDs = new DataSet();
+                System.Data.DataSet subDs = new System.Data.DataSet();
                 subDs = m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                 this.comboBox_SubGroup.DataSource = subDs.Tables["ProductSubGroup"];
                 this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -273,7 +273,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet subDs = new DataSet();
+                System.Data.DataSet subDs = new System.Data.DataSet();
                 subDs = m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                 this.comboBox_SubGroup.DataSource = subDs.Tables["ProductSubGroup"];
                 this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -297,7 +297,7 @@ namespace Telbelor.WinUI.Forms
                 if (this.comboBox_MainGroup.SelectedValue != null && this.comboBox_MainGroup.SelectedValue.ToString() !="System.Data.DataRowView")
                 {
                     this.errorProvider1.SetError(this.comboBox_MainGroup, "");
-                    DataSet subDs = new DataSet();
+                    System.Data.DataSet subDs = new System.Data.DataSet();
                     subDs = m_SubDA.FindAllSub(Convert.ToInt32(this.comboBox_MainGroup.SelectedValue));
                     this.comboBox_SubGroup.DataSource = subDs.Tables["ProductSubGroup"];
                     this.comboBox_SubGroup.DisplayMember = "ProductSubGroupName";

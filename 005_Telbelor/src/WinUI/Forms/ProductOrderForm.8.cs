@@ -440,7 +440,7 @@ namespace Telbelor.WinUI.Forms
             Telbelor.WinUI.Lists.CustomersList MyCustomersList = new Telbelor.WinUI.Lists.CustomersList(' ', "CustomerCode", false);
             if (MyCustomersList.ShowDialog() == DialogResult.OK)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 // Order type 'F' lists partners with Kharid = 1 and type 'K' lists those with
                 // Foroosh = 1, always active ones only. Any other type leaves the combo's existing
                 // data source in place.
@@ -468,7 +468,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 switch (_OrderType)
                 {
                     case 'F':

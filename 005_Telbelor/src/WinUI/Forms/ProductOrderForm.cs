@@ -56,7 +56,7 @@ namespace Telbelor.WinUI.Forms
             // exactly 10 characters long.
             maskedEditBox_OrderDate.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            DataSet _DataSet = new DataSet();
+            System.Data.DataSet _DataSet = new System.Data.DataSet();
 
             // An OrderType other than 'F' or 'K' matches neither case. The combo box then gets no
             // data source and no order number is filled in.
@@ -146,7 +146,7 @@ namespace Telbelor.WinUI.Forms
             my_ProductOrderDATA = ProductOrder_DATA;
             maskedEditBox_OrderDate.Text = m_CommonDA.MiladiToShamsi(my_ProductOrderDATA.OrderDate);
 
-            DataSet _DataSet = new DataSet();
+            System.Data.DataSet _DataSet = new System.Data.DataSet();
 
             switch (_OrderType)
             {

@@ -29,7 +29,7 @@ namespace Telbelor.WinUI.Forms
             m_ProductSubGroupDA = new ProductSubGroupDA();
             m_ProductDA = new ProductDA();
 
-            DataSet dsMain = new DataSet();
+            System.Data.DataSet dsMain = new System.Data.DataSet();
             dsMain = m_ProductMainGroupDA.FindAllMain();
             comboBox_MainGroup.DataSource = dsMain.Tables["ProductMainGroup"];
             comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -39,7 +39,7 @@ namespace Telbelor.WinUI.Forms
             // fires only on a user's choice and not on this data binding.
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet dsSub = new DataSet();
+                System.Data.DataSet dsSub = new System.Data.DataSet();
                 dsSub = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = dsSub.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -173,7 +173,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet dsSub = new DataSet();
+                System.Data.DataSet dsSub = new System.Data.DataSet();
                 dsSub = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = dsSub.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -216,7 +216,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         // Matches a main group through the IDs of all its sub groups, read fresh
                         // from the database rather than from the sub group combo.
-                        DataSet dsSub = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
+                        System.Data.DataSet dsSub = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                         for (int i = 0; i < dsSub.Tables["ProductSubGroup"].Rows.Count; i++)
                         {
                             sWhere += " ( ProductSubGroupId= " + Convert.ToInt32(dsSub.Tables["ProductSubGroup"].Rows[i]["ProductSubGroupId"]) + ") OR ";

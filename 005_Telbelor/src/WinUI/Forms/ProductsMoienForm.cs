@@ -32,7 +32,7 @@ namespace Telbelor.WinUI.Forms
             //*****ایجاد شیفت رستوران از اینجا تا پایان پیش فرض همه شیفت هاست
             radioButton_AllShift.Checked = true;
             this.comboBox_Shift.Enabled = false;
-            DataSet RestShiftdataSet = new DataSet();
+            System.Data.DataSet RestShiftdataSet = new System.Data.DataSet();
             RestShiftdataSet = m_RestShiftDA.FindAllShift(" ");
             this.comboBox_Shift.DataSource = RestShiftdataSet.Tables["RestShift"];
             this.comboBox_Shift.DisplayMember = "ShiftName";
@@ -48,20 +48,20 @@ namespace Telbelor.WinUI.Forms
             comboBox_MainGroup.Enabled=false;
             comboBox_SubGroup.Enabled=false;
             integerUpDown_Year.Enabled=false;
-            DataSet dataset = new DataSet();
+            System.Data.DataSet dataset = new System.Data.DataSet();
             dataset = m_AnbarDA.FindAllAnbar();
             comboBox_Anbar.DataSource      = dataset.Tables["Anbar"];
             comboBox_Anbar.DisplayMember   = "AnbarName";
             comboBox_Anbar.ValueMember     = "AnbarId";
             dataset = null;
-            DataSet dataset2;
-            DataSet dataset3;
+            System.Data.DataSet dataset2;
+            System.Data.DataSet dataset3;
             // Main groups are loaded only when at least one warehouse exists. Subgroups are loaded
             // only for the first main group. Later main-group changes reload them in
             // comboBox_MainGroup_SelectionChangeCommitted.
             if (comboBox_Anbar.SelectedValue != null)
             {
-                dataset2 = new DataSet();
+                dataset2 = new System.Data.DataSet();
                 dataset2 = m_ProductMainGroupDA.FindAllMain();
                 comboBox_MainGroup.DataSource = dataset2.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -69,7 +69,7 @@ namespace Telbelor.WinUI.Forms
                 dataset2 = null;
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    dataset3 = new DataSet();
+                    dataset3 = new System.Data.DataSet();
                     dataset3 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = dataset3.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -77,7 +77,7 @@ namespace Telbelor.WinUI.Forms
                     dataset3 = null;
                 }
             }
-            DataSet dataset1 = new DataSet();
+            System.Data.DataSet dataset1 = new System.Data.DataSet();
             // Only customers flagged Vaseteh = 1 are offered as brokers.
             dataset1 = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) ");
             comboBox_Vaseteh.DataSource = dataset1.Tables["Customer"];
@@ -156,7 +156,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = dataset.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -371,7 +371,7 @@ namespace Telbelor.WinUI.Forms
             Lists.RestShiftList RestShiftList = new Lists.RestShiftList(e.KeyChar);
             if (RestShiftList.ShowDialog() == DialogResult.OK)
             {
-                DataSet RestShiftdataSet = new DataSet();
+                System.Data.DataSet RestShiftdataSet = new System.Data.DataSet();
                 RestShiftdataSet = m_RestShiftDA.FindAllShift(" ");
                 this.comboBox_Shift.DataSource = RestShiftdataSet.Tables["RestShift"];
                 this.comboBox_Shift.DisplayMember = "ShiftName";
@@ -383,7 +383,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet RestShiftdataSet = new DataSet();
+                System.Data.DataSet RestShiftdataSet = new System.Data.DataSet();
                 RestShiftdataSet = m_RestShiftDA.FindAllShift(" ");
                 this.comboBox_Shift.DataSource = RestShiftdataSet.Tables["RestShift"];
                 this.comboBox_Shift.DisplayMember = "ShiftName";

@@ -110,7 +110,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Only accounts in this group that have a Col_Code and no Moien_Code or Tafzili_Code
             // are offered.
-            DataSet l_DataSetSarfasl = this.m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet l_DataSetSarfasl = this.m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             Telbelor.WinUI.Lists.DynamicSearchList DynamicSearchListSarfaslForm = new Telbelor.WinUI.Lists.DynamicSearchList(' ', l_DataSetSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (DynamicSearchListSarfaslForm.ShowDialog()== DialogResult.OK)
             {
@@ -129,7 +129,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SarfaslForDaramadSharjRFID_Click(object sender, EventArgs e)
         {
-            DataSet l_DataSetSarfasl = this.m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=7 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet l_DataSetSarfasl = this.m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=7 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             Telbelor.WinUI.Lists.DynamicSearchList DynamicSearchListSarfaslForm = new Telbelor.WinUI.Lists.DynamicSearchList(' ', l_DataSetSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (DynamicSearchListSarfaslForm.ShowDialog() == DialogResult.OK)
             {

@@ -576,7 +576,7 @@ namespace Telbelor.WinUI.Forms
                     Lists.CountryList CountryListFrom = new Telbelor.WinUI.Lists.CountryList(e.KeyChar);
                     if (CountryListFrom.ShowDialog() == DialogResult.OK)
                     {
-                        DataSet ds = new DataSet();
+                        System.Data.DataSet ds = new System.Data.DataSet();
                         ds = m_CountryDA.FindAllCountry("");
                         comboBox_Melliyat.DataSource = ds.Tables["Country"];
                         comboBox_Melliyat.DisplayMember = "CountryName";
@@ -590,7 +590,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        DataSet ds = new DataSet();
+                        System.Data.DataSet ds = new System.Data.DataSet();
                         ds = m_CountryDA.FindAllCountry("");
                         comboBox_Melliyat.DataSource = ds.Tables["Country"];
                         comboBox_Melliyat.DisplayMember = "CountryName";
@@ -618,7 +618,7 @@ namespace Telbelor.WinUI.Forms
                 Lists.CustomersList frmList = new Telbelor.WinUI.Lists.CustomersList(e.KeyChar, "FullName", false);
                 if (frmList.ShowDialog() == DialogResult.OK)
                 {
-                    DataSet ds = new DataSet();
+                    System.Data.DataSet ds = new System.Data.DataSet();
                     ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");
                     comboBox_Customer.DataSource = ds.Tables["Customer"];
                     comboBox_Customer.DisplayMember = "CustomerName";
@@ -629,7 +629,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet ds = new DataSet();
+                    System.Data.DataSet ds = new System.Data.DataSet();
                     ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");
                     comboBox_Customer.DataSource = ds.Tables["Customer"];
                     comboBox_Customer.DisplayMember = "CustomerName";

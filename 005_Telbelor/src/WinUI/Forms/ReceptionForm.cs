@@ -207,7 +207,7 @@ namespace Telbelor.WinUI.Forms
 
 
 
-            DataSet Ds_RoomPazireshType = new DataSet();
+            System.Data.DataSet Ds_RoomPazireshType = new System.Data.DataSet();
             Ds_RoomPazireshType = m_RoomPazireshTypeDA.FindAllRoomPazireshType(" ");
             comboBox_RoomPazireshType.DataSource = Ds_RoomPazireshType.Tables["RoomPazireshType"];
             comboBox_RoomPazireshType.DisplayMember = "RoomPazireshTypeName";
@@ -217,7 +217,7 @@ namespace Telbelor.WinUI.Forms
 
 
 
-            DataSet Ds_Room = new DataSet();
+            System.Data.DataSet Ds_Room = new System.Data.DataSet();
             // Only rooms whose RoomStatus is 0 or NULL are listed, so a new stay can only be
             // booked into a free room. If none are free the list is empty and the price and bed
             // count below are left unset.
@@ -239,7 +239,7 @@ namespace Telbelor.WinUI.Forms
             }
 
 
-            DataSet Ds_Customer = new DataSet();
+            System.Data.DataSet Ds_Customer = new System.Data.DataSet();
             Ds_Customer = m_CustomerDA.FindAllCustomer(" Where (IsActive = 1) ");
             comboBox_Customer.DataSource = Ds_Customer.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
@@ -261,7 +261,7 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox_MiladiDate.Text = String.Format("{0:yyyy/MM/dd}", DateTime.Now);
             maskedEditBox_ShamsiDate.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
 
-            DataSet Ds_Melliyat = new DataSet();
+            System.Data.DataSet Ds_Melliyat = new System.Data.DataSet();
             Ds_Melliyat = m_CountryDA.FindAllCountry(" ");
             // With an empty country table the combo would have no selection, and GetById below
             // would be called with 0. Seeding one row and querying again guarantees a selected
@@ -291,7 +291,7 @@ namespace Telbelor.WinUI.Forms
             uiGroupBox_Visa.Visible = false;
             groupBox_ConvertDate.Visible = false;
 
-            DataSet Ds_Cash = new DataSet();
+            System.Data.DataSet Ds_Cash = new System.Data.DataSet();
             Ds_Cash = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Cash.DataSource = Ds_Cash.Tables["Sarfasl"];
             comboBox_Cash.DisplayMember = "SarfaslName";
@@ -321,7 +321,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             }
 
-            DataSet Ds_CartBank = new DataSet();
+            System.Data.DataSet Ds_CartBank = new System.Data.DataSet();
             // Card payments are limited to active bank accounts with a connected card terminal
             // (Pos_Connected=1) and CustomerId 0. With none, the card amount box and the
             // send-to-terminal button are turned off.
@@ -384,7 +384,7 @@ namespace Telbelor.WinUI.Forms
 
 
 
-            DataSet Ds_RoomPazireshType = new DataSet();
+            System.Data.DataSet Ds_RoomPazireshType = new System.Data.DataSet();
             Ds_RoomPazireshType = m_RoomPazireshTypeDA.FindAllRoomPazireshType(" ");
             comboBox_RoomPazireshType.DataSource = Ds_RoomPazireshType.Tables["RoomPazireshType"];
             comboBox_RoomPazireshType.DisplayMember = "RoomPazireshTypeName";
@@ -396,7 +396,7 @@ namespace Telbelor.WinUI.Forms
 
 
 
-            DataSet Ds_Room = new DataSet();
+            System.Data.DataSet Ds_Room = new System.Data.DataSet();
             // Edit mode offers the free rooms plus the room this stay already holds, so that room
             // stays selectable and the SelectedValue set below can match an item. The room number
             // is a string: single quotes are doubled so it fits inside the SQL literal.
@@ -413,7 +413,7 @@ namespace Telbelor.WinUI.Forms
             // current price never overwrites the rate already agreed for this stay.
             numericEditBox_RoomPriceInOneDay.Value = Room_CustomerData.RoomPriceInOneDay;
 
-            DataSet Ds_Customer = new DataSet();
+            System.Data.DataSet Ds_Customer = new System.Data.DataSet();
             Ds_Customer = m_CustomerDA.FindAllCustomer(" Where (IsActive = 1) ");
             comboBox_Customer.DataSource = Ds_Customer.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
@@ -429,7 +429,7 @@ namespace Telbelor.WinUI.Forms
             this.maskedEditBox_VisaExpireDate.Text = m_CommonDA.MiladiToShamsi(Room_CustomerData.VisaExpireDate);
             maskedEditBox_MiladiDate.Text = String.Format("{0:yyyy/MM/dd}", DateTime.Now);
             maskedEditBox_ShamsiDate.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-            DataSet Ds_Melliyat = new DataSet();
+            System.Data.DataSet Ds_Melliyat = new System.Data.DataSet();
             Ds_Melliyat = m_CountryDA.FindAllCountry(" ");
             comboBox_Melliyat.DataSource = Ds_Melliyat.Tables["Country"];
             comboBox_Melliyat.DisplayMember = "CountryName";
@@ -489,7 +489,7 @@ namespace Telbelor.WinUI.Forms
 
 
 
-            DataSet Ds_Cash = new DataSet();
+            System.Data.DataSet Ds_Cash = new System.Data.DataSet();
             Ds_Cash = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Cash.DataSource = Ds_Cash.Tables["Sarfasl"];
             comboBox_Cash.DisplayMember = "SarfaslName";
@@ -502,7 +502,7 @@ namespace Telbelor.WinUI.Forms
                 comboBox_Cash.SelectedValue = Room_CustomerData.CashId;
             }
 
-            DataSet Ds_CartBank = new DataSet();
+            System.Data.DataSet Ds_CartBank = new System.Data.DataSet();
             Ds_CartBank = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
             comboBox_CartBank.DataSource = Ds_CartBank.Tables["BankAccounts"];
             comboBox_CartBank.DisplayMember = "AccountNumber";

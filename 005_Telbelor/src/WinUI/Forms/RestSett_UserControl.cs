@@ -199,7 +199,7 @@ namespace Telbelor.WinUI.Forms
             }
 
 
-            DataSet ds1 = new DataSet();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
             ds1 = m_SarfaslDA.FindSarfasl(" WHERE  (Col_Code = '601')  AND (Moien_Code = '') AND (Tafzili_Code = '') ");
             comboBox_SarfaslHazinehPeik.DataSource = ds1.Tables["Sarfasl"];
             comboBox_SarfaslHazinehPeik.DisplayMember = "SarfaslName";
@@ -209,7 +209,7 @@ namespace Telbelor.WinUI.Forms
 
             // A second query fills a separate DataSet because two combos bound to the same
             // DataTable share one CurrencyManager, so picking a row in one would move the other.
-            DataSet ds2 = new DataSet();
+            System.Data.DataSet ds2 = new System.Data.DataSet();
             ds2 = m_SarfaslDA.FindSarfasl(" WHERE  (Col_Code = '601')  AND (Moien_Code = '') AND (Tafzili_Code = '') ");
             comboBox_SarfaslIdForPersonel.DataSource = ds2.Tables["Sarfasl"];
             comboBox_SarfaslIdForPersonel.DisplayMember = "SarfaslName";

@@ -39,7 +39,7 @@ namespace Telbelor.WinUI.Forms
             numericEditBox_Pos.Value = 0;
             textBox_InvoiceDescription.Text = "";
 
-            DataSet dsCustomerRest;
+            System.Data.DataSet dsCustomerRest;
             // Only customers flagged Kharid and active are listed.
             dsCustomerRest = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 ) AND ( IsActive = 1 ) ");
             comboBox_Customer.DataSource = dsCustomerRest.Tables["Customer"];
@@ -69,7 +69,7 @@ namespace Telbelor.WinUI.Forms
             
             textBox_CustomerCode.Text = my_SpeedInvoiceDATA.theCustomer.CustomerCode;
 
-            DataSet dsBankAccounts;
+            System.Data.DataSet dsBankAccounts;
             // Host name is trimmed and lower-cased so it matches PcName and the per-PC settings
             // below the same way every time.
             String thisMachineName = Dns.GetHostName().Trim().ToLower();

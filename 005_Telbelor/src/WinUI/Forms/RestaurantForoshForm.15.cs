@@ -20,7 +20,7 @@ namespace Telbelor.WinUI.Forms
             if (checkBox_Peik.Checked)
             {
                 comboBox_Peik.Visible = true;
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1)  AND ( IsActive = 1 )  ");
                 comboBox_Peik.DataSource = ds.Tables["Customer"];
                 comboBox_Peik.DisplayMember = "CustomerName";
@@ -574,7 +574,7 @@ namespace Telbelor.WinUI.Forms
             Text = "اصلاح فاكتور";
             label6.Visible = false;
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
            
             ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 )  ");
             comboBox_Customer.DataSource = ds.Tables["Customer"];
@@ -613,7 +613,7 @@ namespace Telbelor.WinUI.Forms
             checkBox_PersoneliFood.Checked = my_SpeedInvoiceDATA.Personeli;
 
 
-            DataSet ds1 = new DataSet();
+            System.Data.DataSet ds1 = new System.Data.DataSet();
             string pcname = Dns.GetHostName().Trim().ToLower();
             // Only card readers that are online and registered to this machine's host name are
             // offered; the name has its quotes doubled because it is placed inside the SQL text.

@@ -373,7 +373,7 @@ namespace Telbelor.WinUI.Forms
 
             if (customerslist.ShowDialog() == DialogResult.OK)
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 )  ");
                 this.comboBox_Customer.DataSource = dataset.Tables["Customer"];
                 this.comboBox_Customer.DisplayMember = "CustomerName";
@@ -386,7 +386,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 )  ");
                 this.comboBox_Customer.DataSource = dataset.Tables["Customer"];
                 this.comboBox_Customer.DisplayMember = "CustomerName";
@@ -416,7 +416,7 @@ namespace Telbelor.WinUI.Forms
 
             if (customerslist.ShowDialog() == DialogResult.OK)
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 )  ");
                 this.comboBox_Customer.DataSource = dataset.Tables["Customer"];
                 this.comboBox_Customer.DisplayMember = "CustomerName";
@@ -429,7 +429,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 ) ");
                 this.comboBox_Customer.DataSource = dataset.Tables["Customer"];
                 this.comboBox_Customer.DisplayMember = "CustomerName";

@@ -359,7 +359,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void SetLocations()
         {
-            DataSet myLocationDataSet = new DataSet();
+            System.Data.DataSet myLocationDataSet = new System.Data.DataSet();
             myLocationDataSet = m_RestInvoiceLocationDA.FindAllLocation();
 
             // Existing tabs are cleared first, so calling this again replaces the buttons instead
@@ -531,7 +531,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void SetOutOrder()
         {
-            DataSet myLocationDataSet = new DataSet();
+            System.Data.DataSet myLocationDataSet = new System.Data.DataSet();
 
             // Clearing the tabs here means the takeaway view replaces the dining-area tabs rather
             // than sitting beside them.

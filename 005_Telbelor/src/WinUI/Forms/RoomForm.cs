@@ -41,7 +41,7 @@ namespace Telbelor.WinUI.Forms
             // loaded.
             this.tabControl1.TabPages.Remove(this.tabPage_Pricing);
              //--------------------------------------------------------------LOAD COMBO MOEIN
-            DataSet MyDs = new DataSet();
+            System.Data.DataSet MyDs = new System.Data.DataSet();
             // Only rows whose Col_Code is '701' and whose Moien_Code and Tafzili_Code are empty
             // are offered.
             MyDs = m_SarfaslDA.FindSarfasl(" WHERE  (Col_Code = '701') AND (Moien_Code = '') AND (Tafzili_Code = '')");
@@ -77,7 +77,7 @@ namespace Telbelor.WinUI.Forms
             textBox_RoomNumber.Enabled = false;
 
              //--------------------------------------------------------------LOAD COMBO MOEIN
-            DataSet MyDs = new DataSet();
+            System.Data.DataSet MyDs = new System.Data.DataSet();
             MyDs = m_SarfaslDA.FindSarfasl(" WHERE  (Col_Code = '701') AND (Moien_Code = '') AND (Tafzili_Code = '')");
             comboBox_SarfaslMortabet.DataSource = MyDs.Tables["Sarfasl"];
             comboBox_SarfaslMortabet.DisplayMember = "SarfaslName";

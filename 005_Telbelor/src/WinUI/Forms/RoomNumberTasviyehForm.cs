@@ -39,7 +39,7 @@ namespace Telbelor.WinUI.Forms
             m_SoftwareSettingDA = new SoftwareSettingDA();
             m_CommonDA = new CommonDA();
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             // Only rooms with RoomStatus 1 are listed. Freeing a room writes 0, so a settled room
             // is gone the next time the form opens.
             ds = m_RoomDA.FindAllRoom(" WHERE     ( RoomStatus = 1) ");
@@ -161,7 +161,7 @@ namespace Telbelor.WinUI.Forms
             Invoice_TolidDA m_Invoice_TolidDA = new Invoice_TolidDA();
 
             //شرط خالی برای این قسمت قرار داده شده چون تولیدها مجزا نوشته می شوند
-            DataSet TolidFormula_ds = m_TolidFormulaDA.FindAllFormulaId('T');
+            System.Data.DataSet TolidFormula_ds = m_TolidFormulaDA.FindAllFormulaId('T');
 
 
             var m_ForooshRoozanehDTO_B = m_SpeedInvoiceDA.FindForooshRoozanehDTO_INHOTEL(CustomerId, 'D');

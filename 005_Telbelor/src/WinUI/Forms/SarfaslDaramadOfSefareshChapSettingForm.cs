@@ -69,7 +69,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Only records in group 7 with empty Moien_Code and Tafzili_Code are offered. The four
             // picker handlers share this filter and should be kept identical.
-            DataSet dtSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=7 AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dtSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=7 AND Moien_Code='' AND Tafzili_Code='' ");
            
             DynamicSearchList ofrmSarfasl = new DynamicSearchList(' ', dtSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (ofrmSarfasl.ShowDialog() == DialogResult.OK)
@@ -88,7 +88,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SarfaslForType_Click(object sender, EventArgs e)
         {
-            DataSet dtSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=7 AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dtSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=7 AND Moien_Code='' AND Tafzili_Code='' ");
             
             DynamicSearchList ofrmSarfasl = new DynamicSearchList(' ', dtSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (ofrmSarfasl.ShowDialog() == DialogResult.OK)
@@ -106,7 +106,7 @@ namespace Telbelor.WinUI.Forms
         private void button_SarfaslForSahhafi_Click(object sender, EventArgs e)
         {
            
-            DataSet dtSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=7 AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dtSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=7 AND Moien_Code='' AND Tafzili_Code='' ");
             
             DynamicSearchList ofrmSarfasl = new DynamicSearchList(' ', dtSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (ofrmSarfasl.ShowDialog() == DialogResult.OK)
@@ -123,7 +123,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_SarfaslForMohr_Click(object sender, EventArgs e)
         {
-            DataSet dtSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=7 AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet dtSarfasl = m_SarfaslDA.FindSarfasl(" where  dbo.Groups.GroupsId=7 AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList ofrmSarfasl = new DynamicSearchList(' ', dtSarfasl, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (ofrmSarfasl.ShowDialog() == DialogResult.OK)
             {

@@ -37,7 +37,7 @@ namespace Telbelor.WinUI.Forms
             comboBox_Sarfasl.SelectedIndex = 0;
             // Lists rows of group 601 that have a Moien_Code and no Tafzili_Code. The group row
             // itself and any Tafzili rows are left out.
-            DataSet myDataset = m_SarfaslDA.FindSarfaslDataSet(" Where Col_Code='601' AND Moien_Code<>''  AND Tafzili_Code=''");
+            System.Data.DataSet myDataset = m_SarfaslDA.FindSarfaslDataSet(" Where Col_Code='601' AND Moien_Code<>''  AND Tafzili_Code=''");
             comboBox_HesabName.DataSource = myDataset.Tables["Sarfasl"];
             comboBox_HesabName.DisplayMember = "SarfaslName";
             comboBox_HesabName.ValueMember = "SarfaslId";
@@ -69,7 +69,7 @@ namespace Telbelor.WinUI.Forms
         private void RefreshCombobox_Sarfasl()
         {
 
-            DataSet myDataset = new DataSet();
+            System.Data.DataSet myDataset = new System.Data.DataSet();
 
             switch (comboBox_Sarfasl.SelectedIndex)
             {

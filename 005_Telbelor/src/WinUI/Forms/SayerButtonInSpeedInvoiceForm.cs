@@ -273,7 +273,7 @@ namespace Telbelor.WinUI.Forms
             uiGroupBox2.Visible = false;
 
             #region comboBox_UserForMovaghat
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             // Only active users are offered. An inactive user's held invoices can't be picked from
             // this list.
             ds = m_UserDA.FindAllUser(" Where ( IsActive = 1 ) ");

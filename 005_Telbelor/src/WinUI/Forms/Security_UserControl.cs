@@ -116,7 +116,7 @@ namespace Telbelor.WinUI.Forms
 
             if (SplashForm._Kit.IndexOf("borj") > 0)
             {
-                DataSet _DS = new DataSet();
+                System.Data.DataSet _DS = new System.Data.DataSet();
                 _DS = m_SarfaslDA.FindSarfasl(" WHERE  (Col_Code = '701') AND (Moien_Code = '') AND (Tafzili_Code = '')");
                 comboBox_SarfaslMortabetSharj.DataSource = _DS.Tables["Sarfasl"];
                 comboBox_SarfaslMortabetSharj.DisplayMember = "SarfaslName";

@@ -38,7 +38,7 @@ namespace Telbelor.WinUI.Forms
             }
 
 
-            DataSet customerDtSet = m_CustomerDA.FindAllCustomer(" WHERE ( Kharid = 1 ) AND (IsActive=1) ");
+            System.Data.DataSet customerDtSet = m_CustomerDA.FindAllCustomer(" WHERE ( Kharid = 1 ) AND (IsActive=1) ");
 
 
 
@@ -96,7 +96,7 @@ namespace Telbelor.WinUI.Forms
             textBox_DaftarRabetNumber.Text = _mySefareshChapData.DaftarRabetNumber.ToString ();  
 
 
-            DataSet casTDtSet = new DataSet();
+            System.Data.DataSet casTDtSet = new System.Data.DataSet();
             casTDtSet = m_SarfaslDA.FindSarfasl("WHERE  (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Cash.DataSource = casTDtSet.Tables["Sarfasl"];
             comboBox_Cash.DisplayMember = "SarfaslName";
@@ -122,7 +122,7 @@ namespace Telbelor.WinUI.Forms
                  
             }
             numericEditBox_BeyanehCart.Value = _mySefareshChapData.BeyanehCart;
-            DataSet bankDtSet = new DataSet();
+            System.Data.DataSet bankDtSet = new System.Data.DataSet();
             bankDtSet = m_BankAccountsDA.FindAllPosBank (" where CustomerId=0 AND Pos_Connected=1  "+
                                "  And IsActive = 1 ");
             comboBox_CartAccount.DataSource = bankDtSet.Tables["BankAccounts"];
@@ -204,7 +204,7 @@ namespace Telbelor.WinUI.Forms
                     gridEX1.RootTable.Columns["AnbarName"].EditType = Janus.Windows.GridEX.EditType.NoEdit;
 
 
-                    DataSet tolidFomRulIdDtSet = new DataSet();
+                    System.Data.DataSet tolidFomRulIdDtSet = new System.Data.DataSet();
                     tolidFomRulIdDtSet = m_TolidFormulaDA.FindAllFormulaId('T');
                     comboBox_Product.DataSource = tolidFomRulIdDtSet.Tables["TolidFormula"];
                     comboBox_Product.DisplayMember = "ProductName";
@@ -317,7 +317,7 @@ namespace Telbelor.WinUI.Forms
                     checkBox_HasTolidFormula.Checked = false;
 
                     //Anbar
-                    DataSet anbarDtSet = new DataSet();
+                    System.Data.DataSet anbarDtSet = new System.Data.DataSet();
                     anbarDtSet = m_AnbarDA.FindAllAnbar();
                     comboBox_Anbar.DataSource = anbarDtSet.Tables["Anbar"];
                     comboBox_Anbar.DisplayMember = "AnbarName";
@@ -327,7 +327,7 @@ namespace Telbelor.WinUI.Forms
 
 
                     //Gorooh 
-                    DataSet mainGroupDtSet = new DataSet();
+                    System.Data.DataSet mainGroupDtSet = new System.Data.DataSet();
                     mainGroupDtSet = m_ProductMainGroupDA.FindAllMain();
                     comboBox_MainGroup.DataSource = mainGroupDtSet.Tables["ProductMainGroup"];
                     comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -340,7 +340,7 @@ namespace Telbelor.WinUI.Forms
                     //Zirgorooh
                     if (comboBox_MainGroup.SelectedValue != null)
                     {
-                        DataSet subGroupDtSet = new DataSet();
+                        System.Data.DataSet subGroupDtSet = new System.Data.DataSet();
                         subGroupDtSet = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                         comboBox_SubGroup.DataSource = subGroupDtSet.Tables["ProductSubGroup"];
                         comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -354,7 +354,7 @@ namespace Telbelor.WinUI.Forms
                         {
                             //Product Combobox
 
-                            DataSet productDtSet = new DataSet();
+                            System.Data.DataSet productDtSet = new System.Data.DataSet();
                             // The product list is limited to the chosen warehouse and subgroup.
                             // These ids are concatenated into the filter text as integers.
                             productDtSet = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) + " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));

@@ -78,7 +78,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 // The lookups are filled from the top down: warehouse, main group, sub group, then
                 // product. Each level reads the level above it, so this order must be kept.
                 ds1 = m_AnbarDA.FindAllAnbar();
@@ -87,7 +87,7 @@ namespace Telbelor.WinUI.Forms
                 comboBox_Anbar.ValueMember = "AnbarId";
                 ds1 = null;
 
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_ProductMainGroupDA.FindAllMain();
                 comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -96,7 +96,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet ds1123 = new DataSet();
+                    System.Data.DataSet ds1123 = new System.Data.DataSet();
                     ds1123 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = ds1123.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -105,7 +105,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_SubGroup.SelectedValue != null)
                     {
-                        DataSet ds011 = new DataSet();
+                        System.Data.DataSet ds011 = new System.Data.DataSet();
                         // The product list is filtered by both the selected warehouse and the sub
                         // group. Both ids pass through Convert.ToInt32, so only numbers are placed
                         // into the filter text.
@@ -246,7 +246,7 @@ namespace Telbelor.WinUI.Forms
                 gridEX1.RootTable.Columns["Description"].EditType = Janus.Windows.GridEX.EditType.NoEdit;
                 gridEX1.RootTable.Columns["AnbarName"].EditType = Janus.Windows.GridEX.EditType.NoEdit;
 
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 // The product list now contains only products that have a formula. ValueMember
                 // stays ProductId, so SelectedValue means the same thing in both modes.
                 ds1 = m_TolidFormulaDA.FindAllFormulaId('T');
@@ -364,14 +364,14 @@ namespace Telbelor.WinUI.Forms
                 if (checkBox_HasProductTolidi.Checked)
                 {
 
-                    DataSet ds1 = new DataSet();
+                    System.Data.DataSet ds1 = new System.Data.DataSet();
                     ds1 = m_AnbarDA.FindAllAnbar();
                     comboBox_Anbar.DataSource = ds1.Tables["Anbar"];
                     comboBox_Anbar.DisplayMember = "AnbarName";
                     comboBox_Anbar.ValueMember = "AnbarId";
                     ds1 = null;
 
-                    DataSet ds = new DataSet();
+                    System.Data.DataSet ds = new System.Data.DataSet();
                     ds = m_ProductMainGroupDA.FindAllMain();
                     comboBox_MainGroup.DataSource = ds.Tables["ProductMainGroup"];
                     comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -380,7 +380,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_MainGroup.SelectedValue != null)
                     {
-                        DataSet ds1123 = new DataSet();
+                        System.Data.DataSet ds1123 = new System.Data.DataSet();
                         ds1123 = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                         comboBox_SubGroup.DataSource = ds1123.Tables["ProductSubGroup"];
                         comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -389,7 +389,7 @@ namespace Telbelor.WinUI.Forms
 
                         if (comboBox_SubGroup.SelectedValue != null)
                         {
-                            DataSet ds011 = new DataSet();
+                            System.Data.DataSet ds011 = new System.Data.DataSet();
                             ds011 = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) + " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                             comboBox_Product.DataSource = ds011.Tables["Product"];
                             comboBox_Product.DisplayMember = "ProductName";

@@ -675,7 +675,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet myds = new DataSet();
+                System.Data.DataSet myds = new System.Data.DataSet();
                 myds = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = myds.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -684,7 +684,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_SubGroup.SelectedValue != null)
                 {
-                    DataSet myds1 = new DataSet();
+                    System.Data.DataSet myds1 = new System.Data.DataSet();
                     myds1 = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) +
                                                                                         " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                     comboBox_Product.DataSource = myds1.Tables["Product"];
@@ -707,7 +707,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet myds = new DataSet();
+                System.Data.DataSet myds = new System.Data.DataSet();
                 myds = m_ProductSubGroupDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = myds.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -716,7 +716,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_SubGroup.SelectedValue != null)
                 {
-                    DataSet myds1 = new DataSet();
+                    System.Data.DataSet myds1 = new System.Data.DataSet();
                     myds1 = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) +
                                                                                         " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                     comboBox_Product.DataSource = myds1.Tables["Product"];
@@ -739,7 +739,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_SubGroup.SelectedValue != null)
             {
-                DataSet myds1 = new DataSet();
+                System.Data.DataSet myds1 = new System.Data.DataSet();
                 myds1 = m_ProductDA.FindAllProductKolli(" Where dbo.Product_Anbar.AnbarId=" + Convert.ToInt32(comboBox_Anbar.SelectedValue) +
                                                                                     " AND ProductSubGroupId=" + Convert.ToInt32(comboBox_SubGroup.SelectedValue));
                 comboBox_Product.DataSource = myds1.Tables["Product"];

@@ -157,7 +157,7 @@ namespace Telbelor.WinUI.Forms
             BankAccountList BankAccountPose = new BankAccountList(1);
             if (BankAccountPose.ShowDialog() == DialogResult.OK)
             {
-                DataSet DataSet_BankAccountsDA = new DataSet();
+                System.Data.DataSet DataSet_BankAccountsDA = new System.Data.DataSet();
                 // Only active, POS-connected accounts with CustomerId 0 are listed. The combo is
                 // rebound whether the dialog returns OK or not.
                 DataSet_BankAccountsDA = m_BankAccountsDA.FindAllPosBank(@" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
@@ -172,7 +172,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet DataSet_BankAccountsDA = new DataSet();
+                System.Data.DataSet DataSet_BankAccountsDA = new System.Data.DataSet();
                 DataSet_BankAccountsDA = m_BankAccountsDA.FindAllPosBank(@" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
                 comboBox_CartAccount.DataSource = DataSet_BankAccountsDA.Tables["BankAccounts"];
                 comboBox_CartAccount.DisplayMember = "AccountNumber";

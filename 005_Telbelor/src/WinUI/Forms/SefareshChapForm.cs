@@ -188,7 +188,7 @@ namespace Telbelor.WinUI.Forms
 
             maskedEditBox_TahvilTime.Text = _Time.Substring(0, 5);
 
-            DataSet _DataSet = m_CustomerDA.FindAllCustomer(" WHERE ( Kharid = 1 ) AND (IsActive=1) ");
+            System.Data.DataSet _DataSet = m_CustomerDA.FindAllCustomer(" WHERE ( Kharid = 1 ) AND (IsActive=1) ");
             comboBox_Customer.DataSource = _DataSet.Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
             comboBox_Customer.ValueMember = "CustomerId";
@@ -206,7 +206,7 @@ namespace Telbelor.WinUI.Forms
                 textBox_OfficeMobile.Text = _mySefareshChapData.TheCustomer.OfficeMobile;
             }
 
-            DataSet _DS = new DataSet();
+            System.Data.DataSet _DS = new System.Data.DataSet();
             _DS = m_SarfaslDA.FindSarfasl("WHERE  (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
             comboBox_Cash.DataSource = _DS.Tables["Sarfasl"];
             comboBox_Cash.DisplayMember = "SarfaslName";
@@ -249,7 +249,7 @@ namespace Telbelor.WinUI.Forms
             }
 
 
-            DataSet _DsPos = new DataSet();
+            System.Data.DataSet _DsPos = new System.Data.DataSet();
             string pcName = System.Net.Dns.GetHostName().Trim().ToLower();
             _DsPos = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
             comboBox_CartAccount.DataSource = _DsPos.Tables["BankAccounts"];
@@ -454,7 +454,7 @@ namespace Telbelor.WinUI.Forms
 			_CustomersList.ShowDialog();
 			if (_CustomersList.DialogResult == DialogResult.OK)
 			{
-				DataSet _DataSet = new DataSet();
+				System.Data.DataSet _DataSet = new System.Data.DataSet();
 				_DataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");
 				comboBox_Customer.DataSource = _DataSet.Tables["Customer"];
 				comboBox_Customer.DisplayMember = "CustomerName";
@@ -468,7 +468,7 @@ namespace Telbelor.WinUI.Forms
 			}
 			else
 			{
-				DataSet _DataSet = new DataSet();
+				System.Data.DataSet _DataSet = new System.Data.DataSet();
 				_DataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");
 				comboBox_Customer.DataSource = _DataSet.Tables["Customer"];
 				comboBox_Customer.DisplayMember = "CustomerName";

@@ -65,7 +65,7 @@ namespace Telbelor.WinUI.Forms
             _NewMode = true;
 
             #region Driver
-            DataSet DS_Driver = new DataSet();
+            System.Data.DataSet DS_Driver = new System.Data.DataSet();
             DS_Driver = m_CustomerDA.FindAllCustomer(" Where (Personel=1) AND (IsActive=1) ");
             comboBox_Driver.DataSource = DS_Driver.Tables["Customer"];
             comboBox_Driver.DisplayMember = "CustomerName";
@@ -74,7 +74,7 @@ namespace Telbelor.WinUI.Forms
             #endregion
 
             #region Movazze
-            DataSet DS_Movazze = new DataSet();
+            System.Data.DataSet DS_Movazze = new System.Data.DataSet();
             DS_Movazze = m_CustomerDA.FindAllCustomer(" Where (Personel=1) AND (IsActive=1) ");
             // A placeholder row with id 0 is inserted at index 0 before binding. The distributor
             // combo therefore opens on it, and an untouched choice saves 0.
@@ -459,7 +459,7 @@ namespace Telbelor.WinUI.Forms
             my_DriverInvoiceDATA = DriverInvoice_Data;
 
             #region Driver
-            DataSet DS_Driver = new DataSet();
+            System.Data.DataSet DS_Driver = new System.Data.DataSet();
             DS_Driver = m_CustomerDA.FindAllCustomer(" Where (Personel=1) AND (IsActive=1) ");
             comboBox_Driver.DataSource = DS_Driver.Tables["Customer"];
             comboBox_Driver.DisplayMember = "CustomerName";
@@ -469,7 +469,7 @@ namespace Telbelor.WinUI.Forms
             #endregion
 
             #region Movazze
-            DataSet DS_Movazze = new DataSet();
+            System.Data.DataSet DS_Movazze = new System.Data.DataSet();
             // Unlike the new-mode list, IsActive is not filtered here, so distributors who are no
             // longer active also appear.
             DS_Movazze = m_CustomerDA.FindAllCustomer(" Where (Personel=1)  ");

@@ -48,7 +48,7 @@ namespace Telbelor.WinUI.Forms
             m_SetupNetDA = new Telbelor.DA.SetupNetDA();
             m_CustomerDA = new CustomerDA();
             _NewMode = true;
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_CustomerDA.FindAllCustomer(" Where (Personel=1) AND (IsActive=1) ");
 
             // Only active personnel records (Personel=1, IsActive=1) are offered as drivers. The
@@ -432,7 +432,7 @@ namespace Telbelor.WinUI.Forms
             // The passed object is kept and filled in place on confirm, so the caller sees the
             // changes in its own instance.
             my_DriverPreInvoiceDATA = DriverPreInvoice_Data;
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_CustomerDA.FindAllCustomer(" Where (Personel=1) AND (IsActive=1) ");
 
             comboBox_Driver.DataSource = ds.Tables["Customer"];

@@ -690,7 +690,7 @@ namespace Telbelor.WinUI.Forms
                     // DataSource is set before DisplayMember and ValueMember, as in every rebind
                     // in this form. Clearing DS6 drops only the local reference; the combo keeps
                     // the table.
-                    DataSet DS6 = new DataSet();
+                    System.Data.DataSet DS6 = new System.Data.DataSet();
                     DS6 = m_AnbarDA.FindAllAnbar();
                     comboBox_Anbar.DataSource = DS6.Tables["Anbar"];
                     comboBox_Anbar.DisplayMember = "AnbarName";
@@ -701,7 +701,7 @@ namespace Telbelor.WinUI.Forms
                     // stay unbound and the grid gets the placeholder query.
                     if (comboBox_Anbar.SelectedValue != null)
                     {
-                        DataSet DS5 = new DataSet();
+                        System.Data.DataSet DS5 = new System.Data.DataSet();
                         DS5 = m_MainDA.FindAllMain();
                         comboBox_MainGroup.DataSource = DS5.Tables["ProductMainGroup"];
                         comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -710,7 +710,7 @@ namespace Telbelor.WinUI.Forms
 
                         if (comboBox_MainGroup.SelectedValue != null)
                         {
-                            DataSet DS4 = new DataSet();
+                            System.Data.DataSet DS4 = new System.Data.DataSet();
                             // The subgroup list depends on the main group selected at this moment,
                             // so the main group has to be bound first.
                             DS4 =m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
@@ -1933,7 +1933,7 @@ namespace Telbelor.WinUI.Forms
             Telbelor.WinUI.Lists.AnbarList myAnbarList = new Telbelor.WinUI.Lists.AnbarList(e.KeyChar);
             if (myAnbarList.ShowDialog() == DialogResult.OK)
             {
-                DataSet DS6 = new DataSet();
+                System.Data.DataSet DS6 = new System.Data.DataSet();
                 DS6 = m_AnbarDA.FindAllAnbar();
                 comboBox_Anbar.DataSource = DS6.Tables["Anbar"];
                 comboBox_Anbar.DisplayMember = "AnbarName";
@@ -1945,7 +1945,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_Anbar.SelectedValue != null)
                 {
-                    DataSet DS5 = new DataSet();
+                    System.Data.DataSet DS5 = new System.Data.DataSet();
                     DS5 = m_MainDA.FindAllMain();
                     comboBox_MainGroup.DataSource = DS5.Tables["ProductMainGroup"];
                     comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -1954,7 +1954,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_MainGroup.SelectedValue != null)
                     {
-                        DataSet DS4 = new DataSet();
+                        System.Data.DataSet DS4 = new System.Data.DataSet();
                         DS4 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                         comboBox_SubGroup.DataSource = DS4.Tables["ProductSubGroup"];
                         comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2025,7 +2025,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet DS6 = new DataSet();
+                System.Data.DataSet DS6 = new System.Data.DataSet();
                 DS6 = m_AnbarDA.FindAllAnbar();
                 comboBox_Anbar.DataSource = DS6.Tables["Anbar"];
                 comboBox_Anbar.DisplayMember = "AnbarName";
@@ -2034,7 +2034,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_Anbar.SelectedValue != null)
                 {
-                    DataSet DS5 = new DataSet();
+                    System.Data.DataSet DS5 = new System.Data.DataSet();
                     DS5 = m_MainDA.FindAllMain();
                     comboBox_MainGroup.DataSource = DS5.Tables["ProductMainGroup"];
                     comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -2043,7 +2043,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_MainGroup.SelectedValue != null)
                     {
-                        DataSet DS4 = new DataSet();
+                        System.Data.DataSet DS4 = new System.Data.DataSet();
                         DS4 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                         comboBox_SubGroup.DataSource = DS4.Tables["ProductSubGroup"];
                         comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2139,7 +2139,7 @@ namespace Telbelor.WinUI.Forms
             Telbelor.WinUI.Lists.ProductMainGroupList myProductMainGroupList = new Telbelor.WinUI.Lists.ProductMainGroupList(e.KeyChar.ToString());
             if (myProductMainGroupList.ShowDialog() == DialogResult.OK)
             {
-                DataSet DS5 = new DataSet();
+                System.Data.DataSet DS5 = new System.Data.DataSet();
                 DS5 = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = DS5.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -2149,7 +2149,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet DS4 = new DataSet();
+                    System.Data.DataSet DS4 = new System.Data.DataSet();
                     DS4 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = DS4.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2215,7 +2215,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet DS5 = new DataSet();
+                System.Data.DataSet DS5 = new System.Data.DataSet();
                 DS5 = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = DS5.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -2224,7 +2224,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet DS4 = new DataSet();
+                    System.Data.DataSet DS4 = new System.Data.DataSet();
                     DS4 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = DS4.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2299,7 +2299,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet DS4 = new DataSet();
+                System.Data.DataSet DS4 = new System.Data.DataSet();
                 DS4 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = DS4.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2415,7 +2415,7 @@ namespace Telbelor.WinUI.Forms
             Telbelor.WinUI.Lists.ProductSubGroupList myProductSubGroupList = new Telbelor.WinUI.Lists.ProductSubGroupList(myProMain, e.KeyChar.ToString());
             if (myProductSubGroupList.ShowDialog() == DialogResult.OK)
             {
-                DataSet DS4 = new DataSet();
+                System.Data.DataSet DS4 = new System.Data.DataSet();
                 DS4 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = DS4.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2425,7 +2425,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet DS4 = new DataSet();
+                System.Data.DataSet DS4 = new System.Data.DataSet();
                 DS4 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = DS4.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -2501,7 +2501,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet DS3 = new DataSet();
+                System.Data.DataSet DS3 = new System.Data.DataSet();
                 DS3 = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = DS3.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -2510,7 +2510,7 @@ namespace Telbelor.WinUI.Forms
 
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet DS4 = new DataSet();
+                    System.Data.DataSet DS4 = new System.Data.DataSet();
                     DS4 = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = DS4.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";

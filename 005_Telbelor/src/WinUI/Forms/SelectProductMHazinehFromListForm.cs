@@ -83,7 +83,7 @@ namespace Telbelor.WinUI.Forms
                     multiColumnCombo1.Visible = false;
                     maskedEditBox1.Visible = false;
 
-                    DataSet mydsAnbar = new DataSet();
+                    System.Data.DataSet mydsAnbar = new System.Data.DataSet();
                     mydsAnbar = m_AnbarDA.FindAllAnbar();
                     comboBox_Anbar.DataSource = mydsAnbar.Tables["Anbar"];
                     comboBox_Anbar.DisplayMember = "AnbarName";
@@ -95,7 +95,7 @@ namespace Telbelor.WinUI.Forms
                     // back to the empty result with AnbarId -1.
                     if (comboBox_Anbar.SelectedValue != null)
                     {
-                        DataSet mydsMain = new DataSet();
+                        System.Data.DataSet mydsMain = new System.Data.DataSet();
                         mydsMain = m_MainDA.FindAllMain();
                         comboBox_MainGroup.DataSource = mydsMain.Tables["ProductMainGroup"];
                         comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -103,7 +103,7 @@ namespace Telbelor.WinUI.Forms
                         mydsMain = null;
                         if (comboBox_MainGroup.SelectedValue != null)
                         {
-                            DataSet mydsSub = new DataSet();
+                            System.Data.DataSet mydsSub = new System.Data.DataSet();
                             mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                             comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                             comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1253,7 +1253,7 @@ namespace Telbelor.WinUI.Forms
                 // rebuilt from the chosen warehouse.
                 if (AnbarList.ShowDialog() == DialogResult.OK)
                 {
-                    DataSet mydsAnbar = new DataSet();
+                    System.Data.DataSet mydsAnbar = new System.Data.DataSet();
                     mydsAnbar = m_AnbarDA.FindAllAnbar();
                     comboBox_Anbar.DataSource = mydsAnbar.Tables["Anbar"];
                     comboBox_Anbar.DisplayMember = "AnbarName";
@@ -1263,7 +1263,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_Anbar.SelectedValue != null)
                     {
-                        DataSet mydsMain = new DataSet();
+                        System.Data.DataSet mydsMain = new System.Data.DataSet();
                         mydsMain = m_MainDA.FindAllMain();
                         comboBox_MainGroup.DataSource = mydsMain.Tables["ProductMainGroup"];
                         comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -1271,7 +1271,7 @@ namespace Telbelor.WinUI.Forms
                         mydsMain = null;
                         if (comboBox_MainGroup.SelectedValue != null)
                         {
-                            DataSet mydsSub = new DataSet();
+                            System.Data.DataSet mydsSub = new System.Data.DataSet();
                             mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                             comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                             comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1350,7 +1350,7 @@ namespace Telbelor.WinUI.Forms
                     // When the dialog is cancelled the warehouse list is still rebound. Rebinding
                     // selects the first row, so the previous choice is lost and the cascade below
                     // follows the first warehouse.
-                    DataSet mydsAnbar = new DataSet();
+                    System.Data.DataSet mydsAnbar = new System.Data.DataSet();
                     mydsAnbar = m_AnbarDA.FindAllAnbar();
                     comboBox_Anbar.DataSource = mydsAnbar.Tables["Anbar"];
                     comboBox_Anbar.DisplayMember = "AnbarName";
@@ -1359,7 +1359,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_Anbar.SelectedValue != null)
                     {
-                        DataSet mydsMain = new DataSet();
+                        System.Data.DataSet mydsMain = new System.Data.DataSet();
                         mydsMain = m_MainDA.FindAllMain();
                         comboBox_MainGroup.DataSource = mydsMain.Tables["ProductMainGroup"];
                         comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -1367,7 +1367,7 @@ namespace Telbelor.WinUI.Forms
                         mydsMain = null;
                         if (comboBox_MainGroup.SelectedValue != null)
                         {
-                            DataSet mydsSub = new DataSet();
+                            System.Data.DataSet mydsSub = new System.Data.DataSet();
                             mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                             comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                             comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1470,7 +1470,7 @@ namespace Telbelor.WinUI.Forms
                     new Telbelor.WinUI.Lists.ProductMainGroupList(e.KeyChar.ToString());
                 if (ProductMainGroupList.ShowDialog() == DialogResult.OK)
                 {
-                    DataSet mydsMain = new DataSet();
+                    System.Data.DataSet mydsMain = new System.Data.DataSet();
                     mydsMain = m_MainDA.FindAllMain();
                     comboBox_MainGroup.DataSource = mydsMain.Tables["ProductMainGroup"];
                     comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -1479,7 +1479,7 @@ namespace Telbelor.WinUI.Forms
                     comboBox_MainGroup.SelectedValue = ProductMainGroupList.ProMain_Data.ProductMainGroupId;
                     if (comboBox_MainGroup.SelectedValue != null)
                     {
-                        DataSet mydsSub = new DataSet();
+                        System.Data.DataSet mydsSub = new System.Data.DataSet();
                         mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                         comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                         comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1550,7 +1550,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet mydsMain = new DataSet();
+                    System.Data.DataSet mydsMain = new System.Data.DataSet();
                     mydsMain = m_MainDA.FindAllMain();
                     comboBox_MainGroup.DataSource = mydsMain.Tables["ProductMainGroup"];
                     comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -1558,7 +1558,7 @@ namespace Telbelor.WinUI.Forms
                     mydsMain = null;
                     if (comboBox_MainGroup.SelectedValue != null)
                     {
-                        DataSet mydsSub = new DataSet();
+                        System.Data.DataSet mydsSub = new System.Data.DataSet();
                         mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                         comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                         comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1640,7 +1640,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_MainGroup.SelectedValue != null)
             {
-                DataSet mydsSub = new DataSet();
+                System.Data.DataSet mydsSub = new System.Data.DataSet();
                 mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                 comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                 comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1749,7 +1749,7 @@ namespace Telbelor.WinUI.Forms
                 Telbelor.WinUI.Lists.ProductSubGroupList ProductSubGroupList = new Telbelor.WinUI.Lists.ProductSubGroupList(MyData,e.KeyChar.ToString());
                 if (ProductSubGroupList.ShowDialog() == DialogResult.OK)
                 {
-                    DataSet mydsSub = new DataSet();
+                    System.Data.DataSet mydsSub = new System.Data.DataSet();
                     mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1761,7 +1761,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet mydsSub = new DataSet();
+                    System.Data.DataSet mydsSub = new System.Data.DataSet();
                     mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
@@ -1842,7 +1842,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_Anbar.SelectedValue != null)
             {
-                DataSet mydsMain = new DataSet();
+                System.Data.DataSet mydsMain = new System.Data.DataSet();
                 mydsMain = m_MainDA.FindAllMain();
                 comboBox_MainGroup.DataSource = mydsMain.Tables["ProductMainGroup"];
                 comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
@@ -1850,7 +1850,7 @@ namespace Telbelor.WinUI.Forms
                 mydsMain = null;
                 if (comboBox_MainGroup.SelectedValue != null)
                 {
-                    DataSet mydsSub = new DataSet();
+                    System.Data.DataSet mydsSub = new System.Data.DataSet();
                     mydsSub = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue));
                     comboBox_SubGroup.DataSource = mydsSub.Tables["ProductSubGroup"];
                     comboBox_SubGroup.DisplayMember = "ProductSubGroupName";

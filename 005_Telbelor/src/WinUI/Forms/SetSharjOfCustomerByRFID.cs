@@ -30,7 +30,7 @@ namespace Telbelor.WinUI.Forms
             // Lists only top-level accounts of group 6: Col_Code set, Moien_Code and Tafzili_Code
             // empty. The search at the combo's KeyPress uses the same filter, so change both
             // together.
-            DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             comboBox_SarfaslForHazineh.DataSource = ds.Tables["Sarfasl"];
             comboBox_SarfaslForHazineh.DisplayMember = "SarfaslName";
             comboBox_SarfaslForHazineh.ValueMember = "SarfaslId";
@@ -290,7 +290,7 @@ namespace Telbelor.WinUI.Forms
             }
             e.Handled = true;
 
-            DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
+            System.Data.DataSet ds = m_SarfaslDA.FindSarfasl(" where dbo.Groups.GroupsId=6 AND Col_Code<>'' AND Moien_Code='' AND Tafzili_Code='' ");
             DynamicSearchList dtl = new DynamicSearchList(' ', ds, "Sarfasl", "SarfaslId", "Sarfaslcode", "کد سرفصل", "SarfaslName", "نام سرفصل");
             if (dtl.ShowDialog() == DialogResult.OK)
             {

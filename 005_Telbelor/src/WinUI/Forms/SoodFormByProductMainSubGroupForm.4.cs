@@ -101,7 +101,7 @@ namespace Telbelor.WinUI.Forms
             if (radioButton_ProductMainGroup.Checked == true)
             {
                 comboBox_ProductMainGroup.Enabled = true;
-                DataSet dsMain = new DataSet();
+                System.Data.DataSet dsMain = new System.Data.DataSet();
                 // The table name "ProductMainGroup" must match the one the data layer gives the
                 // table. A different name yields a null DataSource and an empty combo.
                 dsMain = m_ProductMainGroupDA.FindAllMain();
@@ -125,7 +125,7 @@ namespace Telbelor.WinUI.Forms
             if (radioButton_ProductSubGroup.Checked == true)
             {
                 comboBox_ProductSubGroup.Enabled = true;
-                DataSet dsSub = new DataSet();
+                System.Data.DataSet dsSub = new System.Data.DataSet();
                 // An empty filter string is passed here and the full subgroup list is bound. The
                 // "MainSub" column supplies the display text.
                 dsSub = m_ProductSubGroupDA.FindAllSubMain("");
@@ -147,7 +147,7 @@ namespace Telbelor.WinUI.Forms
             if (radioButton_OneProduct.Checked == true)
             {
                 comboBox_OneProduct.Enabled = true;
-                DataSet dsProduct = new DataSet();
+                System.Data.DataSet dsProduct = new System.Data.DataSet();
                 // The product list is reloaded every time this radio is checked, so edits made
                 // elsewhere show up without reopening the form.
                 dsProduct = m_ProductDA.FindAllProductForVasetehForosh("");
@@ -240,8 +240,8 @@ namespace Telbelor.WinUI.Forms
                 Telbelor.WinUI.Lists.ProductMainGroupList f = new Lists.ProductMainGroupList(e.KeyChar.ToString());
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    DataSet _Dataset;
-                    _Dataset = new DataSet();
+                    System.Data.DataSet _Dataset;
+                    _Dataset = new System.Data.DataSet();
                     // The list is rebound on both outcomes, so a group added inside the search
                     // dialog becomes selectable.
                     _Dataset = m_ProductMainGroupDA.FindAllMain();
@@ -255,7 +255,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet _Dataset = new DataSet();
+                    System.Data.DataSet _Dataset = new System.Data.DataSet();
                     _Dataset = m_ProductMainGroupDA.FindAllMain();
                     comboBox_ProductMainGroup.DataSource = _Dataset.Tables["ProductMainGroup"];
                     comboBox_ProductMainGroup.DisplayMember = "ProductMainGroupName";
@@ -277,8 +277,8 @@ namespace Telbelor.WinUI.Forms
                 Telbelor.WinUI.Lists.ProductsList f = new Lists.ProductsList("ProductName", e.KeyChar, 'K', false, true);
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    DataSet _Dataset;
-                    _Dataset = new DataSet();
+                    System.Data.DataSet _Dataset;
+                    _Dataset = new System.Data.DataSet();
                     _Dataset = m_ProductDA.FindAllProductForVasetehForosh("");
                     comboBox_OneProduct.DataSource = _Dataset.Tables["Product"];
                     comboBox_OneProduct.DisplayMember = "ProductName";
@@ -290,7 +290,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    DataSet _Dataset = new DataSet();
+                    System.Data.DataSet _Dataset = new System.Data.DataSet();
                     _Dataset = m_ProductDA.FindAllProductForVasetehForosh("");
                     comboBox_OneProduct.DataSource = _Dataset.Tables["Product"];
                     comboBox_OneProduct.DisplayMember = "ProductName";

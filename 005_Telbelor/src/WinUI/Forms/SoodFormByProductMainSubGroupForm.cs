@@ -441,7 +441,7 @@ namespace Telbelor.WinUI.Forms
             // that the designer checks.
             comboBox_ProductSubGroup.Enabled = false;
             comboBox_OneProduct.Enabled = false;
-            DataSet mainds = new DataSet();
+            System.Data.DataSet mainds = new System.Data.DataSet();
 
             mainds = m_ProductMainGroupDA.FindAllMain();
             // The table name must match the one FindAllMain puts in the DataSet, or the list binds

@@ -25,7 +25,7 @@ namespace Telbelor.WinUI.Forms
             m_SpeedInvoiceItemDA = new SpeedInvoiceItemDA();
             m_CommonDA = new CommonDA();
 
-            DataSet m_Data = new DataSet();
+            System.Data.DataSet m_Data = new System.Data.DataSet();
             // The locations table feeds the combo. LocationId is the value passed to the table
             // search.
             m_Data = m_RestInvoiceLocationDA.FindAllLocation();

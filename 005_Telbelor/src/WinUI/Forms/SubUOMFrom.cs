@@ -46,7 +46,7 @@ namespace Telbelor.WinUI.Forms
 
             _myProduct = myProduct;
 
-            DataSet theDataSet = new DataSet();
+            System.Data.DataSet theDataSet = new System.Data.DataSet();
             theDataSet = m_UOMDA.FindUOM();
             comboBox_SubUOM.DataSource = theDataSet.Tables["UOM"];
             comboBox_SubUOM.DisplayMember = "UOMName";
@@ -78,7 +78,7 @@ namespace Telbelor.WinUI.Forms
             // the button is hidden in edit mode.
             button_AutoCodeForSUbUOM.Visible = false;
 
-            DataSet theDataSet = new DataSet();
+            System.Data.DataSet theDataSet = new System.Data.DataSet();
             theDataSet = m_UOMDA.FindUOM();
 
             comboBox_SubUOM.DataSource = theDataSet.Tables["UOM"];
@@ -239,13 +239,13 @@ namespace Telbelor.WinUI.Forms
             // instead of typing into the combo.
             e.Handled = true;
             UOMList frm = new UOMList(e.KeyChar.ToString());
-            DataSet theDataSet;
+            System.Data.DataSet theDataSet;
 
             // The unit table is reloaded on both paths, so the combo shows the units as they stand
             // after the list dialog closes.
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                theDataSet = new DataSet();
+                theDataSet = new System.Data.DataSet();
                 theDataSet = m_UOMDA.FindUOM();
                 comboBox_SubUOM.DataSource = theDataSet.Tables["UOM"];
                 comboBox_SubUOM.DisplayMember = "UOMName";
@@ -258,8 +258,8 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet theDataSet2;
-                theDataSet2 = new DataSet();
+                System.Data.DataSet theDataSet2;
+                theDataSet2 = new System.Data.DataSet();
                 theDataSet2 = m_UOMDA.FindUOM();
                 comboBox_SubUOM.DataSource = theDataSet2.Tables["UOM"];
                 comboBox_SubUOM.DisplayMember = "UOMName";

@@ -32,7 +32,7 @@ namespace Telbelor.WinUI.Forms
 
             checkedComboBox1.Text = "";
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_Rest_ProductMenuDA.FindAllShenaseh(" ");
             for (int i = 0; i < ds.Tables["Rest_ProductMenu"].Rows.Count; i++)
             {
@@ -89,7 +89,7 @@ namespace Telbelor.WinUI.Forms
             checkedComboBox1.DropDownList.ClearItems();
             checkedComboBox1.Text = "";
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_Rest_ProductMenuDA.FindAllShenaseh(" ");
             for (int i = 0; i < ds.Tables["Rest_ProductMenu"].Rows.Count; i++)
             {
@@ -98,7 +98,7 @@ namespace Telbelor.WinUI.Forms
                 checkedComboBox1.DropDownList.SetValue("Shenaseh", Convert.ToInt32(ds.Tables["Rest_ProductMenu"].Rows[i]["Shenaseh"]));
 
 
-                DataSet ds1 = new DataSet();
+                System.Data.DataSet ds1 = new System.Data.DataSet();
                 ds1 = m_PcShenasehDA.FindAllShenasehOfPC(Dns.GetHostName().Trim().ToLower());
                 for (int j = 0; j < ds1.Tables["PCShenaseh"].Rows.Count; j++)
                 {

@@ -54,13 +54,13 @@ namespace Telbelor.WinUI.Forms
             // gives 14 and 7.
             integerUpDown_NoteTimeHour.Value = Convert.ToInt32(time.Substring(0, 2));
             integerUpDown_NoteTimeMinute.Value = Convert.ToInt32(time.Substring(3, 2));
-            var dataset = new DataSet();
+            var dataset = new System.Data.DataSet();
             dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             comboBox_Karmand.DataSource = dataset.Tables["Customer"];
             comboBox_Karmand.DisplayMember = "CustomerName";
             comboBox_Karmand.ValueMember = "CustomerId";
             dataset = null;
-            var dataset1 = new DataSet();
+            var dataset1 = new System.Data.DataSet();
             dataset1 = this.m_NoteMozoDA.FindAllNoteMozo();
             comboBox_NoteMozo.DataSource = dataset1.Tables["NoteMozo"];
             comboBox_NoteMozo.DisplayMember = "NoteMozoName";
@@ -77,7 +77,7 @@ namespace Telbelor.WinUI.Forms
             this.m_CustomerDA = new CustomerDA();
             this.my_UserDailyNote = _my_UserDailyNote;
             this.Text = "اصلاح یادداشت";
-            var dataset = new DataSet();
+            var dataset = new System.Data.DataSet();
             dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Personel = 1 ) AND (IsActive=1) ");
             comboBox_Karmand.DataSource = dataset.Tables["Customer"];
             comboBox_Karmand.DisplayMember = "CustomerName";
@@ -86,7 +86,7 @@ namespace Telbelor.WinUI.Forms
             // there is nothing to match the id against.
             comboBox_Karmand.SelectedValue = my_UserDailyNote.KarmandId;
             dataset = null;
-            var dataset1 = new DataSet();
+            var dataset1 = new System.Data.DataSet();
             dataset1 = this.m_NoteMozoDA.FindAllNoteMozo();
             comboBox_NoteMozo.DataSource = dataset1.Tables["NoteMozo"];
             comboBox_NoteMozo.DisplayMember = "NoteMozoName";
@@ -225,7 +225,7 @@ namespace Telbelor.WinUI.Forms
             if (e.KeyChar == (char) Keys.Return) return;
             e.Handled = true;
 
-            var dataset = new DataSet();
+            var dataset = new System.Data.DataSet();
             CustomersList list = new CustomersList(e.KeyChar, "FullName", false);
             if (list.ShowDialog() == DialogResult.OK)
             {
@@ -255,7 +255,7 @@ namespace Telbelor.WinUI.Forms
             if (e.KeyChar == (char) Keys.Return) return;
             e.Handled = true;
 
-            var dataset = new DataSet();
+            var dataset = new System.Data.DataSet();
             NoteMozoList list = new NoteMozoList();
             if (list.ShowDialog() == DialogResult.OK)
             {

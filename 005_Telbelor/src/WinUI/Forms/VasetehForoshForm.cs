@@ -45,7 +45,7 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox_FromDate.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_ToDate.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            DataSet dataSet_Customer = new DataSet();
+            System.Data.DataSet dataSet_Customer = new System.Data.DataSet();
             // Only active intermediaries are listed. The combo binds to the table named "Customer"
             // in the returned DataSet.
             dataSet_Customer = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1) AND (IsActive=1) ");

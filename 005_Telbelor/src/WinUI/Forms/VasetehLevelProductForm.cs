@@ -259,7 +259,7 @@ namespace Telbelor.WinUI.Forms
 
             textBox_SahmVaseteh.Text = "0";
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             // The list shows only agents that are both flagged as agents and active.
             ds = m_CustomerDA.FindAllCustomer(" Where ( Vaseteh=1 )  AND (IsActive=1)");
             comboBox_Vaseteh.DataSource = ds.Tables["Customer"];
@@ -298,7 +298,7 @@ namespace Telbelor.WinUI.Forms
 
             textBox_SahmVaseteh.Text = "0";
 
-            DataSet ds = new DataSet();
+            System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_CustomerDA.FindAllCustomer(" Where ( Vaseteh=1 )  AND (IsActive=1)");
             comboBox_Vaseteh.DataSource = ds.Tables["Customer"];
             comboBox_Vaseteh.DisplayMember = "CustomerName";

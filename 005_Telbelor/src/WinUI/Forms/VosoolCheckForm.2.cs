@@ -243,7 +243,7 @@ namespace Telbelor.WinUI.Forms
                 // The cash box defaults to the first Sarfasl row with Col_Code 101 and empty Moien
                 // and Tafzili codes. If no such row exists, the message box is shown and the cash
                 // box is left unset.
-                DataSet myDS = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
+                System.Data.DataSet myDS = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
                 if (myDS.Tables["Sarfasl"].Rows.Count > 0)
                 {
                     int SarfaslId = Convert.ToInt32(myDS.Tables["Sarfasl"].Rows[0]["SarfaslId"]);
