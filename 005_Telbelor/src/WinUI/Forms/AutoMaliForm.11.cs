@@ -22,6 +22,7 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class AutoMaliForm : BaseForm1
     {
+        private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
 
         /// <summary>
         /// Sends the amount in numericEditBox_Pos to the POS terminal of the selected bank account.

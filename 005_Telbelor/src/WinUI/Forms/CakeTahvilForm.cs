@@ -12,6 +12,7 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class CakeTahvilForm : BaseForm1
     {
+        private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
 
         private void button_SendToPos_Click(object sender, EventArgs e)
         {

@@ -19,6 +19,7 @@ namespace Telbelor.WinUI.Forms
 {
     partial class InvoiceForm
     {
+        private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
         #region Payments
 
         /// <summary>

@@ -22,6 +22,7 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceMaliForm : BaseForm1
     {
+        private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
         /// <summary>
         /// Click handler for the send-to-terminal button. It reads the terminal settings stored
         /// with the chosen bank account and starts one sale on that bank's terminal. Each bank

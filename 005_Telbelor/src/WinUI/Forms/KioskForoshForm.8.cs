@@ -23,6 +23,7 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class KioskForoshForm : Form
     {
+        private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
         /// <summary>
         /// Starts a card sale for the amount due on the bank terminal set in
         /// MyAccount.TheBankAccount_Pos. PosName picks the terminal family, and ConnectionType

@@ -11,6 +11,7 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class ReceptionForm : BaseForm1
     {
+        private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
         //دکمه ارسال به پوز
 
         void button_SendToPos_Click(object sender, EventArgs e)

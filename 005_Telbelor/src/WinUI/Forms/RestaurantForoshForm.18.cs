@@ -12,6 +12,7 @@ namespace Telbelor.WinUI.Forms
     /// </summary>
     public partial class RestaurantForoshForm : Form
     {
+        private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
         /// <summary>
         /// Sends the amount in numericEditBox_Pos to the terminal of the bank account chosen in
         /// comboBox_CartBank. The account's PosName picks the protocol and its ConnectionType picks

@@ -287,7 +287,7 @@ namespace Telbelor.WinUI.Forms
                     _Error = true;
                     return;
                 }
-                rpt.PrintOptions.PaperSource = PaperSource.Auto;
+                rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
                 rpt.SetDataSource(dsGrid1);
                 // The viewer stays hidden. Binding the report here loads it while the splash is
                 // showing.
