@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace Telbelor.WinUI.Forms
+{
+    /// <summary>
+    /// Written from its callers (ManualSanadForm.6.cs): the constructors and members they use.
+    /// </summary>
+    public class SearchInManualSanadForm : Form
+    {
+        public int _LastIndex;
+        public SearchInManualSanadForm() { }
+    }
+}
