@@ -7,15 +7,8 @@ using Telbelor.Model.Data;
 using Telbelor.DA;
 using System.Timers;
 using System.Drawing.Printing;
-using Kiccc.PcPos.PosPrint;
-using Kiccc.PcPos.Kds.Protokol;
-using Kiccc.PcPos.Kds;
 
-using Ens.PcPos;
-using PEC.Server;
-using PEC.Client;
 
-using EnsPcPos;
 using System.IO.Ports;
 
 using System.Net;

@@ -1,4 +1,3 @@
-using PcTransaction;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.IO.Ports;
@@ -6,12 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Janus.Windows.GridEX;
 using System.Drawing;
-using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms;
-using GMap.NET;
-using GMap.NET.WindowsForms.ToolTips;
 using System.ServiceProcess;
-using AxInterop.TINYLib;
 using System.Drawing.Printing;
 using Telbelor.Model.Data.KFCQRBarcode;
 using Newtonsoft.Json;

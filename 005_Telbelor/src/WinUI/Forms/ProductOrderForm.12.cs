@@ -13,12 +13,7 @@ using System.IO.Pipes;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Kiccc.Ing.PcPos;
-using Kiccc.Ing.PcPos.Models;
-using POS_PC.Controller;
-using POS_PC.Enum;
 using PcPosClassLibrary;
-using POS_PC.Models;
-using POS_PC.WinUi.Forms;
 
 
 namespace Telbelor.WinUI.Forms

@@ -7,7 +7,6 @@ using Telbelor.DA;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
-using SSP1126.PcPos.Net2;
 
 namespace Telbelor.WinUI.Forms
 {
@@ -244,7 +243,7 @@ namespace Telbelor.WinUI.Forms
                 // The cash box defaults to the first Sarfasl row with Col_Code 101 and empty Moien
                 // and Tafzili codes. If no such row exists, the message box is shown and the cash
                 // box is left unset.
-                DataSet myDS = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
+                System.Data.DataSet myDS = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ");
                 if (myDS.Tables["Sarfasl"].Rows.Count > 0)
                 {
                     int SarfaslId = Convert.ToInt32(myDS.Tables["Sarfasl"].Rows[0]["SarfaslId"]);
