@@ -7,6 +7,11 @@
 // "sale vazni plu hour minute second year month day factor price weight item", "badsum" (next
 // answer has a wrong checksum), "silent" (next command gets no answer). Products written with
 // SetKala are kept and read back with GetKala; queued sales go out with SendFactorItems.
+// It also answers the old protocol (0, 0, command, data length, CRC, then data in CRC'd groups
+// of four; layout as in the driver's SolriVel.Receive.cs): weight, version, scale info (model 14,
+// capacity 30, serial 100200300), clock, ActivateScale (the next queued sale, else a plain ack)
+// and ReadSaleMemory n (the n-th sale given, from 1); other commands get a plain ack.
+// "clear" forgets the sales.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,7 +25,8 @@ static class Program
     static int weight;
     static bool badSum, silent;
     static readonly Dictionary<short, byte[]> kala = new Dictionary<short, byte[]>();
-    static readonly Queue<byte[]> sales = new Queue<byte[]>();
+    static readonly List<byte[]> sales = new List<byte[]>();
+    static int sent;
     static readonly object gate = new object();
 
     static void Main(string[] args)
@@ -68,6 +74,11 @@ static class Program
             badSum = true;
         else if (w[0] == "silent")
             silent = true;
+        else if (w[0] == "clear")
+        {
+            sales.Clear();
+            sent = 0;
+        }
         else if (w[0] == "sale")
         {
             var s = new List<byte> { byte.Parse(w[1]) };
@@ -79,7 +90,7 @@ static class Program
             s.AddRange(BitConverter.GetBytes(uint.Parse(w[10])));
             s.AddRange(BitConverter.GetBytes(uint.Parse(w[11])));
             s.Add(byte.Parse(w[12]));
-            sales.Enqueue(s.ToArray());
+            sales.Add(s.ToArray());
         }
     }
 
@@ -92,22 +103,24 @@ static class Program
         {
             for (int i = 0; i < n; i++)
                 buf.Add(chunk[i]);
-            while (buf.Count > 2)
+            while (buf.Count > 3)
             {
-                if ((buf[0] != 77 && buf[0] != 27) || buf[2] < 4)
+                bool old = buf[0] == 0 && buf[1] == 0;
+                int len = old ? 5 + (buf[3] + 3) / 4 * 5 : buf[2];
+                if (!old && ((buf[0] != 77 && buf[0] != 27) || len < 4))
                 {
                     buf.RemoveAt(0);
                     continue;
                 }
-                if (buf.Count < buf[2])
+                if (buf.Count < len)
                     break;
-                byte[] f = buf.GetRange(0, buf[2]).ToArray();
+                byte[] f = buf.GetRange(0, len).ToArray();
                 buf.RemoveRange(0, f.Length);
-                if (f[1] != Sum(f))
+                if (old ? !Sealed(f) : f[1] != Sum(f))
                     continue;
                 byte[] a;
                 lock (gate)
-                    a = Answer(f);
+                    a = old ? OldAnswer(f) : Answer(f);
                 if (a == null)
                     continue;
                 s.Write(a, 0, a.Length);
@@ -147,9 +160,9 @@ static class Program
                 break;
             case 0x64:
                 var items = new List<byte> { 0 };
-                while (items[0] < f[4] && sales.Count > 0)
+                while (items[0] < f[4] && sent < sales.Count)
                 {
-                    items.AddRange(sales.Dequeue());
+                    items.AddRange(sales[sent++]);
                     items[0]++;
                 }
                 d = items.ToArray();
@@ -164,6 +177,74 @@ static class Program
         a[1] = (byte)(Sum(a) + (badSum ? 1 : 0));
         badSum = false;
         return a;
+    }
+
+    static byte[] OldAnswer(byte[] f)
+    {
+        if (silent)
+        {
+            silent = false;
+            return null;
+        }
+        byte ack = 170;
+        byte[] d = new byte[0];
+        var pc = new System.Globalization.PersianCalendar();
+        DateTime t = DateTime.Now;
+        switch (f[2])
+        {
+            case 35: ack = 36; d = new[] { (byte)(weight >> 24), (byte)(weight >> 16), (byte)(weight >> 8), (byte)weight }; break;
+            case 37: ack = 38; d = new byte[] { 0, 46, 0, 1, 4 }; break;
+            case 15: ack = 16; d = Encoding.ASCII.GetBytes("  100200300"); d[0] = 14; d[1] = 30; break;
+            case 18: ack = 29; d = new[] { f[5], f[6], f[7], f[8], f[10] }; break;
+            case 28: ack = 29; d = new[] { (byte)t.Minute, (byte)t.Hour, (byte)pc.GetDayOfMonth(t), (byte)pc.GetMonth(t), (byte)(pc.GetYear(t) % 100) }; break;
+            case 19:
+                int i = f[3] == 2 ? (f[5] << 8 | f[6]) - 1 : sent;
+                if (i < 0 || i >= sales.Count)
+                    break;
+                byte[] s = sales[i];
+                d = new[] { s[0], s[2], s[1], s[11], s[10], s[14], s[13], s[12], s[17], s[16] };
+                sent += f[3] == 1 ? 1 : 0;
+                break;
+        }
+        var a = new byte[5 + (d.Length + 3) / 4 * 5];
+        a[2] = ack;
+        a[3] = (byte)d.Length;
+        for (int k = 0; k < d.Length; k++)
+            a[5 + k / 4 * 5 + k % 4] = d[k];
+        Sealed(a);
+        a[4] += (byte)(badSum ? 1 : 0);
+        badSum = false;
+        return a;
+    }
+
+    // The old protocol's CRC of each group of four (the driver's CRC: division by 137 as it
+    // shifts 24 bits through); Sealed fills in every fifth byte and tells whether all were right.
+    static bool Sealed(byte[] a)
+    {
+        bool ok = true;
+        for (int p = 0; p + 4 < a.Length; p += 5)
+        {
+            uint m = (uint)(a[p] << 24 | a[p + 1] << 16 | a[p + 2] << 8 | a[p + 3]), r;
+            for (int i = 0, s; i < 24; i += s)
+            {
+                r = (m >> 24) ^ 137;
+                s = Math.Min(8 - Bits(r), 24 - i);
+                m = (r << 24 | m & 0xFFFFFF) << s;
+            }
+            r = m >> 24;
+            byte c = (byte)(Bits(r) == 8 ? r ^ 137 : r);
+            ok &= a[p + 4] == c;
+            a[p + 4] = c;
+        }
+        return ok;
+    }
+
+    static int Bits(uint x)
+    {
+        int n = 0;
+        for (; x > 0; x >>= 1)
+            n++;
+        return n;
     }
 
     // The scale's checksum: from byte 2 on, rotate the sum right by one bit, then add the byte.

@@ -48,6 +48,7 @@ namespace Scale.Tests
                 Assert.True(dll.AddScaleBySerialPort);
                 List<object[]> received = null;
                 dll.ReceiveSalePacketEvent += rows => { received = rows; return true; };
+                scale.Say("clear");
                 scale.Say("sale 0 12 10 30 5 1403 5 20 8 250000 1500 1");
                 Assert.True(dll.solriVels[5]._SendFactorItems(10, true));
                 var watch = Stopwatch.StartNew();
@@ -82,6 +83,7 @@ namespace Scale.Tests
                 dll = new NewDLL.NewSolriVel(false, "", 0, "COM5", 9600, true, true, false, true);
                 List<object[]> received = null;
                 dll.ReceiveSalePacketEvent += rows => { received = rows; return true; };
+                scale.Say("clear");
                 scale.Say("sale 0 12 10 30 5 1403 5 20 8 250000 1500 1");
                 scale.Say("sale 0 12 10 31 5 1403 5 20 9 250000 1500 1");
                 Assert.True(dll.solriVels[5]._SendFactorItems(10, true));

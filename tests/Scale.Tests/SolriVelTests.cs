@@ -69,6 +69,7 @@ namespace Scale.Tests
         {
             var s = OverTcp();
             s.IsDLLWithSale = true;
+            scale.Say("clear");
             scale.Say("sale 0 12 10 30 5 1403 5 20 7 250000 1500 1");
             Assert.True(s._SendFactorItems(10, true));
             Assert.Single(s.Sales);
@@ -96,6 +97,81 @@ namespace Scale.Tests
             scale.Say("silent");
             Assert.False(s._GetWeight());
             Assert.Equal(10, s.ErrValue);
+            s.Dispose();
+        }
+
+        private SolriVel.SolriVel OldOverTcp()
+        {
+            TcpClient client = scale.Connect();
+            var s = new SolriVel.SolriVel();
+            s.SolriVelFunction(true, "", "127.0.0.1", ref client, 0, false, true);
+            return s;
+        }
+
+        [Fact]
+        public void ReadsTheWeightWithTheOldProtocol()
+        {
+            var s = OldOverTcp();
+            scale.Say("weight 2310");
+            Assert.True(s.ReadWeight());
+            Assert.Equal(2310, s.Weight);
+            s.Dispose();
+        }
+
+        [Fact]
+        public void ReadsTheScaleInfoWithTheOldProtocolOverThePty()
+        {
+            var s = new SolriVel.SolriVel();
+            TcpClient none = new TcpClient();
+            s.SolriVelFunction(false, System.IO.Path.Combine(scale.Dir, "COM5"), "", ref none, 9600, false, true);
+            Assert.True(s.ReadVersion());
+            Assert.True(s.ReadScaleInfo());
+            Assert.Equal("MDS14000", s.ModelName);
+            Assert.Equal("100200300", s.SerialNumber);
+            Assert.Equal(30, s.ScaleCapacity);
+            Assert.Equal(46u, s.Version1);
+            Assert.Equal(350, s.MemoryCapacity);
+            s.Dispose();
+        }
+
+        [Fact]
+        public void ReadsASaleFromTheSaleMemoryWithTheOldProtocol()
+        {
+            var s = OldOverTcp();
+            scale.Say("clear");
+            scale.Say("sale 1 12 10 30 5 1403 5 20 7 250000 3 1");
+            Assert.True(s.ReadSaleMemory(1));
+            Assert.Single(s.Sales);
+            Assert.Equal((byte)1, s.Sales[0].vazni);
+            Assert.Equal((ushort)12, s.Sales[0].memory);
+            Assert.Equal((ushort)7, s.Sales[0].factorNumber);
+            Assert.Equal(250000u, s.Sales[0].unitPrice);
+            Assert.Equal(3u, s.Sales[0].weigth);
+            Assert.Equal(11, s.SalesArray.Count);
+            s.Dispose();
+        }
+
+        [Fact]
+        public void ActivatingTheOldScaleBringsItsNextSale()
+        {
+            var s = OldOverTcp();
+            s.IsDLLWithSale = true;
+            scale.Say("clear");
+            scale.Say("sale 0 5 10 30 5 1403 5 20 9 120000 1500 1");
+            Assert.True(s.ActivateScale(10, false));
+            Assert.True(s.isReceivedSalePacket);
+            Assert.Equal((byte)1, s.SaleNumber);
+            Assert.Equal(1500u, s.Sales[0].weigth);
+            s.Dispose();
+        }
+
+        [Fact]
+        public void AWrongCrcInAnOldAnswerIsAnInvalidAnswer()
+        {
+            var s = OldOverTcp();
+            scale.Say("badsum");
+            Assert.False(s.ReadWeight());
+            Assert.Equal(7, s.ErrValue);
             s.Dispose();
         }
     }
