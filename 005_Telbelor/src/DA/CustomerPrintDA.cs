@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Telbelor.Model.PrintDATA;
 using Telbelor.Model.PrintDTO;
+using Telbelor.Model.DTO;
 
 namespace Telbelor.DA
 {

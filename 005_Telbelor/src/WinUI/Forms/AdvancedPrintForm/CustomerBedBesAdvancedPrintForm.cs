@@ -439,7 +439,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             tabControl1.SelectedTab = null;
             tabControl1.SelectedTab = tabControl1.TabPages["LastShow"];
 
-            IList<string> listOfTarh = m_AdvancedPrintSetupDA.GetListOfReportNameForUser(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting");
+            IList<string> listOfTarh = m_AdvancedPrintSetupDA.GetListOfReportNameForUser(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting");
 
             for (int I = 0; I < listOfTarh.Count; I++)
             {
@@ -456,7 +456,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             }
             comboBox_TarhPrint.SelectedIndex = 0;
 
-            string DefaultCustomerBedBesRepName = m_SetupNetDA.GetStringByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesRepDefaultName");
+            string DefaultCustomerBedBesRepName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "CustomerBedBesRepDefaultName");
             if (DefaultCustomerBedBesRepName == "")
             {
                 comboBox_TarhPrint.SelectedIndex = 0;
@@ -599,7 +599,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 newTable.Add(td);
 
             }
-            m_AdvancedPrintSetupDA.Update(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Text, newTable);
+            m_AdvancedPrintSetupDA.Update(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Text, newTable);
 
         }
 
@@ -609,7 +609,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm frm = new AdvancedPrintSetupSaveasEditForm();
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                IList<string> listOfReportName = m_AdvancedPrintSetupDA.GetListOfReportNameForUser(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting");
+                IList<string> listOfReportName = m_AdvancedPrintSetupDA.GetListOfReportNameForUser(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting");
                 for (int I = 0; I < listOfReportName.Count; I++)
                 {
                     if (frm._ReportName.Trim() == "LastShow" || frm._ReportName.Trim() == "tabPage_Default")
@@ -652,7 +652,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                         tab.Add(td);
                     }
-                    if (m_AdvancedPrintSetupDA.Insert(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", frm._ReportName, tab))
+                    if (m_AdvancedPrintSetupDA.Insert(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", frm._ReportName, tab))
                     {
                         tabControl1.TabPages.Add(frm._ReportName, frm._ReportName);
                     }
@@ -676,7 +676,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm frm = new AdvancedPrintSetupSaveasEditForm(tabControl1.SelectedTab.Text);
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                IList<string> listOfReportName = m_AdvancedPrintSetupDA.GetListOfReportNameForUser(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting");
+                IList<string> listOfReportName = m_AdvancedPrintSetupDA.GetListOfReportNameForUser(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting");
                 for (int I = 0; I < listOfReportName.Count; I++)
                 {
                     if (frm._ReportName.Trim() == "LastShow" || frm._ReportName.Trim() == "tabPage_Default")
@@ -699,7 +699,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 if (frm._ReportName.Trim().Replace('ي', 'ی') != "آخرین نمایش"
                     && frm._ReportName.Trim().Replace('ي', 'ی') != "پیش فرض")
                 {
-                    m_AdvancedPrintSetupDA.UpdateNameOfReport(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Name, frm._ReportName);
+                    m_AdvancedPrintSetupDA.UpdateNameOfReport(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Name, frm._ReportName);
                     tabControl1.TabPages[tabControl1.SelectedTab.Name].Name = frm._ReportName;
                     tabControl1.TabPages[tabControl1.SelectedTab.Name].Text = frm._ReportName;
 
@@ -718,7 +718,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (MessageBox.Show("آیا از حذف عنوان گزارش مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                m_AdvancedPrintSetupDA.Delete(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Name);
+                m_AdvancedPrintSetupDA.Delete(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Name);
                 tabControl1.TabPages.Remove(tabControl1.SelectedTab);
                 tabControl2.SelectedTab = tabControl2.TabPages["tabPage_Setting"];
             }
@@ -749,7 +749,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 newTable.Add(td);
 
             }
-            m_AdvancedPrintSetupDA.Update(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Text, newTable);
+            m_AdvancedPrintSetupDA.Update(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Text, newTable);
         }
 
         private void tabControl1_Selected(object sender, TabControlEventArgs e)
@@ -798,7 +798,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 if (e.TabPage.Name.Trim() == "LastShow")
                 {
-                    IList<Model.Data.PrintDATA.AdvancedPrintSetupDATA> result = m_AdvancedPrintSetupDA.GetByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", "آخرين نمايش");
+                    IList<Model.Data.PrintDATA.AdvancedPrintSetupDATA> result = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", "آخرين نمايش");
                     if (result.Count > 0)
                     {
                         fillmyTableGridData(result);
@@ -841,7 +841,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     gridEX_Table.Row = 0;
                     return;
                 }
-                IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> result1 = m_AdvancedPrintSetupDA.GetByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Name);
+                IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> result1 = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", tabControl1.SelectedTab.Name);
                 fillmyTableGridData(result1);
             }
 
@@ -856,7 +856,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             }
             comboBox_TarhPrint.SelectedIndex = 0;
 
-            string DefaultCustomerBedBesRepName = m_SetupNetDA.GetStringByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesRepDefaultName");
+            string DefaultCustomerBedBesRepName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "CustomerBedBesRepDefaultName");
             if (DefaultCustomerBedBesRepName == "")
             {
                 comboBox_TarhPrint.SelectedIndex = 0;
@@ -876,7 +876,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void comboBox_TarhPrint_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            m_SetupNetDA.UpdateString(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesRepDefaultName", comboBox_TarhPrint.Text);
+            m_SetupNetDA.UpdateString(HomePage.CurrentUser_Data.UserId, "CustomerBedBesRepDefaultName", comboBox_TarhPrint.Text);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -1276,7 +1276,7 @@ LEFT OUTER JOIN
         {
             if (MessageBox.Show("آیا از برگشت به تنظیمات پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                m_AdvancedPrintSetupDA.Delete(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", SafeFarsiStr("آخرین نمایش"));
+                m_AdvancedPrintSetupDA.Delete(HomePage.CurrentUser_Data.UserId, "CustomerBedBesSetting", SafeFarsiStr("آخرین نمایش"));
                 myTableChenged = false;
                 this.Close();
             }

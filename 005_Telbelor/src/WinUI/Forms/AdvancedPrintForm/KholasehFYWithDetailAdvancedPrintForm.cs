@@ -482,7 +482,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             this.tabControl1.SelectedTab = null;
             this.tabControl1.SelectedTab = this.tabControl1.TabPages["LastShow"];
 
-            IList<string> RepNames = m_AdvancedPrintSetupDA.GetListOfReportNameForUser(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting");
+            IList<string> RepNames = m_AdvancedPrintSetupDA.GetListOfReportNameForUser(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting");
 
             for (int i = 0; i < RepNames.Count; i++)
             {
@@ -506,7 +506,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
             // The per-user default layout name is chosen by the last committed combo selection. An
             // empty value keeps the first entry.
-            string mystr = m_SetupNetDA.GetStringByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailRepDefaultName");
+            string mystr = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailRepDefaultName");
 
             if (mystr == "")
             { comboBox_TarhPrint.SelectedIndex = 0; }
@@ -773,7 +773,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                 if ((myfrm._ReportName.Trim().Replace('ي', 'ی') != "آخرین نمایش") && (myfrm._ReportName.Trim().Replace('ي', 'ی') != "پیش فرض"))
                 {
-                    m_AdvancedPrintSetupDA.UpdateNameOfReport(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", this.tabControl1.SelectedTab.Name, myfrm._ReportName);
+                    m_AdvancedPrintSetupDA.UpdateNameOfReport(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", this.tabControl1.SelectedTab.Name, myfrm._ReportName);
                     // The Name is changed first, so this lookup through SelectedTab.Name finds the
                     // same tab under its new key and gives it a matching caption. User layout tabs
                     // always keep Name and Text equal.
@@ -794,7 +794,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             if (System.Windows.Forms.MessageBox.Show("آیا از حذف عنوان گزارش مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 // Deletion goes by the tab's Name. The tab is removed only after the delete call.
-                m_AdvancedPrintSetupDA.Delete(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", this.tabControl1.SelectedTab.Name);
+                m_AdvancedPrintSetupDA.Delete(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", this.tabControl1.SelectedTab.Name);
                 this.tabControl1.TabPages.Remove(this.tabControl1.SelectedTab);
                 this.tabControl2.SelectedTab = this.tabControl2.TabPages["tabPage_Setting"];
             }
@@ -804,7 +804,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             // Stores the combo caption as the user's default layout, which is read back the next
             // time this form loads.
-            m_SetupNetDA.UpdateString(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailRepDefaultName", comboBox_TarhPrint.Text);
+            m_SetupNetDA.UpdateString(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailRepDefaultName", comboBox_TarhPrint.Text);
         }
 
         /// <summary>
@@ -820,7 +820,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             }
             comboBox_TarhPrint.SelectedIndex = 0;
 
-            string mystr = m_SetupNetDA.GetStringByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailRepDefaultName");
+            string mystr = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailRepDefaultName");
 
             if (mystr == "")
             { comboBox_TarhPrint.SelectedIndex = 0; }
@@ -983,7 +983,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 else if (e.TabPage.Name.Trim() == "LastShow")
                 {
-                    IList<AdvancedPrintSetupDATA> tmpList = m_AdvancedPrintSetupDA.GetByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", "آخرين نمايش");
+                    IList<AdvancedPrintSetupDATA> tmpList = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", "آخرين نمايش");
                     // When nothing is stored for the last-show layout, the built-in default
                     // columns are used instead.
                     if (tmpList.Count > 0)
@@ -1093,7 +1093,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 else
                 {
                     // Any other page is a user layout loaded by its tab Name.
-                    IList<AdvancedPrintSetupDATA> tmpList = m_AdvancedPrintSetupDA.GetByName(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", this.tabControl1.SelectedTab.Name);
+                    IList<AdvancedPrintSetupDATA> tmpList = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", this.tabControl1.SelectedTab.Name);
                     this.fillmyTableGridData(tmpList);
                 }
             }
@@ -1271,7 +1271,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 // Removing the stored last-show layout makes the next open of LastShow fall back
                 // to the built-in columns.
-                m_AdvancedPrintSetupDA.Delete(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", SafeFarsiStr("آخرین نمایش"));
+                m_AdvancedPrintSetupDA.Delete(HomePage.CurrentUser_Data.UserId, "KholasehFYWithDetailSetting", SafeFarsiStr("آخرین نمایش"));
                 // Clearing the dirty flag before Close keeps FormClosing from asking to save the
                 // layout that was just deleted.
                 this.myTableChenged = false;
