@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Telbelor.DA.PrintDA;
 using Telbelor.WinUI.Lists;
+using Telbelor.Model.DTO;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {

@@ -2,6 +2,8 @@ using Telbelor.DA;
 using Telbelor.DA.PrintDA;
 using Telbelor.Model;
 using Telbelor.Model.PrintDATA;
+using Telbelor.Model.Data.PrintDATA;
+using Telbelor.Model.PrintDTO;
 using Telbelor.Properties;
 using Telbelor.WinUI;
 using System.IO.Ports;

@@ -892,7 +892,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
                         Telbelor.DA.UOMDA wqe = new Telbelor.DA.UOMDA();
                         AdvancedPrintColorButtonClickForm tyg2 = new AdvancedPrintColorButtonClickForm(gridEX_Where.CurrentRow.Cells["FieldName"].Text + " " + gridEX_Where.CurrentRow.Cells["Condition"].Text + " : ", e.KeyChar, 13, 10, wqe.FindUOM(), "UOM", "UOMName", "UOMId");
                         if (tyg2.ShowDialog() == DialogResult.OK) {
-                            Telbelor.Model.Data.UOMData uOMObj = wqe.GetById(Convert.ToInt32(tyg2.retValue));
+                            UOMData uOMObj = wqe.GetById(Convert.ToInt32(tyg2.retValue));
                             gridEX_Where.SetValue("IdValue", Convert.ToInt32(tyg2.retValue));
                             gridEX_Where.SetValue("ConditionValue", uOMObj.UOMName);
                             gridEX_Where.Col = 0;

@@ -52,7 +52,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
         private String ReportConditions;
         private Telbelor.DA.ProductMainGroupDA m_ProductMainGroupDA;
         private Telbelor.DA.ProductSubGroupDA m_ProductSubGroupDA;
-        private Telbelor.DA.ProductDA m_ProductDA;
+        private ProductDA m_ProductDA;
 
         private Boolean _IsOldSpeedInvoice;
         private Char _OldSpeedInvoiceType;
@@ -503,13 +503,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
             // nothing here is shared between open forms.
             myAdvancedPrintData = new Telbelor.Model.PrintDATA.AdvancedPrintDATA();
             m_AdvancedPrintSetupDA = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
-            m_InvoiceDA = new Telbelor.DA.InvoiceDA();
+            m_InvoiceDA = new InvoiceDA();
             m_AdvancedPrintSetupSaveDetailDA = new Telbelor.DA.AdvancedPrintSetupSaveDetailDA();
             m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
             m_ProductMainGroupDA = new Telbelor.DA.ProductMainGroupDA();
             m_ProductSubGroupDA = new Telbelor.DA.ProductSubGroupDA();
             m_OldSpeedInvoiceDA = new Telbelor.DA.OldSpeedInvoiceDA();
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new ProductDA();
 
             // The caller's list is kept by reference, not copied, so later changes the caller
             // makes to it are seen by this form.
