@@ -1472,7 +1472,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         private decimal RetLastPurchasePriceForSoodLIFO(int ProductId, DateTime _Date)
         {
             decimal PhiSadereh = 0;
-            InvoiceDA myInvoiceDA = new DA.InvoiceDA();
+            InvoiceDA myInvoiceDA = new InvoiceDA();
             System.Collections.Generic.IList<Model.DTO.LastProductPriceDTO>
                    LastInvoiceItemDTOList =
                     myInvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId.ToString() + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + _Date.ToString().Substring(0, 10) + "')");
