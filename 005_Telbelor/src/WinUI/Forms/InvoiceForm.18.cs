@@ -11,7 +11,6 @@ using System.IO;
 using Telbelor.Model.Data;
 using System.Drawing.Printing;
 using System.Xml.XPath;
-using Farsman.Devices.Shopping.PcPos.Barcode;
 using Telbelor.WinUI.Lists;
 
 namespace Telbelor.WinUI.Forms

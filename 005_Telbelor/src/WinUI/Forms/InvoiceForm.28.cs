@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using System.Net;
-using PcPos;
 using Commander;
 using System.Drawing.Printing;
 using System.Printing;
@@ -18,7 +17,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.Model.DTO;
 using CrystalDecisions.Shared;
 using CrystalDecisions.ReportSource  ;
-using mshtml;
 
 using System.ServiceProcess;
 

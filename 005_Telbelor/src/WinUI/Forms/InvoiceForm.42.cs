@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Net;
 using System.Windows.Forms;
-using ADOX;
 using Commander;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
@@ -477,7 +476,7 @@ namespace Telbelor.WinUI.Forms
                 if (checkBox_Peik.Checked)
                 {
                     #region Refresh Peik
-                    DataSet theDataSet = new DataSet();
+                    System.Data.DataSet theDataSet = new System.Data.DataSet();
                     theDataSet = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1) AND (IsActive=1) ");
                     comboBox_Peik.DataSource = theDataSet.Tables["Customer"];
                     comboBox_Peik.DisplayMember = "CustomerName";
@@ -568,7 +567,7 @@ namespace Telbelor.WinUI.Forms
                 if (checkBox_Peik.Checked)
                 {
                     #region Refresh Peik
-                    DataSet theDataSet = new DataSet();
+                    System.Data.DataSet theDataSet = new System.Data.DataSet();
                     theDataSet = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1)  AND (IsActive=1)");
                     comboBox_Peik.DataSource = theDataSet.Tables["Customer"];
                     comboBox_Peik.DisplayMember = "CustomerName";

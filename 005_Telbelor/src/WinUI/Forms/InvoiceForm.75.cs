@@ -8,16 +8,12 @@ using System.Data.SqlClient;
 using System.Net;
 using System.ServiceProcess;
 using TosanProtocol;
-using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms;
 using Newtonsoft.Json.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
-using GMap.NET;
 
 using System.Drawing.Imaging;
 using System.Printing;
 using CrystalDecisions.CrystalReports.Engine;
-using FirebirdSql.Data.Firebird;
 
 
 
@@ -183,7 +179,7 @@ namespace Telbelor.WinUI.Forms
                         gridEX1.SetValue("LastPhiForosh", m_CommonDA.FixedMyNumber(
                               m_InvoiceDA.FindLastPhiForoshForCustomer(rem.TheRemoteOrderItem[i].AnbarId, rem.TheRemoteOrderItem[i].ProductId, Convert.ToInt32(comboBox_Customer.SelectedValue)).ToString()));
 
-                    DataSet m_DataSet = new DataSet();
+                    System.Data.DataSet m_DataSet = new System.Data.DataSet();
                     // The list of intermediaries is reloaded from active customers flagged as
                     // Vaseteh on every item row, and the entry with value 0 for "no intermediary"
                     // is always first.

@@ -7,18 +7,12 @@ using System.Data;
 using System.Collections;
 using Janus.Windows.GridEX;
 using CrystalDecisions.CrystalReports.Engine;
-using PcPos;
-using SSP1126.PcPos.Net2.Hardware;
 using Excel = Microsoft.Office.Interop.Excel;
-using POS.PC;
 using System.Data.SqlClient;
 using POS_PC;
-using POS;
-using pec;
 using System.IO.Ports;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
-using POS_PC_v3.Classes.Bll;
 namespace Telbelor.WinUI.Forms
 {
     public partial class InvoiceForm : Form
@@ -112,7 +106,7 @@ namespace Telbelor.WinUI.Forms
 
             if (mySpeedInvoice != null)
             {
-                DataSet ds = new DataSet();
+                System.Data.DataSet ds = new System.Data.DataSet();
                 ds = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1)");
 
                 comboBox_Customer.DataSource = ds.Tables["Customer"];
@@ -173,7 +167,7 @@ namespace Telbelor.WinUI.Forms
                 // shown only when the order is an outside order and has a courier id above 0.
                 if (mych == 'D')
                 {
-                    DataSet ds = new DataSet();
+                    System.Data.DataSet ds = new System.Data.DataSet();
                     ds = m_RestShiftDA.FindAllShift(" ");
 
                     comboBox_Shift.DataSource = ds.Tables["RestShift"];
@@ -207,7 +201,7 @@ namespace Telbelor.WinUI.Forms
 
             }
 
-            DataSet ds99 = new DataSet();
+            System.Data.DataSet ds99 = new System.Data.DataSet();
 
             // The host name is trimmed and lower-cased so it matches PcName the same way as the
             // per-PC settings lookup further down.

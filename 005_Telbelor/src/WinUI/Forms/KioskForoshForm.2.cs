@@ -12,7 +12,6 @@ using CrystalDecisions.Shared;
 using Commander;
 using System.IO.Ports;
 using Newtonsoft.Json;
-using SSP1126.PcPos.Net2;
 using POS_PC_v3;
 using Newtonsoft.Json.Bson;
 using System.ServiceProcess;

@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using Telbelor.Model.DTO;
 using System.Collections.Generic;
 using Telbelor.DA;
-using POS_PC.Buzzer;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
 using Janus.Windows.GridEX;
-using GMap.NET;
 using System.Linq;
 using System.Collections;
 using System.Runtime.Remoting;
@@ -23,7 +21,6 @@ using System.ServiceProcess;
 using Microsoft.Office.Interop.Excel;
 using Commander;
 using Kiccc.Ing.PcPos;
-using CardTech;
 using System.Runtime.InteropServices.ComTypes;
 using System.Media;
 
@@ -376,7 +373,7 @@ namespace Telbelor.WinUI.Forms
 
             if (customerslist.ShowDialog() == DialogResult.OK)
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 )  ");
                 this.comboBox_Customer.DataSource = dataset.Tables["Customer"];
                 this.comboBox_Customer.DisplayMember = "CustomerName";
@@ -389,7 +386,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 )  ");
                 this.comboBox_Customer.DataSource = dataset.Tables["Customer"];
                 this.comboBox_Customer.DisplayMember = "CustomerName";
@@ -419,7 +416,7 @@ namespace Telbelor.WinUI.Forms
 
             if (customerslist.ShowDialog() == DialogResult.OK)
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 )  ");
                 this.comboBox_Customer.DataSource = dataset.Tables["Customer"];
                 this.comboBox_Customer.DisplayMember = "CustomerName";
@@ -432,7 +429,7 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                DataSet dataset = new DataSet();
+                System.Data.DataSet dataset = new System.Data.DataSet();
                 dataset = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND ( IsActive = 1 ) ");
                 this.comboBox_Customer.DataSource = dataset.Tables["Customer"];
                 this.comboBox_Customer.DisplayMember = "CustomerName";

@@ -10,14 +10,10 @@ using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System.IO.Ports;
 using System.Net;
-using PECURELib;
 using SSP1126.PcPos.Infrastructure;
 using SSP1126.PcPos.BaseClasses;
 using Intek.PcPosLibrary;
-using Intek.PcPosLibrary.TGlobalUtils;
 using Janus.Windows.GridEX.EditControls;
-using SolriVelInterface;
-using VpcPosLib;
 
 namespace Telbelor.WinUI.Forms
 {

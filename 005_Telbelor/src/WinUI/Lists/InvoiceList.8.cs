@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PCS.Core.Sales.Model;
-using PCS.Core.Sales.Enum;
-using PCS.Core.User.Logic;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.WinUI.Forms.DataSet;
@@ -266,7 +263,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     catch (Exception ex)
                     {
-                        MsgBox.ShowMessage(PCS.Data.Common.MessageShowType.MessageBox, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                     }
                 }
             }
@@ -294,7 +291,7 @@ namespace Telbelor.WinUI.Lists
                         }
                         catch (Exception ex)
                         {
-                            MsgBox.ShowMessage(PCS.Data.Common.MessageShowType.MessageBox, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                            MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                         }
                     }
                 }
@@ -325,7 +322,7 @@ namespace Telbelor.WinUI.Lists
                             }
                             catch (Exception ex)
                             {
-                                MsgBox.ShowMessage(PCS.Data.Common.MessageShowType.MessageBox, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                             }
                         }
                     }

@@ -15,7 +15,6 @@ using Telbelor.Model.Data.PrintDATA;
 using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms.ReportsForm;
 using Telbelor.WinUI.Forms.DataSet;
-using Telbelor.WinUI.Forms.BaseInformations;
 using Telbelor.WinUI.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -639,7 +638,7 @@ namespace Telbelor.WinUI.Lists
                     return;
 
                 }//if (_SefareshDATA == null)
-                if (MsgBox.ShowMessage(MsgBox.MsgType.Enum_MessageBox, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                if (MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                 {
                     _SefareshDATA = m_SefareshDA.GetById(_Id);
                     if (_SefareshDATA == null)

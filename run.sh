@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Starts the program (005_Telbelor/Telbelor.exe) under Mono with the SQL Server stand-in and PostgreSQL,
+# under Xvfb unless $DISPLAY is set. Closing the program stops what this script started.
+set -euo pipefail
+cd "$(dirname "$0")"
+root=$PWD
+
+need=(mono-complete xvfb xauth fonts-dejavu-core postgresql gss-ntlmssp socat imagemagick)
+missing=()
+for p in "${need[@]}"; do dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p"); done
+if [ ${#missing[@]} -gt 0 ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
+fi
+
+export LANG=C.UTF-8 MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+# Integrated Security logins of Mono's SqlClient go through gss-ntlmssp with this user file.
+export NTLM_USER_FILE=$root/stubs/SqlServer/ntlm_user
+
+dotnet build 005_Telbelor -nologo -v:q
+bin=$root/005_Telbelor/bin/Debug/net48
+# The build copies InitPrg.txt (servername=127.0.0.1) and the empty company database (DataSql.NULL) next to the exe.
+grep -q '^servername=127.0.0.1' "$bin/InitPrg.txt"
+
+cd "$bin"
+if [ -n "${DISPLAY:-}" ]; then run=(mono Telbelor.exe); else run=(xvfb-run -a mono Telbelor.exe); fi
+# PostgreSQL, the SQL Server stand-in and the program run in a private network namespace in which the
+# machine's own name resolves to 127.0.0.1 (see stubs/SqlServer/in-netns.sh); closing the program stops them.
+"$root/stubs/SqlServer/in-netns.sh" "${run[@]}"
