@@ -544,7 +544,7 @@ namespace Telbelor.WinUI.Lists
                 SpeedInvoiceDeletedDATA MySpeedInvoiceDeletedData = m_SpeedInvoiceDeletedDA.GetById(SpeedInvoiceDeletedId);
                 SpeedInvoiceDATA MySpeedInvoiceData = m_SpeedInvoiceDA.Save_SpeedInvoiceDeleted_To_SpeedInvoice(MySpeedInvoiceDeletedData);
                 if (MyInvoiceType == 'S')
-                    SpeedInvoicePrintForCustomer(MySpeedInvoiceData, true);
+                    SpeedInvoicePrintForCustomer(MySpeedInvoiceData, true, MyInvoiceType);
                 else
                     RestSpeedInvoicePrintForCustomer(MySpeedInvoiceData, true);
             }

@@ -24,8 +24,9 @@ namespace Telbelor.WinUI.Lists
 {
     public partial class SpeedInvoiceDeletedList : BaseList1
     {
-        private void SpeedInvoicePrintForCustomer(SpeedInvoiceDATA mySpeedInvoiceSource, bool _IsFishPrint)
+        internal static void SpeedInvoicePrintForCustomer(SpeedInvoiceDATA mySpeedInvoiceSource, bool _IsFishPrint, char MyInvoiceType)
         {
+            CommonDA m_CommonDA = new CommonDA(); MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA(); SetupNetDA m_SetupNetDA = new SetupNetDA();
             // Nothing is printed unless this is a fish print and the "SpeedInvoice5mmPaper"
             // setting for this computer is off. In every other case the method returns without
             // doing anything.

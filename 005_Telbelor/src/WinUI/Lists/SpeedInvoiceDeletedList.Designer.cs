@@ -56,8 +56,9 @@ namespace Telbelor.WinUI.Lists
 
 
 
-        private void PrintLotteryPaper(string LotteryId, DateTime LotteryDate, string TotalBarcode, string OfficeMobile)
+        internal static void PrintLotteryPaper(string LotteryId, DateTime LotteryDate, string TotalBarcode, string OfficeMobile)
         {
+            CommonDA m_CommonDA = new CommonDA(); MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA(); SetupNetDA m_SetupNetDA = new SetupNetDA(); SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
             Lottery_CrystalReport crystalRpt = new Lottery_CrystalReport();
             PrinterSettings prnSettings = new PrinterSettings();
             PrintDocument PrintDox = new PrintDocument();
@@ -119,7 +120,7 @@ namespace Telbelor.WinUI.Lists
             crystalRpt.PrintToPrinter(1, false, 0, 0);
         }
 
-        private void PrintQRBarcodeinPrint(long MyTotalPrice, out string _QR1, out string _QR2)
+        internal static void PrintQRBarcodeinPrint(long MyTotalPrice, out string _QR1, out string _QR2)
         {
             _QR1 = "";
             _QR2 = "";

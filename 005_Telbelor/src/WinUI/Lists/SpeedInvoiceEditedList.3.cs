@@ -816,7 +816,7 @@ namespace Telbelor.WinUI.Lists
                 if (PrintQrBarcodeInPrint)
                 {
                     string _base64StringQR1 = "", _base64StringQR2 = "";
-                    PrintQRBarcodeinPrint(m_CommonDA.Gerdkardan(_invoceSum), out _base64StringQR1, out _base64StringQR2);
+                    SpeedInvoiceDeletedList.PrintQRBarcodeinPrint(m_CommonDA.Gerdkardan(_invoceSum), out _base64StringQR1, out _base64StringQR2);
 
                     // The QR row is added only when both images came back. Otherwise the QR footer
                     // is hidden rather than printed empty.
@@ -1578,7 +1578,7 @@ namespace Telbelor.WinUI.Lists
                     string LotteryId = Convert.ToString(dsReports2.Tables["LotteryDT"].Rows[LotteryIndex]["LotteryId"]);
                     DateTime dateLottery = Convert.ToDateTime(dsReports2.Tables["LotteryDT"].Rows[LotteryIndex]["LotteryDate"]);
                     string LotteryBarcode = Convert.ToString(dsReports2.Tables["LotteryDT"].Rows[LotteryIndex]["TotalBarcode"]);
-                    PrintLotteryPaper(LotteryId, dateLottery, LotteryBarcode, myInvoice.theCustomer.OfficeMobile);
+                    SpeedInvoiceDeletedList.PrintLotteryPaper(LotteryId, dateLottery, LotteryBarcode, myInvoice.theCustomer.OfficeMobile);
                 }
                 #endregion
             }

@@ -225,8 +225,8 @@ namespace Telbelor.WinUI.Lists
                     // confirmation message promises.
                     if (MyInvoiceType == 'S')
                     {
-                        this.SpeedInvoicePrintForCustomer(SpeedInvoiceDATASource, 1, true);
-                        this.SpeedInvoicePrintForCustomer(SpeedInvoiceDATADest, 1, true);
+                        SpeedInvoiceDeletedList.SpeedInvoicePrintForCustomer(SpeedInvoiceDATASource, true, MyInvoiceType);
+                        SpeedInvoiceDeletedList.SpeedInvoicePrintForCustomer(SpeedInvoiceDATADest, true, MyInvoiceType);
                     }
                     else
                     {
