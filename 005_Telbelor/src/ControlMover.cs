@@ -20,7 +20,7 @@ namespace Telbelor
         /// Each call keeps its own Dragging and DragStart in the closure, so several controls can
         /// be made draggable independently.
         /// </summary>
-        public static void Init(Control control, Control container, Direction direction)
+        public static void Init(Control control, Control container, Direction direction = Direction.Any)
         {
             bool Dragging = false;
             Point DragStart = Point.Empty;
