@@ -8,11 +8,13 @@ namespace Telbelor.WinUI.Lists
 {
     /// <summary>
     /// Written from its caller (InvoiceForm's search by all product codes): the products of the
-    /// given warehouse (every warehouse for -1); OK hands back the chosen row as myProductAnbar_Data.
+    /// given warehouse (every warehouse for -1); OK hands back the chosen row as myProductAnbar_Data
+    /// (no sub-unit is offered, so MyProSelect_UOM stays empty).
     /// </summary>
     public class ProductListByAllProductCodeList : BaseList1
     {
         public Product_AnbarDATA myProductAnbar_Data;
+        public Pro_UOMDATA MyProSelect_UOM = new Pro_UOMDATA();
         private Product_AnbarDA m_Product_AnbarDA = new Product_AnbarDA();
 
         public ProductListByAllProductCodeList(int AnbarId, char FacType, bool IsBargashti)

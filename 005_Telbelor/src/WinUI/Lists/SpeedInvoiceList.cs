@@ -22,7 +22,7 @@ namespace Telbelor.WinUI.Lists
         private InvoicePrintSettingDA m_InvoicePrintSettingDA;
         private SMSCenterDA m_SMSCenterDA;
         private Telbelor.Model.Data.UserDATA myUser;
-        private Telbelor.Model.Data.SpeedInvoiceDATA my_SpeedInvoiceDATA;
+        public Telbelor.Model.Data.SpeedInvoiceDATA my_SpeedInvoiceDATA;
         private DataGridView dv;
         private char MyInvoiceType;
         private bool _IsBargashti;
