@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace Telbelor.WinUI.Forms.AdvancedPrintForm
+{
+    /// <summary>
+    /// Written from its caller (SpeedInvoiceList) and the invoice prints that read
+    /// "SpeedInvoiceRasmiSetting" and the SpeedInvoiceRasmi* settings; follows KitchenAdvancedPrintForm.
+    /// </summary>
+    public class SpeedInvoiceRasmiAdvancedPrintForm : LayoutAdvancedPrintForm
+    {
+        char _InvoiceType;
+
+        public SpeedInvoiceRasmiAdvancedPrintForm(char InvoiceType)
+            : base("SpeedInvoiceRasmiSetting", "SpeedInvoiceRasmiRepDefaultName", "تنظیمات چاپ رسمی فاکتور فروش سریع")
+        {
+            _InvoiceType = InvoiceType;
+            Add("Row", "ردیف", true, 7);
+            Add("ProductName", "نام کالا", true, 30);
+            Add("Few", "تعداد", true, 7);
+            Add("UOMName", "واحد", true, 8);
+            Add("Price", "فی", true, 15);
+            Add("TotalPrice", "جمع خالص", true, 25);
+            AddSetting("SpeedInvoiceRasmiHorLine", "خط افقی", new CheckBox());
+            AddSetting("SpeedInvoiceRasmiVerLine", "خط عمودی", new CheckBox());
+            AddSetting("SpeedInvoiceRasmiRepBorder", "کادر دور گزارش", new CheckBox());
+            AddSetting("SpeedInvoiceRasmiRightFori", "فاصله از راست", new NumericUpDown());
+            AddSetting("SpeedInvoiceRasmiLeftFori", "فاصله از چپ", new NumericUpDown());
+            AddSetting("SpeedInvoiceRasmiEndComment", "توضیحات پایان فاکتور", new TextBox());
+        }
+    }
+}
