@@ -8,6 +8,5 @@ namespace Telbelor.WinUI.Forms
     public class ProductPictureLargerForm : Form
     {
         public ProductPictureLargerForm(byte[] p0, string p1) { }
-        public ProductPictureLargerForm(byte[] p0, string p1) { }
     }
 }

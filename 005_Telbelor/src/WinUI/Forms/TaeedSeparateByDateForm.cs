@@ -7,7 +7,6 @@ namespace Telbelor.WinUI.Forms
     /// </summary>
     public class TaeedSeparateByDateForm : Form
     {
-        public TaeedSeparateByDateForm(System.Collections.Generic.IList<TaeedSeparateByDateDTO> p0, char p1) { }
         public TaeedSeparateByDateForm(System.Collections.Generic.IList<Telbelor.Model.DTO.TaeedSeparateByDateDTO> p0, char p1) { }
     }
 }
