@@ -11,6 +11,43 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class ProductKhadamatForm : BaseForm1
     {
+        public ProductKhadamatForm()
+        {
+            InitializeComponent();
+            NewMode = true;
+            ProductAnbar_Data = new Product_AnbarDATA();
+            FillLists();
+        }
+
+        public ProductKhadamatForm(Product_AnbarDATA myProductAnbarData, bool IsFromInvoice)
+        {
+            InitializeComponent();
+            _IsFromInvoice = IsFromInvoice;
+            ProductAnbar_Data = myProductAnbarData;
+            FillLists();
+            FillForm();
+        }
+
+        /// <summary>
+        /// Binds the store, group, unit and ledger lists the form picks from.
+        /// </summary>
+        private void FillLists()
+        {
+            comboBox_Anbar.DisplayMember = "AnbarName";
+            comboBox_Anbar.ValueMember = "AnbarId";
+            comboBox_Anbar.DataSource = m_AnbarDA.FindAllAnbar().Tables["Anbar"];
+            comboBox_MainGroup.DisplayMember = "ProductMainGroupName";
+            comboBox_MainGroup.ValueMember = "ProductMainGroupId";
+            comboBox_MainGroup.DataSource = m_MainDA.FindAllMain().Tables["ProductMainGroup"];
+            comboBox_SubGroup.DisplayMember = "ProductSubGroupName";
+            comboBox_SubGroup.ValueMember = "ProductSubGroupId";
+            comboBox_SubGroup.DataSource = m_SubDA.FindAllSub(Convert.ToInt32(comboBox_MainGroup.SelectedValue)).Tables["ProductSubGroup"];
+            comboBox_UOM.DisplayMember = "UOMName";
+            comboBox_UOM.ValueMember = "UOMId";
+            comboBox_UOM.DataSource = m_UOMDA.FindUOM().Tables["UOM"];
+            button_RefreshSarfaslListInComboBox_Click(null, EventArgs.Empty);
+        }
+
 
         /// <summary>
         /// Shows or hides fields by user rights, the enabled feature kits in _Kit, and TAG_CODE.
