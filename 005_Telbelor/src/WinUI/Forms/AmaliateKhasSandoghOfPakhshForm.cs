@@ -1142,7 +1142,7 @@ namespace Telbelor.WinUI.Forms
             MyPcDefaultDA myPcDefaultDA = new MyPcDefaultDA();
             SoftwareSettingDA softwareSettingDA = new SoftwareSettingDA();
             SanadMamooli_Report Rpt = new SanadMamooli_Report();
-            SetupNetDA SetupNetDA = new SetupNetDA();
+            Telbelor.DA.SetupNetDA SetupNetDA = new Telbelor.DA.SetupNetDA();
 
             Section Section1 = Rpt.ReportDefinition.Sections["Section2"];
             Section Section2 = Rpt.ReportDefinition.Sections["Section3"];

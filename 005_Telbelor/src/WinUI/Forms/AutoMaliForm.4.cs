@@ -23,7 +23,7 @@ namespace Telbelor.WinUI.Forms
         public AutoMaliForm(AutomaliFormDATA myData)
         {
             this.InitializeComponent();
-            base.AutoMaliData = myData;
+            this.AutoMaliData = myData;
             this.m_MyPcDefaultDA = new MyPcDefaultDA();
             this.m_SoftwareSettingDA = new SoftwareSettingDA();
             this.m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
@@ -67,9 +67,9 @@ namespace Telbelor.WinUI.Forms
             // so the combo keeps its first item otherwise.
             if (this.comboBox_Sandogh.SelectedValue != null)
             {
-                if (base.AutoMaliData.CaschId != 0)
+                if (this.AutoMaliData.CaschId != 0)
                 {
-                    this.comboBox_Sandogh.SelectedValue = base.AutoMaliData.CaschId;
+                    this.comboBox_Sandogh.SelectedValue = this.AutoMaliData.CaschId;
                 }
                 // With a single cash box there is nothing to choose, so the combo is hidden.
                 if (this.comboBox_Sandogh.Items.Count > 1)
@@ -101,9 +101,9 @@ namespace Telbelor.WinUI.Forms
             // one such account exists.
             if (this.comboBox_CartBank.SelectedValue != null)
             {
-                if (base.AutoMaliData.BankAccountPosId != 0)
+                if (this.AutoMaliData.BankAccountPosId != 0)
                 {
-                    this.comboBox_CartBank.SelectedValue = base.AutoMaliData.BankAccountPosId;
+                    this.comboBox_CartBank.SelectedValue = this.AutoMaliData.BankAccountPosId;
                 }
                 this.numericEditBox_Pos.Enabled = true;
                 this.comboBox_CartBank.Visible = true;
@@ -146,23 +146,23 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromBankAccount.AccountId;
-                    this.label_FromSarfaslCode.Text = base.AutoMaliData.theFromBankAccount.Col_Code + " " +
-                                                      base.AutoMaliData.theFromBankAccount.Moien_Code + " " +
-                                                      base.AutoMaliData.theFromBankAccount.Tafzili_Code;
-                    this.comboBox_ToSarfasl.SelectedValue = base.AutoMaliData.theToBankAccount.AccountId;
-                    this.label_ToSarfaslCode.Text = base.AutoMaliData.theToBankAccount.Col_Code + " " +
-                                                    base.AutoMaliData.theToBankAccount.Moien_Code + " " +
-                                                    base.AutoMaliData.theToBankAccount.Tafzili_Code;
+                    this.AutoMaliData = myData;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromBankAccount.AccountId;
+                    this.label_FromSarfaslCode.Text = this.AutoMaliData.theFromBankAccount.Col_Code + " " +
+                                                      this.AutoMaliData.theFromBankAccount.Moien_Code + " " +
+                                                      this.AutoMaliData.theFromBankAccount.Tafzili_Code;
+                    this.comboBox_ToSarfasl.SelectedValue = this.AutoMaliData.theToBankAccount.AccountId;
+                    this.label_ToSarfaslCode.Text = this.AutoMaliData.theToBankAccount.Col_Code + " " +
+                                                    this.AutoMaliData.theToBankAccount.Moien_Code + " " +
+                                                    this.AutoMaliData.theToBankAccount.Tafzili_Code;
                     // The received total is the sum of the parts shown. For example, MNaghd 100
                     // plus MCheck 50 shows 150.
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd + base.AutoMaliData.MCheck);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Check.Value = (decimal)base.AutoMaliData.MCheck;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd + this.AutoMaliData.MCheck);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Check.Value = (decimal)this.AutoMaliData.MCheck;
                     // Once cheques are recorded against the source account, that account is locked
                     // so the cheques stay tied to it.
-                    if (base.AutoMaliData.MCheck > 0)
+                    if (this.AutoMaliData.MCheck > 0)
                     {
                         this.comboBox_FromSarfasl.Enabled = false;
                     }
@@ -182,13 +182,13 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_BankMozd.Visible = false;
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
-                    base.AutoMaliData = myData;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromBankAccount.AccountId;
-                    this.label_FromSarfaslCode.Text = base.AutoMaliData.theFromBankAccount.Col_Code + " " +
-                                                      base.AutoMaliData.theFromBankAccount.Moien_Code + " " +
-                                                      base.AutoMaliData.theFromBankAccount.Tafzili_Code;
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
+                    this.AutoMaliData = myData;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromBankAccount.AccountId;
+                    this.label_FromSarfaslCode.Text = this.AutoMaliData.theFromBankAccount.Col_Code + " " +
+                                                      this.AutoMaliData.theFromBankAccount.Moien_Code + " " +
+                                                      this.AutoMaliData.theFromBankAccount.Tafzili_Code;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
                     this.textBox_Description.Text = myData.Comment;
                     break;
                 //Bank To Sandogh
@@ -207,18 +207,18 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
+                    this.AutoMaliData = myData;
                     // Only this case copies the loaded account id back into FromBankAccountId
                     // before the combo is set.
-                    base.AutoMaliData.FromBankAccountId = base.AutoMaliData.theFromBankAccount.AccountId;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromBankAccount.AccountId;
-                    this.label_FromSarfaslCode.Text = base.AutoMaliData.theFromBankAccount.Col_Code + " " +
-                                                      base.AutoMaliData.theFromBankAccount.Moien_Code + " " +
-                                                      base.AutoMaliData.theFromBankAccount.Tafzili_Code;
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd + base.AutoMaliData.MCheck);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Check.Value = (decimal)base.AutoMaliData.MCheck;
-                    if (base.AutoMaliData.MCheck > 0)
+                    this.AutoMaliData.FromBankAccountId = this.AutoMaliData.theFromBankAccount.AccountId;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromBankAccount.AccountId;
+                    this.label_FromSarfaslCode.Text = this.AutoMaliData.theFromBankAccount.Col_Code + " " +
+                                                      this.AutoMaliData.theFromBankAccount.Moien_Code + " " +
+                                                      this.AutoMaliData.theFromBankAccount.Tafzili_Code;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd + this.AutoMaliData.MCheck);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Check.Value = (decimal)this.AutoMaliData.MCheck;
+                    if (this.AutoMaliData.MCheck > 0)
                     {
                         this.comboBox_FromSarfasl.Enabled = false;
                     }
@@ -241,19 +241,19 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
+                    this.AutoMaliData = myData;
                     // For the customer kinds, the From combo holds customer ids rather than
                     // sarfasl ids.
-                    base.AutoMaliData.CustomerId = myData.theCustomer.CustomerId;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theCustomer.CustomerId;
+                    this.AutoMaliData.CustomerId = myData.theCustomer.CustomerId;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theCustomer.CustomerId;
                     // This total also includes discount and bon. For example, Naghd 100, Cart 40,
                     // Check 0, Discount 10 and Bon 0 give 150.
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd + base.AutoMaliData.MCart + base.AutoMaliData.MCheck + base.AutoMaliData.MDiscount + base.AutoMaliData.Bon);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Pos.Value = (decimal)base.AutoMaliData.MCart;
-                    this.numericEditBox_Check.Value = (decimal)base.AutoMaliData.MCheck;
-                    this.numericEditBox_Takhfif.Value = (decimal)base.AutoMaliData.MDiscount;
-                    this.numericEditBox_Bon.Value = (decimal)base.AutoMaliData.Bon;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd + this.AutoMaliData.MCart + this.AutoMaliData.MCheck + this.AutoMaliData.MDiscount + this.AutoMaliData.Bon);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Pos.Value = (decimal)this.AutoMaliData.MCart;
+                    this.numericEditBox_Check.Value = (decimal)this.AutoMaliData.MCheck;
+                    this.numericEditBox_Takhfif.Value = (decimal)this.AutoMaliData.MDiscount;
+                    this.numericEditBox_Bon.Value = (decimal)this.AutoMaliData.Bon;
                     this.textBox_Description.Text = myData.Comment;
                     break;
                 //به مشتري
@@ -272,18 +272,18 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
-                    base.AutoMaliData.CustomerId = myData.theCustomer.CustomerId;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theCustomer.CustomerId;
+                    this.AutoMaliData = myData;
+                    this.AutoMaliData.CustomerId = myData.theCustomer.CustomerId;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theCustomer.CustomerId;
                     // Paying a customer adds CheckKharji to the parts used in receiving from a
                     // customer.
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd + base.AutoMaliData.MCart + base.AutoMaliData.MCheck + base.AutoMaliData.CheckKharji + base.AutoMaliData.MDiscount + base.AutoMaliData.Bon);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Pos.Value = (decimal)base.AutoMaliData.MCart;
-                    this.numericEditBox_Check.Value = (decimal)base.AutoMaliData.MCheck;
-                    this.numericEditBox_KharjCheck.Value = (decimal)base.AutoMaliData.CheckKharji;
-                    this.numericEditBox_Takhfif.Value = (decimal)base.AutoMaliData.MDiscount;
-                    this.numericEditBox_Bon.Value = (decimal)base.AutoMaliData.Bon;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd + this.AutoMaliData.MCart + this.AutoMaliData.MCheck + this.AutoMaliData.CheckKharji + this.AutoMaliData.MDiscount + this.AutoMaliData.Bon);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Pos.Value = (decimal)this.AutoMaliData.MCart;
+                    this.numericEditBox_Check.Value = (decimal)this.AutoMaliData.MCheck;
+                    this.numericEditBox_KharjCheck.Value = (decimal)this.AutoMaliData.CheckKharji;
+                    this.numericEditBox_Takhfif.Value = (decimal)this.AutoMaliData.MDiscount;
+                    this.numericEditBox_Bon.Value = (decimal)this.AutoMaliData.Bon;
                     this.textBox_Description.Text = myData.Comment;
                     break;
                 //از حواله
@@ -303,17 +303,17 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
-                    base.AutoMaliData.CustomerId = myData.theCustomer.CustomerId;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theCustomer.CustomerId;
+                    this.AutoMaliData = myData;
+                    this.AutoMaliData.CustomerId = myData.theCustomer.CustomerId;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theCustomer.CustomerId;
                     // In this kind money goes from a customer to a bank account, so To holds the
                     // account and From holds the customer.
-                    this.comboBox_ToSarfasl.SelectedValue = base.AutoMaliData.theToBankAccount.AccountId;
-                    this.label_ToSarfaslCode.Text = base.AutoMaliData.theToBankAccount.Col_Code + " " +
-                                                    base.AutoMaliData.theToBankAccount.Moien_Code + " " +
-                                                    base.AutoMaliData.theToBankAccount.Tafzili_Code;
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
+                    this.comboBox_ToSarfasl.SelectedValue = this.AutoMaliData.theToBankAccount.AccountId;
+                    this.label_ToSarfaslCode.Text = this.AutoMaliData.theToBankAccount.Col_Code + " " +
+                                                    this.AutoMaliData.theToBankAccount.Moien_Code + " " +
+                                                    this.AutoMaliData.theToBankAccount.Tafzili_Code;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
                     this.textBox_Description.Text = myData.Comment;
                     break;
                 //پرداختي به
@@ -332,23 +332,23 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromSarfasl.SarfaslId;
-                    this.label_FromSarfaslCode.Text = base.AutoMaliData.theFromSarfasl.Col_Code + " " +
-                                                      base.AutoMaliData.theFromSarfasl.Moien_Code + " " +
-                                                      base.AutoMaliData.theFromSarfasl.Tafzili_Code;
+                    this.AutoMaliData = myData;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromSarfasl.SarfaslId;
+                    this.label_FromSarfaslCode.Text = this.AutoMaliData.theFromSarfasl.Col_Code + " " +
+                                                      this.AutoMaliData.theFromSarfasl.Moien_Code + " " +
+                                                      this.AutoMaliData.theFromSarfasl.Tafzili_Code;
                     // The cost-centre box is ticked and filled only when a cost centre id above 0
                     // was stored.
-                    if (base.AutoMaliData.MHazinehId > 0)
+                    if (this.AutoMaliData.MHazinehId > 0)
                     {
                         this.checkBox_MarkazeHazineh.Checked = true;
-                        this.comboBox_ToSarfasl.SelectedValue = base.AutoMaliData.MHazinehId;
+                        this.comboBox_ToSarfasl.SelectedValue = this.AutoMaliData.MHazinehId;
                     }
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd + base.AutoMaliData.MCart + base.AutoMaliData.MCheck + base.AutoMaliData.CheckKharji);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Pos.Value = (decimal)base.AutoMaliData.MCart;
-                    this.numericEditBox_Check.Value = (decimal)base.AutoMaliData.MCheck;
-                    this.numericEditBox_KharjCheck.Value = (decimal)base.AutoMaliData.CheckKharji;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd + this.AutoMaliData.MCart + this.AutoMaliData.MCheck + this.AutoMaliData.CheckKharji);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Pos.Value = (decimal)this.AutoMaliData.MCart;
+                    this.numericEditBox_Check.Value = (decimal)this.AutoMaliData.MCheck;
+                    this.numericEditBox_KharjCheck.Value = (decimal)this.AutoMaliData.CheckKharji;
                     this.textBox_Description.Text = myData.Comment;
                     break;
                 //دريافت از
@@ -367,15 +367,15 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromSarfasl.SarfaslId;
-                    this.label_FromSarfaslCode.Text = base.AutoMaliData.theFromSarfasl.Col_Code + " " +
-                                                      base.AutoMaliData.theFromSarfasl.Moien_Code + " " +
-                                                      base.AutoMaliData.theFromSarfasl.Tafzili_Code;
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd + base.AutoMaliData.MCart + base.AutoMaliData.MCheck);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Pos.Value = (decimal)base.AutoMaliData.MCart;
-                    this.numericEditBox_Check.Value = (decimal)base.AutoMaliData.MCheck;
+                    this.AutoMaliData = myData;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromSarfasl.SarfaslId;
+                    this.label_FromSarfaslCode.Text = this.AutoMaliData.theFromSarfasl.Col_Code + " " +
+                                                      this.AutoMaliData.theFromSarfasl.Moien_Code + " " +
+                                                      this.AutoMaliData.theFromSarfasl.Tafzili_Code;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd + this.AutoMaliData.MCart + this.AutoMaliData.MCheck);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Pos.Value = (decimal)this.AutoMaliData.MCart;
+                    this.numericEditBox_Check.Value = (decimal)this.AutoMaliData.MCheck;
                     this.textBox_Description.Text = myData.Comment;
                     break;
                 //برداشت
@@ -394,17 +394,17 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromSarfasl.SarfaslId;
-                    this.label_FromSarfaslCode.Text = base.AutoMaliData.theFromSarfasl.Col_Code + " " +
-                                                     base.AutoMaliData.theFromSarfasl.Moien_Code + " " +
-                                                     base.AutoMaliData.theFromSarfasl.Tafzili_Code;
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd + base.AutoMaliData.MCart + base.AutoMaliData.MCheck + base.AutoMaliData.CheckKharji + base.AutoMaliData.Bon);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Pos.Value = (decimal)base.AutoMaliData.MCart;
-                    this.numericEditBox_Check.Value = (decimal)base.AutoMaliData.MCheck;
-                    this.numericEditBox_KharjCheck.Value = (decimal)base.AutoMaliData.CheckKharji;
-                    this.numericEditBox_Bon.Value = (decimal)base.AutoMaliData.Bon;
+                    this.AutoMaliData = myData;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromSarfasl.SarfaslId;
+                    this.label_FromSarfaslCode.Text = this.AutoMaliData.theFromSarfasl.Col_Code + " " +
+                                                     this.AutoMaliData.theFromSarfasl.Moien_Code + " " +
+                                                     this.AutoMaliData.theFromSarfasl.Tafzili_Code;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd + this.AutoMaliData.MCart + this.AutoMaliData.MCheck + this.AutoMaliData.CheckKharji + this.AutoMaliData.Bon);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Pos.Value = (decimal)this.AutoMaliData.MCart;
+                    this.numericEditBox_Check.Value = (decimal)this.AutoMaliData.MCheck;
+                    this.numericEditBox_KharjCheck.Value = (decimal)this.AutoMaliData.CheckKharji;
+                    this.numericEditBox_Bon.Value = (decimal)this.AutoMaliData.Bon;
                     this.textBox_Description.Text = myData.Comment;
                     break;
                 //کارمزد بانکی
@@ -423,16 +423,16 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
+                    this.AutoMaliData = myData;
                     // For bank fees the bank account is the source, and the fee heading goes in
                     // the To combo with its code label.
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromBankAccount.AccountId;
-                    this.comboBox_ToSarfasl.SelectedValue = base.AutoMaliData.theFromSarfasl.SarfaslId;
-                    this.label_ToSarfaslCode.Text = base.AutoMaliData.theFromSarfasl.Col_Code + " " +
-                                                    base.AutoMaliData.theFromSarfasl.Moien_Code + " " +
-                                                    base.AutoMaliData.theFromSarfasl.Tafzili_Code;
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromBankAccount.AccountId;
+                    this.comboBox_ToSarfasl.SelectedValue = this.AutoMaliData.theFromSarfasl.SarfaslId;
+                    this.label_ToSarfaslCode.Text = this.AutoMaliData.theFromSarfasl.Col_Code + " " +
+                                                    this.AutoMaliData.theFromSarfasl.Moien_Code + " " +
+                                                    this.AutoMaliData.theFromSarfasl.Tafzili_Code;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
                     this.textBox_Description.Text = myData.Comment;
                     break;
                 //سرمايه گذاري
@@ -451,15 +451,15 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_Sarmayeh.Visible = true;
                     this.radioButton_SendHavalehFromBank.Visible = false;
 
-                    base.AutoMaliData = myData;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromSarfasl.SarfaslId;
-                    this.label_FromSarfaslCode.Text = base.AutoMaliData.theFromSarfasl.Col_Code + " " +
-                                                      base.AutoMaliData.theFromSarfasl.Moien_Code + " " +
-                                                      base.AutoMaliData.theFromSarfasl.Tafzili_Code;
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(base.AutoMaliData.MNaghd + base.AutoMaliData.MCheck + base.AutoMaliData.Bon);
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Check.Value = (decimal)base.AutoMaliData.MCheck;
-                    this.numericEditBox_Bon.Value = (decimal)base.AutoMaliData.Bon;
+                    this.AutoMaliData = myData;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromSarfasl.SarfaslId;
+                    this.label_FromSarfaslCode.Text = this.AutoMaliData.theFromSarfasl.Col_Code + " " +
+                                                      this.AutoMaliData.theFromSarfasl.Moien_Code + " " +
+                                                      this.AutoMaliData.theFromSarfasl.Tafzili_Code;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)(this.AutoMaliData.MNaghd + this.AutoMaliData.MCheck + this.AutoMaliData.Bon);
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Check.Value = (decimal)this.AutoMaliData.MCheck;
+                    this.numericEditBox_Bon.Value = (decimal)this.AutoMaliData.Bon;
 
                     this.textBox_Description.Text = myData.Comment;
                     break;
@@ -478,19 +478,19 @@ namespace Telbelor.WinUI.Forms
                     this.radioButton_BankMozd.Visible = false;
                     this.radioButton_Sarmayeh.Visible = false;
                     this.radioButton_SendHavalehFromBank.Visible = true;
-                    base.AutoMaliData = myData;
-                    this.comboBox_FromSarfasl.SelectedValue = base.AutoMaliData.theFromBankAccount.AccountId;
+                    this.AutoMaliData = myData;
+                    this.comboBox_FromSarfasl.SelectedValue = this.AutoMaliData.theFromBankAccount.AccountId;
 
-                    this.label_FromSarfaslCode.Text = base.AutoMaliData.theFromBankAccount.Col_Code + " " +
-                                                      base.AutoMaliData.theFromBankAccount.Moien_Code + " " +
-                                                      base.AutoMaliData.theFromBankAccount.Tafzili_Code;
+                    this.label_FromSarfaslCode.Text = this.AutoMaliData.theFromBankAccount.Col_Code + " " +
+                                                      this.AutoMaliData.theFromBankAccount.Moien_Code + " " +
+                                                      this.AutoMaliData.theFromBankAccount.Tafzili_Code;
 
                     // Here the To combo holds a customer id and the From combo holds a bank
                     // account.
-                    this.comboBox_ToSarfasl.SelectedValue = base.AutoMaliData.theCustomer.CustomerId;
+                    this.comboBox_ToSarfasl.SelectedValue = this.AutoMaliData.theCustomer.CustomerId;
 
-                    this.numericEditBox_MablaghDaryafti.Value = (decimal)base.AutoMaliData.MNaghd;
-                    this.numericEditBox_Naghd.Value = (decimal)base.AutoMaliData.MNaghd;
+                    this.numericEditBox_MablaghDaryafti.Value = (decimal)this.AutoMaliData.MNaghd;
+                    this.numericEditBox_Naghd.Value = (decimal)this.AutoMaliData.MNaghd;
                     this.textBox_Description.Text = myData.Comment;
                     break;
             }

@@ -2020,14 +2020,14 @@ namespace Telbelor.WinUI.Forms
                                 this.Close();
                             }
 
-                            this.callback_pin = new Telbelor.Model.Data.CIDR.Callback(CIDR_Event);
+                            callback_pin = new Telbelor.Model.Data.CIDR.Callback(CIDR_Event);
                             // The delegate is kept in a field so it stays reachable for as long as
                             // the form lives. The native library keeps only an unmanaged pointer,
                             // which does not stop the delegate being collected.
-                            GC.KeepAlive(this.callback_pin);
+                            GC.KeepAlive(callback_pin);
                             // The callback has to be pinned in callback_pin before it is
                             // registered with the native library.
-                            Telbelor.Model.Data.CIDR.CIDR_RegisterEvent(this.callback_pin, 5);
+                            Telbelor.Model.Data.CIDR.CIDR_RegisterEvent(callback_pin, 5);
                         }
                     }
                 }

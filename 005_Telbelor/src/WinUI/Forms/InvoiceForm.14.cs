@@ -296,12 +296,12 @@ namespace Telbelor.WinUI.Forms
                                             // For example, (100000 - 10000) × Maliat 9 / 100 =
                                             // 8100.
                                             gridEX1.SetValue("Maliat",
-                                               m_CommonDA.FixedMyNumber((theProduct_Anbar.TheProduct.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) -
-                                               Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString()
+                                               m_CommonDA.FixedMyNumber(((theProduct_Anbar.TheProduct.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) -
+                                               Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString())
                                                );
                                             gridEX1.SetValue("Avarez",
-                                                m_CommonDA.FixedMyNumber((theProduct_Anbar.TheProduct.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) -
-                                                Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString()
+                                                m_CommonDA.FixedMyNumber(((theProduct_Anbar.TheProduct.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) -
+                                                Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString())
                                                 );
                                         }
                                         else
@@ -313,12 +313,12 @@ namespace Telbelor.WinUI.Forms
                                     else
                                     {
                                         gridEX1.SetValue("Maliat",
-                                               m_CommonDA.FixedMyNumber((theProduct_Anbar.TheProduct.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) -
-                                               Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString()
+                                               m_CommonDA.FixedMyNumber(((theProduct_Anbar.TheProduct.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) -
+                                               Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString())
                                                );
                                         gridEX1.SetValue("Avarez",
-                                                m_CommonDA.FixedMyNumber((theProduct_Anbar.TheProduct.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) -
-                                                Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString()
+                                                m_CommonDA.FixedMyNumber(((theProduct_Anbar.TheProduct.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) -
+                                                Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString())
                                                 );
                                     }
                                 }
@@ -1551,10 +1551,10 @@ namespace Telbelor.WinUI.Forms
                             if (SetAvarezMaliatInFori)
                             {
                                 gridEX1.SetValue("Maliat",
-                                       m_CommonDA.FixedMyNumber((theProduct_Anbar.TheProduct.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString()
+                                       m_CommonDA.FixedMyNumber(((theProduct_Anbar.TheProduct.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString())
                                        );
                                 gridEX1.SetValue("Avarez",
-                                        m_CommonDA.FixedMyNumber((theProduct_Anbar.TheProduct.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString()
+                                        m_CommonDA.FixedMyNumber(((theProduct_Anbar.TheProduct.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString())
                                         );
                             }
                             else
@@ -1566,10 +1566,10 @@ namespace Telbelor.WinUI.Forms
                         else
                         {
                             gridEX1.SetValue("Maliat",
-                                       m_CommonDA.FixedMyNumber((theProduct_Anbar.TheProduct.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString()
+                                       m_CommonDA.FixedMyNumber(((theProduct_Anbar.TheProduct.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString())
                                        );
                             gridEX1.SetValue("Avarez",
-                                    m_CommonDA.FixedMyNumber((theProduct_Anbar.TheProduct.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString()
+                                    m_CommonDA.FixedMyNumber(((theProduct_Anbar.TheProduct.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')))) / 100).ToString())
                                     );
                         }
                     }

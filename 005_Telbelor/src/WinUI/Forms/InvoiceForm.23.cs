@@ -34,7 +34,7 @@ namespace Telbelor.WinUI.Forms
             
             // All validation and totals are built only when the invoice is editable. A read-only
             // invoice goes straight to saving with whatever my_SpeedInvoiceDATA already holds.
-            if (myeditType == (int)EditMode.Editable)
+            if (myeditType == 2)
             {
                 // The grid always keeps one trailing empty row for entry, so a count of 1 means no
                 // items and nothing is saved.

@@ -414,7 +414,7 @@ namespace Telbelor.WinUI.Forms
 
 
             textBox_InvoiceDescription.Text = "";
-            if (myeditType == EditType.EditInvoice)
+            if (myeditType == 2)
             {
                 gridEX1.Enabled = true; maskedEditBox_InvoiceDate.Enabled = true;
                 textBox_InvoiceDescription.Enabled = true;

@@ -198,9 +198,9 @@ Where ( dbo.Customer.CustomerId = @CustomerId) ";
 						CrystalDecisions.CrystalReports.Engine.FieldObject SumItemTotalPrice = section1.ReportObjects["SumItemTotalPrice"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
 						// The saved column setup is chosen by the current user's default report
 						// name, so different users can print with different fonts.
-						string InvoiceRepDefaultName = m_SetupNetDA.GetStringByName(Telbelor.WinUI.HomePage.CurrentUser_Data.UserId, "InvoiceRepDefaultName");
+						string InvoiceRepDefaultName = m_SetupNetDA.GetStringByName(Telbelor.HomePage.CurrentUser_Data.UserId, "InvoiceRepDefaultName");
 						Telbelor.DA.PrintDA.AdvancedPrintSetupDA rAdvancedPrintSetupDa = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
-						IList<AdvancedPrintSetupDATA> advancedPrintSetupDataList = rAdvancedPrintSetupDa.GetByName(Telbelor.WinUI.HomePage.CurrentUser_Data.UserId, "InvoiceSetting", InvoiceRepDefaultName);
+						IList<AdvancedPrintSetupDATA> advancedPrintSetupDataList = rAdvancedPrintSetupDa.GetByName(Telbelor.HomePage.CurrentUser_Data.UserId, "InvoiceSetting", InvoiceRepDefaultName);
 						// If the user has no saved setup, this built-in list is used. The argument
 						// order is field name, two captions, visible flag, order id, font name,
 						// size, colour, style, optional alignment, and width.
@@ -485,9 +485,9 @@ Where ( dbo.Customer.CustomerId = @CustomerId) ";
 						// value.
 						CrystalDecisions.CrystalReports.Engine.FieldObject SumItemSubTotalPrice = section1.ReportObjects["SumItemSubTotalPrice"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
 						CrystalDecisions.CrystalReports.Engine.FieldObject SumDiscountValue = section1.ReportObjects["SumDiscountValue"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-						string InvoiceRepDefaultName = m_SetupNetDA.GetStringByName(Telbelor.WinUI.HomePage.CurrentUser_Data.UserId, "InvoiceRepDefaultName");
+						string InvoiceRepDefaultName = m_SetupNetDA.GetStringByName(Telbelor.HomePage.CurrentUser_Data.UserId, "InvoiceRepDefaultName");
 						Telbelor.DA.PrintDA.AdvancedPrintSetupDA rAdvancedPrintSetupDa = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
-						IList<AdvancedPrintSetupDATA> advancedPrintSetupDataList = rAdvancedPrintSetupDa.GetByName(Telbelor.WinUI.HomePage.CurrentUser_Data.UserId, "InvoiceSetting", InvoiceRepDefaultName);
+						IList<AdvancedPrintSetupDATA> advancedPrintSetupDataList = rAdvancedPrintSetupDa.GetByName(Telbelor.HomePage.CurrentUser_Data.UserId, "InvoiceSetting", InvoiceRepDefaultName);
 						if (advancedPrintSetupDataList.Count == 0)
 						{
 							advancedPrintSetupDataList = new List<AdvancedPrintSetupDATA>();
@@ -746,9 +746,9 @@ Where ( dbo.Customer.CustomerId = @CustomerId) ";
 						CrystalDecisions.CrystalReports.Engine.FieldObject PardhatShodeh = section1.ReportObjects["PardhatShodeh"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
 						CrystalDecisions.CrystalReports.Engine.FieldObject Mandeh = section1.ReportObjects["Mandeh"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
 
-						string InvoiceRepDefaultName = m_SetupNetDA.GetStringByName(Telbelor.WinUI.HomePage.CurrentUser_Data.UserId, "InvoiceRepDefaultName");
+						string InvoiceRepDefaultName = m_SetupNetDA.GetStringByName(Telbelor.HomePage.CurrentUser_Data.UserId, "InvoiceRepDefaultName");
 						Telbelor.DA.PrintDA.AdvancedPrintSetupDA rAdvancedPrintSetupDa = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
-						IList<AdvancedPrintSetupDATA> advancedPrintSetupDataList = rAdvancedPrintSetupDa.GetByName(Telbelor.WinUI.HomePage.CurrentUser_Data.UserId, "InvoiceSetting", InvoiceRepDefaultName);
+						IList<AdvancedPrintSetupDATA> advancedPrintSetupDataList = rAdvancedPrintSetupDa.GetByName(Telbelor.HomePage.CurrentUser_Data.UserId, "InvoiceSetting", InvoiceRepDefaultName);
 						if (advancedPrintSetupDataList.Count == 0)
 						{
 							advancedPrintSetupDataList = new List<AdvancedPrintSetupDATA>();

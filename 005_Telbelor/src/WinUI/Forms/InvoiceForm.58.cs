@@ -345,7 +345,7 @@ namespace Telbelor.WinUI.Forms
 
       textBox_InvoiceDescription.Text = "";
       // Entry controls are enabled only in insert mode; other modes leave them as they were.
-      if (myeditType == (int)FormType.Insert)
+      if (myeditType == 1)
       {
         gridEX1.Enabled = true;
         maskedEditBox_InvoiceDate.Enabled = true;

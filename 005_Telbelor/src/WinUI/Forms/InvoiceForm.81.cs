@@ -414,7 +414,7 @@ namespace Telbelor.WinUI.Forms
                             textBox_InvoiceDescription.Enabled = true;
                         }
                         // Approved invoices stay read-only whatever customer is picked.
-                        if (myeditType == EditType.ViewNormal_Approve)
+                        if (myeditType == 3)
                         {
                             ((Control)gridEX1).Enabled = false;
                             toolStripTextBox1.ReadOnly = true;
@@ -532,7 +532,7 @@ namespace Telbelor.WinUI.Forms
                         ((Control)maskedEditBox_InvoiceDate).Enabled = true;
                         textBox_InvoiceDescription.Enabled = true;
                     }
-                    if (myeditType == EditType.ViewNormal_Approve)
+                    if (myeditType == 3)
                     {
                         ((Control)gridEX1).Enabled = false;
                         toolStripTextBox1.ReadOnly = true;

@@ -1220,19 +1220,19 @@ namespace Telbelor.WinUI.Forms
                                     // Tax is charged on the amount after discount. Example: Maliat
                                     // 9 × (36000 − 1800) / 100 = 3078.
                                     gridEX1.SetValue("Maliat",
-                                        m_CommonDA.FixedMyNumber((myProSelected.TheProduct.Maliat *
+                                        m_CommonDA.FixedMyNumber(((myProSelected.TheProduct.Maliat *
                                                                   (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
                                                                        .ToString().Replace('/', '.')) -
                                                                    Convert.ToDecimal(
                                                                        gridEX1.GetValue("DiscountValue").ToString()
-                                                                           .Replace('/', '.')))) / 100).ToString());
+                                                                           .Replace('/', '.')))) / 100).ToString()));
                                     gridEX1.SetValue("Avarez",
-                                        m_CommonDA.FixedMyNumber((myProSelected.TheProduct.Avarez *
+                                        m_CommonDA.FixedMyNumber(((myProSelected.TheProduct.Avarez *
                                                                   (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
                                                                        .ToString().Replace('/', '.')) -
                                                                    Convert.ToDecimal(
                                                                        gridEX1.GetValue("DiscountValue").ToString()
-                                                                           .Replace('/', '.')))) / 100).ToString());
+                                                                           .Replace('/', '.')))) / 100).ToString()));
                                 }
                                 else
                                 {
@@ -1243,19 +1243,19 @@ namespace Telbelor.WinUI.Forms
                             else
                             {
                                 gridEX1.SetValue("Maliat",
-                                    m_CommonDA.FixedMyNumber((myProSelected.TheProduct.Maliat *
+                                    m_CommonDA.FixedMyNumber(((myProSelected.TheProduct.Maliat *
                                                               (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
                                                                    .ToString().Replace('/', '.')) -
                                                                Convert.ToDecimal(
                                                                    gridEX1.GetValue("DiscountValue").ToString()
-                                                                       .Replace('/', '.')))) / 100).ToString());
+                                                                       .Replace('/', '.')))) / 100).ToString()));
                                 gridEX1.SetValue("Avarez",
-                                    m_CommonDA.FixedMyNumber((myProSelected.TheProduct.Avarez *
+                                    m_CommonDA.FixedMyNumber(((myProSelected.TheProduct.Avarez *
                                                               (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
                                                                    .ToString().Replace('/', '.')) -
                                                                Convert.ToDecimal(
                                                                    gridEX1.GetValue("DiscountValue").ToString()
-                                                                       .Replace('/', '.')))) / 100).ToString());
+                                                                       .Replace('/', '.')))) / 100).ToString()));
                             }
                         }
                         else
@@ -2512,19 +2512,19 @@ namespace Telbelor.WinUI.Forms
                                 if (SetAvarezMaliatInFori)
                                 {
                                     gridEX1.SetValue("Maliat",
-                                        m_CommonDA.FixedMyNumber((myProSelected.TheProduct.Maliat *
+                                        m_CommonDA.FixedMyNumber(((myProSelected.TheProduct.Maliat *
                                                                   (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
                                                                        .ToString().Replace('/', '.')) -
                                                                    Convert.ToDecimal(
                                                                        gridEX1.GetValue("DiscountValue").ToString()
-                                                                           .Replace('/', '.')))) / 100).ToString());
+                                                                           .Replace('/', '.')))) / 100).ToString()));
                                     gridEX1.SetValue("Avarez",
-                                        m_CommonDA.FixedMyNumber((myProSelected.TheProduct.Avarez *
+                                        m_CommonDA.FixedMyNumber(((myProSelected.TheProduct.Avarez *
                                                                   (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
                                                                        .ToString().Replace('/', '.')) -
                                                                    Convert.ToDecimal(
                                                                        gridEX1.GetValue("DiscountValue").ToString()
-                                                                           .Replace('/', '.')))) / 100).ToString());
+                                                                           .Replace('/', '.')))) / 100).ToString()));
                                 }
                                 else
                                 {
@@ -2535,19 +2535,19 @@ namespace Telbelor.WinUI.Forms
                             else
                             {
                                 gridEX1.SetValue("Maliat",
-                                    m_CommonDA.FixedMyNumber((myProSelected.TheProduct.Maliat *
+                                    m_CommonDA.FixedMyNumber(((myProSelected.TheProduct.Maliat *
                                                               (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
                                                                    .ToString().Replace('/', '.')) -
                                                                Convert.ToDecimal(
                                                                    gridEX1.GetValue("DiscountValue").ToString()
-                                                                       .Replace('/', '.')))) / 100).ToString());
+                                                                       .Replace('/', '.')))) / 100).ToString()));
                                 gridEX1.SetValue("Avarez",
-                                    m_CommonDA.FixedMyNumber((myProSelected.TheProduct.Avarez *
+                                    m_CommonDA.FixedMyNumber(((myProSelected.TheProduct.Avarez *
                                                               (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
                                                                    .ToString().Replace('/', '.')) -
                                                                Convert.ToDecimal(
                                                                    gridEX1.GetValue("DiscountValue").ToString()
-                                                                       .Replace('/', '.')))) / 100).ToString());
+                                                                       .Replace('/', '.')))) / 100).ToString()));
                             }
                         }
                         else
