@@ -13,6 +13,42 @@ namespace Telbelor.WinUI.Forms
     public partial class CakeTahvilForm : BaseForm1
     {
         private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
+        private Telbelor.DA.BankAccountsDA m_BankAccountsDA = new Telbelor.DA.BankAccountsDA();
+        private Telbelor.DA.CommonDA m_CommonDA = new Telbelor.DA.CommonDA();
+        private Telbelor.DA.CustomerDA m_CustomerDA = new Telbelor.DA.CustomerDA();
+        private Telbelor.DA.InvoiceDA m_InvoiceDA = new Telbelor.DA.InvoiceDA();
+        private Telbelor.DA.InvoicePrintSettingDA m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
+        private Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
+        private Telbelor.DA.SanadDA m_SanadDA = new Telbelor.DA.SanadDA();
+        private Telbelor.DA.SarfaslDA m_SarfaslDA = new Telbelor.DA.SarfaslDA();
+        private Telbelor.DA.SefareshCakeDA m_SefareshCakeDA = new Telbelor.DA.SefareshCakeDA();
+        private Telbelor.DA.SetupNetDA m_SetupNetDA = new Telbelor.DA.SetupNetDA();
+        private Telbelor.DA.SoftwareSettingDA m_SoftwareSettingDA = new Telbelor.DA.SoftwareSettingDA();
+        private SefareshCakeDATA my_SefareshCakeData;
+        private bool _Error;
+        private PosInterface.PCPos AsanPardakhtPos;
+        private bool FANAVA_BoleanInit;
+        private Kiccc.Ing.PcPos.Serial.SerialIngenico IranKishPos;
+        private POS_PC.Transaction MellatPos;
+        private PcPosClassLibrary.PCPOS PasargadPos;
+        private bool ParsianFinished;
+        private Intek.PcPosLibrary.PCPOS Parsian_PCPOS;
+        private PcPosDll.PcPosBusiness SedadPcPos;
+        private SSP1126.PcPos.BaseClasses.PcPosFactory _PcPosFactory;
+        private SSP1126.PcPos.Infrastructure.MediaType _mediaType;
+        private VPCPOS.clsMessage.request_s req;
+        private VPCPOS.clsMessage transaction;
+        private System.Windows.Forms.TextBox txt_raw_resp = new System.Windows.Forms.TextBox();
+        private string txt_resp = "";
+
+        public CakeTahvilForm()
+        {
+            InitializeComponent();
+        }
+
+        private void label18_Click(object sender, EventArgs e) { }
+        private void numericEditBox_Nesiyeh_Click(object sender, EventArgs e) { }
+        private void uiGroupBox1_Click(object sender, EventArgs e) { }
 
         private void button_SendToPos_Click(object sender, EventArgs e)
         {

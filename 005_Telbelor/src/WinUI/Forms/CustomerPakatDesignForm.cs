@@ -60,16 +60,16 @@ namespace Telbelor.WinUI.Forms
             TCResize tcResize11 = new TCResize(pictureBox, panel3 , 8, 30);
 
             // Positions given to the labels here are read back only in Save and Save As.
-            ControlMover.Init(label_CustomerCode, pictureBox);
-            ControlMover.Init(label_CustomerName, pictureBox);
-            ControlMover.Init(label_Address, pictureBox);
-            ControlMover.Init(label_Tel, pictureBox);
-            ControlMover.Init(label_Mobile, pictureBox);
-            ControlMover.Init(label_Fax, pictureBox);
-            ControlMover.Init(label_AliasName, pictureBox);
-            ControlMover.Init(label_EconomicCode, pictureBox);
-            ControlMover.Init(label_Comment, pictureBox);
-            ControlMover.Init(label_Ferestandeh, pictureBox);
+            ControlMover.Init(label_CustomerCode, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_CustomerName, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_Address, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_Tel, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_Mobile, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_Fax, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_AliasName, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_EconomicCode, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_Comment, pictureBox, ControlMover.Direction.Any);
+            ControlMover.Init(label_Ferestandeh, pictureBox, ControlMover.Direction.Any);
 
 
         }

@@ -77,17 +77,17 @@ namespace Telbelor.WinUI.Forms
 
 			// The labels are made draggable inside the card picture. Their Left and Top, relative
 			// to the picture, are what Save stores.
-			ControlMover.Init(this.label_DiscountPercent, this.pictureBox);
-			ControlMover.Init(this.label_FirstPrice, this.pictureBox);
-			ControlMover.Init(this.label_ProductCode, this.pictureBox);
-			ControlMover.Init(this.label_ProductName, this.pictureBox);
-			ControlMover.Init(this.label_StorePrice, this.pictureBox);
-			ControlMover.Init(this.label_Text1, this.pictureBox);
-			ControlMover.Init(this.label_Text2, this.pictureBox);
-			ControlMover.Init(this.label_Text3, this.pictureBox);
-			ControlMover.Init(this.label_Text4, this.pictureBox);
-			ControlMover.Init(this.label_ProductBarCode, this.pictureBox);
-			ControlMover.Init(this.label_ProductExist, this.pictureBox);
+			ControlMover.Init(this.label_DiscountPercent, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_FirstPrice, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_ProductCode, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_ProductName, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_StorePrice, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_Text1, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_Text2, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_Text3, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_Text4, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_ProductBarCode, this.pictureBox, ControlMover.Direction.Any);
+			ControlMover.Init(this.label_ProductExist, this.pictureBox, ControlMover.Direction.Any);
 		}
 
 		private void ProductDiscountCartDesignForm_Load(System.Object sender, System.EventArgs e)

@@ -1242,7 +1242,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void comboBox_Anbar_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (Char)Keys.CarriageReturn)
+            if (e.KeyChar != (Char)Keys.Return)
             {
                 e.Handled = true;
                 Telbelor.WinUI.Lists.AnbarList AnbarList = new Telbelor.WinUI.Lists.AnbarList(e.KeyChar);
@@ -1456,7 +1456,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void comboBox_MainGroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (Char)Keys.CarriageReturn)
+            if (e.KeyChar != (Char)Keys.Return)
             {
                 e.Handled = true;
                 // A main group lookup is pointless without a warehouse. With an empty warehouse
@@ -1724,7 +1724,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void comboBox_SubGroup_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (Char)Keys.CarriageReturn)
+            if (e.KeyChar != (Char)Keys.Return)
             {
                 e.Handled = true;
                 if (comboBox_Anbar.SelectedValue == null)
@@ -2096,7 +2096,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void dataGridView_Up_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (Char)Keys.CarriageReturn)
+            if (e.KeyChar != (Char)Keys.Return)
             {
                 e.Handled = true;
                 // With any of the three combos empty, the keypress is swallowed and nothing opens.
