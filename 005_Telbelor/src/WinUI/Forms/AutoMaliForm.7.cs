@@ -78,9 +78,9 @@ namespace Telbelor.WinUI.Forms
                 // The last source account chosen for this transaction type is restored only when
                 // one was stored. A value of 0 means none, and then the binding's default first
                 // row stays selected.
-                if (this._1LastFromSarfasl > 0)
+                if (_1LastFromSarfasl > 0)
                 {
-                    this.comboBox_FromSarfasl.SelectedValue = this._1LastFromSarfasl;
+                    this.comboBox_FromSarfasl.SelectedValue = _1LastFromSarfasl;
                 }
                 this.label4.Visible = true;
                 this.label4.Text = "به بانك ";
@@ -93,9 +93,9 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_ToSarfasl.DisplayMember = "AccountNumber";
                 this.comboBox_ToSarfasl.ValueMember = "AccountId";
                 set2 = null;
-                if (this._1LastToSarfasl > 0)
+                if (_1LastToSarfasl > 0)
                 {
-                    this.comboBox_ToSarfasl.SelectedValue = this._1LastToSarfasl;
+                    this.comboBox_ToSarfasl.SelectedValue = _1LastToSarfasl;
                 }
                 this.label3.Text = "مبلغ واريزي";
                 this.label_Naghd.Text = "نقد";
@@ -191,9 +191,9 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_FromSarfasl.DisplayMember = "AccountNumber";
                 this.comboBox_FromSarfasl.ValueMember = "AccountId";
                 ds = null;
-                if (this._2LastFromSarfasl > 0)
+                if (_2LastFromSarfasl > 0)
                 {
-                    this.comboBox_FromSarfasl.SelectedValue = this._2LastFromSarfasl;
+                    this.comboBox_FromSarfasl.SelectedValue = _2LastFromSarfasl;
                 }
                 // The chosen bank is written into AutoMaliData as FromBankAccountId even though
                 // the label calls it the destination bank. The field name follows the combo, not
@@ -289,9 +289,9 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_FromSarfasl.DisplayMember = "AccountNumber";
                 this.comboBox_FromSarfasl.ValueMember = "AccountId";
                 ds = null;
-                if (this._3LastFromSarfasl > 0)
+                if (_3LastFromSarfasl > 0)
                 {
-                    this.comboBox_FromSarfasl.SelectedValue = this._3LastFromSarfasl;
+                    this.comboBox_FromSarfasl.SelectedValue = _3LastFromSarfasl;
                 }
                 if (this.comboBox_FromSarfasl.SelectedValue != null)
                 {
@@ -422,9 +422,9 @@ namespace Telbelor.WinUI.Forms
                 customer = null;
                 // The last customer chosen for a receipt is restored when one is stored. Receipts
                 // and payments remember their customers separately.
-                if (this._4LastFromCustomer > 0)
+                if (_4LastFromCustomer > 0)
                 {
-                    this.comboBox_FromSarfasl.SelectedValue = this._4LastFromCustomer;
+                    this.comboBox_FromSarfasl.SelectedValue = _4LastFromCustomer;
                 }
                 // When a customer is selected, AutoMaliData is given its id and record, and the
                 // code box is filled so that it matches the combo.
@@ -585,9 +585,9 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_FromSarfasl.DisplayMember = "CustomerName";
                 this.comboBox_FromSarfasl.ValueMember = "CustomerId";
                 customer = null;
-                if (this._5LastFromCustomer > 0)
+                if (_5LastFromCustomer > 0)
                 {
-                    this.comboBox_FromSarfasl.SelectedValue = this._5LastFromCustomer;
+                    this.comboBox_FromSarfasl.SelectedValue = _5LastFromCustomer;
                 }
                 if (this.comboBox_FromSarfasl.SelectedValue != null)
                 {
@@ -723,9 +723,9 @@ namespace Telbelor.WinUI.Forms
                 customer = null;
                 // The last customer and the last bank chosen for transfers are restored
                 // independently. Each is restored only when its stored id is greater than 0.
-                if (this._6LastFromSarfasl > 0)
+                if (_6LastFromSarfasl > 0)
                 {
-                    this.comboBox_FromSarfasl.SelectedValue = this._6LastFromSarfasl;
+                    this.comboBox_FromSarfasl.SelectedValue = _6LastFromSarfasl;
                 }
                 if (this.comboBox_FromSarfasl.SelectedValue != null)
                 {
@@ -747,9 +747,9 @@ namespace Telbelor.WinUI.Forms
                 this.comboBox_ToSarfasl.DisplayMember = "AccountNumber";
                 this.comboBox_ToSarfasl.ValueMember = "AccountId";
                 set2 = null;
-                if (this._6LastToSarfasl > 0)
+                if (_6LastToSarfasl > 0)
                 {
-                    this.comboBox_ToSarfasl.SelectedValue = this._6LastToSarfasl;
+                    this.comboBox_ToSarfasl.SelectedValue = _6LastToSarfasl;
                 }
                 // The selected destination bank is recorded in ToBankAccountId together with its
                 // full record.

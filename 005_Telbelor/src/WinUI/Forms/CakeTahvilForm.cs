@@ -40,6 +40,7 @@ namespace Telbelor.WinUI.Forms
         private VPCPOS.clsMessage transaction;
         private System.Windows.Forms.TextBox txt_raw_resp = new System.Windows.Forms.TextBox();
         private string txt_resp = "";
+        private System.ComponentModel.IContainer components = null;
 
         public CakeTahvilForm()
         {

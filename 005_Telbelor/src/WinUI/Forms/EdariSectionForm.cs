@@ -218,7 +218,7 @@ namespace Telbelor.WinUI.Forms
 
             EdariSection_Data.EdariSectionName = textBox_EdariSectionName.Text.Trim();
             EdariSection_Data.Description = textBox_Description.Text.Trim();
-            EdariSection_Data.UserId = Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId;
+            EdariSection_Data.UserId = Telbelor.HomePage.CurrentUser_Data.UserId;
 
             if (NewMode)
             {
@@ -340,7 +340,7 @@ namespace Telbelor.WinUI.Forms
 
             EdariSection_Data.EdariSectionName = textBox_EdariSectionName.Text.Trim();
             EdariSection_Data.Description = textBox_Description.Text.Trim();
-            EdariSection_Data.UserId = Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId;
+            EdariSection_Data.UserId = Telbelor.HomePage.CurrentUser_Data.UserId;
 
             if (NewMode)
             {

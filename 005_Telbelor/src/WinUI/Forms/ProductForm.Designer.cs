@@ -229,7 +229,7 @@ namespace Telbelor.WinUI.Forms {
         private UOMData UOMdata;
         private Telbelor.DA.ProductMainGroupDA m_MainDA;
         private Telbelor.DA.ProductSubGroupDA m_SubDA;
-        private UOMDA m_UOMDA;
+        private Telbelor.DA.UOMDA m_UOMDA;
         private ProductDA m_ProductDA;
         private Telbelor.DA.Product_AnbarDA m_Product_AnbarDA;
         public Telbelor.Model.Data.Product_AnbarDATA ProductAnbar_Data;

@@ -1,3 +1,4 @@
+using Telbelor.DA;
 namespace Telbelor.WinUI.Forms
 {
     partial class ProductKhadamatForm
@@ -426,7 +427,7 @@ namespace Telbelor.WinUI.Forms
         private Janus.Windows.EditControls.UIGroupBox uiGroupBox_Makan;
         private Telbelor.DA.AnbarDA m_AnbarDA = new Telbelor.DA.AnbarDA();
         private Telbelor.DA.CommonDA m_CommonDA = new Telbelor.DA.CommonDA();
-        private Telbelor.DA.ProductDA m_ProductDA = new Telbelor.DA.ProductDA();
+        private ProductDA m_ProductDA = new ProductDA();
         private Telbelor.DA.SarfaslDA m_SarfaslDA = new Telbelor.DA.SarfaslDA();
         private Telbelor.DA.UOMDA m_UOMDA = new Telbelor.DA.UOMDA();
         private bool NewMode;

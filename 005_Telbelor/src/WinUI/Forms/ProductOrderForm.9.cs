@@ -144,7 +144,7 @@ namespace Telbelor.WinUI.Forms
 
                     #region ستونی که فوکوس روي خواهد رفت
                     IList<Telbelor.Model.DTO.ListColumnDTO> ListColumnDTO =
-                                            m_SetupNetDA.FindDTO(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId,
+                                            m_SetupNetDA.FindDTO(Telbelor.HomePage.CurrentUser_Data.UserId,
                                                                  "ProductList");
                     // The first saved entry for the product code or product name column with
                     // HasShow false decides where focus goes. If nothing matches, the current
@@ -401,7 +401,7 @@ namespace Telbelor.WinUI.Forms
                     gridEX1.Select();
                     gridEX1.Row = 0;
                     IList<Telbelor.Model.DTO.ListColumnDTO> ListColumnDTO =
-                                            m_SetupNetDA.FindDTO(Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId,
+                                            m_SetupNetDA.FindDTO(Telbelor.HomePage.CurrentUser_Data.UserId,
                                                                  "ProductList");
                     for (int j = 0; j < ListColumnDTO.Count; j++)
                     {

@@ -111,7 +111,7 @@ namespace Telbelor.WinUI.Forms
                         my_SefareshCake.AmaniPrice = 0;
                         my_SefareshCake.AmaniTotalPrice = 0;
                     }
-                    my_SefareshCake.UserId = Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId;
+                    my_SefareshCake.UserId = Telbelor.HomePage.CurrentUser_Data.UserId;
                     // The order always carries exactly one item, so the list is cleared before the
                     // single cake item is added.
                     my_SefareshCake.TheSefareshCakeItem.Clear();
@@ -368,7 +368,7 @@ namespace Telbelor.WinUI.Forms
                         my_SefareshCake.AmaniPrice = 0;
                         my_SefareshCake.AmaniTotalPrice = 0;
                     }
-                    my_SefareshCake.UserId = Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId;
+                    my_SefareshCake.UserId = Telbelor.HomePage.CurrentUser_Data.UserId;
                     my_SefareshCake.TheSefareshCakeItem.Clear();
 
                     SefareshCakeItemDATA TheSefareshCakeItem = new SefareshCakeItemDATA();
@@ -538,7 +538,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     Telbelor.DA.SMSCenterDA m_SMSCenterDA = new Telbelor.DA.SMSCenterDA();
                     Telbelor.Model.Data.SMSCenterDATA TheSMSCenter = new Telbelor.Model.Data.SMSCenterDATA();
-                    TheSMSCenter.UserId = Telbelor.WinUI.Forms.HomePage.CurrentUser_Data.UserId;
+                    TheSMSCenter.UserId = Telbelor.HomePage.CurrentUser_Data.UserId;
                     TheSMSCenter.Number = mobile;
                     TheSMSCenter.Message = smsText;
                     // The row is stored with SendSMS false, meaning it is only queued here; the

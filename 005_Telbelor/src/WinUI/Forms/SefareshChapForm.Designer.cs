@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
 namespace Telbelor.WinUI.Forms
 {
     partial class SefareshChapForm
