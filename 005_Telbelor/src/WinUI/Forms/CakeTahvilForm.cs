@@ -47,6 +47,20 @@ namespace Telbelor.WinUI.Forms
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Binds the cash boxes (ledger column 101) and the card-terminal bank accounts, as AutoMaliForm does, and starts at today.
+        /// </summary>
+        private void CakeTahvilForm_Load(object sender, EventArgs e)
+        {
+            comboBox_Sandogh.DisplayMember = "SarfaslName";
+            comboBox_Sandogh.ValueMember = "SarfaslId";
+            comboBox_Sandogh.DataSource = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ").Tables["Sarfasl"];
+            comboBox_CartBank.DisplayMember = "AccountNumber";
+            comboBox_CartBank.ValueMember = "AccountId";
+            comboBox_CartBank.DataSource = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ").Tables["BankAccounts"];
+            maskedEditBox_TahvilDate.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+        }
+
         private void label18_Click(object sender, EventArgs e) { }
         private void numericEditBox_Nesiyeh_Click(object sender, EventArgs e) { }
         private void uiGroupBox1_Click(object sender, EventArgs e) { }
@@ -798,5 +812,42 @@ namespace Telbelor.WinUI.Forms
             
         }
 
+        private bool PurchaseInitialization(string ComPort, string PosIP)
+        {
+            if (TransactionMediaInitialization(ComPort, PosIP))
+                return false;
+            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Async);
+            return false;
+        }
+
+        private bool TransactionMediaInitialization(string ComPort, string PosIP)
+        {
+            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.Serial)
+                _PcPosFactory.SetCom(ComPort);
+            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.TCPIP)
+                _PcPosFactory.SetLan(PosIP);
+            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Async);
+            return false;
+        }
+
+        private void ResponseReady(string raw_response)
+        {
+            if (txt_raw_resp.InvokeRequired)
+            {
+                txt_raw_resp.Invoke(new Action<string>(ResponseReady), raw_response);
+                return;
+            }
+            if (!ParsianFinished)
+            {
+                txt_raw_resp.Text = raw_response;
+                txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response).Replace(" ", "");
+                string responseCode = txt_resp.Substring(0, txt_resp.IndexOf("\r")).Substring(3);
+                if (responseCode == "00")
+                    MessageBox.Show("تراکنش با موفقیت انجام شد");
+                else
+                    MessageBox.Show("تراکنش با شکست مواجهه شد");
+                ParsianFinished = true;
+            }
+        }
     }
 }

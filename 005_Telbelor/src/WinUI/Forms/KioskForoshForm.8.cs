@@ -869,5 +869,54 @@ namespace Telbelor.WinUI.Forms
             }
 
         }
+
+        private bool PurchaseInitialization(string ComPort, string PosIP)
+        {
+            if (TransactionMediaInitialization(ComPort, PosIP))
+                return false;
+            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Async);
+            return false;
+        }
+
+        private bool TransactionMediaInitialization(string ComPort, string PosIP)
+        {
+            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.SERIAL)
+                _PcPosFactory.SetCom(ComPort);
+            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.WIFI)
+                _PcPosFactory.SetLan(PosIP);
+            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Async);
+            return false;
+        }
+
+        private void _PcPosFactory_CardSwiped(SSP1126.PcPos.Infrastructure.PosResult posResult)
+        {
+        }
+
+        private void _PcPosFactory_PosResultReceived(SSP1126.PcPos.Infrastructure.PosResult posResult)
+        {
+            if (posResult == null)
+                return;
+            MessageBox.Show(posResult.ResponseDescription);
+        }
+
+        private void ResponseReady(string raw_response)
+        {
+            if (txt_raw_resp.InvokeRequired)
+            {
+                txt_raw_resp.Invoke(new Action<string>(ResponseReady), raw_response);
+                return;
+            }
+            if (!ParsianFinished)
+            {
+                txt_raw_resp.Text = raw_response;
+                txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response).Replace(" ", "");
+                string responseCode = txt_resp.Substring(0, txt_resp.IndexOf("\r")).Substring(3);
+                if (responseCode == "00")
+                    MessageBox.Show("تراکنش با موفقیت انجام شد");
+                else
+                    MessageBox.Show("تراکنش با شکست مواجهه شد");
+                ParsianFinished = true;
+            }
+        }
     }
 }

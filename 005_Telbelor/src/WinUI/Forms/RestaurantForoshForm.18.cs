@@ -858,5 +858,30 @@ namespace Telbelor.WinUI.Forms
 
             }
         }
+
+        private bool PurchaseInitialization(string ComPort, string PosIP)
+        {
+            if (TransactionMediaInitialization(ComPort, PosIP))
+                return false;
+            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Async);
+            return false;
+        }
+
+        private bool TransactionMediaInitialization(string ComPort, string PosIP)
+        {
+            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.Serial)
+                _PcPosFactory.SetCom(ComPort);
+            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.Tcpip)
+                _PcPosFactory.SetLan(PosIP);
+            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Async);
+            return false;
+        }
+
+        private void _PcPosFactory_PosResultReceived(SSP1126.PcPos.Infrastructure.PosResult posResult)
+        {
+            if (posResult == null)
+                return;
+            MessageBox.Show(posResult.ResponseDescription);
+        }
     }
 }
