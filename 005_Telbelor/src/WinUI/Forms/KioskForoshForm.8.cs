@@ -909,8 +909,8 @@ namespace Telbelor.WinUI.Forms
             if (!ParsianFinished)
             {
                 txt_raw_resp.Text = raw_response;
-                txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response).Replace(" ", "");
-                string responseCode = txt_resp.Substring(0, txt_resp.IndexOf("\r")).Substring(3);
+                txt_resp.Text = Parsian_PCPOS.Response.GetParsedResp(raw_response).Replace(" ", "");
+                string responseCode = txt_resp.Text.Substring(0, txt_resp.Text.IndexOf("\r")).Substring(3);
                 if (responseCode == "00")
                     MessageBox.Show("تراکنش با موفقیت انجام شد");
                 else
