@@ -42,7 +42,7 @@ namespace Telbelor.WinUI.Forms
       this.uiGroupBox1.SuspendLayout();
       this.uiGroupBox2.BeginInit();
       this.uiGroupBox2.SuspendLayout();
-      this.errorProvider1.BeginInit();
+      ((System.ComponentModel.ISupportInitialize)this.errorProvider1).BeginInit();
       this.SuspendLayout();
       this.uiGroupBox1.Controls.Add((Control) this.label1);
       this.uiGroupBox1.Controls.Add((Control) this.textBox1);
@@ -78,7 +78,7 @@ namespace Telbelor.WinUI.Forms
       this.uiGroupBox1.PerformLayout();
       this.uiGroupBox2.EndInit();
       this.uiGroupBox2.ResumeLayout(false);
-      this.errorProvider1.EndInit();
+      ((System.ComponentModel.ISupportInitialize)this.errorProvider1).EndInit();
       this.ResumeLayout(false);
       this.PerformLayout();
     }

@@ -828,7 +828,7 @@ namespace Telbelor.WinUI.Forms
                         break;
                     }
             }
-            List<InvoiceTahvilStatusDTO> lMylist = new List<InvoiceTahvilStatusDTO>();
+            IList<InvoiceTahvilStatusDTO> lMylist = new List<InvoiceTahvilStatusDTO>();
             // The IN list is built only for a non-empty result, because "()" would not be valid
             // SQL. For example, ids 7 and 12 become "(7,12)". An empty list is still bound so the
             // grid clears.

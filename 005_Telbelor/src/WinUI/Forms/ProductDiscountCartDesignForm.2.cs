@@ -314,7 +314,7 @@ namespace Telbelor.WinUI.Forms
 
 			// The layout is saved under the selected tab's visible Text, not its Name. For the
 			// default tab the two differ.
-			bool myResult = this.m_ProductDiscountCartDesignDA.Update(this.tabControl1.SelectedTab.Text, this.ProductDiscountCartDesign_DATA, true);
+			this.m_ProductDiscountCartDesignDA.Update(this.tabControl1.SelectedTab.Text, this.ProductDiscountCartDesign_DATA, true);
 
 		}
 

@@ -17,7 +17,7 @@ namespace Telbelor.WinUI.Forms
         private void uiButton1_Click(object sender, EventArgs e)
         {
             bool TooLateDate = false;
-            DateTime TooLateSanadDate = m_SanadDA.DateOfFirstDaemiSanad(out TooLateDate);
+            DateTime TooLateSanadDate = m_SanadDA.DateOfFirstDaemiSanad(ref TooLateDate);
             if (m_CommonDA.ShamsiToMiladi(maskedEditBox_SanadDate.Text) < TooLateSanadDate)
             {
                 System.Windows.Forms.MessageBox.Show("شما در این تاریخ نمیتوانید سند دیگری وارد کنید ، \n چون اسناد وارده بعد از این تاریخ قطعی شده اند. ");
