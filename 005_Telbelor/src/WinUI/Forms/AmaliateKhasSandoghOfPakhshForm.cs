@@ -13,6 +13,9 @@ namespace Telbelor.WinUI.Forms
     using System.Drawing.Printing;
     using System.Reflection;
     using System.Data.SqlClient;
+    using Telbelor.DA;
+    using Telbelor.DA.PrintDA;
+    using Telbelor.Model.Data.PrintDATA;
 
     /// <summary>
     /// Cashier form that posts one voucher for a visitor's credit settled as fuel expense and cash
@@ -1142,7 +1145,7 @@ namespace Telbelor.WinUI.Forms
             MyPcDefaultDA myPcDefaultDA = new MyPcDefaultDA();
             SoftwareSettingDA softwareSettingDA = new SoftwareSettingDA();
             SanadMamooli_Report Rpt = new SanadMamooli_Report();
-            Telbelor.DA.SetupNetDA SetupNetDA = new Telbelor.DA.SetupNetDA();
+            SetupNetDA SetupNetDA = new SetupNetDA();
 
             Section Section1 = Rpt.ReportDefinition.Sections["Section2"];
             Section Section2 = Rpt.ReportDefinition.Sections["Section3"];
