@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace Telbelor.WinUI.Forms
+{
+    /// <summary>
+    /// Written from its callers (CustomersList.cs): the constructors and members they use.
+    /// </summary>
+    public class BedBesAvvaledorehForm : Form
+    {
+        public decimal BedBes;
+        public BedBesAvvaledorehForm(Telbelor.CustomerData p0) { }
+    }
+}

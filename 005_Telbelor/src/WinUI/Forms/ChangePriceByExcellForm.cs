@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace Telbelor.WinUI.Forms
+{
+    /// <summary>
+    /// Written from its callers (ProductsList.6.cs): the constructors and members they use.
+    /// </summary>
+    public class ChangePriceByExcellForm : Form
+    {
+        public System.Data.DataSet my_ChangePriceByExcell_DS;
+        public ChangePriceByExcellForm() { }
+    }
+}

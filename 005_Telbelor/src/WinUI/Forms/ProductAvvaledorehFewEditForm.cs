@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+
+namespace Telbelor.WinUI.Forms
+{
+    /// <summary>
+    /// Written from its callers (ProductsList.6.cs): the constructors and members they use.
+    /// </summary>
+    public class ProductAvvaledorehFewEditForm : Form
+    {
+        public decimal NewAvePrice;
+        public decimal NewFirstExist;
+        public ProductAvvaledorehFewEditForm(Telbelor.Model.Data.Product_AnbarDATA p0) { }
+    }
+}

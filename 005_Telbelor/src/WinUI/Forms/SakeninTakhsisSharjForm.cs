@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Telbelor.WinUI.Forms
+{
+    /// <summary>
+    /// Written from its callers (CustomersList.cs): the constructors and members they use.
+    /// </summary>
+    public class SakeninTakhsisSharjForm : Form
+    {
+        public SakeninTakhsisSharjForm() { }
+    }
+}
