@@ -13,6 +13,9 @@ namespace Telbelor.WinUI.Forms
     using System.Drawing.Printing;
     using System.Reflection;
     using System.Data.SqlClient;
+    using Telbelor.DA;
+    using Telbelor.DA.PrintDA;
+    using Telbelor.Model.Data.PrintDATA;
 
     /// <summary>
     /// Cashier form that posts one voucher for a visitor's credit settled as fuel expense and cash

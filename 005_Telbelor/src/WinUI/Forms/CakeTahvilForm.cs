@@ -13,6 +13,57 @@ namespace Telbelor.WinUI.Forms
     public partial class CakeTahvilForm : BaseForm1
     {
         private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
+        private Telbelor.DA.BankAccountsDA m_BankAccountsDA = new Telbelor.DA.BankAccountsDA();
+        private Telbelor.DA.CommonDA m_CommonDA = new Telbelor.DA.CommonDA();
+        private Telbelor.DA.CustomerDA m_CustomerDA = new Telbelor.DA.CustomerDA();
+        private Telbelor.DA.InvoiceDA m_InvoiceDA = new Telbelor.DA.InvoiceDA();
+        private Telbelor.DA.InvoicePrintSettingDA m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
+        private Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
+        private Telbelor.DA.SanadDA m_SanadDA = new Telbelor.DA.SanadDA();
+        private Telbelor.DA.SarfaslDA m_SarfaslDA = new Telbelor.DA.SarfaslDA();
+        private Telbelor.DA.SefareshCakeDA m_SefareshCakeDA = new Telbelor.DA.SefareshCakeDA();
+        private Telbelor.DA.SetupNetDA m_SetupNetDA = new Telbelor.DA.SetupNetDA();
+        private Telbelor.DA.SoftwareSettingDA m_SoftwareSettingDA = new Telbelor.DA.SoftwareSettingDA();
+        private SefareshCakeDATA my_SefareshCakeData;
+        private bool _Error;
+        private PosInterface.PCPos AsanPardakhtPos;
+        private bool FANAVA_BoleanInit;
+        private Kiccc.Ing.PcPos.Serial.SerialIngenico IranKishPos;
+        private POS_PC.Transaction MellatPos;
+        private PcPosClassLibrary.PCPOS PasargadPos;
+        private bool ParsianFinished;
+        private Intek.PcPosLibrary.PCPOS Parsian_PCPOS;
+        private PcPosDll.PcPosBusiness SedadPcPos;
+        private SSP1126.PcPos.BaseClasses.PcPosFactory _PcPosFactory;
+        private SSP1126.PcPos.Infrastructure.MediaType _mediaType;
+        private VPCPOS.clsMessage.request_s req;
+        private VPCPOS.clsMessage transaction;
+        private System.Windows.Forms.TextBox txt_raw_resp = new System.Windows.Forms.TextBox();
+        private string txt_resp = "";
+        private System.ComponentModel.IContainer components = null;
+
+        public CakeTahvilForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Binds the cash boxes (ledger column 101) and the card-terminal bank accounts, as AutoMaliForm does, and starts at today.
+        /// </summary>
+        private void CakeTahvilForm_Load(object sender, EventArgs e)
+        {
+            comboBox_Sandogh.DisplayMember = "SarfaslName";
+            comboBox_Sandogh.ValueMember = "SarfaslId";
+            comboBox_Sandogh.DataSource = m_SarfaslDA.FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ").Tables["Sarfasl"];
+            comboBox_CartBank.DisplayMember = "AccountNumber";
+            comboBox_CartBank.ValueMember = "AccountId";
+            comboBox_CartBank.DataSource = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ").Tables["BankAccounts"];
+            maskedEditBox_TahvilDate.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+        }
+
+        private void label18_Click(object sender, EventArgs e) { }
+        private void numericEditBox_Nesiyeh_Click(object sender, EventArgs e) { }
+        private void uiGroupBox1_Click(object sender, EventArgs e) { }
 
         private void button_SendToPos_Click(object sender, EventArgs e)
         {
@@ -761,5 +812,42 @@ namespace Telbelor.WinUI.Forms
             
         }
 
+        private bool PurchaseInitialization(string ComPort, string PosIP)
+        {
+            if (TransactionMediaInitialization(ComPort, PosIP))
+                return false;
+            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Async);
+            return false;
+        }
+
+        private bool TransactionMediaInitialization(string ComPort, string PosIP)
+        {
+            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.Serial)
+                _PcPosFactory.SetCom(ComPort);
+            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.TCPIP)
+                _PcPosFactory.SetLan(PosIP);
+            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Async);
+            return false;
+        }
+
+        private void ResponseReady(string raw_response)
+        {
+            if (txt_raw_resp.InvokeRequired)
+            {
+                txt_raw_resp.Invoke(new Action<string>(ResponseReady), raw_response);
+                return;
+            }
+            if (!ParsianFinished)
+            {
+                txt_raw_resp.Text = raw_response;
+                txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response).Replace(" ", "");
+                string responseCode = txt_resp.Substring(0, txt_resp.IndexOf("\r")).Substring(3);
+                if (responseCode == "00")
+                    MessageBox.Show("تراکنش با موفقیت انجام شد");
+                else
+                    MessageBox.Show("تراکنش با شکست مواجهه شد");
+                ParsianFinished = true;
+            }
+        }
     }
 }
