@@ -12,6 +12,8 @@ namespace Telbelor.DA
 {
     public class SefareshCakeDA
     {
+        public enum StatusSefareshCake { Portfolio = 0, Sold = 1, Accepted = 2, BlackList = 3 }
+
         private string _ConSTR = "";
 
         public SefareshCakeDA()

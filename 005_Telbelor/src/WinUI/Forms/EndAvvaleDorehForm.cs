@@ -7,7 +7,7 @@ namespace Telbelor.WinUI.Forms
     /// </summary>
     public class EndAvvaleDorehForm : Form
     {
-        public bool _Khoroj;
+        public static bool _Khoroj;
         public EndAvvaleDorehForm() { }
     }
 }

@@ -1,0 +1,11 @@
+namespace Telbelor.WinUI.Forms.DataSet
+{
+    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    public class MHazinehProductsDataSet : ReportDataSet
+    {
+        public MHazinehProductsDataSet()
+            : base("MHazinehProductsDT")
+        {
+        }
+    }
+}
