@@ -395,23 +395,12 @@ namespace Telbelor
         /// </summary>
         public void Delete(int Invoice_Id, bool _BaskulInvoice)
         {
-            Product_Serial_InvoiceDA _theProduct_Serial_InvoiceDA = new Product_Serial_InvoiceDA();
-            Product_SerialDA _theProduct_SerialDA = new Product_SerialDA();
-            CheckNumbersDA _theCheckNumbersDA = new CheckNumbersDA();
-
             // The invoice is loaded before the delete so its items, serials, type and voucher id
             // are still there for the linked cleanup. A missing invoice makes the later reads
             // throw, and everything rolls back.
             InvoiceData _Invoice_Data = GetById(Invoice_Id);
-            SanadFromBanchDA _theSanadFromBanchDA = new SanadFromBanchDA();
-            SanadDetailFromBanchDA _theSanadDetailFromBanchDA = new SanadDetailFromBanchDA();
-            ProductOrderDA _ProductOrderDA = new ProductOrderDA();
-            ProductOredrItemInvoiceDA _ProductOredrItemInvoiceDA = new ProductOredrItemInvoiceDA();
-            InvoiceTahvilItemDA _InvoiceTahvilItemDA = new InvoiceTahvilItemDA();
-            BaskulInvoiceDA _theBascoleInvoiceDA = new BaskulInvoiceDA();
             SefareshChapDA _SefareshChapDA = new SefareshChapDA();
             SefareshChapDATA _SefareshChapData = _SefareshChapDA.GetByInvoiceId(Invoice_Id);
-            SanadAttachmentDA _theSanadAttachmentDA = new SanadAttachmentDA();
 
             using (SqlConnection _Con = new SqlConnection(_ConSTR))
             {
@@ -431,6 +420,44 @@ namespace Telbelor
                             try
                             {
                                 _Com.ExecuteNonQuery();
+                                DeleteLinked(Invoice_Id, _BaskulInvoice, _Invoice_Data, _SefareshChapData, _Com);
+
+                                _Tran.Commit();
+                                System.Windows.Forms.MessageBox.Show("فاكتور با كليه ضمائم ، با موفقيت حذف شد ");
+                            }
+                            catch (Exception ex)
+                            {
+                                _Tran.Rollback();
+                                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Delete's linked cleanup (serials, items, orders, checks, voucher, stock, branch voucher,
+        /// print order) on the caller's command and transaction. Update runs it to undo the stored
+        /// invoice; the Invoice row itself is left alone.
+        /// </summary>
+        void DeleteLinked(int Invoice_Id, bool _BaskulInvoice, InvoiceData _Invoice_Data, SefareshChapDATA _SefareshChapData, SqlCommand _Com)
+        {
+            Product_Serial_InvoiceDA _theProduct_Serial_InvoiceDA = new Product_Serial_InvoiceDA();
+            Product_SerialDA _theProduct_SerialDA = new Product_SerialDA();
+            CheckNumbersDA _theCheckNumbersDA = new CheckNumbersDA();
+            SanadFromBanchDA _theSanadFromBanchDA = new SanadFromBanchDA();
+            SanadDetailFromBanchDA _theSanadDetailFromBanchDA = new SanadDetailFromBanchDA();
+            ProductOrderDA _ProductOrderDA = new ProductOrderDA();
+            ProductOredrItemInvoiceDA _ProductOredrItemInvoiceDA = new ProductOredrItemInvoiceDA();
+            InvoiceTahvilItemDA _InvoiceTahvilItemDA = new InvoiceTahvilItemDA();
+            BaskulInvoiceDA _theBascoleInvoiceDA = new BaskulInvoiceDA();
+            SefareshChapDA _SefareshChapDA = new SefareshChapDA();
+            SanadAttachmentDA _theSanadAttachmentDA = new SanadAttachmentDA();
 
                                 // IndexOf > 0 means a module name at position 0 of _Kit is not
                                 // counted as present. The same test is used for "ProductArea".
@@ -594,23 +621,6 @@ namespace Telbelor
                                 {
                                     _SefareshChapDA.DeleteInvoiceIdAndFinalPrice(_SefareshChapData.SefareshChapId, _Com);
                                 }
-
-                                _Tran.Commit();
-                                System.Windows.Forms.MessageBox.Show("فاكتور با كليه ضمائم ، با موفقيت حذف شد ");
-                            }
-                            catch (Exception ex)
-                            {
-                                _Tran.Rollback();
-                                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                            }
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        System.Windows.Forms.MessageBox.Show(ex.Message);
-                    }
-                }
-            }
         }
         #endregion
 

@@ -15,10 +15,11 @@ namespace Telbelor
         /// voucher, in a single SQL transaction on a new connection, and returns the new invoice
         /// id. It returns 0 when anything inside fails, because every error path ends in the catch
         /// blocks, which reset the id. The loyalty-card credit and text message run after the
-        /// connection is closed, outside that transaction.
+        /// connection is closed, outside that transaction. Given _OldInvoice (from Update), the stored
+        /// invoice is edited in place instead, keeping its id and number, and the card credit is skipped.
         /// </summary>
         public int Insert(InvoiceData Invoice_Data, bool _IsTasviyehInMarkaz
-            , string _MiladiFromDate, bool _BaskulInvoice)
+            , string _MiladiFromDate, bool _BaskulInvoice, InvoiceData _OldInvoice = null)
         {
             InvoiceItemDA invoiceitemda = new InvoiceItemDA();
             ProductDA productda = new ProductDA();
@@ -65,7 +66,7 @@ namespace Telbelor
             // In network mode the number typed by the user is replaced with the next number for
             // this type. This happens before the transaction, so two clients can still read the
             // same maximum. The duplicate check near the end is what catches that case.
-            if (Telbelor.WinUI.Forms.SplashForm._Network)
+            if (Telbelor.WinUI.Forms.SplashForm._Network && _OldInvoice == null)
             {
                 Invoice_Data.InvoiceNumber = MaxInvoiceNumber(Invoice_Data.InvoiceType);
             }
@@ -145,7 +146,7 @@ namespace Telbelor
                             try
                             {
                                 //ایجاد فاکتور
-                                object obj = mycommand.ExecuteScalar();
+                                object obj = _OldInvoice == null ? mycommand.ExecuteScalar() : UpdateHeader(Invoice_Data, _OldInvoice, _BaskulInvoice, mycommand);
                                 // If the stored procedure returns no value, the id stays 0. Child
                                 // rows below would then be written with InvoiceId 0.
                                 InsertedInvoiceId = 0;
@@ -3808,7 +3809,7 @@ namespace Telbelor
             // The card credit runs only after a successful save, and in its own voucher outside
             // the transaction. A failure here does not undo the invoice. The kit test uses > 0, so
             // "RFID" at position 0 does not count.
-            if (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("RFID") > 0)
+            if (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("RFID") > 0 && _OldInvoice == null)
             {
                 int sanadintroduced = 0;
                 if (InsertedInvoiceId > 0 && Invoice_Data.SharjRFID > 0)
