@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Telbelor.Model;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
+using Telbelor.DA;
 using System.Diagnostics.Eventing;
 namespace Telbelor.WinUI.Forms
 {

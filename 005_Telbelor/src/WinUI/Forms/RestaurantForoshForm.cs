@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
+using Telbelor.DA;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Media;
 using System.IO.Ports;

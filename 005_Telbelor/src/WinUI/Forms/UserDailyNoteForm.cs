@@ -7,6 +7,8 @@ namespace Telbelor.WinUI.Forms
     using System.Windows.Forms;
     using Janus.Windows.GridEX;
     using Janus.Windows.GridEX.EditControls;
+    using Telbelor.DA;
+    using Telbelor.WinUI.Lists;
 
     /// <summary>
     /// Dialog that records a new daily note or edits an existing one. The note object in
