@@ -16,6 +16,9 @@ namespace Telbelor.WinUI.Forms
     using Telbelor.DA;
     using Telbelor.DA.PrintDA;
     using Telbelor.Model.Data.PrintDATA;
+    using Telbelor.Model.DTO;
+    using Telbelor.WinUI.Forms.ReportsForm;
+    using Telbelor.WinUI.Forms.DataSet;
 
     /// <summary>
     /// Cashier form that posts one voucher for a visitor's credit settled as fuel expense and cash

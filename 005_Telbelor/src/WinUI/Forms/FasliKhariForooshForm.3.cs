@@ -13,6 +13,7 @@ using ComboBox = System.Windows.Forms.ComboBox;
 using ErrorProvider = System.Windows.Forms.ErrorProvider;
 using TextBox = System.Windows.Forms.TextBox;
 using System.Data.OleDb;
+using Telbelor.WinUI.Forms.DataSet.TTMSDataSet;
 namespace Telbelor.WinUI.Forms
 {
     public partial class FasliKhariForooshForm : BaseForm1

@@ -9,6 +9,7 @@ using PosInterface;
 using System.Media;
 using System.Drawing;
 using System.Collections.Generic;
+using Telbelor.Model.DTO;
 
 namespace Telbelor.WinUI.Forms
 {

@@ -19,6 +19,7 @@ using System.ComponentModel;
 using Telbelor.Model.Data;
 using System.Collections;
 using Telbelor.WinUI.Lists;
+using Telbelor.Model.DTO;
 using Point = System.Drawing.Point;
 
 namespace Telbelor.WinUI.Forms

@@ -13,6 +13,7 @@ using Microsoft.Win32;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
+using Telbelor.Model.DTO;
 namespace Telbelor.WinUI.Forms
 {
 public partial class InvoiceForm : System.Windows.Forms.Form

@@ -7,6 +7,7 @@ using SSP1126.PcPos.Infrastructure;
 using Telbelor.WinUI.Lists;
 
 using System.Xml.Serialization;
+using Telbelor.Model.Data;
 
 
 namespace Telbelor.WinUI.Forms

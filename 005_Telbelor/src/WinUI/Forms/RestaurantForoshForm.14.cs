@@ -9,6 +9,7 @@ using Telbelor.Model.Data;
 using Telbelor.Model;
 using System.Data.SqlClient;
 using Telbelor.WinUI.Forms;
+using Telbelor.Model.DTO;
 
 namespace Telbelor.WinUI.Forms
 {

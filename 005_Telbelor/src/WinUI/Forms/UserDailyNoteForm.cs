@@ -9,6 +9,7 @@ namespace Telbelor.WinUI.Forms
     using Janus.Windows.GridEX.EditControls;
     using Telbelor.DA;
     using Telbelor.WinUI.Lists;
+    using Telbelor.Model.Data;
 
     /// <summary>
     /// Dialog that records a new daily note or edits an existing one. The note object in

@@ -11,6 +11,7 @@ using Janus.Windows.UI.Tab;
 using System.Drawing.Printing;
 using Telbelor.DA;
 using Telbelor.Model.Data;
+using Telbelor.Model.DTO;
 
 
 namespace Telbelor.WinUI.Forms
