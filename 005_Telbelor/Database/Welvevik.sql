@@ -4481,7 +4481,8 @@ CREATE TABLE [dbo].[Users] (
   [ViewPhiKharid] bit DEFAULT 0,
   [VosoolCheckes] bit DEFAULT 0,
   [VosoolGhestNoSabt] bit DEFAULT 0,
-  [VosoolGhestWithSabt] bit DEFAULT 0
+  [VosoolGhestWithSabt] bit DEFAULT 0,
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -6686,8 +6687,8 @@ SELECT RIGHT('0000' + CAST(ISNULL(MAX(CAST(Tafzili_Code AS int)), 0) + 1 AS nvar
 GO
 
 -- Rows the program needs to start --------------------------------------------------------------
--- The first user (UserDA.GetById(1)): supervisor, no password.
-INSERT INTO dbo.Users (UserName, SuperVisor, IsActive) VALUES (N'مدير', 1, 1)
+-- The first user (UserDA.GetById(1)): supervisor, with the empty password as UserDA stores it (EncryptionDA.Encrypt).
+INSERT INTO dbo.Users (UserName, UserPassword, SuperVisor, IsActive) VALUES (N'مدير', N'cOu4dyYw1TRMereTPditEQ==', 1, 1)
 GO
 INSERT INTO dbo.Status (StatusName) VALUES (N'عادي')
 GO

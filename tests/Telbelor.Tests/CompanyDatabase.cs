@@ -2,33 +2,45 @@ using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Net;
 using System.Net.Sockets;
+using Telbelor.WinUI.Forms;
 using Xunit;
 
 namespace Telbelor.Tests
 {
     // A new company database made as the program's new-company path makes it (SplashForm.SELDB): the empty
-    // DataSql.NULL files copied to DATASQL\DATAn and attached with sp_attach_db through the server named in InitPrg.txt.
+    // DataSql.NULL files copied to DATASQL\DATAn and attached with sp_attach_db, then chosen as SplashForm.ConStr.
     public class CompanyDatabase : IDisposable
     {
         public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
         public readonly string Name = "Welvevik" + DateTime.Now.ToString("HHmmssfff");
         public readonly string ConStr, MasterConStr, DataDir;
 
+        // Under Xvfb a message box (the code's error path) waits for a click: it is closed and its text written
+        // to stderr, so the test fails on what the code returned instead of hanging.
+        static readonly System.Threading.Timer Closer = new System.Threading.Timer(_ =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+            {
+                Console.Error.WriteLine("MessageBox: " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.BeginInvoke(new Action(f.Close));
+            }
+        });
+
         public CompanyDatabase()
         {
-            string server = "", user = "", password = "";
-            foreach (var l in File.ReadAllLines(Path.Combine(Dir, "InitPrg.txt")))
-            {
-                if (l.StartsWith("servername=")) server = l.Substring(11);
-                if (l.StartsWith("userid=")) user = l.Substring(7);
-                if (l.StartsWith("password=")) password = l.Substring(9);
-            }
+            // Windows Forms is set up on this thread: set up first on the timer's, it finds no display.
+            if (Application.OpenForms.Count == 0) Closer.Change(1000, 1000);
             StartServer();
-            // The program's connection strings for a server other than this machine (DataBaseDA, SplashForm.SELDB).
-            string cs = "Data Source=" + server + "\\SQLEXPRESS;Initial Catalog={0};Integrated Security=False;User Id=" + user + ";Password=" + password + ";";
+            // A stand-alone install (SplashForm._Network and _ShowShobeSelect false): DataBaseDA and SELDB name this machine's server.
+            string cs = "Data Source=" + Dns.GetHostName().Trim().ToLower() + SplashForm._SQLInstance + ";Initial Catalog={0};Integrated Security=SSPI;";
             MasterConStr = string.Format(cs, "master");
-            ConStr = string.Format(cs, Name);
+            // SELDB's connection string for the chosen company: every DA class takes it from SplashForm.ConStr.
+            SplashForm.ConStr = ConStr = string.Format(cs, Name);
             string data = DataDir = Path.Combine(Dir, "DATASQL", "DATA" + Name);
             Directory.CreateDirectory(data);
             File.Copy(Path.Combine(Dir, "DataSql.NULL", "Welvevik.MDF"), Path.Combine(data, "Welvevik.MDF"), true);

@@ -15,7 +15,7 @@ namespace Telbelor.Tests
         public MyClientDATests(CompanyDatabase db) { this.db = db; }
 
         // The code sends every string property as a parameter: rows read from a server have "" where it holds nothing.
-        static T Row<T>(T x)
+        internal static T Row<T>(T x)
         {
             foreach (var p in typeof(T).GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite && p.GetValue(x) == null)) p.SetValue(x, "");
             return x;
