@@ -17,7 +17,8 @@ namespace Telbelor.Tests
     public class CompanyDatabase : IDisposable
     {
         public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
-        public readonly string Name = "Welvevik" + DateTime.Now.ToString("HHmmssfff");
+        // "_" keeps it out of the program's list of companies (DataBaseDA.GetmyDBList).
+        public readonly string Name = "Welvevik_" + DateTime.Now.ToString("HHmmssfff");
         public readonly string ConStr, MasterConStr, DataDir;
 
         // Under Xvfb a message box (the code's error path) waits for a click: it is closed and its text written
@@ -67,9 +68,12 @@ namespace Telbelor.Tests
                 p.WaitForExit();
         }
 
-        public object Scalar(string sql, params object[] args)
+        public object Scalar(string sql, params object[] args) => ScalarOn(ConStr, sql, args);
+        public object Master(string sql) => ScalarOn(MasterConStr, sql);
+
+        public static object ScalarOn(string conStr, string sql, params object[] args)
         {
-            using (var c = new SqlConnection(ConStr))
+            using (var c = new SqlConnection(conStr))
             using (var cmd = new SqlCommand(sql, c))
             {
                 for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);

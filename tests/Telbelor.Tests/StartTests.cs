@@ -1,4 +1,7 @@
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
@@ -40,6 +43,37 @@ namespace Telbelor.Tests
             f = Login("حسابدار", "رمز-1");
             Assert.Equal("حسابدار", f.User_Data.UserName);
             Assert.Equal(f.User_Data.UserPassword, f.EnteredPass);
+        }
+
+        // The program's start (StartProgram) in the output folder: its output, the last line SplashForm.ConStr.
+        static string[] Start()
+        {
+            var p = Process.Start(new ProcessStartInfo("mono", "Telbelor.Tests.exe") { WorkingDirectory = CompanyDatabase.Dir, UseShellExecute = false, RedirectStandardOutput = true });
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return o.Trim().Split('\n');
+        }
+
+        void DropFirstCompany()
+        {
+            if (db.Master("SELECT count(*) FROM master.dbo.sysdatabases WHERE name = N'Welvevik1'").Equals(1)) db.Master("DROP DATABASE [Welvevik1]");
+            if (Directory.Exists(Path.Combine(CompanyDatabase.Dir, "DATASQL", "DATA1"))) Directory.Delete(Path.Combine(CompanyDatabase.Dir, "DATASQL", "DATA1"), true);
+        }
+
+        [Fact]
+        public void FirstCompanyCreatedThenFound()
+        {
+            DropFirstCompany();
+            string conStr = "Data Source=" + Dns.GetHostName().Trim().ToLower() + "\\SQLEXPRESS;Initial Catalog=Welvevik1;Integrated Security=SSPI;";
+            // Created: DATASQL\DATA1 made from DataSql.NULL, attached and given its alias.
+            Assert.Equal(new[] { conStr }, Start());
+            Assert.True(File.Exists(Path.Combine(CompanyDatabase.Dir, "DATASQL", "DATA1", "Welvevik.MDF")));
+            Assert.Equal(1, db.Master("SELECT count(*) FROM Alias_Welvevik WHERE DatabaseName = N'Welvevik1'"));
+            // Found: the next start takes it as it is.
+            Assert.Equal(new[] { conStr }, Start());
+            Assert.Equal(1, db.Master("SELECT count(*) FROM Alias_Welvevik WHERE DatabaseName = N'Welvevik1'"));
+            Assert.Equal("مدير", CompanyDatabase.ScalarOn(conStr, "SELECT UserName FROM Users WHERE UserId = 1"));
+            DropFirstCompany();
         }
     }
 }

@@ -1,0 +1,31 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.WinUI.Forms;
+
+namespace Telbelor.Tests
+{
+    // `mono Telbelor.Tests.exe` in the output folder stands where the program's exe stands (Application.StartupPath:
+    // InitPrg.txt, DataSql.NULL, DATASQL): it shows the splash as Program.Main does, answers the company choice with
+    // the first company, stops once SELDB has set SplashForm.ConStr and prints it. Message boxes are closed and printed.
+    static class StartProgram
+    {
+        [STAThread]
+        static void Main()
+        {
+            var f = new SplashForm();
+            var t = new Timer { Interval = 200, Enabled = true };
+            t.Tick += delegate
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (d is DatabaseSelectForm) d.Controls.OfType<Button>().Single().PerformClick();
+                    if (d.GetType().Name == "MessageBoxForm") { Console.WriteLine("MessageBox: " + d.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d)); d.Close(); }
+                }
+                if (SplashForm.ConStr != "") f.Close();
+            };
+            f.ShowDialog();
+            Console.WriteLine(SplashForm.ConStr);
+        }
+    }
+}
