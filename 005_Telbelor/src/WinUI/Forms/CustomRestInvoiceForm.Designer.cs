@@ -1,0 +1,184 @@
+namespace Telbelor.WinUI.Forms
+{
+    partial class CustomRestInvoiceForm
+    {
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.checkBox_BiroonBar = new System.Windows.Forms.CheckBox();
+            this.comboBox_Peik = new System.Windows.Forms.ComboBox();
+            this.checkBox_Peik = new System.Windows.Forms.CheckBox();
+            this.comboBox_Customer = new System.Windows.Forms.ComboBox();
+            this.maskedEditBox_InvoiceDate = new Janus.Windows.GridEX.EditControls.MaskedEditBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.panel_Item = new System.Windows.Forms.Panel();
+            this.panel_Mali = new System.Windows.Forms.Panel();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.toolStrip2 = new System.Windows.Forms.ToolStrip();
+            this.toolStripTextBox1 = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripLabel3 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripLabel4 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.numericEditBox_TotalPrice = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.numericEditBox_ServiceDarsad = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.numericEditBox_Kerayeh = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.numericEditBox_Service = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.numericEditBox_Discount = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.uiGroupBox3 = new Janus.Windows.EditControls.UIGroupBox();
+            this.numericEditBox_GhabelePardakht = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.numericEditBox_DeskNumber = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.checkBox_PrintInvoice = new System.Windows.Forms.CheckBox();
+            this.uiGroupBox4 = new Janus.Windows.EditControls.UIGroupBox();
+            this.comboBox_BankAccountPos = new System.Windows.Forms.ComboBox();
+            this.numericEditBox_Pos = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.numericEditBox_Nesiyeh = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.numericEditBox_Naghd = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.numericEditBox_Mandeh = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
+            this.comboBox_Sandogh = new System.Windows.Forms.ComboBox();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.textBox_InvoiceDescription = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.comboBox_Shift = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.comboBox_Location = new System.Windows.Forms.ComboBox();
+            this.panel1.Name = "panel1";
+            this.panel1.SetBounds(8, 16, 200, 24);
+            this.checkBox_BiroonBar.Name = "checkBox_BiroonBar";
+            this.checkBox_BiroonBar.SetBounds(218, 16, 200, 24);
+            this.comboBox_Peik.Name = "comboBox_Peik";
+            this.comboBox_Peik.SetBounds(428, 16, 200, 24);
+            this.checkBox_Peik.Name = "checkBox_Peik";
+            this.checkBox_Peik.SetBounds(638, 16, 200, 24);
+            this.comboBox_Customer.Name = "comboBox_Customer";
+            this.comboBox_Customer.SetBounds(8, 46, 200, 24);
+            this.maskedEditBox_InvoiceDate.Name = "maskedEditBox_InvoiceDate";
+            this.maskedEditBox_InvoiceDate.SetBounds(218, 46, 200, 24);
+            this.label6.Name = "label6";
+            this.label6.SetBounds(428, 46, 200, 24);
+            this.label1.Name = "label1";
+            this.label1.SetBounds(638, 46, 200, 24);
+            this.panel_Item.Name = "panel_Item";
+            this.panel_Item.SetBounds(8, 76, 200, 24);
+            this.panel_Mali.Name = "panel_Mali";
+            this.panel_Mali.SetBounds(218, 76, 200, 24);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SetBounds(428, 76, 200, 24);
+            this.toolStrip2.Name = "toolStrip2";
+            this.toolStrip2.SetBounds(638, 76, 200, 24);
+            this.numericEditBox_TotalPrice.Name = "numericEditBox_TotalPrice";
+            this.numericEditBox_TotalPrice.SetBounds(8, 106, 200, 24);
+            this.label5.Name = "label5";
+            this.label5.SetBounds(218, 106, 200, 24);
+            this.numericEditBox_ServiceDarsad.Name = "numericEditBox_ServiceDarsad";
+            this.numericEditBox_ServiceDarsad.SetBounds(428, 106, 200, 24);
+            this.numericEditBox_Kerayeh.Name = "numericEditBox_Kerayeh";
+            this.numericEditBox_Kerayeh.SetBounds(638, 106, 200, 24);
+            this.label10.Name = "label10";
+            this.label10.SetBounds(8, 136, 200, 24);
+            this.label9.Name = "label9";
+            this.label9.SetBounds(218, 136, 200, 24);
+            this.label8.Name = "label8";
+            this.label8.SetBounds(428, 136, 200, 24);
+            this.numericEditBox_Service.Name = "numericEditBox_Service";
+            this.numericEditBox_Service.SetBounds(638, 136, 200, 24);
+            this.numericEditBox_Discount.Name = "numericEditBox_Discount";
+            this.numericEditBox_Discount.SetBounds(8, 166, 200, 24);
+            this.uiGroupBox3.Name = "uiGroupBox3";
+            this.uiGroupBox3.SetBounds(218, 166, 200, 24);
+            this.numericEditBox_GhabelePardakht.Name = "numericEditBox_GhabelePardakht";
+            this.numericEditBox_GhabelePardakht.SetBounds(428, 166, 200, 24);
+            this.label12.Name = "label12";
+            this.label12.SetBounds(638, 166, 200, 24);
+            this.numericEditBox_DeskNumber.Name = "numericEditBox_DeskNumber";
+            this.numericEditBox_DeskNumber.SetBounds(8, 196, 200, 24);
+            this.checkBox_PrintInvoice.Name = "checkBox_PrintInvoice";
+            this.checkBox_PrintInvoice.SetBounds(218, 196, 200, 24);
+            this.uiGroupBox4.Name = "uiGroupBox4";
+            this.uiGroupBox4.SetBounds(428, 196, 200, 24);
+            this.comboBox_BankAccountPos.Name = "comboBox_BankAccountPos";
+            this.comboBox_BankAccountPos.SetBounds(638, 196, 200, 24);
+            this.numericEditBox_Pos.Name = "numericEditBox_Pos";
+            this.numericEditBox_Pos.SetBounds(8, 226, 200, 24);
+            this.label16.Name = "label16";
+            this.label16.SetBounds(218, 226, 200, 24);
+            this.label15.Name = "label15";
+            this.label15.SetBounds(428, 226, 200, 24);
+            this.label13.Name = "label13";
+            this.label13.SetBounds(638, 226, 200, 24);
+            this.numericEditBox_Nesiyeh.Name = "numericEditBox_Nesiyeh";
+            this.numericEditBox_Nesiyeh.SetBounds(8, 256, 200, 24);
+            this.numericEditBox_Naghd.Name = "numericEditBox_Naghd";
+            this.numericEditBox_Naghd.SetBounds(218, 256, 200, 24);
+            this.numericEditBox_Mandeh.Name = "numericEditBox_Mandeh";
+            this.numericEditBox_Mandeh.SetBounds(428, 256, 200, 24);
+            this.label19.Name = "label19";
+            this.label19.SetBounds(638, 256, 200, 24);
+            this.comboBox_Sandogh.Name = "comboBox_Sandogh";
+            this.comboBox_Sandogh.SetBounds(8, 286, 200, 24);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.SetBounds(218, 286, 200, 24);
+            this.textBox_InvoiceDescription.Name = "textBox_InvoiceDescription";
+            this.textBox_InvoiceDescription.SetBounds(428, 286, 200, 24);
+            this.label11.Name = "label11";
+            this.label11.SetBounds(638, 286, 200, 24);
+            this.tabPage1.Name = "tabPage1";
+            this.comboBox_Shift.Name = "comboBox_Shift";
+            this.comboBox_Shift.SetBounds(8, 316, 200, 24);
+            this.label2.Name = "label2";
+            this.label2.SetBounds(218, 316, 200, 24);
+            this.comboBox_Location.Name = "comboBox_Location";
+            this.comboBox_Location.SetBounds(428, 316, 200, 24);
+            this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.panel1, this.checkBox_BiroonBar, this.comboBox_Peik, this.checkBox_Peik, this.comboBox_Customer, this.maskedEditBox_InvoiceDate,
+                this.label6, this.label1, this.panel_Item, this.panel_Mali, this.tabControl1, this.toolStrip2, this.numericEditBox_TotalPrice,
+                this.label5, this.numericEditBox_ServiceDarsad, this.numericEditBox_Kerayeh, this.label10, this.label9, this.label8,
+                this.numericEditBox_Service, this.numericEditBox_Discount, this.uiGroupBox3, this.numericEditBox_GhabelePardakht, this.label12,
+                this.numericEditBox_DeskNumber, this.checkBox_PrintInvoice, this.uiGroupBox4, this.comboBox_BankAccountPos, this.numericEditBox_Pos,
+                this.label16, this.label15, this.label13, this.numericEditBox_Nesiyeh, this.numericEditBox_Naghd, this.numericEditBox_Mandeh,
+                this.label19, this.comboBox_Sandogh, this.statusStrip1, this.textBox_InvoiceDescription, this.label11 });
+            this.tabControl1.TabPages.Add(this.tabPage1);
+            this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.comboBox_Shift, this.label2, this.comboBox_Location });
+            this.uiGroupBox1.Size = new System.Drawing.Size(850, 354);
+            this.uiGroupBox2.Location = new System.Drawing.Point(0, 413);
+            this.ClientSize = new System.Drawing.Size(850, 480);
+            this.comboBox_Customer.KeyDown += this.comboBox_Customer_KeyDown;
+            this.comboBox_Shift.KeyPress += this.comboBox_Shift_KeyPress;
+            this.comboBox_Shift.TextChanged += this.comboBox_Shift_TextChanged;
+            this.maskedEditBox_InvoiceDate.KeyDown += this.maskedEditBox_InvoiceDate_KeyDown;
+            this.numericEditBox_DeskNumber.KeyDown += this.numericEditBox_DeskNumber_KeyDown;
+            this.numericEditBox_Discount.KeyDown += this.numericEditBox_Discount_KeyDown;
+            this.numericEditBox_Discount.ValueChanged += this.numericEditBox_Discount_ValueChanged;
+            this.numericEditBox_GhabelePardakht.ValueChanged += this.numericEditBox_GhabelePardakht_ValueChanged;
+            this.numericEditBox_Kerayeh.KeyDown += this.numericEditBox_Kerayeh_KeyDown;
+            this.numericEditBox_Mandeh.ValueChanged += this.numericEditBox_Mandeh_ValueChanged;
+            this.numericEditBox_Naghd.KeyDown += this.numericEditBox_Naghd_KeyDown;
+            this.numericEditBox_Naghd.Validated += this.numericEditBox_Naghd_Validated;
+            this.numericEditBox_Nesiyeh.KeyDown += this.numericEditBox_Nesiyeh_KeyDown;
+            this.numericEditBox_Pos.KeyDown += this.numericEditBox_Pos_KeyDown;
+            this.numericEditBox_Pos.ValueChanged += this.numericEditBox_Pos_ValueChanged;
+            this.numericEditBox_Service.KeyDown += this.numericEditBox_Service_KeyDown;
+            this.numericEditBox_ServiceDarsad.KeyDown += this.numericEditBox_ServiceDarsad_KeyDown;
+            this.uiButton1.Click += this.uiButton1_Click;
+        }
+    }
+}

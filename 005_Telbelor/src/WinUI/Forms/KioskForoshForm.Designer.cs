@@ -1,0 +1,113 @@
+namespace Telbelor.WinUI.Forms
+{
+    partial class KioskForoshForm
+    {
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panel_Bottom = new System.Windows.Forms.Panel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.numericEditBox_TotalPrice = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.numericEditBox_Afzoodeh = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.numericEditBox_Service = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.numericEditBox_Discount = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.button_Zakhireh = new System.Windows.Forms.Button();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.toolStripLabel_MyDate = new System.Windows.Forms.ToolStripLabel();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.serialPort1 = new System.IO.Ports.SerialPort();
+            this.serialPort2 = new System.IO.Ports.SerialPort();
+            this.printDialog1 = new System.Windows.Forms.PrintDialog();
+            this.panel_Top = new System.Windows.Forms.Panel();
+            this.button1 = new System.Windows.Forms.Button();
+            this.label_PullCart = new System.Windows.Forms.Label();
+            this.timer_PullCartBlinking = new System.Windows.Forms.Timer(this.components);
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripLabel_Welvevik = new System.Windows.Forms.ToolStripLabel();
+            this.panel_PcCategory = new System.Windows.Forms.Panel();
+            this.panel_Sarbarg = new System.Windows.Forms.Panel();
+            this.textBox_ServiceDarsad = new System.Windows.Forms.TextBox();
+            this.textBox_AfzoodehDarsad = new System.Windows.Forms.TextBox();
+            this.textBox_DiscountDarsad = new System.Windows.Forms.TextBox();
+            this.numericEditBox_GerdShodeh = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.ParsianTimer = new System.Windows.Forms.Timer(this.components);
+            this.uiTab_Products = new Janus.Windows.UI.Tab.UITab();
+            this.uiTabPage1 = new Janus.Windows.UI.Tab.UITabPage();
+            this.numericEditBox_GhabelePardakht = new Janus.Windows.GridEX.EditControls.NumericEditBox();
+            this.fontDialog1 = new System.Windows.Forms.FontDialog();
+            this.gridEX1 = new Janus.Windows.GridEX.GridEX();
+            this.panel_Bottom.Name = "panel_Bottom";
+            this.panel_Bottom.SetBounds(8, 16, 200, 24);
+            this.label4.Name = "label4";
+            this.label4.SetBounds(218, 16, 200, 24);
+            this.numericEditBox_TotalPrice.Name = "numericEditBox_TotalPrice";
+            this.numericEditBox_TotalPrice.SetBounds(428, 16, 200, 24);
+            this.numericEditBox_Afzoodeh.Name = "numericEditBox_Afzoodeh";
+            this.numericEditBox_Afzoodeh.SetBounds(638, 16, 200, 24);
+            this.label9.Name = "label9";
+            this.label9.SetBounds(8, 46, 200, 24);
+            this.numericEditBox_Service.Name = "numericEditBox_Service";
+            this.numericEditBox_Service.SetBounds(218, 46, 200, 24);
+            this.label5.Name = "label5";
+            this.label5.SetBounds(428, 46, 200, 24);
+            this.numericEditBox_Discount.Name = "numericEditBox_Discount";
+            this.numericEditBox_Discount.SetBounds(638, 46, 200, 24);
+            this.label6.Name = "label6";
+            this.label6.SetBounds(8, 76, 200, 24);
+            this.label8.Name = "label8";
+            this.label8.SetBounds(218, 76, 200, 24);
+            this.button_Zakhireh.Name = "button_Zakhireh";
+            this.button_Zakhireh.SetBounds(428, 76, 200, 24);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.SetBounds(638, 76, 200, 24);
+            this.panel_Top.Name = "panel_Top";
+            this.panel_Top.SetBounds(8, 106, 200, 24);
+            this.button1.Name = "button1";
+            this.button1.SetBounds(218, 106, 200, 24);
+            this.label_PullCart.Name = "label_PullCart";
+            this.label_PullCart.SetBounds(428, 106, 200, 24);
+            this.panel_PcCategory.Name = "panel_PcCategory";
+            this.panel_PcCategory.SetBounds(638, 106, 200, 24);
+            this.panel_Sarbarg.Name = "panel_Sarbarg";
+            this.panel_Sarbarg.SetBounds(8, 136, 200, 24);
+            this.textBox_ServiceDarsad.Name = "textBox_ServiceDarsad";
+            this.textBox_ServiceDarsad.SetBounds(218, 136, 200, 24);
+            this.textBox_AfzoodehDarsad.Name = "textBox_AfzoodehDarsad";
+            this.textBox_AfzoodehDarsad.SetBounds(428, 136, 200, 24);
+            this.textBox_DiscountDarsad.Name = "textBox_DiscountDarsad";
+            this.textBox_DiscountDarsad.SetBounds(638, 136, 200, 24);
+            this.numericEditBox_GerdShodeh.Name = "numericEditBox_GerdShodeh";
+            this.numericEditBox_GerdShodeh.SetBounds(8, 166, 200, 24);
+            this.uiTab_Products.Name = "uiTab_Products";
+            this.uiTab_Products.SetBounds(218, 166, 200, 24);
+            this.uiTabPage1.Name = "uiTabPage1";
+            this.numericEditBox_GhabelePardakht.Name = "numericEditBox_GhabelePardakht";
+            this.numericEditBox_GhabelePardakht.SetBounds(428, 166, 200, 24);
+            this.gridEX1.Name = "gridEX1";
+            this.gridEX1.SetBounds(638, 166, 200, 24);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.panel_Bottom, this.label4, this.numericEditBox_TotalPrice, this.numericEditBox_Afzoodeh, this.label9,
+                this.numericEditBox_Service, this.label5, this.numericEditBox_Discount, this.label6, this.label8, this.button_Zakhireh,
+                this.toolStrip1, this.panel_Top, this.button1, this.label_PullCart, this.panel_PcCategory, this.panel_Sarbarg,
+                this.textBox_ServiceDarsad, this.textBox_AfzoodehDarsad, this.textBox_DiscountDarsad, this.numericEditBox_GerdShodeh,
+                this.uiTab_Products });
+            this.uiTab_Products.TabPages.Add(this.uiTabPage1);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.numericEditBox_GhabelePardakht, this.gridEX1 });
+            this.ClientSize = new System.Drawing.Size(850, 254);
+            this.FormClosed += this.KioskForoshForm_FormClosed;
+            this.Load += this.KioskForoshForm_Load;
+            this.ParsianTimer.Tick += this.ParsianTimer_Tick;
+            this.gridEX1.CellEdited += this.gridEX1_CellEdited;
+            this.gridEX1.CellValueChanged += this.gridEX1_CellValueChanged;
+            this.gridEX1.EditingCell += this.gridEX1_EditingCell;
+            this.gridEX1.SelectionChanged += this.gridEX1_SelectionChanged;
+            this.label_PullCart.Click += this.label_PullCart_Click;
+            this.timer_PullCartBlinking.Tick += this.timer_PullCartBlinking_Tick;
+        }
+    }
+}
