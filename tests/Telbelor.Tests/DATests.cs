@@ -90,5 +90,44 @@ namespace Telbelor.Tests
             Assert.True(da.Delete(id));
             Assert.Empty(da.FindDTO(" WHERE UserId = " + id));
         }
+
+        [Fact]
+        public void Bank()
+        {
+            var da = new BanksDA();
+            int id = da.Insert(new BanksDATA { BankName = "ملت" });
+            var b = da.GetById(id);
+            b.BankName = "ملي";
+            da.Update(b, out int code);
+            Assert.Equal(0, code);
+            da.Update(b, out code);
+            Assert.Equal(1, code);
+            Assert.Equal("ملي", da.GetById(id).BankName);
+            // A bank with an account stays.
+            db.Scalar("INSERT INTO BankAccounts (BankId, AccountNumber) VALUES (@p0, N'77-1')", id);
+            Assert.False(da.Delete(id));
+            db.Scalar("DELETE FROM BankAccounts WHERE BankId = @p0", id);
+            Assert.True(da.Delete(id));
+        }
+
+        [Fact]
+        public void ProductMainGroup()
+        {
+            var da = new ProductMainGroupDA();
+            int id = da.Insert(new ProductMainGroupDATA { ProductMainGroupCode = "801", ProductMainGroupName = "نوشيدني" });
+            var g = da.GetById(id);
+            Assert.Equal("801", g.ProductMainGroupCode);
+            g.ProductMainGroupName = "نوشابه";
+            da.Update(g, out int code);
+            Assert.Equal(0, code);
+            da.Update(g, out code);
+            Assert.Equal(1, code);
+            Assert.Equal("نوشابه", da.GetById(id).ProductMainGroupName);
+            // A group with a sub-group stays.
+            db.Scalar("INSERT INTO ProductSubGroup (ProductMainGroupId, ProductSubGroupName) VALUES (@p0, N'x')", id);
+            Assert.False(da.Delete(id));
+            db.Scalar("DELETE FROM ProductSubGroup WHERE ProductMainGroupId = @p0", id);
+            Assert.True(da.Delete(id));
+        }
     }
 }
