@@ -15,8 +15,8 @@ namespace Telbelor.WinUI.Forms
         private static int ParseHexString(string Hex) { return Convert.ToInt32(Hex, 16); }
         private Telbelor.DA.BankAccountsDA m_BankAccountsDA = new Telbelor.DA.BankAccountsDA();
         private Telbelor.DA.CommonDA m_CommonDA = new Telbelor.DA.CommonDA();
-        private Telbelor.DA.CustomerDA m_CustomerDA = new Telbelor.DA.CustomerDA();
-        private Telbelor.DA.InvoiceDA m_InvoiceDA = new Telbelor.DA.InvoiceDA();
+        private Telbelor.CustomerDA m_CustomerDA = new Telbelor.CustomerDA();
+        private Telbelor.InvoiceDA m_InvoiceDA = new Telbelor.InvoiceDA();
         private Telbelor.DA.InvoicePrintSettingDA m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
         private Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
         private Telbelor.DA.SanadDA m_SanadDA = new Telbelor.DA.SanadDA();

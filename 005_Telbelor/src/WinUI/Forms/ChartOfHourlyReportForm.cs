@@ -23,7 +23,7 @@ namespace Telbelor.WinUI.Forms
             m_CommonDA = new Telbelor.DA.CommonDA();
             m_SpeedInvoiceDA = new Telbelor.DA.SpeedInvoiceDA();
             m_OldSpeedInvoiceDA = new Telbelor.DA.OldSpeedInvoiceDA();
-            m_InvoiceDA = new Telbelor.DA.InvoiceDA();
+            m_InvoiceDA = new Telbelor.InvoiceDA();
             maskedEditBox_InvoiceDate.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
             maskedEditBox_InvoiceDateEnd.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
             System.Data.DataSet UserDS = new System.Data.DataSet();
@@ -78,7 +78,7 @@ namespace Telbelor.WinUI.Forms
         Telbelor.DA.CommonDA m_CommonDA;
         Telbelor.DA.SpeedInvoiceDA m_SpeedInvoiceDA;
         Telbelor.DA.OldSpeedInvoiceDA m_OldSpeedInvoiceDA;
-        Telbelor.DA.InvoiceDA m_InvoiceDA;
+        Telbelor.InvoiceDA m_InvoiceDA;
 
         private void maskedEditBox_InvoiceDate_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {

@@ -14,7 +14,7 @@ namespace Telbelor.WinUI.Forms
         Telbelor.DA.CommonDA m_CommonDA;
         Telbelor.DA.ProductMainGroupDA m_ProductMainGroupDA;
         Telbelor.DA.ProductSubGroupDA m_ProductSubGroupDA;
-        Telbelor.DA.ProductDA m_ProductDA;
+        Telbelor.ProductDA m_ProductDA;
         /// <summary>
         /// _ERROR blocks FormClosing and is set only by failed save checks. _NewMode chooses Insert
         /// or Update. _IsFromInvoice locks the form to one product, closes it after the insert and
@@ -30,7 +30,7 @@ namespace Telbelor.WinUI.Forms
             m_CommonDA = new Telbelor.DA.CommonDA();
             m_ProductMainGroupDA = new Telbelor.DA.ProductMainGroupDA();
             m_ProductSubGroupDA = new Telbelor.DA.ProductSubGroupDA();
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new Telbelor.ProductDA();
             DiscountInSeasons_DATA = new Model.Data.DiscountInSeasonsDATA();
 
             Text = "تعریف تخفیف فصلی";
@@ -65,7 +65,7 @@ namespace Telbelor.WinUI.Forms
             m_CommonDA = new Telbelor.DA.CommonDA();
             m_ProductMainGroupDA = new Telbelor.DA.ProductMainGroupDA();
             m_ProductSubGroupDA = new Telbelor.DA.ProductSubGroupDA();
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new Telbelor.ProductDA();
             DiscountInSeasons_DATA = new Model.Data.DiscountInSeasonsDATA();
 
             Text = "تعریف تخفیف فصلی";
@@ -115,7 +115,7 @@ namespace Telbelor.WinUI.Forms
             m_CommonDA = new Telbelor.DA.CommonDA();
             m_ProductMainGroupDA = new Telbelor.DA.ProductMainGroupDA();
             m_ProductSubGroupDA = new Telbelor.DA.ProductSubGroupDA();
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new Telbelor.ProductDA();
             DiscountInSeasons_DATA = MyDiscountInSeasons_DATA;
 
             textBox_ProductCode.Visible = false;
@@ -165,7 +165,7 @@ namespace Telbelor.WinUI.Forms
                     comboBox_DiscountTypeValue.SelectedValue = DiscountInSeasons_DATA.DiscountTypeValue;
                     if (comboBox_DiscountTypeValue.SelectedValue != null)
                     {
-                        Telbelor.Model.Data.ProductData myThisProductData = m_ProductDA.GetById(Convert.ToInt32(comboBox_DiscountTypeValue.SelectedValue));
+                        Telbelor.ProductData myThisProductData = m_ProductDA.GetById(Convert.ToInt32(comboBox_DiscountTypeValue.SelectedValue));
                         textBox_ProductCode.Text = myThisProductData.ProductCode;
                     }
                     textBox_ProductCode.Visible = true;
@@ -350,7 +350,7 @@ namespace Telbelor.WinUI.Forms
                     // first.
                     if (comboBox_DiscountTypeValue.SelectedValue != null)
                     {
-                        Telbelor.Model.Data.ProductData myThisProductData = m_ProductDA.GetById(Convert.ToInt32(comboBox_DiscountTypeValue.SelectedValue));
+                        Telbelor.ProductData myThisProductData = m_ProductDA.GetById(Convert.ToInt32(comboBox_DiscountTypeValue.SelectedValue));
                         textBox_ProductCode.Text = myThisProductData.ProductCode;
                     }
                     break;
@@ -517,7 +517,7 @@ namespace Telbelor.WinUI.Forms
                     // is never given a row object.
                     if (!comboBox_DiscountTypeValue.SelectedValue.ToString().Equals("System.Data.DataRowView"))
                     {
-                        Telbelor.Model.Data.ProductData myThisProductData = m_ProductDA.GetById(Convert.ToInt32(comboBox_DiscountTypeValue.SelectedValue));
+                        Telbelor.ProductData myThisProductData = m_ProductDA.GetById(Convert.ToInt32(comboBox_DiscountTypeValue.SelectedValue));
                         textBox_ProductCode.Text = myThisProductData.ProductCode;
                     }
                 }
@@ -568,7 +568,7 @@ namespace Telbelor.WinUI.Forms
                 // A matched code selects the product, and the value combo's handler then refills
                 // the code box. An unknown code leaves the previous product selected, and focus
                 // moves to the from date either way.
-                Telbelor.Model.Data.ProductData myProData = m_ProductDA.GetByCode(textBox_ProductCode.Text.Trim());
+                Telbelor.ProductData myProData = m_ProductDA.GetByCode(textBox_ProductCode.Text.Trim());
                 if (myProData != null)
                 {
                     comboBox_DiscountTypeValue.SelectedValue = myProData.ProductId;

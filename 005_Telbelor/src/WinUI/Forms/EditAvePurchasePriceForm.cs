@@ -15,7 +15,7 @@ namespace Telbelor.WinUI.Forms
         Telbelor.DA.ProductMainGroupDA m_MainDA;
         Telbelor.DA.ProductSubGroupDA m_SubDA;
 
-        Telbelor.DA.ProductDA m_ProductDA;
+        Telbelor.ProductDA m_ProductDA;
         Telbelor.DA.Product_AnbarDA m_Product_AnbarDA;
         /// <summary>
         /// Current product. DoWork replaces it before each ChangeAveForOneProduct call, and that
@@ -24,7 +24,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         ProductData _Mypro;
 
-        Telbelor.DA.InvoiceDA m_InvoiceDA;
+        Telbelor.InvoiceDA m_InvoiceDA;
 
         Telbelor.DA.Pro_UOMDA m_Pro_UOMDA;
 
@@ -51,7 +51,7 @@ namespace Telbelor.WinUI.Forms
             m_MainDA = new Telbelor.DA.ProductMainGroupDA();
             m_SubDA = new Telbelor.DA.ProductSubGroupDA();
 
-            m_ProductDA = new Telbelor.DA.ProductDA();
+            m_ProductDA = new Telbelor.ProductDA();
             m_Product_AnbarDA = new Telbelor.DA.Product_AnbarDA();
             m_InvoiceDA = new InvoiceDA();
             m_Pro_UOMDA = new Telbelor.DA.Pro_UOMDA();

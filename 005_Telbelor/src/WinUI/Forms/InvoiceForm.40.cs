@@ -576,7 +576,7 @@ namespace Telbelor.WinUI.Forms
                      SqlCommand m_CommandAdo = new System.Data.SqlClient.SqlCommand();
                      Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet Mynewds = new Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet();
 
-                    Telbelor.Model.Data.InvoiceData theInvoiceData = m_InvoiceDA.GetById(_InvoiceId);
+                    Telbelor.InvoiceData theInvoiceData = m_InvoiceDA.GetById(_InvoiceId);
 
              decimal m_CustomerMandeh = 0;
              bool m_IsCustomerMandeh = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoicePrintCustomerMandeh");
@@ -1166,8 +1166,8 @@ namespace Telbelor.WinUI.Forms
                     if (m_MyPcDefaultDA == null)
                         m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
                     Telbelor.DA.AdjustmentDA m_AdjustmentDA = new Telbelor.DA.AdjustmentDA();
-                    Telbelor.DA.InvoiceDA m_InvoiceDA_n = new InvoiceDA();
-                    Telbelor.Model.Data.InvoiceData InvoiceData = m_InvoiceDA_n.GetById(_InvoiceId);
+                    Telbelor.InvoiceDA m_InvoiceDA_n = new InvoiceDA();
+                    Telbelor.InvoiceData InvoiceData = m_InvoiceDA_n.GetById(_InvoiceId);
 
                     System.Drawing.Printing.PrinterSettings MyPrinterSettings = new System.Drawing.Printing.PrinterSettings();
 

@@ -47,7 +47,7 @@ namespace Telbelor.WinUI.Forms
 
                 RemoteOrderDATA rem = f.my_RemoteOrderDATA;
                 comboBox_Customer.SelectedValue = rem.CustomerId;
-                Telbelor.Model.Data.CustomerData my_CustomerDATA = m_CustomerDA.GetById(Convert.ToInt32(comboBox_Customer.SelectedValue));
+                Telbelor.CustomerData my_CustomerDATA = m_CustomerDA.GetById(Convert.ToInt32(comboBox_Customer.SelectedValue));
                 if (my_CustomerDATA == null)
                 {
                     MessageBox.Show("طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");

@@ -808,7 +808,7 @@ namespace Telbelor.WinUI.Forms
             try
             {
                 // The heading form opened depends on TAG_CODE. Values not listed open nothing.
-                switch (Telbelor.Model.Config.HomePage.TAG_CODE)
+                switch (Telbelor.HomePage.TAG_CODE)
                 {
                     case "10":
                     case "11":

@@ -423,7 +423,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_Product.SelectedValue != null)
             {
-                Telbelor.Model.Data.ProductData myPro = m_ProductDA.GetById(Convert.ToInt32(comboBox_Product.SelectedValue));
+                Telbelor.ProductData myPro = m_ProductDA.GetById(Convert.ToInt32(comboBox_Product.SelectedValue));
                 if (myPro != null)
                 {
                     label_ProductCode.Text = myPro.ProductCode;

@@ -386,7 +386,7 @@ namespace Telbelor.WinUI.Forms
                         if (_OldUOMId != ProductAnbar_Data.TheProduct.UOMId)
                         {
                             IsFromForm = true;
-                            Telbelor.DA.InvoiceItemDA TInvoiceItemDA = new Telbelor.DA.InvoiceItemDA();
+                            Telbelor.InvoiceItemDA TInvoiceItemDA = new Telbelor.InvoiceItemDA();
                             Telbelor.DA.PreInvoiceItemDA TPreInvoiceItemDA = new Telbelor.DA.PreInvoiceItemDA();
                             Telbelor.DA.SpeedInvoiceItemDA TSpeedInvoiceItemDA = new Telbelor.DA.SpeedInvoiceItemDA();
                             if (TInvoiceItemDA.SumFewUOMId(ProductAnbar_Data.ProductId, _OldUOMId) > 0 || TPreInvoiceItemDA.SumFewUOMId(ProductAnbar_Data.ProductId, _OldUOMId) > 0 || TSpeedInvoiceItemDA.SumFewUOMId(ProductAnbar_Data.ProductId, _OldUOMId) > 0)

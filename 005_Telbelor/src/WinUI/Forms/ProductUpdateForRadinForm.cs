@@ -522,7 +522,7 @@ namespace Telbelor.WinUI.Forms
                     int ProductId = Convert.ToInt32(dataGridView1.Rows[i].Cells["ProductId"].Value);
                     // The checks and the data sent come from the product reloaded by ProductId,
                     // not from the grid cells.
-                    Telbelor.Model.Data.ProductData product = m_ProductDA.GetById(ProductId);
+                    Telbelor.ProductData product = m_ProductDA.GetById(ProductId);
                     if (product.ProductCode != "")
                     {
                         if (product.Tarazoee)
@@ -621,7 +621,7 @@ namespace Telbelor.WinUI.Forms
 
                                 for (int j = 0; j < listProduct.Count; j++)
                                 {
-                                    Telbelor.Model.Data.ProductData product = listProduct[j];
+                                    Telbelor.ProductData product = listProduct[j];
                                     // A WeightUnit of 0 writes W, and any other value writes Q.
                                     string _WeightUnit = "";
                                     if (product.WeightUnit == 0)

@@ -833,7 +833,7 @@ namespace Telbelor.WinUI.Forms
                         // loads the full item, and quantity, price, discounts, Description and the
                         // other fields are copied from that item rather than from product or stock
                         // data.
-                        Telbelor.Model.Data.InvoiceItemData InvoiceItemData = m_InvoiceItemDA.GetById(Convert.ToInt64(dataGridView_Up.CurrentRow.Cells["InvoiceItemId"].Value));
+                        Telbelor.InvoiceItemData InvoiceItemData = m_InvoiceItemDA.GetById(Convert.ToInt64(dataGridView_Up.CurrentRow.Cells["InvoiceItemId"].Value));
                         if (checkBox_IsRepeatProduct.Checked)
                         {
                             InvoiceItemDTO InvoiceItem1 = new InvoiceItemDTO();
@@ -1162,7 +1162,7 @@ namespace Telbelor.WinUI.Forms
             myInvoiceData.InvoiceItem.Clear();
             for (int i = 0; i < dataGridView_Down.RowCount; i++)
             {
-                Telbelor.Model.Data.InvoiceItemData InvoiceItemData = new Telbelor.Model.Data.InvoiceItemData();
+                Telbelor.InvoiceItemData InvoiceItemData = new Telbelor.InvoiceItemData();
                 {
                     InvoiceItemData.InvoiceItemId = Convert.ToInt64(dataGridView_Down.Rows[i].Cells["InvoiceItemId"].Value);
                     InvoiceItemData.InvoiceId = myInvoiceData.InvoiceId;

@@ -22,7 +22,7 @@ namespace Telbelor.WinUI.Forms
         {
             InitializeComponent();
             m_CustomerRFIDDA = new Telbelor.DA.CustomerRFIDDA();
-            m_CustomerDA = new Telbelor.DA.CustomerDA();
+            m_CustomerDA = new Telbelor.CustomerDA();
             m_CommonDA = new Telbelor.DA.CommonDA();
             m_SanadDA = new Telbelor.DA.SanadDA();
             m_SarfaslDA = new SarfaslDA();

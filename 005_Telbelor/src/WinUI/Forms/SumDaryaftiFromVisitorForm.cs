@@ -176,7 +176,7 @@ namespace Telbelor.WinUI.Forms
                 System.Data.DataSet ds_SanadIdList = m_SanadDA.FindSanadIdListOfPakhshVasetehDaryafti(filter);
 
                 SumDaryaftiFromVisitorGroupedByCustomer_DataSet ds_ToReportAbstract = new SumDaryaftiFromVisitorGroupedByCustomer_DataSet();
-                Telbelor.Model.Data.CustomerData d = new CustomerData();
+                Telbelor.CustomerData d = new CustomerData();
                 SumDaryaftiFromVisitorGroupedByCustomer_DataSet ds_SumDaryaftiFromVisitorGroupedByCustomer = new SumDaryaftiFromVisitorGroupedByCustomer_DataSet();
 
                 for (int SanadIdListRows = 0; SanadIdListRows < ds_SanadIdList.Tables["Sanad"].Rows.Count; SanadIdListRows++)
@@ -411,7 +411,7 @@ namespace Telbelor.WinUI.Forms
                 System.Data.DataSet ds_SanadIdList = m_SanadDA.FindSanadIdListOfPakhshVasetehDaryafti(filter);
 
                 SumDaryaftiFromVisitorGroupedByCustomer_DataSet ds_ToReportAbstract = new SumDaryaftiFromVisitorGroupedByCustomer_DataSet();
-                Telbelor.Model.Data.CustomerData d = new CustomerData();
+                Telbelor.CustomerData d = new CustomerData();
                 SumDaryaftiFromVisitorGroupedByCustomer_DataSet ds_SumDaryaftiFromVisitorGroupedByCustomer = new SumDaryaftiFromVisitorGroupedByCustomer_DataSet();
 
                 for (int SanadIdListRows = 0; SanadIdListRows < ds_SanadIdList.Tables["Sanad"].Rows.Count; SanadIdListRows++)

@@ -28,13 +28,13 @@ namespace Telbelor.WinUI.Forms
         private System.Windows.Forms.RadioButton radioButton_Greater;
         private System.Windows.Forms.CheckBox checkBox_MandehEndDate;
         private Janus.Windows.GridEX.EditControls.MaskedEditBox maskedEditBox_Mosavi;
-        private Telbelor.DA.CustomerDA m_CustomerDA;
+        private Telbelor.CustomerDA m_CustomerDA;
         private Telbelor.DA.CommonDA m_CommonDA;
 
         public VasetehBedehkaranForm()
         {
             InitializeComponent();
-            m_CustomerDA = new Telbelor.DA.CustomerDA();
+            m_CustomerDA = new Telbelor.CustomerDA();
             m_CommonDA = new Telbelor.DA.CommonDA();
             System.Data.DataSet dataSet = new System.Data.DataSet();
             // Only active customers flagged as intermediaries are offered. SelectedValue carries
@@ -78,7 +78,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     int _VasetehId = _VasetehList.VasetehId;
 
-                    Telbelor.DCL.CustomerData p_Customer = m_CustomerDA.GetById(_VasetehId);
+                    Telbelor.CustomerData p_Customer = m_CustomerDA.GetById(_VasetehId);
                     if (p_Customer != null)
                     {
                         comboBox_Vaseteh.SelectedValue = _VasetehId;
