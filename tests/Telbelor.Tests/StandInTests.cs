@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CrystalDecisions.Shared;
+using Telbelor.DA.PrintDA;
+using Telbelor.Model.Data.PrintDATA;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
+using Telbelor.WinUI.Forms.CrystalForm;
+using Telbelor.WinUI.Forms.DataSet;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // 005's forms over the outside libraries' stand-ins (Janus grid, Crystal viewer, bank terminal, hardware lock),
+    // created and shown under Xvfb against a company database.
+    [Collection("db")]
+    public class StandInTests
+    {
+        readonly CompanyDatabase db;
+        public StandInTests(CompanyDatabase db) { this.db = db; SplashForm.ConStr = db.ConStr; }
+
+        static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+        static T Find<T>(Control form, string name) where T : Control { return (T)form.Controls.Find(name, true).Single(); }
+
+        // Runs act and answers every message box it shows: each one's caption and text are kept, then it is closed.
+        static List<string> Answer(Action act)
+        {
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(f => f != null && f.GetType().Name == "MessageBoxForm").Distinct().ToList())
+                {
+                    seen.Add(f.Text + "|" + f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Dispose(); }
+            return seen;
+        }
+
+        // The advanced-print layout editor: the fill method its print forms call puts a saved layout, as
+        // AdvancedPrintSetupDA reads it back, into the GridEX table grid.
+        class LayoutEditor : BaseAdvanced
+        {
+            public Janus.Windows.GridEX.GridEX Table => gridEX_Table;
+            public void Fill(IList<AdvancedPrintSetupDATA> rows) { fillmyTableGridData(rows); }
+        }
+
+        [Fact]
+        public void LayoutGridShowsSavedRows()
+        {
+            var da = new AdvancedPrintSetupDA();
+            da.UpdateNoMessage(1, "StandIn", "چاپ ۱", new List<AdvancedPrintSetupDATA>
+            {
+                new AdvancedPrintSetupDATA("c.CustomerCode", "CustomerCode", "كد", true, 1, "Tahoma", 9, 0, "Regular", 0, 60),
+                new AdvancedPrintSetupDATA("c.LastName", "LastName", "نام خانوادگي", true, 2, "Tahoma", 10, 0, "Bold", 1, 150),
+            });
+            using (var f = new LayoutEditor())
+            {
+                f.Show();
+                f.Fill(da.GetByName(1, "StandIn", "چاپ ۱"));
+                Application.DoEvents();
+                Assert.Equal(2, f.Table.RowCount);
+                f.Table.Row = 1;
+                Assert.Equal("نام خانوادگي", f.Table.GetValue("OnvaneTitr"));
+                Assert.Equal(150, f.Table.GetValue("Pahna"));
+                f.Table.Row = 0;
+                Assert.Equal("c.CustomerCode", f.Table.GetValue("FieldName"));
+                // Load gave each condition grid its one empty input row.
+                Assert.Equal(1, Find<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where").RowCount);
+            }
+        }
+
+        [Fact]
+        public void CrystalPreviewShowsBoundRowsAndParameters()
+        {
+            db.Scalar("UPDATE Setup1 SET StringValue = @p0 WHERE Name = 'MyName'", "فروشگاه آزمون");
+            var ds = new SarfaslTajmiee_DataSet();
+            var t = ds.Tables["SarfaslTajmieeDT"];
+            t.Rows.Add("فروردين", 120000m, 0m, 120000m);
+            t.Rows.Add("ارديبهشت", 0m, 50000m, 70000m);
+            using (var f = new SarfaslTajmieePreviewForm(ds, new Telbelor.Model.Data.SarfaslDATA { SarfaslName = "صندوق", SarfaslCode = "101" }, 1403))
+            {
+                f.Show();
+                Application.DoEvents();
+                var viewer = Find<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crystalReportViewer1");
+                var rpt = (CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.ReportSource;
+                Assert.Same(ds, rpt.DataSource);
+                Func<string, object> param = n => ((ParameterDiscreteValue)rpt.DataDefinition.ParameterFields[n].CurrentValues[0]).Value;
+                Assert.Equal("فروشگاه آزمون", param("ReportTitle"));
+                Assert.Equal("صندوق", param("SarfaslName"));
+                Assert.Equal(1403, param("YearValue"));
+                // The viewer shows the bound table's rows.
+                var shown = All(viewer).OfType<DataGridView>().Single();
+                Assert.Equal(2, shown.RowCount);
+                Assert.Equal("ارديبهشت", shown.Rows[1].Cells["Title"].Value);
+            }
+        }
+    }
+}
