@@ -102,5 +102,55 @@ namespace Telbelor.Tests
                 Assert.Equal("ارديبهشت", shown.Rows[1].Cells["Title"].Value);
             }
         }
+
+        // The Mellat terminal form: a serial purchase the terminal does not approve ends in "Not Ok"; only when
+        // the test itself sets an approval does the form report "Ok".
+        [Fact]
+        public void CardPaymentAnswersUnpaid()
+        {
+            using (var f = new MellatBank_PCPOS())
+            {
+                f.Show();
+                Find<Control>(f, "numericEditBox_Price").Text = "250000";
+                Find<TextBox>(f, "textBox_ComPortNumber").Text = "115200";
+                Assert.Equal(new[] { "|Not Ok" }, Answer(Find<Button>(f, "button_SerialBuy").PerformClick));
+                Find<TextBox>(f, "textBox_TcpipPortNumber").Text = "1024";
+                Assert.Equal(new[] { "|Not Ok" }, Answer(Find<Button>(f, "button_TCPIP_Buy").PerformClick));
+                POS_PC.Transaction.Next = POS_PC.Transaction.return_codes.RC_SUCCESSFUL;
+                try { Assert.Equal(new[] { "|Ok" }, Answer(Find<Button>(f, "button_SerialBuy").PerformClick)); }
+                finally { POS_PC.Transaction.Next = POS_PC.Transaction.return_codes.RC_POS_DOWN; }
+            }
+        }
+
+        // The closing form's lock check: no lock answers, so it marks the program unlicensed, shows the
+        // lock-not-found error and closes, both on a stand-alone machine and on a network install.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LockRefuses(bool network)
+        {
+            ApplicationCloseForm._NoSag2pro = false;
+            SplashForm._Network = network;
+            try
+            {
+                using (var f = new ApplicationCloseForm())
+                {
+                    // The lock control its designer (not in the first commit) would have made.
+                    var lockField = typeof(ApplicationCloseForm).GetField("myBook", BindingFlags.Instance | BindingFlags.NonPublic);
+                    lockField.SetValue(f, Activator.CreateInstance(lockField.FieldType));
+                    f.Show();
+                    var shown = Answer(() => typeof(ApplicationCloseForm).GetMethod("CheckTinyHID", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null));
+                    Assert.True(ApplicationCloseForm._NoSag2pro);
+                    Assert.StartsWith("خطای قفل |1- LockNotFound", Assert.Single(shown));
+                    Assert.True(f.IsDisposed);
+                }
+            }
+            finally
+            {
+                SplashForm._Network = false;
+                // The check ends with Application.Exit, whose quit message would end the next modal loop.
+                Application.DoEvents();
+            }
+        }
     }
 }
