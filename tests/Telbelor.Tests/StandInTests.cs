@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -103,7 +102,7 @@ namespace Telbelor.Tests
             }
         }
 
-        // The Mellat terminal form: a serial purchase the terminal does not approve ends in "Not Ok"; only when
+        // The Mellat terminal form: a purchase (serial or TCP/IP) the terminal does not approve ends in "Not Ok"; only when
         // the test itself sets an approval does the form report "Ok".
         [Fact]
         public void CardPaymentAnswersUnpaid()
