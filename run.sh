@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
 
-need=(mono-complete xvfb xauth fonts-dejavu-core postgresql gss-ntlmssp socat imagemagick)
+need=(mono-complete xvfb xauth fonts-dejavu-core postgresql gss-ntlmssp socat imagemagick cups printer-driver-cups-pdf)
 missing=()
 for p in "${need[@]}"; do dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p"); done
 if [ ${#missing[@]} -gt 0 ]; then
@@ -21,6 +21,9 @@ dotnet build 005_Telbelor -nologo -v:q
 bin=$root/005_Telbelor/bin/Debug/net48
 # The build copies InitPrg.txt (servername=127.0.0.1) and the empty company database (DataSql.NULL) next to the exe.
 grep -q '^servername=127.0.0.1' "$bin/InitPrg.txt"
+
+# The shop's printer: a CUPS PDF queue (the program's splash and report previews need a printer).
+"$root/stubs/Printer/start.sh"
 
 cd "$bin"
 if [ -n "${DISPLAY:-}" ]; then run=(mono Telbelor.exe); else run=(xvfb-run -a mono Telbelor.exe); fi
