@@ -596,7 +596,7 @@ namespace Telbelor.WinUI.Forms
                 if (comboBox_DiscountTypeValue.SelectedValue != null)
                 {
                     int ProductId = Convert.ToInt32(comboBox_DiscountTypeValue.SelectedValue);
-                    Model.Data.ProductData myProData = m_ProductDA.GetById(ProductId);
+                    Telbelor.ProductData myProData = m_ProductDA.GetById(ProductId);
                     IList<DiscountInSeasonsDTO> RepeatedDisc = new List<DiscountInSeasonsDTO>();
                     // The string is passed as the WHERE clause, so only IsActive is filtered here;
                     // the from and to dates are not checked.

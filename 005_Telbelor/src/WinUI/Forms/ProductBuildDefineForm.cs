@@ -44,7 +44,7 @@ namespace Telbelor.WinUI.Forms
         DA.Invoice_TolidHazinehSarfaslDA m_Invoice_TolidHazinehSarfaslDA;
         IList<Model.DTO.Invoice_TolidHazinehSarfaslDTO> myInvoice_TolidHazinehSarfaslList;
         DA.SarfaslDA m_SarfaslDA;
-        DA.InvoiceDA m_InvoiceDA;
+        Telbelor.InvoiceDA m_InvoiceDA;
 
         /// <summary>
         /// Set only after an edit-mode save, to skip the close confirmation.
@@ -79,7 +79,7 @@ namespace Telbelor.WinUI.Forms
             m_Invoice_TolidHazinehSarfaslDA = new DA.Invoice_TolidHazinehSarfaslDA();
             m_SarfaslDA = new DA.SarfaslDA();
 
-            m_InvoiceDA = new DA.InvoiceDA();
+            m_InvoiceDA = new Telbelor.InvoiceDA();
 
             // The price-basis combo has exactly two items. Any stored value other than 0 or 1
             // falls back to 0, which avoids an out-of-range SelectedIndex.
@@ -252,7 +252,7 @@ namespace Telbelor.WinUI.Forms
             m_Invoice_TolidHazinehSarfaslDA = new DA.Invoice_TolidHazinehSarfaslDA();
             m_SarfaslDA = new DA.SarfaslDA();
 
-            m_InvoiceDA = new DA.InvoiceDA();
+            m_InvoiceDA = new Telbelor.InvoiceDA();
 
             int x = m_SoftwareSettingDA.GetIdByName("PhiMavadAvvaliyehInTolid");
             if (x != 0 && x != 1)
@@ -738,7 +738,7 @@ namespace Telbelor.WinUI.Forms
                         // value list was filled with.
                         int x = gridEX1.CurrentRow.Cells["UOMName"].ImageIndex;
 
-                        Model.Data.ProductData ProductData_Temp = m_ProductDA.GetById(ProAnbarData_Current.ProductId);
+                        Telbelor.ProductData ProductData_Temp = m_ProductDA.GetById(ProAnbarData_Current.ProductId);
                         // For the base unit, the price is the average purchase price and one line
                         // unit equals one base unit.
                         if (ProductData_Temp.UOMId == x)
@@ -1078,7 +1078,7 @@ namespace Telbelor.WinUI.Forms
                                 #region FillComboUOMName
 
                                 gridEX1.RootTable.Columns["UOMName"].ValueList.Clear();
-                                Model.Data.ProductData m_ProductData = m_ProductDA.GetById(Convert.ToInt32(gridEX1.GetValue("ProductId")));
+                                Telbelor.ProductData m_ProductData = m_ProductDA.GetById(Convert.ToInt32(gridEX1.GetValue("ProductId")));
                                 if (m_ProductData != null && m_ProductData.theUOM.UOMName != null)
                                 {
                                     gridEX1.RootTable.Columns["UOMName"].ValueList.Add(m_ProductData.theUOM.UOMName, m_ProductData.theUOM.UOMName, m_ProductData.UOMId);
@@ -1316,7 +1316,7 @@ namespace Telbelor.WinUI.Forms
                 if (gridEX1.GetValue("ProductId") != null)
                 {
                     int Product_Id2 = Convert.ToInt32(gridEX1.GetValue("ProductId"));
-                    IList<Model.DTO.ProductDTO> lstProduct = m_ProductDA.FindDTO(" Where " + "ProductId='" + Product_Id2 + "'");
+                    IList<Telbelor.ProductDTO> lstProduct = m_ProductDA.FindDTO(" Where " + "ProductId='" + Product_Id2 + "'");
                     if (lstProduct.Count == 0)
                     {
                         MessageBox.Show("کالای  " + gridEX1.GetValue("ProductName") + " \n احتمالا حذف شده است ، لطفا سطرهای فاکتور را اصلاح نمایید ");
@@ -2143,7 +2143,7 @@ namespace Telbelor.WinUI.Forms
                 if (gridEX1.GetValue("ProductId") != null)
                 {
                     int Product_Id = Convert.ToInt32(gridEX1.GetValue("ProductId"));
-                    Model.Data.ProductData m_ProductData = m_ProductDA.GetById(Product_Id);
+                    Telbelor.ProductData m_ProductData = m_ProductDA.GetById(Product_Id);
                     decimal AveragePrice;
                     if (comboBox_PhiMavadAvvaliyeh.SelectedIndex == 0)
                     {

@@ -496,7 +496,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         CheckDATA MyCheck = m_CheckDA.GetById(CheckIdUndoList[i]);
                         SanadDATA VSanad = m_SanadDA.GetById(MyCheck.VosoolSanadId);
-                        if (VSanad.SanadType == (int)SanadTypes.DaryaftC || VSanad.SanadType == (int)SanadTypes.Transfer)
+                        if (VSanad.SanadType == 3 || VSanad.SanadType == 1)
                         {
                             string saNumber = VSanad.SanadNumber1.ToString();
                             if (VSanad.SanadNumber2 > 0)
