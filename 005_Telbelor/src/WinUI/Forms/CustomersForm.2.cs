@@ -1537,7 +1537,7 @@ namespace Telbelor.WinUI.Forms
             radioButton_ShakhsHaghighi.Text = "حقیقی";
             radioButton_ShakhsHaghighi.UseCompatibleTextRendering = true;
             radioButton_ShakhsHaghighi.UseVisualStyleBackColor = true;
-            radioButton_ShakhsHaghighi.CheckedChanged += new System.EventHandler(radioButton_ShakhsHaghighi_CheckedChanged);
+            radioButton_ShakhsHaghighi.CheckedChanged += new System.EventHandler(radioButton_Hoghoghi_CheckedChanged);
             // 
             // comboBox_Malek
             // 
