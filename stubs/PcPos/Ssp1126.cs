@@ -29,7 +29,7 @@ namespace SSP1126.PcPos.BaseClasses
         public void SetCom(string comPort) { }
         public void SetLan(string ip) { }
         public PosResult PcStarterPurchase(string amount, string payId, string printContent, string extra, string terminalId, string localId,
-            string p7, int p8, string p9, int p10)
+            string p7, int p8, string p9, long p10)
         {
             return Next;
         }

@@ -38,7 +38,7 @@ namespace VPCPOS
         public static response_s Next = new response_s { AppResponseCode = "-1", SwitchResponseCode = "-1" };
         public request_s request;
         public response_s response;
-        public int SendMessage(object port) { return NextSend; }
-        public int ReceiveMessage(object port) { response = Next; return 0; }
+        public int SendMessage(object port = null) { return NextSend; }
+        public int ReceiveMessage(object port = null) { response = Next; return 0; }
     }
 }

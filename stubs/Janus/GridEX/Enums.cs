@@ -13,10 +13,10 @@ namespace Janus.Windows.GridEX
     public enum NewRowPosition { Never, TopRow, BottomRow }
     public enum TotalRowPosition { BottomScrollable, BottomFixed }
     public enum HoverMode { None, Highlight }
-    public enum FocusStyle { None, Solid, Dotted }
+    public enum FocusStyle { None, Solid, Dotted, Highlight }
     public enum VisualStyle { Standard, Office2003, Office2007 }
     public enum ComboStyle { Combo, DropDownList }
-    public enum ColumnAutoSizeMode { None, DisplayedCellsAndHeader }
+    public enum ColumnAutoSizeMode { None, DisplayedCellsAndHeader, AllCellsAndHeader }
     public enum BackgroundImageDrawMode { Tile, Stretch, Scaled }
     public enum WashMode { None, Transparent }
     public enum UpDownStyle { Default, Horizontal, HorizontalAlignRight, ButtonsVertical }

@@ -53,7 +53,10 @@ namespace Janus.Windows.GridEX
         public GridEXValueListItem Add(object value, string text, int imageIndex) { var i = new GridEXValueListItem(value, text, imageIndex); Add(i); return i; }
     }
 
-    public class GridEXColumn
+    /// <summary>An entry of a keyed collection of the grid, known by its position.</summary>
+    public abstract class JanusCollectionElement { public abstract int Index { get; } }
+
+    public class GridEXColumn : JanusCollectionElement
     {
         internal readonly DataGridViewTextBoxColumn Dgv = new DataGridViewTextBoxColumn();
         internal GridEXTable Table;
@@ -65,7 +68,7 @@ namespace Janus.Windows.GridEX
 
         public string Key { get { return Dgv.Name; } set { Dgv.Name = value; Dgv.DataPropertyName = value; if (string.IsNullOrEmpty(Dgv.HeaderText)) Dgv.HeaderText = value; } }
         public string Caption { get { return Dgv.HeaderText; } set { Dgv.HeaderText = value; } }
-        public int Index { get { return Table == null ? -1 : Table.Columns.IndexOf(this); } }
+        public override int Index { get { return Table == null ? -1 : Table.Columns.IndexOf(this); } }
         public bool Visible { get { return Dgv.Visible; } set { Dgv.Visible = value; } }
         public int Width { get { return Dgv.Width; } set { Dgv.Width = Math.Max(value, 2); } }
         public EditType EditType { get { return _editType; } set { _editType = value; Dgv.ReadOnly = value == EditType.NoEdit || !_selectable; } }
@@ -184,4 +187,7 @@ namespace Janus.Windows.GridEX
         public GridEXColumn Column { get; }
     }
     public delegate void DropDownHideEventHandler(object sender, DropDownHideEventArgs e);
+
+    public class RowActionEventArgs : EventArgs { }
+    public class CurrentCellChangingEventArgs : System.ComponentModel.CancelEventArgs { }
 }

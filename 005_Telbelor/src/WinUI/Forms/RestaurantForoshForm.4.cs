@@ -1,4 +1,5 @@
 using Telbelor.Model.Data;
+using KFCQRBarcode = Telbelor.Model.Data.KFCQRBarcode;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

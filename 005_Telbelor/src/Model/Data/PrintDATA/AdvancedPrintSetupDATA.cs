@@ -143,5 +143,15 @@ namespace Telbelor.Model.Data.PrintDATA
             // width.
             Pahna = _Pahana;
         }
+
+        /// <summary>
+        /// The same with the visible flag named isVisible and the width named WidthLeftPageMargin;
+        /// the alignment defaults to centre (2). isVisible is a bool? so that calls naming neither
+        /// keep using the constructor above.
+        /// </summary>
+        public AdvancedPrintSetupDATA(string _FieldName, string _ColName, string _OnvaneTitr, bool? isVisible, int _Col, string _GhalamName, int _GhalamSize, int _GhalamForeColorCode, string _GhalamStyle, int _JahateNamayesh = 2, int WidthLeftPageMargin = 0)
+            : this(_FieldName, _ColName, _OnvaneTitr, isVisible == true, _Col, _GhalamName, _GhalamSize, _GhalamForeColorCode, _GhalamStyle, _JahateNamayesh, WidthLeftPageMargin)
+        {
+        }
     }
 }
