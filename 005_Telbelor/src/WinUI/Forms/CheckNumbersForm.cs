@@ -8,7 +8,7 @@ namespace Telbelor.WinUI.Forms
     public class CheckNumbersForm : Form
     {
         public Telbelor.Model.Data.CheckNumbersDATA my_CheckNumberData;
-        public Telbelor.Model.Data.CheckNumbersDATA my_CheckNumbersDATA;
+        public System.Collections.Generic.IList<Telbelor.Model.Data.CheckNumbersDATA> my_CheckNumbersDATA;
         public CheckNumbersForm() { }
         public CheckNumbersForm(Telbelor.Model.Data.CheckNumbersDATA p0) { }
     }

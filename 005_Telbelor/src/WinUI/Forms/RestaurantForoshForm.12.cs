@@ -39,7 +39,7 @@ namespace Telbelor.WinUI.Forms
                 m_Rest_ProductMenuItemDA.GetByRest_ProductMenuIdANDButtonNo(ItemPageId, ProductIndexInRrestProductMenuItem);
 
                     
-            ProductData pro = m_ProductDA.GetById(data_Rest_ProductMenuItem.ProductId);
+            ProductData pro = m_ProductDA.GetById(data_Rest_ProductMenuItem.TheProduct_Anbar.ProductId);
 
             Telbelor.Model.Data.Product_AnbarDATA data_product_anbar = m_Product_AnbarDA.GetById(data_Rest_ProductMenuItem.Product_AnbarID);
 
