@@ -849,5 +849,26 @@ namespace Telbelor.WinUI.Forms
                 ParsianFinished = true;
             }
         }
+
+        private void PasargadPos_DataReceived(object sender, PcPosClassLibrary.DataRecievedArgs e)
+        {
+            if (e.recievedData.HasError)
+            {
+                MessageBox.Show(e.recievedData.ErrorMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            string Ref = e.recievedData.ReferenceNumber;
+            if (Ref != "")
+                MessageBox.Show("تراکنش با موفقیت انجام شد\nشماره ارجاء = " + Ref, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            PasargadPos.Finish();
+            PasargadPos.Close();
+        }
+
+        private void PcPosSaleResult(object sender, PcPosDll.PosResult posResult)
+        {
+            if (posResult == null)
+                return;
+            MessageBox.Show(posResult.ResponseDescription);
+        }
     }
 }

@@ -901,5 +901,12 @@ namespace Telbelor.WinUI.Forms
                 ParsianFinished = true;
             }
         }
+
+        private void PcPosSaleResult(object sender, PcPosDll.PosResult posResult)
+        {
+            if (posResult == null)
+                return;
+            MessageBox.Show(posResult.ResponseDescription);
+        }
     }
 }
