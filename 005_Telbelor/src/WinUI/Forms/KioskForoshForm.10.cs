@@ -962,7 +962,7 @@ theSectionHeader.ReportObjects["EndComment5"];
                 {
                     string _QR1 = "";
                     string _QR2 = "";
-                    PrintQRBarcodeinPrint(m_CommonDA.Gerdkardan(totalLng),out _QR1,out _QR2);
+                    Lists.SpeedInvoiceDeletedList.PrintQRBarcodeinPrint(m_CommonDA.Gerdkardan(totalLng),out _QR1,out _QR2);
                     if (_QR1 != "" && _QR2 != "")
                     {
                         DataRow theNewRow = theSpeedInvoice_DataSet.Tables["QRDT"].NewRow();
@@ -1973,7 +1973,7 @@ theSectionHeader.ReportObjects["EndComment5"];
                     string _LotteryId = Convert.ToString(theLottery_DataSet.Tables["LotteryDT"].Rows[q]["LotteryId"]);
                     DateTime _LotteryDate = Convert.ToDateTime(theLottery_DataSet.Tables["LotteryDT"].Rows[q]["LotteryDate"]);
                     string _TotalBarcode2 = Convert.ToString(theLottery_DataSet.Tables["LotteryDT"].Rows[q]["TotalBarcode"]);
-                    PrintLotteryPaper(_LotteryId, _LotteryDate, _TotalBarcode2, theSpeedInvoiceDATA.theCustomer.OfficeMobile);
+                    Lists.SpeedInvoiceDeletedList.PrintLotteryPaper(_LotteryId, _LotteryDate, _TotalBarcode2, theSpeedInvoiceDATA.theCustomer.OfficeMobile);
                 }
                 #endregion
             }

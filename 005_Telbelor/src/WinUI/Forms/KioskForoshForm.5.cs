@@ -666,5 +666,32 @@ namespace Telbelor.WinUI.Forms
 
         }
         #endregion
+
+        private void DelOneRow()
+        {
+            bool securityRem = false;
+            if (!HomePage.CurrentUser_Data.SuperVisor && m_SoftwareSettingDA.GetBoolByName("NotAlowForDelRow"))
+            {
+                SecurityForDelRowForm Sform = new SecurityForDelRowForm();
+                if (Sform.ShowDialog() == DialogResult.OK)
+                {
+                    if (Sform._Ramz == EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER"))
+                        securityRem = true;
+                    else
+                        MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nرمز وارد شده صحیح نمی باشد ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
+            }
+            else
+                securityRem = true;
+            if (!securityRem || this.gridEX1.CurrentRow.RowType != Janus.Windows.GridEX.RowType.Record)
+                return;
+            if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "QuestionBeforDel") &&
+                MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
+                return;
+            this.gridEX1.Col = this.gridEX1.RootTable.Columns["RowNumber"].Index;
+            this.gridEX1.CurrentRow.Delete();
+            this.gridEX1.Refresh();
+            Refresh_NumericTotalPrice();
+        }
     }
 }

@@ -21,7 +21,7 @@ namespace Telbelor.WinUI.Forms
         /// to the terminal and user settings. Any validation failure shows a message and returns
         /// before anything is written to the database.
         /// </summary>
-        private void SpeedInvoiceSabt()
+        private void ZakhirehForiClick()
         {
             my_SpeedInvoiceDATA.TotalProduct = 0;
             my_SpeedInvoiceDATA.SubTotalPrice = 0;
@@ -630,6 +630,57 @@ namespace Telbelor.WinUI.Forms
             // The form is reset only after a save that reached this point. An early return keeps
             // the entered lines on screen so they can be corrected.
             ClearAfter_FaktorSabtShod();
+        }
+
+        private void PrintEachRowOfInvoiceSeparate(string myTitle, int BelitId, string myDate, string myTime, string ProductName, decimal SalePrice)
+        {
+            ReportsForm.Belit_CrystalReport myReport = new ReportsForm.Belit_CrystalReport();
+            System.Drawing.Printing.PrinterSettings SelectedPrinter = new System.Drawing.Printing.PrinterSettings();
+            System.Drawing.Printing.PrintDocument myPrintDocument = new System.Drawing.Printing.PrintDocument();
+            string Host = System.Net.Dns.GetHostName().Trim().ToLower();
+            string stringDefaultPrinter = m_MyPcDefaultDA.GetStringByName(Host, "1PrinterName");
+            string stringDefaultSize = m_MyPcDefaultDA.GetStringByName(Host, "1PrinterName");
+            if (stringDefaultPrinter == "")
+            {
+                stringDefaultPrinter = SelectedPrinter.DefaultPageSettings.PrinterSettings.PrinterName;
+                m_MyPcDefaultDA.UpdateString(Host, "1PrinterName", stringDefaultPrinter);
+                stringDefaultSize = SelectedPrinter.DefaultPageSettings.PaperSize.PaperName;
+                m_MyPcDefaultDA.UpdateString(Host, "1PrinterName", stringDefaultSize);
+            }
+            myPrintDocument.PrinterSettings.PrinterName = stringDefaultPrinter;
+            myReport.PrintOptions.PrinterName = stringDefaultPrinter;
+            CrystalDecisions.Shared.PageMargins marginMyPage = new CrystalDecisions.Shared.PageMargins();
+            marginMyPage.topMargin = m_SoftwareSettingDA.GetIdByName("TopMargin") * 55;
+            marginMyPage.rightMargin = 275 + m_SoftwareSettingDA.GetIdByName("RightMargin") * 55;
+            marginMyPage.leftMargin = 275;
+            marginMyPage.bottomMargin = m_SoftwareSettingDA.GetIdByName("BottomHeight") * 55;
+            myReport.PrintOptions.ApplyPageMargins(marginMyPage);
+            foreach (System.Drawing.Printing.PaperSize ps in myPrintDocument.PrinterSettings.PaperSizes)
+                if (ps.PaperName == stringDefaultSize)
+                {
+                    myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)Convert.ToInt32(ps.GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ps));
+                    break;
+                }
+            myReport.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
+            myReport.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Portrait;
+            myReport.SetParameterValue("myTitle", myTitle);
+            myReport.SetParameterValue("BelitId", BelitId);
+            myReport.SetParameterValue("myDate", myDate);
+            myReport.SetParameterValue("myTime", myTime);
+            myReport.SetParameterValue("ProductName", ProductName);
+            myReport.SetParameterValue("SalePrice", SalePrice);
+            try
+            {
+                myReport.PrintToPrinter(1, false, 0, 0);
+                myReport.Close();
+                myReport.Dispose();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+            catch (Exception exPPP)
+            {
+                MessageBox.Show(exPPP.Message);
+            }
         }
     }
 }
