@@ -731,5 +731,109 @@ namespace Telbelor.WinUI.Forms
                 }
             }
         }
+
+        private void textBox_Few_TextChanged(object sender, EventArgs e)
+        {
+            if (textBox_Few.Text.Trim() == "")
+                textBox_Few.Text = "1";
+            try
+            {
+                numericEditBox_TotalPrice.Value = Convert.ToDecimal(textBox_Few.Text.Replace('/', '.')) * Convert.ToDecimal(numericEditBox_Price.Value);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void textBox_Few_Validated(object sender, EventArgs e)
+        {
+            textBox_Few.Text = m_CommonDA.FixedMyNumber(textBox_Few.Text);
+        }
+
+        private void textBox_Few_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (textBox_Few.Text.Trim() == "")
+            {
+                textBox_Few.Text = "0";
+                return;
+            }
+            try
+            {
+                Convert.ToDecimal(textBox_Few.Text.Replace('/', '.'));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                e.Cancel = true;
+            }
+        }
+
+        private void numericEditBox_Price_ValueChanged(object sender, EventArgs e)
+        {
+            numericEditBox_TotalPrice.Value = Convert.ToDecimal(textBox_Few.Text.Replace('/', '.')) * Convert.ToDecimal(numericEditBox_Price.Value);
+        }
+
+        private void textBox_AmaniFew_TextChanged(object sender, EventArgs e)
+        {
+            if (textBox_AmaniFew.Text.Trim() == "")
+                textBox_AmaniFew.Text = "1";
+            try
+            {
+                numericEditBox_AmaniTotalPrice.Value = Convert.ToDecimal(textBox_AmaniFew.Text.Replace('/', '.')) * Convert.ToDecimal(numericEditBox_AmaniPrice.Value);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void textBox_AmaniFew_Validated(object sender, EventArgs e)
+        {
+            textBox_AmaniFew.Text = m_CommonDA.FixedMyNumber(textBox_AmaniFew.Text);
+        }
+
+        private void textBox_AmaniFew_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (textBox_AmaniFew.Text.Trim() == "")
+            {
+                textBox_AmaniFew.Text = "0";
+                return;
+            }
+            try
+            {
+                Convert.ToDecimal(textBox_AmaniFew.Text.Replace('/', '.'));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                e.Cancel = true;
+            }
+        }
+
+        private void numericEditBox_AmaniPrice_ValueChanged(object sender, EventArgs e)
+        {
+            numericEditBox_AmaniTotalPrice.Value = Convert.ToDecimal(textBox_AmaniFew.Text.Replace('/', '.')) * Convert.ToDecimal(numericEditBox_AmaniPrice.Value);
+        }
+
+        private void maskedEditBox_SefareshDate_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (maskedEditBox_SefareshDate.Text.Length != 10 || !m_CommonDA.ShamsiDateIsTrue(maskedEditBox_SefareshDate.Text))
+            {
+                MessageBox.Show("لطفا تاریخ را بطور صحیح وارد کنید");
+                maskedEditBox_SefareshDate.Select();
+                e.Cancel = true;
+            }
+        }
+
+        private void maskedEditBox_TahvilDate_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (maskedEditBox_TahvilDate.Text.Length != 10 || !m_CommonDA.ShamsiDateIsTrue(maskedEditBox_TahvilDate.Text))
+            {
+                MessageBox.Show("لطفا تاریخ را بطور صحیح وارد کنید");
+                maskedEditBox_TahvilDate.Select();
+                e.Cancel = true;
+            }
+        }
     }
 }
