@@ -5,6 +5,7 @@ namespace PcPosDll
 {
     public class PosResult : EventArgs
     {
+        public string ResponseDescription { get; set; } = "No card terminal";
     }
 
     public class PcPosBusiness
