@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Telbelor.DA;
 using Telbelor.Model.Data;
+using ProductDATA = Telbelor.ProductData;
 using Telbelor.WinUI.Forms.DataSet;
 #endregion
 namespace Telbelor.WinUI.Forms

@@ -495,7 +495,7 @@ namespace Telbelor.WinUI.Forms
                     // A final (Qat3i) invoice can be reopened only by users with EditForiInvoice
                     // or SuperVisor rights. Anyone else is stopped before the form state is
                     // replaced.
-                    if (myform.MySpeedInvoiceDATA.StatusId == (int)InvoiceTypeStatus.Qat3i
+                    if (myform.MySpeedInvoiceDATA.StatusId == 1
                         && !HomePage.CurrentUser_Data.EditForiInvoice && !HomePage.CurrentUser_Data.SuperVisor)
                     {
                         MsgBox.ShowMessage(0, "کابر گرامی ، شما مجاز به اصلاح فاکتور های کامل ( قطعی ) نمی باشید  ", "اخطار کاربر ", "بله", "", "", MessageBoxButtons.OK,

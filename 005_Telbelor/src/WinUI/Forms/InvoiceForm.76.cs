@@ -7,7 +7,7 @@ using Janus.Windows.GridEX.EditControls;
 using Telbelor.DA;
 using Telbelor.Model;
 using Telbelor.Model.DTO;
-using CustomerData = Telbelor.Model.CustomerData;
+using CustomerData = Telbelor.CustomerData;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
 

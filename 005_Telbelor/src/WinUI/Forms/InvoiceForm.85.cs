@@ -902,11 +902,9 @@ namespace Telbelor.WinUI.Forms
                                     try
                                     {
                                         Parsian_PCPOS.GetResponse += ResponseReady;
-                                        // The return value is kept in
-                                        // PcPosTransactionResultinvoice. The response is also
-                                        // raised through GetResponse to ResponseReady, which was
-                                        // attached just before the send.
-                                        PcPosTransactionResultinvoice = Parsian_PCPOS.send_transaction();
+                                        // The response is raised through GetResponse to
+                                        // ResponseReady, which was attached just before the send.
+                                        Parsian_PCPOS.send_transaction();
                                         var jj = Parsian_PCPOS.Request;
                                     }
                                     catch (Exception ex)
@@ -927,7 +925,7 @@ namespace Telbelor.WinUI.Forms
                                     try
                                     {
                                         Parsian_PCPOS.GetResponse += ResponseReady;
-                                        PcPosTransactionResultinvoice = Parsian_PCPOS.send_transaction();
+                                        Parsian_PCPOS.send_transaction();
                                         var jj = Parsian_PCPOS.Request;
                                     }
                                     catch (Exception ex)

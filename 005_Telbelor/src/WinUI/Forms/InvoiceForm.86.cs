@@ -13,7 +13,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using Telbelor.Model.DTO;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Lists;
-using CustomerData = Telbelor.Model.Data.CustomerDATA;
+using CustomerData = Telbelor.CustomerData;
 using CustomerDTO = Telbelor.Model.DTO.CustomerDTO;
 using Janus.Windows.GridEX.EditControls;
 

@@ -31,7 +31,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using PcPosDll; using PosInterface;
 
 using System.Xml.XPath;
-using Message = VPCPOS.Message;
 
 
 namespace Telbelor.WinUI.Forms
