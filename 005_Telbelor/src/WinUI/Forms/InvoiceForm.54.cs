@@ -472,5 +472,13 @@ namespace Telbelor.WinUI.Forms {
             PasargadPos.Finish();
             PasargadPos.Close();
         }
+
+        /// <summary>As the till forms': the Sedad terminal's answer is shown.</summary>
+        private void PcPosSaleResult(object sender, PcPosDll.PosResult posResult)
+        {
+            if (posResult == null)
+                return;
+            MessageBox.Show(posResult.ResponseDescription);
+        }
     }
 }
