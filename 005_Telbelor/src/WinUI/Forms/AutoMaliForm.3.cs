@@ -118,6 +118,12 @@ namespace Telbelor.WinUI.Forms
             }
         }
  
+        // The lock structure check's own logic is not in the first commit, so it refuses.
+        private bool CheckQuery()
+        {
+            return false;
+        }
+
         #region Public Warper Date
         TextBox txt_raw_resp = new TextBox();
         string txt_resp = "";

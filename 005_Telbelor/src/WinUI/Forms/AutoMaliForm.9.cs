@@ -683,6 +683,33 @@ namespace Telbelor.WinUI.Forms
           
         }
 
+        // Ctrl+F8: the customer goes into the combo that holds customers for this voucher type
+        // (From for 4 to 6, To for 12); other types hold no customer.
+        private void FindCustomerWithCode()
+        {
+            ComboBox theCombo = AutoMaliData.SanadType == 12 ? this.comboBox_ToSarfasl : this.comboBox_FromSarfasl;
+            if (AutoMaliData.SanadType != 12 && (AutoMaliData.SanadType < 4 || AutoMaliData.SanadType > 6))
+                return;
+            Telbelor.WinUI.Lists.CustomersList MyCustomersList = new Telbelor.WinUI.Lists.CustomersList(' ', "CustomerCode", false);
+            if (MyCustomersList.ShowDialog() == DialogResult.OK)
+            {
+                System.Data.DataSet ds = m_CustomerDA.FindAllCustomer(" where (IsActive=1)");
+                theCombo.DataSource = ds.Tables["Customer"];
+                theCombo.DisplayMember = "CustomerName";
+                theCombo.ValueMember = "CustomerId";
+                theCombo.SelectedValue = MyCustomersList.myCustomerData.CustomerId;
+                if (theCombo.SelectedValue != null)
+                {
+                    AutoMaliData.CustomerId = MyCustomersList.myCustomerData.CustomerId;
+                    AutoMaliData.theCustomer = MyCustomersList.myCustomerData;
+                }
+                if (AutoMaliData.SanadType == 12)
+                    comboBox_ToSarfasl_SelectionChangeCommitted(theCombo, EventArgs.Empty);
+                else
+                    comboBox_FromSarfasl_SelectionChangeCommitted(theCombo, EventArgs.Empty);
+            }
+        }
+
         private void button_Sayer_Click(object sender, EventArgs e)
         {
             
