@@ -1323,7 +1323,7 @@ namespace Telbelor.WinUI.Forms
             this.label4.TabIndex = 1;
             this.label4.Text = "كـــــــد كالا";
             this.label4.UseCompatibleTextRendering = true;
-            this.label4.Click += new System.EventHandler(this.label4_Click);
+            this.label4.Click += new System.EventHandler(this.tabPage1_Click);
             // 
             // tabPage2
             // 
@@ -1370,7 +1370,7 @@ namespace Telbelor.WinUI.Forms
             this.tabPage2.Size = new System.Drawing.Size(430, 176);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "مشخصات فني";
-            this.tabPage2.Click += new System.EventHandler(this.tabPage2_Click);
+            this.tabPage2.Click += new System.EventHandler(this.tabPage1_Click);
             // 
             // checkBox_IsCake
             // 
@@ -2990,7 +2990,7 @@ namespace Telbelor.WinUI.Forms
             this.label18.Text = "label18";
             this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.label18.UseCompatibleTextRendering = true;
-            this.label18.Click += new System.EventHandler(this.label18_Click);
+            this.label18.Click += new System.EventHandler(this.tabPage1_Click);
             // 
             // openFileDialog1
             // 
