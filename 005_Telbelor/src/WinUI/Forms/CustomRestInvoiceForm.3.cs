@@ -162,6 +162,87 @@ namespace Telbelor.WinUI.Forms
                 }
             }
         }
+
+        // The quantity boxes RefreshTab builds, one per menu item: a typed quantity sets the
+        // product's invoice line, and leaving the box refreshes the totals.
+        private void myFewNumeric_Enter(object sender, EventArgs e)
+        {
+            OldFew = Convert.ToDecimal(((NumericEditBox)sender).Value);
+        }
+
+        private void myFewNumeric_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '-' || e.KeyChar == '+' || e.KeyChar == ' ')
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void myFewNumeric_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                SendKeys.Send("{TAB}");
+            }
+        }
+
+        /// <summary>
+        /// The box is found again by its tab page (the menu id) and its name (FewNumeric_ +
+        /// ButtonNo), and its product's line is matched on AnbarId and ProductId as RefreshTab
+        /// does; a new line is added at the sale price. Lines left at 0 are dropped at save.
+        /// </summary>
+        private void myFewNumeric_ValueChanged(object sender, EventArgs e)
+        {
+            NumericEditBox box = (NumericEditBox)sender;
+            // While RefreshTab loads a stored quantity the box is not on its page yet.
+            if (box.Parent == null)
+                return;
+            var myItem = m_Rest_ProductMenuItemDA.GetByRest_ProductMenuIdANDButtonNo(Convert.ToInt32(box.Parent.Name), Convert.ToInt32(box.Name.Substring("FewNumeric_".Length)));
+            ProductData myProduct = m_Product_AnbarDA.GetById(myItem.Product_AnbarID).TheProduct;
+            InvoiceItemData line = null;
+            for (int i = 0; i < my_InvoiceDATA.InvoiceItem.Count; i++)
+            {
+                if (my_InvoiceDATA.InvoiceItem[i].AnbarId == myProduct.AnbarId && my_InvoiceDATA.InvoiceItem[i].ProductId == myProduct.ProductId)
+                    line = my_InvoiceDATA.InvoiceItem[i];
+            }
+            if (line == null)
+            {
+                line = new InvoiceItemData();
+                line.AnbarId = myProduct.AnbarId;
+                line.ProductId = myProduct.ProductId;
+                line.TheProduct = myProduct;
+                line.ProductCode = myProduct.ProductCode;
+                line.BaseUOMId = myProduct.UOMId;
+                line.UOMId = myProduct.UOMId;
+                line.FewInUOM = 1;
+                line.price = myProduct.SalePrice;
+                line.PurchasePrice = myProduct.PurchasePrice;
+                line.AvePurchasePrice = myProduct.AvePurchasePrice;
+                line.Description = "";
+                my_InvoiceDATA.InvoiceItem.Add(line);
+            }
+            line.Few = Convert.ToDecimal(box.Value);
+            line.SubTotalPrice = line.Few * line.price;
+            line.TotalPrice = line.SubTotalPrice;
+        }
+
+        /// <summary>
+        /// As the restaurant till's subtotal change: the sum of the lines, a service by rate
+        /// (rate × sum, not for outside orders), and the amount due, whose own handler fills the
+        /// payment and the remainder. The discount is counted with the payments here.
+        /// </summary>
+        private void myFewNumeric_Validated(object sender, EventArgs e)
+        {
+            if (Convert.ToDecimal(((NumericEditBox)sender).Value) == OldFew)
+                return;
+            decimal sum = 0;
+            for (int i = 0; i < my_InvoiceDATA.InvoiceItem.Count; i++)
+                sum += my_InvoiceDATA.InvoiceItem[i].TotalPrice;
+            numericEditBox_TotalPrice.Value = sum;
+            if (Convert.ToDecimal(numericEditBox_ServiceDarsad.Value) > 0 && !checkBox_BiroonBar.Checked)
+                numericEditBox_Service.Value = Convert.ToDecimal(numericEditBox_ServiceDarsad.Value) * sum;
+            numericEditBox_GhabelePardakht.Value = sum + Convert.ToDecimal(numericEditBox_Service.Value) + Convert.ToDecimal(numericEditBox_Kerayeh.Value);
+        }
         #endregion
 
         private bool IsValidCustomer(CustomerData CustData, decimal mandeh)

@@ -882,5 +882,36 @@ namespace Telbelor.WinUI.Forms
                 return;
             MessageBox.Show(posResult.ResponseDescription);
         }
+
+        /// <summary>As comboBox_Branch_KeyPress: any key but Enter opens the POS-connected account list and the combo is rebound as in the constructor.</summary>
+        private void comboBox_CartBank_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == Convert.ToChar(13))
+                return;
+            e.Handled = true;
+            BankAccountList formList = new BankAccountList(true);
+            bool ok = formList.ShowDialog() == DialogResult.OK && formList.BankAccount_Data != null;
+            comboBox_CartBank.DataSource = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1").Tables["BankAccounts"];
+            comboBox_CartBank.DisplayMember = "AccountNumber";
+            comboBox_CartBank.ValueMember = "AccountId";
+            if (ok)
+                comboBox_CartBank.SelectedValue = formList.BankAccount_Data.AccountId;
+        }
+
+        /// <summary>Enter goes on to the next field in tab order, the notes box.</summary>
+        private void numericEditBox_GerdShodeh_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+                textBox_Tozihat.Select();
+        }
+
+        // Both boxes are only read when saving (_IsTasviyehInMarkaz, BranchSerial); no control depends on them.
+        private void checkBox_TasviyehInMarkaz_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void checkBox_Branch_CheckedChanged(object sender, EventArgs e)
+        {
+        }
     }
 }
