@@ -727,7 +727,7 @@ namespace Telbelor.WinUI.Forms
                                         {
                                             GhabzDA m_GhabzDA = new GhabzDA();
                                             GhabzDATA m_GhabzDATA = m_GhabzDA.GetById(L_GhabzIdList[j]);
-                                            this.PrintGhabz(m_GhabzDATA, Id);
+                                            PrintGhabz(m_GhabzDATA, Id);
                                         }
                                     }
 
@@ -798,7 +798,7 @@ namespace Telbelor.WinUI.Forms
                                                     {
                                                         GhabzDA m_GhabzDA = new GhabzDA();
                                                         GhabzDATA m_GhabzDATA = m_GhabzDA.GetById(L_GhabzIdList[j]);
-                                                        this.PrintGhabz(m_GhabzDATA, Id);
+                                                        PrintGhabz(m_GhabzDATA, Id);
                                                     }
                                                 }
 

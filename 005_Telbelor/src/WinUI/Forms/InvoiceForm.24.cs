@@ -420,6 +420,31 @@ namespace Telbelor.WinUI.Forms
                 GC.WaitForPendingFinalizers();
             }
         }
+
+        /// <summary>A receipt (Ghabz) of a quick invoice on the fish slip: one row per receipt item, on this computer's slip printer.</summary>
+        internal static void PrintGhabz(GhabzDATA myGhabz, int SpeedInvoiceId)
+        {
+            Fish_DataSet Fish_DataSet = new Fish_DataSet();
+            foreach (GhabzItemDATA item in myGhabz.TheGhabzItem)
+            {
+                DataRow myRow = Fish_DataSet.Tables["FishDT"].NewRow();
+                myRow["SpeedInvoiceId"] = SpeedInvoiceId;
+                myRow["StartDate"] = myGhabz.GhabzDate;
+                myRow["StartTime"] = myGhabz.GhabzTime;
+                myRow["ProductName"] = item.TheProduct.ProductName;
+                myRow["Few"] = item.Few;
+                myRow["ItemDescription"] = item.Description;
+                myRow["Description"] = myGhabz.Description;
+                Fish_DataSet.Tables["FishDT"].Rows.Add(myRow);
+            }
+            Fish_CrystalReport Fish_CrystalReport = new Fish_CrystalReport();
+            Fish_CrystalReport.PrintOptions.PrinterName = new MyPcDefaultDA().GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "1PrinterName");
+            Fish_CrystalReport.SetDataSource(Fish_DataSet);
+            Fish_CrystalReport.SetParameterValue("Sarbarg1", new SetupNetDA().GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1"));
+            Fish_CrystalReport.PrintToPrinter(1, false, 0, 0);
+            Fish_CrystalReport.Close();
+            Fish_CrystalReport.Dispose();
+        }
         #endregion
     }
 }

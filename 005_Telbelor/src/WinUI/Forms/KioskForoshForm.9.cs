@@ -130,5 +130,13 @@ namespace Telbelor.WinUI.Forms
                 GC.WaitForPendingFinalizers();
             }
         }
+
+        /// <summary>As InvoiceForm's: the customer print through the list's shared print, and the receipt on the fish slip.</summary>
+        private void SpeedInvoicePrintForCustomer_NEW(SpeedInvoiceDATA mySpeedInvoice, int CopyNumber, bool _IsFishPrint)
+        {
+            Lists.SpeedInvoiceDeletedList.SpeedInvoicePrintForCustomer(mySpeedInvoice, _IsFishPrint, _InvoiceType);
+        }
+
+        private void PrintGhabz(GhabzDATA myGhabz, int SpeedInvoiceId) { InvoiceForm.PrintGhabz(myGhabz, SpeedInvoiceId); }
     }
 }
