@@ -154,5 +154,92 @@ namespace Telbelor.WinUI.Forms
             // Leaves the current row on the last grid row once loading is finished.
             this.gridEX1.Row = this.gridEX1.RowCount - 1;
         }
+
+        /// <summary>
+        /// Fills the header, shift, card bank and item grid from a saved invoice, as
+        /// SetEditSpeedInvoiceForm does for a quick invoice; InvoiceSabt reads them back on save.
+        /// </summary>
+        private void SetEditInvoiceForm(InvoiceData EditInvoice)
+        {
+            m_RoomDA = new Telbelor.DA.RoomDA();
+            m_Room_CustomerDA = new Telbelor.DA.Room_CustomerDA();
+            m_CustomerDA = new CustomerDA();
+            m_InvoiceDA = new InvoiceDA();
+            m_ProductDA = new ProductDA();
+            m_ProUOMDA = new Telbelor.DA.Pro_UOMDA();
+            m_ProductCodeDA = new Telbelor.DA.ProductCodeDA();
+            m_SoftwareSettingDA = new Telbelor.DA.SoftwareSettingDA();
+            m_RestShiftDA = new Telbelor.DA.RestShiftDA();
+            m_BankAccountsDA = new Telbelor.DA.BankAccountsDA();
+            this.Text = "اصلاح فاكتور";
+            mych = EditInvoice.InvoiceType;
+            toolStripTextBox1.Text = EditInvoice.InvoiceNumber.ToString();
+            textBox_UserName.Text = EditInvoice.theUsers.UserName;
+
+            comboBox_Customer.DataSource = m_CustomerDA.FindAllCustomer(" WHERE     ( Kharid = 1 )  AND (IsActive=1) ").Tables["Customer"];
+            comboBox_Customer.DisplayMember = "CustomerName";
+            comboBox_Customer.ValueMember = "CustomerId";
+            comboBox_Customer.SelectedValue = EditInvoice.CustomerId;
+            textBox_CustomerCode.Text = EditInvoice.theCustomer.CustomerCode;
+            textBox_Address.Text = EditInvoice.theCustomer.Address;
+            textBox_OfficeTel.Text = EditInvoice.theCustomer.OfficeTel;
+            textBox_OfficeMobile.Text = EditInvoice.theCustomer.OfficeMobile;
+            maskedEditBox_InvoiceDate.Text = m_CommonDA.MiladiToShamsi(EditInvoice.InvoiceDate);
+            textBox_InvoiceDescription.Text = EditInvoice.Description;
+
+            comboBox_Shift.DataSource = m_RestShiftDA.FindAllShift(" ").Tables["RestShift"];
+            comboBox_Shift.DisplayMember = "ShiftName";
+            comboBox_Shift.ValueMember = "ShiftId";
+            comboBox_Shift.SelectedValue = EditInvoice.ShiftId;
+            checkBox_BiroonBar.Checked = EditInvoice.Outer_Order;
+            if (EditInvoice.TheInvoiceVaseteh.Count > 0)
+            {
+                checkBox_Peik.Checked = true;
+                comboBox_Peik.SelectedValue = EditInvoice.TheInvoiceVaseteh[0].VasetehId;
+            }
+            checkBox_PersoneliFood.Checked = EditInvoice.Personeli;
+
+            // The same accounts as SetEditSpeedInvoiceForm lists for this PC.
+            comboBox_CartBank.DataSource = m_BankAccountsDA.FindAllPosBankInForoshFori(" where  (dbo.BankAccounts.CustomerId = 0)  AND (dbo.BankAccounts.Pos_Connected = 1) AND (dbo.BankAccounts.IsActive = 1) AND  (dbo.BankAccount_Pos.IsOnline = 1) AND (PcName='" + System.Net.Dns.GetHostName().Trim().ToLower().Replace("'", "''") + "')").Tables["BankAccounts"];
+            comboBox_CartBank.DisplayMember = "AccountNumber";
+            comboBox_CartBank.ValueMember = "AccountId";
+
+            for (int i = 0; i < EditInvoice.InvoiceItem.Count; i++)
+            {
+                InvoiceItemData item = EditInvoice.InvoiceItem[i];
+                gridEX1.Row = i;
+                gridEX1.SetValue("InvoiceItemId", item.InvoiceItemId);
+                gridEX1.SetValue("InvoiceId", item.InvoiceId);
+                gridEX1.SetValue("AnbarId", item.AnbarId);
+                gridEX1.SetValue("ProductId", item.ProductId);
+                gridEX1.SetValue("BaseUOMId", item.BaseUOMId);
+                gridEX1.SetValue("UOMId", item.UOMId);
+                gridEX1.SetValue("RowNumber", i + 1);
+                gridEX1.SetValue("ProductMainGroupName", item.TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
+                gridEX1.SetValue("ProductSubGroupName", item.TheProduct.theProductSubGroup.ProductSubGroupName);
+                gridEX1.SetValue("ProductCode", item.ProductCode);
+                gridEX1.SetValue("ProductName", item.TheProduct.ProductName);
+                gridEX1.SetValue("Few", m_CommonDA.FixedMyNumber(item.Few.ToString()));
+                gridEX1.SetValue("Vazn", m_CommonDA.FixedMyNumber(item.Vazn.ToString()));
+                gridEX1.SetValue("UOMName", item.theUOM.UOMName);
+                gridEX1.SetValue("BaseUOMName", item.TheProduct.theUOM.UOMName);
+                gridEX1.SetValue("FewInUOM", m_CommonDA.FixedMyNumber(item.FewInUOM.ToString()));
+                gridEX1.SetValue("UnitMoadel", m_CommonDA.FixedMyNumber((item.Few * item.FewInUOM).ToString()) + " " + item.TheProduct.theUOM.UOMName);
+                gridEX1.SetValue("Price", m_CommonDA.FixedMyNumber(item.price.ToString()));
+                gridEX1.SetValue("SubTotalPrice", item.SubTotalPrice);
+                gridEX1.SetValue("DiscountPercent", m_CommonDA.FixedMyNumber(item.DiscountPercent.ToString()));
+                gridEX1.SetValue("DiscountValue", item.DiscountValue);
+                gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber(item.Maliat.ToString()));
+                gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber(item.Avarez.ToString()));
+                gridEX1.SetValue("TotalBeforMaliatAvarez", item.SubTotalPrice - item.DiscountValue);
+                // The save takes Maliat and Avarez out of the grid total again.
+                gridEX1.SetValue("TotalPrice", item.TotalPrice + item.Maliat + item.Avarez);
+                gridEX1.SetValue("Description", item.Description);
+                gridEX1.SetValue("AnbarName", item.TheAnbar.AnbarName);
+                gridEX1.SetValue("PurcachPrice", item.PurchasePrice);
+                gridEX1.SetValue("AvePurchasePrice", item.AvePurchasePrice);
+            }
+            gridEX1.Row = gridEX1.RowCount - 1;
+        }
     }
 }
