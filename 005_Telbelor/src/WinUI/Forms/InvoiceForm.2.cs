@@ -100,7 +100,7 @@ namespace Telbelor.WinUI.Forms
             this.textBox_InvoiceDescription.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.textBox_InvoiceDescription.Size = new System.Drawing.Size(397, 21);
             this.textBox_InvoiceDescription.TabIndex = 4;
-            this.textBox_InvoiceDescription.TextChanged += new System.EventHandler(this.textBox6_TextChanged);
+            this.textBox_InvoiceDescription.TextChanged += new System.EventHandler(this.textBox_OfficeTel_TextChanged);
             //  
             // button_TotalFew
             //  

@@ -379,6 +379,55 @@ namespace Telbelor.WinUI.Forms {
         /// <summary>The invoice number box takes digits only, as the custom speed invoice box.</summary>
         private void toolStripTextBox1_KeyPress(object sender, KeyPressEventArgs e) { toolStripTextBox_CustomSpeedInvoice_KeyPress(sender, e); }
 
+        /// <summary>As RestaurantForoshForm's: Price and Few take digits only; typing in a code or name column arms the lookup on Enter (gridEX1_KeyDown).</summary>
+        private void gridEX1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (gridEX1.CurrentColumn == null) return;
+            string KeyChar = gridEX1.CurrentColumn.Key;
+            if ((KeyChar == "Price" || KeyChar == "Few") && e.KeyChar != '.' && e.KeyChar != '/' && !char.IsNumber(e.KeyChar) && e.KeyChar != '\b')
+                e.Handled = true;
+            if (KeyChar == "ProductCode" || KeyChar == "ProductName" || KeyChar == "ProductFanniCode")
+                _KeyPressInInvoice = true;
+        }
+
+        /// <summary>As ProductOrderForm's: entering the unit or warehouse cell of a row with a product refills that column's list from the product.</summary>
+        private void gridEX1_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (gridEX1.CurrentRow == null || gridEX1.CurrentColumn == null || gridEX1.CurrentRow.RowIndex == -1 || gridEX1.GetValue("ProductId") == null) return;
+            int ProductId = Convert.ToInt32(gridEX1.GetValue("ProductId"));
+            switch (gridEX1.CurrentColumn.Key)
+            {
+                case "UOMName":
+                    ProductData myProduct = m_ProductDA.GetById(ProductId);
+                    gridEX1.RootTable.Columns["UOMName"].ValueList.Clear();
+                    gridEX1.RootTable.Columns["UOMName"].ValueList.Add(myProduct.theUOM.UOMName, myProduct.theUOM.UOMName, myProduct.UOMId);
+                    foreach (Telbelor.Model.DTO.Pro_UOMDTO u in new Pro_UOMDA().FindDTO(" where ProductId=" + ProductId))
+                        gridEX1.RootTable.Columns["UOMName"].ValueList.Add(u.UOMName, u.UOMName, u.UOMId);
+                    break;
+                case "AnbarName":
+                    gridEX1.RootTable.Columns["AnbarName"].ValueList.Clear();
+                    foreach (Telbelor.Model.DTO.Product_AnbarDTO a in m_Product_AnbarDA.FindDTO(" Where Product_Anbar.ProductId=" + ProductId))
+                        gridEX1.RootTable.Columns["AnbarName"].ValueList.Add(a.AnbarName, a.AnbarName, a.AnbarId);
+                    break;
+            }
+        }
+
+        /// <summary>"تاييد F3" (F3 presses it outside the quick-sale types): the form's save.</summary>
+        private void button2_Click(object sender, EventArgs e) { InvoiceSabt(1); }
+
+        /// <summary>As RestaurantForoshForm's report of unknown mobiles.</summary>
+        private void UnknownMobileReport_Click(object sender, EventArgs e)
+        {
+            new AdvancedPrintForm.UnknownMobileAdvancedPrintForm().ShowDialog();
+        }
+
+        /// <summary>As RestaurantForoshForm's: an unsaved new invoice asks before the form closes.</summary>
+        private void InvoiceForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (NewMode && MsgBox.ShowMessage(0, "آیا از بستن این فرم مطمئن هستید ؟", "تائیدیه ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
+                e.Cancel = true;
+        }
+
         /// <summary>As comboBox_VasetehSatri_KeyPress for the invoice's middleman: any key but Enter opens the list.</summary>
         private void comboBox_Vaseteh_KeyPress(object sender, KeyPressEventArgs e)
         {

@@ -362,7 +362,7 @@ namespace Telbelor.WinUI.Forms
             this.textBox_OfficeMobile.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.textBox_OfficeMobile.Size = new System.Drawing.Size(105, 33);
             this.textBox_OfficeMobile.TabIndex = 14;
-            this.textBox_OfficeMobile.TextChanged += new System.EventHandler(this.textBox5_TextChanged);
+            this.textBox_OfficeMobile.TextChanged += new System.EventHandler(this.textBox_OfficeTel_TextChanged);
             this.textBox_OfficeMobile.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_OfficeMobile_KeyDown);
             // 
             // label7
@@ -390,7 +390,7 @@ namespace Telbelor.WinUI.Forms
             this.maskedEditBox_InvoiceDate.TabIndex = 12;
             this.maskedEditBox_InvoiceDate.UseCompatibleTextRendering = true;
             this.maskedEditBox_InvoiceDate.Validated += new System.EventHandler(this.maskedEditBox_InvoiceDate_Validated);
-            this.maskedEditBox_InvoiceDate.Click += new System.EventHandler(this.maskedEditBox1_Click);
+            this.maskedEditBox_InvoiceDate.Click += new System.EventHandler(this.label5_Click);
             this.maskedEditBox_InvoiceDate.Validating += new System.ComponentModel.CancelEventHandler(this.maskedEditBox1_Validating);
             this.maskedEditBox_InvoiceDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.maskedEditBox_InvoiceDate_KeyDown);
             // 

@@ -437,7 +437,7 @@ namespace Telbelor.WinUI.Forms
 			this.toolStripLabel1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.toolStripLabel1.Size = new System.Drawing.Size(84, 30);
 			this.toolStripLabel1.Text = "شماره فاكتور";
-			this.toolStripLabel1.Click += new System.EventHandler(this.toolStripLabel1_Click);
+			this.toolStripLabel1.Click += new System.EventHandler(this.label5_Click);
 			// 
 			// toolStripSeparator1
 			// 
@@ -693,7 +693,7 @@ namespace Telbelor.WinUI.Forms
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.contextMenuStrip1.Size = new System.Drawing.Size(343, 858);
-			this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
+			this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.numericEditBox_GhabelePardakht_Validating);
 			// 
 			// PreInvoiceToInvoice
 			// 
