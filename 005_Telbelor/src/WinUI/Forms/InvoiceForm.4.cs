@@ -343,7 +343,7 @@ namespace Telbelor.WinUI.Forms
             this.Text = "InvoiceForm";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.InvoiceForm_Load);
-            this.Enter += new System.EventHandler(this.InvoiceForm_Enter);
+            this.Enter += new System.EventHandler(this.label5_Click);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.InvoiceForm_FormClosed);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.InvoiceForm_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InvoiceForm_KeyDown);

@@ -428,6 +428,28 @@ namespace Telbelor.WinUI.Forms {
                 e.Cancel = true;
         }
 
+        /// <summary>As RestaurantForoshForm's, on this form's keys: the caller-ID timer stops, the ports close, and the splitter and column widths that the form's load reads are saved.</summary>
+        private void InvoiceForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (IsTimer)
+            {
+                timer1.Stop();
+            }
+            if (serialPort1.IsOpen)
+            {
+                serialPort1.Close();
+            }
+            if (serialPort2.IsOpen)
+            {
+                serialPort2.Close();
+            }
+            m_MyPcDefaultDA.UpdateId(System.Net.Dns.GetHostName().Trim().ToLower(), "MenuProductWitdh", splitContainer1.SplitterDistance);
+            for (int a = 0; a < gridEX1.RootTable.Columns.Count; a++)
+            {
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceForm" + mych + gridEX1.RootTable.Columns[a].Key, gridEX1.RootTable.Columns[a].Width);
+            }
+        }
+
         /// <summary>As comboBox_VasetehSatri_KeyPress for the invoice's middleman: any key but Enter opens the list.</summary>
         private void comboBox_Vaseteh_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -449,6 +471,23 @@ namespace Telbelor.WinUI.Forms {
         }
 
         private void button_SendToPoa_Click(object sender, EventArgs e) { SendToPos(); }
+
+        /// <summary>"معين طرف حساب" (Ctrl+M): as InvoicesTasviehListForm's, the ledger of the invoice's customer.</summary>
+        private void معينطرفحسابToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (comboBox_Customer.SelectedValue == null || m_CustomerDA.GetById(Convert.ToInt32(comboBox_Customer.SelectedValue)) == null)
+            {
+                return;
+            }
+            try
+            {
+                new AdvancedPrintForm.MoienOfCustomerAdvancedPrintForm(Convert.ToInt32(comboBox_Customer.SelectedValue)).ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
 
         /// <summary>Escape closes the form as well.</summary>
         private void button3_Click(object sender, EventArgs e) { Close(); }
@@ -477,6 +516,159 @@ namespace Telbelor.WinUI.Forms {
             textBox_RFID.Update();
             if (SplashForm._Kit.IndexOf("CheckMaiferLicense") > 0)
                 timer_Maifer.Enabled = false;
+        }
+
+        /// <summary>As RestaurantForoshForm's: true only when the card on the reader holds this copy's serial in block 5.</summary>
+        private bool _CheckMaiferLicense()
+        {
+            _BlockNO = 5;
+            bool _Result = false;
+            try
+            {
+                string _PortName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "RFIDCardPortName");
+                int _InitResult = API.MF_InitComm(_PortName, 9600); //connect MCU
+                API.MF_Halt(0);
+                if (_InitResult == 0)
+                {
+                    RFIDManagement _RFIDManagement = new RFIDManagement();
+                    string _Serial = _RFIDManagement.NewRead(_BlockNO);
+                    if (_Serial != "")
+                    {
+                        if (_Serial == SplashForm._Serial)
+                        {
+                            _Result = true;
+                            label_RFID_Message.Text = "کارت شناسایی شد";
+                            label_RFID_Message.Update();
+                            API.MF_ControlBuzzer(0, 10);
+                            API.MF_ControlLED(0, 0, 0);
+                            API.MF_ExitComm();
+                        }
+                        else
+                        {
+                            API.MF_ControlBuzzer(0, 10);
+                            API.MF_ControlLED(0, 0, 1);
+                            API.MF_ExitComm();
+                            label_RFID_Message.Text = "کارت متعلق به این سریال نیست";
+                            label_RFID_Message.Update();
+                        }
+                    }
+                    else
+                    {
+                        API.MF_ControlBuzzer(0, 10);
+                        API.MF_ControlLED(0, 0, 1);
+                        API.MF_ExitComm();
+                        label_RFID_Message.Text = "کارت شناسایی نشد";
+                        label_RFID_Message.Update();
+                    }
+                }
+                else
+                {
+                    API.MF_ExitComm();
+                    label_RFID_Message.Text = "ارتباط با پورت مقدور نمی باشد";
+                    label_RFID_Message.Update();
+                }
+            }
+            catch (Exception ex)
+            {
+                API.MF_ControlLED(0, 0, 1);
+                _Result = false;
+                MessageBox.Show(ex.Message);
+            }
+            return _Result;
+        }
+
+        /// <summary>As RestaurantForoshForm's: the card's UID as decimal text (little-endian, leading zeros kept), "" when no card answers.</summary>
+        private string _GetMaiferId()
+        {
+            string _Result = "";
+            byte[] Snr = new byte[3];
+            byte[] UID = new byte[5];
+            try
+            {
+                string _PortName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "RFIDCardPortName");
+                API.MF_InitComm(_PortName, 9600);//connect MCU
+                API.MF_Halt(0);
+                API.MF_Request(0, 0, ref Snr[0]);
+                string _TagType = "";
+                for (int i = 0; i <= 2; i++)
+                {
+                    _TagType = _TagType + System.Convert.ToString(Snr[i]);
+                }
+                if (_TagType != "000")
+                {
+                    API.MF_Anticoll(0, ref UID[0]);
+                    API.MF_ControlBuzzer(0, 10);
+                    API.MF_ControlLED(0, 1, 0);
+                    string UIDvalue = "";
+                    for (int i = 0; i < 4; i++)
+                    {
+                        string Tmp_str = UID[i].ToString("x").ToUpper();
+                        if (Tmp_str.Length == 1)
+                        {
+                            Tmp_str = "0" + Tmp_str;
+                        }
+                        UIDvalue += Tmp_str;
+                    }
+                    string kakh = "";
+                    for (int j = UIDvalue.Length; j > 0; j -= 2)
+                    {
+                        kakh += UIDvalue.Substring(j - 2, 2);
+                    }
+                    _Result = Convert.ToInt64(kakh, 16).ToString();
+                    for (int j = 0; j < kakh.Length; j++)
+                    {
+                        if (kakh.Substring(j, 1) != "0")
+                        {
+                            break;
+                        }
+                        _Result = "0" + _Result;
+                    }
+                    API.MF_ControlLED(0, 0, 0);
+                }
+                API.MF_ExitComm();
+            }
+            catch (Exception ex)
+            {
+                API.MF_ControlLED(0, 0, 1);
+                _Result = "";
+                MessageBox.Show(ex.Message);
+            }
+            return _Result;
+        }
+
+        /// <summary>As RestaurantForoshForm's: one tick reads the card and reruns the RFID lookup; without the licence card the percentage discount is cleared and the default customer taken.</summary>
+        private void timer_Maifer_Tick(object sender, EventArgs e)
+        {
+            bool _HasMaifer = _CheckMaiferLicense();
+            if (_HasMaifer)
+            {
+                my_SpeedInvoiceDATA.RFID = _GetMaiferId();
+                textBox_RFID.Text = my_SpeedInvoiceDATA.RFID;
+                timer_Maifer.Enabled = false;
+                textBox_RFID.Select();
+                SendKeys.Send("{ENTER}");
+            }
+            else
+            {
+                timer_Maifer.Enabled = false;
+                my_SpeedInvoiceDATA.RFID = "";
+                textBox_RFID.Select();
+                SendKeys.Send("{ENTER}");
+                textBox_DiscountDarsad.Text = "0";
+                if (m_SoftwareSettingDA.GetBoolByName("IsDefaultCustIdForFac") == true)
+                {
+                    comboBox_Customer.SelectedValue = m_SoftwareSettingDA.GetIdByName("DefaultCustIdForFac");
+                }
+                if (comboBox_Customer.SelectedValue != null)
+                {
+                    CustomerData _CustomerData = m_CustomerDA.GetById(System.Convert.ToInt32(comboBox_Customer.SelectedValue));
+                    textBox_CustomerCode.Text = _CustomerData.CustomerCode;
+                }
+                else
+                    textBox_CustomerCode.Text = "";
+                textBox_RFID.Select();
+                SendKeys.Send("{ENTER}");
+            }
         }
 
         /// <summary>As RestaurantForoshForm's: the same password gate as DelOneRow, then a confirmation, then every row goes.</summary>

@@ -556,5 +556,132 @@ namespace Telbelor.WinUI.Forms
         }
 
         #endregion GetInvoiceItemFromProductOrder_Click
+
+        /// <summary>
+        /// As the purchase branch of GetInvoiceItemFromProductOrder_Click, for an invoice the
+        /// central office sent: each of its items is written into the grid's last row.
+        /// </summary>
+        private void GetInvoiceItemFromMarkaz_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                InvoiceFromMarkazList theInvoiceFromMarkazList = new InvoiceFromMarkazList();
+                if (theInvoiceFromMarkazList.ShowDialog() != DialogResult.OK || theInvoiceFromMarkazList.My_InvoiceFromMarkaz == null)
+                {
+                    return;
+                }
+                _MyInvoiceFromMarkaz = theInvoiceFromMarkazList.My_InvoiceFromMarkaz;
+                WriteKharidItemsToGrid(_MyInvoiceFromMarkaz.TheInvoiceItemsFromMarkaz);
+                textBox_InvoiceDescription.Text = _MyInvoiceFromMarkaz.Description;
+            }
+            catch (Exception ex)
+            {
+                // As the sibling: rows written before an exception stay in the grid.
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// "ثبت فاکتور خرید جهت صفر نمودن کالاهای منفی": as the group kardex's zeroing of negative
+        /// stock, every product whose stock is below zero comes in at its purchase price with the
+        /// quantity that brings it back to zero (-7 gives 7), in its own base unit.
+        /// </summary>
+        private void SetExistByZeroByKharidInvoice_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DataTable theNegatives = new Product_AnbarDA().FindAllProductNegativeExist().Tables["Product_Anbar"];
+                System.Collections.Generic.List<InvoiceItemsFromMarkazDATA> theItems = new System.Collections.Generic.List<InvoiceItemsFromMarkazDATA>();
+                foreach (DataRow theRow in theNegatives.Rows)
+                {
+                    ProductData theProduct = m_ProductDA.GetById(Convert.ToInt32(theRow["ProductId"]));
+                    decimal few = Math.Abs(Convert.ToDecimal(theRow["Exist"]));
+                    theItems.Add(new InvoiceItemsFromMarkazDATA { AnbarId = Convert.ToInt32(theRow["AnbarId"]), ProductId = theProduct.ProductId, ProductCode = theProduct.ProductCode, BaseUOMId = theProduct.UOMId, UOMId = theProduct.UOMId, FewInUOM = 1, Few = few, Price = theProduct.PurchasePrice, SubTotalPrice = few * theProduct.PurchasePrice, Description = "" });
+                }
+                if (theItems.Count == 0)
+                {
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n" + "کالای با موجودی منفی در لیست وجود ندارد", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+                WriteKharidItemsToGrid(theItems);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Writes purchase items into the grid's last row one by one, as GetInvoiceItemFromProductOrder_Click
+        /// writes an order's items; the current row ends on the last row.
+        /// </summary>
+        private void WriteKharidItemsToGrid(System.Collections.Generic.IList<InvoiceItemsFromMarkazDATA> theItems)
+        {
+            UOMDA theUOMDA = new UOMDA();
+            System.Data.DataSet CustomerDataSet = m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 )  AND (IsActive=1)");
+            gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
+            gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
+            for (int loop = 0; loop < CustomerDataSet.Tables["Customer"].Rows.Count; loop++)
+            {
+                gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add(Convert.ToString(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerName"]),
+                    Convert.ToString(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerName"]), Convert.ToInt32(CustomerDataSet.Tables["Customer"].Rows[loop]["CustomerId"]));
+            }
+            for (int x = 0; x < theItems.Count; x++)
+            {
+                InvoiceItemsFromMarkazDATA theItem = theItems[x];
+                ProductData theProduct = m_ProductDA.GetById(theItem.ProductId);
+                gridEX1.Row = gridEX1.RowCount - 1;
+                gridEX1.SetValue("InvoiceItemId", 0);
+                gridEX1.SetValue("InvoiceId", 0);
+                gridEX1.SetValue("AnbarId", theItem.AnbarId);
+                gridEX1.SetValue("ProductId", theItem.ProductId);
+                gridEX1.SetValue("BaseUOMId", theItem.BaseUOMId);
+                gridEX1.SetValue("UOMId", theItem.UOMId);
+                gridEX1.SetValue("RowNumber", x + 1);
+                gridEX1.SetValue("ProductMainGroupName", theProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
+                gridEX1.SetValue("ProductSubGroupName", theProduct.theProductSubGroup.ProductSubGroupName);
+                gridEX1.SetValue("ProductCode", theItem.ProductCode);
+                gridEX1.SetValue("ProductName", theProduct.ProductName);
+                gridEX1.SetValue("Few", m_CommonDA.FixedMyNumber(theItem.Few.ToString()));
+                gridEX1.SetValue("Arz", 1);
+                gridEX1.SetValue("Tool", 1);
+                gridEX1.SetValue("ProductArea", m_CommonDA.FixedMyNumber(theItem.Few.ToString()));
+                gridEX1.SetValue("UOMName", theUOMDA.GetById(theItem.UOMId).UOMName);
+                string baseUOMName = theUOMDA.GetById(theItem.BaseUOMId).UOMName;
+                gridEX1.SetValue("BaseUOMName", baseUOMName);
+                gridEX1.SetValue("Price", m_CommonDA.FixedMyNumber(theItem.Price.ToString()));
+                gridEX1.SetValue("PhiForoshInKharidInvoice", m_CommonDA.FixedMyNumber(theProduct.SalePrice.ToString()));
+                gridEX1.SetValue("SubTotalPrice", theItem.SubTotalPrice);
+                gridEX1.SetValue("DiscountPercent", m_CommonDA.FixedMyNumber(theItem.DiscountPercent.ToString()));
+                gridEX1.SetValue("DiscountValue", theItem.DiscountValue);
+                gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber(theItem.Maliat.ToString()));
+                gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber(theItem.Avarez.ToString()));
+                gridEX1.SetValue("TotalBeforMaliatAvarez", theItem.SubTotalPrice - theItem.DiscountValue);
+                decimal totalPrice = theItem.SubTotalPrice + theItem.Maliat + theItem.Avarez - theItem.DiscountValue;
+                gridEX1.SetValue("TotalPrice", totalPrice);
+                gridEX1.SetValue("Description", theItem.Description);
+                gridEX1.SetValue("MohlatTasviyeh", theItem.MohlatTasviyeh);
+                gridEX1.SetValue("FewINUOM", m_CommonDA.FixedMyNumber(theItem.FewInUOM.ToString()));
+                decimal phiTamamShodehAfterMaliatAvarez = 0;
+                if (theItem.Few > 0 && theItem.FewInUOM > 0)
+                {
+                    phiTamamShodehAfterMaliatAvarez = totalPrice / theItem.Few / theItem.FewInUOM;
+                }
+                gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", m_CommonDA.FixedMyNumber(phiTamamShodehAfterMaliatAvarez.ToString()));
+                gridEX1.SetValue("PurcachPrice", m_CommonDA.FixedMyNumber(theProduct.PurchasePrice.ToString()));
+                gridEX1.SetValue("Vaseteh", gridEX1.RootTable.Columns["Vaseteh"].ValueList[0].Text);
+                gridEX1.SetValue("SahmVaseteh", 0);
+                gridEX1.SetValue("Porsant", 0);
+                gridEX1.SetValue("AnbarName", m_AnbarDA.GetById(theItem.AnbarId).AnbarName);
+                gridEX1.SetValue("AvePurchasePrice", theProduct.AvePurchasePrice);
+                gridEX1.SetValue("UnitMoadel", m_CommonDA.FixedMyNumber((theItem.Few * theItem.FewInUOM).ToString()) + " " + baseUOMName);
+                if (SplashForm._Kit.IndexOf("MazadKasri") > 0)
+                {
+                    gridEX1.SetValue("MandehOfMazadKasri", comboBox_Customer.SelectedValue == null ? "0" :
+                        m_CommonDA.FixedMyNumber(m_ProductDA.RetMandehOfMazadKasri(Convert.ToInt32(comboBox_Customer.SelectedValue), theItem.ProductId).ToString()));
+                }
+            }
+            gridEX1.Row = gridEX1.RowCount - 1;
+        }
     }
 }

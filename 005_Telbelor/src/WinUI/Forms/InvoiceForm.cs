@@ -426,7 +426,7 @@ namespace Telbelor.WinUI.Forms
 			this.toolStripTextBox1.Size = new System.Drawing.Size(100, 33);
 			this.toolStripTextBox1.TextBoxTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.toolStripTextBox1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.toolStripTextBox1_KeyPress);
-			this.toolStripTextBox1.TextChanged += new System.EventHandler(this.toolStripTextBox1_TextChanged);
+			this.toolStripTextBox1.TextChanged += new System.EventHandler(this.label5_Click);
 			this.toolStripTextBox1.Click += new System.EventHandler(this.toolStripTextBox1_Click);
 			// 
 			// toolStripLabel1
