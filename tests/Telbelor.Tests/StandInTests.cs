@@ -107,48 +107,56 @@ namespace Telbelor.Tests
         [Fact]
         public void CardPaymentAnswersUnpaid()
         {
+            Assert.Equal(new[] { "serial: |Not Ok", "tcp/ip: |Not Ok", "approved by the test: |Ok" }, RunOwnProcess("card"));
+        }
+
+        internal static void CardPayment()
+        {
             using (var f = new MellatBank_PCPOS())
             {
                 f.Show();
                 Find<Control>(f, "numericEditBox_Price").Text = "250000";
                 Find<TextBox>(f, "textBox_ComPortNumber").Text = "115200";
-                Assert.Equal(new[] { "|Not Ok" }, Answer(Find<Button>(f, "button_SerialBuy").PerformClick));
+                Console.WriteLine("serial: " + string.Join(" / ", Answer(Find<Button>(f, "button_SerialBuy").PerformClick)));
                 Find<TextBox>(f, "textBox_TcpipPortNumber").Text = "1024";
-                Assert.Equal(new[] { "|Not Ok" }, Answer(Find<Button>(f, "button_TCPIP_Buy").PerformClick));
+                Console.WriteLine("tcp/ip: " + string.Join(" / ", Answer(Find<Button>(f, "button_TCPIP_Buy").PerformClick)));
                 POS_PC.Transaction.Next = POS_PC.Transaction.return_codes.RC_SUCCESSFUL;
-                try { Assert.Equal(new[] { "|Ok" }, Answer(Find<Button>(f, "button_SerialBuy").PerformClick)); }
-                finally { POS_PC.Transaction.Next = POS_PC.Transaction.return_codes.RC_POS_DOWN; }
+                Console.WriteLine("approved by the test: " + string.Join(" / ", Answer(Find<Button>(f, "button_SerialBuy").PerformClick)));
             }
         }
 
+        // The test program (StartProgram) run with args in the output folder; its output lines.
+        static string[] RunOwnProcess(string args)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "Telbelor.Tests.exe " + args) { WorkingDirectory = CompanyDatabase.Dir, UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).ToArray();
+        }
+
         // The closing form's lock check: no lock answers, so it marks the program unlicensed, shows the
-        // lock-not-found error and closes, both on a stand-alone machine and on a network install.
+        // lock-not-found error and closes, both on a stand-alone machine and on a network install. It ends with
+        // Application.Exit, so it runs in a process of its own (StartProgram "lock").
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void LockRefuses(bool network)
+        [InlineData("stand-alone")]
+        [InlineData("network")]
+        public void LockRefuses(string install)
+        {
+            Assert.StartsWith("refused: True, closed: True, shown: خطای قفل |1- LockNotFound", RunOwnProcess("lock " + install)[0]);
+        }
+
+        internal static void LockCheck(bool network)
         {
             ApplicationCloseForm._NoSag2pro = false;
             SplashForm._Network = network;
-            try
+            using (var f = new ApplicationCloseForm())
             {
-                using (var f = new ApplicationCloseForm())
-                {
-                    // The lock control its designer (not in the first commit) would have made.
-                    var lockField = typeof(ApplicationCloseForm).GetField("myBook", BindingFlags.Instance | BindingFlags.NonPublic);
-                    lockField.SetValue(f, Activator.CreateInstance(lockField.FieldType));
-                    f.Show();
-                    var shown = Answer(() => typeof(ApplicationCloseForm).GetMethod("CheckTinyHID", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null));
-                    Assert.True(ApplicationCloseForm._NoSag2pro);
-                    Assert.StartsWith("خطای قفل |1- LockNotFound", Assert.Single(shown));
-                    Assert.True(f.IsDisposed);
-                }
-            }
-            finally
-            {
-                SplashForm._Network = false;
-                // The check ends with Application.Exit, whose quit message would end the next modal loop.
-                Application.DoEvents();
+                // The lock control its designer (not in the first commit) would have made.
+                var lockField = typeof(ApplicationCloseForm).GetField("myBook", BindingFlags.Instance | BindingFlags.NonPublic);
+                lockField.SetValue(f, Activator.CreateInstance(lockField.FieldType));
+                f.Show();
+                var shown = Answer(() => typeof(ApplicationCloseForm).GetMethod("CheckTinyHID", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null));
+                Console.WriteLine("refused: " + ApplicationCloseForm._NoSag2pro + ", closed: " + f.IsDisposed + ", shown: " + string.Join(" / ", shown));
             }
         }
     }

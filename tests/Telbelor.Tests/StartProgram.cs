@@ -8,11 +8,15 @@ namespace Telbelor.Tests
     // `mono Telbelor.Tests.exe` in the output folder stands where the program's exe stands (Application.StartupPath:
     // InitPrg.txt, DataSql.NULL, DATASQL): it shows the splash as Program.Main does, answers the company choice with
     // the first company, stops once SELDB has set SplashForm.ConStr and prints it. Message boxes are closed and printed.
+    // `lock stand-alone|network` and `card` run the closing form's lock check and the terminal form's purchases
+    // instead, each in a process of its own (the lock check's Application.Exit would end later message boxes).
     static class StartProgram
     {
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
+            if (args.Length == 2 && args[0] == "lock") { StandInTests.LockCheck(args[1] == "network"); return; }
+            if (args.Length == 1 && args[0] == "card") { StandInTests.CardPayment(); return; }
             var f = new SplashForm();
             var t = new Timer { Interval = 200, Enabled = true };
             t.Tick += delegate
