@@ -281,7 +281,19 @@ CREATE TABLE [dbo].[AndroidInvoice] (
 GO
 
 CREATE TABLE [dbo].[AndroidInvoiceCheck] (
-  [CustomerSourceId] int
+  [AccountNumber] nvarchar(250),
+  [BackNumber] int,
+  [BankId] int,
+  [BranchName] nvarchar(250),
+  [BranchNumber] nvarchar(250),
+  [CheckId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [CheckNumber] nvarchar(250),
+  [Comment] nvarchar(max),
+  [CustomerSourceId] int,
+  [InvoiceId] int,
+  [Price] decimal(18, 3),
+  [SarresidDate] nvarchar(250),
+  [SodoorDate] nvarchar(250)
 )
 GO
 
@@ -651,6 +663,7 @@ GO
 
 CREATE TABLE [dbo].[CheckPrintTarhSettingItems] (
   [CheckPrintTarhSettingId] int,
+  [CheckPrintTarhSettingItemsId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [FromLeft] int,
   [FromTop] int,
   [GhalamName] nvarchar(250),
@@ -834,6 +847,7 @@ CREATE TABLE [dbo].[CustomerGroup] (
 GO
 
 CREATE TABLE [dbo].[CustomerPakatItemsSetting] (
+  [CustomerPakatItemsSettingId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CustomerPakatSettingId] int,
   [FromLeft] int,
   [FromTop] int,
@@ -1693,6 +1707,8 @@ CREATE TABLE [dbo].[JHMA_Logs] (
 GO
 
 CREATE TABLE [dbo].[Kalam] (
+  [Kalam] nvarchar(max),
+  [NUM] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [SahabKalam] nvarchar(250)
 )
 GO
@@ -2697,6 +2713,7 @@ CREATE TABLE [dbo].[ProductDiscountCartDesignItems] (
   [JahateNamayesh] int,
   [Namayesh] bit DEFAULT 0,
   [ProductDiscountCartDesignId] int,
+  [ProductDiscountCartDesignItemsId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Radif] int,
   [Witdh] int
 )
@@ -2855,7 +2872,11 @@ GO
 
 CREATE TABLE [dbo].[ReceiptDetail] (
   [HeaderRowID] int,
-  [Item_no] int
+  [Item_no] int,
+  [Price] int,
+  [Product_id] int,
+  [Unit] nchar(1),
+  [Weight_quantity] int
 )
 GO
 
