@@ -1,0 +1,73 @@
+using System;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The DA classes of the ledger's main areas (accounts, cheques, customers) on the company database: a row is
+    // written, read back, saved with its rowversion (NetWorkCode 0), refused with a stale one (1) and deleted.
+    [Collection("db")]
+    public class AreaDATests
+    {
+        readonly CompanyDatabase db;
+        public AreaDATests(CompanyDatabase db) { this.db = db; }
+
+        [Fact]
+        public void Sarfasl()
+        {
+            var da = new SarfaslDA();
+            da.Insert(MyClientDATests.Row(new SarfaslDATA { SarfaslCode = "9010001", SarfaslName = "صندوق", Col_Code = "901", Moien_Code = "0001", Tafzili_Code = "" }));
+            var s = da.GetSarfaslByCode("9010001");
+            Assert.Equal("صندوق", s.SarfaslName);
+            Assert.Equal("صندوق", da.GetMoienNameByCode("901", "0001"));
+            s.SarfaslName = "صندوق 2";
+            da.Update(s, out int code);
+            Assert.Equal(0, code);
+            da.Update(s, out code);
+            Assert.Equal(1, code);
+            Assert.Equal("صندوق 2", da.GetById(s.SarfaslId).SarfaslName);
+            da.Delete(s.SarfaslId);
+            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Sarfasl WHERE SarfaslCode = @p0", "9010001"));
+        }
+
+        [Fact]
+        public void Check()
+        {
+            var da = new CheckDA();
+            var d = DateTime.Today;
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
+            int id = da.InsertCheck(MyClientDATests.Row(new CheckDATA { BankId = bank, CheckNumber = "123456", Price = 5000000, SodoorDate = d, SarresidDate = d.AddDays(30), KharjiDate = d, VosoolDate = d, BargashtDate = d, DarjaryanDate = d }));
+            Assert.True(id > 0);
+            var c = da.GetById(id);
+            Assert.Equal(5000000m, c.Price);
+            Assert.Equal(d.AddDays(30), c.SarresidDate);
+            c.CheckNumber = "654321";
+            da.Update(c, out int code);
+            Assert.Equal(0, code);
+            da.Update(c, out code);
+            Assert.Equal(1, code);
+            Assert.Equal("654321", da.GetById(id).CheckNumber);
+            da.Delete(id);
+            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM [Check] WHERE CheckId = @p0", id));
+        }
+
+        [Fact]
+        public void Customer()
+        {
+            var da = new CustomerDA();
+            int id = da.Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "5001", FirstName = "علي", LastName = "رضايي", FullName = "علي رضايي", ContactDate = DateTime.Today, IsActive = true }));
+            Assert.True(id > 0);
+            var c = da.GetById(id);
+            Assert.Equal("علي رضايي", c.FullName);
+            c.Address = "تهران";
+            da.Update(c, out int code);
+            Assert.Equal(0, code);
+            da.Update(c, out code);
+            Assert.Equal(1, code);
+            Assert.Equal("تهران", da.GetById(id).Address);
+            // CustomerDA.Delete answers with a message box even on success: the row is taken away here.
+            db.Scalar("DELETE FROM Customer WHERE CustomerId = @p0", id);
+        }
+    }
+}
