@@ -60,7 +60,10 @@ class Tr
                     int j = Sql.Match(t, i + 1);
                     switch (u)
                     {
-                        case "ISNULL": Add("COALESCE"); continue;
+                        case "ISNULL":
+                            // a number as the default is written as an untyped literal, so it also fits a bit (boolean) column: ISNULL(bitcol, 0)
+                            { var d = Split(t, i + 2, j); if (d.Count == 2 && d[1].Count == 1 && d[1][0].K == K.Num) d[1][0].K = K.Str; }
+                            Add("COALESCE"); continue;
                         case "CHAR": case "NCHAR": Add("chr"); continue;
                         case "CAST":
                             {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Telbelor.Tests
 {
-    // The DA classes of the ledger's main areas (accounts, cheques, customers) on the company database: a row is
+    // The DA classes of the ledger's main areas (accounts, cheques, products, customers) on the company database: a row is
     // written, read back, saved with its rowversion (NetWorkCode 0), refused with a stale one (1) and deleted.
     [Collection("db")]
     public class AreaDATests
@@ -17,10 +17,10 @@ namespace Telbelor.Tests
         public void Sarfasl()
         {
             var da = new SarfaslDA();
-            da.Insert(MyClientDATests.Row(new SarfaslDATA { SarfaslCode = "9010001", SarfaslName = "صندوق", Col_Code = "901", Moien_Code = "0001", Tafzili_Code = "" }));
-            var s = da.GetSarfaslByCode("9010001");
+            da.Insert(MyClientDATests.Row(new SarfaslDATA { SarfaslCode = "9030009", SarfaslName = "صندوق", Col_Code = "903", Moien_Code = "0009", Tafzili_Code = "" }));
+            var s = da.GetSarfaslByCode("9030009");
             Assert.Equal("صندوق", s.SarfaslName);
-            Assert.Equal("صندوق", da.GetMoienNameByCode("901", "0001"));
+            Assert.Equal("صندوق", da.GetMoienNameByCode("903", "0009"));
             s.SarfaslName = "صندوق 2";
             da.Update(s, out int code);
             Assert.Equal(0, code);
@@ -28,7 +28,7 @@ namespace Telbelor.Tests
             Assert.Equal(1, code);
             Assert.Equal("صندوق 2", da.GetById(s.SarfaslId).SarfaslName);
             da.Delete(s.SarfaslId);
-            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Sarfasl WHERE SarfaslCode = @p0", "9010001"));
+            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Sarfasl WHERE SarfaslCode = @p0", "9030009"));
         }
 
         [Fact]
@@ -50,6 +50,25 @@ namespace Telbelor.Tests
             Assert.Equal("654321", da.GetById(id).CheckNumber);
             da.Delete(id);
             Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM [Check] WHERE CheckId = @p0", id));
+        }
+
+        [Fact]
+        public void Product()
+        {
+            if (HomePage.CurrentUser_Data == null) HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار كالا", AnbarAddress = "", Description = "" });
+            // A product has its sub-group and unit, as the product form gives them.
+            int sub = (int)db.Scalar("INSERT INTO ProductSubGroup (ProductSubGroupName) VALUES (N'چاي') SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int uom = (int)db.Scalar("INSERT INTO UOM (UOMName) VALUES (N'عدد') SELECT CAST(SCOPE_IDENTITY() AS int)");
+            var p = MyClientDATests.Row(new ProductData { ProductCode = "9001", ProductName = "چاي", SalePrice = 120000, IsActive = true, AnbarId = anbar, UOMId = uom, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = sub } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            var da = new ProductDA();
+            int id = da.GetByCode("9001").ProductId;
+            Assert.Equal(120000m, da.GetById(id).SalePrice);
+            Assert.True(da.UpdateSalePrice(id, 135000));
+            Assert.Equal(135000m, da.GetByCode("9001").SalePrice);
+            da.Delete(anbar, id, 0);
+            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Product WHERE ProductId = @p0", id));
         }
 
         [Fact]
