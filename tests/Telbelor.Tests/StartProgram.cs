@@ -8,6 +8,7 @@ namespace Telbelor.Tests
     // `mono Telbelor.Tests.exe` in the output folder stands where the program's exe stands (Application.StartupPath:
     // InitPrg.txt, DataSql.NULL, DATASQL): it shows the splash as Program.Main does, answers the company choice with
     // the first company, stops once SELDB has set SplashForm.ConStr and prints it. Message boxes are closed and printed.
+    // `home` goes on as Program.Main does without a login: HomePage opened for user 1, then "closed" once it ends.
     // `lock stand-alone|network` and `card` run the closing form's lock check and the terminal form's purchases
     // instead, each in a process of its own (the lock check's Application.Exit would end later message boxes).
     static class StartProgram
@@ -30,6 +31,14 @@ namespace Telbelor.Tests
             };
             f.ShowDialog();
             Console.WriteLine(SplashForm.ConStr);
+            if (args.Length == 1 && args[0] == "home")
+            {
+                HomePage.CurrentUser_Data = new Telbelor.DA.UserDA().GetById(1);
+                // As Program.Main: what Application.Run throws is shown (Mono throws when a form closes in its Load).
+                try { Application.Run(new HomePage(HomePage.CurrentUser_Data)); }
+                catch (Exception e) { Console.WriteLine("Program.Main shows: " + e.Message); }
+                Console.WriteLine("closed");
+            }
         }
     }
 }

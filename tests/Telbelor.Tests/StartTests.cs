@@ -46,9 +46,9 @@ namespace Telbelor.Tests
         }
 
         // The program's start (StartProgram) in the output folder: its output, the last line SplashForm.ConStr.
-        static string[] Start()
+        static string[] Start(string args = "")
         {
-            var p = Process.Start(new ProcessStartInfo("mono", "Telbelor.Tests.exe") { WorkingDirectory = CompanyDatabase.Dir, UseShellExecute = false, RedirectStandardOutput = true });
+            var p = Process.Start(new ProcessStartInfo("mono", "Telbelor.Tests.exe " + args) { WorkingDirectory = CompanyDatabase.Dir, UseShellExecute = false, RedirectStandardOutput = true });
             string o = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return o.Trim().Split('\n');
@@ -73,6 +73,17 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { conStr }, Start());
             Assert.Equal(1, db.Master("SELECT count(*) FROM Alias_Welvevik WHERE DatabaseName = N'Welvevik1'"));
             Assert.Equal("مدير", CompanyDatabase.ScalarOn(conStr, "SELECT UserName FROM Users WHERE UserId = 1"));
+            DropFirstCompany();
+        }
+
+        // HomePage opened for the first user: its hardware-lock check finds no lock, shows the lock-not-found error,
+        // and the window closes the program.
+        [Fact]
+        public void HomePageOpenedForFirstUserIsRefusedByTheLock()
+        {
+            string[] o = Start("home");
+            Assert.StartsWith("MessageBox: 1- LockNotFound", o.Single(l => l.Contains("LockNotFound")).Trim());
+            Assert.Equal("closed", o.Last().Trim());
             DropFirstCompany();
         }
     }
