@@ -901,14 +901,6 @@ CREATE TABLE [dbo].[CustomerWorkType] (
 )
 GO
 
-CREATE TABLE [dbo].[daramadlist] (
-  [Col_Code] nvarchar(250),
-  [Moien_Code] nvarchar(250),
-  [Tafzili_Code] nvarchar(250),
-  [Value] decimal(18, 3)
-)
-GO
-
 CREATE TABLE [dbo].[DashboardRemoteDevices] (
   [AndroidDeviceId] nvarchar(250),
   [IsActive] bit DEFAULT 0,
@@ -967,6 +959,13 @@ CREATE TABLE [dbo].[DriverInvoiceY] (
   [UserId] int,
   [VasetehTypeSearch] int,
   [VisitorId] int
+)
+GO
+
+CREATE TABLE [dbo].[DriverInvoiceYItem] (
+  [DriverInvoiceYItemId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [DriverInvoiceYId] int,
+  [InvoiceId] int
 )
 GO
 
@@ -1272,14 +1271,6 @@ GO
 CREATE TABLE [dbo].[HavalehComments] (
   [HavalehCommentId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [HavalehComment] nvarchar(max)
-)
-GO
-
-CREATE TABLE [dbo].[hazineList] (
-  [Col_Code] nvarchar(250),
-  [Moien_Code] nvarchar(250),
-  [Tafzili_Code] nvarchar(250),
-  [Value] decimal(18, 3)
 )
 GO
 
@@ -1693,14 +1684,6 @@ CREATE TABLE [dbo].[InvoiceVaseteh] (
 )
 GO
 
-CREATE TABLE [dbo].[JariShorakaList] (
-  [Col_Code] nvarchar(250),
-  [Moien_Code] nvarchar(250),
-  [Tafzili_Code] nvarchar(250),
-  [Value] decimal(18, 3)
-)
-GO
-
 CREATE TABLE [dbo].[JHMA_Logs] (
   [FID] int
 )
@@ -1953,6 +1936,20 @@ CREATE TABLE [dbo].[MizanNetDetail] (
   [Uprice] int,
   [UpriceAfDisc] int,
   [Weight] int
+)
+GO
+
+CREATE TABLE [dbo].[MizanNetItem] (
+  [BarFlags] int,
+  [BarFormat] int,
+  [BarItemCode] nvarchar(250),
+  [CommodityFSize] int,
+  [CommodityName] nvarchar(max),
+  [ItemClassCode] nvarchar(250),
+  [PluNo] int,
+  [UPrice] int,
+  [UPriceOverride] int,
+  [WeightUnit] int
 )
 GO
 
@@ -3501,6 +3498,24 @@ CREATE TABLE [dbo].[SefareshChap] (
 )
 GO
 
+CREATE TABLE [dbo].[SefareshItem] (
+  [SefareshItemId] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [AnbarId] int,
+  [CakeKhamehTypeId] int,
+  [CakeMaghzTypeId] int,
+  [CakePicturePath] nvarchar(250),
+  [CakeSponchTypeId] int,
+  [CakeTypeId] int,
+  [Description] nvarchar(max),
+  [Few] decimal(18, 3),
+  [MoshtariPicture] bit DEFAULT 0,
+  [Price] money,
+  [ProductId] int,
+  [SefareshId] int,
+  [TextOnCake] nvarchar(max)
+)
+GO
+
 CREATE TABLE [dbo].[SellType] (
   [SellTypeId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [SellTypeName] nvarchar(250)
@@ -3525,6 +3540,17 @@ CREATE TABLE [dbo].[SetupNet] (
   [Name] nvarchar(250),
   [StringValue] nvarchar(250),
   [UserId] int
+)
+GO
+
+CREATE TABLE [dbo].[SilmilarSarfaslCode] (
+  [SimilarSarfaslCodeId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [DestCol_Code] nvarchar(250),
+  [DestMoein_Code] nvarchar(250),
+  [DestTafzili_Code] nvarchar(250),
+  [SourceCol_Code] nvarchar(250),
+  [SourceMoien_Code] nvarchar(250),
+  [SourceTafzili_Code] nvarchar(250)
 )
 GO
 
@@ -5807,6 +5833,19 @@ VALUES (@RegionCode, @RegionName, @HazinehPeik)
 SELECT CAST(SCOPE_IDENTITY() AS int)
 GO
 
+CREATE PROCEDURE [dbo].[InsertToRemotePrinter]
+  @RemotePrinterName nvarchar(max),
+  @Description nvarchar(max),
+  @PrinterName nvarchar(max),
+  @PaperName nvarchar(max),
+  @FewPrint int
+AS
+SET NOCOUNT ON
+INSERT INTO [dbo].[RemotePrinter] ([RemotePrinterName], [Description], [PrinterName], [PaperName], [FewPrint])
+VALUES (@RemotePrinterName, @Description, @PrinterName, @PaperName, @FewPrint)
+SELECT CAST(SCOPE_IDENTITY() AS int)
+GO
+
 CREATE PROCEDURE [dbo].[InsertToRestInvoiceComment]
   @RestInvoiceComment nvarchar(max),
   @PriceAddedValue money
@@ -5933,6 +5972,14 @@ AS
 SET NOCOUNT ON
 INSERT INTO [dbo].[SanadDetail] ([SanadId], [Col_Code], [Moien_Code], [Tafzili_Code], [CommentLine], [Bed], [Bes], [TypeLine], [ExpenseCenterId])
 VALUES (@SanadId, @Col_Code, @Moien_Code, @Tafzili_Code, @CommentLine, @Bed, @Bes, @TypeLine, @ExpenseCenterId)
+GO
+
+CREATE PROCEDURE [dbo].[InsertToSanadDetailComments]
+  @SanadDetailComment nvarchar(max)
+AS
+SET NOCOUNT ON
+INSERT INTO [dbo].[SanadDetailComments] ([SanadDetailComment])
+VALUES (@SanadDetailComment)
 GO
 
 CREATE PROCEDURE [dbo].[InsertToSanadDetailDeleted]
@@ -6236,7 +6283,7 @@ CREATE PROCEDURE [dbo].[usp_Inv_GhestItem_GetByGhestId]
 AS
 SET NOCOUNT ON
 SELECT i.[GhestItemId], i.[GhestId], i.[GhestNO], i.[GhestDate], i.[Price], i.[Vosool], i.[VosoolDate], i.[DaryaftSanadId], i.[TakhirSanadId], i.[PriceJarimeh]
-FROM [dbo].[GhestItem] i LEFT JOIN [dbo].[Product] p ON p.[ProductId] = i.[ProductId]
+FROM [dbo].[GhestItem] i
 WHERE i.[GhestId] = @GhestID
 GO
 
@@ -6272,7 +6319,7 @@ CREATE PROCEDURE [dbo].[usp_Inv_Invoice_TolidHazinehSarfasl_GetByInvoice_TolidId
 AS
 SET NOCOUNT ON
 SELECT i.[Invoice_TolidHazinehSarfaslId], i.[Invoice_TolidId], i.[HazinehSarfaslId], i.[HazinehValue]
-FROM [dbo].[Invoice_TolidHazinehSarfasl] i LEFT JOIN [dbo].[Product] p ON p.[ProductId] = i.[ProductId]
+FROM [dbo].[Invoice_TolidHazinehSarfasl] i
 WHERE i.[Invoice_TolidId] = @Invoice_TolidId
 GO
 
@@ -6301,7 +6348,7 @@ CREATE PROCEDURE [dbo].[usp_Inv_PaziraeeUnitNerkhItem_GetByPaziraeeUnitNerkhId]
 AS
 SET NOCOUNT ON
 SELECT i.[PaziraeeUnitNerkhItemId], i.[PaziraeeUnitNerkhId], i.[FoodName], i.[Sharh], i.[Price]
-FROM [dbo].[PaziraeeUnitNerkhItem] i LEFT JOIN [dbo].[Product] p ON p.[ProductId] = i.[ProductId]
+FROM [dbo].[PaziraeeUnitNerkhItem] i
 WHERE i.[PaziraeeUnitNerkhId] = @PaziraeeUnitNerkhId
 GO
 
@@ -6337,7 +6384,7 @@ CREATE PROCEDURE [dbo].[usp_Inv_RestInvoiceCommentMenuItem_GetByRestInvoiceComme
 AS
 SET NOCOUNT ON
 SELECT i.[RestInvoiceCommentMenuItemId], i.[ButtonNo], i.[RestInvoiceCommentId], i.[CommentMinName], i.[IsActive]
-FROM [dbo].[RestInvoiceCommentMenuItem] i LEFT JOIN [dbo].[Product] p ON p.[ProductId] = i.[ProductId]
+FROM [dbo].[RestInvoiceCommentMenuItem] i
 WHERE i.[RestInvoiceCommentMenuId] = @RestInvoiceCommentMenuId
 GO
 
@@ -6355,7 +6402,7 @@ CREATE PROCEDURE [dbo].[usp_Inv_Room_Customer_Hamrah_GetByRoom_CustomerId]
 AS
 SET NOCOUNT ON
 SELECT i.[Room_Customer_HamrahId], i.[Room_CustomerId], i.[NesbatId], i.[CustomerName], i.[MelliCode], i.[Tel], i.[Mobile], i.[FatherName], i.[Sex], i.[SodoorLocation], i.[MosaferType], i.[BirthDay], i.[CountryId], i.[GozarNameh], i.[Shenasnameh], i.[Govahinameh], i.[CarteMelli], i.[Sayer], i.[SayerText], i.[KhodroType], i.[KhodroColor], i.[KhodroPelak], i.[GozarnamehNumber], i.[GozarnamehType], i.[GozarnamehExpireDate], i.[VisaNumber], i.[VisaType], i.[VisaExpireDate], i.[Description]
-FROM [dbo].[Room_Customer_Hamrah] i LEFT JOIN [dbo].[Product] p ON p.[ProductId] = i.[ProductId]
+FROM [dbo].[Room_Customer_Hamrah] i
 WHERE i.[Room_CustomerId] = @Room_CustomerId
 GO
 
@@ -6436,7 +6483,7 @@ CREATE PROCEDURE [dbo].[usp_Inv_TolidFormula_HazinehSarfasl_GetByTolidFormulaId]
 AS
 SET NOCOUNT ON
 SELECT i.[TolidFormula_HazinehSarfaslId], i.[TolidFormulaId], i.[HazinehSarfaslId], i.[HazinehValue]
-FROM [dbo].[TolidFormula_HazinehSarfasl] i LEFT JOIN [dbo].[Product] p ON p.[ProductId] = i.[ProductId]
+FROM [dbo].[TolidFormula_HazinehSarfasl] i
 WHERE i.[TolidFormulaId] = @TolidFormulaId
 GO
 
