@@ -763,11 +763,9 @@ CREATE TABLE [dbo].[Customer] (
   [ConnectCustTel] nvarchar(250),
   [ContactDate] datetime,
   [CustomerCode] nvarchar(250),
-  [CustomerDestId] int,
   [CustomerGroupId] int,
   [CustomerName] nvarchar(250),
   [CustomerRamz] int,
-  [customersourceid] int,
   [CustomerWorkId] int,
   [CustomerWorkTypeId] int,
   [Description] nvarchar(max),
@@ -835,8 +833,7 @@ CREATE TABLE [dbo].[Customer] (
   [VasetehCode] int,
   [VasetehGroupId] int,
   [VasetehPorsant] decimal(18, 3),
-  [WebSite] nvarchar(250),
-  [EconomoicCode] nvarchar(250)
+  [WebSite] nvarchar(250)
 )
 GO
 
@@ -3438,9 +3435,7 @@ CREATE TABLE [dbo].[Sarfasl] (
   [Moien_Code] nvarchar(250),
   [myTimeStamp] timestamp,
   [SarfaslCode] nvarchar(250),
-  [SarfaslDestid] int,
   [SarfaslName] nvarchar(250),
-  [sarfaslsourceid] int,
   [sarfaslType] nchar(1),
   [Tafzili_Code] nvarchar(250)
 )
@@ -5084,7 +5079,7 @@ CREATE PROCEDURE [dbo].[InsertToCustomer]
   @Picture varbinary(max) = NULL
 AS
 SET NOCOUNT ON
-INSERT INTO [dbo].[Customer] ([Picture], [CustomerCode], [FirstName], [LastName], [FullName], [Col_Code_Bed], [Moien_Code_Bed], [Tafzili_Code_Bed], [Col_Code_Bes], [Moien_Code_Bes], [Tafzili_Code_Bes], [Address], [OfficeTel], [OfficeMobile], [Description], [AliasName], [EconomoicCode], [ContactDate], [NationCode], [FaxNo], [Email], [WebSite], [ConnectCustName], [ConnectCustTel], [ConnectCustMobile], [TakhfifPersent], [MohlatTasviyeh], [Etebar], [FactOutOfEtebar], [SumTakhfif], [FirstBedBes], [IsActive], [Kharid], [Foroosh], [Personel], [Vaseteh], [Porsant], [VasetehCode], [VasetehPorsant], [InBlackList], [SellTypeId], [NoNesieh], [SendSms], [ActiveRamz], [CustomerRamz], [UseSMSTankYou], [PrintCode], [PrintAddress], [SmsToMobileJanebi], [RemoteOrderRamz], [IsMalek], [IsSaken], [MalekId], [CodePosti], [PriceByLastKharid], [Job], [MasirId], [RegionId], [Reserve1], [Reserve2], [Reserve3], [Reserve4], [Melliyat], [CityCode], [ShakhsType], [KharidarType], [ForoshandehType], [Col_Code_BesInMarkaz], [Moien_Code_BesInMarkaz], [Tafzili_Code_BesInMarkaz], [CustomerGroupId], [CustomerWorkTypeId], [CustomerWorkId], [PakhshCenterId], [PakhshZoneId], [Mobile2], [Mobile3], [VasetehGroupId])
+INSERT INTO [dbo].[Customer] ([Picture], [CustomerCode], [FirstName], [LastName], [FullName], [Col_Code_Bed], [Moien_Code_Bed], [Tafzili_Code_Bed], [Col_Code_Bes], [Moien_Code_Bes], [Tafzili_Code_Bes], [Address], [OfficeTel], [OfficeMobile], [Description], [AliasName], [EconomicCode], [ContactDate], [NationCode], [FaxNo], [Email], [WebSite], [ConnectCustName], [ConnectCustTel], [ConnectCustMobile], [TakhfifPersent], [MohlatTasviyeh], [Etebar], [FactOutOfEtebar], [SumTakhfif], [FirstBedBes], [IsActive], [Kharid], [Foroosh], [Personel], [Vaseteh], [Porsant], [VasetehCode], [VasetehPorsant], [InBlackList], [SellTypeId], [NoNesieh], [SendSms], [ActiveRamz], [CustomerRamz], [UseSMSTankYou], [PrintCode], [PrintAddress], [SmsToMobileJanebi], [RemoteOrderRamz], [IsMalek], [IsSaken], [MalekId], [CodePosti], [PriceByLastKharid], [Job], [MasirId], [RegionId], [Reserve1], [Reserve2], [Reserve3], [Reserve4], [Melliyat], [CityCode], [ShakhsType], [KharidarType], [ForoshandehType], [Col_Code_BesInMarkaz], [Moien_Code_BesInMarkaz], [Tafzili_Code_BesInMarkaz], [CustomerGroupId], [CustomerWorkTypeId], [CustomerWorkId], [PakhshCenterId], [PakhshZoneId], [Mobile2], [Mobile3], [VasetehGroupId])
 VALUES (@Picture, @CustomerCode, @FirstName, @LastName, @FullName, @Col_Code_Bed, @Moien_Code_Bed, @Tafzili_Code_Bed, @Col_Code_Bes, @Moien_Code_Bes, @Tafzili_Code_Bes, @Address, @OfficeTel, @OfficeMobile, @Description, @AliasName, @EconomoicCode, @ContactDate, @NationCode, @FaxNo, @Email, @WebSite, @ConnectCustName, @ConnectCustTel, @ConnectCustMobile, @TakhfifPersent, @MohlatTasviyeh, @Etebar, @FactOutOfEtebar, @SumTakhfif, @FirstBedBes, @IsActive, @Kharid, @Foroosh, @Personel, @Vaseteh, @Porsant, @VasetehCode, @VasetehPorsant, @InBlackList, @SellTypeId, @NoNesieh, @SendSms, @ActiveRamz, @CustomerRamz, @UseSMSTankYou, @PrintCode, @PrintAddress, @SmsToMobileJanebi, @RemoteOrderRamz, @IsMalek, @IsSaken, @MalekId, @CodePosti, @PriceByLastKharid, @Job, @MasirId, @RegionId, @Reserve1, @Reserve2, @Reserve3, @Reserve4, @Melliyat, @CityCode, @ShakhsType, @KharidarType, @ForoshandehType, @Col_Code_BesInMarkaz, @Moien_Code_BesInMarkaz, @Tafzili_Code_BesInMarkaz, @CustomerGroupId, @CustomerWorkTypeId, @CustomerWorkId, @PakhshCenterId, @PakhshZoneId, @Mobile2, @Mobile3, @VasetehGroupId)
 SELECT CAST(SCOPE_IDENTITY() AS int)
 GO
@@ -6813,6 +6808,26 @@ GO
 -- Scale sales totals as the scale program writes them.
 CREATE VIEW [dbo].[MizanNetViewTotal] AS
 SELECT * FROM dbo.MizanNetTotal
+GO
+-- ForooshFasli: the season's sales per invoice and party (FasliReportAdvancedPrintForm); returns in TotalBarPrice.
+CREATE VIEW [dbo].[ForooshFasli] AS
+SELECT i.InvoiceDate, c.FullName AS CustomerName, c.Address, c.NationCode, c.EconomicCode,
+  CASE WHEN i.InvoiceType = 'Y' THEN 0 ELSE i.TotalPrice END AS TotalPrice,
+  CASE WHEN i.InvoiceType = 'Y' THEN 0 ELSE ISNULL(i.SumAvarez, 0) END AS Avarez,
+  CASE WHEN i.InvoiceType = 'Y' THEN 0 ELSE ISNULL(i.SumMaliat, 0) END AS Maliat,
+  CASE WHEN i.InvoiceType = 'Y' THEN i.TotalPrice ELSE 0 END AS TotalBarPrice
+FROM dbo.Invoice i INNER JOIN dbo.Customer c ON c.CustomerId = i.CustomerId
+WHERE i.InvoiceType IN ('F', 'R', 'Y')
+GO
+-- KharidFasli: the season's purchases per invoice and party (FasliReportAdvancedPrintForm); returns in TotalBarPrice.
+CREATE VIEW [dbo].[KharidFasli] AS
+SELECT i.InvoiceDate, c.FullName AS CustomerName, c.Address, c.NationCode, c.EconomicCode,
+  CASE WHEN i.InvoiceType = 'X' THEN 0 ELSE i.TotalPrice END AS TotalPrice,
+  CASE WHEN i.InvoiceType = 'X' THEN 0 ELSE ISNULL(i.SumAvarez, 0) END AS Avarez,
+  CASE WHEN i.InvoiceType = 'X' THEN 0 ELSE ISNULL(i.SumMaliat, 0) END AS Maliat,
+  CASE WHEN i.InvoiceType = 'X' THEN i.TotalPrice ELSE 0 END AS TotalBarPrice
+FROM dbo.Invoice i INNER JOIN dbo.Customer c ON c.CustomerId = i.CustomerId
+WHERE i.InvoiceType IN ('K', 'X')
 GO
 
 -- Next codes of the chart of accounts (Moien and Tafzili codes are 4 digits) -------------------
