@@ -134,7 +134,7 @@ CREATE TABLE [dbo].[AndroidCustomerInWeekItems] (
 GO
 
 CREATE TABLE [dbo].[AndroidDevices] (
-  [AndroidDeviceId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [AndroidDeviceId] nvarchar(250) NOT NULL PRIMARY KEY,
   [Lastlatitude] decimal(18, 3),
   [Lastlongitude] decimal(18, 3),
   [myTimeStamp] timestamp,
@@ -1958,7 +1958,7 @@ CREATE TABLE [dbo].[MeetingSubject] (
 GO
 
 CREATE TABLE [dbo].[Messages] (
-  [MessageId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [MessageId] int NOT NULL PRIMARY KEY,
   [MessageText] nvarchar(max)
 )
 GO
