@@ -1666,11 +1666,6 @@ CREATE TABLE [dbo].[InvoiceItemsFromMarkaz] (
 )
 GO
 
-CREATE TABLE [dbo].[InvoiceMivitraTitr] (
-  [InvoiceId] int
-)
-GO
-
 CREATE TABLE [dbo].[InvoicePrintSetup] (
   [BooleanValue] bit DEFAULT 0,
   [DateValue] datetime,
@@ -6828,6 +6823,55 @@ SELECT i.InvoiceDate, c.FullName AS CustomerName, c.Address, c.NationCode, c.Eco
   CASE WHEN i.InvoiceType = 'X' THEN i.TotalPrice ELSE 0 END AS TotalBarPrice
 FROM dbo.Invoice i INNER JOIN dbo.Customer c ON c.CustomerId = i.CustomerId
 WHERE i.InvoiceType IN ('K', 'X')
+GO
+-- The advanced invoice lists (InvoiceMivitraAdvancedPrintForm, AvvaleDorehCustomerAdvancedPrintForm): a party with its balance,
+-- an invoice with its voucher number, status and user, an invoice line with its goods, and an invoice header with all of them.
+CREATE VIEW [dbo].[CustomerDT] AS
+SELECT c.CustomerId, c.FirstName + ' ' + c.LastName AS CustomerName, c.CustomerCode, c.AliasName, c.Address, c.OfficeTel, c.OfficeMobile, c.FaxNo,
+  c.FaxNo AS OfficeFaxNo, c.Email, c.Email AS [OfficeٍEmail], c.EconomicCode, c.NationCode, c.WebSite, c.ConnectCustName, c.VasetehGroupId, ISNULL(m.Mandeh, 0) AS sum_mandeh
+FROM dbo.Customer c LEFT JOIN dbo.CustomerMandeh m ON m.CustomerId = c.CustomerId
+GO
+CREATE VIEW [dbo].[InvoiceDT] AS
+SELECT i.InvoiceId, i.CustomerId, i.SanadId, CAST(CASE WHEN s.SanadNumber2 = 0 THEN CAST(s.SanadNumber1 AS varchar(10))
+    ELSE CAST(s.SanadNumber1 AS varchar(10)) + '/' + CAST(s.SanadNumber2 AS varchar(5)) END AS varchar(15)) AS SanadNumber, st.StatusName, i.UserId, us.UserName,
+  i.InvoiceNumber, i.InvoiceDate, i.InvoiceType, i.TimeUser, i.FNaghd, i.Fcart, i.FCheck, i.FNesieh, i.SubTotalPrice, i.TotalDiscount, i.TotalCharge, i.TotalPrice,
+  i.TotalProduct, i.Description, i.TasviehDate, i.EndComment, i.ExpenseCenterId, ISNULL(i.SumAvarez, 0) AS TotalAvarez, ISNULL(i.SumMaliat, 0) AS TotalTax
+FROM dbo.Invoice i LEFT JOIN dbo.Sanad s ON s.SanadId = i.SanadId LEFT JOIN dbo.Status st ON st.StatusId = i.StatusId LEFT JOIN dbo.Users us ON us.UserId = i.UserId
+GO
+CREATE VIEW [dbo].[InvoiceItemDT] AS
+SELECT ii.InvoiceItemId, ii.InvoiceId, ii.AnbarId, a.AnbarName, ii.ProductId, ii.ProductCode, p.ProductName, p.Model, p.Description AS ProductDescription, p.ProductFanniCode,
+  g.ProductMainGroupId, mg.ProductMainGroupName, p.ProductSubGroupId, g.ProductSubGroupName, ii.BaseUOMId, bu.UOMName AS BaseUOMName, ii.UOMId, u.UOMName, ii.FewInUOM, ii.Few AS Few,
+  ii.Price, ii.DiscountPercent, ii.DiscountValue, ii.SubTotalPrice, ii.TotalPrice, ii.Description AS InvoiceItemDescription, ii.PurchasePrice, ii.AvePurchasePrice,
+  ii.Few * ii.PurchasePrice AS PhiKoleKharid, ii.Few * ii.AvePurchasePrice AS PhiKoleAveKharid, ii.TotalPrice - ii.Few * ii.PurchasePrice AS SoodFIFO,
+  ii.TotalPrice - ii.Few * ii.AvePurchasePrice AS SoodLIFO, ii.VasetehId, ii.SahmVaseteh, ii.Porsant, ii.Maliat, ii.Avarez, ii.Vazn, ii.ProductArea, ii.Arz, ii.Tool
+FROM dbo.InvoiceItem ii INNER JOIN dbo.Product p ON p.ProductId = ii.ProductId LEFT JOIN dbo.ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId
+  LEFT JOIN dbo.ProductMainGroup mg ON mg.ProductMainGroupId = g.ProductMainGroupId LEFT JOIN dbo.Anbar a ON a.AnbarId = ii.AnbarId
+  LEFT JOIN dbo.UOM u ON u.UOMId = ii.UOMId LEFT JOIN dbo.UOM bu ON bu.UOMId = ii.BaseUOMId
+GO
+-- The same where stock is kept by area (the kit's ProductArea): the line's area is the quantity.
+CREATE VIEW [dbo].[InvoiceItemDTArea] AS
+SELECT ii.InvoiceItemId, ii.InvoiceId, ii.AnbarId, a.AnbarName, ii.ProductId, ii.ProductCode, p.ProductName, p.Model, p.Description AS ProductDescription, p.ProductFanniCode,
+  g.ProductMainGroupId, mg.ProductMainGroupName, p.ProductSubGroupId, g.ProductSubGroupName, ii.BaseUOMId, bu.UOMName AS BaseUOMName, ii.UOMId, u.UOMName, ii.FewInUOM, ISNULL(ii.ProductArea, 0) AS Few,
+  ii.Price, ii.DiscountPercent, ii.DiscountValue, ii.SubTotalPrice, ii.TotalPrice, ii.Description AS InvoiceItemDescription, ii.PurchasePrice, ii.AvePurchasePrice,
+  ISNULL(ii.ProductArea, 0) * ii.PurchasePrice AS PhiKoleKharid, ISNULL(ii.ProductArea, 0) * ii.AvePurchasePrice AS PhiKoleAveKharid, ii.TotalPrice - ISNULL(ii.ProductArea, 0) * ii.PurchasePrice AS SoodFIFO,
+  ii.TotalPrice - ISNULL(ii.ProductArea, 0) * ii.AvePurchasePrice AS SoodLIFO, ii.VasetehId, ii.SahmVaseteh, ii.Porsant, ii.Maliat, ii.Avarez, ii.Vazn, ii.ProductArea, ii.Arz, ii.Tool
+FROM dbo.InvoiceItem ii INNER JOIN dbo.Product p ON p.ProductId = ii.ProductId LEFT JOIN dbo.ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId
+  LEFT JOIN dbo.ProductMainGroup mg ON mg.ProductMainGroupId = g.ProductMainGroupId LEFT JOIN dbo.Anbar a ON a.AnbarId = ii.AnbarId
+  LEFT JOIN dbo.UOM u ON u.UOMId = ii.UOMId LEFT JOIN dbo.UOM bu ON bu.UOMId = ii.BaseUOMId
+GO
+CREATE VIEW [dbo].[InvoiceMivitraTitr] AS
+SELECT d.*, i.Bon, i.GerdShodeh, i.SumAvarez, i.SumMaliat, i.TotalVazn, it.AnbarId, it.ProductId, it.ProductCode, it.BaseUOMId, it.UOMId, it.Few, it.Price,
+  it.InvoiceItemDescription, it.Model, it.ProductDescription, it.ProductMainGroupId, it.ProductSubGroupId, c.CustomerCode, c.CustomerName, c.AliasName, c.Address,
+  c.OfficeTel, c.OfficeMobile, c.FaxNo, c.OfficeFaxNo, c.Email, c.[OfficeٍEmail], c.EconomicCode, c.NationCode, c.WebSite, c.ConnectCustName, c.sum_mandeh,
+  v.VasetehId, v.Value_Porsant, v.Darsad_Porsant, vc.CustomerName AS VasetehName, vc.sum_mandeh AS VasetehMandeh, vg.VasetehGroupName, cg.CustomerGroupName,
+  cwt.CustomerWorkTypeName, cw.CustomerWorkName, pc.PakhshCenterName, r.RegionName, pz.PakhshZoneName, am.MasirName
+FROM dbo.InvoiceDT d INNER JOIN dbo.Invoice i ON i.InvoiceId = d.InvoiceId LEFT JOIN dbo.InvoiceItemDT it ON it.InvoiceId = d.InvoiceId
+  LEFT JOIN dbo.CustomerDT c ON c.CustomerId = d.CustomerId LEFT JOIN dbo.InvoiceVaseteh v ON v.InvoiceId = d.InvoiceId
+  LEFT JOIN dbo.CustomerDT vc ON vc.CustomerId = v.VasetehId LEFT JOIN dbo.VasetehGroup vg ON vg.VasetehGroupId = vc.VasetehGroupId
+  LEFT JOIN dbo.Customer cu ON cu.CustomerId = d.CustomerId LEFT JOIN dbo.CustomerGroup cg ON cg.CustomerGroupId = cu.CustomerGroupId
+  LEFT JOIN dbo.CustomerWorkType cwt ON cwt.CustomerWorkTypeId = cu.CustomerWorkTypeId LEFT JOIN dbo.CustomerWork cw ON cw.CustomerWorkId = cu.CustomerWorkId
+  LEFT JOIN dbo.PakhshCenter pc ON pc.PakhshCenterId = cu.PakhshCenterId LEFT JOIN dbo.Region r ON r.RegionId = cu.RegionId
+  LEFT JOIN dbo.PakhshZone pz ON pz.PakhshZoneId = cu.PakhshZoneId LEFT JOIN dbo.AndroidMasir am ON am.MasirId = cu.MasirId
 GO
 
 -- Next codes of the chart of accounts (Moien and Tafzili codes are 4 digits) -------------------
