@@ -456,12 +456,13 @@ CREATE TABLE [dbo].[Bedehkaran] (
 GO
 
 CREATE TABLE [dbo].[Bim_Spec] (
+  [Per_ID] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CustomerId] int,
   [Job_Id] int,
+  [myTimeStamp] timestamp,
   [Per_BDate] datetime,
   [Per_Bim] nvarchar(250),
   [Per_DName] nvarchar(250),
-  [Per_ID] bigint,
   [Per_IdNo] nvarchar(250),
   [Per_IdPl1] nvarchar(250),
   [Per_Nat] bit DEFAULT 0,
@@ -1305,13 +1306,14 @@ CREATE TABLE [dbo].[HoghoghColumn] (
   [HoghoghColumnId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [AliasName] nvarchar(250),
   [ColumnCode] int,
-  [ColumnType] nvarchar(250),
-  [IsActive] nvarchar(250),
+  [ColumnType] int,
+  [IsActive] bit DEFAULT 0,
   [LatinTitleName] nvarchar(250),
-  [MashmooleBimeh] nvarchar(250),
-  [MashmooleMaliat] nvarchar(250),
+  [MashmooleBimeh] bit DEFAULT 0,
+  [MashmooleMaliat] bit DEFAULT 0,
   [Month] int,
-  [ShowInHoghoghFish] nvarchar(250),
+  [myTimeStamp] timestamp,
+  [ShowInHoghoghFish] bit DEFAULT 0,
   [TilteName] nvarchar(250),
   [TitleInHoghoghFish] nvarchar(250),
   [Year] int
@@ -1328,6 +1330,7 @@ CREATE TABLE [dbo].[HoghoghDastmozd] (
   [Description] nvarchar(max),
   [MoafAzMaliatValue] decimal(18, 3),
   [Month] int,
+  [myTimeStamp] timestamp,
   [SaghfeBimeh] decimal(18, 3),
   [TanzimDate] datetime,
   [UserId] int,
@@ -1714,7 +1717,7 @@ CREATE TABLE [dbo].[Kalam] (
 GO
 
 CREATE TABLE [dbo].[Kar_Mon] (
-  [ID] bigint,
+  [ID] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Mon_BimB] decimal(18, 3),
   [Mon_Bimeh] bigint,
   [Mon_BimF] decimal(18, 3),
@@ -1732,17 +1735,19 @@ CREATE TABLE [dbo].[Kar_Mon] (
   [Mon_TRooz] decimal(18, 3),
   [Mon_TTotl] decimal(18, 3),
   [Mon_YY] nvarchar(250),
-  [MonPym] nvarchar(250)
+  [MonPym] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
 CREATE TABLE [dbo].[Kar_Spec] (
+  [Kar_ID] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Kar_Adrs] nvarchar(250),
   [Kar_Code] nvarchar(250),
-  [Kar_ID] bigint,
   [Kar_Mang] nvarchar(250),
   [Kar_Name] nvarchar(250),
-  [Kar_Rate] int
+  [Kar_Rate] int,
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -1751,6 +1756,7 @@ CREATE TABLE [dbo].[Kar_Work] (
   [HasWor_SDate] bit DEFAULT 0,
   [ID] bigint,
   [Job_Id] int,
+  [myTimeStamp] timestamp,
   [Per_ID] bigint,
   [Wor_BimK] decimal(18, 3),
   [Wor_Days] int,
@@ -3910,9 +3916,10 @@ CREATE TABLE [dbo].[Status] (
 GO
 
 CREATE TABLE [dbo].[Tab_Job] (
+  [Job_Id] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Job_Code] nvarchar(250),
   [Job_Desc] nvarchar(max),
-  [Job_Id] int
+  [myTimeStamp] timestamp
 )
 GO
 
