@@ -137,6 +137,7 @@ CREATE TABLE [dbo].[AndroidDevices] (
   [AndroidDeviceId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Lastlatitude] decimal(18, 3),
   [Lastlongitude] decimal(18, 3),
+  [myTimeStamp] timestamp,
   [ProduceTabadolDate] datetime,
   [ProduceTabadolTime] nvarchar(250),
   [TabadolKey] nvarchar(250),
@@ -201,6 +202,7 @@ CREATE TABLE [dbo].[AndroidGetFromCustomer] (
 GO
 
 CREATE TABLE [dbo].[AndroidGetFromCustomerCheck] (
+  [GetFromCustomerCheckId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [AccountNumber] nvarchar(250),
   [BankId] int,
   [BranchName] nvarchar(250),
@@ -215,7 +217,10 @@ CREATE TABLE [dbo].[AndroidGetFromCustomerCheck] (
 GO
 
 CREATE TABLE [dbo].[AndroidGetFromCustomerMultiCart] (
-  [GetFromCustomerId] int
+  [GetFromCustomerMultiCartId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [BankAccountIdForCart] int,
+  [GetFromCustomerId] int,
+  [Price] money
 )
 GO
 
@@ -328,7 +333,8 @@ CREATE TABLE [dbo].[AndroidMasir] (
   [MasirAliasName] nvarchar(250),
   [MasirCode] nvarchar(250),
   [MasirId] int,
-  [MasirName] nvarchar(250)
+  [MasirName] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -412,6 +418,7 @@ CREATE TABLE [dbo].[BarcodeSetting] (
 GO
 
 CREATE TABLE [dbo].[BarcodeSettingItems] (
+  [BarcodeSettingItemsId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [BarcodeSettingId] int,
   [FromLeft] int,
   [FromTop] int,
@@ -472,6 +479,7 @@ CREATE TABLE [dbo].[Bim_Spec] (
 GO
 
 CREATE TABLE [dbo].[Bim_Wage] (
+  [myTimeStamp] timestamp,
   [Per_ID] bigint,
   [Per_MM] nvarchar(250),
   [Per_RMaz] decimal(18, 3),
@@ -491,6 +499,7 @@ CREATE TABLE [dbo].[Branches] (
   [BranchTel2] nvarchar(250),
   [CustomerId] int,
   [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [SalePercent] decimal(18, 3)
 )
 GO
@@ -515,7 +524,8 @@ GO
 CREATE TABLE [dbo].[Brand] (
   [BrandId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [BrandCode] nvarchar(250),
-  [BrandName] nvarchar(250)
+  [BrandName] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -525,6 +535,7 @@ CREATE TABLE [dbo].[Cake] (
   [CakeImage] varbinary(max),
   [CakeName] nvarchar(250),
   [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [Price] money
 )
 GO
@@ -567,6 +578,7 @@ CREATE TABLE [dbo].[CallerIdLog] (
   [CallTime] nvarchar(250),
   [CustomerId] int,
   [LineNumber] int,
+  [myTimeStamp] timestamp,
   [PazireshShod] bit DEFAULT 0,
   [PcName] nvarchar(250),
   [TelConnect] nvarchar(250),
@@ -644,6 +656,7 @@ CREATE TABLE [dbo].[CheckNumbers] (
 GO
 
 CREATE TABLE [dbo].[CheckPrintTarhSetting] (
+  [CheckPrintTarhSettingId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [BottomMargin] int,
   [CheckHeight] int,
   [CheckImage] varbinary(max),
@@ -728,7 +741,8 @@ GO
 CREATE TABLE [dbo].[Country] (
   [CountryId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CountryCode] nvarchar(250),
-  [CountryName] nvarchar(250)
+  [CountryName] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -843,7 +857,8 @@ GO
 CREATE TABLE [dbo].[CustomerGroup] (
   [CustomerGroupId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CustomerGroupCode] nvarchar(250),
-  [CustomerGroupName] nvarchar(250)
+  [CustomerGroupName] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -864,6 +879,7 @@ CREATE TABLE [dbo].[CustomerPakatItemsSetting] (
 GO
 
 CREATE TABLE [dbo].[CustomerPakatSetting] (
+  [CustomerPakatSettingId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [BackHeight] int,
   [BackImage] varbinary(max),
   [BackWidth] int,
@@ -883,6 +899,7 @@ CREATE TABLE [dbo].[CustomerRFID] (
   [DefineUserId] int,
   [InActiveReason] nvarchar(250),
   [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [RFID] nvarchar(250),
   [TakhfifPersent] money
 )
@@ -891,14 +908,16 @@ GO
 CREATE TABLE [dbo].[CustomerWork] (
   [CustomerWorkId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CustomerWorkCode] nvarchar(250),
-  [CustomerWorkName] nvarchar(250)
+  [CustomerWorkName] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
 CREATE TABLE [dbo].[CustomerWorkType] (
   [CustomerWorkTypeId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CustomerWorkTypeCode] nvarchar(250),
-  [CustomerWorkTypeName] nvarchar(250)
+  [CustomerWorkTypeName] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -913,6 +932,7 @@ GO
 CREATE TABLE [dbo].[DashboardRemoteDevices] (
   [AndroidDeviceId] nvarchar(250),
   [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [ProduceTabadolDate] datetime,
   [ProduceTabadolTime] nvarchar(250),
   [TabadolKey] nvarchar(250)
@@ -929,6 +949,7 @@ CREATE TABLE [dbo].[DiscountInSeasons] (
   [DiscountTypeValueText] nvarchar(max),
   [FromDate] datetime,
   [isactive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [SalePriceLowerChecker] money,
   [SalePriceUpperChecker] money,
   [ToDate] datetime
@@ -1143,6 +1164,7 @@ CREATE TABLE [dbo].[EventViewer] (
   [EventName] nvarchar(250),
   [EventPlace] nvarchar(250),
   [FromHour] nvarchar(250),
+  [myTimeStamp] timestamp,
   [SabtDate] datetime,
   [SabtTime] nvarchar(250),
   [ToHour] nvarchar(250),
@@ -1234,6 +1256,7 @@ CREATE TABLE [dbo].[GhestItem] (
   [GhestDate] datetime,
   [GhestId] int,
   [GhestNO] int,
+  [myTimeStamp] timestamp,
   [Price] money,
   [PriceJarimeh] money,
   [TakhirSanadId] int,
@@ -1254,7 +1277,8 @@ CREATE TABLE [dbo].[Groups] (
   [GroupsId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Eccense_GroupId] int,
   [GroupsName] nvarchar(250),
-  [GroupUpsideId] int
+  [GroupUpsideId] int,
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -1272,7 +1296,8 @@ GO
 
 CREATE TABLE [dbo].[HavalehComments] (
   [HavalehCommentId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
-  [HavalehComment] nvarchar(max)
+  [HavalehComment] nvarchar(max),
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -1321,7 +1346,17 @@ CREATE TABLE [dbo].[HoghoghColumn] (
 GO
 
 CREATE TABLE [dbo].[HoghoghColumnDefault] (
-  [HoghoghColumnId] int
+  [AliasName] nvarchar(250),
+  [ColumnCode] int,
+  [ColumnType] int,
+  [HoghoghColumnId] int,
+  [IsActive] bit DEFAULT 0,
+  [LatinTitleName] nvarchar(250),
+  [MashmooleBimeh] bit DEFAULT 0,
+  [MashmooleMaliat] bit DEFAULT 0,
+  [ShowInHoghoghFish] bit DEFAULT 0,
+  [TilteName] nvarchar(250),
+  [TitleInHoghoghFish] nvarchar(250)
 )
 GO
 
@@ -1805,6 +1840,7 @@ CREATE TABLE [dbo].[Kitchen] (
   [FewPrint] int,
   [JustPrintInvoiceNumber] bit DEFAULT 0,
   [KitchenName] nvarchar(250),
+  [myTimeStamp] timestamp,
   [OrderPrint] int,
   [PaperName] nvarchar(250),
   [PrinterName] nvarchar(250),
@@ -1831,6 +1867,7 @@ GO
 CREATE TABLE [dbo].[LotteryNumbers] (
   [IsActive] bit DEFAULT 0,
   [LotteryId] int,
+  [myTimeStamp] timestamp,
   [SpeedInvoiceId] int,
   [StartDate] datetime,
   [StartTime] nvarchar(250)
@@ -2010,7 +2047,8 @@ GO
 CREATE TABLE [dbo].[MobileNumber] (
   [MobileNumberId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Description] nvarchar(max),
-  [MobileNumber] nvarchar(250)
+  [MobileNumber] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -2050,6 +2088,7 @@ GO
 
 CREATE TABLE [dbo].[Nesbat] (
   [NesbatId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [myTimeStamp] timestamp,
   [NesbatName] nvarchar(250)
 )
 GO
@@ -2195,6 +2234,7 @@ GO
 
 CREATE TABLE [dbo].[PakhshCenter] (
   [PakhshCenterId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [myTimeStamp] timestamp,
   [PakhshCenterCode] nvarchar(250),
   [PakhshCenterName] nvarchar(250)
 )
@@ -2202,6 +2242,7 @@ GO
 
 CREATE TABLE [dbo].[PakhshZone] (
   [PakhshZoneId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [myTimeStamp] timestamp,
   [PakhshZoneCode] nvarchar(250),
   [PakhshZoneName] nvarchar(250)
 )
@@ -2417,7 +2458,8 @@ CREATE TABLE [dbo].[PPC_ProductMenuCategory] (
   [PPC_ProductMenuCategoryId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CategoryName] nvarchar(250),
   [CategoryOrder] int,
-  [IsActive] bit DEFAULT 0
+  [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp
 )
 GO
 
@@ -2426,6 +2468,7 @@ CREATE TABLE [dbo].[PPC_ProductMenuItem] (
   [ButtonNo] int,
   [HasOtherKitchen] bit DEFAULT 0,
   [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [PPC_ProductMenuId] int,
   [Product_AnbarID] int,
   [ProductCode] nvarchar(250),
@@ -2478,6 +2521,7 @@ CREATE TABLE [dbo].[PreInvoiceItem] (
   [FirstFew] decimal(18, 3),
   [Maliat] decimal(18, 3),
   [MaxReturnDate] datetime,
+  [myTimeStamp] timestamp,
   [PreInvoiceId] int,
   [Price] money,
   [ProductCode] nvarchar(250),
@@ -2688,6 +2732,7 @@ CREATE TABLE [dbo].[ProductColor] (
 GO
 
 CREATE TABLE [dbo].[ProductDiscountCartDesign] (
+  [ProductDiscountCartDesignId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [BackHeight] int,
   [BackWidth] int,
   [BottomMargin] int,
@@ -2868,6 +2913,7 @@ GO
 
 CREATE TABLE [dbo].[RadinScale] (
   [Model] int,
+  [myTimeStamp] timestamp,
   [RadinId] int,
   [RadinMKII_Id] int,
   [RadinScalIp] nvarchar(250),
@@ -2908,6 +2954,7 @@ GO
 CREATE TABLE [dbo].[RemoteOrder] (
   [RemoteOrderId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CustomerId] int,
+  [Description] nvarchar(max),
   [OrderDate] datetime,
   [OrderTime] nvarchar(250),
   [TotalPrice] money,
@@ -2933,6 +2980,7 @@ CREATE TABLE [dbo].[RemotePrinter] (
   [RemotePrinterId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Description] nvarchar(max),
   [FewPrint] int,
+  [myTimeStamp] timestamp,
   [PaperName] nvarchar(250),
   [PrinterName] nvarchar(250),
   [RemotePrinterName] nvarchar(250)
@@ -2959,6 +3007,7 @@ CREATE TABLE [dbo].[Rest_ProductMenuItem] (
   [ButtonNo] int,
   [HasOtherKitchen] bit DEFAULT 0,
   [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [Product_AnbarID] int,
   [ProductCode] nvarchar(250),
   [ProductId] int,
@@ -2970,6 +3019,7 @@ GO
 
 CREATE TABLE [dbo].[RestInvoiceComment] (
   [RestInvoiceCommentId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [myTimeStamp] timestamp,
   [PriceAddedValue] money,
   [RestInvoiceComment] nvarchar(max)
 )
@@ -2990,6 +3040,7 @@ CREATE TABLE [dbo].[RestInvoiceCommentMenuItem] (
   [ButtonNo] int,
   [CommentMinName] nvarchar(max),
   [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [RestInvoiceCommentId] int,
   [RestInvoiceCommentMenuId] int
 )
@@ -2998,11 +3049,13 @@ GO
 CREATE TABLE [dbo].[RestInvoiceLocation] (
   [FewButton] int,
   [LocationId] int,
-  [LocationName] nvarchar(250)
+  [LocationName] nvarchar(250),
+  [myTimeStamp] timestamp
 )
 GO
 
 CREATE TABLE [dbo].[RestShift] (
+  [myTimeStamp] timestamp,
   [ShiftId] int,
   [ShiftName] nvarchar(250)
 )
@@ -3040,6 +3093,7 @@ GO
 CREATE TABLE [dbo].[Room] (
   [Description] nvarchar(max),
   [FewTakht] int,
+  [myTimeStamp] timestamp,
   [Room_CustomerId] int,
   [RoomNumber] nvarchar(250),
   [RoomPriceInOneDay] money,
@@ -3120,6 +3174,7 @@ CREATE TABLE [dbo].[Room_Customer_Hamrah] (
   [MelliCode] nvarchar(250),
   [Mobile] nvarchar(250),
   [MosaferType] int,
+  [myTimeStamp] timestamp,
   [NesbatId] int,
   [Room_CustomerId] int,
   [RowIndex] int,
@@ -3202,6 +3257,7 @@ GO
 CREATE TABLE [dbo].[SabaScale] (
   [SabaScaleId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [IsActive] bit DEFAULT 0,
+  [myTimeStamp] timestamp,
   [SabaScaleIp] nvarchar(250),
   [SabaScaleModelId] int,
   [SabaScaleName] nvarchar(250)
@@ -3264,6 +3320,7 @@ GO
 
 CREATE TABLE [dbo].[SanadComments] (
   [SanadCommentId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [myTimeStamp] timestamp,
   [SanadComment] nvarchar(max)
 )
 GO
@@ -3306,6 +3363,7 @@ GO
 
 CREATE TABLE [dbo].[SanadDetailComments] (
   [SanadDetailCommentId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [myTimeStamp] timestamp,
   [SanadDetailComment] nvarchar(max)
 )
 GO
@@ -3593,6 +3651,7 @@ CREATE TABLE [dbo].[SpeedInvoice] (
   [InvoiceType] nchar(1),
   [InvoiceVasetehId] int,
   [LocationId] int,
+  [myTimeStamp] timestamp,
   [Outer_Order] bit DEFAULT 0,
   [Personeli] bit DEFAULT 0,
   [RFID] nvarchar(250),
@@ -3990,6 +4049,7 @@ CREATE TABLE [dbo].[TaxAdvantage] (
   [IsTasviyeh] bit DEFAULT 0,
   [KharidAvarezSarfasl] nvarchar(250),
   [KharidMaliatSarfasl] nvarchar(250),
+  [myTimeStamp] timestamp,
   [NumberDoreh] int,
   [SumAvarezDaryafti] decimal(18, 3),
   [SumAvarezPishPardakhti] decimal(18, 3),
@@ -4554,6 +4614,7 @@ GO
 
 CREATE TABLE [dbo].[VasetehGroup] (
   [VasetehGroupId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [myTimeStamp] timestamp,
   [VasetehGroupCode] nvarchar(250),
   [VasetehGroupName] nvarchar(250)
 )
@@ -4563,6 +4624,7 @@ CREATE TABLE [dbo].[VasetehLevel] (
   [VasetehLevelId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [LevelCode] nvarchar(250),
   [LevelName] nvarchar(250),
+  [myTimeStamp] timestamp,
   [ParentVasetehLevelId] int,
   [VasetehId] int
 )
