@@ -95,6 +95,8 @@ CREATE TABLE IF NOT EXISTS tsql.procs(name text PRIMARY KEY, src text NOT NULL);
 CREATE TABLE IF NOT EXISTS tsql.names(lname text PRIMARY KEY, name text NOT NULL);
 CREATE TABLE IF NOT EXISTS tsql.files(db text PRIMARY KEY, path text NOT NULL);
 DO $$ BEGIN CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat); EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
+CREATE OR REPLACE FUNCTION tsql.addti(text, int) RETURNS int AS 'SELECT $1::int + $2' LANGUAGE sql IMMUTABLE;
+DO $$ BEGIN CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = int, FUNCTION = tsql.addti); EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE CAST (varchar AS integer) WITH INOUT AS IMPLICIT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION tsql.getdate() RETURNS timestamp(3) AS 'SELECT localtimestamp(3)' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.getutcdate() RETURNS timestamp(3) AS 'SELECT (now() AT TIME ZONE ''UTC'')::timestamp(3)' LANGUAGE sql;
@@ -103,6 +105,7 @@ CREATE OR REPLACE FUNCTION tsql.datalength(text) RETURNS int AS 'SELECT octet_le
 CREATE OR REPLACE FUNCTION tsql.datalength(bytea) RETURNS int AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.charindex(text, text) RETURNS int AS 'SELECT position($1 in $2)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.space(int) RETURNS text AS 'SELECT repeat('' '', $1)' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION tsql.str(float8) RETURNS text AS 'SELECT lpad(round($1)::text, 10)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.replicate(text, int) RETURNS text AS 'SELECT repeat($1, $2)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.newid() RETURNS uuid AS 'SELECT gen_random_uuid()' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.year(timestamp) RETURNS int AS 'SELECT extract(year from $1)::int' LANGUAGE sql IMMUTABLE;

@@ -28,20 +28,23 @@ class Tr
             if (o.Length > 0 && x != "." && o[o.Length - 1] != '.' && o[o.Length - 1] != '(' && x != ")" && x != ",") o.Append(' ');
             o.Append(x);
         }
-        int depth = 0; var pend = new List<(int d, string lim)>();
+        int depth = 0, ob = -1; var pend = new List<(int d, string lim)>(); var un = new HashSet<int>();
         void Flush(int d) { for (int q = pend.Count - 1; q >= 0; q--) if (pend[q].d >= d) { Add("LIMIT " + pend[q].lim); pend.RemoveAt(q); } }
         bool Next(int i, string op) => i + 1 < b && t[i + 1].Op(op);
         for (int i = a; i < b; i++)
         {
             var k = t[i];
             if (k.Op("(")) { depth++; Add("("); continue; }
-            if (k.Op(")")) { Flush(depth); depth--; Add(")"); continue; }
-            if (k.Is("UNION") || k.Is("EXCEPT") || k.Is("INTERSECT")) Flush(depth);
+            if (k.Op(")")) { Flush(depth); un.Remove(depth); if (ob == depth) ob = -1; depth--; Add(")"); continue; }
+            if (k.Is("UNION") || k.Is("EXCEPT") || k.Is("INTERSECT")) { Flush(depth); un.Add(depth); }
+            if (k.Is("ORDER") && un.Contains(depth)) ob = depth;
             if (k.Name)
             {
                 // [db].[dbo].name, db..name, dbo.name -> name
                 if (i + 2 < b && t[i + 1].Op(".") && (t[i + 2].Op(".") || (Dbo(t[i + 2]) && i + 3 < b && t[i + 3].Op(".")))) { i += t[i + 2].Op(".") ? 2 : 3; continue; }
                 if (Dbo(k) && Next(i, ".")) { i++; continue; }
+                // the ORDER BY of a UNION names the result's columns: T-SQL lets it write them as Table.Column
+                if (ob == depth && Next(i, ".") && i + 2 < b && t[i + 2].Name) { i++; continue; }
             }
             if (k.K == K.Word)
             {
