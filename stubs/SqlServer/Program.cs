@@ -98,6 +98,7 @@ DO $$ BEGIN CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = 
 CREATE OR REPLACE FUNCTION tsql.addti(text, int) RETURNS int AS 'SELECT $1::int + $2' LANGUAGE sql IMMUTABLE;
 DO $$ BEGIN CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = int, FUNCTION = tsql.addti); EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE CAST (varchar AS integer) WITH INOUT AS IMPLICIT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+DO $$ BEGIN CREATE CAST (bpchar AS integer) WITH INOUT AS IMPLICIT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION tsql.getdate() RETURNS timestamp(3) AS 'SELECT localtimestamp(3)' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.getutcdate() RETURNS timestamp(3) AS 'SELECT (now() AT TIME ZONE ''UTC'')::timestamp(3)' LANGUAGE sql;
 CREATE OR REPLACE FUNCTION tsql.len(text) RETURNS int AS 'SELECT length(rtrim($1))' LANGUAGE sql IMMUTABLE;

@@ -18,7 +18,44 @@ class Tr
 
     static bool Dbo(Tok k) => k.Name && k.T.Equals("dbo", StringComparison.OrdinalIgnoreCase);
 
-    public string X(List<Tok> t) => X(t, 0, t.Count);
+    public string X(List<Tok> t) { Lits(t); return X(t, 0, t.Count); }
+
+    // T-SQL types a UNION's column by all its branches ('0' beside SUM(x) is a number); PostgreSQL pairs them from
+    // the left, so two leading '0's become text first. Such number-like literals of a column that holds a SUM go as numbers.
+    static void Lits(List<Tok> t)
+    {
+        var ch = new Dictionary<int, List<List<Tok>>>(); int d = 0;
+        bool L(Tok k) => k.K == K.Str && decimal.TryParse(k.T, out _);
+        void End(int x)
+        {
+            if (ch.TryGetValue(x, out var c) && c.Count > 2)
+                for (int n = 0; n < c.Min(r => r.Count); n++)
+                    if (L(c[0][n]) && L(c[1][n]) && c.Any(r => r[n].Is("SUM"))) foreach (var r in c) if (L(r[n])) r[n].K = K.Num;
+            ch.Remove(x);
+        }
+        for (int i = 0; i < t.Count; i++)
+        {
+            if (t[i].Op("(")) d++;
+            else if (t[i].Op(")")) End(d--);
+            else if (t[i].Is("SELECT"))
+            {
+                if (i == 0 || !(t[i - 1].Is("UNION") || t[i - 1].Is("ALL"))) End(d);
+                int j = i + 1, e = 0;
+                if (j < t.Count && (t[j].Is("DISTINCT") || t[j].Is("ALL"))) j++;
+                if (j < t.Count && t[j].Is("TOP")) { j = t[j + 1].Op("(") ? Sql.Match(t, j + 1) + 1 : j + 2; if (j < t.Count && t[j].Is("PERCENT")) j++; }
+                var items = new List<Tok>();
+                for (int q = j; q < t.Count && e >= 0; q++)
+                {
+                    if (t[q].Op("(")) e++; else if (t[q].Op(")")) e--;
+                    else if (e == 0 && (t[q].Is("FROM") || t[q].Is("INTO") || t[q].Is("UNION") || t[q].Op(";"))) break;
+                    if (q == j || (e == 0 && t[q - 1].Op(","))) items.Add(t[q]);
+                }
+                if (!ch.ContainsKey(d)) ch[d] = new List<List<Tok>>();
+                ch[d].Add(items);
+            }
+        }
+        End(0);
+    }
 
     public string X(List<Tok> t, int a, int b)
     {
@@ -65,7 +102,9 @@ class Tr
                     {
                         case "ISNULL":
                             // a number as the default is written as an untyped literal, so it also fits a bit (boolean) column: ISNULL(bitcol, 0)
-                            { var d = Split(t, i + 2, j); if (d.Count == 2 && d[1].Count == 1 && d[1][0].K == K.Num) d[1][0].K = K.Str; }
+                            { var d = Split(t, i + 2, j); if (d.Count == 2 && d[1].Count == 1 && d[1][0].K == K.Num) d[1][0].K = K.Str;
+                            // ISNULL(a, CAST(a AS t)) is a: the cast of a NULL is NULL, and T-SQL keeps a's type
+                            if (d.Count == 2 && d[1].Count > 2 && d[1][0].Is("CAST") && string.Join(" ", d[1].Skip(2).TakeWhile(x => !x.Is("AS"))) == string.Join(" ", d[0])) { Add(X(d[0])); i = j; continue; } }
                             Add("COALESCE"); continue;
                         case "CHAR": case "NCHAR": Add("chr"); continue;
                         case "CAST":
