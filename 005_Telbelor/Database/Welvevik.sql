@@ -463,13 +463,13 @@ CREATE TABLE [dbo].[Bedehkaran] (
 GO
 
 CREATE TABLE [dbo].[Bim_Spec] (
+  [Per_ID] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CustomerId] int,
   [Job_Id] int,
   [myTimeStamp] timestamp,
   [Per_BDate] datetime,
   [Per_Bim] nvarchar(250),
   [Per_DName] nvarchar(250),
-  [Per_ID] bigint,
   [Per_IdNo] nvarchar(250),
   [Per_IdPl1] nvarchar(250),
   [Per_Nat] bit DEFAULT 0,
@@ -1319,14 +1319,14 @@ CREATE TABLE [dbo].[HoghoghColumn] (
   [HoghoghColumnId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [AliasName] nvarchar(250),
   [ColumnCode] int,
-  [ColumnType] nvarchar(250),
-  [IsActive] nvarchar(250),
+  [ColumnType] int,
+  [IsActive] bit DEFAULT 0,
   [LatinTitleName] nvarchar(250),
-  [MashmooleBimeh] nvarchar(250),
-  [MashmooleMaliat] nvarchar(250),
+  [MashmooleBimeh] bit DEFAULT 0,
+  [MashmooleMaliat] bit DEFAULT 0,
   [Month] int,
   [myTimeStamp] timestamp,
-  [ShowInHoghoghFish] nvarchar(250),
+  [ShowInHoghoghFish] bit DEFAULT 0,
   [TilteName] nvarchar(250),
   [TitleInHoghoghFish] nvarchar(250),
   [Year] int
@@ -1734,7 +1734,7 @@ CREATE TABLE [dbo].[Kalam] (
 GO
 
 CREATE TABLE [dbo].[Kar_Mon] (
-  [ID] bigint,
+  [ID] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Mon_BimB] decimal(18, 3),
   [Mon_Bimeh] bigint,
   [Mon_BimF] decimal(18, 3),
@@ -1758,9 +1758,9 @@ CREATE TABLE [dbo].[Kar_Mon] (
 GO
 
 CREATE TABLE [dbo].[Kar_Spec] (
+  [Kar_ID] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Kar_Adrs] nvarchar(250),
   [Kar_Code] nvarchar(250),
-  [Kar_ID] bigint,
   [Kar_Mang] nvarchar(250),
   [Kar_Name] nvarchar(250),
   [Kar_Rate] int,
@@ -3998,9 +3998,9 @@ CREATE TABLE [dbo].[Status] (
 GO
 
 CREATE TABLE [dbo].[Tab_Job] (
+  [Job_Id] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Job_Code] nvarchar(250),
   [Job_Desc] nvarchar(max),
-  [Job_Id] int,
   [myTimeStamp] timestamp
 )
 GO
