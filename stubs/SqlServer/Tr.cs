@@ -104,7 +104,9 @@ class Tr
                             // a number as the default is written as an untyped literal, so it also fits a bit (boolean) column: ISNULL(bitcol, 0)
                             { var d = Split(t, i + 2, j); if (d.Count == 2 && d[1].Count == 1 && d[1][0].K == K.Num) d[1][0].K = K.Str;
                             // ISNULL(a, CAST(a AS t)) is a: the cast of a NULL is NULL, and T-SQL keeps a's type
-                            if (d.Count == 2 && d[1].Count > 2 && d[1][0].Is("CAST") && string.Join(" ", d[1].Skip(2).TakeWhile(x => !x.Is("AS"))) == string.Join(" ", d[0])) { Add(X(d[0])); i = j; continue; } }
+                            if (d.Count == 2 && d[1].Count > 2 && d[1][0].Is("CAST") && string.Join(" ", d[1].Skip(2).TakeWhile(x => !x.Is("AS"))) == string.Join(" ", d[0])) { Add(X(d[0])); i = j; continue; } 
+                            // ISNULL(a, ''): T-SQL converts '' to a's type (a date 1900-01-01, a number 0)
+                            if (d.Count == 2 && d[1].Count == 1 && d[1][0].K == K.Str && d[1][0].T == "") { var v = X(d[0]); Add("COALESCE(" + v + ", tsql.blank(" + v + "))"); i = j; continue; } }
                             Add("COALESCE"); continue;
                         case "CHAR": case "NCHAR": Add("chr"); continue;
                         case "CAST":
