@@ -1587,7 +1587,7 @@ CREATE TABLE [dbo].[InvoiceFromMarkaz] (
 GO
 
 CREATE TABLE [dbo].[InvoiceItem] (
-  [InvoiceItemId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [InvoiceItemId] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [AnbarId] int,
   [Arz] decimal(18, 3),
   [ArzBoresh] decimal(18, 3),
@@ -2504,7 +2504,7 @@ CREATE TABLE [dbo].[PreInvoice] (
 GO
 
 CREATE TABLE [dbo].[PreInvoiceItem] (
-  [PreInvoiceItemId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [PreInvoiceItemId] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [AnbarId] int,
   [Avarez] decimal(18, 3),
   [AvePurchasePrice] money,
@@ -2929,7 +2929,7 @@ CREATE TABLE [dbo].[ReceiptDetail] (
 GO
 
 CREATE TABLE [dbo].[ReceiptHeader] (
-  [BeforeScaned] nvarchar(250),
+  [BeforeScaned] bit,
   [Gorfeh_name] int,
   [Receipt_no] int,
   [RowID] int,
