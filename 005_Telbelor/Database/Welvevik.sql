@@ -779,7 +779,6 @@ CREATE TABLE [dbo].[Customer] (
   [Foroosh] bit DEFAULT 0,
   [ForoshandehType] int,
   [FullName] nvarchar(250),
-  [ID] int,
   [InBlackList] bit DEFAULT 0,
   [IsActive] bit DEFAULT 0,
   [IsMalek] bit DEFAULT 0,
@@ -3365,6 +3364,7 @@ CREATE TABLE [dbo].[SanadDetailComments] (
 GO
 
 CREATE TABLE [dbo].[SanadDetailDeleted] (
+  [SanadDetailDeletedId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [Bed] money,
   [Bes] money,
   [Col_Code] nvarchar(250),
@@ -6727,6 +6727,13 @@ GO
 CREATE SYNONYM [dbo].[InsertToProduct2] FOR [dbo].[InsertToProduct]
 GO
 CREATE SYNONYM [dbo].[InsertToRest_ProductMenu2] FOR [dbo].[InsertToRest_ProductMenu]
+GO
+
+-- Functions: a code padded to a fixed width, so codes sort by number (CustomersList orders by it) --------
+CREATE FUNCTION [dbo].[TransformCode] (@Code nvarchar(250)) RETURNS nvarchar(250) AS
+BEGIN
+  RETURN RIGHT(REPLICATE('0', 20) + ISNULL(@Code, ''), 20)
+END
 GO
 
 -- Views ----------------------------------------------------------------------------------------

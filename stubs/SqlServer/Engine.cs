@@ -110,6 +110,7 @@ partial class Session
             case "CREATE": case "DROP": case "ALTER": Ddl(s.T, c); break;
             case "CREATE PROCEDURE": case "ALTER PROCEDURE": SaveProc(s.T); break;
             case "CREATE VIEW": case "ALTER VIEW": View(s.T, c); break;
+            case "CREATE FUNCTION": Function(s.T, c); break;
             case "BACKUP": Backup(s.T, c); break;
             case "RESTORE": Restore(s.T, c); break;
             case "RAISERROR": throw new TsqlError(50000, Convert.ToString(Eval(Args(s.T, 1)[0].Skip(s.T[1].Op("(") ? 1 : 0).ToList(), c)));
@@ -504,6 +505,17 @@ partial class Session
         cmd.ExecuteNonQuery();
         Engine.Procs.TryRemove(Key(name), out _);
         SaveNames(t);
+    }
+
+    // CREATE FUNCTION name (@p type, ...) RETURNS type AS BEGIN RETURN expr END: a PostgreSQL function of that expression
+    void Function(List<Tok> t, Ctx c)
+    {
+        int n = Skip(t, 2), close = Sql.Match(t, n + 1), rs = t.FindIndex(close, x => x.Is("RETURNS")), asAt = t.FindIndex(rs, x => x.Is("AS")), r = t.FindIndex(asAt, x => x.Is("RETURN"));
+        var ps = Args(t, n + 2, close).Select(a => "p_" + a[0].T.TrimStart('@').ToLowerInvariant()).ToList();
+        var body = t.GetRange(r + 1, t.FindLastIndex(x => x.Is("END")) - r - 1).Select(x => x.K == K.Var && ps.Contains("p_" + x.T.TrimStart('@').ToLowerInvariant()) ? new Tok(K.Word, "p_" + x.T.TrimStart('@').ToLowerInvariant()) : x).ToList();
+        var tr = Tr(c);
+        Query("CREATE OR REPLACE FUNCTION " + Sql.Q(t[n].T) + "(" + string.Join(", ", Args(t, n + 2, close).Select((a, i) => ps[i] + " " + Sql.PgType(a.Skip(1).ToList()))) + ") RETURNS " + Sql.PgType(t.GetRange(rs + 1, asAt - rs - 1))
+            + " AS $f$ SELECT " + tr.X(body) + " $f$ LANGUAGE sql IMMUTABLE", tr, 0);
     }
 
     void View(List<Tok> t, Ctx c)

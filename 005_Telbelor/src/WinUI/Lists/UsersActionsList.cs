@@ -238,7 +238,7 @@ namespace Telbelor.WinUI.Lists
             // DateTime's ToString(); its format follows the current culture, and a string without
             // a space would make Substring throw.
             string Tarikh = TebdilTarikh.Substring(0, TebdilTarikh.IndexOf(' '));
-            DateSqlDataGrid = " ( dbo.Invoice.InvoiceDate='" + Tarikh + "') ";
+            DateSqlDataGrid = " ( dbo.UsersActions.ProcDate='" + Tarikh + "') ";
             // UserIdDataGrid is built only in the constructor, so this filter uses the user
             // selected when the form opened, not the current combo choice.
             WhereSqlDataGrid = " where " + UserIdDataGrid + " AND " + DateSqlDataGrid;
