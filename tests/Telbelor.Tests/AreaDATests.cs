@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Xunit;
@@ -87,6 +88,17 @@ namespace Telbelor.Tests
             Assert.Equal("تهران", da.GetById(id).Address);
             // CustomerDA.Delete answers with a message box even on success: the row is taken away here.
             db.Scalar("DELETE FROM Customer WHERE CustomerId = @p0", id);
+        }
+
+        [Fact]
+        public void CustomersListOrdersCodesAsNumbers()
+        {
+            // CustomersList's refresh when it searches by code: the codes are ordered by dbo.TransformCode, 900 before 5002.
+            var da = new CustomerDA();
+            int a = da.Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "5002", FirstName = "علي", LastName = "احمدي", FullName = "علي احمدي", ContactDate = DateTime.Today, IsActive = true }));
+            int b = da.Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "900", FirstName = "رضا", LastName = "كريمي", FullName = "رضا كريمي", ContactDate = DateTime.Today, IsActive = true }));
+            Assert.Equal(new[] { "900", "5002" }, da.FindDTO(" WHERE CustomerCode IN ('5002', '900') Order by  dbo.TransformCode(CustomerCode) ").Select(c => c.CustomerCode));
+            db.Scalar("DELETE FROM Customer WHERE CustomerId IN (@p0, @p1)", a, b);
         }
     }
 }
