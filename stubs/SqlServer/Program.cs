@@ -110,6 +110,7 @@ CREATE OR REPLACE FUNCTION tsql.datalength(bytea) RETURNS int AS 'SELECT octet_l
 CREATE OR REPLACE FUNCTION tsql.charindex(text, text) RETURNS int AS 'SELECT position($1 in $2)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.space(int) RETURNS text AS 'SELECT repeat('' '', $1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.str(float8) RETURNS text AS 'SELECT lpad(round($1)::text, 10)' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION tsql.blank(text) RETURNS text AS 'SELECT ''''' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.blank(anyelement) RETURNS anyelement AS $$ BEGIN RETURN CASE WHEN pg_typeof($1) IN ('timestamp'::regtype, 'date'::regtype) THEN '1900-01-01' WHEN pg_typeof($1) IN ('text'::regtype, 'varchar'::regtype, 'bpchar'::regtype) THEN '' ELSE '0' END; END $$ LANGUAGE plpgsql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.replicate(text, int) RETURNS text AS 'SELECT repeat($1, $2)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.newid() RETURNS uuid AS 'SELECT gen_random_uuid()' LANGUAGE sql;
