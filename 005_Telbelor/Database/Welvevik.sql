@@ -6857,14 +6857,12 @@ FROM dbo.InvoiceItem ii INNER JOIN dbo.Product p ON p.ProductId = ii.ProductId L
 GO
 -- The same where stock is kept by area (the kit's ProductArea): the line's area is the quantity.
 CREATE VIEW [dbo].[InvoiceItemDTArea] AS
-SELECT ii.InvoiceItemId, ii.InvoiceId, ii.AnbarId, a.AnbarName, ii.ProductId, ii.ProductCode, p.ProductName, p.Model, p.Description AS ProductDescription, p.ProductFanniCode,
-  g.ProductMainGroupId, mg.ProductMainGroupName, p.ProductSubGroupId, g.ProductSubGroupName, ii.BaseUOMId, bu.UOMName AS BaseUOMName, ii.UOMId, u.UOMName, ii.FewInUOM, ISNULL(ii.ProductArea, 0) AS Few,
-  ii.Price, ii.DiscountPercent, ii.DiscountValue, ii.SubTotalPrice, ii.TotalPrice, ii.Description AS InvoiceItemDescription, ii.PurchasePrice, ii.AvePurchasePrice,
-  ISNULL(ii.ProductArea, 0) * ii.PurchasePrice AS PhiKoleKharid, ISNULL(ii.ProductArea, 0) * ii.AvePurchasePrice AS PhiKoleAveKharid, ii.TotalPrice - ISNULL(ii.ProductArea, 0) * ii.PurchasePrice AS SoodFIFO,
-  ii.TotalPrice - ISNULL(ii.ProductArea, 0) * ii.AvePurchasePrice AS SoodLIFO, ii.VasetehId, ii.SahmVaseteh, ii.Porsant, ii.Maliat, ii.Avarez, ii.Vazn, ii.ProductArea, ii.Arz, ii.Tool
-FROM dbo.InvoiceItem ii INNER JOIN dbo.Product p ON p.ProductId = ii.ProductId LEFT JOIN dbo.ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId
-  LEFT JOIN dbo.ProductMainGroup mg ON mg.ProductMainGroupId = g.ProductMainGroupId LEFT JOIN dbo.Anbar a ON a.AnbarId = ii.AnbarId
-  LEFT JOIN dbo.UOM u ON u.UOMId = ii.UOMId LEFT JOIN dbo.UOM bu ON bu.UOMId = ii.BaseUOMId
+SELECT InvoiceItemId, InvoiceId, AnbarId, AnbarName, ProductId, ProductCode, ProductName, Model, ProductDescription, ProductFanniCode,
+  ProductMainGroupId, ProductMainGroupName, ProductSubGroupId, ProductSubGroupName, BaseUOMId, BaseUOMName, UOMId, UOMName, FewInUOM, ISNULL(ProductArea, 0) AS Few,
+  Price, DiscountPercent, DiscountValue, SubTotalPrice, TotalPrice, InvoiceItemDescription, PurchasePrice, AvePurchasePrice,
+  ISNULL(ProductArea, 0) * PurchasePrice AS PhiKoleKharid, ISNULL(ProductArea, 0) * AvePurchasePrice AS PhiKoleAveKharid, TotalPrice - ISNULL(ProductArea, 0) * PurchasePrice AS SoodFIFO,
+  TotalPrice - ISNULL(ProductArea, 0) * AvePurchasePrice AS SoodLIFO, VasetehId, SahmVaseteh, Porsant, Maliat, Avarez, Vazn, ProductArea, Arz, Tool
+FROM dbo.InvoiceItemDT
 GO
 CREATE VIEW [dbo].[InvoiceMivitraTitr] AS
 SELECT d.*, i.Bon, i.GerdShodeh, i.SumAvarez, i.SumMaliat, i.TotalVazn, it.AnbarId, it.ProductId, it.ProductCode, it.BaseUOMId, it.UOMId, it.Few, it.Price,

@@ -511,10 +511,12 @@ partial class Session
     void Function(List<Tok> t, Ctx c)
     {
         int n = Skip(t, 2), close = Sql.Match(t, n + 1), rs = t.FindIndex(close, x => x.Is("RETURNS")), asAt = t.FindIndex(rs, x => x.Is("AS")), r = t.FindIndex(asAt, x => x.Is("RETURN"));
-        var ps = Args(t, n + 2, close).Select(a => "p_" + a[0].T.TrimStart('@').ToLowerInvariant()).ToList();
-        var body = t.GetRange(r + 1, t.FindLastIndex(x => x.Is("END")) - r - 1).Select(x => x.K == K.Var && ps.Contains("p_" + x.T.TrimStart('@').ToLowerInvariant()) ? new Tok(K.Word, "p_" + x.T.TrimStart('@').ToLowerInvariant()) : x).ToList();
+        string P(Tok x) => "p_" + x.T.TrimStart('@').ToLowerInvariant();
+        var args = Args(t, n + 2, close);
+        var ps = args.Select(a => P(a[0])).ToList();
+        var body = t.GetRange(r + 1, t.FindLastIndex(x => x.Is("END")) - r - 1).Select(x => x.K == K.Var && ps.Contains(P(x)) ? new Tok(K.Word, P(x)) : x).ToList();
         var tr = Tr(c);
-        Query("CREATE OR REPLACE FUNCTION " + Sql.Q(t[n].T) + "(" + string.Join(", ", Args(t, n + 2, close).Select((a, i) => ps[i] + " " + Sql.PgType(a.Skip(1).ToList()))) + ") RETURNS " + Sql.PgType(t.GetRange(rs + 1, asAt - rs - 1))
+        Query("CREATE OR REPLACE FUNCTION " + Sql.Q(t[n].T) + "(" + string.Join(", ", args.Select((a, i) => ps[i] + " " + Sql.PgType(a.Skip(1).ToList()))) + ") RETURNS " + Sql.PgType(t.GetRange(rs + 1, asAt - rs - 1))
             + " AS $f$ SELECT " + tr.X(body) + " $f$ LANGUAGE sql IMMUTABLE", tr, 0);
     }
 
