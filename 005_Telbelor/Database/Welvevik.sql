@@ -362,7 +362,7 @@ CREATE TABLE [dbo].[BankAccount_Pos] (
 GO
 
 CREATE TABLE [dbo].[BankAccounts] (
-  [AccountId] int,
+  [AccountId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [AccountNumber] nvarchar(250),
   [BankId] int,
   [BranchName] nvarchar(250),
