@@ -50,6 +50,54 @@ namespace Telbelor.DA
             return ds;
         }
 
+        /// <summary>
+        /// The head groups (سرگروه) a group is filed under, for GroupForm's choice.
+        /// </summary>
+        public DataSet FindGroupUpsideDataSet()
+        {
+            return FindLookupDataSet(" SELECT     TOP (100) PERCENT GroupUpsideId, GroupUpsideName  FROM         dbo.GroupUpside  ORDER BY GroupUpsideId", "GroupUpside");
+        }
+
+        /// <summary>
+        /// The natures (ماهيت) a group can have, for GroupForm's choice.
+        /// </summary>
+        public DataSet FindEssenceGroupsDataSet()
+        {
+            return FindLookupDataSet(" SELECT     TOP (100) PERCENT Eccense_GroupId, Eccense_GroupName  FROM         dbo.Essence_Groups  ORDER BY Eccense_GroupId", "Essence_Groups");
+        }
+
+        private DataSet FindLookupDataSet(string Sql, string TableName)
+        {
+            DataSet ds = new DataSet();
+            using (SqlConnection cn = new SqlConnection(_ConSTR))
+            {
+                using (SqlCommand cmd = new SqlCommand())
+                {
+                    cmd.Connection = cn;
+                    cmd.CommandType = CommandType.Text;
+                    cmd.CommandText = Sql;
+                    cmd.Parameters.Clear();
+                    try
+                    {
+                        cn.Open();
+                        using (SqlDataAdapter sda = new SqlDataAdapter(cmd))
+                        {
+                            sda.SelectCommand = cmd;
+                            sda.SelectCommand.CommandTimeout = 0;
+                            sda.Fill(ds, TableName);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
+                                      MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
+                                      (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                    }
+                }
+            }
+            return ds;
+        }
+
         public GroupsDATA GetById(int Group_Id)
         {
             GroupsDATA Group = new GroupsDATA();
@@ -230,7 +278,7 @@ namespace Telbelor.DA
                                 DTO.GroupUpsideId = Convert.ToInt32(dr["GroupUpsideId"].ToString());
                                 DTO.Eccense_GroupId = Convert.ToInt32(dr["Eccense_GroupId"].ToString());
                                 DTO.GroupsName = dr["GroupsName"].ToString();
-                                DTO.GroupupsideName = dr["GroupUpsideName"].ToString();
+                                DTO.GroupUpsideName = dr["GroupUpsideName"].ToString();
                                 DTO.Eccense_GroupName = dr["Eccense_GroupName"].ToString();
                                 DTO_List.Add(DTO);
                             }

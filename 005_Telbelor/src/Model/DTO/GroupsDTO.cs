@@ -14,7 +14,7 @@ namespace Telbelor.Model.DTO
         }
         /// <summary>
         /// The field and property spellings differ, so code that binds by property name must use
-        /// GroupUpsideId. GroupupsideName keeps the lower-case spelling.
+        /// GroupUpsideId and GroupUpsideName, the names GroupList's grid reads.
         /// </summary>
         private int _GroupupsideId;
         public int GroupUpsideId
@@ -35,7 +35,7 @@ namespace Telbelor.Model.DTO
             get { return _GroupsName; }
         }
         private string _GroupupsideName;
-        public string GroupupsideName
+        public string GroupUpsideName
         {
             set { _GroupupsideName = value; }
             get { return _GroupupsideName; }
