@@ -49,6 +49,8 @@ namespace Telbelor.WinUI.Forms
             this.label_Descrition = new System.Windows.Forms.Label();
             this.textBox_Descrition = new System.Windows.Forms.TextBox();
             this.checkBox_IsActive = new System.Windows.Forms.CheckBox();
+            this.checkBox_Moien = new System.Windows.Forms.CheckBox();
+            this.comboBox_Moien = new System.Windows.Forms.ComboBox();
             this.label_Cost = new System.Windows.Forms.Label();
             this.numericEditBox_Cost = new Janus.Windows.GridEX.EditControls.NumericEditBox();
             this.label_MaxCost = new System.Windows.Forms.Label();
@@ -105,6 +107,8 @@ namespace Telbelor.WinUI.Forms
             this.uiGroupBox1.Controls.Add(this.textBox_Descrition);
             this.uiGroupBox1.Controls.Add(this.label_Descrition);
             this.uiGroupBox1.Controls.Add(this.checkBox_IsActive);
+            this.uiGroupBox1.Controls.Add(this.checkBox_Moien);
+            this.uiGroupBox1.Controls.Add(this.comboBox_Moien);
             this.uiGroupBox1.Controls.Add(this.numericEditBox_Cost);
             this.uiGroupBox1.Controls.Add(this.label_Cost);
             this.uiGroupBox1.Controls.Add(this.numericEditBox_MaxCost);
@@ -132,11 +136,11 @@ namespace Telbelor.WinUI.Forms
             this.uiGroupBox1.Controls.Add(this.textBox_Shenaseh);
             this.uiGroupBox1.Controls.Add(this.label_Shenaseh);
             this.uiGroupBox1.Location = new System.Drawing.Point(0, 59);
-            this.uiGroupBox1.Size = new System.Drawing.Size(936, 507);
+            this.uiGroupBox1.Size = new System.Drawing.Size(936, 581);
             // 
             // uiGroupBox2
             // 
-            this.uiGroupBox2.Location = new System.Drawing.Point(0, 566);
+            this.uiGroupBox2.Location = new System.Drawing.Point(0, 640);
             this.uiGroupBox2.Size = new System.Drawing.Size(936, 67);
             // 
             // uiButton2
@@ -321,21 +325,39 @@ namespace Telbelor.WinUI.Forms
             this.checkBox_IsActive.Text = "فعال";
             this.checkBox_IsActive.UseVisualStyleBackColor = true;
             // 
+            // checkBox_Moien
+            // 
+            this.checkBox_Moien.Location = new System.Drawing.Point(39, 464);
+            this.checkBox_Moien.Name = "checkBox_Moien";
+            this.checkBox_Moien.Size = new System.Drawing.Size(307, 23);
+            this.checkBox_Moien.TabIndex = 25;
+            this.checkBox_Moien.Text = "زیر معین حسابهای بانکی";
+            this.checkBox_Moien.UseVisualStyleBackColor = true;
+            this.checkBox_Moien.CheckedChanged += new System.EventHandler(this.checkBox_Moien_CheckedChanged);
+            // 
+            // comboBox_Moien
+            // 
+            this.comboBox_Moien.Location = new System.Drawing.Point(39, 501);
+            this.comboBox_Moien.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_Moien.Name = "comboBox_Moien";
+            this.comboBox_Moien.Size = new System.Drawing.Size(307, 23);
+            this.comboBox_Moien.TabIndex = 27;
+            // 
             // numericEditBox_Cost
             // 
-            this.numericEditBox_Cost.Location = new System.Drawing.Point(39, 464);
+            this.numericEditBox_Cost.Location = new System.Drawing.Point(39, 538);
             this.numericEditBox_Cost.DecimalDigits = 0;
             this.numericEditBox_Cost.Text = "0";
             this.numericEditBox_Cost.Name = "numericEditBox_Cost";
             this.numericEditBox_Cost.Size = new System.Drawing.Size(307, 23);
-            this.numericEditBox_Cost.TabIndex = 25;
+            this.numericEditBox_Cost.TabIndex = 29;
             // 
             // label_Cost
             // 
             this.label_Cost.AutoSize = true;
-            this.label_Cost.Location = new System.Drawing.Point(352, 466);
+            this.label_Cost.Location = new System.Drawing.Point(352, 540);
             this.label_Cost.Name = "label_Cost";
-            this.label_Cost.TabIndex = 24;
+            this.label_Cost.TabIndex = 28;
             this.label_Cost.Text = "كارمزد :";
             this.label_Cost.UseCompatibleTextRendering = true;
             // 
@@ -346,14 +368,14 @@ namespace Telbelor.WinUI.Forms
             this.numericEditBox_MaxCost.Text = "0";
             this.numericEditBox_MaxCost.Name = "numericEditBox_MaxCost";
             this.numericEditBox_MaxCost.Size = new System.Drawing.Size(307, 23);
-            this.numericEditBox_MaxCost.TabIndex = 27;
+            this.numericEditBox_MaxCost.TabIndex = 31;
             // 
             // label_MaxCost
             // 
             this.label_MaxCost.AutoSize = true;
             this.label_MaxCost.Location = new System.Drawing.Point(820, 22);
             this.label_MaxCost.Name = "label_MaxCost";
-            this.label_MaxCost.TabIndex = 26;
+            this.label_MaxCost.TabIndex = 30;
             this.label_MaxCost.Text = "حداكثر كارمزد :";
             this.label_MaxCost.UseCompatibleTextRendering = true;
             // 
@@ -362,7 +384,7 @@ namespace Telbelor.WinUI.Forms
             this.checkBox_Pos_Connected.Location = new System.Drawing.Point(507, 57);
             this.checkBox_Pos_Connected.Name = "checkBox_Pos_Connected";
             this.checkBox_Pos_Connected.Size = new System.Drawing.Size(307, 23);
-            this.checkBox_Pos_Connected.TabIndex = 29;
+            this.checkBox_Pos_Connected.TabIndex = 33;
             this.checkBox_Pos_Connected.Text = "متصل به دستگاه کارت خوان";
             this.checkBox_Pos_Connected.UseVisualStyleBackColor = true;
             this.checkBox_Pos_Connected.CheckedChanged += new System.EventHandler(this.checkBox_Pos_Connected_CheckedChanged);
@@ -373,14 +395,14 @@ namespace Telbelor.WinUI.Forms
             this.textBox_PosSerial.MaxLength = 250;
             this.textBox_PosSerial.Name = "textBox_PosSerial";
             this.textBox_PosSerial.Size = new System.Drawing.Size(307, 23);
-            this.textBox_PosSerial.TabIndex = 31;
+            this.textBox_PosSerial.TabIndex = 35;
             // 
             // label_PosSerial
             // 
             this.label_PosSerial.AutoSize = true;
             this.label_PosSerial.Location = new System.Drawing.Point(820, 96);
             this.label_PosSerial.Name = "label_PosSerial";
-            this.label_PosSerial.TabIndex = 30;
+            this.label_PosSerial.TabIndex = 34;
             this.label_PosSerial.Text = "سريال دستگاه :";
             this.label_PosSerial.UseCompatibleTextRendering = true;
             // 
@@ -389,7 +411,7 @@ namespace Telbelor.WinUI.Forms
             this.checkBox_IsOnline.Location = new System.Drawing.Point(507, 131);
             this.checkBox_IsOnline.Name = "checkBox_IsOnline";
             this.checkBox_IsOnline.Size = new System.Drawing.Size(307, 23);
-            this.checkBox_IsOnline.TabIndex = 33;
+            this.checkBox_IsOnline.TabIndex = 37;
             this.checkBox_IsOnline.Text = "دستگاه به اين رايانه وصل است";
             this.checkBox_IsOnline.UseVisualStyleBackColor = true;
             this.checkBox_IsOnline.CheckedChanged += new System.EventHandler(this.checkBox_IsOnline_CheckedChanged);
@@ -399,14 +421,14 @@ namespace Telbelor.WinUI.Forms
             this.comboBox_PosName.Location = new System.Drawing.Point(507, 168);
             this.comboBox_PosName.Name = "comboBox_PosName";
             this.comboBox_PosName.Size = new System.Drawing.Size(307, 23);
-            this.comboBox_PosName.TabIndex = 35;
+            this.comboBox_PosName.TabIndex = 39;
             // 
             // label_PosName
             // 
             this.label_PosName.AutoSize = true;
             this.label_PosName.Location = new System.Drawing.Point(820, 170);
             this.label_PosName.Name = "label_PosName";
-            this.label_PosName.TabIndex = 34;
+            this.label_PosName.TabIndex = 38;
             this.label_PosName.Text = "نوع دستگاه :";
             this.label_PosName.UseCompatibleTextRendering = true;
             // 
@@ -416,7 +438,7 @@ namespace Telbelor.WinUI.Forms
             this.comboBox_ConnectionType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_ConnectionType.Name = "comboBox_ConnectionType";
             this.comboBox_ConnectionType.Size = new System.Drawing.Size(307, 23);
-            this.comboBox_ConnectionType.TabIndex = 37;
+            this.comboBox_ConnectionType.TabIndex = 41;
             this.comboBox_ConnectionType.SelectedIndexChanged += new System.EventHandler(this.comboBox_ConnectionType_SelectedIndexChanged);
             // 
             // label_ConnectionType
@@ -424,7 +446,7 @@ namespace Telbelor.WinUI.Forms
             this.label_ConnectionType.AutoSize = true;
             this.label_ConnectionType.Location = new System.Drawing.Point(820, 207);
             this.label_ConnectionType.Name = "label_ConnectionType";
-            this.label_ConnectionType.TabIndex = 36;
+            this.label_ConnectionType.TabIndex = 40;
             this.label_ConnectionType.Text = "نوع اتصال :";
             this.label_ConnectionType.UseCompatibleTextRendering = true;
             // 
@@ -433,14 +455,14 @@ namespace Telbelor.WinUI.Forms
             this.textBox_ComPort.Location = new System.Drawing.Point(507, 242);
             this.textBox_ComPort.Name = "textBox_ComPort";
             this.textBox_ComPort.Size = new System.Drawing.Size(307, 23);
-            this.textBox_ComPort.TabIndex = 39;
+            this.textBox_ComPort.TabIndex = 43;
             // 
             // label_ComPort
             // 
             this.label_ComPort.AutoSize = true;
             this.label_ComPort.Location = new System.Drawing.Point(820, 244);
             this.label_ComPort.Name = "label_ComPort";
-            this.label_ComPort.TabIndex = 38;
+            this.label_ComPort.TabIndex = 42;
             this.label_ComPort.Text = "پورت سريال :";
             this.label_ComPort.UseCompatibleTextRendering = true;
             // 
@@ -449,14 +471,14 @@ namespace Telbelor.WinUI.Forms
             this.textBox_LanIP.Location = new System.Drawing.Point(507, 279);
             this.textBox_LanIP.Name = "textBox_LanIP";
             this.textBox_LanIP.Size = new System.Drawing.Size(307, 23);
-            this.textBox_LanIP.TabIndex = 41;
+            this.textBox_LanIP.TabIndex = 45;
             // 
             // label_LanIP
             // 
             this.label_LanIP.AutoSize = true;
             this.label_LanIP.Location = new System.Drawing.Point(820, 281);
             this.label_LanIP.Name = "label_LanIP";
-            this.label_LanIP.TabIndex = 40;
+            this.label_LanIP.TabIndex = 44;
             this.label_LanIP.Text = "IP دستگاه :";
             this.label_LanIP.UseCompatibleTextRendering = true;
             // 
@@ -467,14 +489,14 @@ namespace Telbelor.WinUI.Forms
             this.numericEditBox_LanPort.Text = "0";
             this.numericEditBox_LanPort.Name = "numericEditBox_LanPort";
             this.numericEditBox_LanPort.Size = new System.Drawing.Size(307, 23);
-            this.numericEditBox_LanPort.TabIndex = 43;
+            this.numericEditBox_LanPort.TabIndex = 47;
             // 
             // label_LanPort
             // 
             this.label_LanPort.AutoSize = true;
             this.label_LanPort.Location = new System.Drawing.Point(820, 318);
             this.label_LanPort.Name = "label_LanPort";
-            this.label_LanPort.TabIndex = 42;
+            this.label_LanPort.TabIndex = 46;
             this.label_LanPort.Text = "پورت شبكه :";
             this.label_LanPort.UseCompatibleTextRendering = true;
             // 
@@ -483,14 +505,14 @@ namespace Telbelor.WinUI.Forms
             this.textBox_SerialNumber.Location = new System.Drawing.Point(507, 353);
             this.textBox_SerialNumber.Name = "textBox_SerialNumber";
             this.textBox_SerialNumber.Size = new System.Drawing.Size(307, 23);
-            this.textBox_SerialNumber.TabIndex = 45;
+            this.textBox_SerialNumber.TabIndex = 49;
             // 
             // label_SerialNumber
             // 
             this.label_SerialNumber.AutoSize = true;
             this.label_SerialNumber.Location = new System.Drawing.Point(820, 355);
             this.label_SerialNumber.Name = "label_SerialNumber";
-            this.label_SerialNumber.TabIndex = 44;
+            this.label_SerialNumber.TabIndex = 48;
             this.label_SerialNumber.Text = "شماره سريال :";
             this.label_SerialNumber.UseCompatibleTextRendering = true;
             // 
@@ -499,14 +521,14 @@ namespace Telbelor.WinUI.Forms
             this.textBox_AcceptorId.Location = new System.Drawing.Point(507, 390);
             this.textBox_AcceptorId.Name = "textBox_AcceptorId";
             this.textBox_AcceptorId.Size = new System.Drawing.Size(307, 23);
-            this.textBox_AcceptorId.TabIndex = 47;
+            this.textBox_AcceptorId.TabIndex = 51;
             // 
             // label_AcceptorId
             // 
             this.label_AcceptorId.AutoSize = true;
             this.label_AcceptorId.Location = new System.Drawing.Point(820, 392);
             this.label_AcceptorId.Name = "label_AcceptorId";
-            this.label_AcceptorId.TabIndex = 46;
+            this.label_AcceptorId.TabIndex = 50;
             this.label_AcceptorId.Text = "كد پذيرنده :";
             this.label_AcceptorId.UseCompatibleTextRendering = true;
             // 
@@ -515,14 +537,14 @@ namespace Telbelor.WinUI.Forms
             this.textBox_TerminalId.Location = new System.Drawing.Point(507, 427);
             this.textBox_TerminalId.Name = "textBox_TerminalId";
             this.textBox_TerminalId.Size = new System.Drawing.Size(307, 23);
-            this.textBox_TerminalId.TabIndex = 49;
+            this.textBox_TerminalId.TabIndex = 53;
             // 
             // label_TerminalId
             // 
             this.label_TerminalId.AutoSize = true;
             this.label_TerminalId.Location = new System.Drawing.Point(820, 429);
             this.label_TerminalId.Name = "label_TerminalId";
-            this.label_TerminalId.TabIndex = 48;
+            this.label_TerminalId.TabIndex = 52;
             this.label_TerminalId.Text = "شماره ترمينال :";
             this.label_TerminalId.UseCompatibleTextRendering = true;
             // 
@@ -531,14 +553,14 @@ namespace Telbelor.WinUI.Forms
             this.textBox_Shenaseh.Location = new System.Drawing.Point(507, 464);
             this.textBox_Shenaseh.Name = "textBox_Shenaseh";
             this.textBox_Shenaseh.Size = new System.Drawing.Size(307, 23);
-            this.textBox_Shenaseh.TabIndex = 51;
+            this.textBox_Shenaseh.TabIndex = 55;
             // 
             // label_Shenaseh
             // 
             this.label_Shenaseh.AutoSize = true;
             this.label_Shenaseh.Location = new System.Drawing.Point(820, 466);
             this.label_Shenaseh.Name = "label_Shenaseh";
-            this.label_Shenaseh.TabIndex = 50;
+            this.label_Shenaseh.TabIndex = 54;
             this.label_Shenaseh.Text = "شناسه :";
             this.label_Shenaseh.UseCompatibleTextRendering = true;
             // 
@@ -550,7 +572,7 @@ namespace Telbelor.WinUI.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(936, 633);
+            this.ClientSize = new System.Drawing.Size(936, 707);
             this.Margin = new System.Windows.Forms.Padding(6);
             this.Name = "BankAccountForm";
             this.Text = "BankAccountForm";
@@ -587,6 +609,8 @@ namespace Telbelor.WinUI.Forms
         private System.Windows.Forms.Label label_Descrition;
         private System.Windows.Forms.TextBox textBox_Descrition;
         private System.Windows.Forms.CheckBox checkBox_IsActive;
+        private System.Windows.Forms.CheckBox checkBox_Moien;
+        private System.Windows.Forms.ComboBox comboBox_Moien;
         private System.Windows.Forms.Label label_Cost;
         private Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox_Cost;
         private System.Windows.Forms.Label label_MaxCost;

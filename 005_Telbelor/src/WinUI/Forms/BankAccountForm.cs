@@ -56,6 +56,14 @@ namespace Telbelor.WinUI.Forms
 
             // The terminal settings of a customer's account are not used at the till.
             checkBox_IsOnline.Visible = (m_CustomerId == 0);
+            // A new company account gets a moien of its own under 102, or a tafzili under a moien
+            // of bank accounts chosen here; ChangeMoienOfHesabBankiForm moves it later.
+            System.Data.DataSet dsMoien = m_BankAccountsDA.FindAllMoienHesabBanki("");
+            comboBox_Moien.DataSource = dsMoien.Tables["Sarfasl"];
+            comboBox_Moien.DisplayMember = "SarfaslName";
+            comboBox_Moien.ValueMember = "SarfaslId";
+            checkBox_Moien.Visible = (m_CustomerId == 0 && myBankAccount == null);
+            comboBox_Moien.Visible = checkBox_Moien.Visible;
 
             if (myBankAccount == null)
             {
@@ -124,6 +132,8 @@ namespace Telbelor.WinUI.Forms
             checkBox_IsActive.Checked = true;
             numericEditBox_Cost.Value = 0;
             numericEditBox_MaxCost.Value = 0;
+            checkBox_Moien.Checked = false;
+            comboBox_Moien.Enabled = false;
             checkBox_Pos_Connected.Checked = false;
             textBox_PosSerial.Text = "";
             checkBox_IsOnline.Checked = false;
@@ -232,6 +242,13 @@ namespace Telbelor.WinUI.Forms
             BankAccount_Data.Pos_Connected = checkBox_Pos_Connected.Checked;
             BankAccount_Data.PosSerial = checkBox_Pos_Connected.Checked ? textBox_PosSerial.Text : "";
 
+            if (NewMode && m_CustomerId == 0 && checkBox_Moien.Checked && comboBox_Moien.SelectedValue != null)
+            {
+                SarfaslDATA moien = new SarfaslDA().GetById(Convert.ToInt32(comboBox_Moien.SelectedValue));
+                if (moien != null)
+                    BankAccount_Data.Moien_Code = moien.Moien_Code;
+            }
+
             BankAccount_PosDATA pos = BankAccount_Data.TheBankAccount_Pos;
             pos.PcName = Dns.GetHostName().Trim().ToLower();
             pos.AccountId = BankAccount_Data.AccountId;
@@ -320,6 +337,11 @@ namespace Telbelor.WinUI.Forms
         private void checkBox_HasShaba_CheckedChanged(object sender, EventArgs e)
         {
             textBox_Shaba.Enabled = checkBox_HasShaba.Checked;
+        }
+
+        private void checkBox_Moien_CheckedChanged(object sender, EventArgs e)
+        {
+            comboBox_Moien.Enabled = checkBox_Moien.Checked;
         }
 
         private void checkBox_Pos_Connected_CheckedChanged(object sender, EventArgs e)
