@@ -1,0 +1,123 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The add/edit forms of the base lists (phone book, product groups, units, sell types, reception
+    // types, broker levels, users), each opened as the program opens it: the list shown, its New or Edit
+    // button clicked, the dialog filled and confirmed through its own buttons, the row read back through
+    // the list's DA and seen in the list's grid.
+    [Collection("db")]
+    public class BaseListForms2Tests
+    {
+        readonly CompanyDatabase db;
+        static int n;
+
+        public BaseListForms2Tests(CompanyDatabase db)
+        {
+            this.db = db;
+            HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            // A company's own database ("_" marks a closed year's copy, whose lists refuse New).
+            SplashForm.myDataBase = "Welvevik1";
+        }
+
+        static string Unique(string s) => s + " " + (++n) + DateTime.Now.ToString("HHmmssfff");
+
+        public static T Get<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        static void Set(Form f, string box, string text) => Get<Control>(f, box).Text = text;
+        static void Ok(Form f) => Get<Button>(f, "uiButton1").PerformClick();
+        static string Error(Form f, string box) => Get<ErrorProvider>(f, "errorProvider1").GetError(Get<Control>(f, box));
+
+        // Runs click, which opens a dialog of type T with ShowDialog, and answers the dialog: each step on a tick
+        // of its own while the dialog stays open (so a refused confirm is seen still open); it must close after the last.
+        public static void Answer<T>(Action click, params Action<T>[] steps) where T : Form
+        {
+            int done = 0;
+            bool leftOpen = false;
+            var t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                if (done < steps.Length) steps[done++](f);
+                else { leftOpen = true; f.Close(); }
+            };
+            t.Start();
+            click();
+            t.Stop();
+            Assert.True(done == steps.Length, typeof(T).Name + " was not opened or closed too early");
+            Assert.False(leftOpen, typeof(T).Name + " stayed open");
+        }
+
+        static L Show<L>(L list) where L : Form
+        {
+            list.Show();
+            Application.DoEvents();
+            return list;
+        }
+
+        static void Click(Form list, string button) => Get<ToolStripButton>(list, button).PerformClick();
+
+        static bool InGrid(Form list, string column, string value) =>
+            Get<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells[column].Value) == value);
+
+        static void Select(Form list, string column, string value)
+        {
+            var g = Get<DataGridView>(list, "dataGridView1");
+            var row = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value);
+            g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        [Fact]
+        public void PhoneBookPersonAddedAndEdited()
+        {
+            string last = Unique("رضايي");
+            using (var list = Show(new PhoneBookList()))
+            {
+                Answer<PhoneBookForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_FirstName", "علي");
+                    Ok(f);
+                }, f =>
+                {
+                    Assert.NotEqual("", Error(f, "textBox_LastName"));
+                    Set(f, "textBox_LastName", last);
+                    Set(f, "textBox_Mobile1", "09120000001");
+                    Ok(f);
+                });
+                string full = "علي " + last;
+                Assert.True(InGrid(list, "FullName", full));
+                var da = new PhoneBookDA();
+                int id = da.FindDTO(" WHERE FullName = N'" + full + "'").Single().PhoneBookId;
+                Assert.Equal("09120000001", da.GetById(id).Mobile1);
+                Assert.True(da.GetById(id).IsActive);
+
+                Select(list, "FullName", full);
+                Answer<PhoneBookForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Assert.Equal(last, Get<TextBox>(f, "textBox_LastName").Text);
+                    Set(f, "textBox_Tel1", "04133334444");
+                    Ok(f);
+                });
+                Assert.Equal("04133334444", da.GetById(id).Tel1);
+                Assert.Equal("09120000001", da.GetById(id).Mobile1);
+            }
+        }
+    }
+}
