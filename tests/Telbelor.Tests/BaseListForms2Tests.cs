@@ -119,5 +119,55 @@ namespace Telbelor.Tests
                 Assert.Equal("09120000001", da.GetById(id).Mobile1);
             }
         }
+
+        static void SaveAndClose(Form f) => Get<Button>(f, "uiButton2").PerformClick();
+
+        // The main group through its list, then a sub group under it through the sub group list: the code is
+        // prefilled with the next free one, an empty name is refused, an edit renames.
+        [Fact]
+        public void ProductGroupsAddedAndEdited()
+        {
+            string main = Unique("لبنيات"), sub = Unique("ماست");
+            var mainDA = new ProductMainGroupDA();
+            using (var list = Show(new ProductMainGroupList()))
+            {
+                Answer<ProductMainGroupForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Assert.Equal(mainDA.RetMaxProductMainGroupCode(), Get<TextBox>(f, "textBox_ProductMainGroupCode").Text);
+                    SaveAndClose(f);
+                }, f =>
+                {
+                    Assert.NotEqual("", Error(f, "textBox_ProductMainGroupName"));
+                    Set(f, "textBox_ProductMainGroupName", main);
+                    SaveAndClose(f);
+                });
+                Assert.True(InGrid(list, "ProductMainGroupName", main));
+                Select(list, "ProductMainGroupName", main);
+                Answer<ProductMainGroupForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_ProductMainGroupName", main + " 2");
+                    SaveAndClose(f);
+                });
+            }
+            var m = mainDA.FindDTO("").Single(g => g.ProductMainGroupName == main + " 2");
+            using (var list = Show(new ProductSubGroupList(mainDA.GetById(m.ProductMainGroupId))))
+            {
+                Answer<ProductSubGroupForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_ProductSubGroupName", sub);
+                    SaveAndClose(f);
+                });
+                Assert.True(InGrid(list, "ProductSubGroupName", sub));
+                Select(list, "ProductSubGroupName", sub);
+                Answer<ProductSubGroupForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_ProductSubGroupName", sub + " 2");
+                    SaveAndClose(f);
+                });
+                Assert.True(InGrid(list, "ProductSubGroupName", sub + " 2"));
+            }
+            var s = new ProductSubGroupDA().FindDTOAll("").Single(g => g.ProductSubGroupName == sub + " 2");
+            Assert.Equal(m.ProductMainGroupId, new ProductSubGroupDA().GetById(s.ProductSubGroupId).ProductMainGroupId);
+        }
     }
 }
