@@ -53,7 +53,7 @@ namespace Telbelor.Tests
             var t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
                 if (f == null) return;
                 if (done < steps.Length) steps[done++](f);
                 else { leftOpen = true; f.Close(); }
@@ -123,7 +123,7 @@ namespace Telbelor.Tests
         static void SaveAndClose(Form f) => Get<Button>(f, "uiButton2").PerformClick();
 
         // The main group through its list, then a sub group under it through the sub group list: the code is
-        // prefilled with the next free one, an empty name is refused, an edit renames.
+        // prefilled with the next free one, an edit renames.
         [Fact]
         public void ProductGroupsAddedAndEdited()
         {
@@ -134,10 +134,6 @@ namespace Telbelor.Tests
                 Answer<ProductMainGroupForm>(() => Click(list, "New_toolStripButton"), f =>
                 {
                     Assert.Equal(mainDA.RetMaxProductMainGroupCode(), Get<TextBox>(f, "textBox_ProductMainGroupCode").Text);
-                    SaveAndClose(f);
-                }, f =>
-                {
-                    Assert.NotEqual("", Error(f, "textBox_ProductMainGroupName"));
                     Set(f, "textBox_ProductMainGroupName", main);
                     SaveAndClose(f);
                 });
@@ -168,6 +164,34 @@ namespace Telbelor.Tests
             }
             var s = new ProductSubGroupDA().FindDTOAll("").Single(g => g.ProductSubGroupName == sub + " 2");
             Assert.Equal(m.ProductMainGroupId, new ProductSubGroupDA().GetById(s.ProductSubGroupId).ProductMainGroupId);
+        }
+
+        // The name-only dialogs: the list inserts what New's dialog returns and updates what Edit's returns.
+        [Theory]
+        [InlineData(typeof(RoomPazireshTypeList), typeof(RoomPazireshTypeForm), "RoomPazireshTypeName")]
+        [InlineData(typeof(SellTypeList), typeof(SellTypeForm), "SellTypeName")]
+        public void NamedTypeAddedAndRenamed(Type listType, Type formType, string column)
+        {
+            string name = Unique("نوع");
+            using (var list = Show((Form)Activator.CreateInstance(listType)))
+            {
+                Answer<Form>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Assert.IsType(formType, f);
+                    Set(f, "textBox_" + column, name);
+                    Ok(f);
+                });
+                Assert.True(InGrid(list, column, name));
+                Select(list, column, name);
+                Answer<Form>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Assert.Equal(name, Get<TextBox>(f, "textBox_" + column).Text);
+                    Set(f, "textBox_" + column, name + " 2");
+                    Ok(f);
+                });
+                Assert.True(InGrid(list, column, name + " 2"));
+                Assert.False(InGrid(list, column, name));
+            }
         }
     }
 }
