@@ -193,5 +193,29 @@ namespace Telbelor.Tests
                 Assert.False(InGrid(list, column, name));
             }
         }
+
+        // UOMForm saves through UOMDA's Insert and Update and reloads UOMList's grid.
+        [Fact]
+        public void UnitAddedAndRenamed()
+        {
+            string name = Unique("كارتن");
+            using (var list = Show(new UOMList()))
+            {
+                Answer<UOMForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_UOMName", name);
+                    SaveAndClose(f);
+                });
+                Assert.True(InGrid(list, "UOMName", name));
+                Select(list, "UOMName", name);
+                Answer<UOMForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_UOMName", name + " 2");
+                    SaveAndClose(f);
+                });
+                Assert.True(InGrid(list, "UOMName", name + " 2"));
+            }
+            Assert.Single(new UOMDA().FindDTO("").Where(u => u.UOMName.StartsWith(name)), u => u.UOMName == name + " 2");
+        }
     }
 }

@@ -81,6 +81,57 @@ namespace Telbelor.DA
             return List;
         }
 
+        /// <summary>Adds the unit and returns its new UOMId (0 when the insert failed).</summary>
+        public int Insert(UOMData UOM_Data)
+        {
+            int UOMId = 0;
+            using (SqlConnection Conn = new SqlConnection(_ConSTR))
+            using (SqlCommand Cmd = new SqlCommand("Insert Into UOM (UOMName) Values (@UOMName) select scope_identity() as UOMId", Conn))
+            {
+                Cmd.Parameters.AddWithValue("@UOMName", UOM_Data.UOMName);
+                try
+                {
+                    Conn.Open();
+                    UOMId = Convert.ToInt32(Cmd.ExecuteScalar());
+                }
+                catch (Exception ex)
+                {
+                    UOMId = 0;
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                }
+            }
+            return UOMId;
+        }
+
+        /// <summary>
+        /// Renames the unit. NetWorkCode is -1 when another user deleted it (nothing is written),
+        /// else 0; the UOM table has no row version to compare.
+        /// </summary>
+        public void Update(UOMData UOM_Data, out int NetWorkCode)
+        {
+            NetWorkCode = 0;
+            if (GetById(UOM_Data.UOMId) == null)
+            {
+                NetWorkCode = -1;
+                return;
+            }
+            using (SqlConnection Conn = new SqlConnection(_ConSTR))
+            using (SqlCommand Cmd = new SqlCommand("Update UOM set UOMName=@UOMName where UOMId=@UOMId", Conn))
+            {
+                Cmd.Parameters.AddWithValue("@UOMName", UOM_Data.UOMName);
+                Cmd.Parameters.AddWithValue("@UOMId", UOM_Data.UOMId);
+                try
+                {
+                    Conn.Open();
+                    Cmd.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                }
+            }
+        }
+
         /// <summary>Deletes the unit only when no product, product unit or invoice row uses it.</summary>
         public bool Delete(int UOMId)
         {
