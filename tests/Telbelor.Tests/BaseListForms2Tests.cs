@@ -217,5 +217,32 @@ namespace Telbelor.Tests
             }
             Assert.Single(new UOMDA().FindDTO("").Where(u => u.UOMName.StartsWith(name)), u => u.UOMName == name + " 2");
         }
+
+        // A broker at the top, then a broker under it: the list shows the upper broker, and the DA's walk up the
+        // tree finds it.
+        [Fact]
+        public void BrokerLevelsPlacedInTheTree()
+        {
+            string top = Unique("واسطه"), under = Unique("واسطه");
+            int Broker(string name) => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, Vaseteh, IsActive) VALUES (@p0, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "9" + n + DateTime.Now.ToString("mmssfff"), name);
+            int topId = Broker(top), underId = Broker(under);
+            void Place(Form list, int broker, int parent, string level) =>
+                Answer<VasetehLevelForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_LevelName", level);
+                    Get<ComboBox>(f, "comboBox_Vaseteh").SelectedValue = broker;
+                    Get<ComboBox>(f, "comboBox_ParentVaseteh").SelectedValue = parent;
+                    Ok(f);
+                });
+            using (var list = Show(new VasetehLevelList()))
+            {
+                Place(list, topId, 0, "سطح 1");
+                Place(list, underId, topId, "سطح 2");
+                var rows = Get<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>();
+                Assert.Equal(top, rows.Single(r => (string)r.Cells["VasetehName"].Value == top).Cells["ParentVasetehName"].Value);
+                Assert.Equal(top, rows.Single(r => (string)r.Cells["VasetehName"].Value == under).Cells["ParentVasetehName"].Value);
+            }
+            Assert.Equal(new[] { topId }, new VasetehLevelDA().FindParentVasetehLevelIdUpToRootList(underId));
+        }
     }
 }
