@@ -244,5 +244,34 @@ namespace Telbelor.Tests
             }
             Assert.Equal(new[] { topId }, new VasetehLevelDA().FindParentVasetehLevelIdUpToRootList(underId));
         }
+
+        // The SMS numbers of the security settings page (shown once SMS is on): its New and Edit buttons open MobileNumberForm and save what it returns.
+        [Fact]
+        public void SmsNumberAddedAndEdited()
+        {
+            string note = Unique("مدير");
+            var page = new Security_UserControl();
+            using (var host = Show(new Form { Controls = { page } }))
+            {
+                Get<CheckBox>(page, "checkBox_SendSMS").Checked = true;
+                var grid = Get<DataGridView>(page, "dataGridView_MobileNumber");
+                Answer<MobileNumberForm>(() => Get<Button>(page, "button_NewMobile").PerformClick(), f =>
+                {
+                    Set(f, "textBox_MobileNumber", "09141112233");
+                    Set(f, "textBox_Description", note);
+                    Ok(f);
+                });
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Description"].Value == note);
+                Assert.Equal("09141112233", row.Cells["MobileNumber"].Value);
+                grid.CurrentCell = row.Cells["MobileNumber"];
+                Answer<MobileNumberForm>(() => Get<Button>(page, "button_EditMobile").PerformClick(), f =>
+                {
+                    Set(f, "textBox_MobileNumber", "09141112244");
+                    Ok(f);
+                });
+                int id = (int)grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Description"].Value == note).Cells["MobileNumberId"].Value;
+                Assert.Equal("09141112244", new MobileNumberDA().GetById(id).MobileNumber);
+            }
+        }
     }
 }
