@@ -273,5 +273,31 @@ namespace Telbelor.Tests
                 Assert.Equal("09141112244", new MobileNumberDA().GetById(id).MobileNumber);
             }
         }
+
+        // ProductForm's New among the product's other codes: the code ProductCodeForm returns is stored for the
+        // product in its store, with the product's own code as the original.
+        [Fact]
+        public void ProductOtherCodeAdded()
+        {
+            string code = "8" + DateTime.Now.ToString("HHmmssfff");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("چاي"), SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            int id = new ProductDA().GetByCode(code).ProductId;
+            using (var form = Show(new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, id), false)))
+            {
+                // The button sits on a tab page that is not shown: its Click handler is called as the click calls it.
+                Answer<ProductCodeForm>(() => typeof(ProductForm).GetMethod("button7_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }), f =>
+                {
+                    Set(f, "textBox_ProductCode", code + "1");
+                    Ok(f);
+                });
+                Assert.Contains(Get<DataGridView>(form, "dataGridView2").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["ProductCode"].Value) == code + "1");
+            }
+            var c = new ProductCodeDA().GetByCode(code + "1");
+            Assert.Equal(id, c.ProductId);
+            Assert.Equal(anbar, c.AnbarId);
+            Assert.Equal(code, db.Scalar("SELECT OriginalProductCode FROM ProductCodes WHERE ProductCodeId = @p0", c.ProductCodeId));
+        }
     }
 }
