@@ -53,7 +53,8 @@ namespace Telbelor.Tests
             var t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
+                // Message boxes are left to CompanyDatabase's closer.
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal && x.GetType().Name != "MessageBoxForm");
                 if (f == null) return;
                 if (done < steps.Length) steps[done++](f);
                 else { leftOpen = true; f.Close(); }
@@ -298,6 +299,58 @@ namespace Telbelor.Tests
             Assert.Equal(id, c.ProductId);
             Assert.Equal(anbar, c.AnbarId);
             Assert.Equal(code, db.Scalar("SELECT OriginalProductCode FROM ProductCodes WHERE ProductCodeId = @p0", c.ProductCodeId));
+        }
+
+        static void Allow(Form f, string permission, bool allowed) =>
+            Get<DataGridView>(f, "dataGridView_Access").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PermissionName"].Value == permission).Cells["Allowed"].Value = allowed;
+
+        // A supervisor added with one access level; editing a supervisor asks for its password first (a wrong one
+        // opens nothing), then its access is changed. UserDA keeps the password encrypted and reads it back as typed.
+        [Fact]
+        public void UserAddedAndSupervisorEditedAfterItsPassword()
+        {
+            string name = Unique("صندوقدار");
+            var da = new UserDA();
+            using (var list = Show(new UserList(false)))
+            {
+                Answer<UserForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_UserName", name);
+                    Set(f, "textBox_UserPassword", "رمز-9");
+                    Set(f, "textBox_RepeatPassword", "رمز-9");
+                    Get<CheckBox>(f, "checkBox_SuperVisor").Checked = true;
+                    Allow(f, "NewCustomer", true);
+                    Ok(f);
+                });
+                Assert.True(InGrid(list, "UserName", name));
+                int id = da.FindDTO("").Single(u => u.UserName == name).UserId;
+                var u1 = da.GetById(id);
+                Assert.Equal("رمز-9", u1.UserPassword);
+                Assert.NotEqual("رمز-9", db.Scalar("SELECT UserPassword FROM Users WHERE UserId = @p0", id));
+                Assert.True(u1.SuperVisor && u1.IsActive && u1.NewCustomer && !u1.EditCustomer);
+
+                Select(list, "UserName", name);
+                Answer<Form>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Assert.IsType<UserPasswordVerifingForm>(f);
+                    Set(f, "textBox_Password", "رمز-8");
+                    Ok(f);
+                });
+                Answer<Form>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_Password", "رمز-9");
+                    Ok(f);
+                }, f =>
+                {
+                    Assert.Equal(name, Get<TextBox>((UserForm)f, "textBox_UserName").Text);
+                    Allow(f, "NewCustomer", false);
+                    Allow(f, "EditCustomer", true);
+                    Ok(f);
+                });
+                var u2 = da.GetById(id);
+                Assert.True(!u2.NewCustomer && u2.EditCustomer && u2.SuperVisor);
+                Assert.Equal("رمز-9", u2.UserPassword);
+            }
         }
     }
 }
