@@ -11,9 +11,9 @@ using Xunit;
 namespace Telbelor.Tests
 {
     // The add/edit forms of the base lists (phone book, product groups, units, sell types, reception
-    // types, broker levels, users), each opened as the program opens it: the list shown, its New or Edit
-    // button clicked, the dialog filled and confirmed through its own buttons, the row read back through
-    // the list's DA and seen in the list's grid.
+    // types, broker levels, users) and of the settings page's SMS numbers and a product's other codes, each
+    // opened as the program opens it: the list (or page) shown, its New or Edit button clicked, the dialog
+    // filled and confirmed through its own buttons, the row read back through the DA and seen in the grid.
     [Collection("db")]
     public class BaseListForms2Tests
     {
@@ -105,7 +105,7 @@ namespace Telbelor.Tests
                 string full = "علي " + last;
                 Assert.True(InGrid(list, "FullName", full));
                 var da = new PhoneBookDA();
-                int id = da.FindDTO(" WHERE FullName = N'" + full + "'").Single().PhoneBookId;
+                int id = da.FindDTO("").Single(p => p.FullName == full).PhoneBookId;
                 Assert.Equal("09120000001", da.GetById(id).Mobile1);
                 Assert.True(da.GetById(id).IsActive);
 
