@@ -6913,15 +6913,15 @@ INSERT INTO dbo.ProductMainGroup (ProductMainGroupCode, ProductMainGroupName) VA
 INSERT INTO dbo.ProductSubGroup (ProductSubGroupCode, ProductSubGroupName, ProductMainGroupId) VALUES (N'1', N'گروه 1', 1)
 GO
 -- Chart of accounts: the Col accounts the code looks up by code (sarfaslType 1 Col, 2 Moien, 3 Tafzili).
-INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType)
-SELECT c, N'حساب ' + c, c, '', '', 1 FROM (SELECT '101' AS c UNION ALL SELECT '102' UNION ALL SELECT '103' UNION ALL SELECT '104' UNION ALL SELECT '106'
+INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType, Eccense_GroupId, GroupsId, ExpenseCenterId, Mandeh, Description)
+SELECT c, N'حساب ' + c, c, '', '', 1, 0, 0, 0, 0, '' FROM (SELECT '101' AS c UNION ALL SELECT '102' UNION ALL SELECT '103' UNION ALL SELECT '104' UNION ALL SELECT '106'
   UNION ALL SELECT '107' UNION ALL SELECT '401' UNION ALL SELECT '402' UNION ALL SELECT '404' UNION ALL SELECT '503' UNION ALL SELECT '506'
   UNION ALL SELECT '601' UNION ALL SELECT '701' UNION ALL SELECT '801' UNION ALL SELECT '802' UNION ALL SELECT '803' UNION ALL SELECT '901'
   UNION ALL SELECT '902' UNION ALL SELECT '903') AS x
-INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType) VALUES ('1030001', N'حساب 1030001', '103', '0001', '', 2)
+INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType, Eccense_GroupId, GroupsId, ExpenseCenterId, Mandeh, Description) VALUES ('1030001', N'حساب 1030001', '103', '0001', '', 2, 0, 0, 0, 0, '')
 -- The Moien accounts a product falls back on when it names none (ProductDA.GetById: sale, purchase, their returns, waste),
 -- the cash account 1010001 (InvoiceForm, AutoMaliForm) and 9030001 (AmaliateKhasSandoghOfPakhshForm).
-INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType)
-SELECT c, N'حساب ' + c, LEFT(c, 3), RIGHT(c, 4), '', 2 FROM (SELECT '9010001' AS c UNION ALL SELECT '8010001' UNION ALL SELECT '9020001'
+INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType, Eccense_GroupId, GroupsId, ExpenseCenterId, Mandeh, Description)
+SELECT c, N'حساب ' + c, LEFT(c, 3), RIGHT(c, 4), '', 2, 0, 0, 0, 0, '' FROM (SELECT '9010001' AS c UNION ALL SELECT '8010001' UNION ALL SELECT '9020001'
   UNION ALL SELECT '8020001' UNION ALL SELECT '6010006' UNION ALL SELECT '1010001' UNION ALL SELECT '9030001') AS x
 GO

@@ -504,13 +504,13 @@ namespace Telbelor.DA
 
                                 sarfaslDTO.GroupsId = Convert.ToInt32(DReader["GroupsId"].ToString());
                                 sarfaslDTO.ExpenseCenterId = Convert.ToInt32(DReader["ExpenseCenterId"].ToString());
-                                sarfaslDTO.expenseCenterName = DReader["expenseCenterName"].ToString();
+                                sarfaslDTO.ExpenseCenterName = DReader["expenseCenterName"].ToString();
 
                                 sarfaslDTO.SarfaslCode = DReader["SarfaslCode"].ToString();
                                 sarfaslDTO.SarfaslName = DReader["SarfaslName"].ToString();
                                 sarfaslDTO.Eccense_GroupName = DReader["Eccense_GroupName"].ToString();
-                                sarfaslDTO.groupsName = DReader["groupsName"].ToString();
-                                sarfaslDTO.Sum_mandeh= Convert.ToDecimal(DReader["Sum_mandeh"].ToString()); ;
+                                sarfaslDTO.GroupsName = DReader["groupsName"].ToString();
+                                sarfaslDTO.sum_mandeh= Convert.ToDecimal(DReader["Sum_mandeh"].ToString()); ;
                                 sarfaslDTO.Tashkhis = DReader["Tashkhis"].ToString();
                                 
                                 _Table.Add(sarfaslDTO);
@@ -551,12 +551,12 @@ namespace Telbelor.DA
 
                 sarfaslDTO.GroupsId = Convert.ToInt32(reader["GroupsId"].ToString());
                 sarfaslDTO.ExpenseCenterId = Convert.ToInt32(reader["ExpenseCenterId"].ToString());
-                sarfaslDTO.expenseCenterName = reader["expenseCenterName"].ToString();
+                sarfaslDTO.ExpenseCenterName = reader["expenseCenterName"].ToString();
 
                 sarfaslDTO.SarfaslCode = reader["SarfaslCode"].ToString();
                 sarfaslDTO.SarfaslName = reader["SarfaslName"].ToString();
                 sarfaslDTO.Eccense_GroupName = reader["Eccense_GroupName"].ToString();
-                sarfaslDTO.groupsName = reader["groupsName"].ToString();
+                sarfaslDTO.GroupsName = reader["groupsName"].ToString();
                 _Table.Add(sarfaslDTO);
             }
             reader.Close();

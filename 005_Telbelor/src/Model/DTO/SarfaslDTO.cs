@@ -21,7 +21,7 @@ namespace Telbelor.Model.DTO
         private string _Eccense_GroupName;
         private string _groupsName;
         /// <summary>
-        /// Sum_mandeh is 0 until set. Tashkhis is a free string and is not checked here.
+        /// sum_mandeh is 0 until set. Tashkhis is a free string and is not checked here.
         /// </summary>
         private decimal _Sum_mandeh;
         private string _Tashkhis;
@@ -30,12 +30,12 @@ namespace Telbelor.Model.DTO
         public int Eccense_GroupId { get { return _Eccense_GroupId; } set { _Eccense_GroupId = value; } }
         public int GroupsId { get { return _GroupsId; } set { _GroupsId = value; } }
         public int ExpenseCenterId { get { return _ExpenseCenterId; } set { _ExpenseCenterId = value; } }
-        public string expenseCenterName { get { return _expenseCenterName; } set { _expenseCenterName = value; } }
+        public string ExpenseCenterName { get { return _expenseCenterName; } set { _expenseCenterName = value; } }
         public string SarfaslCode { get { return _SarfaslCode; } set { _SarfaslCode = value; } }
         public string SarfaslName { get { return _SarfaslName; } set { _SarfaslName = value; } }
         public string Eccense_GroupName { get { return _Eccense_GroupName; } set { _Eccense_GroupName = value; } }
-        public string groupsName { get { return _groupsName; } set { _groupsName = value; } }
-        public decimal Sum_mandeh { get { return _Sum_mandeh; } set { _Sum_mandeh = value; } }
+        public string GroupsName { get { return _groupsName; } set { _groupsName = value; } }
+        public decimal sum_mandeh { get { return _Sum_mandeh; } set { _Sum_mandeh = value; } }
         public string Tashkhis { get { return _Tashkhis; } set { _Tashkhis = value; } }
     }
 }
