@@ -36,13 +36,14 @@ namespace Telbelor.Tests
         static void Click(object o, string name) => ((dynamic)Member(o, name)).PerformClick();
         static void Set(Form f, string box, string text) => M<Control>(f, box).Text = text;
 
-        // Runs `fill` on the dialog of type T once its caller has shown it (the caller waits in ShowDialog).
-        static void OnDialog<T>(Action<T> fill) where T : Form
+        // Runs `fill` on the first shown dialog that `which` picks, once its caller has shown it (the caller waits in
+        // ShowDialog).
+        static void OnDialog(Func<Form, bool> which, Action<Form> fill)
         {
             var t = new Timer { Interval = 50 };
             t.Tick += delegate
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && which(x));
                 if (f == null) return;
                 t.Stop();
                 t.Dispose();
@@ -50,12 +51,22 @@ namespace Telbelor.Tests
             };
             t.Start();
         }
+        static void OnDialog<T>(Action<T> fill) where T : Form => OnDialog(f => f is T, f => fill((T)f));
+        // Answers the next message box (a question) with the button of `answer`.
+        static void Answer(DialogResult answer) =>
+            OnDialog(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = answer);
 
         static string FreeColCode()
         {
             var da = new SarfaslDA();
             for (int c = 999; ; c--)
                 if (da.GetColNameByCode(c.ToString()) == "") return c.ToString();
+        }
+
+        static string NewAccount(string col, string moien = "", string tafzili = "", string description = "")
+        {
+            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "حساب " + col + moien + tafzili, SarfaslCode = col + moien + tafzili, Col_Code = col, Moien_Code = moien, Tafzili_Code = tafzili, Description = description, CanDelete = true });
+            return col + moien + tafzili;
         }
 
         static SarfaslList OpenChart()
@@ -94,7 +105,7 @@ namespace Telbelor.Tests
             Assert.Equal("هزينه هاي آزمون", da.GetColNameByCode(col));
             Assert.Contains(M<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["SarfaslCode"].Value == col);
 
-            da.Insert(new SarfaslDATA { SarfaslName = "معين آزمون", SarfaslCode = col + "0001", Col_Code = col, Moien_Code = "0001", Tafzili_Code = "", Description = "", CanDelete = true });
+            NewAccount(col, "0001");
             list.Close();
             list = OpenChart();
             Select(list, col + "0001");
@@ -105,6 +116,68 @@ namespace Telbelor.Tests
             });
             M<ToolStripMenuItem>(list, "Tafzili").PerformClick();
             Assert.Equal("تفضيلي آزمون", da.GetTafziliNameByCode(col, "0001", "0001"));
+            list.Close();
+        }
+    
+        // The chart's "rename an account" (SarfaslNameEditForm) and "free an account" (AzadsaziSarfaslForm: the
+        // owner's id in Description cleared after the question is answered yes).
+        [Fact]
+        public void ChartRenamesAndFreesAnAccount()
+        {
+            string col = FreeColCode();
+            string code = NewAccount(col, "0001", "0001", "77");
+            NewAccount(col);
+            var list = OpenChart();
+            Select(list, col);
+            OnDialog<SarfaslNameEditForm>(f =>
+            {
+                Set(f, "textBox_NewName", "بانك آزمون");
+                Click(f, "uiButton1");
+            });
+            M<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer1").PerformClick();
+            var da = new SarfaslDA();
+            Assert.Equal("بانك آزمون", da.GetColNameByCode(col));
+
+            OnDialog<AzadsaziSarfaslForm>(f =>
+            {
+                Set(f, "textBox_SarfaslCode", code);
+                Answer(DialogResult.OK);
+                Click(f, "uiButton1");
+            });
+            M<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer2").PerformClick();
+            Assert.Equal("", da.GetSarfaslByCode(code).Description);
+            list.Close();
+        }
+
+        // The chart's monthly report of an account (SarfaslTajmieeForm): a year and a month picked, the month's sums
+        // shown in the report's preview.
+        [Fact]
+        public void ChartMonthlyReportOfAnAccount()
+        {
+            string col = FreeColCode();
+            NewAccount(col);
+            // A line of the opening voucher (2000-01-01, 1378/10/11).
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (1, @p0, '', '', 250000, 0, '')", col);
+            var list = OpenChart();
+            Select(list, col);
+            System.Data.DataTable shown = null;
+            OnDialog<SarfaslTajmieeForm>(f =>
+            {
+                Set(f, "textBox_Year", "1378");
+                M<CheckedListBox>(f, "checkedListBox_Month").SetItemChecked(9, true);
+                OnDialog<Telbelor.WinUI.Forms.CrystalForm.SarfaslTajmieePreviewForm>(p =>
+                {
+                    var viewer = M<CrystalDecisions.Windows.Forms.CrystalReportViewer>(p, "crystalReportViewer1");
+                    shown = ((System.Data.DataSet)((CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.ReportSource).DataSource).Tables["SarfaslTajmieeDT"];
+                    p.Close();
+                    f.Close();
+                });
+                Click(f, "uiButton1");
+            });
+            M<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer4").PerformClick();
+            Assert.Equal(1, shown.Rows.Count);
+            Assert.Equal("دی ", shown.Rows[0]["Title"]);
+            Assert.Equal(250000m, shown.Rows[0]["Bed"]);
             list.Close();
         }
     }
