@@ -1,12 +1,32 @@
+using System;
 using System.Windows.Forms;
 
 namespace Telbelor.WinUI.Forms
 {
     /// <summary>
-    /// Written from its callers (AmaliateKhasSandoghOfPakhshForm.cs, AndroidGetFromCustomerList.cs, CheckDA.cs, ManualSanadForm.3.cs, SanadDA.cs, SetSharjOfCustomerByRFID.cs, TahatorSabtSanadForm.cs): the constructors and members they use.
+    /// Tells the user that a voucher was saved and under which number ("12" or "12/3"). Some
+    /// callers (CheckDA) show it before they commit the voucher's transaction, so it reads
+    /// nothing from the database.
     /// </summary>
-    public class SabtSanadForm : Form
+    public partial class SabtSanadForm : BaseForm1
     {
-        public SabtSanadForm(int p0, string p1) { }
+        public SabtSanadForm(int SanadId, string SanadNumber)
+        {
+            InitializeComponent();
+            this.Text = "ثبت سند حسابداری";
+            label_SanadNumber.Text = SanadNumber;
+        }
+
+        private void SabtSanadForm_Load(object sender, EventArgs e)
+        {
+            toolStrip1.Visible = false;
+            this.Height -= toolStrip1.Height;
+            uiButton1.Select();
+        }
+
+        private void uiButton1_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
     }
 }
