@@ -180,5 +180,80 @@ namespace Telbelor.Tests
             Assert.Equal(250000m, shown.Rows[0]["Bed"]);
             list.Close();
         }
+    
+        static SanadList OpenVouchers()
+        {
+            var list = new SanadList();
+            list.Show();
+            Application.DoEvents();
+            return list;
+        }
+
+        int NewVoucher(string date, bool permanent, int number = 900)
+        {
+            string comment = "سند آزمون " + Guid.NewGuid();
+            db.Scalar("INSERT INTO Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, UserId, StatusId, SanadType, SanadTime, VasetehId, AtfNumber) VALUES (@p0, 0, @p1, @p2, @p3, 1, 1, 0, N'10:00', 0, 0)", number, DateTime.Parse(date), comment, permanent);
+            return (int)db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment);
+        }
+
+        // SanadList's "edit the opening voucher's date" (EditSanadEftetahiyehDateForm): the new Persian date read
+        // back from the opening voucher.
+        [Fact]
+        public void OpeningVoucherDateChanged()
+        {
+            var list = OpenVouchers();
+            OnDialog<EditSanadEftetahiyehDateForm>(f =>
+            {
+                Set(f, "maskedEditBox_NewDate", "1378/10/01");
+                Click(f, "uiButton1");
+            });
+            M<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer1").PerformClick();
+            Assert.Equal(new DateTime(1999, 12, 22), (DateTime)db.Scalar("SELECT SanadDate FROM Sanad WHERE SanadNumber1 = 1"));
+            list.Close();
+        }
+
+        // SanadList's "temporary vouchers to permanent" up to a date, and back from a date on
+        // (TabdilAsnadDaem_MovaghatForm).
+        [Fact]
+        public void VouchersMadePermanentAndTemporary()
+        {
+            int before = NewVoucher("2000-01-05", false), after = NewVoucher("2000-01-20", false);
+            var list = OpenVouchers();
+            Func<int, object> permanent = id => db.Scalar("SELECT End_Save FROM Sanad WHERE SanadId = @p0", id);
+            OnDialog<TabdilAsnadDaem_MovaghatForm>(f =>
+            {
+                Set(f, "maskedEditBox_Date", "1378/10/20");
+                Answer(DialogResult.OK);
+                Click(f, "uiButton1");
+            });
+            M<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer3").PerformClick();
+            Assert.Equal(new object[] { true, false }, new[] { permanent(before), permanent(after) });
+            OnDialog<TabdilAsnadDaem_MovaghatForm>(f =>
+            {
+                Set(f, "maskedEditBox_Date", "1378/10/15");
+                Answer(DialogResult.OK);
+                Click(f, "uiButton1");
+            });
+            M<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer4").PerformClick();
+            Assert.Equal(false, permanent(before));
+            list.Close();
+        }
+
+        // SanadList's "sort the voucher numbers" (SortSanadNumberForm): vouchers numbered again in date order.
+        [Fact]
+        public void VoucherNumbersSortedByDate()
+        {
+            int later = NewVoucher("2000-01-03", false, 50), sooner = NewVoucher("2000-01-02", false, 51);
+            var list = OpenVouchers();
+            OnDialog<SortSanadNumberForm>(f =>
+            {
+                Answer(DialogResult.OK);
+                Click(f, "uiButton1");
+            });
+            M<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer5").PerformClick();
+            Func<int, int> number = id => (int)db.Scalar("SELECT SanadNumber1 FROM Sanad WHERE SanadId = @p0", id);
+            Assert.Equal(number(sooner) + 1, number(later));
+            Assert.Equal(1, number(1));
+        }
     }
 }
