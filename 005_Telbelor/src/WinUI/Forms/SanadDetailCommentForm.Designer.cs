@@ -84,8 +84,6 @@ namespace Telbelor.WinUI.Forms
             // 
             // 
             // 
-            // 
-            // 
             // SanadDetailCommentForm
             // 
             this.AcceptButton = this.uiButton1;
