@@ -255,5 +255,96 @@ namespace Telbelor.Tests
             Assert.Equal(number(sooner) + 1, number(later));
             Assert.Equal(1, number(1));
         }
+    
+        // SanadDetailCommentsList's New (SanadDetailCommentForm): the stock comment of voucher lines saved.
+        [Fact]
+        public void VoucherLineCommentAdded()
+        {
+            var list = new SanadDetailCommentsList();
+            list.Show();
+            OnDialog<SanadDetailCommentForm>(f =>
+            {
+                Set(f, "textBox_Comment", "بابت كرايه حمل");
+                Click(f, "uiButton1");
+            });
+            M<ToolStripButton>(list, "New_toolStripButton").PerformClick();
+            Assert.Equal(1, db.Scalar("SELECT count(*) FROM SanadDetailComments WHERE SanadDetailComment = @p0", "بابت كرايه حمل"));
+            list.Close();
+        }
+
+        // A new voucher dated on a day that has vouchers, with later ones saved: SanadDA asks for its number
+        // (ChangeSanadNumberForm) and gives it the next sub-number of the one picked.
+        [Fact]
+        public void NewVoucherNumberPickedAmongItsDays()
+        {
+            NewVoucher("2001-03-01", false, 700);
+            NewVoucher("2001-03-05", false, 701);
+            OnDialog<ChangeSanadNumberForm>(f =>
+            {
+                var numbers = M<ListBox>(f, "listBox_Numbers");
+                Assert.Contains(700, numbers.Items.Cast<int>());
+                numbers.SelectedItem = 700;
+                Click(f, "uiButton1");
+            });
+            int number1 = 0, number2 = 0;
+            new SanadDA().Calc_Sanad1_Sanad2_ForNew(new DateTime(2001, 3, 1), ref number1, ref number2);
+            Assert.Equal(new[] { 700, 1 }, new[] { number1, number2 });
+        }
+
+        // The account review's detail of a Col account with no Moien accounts (MororeHesabHaSoorateRizForm, as
+        // MorooreHesabhaKolList opens it on a double click): its voucher lines with their running balance.
+        [Fact]
+        public void AccountReviewShowsAnAccountsLines()
+        {
+            string col = FreeColCode();
+            NewAccount(col);
+            int sanad = NewVoucher("2000-02-01", false);
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, @p1, '', '', 300000, 0, N'خريد'), (@p0, @p1, '', '', 0, 120000, N'برگشت')", sanad, col);
+            DataGridView lines = null;
+            OnDialog<MororeHesabHaSoorateRizForm>(f =>
+            {
+                lines = M<DataGridView>(f, "dataGridView1");
+                Assert.Equal("180,000 بد", M<Label>(f, "label_Mandeh").Text);
+                f.Close();
+            });
+            new MororeHesabHaSoorateRizForm(true, "2000-01-01", "2000-12-31", 1, col, "حساب " + col, "", "", "", "").ShowDialog();
+            Assert.Equal(2, lines.RowCount);
+            Assert.Equal(180000m, lines.Rows[1].Cells["Mandeh"].Value);
+        }
+
+        // The ledger's summary (KholaseVaziyateDaftariForm) as HomePage opens it: a Col account's totals.
+        [Fact]
+        public void LedgerSummaryOfColAccounts()
+        {
+            string col = FreeColCode();
+            NewAccount(col);
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (1, @p0, '', '', 0, 40000, '')", col);
+            OnDialog<KholaseVaziyateDaftariForm>(f =>
+            {
+                var rows = (System.Collections.Generic.IList<Telbelor.Model.DTO.KholaseVazeiyateDaftariDTO>)M<DataGridView>(f, "dataGridView1").DataSource;
+                var row = rows.Single(r => r.SarfaslCode == col);
+                Assert.Equal(new object[] { 40000m, 40000m, "بس" }, new object[] { row.SumBes, row.SumMandeh, row.Tashkhis });
+                f.Close();
+            });
+            new KholaseVaziyateDaftariForm().ShowDialog();
+        }
+
+        // CalcMaliatBarAvarezAfzoodehList's "record the tax return" (EzharNamehForm): the return saved and the
+        // period marked as filed.
+        [Fact]
+        public void TaxReturnRecorded()
+        {
+            db.Scalar("INSERT INTO TaxAdvantage (NumberDoreh, YearAmalkard, FaslNumber, FromDate, ToDate, TaxDate, IsTahator, IsTasviyeh) VALUES (7, 1380, 1, '2001-03-21', '2001-06-21', '2001-06-22', 1, 1)");
+            long id = Convert.ToInt64(db.Scalar("SELECT MAX(TaxAdvantageId) FROM TaxAdvantage"));
+            OnDialog<EzharNamehForm>(f =>
+            {
+                Set(f, "textBox_TaslimNumber", "81234");
+                Set(f, "maskedEditBox_TaslimDate", "1380/04/05");
+                Click(f, "uiButton1");
+            });
+            new EzharNamehForm(new TaxAdvantageDA().GetById(id)).ShowDialog();
+            Assert.Equal(81234m, new EzharNamehDA().GetByTaxAdvantageId(id).TaslimNumber);
+            Assert.Equal(true, db.Scalar("SELECT IsEzharNameh FROM TaxAdvantage WHERE TaxAdvantageId = @p0", id));
+        }
     }
 }

@@ -51,11 +51,6 @@ namespace Telbelor.WinUI.Forms
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            if (TaxAdvantage_Data.IsEzharNameh)
-            {
-                MessageBox.Show("برای این دوره قبلا اظهارنامه ثبت شده است");
-                return;
-            }
             foreach (Janus.Windows.GridEX.EditControls.MaskedEditBox box in new[] { maskedEditBox_EzharNamehDate, maskedEditBox_TaslimDate })
             {
                 if (box.Text.Length != 10 || m_CommonDA.ShamsiDateIsTrue(box.Text) == false)
