@@ -346,5 +346,34 @@ namespace Telbelor.Tests
             Assert.Equal(81234m, new EzharNamehDA().GetByTaxAdvantageId(id).TaslimNumber);
             Assert.Equal(true, db.Scalar("SELECT IsEzharNameh FROM TaxAdvantage WHERE TaxAdvantageId = @p0", id));
         }
+
+        // The chart's Edit on a Col account (SarfaslColForm, saved by SarfaslList with its rowversion check) and on
+        // a Tafzili account (SarfaslTafziliForm saves it).
+        [Fact]
+        public void ChartEditsAccounts()
+        {
+            string col = FreeColCode();
+            NewAccount(col);
+            string tafzili = NewAccount(col, "0001", "0001");
+            var list = OpenChart();
+            Select(list, col);
+            OnDialog<SarfaslColForm>(f =>
+            {
+                Assert.False(M<Control>(f, "textBox_ColCode").Enabled);
+                Set(f, "textBox_ColName", "سرمايه");
+                Click(f, "uiButton1");
+            });
+            M<ToolStripButton>(list, "Edit_toolStripButton").PerformClick();
+            Select(list, tafzili);
+            OnDialog<SarfaslTafziliForm>(f =>
+            {
+                Set(f, "textBox_TafziliName", "سرمايه شريك");
+                Click(f, "uiButton1");
+            });
+            M<ToolStripButton>(list, "Edit_toolStripButton").PerformClick();
+            var da = new SarfaslDA();
+            Assert.Equal(new[] { "سرمايه", "سرمايه شريك" }, new[] { da.GetColNameByCode(col), da.GetColNameByCode(tafzili) });
+            list.Close();
+        }
     }
 }
