@@ -52,7 +52,7 @@ namespace Telbelor.Tests
             t.Start();
         }
         static void OnDialog<T>(Action<T> fill) where T : Form => OnDialog(f => f is T, f => fill((T)f));
-        // Answers the next message box (a question) with the button of `answer`.
+        // Answers the next message box (a question) as a click on its `answer` button does.
         static void Answer(DialogResult answer) =>
             OnDialog(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = answer);
 
