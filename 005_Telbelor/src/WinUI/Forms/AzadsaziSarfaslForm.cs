@@ -52,11 +52,6 @@ namespace Telbelor.WinUI.Forms
                 return;
             }
             SarfaslDATA Sarfasl_Data = m_SarfaslDA.GetSarfaslByCode(code);
-            if ((Sarfasl_Data.Description ?? "").Trim() == "")
-            {
-                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nاین سرفصل به طرف حساب ، صندوق یا حساب بانکی متصل نیست", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                return;
-            }
             if (MsgBox.ShowMessage(0, " آیا از آزاد سازی سرفصل " + Sarfasl_Data.SarfaslName + " مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                 return;
             Sarfasl_Data.Description = "";

@@ -60,12 +60,6 @@ namespace Telbelor.WinUI.Forms
             }
             DateTime FromDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text);
             DateTime ToDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text);
-            if (ToDate < FromDate)
-            {
-                MessageBox.Show("تاریخ پایان نباید قبل از تاریخ شروع باشد");
-                maskedEditBox_ToDate.Select();
-                return;
-            }
             int UserId = Convert.ToInt32(comboBox_User.SelectedValue);
 
             Telbelor.WinUI.Forms.DataSet.ChartForoosh_DataSet myDataSet = new Telbelor.WinUI.Forms.DataSet.ChartForoosh_DataSet();
