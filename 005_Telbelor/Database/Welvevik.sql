@@ -3042,16 +3042,16 @@ CREATE TABLE [dbo].[RestInvoiceCommentMenuItem] (
 GO
 
 CREATE TABLE [dbo].[RestInvoiceLocation] (
+  [LocationId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [FewButton] int,
-  [LocationId] int,
   [LocationName] nvarchar(250),
   [myTimeStamp] timestamp
 )
 GO
 
 CREATE TABLE [dbo].[RestShift] (
+  [ShiftId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [myTimeStamp] timestamp,
-  [ShiftId] int,
   [ShiftName] nvarchar(250)
 )
 GO
