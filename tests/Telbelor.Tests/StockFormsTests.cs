@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The forms of products, stock, transfers, production, barcodes and scales, each opened by its caller as the
+    // program opens it, filled and confirmed, and what it saved read back.
+    [Collection("db")]
+    public class StockFormsTests
+    {
+        readonly CompanyDatabase db;
+        public StockFormsTests(CompanyDatabase db)
+        {
+            this.db = db;
+            if (HomePage.CurrentUser_Data == null) HomePage.CurrentUser_Data = new UserDA().GetById(1);
+        }
+
+        static T C<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+        static void Click(Control f, string name) => C<Button>(f, name).PerformClick();
+        static void Tool(Form list, string field) => ((ToolStripItem)typeof(BaseList1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+
+        // Runs act on the first form of type T that opens (a dialog its caller shows), once.
+        static void OnOpen<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                act(f);
+            };
+            t.Start();
+        }
+
+        // Shows a caller and runs body once it is up; what body throws is thrown here.
+        static void Show(Form caller, Action body)
+        {
+            Exception ex = null;
+            caller.Shown += delegate
+            {
+                try { body(); } catch (Exception e) { ex = e; }
+                caller.Close();
+            };
+            caller.ShowDialog();
+            if (ex != null) throw new Exception(ex.Message, ex);
+        }
+
+        static int n;
+        // A store with one product in it (stock 0), as the product form saves them.
+        (int anbar, ProductData p) Product(string name)
+        {
+            string code = "8" + DateTime.Now.ToString("HHmmss") + (++n);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            return (anbar, new ProductDA().GetByCode(code));
+        }
+
+        // AnbarGardaniList's New: a count with no lines is refused; the product's count added and confirmed is saved
+        // with the stock the program holds, and the list shows it with its line.
+        [Fact]
+        public void StockCount()
+        {
+            var (anbar, p) = Product("شكر");
+            var list = new AnbarGardaniList();
+            int id = 0;
+            Show(list, () =>
+            {
+                OnOpen<AnbarGardaniForm>(f =>
+                {
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    C<TextBox>(f, "textBox_ProductCode").Text = p.ProductCode;
+                    C<TextBox>(f, "textBox_Shomaresh").Text = "7";
+                    Click(f, "button_Add");
+                    Click(f, "uiButton1");
+                    id = f.AnbarGardani_Data.AnbarGardaniId;
+                });
+                Tool(list, "New_toolStripButton");
+                Assert.Contains(AnbarGardaniList.dv.Rows.Cast<DataGridViewRow>(), r => (int)r.Cells["AnbarGardaniId"].Value == id);
+            });
+            var a = new AnbarGardaniDA().GetById(id);
+            Assert.False(a.TaeedShodeh);
+            var item = a.TheAnbarGardaniItem.Single();
+            Assert.Equal((anbar, p.ProductId, 0m, 7m), (item.AnbarId, item.ProductId, item.Exist, item.Shomaresh));
+        }
+    }
+}
