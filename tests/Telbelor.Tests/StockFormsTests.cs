@@ -93,5 +93,37 @@ namespace Telbelor.Tests
             var item = a.TheAnbarGardaniItem.Single();
             Assert.Equal((anbar, p.ProductId, 0m, 7m), (item.AnbarId, item.ProductId, item.Exist, item.Shomaresh));
         }
+        // AnbarGardaniList's confirm (Sayer1) of a count whose product was counted 5 above its stock: without a
+        // customer it is refused; with one, a purchase invoice of the 5 is saved, the stock is 5 and the count confirmed.
+        [Fact]
+        public void StockCountConfirmed()
+        {
+            var (anbar, p) = Product("نمك");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) VALUES (N'5201', N'علي', N'رضايي', N'علي رضايي', '', '', '', '103', '0001', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            var count = new AnbarGardaniDATA { SabtDate = DateTime.Today, UserId = 1, Description = "", ExistDate = DateTime.Today };
+            count.TheAnbarGardaniItem.Add(new AnbarGardaniItemDATA { AnbarId = anbar, ProductId = p.ProductId, ProductCode = p.ProductCode, ProductFanniCode = "", Exist = 0, Shomaresh = 5 });
+            int id = new AnbarGardaniDA().Insert(count);
+            var list = new AnbarGardaniList();
+            Show(list, () =>
+            {
+                var row = AnbarGardaniList.dv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["AnbarGardaniId"].Value == id);
+                AnbarGardaniList.dv.CurrentCell = row.Cells[0];
+                OnOpen<AnbarGardaniTaeedForm>(f =>
+                {
+                    var c = C<ComboBox>(f, "comboBox_Customer");
+                    c.SelectedIndex = -1;
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    c.SelectedValue = customer;
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "ToolStripMenuItem_Sayer1");
+            });
+            var a = new AnbarGardaniDA().GetById(id);
+            Assert.True(a.TaeedShodeh);
+            var inv = new InvoiceDA().GetById(a.KharidInvoiceId);
+            Assert.Equal(('K', customer, 5m), (inv.InvoiceType, inv.CustomerId, inv.InvoiceItem.Single().Few));
+            Assert.Equal(5m, (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1", p.ProductId, anbar));
+        }
     }
 }
