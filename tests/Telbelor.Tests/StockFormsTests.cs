@@ -20,13 +20,17 @@ namespace Telbelor.Tests
         {
             this.db = db;
             if (HomePage.CurrentUser_Data == null) HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            // The chosen company's name, as SELDB sets it: a name with "_" is a read-only copy, whose lists offer no New.
+            if (SplashForm.myDataBase == null) SplashForm.myDataBase = "Welvevik1";
         }
 
         static T C<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
         static void Click(Control f, string name) => C<Button>(f, name).PerformClick();
         static void Tool(Form list, string field) => ((ToolStripItem)typeof(BaseList1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
 
-        // Runs act on the first form of type T that opens (a dialog its caller shows), once.
+        static Exception failed;
+        // Runs act on the first form of type T that opens (a dialog its caller shows), once; a failure is kept for
+        // Show and closes the dialog, so the caller goes on.
         static void OnOpen<T>(Action<T> act) where T : Form
         {
             var t = new Timer { Interval = 100 };
@@ -35,22 +39,26 @@ namespace Telbelor.Tests
                 var f = Application.OpenForms.OfType<T>().FirstOrDefault();
                 if (f == null || !f.Visible) return;
                 t.Stop();
-                act(f);
+                try { act(f); } catch (Exception e) { failed = e; }
+                if (!f.IsDisposed && f.Visible) { failed = failed ?? new Exception(typeof(T).Name + " stayed open"); f.Close(); }
             };
             t.Start();
         }
 
-        // Shows a caller and runs body once it is up; what body throws is thrown here.
+        // Shows a caller and runs body once it is up; what body or a dialog it opens throws is thrown here.
         static void Show(Form caller, Action body)
         {
-            Exception ex = null;
+            failed = null;
             caller.Shown += delegate
             {
-                try { body(); } catch (Exception e) { ex = e; }
-                caller.Close();
+                caller.BeginInvoke(new Action(() =>
+                {
+                    try { body(); } catch (Exception e) { failed = failed ?? e; }
+                    caller.Close();
+                }));
             };
             caller.ShowDialog();
-            if (ex != null) throw new Exception(ex.Message, ex);
+            if (failed != null) throw new Exception(failed.Message, failed);
         }
 
         static int n;
@@ -124,6 +132,35 @@ namespace Telbelor.Tests
             var inv = new InvoiceDA().GetById(a.KharidInvoiceId);
             Assert.Equal(('K', customer, 5m), (inv.InvoiceType, inv.CustomerId, inv.InvoiceItem.Single().Few));
             Assert.Equal(5m, (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1", p.ProductId, anbar));
+        }
+        // HavalehAnbarList's New: a transfer into its own source store is refused; 3 of a product moved from its store
+        // to another saves the pair of documents, moves the stock and is listed.
+        [Fact]
+        public void TransferBetweenStores()
+        {
+            var (source, p) = Product("برنج");
+            int dest = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار مقصد " + p.ProductCode, AnbarAddress = "", Description = "" });
+            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, FirstExist) VALUES (@p0, @p1, 0, 0)", dest, p.ProductId);
+            var list = new HavalehAnbarList(false);
+            Show(list, () =>
+            {
+                OnOpen<HavaleBayneAnabarhaForm>(f =>
+                {
+                    C<ComboBox>(f, "comboBox_AnbarSource").SelectedValue = source;
+                    C<ComboBox>(f, "comboBox_AnbarDest").SelectedValue = source;
+                    C<TextBox>(f, "textBox_ProductCode").Text = p.ProductCode;
+                    C<TextBox>(f, "textBox_Few").Text = "3";
+                    Click(f, "button_Add");
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<ComboBox>(f, "comboBox_AnbarDest").SelectedValue = dest;
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "New_toolStripButton");
+                Assert.Contains(HavalehAnbarList.dv.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["AnbarSourceName"].Value == "انبار " + p.ProductCode);
+            });
+            string exist = "SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1";
+            Assert.Equal((-3m, 3m), ((decimal)db.Scalar(exist, p.ProductId, source), (decimal)db.Scalar(exist, p.ProductId, dest)));
         }
     }
 }
