@@ -162,5 +162,25 @@ namespace Telbelor.Tests
             string exist = "SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1";
             Assert.Equal((-3m, 3m), ((decimal)db.Scalar(exist, p.ProductId, source), (decimal)db.Scalar(exist, p.ProductId, dest)));
         }
+        // Product_SerialList (a purchase line's serials)'s New: the serial typed, active, confirmed is saved for the
+        // line's product and store. (The list's own query, ISNULL(bit, 0) = 1, is refused by the SQL Server stand-in,
+        // so it is read back through the DA.)
+        [Fact]
+        public void ProductSerial()
+        {
+            var (anbar, p) = Product("گوشي");
+            var list = new Product_SerialList(0, 0, 'K', anbar, p.ProductId, true, new System.Collections.Generic.List<Product_SerialDATA>());
+            Show(list, () =>
+            {
+                OnOpen<Product_SerialForm>(f =>
+                {
+                    C<TextBox>(f, "textBox_ProductSerial").Text = "SN-" + p.ProductCode;
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "New_toolStripButton");
+            });
+            var s = new Product_SerialDA().FindAllSerialOfProductId(anbar, p.ProductId, "").Single();
+            Assert.Equal(("SN-" + p.ProductCode, true), (s.ProductSerial, s.IsActive));
+        }
     }
 }
