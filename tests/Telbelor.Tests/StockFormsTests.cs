@@ -182,5 +182,31 @@ namespace Telbelor.Tests
             var s = new Product_SerialDA().FindAllSerialOfProductId(anbar, p.ProductId, "").Single();
             Assert.Equal(("SN-" + p.ProductCode, true), (s.ProductSerial, s.IsActive));
         }
+        // TolidFormulaList's New production formula: the product made of 2 of another is saved with its line and listed.
+        [Fact]
+        public void ProductionFormula()
+        {
+            var (anbar, made) = Product("كيك");
+            var (anbar2, part) = Product("آرد");
+            var list = new TolidFormulaList();
+            Show(list, () =>
+            {
+                OnOpen<TolidFormulaForm>(f =>
+                {
+                    C<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    C<TextBox>(f, "textBox_ProductCode").Text = made.ProductCode;
+                    C<ComboBox>(f, "comboBox_ItemAnbar").SelectedValue = anbar2;
+                    C<TextBox>(f, "textBox_ItemProductCode").Text = part.ProductCode;
+                    C<TextBox>(f, "textBox_Few").Text = "2";
+                    Click(f, "button_Add");
+                    Click(f, "uiButton1");
+                });
+                ((ToolStripItem)typeof(TolidFormulaList).GetField("NewTolidFormula", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+                Assert.Contains(TolidFormulaList.dv.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ProductName"].Value == "كيك");
+            });
+            var t = new TolidFormulaDA().GetByProductId(made.ProductId, 'T');
+            var item = new TolidFormulaDA().GetById(t.TolidFormulaId).TheTolidFormulaItem.Single();
+            Assert.Equal((anbar2, part.ProductId, 2m), (item.AnbarId, item.ProductId, item.Few));
+        }
     }
 }
