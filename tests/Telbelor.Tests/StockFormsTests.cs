@@ -208,5 +208,28 @@ namespace Telbelor.Tests
             var item = new TolidFormulaDA().GetById(t.TolidFormulaId).TheTolidFormulaItem.Single();
             Assert.Equal((anbar2, part.ProductId, 2m), (item.AnbarId, item.ProductId, item.Few));
         }
+        // ScaleSabaList's New: a scale without its address is refused; named, addressed and of ModelB it is saved and
+        // listed.
+        [Fact]
+        public void Scale()
+        {
+            string ip = "10.0.0." + (++n);
+            var list = new ScaleSabaList();
+            Show(list, () =>
+            {
+                OnOpen<ScaleSabaForm>(f =>
+                {
+                    C<TextBox>(f, "textBox_SabaScaleName").Text = "ترازو " + ip;
+                    Click(f, "uiButton2");
+                    Assert.True(f.Visible);
+                    C<TextBox>(f, "textBox_SabaScaleIp").Text = ip;
+                    C<ComboBox>(f, "comboBox_Model").SelectedIndex = 1;
+                    Click(f, "uiButton2");
+                });
+                Tool(list, "New_toolStripButton");
+                var row = ScaleSabaList.dv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["SabaScaleIp"].Value == ip);
+                Assert.Equal(("ترازو " + ip, "ModelB"), ((string)row.Cells["SabaScaleName"].Value, (string)row.Cells["SabaScaleModel"].Value));
+            });
+        }
     }
 }
