@@ -25,10 +25,12 @@ namespace Telbelor.Tests
         }
 
         static T C<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
-        static void Click(Control f, string name) => C<Button>(f, name).PerformClick();
+        // A click on a button, also on one in a tab page not shown (which PerformClick skips).
+        static void Click(Control f, string name) => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C<Button>(f, name), new object[] { EventArgs.Empty });
         static void Tool(Form list, string field) => ((ToolStripItem)typeof(BaseList1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
 
         static Exception failed;
+        static readonly System.Collections.Generic.List<Timer> waiting = new System.Collections.Generic.List<Timer>();
         // Runs act on the first form of type T that opens (a dialog its caller shows), once; a failure is kept for
         // Show and closes the dialog, so the caller goes on.
         static void OnOpen<T>(Action<T> act) where T : Form
@@ -39,9 +41,11 @@ namespace Telbelor.Tests
                 var f = Application.OpenForms.OfType<T>().FirstOrDefault();
                 if (f == null || !f.Visible) return;
                 t.Stop();
+                waiting.Remove(t);
                 try { act(f); } catch (Exception e) { failed = e; }
                 if (!f.IsDisposed && f.Visible) { failed = failed ?? new Exception(typeof(T).Name + " stayed open"); f.Close(); }
             };
+            waiting.Add(t);
             t.Start();
         }
 
@@ -58,6 +62,9 @@ namespace Telbelor.Tests
                 }));
             };
             caller.ShowDialog();
+            if (waiting.Count > 0) failed = failed ?? new Exception("a dialog never opened");
+            waiting.ForEach(t => t.Stop());
+            waiting.Clear();
             if (failed != null) throw new Exception(failed.Message, failed);
         }
 
@@ -230,6 +237,25 @@ namespace Telbelor.Tests
                 var row = ScaleSabaList.dv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["SabaScaleIp"].Value == ip);
                 Assert.Equal(("ترازو " + ip, "ModelB"), ((string)row.Cells["SabaScaleName"].Value, (string)row.Cells["SabaScaleModel"].Value));
             });
+        }
+        // ProductForm's new sale-type price (button8): a price of 1200 for a sale type is saved for the product.
+        [Fact]
+        public void SaleTypePrice()
+        {
+            var (anbar, p) = Product("چاي");
+            int sellType = new SellTypeDA().Insert(new SellTypeDATA { SellTypeName = "عمده " + p.ProductCode });
+            var form = new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), false);
+            Show(form, () =>
+            {
+                OnOpen<Pro_SellTypeSetPriceForm>(f =>
+                {
+                    C<ComboBox>(f, "comboBox_SellType").SelectedValue = sellType;
+                    C<TextBox>(f, "textBox_Price").Text = "1200";
+                    Click(f, "uiButton1");
+                });
+                Click(form, "button8");
+            });
+            Assert.Equal(1200m, new Pro_SellTypeDA().GetByProductId_SellTypeId(p.ProductId, sellType).Price);
         }
     }
 }
