@@ -257,5 +257,28 @@ namespace Telbelor.Tests
             });
             Assert.Equal(1200m, new Pro_SellTypeDA().GetByProductId_SellTypeId(p.ProductId, sellType).Price);
         }
+        // ProductForm's auto-code setting: a part chosen without its length is refused; the country code chosen with
+        // 3 characters is kept in the formula.
+        [Fact]
+        public void ProductAutoCodeFormula()
+        {
+            var (anbar, p) = Product("قهوه");
+            var form = new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), false);
+            Show(form, () =>
+            {
+                OnOpen<ProductAutoCodeSettingFrom>(f =>
+                {
+                    var row = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PartName"].Value == "CountryCode");
+                    row.Cells["IsSelect"].Value = true;
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    row.Cells["PartLength"].Value = 3;
+                    Click(f, "uiButton1");
+                });
+                Click(form, "button_ProductAutoCodeSetting");
+            });
+            var part = new ProductAutoCodeSettingDA().FindDATA().Single(x => x.IsSelect);
+            Assert.Equal(("CountryCode", 3), (part.Name, part.Length));
+        }
     }
 }
