@@ -280,5 +280,27 @@ namespace Telbelor.Tests
             var part = new ProductAutoCodeSettingDA().FindDATA().Single(x => x.IsSelect);
             Assert.Equal(("CountryCode", 3), (part.Name, part.Length));
         }
+        // ProductForm's save of a product renamed to another product's name: the repeat notice names the other
+        // product's code, and its "no" keeps the old name.
+        [Fact]
+        public void RepeatedProductNameNotice()
+        {
+            var (anbar, p) = Product("عسل");
+            var (_, other) = Product("مربا " + p.ProductCode);
+            string shown = null;
+            var form = new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), false);
+            Show(form, () =>
+            {
+                OnOpen<ProductNameCodeIsRepeatForm>(f =>
+                {
+                    shown = C<Label>(f, "label_OtherValue").Text;
+                    Click(f, "uiButton2");
+                });
+                C<TextBox>(form, "textBox_ProductName").Text = other.ProductName;
+                Click(form, "uiButton1");
+            });
+            Assert.Equal(other.ProductCode, shown);
+            Assert.Equal("عسل", new ProductDA().GetById(p.ProductId).ProductName);
+        }
     }
 }
