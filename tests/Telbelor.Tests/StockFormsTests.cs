@@ -30,10 +30,10 @@ namespace Telbelor.Tests
         static void Tool(Form list, string field) => ((ToolStripItem)typeof(BaseList1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
 
         static Exception failed;
-        static readonly System.Collections.Generic.List<Timer> waiting = new System.Collections.Generic.List<Timer>();
+        static readonly System.Collections.Generic.List<Timer> waiting = new System.Collections.Generic.List<Timer>(), timers = new System.Collections.Generic.List<Timer>();
         // Runs act on the first form of type T that opens (a dialog its caller shows), once; a failure is kept for
         // Show and closes the dialog, so the caller goes on.
-        static void OnOpen<T>(Action<T> act) where T : Form
+        static void OnOpen<T>(Action<T> act, bool mustOpen = true) where T : Form
         {
             var t = new Timer { Interval = 100 };
             t.Tick += delegate
@@ -45,7 +45,8 @@ namespace Telbelor.Tests
                 try { act(f); } catch (Exception e) { failed = e; }
                 if (!f.IsDisposed && f.Visible) { failed = failed ?? new Exception(typeof(T).Name + " stayed open"); f.Close(); }
             };
-            waiting.Add(t);
+            if (mustOpen) waiting.Add(t);
+            timers.Add(t);
             t.Start();
         }
 
@@ -63,7 +64,8 @@ namespace Telbelor.Tests
             };
             caller.ShowDialog();
             if (waiting.Count > 0) failed = failed ?? new Exception("a dialog never opened");
-            waiting.ForEach(t => t.Stop());
+            timers.ForEach(t => t.Stop());
+            timers.Clear();
             waiting.Clear();
             if (failed != null) throw new Exception(failed.Message, failed);
         }
@@ -301,6 +303,30 @@ namespace Telbelor.Tests
             });
             Assert.Equal(other.ProductCode, shown);
             Assert.Equal("عسل", new ProductDA().GetById(p.ProductId).ProductName);
+        }
+        // ProductsList's barcode print (Sayer4) with two label layouts: the layout picked is the one returned.
+        [Fact]
+        public void BarcodeLayoutPicked()
+        {
+            var (anbar, p) = Product("نان");
+            db.Scalar("INSERT INTO BarcodeSetting (ReportName, FewCol, FewRow) VALUES (N'طرح الف', 1, 1), (N'طرح ب', 2, 1)");
+            string picked = null;
+            ProductsList._LastAnbarId = anbar; // the store the list showed last
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["ProductId"];
+                OnOpen<SelectBarcodeNameFrom>(f =>
+                {
+                    C<ListBox>(f, "listBox_RepName").SelectedItem = "طرح ب";
+                    Click(f, "uiButton1");
+                    picked = f._RepName;
+                });
+                // The preview of the picked layout follows; it needs a printer, which a machine may lack.
+                OnOpen<Telbelor.WinUI.Forms.CrystalForm.BarCodePreviewForm>(f => f.Close(), false);
+                try { Tool(list, "ToolStripMenuItem_Sayer4"); } catch (System.Drawing.Printing.InvalidPrinterException) { }
+            });
+            Assert.Equal("طرح ب", picked);
         }
     }
 }
