@@ -328,5 +328,28 @@ namespace Telbelor.Tests
             });
             Assert.Equal("طرح ب", picked);
         }
+        // ProductsList's "in other stores" (Sayer1): nothing ticked is refused; a store ticked gets the product with
+        // no stock.
+        [Fact]
+        public void ProductInOtherStore()
+        {
+            var (anbar, p) = Product("پنير");
+            int other = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار دوم " + p.ProductCode, AnbarAddress = "", Description = "" });
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["ProductId"];
+                OnOpen<ProductInOtherAnbarForm>(f =>
+                {
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["AnbarId"].Value == other).Cells["IsSelect"].Value = true;
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "ToolStripMenuItem_Sayer1");
+            });
+            Assert.Equal(0m, new Product_AnbarDA().GetByAnbarIdProductId(other, p.ProductId).Exist);
+        }
     }
 }
