@@ -351,5 +351,22 @@ namespace Telbelor.Tests
             });
             Assert.Equal(0m, new Product_AnbarDA().GetByAnbarIdProductId(other, p.ProductId).Exist);
         }
+        // The real stock of a store (HomePage's StatusAnbarForm): its product with 4 in stock at an average price of
+        // 250 is listed, worth 1000.
+        [Fact]
+        public void StoreStock()
+        {
+            var (anbar, p) = Product("كره");
+            db.Scalar("UPDATE Product_Anbar SET Exist = 4 WHERE AnbarId = @p0; UPDATE Product SET AvePurchasePrice = 250 WHERE ProductId = @p1", anbar, p.ProductId);
+            var form = new StatusAnbarForm();
+            Show(form, () =>
+            {
+                C<ComboBox>(form, "comboBox_Anbar").SelectedValue = anbar;
+                Click(form, "uiButton1");
+                var row = C<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal((p.ProductCode, 4m, 1000m), ((string)row.Cells["ProductCode"].Value, (decimal)row.Cells["Exist"].Value, (decimal)row.Cells["SubTotalPrice"].Value));
+                Assert.Equal("1,000", C<Label>(form, "label_SumPriceValue").Text);
+            });
+        }
     }
 }
