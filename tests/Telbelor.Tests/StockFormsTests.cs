@@ -1,0 +1,372 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The forms of products, stock, transfers, production, barcodes and scales, each opened by its caller as the
+    // program opens it, filled and confirmed, and what it saved read back.
+    [Collection("db")]
+    public class StockFormsTests
+    {
+        readonly CompanyDatabase db;
+        public StockFormsTests(CompanyDatabase db)
+        {
+            this.db = db;
+            if (HomePage.CurrentUser_Data == null) HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            // The chosen company's name, as SELDB sets it: a name with "_" is a read-only copy, whose lists offer no New.
+            if (SplashForm.myDataBase == null) SplashForm.myDataBase = "Welvevik1";
+        }
+
+        static T C<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+        // A click on a button, also on one in a tab page not shown (which PerformClick skips).
+        static void Click(Control f, string name) => typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C<Button>(f, name), new object[] { EventArgs.Empty });
+        static void Tool(Form list, string field) => ((ToolStripItem)typeof(BaseList1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+
+        static Exception failed;
+        static readonly System.Collections.Generic.List<Timer> waiting = new System.Collections.Generic.List<Timer>(), timers = new System.Collections.Generic.List<Timer>();
+        // Runs act on the first form of type T that opens (a dialog its caller shows), once; a failure is kept for
+        // Show and closes the dialog, so the caller goes on.
+        static void OnOpen<T>(Action<T> act, bool mustOpen = true) where T : Form
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                waiting.Remove(t);
+                try { act(f); } catch (Exception e) { failed = e; }
+                if (!f.IsDisposed && f.Visible) { failed = failed ?? new Exception(typeof(T).Name + " stayed open"); f.Close(); }
+            };
+            if (mustOpen) waiting.Add(t);
+            timers.Add(t);
+            t.Start();
+        }
+
+        // Shows a caller and runs body once it is up; what body or a dialog it opens throws is thrown here.
+        static void Show(Form caller, Action body)
+        {
+            failed = null;
+            caller.Shown += delegate
+            {
+                caller.BeginInvoke(new Action(() =>
+                {
+                    try { body(); } catch (Exception e) { failed = failed ?? e; }
+                    caller.Close();
+                }));
+            };
+            caller.ShowDialog();
+            if (waiting.Count > 0) failed = failed ?? new Exception("a dialog never opened");
+            timers.ForEach(t => t.Stop());
+            timers.Clear();
+            waiting.Clear();
+            if (failed != null) throw new Exception(failed.Message, failed);
+        }
+
+        static int n;
+        // A store with one product in it (stock 0), as the product form saves them.
+        (int anbar, ProductData p) Product(string name)
+        {
+            string code = "8" + DateTime.Now.ToString("HHmmss") + (++n);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            return (anbar, new ProductDA().GetByCode(code));
+        }
+
+        // AnbarGardaniList's New: a count with no lines is refused; the product's count added and confirmed is saved
+        // with the stock the program holds, and the list shows it with its line.
+        [Fact]
+        public void StockCount()
+        {
+            var (anbar, p) = Product("شكر");
+            var list = new AnbarGardaniList();
+            int id = 0;
+            Show(list, () =>
+            {
+                OnOpen<AnbarGardaniForm>(f =>
+                {
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    C<TextBox>(f, "textBox_ProductCode").Text = p.ProductCode;
+                    C<TextBox>(f, "textBox_Shomaresh").Text = "7";
+                    Click(f, "button_Add");
+                    Click(f, "uiButton1");
+                    id = f.AnbarGardani_Data.AnbarGardaniId;
+                });
+                Tool(list, "New_toolStripButton");
+                Assert.Contains(AnbarGardaniList.dv.Rows.Cast<DataGridViewRow>(), r => (int)r.Cells["AnbarGardaniId"].Value == id);
+            });
+            var a = new AnbarGardaniDA().GetById(id);
+            Assert.False(a.TaeedShodeh);
+            var item = a.TheAnbarGardaniItem.Single();
+            Assert.Equal((anbar, p.ProductId, 0m, 7m), (item.AnbarId, item.ProductId, item.Exist, item.Shomaresh));
+        }
+        // AnbarGardaniList's confirm (Sayer1) of a count whose product was counted 5 above its stock: without a
+        // customer it is refused; with one, a purchase invoice of the 5 is saved, the stock is 5 and the count confirmed.
+        [Fact]
+        public void StockCountConfirmed()
+        {
+            var (anbar, p) = Product("نمك");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) VALUES (N'5201', N'علي', N'رضايي', N'علي رضايي', '', '', '', '103', '0001', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            var count = new AnbarGardaniDATA { SabtDate = DateTime.Today, UserId = 1, Description = "", ExistDate = DateTime.Today };
+            count.TheAnbarGardaniItem.Add(new AnbarGardaniItemDATA { AnbarId = anbar, ProductId = p.ProductId, ProductCode = p.ProductCode, ProductFanniCode = "", Exist = 0, Shomaresh = 5 });
+            int id = new AnbarGardaniDA().Insert(count);
+            var list = new AnbarGardaniList();
+            Show(list, () =>
+            {
+                var row = AnbarGardaniList.dv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["AnbarGardaniId"].Value == id);
+                AnbarGardaniList.dv.CurrentCell = row.Cells[0];
+                OnOpen<AnbarGardaniTaeedForm>(f =>
+                {
+                    var c = C<ComboBox>(f, "comboBox_Customer");
+                    c.SelectedIndex = -1;
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    c.SelectedValue = customer;
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "ToolStripMenuItem_Sayer1");
+            });
+            var a = new AnbarGardaniDA().GetById(id);
+            Assert.True(a.TaeedShodeh);
+            var inv = new InvoiceDA().GetById(a.KharidInvoiceId);
+            Assert.Equal(('K', customer, 5m), (inv.InvoiceType, inv.CustomerId, inv.InvoiceItem.Single().Few));
+            Assert.Equal(5m, (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1", p.ProductId, anbar));
+        }
+        // HavalehAnbarList's New: a transfer into its own source store is refused; 3 of a product moved from its store
+        // to another saves the pair of documents, moves the stock and is listed.
+        [Fact]
+        public void TransferBetweenStores()
+        {
+            var (source, p) = Product("برنج");
+            int dest = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار مقصد " + p.ProductCode, AnbarAddress = "", Description = "" });
+            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, FirstExist) VALUES (@p0, @p1, 0, 0)", dest, p.ProductId);
+            var list = new HavalehAnbarList(false);
+            Show(list, () =>
+            {
+                OnOpen<HavaleBayneAnabarhaForm>(f =>
+                {
+                    C<ComboBox>(f, "comboBox_AnbarSource").SelectedValue = source;
+                    C<ComboBox>(f, "comboBox_AnbarDest").SelectedValue = source;
+                    C<TextBox>(f, "textBox_ProductCode").Text = p.ProductCode;
+                    C<TextBox>(f, "textBox_Few").Text = "3";
+                    Click(f, "button_Add");
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<ComboBox>(f, "comboBox_AnbarDest").SelectedValue = dest;
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "New_toolStripButton");
+                Assert.Contains(HavalehAnbarList.dv.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["AnbarSourceName"].Value == "انبار " + p.ProductCode);
+            });
+            string exist = "SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1";
+            Assert.Equal((-3m, 3m), ((decimal)db.Scalar(exist, p.ProductId, source), (decimal)db.Scalar(exist, p.ProductId, dest)));
+        }
+        // Product_SerialList (a purchase line's serials)'s New: the serial typed, active, confirmed is saved for the
+        // line's product and store. (The list's own query, ISNULL(bit, 0) = 1, is refused by the SQL Server stand-in,
+        // so it is read back through the DA.)
+        [Fact]
+        public void ProductSerial()
+        {
+            var (anbar, p) = Product("گوشي");
+            var list = new Product_SerialList(0, 0, 'K', anbar, p.ProductId, true, new System.Collections.Generic.List<Product_SerialDATA>());
+            Show(list, () =>
+            {
+                OnOpen<Product_SerialForm>(f =>
+                {
+                    C<TextBox>(f, "textBox_ProductSerial").Text = "SN-" + p.ProductCode;
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "New_toolStripButton");
+            });
+            var s = new Product_SerialDA().FindAllSerialOfProductId(anbar, p.ProductId, "").Single();
+            Assert.Equal(("SN-" + p.ProductCode, true), (s.ProductSerial, s.IsActive));
+        }
+        // TolidFormulaList's New production formula: the product made of 2 of another is saved with its line and listed.
+        [Fact]
+        public void ProductionFormula()
+        {
+            var (anbar, made) = Product("كيك");
+            var (anbar2, part) = Product("آرد");
+            var list = new TolidFormulaList();
+            Show(list, () =>
+            {
+                OnOpen<TolidFormulaForm>(f =>
+                {
+                    C<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    C<TextBox>(f, "textBox_ProductCode").Text = made.ProductCode;
+                    C<ComboBox>(f, "comboBox_ItemAnbar").SelectedValue = anbar2;
+                    C<TextBox>(f, "textBox_ItemProductCode").Text = part.ProductCode;
+                    C<TextBox>(f, "textBox_Few").Text = "2";
+                    Click(f, "button_Add");
+                    Click(f, "uiButton1");
+                });
+                ((ToolStripItem)typeof(TolidFormulaList).GetField("NewTolidFormula", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
+                Assert.Contains(TolidFormulaList.dv.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ProductName"].Value == "كيك");
+            });
+            var t = new TolidFormulaDA().GetByProductId(made.ProductId, 'T');
+            var item = new TolidFormulaDA().GetById(t.TolidFormulaId).TheTolidFormulaItem.Single();
+            Assert.Equal((anbar2, part.ProductId, 2m), (item.AnbarId, item.ProductId, item.Few));
+        }
+        // ScaleSabaList's New: a scale without its address is refused; named, addressed and of ModelB it is saved and
+        // listed.
+        [Fact]
+        public void Scale()
+        {
+            string ip = "10.0.0." + (++n);
+            var list = new ScaleSabaList();
+            Show(list, () =>
+            {
+                OnOpen<ScaleSabaForm>(f =>
+                {
+                    C<TextBox>(f, "textBox_SabaScaleName").Text = "ترازو " + ip;
+                    Click(f, "uiButton2");
+                    Assert.True(f.Visible);
+                    C<TextBox>(f, "textBox_SabaScaleIp").Text = ip;
+                    C<ComboBox>(f, "comboBox_Model").SelectedIndex = 1;
+                    Click(f, "uiButton2");
+                });
+                Tool(list, "New_toolStripButton");
+                var row = ScaleSabaList.dv.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["SabaScaleIp"].Value == ip);
+                Assert.Equal(("ترازو " + ip, "ModelB"), ((string)row.Cells["SabaScaleName"].Value, (string)row.Cells["SabaScaleModel"].Value));
+            });
+        }
+        // ProductForm's new sale-type price (button8): a price of 1200 for a sale type is saved for the product.
+        [Fact]
+        public void SaleTypePrice()
+        {
+            var (anbar, p) = Product("چاي");
+            int sellType = new SellTypeDA().Insert(new SellTypeDATA { SellTypeName = "عمده " + p.ProductCode });
+            var form = new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), false);
+            Show(form, () =>
+            {
+                OnOpen<Pro_SellTypeSetPriceForm>(f =>
+                {
+                    C<ComboBox>(f, "comboBox_SellType").SelectedValue = sellType;
+                    C<TextBox>(f, "textBox_Price").Text = "1200";
+                    Click(f, "uiButton1");
+                });
+                Click(form, "button8");
+            });
+            Assert.Equal(1200m, new Pro_SellTypeDA().GetByProductId_SellTypeId(p.ProductId, sellType).Price);
+        }
+        // ProductForm's auto-code setting: a part chosen without its length is refused; the country code chosen with
+        // 3 characters is kept in the formula.
+        [Fact]
+        public void ProductAutoCodeFormula()
+        {
+            var (anbar, p) = Product("قهوه");
+            var form = new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), false);
+            Show(form, () =>
+            {
+                OnOpen<ProductAutoCodeSettingFrom>(f =>
+                {
+                    var row = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PartName"].Value == "CountryCode");
+                    row.Cells["IsSelect"].Value = true;
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    row.Cells["PartLength"].Value = 3;
+                    Click(f, "uiButton1");
+                });
+                Click(form, "button_ProductAutoCodeSetting");
+            });
+            var part = new ProductAutoCodeSettingDA().FindDATA().Single(x => x.IsSelect);
+            Assert.Equal(("CountryCode", 3), (part.Name, part.Length));
+        }
+        // ProductForm's save of a product renamed to another product's name: the repeat notice names the other
+        // product's code, and its "no" keeps the old name.
+        [Fact]
+        public void RepeatedProductNameNotice()
+        {
+            var (anbar, p) = Product("عسل");
+            var (_, other) = Product("مربا " + p.ProductCode);
+            string shown = null;
+            var form = new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), false);
+            Show(form, () =>
+            {
+                OnOpen<ProductNameCodeIsRepeatForm>(f =>
+                {
+                    shown = C<Label>(f, "label_OtherValue").Text;
+                    Click(f, "uiButton2");
+                });
+                C<TextBox>(form, "textBox_ProductName").Text = other.ProductName;
+                Click(form, "uiButton1");
+            });
+            Assert.Equal(other.ProductCode, shown);
+            Assert.Equal("عسل", new ProductDA().GetById(p.ProductId).ProductName);
+        }
+        // ProductsList's barcode print (Sayer4) with two label layouts: the layout picked is the one returned.
+        [Fact]
+        public void BarcodeLayoutPicked()
+        {
+            var (anbar, p) = Product("نان");
+            db.Scalar("INSERT INTO BarcodeSetting (ReportName, FewCol, FewRow) VALUES (N'طرح الف', 1, 1), (N'طرح ب', 2, 1)");
+            string picked = null;
+            ProductsList._LastAnbarId = anbar; // the store the list showed last
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["ProductId"];
+                OnOpen<SelectBarcodeNameFrom>(f =>
+                {
+                    C<ListBox>(f, "listBox_RepName").SelectedItem = "طرح ب";
+                    Click(f, "uiButton1");
+                    picked = f._RepName;
+                });
+                // The preview of the picked layout follows; it needs a printer, which a machine may lack.
+                OnOpen<Telbelor.WinUI.Forms.CrystalForm.BarCodePreviewForm>(f => f.Close(), false);
+                try { Tool(list, "ToolStripMenuItem_Sayer4"); } catch (System.Drawing.Printing.InvalidPrinterException) { }
+            });
+            Assert.Equal("طرح ب", picked);
+        }
+        // ProductsList's "in other stores" (Sayer1): nothing ticked is refused; a store ticked gets the product with
+        // no stock.
+        [Fact]
+        public void ProductInOtherStore()
+        {
+            var (anbar, p) = Product("پنير");
+            int other = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار دوم " + p.ProductCode, AnbarAddress = "", Description = "" });
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["ProductId"];
+                OnOpen<ProductInOtherAnbarForm>(f =>
+                {
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["AnbarId"].Value == other).Cells["IsSelect"].Value = true;
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "ToolStripMenuItem_Sayer1");
+            });
+            Assert.Equal(0m, new Product_AnbarDA().GetByAnbarIdProductId(other, p.ProductId).Exist);
+        }
+        // The real stock of a store (HomePage's StatusAnbarForm): its product with 4 in stock at an average price of
+        // 250 is listed, worth 1000.
+        [Fact]
+        public void StoreStock()
+        {
+            var (anbar, p) = Product("كره");
+            db.Scalar("UPDATE Product_Anbar SET Exist = 4 WHERE AnbarId = @p0; UPDATE Product SET AvePurchasePrice = 250 WHERE ProductId = @p1", anbar, p.ProductId);
+            var form = new StatusAnbarForm();
+            Show(form, () =>
+            {
+                C<ComboBox>(form, "comboBox_Anbar").SelectedValue = anbar;
+                Click(form, "uiButton1");
+                var row = C<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal((p.ProductCode, 4m, 1000m), ((string)row.Cells["ProductCode"].Value, (decimal)row.Cells["Exist"].Value, (decimal)row.Cells["SubTotalPrice"].Value));
+                Assert.Equal("1,000", C<Label>(form, "label_SumPriceValue").Text);
+            });
+        }
+    }
+}
