@@ -332,7 +332,7 @@ CREATE TABLE [dbo].[AndroidMasir] (
   [IsActive] bit DEFAULT 0,
   [MasirAliasName] nvarchar(250),
   [MasirCode] nvarchar(250),
-  [MasirId] int,
+  [MasirId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [MasirName] nvarchar(250),
   [myTimeStamp] timestamp
 )
