@@ -126,6 +126,14 @@ CREATE TABLE [dbo].[Android_VisitorMasir] (
 )
 GO
 
+CREATE TABLE [dbo].[AndroidCustomerInWeek] (
+  [AndroidCustomerInWeekId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
+  [VisitorId] int,
+  [DayIndex] int,
+  [myTimeStamp] timestamp
+)
+GO
+
 CREATE TABLE [dbo].[AndroidCustomerInWeekItems] (
   [AndroidCustomerInWeekItemsId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [AndroidCustomerInWeekId] int,
