@@ -1672,8 +1672,8 @@ CREATE TABLE [dbo].[InvoicePrintSetup] (
   [FloatValue] decimal(18, 3),
   [IntegerValue] int,
   [Name] nvarchar(250),
-  [StringValueBig] decimal(18, 3),
-  [StringValueLow] decimal(18, 3)
+  [StringValueBig] nvarchar(max),
+  [StringValueLow] nvarchar(250)
 )
 GO
 
@@ -3423,9 +3423,9 @@ CREATE TABLE [dbo].[Sarfasl] (
   [CanDelete] bit DEFAULT 0,
   [Col_Code] nvarchar(250),
   [Description] nvarchar(max),
-  [Eccense_GroupId] int,
-  [ExpenseCenterId] int,
-  [GroupsId] int,
+  [Eccense_GroupId] int DEFAULT 0,
+  [ExpenseCenterId] int DEFAULT 0,
+  [GroupsId] int DEFAULT 0,
   [Mandeh] money,
   [Moien_Code] nvarchar(250),
   [myTimeStamp] timestamp,
