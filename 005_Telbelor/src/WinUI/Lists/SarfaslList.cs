@@ -314,10 +314,10 @@ namespace Telbelor.WinUI.Lists
             dataGridView1.Columns["ExpenseCenterId"].Visible = false;
             dataGridView1.Columns["SarfaslCode"].HeaderText = "كد حساب";
             dataGridView1.Columns["SarfaslName"].HeaderText = "نام سرفصل";
-            dataGridView1.Columns["GroupsName"].HeaderText = "گروه حساب";
+            dataGridView1.Columns["groupsName"].HeaderText = "گروه حساب";
             dataGridView1.Columns["Eccense_GroupName"].HeaderText = "ماهيت";
-            dataGridView1.Columns["ExpenseCenterName"].Visible = false;
-            dataGridView1.Columns["sum_mandeh"].HeaderText = "مانده";
+            dataGridView1.Columns["expenseCenterName"].Visible = false;
+            dataGridView1.Columns["Sum_mandeh"].HeaderText = "مانده";
             dataGridView1.Columns["Tashkhis"].HeaderText = "تشخیص"; 
             // Selecting is enabled only when the grid has at least one row, and every rebind
             // repeats this check.
@@ -422,10 +422,10 @@ namespace Telbelor.WinUI.Lists
             dataGridView1.Columns["ExpenseCenterId"].Visible = false;
             dataGridView1.Columns["SarfaslCode"].HeaderText = "كد حساب";
             dataGridView1.Columns["SarfaslName"].HeaderText = "نام سرفصل";
-            dataGridView1.Columns["GroupsName"].HeaderText = "گروه حساب";
+            dataGridView1.Columns["groupsName"].HeaderText = "گروه حساب";
             dataGridView1.Columns["Eccense_GroupName"].HeaderText = "ماهيت";
-            dataGridView1.Columns["ExpenseCenterName"].Visible = false;
-            dataGridView1.Columns["sum_mandeh"].HeaderText = "مانده";
+            dataGridView1.Columns["expenseCenterName"].Visible = false;
+            dataGridView1.Columns["Sum_mandeh"].HeaderText = "مانده";
             dataGridView1.Columns["Tashkhis"].HeaderText = "تشخیص"; 
             dv = dataGridView1;
             if (dataGridView1.RowCount > 0)
@@ -516,10 +516,10 @@ namespace Telbelor.WinUI.Lists
             dataGridView1.Columns["ExpenseCenterId"].Visible = false;
             dataGridView1.Columns["SarfaslCode"].HeaderText = "كد حساب";
             dataGridView1.Columns["SarfaslName"].HeaderText = "نام سرفصل";
-            dataGridView1.Columns["GroupsName"].HeaderText = "گروه حساب";
+            dataGridView1.Columns["groupsName"].HeaderText = "گروه حساب";
             dataGridView1.Columns["Eccense_GroupName"].HeaderText = "ماهيت";
-            dataGridView1.Columns["ExpenseCenterName"].Visible = false;
-            dataGridView1.Columns["sum_mandeh"].HeaderText = "مانده";
+            dataGridView1.Columns["expenseCenterName"].Visible = false;
+            dataGridView1.Columns["Sum_mandeh"].HeaderText = "مانده";
             dataGridView1.Columns["Tashkhis"].HeaderText = "تشخیص"; 
             dv = dataGridView1;
             if (dataGridView1.RowCount > 0)
@@ -606,10 +606,10 @@ namespace Telbelor.WinUI.Lists
             dataGridView1.Columns["ExpenseCenterId"].Visible = false;
             dataGridView1.Columns["SarfaslCode"].HeaderText = "كد حساب";
             dataGridView1.Columns["SarfaslName"].HeaderText = "نام سرفصل";
-            dataGridView1.Columns["GroupsName"].HeaderText = "گروه حساب";
+            dataGridView1.Columns["groupsName"].HeaderText = "گروه حساب";
             dataGridView1.Columns["Eccense_GroupName"].HeaderText = "ماهيت";
-            dataGridView1.Columns["ExpenseCenterName"].Visible = false;
-            dataGridView1.Columns["sum_mandeh"].HeaderText = "مانده";
+            dataGridView1.Columns["expenseCenterName"].Visible = false;
+            dataGridView1.Columns["Sum_mandeh"].HeaderText = "مانده";
             dataGridView1.Columns["Tashkhis"].HeaderText = "تشخیص"; 
             dv = dataGridView1;
             if (dataGridView1.RowCount > 0)
@@ -682,12 +682,12 @@ namespace Telbelor.WinUI.Lists
             dataGridView1.Columns["GroupsId"].Visible = false;
             dataGridView1.Columns["Eccense_GroupId"].Visible = false;
             dataGridView1.Columns["ExpenseCenterId"].Visible = false;
-            dataGridView1.Columns["GroupsName"].Visible = false;
+            dataGridView1.Columns["groupsName"].Visible = false;
             dataGridView1.Columns["Eccense_GroupName"].Visible = false;
-            dataGridView1.Columns["ExpenseCenterName"].Visible = false;
+            dataGridView1.Columns["expenseCenterName"].Visible = false;
             dataGridView1.Columns["SarfaslCode"].HeaderText = "كد حساب";
             dataGridView1.Columns["SarfaslName"].HeaderText = "نام سرفصل";
-            dataGridView1.Columns["sum_mandeh"].HeaderText = "مانده";
+            dataGridView1.Columns["Sum_mandeh"].HeaderText = "مانده";
             dataGridView1.Columns["Tashkhis"].HeaderText = "تشخیص"; 
             dv = dataGridView1;
             if (dataGridView1.RowCount > 0)
@@ -760,10 +760,10 @@ namespace Telbelor.WinUI.Lists
             dataGridView1.Columns["ExpenseCenterId"].Visible = false;
             dataGridView1.Columns["SarfaslCode"].HeaderText = "كد حساب";
             dataGridView1.Columns["SarfaslName"].HeaderText = "نام سرفصل";
-            dataGridView1.Columns["GroupsName"].HeaderText = "گروه حساب";
+            dataGridView1.Columns["groupsName"].HeaderText = "گروه حساب";
             dataGridView1.Columns["Eccense_GroupName"].HeaderText = "ماهيت";
-            dataGridView1.Columns["ExpenseCenterName"].Visible = false;
-            dataGridView1.Columns["sum_mandeh"].HeaderText = "مانده";
+            dataGridView1.Columns["expenseCenterName"].Visible = false;
+            dataGridView1.Columns["Sum_mandeh"].HeaderText = "مانده";
             dataGridView1.Columns["Tashkhis"].HeaderText = "تشخیص"; 
             dv = dataGridView1;
             if (dataGridView1.RowCount > 0)

@@ -32,7 +32,7 @@ namespace Telbelor.WinUI.Lists
             dataGridView1.Columns["UserId"].Visible = false;
             dataGridView1.Columns["UserName"].HeaderText = "نام كاربر";
             dataGridView1.Columns["UserPassword"].Visible = false;
-            dataGridView1.Columns["Supervisor"].HeaderText = "مدير ؟";
+            dataGridView1.Columns["SuperVisor"].HeaderText = "مدير ؟";
             if (_SortMode == " ASC ")
                 label_NoeSortValue.Text = "صعودی";
             else
@@ -57,7 +57,7 @@ namespace Telbelor.WinUI.Lists
             dataGridView1.Columns["UserId"].Visible = false;
             dataGridView1.Columns["UserName"].HeaderText = "نام كاربر";
             dataGridView1.Columns["UserPassword"].Visible = false;
-            dataGridView1.Columns["Supervisor"].HeaderText = "مدير ؟";
+            dataGridView1.Columns["SuperVisor"].HeaderText = "مدير ؟";
             if (_SortMode == " ASC ")
                 label_NoeSortValue.Text = "صعودی";
             else
