@@ -130,6 +130,7 @@ namespace Telbelor.WinUI.Lists
                             t1.Enabled = false;
                             t1.Checked = true;
                             m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColOldSpeedInvoiceList" + t1.Name, true);
+                            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColOldSpeedInvoiceList" + t1.Name, 100);
                         }
                         if (t1.Name == "LocationName" || t1.Name == "DeskNumber" || t1.Name == "CustomerName" ||
                                 t1.Name == "StartDate" || t1.Name == "TotalDiscount" || t1.Name == "TotalCharge" ||
