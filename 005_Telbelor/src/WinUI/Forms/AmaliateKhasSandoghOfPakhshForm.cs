@@ -1203,11 +1203,10 @@ namespace Telbelor.WinUI.Forms
                 // the first match is used.
                 if (newPrintDocument.PrinterSettings.PaperSizes[i].PaperName == myPaper)
                 {
-                    // PaperSize has no public setter for this value, so the non-public "kind"
-                    // field of the matched printer paper is read by reflection. It is then cast
-                    // straight to the Crystal paper size enum. If no paper name matches, the
-                    // report keeps its own paper size.
-                    RawKind = Convert.ToInt32(newPrintDocument.DefaultPageSettings.PaperSize.GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(newPrintDocument.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper
+                    // size.
+                    RawKind = Convert.ToInt32(newPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
 
                     Rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
                     break;

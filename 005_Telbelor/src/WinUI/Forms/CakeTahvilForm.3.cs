@@ -366,13 +366,10 @@ namespace Telbelor.WinUI.Forms
                 PaperKind = 0;
                 if (_PrintDocument.PrinterSettings.PaperSizes[i].PaperName == _DefaultPaperSize)
                 {
-                    // Paper sizes are matched by name. The raw value of the private kind field is
-                    // cast straight to Crystal's PaperSize, so this relies on both enums sharing
-                    // numbers. If the field cannot be found, GetField returns null and GetValue
-                    // throws. If no name matches, the report keeps its own paper size.
-                    PaperKind = Convert.ToInt32(_PrintDocument.PrinterSettings.PaperSizes[i].GetType()
-                        .GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .GetValue(_PrintDocument.PrinterSettings.PaperSizes[i]));
+                    // Paper sizes are matched by name. The matched paper's raw kind (RawKind) is
+                    // cast straight to the Crystal paper size. If no name matches, the report
+                    // keeps its own paper size.
+                    PaperKind = Convert.ToInt32(_PrintDocument.PrinterSettings.PaperSizes[i].RawKind);
 
 
                     rptDoc.PrintOptions.PaperSize = (PaperSize)PaperKind;
@@ -492,9 +489,7 @@ namespace Telbelor.WinUI.Forms
                 PaperKind = 0;
                 if (_PrintDocument.PrinterSettings.PaperSizes[i].PaperName == _DefaultPaperSize)
                 {
-                    PaperKind = Convert.ToInt32(_PrintDocument.PrinterSettings.PaperSizes[i].GetType()
-                        .GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .GetValue(_PrintDocument.PrinterSettings.PaperSizes[i]));
+                    PaperKind = Convert.ToInt32(_PrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rptDoc.PrintOptions.PaperSize = (PaperSize)PaperKind;
                     break;
                 }

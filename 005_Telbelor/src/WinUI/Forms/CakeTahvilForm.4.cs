@@ -94,15 +94,15 @@ namespace Telbelor.WinUI.Forms
                 oCrystalReport.PrintOptions.ApplyPageMargins(margins);
 
                 // Chooses the report's paper by matching the stored paper name against the
-                // printer's sizes. The numeric kind is read from PaperSize's non-public "kind"
-                // field and cast to the Crystal Reports enum. If no name matches, the report keeps
-                // the paper size from its template.
+                // printer's sizes. The matched paper's raw kind (RawKind) is cast straight to the
+                // Crystal paper size. If no name matches, the report keeps the paper size from its
+                // template.
                 for (int PrinterP = 0; PrinterP < oPD.PrinterSettings.PaperSizes.Count; PrinterP++)
                 {
                     int selectedpaperkindid = 0;
                     if (oPD.PrinterSettings.PaperSizes[PrinterP].PaperName == PaperName)
                     {
-                        selectedpaperkindid = Convert.ToInt32(oPD.PrinterSettings.PaperSizes[PrinterP].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(oPD.PrinterSettings.PaperSizes[PrinterP]));
+                        selectedpaperkindid = Convert.ToInt32(oPD.PrinterSettings.PaperSizes[PrinterP].RawKind);
                         oCrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)selectedpaperkindid;
                         break;
                     }
@@ -1079,7 +1079,7 @@ namespace Telbelor.WinUI.Forms
                     int selectedpaperkindid = 0;
                     if (oPD.PrinterSettings.PaperSizes[PrinterP].PaperName == PaperName)
                     {
-                        selectedpaperkindid = Convert.ToInt32(oPD.PrinterSettings.PaperSizes[PrinterP].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(oPD.PrinterSettings.PaperSizes[PrinterP]));
+                        selectedpaperkindid = Convert.ToInt32(oPD.PrinterSettings.PaperSizes[PrinterP].RawKind);
                         oCrystalReportRasmi.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)selectedpaperkindid;
                         break;
                     }

@@ -80,12 +80,11 @@ namespace Telbelor.WinUI.Forms
                 pkind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                 {
-                    // PaperSize exposes no public raw kind for some sizes, so the private "kind"
-                    // field is read through reflection and cast to the Crystal enum. If no paper
-                    // name matches DefaultPaperSize, the report keeps its own paper size. pkind is
-                    // reset on every pass and is used only on a match.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches DefaultPaperSize, the report keeps its own
+                    // paper size. pkind is reset on every pass and is used only on a match.
                     pkind = Convert.ToInt32(
-                        pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[i])
+                        pd.PrinterSettings.PaperSizes[i].RawKind
                     );
                     cr.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)pkind;
                     break;

@@ -724,10 +724,9 @@ namespace Telbelor.WinUI.Forms
 				int paperSize = 0;
 				if (printDocument.PrinterSettings.PaperSizes[i].PaperName == text2)
 				{
-					// The private kind field is read instead of Kind because Kind reports
-					// driver-specific paper numbers as Custom. The raw number is cast straight to
-					// the report's PaperSize.
-					paperSize = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[i]));
+					// The matched paper's raw kind (RawKind) is cast straight to the Crystal
+					// paper size.
+					paperSize = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
 					sanadMamooli_Report.PrintOptions.PaperSize = (PaperSize)paperSize;
 					break;
 				}

@@ -62,11 +62,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (printDoc.PrinterSettings.PaperSizes[j].PaperName == _PaperSize)
                 {
-                    // PaperSize exposes only Kind, which maps custom sizes to Custom; the private
-                    // "kind" field holds the raw driver paper number, and that number is cast
-                    // straight to the Crystal PaperSize. If no name matches _PaperSize, the report
-                    // keeps its own paper size.
-                    rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[j].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDoc.PrinterSettings.PaperSizes[j]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no name matches _PaperSize, the report keeps its own paper size.
+                    rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[j].RawKind);
                     cristalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

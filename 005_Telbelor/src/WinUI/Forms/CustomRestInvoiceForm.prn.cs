@@ -55,15 +55,11 @@ namespace Telbelor.WinUI.Forms
                 int RawKind = 0;
                 if (prn.PrinterSettings.PaperSizes[ff].PaperName == defPaper)
                 {
-                    // Reads the driver's numeric paper kind through the non-public "kind" field
-                    // and casts it straight to the Crystal PaperSize enum. If that field is not
-                    // found, GetField returns null and GetValue throws. When no paper name matches
-                    // defPaper, the report keeps its own paper size.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. When no paper name matches defPaper, the report keeps its own paper
+                    // size.
                     RawKind = Convert.ToInt32(
-                        prn.PrinterSettings.PaperSizes[ff]
-                        .GetType()
-                        .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .GetValue(prn.PrinterSettings.PaperSizes[ff])
+                        prn.PrinterSettings.PaperSizes[ff].RawKind
                     );
 
                     // The cast needs the driver's numeric kind to line up with the Crystal enum

@@ -333,10 +333,9 @@ namespace Telbelor.WinUI.Forms {
 			for(int i = 0; i < pDocInvoice.PrinterSettings.PaperSizes.Count; i++) {
 				arPaperKinds = 0;
 				if(pDocInvoice.PrinterSettings.PaperSizes[i].PaperName == paperName) {
-					// PaperSize exposes no public kind for custom sizes, so the private "kind"
-					// field is read by reflection and cast to the Crystal paper size. If no paper
-					// name matches, the report keeps its own paper size.
-					arPaperKinds = Convert.ToInt32(pDocInvoice.PrinterSettings.PaperSizes[i].GetType().GetField("kind",BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pDocInvoice.PrinterSettings.PaperSizes[i]));
+					// The matched paper's raw kind (RawKind) is cast straight to the Crystal
+					// paper size. If no paper name matches, the report keeps its own paper size.
+					arPaperKinds = Convert.ToInt32(pDocInvoice.PrinterSettings.PaperSizes[i].RawKind);
 					cryRpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)arPaperKinds;
 					break;
 				}

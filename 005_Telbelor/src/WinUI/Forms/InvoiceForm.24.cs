@@ -76,11 +76,10 @@ namespace Telbelor.WinUI.Forms
                 PaperKind = 0;
                 if (MyPrint.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                 {
-                    // PaperSize exposes no public kind for driver papers, so the private "kind"
-                    // field is read by reflection. That number is then cast straight to the
-                    // Crystal PaperSize enum. If no size on the printer matches the stored name,
-                    // the report keeps the paper size it was designed with.
-                    PaperKind = System.Convert.ToInt32(MyPrint.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(MyPrint.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no size on the printer matches the stored name, the report
+                    // keeps the paper size it was designed with.
+                    PaperKind = System.Convert.ToInt32(MyPrint.PrinterSettings.PaperSizes[i].RawKind);
                     BonPaper_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PaperKind;
                     break;
                 }
@@ -388,8 +387,9 @@ namespace Telbelor.WinUI.Forms
                     PaperKind = 0;
                     if (MyPrint.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                     {
-                        // Same reflection lookup of the private paper kind as in PrintBonPaper.
-                        PaperKind = System.Convert.ToInt32(MyPrint.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(MyPrint.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the
+                        // Crystal paper size.
+                        PaperKind = System.Convert.ToInt32(MyPrint.PrinterSettings.PaperSizes[i].RawKind);
                         Fish_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PaperKind;
                         break;
                     }

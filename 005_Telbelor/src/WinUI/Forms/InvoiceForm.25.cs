@@ -81,11 +81,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (_printDoc.PrinterSettings.PaperSizes[i].PaperName == _paperName)
                 {
-                    // PaperSize exposes no public raw kind value, so the private "kind" field is
-                    // read by reflection; the loop then casts that number straight to the Crystal
-                    // paper size enum.
-                    rawKind = Convert.ToInt32(_printDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(_printDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(_printDoc.PrinterSettings.PaperSizes[i].RawKind);
                     _report.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

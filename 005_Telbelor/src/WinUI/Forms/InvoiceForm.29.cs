@@ -864,10 +864,9 @@ namespace Telbelor.WinUI.Forms
                 paperKind = 0;
                 if (myprint.PrinterSettings.PaperSizes[i].PaperName == PaperSize)
                 {
-                    // PaperSize has no public setter for the raw kind, so the private "kind" field
-                    // is read by reflection and cast straight to the Crystal enum. If no name
-                    // matches, the report keeps its own paper size.
-                    paperKind = Convert.ToInt32(myprint.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(myprint.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no name matches, the report keeps its own paper size.
+                    paperKind = Convert.ToInt32(myprint.PrinterSettings.PaperSizes[i].RawKind);
                     cryRpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }

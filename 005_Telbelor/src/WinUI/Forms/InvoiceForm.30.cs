@@ -74,11 +74,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (pk.PrinterSettings.PaperSizes[i].PaperName == PaperSize)
                 {
-                    // PaperSize exposes no public setter-style mapping to Crystal's enum, so the
-                    // private "kind" field is read by reflection and cast straight to
-                    // CrystalDecisions.Shared.PaperSize; this relies on both enums sharing numeric
-                    // values. If no paper name matches, the report keeps its own paper size.
-                    rawKind = Convert.ToInt32(pk.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pk.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches, the report keeps its own paper size.
+                    rawKind = Convert.ToInt32(pk.PrinterSettings.PaperSizes[i].RawKind);
                     Report.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

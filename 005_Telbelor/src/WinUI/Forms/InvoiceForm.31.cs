@@ -79,11 +79,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == _PaperSize)
                 {
-                    // PaperSize exposes no public setter-free raw kind for custom sizes, so the
-                    // private "kind" field is read by reflection; its integer is cast straight to
-                    // the Crystal Reports PaperSize enum. If no paper name matches, the report
-                    // keeps its own paper size.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     pc.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -140,13 +140,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (doc.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                 {
-                    // PaperSize.RawKind is the public way to get the driver's paper kind; this
-                    // reads the private "kind" field by reflection instead. The integer is cast
-                    // straight to Crystal's PaperSize enum, so it only matches when the driver's
-                    // kind number lines up with a Crystal enum member.
-                    rawKind = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(
-                             doc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].RawKind);
                     ts.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -68,11 +68,9 @@ namespace Telbelor.WinUI.Forms
 
                 if (objPrintDoc.PrinterSettings.PaperSizes[i].PaperName == strPaperName)
                 {
-                    // PaperSize exposes no public Kind setter mapping; the private "kind" field is
-                    // read by reflection and cast to the Crystal paper size enum, so a runtime
-                    // renaming that field makes GetField return null and this line throws.
-                    intKindPaperSize = Convert.ToInt32(objPrintDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                                                                                                   BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objPrintDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    intKindPaperSize = Convert.ToInt32(objPrintDoc.PrinterSettings.PaperSizes[i].RawKind);
 
                     objReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)intKindPaperSize;
 

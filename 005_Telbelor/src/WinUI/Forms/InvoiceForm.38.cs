@@ -53,13 +53,11 @@ namespace Telbelor.WinUI.Forms
                     int num = 0;
                     if (printDocument.PrinterSettings.PaperSizes[i].PaperName == text2)
                     {
-                        // Crystal has no PaperSize overload that takes a System.Drawing paper, so
-                        // the private "kind" field is read by reflection and its number is cast
-                        // straight to the Crystal PaperSize enum. This relies on both enums using
-                        // the same numbers. If the field is missing, GetField returns null and
-                        // this line throws. If no paper name matches text2, the report keeps the
-                        // paper size it was designed with.
-                        num = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. This relies on both enums using the same numbers. If no
+                        // paper name matches text2, the report keeps the paper size it was
+                        // designed with.
+                        num = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
                         rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
                         break;
                     }
@@ -1220,7 +1218,7 @@ namespace Telbelor.WinUI.Forms
                             int num18 = 0;
                             if (printDocument.PrinterSettings.PaperSizes[num17].PaperName == text2)
                             {
-                                num18 = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[num17].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[num17]));
+                                num18 = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[num17].RawKind);
                                 rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num18;
                                 break;
                             }
@@ -1300,7 +1298,7 @@ namespace Telbelor.WinUI.Forms
                 int num20 = 0;
                 if (printDocument2.PrinterSettings.PaperSizes[num19].PaperName == text37)
                 {
-                    num20 = System.Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[num19].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument2.PrinterSettings.PaperSizes[num19]));
+                    num20 = System.Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[num19].RawKind);
                     speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num20;
                     break;
                 }

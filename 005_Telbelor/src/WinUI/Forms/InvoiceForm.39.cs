@@ -60,12 +60,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[j].PaperName == paper)
                 {
-                    // The printer reports this size's kind only through the private "kind" field,
-                    // so it is read by reflection; the raw value is cast straight to the Crystal
-                    // paper size enum.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[j].GetType().
-                                                             GetField("kind", System.Reflection.BindingFlags.Instance |
-                                                            System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[j]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[j].RawKind);
                     rSeparateProductByVasetehSatri_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

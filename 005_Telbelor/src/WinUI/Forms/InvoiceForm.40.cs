@@ -97,11 +97,10 @@ namespace Telbelor.WinUI.Forms
                     int rawKind = 0;
                     if ((MyDocument.PrinterSettings.PaperSizes[j].PaperName == NamePaper))
                     {
-                        // PaperSize exposes no public raw kind, so the private "kind" field is
-                        // read by reflection and cast to the Crystal enum. This keeps custom
-                        // driver sizes that the public Kind property does not report. If no paper
-                        // name matches NamePaper, the report keeps its own paper size.
-                        rawKind = Convert.ToInt32(MyDocument.PrinterSettings.PaperSizes[j].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(MyDocument.PrinterSettings.PaperSizes[j]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. If no paper name matches NamePaper, the report keeps its
+                        // own paper size.
+                        rawKind = Convert.ToInt32(MyDocument.PrinterSettings.PaperSizes[j].RawKind);
                         // The cast is unchecked: a driver-specific kind with no named Crystal
                         // member is still passed through as a number.
                         Krep.PrintOptions.PaperSize = (PaperSize)rawKind;
@@ -1221,7 +1220,7 @@ namespace Telbelor.WinUI.Forms
                         int rawKind = 0;
                         if ((MyDocument.PrinterSettings.PaperSizes[j].PaperName == NamePaper))
                         {
-                            rawKind =Convert.ToInt32(MyDocument.PrinterSettings.PaperSizes[j].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(MyDocument.PrinterSettings.PaperSizes[j]));
+                            rawKind =Convert.ToInt32(MyDocument.PrinterSettings.PaperSizes[j].RawKind);
                             Krep.PrintOptions.PaperSize = (PaperSize)rawKind;
                             break;
                         }

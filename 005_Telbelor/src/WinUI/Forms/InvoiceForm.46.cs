@@ -125,10 +125,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (p.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                 {
-                    // PaperSize.Kind would not give the raw driver number for custom papers, so
-                    // the non-public "kind" field is read through reflection. The raw number is
-                    // then cast directly to Crystal's PaperSize enum.
-                    rawKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(p.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].RawKind);
                     PreInvoice_CrystalReport1_1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -62,12 +62,9 @@ namespace Telbelor.WinUI.Forms
                 int rrr = 0;
                 if (myPrintDocument.PrinterSettings.PaperSizes[igppd].PaperName == stringDefaultSize)
                 {
-                    // The numeric kind is read from the private "kind" field by reflection. The
-                    // cast below assumes its number means the same paper in the Crystal Reports
-                    // enum.
-                    rrr = Convert.ToInt32(myPrintDocument.PrinterSettings.PaperSizes[igppd].GetType().GetField("kind",
-                        System.Reflection.BindingFlags.Instance |
-                        System.Reflection.BindingFlags.NonPublic).GetValue(myPrintDocument.PrinterSettings.PaperSizes[igppd]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rrr = Convert.ToInt32(myPrintDocument.PrinterSettings.PaperSizes[igppd].RawKind);
                     myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) rrr;
                     break;
                 }

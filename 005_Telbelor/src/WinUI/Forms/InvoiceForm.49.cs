@@ -110,11 +110,9 @@ public partial class InvoiceForm : Form
             PSize = 0;
             if (doc.PrinterSettings.PaperSizes[j].PaperName == defaultPaperSize)
             {
-                // The raw paper kind number is read from PaperSize's non-public "kind" field
-                // through reflection and cast to the Crystal paper size enum. If that field is not
-                // found, GetField returns null and the GetValue call throws.
-                PSize = Convert.ToInt32(doc.PrinterSettings.PaperSizes[j].GetType()
-                    .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(doc.PrinterSettings.PaperSizes[j]));
+                // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                // size.
+                PSize = Convert.ToInt32(doc.PrinterSettings.PaperSizes[j].RawKind);
                 myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PSize;
 
                 break;

@@ -76,10 +76,9 @@ namespace Telbelor.WinUI.Forms
                 int RawKind = 0;
                 if (Doc.PrinterSettings.PaperSizes[m_PaperIndex].PaperName == mpapersize)
                 {
-                    // The raw paper kind is read from PaperSize's private "kind" field rather than
-                    // the Kind property. For driver-specific sizes, Kind returns Custom, while the
-                    // raw number can be cast to the Crystal paper enum.
-                    RawKind = System.Convert.ToInt32(Doc.PrinterSettings.PaperSizes[m_PaperIndex].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Doc.PrinterSettings.PaperSizes[m_PaperIndex]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    RawKind = System.Convert.ToInt32(Doc.PrinterSettings.PaperSizes[m_PaperIndex].RawKind);
                     crBackPrint.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
                     break;
                 }

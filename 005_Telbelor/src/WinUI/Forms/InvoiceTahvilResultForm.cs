@@ -173,11 +173,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind;
                 if (doc.PrinterSettings.PaperSizes[i].PaperName == MyCurrentPaperSize)
                 {
-                    // The numeric paper kind is read through reflection from the non-public field
-                    // "kind" of System.Drawing.Printing.PaperSize and cast to the Crystal
-                    // PaperSize enum. If that field name is absent, GetField returns null and this
-                    // line throws.
-                    rawKind = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(doc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    rawKind = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].RawKind);
                     cryRpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                     break;
                 }

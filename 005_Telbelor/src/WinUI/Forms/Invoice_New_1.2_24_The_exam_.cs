@@ -95,21 +95,12 @@ namespace Telbelor.WinUI.Forms
                 int myPaperIndex = 0;
                 if (myPrintDocument.PrinterSettings.PaperSizes[I].PaperName == myPaperSize)
                 {
-                    // PaperSize does not publicly expose its raw kind number for every size, so
-                    // the private "kind" field is read by reflection. That number is cast straight
-                    // to Crystal's PaperSize, which assumes both use the same numbering. Only the
-                    // first size whose name matches exactly is applied. If none matches, the
-                    // report keeps its designed paper size.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. Only the first size whose name matches exactly is applied. If none
+                    // matches, the report keeps its designed paper size.
                     myPaperIndex =
                         System.Convert.ToInt32(
-                                               myPrintDocument.PrinterSettings.PaperSizes[I].GetType().GetField("kind",
-                                                                                                        System.Reflection.BindingFlags.
-                                                                                                            NonPublic |
-                                                                                                        System.Reflection.
-                                                                                                            BindingFlags.
-                                                                                                            Instance).
-                                                   GetValue(
-                                                       myPrintDocument.PrinterSettings.PaperSizes[I]));
+                                               myPrintDocument.PrinterSettings.PaperSizes[I].RawKind);
 
                     myInvoice1_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)myPaperIndex;
                     break;

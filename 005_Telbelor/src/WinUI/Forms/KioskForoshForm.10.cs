@@ -84,12 +84,9 @@ namespace Telbelor.WinUI.Forms
 
                     if (prDoc.PrinterSettings.PaperSizes[i].PaperName == _PaperSize)
                     {
-                        // The private "kind" field is read by reflection so that a driver-specific
-                        // paper number passes through unchanged. That raw number is then cast to
-                        // the Crystal paper-size enum.
-                        rawKind = Convert.ToInt32(prDoc.PrinterSettings.PaperSizes[i].
-                        GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).
-                        GetValue(prDoc.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawKind = Convert.ToInt32(prDoc.PrinterSettings.PaperSizes[i].RawKind);
 
                         theRprtSpeedInvoice.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
@@ -2040,9 +2037,7 @@ theSectionHeader.ReportObjects["EndComment5"];
 
                     if (prDoc.PrinterSettings.PaperSizes[i].PaperName == _PaperSize)
                     {
-                        rawKind = Convert.ToInt32(prDoc.PrinterSettings.PaperSizes[i].
-                        GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).
-                        GetValue(prDoc.PrinterSettings.PaperSizes[i]));
+                        rawKind = Convert.ToInt32(prDoc.PrinterSettings.PaperSizes[i].RawKind);
 
                         theRprtSpeedInvoice.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;

@@ -68,11 +68,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == PaperSize)
                 {
-                    // Reads the private "kind" field of the matched PaperSize through reflection
-                    // and casts it to the Crystal paper size enum. If no paper name matches, the
-                    // report keeps its own paper size. If the field is missing, GetField returns
-                    // null and this line throws.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     CR.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -83,11 +83,10 @@ namespace Telbelor.WinUI.Forms
                 Id = 0;
                 if (document.PrinterSettings.PaperSizes[Index].PaperName == PaperSize)
                 {
-                    // PaperSize exposes no settable kind for an arbitrary name, so the private
-                    // "kind" field is read by reflection and its number cast straight to the
-                    // Crystal paper size enum. If no paper name matches, the report keeps its
-                    // designed paper size.
-                    Id = Convert.ToInt32(document.PrinterSettings.PaperSizes[Index].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(document.PrinterSettings.PaperSizes[Index]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its designed
+                    // paper size.
+                    Id = Convert.ToInt32(document.PrinterSettings.PaperSizes[Index].RawKind);
                     Report.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)Id;
                     break;
                 }

@@ -72,12 +72,10 @@ namespace Telbelor.WinUI.Forms
                 j = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == DefaultPaper)
                 {
-                    // The paper's numeric kind is read from the private "kind" field of PaperSize
-                    // by reflection. It is then cast straight to the Crystal PaperSize enum, so
-                    // this only works while the two enums share the same numbers. If no installed
-                    // paper matches the stored name, the report keeps the paper size it was
-                    // designed with.
-                    j = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no installed paper matches the stored name, the report keeps
+                    // the paper size it was designed with.
+                    j = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)j;
                     break;
                 }
@@ -339,7 +337,7 @@ namespace Telbelor.WinUI.Forms
                 j = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == DefaultPaper)
                 {
-                    j = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    j = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)j;
                     break;
                 }

@@ -73,10 +73,9 @@ namespace Telbelor.WinUI.Forms
       {
         if (printDocument.PrinterSettings.PaperSizes[i].PaperName == paperName)
         {
-          // Reads the private "kind" field rather than the Kind property, so the raw number the
-          // driver reported is passed on. The cast requires Crystal's PaperSize numbers to match
-          // that number. If no paper name matches, the report keeps its own paper size.
-          int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[i]));
+          // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper size.
+          // If no paper name matches, the report keeps its own paper size.
+          int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
           report.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
           break;
         }

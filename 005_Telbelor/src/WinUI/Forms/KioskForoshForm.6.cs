@@ -658,7 +658,7 @@ namespace Telbelor.WinUI.Forms
             foreach (System.Drawing.Printing.PaperSize ps in myPrintDocument.PrinterSettings.PaperSizes)
                 if (ps.PaperName == stringDefaultSize)
                 {
-                    myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)Convert.ToInt32(ps.GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ps));
+                    myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)Convert.ToInt32(ps.RawKind);
                     break;
                 }
             myReport.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;

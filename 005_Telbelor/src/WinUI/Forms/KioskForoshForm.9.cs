@@ -91,10 +91,10 @@ namespace Telbelor.WinUI.Forms
                     j = 0;
                     if (myDocument.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                     {
-                        // The paper size is matched by its name and then its private "kind" field
-                        // is read through reflection and cast to the Crystal paper size enum. If
-                        // no paper name matches, PrintOptions.PaperSize is left unchanged.
-                        j = Convert.ToInt32(myDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(myDocument.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. If no paper name matches, PrintOptions.PaperSize is left
+                        // unchanged.
+                        j = Convert.ToInt32(myDocument.PrinterSettings.PaperSizes[i].RawKind);
                         myRpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)j;
                         break;
                     }

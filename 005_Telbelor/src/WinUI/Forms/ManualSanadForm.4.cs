@@ -88,10 +88,9 @@ namespace Telbelor.WinUI.Forms
 				RawKind=0;
 				if (OPrintDocument.PrinterSettings.PaperSizes[i].PaperName==spapersize)
 				{
-					// The numeric kind is read from the non-public "kind" field by reflection and
-					// cast to the report's paper enum by number. This relies on that private field
-					// existing in the framework's PaperSize.
-					RawKind=Convert.ToInt32(OPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic| BindingFlags.Instance).GetValue(OPrintDocument.PrinterSettings.PaperSizes[i]));
+					// The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+					// size.
+					RawKind=Convert.ToInt32(OPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
 					sanadMamooli_Report.PrintOptions.PaperSize=(CrystalDecisions.Shared.PaperSize)RawKind;
 					break;
 				}

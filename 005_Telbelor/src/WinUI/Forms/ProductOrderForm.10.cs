@@ -82,12 +82,10 @@ namespace Telbelor.WinUI.Forms
                 int kind = 0;
                 if (pd.PrinterSettings.PaperSizes[p].PaperName == DefaultPaperSize)
                 {
-                    // PaperSize exposes no public setter-free way to read the raw kind as an int,
-                    // so the private "kind" field is read by reflection. The integer is then cast
-                    // straight to the Crystal paper size enum, which relies on both using the same
-                    // numeric codes. If no size name matches the stored DefaultPaperSize, the
-                    // report's paper size is left as designed.
-                    kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[p].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[p]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no size name matches the stored DefaultPaperSize, the report's
+                    // paper size is left as designed.
+                    kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[p].RawKind);
                     crptProductOrder.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                     break;
                 }

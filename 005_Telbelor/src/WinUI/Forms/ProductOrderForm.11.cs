@@ -71,11 +71,10 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (TempPrintDocument.PrinterSettings.PaperSizes[l].PaperName == PaperSizeName)
                 {
-                    // PaperSize does not expose its raw kind publicly, so the private "kind" field
-                    // is read by reflection and cast to the Crystal PaperSize enum. If no paper
-                    // name matches PaperSizeName, the report keeps its own paper size.
-                    rawKind = Convert.ToInt32(TempPrintDocument.PrinterSettings.PaperSizes[l].GetType().GetField("kind",
-                    BindingFlags.Instance | BindingFlags.NonPublic).GetValue(TempPrintDocument.PrinterSettings.PaperSizes[l]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches PaperSizeName, the report keeps its own paper
+                    // size.
+                    rawKind = Convert.ToInt32(TempPrintDocument.PrinterSettings.PaperSizes[l].RawKind);
                     ReportDoc.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -78,14 +78,15 @@ namespace Telbelor.WinUI.Forms
 
             theReport.PrintOptions.ApplyPageMargins(margins);
             // Crystal needs a paper-size enum, but PaperSize only exposes Kind, not the driver's
-            // raw number. Reflection reads the private "kind" field instead. If no size matches
-            // the stored paper name, the report keeps its designed paper size.
+            // raw number. The matched paper's raw kind (RawKind) is cast straight to the Crystal
+            // paper size. If no size matches the stored paper name, the report keeps its
+            // designed paper size.
             for (int i = 0; i < theDoc.PrinterSettings.PaperSizes.Count; i++)
             {
                 int rawKind = 0;
                 if (theDoc.PrinterSettings.PaperSizes[i].PaperName == _PaperName)
                 {
-                    rawKind = Convert.ToInt32(theDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(theDoc.PrinterSettings.PaperSizes[i]));
+                    rawKind = Convert.ToInt32(theDoc.PrinterSettings.PaperSizes[i].RawKind);
                     theReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

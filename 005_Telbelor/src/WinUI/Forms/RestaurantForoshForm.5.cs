@@ -97,11 +97,9 @@ namespace Telbelor.WinUI.Forms
 
                     if (doc.PrinterSettings.PaperSizes[i].PaperName == strPaper)  //page size
                     {
-                        // PaperSize does not expose the raw kind for custom sizes, so the private
-                        // "kind" field is read by reflection. Its number is cast straight to the
-                        // report's paper-size enum, which relies on both enums using the same
-                        // numbering.
-                        _Size = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(doc.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        _Size = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].RawKind);
                         mSpeedInvoice_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)_Size;
                         break;
                     }
@@ -2020,7 +2018,7 @@ namespace Telbelor.WinUI.Forms
 
                     if (doc.PrinterSettings.PaperSizes[i].PaperName == strPaper)  //page size
                     {
-                        _Size = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(doc.PrinterSettings.PaperSizes[i]));
+                        _Size = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].RawKind);
                         mSpeedInvoice_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)_Size;
                         break;
                     }

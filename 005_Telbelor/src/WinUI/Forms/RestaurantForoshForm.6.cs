@@ -76,8 +76,7 @@ namespace Telbelor.WinUI.Forms
                     // The numeric kind is read from the PaperSize instance and cast to the Crystal
                     // PaperSize enum, so both sides use the same paper-kind number.
                     TheKind = Convert.ToInt32(
-                    doc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                    BindingFlags.Instance | BindingFlags.NonPublic).GetValue(doc.PrinterSettings.PaperSizes[i]));
+                    doc.PrinterSettings.PaperSizes[i].RawKind);
                     CRD.PrintOptions.PaperSize = (PaperSize)TheKind;
                     break;
                 }

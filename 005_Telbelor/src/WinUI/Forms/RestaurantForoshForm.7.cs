@@ -79,10 +79,9 @@ namespace Telbelor.WinUI.Forms
                 int _Kind = 0;
                 if (pd.PrinterSettings.PaperSizes[Ctr].PaperName == _PaperSize)
                 {
-                    // PaperSize exposes no public field for its raw kind, so the private "kind"
-                    // field is read by reflection and cast to the Crystal paper enum. The two
-                    // enums are assumed to share numeric values.
-                    _Kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[Ctr].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[Ctr]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. The two enums are assumed to share numeric values.
+                    _Kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[Ctr].RawKind);
                     SpeedInvoice_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)_Kind;
                     break;
                 }
@@ -389,7 +388,7 @@ namespace Telbelor.WinUI.Forms
                 int _Kind = 0;
                 if (pd.PrinterSettings.PaperSizes[Ctr].PaperName == _PaperSize)
                 {
-                    _Kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[Ctr].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[Ctr]));
+                    _Kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[Ctr].RawKind);
                     SpeedInvoice_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)_Kind;
                     break;
                 }

@@ -58,10 +58,9 @@ namespace Telbelor.WinUI.Forms
 				int rawKind = 0;
 				if (printDocument.PrinterSettings.PaperSizes[_i].PaperName == _Paper_Size)
 				{
-					// Crystal's PaperSize is cast from the Windows paper kind number, read from
-					// the private "kind" field of the matching System.Drawing PaperSize; if no
-					// paper name matches, the report keeps its own paper size.
-					rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[_i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[_i]));
+					// The matched paper's raw kind (RawKind) is cast straight to the Crystal
+					// paper size.
+					rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[_i].RawKind);
 					cryRpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
 					break;
 				}

@@ -149,12 +149,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind = 0;
                 if (printdoc.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                 {
-                    // PaperSize exposes no public raw kind, so its non-public "kind" field is read
-                    // by reflection and cast to Crystal's PaperSize. This relies on both using the
-                    // same Windows paper-kind numbers. If the field is not found, GetField returns
-                    // null and GetValue throws.
-                    rawKind = Convert.ToInt32(printdoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                                    BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printdoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. This relies on both using the same Windows paper-kind numbers.
+                    rawKind = Convert.ToInt32(printdoc.PrinterSettings.PaperSizes[i].RawKind);
                     TheSefareshCakeOnFishPrint_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -65,12 +65,10 @@ namespace Telbelor.WinUI.Forms
                 DefaultPaperSizeID = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                 {
-                    // PaperSize exposes no public setter path for this, so the private "kind"
-                    // field is read by reflection to get the numeric paper kind, which is then
-                    // cast straight to the Crystal PaperSize enum. If no installed paper name
-                    // matches the saved name, the loop ends without setting PaperSize and the
-                    // report keeps its designed size.
-                    DefaultPaperSizeID = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no installed paper name matches the saved name, the loop
+                    // ends without setting PaperSize and the report keeps its designed size.
+                    DefaultPaperSizeID = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     mySefareshCake_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)DefaultPaperSizeID;
                     break;
                 }

@@ -366,12 +366,9 @@ namespace Telbelor.WinUI.Forms
                         // already had.
                         if (PrntDoc.PrinterSettings.PaperSizes[iCounter].PaperName == PaperName)
                         {
-                            // Reads the private kind field instead of the Kind property, so the
-                            // driver's raw paper number reaches the report unchanged before it is
-                            // cast to the Crystal enum. This depends on that field name. If
-                            // GetField finds nothing, GetValue is called on null and the catch
-                            // below shows the exception message.
-                            rawKind = Convert.ToInt32(PrntDoc.PrinterSettings.PaperSizes[iCounter].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(PrntDoc.PrinterSettings.PaperSizes[iCounter]));
+                            // The matched paper's raw kind (RawKind) is cast straight to the
+                            // Crystal paper size.
+                            rawKind = Convert.ToInt32(PrntDoc.PrinterSettings.PaperSizes[iCounter].RawKind);
                             rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                             break;
                         }
@@ -472,7 +469,7 @@ namespace Telbelor.WinUI.Forms
                         int rawKind = 0;
                         if (PrntDoc.PrinterSettings.PaperSizes[iCounter].PaperName == PaperName)
                         {
-                            rawKind = Convert.ToInt32(PrntDoc.PrinterSettings.PaperSizes[iCounter].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(PrntDoc.PrinterSettings.PaperSizes[iCounter]));
+                            rawKind = Convert.ToInt32(PrntDoc.PrinterSettings.PaperSizes[iCounter].RawKind);
                             rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                             break;
                         }

@@ -86,11 +86,9 @@ namespace Telbelor.WinUI.Forms
                 int rawKind=0;
                 if (oPrintDocument.PrinterSettings.PaperSizes[i].PaperName == myPaperSize)
                 {
-                    // Reads the non-public "kind" field of PaperSize through reflection. Its
-                    // number is then cast straight to the Crystal PaperSize enum, so both enums
-                    // must use the same numbers. This breaks if that private field is renamed.
-                    rawKind = Convert.ToInt32( oPrintDocument.PrinterSettings.PaperSizes[i]
-                        .GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(oPrintDocument.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32( oPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     oSanadMamoooli_Report.PrintOptions.PaperSize =(CrystalDecisions.Shared.PaperSize) rawKind ;
                     // Only the first paper with that name is used.
                     break;

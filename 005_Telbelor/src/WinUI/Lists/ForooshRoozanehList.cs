@@ -299,7 +299,7 @@ namespace Telbelor.WinUI.Lists
                     int rawKind = 0;
                                     if (pd.PrinterSettings.PaperSizes[i].PaperName == myPaperName)
                     {
-                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         myreport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -625,7 +625,7 @@ namespace Telbelor.WinUI.Lists
                     int rawKind = 0;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == myPaperName)
                     {
-                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         myreport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }

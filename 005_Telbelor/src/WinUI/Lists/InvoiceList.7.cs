@@ -100,15 +100,15 @@ namespace Telbelor.WinUI.Lists
             myReportDoc.PrintOptions.ApplyPageMargins(pgMargins);
 
             int i, iKindPaper;
-            // Paper is matched by name. The matching PaperSize's non-public kind field is read by
-            // reflection and cast to Crystal's paper size. If no name matches, the report keeps
-            // its designed paper size.
+            // Paper is matched by name. The matched paper's raw kind (RawKind) is cast straight
+            // to the Crystal paper size. If no name matches, the report keeps its designed paper
+            // size.
             for (i = 0; i < pd.PrinterSettings.PaperSizes.Count; i++)
             {
                 iKindPaper = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == sPaperSize)
                 {
-                    iKindPaper = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    iKindPaper = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     myReportDoc.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)iKindPaper;
                     break;
                 }

@@ -150,12 +150,11 @@ namespace Telbelor.WinUI.Lists
                         int rawKind = 0;
                         if (pd.PrinterSettings.PaperSizes[i1].PaperName == MyPaper)
                         {
-                            // This reads the PaperSize's private "kind" field through reflection
-                            // to get the driver's raw numeric paper kind, then casts it straight
-                            // to the Crystal paper enum. If no installed paper name equals
-                            // MyPaper, the loop sets nothing and the report keeps the paper size
-                            // it was designed with.
-                            rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i1].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i1]));
+                            // The matched paper's raw kind (RawKind) is cast straight to the
+                            // Crystal paper size. If no installed paper name equals MyPaper, the
+                            // loop sets nothing and the report keeps the paper size it was
+                            // designed with.
+                            rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i1].RawKind);
                             myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                             break;
                         }
@@ -1189,7 +1188,7 @@ namespace Telbelor.WinUI.Lists
                         int rawKind = 0;
                         if (pd.PrinterSettings.PaperSizes[i1].PaperName == MyPaper)
                         {
-                            rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i1].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i1]));
+                            rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i1].RawKind);
                             myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                             break;
                         }
@@ -1807,7 +1806,7 @@ namespace Telbelor.WinUI.Lists
                     int rawKind = 0;
                     if (pd.PrinterSettings.PaperSizes[i1].PaperName == MyPaper)
                     {
-                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i1].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i1]));
+                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i1].RawKind);
                         myReport44.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }

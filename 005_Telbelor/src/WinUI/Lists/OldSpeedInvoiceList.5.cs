@@ -80,11 +80,9 @@ namespace Telbelor.WinUI.Lists
                     int mykind = 0;
                     if (m_PrintDocument.PrinterSettings.PaperSizes[i].PaperName == m_PaperSize)
                     {
-                        // The raw paper kind is read from the non-public "kind" field by
-                        // reflection and cast to the Crystal paper size, so the numeric codes of
-                        // the two enums have to line up. If that field is not there, GetField
-                        // returns null and this line throws.
-                        mykind = Convert.ToInt32(m_PrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(m_PrintDocument.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        mykind = Convert.ToInt32(m_PrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                         m_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)mykind;
                         break;
                     }
@@ -994,7 +992,7 @@ namespace Telbelor.WinUI.Lists
                     int mykind = 0;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == myPaperSize)
                     {
-                        mykind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        mykind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         m_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)mykind;
                         break;
                     }

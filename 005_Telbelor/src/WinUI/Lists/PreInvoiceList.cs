@@ -1247,11 +1247,10 @@ namespace Telbelor.WinUI.Lists
                 int r = 0;
                 if (pd.PrinterSettings.PaperSizes[k].PaperName == paperName)
                 {
-                    // The paper's numeric kind is read from the private field "kind" of
-                    // System.Drawing.Printing.PaperSize through reflection. Only a paper whose
-                    // PaperName equals the stored paperName is used. If none matches, the report
-                    // keeps its own paper size.
-                    r = Convert.ToInt32(pd.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[k]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. Only a paper whose PaperName equals the stored paperName is
+                    // used. If none matches, the report keeps its own paper size.
+                    r = Convert.ToInt32(pd.PrinterSettings.PaperSizes[k].RawKind);
                     // The Windows paper number is cast straight into Crystal's PaperSize enum, so
                     // this assumes the two enums use the same numbers.
                     aa.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)r;

@@ -179,7 +179,7 @@ namespace Telbelor.WinUI.Lists
                 if (mPrintDocument.PrinterSettings.PaperSizes[PaperIndex].PaperName == PaperName)
                 {
                     //این سه سطر فقط برای بدست آوردن کد صفحه مورد نظر هستند و هیچ استفاده دیگری ندارند
-                    RawKind = Convert.ToInt32(mPrintDocument.PrinterSettings.PaperSizes[PaperIndex].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(mPrintDocument.PrinterSettings.PaperSizes[PaperIndex]));
+                    RawKind = Convert.ToInt32(mPrintDocument.PrinterSettings.PaperSizes[PaperIndex].RawKind);
                     mreport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
 
                     break;

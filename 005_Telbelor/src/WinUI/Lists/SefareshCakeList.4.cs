@@ -78,11 +78,10 @@ namespace Telbelor.WinUI.Lists
                 int rawKind = 0;
                 if (document.PrinterSettings.PaperSizes[i].PaperName == DefaultPapername)
                 {
-                    // PaperSize exposes no public setter for a raw kind, so the private "kind"
-                    // field is read by reflection and cast straight to the Crystal paper size;
-                    // this relies on both enums sharing the same numeric values. If no installed
-                    // paper name matches the saved one, the report keeps its own paper size.
-                    rawKind = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(document.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no installed paper name matches the saved one, the report
+                    // keeps its own paper size.
+                    rawKind = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
                     SefareshCakeTahvilToDriverReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
 
                     break;

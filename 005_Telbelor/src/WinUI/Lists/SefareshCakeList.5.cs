@@ -78,11 +78,9 @@ namespace Telbelor.WinUI.Lists
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                 {
-                    // The raw kind number is read from PaperSize's non-public "kind" field instead
-                    // of the Kind property. It is then cast straight to the Crystal paper size
-                    // enum, so the two numberings must line up. A renamed field in the framework
-                    // would make GetField return null here.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -58,10 +58,9 @@ namespace Telbelor.WinUI.Lists
                 Int32 ps = 0;
                 if (prd.PrinterSettings.PaperSizes[S].PaperName == Paper)
                 {
-                    // Matches the stored paper by name, reads the private "kind" field, and casts
-                    // that number straight to the Crystal paper size. If no name matches, the
-                    // report's paper size is left unchanged.
-                    ps = Convert.ToInt32(prd.PrinterSettings.PaperSizes[S].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(prd.PrinterSettings.PaperSizes[S]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no name matches, the report's paper size is left unchanged.
+                    ps = Convert.ToInt32(prd.PrinterSettings.PaperSizes[S].RawKind);
                     myReport2.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)ps;
                     break;
                 }

@@ -99,11 +99,10 @@ namespace Telbelor.WinUI.Lists
                     int kind = 0;
                     if (pd.PrinterSettings.PaperSizes[I].PaperName == PaperName)
                     {
-                        // The Crystal paper size is read from the private "kind" field of the
-                        // matching System.Drawing PaperSize by reflection and cast straight to the
-                        // Crystal enum. Only the first entry whose name matches exactly is used.
-                        // If no name matches, PaperSize keeps the report's own setting.
-                        kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[I].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[I]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. Only the first entry whose name matches exactly is used. If
+                        // no name matches, PaperSize keeps the report's own setting.
+                        kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[I].RawKind);
                         cr.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                         break;
                     }
@@ -1219,7 +1218,7 @@ namespace Telbelor.WinUI.Lists
                     int kind = 0;
                     if (pd2.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                     {
-                        kind = Convert.ToInt32(pd2.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd2.PrinterSettings.PaperSizes[i]));
+                        kind = Convert.ToInt32(pd2.PrinterSettings.PaperSizes[i].RawKind);
                         cr.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                         break;
                     }

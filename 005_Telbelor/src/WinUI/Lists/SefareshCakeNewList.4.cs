@@ -73,10 +73,9 @@ namespace Telbelor.WinUI.Lists
                 MyPaperSizeKind = 0;
                 if (Pd.PrinterSettings.PaperSizes[i].PaperName == MYOldPaperName)
                 {
-                    // The public Kind property is not used; the private "kind" field holds the raw
-                    // paper number, which is cast straight to the Crystal paper size. If no paper
-                    // name matches, the report keeps its own paper size.
-                    MyPaperSizeKind = Convert.ToInt32(Pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches, the report keeps its own paper size.
+                    MyPaperSizeKind = Convert.ToInt32(Pd.PrinterSettings.PaperSizes[i].RawKind);
                     KFCInvoiceCr.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)MyPaperSizeKind;
                     break;
                 }

@@ -90,11 +90,11 @@ namespace Telbelor.WinUI.Lists
                 int num = 0;
                 if (printDocument.PrinterSettings.PaperSizes[index].PaperName == text)
                 {
-                    // PaperSize does not expose its kind as a plain int here, so the private
-                    // "kind" field is read through reflection and cast to the Crystal PaperSize
-                    // enum. This relies on both sides using the same numeric paper kinds. If no
-                    // paper name matches the saved one, the report keeps its designed paper size.
-                    num = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[index].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[index]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. This relies on both sides using the same numeric paper kinds.
+                    // If no paper name matches the saved one, the report keeps its designed paper
+                    // size.
+                    num = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[index].RawKind);
                     speedInvoice1_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
                     break;
                 }
@@ -1158,10 +1158,10 @@ namespace Telbelor.WinUI.Lists
                     int paperKind = 0;
                     if (printDocument.PrinterSettings.PaperSizes[i].PaperName == text2)
                     {
-                        // The paper kind is read through reflection in the same way as the slip.
-                        // If the saved name matches no paper on the printer, the report's own
-                        // paper size stays in effect.
-                        paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. If the saved name matches no paper on the printer, the
+                        // report's own paper size stays in effect.
+                        paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
                         speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                         break;
                     }

@@ -93,16 +93,15 @@ namespace Telbelor.WinUI.Lists
 			pm.bottomMargin = m_SoftwareSettingDA.GetIdByName("BottomHeight") * 55;
 			mycrystalrep.PrintOptions.ApplyPageMargins(pm);
 
-			// The saved paper size is matched by name. Its raw kind is read from the non-public
-			// "kind" field of PaperSize and cast straight to the Crystal enum. If no name matches,
-			// the report keeps its own paper size.
+			// The saved paper size is matched by name. The matched paper's raw kind (RawKind) is
+			// cast straight to the Crystal paper size. If no name matches, the report keeps its
+			// own paper size.
 			for (int i = 0; i < PrintDoc.PrinterSettings.PaperSizes.Count; i++)
 			{
 				int rawKind = 0;
 				if (PrintDoc.PrinterSettings.PaperSizes[i].PaperName == myDefaultPaperSize)
 				{
-					rawKind = Convert.ToInt32(PrintDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-						BindingFlags.Instance | BindingFlags.NonPublic).GetValue(PrintDoc.PrinterSettings.PaperSizes[i]));
+					rawKind = Convert.ToInt32(PrintDoc.PrinterSettings.PaperSizes[i].RawKind);
 					mycrystalrep.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
 					break;
 				}

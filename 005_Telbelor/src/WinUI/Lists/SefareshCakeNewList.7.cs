@@ -68,11 +68,10 @@ namespace Telbelor.WinUI.Lists
                 j = 0;
                 if (tDocument.PrinterSettings.PaperSizes[i].PaperName == mStrPaperName)
                 {
-                    // Reads the non-public "kind" field of the matching PaperSize to get its
-                    // numeric paper kind, then casts it to the Crystal PaperSize enum. If no
-                    // installed paper name matches the stored one, the report keeps its own paper
-                    // size. If the field is absent, GetField returns null and this line throws.
-                    j = Convert.ToInt32(tDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tDocument.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no installed paper name matches the stored one, the report
+                    // keeps its own paper size.
+                    j = Convert.ToInt32(tDocument.PrinterSettings.PaperSizes[i].RawKind);
                     m_SeparateProductByVasetehSatri_CrystalReport.PrintOptions.PaperSize = (PaperSize)j;
                     break;
                 }

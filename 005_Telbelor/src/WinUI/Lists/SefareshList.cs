@@ -803,11 +803,7 @@ namespace Telbelor.WinUI.Lists
                 int _PaperEndazeh = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                 {
-                    _PaperEndazeh = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i]
-                                                                                .GetType()
-                                                                                .GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                                                                                .GetValue(pd.PrinterSettings
-                                                                                                .PaperSizes[i]));
+                    _PaperEndazeh = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
 
 
                     _Report.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)_PaperEndazeh;

@@ -80,21 +80,17 @@ namespace Telbelor.WinUI.Lists
 
 
 
-                // The saved paper is found by its display name. Reflection reads the private
-                // "kind" field of the matching PaperSize so that the raw driver paper id can be
-                // cast to the Crystal PaperSize. If no name matches, the report keeps the paper
-                // size from its own design.
+                // The saved paper is found by its display name. The matching PaperSize's raw driver
+                // paper id (RawKind) is cast to the Crystal PaperSize. If no name matches, the report
+                // keeps the paper size from its own design.
                 for (int i = 0; i < _PrintDocument.PrinterSettings.PaperSizes.Count; i++)
                 {
                     int RawKind = 0;
                     if (_PrintDocument.PrinterSettings.PaperSizes[i].PaperName == _PaperName)
                     {
-                        // The raw id is read from the field instead of the public Kind property
-                        // because custom driver sizes would otherwise come back as Custom and lose
-                        // their real id.
-                        RawKind = Convert.ToInt32(_PrintDocument.PrinterSettings.PaperSizes[i].GetType()
-                           .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic)
-                           .GetValue(_PrintDocument.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        RawKind = Convert.ToInt32(_PrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                         myRep.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
 
 

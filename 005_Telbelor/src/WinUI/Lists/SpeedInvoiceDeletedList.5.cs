@@ -93,11 +93,10 @@ namespace Telbelor.WinUI.Lists
                     int RawKind = 0;
                     if (printDocument1.PrinterSettings.PaperSizes[k].PaperName == strPaper)
                     {
-                        // PaperSize exposes the raw kind only through its private "kind" field, so
-                        // reflection reads it and the value is cast straight to the Crystal paper
-                        // size. Only the first size whose name matches is used. If no name
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. Only the first size whose name matches is used. If no name
                         // matches, the report keeps the paper size it was designed with.
-                        RawKind = Convert.ToInt32(printDocument1.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument1.PrinterSettings.PaperSizes[k]));
+                        RawKind = Convert.ToInt32(printDocument1.PrinterSettings.PaperSizes[k].RawKind);
                         crystalReport.PrintOptions.PaperSize = ((CrystalDecisions.Shared.PaperSize)(RawKind));
                         break;
                     }
@@ -1342,9 +1341,10 @@ namespace Telbelor.WinUI.Lists
                 int RawKind = 0;
                 if (printDocument2.PrinterSettings.PaperSizes[k].PaperName == strPaper2)
                 {
-                    // Same reflection read of the private "kind" field as on the receipt path.
-                    // With no matching name, the report's own paper size stays in effect.
-                    RawKind = Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument2.PrinterSettings.PaperSizes[k]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. With no matching name, the report's own paper size stays in
+                    // effect.
+                    RawKind = Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[k].RawKind);
                     crystalReport1.PrintOptions.PaperSize = ((CrystalDecisions.Shared.PaperSize)(RawKind));
                     break;
                 }

@@ -97,7 +97,7 @@ namespace Telbelor.WinUI.Lists
                 int rawKind;
                 if (PrintDox.PrinterSettings.PaperSizes[j].PaperName == MyDefaultPaper)
                 {
-                    rawKind = Convert.ToInt32(PrintDox.PrinterSettings.PaperSizes[j].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(PrintDox.PrinterSettings.PaperSizes[j]));
+                    rawKind = Convert.ToInt32(PrintDox.PrinterSettings.PaperSizes[j].RawKind);
                     crystalRpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -79,12 +79,9 @@ namespace Telbelor.WinUI.Lists
                     int m_Value = 0;
                     if (pd.PrinterSettings.PaperSizes[paperIndex].PaperName == _PaperSize)
                     {
-                        // PaperSize exposes no public setter for its raw kind here, so the private
-                        // "kind" field is read by reflection. The value is then cast straight to
-                        // the Crystal PaperSize enum, which assumes both use the same numbering.
-                        m_Value = Convert.ToInt32(pd.PrinterSettings.PaperSizes[paperIndex].GetType().GetField("kind",
-                                                     System.Reflection.BindingFlags.Instance |
-                                                     System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[paperIndex]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        m_Value = Convert.ToInt32(pd.PrinterSettings.PaperSizes[paperIndex].RawKind);
                         speedInvoiceRptReports.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)m_Value;
 
                         break;
@@ -1641,11 +1638,7 @@ namespace Telbelor.WinUI.Lists
                     int m_Value = 0;
                     if (pd.PrinterSettings.PaperSizes[paperIndex].PaperName == _PaperSize)
                     {
-                        m_Value = Convert.ToInt32(pd.PrinterSettings.PaperSizes[paperIndex].GetType().GetField("kind",
-
-                                                     System.Reflection.BindingFlags.Instance |
-
-                                                     System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[paperIndex]));
+                        m_Value = Convert.ToInt32(pd.PrinterSettings.PaperSizes[paperIndex].RawKind);
                         speedInvoiceRptReports.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)m_Value;
 
                         break;

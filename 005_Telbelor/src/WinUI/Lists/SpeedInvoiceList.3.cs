@@ -47,7 +47,7 @@ namespace Telbelor.WinUI.Lists
                 int rawKind = 0;
                 if (printDoc.PrinterSettings.PaperSizes[i].PaperName == tmpPaperSize)
                 {
-                    rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDoc.PrinterSettings.PaperSizes[i]));
+                    rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].RawKind);
                     myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -56,7 +56,7 @@ namespace Telbelor.WinUI.Lists
                     int rawkind = 0;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == closestPaper)
                     {
-                        rawkind = System.Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        rawkind = System.Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         theReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawkind;
                         break;
                     }
@@ -1120,7 +1120,7 @@ namespace Telbelor.WinUI.Lists
                     int rawkind = 0;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == closestPaper)
                     {
-                        rawkind = System.Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        rawkind = System.Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         theReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawkind;
                         break;
                     }

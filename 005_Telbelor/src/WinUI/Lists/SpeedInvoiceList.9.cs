@@ -77,7 +77,7 @@ namespace Telbelor.WinUI.Lists
                 _KindPAper = 0;
                 if (printDocument1.PrinterSettings.PaperSizes[i].PaperName == _PaperSize)
                 {
-                    _KindPAper = Convert.ToInt32(printDocument1.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument1.PrinterSettings.PaperSizes[i]));
+                    _KindPAper = Convert.ToInt32(printDocument1.PrinterSettings.PaperSizes[i].RawKind);
                     SpeedInvoiceKitchen_CrystalReport1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)_KindPAper;
                     break;
                 }

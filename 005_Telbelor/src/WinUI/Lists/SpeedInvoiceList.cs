@@ -624,11 +624,10 @@ namespace Telbelor.WinUI.Lists
 
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == paper_size)
                 {
-                    // The private "kind" field holds the driver's raw paper number, which can
-                    // differ from the public Kind for custom sizes. That raw number is cast
-                    // straight to the Crystal PaperSize. If no paper name matches, the report
-                    // keeps its own paper size.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper
+                    // size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     ReportDoc.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

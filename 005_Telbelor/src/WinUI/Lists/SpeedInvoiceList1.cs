@@ -93,7 +93,7 @@ namespace Telbelor.WinUI.Lists
                         // The paper's numeric kind is cast straight to the Crystal paper-size
                         // enum. This relies on both using the same numbers for a paper. Sizes with
                         // no matching enum member still pass through as a raw number.
-                        kind = Convert.ToInt16(myPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(myPrintDocument.PrinterSettings.PaperSizes[i]));
+                        kind = Convert.ToInt16(myPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
 
                         SpeedInvoice1_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                         break;
@@ -1148,7 +1148,7 @@ namespace Telbelor.WinUI.Lists
                     kind = 0;
                     if (myPrintDocument.PrinterSettings.PaperSizes[i].PaperName == NamePaper)
                     {
-                        kind = Convert.ToInt16(myPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(myPrintDocument.PrinterSettings.PaperSizes[i]));
+                        kind = Convert.ToInt16(myPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
 
                         SpeedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                         break;

@@ -112,10 +112,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int printInt = 0;
                 if (printDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // PaperSize exposes no public numeric kind for every size, so the private
-                    // "kind" field is read by reflection and cast to the Crystal paper size. If no
-                    // paper name matches, the report keeps its own paper size.
-                    printInt = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches, the report keeps its own paper size.
+                    printInt = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].RawKind);
 
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)printInt;
                     break;

@@ -53,12 +53,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 pdc = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The numeric paper kind is read from the private "kind" field of PaperSize by
-                    // reflection and cast to the Crystal PaperSize enum. If that field is absent,
-                    // GetField returns null and GetValue throws. If no paper name matches, the
-                    // report keeps its own paper size.
-                    pdc = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().
-                GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches, the report keeps its own paper size.
+                    pdc = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)pdc;
                     break;
                 }

@@ -62,11 +62,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (dummyDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The raw kind comes from PaperSize's private field kind, so a driver-specific
-                    // size keeps its own number. The public Kind property can report Custom for
-                    // such sizes. This depends on that private field name.
-                    rawKind = Convert.ToInt32(dummyDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dummyDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    rawKind = Convert.ToInt32(dummyDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                     break;
                 }

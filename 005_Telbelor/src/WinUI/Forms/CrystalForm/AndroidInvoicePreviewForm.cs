@@ -64,12 +64,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 iPaperSizeKind = 0;
                 if (pdoc.PrinterSettings.PaperSizes[iPaperIndex].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // PaperSize keeps its kind only in a private "kind" field, so it is read by
-                    // reflection. The number is cast straight to Crystal's PaperSize, which relies
-                    // on the two enumerations sharing numeric values. If no paper name matches,
-                    // the report's own paper size stays in effect.
-                    iPaperSizeKind = (int)(Convert.ToInt32(pdoc.PrinterSettings.PaperSizes[iPaperIndex].GetType().
-                        GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pdoc.PrinterSettings.PaperSizes[iPaperIndex])));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches, the report's own paper size stays in effect.
+                    iPaperSizeKind = (int)(Convert.ToInt32(pdoc.PrinterSettings.PaperSizes[iPaperIndex].RawKind));
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)iPaperSizeKind;
                     break;
                 }

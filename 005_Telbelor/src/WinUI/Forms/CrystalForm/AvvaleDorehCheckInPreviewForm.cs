@@ -59,9 +59,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int j = 0;
                 if (p.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public "kind" field through reflection to get the raw paper
-                    // id, then casts it to the Crystal PaperSize enum.
-                    j = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    j = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)j;
                     break;
                 }

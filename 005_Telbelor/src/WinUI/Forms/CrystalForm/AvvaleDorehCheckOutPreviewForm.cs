@@ -63,11 +63,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 pkind = 0;
                 if (docToPrint1.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of PaperSize instead of the public Kind
-                    // property, and casts that number straight to Crystal's PaperSize. This
-                    // depends on a non-public member name. If no paper name matches, the report
-                    // keeps its own paper size.
-                    pkind = Convert.ToInt32(docToPrint1.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(docToPrint1.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper
+                    // size.
+                    pkind = Convert.ToInt32(docToPrint1.PrinterSettings.PaperSizes[i].RawKind);
 
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)pkind;
                     break;

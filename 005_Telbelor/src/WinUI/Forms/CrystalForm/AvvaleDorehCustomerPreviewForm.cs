@@ -67,10 +67,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 C = 0;
                 if (pdoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public kind field of the matching printer paper and casts its
-                    // raw number straight to the Crystal paper size. If no paper name matches, the
-                    // report keeps its designed paper size.
-                    C = Convert.ToInt32(pdoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pdoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches, the report keeps its designed paper size.
+                    C = Convert.ToInt32(pdoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)C;
                     break;
                 }

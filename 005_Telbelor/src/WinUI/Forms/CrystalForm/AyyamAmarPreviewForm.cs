@@ -110,11 +110,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 if (pd.PrinterSettings.PaperSizes[j].PaperName == AdvancedPrint_Data.PaperName)
                 {
                     var Kind = pd.PrinterSettings.PaperSizes[j];
-                    // Reads the private kind field of the matching PaperSize by reflection and
-                    // casts that number straight to the Crystal paper size. GetField returns null
-                    // if the field is absent, which makes this line throw. If no paper name
-                    // matches, the report keeps its default paper size.
-                    k = Convert.ToInt32(Kind.GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[j]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its default paper
+                    // size.
+                    k = Convert.ToInt32(pd.PrinterSettings.PaperSizes[j].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)k;
                     break;
                 }

@@ -88,12 +88,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 PaperSize = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == defaultPaper)
                 {
-                    // Reads the printer's raw paper kind through the non-public "kind" field of
-                    // the matching PaperSize and casts it straight to the Crystal PaperSize enum,
-                    // so the two numbering schemes must line up. Only the first entry whose name
-                    // equals defaultPaper exactly is used. If no name matches, this code leaves
-                    // the report's paper size unchanged.
-                    PaperSize = System.Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. Only the first entry whose name equals defaultPaper exactly is
+                    // used. If no name matches, this code leaves the report's paper size
+                    // unchanged.
+                    PaperSize = System.Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)(PaperSize);
                     break;
                 }

@@ -105,11 +105,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 m = 0;
                 if (myPrintDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The paper size is read from the printer's private "kind" field by reflection
-                    // and cast straight to the Crystal PaperSize enum, so both must use the same
-                    // numbering. Only the first name match is used. If no paper name matches, the
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. Only the first name match is used. If no paper name matches, the
                     // report keeps the paper size stored in its template.
-                    m = (Convert.ToInt32(myPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(myPrintDocument.PrinterSettings.PaperSizes[i])));
+                    m = (Convert.ToInt32(myPrintDocument.PrinterSettings.PaperSizes[i].RawKind));
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)m;
                     break;
                 }

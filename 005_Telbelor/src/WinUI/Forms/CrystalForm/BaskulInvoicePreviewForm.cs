@@ -71,7 +71,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     // The size's numeric kind is cast straight to Crystal's PaperSize, so this
                     // depends on that number being a Crystal paper size.
-                    num2 = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(document.PrinterSettings.PaperSizes[i]));
+                    num2 = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
                     this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) num2;
                     break;
                 }

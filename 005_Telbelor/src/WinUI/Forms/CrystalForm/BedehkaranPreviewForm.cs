@@ -51,17 +51,14 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             myPageMargins.leftMargin = 275;
             myPageMargins.bottomMargin = AdvancedPrint_Data.BottomMargin * 55;
             rpt.PrintOptions.ApplyPageMargins(myPageMargins);
-            // Matches the saved paper by name and reads the private "kind" field of the printer's
-            // PaperSize to get its raw number, which is cast to the Crystal paper size. If no name
-            // matches, the report keeps its designed paper size.
+            // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper size.
+            // If no name matches, the report keeps its designed paper size.
             for (int i = 0; i < pd.PrinterSettings.PaperSizes.Count; i++)
             {
                 int RawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    FieldInfo Papersize_Type = pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                       BindingFlags.Instance | BindingFlags.NonPublic);
-                    RawKind = Convert.ToInt32(Papersize_Type.GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    RawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
                     break;
                 }

@@ -78,11 +78,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int loomi = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads PaperSize's non-public "kind" field and casts it straight to Crystal's
-                    // PaperSize. The paper size is only set when PaperName matches one of the
-                    // printer's paper names exactly. Otherwise the report keeps the paper size
-                    // from its design.
-                    loomi = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. The paper size is only set when PaperName matches one of the printer's
+                    // paper names exactly. Otherwise the report keeps the paper size from its
+                    // design.
+                    loomi = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)loomi;
                     break;
                 }

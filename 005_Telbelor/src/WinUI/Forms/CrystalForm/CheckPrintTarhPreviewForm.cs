@@ -115,11 +115,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 // definition.
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                 {
-                    // Paper sizes have no shared id between System.Drawing and Crystal Reports, so
-                    // the private "kind" field of the matching PaperSize is read by reflection and
-                    // cast to the Crystal PaperSize enum. If that field were absent, GetField
-                    // would return null and GetValue would throw, ending the constructor.
-                    PaperSize = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    PaperSize = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)PaperSize;
                     break;
                 }

@@ -61,9 +61,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 Ikind = 0;
                 if (Doc1.PrinterSettings.PaperSizes[iSel].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private field so the driver's raw paper number is cast straight to
-                    // the Crystal paper size.
-                    Ikind =Convert.ToInt32(Doc1.PrinterSettings.PaperSizes[iSel].GetType().GetField("kind",System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Doc1.PrinterSettings.PaperSizes[iSel]));                    
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    Ikind =Convert.ToInt32(Doc1.PrinterSettings.PaperSizes[iSel].RawKind);                    
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)Ikind;                    
                     break;
                 }

@@ -60,7 +60,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 jj = 0;
                 if (pd1.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    jj = Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pd1.PrinterSettings.PaperSizes[i]));
+                    jj = Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)jj;
                     break;
                 }

@@ -45,10 +45,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int PaperKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == PaperSize)
                 {
-                    // The raw paper number is read from PaperSize's non-public "kind" field and
-                    // cast straight to Crystal's PaperSize, so both are assumed to number paper
-                    // kinds alike. If no name matches, the report keeps its own paper size.
-                    PaperKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no name matches, the report keeps its own paper size.
+                    PaperKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PaperKind;
                     break;
                 }

@@ -57,10 +57,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the raw value of the non-public "kind" field so driver-defined paper
-                    // numbers reach Crystal's PaperSize unchanged. This depends on that private
-                    // field existing.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[k]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[k].RawKind);
                     this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

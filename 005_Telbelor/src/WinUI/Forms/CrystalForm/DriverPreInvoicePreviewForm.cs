@@ -108,10 +108,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[j].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the printer's raw paper kind from the private field rather than the
-                    // Kind property, then casts it to the report's paper size. If no name matches,
-                    // the report keeps its own paper size.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[j].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[j]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no name matches, the report keeps its own paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[j].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

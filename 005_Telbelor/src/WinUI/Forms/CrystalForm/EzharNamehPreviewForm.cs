@@ -68,12 +68,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (printDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private kind field because the public Kind property reports
-                    // driver-specific sizes as Custom. The cast below relies on Crystal's
-                    // PaperSize using the same numbers.
-                    rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(
-                      printDocument.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the
+                    // Crystal paper size.
+                    rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -84,11 +84,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 PaperNo = 0;
                 if (_PrintDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The private "kind" field holds the printer driver's raw paper number, which
-                    // the public Kind property may report only as Custom. The cast hands that
-                    // number to Crystal unchanged. If no paper name matches the saved PaperName,
-                    // the report keeps its own paper size.
-                    PaperNo = Convert.ToInt32((_PrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(_PrintDocument.PrinterSettings.PaperSizes[i])));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches the saved PaperName, the report
+                    // keeps its own paper size.
+                    PaperNo = Convert.ToInt32((_PrintDocument.PrinterSettings.PaperSizes[i].RawKind));
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PaperNo;
                     break;
                 }

@@ -53,12 +53,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (m_printerName.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The raw paper number is read from the non-public "kind" field and cast
-                    // straight to the Crystal paper size. If no paper name matches, the report
-                    // keeps its own paper size.
-                    rawKind = Convert.ToInt32(m_printerName.PrinterSettings.PaperSizes[i].GetType().
-                        GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).
-                        GetValue(m_printerName.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper
+                    // size.
+                    rawKind = Convert.ToInt32(m_printerName.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -60,7 +60,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     kind = 0;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                         break;
                     }
@@ -365,7 +365,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     kind = 0;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        kind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                         break;
                     }

@@ -41,10 +41,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
                 if (pd1.PrinterSettings.PaperSizes[i].PaperName == PaperSize)
                 {
-                    // Reads the printer entry's private kind field by reflection and casts it to
-                    // Crystal's PaperSize enum, so both must number paper kinds alike. If the
-                    // field is absent, GetField returns null and GetValue throws.
-                    cc = (CrystalDecisions.Shared.PaperSize)Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pd1.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    cc = (CrystalDecisions.Shared.PaperSize)Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = cc;
                     break;
                 }

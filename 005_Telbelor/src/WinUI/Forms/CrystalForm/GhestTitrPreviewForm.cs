@@ -73,11 +73,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 intPrinterSelection = 0;
                 if (m_Doc.PrinterSettings.PaperSizes[m_Counter].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field rather than the public PaperSize.Kind and
-                    // casts the raw number straight to Crystal's PaperSize, so both enums must
-                    // share numbering. If the field is ever missing, GetField returns null and
-                    // this line throws.
-                    intPrinterSelection = Convert.ToInt32(m_Doc.PrinterSettings.PaperSizes[m_Counter].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_Doc.PrinterSettings.PaperSizes[m_Counter]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    intPrinterSelection = Convert.ToInt32(m_Doc.PrinterSettings.PaperSizes[m_Counter].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)intPrinterSelection;
 
                     break;

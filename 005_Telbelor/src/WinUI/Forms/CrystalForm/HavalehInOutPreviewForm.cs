@@ -79,13 +79,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 paperKind = 0;
                 if (pd.PrinterSettings.PaperSizes[paperIndex].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of System.Drawing.Printing.PaperSize through
-                    // reflection and casts that raw number straight to Crystal's PaperSize enum.
-                    // This depends on the field name. If the field is not found, GetField returns
-                    // null and GetValue throws a NullReferenceException.
-                    paperKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[paperIndex].GetType().
-                                            GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).
-                                            GetValue(pd.PrinterSettings.PaperSizes[paperIndex]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    paperKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[paperIndex].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }
@@ -706,11 +702,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 paperKind = 0;
                 if (pd.PrinterSettings.PaperSizes[paperIndex].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Same reflection on the private "kind" field as in the first constructor,
-                    // with the same dependence on its name.
-                    paperKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[paperIndex].GetType().
-                                            GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).
-                                            GetValue(pd.PrinterSettings.PaperSizes[paperIndex]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    paperKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[paperIndex].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }

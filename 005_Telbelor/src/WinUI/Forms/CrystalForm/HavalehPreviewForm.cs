@@ -133,12 +133,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public "kind" field of the matching paper by reflection and
-                    // casts that number straight to the Crystal paper size. If no paper name
-                    // matches, the report keeps its own paper size. If the field is absent,
-                    // GetField returns null and this line throws.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                        BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper
+                    // size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
 
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;

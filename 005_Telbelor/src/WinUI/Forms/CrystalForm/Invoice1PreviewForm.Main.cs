@@ -575,14 +575,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (doc.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The paper is matched by PaperName, and its number is read from the private
-                    // "kind" field of PaperSize through reflection. This relies on System.Drawing
-                    // internals: if that field is absent, GetField returns null and GetValue
-                    // throws. The number is cast directly to the Crystal PaperSize enum. When no
-                    // paper name matches, the report keeps the paper size from its own definition.
-                    rawKind = Convert.ToInt32(doc.PrinterSettings.PaperSizes[k].GetType().
-                       GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).
-                       GetValue(doc.PrinterSettings.PaperSizes[k]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. When no paper name matches, the report keeps the paper size from its
+                    // own definition.
+                    rawKind = Convert.ToInt32(doc.PrinterSettings.PaperSizes[k].RawKind);
 
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)(rawKind);
                     break;

@@ -88,10 +88,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 				int num = 0;
 				if (printDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
 				{
-					// PaperSize has no public setter-free way to get the raw kind number, so the
-					// private "kind" field is read by reflection. The number is cast to the
-					// Crystal paper size as is.
-					num = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(printDocument.PrinterSettings.PaperSizes[i]));
+					// The matched paper's raw kind (RawKind) is cast straight to the Crystal
+					// paper size.
+					num = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
 					this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
 					break;
 				}

@@ -124,14 +124,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     if (a.PrinterSettings.PaperSizes[k].PaperName == ((AdvancedPrintDATA)AdvancedPrint_Data).PaperName)
                     {
 
-                        // Reads the non-public "kind" field so the printer's raw paper number is
-                        // passed on unchanged; the public Kind property reports some numbers as
-                        // Custom. Only the first paper whose name equals PaperName is used. If no
-                        // name matches, the report keeps its designed paper size.
-                        kkk = Convert.ToInt32(a.PrinterSettings.PaperSizes[k].GetType()
-                                    .GetField("kind", System.Reflection.BindingFlags.Instance
-                                        | System.Reflection.BindingFlags.NonPublic)
-                                    .GetValue(a.PrinterSettings.PaperSizes[k]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. Only the first paper whose name equals PaperName is used.
+                        // If no name matches, the report keeps its designed paper size.
+                        kkk = Convert.ToInt32(a.PrinterSettings.PaperSizes[k].RawKind);
 
                         // This cast relies on Crystal's PaperSize values using the same numbering
                         // as the printer's paper kinds.
@@ -750,12 +746,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     if (a.PrinterSettings.PaperSizes[k].PaperName == ((AdvancedPrintDATA)AdvancedPrint_Data).PaperName)
                     {
 
-                        // Reads the raw paper number through the non-public field, as in the
-                        // column layout. Only the first matching paper name is used.
-                        kkk = Convert.ToInt32(a.PrinterSettings.PaperSizes[k].GetType()
-                                    .GetField("kind", System.Reflection.BindingFlags.Instance
-                                        | System.Reflection.BindingFlags.NonPublic)
-                                    .GetValue(a.PrinterSettings.PaperSizes[k]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the
+                        // Crystal paper size. Only the first matching paper name is used.
+                        kkk = Convert.ToInt32(a.PrinterSettings.PaperSizes[k].RawKind);
 
                         rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kkk;
                         break;

@@ -59,10 +59,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int x = 0;
                 if (m_Doc.PrinterSettings.PaperSizes[i].PaperName == m_PaperName)
                 {
-                    // PaperSize exposes its raw kind only through the private "kind" field; that
-                    // number is cast straight to the Crystal paper size enum. If no installed
-                    // paper matches the saved name, the report keeps its own paper size.
-                    x = Convert.ToInt32(m_Doc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_Doc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no installed paper matches the saved name, the report keeps
+                    // its own paper size.
+                    x = Convert.ToInt32(m_Doc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)x;
                     break;
                 }

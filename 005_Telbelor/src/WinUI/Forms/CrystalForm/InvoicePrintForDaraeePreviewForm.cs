@@ -72,15 +72,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     rawKind = 0;
                     if (printDoc.PrinterSettings.PaperSizes[i].PaperName == printDialog1.PrinterSettings.DefaultPageSettings.PaperSize.PaperName)
                     {
-                        // PaperSize exposes no public raw driver id, so the private "kind" field
-                        // is read by reflection. If that field is renamed or missing, GetField
-                        // returns null and GetValue throws a NullReferenceException.
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
                         rawKind = Convert.ToInt32
                         (
-                            printDoc.PrinterSettings.PaperSizes[i]
-                                            .GetType()
-                                            .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic)
-                                            .GetValue(printDoc.PrinterSettings.PaperSizes[i])
+                            printDoc.PrinterSettings.PaperSizes[i].RawKind
                         );
                         // The raw id is cast straight to the Crystal enum without any range check,
                         // so a driver-specific id passes through unchanged.
@@ -216,10 +212,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     {
                         rawKind = Convert.ToInt32
                         (
-                            printDoc.PrinterSettings.PaperSizes[i]
-                                            .GetType()
-                                            .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic)
-                                            .GetValue(printDoc.PrinterSettings.PaperSizes[i])
+                            printDoc.PrinterSettings.PaperSizes[i].RawKind
                         );
                         rpt2.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;

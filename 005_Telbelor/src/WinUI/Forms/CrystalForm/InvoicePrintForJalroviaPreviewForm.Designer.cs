@@ -110,8 +110,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     rawKind = 0;
                     if (p.PrinterSettings.PaperSizes[i].PaperName == printDialog1.PrinterSettings.DefaultPageSettings.PaperSize.PaperName)
                     {
-                        rawKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(p.PrinterSettings.PaperSizes[i]));
+                        rawKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].RawKind);
                         rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                         break;
                     }

@@ -122,12 +122,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[sizeIndex].PaperName== AdvancedPrint_Data.PaperName)
                 {
-                    // The raw paper kind is read through reflection from PaperSize's non-public
-                    // "kind" field and cast to the report's paper size. If no paper name matches,
-                    // the report keeps its own paper size.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[sizeIndex].GetType().
-                        GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).
-                        GetValue(pd.PrinterSettings.PaperSizes[sizeIndex]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[sizeIndex].RawKind);
                     this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -64,11 +64,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 Int32 rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // PaperSize has no settable kind in Crystal, so the private "kind" field of
-                    // the matching System.Drawing.PaperSize is read by reflection and cast to
-                    // Crystal's PaperSize enum. If no printer paper name matches, the report keeps
-                    // its own paper size.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no printer paper name matches, the report keeps its own paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -64,11 +64,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int raw = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of System.Drawing's PaperSize by reflection
-                    // and casts the raw number to the Crystal PaperSize. This depends on that
-                    // field name existing in the runtime. If no paper name matches, the report
-                    // keeps its designed paper size.
-                    raw = System.Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its designed paper
+                    // size.
+                    raw = System.Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)raw;
                     break;
                 }

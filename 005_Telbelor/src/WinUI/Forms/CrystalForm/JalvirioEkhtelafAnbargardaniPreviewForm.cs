@@ -55,12 +55,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 var kind = 0;
                 if (objPrintDocument.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The paper is matched by name. Its numeric kind is then read from the
-                    // non-public "kind" field and cast to the Crystal paper size enum. If no name
-                    // matches, the report keeps the paper size from its template.
-                    kind = Convert.ToInt32(objPrintDocument.PrinterSettings.PaperSizes[k].GetType()
-                        .GetField("kind", System.Reflection.BindingFlags.Instance |
-                              System.Reflection.BindingFlags.NonPublic).GetValue(objPrintDocument.PrinterSettings.PaperSizes[k]));
+                    // The paper is matched by name. The matched paper's raw kind (RawKind) is
+                    // cast straight to the Crystal paper size. If no name matches, the report
+                    // keeps the paper size from its template.
+                    kind = Convert.ToInt32(objPrintDocument.PrinterSettings.PaperSizes[k].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                     break;
                 }

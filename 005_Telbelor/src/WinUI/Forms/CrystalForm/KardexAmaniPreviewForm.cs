@@ -54,14 +54,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int paperKind = 0;
                 if (myDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The private "kind" field holds the raw paper number the printer driver
-                    // reports, while the public Kind property returns Custom for numbers outside
-                    // the standard range. The cast to Crystal's PaperSize relies on both enums
-                    // using the same numbers.
-                    paperKind = Convert.ToInt32(myDoc.PrinterSettings.PaperSizes[i].GetType().
-                        GetField("kind", System.Reflection.BindingFlags.Instance
-                        | System.Reflection.BindingFlags.NonPublic).
-                        GetValue(myDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    paperKind = Convert.ToInt32(myDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)paperKind; //سایز کاغذ
                     break;
                 }

@@ -84,8 +84,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind;
                 if (p.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                 {
-                    rawKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(p.PrinterSettings.PaperSizes[i]));
+                    rawKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                     break;
                 }

@@ -97,14 +97,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     y = 0;
                     if (pDoc.PrinterSettings.PaperSizes[x].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The raw paper id is read from PaperSize's private "kind" field, not its
-                        // Kind property, and cast to Crystal's PaperSize. This depends on that
-                        // private field name existing. If no installed paper name matches
-                        // PaperName, the report keeps its own paper size.
-                        y = Convert.ToInt32(pDoc.PrinterSettings.PaperSizes[x].GetType()
-                           .GetField("kind", System.Reflection.BindingFlags.Instance
-                           | System.Reflection.BindingFlags.NonPublic)
-                           .GetValue(pDoc.PrinterSettings.PaperSizes[x]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. If no installed paper name matches PaperName, the report
+                        // keeps its own paper size.
+                        y = Convert.ToInt32(pDoc.PrinterSettings.PaperSizes[x].RawKind);
                         rpt.PrintOptions.PaperSize = (PaperSize)y;
                         break;
                     }

@@ -211,14 +211,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 if (pd.PrinterSettings.PaperSizes[PC].PaperName == AdvancedPrint_Data.PaperName)
                 {
                     //GetRawKind Method
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[PC].
-                        GetType().GetField("kind", System.Reflection.BindingFlags.Instance |
-                        System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[PC]));
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[PC].RawKind);
 
-                    // The paper number is read from the non-public "kind" field by reflection and
-                    // cast straight to Crystal's PaperSize, so both sides must share the same
-                    // numbers. If the field is not found, GetField returns null and the GetValue
-                    // call throws.
+                    // The paper number (RawKind) is cast straight to Crystal's PaperSize, so both
+                    // sides must share the same numbers.
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

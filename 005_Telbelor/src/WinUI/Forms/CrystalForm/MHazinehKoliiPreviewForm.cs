@@ -63,11 +63,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
                 if (pr.PrinterSettings.PaperSizes[mj].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of the matching PaperSize through reflection
-                    // and casts the number straight to Crystal's PaperSize, so it relies on both
-                    // enums using the same numbering. The field name must exist on the runtime's
-                    // PaperSize, or GetField returns null and this line throws.
-                    ms = Convert.ToInt32(pr.PrinterSettings.PaperSizes[mj].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pr.PrinterSettings.PaperSizes[mj]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    ms = Convert.ToInt32(pr.PrinterSettings.PaperSizes[mj].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)ms;
                     break;
                 }

@@ -119,11 +119,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 // size from its design.
                 if (NewPrintDocument.PrinterSettings.PaperSizes[x].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // PaperKind is read from the private "kind" field through reflection and cast
-                    // straight to the Crystal PaperSize enum, so the two enums must share numeric
-                    // values. If that field is absent at runtime, GetField returns null and the
-                    // GetValue call throws.
-                    paperSize = Convert.ToInt32(NewPrintDocument.PrinterSettings.PaperSizes[x].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(NewPrintDocument.PrinterSettings.PaperSizes[x]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    paperSize = Convert.ToInt32(NewPrintDocument.PrinterSettings.PaperSizes[x].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperSize;
                     break;
                 }

@@ -122,12 +122,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 j = 0;
                 if (pdDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public "kind" field of the matching PaperSize and casts its
-                    // raw number straight to Crystal's PaperSize, so this relies on both
-                    // enumerations sharing the same numbering. If no paper name matches, the
-                    // report keeps its own paper size.
-                    j = Convert.ToInt32(pdDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                        BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pdDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper
+                    // size.
+                    j = Convert.ToInt32(pdDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)j;
                     break;
                 }

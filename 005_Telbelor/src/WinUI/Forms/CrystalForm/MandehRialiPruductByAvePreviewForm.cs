@@ -95,12 +95,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
                 if (oDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // This reads the PaperSize's private "kind" field to get the raw integer,
-                    // which is then cast to the Crystal PaperSize enum. Only the first paper whose
-                    // name matches is used. If none matches, the report keeps its own paper size.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. Only the first paper whose name matches is used. If none matches, the
+                    // report keeps its own paper size.
                     rawKind = Convert.ToInt32(
-                        oDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue
-                        (oDoc.PrinterSettings.PaperSizes[i])
+                        oDoc.PrinterSettings.PaperSizes[i].RawKind
                         );
                     rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
 

@@ -57,13 +57,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The raw id is read from the private "kind" field rather than the public
-                        // Kind property, so a driver-specific size is passed through instead of
-                        // being reported as Custom.
-                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().
-                            GetField("kind", System.Reflection.BindingFlags.Instance |
-                            System.Reflection.BindingFlags.NonPublic).
-                            GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                         break;
                     }

@@ -101,12 +101,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The public PaperSize.Kind property can report Custom for sizes the driver
-                    // defines beyond the standard list, so the raw value is read from the
-                    // non-public field "kind" and cast to the Crystal paper size. This depends on
-                    // that private field name. When no paper name matches, the report keeps the
-                    // paper size it was designed with.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. When no paper name matches, the report keeps the paper size it
+                    // was designed with.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

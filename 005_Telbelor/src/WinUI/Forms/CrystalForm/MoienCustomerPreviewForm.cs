@@ -80,17 +80,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int kind = 0;
                 if (d_PrintDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public "kind" field of System.Drawing.Printing.PaperSize by
-                    // reflection to get the driver's raw paper number, then casts it straight to
-                    // Crystal's PaperSize enum. This depends on that private field name; if
-                    // GetField finds nothing, GetValue is called on null and throws
-                    // NullReferenceException.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
                     kind = Convert.ToInt32(
-                             d_PrintDocument.PrinterSettings.PaperSizes[i].GetType()
-                                       .GetField("kind",
-                                           System.Reflection.BindingFlags.Instance |
-                                           System.Reflection.BindingFlags.NonPublic)
-                                       .GetValue(d_PrintDocument.PrinterSettings.PaperSizes[i]));
+                             d_PrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)kind;
                     break;
                 }
@@ -641,19 +634,15 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             myPageMargins.leftMargin = 275;
             myPageMargins.bottomMargin = AdvancedPrint_Data.BottomMargin * 55;
             rpt1.PrintOptions.ApplyPageMargins(myPageMargins);
-            // Same reflective paper lookup as the statement. The first exact name match wins, and
-            // no match keeps the report's paper size.
+            // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper size.
+            // The first exact name match wins, and no match keeps the report's paper size.
             for (int i = 0; i < d_PrintDocument.PrinterSettings.PaperSizes.Count; i++)
             {
                 int kind = 0;
                 if (d_PrintDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
                     kind = Convert.ToInt32(
-                             d_PrintDocument.PrinterSettings.PaperSizes[i].GetType()
-                                       .GetField("kind",
-                                           System.Reflection.BindingFlags.Instance |
-                                           System.Reflection.BindingFlags.NonPublic)
-                                       .GetValue(d_PrintDocument.PrinterSettings.PaperSizes[i]));
+                             d_PrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rpt1.PrintOptions.PaperSize = (PaperSize)kind;
                     break;
                 }

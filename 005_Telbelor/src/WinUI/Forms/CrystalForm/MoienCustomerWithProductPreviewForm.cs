@@ -122,14 +122,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     // carries.
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The public PaperSize.Kind property reports Custom for driver-specific
-                        // sizes whose number lies beyond the PaperKind enum. For that reason the
-                        // private "kind" field is read by reflection, which yields the raw driver
-                        // number instead. This depends on System.Drawing keeping a non-public
-                        // instance field named "kind". If GetField returns null, GetValue throws
-                        // and the whole constructor fails before the preview is shown.
-                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                      BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         // The raw driver number is cast straight into Crystal's PaperSize enum, so
                         // both sides must use the same numbering. A C# enum cast does not check
                         // its range, so a number with no named Crystal member is still passed
@@ -619,10 +614,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The raw paper kind is read by reflection here as well, with the same
-                        // dependence on the private "kind" field.
-                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                      BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the
+                        // Crystal paper size.
+                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         this.rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -1043,10 +1037,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The raw paper kind is read by reflection, the same as in the ungrouped
-                        // branches.
-                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                      BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         this.rpt2.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -1442,8 +1435,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                      BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         this.rpt3.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }

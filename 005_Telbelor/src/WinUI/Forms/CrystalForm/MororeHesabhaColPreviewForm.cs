@@ -102,15 +102,12 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int PaperKind = 0;
                 if (prd.PrinterSettings.PaperSizes[p].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The paper kind is read from the non-public "kind" field of the matched
-                    // PaperSize and cast straight to the Crystal PaperSize enum. The raw number is
-                    // kept as it is, so the two enumerations must share the same numbering for the
-                    // cast to pick the same paper.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. The raw number is kept as it is, so the two enumerations must share
+                    // the same numbering for the cast to pick the same paper.
                     PaperKind =
                         Convert.ToInt32(
-                            prd.PrinterSettings.PaperSizes[p].GetType()
-                                .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic)
-                                .GetValue(prd.PrinterSettings.PaperSizes[p]));
+                            prd.PrinterSettings.PaperSizes[p].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)PaperKind;
                     break;
                 }
@@ -587,9 +584,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     PaperKind =
                         Convert.ToInt32(
-                            prd.PrinterSettings.PaperSizes[p].GetType()
-                                .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic)
-                                .GetValue(prd.PrinterSettings.PaperSizes[p]));
+                            prd.PrinterSettings.PaperSizes[p].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)PaperKind;
                     break;
                 }
@@ -981,9 +976,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     PaperKind =
                         Convert.ToInt32(
-                            prd.PrinterSettings.PaperSizes[p].GetType()
-                                .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic)
-                                .GetValue(prd.PrinterSettings.PaperSizes[p]));
+                            prd.PrinterSettings.PaperSizes[p].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)PaperKind;
                     break;
                 }
@@ -1381,9 +1374,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     PaperKind =
                         Convert.ToInt32(
-                            prd.PrinterSettings.PaperSizes[p].GetType()
-                                .GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic)
-                                .GetValue(prd.PrinterSettings.PaperSizes[p]));
+                            prd.PrinterSettings.PaperSizes[p].RawKind);
                     rpt2.PrintOptions.PaperSize = (PaperSize)PaperKind;
                     break;
                 }

@@ -66,14 +66,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int tmp = 0; ;
                 if (pdoc.PrinterSettings.PaperSizes[K].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the PaperSize's non-public "kind" field by reflection and casts that
-                    // integer straight to Crystal's PaperSize, so this relies on both enumerations
-                    // giving each paper the same number. The first paper whose name matches
-                    // PaperName exactly wins. If none matches, the report keeps the paper size
-                    // stored in its own definition.
-                    tmp = Convert.ToInt32(pdoc.PrinterSettings.PaperSizes[K].GetType()
-                        .GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .GetValue(pdoc.PrinterSettings.PaperSizes[K]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. The first paper whose name matches PaperName exactly wins. If none
+                    // matches, the report keeps the paper size stored in its own definition.
+                    tmp = Convert.ToInt32(pdoc.PrinterSettings.PaperSizes[K].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)tmp;
                     break;
                 }

@@ -57,11 +57,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 k = 0;
                 if (document.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of the printer's PaperSize and casts it to
-                    // Crystal's PaperSize enum. If no paper name matches, the report keeps its own
-                    // paper size. If that field is absent, GetField returns null and GetValue
-                    // throws.
-                    k = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(document.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches, the report keeps its own paper size.
+                    k = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)k;
                     break;
                 }

@@ -57,10 +57,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (prtDoc.PrinterSettings.PaperSizes[i].PaperName == defaultPaperSize)
                 {
-                    // The driver's own paper number is read from the non-public "kind" field and
-                    // cast to Crystal's paper size. If no paper name matches the saved one, the
-                    // report keeps its designed paper size.
-                    rawKind = Convert.ToInt32(prtDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(prtDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches the saved one, the report keeps its
+                    // designed paper size.
+                    rawKind = Convert.ToInt32(prtDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

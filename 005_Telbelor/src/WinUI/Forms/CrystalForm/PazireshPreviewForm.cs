@@ -70,10 +70,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 // keeps its own paper size.
                 if (pd.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The raw value is read from the private field because the public Kind
-                    // property reports driver-specific sizes as Custom.
+                    // The matched paper's raw kind (RawKind) is cast straight to the
+                    // Crystal paper size.
                     RawindKind = Convert.ToInt32(
-                        pd.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[k]));
+                        pd.PrinterSettings.PaperSizes[k].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawindKind;
                     break;
                 }

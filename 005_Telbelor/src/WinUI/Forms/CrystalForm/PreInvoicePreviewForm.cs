@@ -75,12 +75,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int RawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[PaperIndex].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Finds the chosen paper by its exact name on the chosen printer, reads the
-                    // PaperSize's private "kind" field by reflection and casts that number
-                    // straight to Crystal's PaperSize. This relies on Crystal using the same
-                    // numbering as the Windows paper kinds. If no name matches, the paper size
-                    // stays at the report's own setting.
-                    RawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[PaperIndex].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[PaperIndex]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. This relies on Crystal using the same numbering as the
+                    // Windows paper kinds. If no name matches, the paper size stays at the
+                    // report's own setting.
+                    RawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[PaperIndex].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
                     break;
                 }

@@ -87,11 +87,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int num2 = 0;
                 if (document.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The paper's numeric kind is read from a non-public field of PaperSize and
-                    // cast straight to Crystal's PaperSize enum. Only the first printer paper
-                    // whose name matches is used. If none matches, the report keeps its own paper
-                    // size.
-                    num2 = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(document.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. Only the first printer paper whose name matches is used. If
+                    // none matches, the report keeps its own paper size.
+                    num2 = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
                     this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) num2;
                     break;
                 }

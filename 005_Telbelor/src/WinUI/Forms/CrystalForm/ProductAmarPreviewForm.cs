@@ -61,11 +61,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 iPaperKind = 0;
                 if (sysPrintDocument.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The printer's paper size name is matched to its non-public "kind" field by
-                    // reflection, and that number is cast straight to Crystal's PaperSize. This
-                    // assumes the two numberings agree. If no paper name matches, the report keeps
-                    // its own paper size.
-                    iPaperKind = Convert.ToInt32(sysPrintDocument.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sysPrintDocument.PrinterSettings.PaperSizes[k]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. This assumes the two numberings agree. If no paper name matches, the
+                    // report keeps its own paper size.
+                    iPaperKind = Convert.ToInt32(sysPrintDocument.PrinterSettings.PaperSizes[k].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)iPaperKind;
                     break;
                 }

@@ -37,10 +37,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int RawindKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == MyPaperName)
                 {
-                    // The raw value is read from the private field because the public Kind
-                    // property reports driver-specific sizes as Custom.
+                    // The matched paper's raw kind (RawKind) is cast straight to the
+                    // Crystal paper size.
                     RawindKind = Convert.ToInt32(
-                        pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        pd.PrinterSettings.PaperSizes[i].RawKind);
                     this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawindKind;
                     break;
                 }

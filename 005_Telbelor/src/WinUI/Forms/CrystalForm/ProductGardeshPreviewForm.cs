@@ -85,13 +85,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 y = 0;
                 if (Localdoc.PrinterSettings.PaperSizes[x].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public kind field of the matching paper size to get the raw
-                    // number the printer driver reported, because the public Kind property can
-                    // report Custom for driver-specific sizes. Crystal's PaperSize is cast from
-                    // this raw number. If no name matches, the report keeps the paper size stored
-                    // in its design.
-                    y = Convert.ToInt32(Localdoc.PrinterSettings.PaperSizes[x].GetType().GetField("kind",
-                       System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Localdoc.PrinterSettings.PaperSizes[x]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. Crystal's PaperSize is cast from this raw number. If no name
+                    // matches, the report keeps the paper size stored in its design.
+                    y = Convert.ToInt32(Localdoc.PrinterSettings.PaperSizes[x].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)y;
                     break;
                 }

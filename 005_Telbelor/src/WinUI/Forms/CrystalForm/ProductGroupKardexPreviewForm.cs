@@ -130,15 +130,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 if (prtD.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
 
-                    // PaperSize has no public Kind setter usable here, so the private "kind" field
-                    // is read by reflection and cast to the report's PaperSize enum. If no printer
-                    // paper name equals PaperName, the loop ends without a match and the report
-                    // keeps its own paper size. If the field is absent, GetField returns null and
-                    // GetValue throws.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no printer paper name equals PaperName, the loop ends without a
+                    // match and the report keeps its own paper size.
                     ivalue
-                        = Convert.ToInt32(prtD.PrinterSettings.PaperSizes[i].GetType()
-                                            .GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance)
-                                            .GetValue(prtD.PrinterSettings.PaperSizes[i]));
+                        = Convert.ToInt32(prtD.PrinterSettings.PaperSizes[i].RawKind);
 
                     rpt.PrintOptions.PaperSize = (PaperSize)ivalue;
                     break;

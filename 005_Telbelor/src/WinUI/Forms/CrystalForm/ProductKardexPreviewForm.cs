@@ -92,13 +92,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 KindPaper = 0;
                 if (pd1.PrinterSettings.PaperSizes[i1].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The paper code is read from the private "kind" field of
-                    // System.Drawing.Printing.PaperSize, not from its public Kind property, and
-                    // the number is cast straight to the Crystal PaperSize enum, so both must use
-                    // the same numbering. If the field name differs, GetField returns null and
-                    // this line throws. If no paper name matches, the report keeps its designed
-                    // paper size.
-                    KindPaper = Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i1].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd1.PrinterSettings.PaperSizes[i1]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its designed paper
+                    // size.
+                    KindPaper = Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i1].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)KindPaper;
                     break;
                 }

@@ -81,11 +81,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (printDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // PaperSize.Kind reports Custom for driver-specific paper numbers, so the raw
-                    // number is read from the non-public "kind" field instead and cast straight to
-                    // the Crystal paper size enum. This depends on that field existing under that
-                    // exact name in the framework's PaperSize.
-                    rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. This depends on that field existing under that exact name in the
+                    // framework's PaperSize.
+                    rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }
@@ -420,7 +419,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (printDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printDoc.PrinterSettings.PaperSizes[i]));
+                        rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].RawKind);
                         rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -695,7 +694,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (printDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printDoc.PrinterSettings.PaperSizes[i]));
+                        rawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].RawKind);
                         rpt2.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }

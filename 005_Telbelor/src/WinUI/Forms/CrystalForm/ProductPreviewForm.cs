@@ -122,12 +122,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // PaperSize.Kind reports Custom for driver codes that have no enum value, so
-                    // the raw code is read from the private "kind" field and cast straight to the
-                    // Crystal paper size. If no paper name matches the setting, the report keeps
-                    // the paper size from its design.
-                    PageSizeCode = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches the setting, the report keeps the
+                    // paper size from its design.
+                    PageSizeCode = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PageSizeCode;
                     break;
                 }

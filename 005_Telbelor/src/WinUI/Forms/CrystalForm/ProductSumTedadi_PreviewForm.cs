@@ -65,11 +65,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int PaperKind = 0;
                 if (PrintDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The number is read from the non-public "kind" field by reflection and cast
-                    // straight to Crystal's PaperSize. If that field is ever absent, GetField
-                    // returns null and this line throws. If no paper name matches, the report
-                    // keeps its own paper size.
-                    PaperKind = Convert.ToInt32(PrintDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(PrintDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper size.
+                    PaperKind = Convert.ToInt32(PrintDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PaperKind;
                     break;
                 }

@@ -64,9 +64,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 p = 0;
                 if (pp.PrinterSettings.PaperSizes[a].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private kind field rather than the Kind property, so the printer's
-                    // raw paper code is handed to Crystal as is.
-                    p = Convert.ToInt32(pp.PrinterSettings.PaperSizes[a].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pp.PrinterSettings.PaperSizes[a]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    p = Convert.ToInt32(pp.PrinterSettings.PaperSizes[a].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)p;
                     break;
                 }

@@ -101,7 +101,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int RawKind = 0;
                 if (printDoc.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    RawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDoc.PrinterSettings.PaperSizes[k]));
+                    RawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[k].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
                     break;
                 }

@@ -91,7 +91,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (pd_Document.PrinterSettings.PaperSizes[i_ps].PaperName == DPS)
                 {
-                    rawKind = Convert.ToInt32(pd_Document.PrinterSettings.PaperSizes[i_ps].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd_Document.PrinterSettings.PaperSizes[i_ps]));
+                    rawKind = Convert.ToInt32(pd_Document.PrinterSettings.PaperSizes[i_ps].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

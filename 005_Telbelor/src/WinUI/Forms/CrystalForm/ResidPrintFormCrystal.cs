@@ -94,12 +94,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                 {
-                    // Reads the private "kind" field rather than the public Kind property. Kind
-                    // reports Custom for driver-specific sizes outside the PaperKind range, while
-                    // the field keeps the driver's raw number. If the field is renamed, GetField
-                    // returns null and this line throws.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance
-                                | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     // The raw number is cast straight to Crystal's PaperSize enum. This relies on
                     // both sides using the same Windows paper codes.
                     rpt1.PrintOptions.PaperSize = (PaperSize)rawKind;
@@ -539,15 +536,14 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
             rpt1.PrintOptions.ApplyPageMargins(pgMarg);
 
-            // Same paper-size lookup as in the voucher constructor. See the notes there on the
-            // private "kind" field and what happens when nothing matches.
+            // Same paper-size lookup as in the voucher constructor. The matched paper's raw
+            // kind (RawKind) is cast straight to the Crystal paper size.
             for (int i = 0; i < pd.PrinterSettings.PaperSizes.Count; i++)
             {
                 int rawKind;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                 {
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance
-                                | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt1.PrintOptions.PaperSize = (PaperSize)rawKind;
                     break;
                 }

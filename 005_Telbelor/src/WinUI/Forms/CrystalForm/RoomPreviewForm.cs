@@ -83,10 +83,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 j=0;
                 if(pr.PrinterSettings.PaperSizes[i].PaperName==AdvancedPrint_Data.PaperName)
                 {
-                    // The raw value of the private "kind" field is cast straight to the Crystal
-                    // paper size enum, so the two are taken to share numbers. If no paper name
-                    // matches, the report keeps its designed paper size.
-                    j=Convert.ToInt32(pr.PrinterSettings.PaperSizes[i].GetType().GetField("kind",BindingFlags.Instance|BindingFlags.NonPublic).GetValue(pr.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its designed paper
+                    // size.
+                    j=Convert.ToInt32(pr.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize=(CrystalDecisions.Shared.PaperSize) j;
                     break;
                 }

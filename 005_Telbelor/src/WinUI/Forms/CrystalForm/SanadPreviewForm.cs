@@ -105,14 +105,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             {
                 if (printDocument.PrinterSettings.PaperSizes[p].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public "kind" field of the matched PaperSize by reflection and
-                    // casts that number straight into CrystalDecisions.Shared.PaperSize. The
-                    // printer's paper code and the Crystal enum value must therefore share the
-                    // same number. A code with no named Crystal member still casts and is passed
-                    // on as a bare number. If the runtime's PaperSize has no instance field named
-                    // "kind", GetField returns null and the chained GetValue call throws
-                    // NullReferenceException, which aborts the whole constructor.
-                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[p]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. The printer's paper code and the Crystal enum value must therefore
+                    // share the same number. A code with no named Crystal member still casts and
+                    // is passed on as a bare number.
+                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }
@@ -535,10 +532,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             {
                 if (printDocument.PrinterSettings.PaperSizes[p].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Same reflection read of the private "kind" field as in the first
-                    // constructor. The printer's numeric paper code is cast unchanged into the
-                    // Crystal PaperSize enum, and the constructor fails if that field is absent.
-                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[p]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].RawKind);
                     rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }
@@ -874,9 +870,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 // value.
                 if (printDocument.PrinterSettings.PaperSizes[p].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Same reflection read of the private "kind" field as in the first
-                    // constructor. The raw printer paper code goes straight into the Crystal enum.
-                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[p]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. The raw printer paper code goes straight into the Crystal enum.
+                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].RawKind);
                     rpt2.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }
@@ -1327,9 +1323,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 // value.
                 if (printDocument.PrinterSettings.PaperSizes[p].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Same reflection read of the private "kind" field as in the first
-                    // constructor. The raw printer paper code goes straight into the Crystal enum.
-                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[p]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. The raw printer paper code goes straight into the Crystal enum.
+                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].RawKind);
                     rpt3.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }
@@ -1688,9 +1684,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 // value.
                 if (printDocument.PrinterSettings.PaperSizes[p].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Same reflection read of the private "kind" field as in the first
-                    // constructor. The raw printer paper code goes straight into the Crystal enum.
-                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printDocument.PrinterSettings.PaperSizes[p]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. The raw printer paper code goes straight into the Crystal enum.
+                    int paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[p].RawKind);
                     rpt4.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }

@@ -69,11 +69,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 j = 0;
                 if  (pd.PrinterSettings.PaperSizes[cnt].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of the printer's PaperSize through reflection
-                    // and casts it to the Crystal paper size. This depends on System.Drawing
-                    // keeping a field with that name. If no paper name matches, the report keeps
-                    // its own paper size.
-                    j = Convert.ToInt32(pd.PrinterSettings.PaperSizes[cnt].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[cnt]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. This depends on System.Drawing keeping a field with that name. If no
+                    // paper name matches, the report keeps its own paper size.
+                    j = Convert.ToInt32(pd.PrinterSettings.PaperSizes[cnt].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)(j);
                     break;
                 }

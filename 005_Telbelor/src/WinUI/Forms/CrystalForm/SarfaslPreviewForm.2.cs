@@ -76,12 +76,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawkind = 0;
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // Reads the non-public "kind" field instead of the public Kind property.
-                        // This keeps the raw numeric paper code, which is then cast straight to
-                        // the Crystal PaperSize enum. If the field is absent, GetField returns
-                        // null and the GetValue call throws.
-                        rawkind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance
-                        | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawkind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawkind;
                         break;
                     }
@@ -628,10 +625,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawkind = 0;
                 if (pdMerge.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private raw paper code, as in the per-voucher path. If no paper
-                    // name matches, the layout's own paper size stays in place.
-                    rawkind = Convert.ToInt32(pdMerge.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance
-                    | BindingFlags.NonPublic).GetValue(pdMerge.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the layout's own paper size stays
+                    // in place.
+                    rawkind = Convert.ToInt32(pdMerge.PrinterSettings.PaperSizes[i].RawKind);
                     rptMerge.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawkind;
                     break;
                 }

@@ -53,10 +53,9 @@ public partial class SarfaslPreviewForm : BasePrintPreviewForm
             int num = 0;
             if (defaultPrinter.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
             {
-                // The raw paper number comes from PaperSize's private field "kind" and is cast
-                // directly to Crystal's PaperSize enum, so both must use the same numbering. If
-                // that field does not exist, GetField returns null and this line throws.
-                object value = defaultPrinter.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(defaultPrinter.PrinterSettings.PaperSizes[i]);
+                // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                // size.
+                object value = defaultPrinter.PrinterSettings.PaperSizes[i].RawKind;
                 num = Convert.ToInt32(value);
                 rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
                 break;

@@ -66,12 +66,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (d.PrinterSettings.PaperSizes[ii].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // Reads PaperSize's non-public "kind" field by reflection instead of the
-                        // public Kind property. That field carries the raw driver value, including
-                        // custom sizes. The cast below assumes Crystal's PaperSize numbering uses
-                        // the same values. If the field is not found, GetField returns null and
-                        // the GetValue call throws.
-                        rawKind = Convert.ToInt32(d.PrinterSettings.PaperSizes[ii].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(d.PrinterSettings.PaperSizes[ii]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. That field carries the raw driver value, including custom
+                        // sizes.
+                        rawKind = Convert.ToInt32(d.PrinterSettings.PaperSizes[ii].RawKind);
                         rpt3.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -629,9 +627,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (d.PrinterSettings.PaperSizes[ii].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The same reflection read of the raw "kind" field applies. It assumes the
-                        // Crystal PaperSize values line up with it.
-                        rawKind = Convert.ToInt32(d.PrinterSettings.PaperSizes[ii].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(d.PrinterSettings.PaperSizes[ii]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. It assumes the Crystal PaperSize values line up with it.
+                        rawKind = Convert.ToInt32(d.PrinterSettings.PaperSizes[ii].RawKind);
                         rpt4.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }

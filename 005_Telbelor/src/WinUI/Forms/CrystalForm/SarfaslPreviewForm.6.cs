@@ -78,12 +78,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
                 if (pd.PrinterSettings.PaperSizes[j].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // PaperSize keeps its kind in a non-public field, and reading it by reflection
-                    // gives the raw number even when the public Kind would be Custom. That number
-                    // is cast straight to the Crystal paper size enum, so the two enums are
-                    // expected to share values. If no paper name matches, the report keeps the
-                    // paper size it already had.
-                    NumInside = Convert.ToInt32(pd.PrinterSettings.PaperSizes[j].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[j]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. If no paper name matches, the report keeps the paper size it already
+                    // had.
+                    NumInside = Convert.ToInt32(pd.PrinterSettings.PaperSizes[j].RawKind);
 
                     rpt5.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)NumInside;
                     break;

@@ -61,16 +61,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int raw = 0;
                 if (prt.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the PaperSize's private "kind" field by reflection, not the public
-                    // Kind property, so the driver's numeric paper id is passed through unchanged
-                    // and cast straight to Crystal's PaperSize. This relies on the framework's
-                    // private field name. If GetField finds no such field it returns null and the
-                    // call throws.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
                     raw = Convert.ToInt32(
-                         prt.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                         System.Reflection.BindingFlags.Instance |
-                         System.Reflection.BindingFlags.NonPublic).GetValue(
-                         prt.PrinterSettings.PaperSizes[i]));
+                         prt.PrinterSettings.PaperSizes[i].RawKind);
                     rpt6.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)raw;
 
                     break;

@@ -80,13 +80,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 rawKind = 0;
                 if (ObjPrintDocument.PrinterSettings.PaperSizes[i].PaperName == _PrintSize)
                 {
-                    // Reads the non-public "kind" field of the matching System.Drawing PaperSize
-                    // and casts its number straight to the Crystal PaperSize enum. This only works
-                    // while both enums use the same numbers for a size. If no paper name matches
-                    // _PrintSize, the loop never assigns, and the report keeps the paper size it
-                    // was designed with.
-                    rawKind = Convert.ToInt32(ObjPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ObjPrintDocument.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size. This only works while both enums use the same numbers for a size. If
+                    // no paper name matches _PrintSize, the loop never assigns, and the report
+                    // keeps the paper size it was designed with.
+                    rawKind = Convert.ToInt32(ObjPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     this.rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                     break;
                 }

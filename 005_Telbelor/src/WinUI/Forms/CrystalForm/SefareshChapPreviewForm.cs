@@ -108,10 +108,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int RawKind;
                 if (prtD.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The raw kind is read from the non-public "kind" field and cast straight to
-                    // the Crystal paper size. Only the first paper whose name matches is used. If
-                    // none matches, the report keeps its own paper size.
-                    RawKind = Convert.ToInt32(prtD.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(prtD.PrinterSettings.PaperSizes[i]));  //نوع کاغذ
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. Only the first paper whose name matches is used. If none
+                    // matches, the report keeps its own paper size.
+                    RawKind = Convert.ToInt32(prtD.PrinterSettings.PaperSizes[i].RawKind);  //نوع کاغذ
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;  //اندازه کاغذ
                     break;
                 }

@@ -63,10 +63,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         if (pd.PrinterSettings.PaperSizes[i].PaperName == PaperSizeName)
                         {
 
-                            // Reads the non-public "kind" field of PaperSize by name, so the
-                            // printer's raw paper number is used. If that field is renamed or
-                            // missing, GetField returns null and this line throws.
-                            raw = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                            // The matched paper's raw kind (RawKind) is cast straight to the
+                            // Crystal paper size.
+                            raw = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                             // The cast carries the raw number over unchanged, so it relies on the
                             // Crystal PaperSize enum using the same numbering as the printer's
                             // paper kinds.
@@ -145,7 +144,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     if (pd.PrinterSettings.PaperSizes[i].PaperName == PaperSizeName)
                     {
 
-                        raw = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                        raw = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                         rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)raw;
                         break;
                     }

@@ -95,12 +95,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int RawKind = 0;
                 if (printDoc.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSizeName)
                 {
-                    // The private kind field of the matching PaperSize is read by reflection and
-                    // cast to the Crystal paper-size enum, so the report uses the printer's own
-                    // paper code.
-                    RawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].GetType().
-                    GetField("kind", System.Reflection.BindingFlags.Instance |
-                            System.Reflection.BindingFlags.NonPublic).GetValue(printDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    RawKind = Convert.ToInt32(printDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
                     break;
                 }

@@ -49,9 +49,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                 {
-                    // Raw value of the non-public "kind" field of PaperSize, cast to the Crystal
-                    // enum. A missing field makes this line throw.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

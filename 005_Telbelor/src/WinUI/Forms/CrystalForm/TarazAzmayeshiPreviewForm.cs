@@ -94,14 +94,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (printDocument.PrinterSettings.PaperSizes[paperItr].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The raw numeric paper kind is read from the non-public kind field of
-                        // System.Drawing.Printing.PaperSize and cast straight to Crystal's
-                        // PaperSize. The cast relies on both enums giving the same number to the
-                        // same paper. The reflection depends on that private field existing under
-                        // this name.
-                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[paperItr].GetType().
-                            GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue
-                            (printDocument.PrinterSettings.PaperSizes[paperItr]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[paperItr].RawKind);
                         rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -647,9 +642,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (printDocument.PrinterSettings.PaperSizes[paperItr].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[paperItr].GetType().
-                            GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue
-                            (printDocument.PrinterSettings.PaperSizes[paperItr]));
+                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[paperItr].RawKind);
                         rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -1214,9 +1207,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (printDocument.PrinterSettings.PaperSizes[paperItr].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[paperItr].GetType().
-                            GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue
-                            (printDocument.PrinterSettings.PaperSizes[paperItr]));
+                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[paperItr].RawKind);
                         rpt2.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -1774,9 +1765,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (printDocument.PrinterSettings.PaperSizes[paperItr].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[paperItr].GetType().
-                            GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue
-                            (printDocument.PrinterSettings.PaperSizes[paperItr]));
+                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[paperItr].RawKind);
                         rpt3.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }

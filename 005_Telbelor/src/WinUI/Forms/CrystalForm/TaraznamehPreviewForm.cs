@@ -361,10 +361,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         Int32 nKind = 0;
                         if (pd.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                         {
-                            // The raw paper kind is read from PaperSize's private "kind" field and
-                            // cast straight to the Crystal enum, which relies on both using the
-                            // same numbering.
-                            nKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                            // The matched paper's raw kind (RawKind) is cast straight to the
+                            // Crystal paper size.
+                            nKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                             rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)nKind;
                             break;
                         }

@@ -124,10 +124,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (oDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public "kind" field instead of the Kind property, so the
-                    // driver's own paper number is passed to the Crystal enum unchanged. If no
-                    // paper name matches, the report keeps its default paper size.
-                    rawKind = Convert.ToInt32(oDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its default paper
+                    // size.
+                    rawKind = Convert.ToInt32(oDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
 

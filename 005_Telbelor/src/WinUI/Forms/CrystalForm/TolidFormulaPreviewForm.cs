@@ -79,11 +79,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 j = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the PaperSize's non-public "kind" field by reflection and casts it to
-                    // the Crystal paper size. If the field is absent, GetField returns null and
-                    // GetValue throws. If no paper name matches, the report keeps its designed
-                    // paper size.
-                    j = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its designed paper
+                    // size.
+                    j = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)j;
                     break;
                 }

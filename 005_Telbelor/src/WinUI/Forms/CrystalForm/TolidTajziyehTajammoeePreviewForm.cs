@@ -101,10 +101,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 j = 0;
                 if (myPrint.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of the matched System.Drawing PaperSize by
-                    // name and casts it to the Crystal PaperSize enum. If no paper name matches
-                    // the saved one, the report keeps its own paper size.
-                    j = Convert.ToInt32(myPrint.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(myPrint.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches the saved one, the report keeps its
+                    // own paper size.
+                    j = Convert.ToInt32(myPrint.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = ((CrystalDecisions.Shared.PaperSize)j);
                     break;
                 }

@@ -113,10 +113,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int mytype = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // This reads the private "kind" field instead of the public Kind property, so
-                    // the raw number reaches the Crystal PaperSize cast unchanged. It depends on
-                    // that field name existing in System.Drawing.Printing.PaperSize.
-                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     mytype = rawKind;
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)mytype;
                     break;

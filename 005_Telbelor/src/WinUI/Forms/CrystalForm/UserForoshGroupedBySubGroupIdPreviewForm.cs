@@ -134,11 +134,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 PaperName = TempPrintDocument.PrinterSettings.PaperSizes[i].PaperName;
                 if (PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The paper kind is read from the non-public "kind" field of the matching
-                    // PaperSize. It is cast unchanged to the Crystal PaperSize enum, so the result
-                    // names the same paper only where both enumerations use the same number for
-                    // it.
-                    PaperKind = Convert.ToInt32(TempPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(TempPrintDocument.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    PaperKind = Convert.ToInt32(TempPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PaperKind;
                     break;
                 }
@@ -627,9 +625,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 PaperName = TempPrintDocument.PrinterSettings.PaperSizes[i].PaperName;
                 if (PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The paper kind is read from PaperSize's non-public field and cast unchanged
-                    // to the Crystal enum.
-                    PaperKind = Convert.ToInt32(TempPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(TempPrintDocument.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    PaperKind = Convert.ToInt32(TempPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rptMainSub.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PaperKind;
                     break;
                 }
@@ -1114,7 +1112,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     // The number is kept unchanged across the cast, so it relies on both
                     // enumerations using it for the same paper.
-                    PaperKind = Convert.ToInt32(TempPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(TempPrintDocument.PrinterSettings.PaperSizes[i]));
+                    PaperKind = Convert.ToInt32(TempPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rptJustMain.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)PaperKind;
                     break;
                 }

@@ -88,14 +88,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (prtdoc.PrinterSettings.PaperSizes[counter].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The private "kind" field is read instead of the Kind property because
-                        // Kind reports Custom for driver-specific sizes, while the field keeps the
-                        // raw number the driver gave. That number is cast straight to Crystal's
-                        // PaperSize, so the two enumerations must share the same numbering for the
-                        // cast to mean the same paper.
-                        rawKind = Convert.ToInt32(prtdoc.PrinterSettings.PaperSizes[counter].GetType().
-                                          GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).
-                                          GetValue(prtdoc.PrinterSettings.PaperSizes[counter]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawKind = Convert.ToInt32(prtdoc.PrinterSettings.PaperSizes[counter].RawKind);
                         rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -668,12 +663,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (prtdoc.PrinterSettings.PaperSizes[counter].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The raw driver number is read from the private field, because Kind would
-                        // report Custom for sizes the framework does not list. The first exact
-                        // name match wins, and without a match the design's paper size stays.
-                        rawKind = Convert.ToInt32(prtdoc.PrinterSettings.PaperSizes[counter].GetType().
-                                          GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).
-                                          GetValue(prtdoc.PrinterSettings.PaperSizes[counter]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. The first exact name match wins, and without a match the
+                        // design's paper size stays.
+                        rawKind = Convert.ToInt32(prtdoc.PrinterSettings.PaperSizes[counter].RawKind);
                         rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
@@ -1177,11 +1170,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (prtdoc.PrinterSettings.PaperSizes[counter].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The raw paper number comes from the private "kind" field, for the same
-                    // reason as in the other layouts. The first exact name match wins.
-                    rawKind = Convert.ToInt32(prtdoc.PrinterSettings.PaperSizes[counter].GetType().
-                                      GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).
-                                      GetValue(prtdoc.PrinterSettings.PaperSizes[counter]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. The first exact name match wins.
+                    rawKind = Convert.ToInt32(prtdoc.PrinterSettings.PaperSizes[counter].RawKind);
                     rpt2.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

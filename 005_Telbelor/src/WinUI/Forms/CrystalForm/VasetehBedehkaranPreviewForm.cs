@@ -111,11 +111,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 resultOfParsing = 0;
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // PaperSize keeps its numeric kind in a private field named "kind", read here
-                    // by reflection. That number is cast straight to Crystal's PaperSize, so both
-                    // enums must number paper sizes the same way. If no name matches, the report
-                    // keeps its designed paper size.
-                    resultOfParsing = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pd.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no name matches, the report keeps its designed paper size.
+                    resultOfParsing = Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)(resultOfParsing);
                     break;
                 }

@@ -87,18 +87,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (printDoc.PrinterSettings.PaperSizes[paperIndex].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of the printer's PaperSize by reflection and
-                    // casts that raw number straight to the Crystal PaperSize enum, so both must
-                    // share the same numbering. If the field cannot be found, GetField returns
-                    // null and GetValue throws.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
                     rawKind =
                         Convert.ToInt32(
-                            printDoc.PrinterSettings.PaperSizes[paperIndex].GetType().GetField("kind",
-                                                                                     System.Reflection.BindingFlags.Instance |
-                                                                                     System.Reflection.BindingFlags.
-                                                                                         NonPublic).GetValue(
-                                                                                            printDoc.PrinterSettings.
-                                                                                                PaperSizes[paperIndex]));
+                            printDoc.PrinterSettings.PaperSizes[paperIndex].RawKind);
                     // Stops at the first matching name, so duplicate paper names resolve to the
                     // earliest entry.
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;

@@ -66,11 +66,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 				int rawKind=0;
 				if (p.PrinterSettings.PaperSizes[i].PaperName ==AdvancedPrint_Data.PaperName)
 				{
-					// Reads the PaperSize's private "kind" field through reflection and casts it
-					// straight to the Crystal paper-size enum. The first entry whose PaperName
-					// equals the saved name exactly (case-sensitive) wins. If no entry matches,
-					// the report keeps its own paper size.
-					rawKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].GetType().GetField("kind",System.Reflection.BindingFlags.Instance|System.Reflection.BindingFlags.NonPublic).GetValue(p.PrinterSettings.PaperSizes[i]));
+					// The matched paper's raw kind (RawKind) is cast straight to the Crystal
+					// paper size. The first entry whose PaperName equals the saved name exactly
+					// (case-sensitive) wins. If no entry matches, the report keeps its own paper
+					// size.
+					rawKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].RawKind);
 					this.rpt.PrintOptions.PaperSize =(CrystalDecisions.Shared.PaperSize)rawKind;
 					break;
 				}

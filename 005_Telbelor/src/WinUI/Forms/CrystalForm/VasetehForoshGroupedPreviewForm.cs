@@ -105,13 +105,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 for (i = 0; i < _Doc.PrinterSettings.PaperSizes.Count; i++) {
                     paperSize = 0;
                     if (_Doc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName) {
-                        // Reads the private "kind" field of the matched System.Drawing PaperSize
-                        // by reflection and casts that number straight to Crystal's PaperSize
-                        // enum, so the numbering of the two enumerations has to line up. If no
-                        // installed paper name equals PaperName exactly (case-sensitive), the loop
-                        // ends without a match and the report keeps the paper size from its
-                        // design.
-                        paperSize = Convert.ToInt32(_Doc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_Doc.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size. If no installed paper name equals PaperName exactly (case-
+                        // sensitive), the loop ends without a match and the report keeps the paper
+                        // size from its design.
+                        paperSize = Convert.ToInt32(_Doc.PrinterSettings.PaperSizes[i].RawKind);
                         this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperSize;
                         break;
                     }
@@ -488,10 +486,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 for (i = 0; i < _Doc.PrinterSettings.PaperSizes.Count; i++) {
                     paperSize = 0;
                     if (_Doc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName) {
-                        // Same reflection read as the ungrouped branch. The private "kind" value
-                        // is cast directly to Crystal's PaperSize, and when no paper name matches,
-                        // the designed paper size is kept.
-                        paperSize = Convert.ToInt32(_Doc.PrinterSettings.PaperSizes[i].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_Doc.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        paperSize = Convert.ToInt32(_Doc.PrinterSettings.PaperSizes[i].RawKind);
                         this.rptGroupedByCustomerAndDate.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperSize;
                         break;
                     }

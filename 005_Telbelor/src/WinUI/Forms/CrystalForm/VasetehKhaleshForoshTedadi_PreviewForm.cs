@@ -74,13 +74,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (p1.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public field named kind so the printer's raw paper number is
-                    // passed on. The public Kind property can report Custom instead. If no paper
-                    // name matches, the report keeps its designed paper size.
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its designed paper
+                    // size.
                     rawKind = Convert.ToInt32(
-                        p1.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(
-                        p1.PrinterSettings.PaperSizes[i]));
+                        p1.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                     break;
                 }

@@ -59,13 +59,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 //get paper size name
                 if (p.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the private "kind" field of the printer's paper size and casts it to
-                    // the Crystal enum, so both must use the same numbers. If no paper name
-                    // matches, the report keeps its own paper size.
-                    kind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i]
-                           .GetType()
-                           .GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                           .GetValue(p.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. If no paper name matches, the report keeps its own paper size.
+                    kind = Convert.ToInt32(p.PrinterSettings.PaperSizes[i].RawKind);
 
                     this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)kind;
                     break;

@@ -121,11 +121,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (MyPrinterDocument.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        // The private "kind" field is read by reflection so the raw numeric paper
-                        // kind, including driver-defined values, is cast straight to the Crystal
-                        // Reports PaperSize enum instead of going through the public Kind
-                        // property.
-                        rawKind = Convert.ToInt32(MyPrinterDocument.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(MyPrinterDocument.PrinterSettings.PaperSizes[k]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawKind = Convert.ToInt32(MyPrinterDocument.PrinterSettings.PaperSizes[k].RawKind);
                         rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                         break;
                     }
@@ -545,7 +543,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     int rawKind = 0;
                     if (MyPrinterDocument.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                     {
-                        rawKind = Convert.ToInt32(MyPrinterDocument.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(MyPrinterDocument.PrinterSettings.PaperSizes[k]));
+                        rawKind = Convert.ToInt32(MyPrinterDocument.PrinterSettings.PaperSizes[k].RawKind);
                         rptGroupByDate.PrintOptions.PaperSize = (PaperSize)rawKind;
                         break;
                     }

@@ -59,10 +59,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm.Hoghogh
                 if (pd.PrinterSettings.PaperSizes[i].PaperName == PaperSize)
                 {
                     System.Drawing.Printing.PaperSize PaperSize2 = pd.PrinterSettings.PaperSizes[i];
-                    // The paper's numeric kind is read from the non-public "kind" field by
-                    // reflection and cast directly to the Crystal paper size. This depends on that
-                    // private field existing and on both enums using the same numbers.
-                    rawKind = Convert.ToInt32(PaperSize2.GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(PaperSize2));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    rawKind = Convert.ToInt32(PaperSize2.RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -87,12 +87,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm.Hoghogh
                 rawKind = 0;
                 if (MyPrintDoc.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public "kind" field of System.Drawing.Printing.PaperSize
-                    // through reflection and casts that number straight to the Crystal PaperSize
-                    // enum. The two enums are assumed to share numbering.
-                    rawKind = Convert.ToInt32(MyPrintDoc.PrinterSettings.PaperSizes[i].GetType().GetField("kind",
-                        System.Reflection.BindingFlags.Instance |
-                        System.Reflection.BindingFlags.NonPublic).GetValue(MyPrintDoc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size. The two enums are assumed to share numbering.
+                    rawKind = Convert.ToInt32(MyPrintDoc.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                     break;
                 }

@@ -62,9 +62,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm.SalaryCrystalForm
                 int rawKind = 0;
                 if (pd_Document.PrinterSettings.PaperSizes[i_ps].PaperName == DPS)
                 {
-                    // Reads the raw numeric paper code through reflection and casts it straight to
-                    // the Crystal enum, so both sides must use the same paper codes.
-                    rawKind = Convert.ToInt32(pd_Document.PrinterSettings.PaperSizes[i_ps].GetType().GetField("kind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pd_Document.PrinterSettings.PaperSizes[i_ps]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
+                    // size.
+                    rawKind = Convert.ToInt32(pd_Document.PrinterSettings.PaperSizes[i_ps].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

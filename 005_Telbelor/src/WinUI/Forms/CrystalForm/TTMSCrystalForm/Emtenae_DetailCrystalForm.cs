@@ -64,11 +64,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm.TTMSCrystalForm
                 int rawKind = 0;
                 if (pdoc.PrinterSettings.PaperSizes[k].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public "kind" field of the PaperSize through reflection and
-                    // casts it to the Crystal paper size. If that field is missing, GetField
-                    // returns null and this line throws.
-                    rawKind = Convert.ToInt32(pdoc.PrinterSettings.PaperSizes[k].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).
-                                                                   GetValue(pdoc.PrinterSettings.PaperSizes[k]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // paper size.
+                    rawKind = Convert.ToInt32(pdoc.PrinterSettings.PaperSizes[k].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                     break;
                 }

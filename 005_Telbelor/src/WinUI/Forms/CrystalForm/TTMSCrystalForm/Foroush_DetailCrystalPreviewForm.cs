@@ -49,10 +49,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm.TTMSCrystalForm
                     int rawKind = 0;
                     if (pd1.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                     {
-                        // Reads the non-public "kind" field of PaperSize by reflection and casts
-                        // the raw number straight to the Crystal enum. If the field is absent,
-                        // GetField returns null and this line throws.
-                        rawKind = Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd1.PrinterSettings.PaperSizes[i]));
+                        // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                        // paper size.
+                        rawKind = Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i].RawKind);
                         Foroush_Detailrpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                         break;
                     }
@@ -95,7 +94,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm.TTMSCrystalForm
                     int rawKind = 0;
                     if (pd1.PrinterSettings.PaperSizes[i].PaperName == DefaultPaperSize)
                     {
-                        rawKind = Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i].GetType().GetField("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(pd1.PrinterSettings.PaperSizes[i]));
+                        rawKind = Convert.ToInt32(pd1.PrinterSettings.PaperSizes[i].RawKind);
                         Kharid_Detailrpt.PrintOptions.PaperSize = (PaperSize)rawKind;
                         break;
                     }
