@@ -18,7 +18,7 @@ namespace Telbelor.Tests
     {
         public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
         // "_" keeps it out of the program's list of companies (DataBaseDA.GetmyDBList).
-        public readonly string Name = "Welvevik_" + DateTime.Now.ToString("HHmmssfff");
+        public readonly string Name;
         public readonly string ConStr, MasterConStr, DataDir;
 
         // Under Xvfb a message box (the code's error path) waits for a click: it is closed and its text written
@@ -32,8 +32,11 @@ namespace Telbelor.Tests
             }
         });
 
-        public CompanyDatabase()
+        public CompanyDatabase() : this("Welvevik_" + DateTime.Now.ToString("HHmmssfff")) { }
+
+        protected CompanyDatabase(string name)
         {
+            Name = name;
             // Windows Forms is set up on this thread: set up first on the timer's, it finds no display.
             if (Application.OpenForms.Count == 0) Closer.Change(1000, 1000);
             StartServer();
