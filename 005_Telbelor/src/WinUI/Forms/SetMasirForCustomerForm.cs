@@ -39,7 +39,7 @@ namespace Telbelor.WinUI.Forms
 
         private void RefreshGrid()
         {
-            dataGridView1.DataSource = m_CustomerDA.FindSetVasetehForCustomerDTO(" order by dbo.Customer.FullName ");
+            dataGridView1.DataSource = m_CustomerDA.FindSetVasetehForCustomerDTO(" where (dbo.Customer.IsActive = 1) order by dbo.Customer.FullName ");
         }
 
         private void comboBox_Masir_SelectedIndexChanged(object sender, EventArgs e)

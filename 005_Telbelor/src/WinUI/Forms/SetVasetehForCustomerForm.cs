@@ -19,7 +19,7 @@ namespace Telbelor.WinUI.Forms
             InitializeComponent();
             m_CustomerDA = new CustomerDA();
 
-            System.Data.DataSet ds = m_CustomerDA.FindAllCustomer(" where Vaseteh=1 ");
+            System.Data.DataSet ds = m_CustomerDA.FindAllCustomer(" Where (Vaseteh=1) AND (IsActive=1) ");
             comboBox_Vaseteh.DataSource = ds.Tables["Customer"];
             comboBox_Vaseteh.DisplayMember = "CustomerName";
             comboBox_Vaseteh.ValueMember = "CustomerId";
@@ -38,7 +38,7 @@ namespace Telbelor.WinUI.Forms
 
         private void RefreshGrid()
         {
-            dataGridView1.DataSource = m_CustomerDA.FindSetVasetehForCustomerDTO(" order by dbo.Customer.FullName ");
+            dataGridView1.DataSource = m_CustomerDA.FindSetVasetehForCustomerDTO(" where (dbo.Customer.IsActive = 1) order by dbo.Customer.FullName ");
         }
 
         private void comboBox_Vaseteh_SelectedIndexChanged(object sender, EventArgs e)
