@@ -6924,4 +6924,18 @@ INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili
 INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType)
 SELECT c, N'حساب ' + c, LEFT(c, 3), RIGHT(c, 4), '', 2 FROM (SELECT '9010001' AS c UNION ALL SELECT '8010001' UNION ALL SELECT '9020001'
   UNION ALL SELECT '8020001' UNION ALL SELECT '6010006' UNION ALL SELECT '1010001' UNION ALL SELECT '9030001') AS x
+-- The account groups 1-11 that the code finds accounts by (FindSarfasl joins Groups: AutoMaliForm's cash accounts,
+-- group 6 expenses and 9 in AmaliateKhasSandoghOfPakhshForm, 4, 7, 8, 10, 11 elsewhere); an account's group is its code's first digit.
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 1')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 2')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 3')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 4')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 5')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 6')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 7')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 8')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 9')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 10')
+INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 11')
+UPDATE dbo.Sarfasl SET GroupsId = CAST(LEFT(Col_Code, 1) AS int)
 GO
