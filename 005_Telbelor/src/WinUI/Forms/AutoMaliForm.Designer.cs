@@ -110,6 +110,8 @@ namespace Telbelor.WinUI.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.myBook = new AxTINYLib.AxTiny();
+            this.myBookPlus = new AxTINYLib.AxTinyPlusCtrl();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.radioButton_SendHavalehFromBank = new System.Windows.Forms.RadioButton();
             this.radioButton_Sarmayeh = new System.Windows.Forms.RadioButton();
