@@ -9,26 +9,25 @@ using Janus.Windows.UI.CommandBars;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Telbelor.Tests
 {
-    // A new company as the program names it (WelvevikN, chosen as SplashForm.myDataBase); the collection's
-    // database is chosen again afterwards.
+    // A new company as the program names it (WelvevikN, chosen as SplashForm.myDataBase); afterwards the
+    // collection's database is chosen again and the fixture's message-box closer, held by the tests, runs again.
     public class NewCompany : CompanyDatabase, IDisposable
     {
-        static string before;
+        static string before, beforeName;
         public NewCompany() : base(Keep("Welvevik" + DateTime.Now.ToString("HHmmssfff"))) { SplashForm.myDataBase = Name; }
-        static string Keep(string name) { before = SplashForm.ConStr; return name; }
-        void IDisposable.Dispose() { Dispose(); SplashForm.ConStr = before; }
+        static string Keep(string name) { before = SplashForm.ConStr; beforeName = SplashForm.myDataBase; return name; }
+        internal static System.Threading.Timer Closer => (System.Threading.Timer)typeof(CompanyDatabase).GetField("Closer", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        void IDisposable.Dispose() { Dispose(); SplashForm.ConStr = before; SplashForm.myDataBase = beforeName; Closer.Change(1000, 1000); }
     }
 
     // HomePage's entries, each called as a click calls it, behind the hardware-lock check (which refuses).
     [Collection("db")]
     public class HomePageEntriesTests : IClassFixture<NewCompany>
     {
-        readonly ITestOutputHelper output;
-        public HomePageEntriesTests(NewCompany db, ITestOutputHelper output) { this.output = output; }
+        public HomePageEntriesTests(NewCompany db) { }
 
         static HomePage home;
         static readonly List<string> thrown = new List<string>();
@@ -41,7 +40,7 @@ namespace Telbelor.Tests
                 // The start's settings, as the splash sets them before HomePage opens.
                 new SplashForm().Dispose();
                 // The fixture's message-box closer is held: boxes are read and closed here.
-                ((System.Threading.Timer)typeof(CompanyDatabase).GetField("Closer", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Change(-1, -1);
+                NewCompany.Closer.Change(-1, -1);
                 Open(() => home = new HomePage(HomePage.CurrentUser_Data = new UserDA().GetById(1)));
             }
             return home;
@@ -247,7 +246,7 @@ namespace Telbelor.Tests
         [InlineData("عواملافزايندهكاهندهToolStripMenuItem1_Click", "AdjustmentList")]
         [InlineData("آشپزخانهToolStripMenuItem_Click_1", "KitchenList")]
         [InlineData("اقساطToolStripMenuItem_Click", "GhestList")]
-        [InlineData("امورمالیاتوماتیکToolStripMenuItem_Click", "AutoMaliForm", Skip = "AutoMaliForm: the new company has no account groups (Groups rows, GroupsId of the Col accounts 101...), so FindSarfasl finds no cash account")]
+        [InlineData("امورمالیاتوماتیکToolStripMenuItem_Click", "AutoMaliForm", "maybe LockNotFound")]
         [InlineData("صدورسندحسابداریToolStripMenuItem_Click", "ManualSanadForm")]
         [InlineData("معینکالاهاToolStripMenuItem_Click", "ProductsMoienForm")]
         [InlineData("درجپیاممتحرکToolStripMenuItem_Click", "MessagesList")]
@@ -327,7 +326,7 @@ namespace Telbelor.Tests
         [InlineData("ImportProductFromExcel_Click", "ImportProductFromExcelForm")]
         [InlineData("خواندنفایلاکسلToolStripMenuItem_Click", "ReadCustomerFromExcelForm")]
         [InlineData("CalcMaliatBarAvarezAfzoodeh_Click", "CalcMaliatBarAvarezAfzoodehList")]
-        [InlineData("AmaliyateKhaseSandoghdar_Click", "AmaliateKhasSandoghOfPakhshForm", Skip = "AmaliateKhasSandoghOfPakhshForm: the new company has no account group 6 (expenses), so its expense list is empty and SarfaslDA.GetById(0) fails")]
+        [InlineData("AmaliyateKhaseSandoghdar_Click", "AmaliateKhasSandoghOfPakhshForm")]
         [InlineData("VasetehLevel_Click", "VasetehLevelList")]
         [InlineData("ImportPakhshCustomerFromExcelFirstDoreh_Click", "ReadCorrectFromExcelFileForm")]
         [InlineData("ImportPakhshCustomerFromExcel_Click", "ReadCorrectFromExcelFileForm")]
@@ -371,7 +370,7 @@ namespace Telbelor.Tests
         [InlineData("toolBar1_ButtonClick(AccountBTN)", "BankAccountList")]
         [InlineData("toolBar1_ButtonClick(toolBarButton2)", "-")]
         [InlineData("toolBar1_ButtonClick(InvoiceBTN)", "InvoiceList")]
-        [InlineData("toolBar1_ButtonClick(AutoMaliBTN)", "AutoMaliForm", Skip = "AutoMaliForm: the new company has no account groups (Groups rows, GroupsId of the Col accounts 101...), so FindSarfasl finds no cash account")]
+        [InlineData("toolBar1_ButtonClick(AutoMaliBTN)", "AutoMaliForm", "maybe LockNotFound")]
         [InlineData("toolBar1_ButtonClick(ManualSanadBTN)", "ManualSanadForm")]
         [InlineData("toolBar1_ButtonClick(SanadBTN)", "SanadList", "LockNotFound")]
         [InlineData("toolBar1_ButtonClick(BankSandoghBTN)", "BankSandoghAvvaleDorehList")]
@@ -414,8 +413,11 @@ namespace Telbelor.Tests
             // CustomersList's first open for a user fills the customers' full names once and closes in its Load:
             // whichever of its entries comes first opens it again.
             if (screen == "CustomersList" && screens.Count == 0) (screens, boxes) = Open(Click(entry));
+            // "maybe " before a notice: the code shows it only at times (AutoMaliForm's lock check, one open in nineteen).
+            bool maybe = notice.StartsWith("maybe ");
+            if (maybe) notice = notice.Substring(6);
             Assert.All(boxes, b => Assert.True(notice != "" && b.Contains(notice), "error box: " + b));
-            if (notice != "") Assert.NotEmpty(boxes);
+            if (notice != "" && !maybe) Assert.NotEmpty(boxes);
             if (screen == "-") Assert.Empty(screens); else Assert.Contains(screen, screens);
         }
 
