@@ -1,0 +1,90 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.WinUI.Forms;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The settings, company and small value screens, each opened by its caller's handler as a click opens it, filled
+    // and confirmed; what they save is read back through the DA the program reads it with.
+    [Collection("db")]
+    public class SettingsFormsTests
+    {
+        readonly CompanyDatabase db;
+        public SettingsFormsTests(CompanyDatabase db)
+        {
+            this.db = db;
+            if (HomePage.CurrentUser_Data == null) HomePage.CurrentUser_Data = new UserDA().GetById(1);
+        }
+
+        // A handler of a screen, called as its click calls it.
+        static void Click(object owner, string handler) =>
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, new object[] { owner, EventArgs.Empty });
+
+        // A control or field of a form, by name.
+        static T Get<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        // Opens the dialog of type T through `open` (the caller's handler) and, once it is shown, answers it with `answer`,
+        // which leaves it by its own buttons; a form still open after that is closed.
+        static T Answer<T>(Action open, Action<T> answer) where T : Form
+        {
+            T shown = null;
+            var t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                shown = f;
+                answer(f);
+                if (f.Visible) f.Close();
+            };
+            t.Start();
+            open();
+            t.Stop();
+            t.Dispose();
+            Assert.NotNull(shown);
+            return shown;
+        }
+
+        // ManualSanadForm's "fixed comment" and "fixed debit" items: the value typed is written into every row; an
+        // empty comment is refused and the rows keep theirs.
+        [Fact]
+        public void ManualSanadFixedValues()
+        {
+            var sanad = new ManualSanadForm();
+            sanad.Show();
+            var grid = Get<Janus.Windows.GridEX.GridEX>(sanad, "gridEX1");
+            // The columns the grid's handlers read are named first (the grid stand-in makes a column when it is first named).
+            foreach (string c in new[] { "SarfaslId", "SarfaslCode", "CommentLine", "Bed", "Bes" }) grid.GetValue(c);
+            grid.AddItem();
+            Answer<FixedStringValueForm>(() => Click(sanad, "FixedCommentLine_Click"), f =>
+            {
+                Click(f, "uiButton1_Click");
+                Assert.True(f.Visible);
+                Get<TextBox>(f, "textBox_FixedValue").Text = "بابت اجاره";
+                Click(f, "uiButton1_Click");
+            });
+            Answer<FixedDecimalValueForm>(() => Click(sanad, "FixedBedValue_Click"), f =>
+            {
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_FixedValue").Value = 250000m;
+                Click(f, "uiButton1_Click");
+            });
+            grid.Row = 0;
+            Assert.Equal("بابت اجاره", grid.GetValue("CommentLine"));
+            Assert.Equal(250000m, Convert.ToDecimal(grid.GetValue("Bed")));
+            sanad.Dispose();
+        }
+    }
+}
