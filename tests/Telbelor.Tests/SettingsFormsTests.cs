@@ -86,5 +86,38 @@ namespace Telbelor.Tests
             Assert.Equal(250000m, Convert.ToDecimal(grid.GetValue("Bed")));
             sanad.Dispose();
         }
+
+        // GhestForm's settings button: the interest and spacing saved, and the schedule recalculated from them (2 percent
+        // a month on 1,200,000 in 12 monthly instalments: 100,000 + 24,000 each); a zero spacing is refused.
+        [Fact]
+        public void GhestSettings()
+        {
+            var ghest = new GhestForm();
+            ghest.Show();
+            Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(ghest, "numericEditBox_Price").Value = 1200000m;
+            Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(ghest, "numericEditBox_Few").Value = 12;
+            Answer<GhestSettingForm>(() => Click(ghest, "button2_Click"), f =>
+            {
+                Get<RadioButton>(f, "radioButton_Monthly").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_DarsadSood").Value = 2m;
+                Get<ComboBox>(f, "comboBox_KindPay").SelectedIndex = 2;
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_CountPay").Value = 0;
+                Click(f, "uiButton1_Click");
+                Assert.True(f.Visible);
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_CountPay").Value = 1;
+                Click(f, "uiButton1_Click");
+            });
+            var da = new SoftwareSettingDA();
+            Assert.Equal(0, da.GetIdByName("GhestSoodType"));
+            Assert.Equal(0.02m, da.GetDecimalByName("DarsadSoodGhest"));
+            Assert.Equal(2, da.GetIdByName("KindPayGhest"));
+            Assert.Equal(1, da.GetIdByName("CountPayGhest"));
+            var grid = Get<Janus.Windows.GridEX.GridEX>(ghest, "gridEX1");
+            Assert.Equal(12, grid.RowCount);
+            grid.Row = 0;
+            Assert.Equal(124000m, Convert.ToDecimal(grid.GetValue("Price")));
+            Assert.Equal(288000m, Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(ghest, "numericEditBox_TotalSood").Value));
+            ghest.Dispose();
+        }
     }
 }
