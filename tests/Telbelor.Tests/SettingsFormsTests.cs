@@ -20,6 +20,21 @@ namespace Telbelor.Tests
             if (HomePage.CurrentUser_Data == null) HomePage.CurrentUser_Data = new UserDA().GetById(1);
         }
 
+        // HomePage built for user 1 as the start builds it, behind its hardware-lock check (which refuses): its menu
+        // handlers are then called as their clicks call them. The refusal's Application.Exit leaves a quit message,
+        // which a dialog that closes itself takes, so that it ends no dialog of the test.
+        static HomePage home;
+        static HomePage Home()
+        {
+            if (home != null) return home;
+            home = new HomePage(HomePage.CurrentUser_Data);
+            var quit = new Form();
+            quit.Shown += delegate { quit.Close(); };
+            quit.ShowDialog();
+            quit.Dispose();
+            return home;
+        }
+
         // A handler of a screen, called as its click calls it.
         static void Click(object owner, string handler) =>
             owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, new object[] { owner, EventArgs.Empty });
@@ -118,6 +133,34 @@ namespace Telbelor.Tests
             Assert.Equal(124000m, Convert.ToDecimal(grid.GetValue("Price")));
             Assert.Equal(288000m, Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(ghest, "numericEditBox_TotalSood").Value));
             ghest.Dispose();
+        }
+
+        // HomePage's customer display item: this machine's display port and texts saved by host name, where the sales
+        // forms read them; in use without a port is refused.
+        [Fact]
+        public void CustomerDisplaySettings()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            Answer<CUstomerDisplayForm>(() => Click(Home(), "CutomerDisplaySetting_Click"), f =>
+            {
+                Get<CheckBox>(f, "checkBox_UseCustomerDisplay").Checked = true;
+                Get<ComboBox>(f, "comboBox_PortName").Text = "";
+                Click(f, "uiButton1_Click");
+                Assert.True(f.Visible);
+                Get<ComboBox>(f, "comboBox_PortName").Text = "COM3";
+                Get<ComboBox>(f, "comboBox_BaudRate").SelectedItem = "9600";
+                Get<ComboBox>(f, "comboBox_Parity").SelectedItem = "None";
+                Get<ComboBox>(f, "comboBox_Databits").SelectedItem = "8";
+                Get<TextBox>(f, "textBox_DisplayCustomerTitle").Text = "WELCOME";
+                Click(f, "uiButton1_Click");
+            });
+            var da = new MyPcDefaultDA();
+            Assert.True(da.GetBoolByName(pc, "UseCustomerDisplay"));
+            Assert.Equal("COM3", da.GetStringByName(pc, "CustomerDisplayPortName"));
+            Assert.Equal(5, da.GetIdByName(pc, "CustomerDisplayBaudRate"));
+            Assert.Equal(2, da.GetIdByName(pc, "CustomerDisplayParity"));
+            Assert.Equal(3, da.GetIdByName(pc, "CustomerDisplayDatabits"));
+            Assert.Equal("WELCOME", da.GetStringByName(pc, "DisplayCustomerTitle"));
         }
     }
 }
