@@ -55,6 +55,7 @@ namespace Telbelor.Tests
         static T Answer<T>(Action open, Action<T> answer) where T : Form
         {
             T shown = null;
+            Exception failed = null;
             var t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
@@ -62,13 +63,15 @@ namespace Telbelor.Tests
                 if (f == null) return;
                 t.Stop();
                 shown = f;
-                answer(f);
+                // What fails in the answer fails the test, not the caller's handler (which would show it in a box).
+                try { answer(f); } catch (Exception e) { failed = e; }
                 if (f.Visible) f.Close();
             };
             t.Start();
             open();
             t.Stop();
             t.Dispose();
+            if (failed != null) throw new Exception(failed.Message, failed);
             Assert.NotNull(shown);
             return shown;
         }
@@ -161,6 +164,23 @@ namespace Telbelor.Tests
             Assert.Equal(2, da.GetIdByName(pc, "CustomerDisplayParity"));
             Assert.Equal(3, da.GetIdByName(pc, "CustomerDisplayDatabits"));
             Assert.Equal("WELCOME", da.GetStringByName(pc, "DisplayCustomerTitle"));
+        }
+
+        // HomePage's help items: the maker's pages open at the page the item names (contact: the site and e-mail), and
+        // the software's identity card shows the start's serial and the business name.
+        [Fact]
+        public void HelpScreens()
+        {
+            Answer<CompanyForm>(() => Click(Home(), "ContactUs_Click"), f =>
+            {
+                Assert.Equal("ارتباط با شرکت", f.Text);
+                Assert.Contains(SplashForm._SecurityEmailId, Get<Label>(f, "label_Contact").Text);
+            });
+            Answer<ShenasnamehForm>(() => Click(Home(), "شناسنامهنرمافزارToolStripMenuItem_Click"), f =>
+            {
+                Assert.Equal(SplashForm._Serial, Get<Label>(f, "label_SerialValue").Text);
+                Assert.Equal(new SoftwareSettingDA().GetStringByName("MyName"), Get<Label>(f, "label_MyNameValue").Text);
+            });
         }
     }
 }
