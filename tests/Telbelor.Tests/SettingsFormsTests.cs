@@ -182,5 +182,24 @@ namespace Telbelor.Tests
                 Assert.Equal(new SoftwareSettingDA().GetStringByName("MyName"), Get<Label>(f, "label_MyNameValue").Text);
             });
         }
+
+        // HomePage's calendar item: this Shamsi month's days, each day's button named by its date for the day's events,
+        // and stepped on to the next month (across the year's end as well).
+        [Fact]
+        public void EventCalendar()
+        {
+            string month = new CommonDA().MiladiToShamsi(DateTime.Now).Substring(0, 7);
+            Answer<EventViewerForm>(() => Click(Home(), "Sabtevaghaye_Click"), f =>
+            {
+                Assert.Equal(month, Get<Label>(f, "label_Month").Text);
+                var days = Get<Panel>(f, "panel_Month").Controls.OfType<EventViewer_Year_UserControl>().Single()
+                    .Controls[0].Controls.OfType<PanelForYadavar_USControl>().Select(d => d.button_Event.Name).ToList();
+                Assert.True(days.Count >= 29);
+                Assert.Equal(month.Replace("/", "") + "01", days[0]);
+                Click(f, "button_NextMonth_Click");
+                int y = int.Parse(month.Substring(0, 4)), m = int.Parse(month.Substring(5, 2)) % 12 + 1;
+                Assert.Equal((m == 1 ? y + 1 : y).ToString("0000") + "/" + m.ToString("00"), Get<Label>(f, "label_Month").Text);
+            });
+        }
     }
 }
