@@ -201,5 +201,33 @@ namespace Telbelor.Tests
                 Assert.Equal((m == 1 ? y + 1 : y).ToString("0000") + "/" + m.ToString("00"), Get<Label>(f, "label_Month").Text);
             });
         }
+
+        // HomePage's invoice print settings: the header's title and currency, printing after save and the footer's
+        // caption saved where the invoice prints read them; the logo asked for with no logo chosen is refused.
+        [Fact]
+        public void InvoicePrintSettings()
+        {
+            Answer<InvoicePrintSettingForm>(() => Click(Home(), "تنظیماتچاپفاکتورToolStripMenuItem_Click"), f =>
+            {
+                Get<TextBox>(f, "textBox_TitleOfForosh").Text = "صورتحساب فروش";
+                Get<TextBox>(f, "textBox_UnitMali").Text = "ريال";
+                Get<CheckBox>(f, "checkBox_AutoPrintForosh").Checked = true;
+                Get<CheckBox>(f, "checkBox_HasArm").Checked = true;
+                Click(f, "uiButton1_Click");
+                Assert.True(f.Visible);
+                Get<CheckBox>(f, "checkBox_HasArm").Checked = false;
+                var tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = Get<TabPage>(f, "tabPage_Bottom");
+                Application.DoEvents();
+                Get<BottomSettingInvoicePrint_UserControl>(f, "m_BottomSettingInvoicePrint_UserControl").textBox1.Text = "بازارياب";
+                Click(f, "uiButton1_Click");
+            });
+            var da = new InvoicePrintSettingDA();
+            Assert.Equal("صورتحساب فروش", da.GetStringLowByName("TitleOfForosh"));
+            Assert.Equal("ريال", da.GetStringLowByName("UnitMali"));
+            Assert.True(da.GetBoolByName("AutoPrintForosh"));
+            Assert.False(da.GetBoolByName("HasArm"));
+            Assert.Equal("بازارياب", da.GetStringLowByName("TitleOfVaseteh"));
+        }
     }
 }
