@@ -28,11 +28,16 @@ namespace Telbelor.Tests
         {
             if (home != null) return home;
             home = new HomePage(HomePage.CurrentUser_Data);
+            TakeQuit();
+            return home;
+        }
+
+        static void TakeQuit()
+        {
             var quit = new Form();
             quit.Shown += delegate { quit.Close(); };
             quit.ShowDialog();
             quit.Dispose();
-            return home;
         }
 
         // A handler of a screen, called as its click calls it.
@@ -65,7 +70,7 @@ namespace Telbelor.Tests
                 shown = f;
                 // What fails in the answer fails the test, not the caller's handler (which would show it in a box).
                 try { answer(f); } catch (Exception e) { failed = e; }
-                if (f.Visible) f.Close();
+                f.Close();
             };
             t.Start();
             open();
@@ -228,6 +233,41 @@ namespace Telbelor.Tests
             Assert.True(da.GetBoolByName("AutoPrintForosh"));
             Assert.False(da.GetBoolByName("HasArm"));
             Assert.Equal("بازارياب", da.GetStringLowByName("TitleOfVaseteh"));
+        }
+
+        // HomePage's software settings: the company's details on the common page, a row limit on the invoice rows page
+        // and the customers page (a settings user control, built when its node is chosen) saved where the program reads
+        // them; an empty company name is refused.
+        [Fact]
+        public void SoftwareSettings()
+        {
+            Answer<SoftWareSettingForm>(() => Click(Home(), "TanzimateNarmafzar_Click"), f =>
+            {
+                Get<TextBox>(f, "textBox_MyName").Text = "";
+                Click(f, "uiButton1_Click");
+                Assert.True(f.Visible);
+                Get<TextBox>(f, "textBox_MyName").Text = "فروشگاه نمونه";
+                Get<TextBox>(f, "textBox_MyTel").Text = "021-12345678";
+                var tree = Get<TreeView>(f, "treeView1");
+                tree.SelectedNode = tree.Nodes["Node4"];
+                Assert.True(Get<Panel>(f, "panel_InvoiceProduct").Visible);
+                Get<CheckBox>(f, "checkBox_MaxFewInvoiceCheck").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_MaxFewInvoice").Value = 500m;
+                tree.SelectedNode = tree.Nodes["Node1"];
+                Application.DoEvents();
+                var customers = Get<CustomerSetting_UserControl>(f, "m_CustomerSetting_UserControl");
+                Get<TextBox>(customers, "textBox_DefaultNameTitle").Text = "جناب آقاي";
+                Click(f, "uiButton1_Click");
+            });
+            // HomePage reloads the user after the screen and runs its start's user setup again, whose lock refusal asks
+            // the program to quit once more.
+            TakeQuit();
+            var da = new SoftwareSettingDA();
+            Assert.Equal("فروشگاه نمونه", da.GetStringByName("MyName"));
+            Assert.Equal("021-12345678", da.GetStringByName("MyTel"));
+            Assert.True(da.GetBoolByName("MaxFewInvoiceCheck"));
+            Assert.Equal(500m, da.GetDecimalByName("MaxFewInvoice"));
+            Assert.Equal("جناب آقاي", da.GetStringByName("DefaultNameTitle"));
         }
     }
 }
