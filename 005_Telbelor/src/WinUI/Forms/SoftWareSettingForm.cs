@@ -81,14 +81,12 @@ namespace Telbelor.WinUI.Forms
             comboBox_DefaultCustIdForFac.DataSource = new System.Data.DataView(dtCustomer);
             comboBox_DefaultCustIdForFac.DisplayMember = "CustomerName";
             comboBox_DefaultCustIdForFac.ValueMember = "CustomerId";
-            comboBox_DefaultCustIdForFac.SelectedValue = CommonSetting_Data.DefaultCustIdForFac;
             CommonSetting_Data.HasDefaultOfSefareshCustomer = m_SoftwareSettingDA.GetBoolByName("HasDefaultOfSefareshCustomer");
             checkBox_HasDefaultOfSefareshCustomer.Checked = CommonSetting_Data.HasDefaultOfSefareshCustomer;
             CommonSetting_Data.DefaultCustomerIdOfSefaresh = m_SoftwareSettingDA.GetIdByName("DefaultCustomerIdOfSefaresh");
             comboBox_DefaultCustomerIdOfSefaresh.DataSource = new System.Data.DataView(dtCustomer);
             comboBox_DefaultCustomerIdOfSefaresh.DisplayMember = "CustomerName";
             comboBox_DefaultCustomerIdOfSefaresh.ValueMember = "CustomerId";
-            comboBox_DefaultCustomerIdOfSefaresh.SelectedValue = CommonSetting_Data.DefaultCustomerIdOfSefaresh;
             CommonSetting_Data.DefaulCutomerForAll = m_SoftwareSettingDA.GetBoolByName("DefaulCutomerForAll");
             checkBox_DefaulCutomerForAll.Checked = CommonSetting_Data.DefaulCutomerForAll;
             CommonSetting_Data.ShomarehSabet = m_SoftwareSettingDA.GetBoolByName("ShomarehSabet");
@@ -177,7 +175,6 @@ namespace Telbelor.WinUI.Forms
             comboBox_DefaultCustomerIdForTahator.DataSource = new System.Data.DataView(dtCustomer);
             comboBox_DefaultCustomerIdForTahator.DisplayMember = "CustomerName";
             comboBox_DefaultCustomerIdForTahator.ValueMember = "CustomerId";
-            comboBox_DefaultCustomerIdForTahator.SelectedValue = InvoiceProductSetting_Data.DefaultCustomerIdForTahator;
             InvoiceProductSetting_Data.InsEditInvoiceAfterTahator = m_SoftwareSettingDA.GetIdByName("InsEditInvoiceAfterTahator");
             comboBox_InsEditInvoiceAfterTahator.SelectedIndex = Math.Max(0, Math.Min(comboBox_InsEditInvoiceAfterTahator.Items.Count - 1, InvoiceProductSetting_Data.InsEditInvoiceAfterTahator));
             InvoiceProductSetting_Data.MenuProductWitdh = m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().Trim().ToLower(), "MenuProductWitdh");
@@ -204,6 +201,18 @@ namespace Telbelor.WinUI.Forms
         {
             toolStrip1.Visible = false;
             this.Height -= toolStrip1.Height;
+            // The customer lists are bound once the form is shown, so the stored customers are chosen here.
+            SelectCustomer(comboBox_DefaultCustIdForFac, CommonSetting_Data.DefaultCustIdForFac);
+            SelectCustomer(comboBox_DefaultCustomerIdOfSefaresh, CommonSetting_Data.DefaultCustomerIdOfSefaresh);
+            SelectCustomer(comboBox_DefaultCustomerIdForTahator, InvoiceProductSetting_Data.DefaultCustomerIdForTahator);
+        }
+
+        /// <summary>Chooses a customer by id; none when the id is not in the list (0, no default customer).</summary>
+        private static void SelectCustomer(ComboBox myCombo, int _CustomerId)
+        {
+            myCombo.SelectedValue = _CustomerId;
+            if (myCombo.SelectedValue == null || Convert.ToInt32(myCombo.SelectedValue) != _CustomerId)
+                myCombo.SelectedIndex = -1;
         }
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
