@@ -32,6 +32,7 @@ namespace Telbelor.WinUI.Forms
             System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("کارت RFID");
             System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("قرعه کشي");
             System.Windows.Forms.TreeNode treeNode13 = new System.Windows.Forms.TreeNode("بُن");
+            System.Windows.Forms.TreeNode treeNode14 = new System.Windows.Forms.TreeNode("چاپ اسناد");
             this.treeView1 = new System.Windows.Forms.TreeView();
             this.panel_Page = new System.Windows.Forms.Panel();
             this.panel_Common = new System.Windows.Forms.Panel();
@@ -131,6 +132,22 @@ namespace Telbelor.WinUI.Forms
             this.checkBox_OtherSalePrice = new System.Windows.Forms.CheckBox();
             this.comboBox_DefaultSearchColInvoiceList = new System.Windows.Forms.ComboBox();
             this.label_DefaultSearchColInvoiceList = new System.Windows.Forms.Label();
+            this.panel_SanadPrint = new System.Windows.Forms.Panel();
+            this.textBox_TanzimKonandeCaption = new System.Windows.Forms.TextBox();
+            this.label_TanzimKonandeCaption = new System.Windows.Forms.Label();
+            this.textBox_TanzimKonandeText = new System.Windows.Forms.TextBox();
+            this.label_TanzimKonandeText = new System.Windows.Forms.Label();
+            this.textBox_ModirMaliCaption = new System.Windows.Forms.TextBox();
+            this.label_ModirMaliCaption = new System.Windows.Forms.Label();
+            this.textBox_ModirMaliText = new System.Windows.Forms.TextBox();
+            this.label_ModirMaliText = new System.Windows.Forms.Label();
+            this.textBox_ModirAmelCaption = new System.Windows.Forms.TextBox();
+            this.label_ModirAmelCaption = new System.Windows.Forms.Label();
+            this.textBox_ModirAmelText = new System.Windows.Forms.TextBox();
+            this.label_ModirAmelText = new System.Windows.Forms.Label();
+            this.textBox_EndCommentMoien = new System.Windows.Forms.TextBox();
+            this.label_EndCommentMoien = new System.Windows.Forms.Label();
+            this.checkBox_ShowMandehInResid = new System.Windows.Forms.CheckBox();
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.uiGroupBox1)).BeginInit();
             this.uiGroupBox1.SuspendLayout();
@@ -139,6 +156,7 @@ namespace Telbelor.WinUI.Forms
             this.panel_Page.SuspendLayout();
             this.panel_Common.SuspendLayout();
             this.panel_InvoiceProduct.SuspendLayout();
+            this.panel_SanadPrint.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -197,6 +215,8 @@ namespace Telbelor.WinUI.Forms
             treeNode12.Text = "قرعه کشي";
             treeNode13.Name = "Node13";
             treeNode13.Text = "بُن";
+            treeNode14.Name = "Node14";
+            treeNode14.Text = "چاپ اسناد";
             this.treeView1.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode0,
             treeNode1,
@@ -211,7 +231,8 @@ namespace Telbelor.WinUI.Forms
             treeNode10,
             treeNode11,
             treeNode12,
-            treeNode13});
+            treeNode13,
+            treeNode14});
             this.treeView1.RightToLeftLayout = true;
             this.treeView1.Size = new System.Drawing.Size(200, 540);
             this.treeView1.TabIndex = 0;
@@ -221,6 +242,7 @@ namespace Telbelor.WinUI.Forms
             // 
             this.panel_Page.Controls.Add(this.panel_Common);
             this.panel_Page.Controls.Add(this.panel_InvoiceProduct);
+            this.panel_Page.Controls.Add(this.panel_SanadPrint);
             this.panel_Page.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_Page.Name = "panel_Page";
             this.panel_Page.TabIndex = 1;
@@ -1082,6 +1104,135 @@ namespace Telbelor.WinUI.Forms
             this.label_DefaultSearchColInvoiceList.Size = new System.Drawing.Size(300, 21);
             this.label_DefaultSearchColInvoiceList.Text = "جستجوي پيش فرض فهرست فاکتورها براي اين کاربر :";
             this.label_DefaultSearchColInvoiceList.UseCompatibleTextRendering = true;
+            // 
+            // panel_SanadPrint
+            // 
+            this.panel_SanadPrint.AutoScroll = true;
+            this.panel_SanadPrint.Controls.Add(this.textBox_TanzimKonandeCaption);
+            this.panel_SanadPrint.Controls.Add(this.label_TanzimKonandeCaption);
+            this.panel_SanadPrint.Controls.Add(this.textBox_TanzimKonandeText);
+            this.panel_SanadPrint.Controls.Add(this.label_TanzimKonandeText);
+            this.panel_SanadPrint.Controls.Add(this.textBox_ModirMaliCaption);
+            this.panel_SanadPrint.Controls.Add(this.label_ModirMaliCaption);
+            this.panel_SanadPrint.Controls.Add(this.textBox_ModirMaliText);
+            this.panel_SanadPrint.Controls.Add(this.label_ModirMaliText);
+            this.panel_SanadPrint.Controls.Add(this.textBox_ModirAmelCaption);
+            this.panel_SanadPrint.Controls.Add(this.label_ModirAmelCaption);
+            this.panel_SanadPrint.Controls.Add(this.textBox_ModirAmelText);
+            this.panel_SanadPrint.Controls.Add(this.label_ModirAmelText);
+            this.panel_SanadPrint.Controls.Add(this.textBox_EndCommentMoien);
+            this.panel_SanadPrint.Controls.Add(this.label_EndCommentMoien);
+            this.panel_SanadPrint.Controls.Add(this.checkBox_ShowMandehInResid);
+            this.panel_SanadPrint.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel_SanadPrint.Name = "panel_SanadPrint";
+            this.panel_SanadPrint.Visible = false;
+            // 
+            // textBox_TanzimKonandeCaption
+            // 
+            this.textBox_TanzimKonandeCaption.Location = new System.Drawing.Point(20, 12);
+            this.textBox_TanzimKonandeCaption.Name = "textBox_TanzimKonandeCaption";
+            this.textBox_TanzimKonandeCaption.Size = new System.Drawing.Size(300, 24);
+            // 
+            // label_TanzimKonandeCaption
+            // 
+            this.label_TanzimKonandeCaption.Location = new System.Drawing.Point(330, 15);
+            this.label_TanzimKonandeCaption.Name = "label_TanzimKonandeCaption";
+            this.label_TanzimKonandeCaption.Size = new System.Drawing.Size(300, 21);
+            this.label_TanzimKonandeCaption.Text = "عنوان تنظيم کننده :";
+            this.label_TanzimKonandeCaption.UseCompatibleTextRendering = true;
+            // 
+            // textBox_TanzimKonandeText
+            // 
+            this.textBox_TanzimKonandeText.Location = new System.Drawing.Point(20, 42);
+            this.textBox_TanzimKonandeText.Name = "textBox_TanzimKonandeText";
+            this.textBox_TanzimKonandeText.Size = new System.Drawing.Size(300, 24);
+            // 
+            // label_TanzimKonandeText
+            // 
+            this.label_TanzimKonandeText.Location = new System.Drawing.Point(330, 45);
+            this.label_TanzimKonandeText.Name = "label_TanzimKonandeText";
+            this.label_TanzimKonandeText.Size = new System.Drawing.Size(300, 21);
+            this.label_TanzimKonandeText.Text = "نام تنظيم کننده :";
+            this.label_TanzimKonandeText.UseCompatibleTextRendering = true;
+            // 
+            // textBox_ModirMaliCaption
+            // 
+            this.textBox_ModirMaliCaption.Location = new System.Drawing.Point(20, 72);
+            this.textBox_ModirMaliCaption.Name = "textBox_ModirMaliCaption";
+            this.textBox_ModirMaliCaption.Size = new System.Drawing.Size(300, 24);
+            // 
+            // label_ModirMaliCaption
+            // 
+            this.label_ModirMaliCaption.Location = new System.Drawing.Point(330, 75);
+            this.label_ModirMaliCaption.Name = "label_ModirMaliCaption";
+            this.label_ModirMaliCaption.Size = new System.Drawing.Size(300, 21);
+            this.label_ModirMaliCaption.Text = "عنوان مدير مالي :";
+            this.label_ModirMaliCaption.UseCompatibleTextRendering = true;
+            // 
+            // textBox_ModirMaliText
+            // 
+            this.textBox_ModirMaliText.Location = new System.Drawing.Point(20, 102);
+            this.textBox_ModirMaliText.Name = "textBox_ModirMaliText";
+            this.textBox_ModirMaliText.Size = new System.Drawing.Size(300, 24);
+            // 
+            // label_ModirMaliText
+            // 
+            this.label_ModirMaliText.Location = new System.Drawing.Point(330, 105);
+            this.label_ModirMaliText.Name = "label_ModirMaliText";
+            this.label_ModirMaliText.Size = new System.Drawing.Size(300, 21);
+            this.label_ModirMaliText.Text = "نام مدير مالي :";
+            this.label_ModirMaliText.UseCompatibleTextRendering = true;
+            // 
+            // textBox_ModirAmelCaption
+            // 
+            this.textBox_ModirAmelCaption.Location = new System.Drawing.Point(20, 132);
+            this.textBox_ModirAmelCaption.Name = "textBox_ModirAmelCaption";
+            this.textBox_ModirAmelCaption.Size = new System.Drawing.Size(300, 24);
+            // 
+            // label_ModirAmelCaption
+            // 
+            this.label_ModirAmelCaption.Location = new System.Drawing.Point(330, 135);
+            this.label_ModirAmelCaption.Name = "label_ModirAmelCaption";
+            this.label_ModirAmelCaption.Size = new System.Drawing.Size(300, 21);
+            this.label_ModirAmelCaption.Text = "عنوان مدير عامل :";
+            this.label_ModirAmelCaption.UseCompatibleTextRendering = true;
+            // 
+            // textBox_ModirAmelText
+            // 
+            this.textBox_ModirAmelText.Location = new System.Drawing.Point(20, 162);
+            this.textBox_ModirAmelText.Name = "textBox_ModirAmelText";
+            this.textBox_ModirAmelText.Size = new System.Drawing.Size(300, 24);
+            // 
+            // label_ModirAmelText
+            // 
+            this.label_ModirAmelText.Location = new System.Drawing.Point(330, 165);
+            this.label_ModirAmelText.Name = "label_ModirAmelText";
+            this.label_ModirAmelText.Size = new System.Drawing.Size(300, 21);
+            this.label_ModirAmelText.Text = "نام مدير عامل :";
+            this.label_ModirAmelText.UseCompatibleTextRendering = true;
+            // 
+            // textBox_EndCommentMoien
+            // 
+            this.textBox_EndCommentMoien.Location = new System.Drawing.Point(20, 192);
+            this.textBox_EndCommentMoien.Name = "textBox_EndCommentMoien";
+            this.textBox_EndCommentMoien.Size = new System.Drawing.Size(300, 24);
+            // 
+            // label_EndCommentMoien
+            // 
+            this.label_EndCommentMoien.Location = new System.Drawing.Point(330, 195);
+            this.label_EndCommentMoien.Name = "label_EndCommentMoien";
+            this.label_EndCommentMoien.Size = new System.Drawing.Size(300, 21);
+            this.label_EndCommentMoien.Text = "توضيحات پايان چاپ معين :";
+            this.label_EndCommentMoien.UseCompatibleTextRendering = true;
+            // 
+            // checkBox_ShowMandehInResid
+            // 
+            this.checkBox_ShowMandehInResid.AutoSize = true;
+            this.checkBox_ShowMandehInResid.Location = new System.Drawing.Point(20, 222);
+            this.checkBox_ShowMandehInResid.Name = "checkBox_ShowMandehInResid";
+            this.checkBox_ShowMandehInResid.Size = new System.Drawing.Size(600, 22);
+            this.checkBox_ShowMandehInResid.Text = "نمايش مانده حساب در چاپ رسيد";
+            this.checkBox_ShowMandehInResid.UseVisualStyleBackColor = true;
             this.textBox_MyName.TextChanged += new System.EventHandler(this.textBox_MyName_TextChanged);
             // 
             // errorProvider1
@@ -1106,6 +1257,8 @@ namespace Telbelor.WinUI.Forms
             this.panel_Common.PerformLayout();
             this.panel_InvoiceProduct.ResumeLayout(false);
             this.panel_InvoiceProduct.PerformLayout();
+            this.panel_SanadPrint.ResumeLayout(false);
+            this.panel_SanadPrint.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
             this.ResumeLayout(false);
 
@@ -1211,6 +1364,22 @@ namespace Telbelor.WinUI.Forms
         private System.Windows.Forms.CheckBox checkBox_OtherSalePrice;
         private System.Windows.Forms.ComboBox comboBox_DefaultSearchColInvoiceList;
         private System.Windows.Forms.Label label_DefaultSearchColInvoiceList;
+        private System.Windows.Forms.Panel panel_SanadPrint;
+        private System.Windows.Forms.TextBox textBox_TanzimKonandeCaption;
+        private System.Windows.Forms.Label label_TanzimKonandeCaption;
+        private System.Windows.Forms.TextBox textBox_TanzimKonandeText;
+        private System.Windows.Forms.Label label_TanzimKonandeText;
+        private System.Windows.Forms.TextBox textBox_ModirMaliCaption;
+        private System.Windows.Forms.Label label_ModirMaliCaption;
+        private System.Windows.Forms.TextBox textBox_ModirMaliText;
+        private System.Windows.Forms.Label label_ModirMaliText;
+        private System.Windows.Forms.TextBox textBox_ModirAmelCaption;
+        private System.Windows.Forms.Label label_ModirAmelCaption;
+        private System.Windows.Forms.TextBox textBox_ModirAmelText;
+        private System.Windows.Forms.Label label_ModirAmelText;
+        private System.Windows.Forms.TextBox textBox_EndCommentMoien;
+        private System.Windows.Forms.Label label_EndCommentMoien;
+        private System.Windows.Forms.CheckBox checkBox_ShowMandehInResid;
         private System.Windows.Forms.ErrorProvider errorProvider1;
     }
 }

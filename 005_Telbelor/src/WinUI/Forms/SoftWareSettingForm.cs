@@ -7,10 +7,10 @@ using Telbelor.Model.Data;
 namespace Telbelor.WinUI.Forms
 {
     /// <summary>
-    /// The program's settings screen: a page for each area, chosen on the tree (Node0 ... Node13; a caller may open it
-    /// at a node, as ProductBuildDefineForm opens Node4, the invoice rows). The common and invoice-rows pages are this
-    /// form's own; the others are the settings user controls, each built when its node is first chosen, whose Load
-    /// reads the stored values into its DATA and sets Entered. Confirm writes every page that was opened back under
+    /// The program's settings screen: a page for each area, chosen on the tree (Node0 ... Node14; a caller may open it
+    /// at a node, as ProductBuildDefineForm opens Node4, the invoice rows). The common, invoice-rows and voucher print
+    /// pages are this form's own; the others are the settings user controls, each built when its node is first chosen,
+    /// whose Load reads the stored values into its DATA and sets Entered. Confirm writes every page that was opened back under
     /// the names the program reads: SoftwareSettingDA (Setup1), this machine's MyPcDefaultDA, this user's SetupNetDA
     /// and, for the bon page, InvoicePrintSettingDA.
     /// </summary>
@@ -189,6 +189,14 @@ namespace Telbelor.WinUI.Forms
             checkBox_OtherSalePrice.Checked = InvoiceProductSetting_Data.OtherSalePrice;
             InvoiceProductSetting_Data.DefaultSearchColInvoiceList = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "DefaultSearchColInvoiceList");
             comboBox_DefaultSearchColInvoiceList.SelectedIndex = Math.Max(0, Math.Min(comboBox_DefaultSearchColInvoiceList.Items.Count - 1, InvoiceProductSetting_Data.DefaultSearchColInvoiceList));
+            textBox_TanzimKonandeCaption.Text = m_SoftwareSettingDA.GetStringByName("TanzimKonandeCaption");
+            textBox_TanzimKonandeText.Text = m_SoftwareSettingDA.GetStringByName("TanzimKonandeText");
+            textBox_ModirMaliCaption.Text = m_SoftwareSettingDA.GetStringByName("ModirMaliCaption");
+            textBox_ModirMaliText.Text = m_SoftwareSettingDA.GetStringByName("ModirMaliText");
+            textBox_ModirAmelCaption.Text = m_SoftwareSettingDA.GetStringByName("ModirAmelCaption");
+            textBox_ModirAmelText.Text = m_SoftwareSettingDA.GetStringByName("ModirAmelText");
+            textBox_EndCommentMoien.Text = m_SoftwareSettingDA.GetStringByName("EndCommentMoien");
+            checkBox_ShowMandehInResid.Checked = m_SoftwareSettingDA.GetBoolByName("ShowMandehInResid");
             CommonSetting_Data.Entered = true;
             InvoiceProductSetting_Data.Entered = true;
 
@@ -354,6 +362,9 @@ namespace Telbelor.WinUI.Forms
                         }
                         page = m_Bon_UserControl;
                         break;
+                    case "Node14":
+                        page = panel_SanadPrint;
+                        break;
                 }
                 if (page == null)
                     return;
@@ -511,6 +522,14 @@ namespace Telbelor.WinUI.Forms
             m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "OtherSalePrice", InvoiceProductSetting_Data.OtherSalePrice);
             InvoiceProductSetting_Data.DefaultSearchColInvoiceList = comboBox_DefaultSearchColInvoiceList.SelectedIndex;
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "DefaultSearchColInvoiceList", InvoiceProductSetting_Data.DefaultSearchColInvoiceList);
+            m_SoftwareSettingDA.UpdateString("TanzimKonandeCaption", textBox_TanzimKonandeCaption.Text);
+            m_SoftwareSettingDA.UpdateString("TanzimKonandeText", textBox_TanzimKonandeText.Text);
+            m_SoftwareSettingDA.UpdateString("ModirMaliCaption", textBox_ModirMaliCaption.Text);
+            m_SoftwareSettingDA.UpdateString("ModirMaliText", textBox_ModirMaliText.Text);
+            m_SoftwareSettingDA.UpdateString("ModirAmelCaption", textBox_ModirAmelCaption.Text);
+            m_SoftwareSettingDA.UpdateString("ModirAmelText", textBox_ModirAmelText.Text);
+            m_SoftwareSettingDA.UpdateString("EndCommentMoien", textBox_EndCommentMoien.Text);
+            m_SoftwareSettingDA.UpdateBool("ShowMandehInResid", checkBox_ShowMandehInResid.Checked);
             if (m_CustomerSetting_UserControl != null && m_CustomerSetting_UserControl.CustomerSettingForm_Data.Entered && !_FailedPages.Contains(m_CustomerSetting_UserControl))
             {
                 m_SoftwareSettingDA.UpdateString("DefaultNameTitle", m_CustomerSetting_UserControl.CustomerSettingForm_Data.DefaultNameTitle);
