@@ -81,8 +81,8 @@ namespace Telbelor.Tests
             return shown;
         }
 
-        // ManualSanadForm's "fixed comment" and "fixed debit" items: the value typed is written into every row; an
-        // empty comment is refused and the rows keep theirs.
+        // ManualSanadForm's "fixed comment" and "fixed debit" items: the value typed is written into the voucher's rows
+        // (here its one row before the new-row line); an empty comment is refused.
         [Fact]
         public void ManualSanadFixedValues()
         {
