@@ -368,5 +368,26 @@ namespace Telbelor.Tests
                 Assert.Equal("1,000", C<Label>(form, "label_SumPriceValue").Text);
             });
         }
+        // ProductsList's branch sale-price change (the item a SubServer kit adds): no price is refused; 1500 is saved.
+        [Fact]
+        public void BranchSalePrice()
+        {
+            var (anbar, p) = Product("شير");
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["ProductId"];
+                OnOpen<EditProductForSubServerForm>(f =>
+                {
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<TextBox>(f, "textBox_NewSalePrice").Text = "1500";
+                    Click(f, "uiButton1");
+                });
+                typeof(ProductsList).GetMethod("UpdateSalePriceForShobeItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(1500m, new ProductDA().GetById(p.ProductId).SalePrice);
+        }
     }
 }
