@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
+using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
 using Xunit;
@@ -388,6 +389,33 @@ namespace Telbelor.Tests
                 typeof(ProductsList).GetMethod("UpdateSalePriceForShobeItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
             });
             Assert.Equal(1500m, new ProductDA().GetById(p.ProductId).SalePrice);
+        }
+        // ProductsList's opening stock from a text file: the file's line "code,5,300" read for the product's store
+        // is returned as the product's opening stock 5 at 300. (ProductsList's save of it then needs the opening
+        // vouchers 1 and 2, which a new company lacks.)
+        [Fact]
+        public void OpeningStockFromTextFile()
+        {
+            var (anbar, p) = Product("ماكاروني");
+            ProductFromTextfileForAvvaleDorehDTO read = null;
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, p.ProductCode + ",5,300\n");
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<GetBarcodeAndFewFromTextFileForm>(f =>
+                {
+                    C<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    // the file the open-file dialog returns
+                    typeof(GetBarcodeAndFewFromTextFileForm).GetMethod("ReadTextFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { file });
+                    Click(f, "uiButton1");
+                    read = f.myList.Single();
+                });
+                typeof(ProductsList).GetMethod("EdittingFirstExistFromTextFile_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            System.IO.File.Delete(file);
+            Assert.Equal((anbar, p.ProductId, 5m, 300m), (read.AnbarId, read.ProductId, read.FirstExist, read.FirstPurchasePrice));
         }
     }
 }
