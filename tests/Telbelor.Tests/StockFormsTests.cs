@@ -417,5 +417,26 @@ namespace Telbelor.Tests
             System.IO.File.Delete(file);
             Assert.Equal((anbar, p.ProductId, 5m, 300m), (read.AnbarId, read.ProductId, read.FirstExist, read.FirstPurchasePrice));
         }
+        // ProductListiEditForm's one discount for all rows: 150 percent is refused, 12.5 returned.
+        [Fact]
+        public void OneDiscountForAllRows()
+        {
+            decimal discount = -1;
+            var form = new ProductListiEditForm();
+            Show(form, () =>
+            {
+                OnOpen<ProductEditListi_AllPercentChangeForm>(f =>
+                {
+                    C<TextBox>(f, "textBox_Value").Text = "150";
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<TextBox>(f, "textBox_Value").Text = "12.5";
+                    Click(f, "uiButton1");
+                    discount = f._AllDiscount;
+                });
+                ((ToolStripItem)typeof(ProductListiEditForm).GetField("OnePercentDiscoutForAllInCurrentList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            });
+            Assert.Equal(12.5m, discount);
+        }
     }
 }
