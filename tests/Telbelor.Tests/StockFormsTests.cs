@@ -438,5 +438,26 @@ namespace Telbelor.Tests
             });
             Assert.Equal(12.5m, discount);
         }
+        // ProductForm's picture clicked: the picture is shown large under the product's name.
+        [Fact]
+        public void ProductPictureLarger()
+        {
+            var (anbar, p) = Product("ليمو");
+            System.Drawing.Size shown = System.Drawing.Size.Empty;
+            string title = null;
+            var form = new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), false);
+            Show(form, () =>
+            {
+                C<PictureBox>(form, "pictureBox1").Image = new System.Drawing.Bitmap(40, 30);
+                OnOpen<ProductPictureLargerForm>(f =>
+                {
+                    shown = C<PictureBox>(f, "pictureBox1").Image.Size;
+                    title = f.Text;
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductForm).GetMethod("pictureBox1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal((new System.Drawing.Size(40, 30), "ليمو"), (shown, title));
+        }
     }
 }
