@@ -459,5 +459,25 @@ namespace Telbelor.Tests
             });
             Assert.Equal((new System.Drawing.Size(40, 30), "ليمو"), (shown, title));
         }
+        // A code the sale form did not find, defined quickly (InvoiceForm's "define this code?"): with no name it is
+        // refused; named and priced it is saved in the chosen store.
+        [Fact]
+        public void ProductQuickDefinition()
+        {
+            var (anbar, _) = Product("نمونه");
+            string code = "9" + DateTime.Now.ToString("HHmmss") + (++n);
+            var form = new ProductQuikeDefineForm(code);
+            Show(form, () =>
+            {
+                Click(form, "uiButton1");
+                Assert.True(form.Visible);
+                C<TextBox>(form, "textBox_ProductName").Text = "آب معدني";
+                C<TextBox>(form, "textBox_SalePrice").Text = "700";
+                C<ComboBox>(form, "comboBox_Anbar").SelectedValue = anbar;
+                Click(form, "uiButton1");
+            });
+            var p = new ProductDA().GetByCode(code, anbar);
+            Assert.Equal(("آب معدني", 700m), (p.ProductName, p.SalePrice));
+        }
     }
 }
