@@ -479,5 +479,31 @@ namespace Telbelor.Tests
             var p = new ProductDA().GetByCode(code, anbar);
             Assert.Equal(("آب معدني", 700m), (p.ProductName, p.SalePrice));
         }
+        // ProductsList's serial kardex: the serial bought on purchase invoice 77 shows that purchase.
+        [Fact]
+        public void SerialKardex()
+        {
+            var (anbar, p) = Product("تلويزيون");
+            string serial = "SK-" + p.ProductCode;
+            int sid;
+            new Product_SerialDA().Insert(new Product_SerialDATA { AnbarId = anbar, ProductId = p.ProductId, ProductSerial = serial, Description = "", IsActive = true }, out sid);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, UserId, TimeUser, CustomerId) VALUES ('K', 77, @p0, 1, '10:00', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, Price, Few) VALUES (@p0, @p1, @p2, 900, 1); INSERT INTO Product_Serial_Invoice (Product_SerialId, InvoiceId, CustomerId) VALUES (@p3, @p0, 0)", inv, anbar, p.ProductId, sid);
+            string shown = null;
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<ProductSerialKardexFrom>(f =>
+                {
+                    C<TextBox>(f, "textBox_ProductSerial").Text = serial;
+                    Click(f, "uiButton1");
+                    shown = (string)C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells["InvoiceType"].Value;
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductsList).GetMethod("ProductSerialKardex_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal("خرید با شماره 77", shown);
+        }
     }
 }
