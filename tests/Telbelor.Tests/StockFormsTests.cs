@@ -505,5 +505,28 @@ namespace Telbelor.Tests
             });
             Assert.Equal("خرید با شماره 77", shown);
         }
+        // ProductsList's repeated codes: two products given one code are listed as one group.
+        [Fact]
+        public void RepeatedProductCodes()
+        {
+            var (anbar, p) = Product("سس");
+            var (_, q) = Product("سس تند");
+            db.Scalar("UPDATE Product SET ProductCode = @p0 WHERE ProductId = @p1", p.ProductCode, q.ProductId);
+            DataGridViewRow[] rows = null;
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<ProductTekrariQuestionTypeForm>(f =>
+                {
+                    Click(f, "uiButton1");
+                    rows = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["ProductCode"].Value == p.ProductCode).ToArray();
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductsList).GetMethod("m7_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(new[] { p.ProductId, q.ProductId }, rows.Select(r => (int)r.Cells["ProductId"].Value).OrderBy(x => x));
+            Assert.Single(rows.Select(r => r.Cells["Flag"].Value).Distinct());
+        }
     }
 }
