@@ -528,5 +528,32 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { p.ProductId, q.ProductId }, rows.Select(r => (int)r.Cells["ProductId"].Value).OrderBy(x => x));
             Assert.Single(rows.Select(r => r.Cells["Flag"].Value).Distinct());
         }
+        // ProductsList's products with a condition: "stock below its minimum" in the product's store lists the
+        // product with 1 in stock and a minimum of 5.
+        [Fact]
+        public void ProductsBelowMinimum()
+        {
+            var (anbar, p) = Product("قند حبه");
+            db.Scalar("UPDATE Product_Anbar SET Exist = 1, MinValue = 5 WHERE AnbarId = @p0", anbar);
+            string[] listed = null;
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<ProductWithConditionsForm>(f =>
+                {
+                    C<RadioButton>(f, "radioButton_MinValue").Checked = true;
+                    C<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    Click(f, "uiButton1");
+                });
+                OnOpen<ProductWithConditionsResultForm>(f =>
+                {
+                    listed = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ProductCode"].Value).ToArray();
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductsList).GetMethod("m2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(new[] { p.ProductCode }, listed);
+        }
     }
 }
