@@ -555,5 +555,27 @@ namespace Telbelor.Tests
             });
             Assert.Equal(new[] { p.ProductCode }, listed);
         }
+        // ProductCodeFromTXTFileList's print: "products without opening stock" chosen, the report of the file's
+        // product with none opens.
+        [Fact]
+        public void StockDifferenceReportChoice()
+        {
+            var (anbar, p) = Product("زعفران");
+            db.Scalar("INSERT INTO ProductCodeFromTXTFile (ProductCode, Few, Shenaseh) VALUES (@p0, 2, 0)", p.ProductCode);
+            bool report = false;
+            var list = new ProductCodeFromTXTFileList();
+            Show(list, () =>
+            {
+                OnOpen<RagaEkhtelafAnbarBeforPrintForm>(f =>
+                {
+                    C<RadioButton>(f, "radioButton_NoFirstExist").Checked = true;
+                    Click(f, "uiButton1");
+                });
+                OnOpen<Telbelor.WinUI.Forms.CrystalForm.RagaEkhtelafPreviewForm>(f => { report = true; f.Close(); });
+                Tool(list, "Print_toolStripButton");
+            });
+            db.Scalar("DELETE FROM ProductCodeFromTXTFile WHERE ProductCode = @p0", p.ProductCode);
+            Assert.True(report);
+        }
     }
 }
