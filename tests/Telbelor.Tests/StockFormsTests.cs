@@ -577,5 +577,30 @@ namespace Telbelor.Tests
             db.Scalar("DELETE FROM ProductCodeFromTXTFile WHERE ProductCode = @p0", p.ProductCode);
             Assert.True(report);
         }
+        // ProductsList's real stock after delivery: 3 sold and 1 of them delivered leave 2 in the store beyond its
+        // stock of 0.
+        [Fact]
+        public void RealStockAfterDelivery()
+        {
+            var (anbar, p) = Product("يخچال");
+            int c = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'5301', N'رضا', N'احمدي', N'رضا احمدي', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, UserId, TimeUser, CustomerId) VALUES ('F', 88, @p0, 1, '10:00', @p1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today, c);
+            int t = (int)db.Scalar("INSERT INTO InvoiceTahvil (InvoiceTahvilNumber, TahvilDate, TahvilGirandeh, TahvilType) VALUES (1, @p0, N'رضا', 'F') SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price) VALUES (@p0, @p1, @p2, 3, 1, 1000); INSERT INTO InvoiceTahvilItem (InvoiceTahvilId, InvoiceId, ProductId, FewTahvil) VALUES (@p3, @p0, @p2, 1)", inv, anbar, p.ProductId, t);
+            string real = null;
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["ProductId"];
+                OnOpen<RealExistOfProdcudtAfterInvoiceTahvilForm>(f =>
+                {
+                    real = C<Label>(f, "label_RealExistValue").Text;
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductsList).GetMethod("InvoiceTahvilItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal("2", real);
+        }
     }
 }
