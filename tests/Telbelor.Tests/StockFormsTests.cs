@@ -602,5 +602,28 @@ namespace Telbelor.Tests
             });
             Assert.Equal("2", real);
         }
+        // ProductListiEditForm's search in the list: a part of a product's name finds its row, which the list then
+        // selects.
+        [Fact]
+        public void SearchInProductList()
+        {
+            string name = "خرما " + DateTime.Now.Ticks;
+            var (_, p) = Product(name);
+            string selected = null;
+            var form = new ProductListiEditForm();
+            Show(form, () =>
+            {
+                typeof(ProductListiEditForm).GetMethod("button_RefreshGrid_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                OnOpen<SearchInProductListiEditForm>(f =>
+                {
+                    C<TextBox>(f, "textBox_Search").Text = name.Substring(5);
+                    Click(f, "uiButton1");
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductListiEditForm).GetMethod("SearchInList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                selected = Convert.ToString(ProductListiEditForm.ProductListGridEXStatic.GetValue("ProductCode"));
+            });
+            Assert.Equal(p.ProductCode, selected);
+        }
     }
 }
