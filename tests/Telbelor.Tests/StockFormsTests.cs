@@ -625,5 +625,25 @@ namespace Telbelor.Tests
             });
             Assert.Equal(p.ProductCode, selected);
         }
+        // The scales ProductUpdateForRadinForm sends to, as it asks for them: no 6700 scale ticked is refused; the one
+        // ticked is returned.
+        [Fact]
+        public void RadinScalesChosen()
+        {
+            string ip1 = "10.1.0." + (++n), ip2 = "10.1.0." + (++n);
+            db.Scalar("INSERT INTO RadinScale (RadinScalIp, RdinScalePort, Workstation_number, Model) VALUES (@p0, 1, 1, 0), (@p1, 1, 2, 0)", ip1, ip2);
+            var f = new SelectRadinScaleForm();
+            Show(f, () =>
+            {
+                var scales = C<CheckedListBox>(f, "checkedListBox_Radin6700");
+                for (int i = 0; i < scales.Items.Count; i++) scales.SetItemChecked(i, false);
+                Click(f, "uiButton1");
+                Assert.True(f.Visible);
+                scales.SetItemChecked(scales.Items.IndexOf(ip2), true);
+                Click(f, "uiButton1");
+            });
+            Assert.Equal((DialogResult.OK, 0), (f.DialogResult, f._RadinSelected));
+            Assert.Equal(new[] { ip2 }, f.Radin6700ScaleIpSelectedList);
+        }
     }
 }
