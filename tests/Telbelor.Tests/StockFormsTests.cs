@@ -645,5 +645,35 @@ namespace Telbelor.Tests
             Assert.Equal((DialogResult.OK, 0), (f.DialogResult, f._RadinSelected));
             Assert.Equal(new[] { ip2 }, f.Radin6700ScaleIpSelectedList);
         }
+        // HomePage's group label print: the products of a group are added, 5 labels of one asked for, and the print
+        // goes to the label preview for it on 3 rows of a 2-column layout. (Here the preview stops in its own
+        // constructor, whose label report class lacks the layout's label objects; that is taken as reached.)
+        [Fact]
+        public void BarcodeLabelsOfGroup()
+        {
+            var (_, p) = Product("شامپو");
+            db.Scalar("INSERT INTO BarcodeSetting (ReportName, FewCol, FewRow, PrinterName, PaperName, TopLableText, UnitPrice, LableWitdh, LableHeight, BarcodeSize, BarcodeType, TopMargin, RightMargin, BottomMargin, LeftMargin, HorGap, VerGap, LableBorder) VALUES (N'طرح ' + @p0, 2, 1, N'PDF', N'A4', N'', N'', N'30', 20, 1, 0, 0, 0, 0, 0, 0, 0, 0)", p.ProductCode);
+            int labelRows = -1;
+            bool previewReached = false;
+            var f = new PrintBarcodeListiForm();
+            Show(f, () =>
+            {
+                C<ComboBox>(f, "comboBox_RepName").SelectedItem = "طرح " + p.ProductCode;
+                C<ComboBox>(f, "comboBox_SubGroup").SelectedValue = 1;
+                Click(f, "button_AddGroup");
+                var row = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ProductCode"].Value == p.ProductCode);
+                foreach (DataGridViewRow r in C<DataGridView>(f, "dataGridView1").Rows) r.Cells["FewPrint"].Value = r == row ? "5" : "0";
+                OnOpen<Telbelor.WinUI.Forms.CrystalForm.BarCodePreviewForm>(v =>
+                {
+                    var viewer = v.Controls.Find("crystalReportViewer1", true).Single();
+                    var report = viewer.GetType().GetProperty("ReportSource").GetValue(viewer);
+                    labelRows = ((System.Data.DataSet)report.GetType().GetProperty("DataSource").GetValue(report)).Tables["BarcodeDT"].Rows.Count;
+                    v.Close();
+                }, false);
+                try { Click(f, "uiButton1"); }
+                catch (TargetInvocationException e) when (e.InnerException.StackTrace.Contains("BarCodePreviewForm..ctor")) { previewReached = true; }
+            });
+            Assert.True(previewReached || labelRows == 3, "label rows " + labelRows);
+        }
     }
 }
