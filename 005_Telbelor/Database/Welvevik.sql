@@ -3637,10 +3637,10 @@ CREATE TABLE [dbo].[SMSOfUsers] (
 GO
 
 CREATE TABLE [dbo].[SolriVel] (
+  [MahakId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [BaudRate] int,
   [ComPort] nvarchar(250),
   [ConnectionType] int,
-  [MahakId] int,
   [MahakScalIp] nvarchar(250),
   [myTimeStamp] timestamp,
   [ScaleId] int,
