@@ -675,5 +675,46 @@ namespace Telbelor.Tests
             });
             Assert.True(previewReached || labelRows == 3, "label rows " + labelRows);
         }
+        // ProductsList's update of the SolriVel ("Mahak") scales: with nothing chosen it is refused; the chosen scale
+        // product is written to the stand-in scale's memory under its PLU number, where the driver reads it back.
+        [Fact]
+        public void MahakScaleProducts()
+        {
+            var (_, p) = Product("پنير ترازويي");
+            short plu = (short)(300 + (++n));
+            db.Scalar("UPDATE Product SET Tarazoee = 1, PluNo = @p0, WeightUnit = 0, SalePrice = 45000 WHERE ProductId = @p1", plu, p.ProductId);
+            int port;
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0); l.Start(); port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            db.Scalar("INSERT INTO SolriVel (ScaleId, ShopName, ConnectionType, MahakScalIp, SolriVelPort, ComPort, BaudRate) VALUES (1, N'فروشگاه', 1, '127.0.0.1', @p0, '', 0)", port);
+            string d = CompanyDatabase.Dir;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(d, "stubs", "Scale", "bin", "Debug", "net48", "Scale.exe"))) d = System.IO.Path.GetDirectoryName(d);
+            var standIn = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", System.IO.Path.Combine(d, "stubs", "Scale", "bin", "Debug", "net48", "Scale.exe") + " --tcp " + port) { UseShellExecute = false, RedirectStandardInput = true });
+            try
+            {
+                System.Threading.Thread.Sleep(1500);
+                ProductsList._LastAnbarId = p.AnbarId;
+                var list = new ProductsList();
+                Show(list, () =>
+                {
+                    OnOpen<ProductUpdateForMahakForm>(f =>
+                    {
+                        Click(f, "uiButton1");
+                        C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["IsSelect"].Value = true;
+                        Click(f, "uiButton1");
+                        Click(f, "uiButton2");
+                    });
+                    typeof(ProductsList).GetMethod("UpdateMahak_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+                });
+                var client = new System.Net.Sockets.TcpClient("127.0.0.1", port);
+                var scale = new SolriVel.SolriVel();
+                scale.SolriVelFunction(true, "", "127.0.0.1", ref client, 0, true, false);
+                scale.ActiveSerialPort();
+                scale._GetKala(plu);
+                // (the driver writes Arabic yeh as Persian yeh)
+                Assert.Equal("پنیر ترازویی", Convert.ToString(scale.Answer[2]).Trim());
+                scale.Dispose();
+            }
+            finally { standIn.Kill(); }
+        }
     }
 }
