@@ -1,5 +1,6 @@
 // Stand-in for Microsoft Office Excel interop (Microsoft.Office.Interop.Excel): keeps the cells the
-// program writes; SaveAs hands them on to ClosedXML, which writes the workbook file.
+// program writes; SaveAs hands them on to ClosedXML, which writes the workbook file, and Open reads a
+// workbook file's cells through ClosedXML.
 using System.Collections.Generic;
 using System.IO;
 using ClosedXML.Excel;
@@ -58,6 +59,22 @@ namespace Microsoft.Office.Interop.Excel
     public class Workbooks
     {
         public Workbook Add(object Template) { return new Workbook(); }
+
+        public Workbook Open(string Filename)
+        {
+            var book = new Workbook();
+            book.Worksheets.Items.Clear();
+            using (var f = File.OpenRead(Filename))
+            using (var wb = new XLWorkbook(f))
+                foreach (var ws in wb.Worksheets)
+                {
+                    var sheet = new Worksheet();
+                    foreach (var c in ws.CellsUsed())
+                        sheet.Cells[c.Address.RowNumber, c.Address.ColumnNumber] = c.Value.IsText ? (object)c.Value.GetText() : c.Value.IsNumber ? (object)c.Value.GetNumber() : c.Value.ToString();
+                    book.Worksheets.Items.Add(sheet);
+                }
+            return book;
+        }
     }
 
     public interface Application
