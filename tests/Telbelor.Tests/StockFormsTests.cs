@@ -716,5 +716,58 @@ namespace Telbelor.Tests
             }
             finally { standIn.Kill(); }
         }
+        // An Excel file of two columns written through the program's Excel interop.
+        static string ExcelFile(params object[] cells)
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "c2-" + Guid.NewGuid() + ".xlsx");
+            var book = new Microsoft.Office.Interop.Excel.ApplicationClass().Workbooks.Add(Type.Missing);
+            var sheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Worksheets.get_Item(1);
+            for (int i = 0; i < cells.Length; i++) sheet.Cells[i / 2 + 1, i % 2 + 1] = cells[i];
+            book.SaveAs(file, null, null, null, null, null, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, null, null, null, null, null);
+            return file;
+        }
+
+        // ProductsList's prices from an Excel file: the file's title row is left out and the product's new sale price
+        // 2500 is saved.
+        [Fact]
+        public void SalePricesFromExcel()
+        {
+            var (anbar, p) = Product("كنسرو");
+            string file = ExcelFile("كد كالا", "قيمت جديد", p.ProductCode, 2500);
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<ChangePriceByExcellForm>(f =>
+                {
+                    // the file the open-file dialog returns
+                    typeof(ChangePriceByExcellForm).GetMethod("ReadExcelFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { file });
+                    Click(f, "uiButton1");
+                });
+                typeof(ProductsList).GetMethod("ChangePriceByExcell_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            System.IO.File.Delete(file);
+            Assert.Equal(2500m, new ProductDA().GetById(p.ProductId).SalePrice);
+        }
+
+        // AnbarGardaniList's product places from an Excel file: the product's place becomes the file's.
+        [Fact]
+        public void ProductPlacesFromExcel()
+        {
+            var (_, p) = Product("ادويه");
+            string file = ExcelFile(p.ProductCode, "قفسه 3");
+            var list = new AnbarGardaniList();
+            Show(list, () =>
+            {
+                OnOpen<EditMakanOfProductFromExcellForm>(f =>
+                {
+                    typeof(EditMakanOfProductFromExcellForm).GetMethod("ReadExcelFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { file });
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "ToolStripMenuItem_Sayer4");
+            });
+            System.IO.File.Delete(file);
+            Assert.Equal("قفسه 3", new ProductDA().GetById(p.ProductId).Makan);
+        }
     }
 }
