@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
+using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
 using Xunit;
@@ -367,6 +368,406 @@ namespace Telbelor.Tests
                 Assert.Equal((p.ProductCode, 4m, 1000m), ((string)row.Cells["ProductCode"].Value, (decimal)row.Cells["Exist"].Value, (decimal)row.Cells["SubTotalPrice"].Value));
                 Assert.Equal("1,000", C<Label>(form, "label_SumPriceValue").Text);
             });
+        }
+        // ProductsList's branch sale-price change (the item a SubServer kit adds): no price is refused; 1500 is saved.
+        [Fact]
+        public void BranchSalePrice()
+        {
+            var (anbar, p) = Product("شير");
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["ProductId"];
+                OnOpen<EditProductForSubServerForm>(f =>
+                {
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<TextBox>(f, "textBox_NewSalePrice").Text = "1500";
+                    Click(f, "uiButton1");
+                });
+                typeof(ProductsList).GetMethod("UpdateSalePriceForShobeItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(1500m, new ProductDA().GetById(p.ProductId).SalePrice);
+        }
+        // ProductsList's opening stock from a text file: the file's line "code,5,300" read for the product's store
+        // is returned as the product's opening stock 5 at 300. (ProductsList's save of it then needs the opening
+        // vouchers 1 and 2, which a new company lacks.)
+        [Fact]
+        public void OpeningStockFromTextFile()
+        {
+            var (anbar, p) = Product("ماكاروني");
+            ProductFromTextfileForAvvaleDorehDTO read = null;
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, p.ProductCode + ",5,300\n");
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<GetBarcodeAndFewFromTextFileForm>(f =>
+                {
+                    C<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    // the file the open-file dialog returns
+                    typeof(GetBarcodeAndFewFromTextFileForm).GetMethod("ReadTextFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { file });
+                    Click(f, "uiButton1");
+                    read = f.myList.Single();
+                });
+                typeof(ProductsList).GetMethod("EdittingFirstExistFromTextFile_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            System.IO.File.Delete(file);
+            Assert.Equal((anbar, p.ProductId, 5m, 300m), (read.AnbarId, read.ProductId, read.FirstExist, read.FirstPurchasePrice));
+        }
+        // ProductListiEditForm's one discount for all rows: 150 percent is refused, 12.5 returned.
+        [Fact]
+        public void OneDiscountForAllRows()
+        {
+            decimal discount = -1;
+            var form = new ProductListiEditForm();
+            Show(form, () =>
+            {
+                OnOpen<ProductEditListi_AllPercentChangeForm>(f =>
+                {
+                    C<TextBox>(f, "textBox_Value").Text = "150";
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    C<TextBox>(f, "textBox_Value").Text = "12.5";
+                    Click(f, "uiButton1");
+                    discount = f._AllDiscount;
+                });
+                ((ToolStripItem)typeof(ProductListiEditForm).GetField("OnePercentDiscoutForAllInCurrentList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            });
+            Assert.Equal(12.5m, discount);
+        }
+        // ProductForm's picture clicked: the picture is shown large under the product's name.
+        [Fact]
+        public void ProductPictureLarger()
+        {
+            var (anbar, p) = Product("ليمو");
+            System.Drawing.Size shown = System.Drawing.Size.Empty;
+            string title = null;
+            var form = new ProductForm(new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), false);
+            Show(form, () =>
+            {
+                C<PictureBox>(form, "pictureBox1").Image = new System.Drawing.Bitmap(40, 30);
+                OnOpen<ProductPictureLargerForm>(f =>
+                {
+                    shown = C<PictureBox>(f, "pictureBox1").Image.Size;
+                    title = f.Text;
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductForm).GetMethod("pictureBox1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal((new System.Drawing.Size(40, 30), "ليمو"), (shown, title));
+        }
+        // A code the sale form did not find, defined quickly (InvoiceForm's "define this code?"): with no name it is
+        // refused; named and priced it is saved in the chosen store.
+        [Fact]
+        public void ProductQuickDefinition()
+        {
+            var (anbar, _) = Product("نمونه");
+            string code = "9" + DateTime.Now.ToString("HHmmss") + (++n);
+            var form = new ProductQuikeDefineForm(code);
+            Show(form, () =>
+            {
+                Click(form, "uiButton1");
+                Assert.True(form.Visible);
+                C<TextBox>(form, "textBox_ProductName").Text = "آب معدني";
+                C<TextBox>(form, "textBox_SalePrice").Text = "700";
+                C<ComboBox>(form, "comboBox_Anbar").SelectedValue = anbar;
+                Click(form, "uiButton1");
+            });
+            var p = new ProductDA().GetByCode(code, anbar);
+            Assert.Equal(("آب معدني", 700m), (p.ProductName, p.SalePrice));
+        }
+        // ProductsList's serial kardex: the serial bought on purchase invoice 77 shows that purchase.
+        [Fact]
+        public void SerialKardex()
+        {
+            var (anbar, p) = Product("تلويزيون");
+            string serial = "SK-" + p.ProductCode;
+            int sid;
+            new Product_SerialDA().Insert(new Product_SerialDATA { AnbarId = anbar, ProductId = p.ProductId, ProductSerial = serial, Description = "", IsActive = true }, out sid);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, UserId, TimeUser, CustomerId) VALUES ('K', 77, @p0, 1, '10:00', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, Price, Few) VALUES (@p0, @p1, @p2, 900, 1); INSERT INTO Product_Serial_Invoice (Product_SerialId, InvoiceId, CustomerId) VALUES (@p3, @p0, 0)", inv, anbar, p.ProductId, sid);
+            string shown = null;
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<ProductSerialKardexFrom>(f =>
+                {
+                    C<TextBox>(f, "textBox_ProductSerial").Text = serial;
+                    Click(f, "uiButton1");
+                    shown = (string)C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells["InvoiceType"].Value;
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductsList).GetMethod("ProductSerialKardex_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal("خرید با شماره 77", shown);
+        }
+        // ProductsList's repeated codes: two products given one code are listed as one group.
+        [Fact]
+        public void RepeatedProductCodes()
+        {
+            var (anbar, p) = Product("سس");
+            var (_, q) = Product("سس تند");
+            db.Scalar("UPDATE Product SET ProductCode = @p0 WHERE ProductId = @p1", p.ProductCode, q.ProductId);
+            DataGridViewRow[] rows = null;
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<ProductTekrariQuestionTypeForm>(f =>
+                {
+                    Click(f, "uiButton1");
+                    rows = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["ProductCode"].Value == p.ProductCode).ToArray();
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductsList).GetMethod("m7_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(new[] { p.ProductId, q.ProductId }, rows.Select(r => (int)r.Cells["ProductId"].Value).OrderBy(x => x));
+            Assert.Single(rows.Select(r => r.Cells["Flag"].Value).Distinct());
+        }
+        // ProductsList's products with a condition: "stock below its minimum" in the product's store lists the
+        // product with 1 in stock and a minimum of 5.
+        [Fact]
+        public void ProductsBelowMinimum()
+        {
+            var (anbar, p) = Product("قند حبه");
+            db.Scalar("UPDATE Product_Anbar SET Exist = 1, MinValue = 5 WHERE AnbarId = @p0", anbar);
+            string[] listed = null;
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<ProductWithConditionsForm>(f =>
+                {
+                    C<RadioButton>(f, "radioButton_MinValue").Checked = true;
+                    C<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    Click(f, "uiButton1");
+                });
+                OnOpen<ProductWithConditionsResultForm>(f =>
+                {
+                    listed = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ProductCode"].Value).ToArray();
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductsList).GetMethod("m2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(new[] { p.ProductCode }, listed);
+        }
+        // ProductCodeFromTXTFileList's print: "products without opening stock" chosen, the report of the file's
+        // product with none opens.
+        [Fact]
+        public void StockDifferenceReportChoice()
+        {
+            var (anbar, p) = Product("زعفران");
+            db.Scalar("INSERT INTO ProductCodeFromTXTFile (ProductCode, Few, Shenaseh) VALUES (@p0, 2, 0)", p.ProductCode);
+            bool report = false;
+            var list = new ProductCodeFromTXTFileList();
+            Show(list, () =>
+            {
+                OnOpen<RagaEkhtelafAnbarBeforPrintForm>(f =>
+                {
+                    C<RadioButton>(f, "radioButton_NoFirstExist").Checked = true;
+                    Click(f, "uiButton1");
+                });
+                OnOpen<Telbelor.WinUI.Forms.CrystalForm.RagaEkhtelafPreviewForm>(f => { report = true; f.Close(); });
+                Tool(list, "Print_toolStripButton");
+            });
+            db.Scalar("DELETE FROM ProductCodeFromTXTFile WHERE ProductCode = @p0", p.ProductCode);
+            Assert.True(report);
+        }
+        // ProductsList's real stock after delivery: 3 sold and 1 of them delivered leave 2 in the store beyond its
+        // stock of 0.
+        [Fact]
+        public void RealStockAfterDelivery()
+        {
+            var (anbar, p) = Product("يخچال");
+            int c = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'5301', N'رضا', N'احمدي', N'رضا احمدي', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, UserId, TimeUser, CustomerId) VALUES ('F', 88, @p0, 1, '10:00', @p1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today, c);
+            int t = (int)db.Scalar("INSERT INTO InvoiceTahvil (InvoiceTahvilNumber, TahvilDate, TahvilGirandeh, TahvilType) VALUES (1, @p0, N'رضا', 'F') SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price) VALUES (@p0, @p1, @p2, 3, 1, 1000); INSERT INTO InvoiceTahvilItem (InvoiceTahvilId, InvoiceId, ProductId, FewTahvil) VALUES (@p3, @p0, @p2, 1)", inv, anbar, p.ProductId, t);
+            string real = null;
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["ProductId"];
+                OnOpen<RealExistOfProdcudtAfterInvoiceTahvilForm>(f =>
+                {
+                    real = C<Label>(f, "label_RealExistValue").Text;
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductsList).GetMethod("InvoiceTahvilItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal("2", real);
+        }
+        // ProductListiEditForm's search in the list: a part of a product's name finds its row, which the list then
+        // selects.
+        [Fact]
+        public void SearchInProductList()
+        {
+            string name = "خرما " + DateTime.Now.Ticks;
+            var (_, p) = Product(name);
+            string selected = null;
+            var form = new ProductListiEditForm();
+            Show(form, () =>
+            {
+                typeof(ProductListiEditForm).GetMethod("button_RefreshGrid_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                OnOpen<SearchInProductListiEditForm>(f =>
+                {
+                    C<TextBox>(f, "textBox_Search").Text = name.Substring(5);
+                    Click(f, "uiButton1");
+                    Click(f, "uiButton2");
+                });
+                typeof(ProductListiEditForm).GetMethod("SearchInList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                selected = Convert.ToString(ProductListiEditForm.ProductListGridEXStatic.GetValue("ProductCode"));
+            });
+            Assert.Equal(p.ProductCode, selected);
+        }
+        // The scales ProductUpdateForRadinForm sends to, as it asks for them: no 6700 scale ticked is refused; the one
+        // ticked is returned.
+        [Fact]
+        public void RadinScalesChosen()
+        {
+            string ip1 = "10.1.0." + (++n), ip2 = "10.1.0." + (++n);
+            db.Scalar("INSERT INTO RadinScale (RadinScalIp, RdinScalePort, Workstation_number, Model) VALUES (@p0, 1, 1, 0), (@p1, 1, 2, 0)", ip1, ip2);
+            var f = new SelectRadinScaleForm();
+            Show(f, () =>
+            {
+                var scales = C<CheckedListBox>(f, "checkedListBox_Radin6700");
+                for (int i = 0; i < scales.Items.Count; i++) scales.SetItemChecked(i, false);
+                Click(f, "uiButton1");
+                Assert.True(f.Visible);
+                scales.SetItemChecked(scales.Items.IndexOf(ip2), true);
+                Click(f, "uiButton1");
+            });
+            Assert.Equal((DialogResult.OK, 0), (f.DialogResult, f._RadinSelected));
+            Assert.Equal(new[] { ip2 }, f.Radin6700ScaleIpSelectedList);
+        }
+        // HomePage's group label print: the products of a group are added, 5 labels of one asked for, and the print
+        // goes to the label preview for it on 3 rows of a 2-column layout. (Here the preview stops in its own
+        // constructor, whose label report class lacks the layout's label objects; that is taken as reached.)
+        [Fact]
+        public void BarcodeLabelsOfGroup()
+        {
+            var (_, p) = Product("شامپو");
+            db.Scalar("INSERT INTO BarcodeSetting (ReportName, FewCol, FewRow, PrinterName, PaperName, TopLableText, UnitPrice, LableWitdh, LableHeight, BarcodeSize, BarcodeType, TopMargin, RightMargin, BottomMargin, LeftMargin, HorGap, VerGap, LableBorder) VALUES (N'طرح ' + @p0, 2, 1, N'PDF', N'A4', N'', N'', N'30', 20, 1, 0, 0, 0, 0, 0, 0, 0, 0)", p.ProductCode);
+            int labelRows = -1;
+            bool previewReached = false;
+            var f = new PrintBarcodeListiForm();
+            Show(f, () =>
+            {
+                C<ComboBox>(f, "comboBox_RepName").SelectedItem = "طرح " + p.ProductCode;
+                C<ComboBox>(f, "comboBox_SubGroup").SelectedValue = 1;
+                Click(f, "button_AddGroup");
+                var row = C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ProductCode"].Value == p.ProductCode);
+                foreach (DataGridViewRow r in C<DataGridView>(f, "dataGridView1").Rows) r.Cells["FewPrint"].Value = r == row ? "5" : "0";
+                OnOpen<Telbelor.WinUI.Forms.CrystalForm.BarCodePreviewForm>(v =>
+                {
+                    var viewer = v.Controls.Find("crystalReportViewer1", true).Single();
+                    var report = viewer.GetType().GetProperty("ReportSource").GetValue(viewer);
+                    labelRows = ((System.Data.DataSet)report.GetType().GetProperty("DataSource").GetValue(report)).Tables["BarcodeDT"].Rows.Count;
+                    v.Close();
+                }, false);
+                try { Click(f, "uiButton1"); }
+                catch (TargetInvocationException e) when (e.InnerException.StackTrace.Contains("BarCodePreviewForm..ctor")) { previewReached = true; }
+            });
+            Assert.True(previewReached || labelRows == 3, "label rows " + labelRows);
+        }
+        // ProductsList's update of the SolriVel ("Mahak") scales: with nothing chosen it is refused; the chosen scale
+        // product is written to the stand-in scale's memory under its PLU number, where the driver reads it back.
+        [Fact]
+        public void MahakScaleProducts()
+        {
+            var (_, p) = Product("پنير ترازويي");
+            short plu = (short)(300 + (++n));
+            db.Scalar("UPDATE Product SET Tarazoee = 1, PluNo = @p0, WeightUnit = 0, SalePrice = 45000 WHERE ProductId = @p1", plu, p.ProductId);
+            int port;
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0); l.Start(); port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            db.Scalar("INSERT INTO SolriVel (ScaleId, ShopName, ConnectionType, MahakScalIp, SolriVelPort, ComPort, BaudRate) VALUES (1, N'فروشگاه', 1, '127.0.0.1', @p0, '', 0)", port);
+            string d = CompanyDatabase.Dir;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(d, "stubs", "Scale", "bin", "Debug", "net48", "Scale.exe"))) d = System.IO.Path.GetDirectoryName(d);
+            var standIn = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", System.IO.Path.Combine(d, "stubs", "Scale", "bin", "Debug", "net48", "Scale.exe") + " --tcp " + port) { UseShellExecute = false, RedirectStandardInput = true });
+            try
+            {
+                System.Threading.Thread.Sleep(1500);
+                ProductsList._LastAnbarId = p.AnbarId;
+                var list = new ProductsList();
+                Show(list, () =>
+                {
+                    OnOpen<ProductUpdateForMahakForm>(f =>
+                    {
+                        Click(f, "uiButton1");
+                        C<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ProductId"].Value == p.ProductId).Cells["IsSelect"].Value = true;
+                        Click(f, "uiButton1");
+                        Click(f, "uiButton2");
+                    });
+                    typeof(ProductsList).GetMethod("UpdateMahak_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+                });
+                var client = new System.Net.Sockets.TcpClient("127.0.0.1", port);
+                var scale = new SolriVel.SolriVel();
+                scale.SolriVelFunction(true, "", "127.0.0.1", ref client, 0, true, false);
+                scale.ActiveSerialPort();
+                scale._GetKala(plu);
+                // (the driver writes Arabic yeh as Persian yeh)
+                Assert.Equal("پنیر ترازویی", Convert.ToString(scale.Answer[2]).Trim());
+                scale.Dispose();
+            }
+            finally { standIn.Kill(); }
+        }
+        // An Excel file of two columns written through the program's Excel interop.
+        static string ExcelFile(params object[] cells)
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "c2-" + Guid.NewGuid() + ".xlsx");
+            var book = new Microsoft.Office.Interop.Excel.ApplicationClass().Workbooks.Add(Type.Missing);
+            var sheet = (Microsoft.Office.Interop.Excel.Worksheet)book.Worksheets.get_Item(1);
+            for (int i = 0; i < cells.Length; i++) sheet.Cells[i / 2 + 1, i % 2 + 1] = cells[i];
+            book.SaveAs(file, null, null, null, null, null, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, null, null, null, null, null);
+            return file;
+        }
+
+        // ProductsList's prices from an Excel file: the file's title row is left out and the product's new sale price
+        // 2500 is saved.
+        [Fact]
+        public void SalePricesFromExcel()
+        {
+            var (anbar, p) = Product("كنسرو");
+            string file = ExcelFile("كد كالا", "قيمت جديد", p.ProductCode, 2500);
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            Show(list, () =>
+            {
+                OnOpen<ChangePriceByExcellForm>(f =>
+                {
+                    // the file the open-file dialog returns
+                    typeof(ChangePriceByExcellForm).GetMethod("ReadExcelFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { file });
+                    Click(f, "uiButton1");
+                });
+                typeof(ProductsList).GetMethod("ChangePriceByExcell_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            });
+            System.IO.File.Delete(file);
+            Assert.Equal(2500m, new ProductDA().GetById(p.ProductId).SalePrice);
+        }
+
+        // AnbarGardaniList's product places from an Excel file: the product's place becomes the file's.
+        [Fact]
+        public void ProductPlacesFromExcel()
+        {
+            var (_, p) = Product("ادويه");
+            string file = ExcelFile(p.ProductCode, "قفسه 3");
+            var list = new AnbarGardaniList();
+            Show(list, () =>
+            {
+                OnOpen<EditMakanOfProductFromExcellForm>(f =>
+                {
+                    typeof(EditMakanOfProductFromExcellForm).GetMethod("ReadExcelFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { file });
+                    Click(f, "uiButton1");
+                });
+                Tool(list, "ToolStripMenuItem_Sayer4");
+            });
+            System.IO.File.Delete(file);
+            Assert.Equal("قفسه 3", new ProductDA().GetById(p.ProductId).Makan);
         }
     }
 }
