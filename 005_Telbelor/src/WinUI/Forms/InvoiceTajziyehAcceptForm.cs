@@ -1,12 +1,35 @@
+using System;
 using System.Windows.Forms;
+using Telbelor.DA;
 
 namespace Telbelor.WinUI.Forms
 {
     /// <summary>
-    /// Written from its callers (ProductBuildDefineForm.cs): the constructors and members they use.
+    /// تایید سند تجزیه (ProductBuildDefineForm): the product broken down, the quantity and the number
+    /// the document will take, shown before it is saved. OK (DialogResult.OK) lets the caller save it;
+    /// Cancel leaves it unsaved.
     /// </summary>
-    public class InvoiceTajziyehAcceptForm : Form
+    public partial class InvoiceTajziyehAcceptForm : BaseForm1
     {
-        public InvoiceTajziyehAcceptForm(string p0, decimal p1, int p2) { }
+        private CommonDA m_CommonDA;
+
+        public InvoiceTajziyehAcceptForm(string ProductName, decimal Tedad, int InvoiceNumber)
+        {
+            InitializeComponent();
+            m_CommonDA = new CommonDA();
+            label_ProductValue.Text = ProductName;
+            label_TedadValue.Text = m_CommonDA.FixedMyNumber(Tedad.ToString());
+            label_NumberValue.Text = InvoiceNumber.ToString();
+        }
+
+        private void InvoiceTajziyehAcceptForm_Load(object sender, EventArgs e)
+        {
+            toolStrip1.Visible = false;
+            Height -= toolStrip1.Height;
+        }
+
+        private void uiButton1_Click(object sender, EventArgs e)
+        {
+        }
     }
 }
