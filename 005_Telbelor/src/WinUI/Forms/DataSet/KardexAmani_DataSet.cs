@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class KardexAmani_DataSet : ReportDataSet
     {
         public KardexAmani_DataSet()
-            : base("KardexAmaniDT")
+            : base("KardexAmaniDT Radif")
         {
         }
     }
