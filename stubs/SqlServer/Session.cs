@@ -185,9 +185,10 @@ partial class Session
             if (name == "sp_executesql")
             {
                 var c = new Ctx();
-                for (int i = 2; i < args.Count; i++) c.V[args[i].Name] = new Var { Type = args[i].Type, Value = args[i].Value };
+                // SQL Server ignores trailing blanks in a parameter's name (the code sends "@UserSaveTaeedId ").
+                for (int i = 2; i < args.Count; i++) c.V[args[i].Name.TrimEnd()] = new Var { Type = args[i].Type, Value = args[i].Value };
                 Run(Sql.Parse(Sql.Lex((string)args[0].Value)), c);
-                for (int i = 2; i < args.Count; i++) args[i].Value = c.V[args[i].Name].Value;
+                for (int i = 2; i < args.Count; i++) args[i].Value = c.V[args[i].Name.TrimEnd()].Value;
                 ret = 0;
             }
             else ret = Call(name, args);
