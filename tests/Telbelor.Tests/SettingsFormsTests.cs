@@ -169,6 +169,8 @@ namespace Telbelor.Tests
             Assert.Equal(2, da.GetIdByName(pc, "CustomerDisplayParity"));
             Assert.Equal(3, da.GetIdByName(pc, "CustomerDisplayDatabits"));
             Assert.Equal("WELCOME", da.GetStringByName(pc, "DisplayCustomerTitle"));
+            // No display is on this machine: the sales forms of the other tests would write to it.
+            da.UpdateBool(pc, "UseCustomerDisplay", false);
         }
 
         // HomePage's help items: the maker's pages open at the page the item names (contact: the site and e-mail), and
