@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The hotel, reception and office dialogs, each opened from its own list or screen as the program opens it,
+    // filled and confirmed through its own buttons; what it saved is read back through the DA (or what it hands
+    // its caller is read as the caller reads it).
+    [Collection("db")]
+    public class OfficeHotelFormsTests
+    {
+        readonly CompanyDatabase db;
+        static int n;
+
+        public OfficeHotelFormsTests(CompanyDatabase db)
+        {
+            this.db = db;
+            HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            SplashForm.myDataBase = "Welvevik1";
+        }
+
+        static string Unique(string s) => s + " " + (++n) + DateTime.Now.ToString("HHmmssfff");
+        static T Get<T>(object o, string name) => BaseListForms2Tests.Get<T>(o, name);
+        static void Set(Form f, string box, string text) => Get<Control>(f, box).Text = text;
+        static void Ok(Form f) => Get<Button>(f, "uiButton1").PerformClick();
+        static string Error(Form f, string box) => Get<ErrorProvider>(f, "errorProvider1").GetError(Get<Control>(f, box));
+        static void Answer<T>(Action click, params Action<T>[] steps) where T : Form => BaseListForms2Tests.Answer(click, steps);
+        static void Click(Form list, string button) => Get<ToolStripButton>(list, button).PerformClick();
+        static void Handler(object o, string name) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { null, EventArgs.Empty });
+
+        static L Show<L>(L list) where L : Form
+        {
+            list.Show();
+            Application.DoEvents();
+            return list;
+        }
+
+        // A guest's companions: added and edited in their list's dialog, handed back to the reception on the list's OK.
+        [Fact]
+        public void HotelCompanionAddedAndEdited()
+        {
+            int nesbat = new NesbatDA().Insert(new NesbatDATA { NesbatName = Unique("برادر") });
+            string name = Unique("حسن");
+            using (var list = Show(new HotelHamrahanList(new List<Room_Customer_HamrahDATA>())))
+            {
+                Answer<HotelHamrahForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_MelliCode", "1234567890");
+                    Ok(f);
+                }, f =>
+                {
+                    Assert.NotEqual("", Error(f, "textBox_CustomerName"));
+                    Set(f, "textBox_CustomerName", name);
+                    Get<ComboBox>(f, "comboBox_Nesbat").SelectedValue = nesbat;
+                    Set(f, "maskedEditBox_BirthDay", "1370/05/20");
+                    Get<CheckBox>(f, "checkBox_Shenasnameh").Checked = true;
+                    Ok(f);
+                });
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                Assert.Equal(1, grid.RowCount);
+
+                Answer<HotelHamrahForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Assert.Equal(name, Get<TextBox>(f, "textBox_CustomerName").Text);
+                    Set(f, "textBox_Mobile", "09141112233");
+                    Ok(f);
+                });
+                Assert.Equal(1, grid.RowCount);
+
+                Handler(list, "uiButton1_Click");
+                var h = list.Customer_HamrahList.Single();
+                Assert.Equal(name, h.CustomerName);
+                Assert.Equal(nesbat, h.TheNesbat.NesbatId);
+                Assert.Equal("1234567890", h.MelliCode);
+                Assert.Equal("09141112233", h.Mobile);
+                Assert.Equal("1370/05/20", new CommonDA().MiladiToShamsi(h.BirthDay));
+                Assert.True(h.Shenasnameh);
+            }
+        }
+    }
+}
