@@ -86,5 +86,49 @@ namespace Telbelor.Tests
                 Assert.True(h.Shenasnameh);
             }
         }
+
+        // A reception unit with its manager (who the rate list shows), as PaziraeeUnitForm saves it.
+        static int Unit(string name)
+        {
+            int modir = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7201", FirstName = "مهدي", LastName = "صالحي", FullName = "مهدي صالحي", ContactDate = DateTime.Today, IsActive = true }));
+            return new PaziraeeUnitDA().Insert(MyClientDATests.Row(new PaziraeeUnitDATA { UnitName = name, MalekId = modir, ModirId = modir, TasisDate = DateTime.Today, BahrebardariDate = DateTime.Today }));
+        }
+
+        // A unit's approved prices: a dated list of foods and drinks typed into the form's grid, saved by the list.
+        [Fact]
+        public void PaziraeeUnitNerkhAddedAndEdited()
+        {
+            int unit = Unit(Unique("رستوران"));
+            using (var list = Show(new PaziraeeUnitNerkhList(unit)))
+            {
+                Answer<PaziraeeUnitNerkhForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Set(f, "maskedEditBox_NerkhDate", "1402/13/01");
+                    Ok(f);
+                }, f =>
+                {
+                    Assert.NotEqual("", Error(f, "maskedEditBox_NerkhDate"));
+                    Set(f, "maskedEditBox_NerkhDate", "1402/07/01");
+                    var items = Get<DataGridView>(f, "dataGridView_Items");
+                    items.Rows.Add("چلوكباب", "غذا", 250000m);
+                    items.Rows.Add("دوغ", "آشاميدني", 30000m);
+                    Ok(f);
+                });
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                int id = Convert.ToInt32(grid.Rows.Cast<DataGridViewRow>().Single().Cells["PaziraeeUnitNerkhId"].Value);
+                var da = new PaziraeeUnitNerkhDA();
+                Assert.Equal(new CommonDA().ShamsiToMiladi("1402/07/01"), da.GetById(id).NerkhDate);
+                Assert.Equal(new[] { "چلوكباب:250000", "دوغ:30000" }.OrderBy(x => x), da.GetById(id).ThePaziraeeUnitNerkhItem.Select(i => i.FoodName + ":" + i.Price.ToString("0")).OrderBy(x => x));
+
+                Answer<PaziraeeUnitNerkhForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    var items = Get<DataGridView>(f, "dataGridView_Items");
+                    Assert.Equal(3, items.Rows.Count); // the two prices and the new row
+                    items.Rows.RemoveAt(items.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["FoodName"].Value, "دوغ")).Index);
+                    Ok(f);
+                });
+                Assert.Equal("چلوكباب", da.GetById(id).ThePaziraeeUnitNerkhItem.Single().FoodName);
+            }
+        }
     }
 }
