@@ -130,5 +130,43 @@ namespace Telbelor.Tests
                 Assert.Equal("چلوكباب", da.GetById(id).ThePaziraeeUnitNerkhItem.Single().FoodName);
             }
         }
+
+        // A unit's staff: the form saves the person itself, the list shows it.
+        [Fact]
+        public void PaziraeeUnitPerosnelAddedAndEdited()
+        {
+            int unit = Unit(Unique("هتل"));
+            string last = Unique("موسوي");
+            using (var list = Show(new PaziraeeUnitPerosnelList(unit)))
+            {
+                Answer<PaziraeeUnitPerosnelForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Set(f, "textBox_FirstName", "زهرا");
+                    Ok(f);
+                }, f =>
+                {
+                    Assert.NotEqual("", Error(f, "textBox_LastName"));
+                    Set(f, "textBox_LastName", last);
+                    Get<ComboBox>(f, "comboBox_Tahsilat").SelectedIndex = 4;
+                    Set(f, "maskedEditBox_StartWorkingDate", "1398/01/15");
+                    Ok(f);
+                });
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                int id = Convert.ToInt32(grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["FullName"].Value, "زهرا " + last)).Cells["PaziraeeUnitPerosnelId"].Value);
+                var da = new PaziraeeUnitPerosnelDA();
+                Assert.Equal(unit, da.GetById(id).PaziraeeUnitId);
+                Assert.Equal(4, da.GetById(id).Tahsilat);
+                Assert.Equal(new CommonDA().ShamsiToMiladi("1398/01/15"), da.GetById(id).StartWorkingDate);
+
+                Answer<PaziraeeUnitPerosnelForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Assert.Equal(last, Get<TextBox>(f, "textBox_LastName").Text);
+                    Set(f, "textBox_Mobile", "09147778899");
+                    Ok(f);
+                });
+                Assert.Equal("09147778899", da.GetById(id).Mobile);
+                Assert.Equal(4, da.GetById(id).Tahsilat);
+            }
+        }
     }
 }
