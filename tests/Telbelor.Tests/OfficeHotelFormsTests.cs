@@ -168,5 +168,40 @@ namespace Telbelor.Tests
                 Assert.Equal(4, da.GetById(id).Tahsilat);
             }
         }
+
+        // A room's rent for a reception type, given on the room form's pricing page (the room form saves it);
+        // the same type priced twice is refused.
+        [Fact]
+        public void RoomPricedByReceptionType()
+        {
+            string number = "R" + (++n) + DateTime.Now.ToString("mmssfff");
+            new RoomDA().Insert(MyClientDATests.Row(new RoomDATA { RoomNumber = number, FewTakht = 2, RoomPriceInOneDay = 900000m }));
+            int type = new RoomPazireshTypeDA().Insert(new RoomPazireshTypeDATA { RoomPazireshTypeName = Unique("نوروزي") });
+            using (var room = Show(new RoomForm(new RoomDA().GetByRoomNumber(number))))
+            {
+                for (int i = 0; i < 2; i++)
+                    Answer<RoomPazireshPricingForm>(() => Handler(room, "button_New_Click"), f =>
+                    {
+                        Assert.Equal("900000", Convert.ToString(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value));
+                        Get<ComboBox>(f, "comboBox_RoomPazireshType").SelectedValue = type;
+                        Set(f, "numericEditBox_Price", "1500000");
+                        Ok(f);
+                    });
+                var da = new RoomPazireshPricingDA();
+                var p = da.GetByRoomNumber_RoomPazireshTypeId(number, type);
+                Assert.Equal(1500000m, p.Price);
+                Assert.Equal(1, (int)db.Scalar("SELECT count(*) FROM RoomPazireshPricing WHERE RoomNumber = @p0", number));
+
+                var grid = Get<DataGridView>(room, "dataGridView1");
+                grid.CurrentCell = grid.Rows[0].Cells["Price"];
+                Answer<RoomPazireshPricingForm>(() => Handler(room, "button_Edit_Click"), f =>
+                {
+                    Assert.False(Get<ComboBox>(f, "comboBox_RoomPazireshType").Enabled);
+                    Set(f, "numericEditBox_Price", "1700000");
+                    Ok(f);
+                });
+                Assert.Equal(1700000m, da.GetById(p.RoomPazireshPricingId).Price);
+            }
+        }
     }
 }
