@@ -203,5 +203,31 @@ namespace Telbelor.Tests
                 Assert.Equal(1700000m, da.GetById(p.RoomPazireshPricingId).Price);
             }
         }
+
+        // The room list's status change: a free room put under repair; a rented room is refused before the form opens.
+        [Fact]
+        public void RoomStatusChanged()
+        {
+            string number = "S" + (++n) + DateTime.Now.ToString("mmssfff");
+            new RoomDA().Insert(MyClientDATests.Row(new RoomDATA { RoomNumber = number, FewTakht = 1 }));
+            using (var list = Show(new RoomList()))
+            {
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                Action select = () => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["RoomNumber"].Value, number)).Cells["RoomNumber"];
+                select();
+                Answer<RoomStatusChangeForm>(() => Handler(list, "ToolStripMenuItem_Sayer1_Click"), f =>
+                {
+                    Assert.Equal(0, Get<ComboBox>(f, "comboBox_RoomStatus").SelectedIndex);
+                    Get<ComboBox>(f, "comboBox_RoomStatus").SelectedIndex = 1;
+                    Ok(f);
+                });
+                Assert.Equal(2, new RoomDA().GetByRoomNumber(number).RoomStatus);
+
+                new RoomDA().UpdateRoomStatus(number, 1);
+                select();
+                Answer<RoomStatusChangeForm>(() => Handler(list, "ToolStripMenuItem_Sayer1_Click"));
+                Assert.Equal(1, new RoomDA().GetByRoomNumber(number).RoomStatus);
+            }
+        }
     }
 }
