@@ -37,6 +37,31 @@ namespace Telbelor.Tests
         static void Handler(object o, string name) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, new object[] { null, EventArgs.Empty });
 
+        // Runs `open`; once the form it opens is up, `fill` drives it (a dialog `fill` opens in turn is met the same
+        // way); a form still open afterwards is closed (disposed if it refuses).
+        static void Through<T>(Action open, Action<T> fill) where T : Form
+        {
+            bool opened = false;
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo error = null;
+            var t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                opened = true;
+                try { fill(f); }
+                catch (Exception e) { error = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e); }
+                if (f.Visible) f.Close();
+                if (f.Visible) f.Dispose();
+            };
+            t.Start();
+            open();
+            t.Dispose();
+            error?.Throw();
+            Assert.True(opened, typeof(T).Name + " was not opened");
+        }
+
         static L Show<L>(L list) where L : Form
         {
             list.Show();
@@ -227,6 +252,44 @@ namespace Telbelor.Tests
                 select();
                 Answer<RoomStatusChangeForm>(() => Handler(list, "ToolStripMenuItem_Sayer1_Click"));
                 Assert.Equal(1, new RoomDA().GetByRoomNumber(number).RoomStatus);
+            }
+        }
+
+        // The travellers list of the reception list: the receptions of the chosen check-in dates, as its print hands
+        // them to the travellers list print; a wrong date is refused.
+        [Fact]
+        public void TravellersListOfReceptionDates()
+        {
+            string number = "T" + (++n) + DateTime.Now.ToString("mmssfff");
+            new RoomDA().Insert(MyClientDATests.Row(new RoomDATA { RoomNumber = number, FewTakht = 2 }));
+            string name = Unique("كاظم");
+            int customer = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7301", FirstName = "كاظم", LastName = name, FullName = name, ContactDate = DateTime.Today, IsActive = true }));
+            int country = new CountryDA().Insert(new CountryDATA { CountryName = Unique("تركيه"), CountryCode = "90" });
+            int type = new RoomPazireshTypeDA().Insert(new RoomPazireshTypeDATA { RoomPazireshTypeName = Unique("عادي") });
+            DateTime checkIn = new CommonDA().ShamsiToMiladi("1409/02/10");
+            db.Scalar("INSERT INTO Room_Customer (PazireshDate, PazireshNumber, CustomerId, FatherName, Sex, MosaferType, BirthDay, CountryId, RoomNumber, FewHamrah, FewEghamat, RoomPriceInOneDay, CheckInDate, CheckOutDate, Shenasnameh, UserId, RoomPazireshTypeId) " +
+                      "VALUES (@p0, @p1, @p2, @p3, 1, 0, @p4, @p5, @p6, 0, 3, 800000, @p0, @p7, 1, 1, @p8)",
+                      checkIn, number, customer, "رضا", new DateTime(1990, 1, 1), country, number, checkIn.AddDays(3), type);
+            using (var list = Show(new ReceptionList()))
+            {
+                Through<PazireshListForAmakenForm>(() => Handler(list, "ToolStripMenuItem_Sayer2_Click"), f =>
+                {
+                    Assert.False(Get<CheckBox>(f, "checkBox_InHotel").Checked);
+                    Set(f, "maskedEditBox_CheckInFrom", "1409/02/32");
+                    Get<Button>(f, "button_Show").PerformClick();
+                    Assert.NotEqual("", Error(f, "maskedEditBox_CheckInFrom"));
+                    Set(f, "maskedEditBox_CheckInFrom", "1409/02/10");
+                    Set(f, "maskedEditBox_CheckInTo", "1409/02/10");
+                    Get<Button>(f, "button_Show").PerformClick();
+                    Assert.Equal(number, Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single().Cells["PazireshNumber"].Value);
+                    // What its print button hands the travellers list print (which is not driven here).
+                    var row = f.FillDataSet().Tables["PazireshDT"].Rows.Cast<System.Data.DataRow>().Single();
+                    Assert.Equal(name, row["FullName"]);
+                    Assert.Equal("زن", row["Sex"]);
+                    Assert.Equal("1409/02/13", row["CheckOutDate"]);
+                    Assert.Equal(2400000m, row["TotalPrice"]);
+                    Assert.Equal("شناسنامه", row["Madarek"]);
+                });
             }
         }
     }
