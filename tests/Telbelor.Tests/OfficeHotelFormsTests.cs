@@ -292,5 +292,47 @@ namespace Telbelor.Tests
                 });
             }
         }
+
+        // A folder filed in a carton: the form saves it, numbered after the carton's code and its last folder, and the
+        // list shows it; an empty folder name is refused.
+        [Fact]
+        public void KartonParvandehFolderAddedAndEdited()
+        {
+            string code = (7000 + (++n)).ToString() + DateTime.Now.ToString("mmss");
+            int mozo = new MozoDA().Insert(MyClientDATests.Row(new MozoDATA { MozoCode = code, MozoName = Unique("كارتن"), CreateDate = DateTime.Today, SabtDate = DateTime.Today, CreatorId = 1, UserId = 1 }));
+            string name = Unique("قراردادها");
+            using (var list = Show(new KartonParvandehList()))
+            {
+                Answer<KartonParvandehForm>(() => Click(list, "New_toolStripButton"), f =>
+                {
+                    Get<ComboBox>(f, "comboBox_MozoId").SelectedValue = mozo;
+                    Handler(f, "comboBox_MozoId_SelectionChangeCommitted");
+                    Get<Button>(f, "uiButton2").PerformClick();
+                }, f =>
+                {
+                    Assert.NotEqual("", Error(f, "textBox_Sharh"));
+                    Assert.Equal(code, Convert.ToString(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_KartonNumber1").Value));
+                    Assert.Equal("1", Convert.ToString(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_PooshehNo").Value));
+                    Set(f, "textBox_Sharh", name);
+                    Set(f, "textBox_PooshehItems", "قرارداد اجاره");
+                    Get<Button>(f, "uiButton2").PerformClick();
+                });
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                int id = Convert.ToInt32(grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["Sharh"].Value, name)).Cells["KartonParvandehId"].Value);
+                var da = new KartonParvandehDA();
+                Assert.Equal(mozo, da.GetById(id).MozoId);
+                Assert.Equal(1, da.GetById(id).PooshehNo);
+                Assert.Equal(HomePage.CurrentUser_Data.UserId, da.GetById(id).UserId);
+
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["Sharh"].Value, name)).Cells["Sharh"];
+                Answer<KartonParvandehForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    Assert.Equal("قرارداد اجاره", Get<TextBox>(f, "textBox_PooshehItems").Text);
+                    Set(f, "textBox_PooshehItems", "قرارداد اجاره ، سند");
+                    Get<Button>(f, "uiButton2").PerformClick();
+                });
+                Assert.Equal("قرارداد اجاره ، سند", da.GetById(id).PooshehItems);
+            }
+        }
     }
 }
