@@ -334,5 +334,32 @@ namespace Telbelor.Tests
                 Assert.Equal("قرارداد اجاره ، سند", da.GetById(id).PooshehItems);
             }
         }
+
+        // A picture attached to an office form and to an answer of its referral: the attachment forms add it to the
+        // list their form saves with its record.
+        [Fact]
+        public void EdariAttachmentsAdded()
+        {
+            var png = new System.IO.MemoryStream();
+            using (var b = new System.Drawing.Bitmap(8, 8)) b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            Action<Form> attach = f =>
+            {
+                Get<PictureBox>(f, "pictureBox1").Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(png.ToArray()));
+                Get<Button>(f, "button_AddToList").PerformClick();
+                Assert.Equal(1, Get<DataGridView>(f, "dataGridView_Attachment").RowCount);
+                Assert.Null(Get<PictureBox>(f, "pictureBox1").Image);
+            };
+            using (var report = Show(new EdariReportForm()))
+            {
+                Through<EdariReportAttachmentForm>(() => Handler(report, "button_Attachment_Click"), f => attach(f));
+                var a = Get<EdariReportDATA>(report, "my_EdariReport").TheEdariReportAttachment.Single();
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Png.Guid, System.Drawing.Image.FromStream(new System.IO.MemoryStream(a.Attachment)).RawFormat.Guid);
+            }
+            using (var answer = Show(new EdariReportErjaPasokhForm()))
+            {
+                Through<EdariReportErjaPasokhAttachmentForm>(() => Handler(answer, "button_Attachment_Click"), f => attach(f));
+                Assert.NotEmpty(answer.myEdariReportErjaPasokh.TheEdariReportErjaPasokhAttachment.Single().Attachment);
+            }
+        }
     }
 }
