@@ -1111,6 +1111,8 @@ CREATE TABLE [dbo].[EdariSectionErjaaatOfSefareshChap] (
   [ErjaTime] nvarchar(250),
   [myTimeStamp] timestamp,
   [PreviousEdariSectionErjaaatOfSefareshChapId] int,
+  [SefareshChapFinished] bit,
+  [SefareshChapFinishedDate] datetime,
   [SefareshChapId] int,
   [UserId] int
 )

@@ -361,5 +361,36 @@ namespace Telbelor.Tests
                 Assert.NotEmpty(answer.myEdariReportErjaPasokh.TheEdariReportErjaPasokhAttachment.Single().Attachment);
             }
         }
+
+        // A print order sent back from an office section: the list records the return with the reason typed in the
+        // dialog; an empty reason is refused.
+        [Fact]
+        public void SefareshChapErjaSentBackWithReason()
+        {
+            int customer = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7401", FirstName = "نادر", LastName = "فرهادي", FullName = "نادر فرهادي", ContactDate = DateTime.Today, IsActive = true }));
+            string section = Unique("صحافي");
+            db.Scalar("INSERT INTO EdariSection (EdariSectionName) VALUES (@p0)", section);
+            int sectionId = (int)db.Scalar("SELECT EdariSectionId FROM EdariSection WHERE EdariSectionName = @p0", section);
+            int number = 80000 + (++n) * 100 + DateTime.Now.Second;
+            db.Scalar("INSERT INTO SefareshChap (CustomerId, SefareshType, SefareshNumber, SefareshDate, TahvilDate) VALUES (@p0, 'C', @p1, @p2, @p2)", customer, number, DateTime.Today);
+            int sefaresh = (int)db.Scalar("SELECT SefareshChapId FROM SefareshChap WHERE SefareshNumber = @p0", number);
+            db.Scalar("INSERT INTO EdariSectionErjaaatOfSefareshChap (SefareshChapId, EdariSectionId, ErjaDate, UserId) VALUES (@p0, @p1, @p2, 1)", sefaresh, sectionId, DateTime.Today);
+            int erja = (int)db.Scalar("SELECT EdariSectionErjaaatOfSefareshChapId FROM EdariSectionErjaaatOfSefareshChap WHERE SefareshChapId = @p0", sefaresh);
+            using (var list = Show(new EdariSectionErjaaatOfSefareshChapList()))
+            {
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["EdariSectionErjaaatOfSefareshChapId"].Value) == erja).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Answer<EdariSectionErjaaatOfSefareshChapReasonOfBargashtiForm>(() => Handler(list, "ToolStripMenuItem_Sayer2_Click"), f =>
+                {
+                    Ok(f);
+                }, f =>
+                {
+                    Assert.NotEqual("", Error(f, "textBox_ReasonOfBargashti"));
+                    Set(f, "textBox_ReasonOfBargashti", "طرح ناقص است");
+                    Ok(f);
+                });
+                Assert.Equal("طرح ناقص است", db.Scalar("SELECT ReasonOfBargashti FROM EdariSectionErjaaatOfSefareshChapResult WHERE EdariSectionErjaaatOfSefareshChapId = @p0 AND IsBargashti = 1", erja));
+            }
+        }
     }
 }
