@@ -392,5 +392,42 @@ namespace Telbelor.Tests
                 Assert.Equal("طرح ناقص است", db.Scalar("SELECT ReasonOfBargashti FROM EdariSectionErjaaatOfSefareshChapResult WHERE EdariSectionErjaaatOfSefareshChapId = @p0 AND IsBargashti = 1", erja));
             }
         }
+
+        // An office form dated before the last one saved: its number is chosen among that day's numbers (and the free
+        // ones up to the next day's first), and the new form gets the next sub-number under it.
+        [Fact]
+        public void EdariReportNumberChosenForAnEarlierDate()
+        {
+            string name = Unique("نامه");
+            db.Scalar("INSERT INTO EdariReportBase (EdariReportBaseName) VALUES (@p0)", name);
+            int b = (int)db.Scalar("SELECT EdariReportBaseId FROM EdariReportBase WHERE EdariReportBaseName = @p0", name);
+            DateTime day = new DateTime(2030, 5, 1);
+            foreach (var r in new[] { new object[] { 1, day }, new object[] { 3, day }, new object[] { 5, day.AddDays(2) } })
+                db.Scalar("INSERT INTO EdariReport (EdariReportBaseId, Number1, Number2, CreateDate) VALUES (@p0, @p1, 0, @p2)", b, r[0], r[1]);
+            int creator = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7501", FirstName = "سارا", LastName = "نيكو", FullName = "سارا نيكو", ContactDate = DateTime.Today, IsActive = true, Personel = true }));
+            string mozo = Unique("درخواست");
+            using (var list = Show(new EdariReportList()))
+            {
+                Through<EdariReportForm>(() => Click(list, "New_toolStripButton"), report =>
+                {
+                    Get<ComboBox>(report, "comboBox_EdariReportBase").SelectedValue = b;
+                    Get<ComboBox>(report, "comboBox_Creator").SelectedValue = creator;
+                    Set(report, "maskedEditBox_CreateDate", new CommonDA().MiladiToShamsi(day));
+                    Set(report, "numericEditBox_DaftarNumber", "77");
+                    Set(report, "textBox_EdariReportMozoName", mozo);
+                    Set(report, "textBox_Description", "شرح");
+                    Answer<ChangeEdariNumberForm>(() => Ok(report), f =>
+                    {
+                        var numbers = Get<ComboBox>(f, "comboBox_Number");
+                        Assert.Equal(new[] { 1, 3, 4 }, numbers.Items.Cast<int>());
+                        Assert.Equal(4, numbers.SelectedItem);
+                        numbers.SelectedItem = 3;
+                        Ok(f);
+                    });
+                });
+            }
+            Assert.Equal(3, (int)db.Scalar("SELECT Number1 FROM EdariReport WHERE EdariReportMozoName = @p0", mozo));
+            Assert.Equal(1, (int)db.Scalar("SELECT Number2 FROM EdariReport WHERE EdariReportMozoName = @p0", mozo));
+        }
     }
 }
