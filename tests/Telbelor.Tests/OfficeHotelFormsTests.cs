@@ -429,5 +429,41 @@ namespace Telbelor.Tests
             Assert.Equal(3, (int)db.Scalar("SELECT Number1 FROM EdariReport WHERE EdariReportMozoName = @p0", mozo));
             Assert.Equal(1, (int)db.Scalar("SELECT Number2 FROM EdariReport WHERE EdariReportMozoName = @p0", mozo));
         }
+
+        // A day of the year calendar: its button opens the day's reminders, one added (an empty title refused) and
+        // then changed.
+        [Fact]
+        public void DayRemindersAddedAndChanged()
+        {
+            int day = Convert.ToInt32(new CommonDA().MiladiToShamsi(DateTime.Today).Replace("/", ""));
+            string title = Unique("جلسه");
+            using (var host = new Form())
+            {
+                var calendar = new EventViewer_Year_UserControl(DateTime.Today);
+                host.Controls.Add(calendar);
+                host.Show();
+                var button = (Button)calendar.Controls.Find(day.ToString(), true).Single();
+                Answer<EventViewerList_Form>(() => button.PerformClick(), f =>
+                {
+                    Ok(f);
+                    Assert.NotEqual("", Error(f, "textBox_EventName"));
+                    Set(f, "textBox_EventName", title);
+                    Set(f, "maskedEditBox_FromHour", "10:00");
+                    Ok(f);
+                    var grid = Get<DataGridView>(f, "dataGridView1");
+                    var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["EventName"].Value, title));
+                    grid.CurrentCell = row.Cells["EventName"];
+                    f.GetType().GetMethod("dataGridView1_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { grid, new DataGridViewCellEventArgs(row.Cells["EventName"].ColumnIndex, row.Index) });
+                    Assert.Equal(title, Get<TextBox>(f, "textBox_EventName").Text);
+                    Set(f, "textBox_EventPlace", "دفتر مركزي");
+                    Ok(f);
+                    f.Close();
+                });
+                var e = new EventViewerDA().FindDTO("").Single(x => x.EventName == title);
+                Assert.Equal(day, e.EventDate);
+                Assert.Equal("10:00", e.FromHour);
+                Assert.Equal("دفتر مركزي", e.EventPlace);
+            }
+        }
     }
 }
