@@ -465,5 +465,47 @@ namespace Telbelor.Tests
                 Assert.Equal("دفتر مركزي", e.EventPlace);
             }
         }
+
+        // Cartons and their folders imported from an Excel sheet: the chosen rows of the sheet (here given as the OleDb
+        // read hands them over, which Mono cannot do) are saved by the list; an empty sheet name is refused.
+        [Fact]
+        public void CartonsAndFoldersImportedFromExcel()
+        {
+            Action<Form, System.Data.DataTable> sheet = (f, t) =>
+            {
+                Set(f, "textBox_SheetName", "");
+                Get<Button>(f, "button_ReadFromExcelFile").PerformClick();
+                Assert.NotEqual("", Error(f, "textBox_SheetName"));
+                f.GetType().GetMethod("ShowRows", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { t });
+            };
+            string code = (8000 + (++n)).ToString() + DateTime.Now.ToString("mmss");
+            string name = Unique("كارتن");
+            var mozoSheet = new System.Data.DataTable();
+            foreach (var c in new[] { "كد", "نام", "ايجاد كننده" }) mozoSheet.Columns.Add(c);
+            mozoSheet.Rows.Add(code, name, "1");
+            mozoSheet.Rows.Add("9", "رد شده", "1");
+            using (var list = Show(new MozoList()))
+                Answer<ImportMozoFromExcelForm>(() => Handler(list, "button1_Click"), f =>
+                {
+                    sheet(f, mozoSheet);
+                    Get<DataGridView>(f, "dataGridView1").Rows[1].Cells["Selected"].Value = false;
+                    Ok(f);
+                });
+            Assert.Equal(code, new MozoDA().GetByMozoCode(code).MozoCode);
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT count(*) FROM Mozo WHERE MozoName = @p0", "رد شده")));
+
+            string folder = Unique("بيمه");
+            var folderSheet = new System.Data.DataTable();
+            foreach (var c in new[] { "رديف", "كارتن", "پوشه", "نام" }) folderSheet.Columns.Add(c);
+            folderSheet.Rows.Add("1", code, "4", folder);
+            using (var list = Show(new KartonParvandehList()))
+                Answer<ImportKartonParvandehFromExcelForm>(() => Handler(list, "button1_Click"), f =>
+                {
+                    sheet(f, folderSheet);
+                    Ok(f);
+                });
+            int mozo = new MozoDA().GetByMozoCode(code).MozoId;
+            Assert.Equal(4, (int)db.Scalar("SELECT PooshehNo FROM KartonParvandeh WHERE Sharh = @p0 AND MozoId = @p1", folder, mozo));
+        }
     }
 }
