@@ -507,5 +507,31 @@ namespace Telbelor.Tests
             int mozo = new MozoDA().GetByMozoCode(code).MozoId;
             Assert.Equal(4, (int)db.Scalar("SELECT PooshehNo FROM KartonParvandeh WHERE Sharh = @p0 AND MozoId = @p1", folder, mozo));
         }
+
+        // Products read from a data collector's text file (codes, a few after a comma) into the ticket print's list;
+        // a code of no product is said, and confirming with nothing read is refused.
+        [Fact]
+        public void ProductsReadFromTextFile()
+        {
+            string code = "61" + (++n) + DateTime.Now.ToString("mmssfff");
+            string name = Unique("پنير");
+            Assert.Equal("", new Telbelor.DA.MyClient.MyClient_ProductDA(db.ConStr).Insert(MyClientDATests.Row(new Telbelor.Model.Data.MyClient.MyClient_ProductDATA { AnbarId = 1, ProductSubGroupId = 1, UOMId = 1, ProductCode = code, ProductName = name, SalePrice = 120000, IsActive = true })));
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(file, new[] { code + ",3", "", "0000000", code });
+            using (var list = Show(new PrintOfTicketDiscountList()))
+            {
+                Answer<GetProductFromTextFileForm>(() => Handler(list, "button_GetFromTextFile_Click"), f =>
+                {
+                    Ok(f);
+                    Assert.NotEqual("", Error(f, "textBox_FileName"));
+                    f.GetType().GetMethod("ReadTextFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { file });
+                    Ok(f);
+                });
+                var rows = ((System.Collections.Generic.IList<Telbelor.Model.DTO.ProductFromTextfileBarcodeDTO>)Get<DataGridView>(list, "dataGridView3").DataSource);
+                Assert.Equal(new[] { 3m, 1m }, rows.Select(r => r.Few));
+                Assert.All(rows, r => Assert.Equal(name, r.ProductName));
+            }
+            System.IO.File.Delete(file);
+        }
     }
 }
