@@ -533,5 +533,24 @@ namespace Telbelor.Tests
             }
             System.IO.File.Delete(file);
         }
+
+        // Closing the accounts: the cheques the close finds cleared after the period's end (as CheckDA reads them for
+        // HomePage, behind the lock the tests cannot pass) are shown with why the close stops.
+        [Fact]
+        public void ChequesStoppingTheCloseShown()
+        {
+            var ds = new CheckDA().GetAllCheckPardakhtiAfterEndDateVosoolBastaneHesab("2030-03-20");
+            ds.Tables["Check"].Rows.Add(7, "445566", 9, "12/1", new DateTime(2030, 4, 1), 2500000m);
+            using (var f = new GetAllCheckAfterEndDateVosoolBastaneHesabForm(1, true, ds))
+            {
+                f.Show();
+                Assert.Contains("پرداختی", Get<Label>(f, "label_Comment").Text);
+                Assert.Contains("وصول", Get<Label>(f, "label_Comment").Text);
+                var grid = Get<DataGridView>(f, "dataGridView1");
+                Assert.Equal("445566", grid.Rows[0].Cells["CheckNumber"].Value);
+                Assert.Equal("1409/01/12", grid.Rows[0].Cells["SanadDate"].FormattedValue);
+                Assert.False(grid.Columns["CheckId"].Visible);
+            }
+        }
     }
 }
