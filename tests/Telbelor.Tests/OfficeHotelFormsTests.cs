@@ -552,5 +552,36 @@ namespace Telbelor.Tests
                 Assert.False(grid.Columns["CheckId"].Visible);
             }
         }
+
+        // The average prices between two databases: each product's price for the next year in the old year's database
+        // becomes its first purchase price in the new one, once confirmed. Opened as HomePage opens it (behind the lock);
+        // the test's company database, named as a closed year's copy, stands for both years.
+        [Fact]
+        public void NextYearPricesCarriedToTheNewDatabase()
+        {
+            string code = "62" + (++n) + DateTime.Now.ToString("mmssfff");
+            Assert.Equal("", new Telbelor.DA.MyClient.MyClient_ProductDA(db.ConStr).Insert(MyClientDATests.Row(new Telbelor.Model.Data.MyClient.MyClient_ProductDATA { AnbarId = 1, ProductSubGroupId = 1, UOMId = 1, ProductCode = code, ProductName = Unique("ماست"), SalePrice = 90000, IsActive = true })));
+            db.Scalar("UPDATE Product SET PriceForNextYear = 64000 WHERE ProductCode = @p0", code);
+            // The confirmation is answered Yes (before the fixture would close it unanswered).
+            var yes = new Timer { Interval = 100 };
+            yes.Tick += delegate
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible).ToArray())
+                    m.DialogResult = DialogResult.Yes;
+            };
+            yes.Start();
+            try
+            {
+                Answer<TransferInformationInTwoDBForm>(() => new TransferInformationInTwoDBForm().ShowDialog(), f =>
+                {
+                    Assert.Contains(db.Name, Get<ComboBox>(f, "comboBox_OldDB").Items.Cast<string>());
+                    Get<ComboBox>(f, "comboBox_OldDB").SelectedItem = db.Name;
+                    Get<ComboBox>(f, "comboBox_NewDB").DataSource = new[] { db.Name };
+                    Ok(f);
+                });
+            }
+            finally { yes.Dispose(); }
+            Assert.Equal(64000m, Convert.ToDecimal(db.Scalar("SELECT FirstPurchasePrice FROM Product WHERE ProductCode = @p0", code)));
+        }
     }
 }
