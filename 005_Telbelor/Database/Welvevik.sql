@@ -1119,6 +1119,8 @@ CREATE TABLE [dbo].[EdariSectionErjaaatOfSefareshChap] (
   [ErjaTime] nvarchar(250),
   [myTimeStamp] timestamp,
   [PreviousEdariSectionErjaaatOfSefareshChapId] int,
+  [SefareshChapFinished] bit,
+  [SefareshChapFinishedDate] datetime,
   [SefareshChapId] int,
   [UserId] int
 )
