@@ -9,11 +9,8 @@ namespace Telbelor.WinUI.Forms
     /// تایید و ثبت سند امور مالی (AutoMaliForm): the voucher's party and amounts shown for a last look; OK
     /// builds the voucher's lines from the AutomaliFormDATA and saves it through SanadDA.Insert / Update
     /// (sanad, maliData), which also records its cheques and cards. _SanadId holds the saved voucher's id.
-    /// The lines are laid out as SanadList reads an automatic voucher back for edit: for a receipt from a
-    /// customer (type 4) cash 101, card 102, discount 601 and bon on the debit side and the customer on the
-    /// credit side; for a payment to a customer (type 5) the customer on the debit side and cash 101,
-    /// card 102, discount 701, bon, cheques paid 402 and spent cheques 104 on the credit side; for a
-    /// withdrawal from a bank (type 2) the bank's line first (credit) and the cash line (debit).
+    /// The lines are laid out as SanadList reads an automatic voucher back for edit (BuildLines). Type 11
+    /// (capital) has no lines: SanadList reads none back and nothing tells which account takes what.
     /// </summary>
     public partial class AutoMaliAcceptForm : BaseForm1
     {
@@ -43,8 +40,12 @@ namespace Telbelor.WinUI.Forms
             {
                 case 4:
                 case 5:
+                case 6:
+                case 12:
                     return MaliData.theCustomer.FirstName + " " + MaliData.theCustomer.LastName;
+                case 1:
                 case 2:
+                case 3:
                     return MaliData.theFromBankAccount.AccountNumber;
                 default:
                     return MaliData.theFromSarfasl.SarfaslName;
@@ -80,44 +81,86 @@ namespace Telbelor.WinUI.Forms
             return Line(c.Col_Code_Bed, c.Moien_Code_Bed, c.Tafzili_Code_Bed, bed, bes, comment);
         }
 
-        // Builds the voucher's lines; false when the voucher type has no lines this form knows.
+        private SanadDetailDATA SarfaslLine(SarfaslDATA sarfasl, decimal bed, decimal bes, string comment)
+        {
+            return Line(sarfasl.Col_Code, sarfasl.Moien_Code, sarfasl.Tafzili_Code, bed, bes, comment);
+        }
+
+        private SanadDetailDATA BankLine(BankAccountsDATA bank, decimal bed, decimal bes, string comment)
+        {
+            return Line(bank.Col_Code, bank.Moien_Code, bank.Tafzili_Code, bed, bes, comment);
+        }
+
+        // The parts of a receipt on the debit side (cash, card, cheques received, discount, bon) or of a
+        // payment on the credit side (cash, card, cheques paid, spent cheques, discount, bon).
+        private void AddParts(SanadDATA Sanad, bool Daryaft, string DiscountCol, string comment)
+        {
+            string kind = Daryaft ? "دريافت " : "پرداخت ";
+            if (MaliData.MNaghd > 0)
+                Sanad.SanadDetails.Add(SarfaslLine(MaliData.theCasch, Daryaft ? MaliData.MNaghd : 0, Daryaft ? 0 : MaliData.MNaghd, kind + "نقد " + comment));
+            if (MaliData.MCart > 0)
+                Sanad.SanadDetails.Add(BankLine(MaliData.TheBankAccountPos, Daryaft ? MaliData.MCart : 0, Daryaft ? 0 : MaliData.MCart, kind + "كارت " + comment));
+            if (MaliData.MCheck > 0)
+                Sanad.SanadDetails.Add(Line(Daryaft ? "104" : "402", "", "", Daryaft ? MaliData.MCheck : 0, Daryaft ? 0 : MaliData.MCheck, kind + "چك " + comment));
+            if (MaliData.CheckKharji > 0 && !Daryaft)
+                Sanad.SanadDetails.Add(Line("104", "", "", 0, MaliData.CheckKharji, "خرج چك " + comment));
+            if (MaliData.MDiscount > 0 && DiscountCol != "")
+                Sanad.SanadDetails.Add(Line(DiscountCol, "", "", Daryaft ? MaliData.MDiscount : 0, Daryaft ? 0 : MaliData.MDiscount, "تخفيف " + comment));
+            if (MaliData.Bon > 0)
+                Sanad.SanadDetails.Add(SarfaslLine(MaliData.TheSarfaslForBon, Daryaft ? MaliData.Bon : 0, Daryaft ? 0 : MaliData.Bon, "بُن " + comment));
+        }
+
+        // Builds the voucher's lines in the order SanadList reads them back (the row it takes an account
+        // from by position comes where it looks); false for a voucher type it has no lines for.
         private bool BuildLines(SanadDATA Sanad)
         {
             Sanad.SanadDetails.Clear();
-            string comment = MaliData.Comment;
+            string comment = MaliData.Comment == null ? "" : MaliData.Comment;
+            decimal total = MaliData.TotalPrice;
             switch (MaliData.SanadType)
             {
-                case 4:
-                    if (MaliData.MNaghd > 0)
-                        Sanad.SanadDetails.Add(Line(MaliData.theCasch.Col_Code, MaliData.theCasch.Moien_Code, MaliData.theCasch.Tafzili_Code, MaliData.MNaghd, 0, "دريافت نقد " + comment));
-                    if (MaliData.MCart > 0)
-                        Sanad.SanadDetails.Add(Line(MaliData.TheBankAccountPos.Col_Code, MaliData.TheBankAccountPos.Moien_Code, MaliData.TheBankAccountPos.Tafzili_Code, MaliData.MCart, 0, "دريافت كارت " + comment));
-                    if (MaliData.MCheck > 0)
-                        Sanad.SanadDetails.Add(Line("104", "", "", MaliData.MCheck, 0, "دريافت چك " + comment));
-                    if (MaliData.MDiscount > 0)
-                        Sanad.SanadDetails.Add(Line("601", "", "", MaliData.MDiscount, 0, "تخفيف " + comment));
-                    if (MaliData.Bon > 0)
-                        Sanad.SanadDetails.Add(Line(MaliData.TheSarfaslForBon.Col_Code, MaliData.TheSarfaslForBon.Moien_Code, MaliData.TheSarfaslForBon.Tafzili_Code, MaliData.Bon, 0, "بُن " + comment));
-                    Sanad.SanadDetails.Add(CustomerLine(true, 0, MaliData.TotalPrice, "دريافت از طرف حساب " + comment));
+                case 1://از بانك به بانك
+                    Sanad.SanadDetails.Add(BankLine(MaliData.theToBankAccount, total, 0, "واريز به بانك " + comment));
+                    Sanad.SanadDetails.Add(BankLine(MaliData.theFromBankAccount, 0, total, "برداشت از بانك " + comment));
                     return true;
-                case 5:
-                    Sanad.SanadDetails.Add(CustomerLine(false, MaliData.TotalPrice, 0, "پرداخت به طرف حساب " + comment));
-                    if (MaliData.MNaghd > 0)
-                        Sanad.SanadDetails.Add(Line(MaliData.theCasch.Col_Code, MaliData.theCasch.Moien_Code, MaliData.theCasch.Tafzili_Code, 0, MaliData.MNaghd, "پرداخت نقد " + comment));
-                    if (MaliData.MCart > 0)
-                        Sanad.SanadDetails.Add(Line(MaliData.TheBankAccountPos.Col_Code, MaliData.TheBankAccountPos.Moien_Code, MaliData.TheBankAccountPos.Tafzili_Code, 0, MaliData.MCart, "پرداخت كارت " + comment));
-                    if (MaliData.MCheck > 0)
-                        Sanad.SanadDetails.Add(Line("402", "", "", 0, MaliData.MCheck, "پرداخت چك " + comment));
-                    if (MaliData.CheckKharji > 0)
-                        Sanad.SanadDetails.Add(Line("104", "", "", 0, MaliData.CheckKharji, "خرج چك " + comment));
-                    if (MaliData.MDiscount > 0)
-                        Sanad.SanadDetails.Add(Line("701", "", "", 0, MaliData.MDiscount, "تخفيف " + comment));
-                    if (MaliData.Bon > 0)
-                        Sanad.SanadDetails.Add(Line(MaliData.TheSarfaslForBon.Col_Code, MaliData.TheSarfaslForBon.Moien_Code, MaliData.TheSarfaslForBon.Tafzili_Code, 0, MaliData.Bon, "بُن " + comment));
+                case 2://از صندوق به بانك
+                    Sanad.SanadDetails.Add(BankLine(MaliData.theFromBankAccount, total, 0, "واريز به بانك " + comment));
+                    Sanad.SanadDetails.Add(SarfaslLine(MaliData.theCasch, 0, total, "واريز به بانك " + comment));
                     return true;
-                case 2:
-                    Sanad.SanadDetails.Add(Line(MaliData.theFromBankAccount.Col_Code, MaliData.theFromBankAccount.Moien_Code, MaliData.theFromBankAccount.Tafzili_Code, 0, MaliData.TotalPrice, "برداشت از بانک " + comment));
-                    Sanad.SanadDetails.Add(Line(MaliData.theCasch.Col_Code, MaliData.theCasch.Moien_Code, MaliData.theCasch.Tafzili_Code, MaliData.TotalPrice, 0, "برداشت از بانک " + comment));
+                case 3://از بانك به صندوق
+                    Sanad.SanadDetails.Add(SarfaslLine(MaliData.theCasch, total, 0, "برداشت از بانك " + comment));
+                    Sanad.SanadDetails.Add(BankLine(MaliData.theFromBankAccount, 0, total, "برداشت از بانك " + comment));
+                    return true;
+                case 4://دريافت از طرف حساب
+                    AddParts(Sanad, true, "601", comment);
+                    Sanad.SanadDetails.Add(CustomerLine(true, 0, total, "دريافت از طرف حساب " + comment));
+                    return true;
+                case 5://پرداخت به طرف حساب
+                    Sanad.SanadDetails.Add(CustomerLine(false, total, 0, "پرداخت به طرف حساب " + comment));
+                    AddParts(Sanad, false, "701", comment);
+                    return true;
+                case 6://حواله طرف حساب به بانك
+                    Sanad.SanadDetails.Add(BankLine(MaliData.theToBankAccount, total, 0, "حواله به بانك " + comment));
+                    Sanad.SanadDetails.Add(CustomerLine(true, 0, total, "حواله به بانك " + comment));
+                    return true;
+                case 7://پرداخت هزينه
+                case 9://برداشت
+                    SanadDetailDATA first = SarfaslLine(MaliData.theFromSarfasl, total, 0, comment);
+                    if (MaliData.SanadType == 7) first.ExpenseCenterId = MaliData.MHazinehId;
+                    Sanad.SanadDetails.Add(first);
+                    AddParts(Sanad, false, "", comment);
+                    return true;
+                case 8://دريافت درآمد
+                    AddParts(Sanad, true, "", comment);
+                    Sanad.SanadDetails.Add(SarfaslLine(MaliData.theFromSarfasl, 0, total, comment));
+                    return true;
+                case 10://هزينه بانكي
+                    Sanad.SanadDetails.Add(SarfaslLine(MaliData.theFromSarfasl, total, 0, comment));
+                    Sanad.SanadDetails.Add(BankLine(MaliData.theFromBankAccount, 0, total, comment));
+                    return true;
+                case 12://حواله از بانك به طرف حساب
+                    Sanad.SanadDetails.Add(CustomerLine(false, total, 0, "حواله از بانك " + comment));
+                    Sanad.SanadDetails.Add(BankLine(MaliData.theFromBankAccount, 0, total, "حواله از بانك " + comment));
                     return true;
             }
             return false;
