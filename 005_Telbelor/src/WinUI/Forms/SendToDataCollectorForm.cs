@@ -151,7 +151,7 @@ namespace Telbelor.WinUI.Forms
             }
             try
             {
-                WriteFile("Product.txt", m_Products.Where(x => x.IsSelect).Select(x => string.Format("{0},{1},{2:G0}", Field(x.ProductCode), Field(x.ProductName), x.SalePrice)));
+                WriteFile("Product.txt", m_Products.Where(x => x.IsSelect).Select(x => string.Format("{0},{1},{2}", Field(x.ProductCode), Field(x.ProductName), x.SalePrice.ToString("0.####", System.Globalization.CultureInfo.InvariantCulture))));
                 WriteFile("Customer.txt", m_Customers.Where(x => x.IsSelect).Select(x => string.Join(",", Field(x.CustomerCode), Field(x.CustomerName), Field(x.OfficeTel), Field(x.OfficeMobile), Field(x.Address))));
                 WriteFile("User.txt", m_Users.Where(x => x.IsSelect).Select(x => x.UserId + "," + Field(x.UserName)));
                 MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفایل درخواستی در مسیر مورد نظر ایجاد شد",
