@@ -92,11 +92,6 @@ namespace Telbelor.WinUI.Forms
         {
             dataGridView1.EndEdit();
             List<BargashtAzOdatAmaniDTO> Selected = myList.Where(x => x.IsSelect).ToList();
-            if (Selected.Count == 0)
-            {
-                MessageBox.Show("هيچ رديفي انتخاب نشده است");
-                return;
-            }
             if (MsgBox.ShowMessage(0, " آیا از برگشت عودتهای انتخاب شده مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
             {
                 return;
