@@ -654,7 +654,7 @@ namespace Telbelor.WinUI.Forms
 
         #endregion
 
-        private System.Windows.Forms.Panel panel1;
+        protected System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button button_NoAll;
         private System.Windows.Forms.Button button_Makoos;
         private System.Windows.Forms.Button button_All;

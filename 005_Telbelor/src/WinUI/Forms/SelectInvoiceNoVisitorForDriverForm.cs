@@ -36,6 +36,17 @@ namespace Telbelor.WinUI.Forms
         string WhereInvoiceTypeSqlDataGrid = "";
         string WhereInvoiceDateSqlDataGrid = "";
         string WhereOldInvoiceSelected = "";
+        /// <summary>
+        /// Empty here. SelectInvoiceForDriverForm, which shares this form, keeps in it the condition
+        /// of the chosen visitor, and every refill of the grid then keeps to that visitor's invoices.
+        /// </summary>
+        protected string WhereVisitorSqlDataGrid = "";
+        /// <summary>
+        /// Written by confirm into VisitorId and VasetehTypeSearch: no visitor (0) and no search type
+        /// (-1) here; SelectInvoiceForDriverForm sets the chosen visitor and type.
+        /// </summary>
+        protected int _VisitorId = 0;
+        protected int _VasetehTypeSearch = -1;
 
         /// <summary>
         /// Filled by the confirm button. In edit mode it is the instance passed to the constructor.
@@ -124,7 +135,7 @@ namespace Telbelor.WinUI.Forms
             // fragment simply removes the date condition. The type fragment and the already-linked
             // fragment never change after construction. The filter buttons rebuild only the date
             // part and then re-join all three here.
-            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected;
+            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
 
             // CheckedChanged fires only on an actual change, so the controls of the other filters
             // are disabled explicitly here rather than through their handlers. Checking Mosavi
@@ -504,7 +515,7 @@ namespace Telbelor.WinUI.Forms
 
             WhereInvoiceTypeSqlDataGrid = " AND ( dbo.Invoice.InvoiceType='F') ";
             WhereOldInvoiceSelected = " AND (dbo.Invoice.InvoiceId NOT IN  (SELECT     InvoiceId    FROM         dbo.DriverInvoiceItem)) ";
-            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected;
+            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
 
             // Edit mode starts with the "all dates" filter, matching the empty date fragment
             // above. The Mosavi box and button are disabled explicitly because radioButton_Mosavi
@@ -780,6 +791,20 @@ namespace Telbelor.WinUI.Forms
         /// match the current WHERE text. The saved ones do not pass through the date filter, so
         /// they stay at the top whatever date range is chosen.
         /// </summary>
+        /// <summary>
+        /// Refills the invoice grid with the current fragments, as the filter buttons do.
+        /// SelectInvoiceForDriverForm calls it when another visitor or search type is chosen.
+        /// </summary>
+        protected void RefreshInvoiceGrid()
+        {
+            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
+            if (_NewMode == true)
+                dataGridView_Invoice.DataSource = m_InvoiceDA.HavalehTajmiFindDTO(WhereSqlDataGrid + " Order by InvoiceNumber ");
+            else
+                RefreshForEditMode(my_DriverInvoiceDATA);
+            uiButton1.Enabled = dataGridView_Invoice.RowCount > 0;
+        }
+
         private void RefreshForEditMode(Telbelor.Model.Data.DriverInvoiceDATA DriverInvoice_Data)
         {
             IList<InvoiceWithSelectDTO> LastPeymanhaItemDTO = new List<InvoiceWithSelectDTO>();
@@ -956,7 +981,7 @@ namespace Telbelor.WinUI.Forms
             string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
             string DateNow = DateTimeNowSTR.Substring(0, DateTimeNowSTR.IndexOf(' '));
             WhereInvoiceDateSqlDataGrid = " AND ( dbo.Invoice.InvoiceDate='" + DateNow + "') ";
-            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected;
+            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
 
             if (_NewMode == true)
                 dataGridView_Invoice.DataSource = m_InvoiceDA.HavalehTajmiFindDTO(WhereSqlDataGrid + " Order by InvoiceNumber ");
@@ -982,7 +1007,7 @@ namespace Telbelor.WinUI.Forms
             string DateNow = DateTimeNowSTR.Substring(0, DateTimeNowSTR.IndexOf(' '));
             // A strict "<" leaves out invoices dated on the chosen day itself.
             WhereInvoiceDateSqlDataGrid = " AND ( dbo.Invoice.InvoiceDate<'" + DateNow + "') ";
-            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected;
+            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
 
             if (_NewMode == true)
                 dataGridView_Invoice.DataSource = m_InvoiceDA.HavalehTajmiFindDTO(WhereSqlDataGrid + " Order by InvoiceNumber ");
@@ -1007,7 +1032,7 @@ namespace Telbelor.WinUI.Forms
             string DateNow = DateTimeNowSTR.Substring(0, DateTimeNowSTR.IndexOf(' '));
             // A strict ">" leaves out invoices dated on the chosen day itself.
             WhereInvoiceDateSqlDataGrid = " AND ( dbo.Invoice.InvoiceDate>'" + DateNow + "') ";
-            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected;
+            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
 
             if (_NewMode == true)
                 dataGridView_Invoice.DataSource = m_InvoiceDA.HavalehTajmiFindDTO(WhereSqlDataGrid + " Order by InvoiceNumber ");
@@ -1036,7 +1061,7 @@ namespace Telbelor.WinUI.Forms
             // matches no rows.
             WhereInvoiceDateSqlDataGrid = " AND ( dbo.Invoice.InvoiceDate>='" + DateNow1 + "') " +
                                           " AND ( dbo.Invoice.InvoiceDate<='" + DateNow2 + "') ";
-            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected;
+            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
 
             if (_NewMode == true)
                 dataGridView_Invoice.DataSource = m_InvoiceDA.HavalehTajmiFindDTO(WhereSqlDataGrid + " Order by InvoiceNumber ");
@@ -1060,7 +1085,7 @@ namespace Telbelor.WinUI.Forms
 
             // An empty fragment removes the date condition entirely.
             WhereInvoiceDateSqlDataGrid = "";
-            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected;
+            WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
 
             if (_NewMode == true)
                 dataGridView_Invoice.DataSource = m_InvoiceDA.HavalehTajmiFindDTO(WhereSqlDataGrid + " Order by InvoiceNumber ");
@@ -1451,13 +1476,13 @@ namespace Telbelor.WinUI.Forms
             my_DriverInvoiceDATA.SabtDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_SabtDate.Text);
             my_DriverInvoiceDATA.UserId = HomePage.CurrentUser_Data.UserId;
             my_DriverInvoiceDATA.SabtTime = m_CommonDA.CurrentTimeLong();
-            // VisitorId is always written as 0 and VasetehTypeSearch as -1 by this form, whatever
-            // was in the record before.
-            my_DriverInvoiceDATA.VisitorId = 0;
+            // VisitorId and VasetehTypeSearch are written from _VisitorId and _VasetehTypeSearch,
+            // 0 and -1 in this form whatever was in the record before.
+            my_DriverInvoiceDATA.VisitorId = _VisitorId;
             my_DriverInvoiceDATA.DriverId = Convert.ToInt32(comboBox_Driver.SelectedValue);
             my_DriverInvoiceDATA.Pelak = textBox_Pelak.Text;
             my_DriverInvoiceDATA.Description = textBox_Description.Text;
-            my_DriverInvoiceDATA.VasetehTypeSearch = -1;
+            my_DriverInvoiceDATA.VasetehTypeSearch = _VasetehTypeSearch;
             // Leaving the placeholder selected stores 0, the id of the row inserted in the
             // constructor.
             my_DriverInvoiceDATA.MovazzeId = Convert.ToInt32(comboBox_Movazze.SelectedValue);

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The driver invoices' dialogs, the advanced print of quick invoices, the invoices of customers and the
+    // PPC menu's item, each opened by its caller as a click opens it.
+    [Collection("db")]
+    public class DriverPrintFormsTests : IDisposable
+    {
+        readonly CompanyDatabase db;
+        public DriverPrintFormsTests(CompanyDatabase db)
+        {
+            this.db = db;
+            HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            SplashForm.myDataBase = "Welvevik1";
+            Closer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            Answers.Clear();
+            Messages.Clear();
+            boxes.Tick += AnswerBoxes;
+            boxes.Start();
+        }
+
+        // Answers the next dialog of type T that its caller opens (a timer on this thread ticks in ShowDialog's loop).
+        static void Answer<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                act(f);
+            };
+            t.Start();
+        }
+
+        // Message boxes are answered on the thread that shows them: with the answers queued by AnswerMessage in
+        // turn, else closed. Their texts are kept.
+        static readonly List<string> Messages = new List<string>();
+        static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        static void AnswerMessage(params DialogResult[] rs) { foreach (var r in rs) Answers.Enqueue(r); }
+        readonly Timer boxes = new Timer { Interval = 50 };
+        static System.Threading.Timer Closer => (System.Threading.Timer)typeof(CompanyDatabase).GetField("Closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+        void AnswerBoxes(object sender, EventArgs e)
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible && x.DialogResult == DialogResult.None).ToArray())
+            {
+                string text = (string)Field(f, "msgbox_text");
+                Messages.Add(text);
+                if (Answers.Count == 0) Console.Error.WriteLine("MessageBox: " + text);
+                f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.Cancel;
+            }
+        }
+
+        public void Dispose()
+        {
+            boxes.Dispose();
+            Closer.Change(1000, 1000);
+        }
+
+        static object Field(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+        static void Call(object o, string name, params object[] args)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (m != null) { m.Invoke(o, args); return; }
+            }
+            throw new MissingMethodException(name);
+        }
+        static T Get<T>(object f, string name) => (T)Field(f, name);
+        static void Click(Form f, string button) => Get<Button>(f, button).PerformClick();
+        static int[] Ids(DataGridView dv, string column) => dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[column].Value)).ToArray();
+
+        static string Unique(string name) => name + " " + DateTime.Now.ToString("mmssfff");
+        int Customer(string kind, string name) => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, " + kind + ", IsActive) VALUES (@p0, N'', @p1, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "6" + DateTime.Now.ToString("HHmmssfff"), Unique(name));
+
+        // A sale invoice of today, with its voucher, sold to a customer (with a visitor of the whole invoice).
+        int Invoice(int number, int customer, int visitor = 0)
+        {
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9902', 9902, 0, 1, 1, @p0, N'10:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
+                "VALUES ('F', @p0, @p1, 1, @p2, 1, N'10:00', @p3, 1, 50000, 0, 0, 50000, 0, 0, 0, 50000, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", number, DateTime.Today, sanad, customer);
+            if (visitor > 0)
+                db.Scalar("INSERT INTO InvoiceVaseteh (InvoiceId, VasetehId, SanadId, Price) VALUES (@p0, @p1, 0, 0)", inv, visitor);
+            return inv;
+        }
+
+        // DriverInvoiceList's New: the chosen visitor's invoices alone are offered; confirming with none ticked is
+        // refused, then the ticked invoice is handed to the driver, the record keeping the visitor.
+        [Fact]
+        public void VisitorInvoicesHandedToDriverFromItsList()
+        {
+            int visitor = Customer("Vaseteh", "ويزيتور راننده"), driver = Customer("Personel", "راننده بار");
+            int buyer = Customer("Vaseteh", "خريدار راننده");
+            int mine = Invoice(9301, buyer, visitor);
+            Invoice(9302, buyer);
+            using (var list = new DriverInvoiceList())
+            {
+                Answer<SelectInvoiceForDriverForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_Visitor").SelectedValue = visitor;
+                    Call(f, "comboBox_Visitor_SelectionChangeCommitted", null, EventArgs.Empty);
+                    var grid = Get<DataGridView>(f, "dataGridView_Invoice");
+                    Assert.Equal(new[] { mine }, Ids(grid, "InvoiceId"));
+                    Get<ComboBox>(f, "comboBox_Driver").SelectedValue = driver;
+                    Click(f, "uiButton1");
+                    Assert.True(f.Visible);
+                    Assert.Contains(Messages, m => m.Contains("هیچ فاکتوری انتخاب نشده است"));
+                    grid.Rows[0].Cells["IsSelect"].Value = true;
+                    Click(f, "uiButton1");
+                });
+                Call(list, "New_toolStripButton_Click", null, EventArgs.Empty);
+            }
+            int id = (int)db.Scalar("SELECT DriverInvoiceId FROM DriverInvoiceItem WHERE InvoiceId=@p0", mine);
+            var saved = new DriverInvoiceDA().GetById(id);
+            Assert.Equal(visitor, saved.VisitorId);
+            Assert.Equal(driver, saved.DriverId);
+            Assert.Equal(0, saved.VasetehTypeSearch);
+            Assert.Single(saved.TheDriverInvoiceItem);
+        }
+    }
+}
