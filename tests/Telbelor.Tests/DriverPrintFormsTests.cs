@@ -138,5 +138,35 @@ namespace Telbelor.Tests
             Assert.Equal(0, saved.VasetehTypeSearch);
             Assert.Single(saved.TheDriverInvoiceItem);
         }
+
+        // DriverInvoiceList's settlement: the record's invoices are listed, the unsettled ones ticked; the
+        // question answered No settles nothing, Yes settles them.
+        [Fact]
+        public void DriverInvoicesSettledFromItsList()
+        {
+            int driver = Customer("Personel", "راننده تسويه"), buyer = Customer("Vaseteh", "خريدار تسويه");
+            int inv = Invoice(9303, buyer);
+            var run = new DriverInvoiceDATA { DriverId = driver, SabtDate = DateTime.Today, SabtTime = "10:00", UserId = 1, Pelak = "", Description = "", VasetehTypeSearch = -1 };
+            run.TheDriverInvoiceItem.Add(new DriverInvoiceItemDATA { InvoiceId = inv });
+            new DriverInvoiceDA().Insert(run);
+            int id = (int)db.Scalar("SELECT DriverInvoiceId FROM DriverInvoiceItem WHERE InvoiceId=@p0", inv);
+            using (var list = new DriverInvoiceList())
+            {
+                var rows = Get<DataGridView>(list, "dataGridView1");
+                rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["DriverInvoiceId"].Value) == id).Cells["DriverInvoiceId"];
+                Answer<DriverInvoiceTasviyehForm>(f =>
+                {
+                    var grid = Get<DataGridView>(f, "dataGridView_Invoice");
+                    Assert.Equal(new[] { inv }, Ids(grid, "InvoiceId"));
+                    AnswerMessage(DialogResult.No);
+                    Click(f, "uiButton1");
+                    Assert.False(new InvoiceDA().GetById(inv).TasviehShodeh);
+                    AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                    Click(f, "uiButton1");
+                });
+                Call(list, "ToolStripMenuItem_Sayer2_Click", null, EventArgs.Empty);
+            }
+            Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
+        }
     }
 }
