@@ -168,5 +168,36 @@ namespace Telbelor.Tests
             }
             Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
         }
+
+        // SpeedInvoiceList's customer invoice print setting: without a printer nothing is kept; with one, the
+        // user's line setting and the computer's pseudo-VAT setting are kept where the invoice prints read them.
+        [Fact]
+        public void QuickInvoicePrintSettingsKeptFromItsList()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            var user = new SetupNetDA();
+            user.UpdateBool(1, "SpeedInvoiceHorLine", false);
+            new MyPcDefaultDA().UpdateBool(pc, "SpeedInvoiceAfzoodehSoori", false);
+            using (var list = new SpeedInvoiceList('D', false))
+            {
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.SpeedInvoiceAdvancedPrintForm>(f =>
+                {
+                    var checks = Descendants(f).OfType<CheckBox>().ToList();
+                    checks.Single(c => c.Text == "خط افقی").Checked = true;
+                    checks.Single(c => c.Text == "افزوده صوری").Checked = true;
+                    Get<TextBox>(f, "textBox_PinterName").Text = "";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "";
+                    Click(f, "button1");
+                    Assert.Contains(Messages, m => m.Contains("هیچ چاپگری تنظیم نشده است"));
+                    Assert.False(user.GetBoolByName(1, "SpeedInvoiceHorLine"));
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Click(f, "button1");
+                });
+                Call(list, "تنظیمفاکتورمشتریToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            Assert.True(user.GetBoolByName(1, "SpeedInvoiceHorLine"));
+            Assert.True(new MyPcDefaultDA().GetBoolByName(pc, "SpeedInvoiceAfzoodehSoori"));
+        }
+        static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
     }
 }

@@ -1,4 +1,6 @@
+using System.Net;
 using System.Windows.Forms;
+using Telbelor.DA;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
@@ -9,6 +11,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
     public class SpeedInvoiceAdvancedPrintForm : LayoutAdvancedPrintForm
     {
         bool _Rest_Fori;
+        /// <summary>
+        /// The invoice prints read this one per computer (MyPcDefaultDA), not per user.
+        /// </summary>
+        CheckBox checkBox_AfzoodehSoori = new CheckBox();
 
         public SpeedInvoiceAdvancedPrintForm(bool Rest_Fori)
             : base("SpeedInvoiceSetting", "SpeedInvoiceRepDefaultName", "تنظیمات چاپ فاکتور فروش سریع")
@@ -23,10 +29,20 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             AddSetting("SpeedInvoiceHorLine", "خط افقی", new CheckBox());
             AddSetting("SpeedInvoiceVerLine", "خط عمودی", new CheckBox());
             AddSetting("SpeedInvoiceRepBorder", "کادر دور گزارش", new CheckBox());
-            AddSetting("SpeedInvoicePrintCustomerMandeh", "چاپ مانده مشتری", new CheckBox());
-            AddSetting("SpeedInvoiceAfzoodehSoori", "افزوده صوری", new CheckBox());
+            CheckBox checkBox_PrintCustomerMandeh = new CheckBox();
+            AddSetting("SpeedInvoicePrintCustomerMandeh", "چاپ مانده مشتری", checkBox_PrintCustomerMandeh);
+            checkBox_AfzoodehSoori.Text = "افزوده صوری";
+            checkBox_AfzoodehSoori.Width = 250;
+            checkBox_PrintCustomerMandeh.Parent.Controls.Add(checkBox_AfzoodehSoori);
+            Load += (s, e) => checkBox_AfzoodehSoori.Checked = new MyPcDefaultDA().GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SpeedInvoiceAfzoodehSoori");
             AddSetting("SpeedInvoiceRightFori", "فاصله از راست", new NumericUpDown());
             AddSetting("SpeedInvoiceLeftFori", "فاصله از چپ", new NumericUpDown());
+        }
+
+        protected override void ShowReport()
+        {
+            new MyPcDefaultDA().UpdateBool(Dns.GetHostName().Trim().ToLower(), "SpeedInvoiceAfzoodehSoori", checkBox_AfzoodehSoori.Checked);
+            base.ShowReport();
         }
     }
 }
