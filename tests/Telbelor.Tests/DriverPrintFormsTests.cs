@@ -199,5 +199,45 @@ namespace Telbelor.Tests
             Assert.True(new MyPcDefaultDA().GetBoolByName(pc, "SpeedInvoiceAfzoodehSoori"));
         }
         static IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+        // InvoiceList's persons' invoices: the chosen customer's sale lines between the two dates go to the
+        // statement's preview, an older invoice left out.
+        [Fact]
+        public void CustomerInvoicesStatementFromInvoiceList()
+        {
+            int buyer = Customer("Foroosh", "خريدار صورت");
+            string code = "5" + DateTime.Now.ToString("HHmmssfff");
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = "برنج صورت", SalePrice = 1000, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
+            int product = new ProductDA().GetByCode(code).ProductId;
+            int inv = Invoice(9304, buyer), old = Invoice(9305, buyer);
+            db.Scalar("UPDATE Invoice SET InvoiceDate=@p1 WHERE InvoiceId=@p0", old, DateTime.Today.AddYears(-1));
+            foreach (int i in new[] { inv, old })
+                db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value) VALUES (@p0, 1, @p1, @p2, 1, 1, 2, 2, 25000, 50000, 50000, 0, 0, 0, 0, 0)", i, product, code);
+            // The preview sets up this computer's printer (the other tests keep theirs).
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            System.Data.DataTable shown = null;
+            try
+            {
+                using (var list = new InvoiceList('F'))
+                {
+                    Answer<InvoiceOfCustomersForm>(f =>
+                    {
+                        Get<ComboBox>(f, "comboBox_Customer").SelectedValue = buyer;
+                        Answer<Telbelor.WinUI.Forms.CrystalForm.InvoiceOfCustomerPreviewForm>(v =>
+                        {
+                            shown = ((System.Data.DataSet)((CrystalDecisions.CrystalReports.Engine.ReportDocument)Field(v, "rpt1")).DataSource).Tables["InvoiceOfCustomer"];
+                            v.Close();
+                        });
+                        Click(f, "uiButton1");
+                        f.Close();
+                    });
+                    Call(list, "ToolStripMenuItem_Sayer2_Click", null, EventArgs.Empty);
+                }
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            var row = shown.Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new object[] { 9304, "برنج صورت", 2m, 50000m }, new[] { row["InvoiceNumber"], row["ProductName"], row["Few"], row["TotalPrice"] });
+        }
     }
 }
