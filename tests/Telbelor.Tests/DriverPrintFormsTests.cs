@@ -239,5 +239,46 @@ namespace Telbelor.Tests
             var row = shown.Rows.Cast<System.Data.DataRow>().Single();
             Assert.Equal(new object[] { 9304, "برنج صورت", 2m, 50000m }, new[] { row["InvoiceNumber"], row["ProductName"], row["Few"], row["TotalPrice"] });
         }
+
+        // The sale menu tab's items (PPCUserControl's button column): a button given a product through
+        // RestMenuItemProductForm shows its short name and is saved on the tab.
+        [Fact]
+        public void SaleMenuButtonGivenProductFromItsSettings()
+        {
+            string code = "4" + DateTime.Now.ToString("HHmmssfff");
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = "ماست منو", SalePrice = 1000, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
+            int product = new ProductDA().GetByCode(code).ProductId;
+            int category = new PPC_ProductMenuCategoryDA().Insert(new PPC_ProductMenuCategoryDATA { CategoryName = Unique("لبنيات منو"), CategoryOrder = 1, IsActive = true });
+            int tab = new PPC_ProductMenuDA().Insert(new PPC_ProductMenuDATA { TabName = Unique("منوي لبني"), TabOrder = 1, IsActive = true, PPC_ProductMenuCategoryId = category });
+            string shown = null;
+            using (var menu = new PPCUserControl())
+            {
+                Call(menu, "PPCUserControl_Load", null, EventArgs.Empty);
+                // The tab's row, as Load lists the tabs (the grid stand-in adds no row by writing past the last).
+                var grid = Get<Janus.Windows.GridEX.GridEX>(menu, "gridEX1");
+                grid.AddItem();
+                grid.Row = grid.RowCount - 1;
+                grid.SetValue("PPC_ProductMenuId", tab);
+                Answer<PPCMenuBargehItemForm>(f =>
+                {
+                    var button = Descendants(f).OfType<Button>().Single(b => b.Name == "2");
+                    Answer<RestMenuItemProductForm>(d =>
+                    {
+                        Get<ComboBox>(d, "comboBox_Anbar").SelectedValue = 1;
+                        Get<ComboBox>(d, "comboBox_Product").SelectedValue = product;
+                        Get<TextBox>(d, "textBox_ProductMinName").Text = "ماست";
+                        Click(d, "uiButton1");
+                    });
+                    button.PerformClick();
+                    shown = button.Text;
+                    f.Close();
+                });
+                Call(menu, "gridEX1_ColumnButtonClick", null, new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns["Column1"]));
+            }
+            Assert.Equal("ماست", shown);
+            var item = new PPC_ProductMenuItemDA().GetByPPC_ProductMenuIdANDButtonNo(tab, 2);
+            Assert.Equal(new object[] { "ماست", code, true }, new object[] { item.ProductMinName, item.ProductCode, item.IsActive });
+        }
     }
 }

@@ -74,6 +74,30 @@ namespace Telbelor.WinUI.Forms
             }
         }
 
+        /// <summary>
+        /// The same dialog for a button of a PPC menu (PPCMenuBargehItemForm): the button's PPC item
+        /// opens it, and OK hands the choice back in myRest_ProductMenuItemDATA, whose
+        /// Rest_ProductMenuId is then the PPC menu's id.
+        /// </summary>
+        public RestMenuItemProductForm(PPC_ProductMenuDATA PPC_ProductMenu, int ButtonNo)
+            : this(new Rest_ProductMenuDATA { Rest_ProductMenuId = 0, TabName = PPC_ProductMenu.TabName }, ButtonNo)
+        {
+            _Rest_ProductMenu.Rest_ProductMenuId = PPC_ProductMenu.PPC_ProductMenuId;
+            foreach (PPC_ProductMenuItemDATA item in new PPC_ProductMenuItemDA().FillInvoiceList(PPC_ProductMenu.PPC_ProductMenuId))
+            {
+                if (item.ButtonNo != ButtonNo) continue;
+                Product_AnbarDATA theProduct_Anbar = m_Product_AnbarDA.GetById(item.Product_AnbarID);
+                if (theProduct_Anbar == null) continue;
+                _Filling = true;
+                comboBox_Anbar.SelectedValue = theProduct_Anbar.AnbarId;
+                comboBox_Product.SelectedValue = theProduct_Anbar.ProductId;
+                _Filling = false;
+                textBox_ProductMinName.Text = item.ProductMinName;
+                checkBox_IsActive.Checked = item.IsActive;
+                button_Delete.Enabled = true;
+            }
+        }
+
         private void RestMenuItemProductForm_Load(object sender, EventArgs e)
         {
             toolStrip1.Visible = false;
