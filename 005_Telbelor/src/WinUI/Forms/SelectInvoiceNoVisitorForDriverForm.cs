@@ -134,7 +134,7 @@ namespace Telbelor.WinUI.Forms
             // The (1=1) term lets every following fragment begin with AND, and an empty date
             // fragment simply removes the date condition. The type fragment and the already-linked
             // fragment never change after construction. The filter buttons rebuild only the date
-            // part and then re-join all three here.
+            // part and then re-join them here, with the visitor fragment (empty in this form).
             WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
 
             // CheckedChanged fires only on an actual change, so the controls of the other filters
@@ -786,12 +786,6 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
-        /// Builds the edit-mode list in two parts. First come the invoices already saved in the
-        /// record, each fetched by id and marked ticked. After them come the unlinked invoices that
-        /// match the current WHERE text. The saved ones do not pass through the date filter, so
-        /// they stay at the top whatever date range is chosen.
-        /// </summary>
-        /// <summary>
         /// Refills the invoice grid with the current fragments, as the filter buttons do.
         /// SelectInvoiceForDriverForm calls it when another visitor or search type is chosen.
         /// </summary>
@@ -805,6 +799,12 @@ namespace Telbelor.WinUI.Forms
             uiButton1.Enabled = dataGridView_Invoice.RowCount > 0;
         }
 
+        /// <summary>
+        /// Builds the edit-mode list in two parts. First come the invoices already saved in the
+        /// record, each fetched by id and marked ticked. After them come the unlinked invoices that
+        /// match the current WHERE text. The saved ones do not pass through the date filter, so
+        /// they stay at the top whatever date range is chosen.
+        /// </summary>
         private void RefreshForEditMode(Telbelor.Model.Data.DriverInvoiceDATA DriverInvoice_Data)
         {
             IList<InvoiceWithSelectDTO> LastPeymanhaItemDTO = new List<InvoiceWithSelectDTO>();
