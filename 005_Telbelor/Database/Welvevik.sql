@@ -1672,8 +1672,8 @@ CREATE TABLE [dbo].[InvoicePrintSetup] (
   [FloatValue] decimal(18, 3),
   [IntegerValue] int,
   [Name] nvarchar(250),
-  [StringValueBig] decimal(18, 3),
-  [StringValueLow] decimal(18, 3)
+  [StringValueBig] nvarchar(max),
+  [StringValueLow] nvarchar(250)
 )
 GO
 

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The cheque, cash and opening-balance screens, each opened by its caller as the program opens it.
+    [Collection("db")]
+    public class ChequeCashFormsTests
+    {
+        readonly CompanyDatabase db;
+        public ChequeCashFormsTests(CompanyDatabase db)
+        {
+            this.db = db;
+            // A company whose name has no "_" (the lists hide their buttons for a branch's copy) and a supervisor.
+            SplashForm.myDataBase = "Welvevik1";
+            HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            HomePage.CurrentUser_Data.SuperVisor = true;
+        }
+
+        static readonly string Unique = DateTime.Now.ToString("HHmmssfff");
+
+        // Runs act on the dialog of type T once the code under test has shown it.
+        static void On<T>(Action<T> act) where T : Form
+        {
+            EventHandler h = null;
+            h = (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                Application.Idle -= h;
+                // A failure closes the dialog, so the test fails instead of waiting.
+                try { act(f); } catch (Exception ex) { Console.Error.WriteLine(ex); f.Close(); }
+            };
+            Application.Idle += h;
+        }
+
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
+        static void Click(Form f, string button) => Get<Button>(f, button).PerformClick();
+        static void ClickTool(Form f, string button) => Get<ToolStripButton>(f, button).PerformClick();
+
+        // A manual voucher's received cheque: the cheque list's New opens CheckInForm, which refuses a cheque without
+        // a number, then takes it and writes it into the list; the list's confirm hands it to the voucher, whose save
+        // stores it (CheckDA), and the list of the stored voucher shows it.
+        [Fact]
+        public void ReceivedChequeOfManualVoucher()
+        {
+            new BanksDA().Insert(new BanksDATA { BankName = "سپه" });
+            SarfaslDATA owner = new SarfaslDA().GetSarfaslByCode("1010001");
+            var ds = new DataSet();
+            DataTable t = ds.Tables.Add("Sarfasl");
+            t.Columns.Add("SarfaslId", typeof(int)); t.Columns.Add("SarfaslName", typeof(string));
+            t.Columns.Add("SarfaslCode", typeof(string)); t.Columns.Add("BedBes", typeof(decimal));
+            t.Rows.Add(owner.SarfaslId, owner.SarfaslName, "1010001", 900000m);
+            var sanad = new SanadDATA { SanadDate = new DateTime(2024, 3, 25) };
+            var checks = new List<CheckDATA>();
+            var list = new CheckList(sanad, true, ds, checks, true);
+            string number = "CH" + Unique;
+            bool refused = false;
+            On<CheckInForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_AccountNumber").Text = "4455";
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 750000m;
+                Click(f, "uiButton2");
+                refused = f.Visible && CheckList.dv.RowCount == 0;
+                Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                Click(f, "uiButton2");
+            });
+            list.Shown += delegate
+            {
+                ClickTool(list, "New_toolStripButton");
+                Click(list, "uiButton1");
+            };
+            Assert.Equal(DialogResult.OK, list.ShowDialog());
+            Assert.True(refused);
+            CheckDATA c = checks.Single();
+            Assert.Equal((number, 750000m, owner.SarfaslId, "1403/01/06"), (c.CheckNumber, c.Price, c.SarfaslSourceId, new CommonDA().MiladiToShamsi(c.SarresidDate)));
+
+            int id = new CheckDA().InsertCheck(c);
+            CheckDATA stored = new CheckDA().GetById(id);
+            Assert.Equal((number, "4455", 750000m), (stored.CheckNumber, stored.AccountNumber, stored.Price));
+            var shown = new CheckList(sanad, true, ds, new List<CheckDATA> { stored }, false);
+            Assert.Equal(owner.SarfaslName, Get<DataGridView>(shown, "dataGridView1").Rows[0].Cells["SarfaslName"].Value);
+        }
+    }
+}
