@@ -90,5 +90,48 @@ namespace Telbelor.Tests
             var shown = new CheckList(sanad, true, ds, new List<CheckDATA> { stored }, false);
             Assert.Equal(owner.SarfaslName, Get<DataGridView>(shown, "dataGridView1").Rows[0].Cells["SarfaslName"].Value);
         }
+
+        // A stored received cheque in the cheque correction list: CheckCommentForm stores its description; CheckEditForm
+        // refuses an empty cheque number, then stores the new number and due date.
+        [Fact]
+        public void ReceivedChequeCorrectedAndDescribed()
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType) VALUES (@p0, 1, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
+            var da = new CheckDA();
+            int id = da.InsertCheck(new CheckDATA { CheckNumber = "E" + Unique, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
+                Price = 120000, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad,
+                SarfaslSourceId = new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
+            var list = new EditCheck_In_OutList();
+            bool refused = false;
+            On<CheckEditForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_CheckNumber").Text = "";
+                Click(f, "uiButton1");
+                refused = f.Visible;
+                Get<TextBox>(f, "textBox_CheckNumber").Text = "F" + Unique;
+                Get<Control>(f, "maskedEditBox_SarresidDate").Text = "1403/02/15";
+                Click(f, "uiButton1");
+            });
+            On<CheckCommentForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_Comment").Text = "ضمانت";
+                Click(f, "uiButton1");
+            });
+            list.Shown += delegate
+            {
+                Get<RadioButton>(list, "radioButton_CheckIn").Checked = true;
+                Get<TextBox>(list, "textBox_CheckNumber").Text = "E" + Unique;
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single().Cells["CheckNumber"];
+                Click(list, "button_Comment");
+                Click(list, "uiButton1");
+                list.Close();
+            };
+            list.ShowDialog();
+            Assert.True(refused);
+            CheckDATA c = da.GetById(id);
+            Assert.Equal(("F" + Unique, "1403/02/15", "ضمانت", 120000m), (c.CheckNumber, new CommonDA().MiladiToShamsi(c.SarresidDate), c.Comment, c.Price));
+        }
     }
 }
