@@ -133,5 +133,28 @@ namespace Telbelor.Tests
             CheckDATA c = da.GetById(id);
             Assert.Equal(("F" + Unique, "1403/02/15", "ضمانت", 120000m), (c.CheckNumber, new CommonDA().MiladiToShamsi(c.SarresidDate), c.Comment, c.Price));
         }
+
+        // The due-date average of a receipt voucher's cheques (the cheque list's F9): 100 due on 1403/01/01 and 200 a
+        // month later average to 20 days after the first.
+        [Fact]
+        public void ChequesDueDateAverage()
+        {
+            var cd = new CommonDA();
+            var mali = new AutomaliFormDATA { SanadType = 4, SanadDate = cd.ShamsiToMiladi("1403/01/01") };
+            foreach (var (date, price) in new[] { ("1403/01/01", 100m), ("1403/01/31", 200m) })
+                mali.theCheck.Add(new CheckDATA { CheckNumber = date, Price = price, SodoorDate = mali.SanadDate, SarresidDate = cd.ShamsiToMiladi(date), BranchName = "", BranchNumber = "", AccountNumber = "", Comment = "" });
+            var list = new CheckList(mali, true);
+            string raas = null, sum = null;
+            On<RaaseCheckForm>(f =>
+            {
+                raas = Get<TextBox>(f, "textBox_RaasDate").Text;
+                sum = Convert.ToString(Get<Control>(f, "numericEditBox_SumPrice").Text);
+                f.Close();
+            });
+            list.Shown += delegate { ClickTool(list, "Print_toolStripButton"); list.Close(); };
+            list.ShowDialog();
+            Assert.Equal("1403/01/21", raas);
+            Assert.Contains("300", sum);
+        }
     }
 }
