@@ -156,5 +156,34 @@ namespace Telbelor.Tests
             Assert.Equal("1403/01/21", raas);
             Assert.Contains("300", sum);
         }
+
+        // A chequebook of our own account brought in through CheckNumbersList's New: CheckNumbersForm takes the
+        // account from the account list, the first leaf and three leaves, and the list stores one number a leaf.
+        [Fact]
+        public void ChequebookOfOwnAccount()
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "صادرات" });
+            int account = 700000 + DateTime.Now.Millisecond * 100 + DateTime.Now.Second;
+            string number = "AC" + Unique;
+            db.Scalar("INSERT INTO BankAccounts (AccountId, BankId, AccountNumber, BranchName, BranchNumber, CustomerId, IsActive) VALUES (@p0, @p1, @p2, N'', N'', 0, 1)", account, bank, number);
+            var list = new CheckNumbersList();
+            On<CheckNumbersForm>(f =>
+            {
+                On<BankAccountList>(l =>
+                {
+                    var grid = Get<DataGridView>(l, "dataGridView1");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["AccountNumber"].Value == number).Cells["AccountNumber"];
+                    Click(l, "uiButton1");
+                });
+                Click(f, "button1");
+                Get<TextBox>(f, "textBox_CheckNumber").Text = "000120";
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Few").Value = 3;
+                Click(f, "uiButton1");
+            });
+            list.Shown += delegate { ClickTool(list, "New_toolStripButton"); list.Close(); };
+            list.ShowDialog();
+            var da = new CheckNumbersDA();
+            Assert.Equal(new[] { "000120", "000121", "000122" }, new[] { "000120", "000121", "000122", "000123" }.Where(n => da.GetByAccountIdAndCheckNumber(account, n) != null));
+        }
     }
 }
