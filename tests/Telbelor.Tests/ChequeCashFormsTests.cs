@@ -185,5 +185,37 @@ namespace Telbelor.Tests
             var da = new CheckNumbersDA();
             Assert.Equal(new[] { "000120", "000121", "000122" }, new[] { "000120", "000121", "000122", "000123" }.Where(n => da.GetByAccountIdAndCheckNumber(account, n) != null));
         }
+
+        // A received guarantee cheque brought in through TazminCheckList's menu: TazminCheckForm takes the customer
+        // from the customer list, no due date, and the list stores it.
+        [Fact]
+        public void ReceivedGuaranteeCheque()
+        {
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'امين', N'نوري', N'امين نوري', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "T" + Unique));
+            new BanksDA().Insert(new BanksDATA { BankName = "ملت" });
+            // The customer list's first opening only fills the customers' full names and closes.
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            var list = new TazminCheckList();
+            string number = "G" + Unique;
+            On<TazminCheckForm>(f =>
+            {
+                On<CustomersList>(l =>
+                {
+                    var grid = Get<DataGridView>(l, "dataGridView1");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"];
+                    Click(l, "uiButton1");
+                });
+                Click(f, "button_Customer");
+                Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 5000000m;
+                f.checkBox_SarresidDate.Checked = false;
+                Click(f, "uiButton1");
+            });
+            list.Shown += delegate { Get<ToolStripMenuItem>(list, "AmaniCheckIn").PerformClick(); list.Close(); };
+            list.ShowDialog();
+            var da = new TazminCheckDA();
+            TazminCheckDATA t = da.GetById(da.FindDTO(" WHERE dbo.CheckTazmini.CheckNumber = N'" + number + "'").Single().CheckTazminiId);
+            Assert.Equal((customer, 5000000m, true, 1), (t.CustomerId, t.Price, t.In_Out, t.SarresidDate.Year));
+        }
     }
 }
