@@ -91,17 +91,49 @@ namespace Telbelor.Tests
             Assert.Equal(owner.SarfaslName, Get<DataGridView>(shown, "dataGridView1").Rows[0].Cells["SarfaslName"].Value);
         }
 
+        // A received cheque stored on a voucher of its own, from the cash account.
+        int StoredReceivedCheque(string number)
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType) VALUES (@p0, 1, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
+            return new CheckDA().InsertCheck(new CheckDATA { CheckNumber = number, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
+                Price = 120000, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad,
+                SarfaslSourceId = new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
+        }
+
+        // The enquiry of a received cheque from the cheque collection form: EstelameCheckForm refuses an empty
+        // enquiry, then finds the cheque by its number with its state.
+        [Fact]
+        public void ReceivedChequeEnquiry()
+        {
+            string number = "Q" + Unique;
+            StoredReceivedCheque(number);
+            var vosool = new VosoolCheckForm(false);
+            bool refused = false;
+            object[] found = null;
+            On<EstelameCheckForm>(f =>
+            {
+                var grid = Get<DataGridView>(f, "dataGridView1");
+                Click(f, "uiButton1");
+                refused = Get<ErrorProvider>(f, "errorProvider1").GetError(Get<Control>(f, "textBox_CheckNumber")) != "" && grid.RowCount == 0;
+                Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                Click(f, "uiButton1");
+                found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CheckStatus"].Value).ToArray();
+                f.Close();
+            });
+            vosool.Shown += delegate { Click(vosool, "button_EstalemCheckIn"); vosool.Close(); };
+            vosool.ShowDialog();
+            Assert.True(refused);
+            Assert.Equal(new object[] { "وصول نشده" }, found);
+        }
+
         // A stored received cheque in the cheque correction list: CheckCommentForm stores its description; CheckEditForm
         // refuses an empty cheque number, then stores the new number and due date.
         [Fact]
         public void ReceivedChequeCorrectedAndDescribed()
         {
-            int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
-            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType) VALUES (@p0, 1, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
             var da = new CheckDA();
-            int id = da.InsertCheck(new CheckDATA { CheckNumber = "E" + Unique, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
-                Price = 120000, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad,
-                SarfaslSourceId = new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
+            int id = StoredReceivedCheque("E" + Unique);
             var list = new EditCheck_In_OutList();
             bool refused = false;
             On<CheckEditForm>(f =>
