@@ -249,5 +249,30 @@ namespace Telbelor.Tests
             TazminCheckDATA t = da.GetById(da.FindDTO(" WHERE dbo.CheckTazmini.CheckNumber = N'" + number + "'").Single().CheckTazminiId);
             Assert.Equal((customer, 5000000m, true, 1), (t.CustomerId, t.Price, t.In_Out, t.SarresidDate.Year));
         }
+
+        // A paid cheque printed from the invoice's cheque form: PrintCheckForm opens with its due date and amount,
+        // refuses a zero amount, then shows the leaf in the print preview.
+        [Fact]
+        public void PaidChequePrinted()
+        {
+            var cheque = new InvoiceCheckInForm(0, new List<CheckDATA>(), 'K', new CommonDA().ShamsiToMiladi("1403/05/10"));
+            string date = null;
+            bool refused = false, previewed = false;
+            On<PrintCheckForm>(f =>
+            {
+                date = Get<Control>(f, "maskedEditBox_Date").Text;
+                var price = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price");
+                price.Value = 0m;
+                Click(f, "uiButton1");
+                refused = Get<ErrorProvider>(f, "errorProvider1").GetError(price) != "";
+                price.Value = 2500000m;
+                On<PrintPreviewDialog>(p => { previewed = true; p.Close(); });
+                Click(f, "uiButton1");
+                f.Close();
+            });
+            cheque.Shown += delegate { Click(cheque, "button_PrintCheck"); cheque.Close(); };
+            cheque.ShowDialog();
+            Assert.Equal(("1403/05/10", true, true), (date, refused, previewed));
+        }
     }
 }
