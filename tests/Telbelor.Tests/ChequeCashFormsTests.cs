@@ -95,7 +95,7 @@ namespace Telbelor.Tests
         int StoredReceivedCheque(string number)
         {
             int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
-            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType) VALUES (@p0, 1, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
             return new CheckDA().InsertCheck(new CheckDATA { CheckNumber = number, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
                 Price = 120000, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad,
                 SarfaslSourceId = new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
@@ -273,6 +273,48 @@ namespace Telbelor.Tests
             cheque.Shown += delegate { Click(cheque, "button_PrintCheck"); cheque.Close(); };
             cheque.ShowDialog();
             Assert.Equal(("1403/05/10", true, true), (date, refused, previewed));
+        }
+
+        // A received cheque brought over from last year through AvvaleDorehCheckList's New: AvvaleDoreCheckInOutForm
+        // takes the customer from the customer list and stores the cheque on the opening voucher of received cheques
+        // (voucher 1, a new company's first), which the list then shows.
+        [Fact]
+        public void LastYearReceivedCheque()
+        {
+            while (Convert.ToInt32(db.Scalar("SELECT count(*) FROM Sanad WHERE SanadId IN (1, 2)")) < 2)
+                db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1)", new DateTime(2024, 3, 20));
+            db.Scalar("UPDATE Sanad SET UserId = 1 WHERE SanadId IN (1, 2) AND UserId IS NULL");
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'رضا', N'كريمي', N'رضا كريمي', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "Y" + Unique));
+            new BanksDA().Insert(new BanksDATA { BankName = "ملي" });
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            string number = "Y" + Unique;
+            var list = new AvvaleDorehCheckList(false, 'F');
+            On<AvvaleDoreCheckInOutForm>(f =>
+            {
+                On<CustomersList>(l =>
+                {
+                    var grid = Get<DataGridView>(l, "dataGridView1");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"];
+                    Click(l, "uiButton1");
+                });
+                Click(f, "button_Customer");
+                Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                Get<TextBox>(f, "textBox_AccountNumber").Text = "3030";
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 800000m;
+                Click(f, "uiButton1");
+            });
+            object[] shown = null;
+            list.Shown += delegate
+            {
+                ClickTool(list, "New_toolStripButton");
+                shown = Get<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["CheckNumber"].Value == number).Select(r => r.Cells["Price"].Value).ToArray();
+                list.Close();
+            };
+            list.ShowDialog();
+            var da = new CheckDA();
+            CheckDATA c = da.FindDTOAll(" Where DaryaftSanadId='1'").Select(da.GetById).Single(x => x.CheckNumber == number);
+            Assert.Equal((customer, 800000m), (c.CustomerSourceId, c.Price));
+            Assert.Single(shown);
         }
     }
 }
