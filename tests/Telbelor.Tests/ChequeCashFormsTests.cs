@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
+using Telbelor.Model.DTO;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
 using Xunit;
@@ -315,6 +316,36 @@ namespace Telbelor.Tests
             CheckDATA c = da.FindDTOAll(" Where DaryaftSanadId='1'").Select(da.GetById).Single(x => x.CheckNumber == number);
             Assert.Equal((customer, 800000m), (c.CustomerSourceId, c.Price));
             Assert.Single(shown);
+        }
+
+        // Last year's received cheques gathered in EditAvvaledorehCheckList: New adds a row through
+        // EditAvvaleDorehCheckInOutForm, which the list shows.
+        [Fact]
+        public void LastYearChequesGathered()
+        {
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'سارا', N'احمدي', N'سارا احمدي', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "Z" + Unique));
+            new BanksDA().Insert(new BanksDATA { BankName = "سپه" });
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            var list = new EditAvvaledorehCheckList('F');
+            On<EditAvvaleDorehCheckInOutForm>(f =>
+            {
+                On<CustomersList>(l =>
+                {
+                    var grid = Get<DataGridView>(l, "dataGridView1");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"];
+                    Click(l, "uiButton1");
+                });
+                Click(f, "button_Customer");
+                Get<TextBox>(f, "textBox_CheckNumber").Text = "Z" + Unique;
+                Get<TextBox>(f, "textBox_AccountNumber").Text = "4040";
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 300000m;
+                Click(f, "uiButton1");
+            });
+            list.Shown += delegate { ClickTool(list, "New_toolStripButton"); list.Close(); };
+            list.ShowDialog();
+            EditAvvaledorehCheckDTO row = EditAvvaledorehCheckList.myList.Single();
+            Assert.Equal(("Z" + Unique, customer, 300000m), (row.CheckNumber, row.CustomerId, row.Price));
+            Assert.Equal("Z" + Unique, Get<DataGridView>(list, "dataGridView1").Rows[0].Cells["CheckNumber"].Value);
         }
     }
 }
