@@ -354,6 +354,41 @@ namespace Telbelor.Tests
             Assert.Equal("Z" + Unique, Get<DataGridView>(list, "dataGridView1").Rows[0].Cells["CheckNumber"].Value);
         }
 
+        // The seeded cash and bank accounts (Col 101, 102) given a group: SarfaslDA.FindSarfasl, which the cash box
+        // lists read them through, joins the accounts' group.
+        void CashAccountsGrouped()
+        {
+            if (Convert.ToInt32(db.Scalar("SELECT count(*) FROM Groups")) == 0)
+                db.Scalar("INSERT INTO Groups (GroupsName, Eccense_GroupId, GroupUpsideId) VALUES (N'دارايي', 0, 0)");
+            db.Scalar("UPDATE Sarfasl SET GroupsId = (SELECT MIN(GroupsId) FROM Groups) WHERE Col_Code IN ('101', '102') AND (GroupsId IS NULL OR GroupsId NOT IN (SELECT GroupsId FROM Groups))");
+        }
+
+        // The cash box's opening balance through BankSandoghAvvaleDorehList: BankSandoghMojodiForm takes the new
+        // balance, which the list stores on the account.
+        [Fact]
+        public void CashBoxOpeningBalance()
+        {
+            CashAccountsGrouped();
+            var list = new BankSandoghAvvaleDorehList(true);
+            string code = null;
+            On<BankSandoghMojodiForm>(f =>
+            {
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Mablagh").Value = 1500000m;
+                Click(f, "uiButton1");
+            });
+            list.Shown += delegate
+            {
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                DataGridViewRow cash = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["SarfaslCode"].Value).StartsWith("101"));
+                code = Convert.ToString(cash.Cells["SarfaslCode"].Value);
+                grid.CurrentCell = cash.Cells["SarfaslName"];
+                ClickTool(list, "New_toolStripButton");
+                list.Close();
+            };
+            list.ShowDialog();
+            Assert.Equal(1500000m, new SarfaslDA().GetSarfaslByCode(code).Mandeh);
+        }
+
         // A customer's opening balance through CustomersList: BedBesAvvaledorehForm takes a credit (بستانكار)
         // amount, which the list stores as the customer's negative FirstBedBes.
         [Fact]
@@ -378,6 +413,38 @@ namespace Telbelor.Tests
             };
             list.ShowDialog();
             Assert.Equal(-90000m, new CustomerDA().GetById(customer).FirstBedBes);
+        }
+
+        // A customer's standing from the receipt voucher form: CustomerSabeghehForm shows the balance of the
+        // customer's account in the confirmed vouchers.
+        [Fact]
+        public void CustomerStanding()
+        {
+            string tafzili = DateTime.Now.ToString("mmssfff");
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, FirstBedBes, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'علي', N'رستمي', N'علي رستمي', 1, 0, '103', '0001', @p1, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "S" + Unique, tafzili));
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, StatusId) VALUES (@p0, 1, 0, 0, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 4, 1)));
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 70000, 0, N'فروش')", sanad, tafzili);
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 0, 20000, N'دريافت')", sanad, tafzili);
+            CashAccountsGrouped();
+            var mali = new AutoMaliForm();
+            string name = null, mandeh = null;
+            On<CustomerSabeghehForm>(f =>
+            {
+                name = Get<TextBox>(f, "textBox_Name").Text;
+                mandeh = Get<TextBox>(f, "textBox_Mandeh").Text;
+                f.Close();
+            });
+            mali.Shown += delegate
+            {
+                // The user picks a receipt from the customer, and the customer.
+                Get<RadioButton>(mali, "radioButton_GetFromCustomer").Checked = true;
+                Get<ComboBox>(mali, "comboBox_FromSarfasl").SelectedValue = customer;
+                Click(mali, "button_Sabegheh");
+                mali.Close();
+            };
+            mali.ShowDialog();
+            Assert.Equal("علي رستمي", name);
+            Assert.Equal(string.Format("{0:N0}", 50000m) + " بدهكار", mandeh);
         }
     }
 }
