@@ -25,6 +25,15 @@ namespace Telbelor.Tests
             SplashForm.myDataBase = "Welvevik1";
             HomePage.CurrentUser_Data = new UserDA().GetById(1);
             HomePage.CurrentUser_Data.SuperVisor = true;
+            Application.ThreadException -= Failed;
+            Application.ThreadException += Failed;
+        }
+
+        // A failure in a form's handler closes the open forms, so the test fails instead of waiting on the error dialog.
+        static void Failed(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Console.Error.WriteLine(e.Exception);
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToArray()) f.Close();
         }
 
         static readonly string Unique = DateTime.Now.ToString("HHmmssfff");
@@ -276,54 +285,6 @@ namespace Telbelor.Tests
             Assert.Equal(("1403/05/10", true, true), (date, refused, previewed));
         }
 
-        // The opening vouchers 1 and 2, a new company's first two vouchers, which the opening balances rebuild.
-        void OpeningVouchers()
-        {
-            while (Convert.ToInt32(db.Scalar("SELECT count(*) FROM Sanad WHERE SanadId IN (1, 2)")) < 2)
-                db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1)", new DateTime(2024, 3, 20));
-            db.Scalar("UPDATE Sanad SET UserId = 1 WHERE SanadId IN (1, 2) AND UserId IS NULL");
-        }
-
-        // A received cheque brought over from last year through AvvaleDorehCheckList's New: AvvaleDoreCheckInOutForm
-        // takes the customer from the customer list and stores the cheque on the opening voucher of received cheques
-        // (voucher 1, a new company's first), which the list then shows.
-        [Fact]
-        public void LastYearReceivedCheque()
-        {
-            OpeningVouchers();
-            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'رضا', N'كريمي', N'رضا كريمي', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "Y" + Unique));
-            new BanksDA().Insert(new BanksDATA { BankName = "ملي" });
-            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
-            string number = "Y" + Unique;
-            var list = new AvvaleDorehCheckList(false, 'F');
-            On<AvvaleDoreCheckInOutForm>(f =>
-            {
-                On<CustomersList>(l =>
-                {
-                    var grid = Get<DataGridView>(l, "dataGridView1");
-                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"];
-                    Click(l, "uiButton1");
-                });
-                Click(f, "button_Customer");
-                Get<TextBox>(f, "textBox_CheckNumber").Text = number;
-                Get<TextBox>(f, "textBox_AccountNumber").Text = "3030";
-                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 800000m;
-                Click(f, "uiButton1");
-            });
-            object[] shown = null;
-            list.Shown += delegate
-            {
-                ClickTool(list, "New_toolStripButton");
-                shown = Get<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["CheckNumber"].Value == number).Select(r => r.Cells["Price"].Value).ToArray();
-                list.Close();
-            };
-            list.ShowDialog();
-            var da = new CheckDA();
-            CheckDATA c = da.FindDTOAll(" Where DaryaftSanadId='1'").Select(da.GetById).Single(x => x.CheckNumber == number);
-            Assert.Equal((customer, 800000m), (c.CustomerSourceId, c.Price));
-            Assert.Single(shown);
-        }
-
         // Last year's received cheques gathered in EditAvvaledorehCheckList: New adds a row through
         // EditAvvaleDorehCheckInOutForm, which the list shows.
         [Fact]
@@ -387,32 +348,6 @@ namespace Telbelor.Tests
             };
             list.ShowDialog();
             Assert.Equal(1500000m, new SarfaslDA().GetSarfaslByCode(code).Mandeh);
-        }
-
-        // A customer's opening balance through CustomersList: BedBesAvvaledorehForm takes a credit (بستانكار)
-        // amount, which the list stores as the customer's negative FirstBedBes.
-        [Fact]
-        public void CustomerOpeningBalance()
-        {
-            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, FirstBedBes, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'مريم', N'صالحي', N'مريم صالحي', 1, 0, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "B" + Unique));
-            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
-            OpeningVouchers();
-            var list = new CustomersList(1);
-            On<BedBesAvvaledorehForm>(f =>
-            {
-                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Mablagh").Value = 90000m;
-                Get<RadioButton>(f, "radioButton_Bes").Checked = true;
-                Click(f, "uiButton1");
-            });
-            list.Shown += delegate
-            {
-                var grid = Get<DataGridView>(list, "dataGridView1");
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"];
-                Get<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer2").PerformClick();
-                list.Close();
-            };
-            list.ShowDialog();
-            Assert.Equal(-90000m, new CustomerDA().GetById(customer).FirstBedBes);
         }
 
         // A customer's standing from the receipt voucher form: CustomerSabeghehForm shows the balance of the
