@@ -253,7 +253,8 @@ namespace Telbelor.Tests
             M<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer5").PerformClick();
             Func<int, int> number = id => (int)db.Scalar("SELECT SanadNumber1 FROM Sanad WHERE SanadId = @p0", id);
             Assert.Equal(number(sooner) + 1, number(later));
-            Assert.Equal(1, number(1));
+            // The opening voucher (dated before both) stays before them; other tests' vouchers may come earlier still.
+            Assert.True(number(1) < number(sooner));
         }
     
         // SanadDetailCommentsList's New (SanadDetailCommentForm): the stock comment of voucher lines saved.
