@@ -15,7 +15,7 @@ namespace Telbelor.Tests
 {
     // The cheque, cash and opening-balance screens, each opened by its caller as the program opens it.
     [Collection("db")]
-    public class ChequeCashFormsTests
+    public class ChequeCashFormsTests : IDisposable
     {
         readonly CompanyDatabase db;
         public ChequeCashFormsTests(CompanyDatabase db)
@@ -28,6 +28,9 @@ namespace Telbelor.Tests
             Application.ThreadException -= Failed;
             Application.ThreadException += Failed;
         }
+
+        // The handler is this class's alone: other classes' tests see their handlers' failures as they are.
+        public void Dispose() => Application.ThreadException -= Failed;
 
         // A failure in a form's handler closes the open forms, so the test fails instead of waiting on the error dialog.
         static void Failed(object sender, System.Threading.ThreadExceptionEventArgs e)
