@@ -225,6 +225,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColSefareshList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColSefareshList" + t1.Name, 100);
                     }
 
                     if ((t1.Name == "CustomerName") ||
@@ -437,6 +438,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColSefareshList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColSefareshList" + t1.Name, 100);
                     }
 
                     if ((t1.Name == "CustomerName") ||
