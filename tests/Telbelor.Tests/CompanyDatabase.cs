@@ -23,7 +23,7 @@ namespace Telbelor.Tests
 
         // Under Xvfb a message box (the code's error path) waits for a click: it is closed and its text written
         // to stderr, so the test fails on what the code returned instead of hanging.
-        static readonly System.Threading.Timer Closer = new System.Threading.Timer(_ =>
+        internal static readonly System.Threading.Timer Closer = new System.Threading.Timer(_ =>
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
             {

@@ -22,7 +22,7 @@ namespace Telbelor.Tests
             this.db = db;
             HomePage.CurrentUser_Data = new UserDA().GetById(1);
             SplashForm.myDataBase = "Welvevik1";
-            Closer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            CompanyDatabase.Closer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
             Answers.Clear();
             Messages.Clear();
             boxes.Tick += AnswerBoxes;
@@ -49,7 +49,6 @@ namespace Telbelor.Tests
         static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         static void AnswerMessage(params DialogResult[] rs) { foreach (var r in rs) Answers.Enqueue(r); }
         readonly Timer boxes = new Timer { Interval = 50 };
-        static System.Threading.Timer Closer => (System.Threading.Timer)typeof(CompanyDatabase).GetField("Closer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 
         void AnswerBoxes(object sender, EventArgs e)
         {
@@ -65,7 +64,7 @@ namespace Telbelor.Tests
         public void Dispose()
         {
             boxes.Dispose();
-            Closer.Change(1000, 1000);
+            CompanyDatabase.Closer.Change(1000, 1000);
         }
 
         static object Field(object o, string name)

@@ -19,7 +19,6 @@ namespace Telbelor.Tests
         static string before, beforeName;
         public NewCompany() : base(Keep("Welvevik" + DateTime.Now.ToString("HHmmssfff"))) { SplashForm.myDataBase = Name; }
         static string Keep(string name) { before = SplashForm.ConStr; beforeName = SplashForm.myDataBase; return name; }
-        internal static System.Threading.Timer Closer => (System.Threading.Timer)typeof(CompanyDatabase).GetField("Closer", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         void IDisposable.Dispose() { Dispose(); SplashForm.ConStr = before; SplashForm.myDataBase = beforeName; Closer.Change(1000, 1000); }
     }
 
