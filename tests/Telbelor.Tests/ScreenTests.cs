@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.WinUI.Forms;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // What the screen tests share: user 1 signed in (as HomePage is opened for it after the lock's refusal), a
+    // company named as the program names it (a name with "_" hides the lists' New and Edit), message boxes answered
+    // on the thread that shows them, the dialogs a screen opens answered as a user answers them, and the rows of a
+    // print preview (the Crystal stand-in's viewer shows the report's bound tables).
+    [Collection("db")]
+    public abstract class ScreenTests : IDisposable
+    {
+        protected readonly CompanyDatabase db;
+        readonly Timer boxes = new Timer { Interval = 50 };
+
+        protected ScreenTests(CompanyDatabase db)
+        {
+            this.db = db;
+            HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            SplashForm.myDataBase = "Welvevik1";
+            CompanyDatabase.Closer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            Messages.Clear();
+            Answers.Clear();
+            boxes.Tick += AnswerBoxes;
+            boxes.Start();
+        }
+
+        public void Dispose()
+        {
+            boxes.Dispose();
+            CompanyDatabase.Closer.Change(1000, 1000);
+        }
+
+        // The texts of the message boxes shown; the answers given to the next ones, in turn (else Cancel).
+        protected static readonly List<string> Messages = new List<string>();
+        static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        protected static void AnswerMessage(params DialogResult[] rs) { foreach (var r in rs) Answers.Enqueue(r); }
+
+        void AnswerBoxes(object sender, EventArgs e)
+        {
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.Visible && x.DialogResult == DialogResult.None).ToArray())
+            {
+                string text = (string)Field(f, "msgbox_text");
+                Messages.Add(text);
+                if (Answers.Count == 0) Console.Error.WriteLine("MessageBox: " + text);
+                f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.Cancel;
+            }
+        }
+
+        // Answers the next form of type T that is shown (a timer on this thread ticks in ShowDialog's loop); a form
+        // still open after `act` is closed.
+        protected static void Answer<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                t.Dispose();
+                act(f);
+                if (!f.IsDisposed && f.Visible && f.Modal) f.Close();
+            };
+            t.Start();
+        }
+
+        // The tables of the report that `open` shows in a preview (any form holding a report viewer), read when it is
+        // shown; the preview is then closed. Empty when none was shown.
+        protected static List<DataTable> Previewed(Action open)
+        {
+            var tables = new List<DataTable>();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !before.Contains(x) && x.Visible).ToArray())
+                {
+                    var viewer = f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                        .Select(x => x.GetValue(f)).OfType<CrystalReportViewer>().FirstOrDefault();
+                    if (viewer == null) continue;
+                    t.Stop();
+                    if (viewer.ReportSource is ReportDocument r) tables.AddRange(r.Tables());
+                    f.Close();
+                }
+            };
+            t.Start();
+            open();
+            var until = DateTime.Now.AddSeconds(3);
+            while (t.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            t.Dispose();
+            return tables;
+        }
+
+        protected static object Field(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+        protected static T Get<T>(object o, string name) => (T)Field(o, name);
+        // A handler called as a click calls it (sender: the control it is wired to, if any).
+        protected static object Call(object o, string name, params object[] args)
+        {
+            try { return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+        protected static void Click(object o, string name) => Call(o, name + "_Click", Field(o, name), EventArgs.Empty);
+        protected static string Error(Form f, string control) => Get<ErrorProvider>(f, "errorProvider1").GetError(Get<Control>(f, control));
+        // The values of a grid's column, as shown.
+        protected static string[] Shown(DataGridView dv, string column) => dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        protected static string Unique(string s) => s + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
+    }
+}
