@@ -12,32 +12,43 @@ using CrystalDecisions.Shared;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    /// <summary>Named items, made on first use by name or position.</summary>
+    /// <summary>Named items, made on first use by name or position (and given to `made`).</summary>
     public class NamedList<T> : IEnumerable where T : new()
     {
         readonly List<T> items = new List<T>();
         readonly Func<T, string> name;
         readonly Action<T, string> setName;
-        internal NamedList(Func<T, string> name, Action<T, string> setName) { this.name = name; this.setName = setName; }
+        readonly Action<T> made;
+        internal NamedList(Func<T, string> name, Action<T, string> setName, Action<T> made = null) { this.name = name; this.setName = setName; this.made = made; }
         public int Count => items.Count;
-        public T this[int i] { get { while (items.Count <= i) items.Add(new T()); return items[i]; } }
+        public T this[int i] { get { while (items.Count <= i) items.Add(Make()); return items[i]; } }
         public T this[string n]
         {
             get
             {
                 var t = items.FirstOrDefault(x => name(x) == n);
-                if (t == null) { t = new T(); setName(t, n); items.Add(t); }
+                if (t == null) { t = Make(); setName(t, n); items.Add(t); }
                 return t;
             }
         }
+        T Make() { var t = new T(); made?.Invoke(t); return t; }
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
     public class ReportObjects : IEnumerable
     {
         readonly Dictionary<string, ReportObject> items = new Dictionary<string, ReportObject>();
+        /// <summary>The report's object of that name, when its layout holds one.</summary>
+        internal Func<string, ReportObject> Layout;
         public int Count => items.Count;
-        public ReportObject this[string name] { get { items.TryGetValue(name, out var o); return o; } }
+        public ReportObject this[string name]
+        {
+            get
+            {
+                if (!items.TryGetValue(name, out var o) && (o = Layout?.Invoke(name)) != null) items[name] = o;
+                return o;
+            }
+        }
         public void Add(ReportObject o) { items[o.Name] = o; }
         public IEnumerator GetEnumerator() => items.Values.GetEnumerator();
     }
@@ -118,7 +129,8 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class ReportDefinition
     {
-        public NamedList<Section> Sections { get; } = new NamedList<Section>(s => s.Name, (s, n) => s.Name = n);
+        internal ReportDefinition(ReportDocument report) { Sections = new NamedList<Section>(s => s.Name, (s, n) => s.Name = n, s => s.ReportObjects.Layout = report.LayoutObject); }
+        public NamedList<Section> Sections { get; }
         public ReportObjects ReportObjects
         {
             get
@@ -159,11 +171,46 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class ReportDocument : Component
     {
-        public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
+        public ReportDocument() { ReportDefinition = new ReportDefinition(this); }
+        public ReportDefinition ReportDefinition { get; }
         public DataDefinition DataDefinition { get; } = new DataDefinition();
         public PrintOptions PrintOptions { get; } = new PrintOptions();
         public ExportOptions ExportOptions { get; } = new ExportOptions();
-        public NamedList<ReportDocument> Subreports { get; } = new NamedList<ReportDocument>(r => r.FileName, (r, n) => r.FileName = n);
+        public NamedList<ReportDocument> Subreports => subreports ?? (subreports = new NamedList<ReportDocument>(r => r.FileName, (r, n) => r.FileName = n, r => r.layout = Layout));
+        NamedList<ReportDocument> subreports;
+
+        // The report's named objects (kind and name), as its layout (the .rpt embedded beside its typed class, a line an
+        // object: "TextObject Title1") holds them; a subreport's are looked up in its report's. Each is made on first use.
+        Dictionary<string, Type> layout;
+        readonly Dictionary<string, ReportObject> objects = new Dictionary<string, ReportObject>();
+        Dictionary<string, Type> Layout
+        {
+            get
+            {
+                if (layout != null) return layout;
+                layout = new Dictionary<string, Type>();
+                var asm = GetType().Assembly;
+                string res = asm.GetManifestResourceNames().FirstOrDefault(n => n.EndsWith("." + GetType().Name + ".rpt"));
+                if (res != null)
+                    using (var r = new StreamReader(asm.GetManifestResourceStream(res)))
+                        for (string line; (line = r.ReadLine()) != null;)
+                        {
+                            string[] kn = line.Split(new[] { ' ' }, 2);
+                            if (kn.Length == 2 && !line.StartsWith("#"))
+                                layout[kn[1]] = typeof(ReportObject).Assembly.GetType(typeof(ReportObject).Namespace + "." + kn[0], true);
+                        }
+                return layout;
+            }
+        }
+        internal ReportObject LayoutObject(string name)
+        {
+            if (!objects.TryGetValue(name, out var o) && Layout.TryGetValue(name, out Type kind))
+            {
+                objects[name] = o = (ReportObject)Activator.CreateInstance(kind);
+                o.Name = name;
+            }
+            return o;
+        }
         public string FileName { get; set; }
         /// <summary>The data source given last.</summary>
         public object DataSource { get; private set; }
