@@ -2690,7 +2690,7 @@ CREATE TABLE [dbo].[Product_Serial] (
   [AnbarId] int,
   [Description] nvarchar(max),
   [IsActive] bit DEFAULT 0,
-  [IsBlock] nvarchar(250),
+  [IsBlock] bit DEFAULT 0,
   [myTimeStamp] timestamp,
   [ProductId] int,
   [ProductSerial] nvarchar(250)

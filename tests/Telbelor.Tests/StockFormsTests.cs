@@ -173,8 +173,7 @@ namespace Telbelor.Tests
             Assert.Equal((-3m, 3m), ((decimal)db.Scalar(exist, p.ProductId, source), (decimal)db.Scalar(exist, p.ProductId, dest)));
         }
         // Product_SerialList (a purchase line's serials)'s New: the serial typed, active, confirmed is saved for the
-        // line's product and store. (The list's own query, ISNULL(bit, 0) = 1, is refused by the SQL Server stand-in,
-        // so it is read back through the DA.)
+        // line's product and store, and listed (not blocked) for the line to choose.
         [Fact]
         public void ProductSerial()
         {
@@ -188,6 +187,7 @@ namespace Telbelor.Tests
                     Click(f, "uiButton1");
                 });
                 Tool(list, "New_toolStripButton");
+                Assert.Contains(C<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ProductSerial"].Value == "SN-" + p.ProductCode);
             });
             var s = new Product_SerialDA().FindAllSerialOfProductId(anbar, p.ProductId, "").Single();
             Assert.Equal(("SN-" + p.ProductCode, true), (s.ProductSerial, s.IsActive));
