@@ -6910,9 +6910,6 @@ INSERT INTO dbo.Users (UserName, UserPassword, SuperVisor, IsActive) VALUES (N'�
 GO
 INSERT INTO dbo.Status (StatusName) VALUES (N'عادي')
 GO
--- The opening voucher (SanadId 1, permanent): an invoice's voucher may not be dated before it (InvoiceDA.Insert, SanadDA).
-INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, UserId, StatusId, SanadType, SanadTime, VasetehId, AtfNumber) VALUES (1, 0, '2000-01-01', N'سند افتتاحيه', 1, 1, 1, 0, N'00:00', 0, 1)
-GO
 -- Settings read at start (SoftwareSettingDA); a missing name is added by the program with its default.
 INSERT INTO dbo.Setup1 (Name, BooleanValue) VALUES (N'UseUser', 0)
 INSERT INTO dbo.Setup1 (Name, StringValue) VALUES (N'MyName', N'شركت 1')

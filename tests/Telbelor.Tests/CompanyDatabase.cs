@@ -32,7 +32,34 @@ namespace Telbelor.Tests
             }
         });
 
-        public CompanyDatabase() : this("Welvevik_" + DateTime.Now.ToString("HHmmssfff")) { }
+        public CompanyDatabase() : this("Welvevik_" + DateTime.Now.ToString("HHmmssfff")) { EndOpeningPeriod(); }
+
+        // A new company starts in the opening period (no voucher yet): it is ended as the program ends it, through
+        // EndAvvaleDorehForm's confirm (its question and its notice answered), which makes the opening vouchers 1 and 2
+        // that the tests' vouchers come after (dated 1378/10/11, 2000-01-01).
+        void EndOpeningPeriod()
+        {
+            HomePage.CurrentUser_Data = new Telbelor.DA.UserDA().GetById(1);
+            Closer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None).ToArray())
+                    f.DialogResult = DialogResult.OK;
+            };
+            using (var end = new EndAvvaleDorehForm())
+            {
+                end.Shown += delegate
+                {
+                    ((Control)end.GetType().GetField("maskedEditBox_Date", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(end)).Text = "1378/10/11";
+                    end.GetType().GetMethod("uiButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(end, new object[] { end, EventArgs.Empty });
+                };
+                answer.Start();
+                end.ShowDialog();
+            }
+            answer.Dispose();
+            Closer.Change(1000, 1000);
+        }
 
         protected CompanyDatabase(string name)
         {
