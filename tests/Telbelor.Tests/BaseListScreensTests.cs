@@ -74,5 +74,121 @@ namespace Telbelor.Tests
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM MalekGroup WHERE MalekGroupName = @p0", renamed));
             }
         }
+            // RestInvoiceCommentList: a comment added (save and close), edited, found; its delete refused while a button
+        // of the comments menu holds it, then deleted.
+        [Fact]
+        public void RestInvoiceCommentAddedEditedFoundDeleted()
+        {
+            // The form stores the comment with Arabic ي and ك, as the program's names are.
+            string text = Unique("بدون پياز"), edited = Unique("با سس");
+            using (var list = Open(new RestInvoiceCommentList()))
+            {
+                Answer<RestInvoiceCommentForm>(f => { Get<TextBox>(f, "textBox1").Text = text; Click(f, "uiButton2"); });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "RestInvoiceComment", text));
+
+                Answer<RestInvoiceCommentForm>(f => { Get<TextBox>(f, "textBox1").Text = edited; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, edited);
+                Assert.Equal(new[] { edited }, Shown(Grid(list), "RestInvoiceComment"));
+
+                int id = (int)db.Scalar("SELECT RestInvoiceCommentId FROM RestInvoiceComment WHERE RestInvoiceComment = @p0", edited);
+                db.Scalar("INSERT INTO RestInvoiceCommentMenuItem (ButtonNo, CommentMinName, IsActive, RestInvoiceCommentId, RestInvoiceCommentMenuId) VALUES (1, N'', 1, @p0, 0)", id);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("منوي"));
+                Assert.Single(Shown(Grid(list), "RestInvoiceComment"));
+
+                db.Scalar("DELETE FROM RestInvoiceCommentMenuItem WHERE RestInvoiceCommentId = @p0", id);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "RestInvoiceComment"));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM RestInvoiceComment WHERE RestInvoiceCommentId = @p0", id));
+            }
+        }
+
+        // BranchesList: a branch of a buying customer added, renamed, found; its delete refused once an invoice was
+        // sent to it, then deleted.
+        [Fact]
+        public void BranchAddedEditedFoundDeleted()
+        {
+            int customer = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7301", FirstName = "شعبه", LastName = "كرج", FullName = "شعبه كرج", ContactDate = DateTime.Today, IsActive = true, Kharid = true }));
+            string serial = Unique("S").Replace(" ", ""), name = Unique("شعبه"), renamed = Unique("شعبه غرب");
+            using (var list = Open(new BranchesList()))
+            {
+                Answer<BranchesForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_BranchSerial").Text = serial;
+                    Get<TextBox>(f, "textBox_BranchName").Text = name;
+                    Get<ComboBox>(f, "comboBox_Customer").SelectedValue = customer;
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "BranchSerial", serial));
+
+                Answer<BranchesForm>(f => { Get<TextBox>(f, "textBox_BranchName").Text = renamed; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, serial);
+                Assert.Equal(new[] { renamed }, Shown(Grid(list), "BranchName"));
+                Assert.Equal(new[] { serial }, Shown(Grid(list), "BranchSerial"));
+                Assert.Equal(customer, new BranchesDA().GetByBranchSerial(serial).CustomerId);
+
+                db.Scalar("INSERT INTO BranchInvoice (BranchSerial, InvoiceId) VALUES (@p0, 0)", serial);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("صدور فاکتور"));
+                Assert.Single(Shown(Grid(list), "BranchSerial"));
+
+                db.Scalar("DELETE FROM BranchInvoice WHERE BranchSerial = @p0", serial);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "BranchSerial"));
+                Assert.Null(new BranchesDA().GetByBranchSerial(serial));
+            }
+        }
+
+        // AdjustmentList: an addition on a ledger account with no subsidiary accounts added, edited, found; its delete
+        // refused once an invoice used it, then deleted.
+        [Fact]
+        public void AdjustmentAddedEditedFoundDeleted()
+        {
+            // Factors 1 to 8 are the program's own (discounts, service...), which the list never deletes; a new company
+            // database here holds none of them, so they are stood in for first.
+            while ((int)db.Scalar("SELECT ISNULL(MAX(AdjustmentId), 0) FROM Adjustment") < 8)
+                db.Scalar("INSERT INTO Adjustment (AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, SarfaslId, IsPercent, BaseValue) VALUES (N'رزرو', N'رزرو', 1, 0, 0, 0)");
+            int sarfasl = (int)db.Scalar("SELECT TOP 1 s.SarfaslId FROM Sarfasl s WHERE s.GroupsId > 0 AND s.Moien_Code = '' AND s.Tafzili_Code = '' AND NOT EXISTS (SELECT 1 FROM Sarfasl m WHERE m.Col_Code = s.Col_Code AND m.Moien_Code <> '') ORDER BY s.SarfaslId");
+            string name = Unique("حمل"), renamed = Unique("بسته بندي");
+            using (var list = Open(new AdjustmentList()))
+            {
+                Answer<AdjustmentForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox1").Text = name;
+                    Get<ComboBox>(f, "comboBox1").SelectedValue = sarfasl;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_IsPercent").Value = 0.05m;
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "AdjustmentName", name));
+
+                Answer<AdjustmentForm>(f => { Get<TextBox>(f, "textBox1").Text = renamed; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, renamed);
+                Assert.Equal(new[] { renamed }, Shown(Grid(list), "AdjustmentName"));
+                int id = (int)db.Scalar("SELECT AdjustmentId FROM Adjustment WHERE AdjustmentName = @p0", renamed);
+                var a = new AdjustmentDA().GetById(id);
+                Assert.Equal(sarfasl, a.SarfaslId);
+                Assert.Equal(0.05m, a.BaseValue);
+
+                db.Scalar("INSERT INTO InvoiceAdjustment (AdjustmentId, InvoiceId) VALUES (@p0, 0)", id);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Single(Shown(Grid(list), "AdjustmentName"));
+
+                db.Scalar("DELETE FROM InvoiceAdjustment WHERE AdjustmentId = @p0", id);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "AdjustmentName"));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Adjustment WHERE AdjustmentId = @p0", id));
+            }
+        }
     }
 }
