@@ -730,7 +730,7 @@ CREATE TABLE [dbo].[ClientCash] (
   [CashDbCompanyName] nvarchar(250),
   [CashDbPassword] nvarchar(250),
   [CashDbUserName] nvarchar(250),
-  [CashId] int,
+  [CashId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CashName] nvarchar(250),
   [CashPCIp] nvarchar(250),
   [CashPcName] nvarchar(250),

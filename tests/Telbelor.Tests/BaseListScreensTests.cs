@@ -190,5 +190,68 @@ namespace Telbelor.Tests
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Adjustment WHERE AdjustmentId = @p0", id));
             }
         }
+            // ClientCashList: a till (its computer's address and company database) added, renamed, found and deleted;
+        // a till with neither a computer name nor an address is refused.
+        [Fact]
+        public void ClientCashAddedEditedFoundDeleted()
+        {
+            string name = Unique("صندوق"), renamed = Unique("صندوق دو"), pc = Unique("pc").Replace(" ", "");
+            using (var list = Open(new ClientCashList()))
+            {
+                Answer<ClientCashForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_CashName").Text = name;
+                    Click(f, "uiButton2");
+                    Assert.NotEqual("", Error(f, "textBox_CashPcName"));
+                    Get<TextBox>(f, "textBox_CashPcName").Text = pc;
+                    Get<TextBox>(f, "textBox_CashPCIp").Text = "10.1." + pc.Substring(2);
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "CashName", name));
+
+                Answer<ClientCashForm>(f => { Get<TextBox>(f, "textBox_CashName").Text = renamed; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, renamed);
+                Assert.Equal(new[] { pc }, Shown(Grid(list), "CashPcName"));
+                Assert.Equal("Welvevik1", (string)db.Scalar("SELECT CashDbCompanyName FROM ClientCash WHERE CashPcName = @p0", pc));
+
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "CashPcName"));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM ClientCash WHERE CashPcName = @p0", pc));
+            }
+        }
+
+        // PublicRestPrinterList: a shared printer added, given a kitchen through its edit form (shown under it),
+        // found and deleted.
+        [Fact]
+        public void PublicRestPrinterAddedGivenAKitchenFoundDeleted()
+        {
+            string kitchen = Unique("آشپزخانه"), name = Unique("چاپگر سالن");
+            new KitchenDA().Insert(new Telbelor.Model.Data.KitchenDATA { KitchenName = kitchen, FewPrint = 1 });
+            using (var list = Open(new PublicRestPrinterList()))
+            {
+                Answer<PublicRestPrinterForm>(f => { Get<TextBox>(f, "textBox_PublicRestPrinterName").Text = name; Ok(f); });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "PublicRestPrinterName", name));
+
+                Answer<PublicRestPrinterForm>(f =>
+                {
+                    Answer<PublicRestPrinterKitchenForm>(k => { Get<ComboBox>(k, "comboBox_Kitchen").Text = kitchen; Get<ComboBox>(k, "comboBox_Kitchen").SelectedIndex = Get<ComboBox>(k, "comboBox_Kitchen").FindStringExact(kitchen); Ok(k); });
+                    Click(f, "button_NewKitchen");
+                    Ok(f);
+                });
+                Click(list, "Edit_toolStripButton");
+                Search(list, name);
+                Assert.Equal(new[] { name }, Shown(Grid(list), "PublicRestPrinterName"));
+                Assert.Equal(new[] { kitchen }, Shown(Get<DataGridView>(list, "dataGridView2"), "KitchenName"));
+
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "PublicRestPrinterName"));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM PublicRestPrinter WHERE PublicRestPrinterName = @p0", name));
+            }
+        }
     }
 }
