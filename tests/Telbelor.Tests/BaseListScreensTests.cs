@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
+using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
 using Xunit;
@@ -41,6 +42,17 @@ namespace Telbelor.Tests
         {
             Get<TextBox>(list, "textBox_Contain").Text = name.Split(' ').Last();
             Click(list, "button_Biyab");
+        }
+
+        // The list's search finds just the row whose column holds value; its Delete, confirmed (and the boxes after
+        // it answered so), takes it off the grid.
+        static void FoundAndDeleted(Form list, string column, string value, params DialogResult[] answers)
+        {
+            Search(list, value);
+            Assert.Equal(new[] { value }, Shown(Grid(list), column));
+            AnswerMessage(new[] { DialogResult.OK }.Concat(answers).ToArray());
+            Click(list, "Delete_toolStripButton");
+            Assert.Empty(Shown(Grid(list), column));
         }
 
         static void Ok(Form f) => Get<Button>(f, "uiButton1").PerformClick();
@@ -252,6 +264,48 @@ namespace Telbelor.Tests
                 Assert.Empty(Shown(Grid(list), "PublicRestPrinterName"));
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM PublicRestPrinter WHERE PublicRestPrinterName = @p0", name));
             }
+        }
+            // KitchenList: a kitchen products are made in is refused, then, as its second question offers, deleted with
+        // its products left without a kitchen.
+        [Fact]
+        public void KitchenOfProductsFoundAndDeleted()
+        {
+            string name = Unique("آشپزخانه سرد");
+            int kitchen = new KitchenDA().Insert(new Telbelor.Model.Data.KitchenDATA { KitchenName = name, FewPrint = 1 });
+            int anbar = new AnbarDA().Insert(new Telbelor.Model.Data.AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "" });
+            string code = new Random().Next(1000000, 9999999).ToString();
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("سالاد"), IsActive = true, AnbarId = anbar, UOMId = 1, KitchenId = kitchen, theProductSubGroup = new Telbelor.Model.Data.ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Telbelor.Model.Data.Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            db.Scalar("UPDATE Product SET KitchenId = @p0 WHERE ProductCode = @p1", kitchen, code);
+            using (var list = Open(new KitchenList()))
+                FoundAndDeleted(list, "KitchenName", name, DialogResult.OK, DialogResult.Yes);
+            Assert.Contains(Messages, m => m.Contains("استفاده از این آشپزخانه"));
+            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Kitchen WHERE KitchenId = @p0", kitchen));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductCode = @p0", code)));
+        }
+
+        // RemotePrinterList, RestInvoiceLocationList, MessagesList and DashboardRemoteDevicesList: a row of each
+        // found by its search (the tablets' list has none) and deleted.
+        [Fact]
+        public void RestaurantAndMessagingRowsFoundAndDeleted()
+        {
+            string printer = Unique("چاپگر بار"), hall = Unique("سالن پايين"), message = Unique("تخفيف ويژه"), device = Unique("tablet").Replace(" ", "");
+            new RemotePrinterDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.RemotePrinterDATA { RemotePrinterName = printer, PrinterName = "PDF", FewPrint = 1 }));
+            new RestInvoiceLocationDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.RestInvoiceLocationDATA { LocationName = hall, FewButton = 4 }));
+            new MessageDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.MessageDATA { MessageText = message }));
+            new DashboardRemoteDevicesDA().InsertWithoutDate(MyClientDATests.Row(new Telbelor.Model.Data.DashboardRemoteDevicesDATA { AndroidDeviceId = device, IsActive = true }));
+            using (var list = Open(new RemotePrinterList())) FoundAndDeleted(list, "RemotePrinterName", printer);
+            using (var list = Open(new RestInvoiceLocationList())) FoundAndDeleted(list, "LocationName", hall);
+            using (var list = Open(new MessagesList())) FoundAndDeleted(list, "MessageText", message);
+            using (var list = Open(new DashboardRemoteDevicesList()))
+            {
+                Assert.True(Select(list, "AndroidDeviceId", device));
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(device, Shown(Grid(list), "AndroidDeviceId"));
+            }
+            Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM RemotePrinter WHERE RemotePrinterName = @p0) + (SELECT count(*) FROM RestInvoiceLocation WHERE LocationName = @p1)" +
+                " + (SELECT count(*) FROM Messages WHERE MessageText = @p2) + (SELECT count(*) FROM DashboardRemoteDevices WHERE AndroidDeviceId = @p3)", printer, hall, message, device));
         }
     }
 }
