@@ -307,5 +307,32 @@ namespace Telbelor.Tests
             Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM RemotePrinter WHERE RemotePrinterName = @p0) + (SELECT count(*) FROM RestInvoiceLocation WHERE LocationName = @p1)" +
                 " + (SELECT count(*) FROM Messages WHERE MessageText = @p2) + (SELECT count(*) FROM DashboardRemoteDevices WHERE AndroidDeviceId = @p3)", printer, hall, message, device));
         }
+            // ExpenseCenterList: a centre renamed and found; its delete refused while a voucher line is charged to it, then
+        // deleted.
+        [Fact]
+        public void ExpenseCenterEditedFoundDeleted()
+        {
+            string name = Unique("مركز"), renamed = Unique("مركز توليد");
+            new ExpenseCenterDA().Insert(new ExpenseCenterDATA { ExpenseCenterName = name, LastDate = DateTime.Now });
+            int id = (int)db.Scalar("SELECT ExpenseCenterId FROM ExpenseCenter WHERE ExpenseCenterName = @p0", name);
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId, End_Save) " +
+                "VALUES (N'9801', 9801, 0, 1, 1, @p0, N'10:00', 0, 0, N'', 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, ExpenseCenterId, CommentLine, TypeLine) " +
+                "SELECT TOP 1 @p0, Col_Code, Moien_Code, Tafzili_Code, 125000, 0, @p1, N'', N'' FROM Sarfasl ORDER BY SarfaslId", sanad, id);
+            using (var list = Open(new ExpenseCenterList()))
+            {
+                Assert.True(Select(list, "ExpenseCenterId", id));
+                Answer<ExpenseCenterForm>(f => { Get<TextBox>(f, "textBox_ExpenseCenterName").Text = renamed; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, renamed);
+                Assert.Equal(new[] { renamed }, Shown(Grid(list), "ExpenseCenterName"));
+
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("اسناد"));
+                db.Scalar("DELETE FROM SanadDetail WHERE SanadId = @p0", sanad);
+                FoundAndDeleted(list, "ExpenseCenterName", renamed);
+            }
+        }
     }
 }
