@@ -55,6 +55,16 @@ namespace Telbelor.Tests
             Assert.Empty(Shown(Grid(list), column));
         }
 
+        // A voucher of one line posted to an account (and charged to an expense centre, if any).
+        int Voucher(string col, string moien, string tafzili, int expenseCenter)
+        {
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId, End_Save) " +
+                "VALUES (N'9801', 9801, 0, 1, 1, @p0, N'10:00', 0, 0, N'', 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, ExpenseCenterId, CommentLine, TypeLine) VALUES (@p0, @p1, @p2, @p3, 1000, 0, @p4, N'', N'')",
+                sanad, col, moien, tafzili, expenseCenter);
+            return sanad;
+        }
+
         static void Ok(Form f) => Get<Button>(f, "uiButton1").PerformClick();
 
         // MalekGroupList: a group of owners added, renamed, found and deleted; an empty name is refused.
@@ -315,10 +325,7 @@ namespace Telbelor.Tests
             string name = Unique("مركز"), renamed = Unique("مركز توليد");
             new ExpenseCenterDA().Insert(new ExpenseCenterDATA { ExpenseCenterName = name, LastDate = DateTime.Now });
             int id = (int)db.Scalar("SELECT ExpenseCenterId FROM ExpenseCenter WHERE ExpenseCenterName = @p0", name);
-            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId, End_Save) " +
-                "VALUES (N'9801', 9801, 0, 1, 1, @p0, N'10:00', 0, 0, N'', 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
-            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, ExpenseCenterId, CommentLine, TypeLine) " +
-                "SELECT TOP 1 @p0, Col_Code, Moien_Code, Tafzili_Code, 125000, 0, @p1, N'', N'' FROM Sarfasl ORDER BY SarfaslId", sanad, id);
+            int sanad = Voucher("101", "", "", id);
             using (var list = Open(new ExpenseCenterList()))
             {
                 Assert.True(Select(list, "ExpenseCenterId", id));
@@ -332,6 +339,31 @@ namespace Telbelor.Tests
                 Assert.Contains(Messages, m => m.Contains("اسناد"));
                 db.Scalar("DELETE FROM SanadDetail WHERE SanadId = @p0", sanad);
                 FoundAndDeleted(list, "ExpenseCenterName", renamed);
+            }
+        }
+            // BankAccountList: the company's account given another branch, found by its number; its delete refused while a
+        // voucher line is posted to its account, then deleted.
+        [Fact]
+        public void BankAccountEditedFoundDeleted()
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملي") });
+            string number = Unique("330").Replace(" ", "");
+            int id = new BankAccountsDA().Insert(MyClientDATests.Row(new BankAccountsDATA { BankId = bank, AccountNumber = number, BranchName = "مركزي", IsActive = true }));
+            var account = new BankAccountsDA().GetById(id);
+            using (var list = Open(new BankAccountList()))
+            {
+                Assert.True(Select(list, "AccountId", id));
+                Answer<BankAccountForm>(f => { Get<TextBox>(f, "textBox_BranchName").Text = "بازار"; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal("بازار", new BankAccountsDA().GetById(id).BranchName);
+
+                int sanad = Voucher(account.Col_Code, account.Moien_Code, account.Tafzili_Code, 0);
+                Search(list, number);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("نميتوانيد حذف"));
+                db.Scalar("DELETE FROM SanadDetail WHERE SanadId = @p0", sanad);
+                FoundAndDeleted(list, "AccountNumber", number);
             }
         }
     }
