@@ -366,5 +366,38 @@ namespace Telbelor.Tests
                 FoundAndDeleted(list, "AccountNumber", number);
             }
         }
+            // UserList (as the managers' menu opens it): the first user's delete refused; a user found and deleted.
+        // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level found.
+        [Fact]
+        public void UsersPhoneBookAndBrokerLevelsFound()
+        {
+            string user = Unique("انبردار"), person = Unique("نادري"), level = Unique("سطح");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = user, UserPassword = "1", IsActive = true }));
+            new PhoneBookDA().Insert(MyClientDATests.Row(new PhoneBookDATA { FirstName = "رضا", LastName = person, FullName = "رضا " + person, IsActive = true, ContactDate = DateTime.Today, BirthDate = DateTime.Today }));
+            int broker = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, Vaseteh, IsActive) VALUES (@p0, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "8" + DateTime.Now.ToString("mmssfff"), Unique("واسطه"));
+            new VasetehLevelDA().Insert(MyClientDATests.Row(new VasetehLevelDATA { VasetehId = broker, ParentVasetehLevelId = broker, LevelName = level }));
+
+            using (var list = Open(new UserList(true)))
+            {
+                Assert.True(Select(list, "UserId", 1));
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("این کاربر را نمی توانید حذف کنید"));
+                FoundAndDeleted(list, "UserName", user);
+            }
+            using (var list = Open(new PhoneBookList()))
+            {
+                Search(list, person);
+                Assert.True(Select(list, "FullName", "رضا " + person));
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain("رضا " + person, Shown(Grid(list), "FullName"));
+            }
+            using (var list = Open(new VasetehLevelList()))
+            {
+                Search(list, level);
+                Assert.Equal(new[] { level }, Shown(Grid(list), "LevelName"));
+            }
+            Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM Users WHERE UserName = @p0) + (SELECT count(*) FROM PhoneBook WHERE LastName = @p1)", user, person));
+        }
     }
 }
