@@ -399,5 +399,32 @@ namespace Telbelor.Tests
             }
             Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM Users WHERE UserName = @p0) + (SELECT count(*) FROM PhoneBook WHERE LastName = @p1)", user, person));
         }
+            // PaziraeeUnitList: a unit given more tables through its edit form, found by its code, and printed: the
+        // preview's table holds the unit with its owner.
+        [Fact]
+        public void PaziraeeUnitEditedFoundPrinted()
+        {
+            int owner = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7104", FirstName = "مهدي", LastName = "صالحي", FullName = "مهدي صالحي", ContactDate = DateTime.Today, IsActive = true }));
+            string code = Unique("U").Replace(" ", ""), name = Unique("رستوران");
+            int id = new PaziraeeUnitDA().Insert(MyClientDATests.Row(new PaziraeeUnitDATA { PaziraeeUnitCode = code, UnitName = name, MalekId = owner, ModirId = owner, TasisDate = DateTime.Today, BahrebardariDate = DateTime.Today, FewMizRest = 5 }));
+            using (var list = Open(new PaziraeeUnitList()))
+            {
+                Assert.True(Select(list, "PaziraeeUnitId", id));
+                Answer<PaziraeeUnitForm>(f => { Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_FewMizRest").Value = 9m; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal(9, new PaziraeeUnitDA().GetById(id).FewMizRest);
+                Search(list, code);
+                Assert.Equal(new[] { code }, Shown(Grid(list), "PaziraeeUnitCode"));
+                // The preview prints on this computer's default printer (chosen in its settings).
+                string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+                new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+                try
+                {
+                    var unit = Previewed(() => Click(list, "Print_toolStripButton")).Single(t => t.TableName == "PaziraeeUnitDT").Rows.Cast<System.Data.DataRow>().Single();
+                    Assert.Equal(new object[] { name, "مهدي صالحي", 9 }, new object[] { unit["UnitName"], unit["MalekName"], Convert.ToInt32(unit["FewMizRest"]) });
+                }
+                finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            }
+        }
     }
 }
