@@ -1,0 +1,430 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The base lists' own jobs, each list opened as HomePage opens it and driven through its own handlers as a click
+    // calls them: a row added through New's form (where no other test does), edited through Edit's form, found by
+    // the search box, and deleted after the confirmation.
+    [Collection("db")]
+    public class BaseListScreensTests : ScreenTests
+    {
+        public BaseListScreensTests(CompanyDatabase db) : base(db) { }
+
+        static L Open<L>(L list) where L : Form
+        {
+            list.Show();
+            Application.DoEvents();
+            return list;
+        }
+
+        static DataGridView Grid(Form list) => Get<DataGridView>(list, "dataGridView1");
+
+        // Makes the row whose column holds value the grid's current row (false when it is not shown).
+        static bool Select(Form list, string column, object value)
+        {
+            var g = Grid(list);
+            var row = g.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
+            if (row == null) return false;
+            g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            return true;
+        }
+
+        // The list's "contains" search on its current search column, for a unique name's own part (the search reads
+        // ی and ک as the Arabic letters the program's names are typed with).
+        static void Search(Form list, string name)
+        {
+            Get<TextBox>(list, "textBox_Contain").Text = name.Split(' ').Last();
+            Click(list, "button_Biyab");
+        }
+
+        // The list's search finds just the row whose column holds value; its Delete, confirmed (and the boxes after
+        // it answered so), takes it off the grid.
+        static void FoundAndDeleted(Form list, string column, string value, params DialogResult[] answers)
+        {
+            Search(list, value);
+            Assert.Equal(new[] { value }, Shown(Grid(list), column));
+            AnswerMessage(new[] { DialogResult.OK }.Concat(answers).ToArray());
+            Click(list, "Delete_toolStripButton");
+            Assert.Empty(Shown(Grid(list), column));
+        }
+
+        // A voucher of one line posted to an account (and charged to an expense centre, if any).
+        int Voucher(string col, string moien, string tafzili, int expenseCenter)
+        {
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId, End_Save) " +
+                "VALUES (N'9801', 9801, 0, 1, 1, @p0, N'10:00', 0, 0, N'', 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, ExpenseCenterId, CommentLine, TypeLine) VALUES (@p0, @p1, @p2, @p3, 1000, 0, @p4, N'', N'')",
+                sanad, col, moien, tafzili, expenseCenter);
+            return sanad;
+        }
+
+        static void Ok(Form f) => Get<Button>(f, "uiButton1").PerformClick();
+
+        // MalekGroupList: a group of owners added, renamed, found and deleted; an empty name is refused.
+        [Fact]
+        public void MalekGroupAddedEditedFoundDeleted()
+        {
+            string name = Unique("گروه مالکین"), renamed = Unique("مالکین");
+            using (var list = Open(new MalekGroupList(false)))
+            {
+                Answer<MalekGroupForm>(f =>
+                {
+                    Ok(f);
+                    Assert.True(f.Visible);
+                    Assert.NotEqual("", Error(f, "textBox_MalekGroupName"));
+                    Get<TextBox>(f, "textBox_MalekGroupName").Text = name;
+                    Ok(f);
+                });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "MalekGroupName", name));
+
+                Answer<MalekGroupForm>(f => { Get<TextBox>(f, "textBox_MalekGroupName").Text = renamed; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, renamed);
+                Assert.Equal(new[] { renamed }, Shown(Grid(list), "MalekGroupName"));
+
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Grid(list).Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["MalekGroupName"].Value == renamed));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM MalekGroup WHERE MalekGroupName = @p0", renamed));
+            }
+        }
+            // RestInvoiceCommentList: a comment added (save and close), edited, found; its delete refused while a button
+        // of the comments menu holds it, then deleted.
+        [Fact]
+        public void RestInvoiceCommentAddedEditedFoundDeleted()
+        {
+            // The form stores the comment with Arabic ي and ك, as the program's names are.
+            string text = Unique("بدون پياز"), edited = Unique("با سس");
+            using (var list = Open(new RestInvoiceCommentList()))
+            {
+                Answer<RestInvoiceCommentForm>(f => { Get<TextBox>(f, "textBox1").Text = text; Click(f, "uiButton2"); });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "RestInvoiceComment", text));
+
+                Answer<RestInvoiceCommentForm>(f => { Get<TextBox>(f, "textBox1").Text = edited; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, edited);
+                Assert.Equal(new[] { edited }, Shown(Grid(list), "RestInvoiceComment"));
+
+                int id = (int)db.Scalar("SELECT RestInvoiceCommentId FROM RestInvoiceComment WHERE RestInvoiceComment = @p0", edited);
+                db.Scalar("INSERT INTO RestInvoiceCommentMenuItem (ButtonNo, CommentMinName, IsActive, RestInvoiceCommentId, RestInvoiceCommentMenuId) VALUES (1, N'', 1, @p0, 0)", id);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("منوي"));
+                Assert.Single(Shown(Grid(list), "RestInvoiceComment"));
+
+                db.Scalar("DELETE FROM RestInvoiceCommentMenuItem WHERE RestInvoiceCommentId = @p0", id);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "RestInvoiceComment"));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM RestInvoiceComment WHERE RestInvoiceCommentId = @p0", id));
+            }
+        }
+
+        // BranchesList: a branch of a buying customer added, renamed, found; its delete refused once an invoice was
+        // sent to it, then deleted.
+        [Fact]
+        public void BranchAddedEditedFoundDeleted()
+        {
+            int customer = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7301", FirstName = "شعبه", LastName = "كرج", FullName = "شعبه كرج", ContactDate = DateTime.Today, IsActive = true, Kharid = true }));
+            string serial = Unique("S").Replace(" ", ""), name = Unique("شعبه"), renamed = Unique("شعبه غرب");
+            using (var list = Open(new BranchesList()))
+            {
+                Answer<BranchesForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_BranchSerial").Text = serial;
+                    Get<TextBox>(f, "textBox_BranchName").Text = name;
+                    Get<ComboBox>(f, "comboBox_Customer").SelectedValue = customer;
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "BranchSerial", serial));
+
+                Answer<BranchesForm>(f => { Get<TextBox>(f, "textBox_BranchName").Text = renamed; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, serial);
+                Assert.Equal(new[] { renamed }, Shown(Grid(list), "BranchName"));
+                Assert.Equal(new[] { serial }, Shown(Grid(list), "BranchSerial"));
+                Assert.Equal(customer, new BranchesDA().GetByBranchSerial(serial).CustomerId);
+
+                db.Scalar("INSERT INTO BranchInvoice (BranchSerial, InvoiceId) VALUES (@p0, 0)", serial);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("صدور فاکتور"));
+                Assert.Single(Shown(Grid(list), "BranchSerial"));
+
+                db.Scalar("DELETE FROM BranchInvoice WHERE BranchSerial = @p0", serial);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "BranchSerial"));
+                Assert.Null(new BranchesDA().GetByBranchSerial(serial));
+            }
+        }
+
+        // AdjustmentList: an addition on a ledger account with no subsidiary accounts added, edited, found; its delete
+        // refused once an invoice used it, then deleted.
+        [Fact]
+        public void AdjustmentAddedEditedFoundDeleted()
+        {
+            // Factors 1 to 8 are the program's own (discounts, service...), which the list never deletes; a new company
+            // database here holds none of them, so they are stood in for first.
+            while ((int)db.Scalar("SELECT ISNULL(MAX(AdjustmentId), 0) FROM Adjustment") < 8)
+                db.Scalar("INSERT INTO Adjustment (AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, SarfaslId, IsPercent, BaseValue) VALUES (N'رزرو', N'رزرو', 1, 0, 0, 0)");
+            int sarfasl = (int)db.Scalar("SELECT TOP 1 s.SarfaslId FROM Sarfasl s WHERE s.GroupsId > 0 AND s.Moien_Code = '' AND s.Tafzili_Code = '' AND NOT EXISTS (SELECT 1 FROM Sarfasl m WHERE m.Col_Code = s.Col_Code AND m.Moien_Code <> '') ORDER BY s.SarfaslId");
+            string name = Unique("حمل"), renamed = Unique("بسته بندي");
+            using (var list = Open(new AdjustmentList()))
+            {
+                Answer<AdjustmentForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox1").Text = name;
+                    Get<ComboBox>(f, "comboBox1").SelectedValue = sarfasl;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_IsPercent").Value = 0.05m;
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "AdjustmentName", name));
+
+                Answer<AdjustmentForm>(f => { Get<TextBox>(f, "textBox1").Text = renamed; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, renamed);
+                Assert.Equal(new[] { renamed }, Shown(Grid(list), "AdjustmentName"));
+                int id = (int)db.Scalar("SELECT AdjustmentId FROM Adjustment WHERE AdjustmentName = @p0", renamed);
+                var a = new AdjustmentDA().GetById(id);
+                Assert.Equal(sarfasl, a.SarfaslId);
+                Assert.Equal(0.05m, a.BaseValue);
+
+                db.Scalar("INSERT INTO InvoiceAdjustment (AdjustmentId, InvoiceId) VALUES (@p0, 0)", id);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Single(Shown(Grid(list), "AdjustmentName"));
+
+                db.Scalar("DELETE FROM InvoiceAdjustment WHERE AdjustmentId = @p0", id);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "AdjustmentName"));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Adjustment WHERE AdjustmentId = @p0", id));
+            }
+        }
+            // ClientCashList: a till (its computer's address and company database) added, renamed, found and deleted;
+        // a till with neither a computer name nor an address is refused.
+        [Fact]
+        public void ClientCashAddedEditedFoundDeleted()
+        {
+            string name = Unique("صندوق"), renamed = Unique("صندوق دو"), pc = Unique("pc").Replace(" ", "");
+            using (var list = Open(new ClientCashList()))
+            {
+                Answer<ClientCashForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_CashName").Text = name;
+                    Click(f, "uiButton2");
+                    Assert.NotEqual("", Error(f, "textBox_CashPcName"));
+                    Get<TextBox>(f, "textBox_CashPcName").Text = pc;
+                    Get<TextBox>(f, "textBox_CashPCIp").Text = "10.1." + pc.Substring(2);
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "CashName", name));
+
+                Answer<ClientCashForm>(f => { Get<TextBox>(f, "textBox_CashName").Text = renamed; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, renamed);
+                Assert.Equal(new[] { pc }, Shown(Grid(list), "CashPcName"));
+                Assert.Equal("Welvevik1", (string)db.Scalar("SELECT CashDbCompanyName FROM ClientCash WHERE CashPcName = @p0", pc));
+
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "CashPcName"));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM ClientCash WHERE CashPcName = @p0", pc));
+            }
+        }
+
+        // PublicRestPrinterList: a shared printer added, given a kitchen through its edit form (shown under it),
+        // found and deleted.
+        [Fact]
+        public void PublicRestPrinterAddedGivenAKitchenFoundDeleted()
+        {
+            string kitchen = Unique("آشپزخانه"), name = Unique("چاپگر سالن");
+            new KitchenDA().Insert(new Telbelor.Model.Data.KitchenDATA { KitchenName = kitchen, FewPrint = 1 });
+            using (var list = Open(new PublicRestPrinterList()))
+            {
+                Answer<PublicRestPrinterForm>(f => { Get<TextBox>(f, "textBox_PublicRestPrinterName").Text = name; Ok(f); });
+                Click(list, "New_toolStripButton");
+                Assert.True(Select(list, "PublicRestPrinterName", name));
+
+                Answer<PublicRestPrinterForm>(f =>
+                {
+                    Answer<PublicRestPrinterKitchenForm>(k => { Get<ComboBox>(k, "comboBox_Kitchen").Text = kitchen; Get<ComboBox>(k, "comboBox_Kitchen").SelectedIndex = Get<ComboBox>(k, "comboBox_Kitchen").FindStringExact(kitchen); Ok(k); });
+                    Click(f, "button_NewKitchen");
+                    Ok(f);
+                });
+                Click(list, "Edit_toolStripButton");
+                Search(list, name);
+                Assert.Equal(new[] { name }, Shown(Grid(list), "PublicRestPrinterName"));
+                Assert.Equal(new[] { kitchen }, Shown(Get<DataGridView>(list, "dataGridView2"), "KitchenName"));
+
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(Grid(list), "PublicRestPrinterName"));
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM PublicRestPrinter WHERE PublicRestPrinterName = @p0", name));
+            }
+        }
+            // KitchenList: a kitchen products are made in is refused, then, as its second question offers, deleted with
+        // its products left without a kitchen.
+        [Fact]
+        public void KitchenOfProductsFoundAndDeleted()
+        {
+            string name = Unique("آشپزخانه سرد");
+            int kitchen = new KitchenDA().Insert(new Telbelor.Model.Data.KitchenDATA { KitchenName = name, FewPrint = 1 });
+            int anbar = new AnbarDA().Insert(new Telbelor.Model.Data.AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "" });
+            string code = new Random().Next(1000000, 9999999).ToString();
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("سالاد"), IsActive = true, AnbarId = anbar, UOMId = 1, KitchenId = kitchen, theProductSubGroup = new Telbelor.Model.Data.ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Telbelor.Model.Data.Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            db.Scalar("UPDATE Product SET KitchenId = @p0 WHERE ProductCode = @p1", kitchen, code);
+            using (var list = Open(new KitchenList()))
+                FoundAndDeleted(list, "KitchenName", name, DialogResult.OK, DialogResult.Yes);
+            Assert.Contains(Messages, m => m.Contains("استفاده از این آشپزخانه"));
+            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Kitchen WHERE KitchenId = @p0", kitchen));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductCode = @p0", code)));
+        }
+
+        // RemotePrinterList, RestInvoiceLocationList, MessagesList and DashboardRemoteDevicesList: a row of each
+        // found by its search (the tablets' list has none) and deleted.
+        [Fact]
+        public void RestaurantAndMessagingRowsFoundAndDeleted()
+        {
+            string printer = Unique("چاپگر بار"), hall = Unique("سالن پايين"), message = Unique("تخفيف ويژه"), device = Unique("tablet").Replace(" ", "");
+            new RemotePrinterDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.RemotePrinterDATA { RemotePrinterName = printer, PrinterName = "PDF", FewPrint = 1 }));
+            new RestInvoiceLocationDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.RestInvoiceLocationDATA { LocationName = hall, FewButton = 4 }));
+            new MessageDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.MessageDATA { MessageText = message }));
+            new DashboardRemoteDevicesDA().InsertWithoutDate(MyClientDATests.Row(new Telbelor.Model.Data.DashboardRemoteDevicesDATA { AndroidDeviceId = device, IsActive = true }));
+            using (var list = Open(new RemotePrinterList())) FoundAndDeleted(list, "RemotePrinterName", printer);
+            using (var list = Open(new RestInvoiceLocationList())) FoundAndDeleted(list, "LocationName", hall);
+            using (var list = Open(new MessagesList())) FoundAndDeleted(list, "MessageText", message);
+            using (var list = Open(new DashboardRemoteDevicesList()))
+            {
+                Assert.True(Select(list, "AndroidDeviceId", device));
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(device, Shown(Grid(list), "AndroidDeviceId"));
+            }
+            Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM RemotePrinter WHERE RemotePrinterName = @p0) + (SELECT count(*) FROM RestInvoiceLocation WHERE LocationName = @p1)" +
+                " + (SELECT count(*) FROM Messages WHERE MessageText = @p2) + (SELECT count(*) FROM DashboardRemoteDevices WHERE AndroidDeviceId = @p3)", printer, hall, message, device));
+        }
+            // ExpenseCenterList: a centre renamed and found; its delete refused while a voucher line is charged to it, then
+        // deleted.
+        [Fact]
+        public void ExpenseCenterEditedFoundDeleted()
+        {
+            string name = Unique("مركز"), renamed = Unique("مركز توليد");
+            new ExpenseCenterDA().Insert(new ExpenseCenterDATA { ExpenseCenterName = name, LastDate = DateTime.Now });
+            int id = (int)db.Scalar("SELECT ExpenseCenterId FROM ExpenseCenter WHERE ExpenseCenterName = @p0", name);
+            int sanad = Voucher("101", "", "", id);
+            using (var list = Open(new ExpenseCenterList()))
+            {
+                Assert.True(Select(list, "ExpenseCenterId", id));
+                Answer<ExpenseCenterForm>(f => { Get<TextBox>(f, "textBox_ExpenseCenterName").Text = renamed; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, renamed);
+                Assert.Equal(new[] { renamed }, Shown(Grid(list), "ExpenseCenterName"));
+
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("اسناد"));
+                db.Scalar("DELETE FROM SanadDetail WHERE SanadId = @p0", sanad);
+                FoundAndDeleted(list, "ExpenseCenterName", renamed);
+            }
+        }
+            // BankAccountList: the company's account given another branch, found by its number; its delete refused while a
+        // voucher line is posted to its account, then deleted.
+        [Fact]
+        public void BankAccountEditedFoundDeleted()
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملي") });
+            string number = Unique("330").Replace(" ", "");
+            int id = new BankAccountsDA().Insert(MyClientDATests.Row(new BankAccountsDATA { BankId = bank, AccountNumber = number, BranchName = "مركزي", IsActive = true }));
+            var account = new BankAccountsDA().GetById(id);
+            using (var list = Open(new BankAccountList()))
+            {
+                Assert.True(Select(list, "AccountId", id));
+                Answer<BankAccountForm>(f => { Get<TextBox>(f, "textBox_BranchName").Text = "بازار"; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal("بازار", new BankAccountsDA().GetById(id).BranchName);
+
+                int sanad = Voucher(account.Col_Code, account.Moien_Code, account.Tafzili_Code, 0);
+                Search(list, number);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("نميتوانيد حذف"));
+                db.Scalar("DELETE FROM SanadDetail WHERE SanadId = @p0", sanad);
+                FoundAndDeleted(list, "AccountNumber", number);
+            }
+        }
+            // UserList (as the managers' menu opens it): the first user's delete refused; a user found and deleted.
+        // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level found.
+        [Fact]
+        public void UsersPhoneBookAndBrokerLevelsFound()
+        {
+            string user = Unique("انبردار"), person = Unique("نادري"), level = Unique("سطح");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = user, UserPassword = "1", IsActive = true }));
+            new PhoneBookDA().Insert(MyClientDATests.Row(new PhoneBookDATA { FirstName = "رضا", LastName = person, FullName = "رضا " + person, IsActive = true, ContactDate = DateTime.Today, BirthDate = DateTime.Today }));
+            int broker = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, Vaseteh, IsActive) VALUES (@p0, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "8" + DateTime.Now.ToString("mmssfff"), Unique("واسطه"));
+            new VasetehLevelDA().Insert(MyClientDATests.Row(new VasetehLevelDATA { VasetehId = broker, ParentVasetehLevelId = broker, LevelName = level }));
+
+            using (var list = Open(new UserList(true)))
+            {
+                Assert.True(Select(list, "UserId", 1));
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("این کاربر را نمی توانید حذف کنید"));
+                FoundAndDeleted(list, "UserName", user);
+            }
+            using (var list = Open(new PhoneBookList()))
+            {
+                Search(list, person);
+                Assert.True(Select(list, "FullName", "رضا " + person));
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain("رضا " + person, Shown(Grid(list), "FullName"));
+            }
+            using (var list = Open(new VasetehLevelList()))
+            {
+                Search(list, level);
+                Assert.Equal(new[] { level }, Shown(Grid(list), "LevelName"));
+            }
+            Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM Users WHERE UserName = @p0) + (SELECT count(*) FROM PhoneBook WHERE LastName = @p1)", user, person));
+        }
+            // PaziraeeUnitList: a unit given more tables through its edit form, found by its code, and printed: the
+        // preview's table holds the unit with its owner.
+        [Fact]
+        public void PaziraeeUnitEditedFoundPrinted()
+        {
+            int owner = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7104", FirstName = "مهدي", LastName = "صالحي", FullName = "مهدي صالحي", ContactDate = DateTime.Today, IsActive = true }));
+            string code = Unique("U").Replace(" ", ""), name = Unique("رستوران");
+            int id = new PaziraeeUnitDA().Insert(MyClientDATests.Row(new PaziraeeUnitDATA { PaziraeeUnitCode = code, UnitName = name, MalekId = owner, ModirId = owner, TasisDate = DateTime.Today, BahrebardariDate = DateTime.Today, FewMizRest = 5 }));
+            using (var list = Open(new PaziraeeUnitList()))
+            {
+                Assert.True(Select(list, "PaziraeeUnitId", id));
+                Answer<PaziraeeUnitForm>(f => { Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_FewMizRest").Value = 9m; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal(9, new PaziraeeUnitDA().GetById(id).FewMizRest);
+                Search(list, code);
+                Assert.Equal(new[] { code }, Shown(Grid(list), "PaziraeeUnitCode"));
+                // The preview prints on this computer's default printer (chosen in its settings).
+                string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+                new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+                try
+                {
+                    var unit = Previewed(() => Click(list, "Print_toolStripButton")).Single(t => t.TableName == "PaziraeeUnitDT").Rows.Cast<System.Data.DataRow>().Single();
+                    Assert.Equal(new object[] { name, "مهدي صالحي", 9 }, new object[] { unit["UnitName"], unit["MalekName"], Convert.ToInt32(unit["FewMizRest"]) });
+                }
+                finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            }
+        }
+    }
+}
