@@ -6948,4 +6948,6 @@ INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 9')
 INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 10')
 INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 11')
 UPDATE dbo.Sarfasl SET GroupsId = CAST(LEFT(Col_Code, 1) AS int)
+-- The natures a group of accounts is given (GroupForm), as the chart's print names them by id.
+INSERT INTO dbo.Essence_Groups (Eccense_GroupId, Eccense_GroupName) VALUES (1, N'بدهکار'), (2, N'بستانکار'), (3, N'بد / بس'), (4, N'بدون ماهیت')
 GO
