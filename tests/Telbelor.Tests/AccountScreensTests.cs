@@ -43,14 +43,20 @@ namespace Telbelor.Tests
             return Previewed(() => Click(f, "button1")).Single(t => t.TableName == table);
         }
 
+        static string NewCol(string name = "كل آزمون")
+        {
+            string col = FreeColCode();
+            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = Unique(name), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+            return col;
+        }
+
         // The chart of accounts (SarfaslList): New -> Moien under a Col account (a Moien without a name is refused),
         // found by the contain search; its deletion refused while a voucher
         // line posts to it, then deleted.
         [Fact]
         public void ChartOfAccounts()
         {
-            string col = FreeColCode(), name = Unique("معين آزمون");
-            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = Unique("كل آزمون"), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+            string col = NewCol(), name = Unique("معين آزمون");
             var list = Open(new SarfaslList());
             var grid = Get<DataGridView>(list, "dataGridView1");
             Select(grid, "SarfaslCode", col);
@@ -84,6 +90,38 @@ namespace Telbelor.Tests
             Assert.Equal(0, db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", code));
             Assert.DoesNotContain(code, Shown(grid, "SarfaslCode"));
             list.Close();
+        }
+
+        // ManualSanadForm (a new voucher by hand, as HomePage opens it): each line's account picked from the chart
+        // the typed key opens, its amount entered, Enter at the credit column adding the next line; saved (its
+        // totals read from the grid's total row), its number shown (SabtSanadForm), the form cleared for the next.
+        [Fact]
+        public void ManualVoucher()
+        {
+            string debit = NewCol(), credit = NewCol(), comment = Unique("سند دستي");
+            var form = Open(new ManualSanadForm());
+            var grid = Get<Janus.Windows.GridEX.GridEX>(form, "gridEX1");
+            Get<TextBox>(form, "textBox1").Text = comment;
+            foreach (var (code, column) in new[] { (debit, "Bed"), (credit, "Bes") })
+            {
+                Answer<SarfaslList>(f =>
+                {
+                    Select(Get<DataGridView>(f, "dataGridView1"), "SarfaslCode", code);
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                grid.Col = grid.RootTable.Columns["SarfaslCode"].Index;
+                Call(form, "gridEX1_KeyPress", grid, new KeyPressEventArgs(code[0]));
+                grid.SetValue(column, 250000m);
+                if (column == "Bes") break;
+                grid.Col = grid.RootTable.Columns["Bes"].Index;
+                Call(form, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Enter));
+            }
+            Answer<SabtSanadForm>(f => f.Close());
+            Click(form, "uiButton1");
+            var sanad = new SanadDA().GetById(Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment)));
+            Assert.Equal(new[] { (debit, 250000m, 0m), (credit, 0m, 250000m) }, sanad.SanadDetails.Select(d => (d.Col_Code, d.Bed, d.Bes)).OrderBy(d => d.Bes));
+            Assert.Equal(1, grid.RowCount);
+            form.Close();
         }
     }
 }

@@ -161,6 +161,7 @@ namespace Telbelor.WinUI.Forms {
             this.panel1.SetBounds(428, 16, 200, 24);
             this.gridEX1.Name = "gridEX1";
             this.gridEX1.SetBounds(638, 16, 200, 24);
+            this.gridEX1.TotalRow = Janus.Windows.GridEX.InheritableBoolean.True;
             this.label2.Name = "label2";
             this.label2.SetBounds(8, 46, 200, 24);
             this.label1.Name = "label1";
