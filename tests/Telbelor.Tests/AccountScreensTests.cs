@@ -123,5 +123,43 @@ namespace Telbelor.Tests
             Assert.Equal(1, grid.RowCount);
             form.Close();
         }
+
+        int NewVoucher(string comment, DateTime date, params (string code, decimal bed, decimal bes)[] lines)
+        {
+            int id = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, UserId, StatusId, SanadType, SanadTime, VasetehId, AtfNumber) VALUES (900, 0, @p0, @p1, 0, 1, 1, 0, N'10:00', 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", date, comment));
+            foreach (var l in lines)
+                db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                    id, l.code.Substring(0, 3), l.code.Length > 3 ? l.code.Substring(3, 4) : "", l.code.Length > 7 ? l.code.Substring(7, 4) : "", l.bed, l.bes, comment);
+            return id;
+        }
+
+        // MergeSanadList's New (MergeSanadForm): vouchers ticked and merged under the next merge number, after the
+        // question is answered yes; the list's today filter shows the merged voucher, and its summed lines below.
+        [Fact]
+        public void VouchersMerged()
+        {
+            string col = NewCol();
+            int a = NewVoucher(Unique("ادغام"), DateTime.Today, (col, 1000m, 0m), ("1010001", 0m, 1000m));
+            int b = NewVoucher(Unique("ادغام"), DateTime.Today, (col, 500m, 0m), ("1010001", 0m, 500m));
+            var list = Open(new MergeSanadList());
+            int number = 0;
+            Answer<MergeSanadForm>(f =>
+            {
+                var grid = Get<DataGridView>(f, "dataGridView1");
+                foreach (DataGridViewRow r in grid.Rows)
+                    if ((int)r.Cells["SanadId"].Value == a || (int)r.Cells["SanadId"].Value == b) r.Cells["IsSelect"].Value = true;
+                number = Convert.ToInt32(Get<MergeSanad_UserControl>(f, "MergeSanadUS").numericEditBox_MergeSanadNumber.Value);
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "uiButton1");
+            });
+            Click(list, "New_toolStripButton");
+            Click(list, "button_Mosavi");
+            var merged = Get<DataGridView>(list, "dataGridView1");
+            Select(merged, "MergeSanad_Number", number);
+            var lines = Get<DataGridView>(list, "dataGridView2");
+            Assert.Contains(lines.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Col_Code"].Value == col && Convert.ToDecimal(r.Cells["Bed"].Value) == 1500m);
+            Assert.Equal(new[] { number, number }, new[] { a, b }.Select(id => (int)db.Scalar("SELECT MergeSanad_Number FROM Sanad WHERE SanadId = @p0", id)));
+            list.Close();
+        }
     }
 }
