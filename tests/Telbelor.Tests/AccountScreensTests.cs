@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,12 +36,23 @@ namespace Telbelor.Tests
         static void Select(DataGridView grid, string column, object value) =>
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value, value)).Cells[column];
 
+        // The reports' title font, as the invoice print settings (InvoicePrintSettingForm) save it; a new company has
+        // none, and the previews make their title font from it.
+        static void TitleFont()
+        {
+            var da = new InvoicePrintSettingDA();
+            if (da.GetFloatByName("SarTitrOneFontSize") > 0) return;
+            da.UpdateFloat("SarTitrOneFontSize", 12);
+            da.GetStringLowByName("SarTitrOneFontName");
+            da.UpdateStringLow("SarTitrOneFontName", "Tahoma");
+        }
+
         // The report an advanced print form previews (its print button, button1), on the printer chosen in it.
-        static DataTable Printed(Form f, string table)
+        static List<DataTable> Printed(Form f)
         {
             Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
             Get<TextBox>(f, "textBox_PaperName").Text = "A4";
-            return Previewed(() => Click(f, "button1")).Single(t => t.TableName == table);
+            return Previewed(() => Click(f, "button1"));
         }
 
         static string NewCol(string name = "كل آزمون")
@@ -160,6 +172,33 @@ namespace Telbelor.Tests
             Assert.Contains(lines.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Col_Code"].Value == col && Convert.ToDecimal(r.Cells["Bed"].Value) == 1500m);
             Assert.Equal(new[] { number, number }, new[] { a, b }.Select(id => (int)db.Scalar("SELECT MergeSanad_Number FROM Sanad WHERE SanadId = @p0", id)));
             list.Close();
+        }
+
+        // Sarfasl1AdvancedPrintForm as HomePage opens it for the ledger (1), run between two dates for an account:
+        // the preview shows that account's voucher lines of those days (not the later one).
+        [Fact]
+        public void Ledger()
+        {
+            string col = NewCol();
+            string c1 = Unique("دفتر"), c2 = Unique("دفتر");
+            NewVoucher(c1, new DateTime(2003, 5, 1), (col, 700m, 0m), ("1010001", 0m, 700m));
+            NewVoucher(c2, new DateTime(2003, 6, 1), (col, 0m, 200m), ("1010001", 200m, 0m));
+            NewVoucher(Unique("دفتر"), new DateTime(2003, 8, 1), (col, 50m, 0m), ("1010001", 0m, 50m));
+            TitleFont();
+            List<DataTable> tables = null;
+            Answer<Sarfasl1AdvancedPrintForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1382/02/01";
+                Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1382/03/31";
+                Get<TextBox>(f, "textBox_SarfaslCode").Text = col;
+                tables = Printed(f);
+            });
+            new Sarfasl1AdvancedPrintForm(1, null, false).ShowDialog();
+            // The report shows the account's lines of the vouchers it lists (the two tables are linked by SanadId).
+            var vouchers = tables.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
+            var lines = tables.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"]));
+            Assert.Equal(new[] { (700m, 0m, c1), (0m, 200m, c2) }, lines.Select(r => ((decimal)r["Bed"], (decimal)r["Bes"], (string)r["CommentLine"])));
         }
     }
 }
