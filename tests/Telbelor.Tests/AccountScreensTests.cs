@@ -200,5 +200,40 @@ namespace Telbelor.Tests
             var lines = tables.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"]));
             Assert.Equal(new[] { (700m, 0m, c1), (0m, 200m, c2) }, lines.Select(r => ((decimal)r["Bed"], (decimal)r["Bes"], (string)r["CommentLine"])));
         }
+
+        // A customer whose debtor account is the Tafzili 103 0001 <tafzili>, as the customers' form saves it.
+        (int id, string code) NewCustomer(string name)
+        {
+            string tafzili;
+            do tafzili = new Random().Next(1000, 9999).ToString();
+            while ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", "1030001" + tafzili) > 0);
+            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = name, SarfaslCode = "1030001" + tafzili, Col_Code = "103", Moien_Code = "0001", Tafzili_Code = tafzili, Description = "1", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+            int id = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)", tafzili, name);
+            return (id, "1030001" + tafzili);
+        }
+
+        // MoienOfCustomerAdvancedPrintForm as HomePage opens it: a customer's ledger between two dates shows the
+        // lines of the customer's account in those days (not the later one).
+        [Fact]
+        public void CustomerLedger()
+        {
+            var (customer, code) = NewCustomer(Unique("مشتري"));
+            string c1 = Unique("فروش");
+            NewVoucher(c1, new DateTime(2004, 5, 1), (code, 900m, 0m), ("1010001", 0m, 900m));
+            NewVoucher(Unique("فروش"), new DateTime(2004, 8, 1), (code, 0m, 300m), ("1010001", 300m, 0m));
+            TitleFont();
+            List<DataTable> tables = null;
+            Answer<MoienOfCustomerAdvancedPrintForm>(f =>
+            {
+                Get<ComboBox>(f, "comboBox_Customer").SelectedValue = customer;
+                Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1383/02/01";
+                Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1383/03/31";
+                tables = Printed(f);
+            });
+            new MoienOfCustomerAdvancedPrintForm().ShowDialog();
+            var lines = tables.Single(t => t.TableName == "MoienCustomerDT").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { (c1, 900m, 0m) }, lines.Select(r => ((string)r["CommentLine"], (decimal)r["Bed"], (decimal)r["Bes"])));
+        }
     }
 }
