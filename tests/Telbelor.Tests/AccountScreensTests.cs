@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The accounts and vouchers screens that HomePage opens, each doing its own job through its own handlers: the
+    // chart of accounts, the vouchers, the ledgers and the financial reports.
+    [Collection("db")]
+    public class AccountScreensTests : ScreenTests
+    {
+        public AccountScreensTests(CompanyDatabase db) : base(db) { }
+
+        static T Open<T>(T f) where T : Form
+        {
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static string FreeColCode()
+        {
+            var da = new SarfaslDA();
+            for (int c = 989; ; c--)
+                if (da.GetColNameByCode(c.ToString()) == "") return c.ToString();
+        }
+
+        static void Select(DataGridView grid, string column, object value) =>
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value, value)).Cells[column];
+
+        // The reports' title font, as the invoice print settings (InvoicePrintSettingForm) save it; a new company has
+        // none, and the previews make their title font from it.
+        static void TitleFont()
+        {
+            var da = new InvoicePrintSettingDA();
+            if (da.GetFloatByName("SarTitrOneFontSize") > 0) return;
+            da.UpdateFloat("SarTitrOneFontSize", 12);
+            da.GetStringLowByName("SarTitrOneFontName");
+            da.UpdateStringLow("SarTitrOneFontName", "Tahoma");
+        }
+
+        // The report an advanced print form previews (its print button, button1), on the printer chosen in it.
+        static List<DataTable> Printed(Form f)
+        {
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+            return Previewed(() => Click(f, "button1"));
+        }
+
+        static string NewCol(string name = "كل آزمون")
+        {
+            string col = FreeColCode();
+            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = Unique(name), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+            return col;
+        }
+
+        // The chart of accounts (SarfaslList): New -> Moien under a Col account (a Moien without a name is refused),
+        // found by the contain search; its deletion refused while a voucher
+        // line posts to it, then deleted.
+        [Fact]
+        public void ChartOfAccounts()
+        {
+            string col = NewCol(), name = Unique("معين آزمون");
+            var list = Open(new SarfaslList());
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            Select(grid, "SarfaslCode", col);
+            bool refused = false;
+            Answer<SarfaslMoienForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_MoienJustCode").Text = "0001";
+                Click(f, "uiButton1");
+                refused = f.Visible && Error(f, "textBox_MoienName") != "";
+                Get<TextBox>(f, "textBox_MoienName").Text = name;
+                Click(f, "uiButton1");
+            });
+            Click(list, "Moien");
+            Assert.True(refused);
+            string code = col + "0001";
+
+            // The searched column is the one whose header was clicked.
+            Call(list, "dataGridView1_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["SarfaslName"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Get<TextBox>(list, "textBox_Contain").Text = name;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { code }, Shown(grid, "SarfaslCode"));
+
+            int line = Convert.ToInt32(db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (1, @p0, '0001', '', 100, 0, '') SELECT CAST(SCOPE_IDENTITY() AS int)", col));
+            Select(grid, "SarfaslCode", code);
+            AnswerMessage(DialogResult.OK);
+            Click(list, "Delete_toolStripButton");
+            Assert.Equal("اين حساب را نميتوانيد حذف كنيد", Messages.Last());
+            db.Scalar("DELETE FROM SanadDetail WHERE SanadDetailId = @p0", line);
+            AnswerMessage(DialogResult.OK);
+            Click(list, "Delete_toolStripButton");
+            Assert.Equal(0, db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", code));
+            Assert.DoesNotContain(code, Shown(grid, "SarfaslCode"));
+            list.Close();
+        }
+
+        // ManualSanadForm (a new voucher by hand, as HomePage opens it): each line's account picked from the chart
+        // the typed key opens, its amount entered, Enter at the credit column adding the next line; saved (its
+        // totals read from the grid's total row), its number shown (SabtSanadForm), the form cleared for the next.
+        [Fact]
+        public void ManualVoucher()
+        {
+            string debit = NewCol(), credit = NewCol(), comment = Unique("سند دستي");
+            var form = Open(new ManualSanadForm());
+            var grid = Get<Janus.Windows.GridEX.GridEX>(form, "gridEX1");
+            Get<TextBox>(form, "textBox1").Text = comment;
+            foreach (var (code, column) in new[] { (debit, "Bed"), (credit, "Bes") })
+            {
+                Answer<SarfaslList>(f =>
+                {
+                    Select(Get<DataGridView>(f, "dataGridView1"), "SarfaslCode", code);
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                grid.Col = grid.RootTable.Columns["SarfaslCode"].Index;
+                Call(form, "gridEX1_KeyPress", grid, new KeyPressEventArgs(code[0]));
+                grid.SetValue(column, 250000m);
+                if (column == "Bes") break;
+                grid.Col = grid.RootTable.Columns["Bes"].Index;
+                Call(form, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Enter));
+            }
+            Answer<SabtSanadForm>(f => f.Close());
+            Click(form, "uiButton1");
+            var sanad = new SanadDA().GetById(Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment)));
+            Assert.Equal(new[] { (debit, 250000m, 0m), (credit, 0m, 250000m) }, sanad.SanadDetails.Select(d => (d.Col_Code, d.Bed, d.Bes)).OrderBy(d => d.Bes));
+            Assert.Equal(1, grid.RowCount);
+            form.Close();
+        }
+
+        int NewVoucher(string comment, DateTime date, params (string code, decimal bed, decimal bes)[] lines)
+        {
+            int id = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, UserId, StatusId, SanadType, SanadTime, VasetehId, AtfNumber) VALUES (900, 0, @p0, @p1, 0, 1, 1, 0, N'10:00', 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", date, comment));
+            foreach (var l in lines)
+                db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                    id, l.code.Substring(0, 3), l.code.Length > 3 ? l.code.Substring(3, 4) : "", l.code.Length > 7 ? l.code.Substring(7, 4) : "", l.bed, l.bes, comment);
+            return id;
+        }
+
+        // MergeSanadList's New (MergeSanadForm): vouchers ticked and merged under the next merge number, after the
+        // question is answered yes; the list's today filter shows the merged voucher, and its summed lines below.
+        [Fact]
+        public void VouchersMerged()
+        {
+            string col = NewCol();
+            int a = NewVoucher(Unique("ادغام"), DateTime.Today, (col, 1000m, 0m), ("1010001", 0m, 1000m));
+            int b = NewVoucher(Unique("ادغام"), DateTime.Today, (col, 500m, 0m), ("1010001", 0m, 500m));
+            var list = Open(new MergeSanadList());
+            int number = 0;
+            Answer<MergeSanadForm>(f =>
+            {
+                var grid = Get<DataGridView>(f, "dataGridView1");
+                foreach (DataGridViewRow r in grid.Rows)
+                    if ((int)r.Cells["SanadId"].Value == a || (int)r.Cells["SanadId"].Value == b) r.Cells["IsSelect"].Value = true;
+                number = Convert.ToInt32(Get<MergeSanad_UserControl>(f, "MergeSanadUS").numericEditBox_MergeSanadNumber.Value);
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "uiButton1");
+            });
+            Click(list, "New_toolStripButton");
+            Click(list, "button_Mosavi");
+            var merged = Get<DataGridView>(list, "dataGridView1");
+            Select(merged, "MergeSanad_Number", number);
+            var lines = Get<DataGridView>(list, "dataGridView2");
+            Assert.Contains(lines.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Col_Code"].Value == col && Convert.ToDecimal(r.Cells["Bed"].Value) == 1500m);
+            Assert.Equal(new[] { number, number }, new[] { a, b }.Select(id => (int)db.Scalar("SELECT MergeSanad_Number FROM Sanad WHERE SanadId = @p0", id)));
+            list.Close();
+        }
+
+        // Sarfasl1AdvancedPrintForm as HomePage opens it for the ledger (1), run between two dates for an account:
+        // the preview shows that account's voucher lines of those days (not the later one).
+        [Fact]
+        public void Ledger()
+        {
+            string col = NewCol();
+            string c1 = Unique("دفتر"), c2 = Unique("دفتر");
+            NewVoucher(c1, new DateTime(2003, 5, 1), (col, 700m, 0m), ("1010001", 0m, 700m));
+            NewVoucher(c2, new DateTime(2003, 6, 1), (col, 0m, 200m), ("1010001", 200m, 0m));
+            NewVoucher(Unique("دفتر"), new DateTime(2003, 8, 1), (col, 50m, 0m), ("1010001", 0m, 50m));
+            TitleFont();
+            List<DataTable> tables = null;
+            Answer<Sarfasl1AdvancedPrintForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1382/02/01";
+                Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1382/03/31";
+                Get<TextBox>(f, "textBox_SarfaslCode").Text = col;
+                tables = Printed(f);
+            });
+            new Sarfasl1AdvancedPrintForm(1, null, false).ShowDialog();
+            // The report shows the account's lines of the vouchers it lists (the two tables are linked by SanadId).
+            var vouchers = tables.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
+            var lines = tables.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"]));
+            Assert.Equal(new[] { (700m, 0m, c1), (0m, 200m, c2) }, lines.Select(r => ((decimal)r["Bed"], (decimal)r["Bes"], (string)r["CommentLine"])));
+        }
+
+        // A customer whose debtor account is the Tafzili 103 0001 <tafzili>, as the customers' form saves it.
+        (int id, string code) NewCustomer(string name)
+        {
+            string tafzili;
+            do tafzili = new Random().Next(1000, 9999).ToString();
+            while ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", "1030001" + tafzili) > 0);
+            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = name, SarfaslCode = "1030001" + tafzili, Col_Code = "103", Moien_Code = "0001", Tafzili_Code = tafzili, Description = "1", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+            int id = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)", tafzili, name);
+            return (id, "1030001" + tafzili);
+        }
+
+        // MoienOfCustomerAdvancedPrintForm as HomePage opens it: a customer's ledger between two dates shows the
+        // lines of the customer's account in those days (not the later one).
+        [Fact]
+        public void CustomerLedger()
+        {
+            var (customer, code) = NewCustomer(Unique("مشتري"));
+            string c1 = Unique("فروش");
+            NewVoucher(c1, new DateTime(2004, 5, 1), (code, 900m, 0m), ("1010001", 0m, 900m));
+            NewVoucher(Unique("فروش"), new DateTime(2004, 8, 1), (code, 0m, 300m), ("1010001", 300m, 0m));
+            TitleFont();
+            List<DataTable> tables = null;
+            Answer<MoienOfCustomerAdvancedPrintForm>(f =>
+            {
+                Get<ComboBox>(f, "comboBox_Customer").SelectedValue = customer;
+                Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1383/02/01";
+                Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1383/03/31";
+                tables = Printed(f);
+            });
+            new MoienOfCustomerAdvancedPrintForm().ShowDialog();
+            var lines = tables.Single(t => t.TableName == "MoienCustomerDT").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { (c1, 900m, 0m) }, lines.Select(r => ((string)r["CommentLine"], (decimal)r["Bed"], (decimal)r["Bes"])));
+        }
+    }
+}
