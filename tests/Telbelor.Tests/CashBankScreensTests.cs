@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The cash, bank, cheque and instalment screens of HomePage, each driven through its own handlers on rows the
+    // test made.
+    [Collection("db")]
+    public class CashBankScreensTests : ScreenTests
+    {
+        public CashBankScreensTests(CompanyDatabase db) : base(db) { HomePage.CurrentUser_Data.SuperVisor = true; }
+
+        int Customer(string name) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", Guid.NewGuid().ToString("N").Substring(0, 10), name));
+
+        // A received cheque stored on a receipt voucher of 1403/01/06, from the cash account.
+        int ReceivedCheque(string number, decimal price)
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
+            return new CheckDA().InsertCheck(new CheckDATA { CheckNumber = number, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
+                Price = price, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad,
+                SarfaslSourceId = new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
+        }
+
+        // The rows an advanced print form's preview shows, on the shop's printer (a CUPS PDF queue here).
+        static List<DataTable> Preview(Form f)
+        {
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            return Previewed(() => Click(f, "button1"));
+        }
+
+        static DataGridViewRow Select(DataGridView grid, string column, object value)
+        {
+            DataGridViewRow r = grid.Rows.Cast<DataGridViewRow>().Single(x => Equals(Convert.ToString(x.Cells[column].Value), Convert.ToString(value)));
+            grid.CurrentCell = r.Cells[column];
+            return r;
+        }
+
+        // TazminCheckList: a guarantee cheque found by its number, its amount corrected (a zero amount refused),
+        // returned to its drawer and taken back, then deleted.
+        [Fact]
+        public void GuaranteeChequeListed()
+        {
+            string number = Unique("G").Replace(" ", "");
+            int customer = Customer(Unique("ضامن"));
+            var da = new TazminCheckDA();
+            da.Insert(new TazminCheckDATA { CustomerId = customer, CheckNumber = number, BankId = new BanksDA().Insert(new BanksDATA { BankName = "ملت" }), AccountNumber = "55",
+                SodoorDate = DateTime.Today, SarresidDate = DateTime.Today.AddMonths(1), Price = 4000000, In_Out = true, Description = "", Amani_Bargashti = true });
+            var list = new TazminCheckList();
+            list.Show();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            Get<TextBox>(list, "textBox_Contain").Text = number;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { number }, Shown(grid, "CheckNumber"));
+
+            Answer<TazminCheckForm>(f =>
+            {
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 0m;
+                Click(f, "uiButton1");
+                Assert.NotEqual("", Error(f, "numericEditBox_Price"));
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 4500000m;
+                Click(f, "uiButton1");
+            });
+            Select(grid, "CheckNumber", number);
+            Click(list, "Edit_toolStripButton");
+            Assert.Equal(4500000m, Convert.ToDecimal(Select(grid, "CheckNumber", number).Cells["Price"].Value));
+
+            // Returned: it leaves the cheques at hand and is listed with the returned ones.
+            AnswerMessage(DialogResult.Yes);
+            Select(grid, "CheckNumber", number);
+            Click(list, "uiButton1");
+            Assert.DoesNotContain(number, Shown(grid, "CheckNumber"));
+            var status = Get<ComboBox>(list, "comboBox_CheckStatus");
+            status.SelectedIndex = 1;
+            Call(list, "comboBox_CheckStatus_SelectionChangeCommitted", status, EventArgs.Empty);
+            AnswerMessage(DialogResult.Yes);
+            Select(grid, "CheckNumber", number);
+            Click(list, "uiButton1");
+            status.SelectedIndex = 0;
+            Call(list, "comboBox_CheckStatus_SelectionChangeCommitted", status, EventArgs.Empty);
+
+            AnswerMessage(DialogResult.OK);
+            Select(grid, "CheckNumber", number);
+            Click(list, "Delete_toolStripButton");
+            list.Close();
+            Assert.Empty(da.FindDTO(" WHERE dbo.CheckTazmini.CheckNumber = N'" + number + "'"));
+        }
+
+        // VosoolCheckForm: a received cheque, found by its number among those not yet collected, collected into the
+        // cash box: a voucher is posted for it and it leaves the list.
+        [Fact]
+        public void ReceivedChequeCollected()
+        {
+            string number = Unique("V").Replace(" ", "");
+            int id = ReceivedCheque(number, 330000);
+            var f = new VosoolCheckForm(false);
+            f.Show();
+            Get<RadioButton>(f, "radioButton2").Checked = true;
+            Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+            var grid = Get<DataGridView>(f, "dataGridView1");
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "uiButton1");
+            Assert.Contains("هيچ سطري انتخاب نشده است ", Messages);
+            Assert.Equal(0, new CheckDA().GetById(id).VosoolSanadId);
+
+            grid.CurrentCell = Select(grid, "CheckNumber", number).Cells["IsSelect"];
+            grid.CurrentCell.Value = true;
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "uiButton1");
+            f.Close();
+            Assert.Empty(Shown(grid, "CheckNumber"));
+            int sanad = new CheckDA().GetById(id).VosoolSanadId;
+            Assert.NotEqual(0, sanad);
+            Assert.Equal(330000m, Convert.ToDecimal(db.Scalar("SELECT SUM(Bed) FROM SanadDetail WHERE SanadId = @p0", sanad)));
+        }
+    }
+}
