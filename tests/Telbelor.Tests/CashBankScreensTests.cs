@@ -122,5 +122,44 @@ namespace Telbelor.Tests
             Assert.NotEqual(0, sanad);
             Assert.Equal(330000m, Convert.ToDecimal(db.Scalar("SELECT SUM(Bed) FROM SanadDetail WHERE SanadId = @p0", sanad)));
         }
+    
+        // GhestList: a new contract of three instalments through GhestForm, found by its customer; the contract is
+        // not deleted while one of its instalments is received, and is deleted once none is.
+        [Fact]
+        public void InstalmentContractListed()
+        {
+            string name = Unique("اقساطي");
+            int customer = Customer(name);
+            var list = new GhestList();
+            list.Show();
+            Answer<GhestForm>(f =>
+            {
+                Get<ComboBox>(f, "comboBox_Customer").SelectedValue = customer;
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 900000m;
+                Get<NumericEditBox>(f, "numericEditBox_Few").Value = 3;
+                Call(f, "numericEditBox_Few_Validated", Get<Control>(f, "numericEditBox_Few"), EventArgs.Empty);
+                Click(f, "uiButton1");
+            });
+            Click(list, "New_toolStripButton");
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            Get<RadioButton>(list, "radioButton_Contain").Checked = true;
+            Get<TextBox>(list, "textBox_Contain").Text = name;
+            Call(list, "dataGridView1_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["CustomerName"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Click(list, "button_Biyab");
+            int ghest = Convert.ToInt32(Select(grid, "CustomerName", " " + name).Cells["GhestId"].Value);
+            Assert.Equal(3L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM GhestItem WHERE GhestId = @p0", ghest)));
+            Assert.Equal(900000m, Convert.ToDecimal(db.Scalar("SELECT Price FROM Ghest WHERE GhestId = @p0", ghest)));
+
+            db.Scalar("UPDATE GhestItem SET Vosool = 1 WHERE GhestId = @p0 AND GhestNO = 1", ghest);
+            AnswerMessage(DialogResult.OK);
+            Click(list, "Delete_toolStripButton");
+            Assert.Contains(Messages, m => m.Contains("اين قرارداد قابل حذف كردن نمي باشد"));
+            db.Scalar("UPDATE GhestItem SET Vosool = 0 WHERE GhestId = @p0", ghest);
+            AnswerMessage(DialogResult.OK);
+            Select(grid, "GhestId", ghest);
+            Click(list, "Delete_toolStripButton");
+            list.Close();
+            Assert.Equal(0L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM Ghest WHERE GhestId = @p0", ghest)));
+        }
     }
 }
