@@ -38,6 +38,9 @@ namespace Telbelor.Tests
             return Previewed(() => Click(f, "button1"));
         }
 
+        // A picking list's confirm, as its button's click gives it (with the button's DialogResult).
+        static void Pick(Form l) => Get<Button>(l, "uiButton1").PerformClick();
+
         static DataGridViewRow Select(DataGridView grid, string column, object value)
         {
             DataGridViewRow r = grid.Rows.Cast<DataGridViewRow>().Single(x => Equals(Convert.ToString(x.Cells[column].Value), Convert.ToString(value)));
@@ -160,6 +163,57 @@ namespace Telbelor.Tests
             Click(list, "Delete_toolStripButton");
             list.Close();
             Assert.Equal(0L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM Ghest WHERE GhestId = @p0", ghest)));
+        }
+    
+        // An account of our own at a new bank with a chequebook of the given leaves; returns the account's id.
+        int OwnAccount(string number, params string[] leaves)
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "صادرات" });
+            int account = Convert.ToInt32(db.Scalar("INSERT INTO BankAccounts (BankId, AccountNumber, BranchName, BranchNumber, CustomerId, IsActive) VALUES (@p0, @p1, N'مركزي', N'12', 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", bank, number));
+            foreach (string leaf in leaves)
+                db.Scalar("INSERT INTO CheckNumbers (AccountId, CheckNumber, Description, SanadId, UserId, VosoolSanadId, BargashtSanadId) VALUES (@p0, @p1, N'', 0, 1, 0, 0)", account, leaf);
+            return account;
+        }
+
+        // CheckList of a group of paid cheques (HomePage's GroupCheck, voucher type 30): two leaves of the same number
+        // entered through CheckInForm, each from our account to the chosen payee, are refused on confirm; with one
+        // of them deleted the list hands the cheque to its caller.
+        [Fact]
+        public void PaidChequesGrouped()
+        {
+            string account = Unique("AC").Replace(" ", ""), leaf = DateTime.Now.ToString("HHmmssfff");
+            int accountId = OwnAccount(account, leaf);
+            string payee = Unique("گيرنده");
+            int customer = Customer(payee);
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            var mali = new AutomaliFormDATA { SanadType = 30, SanadDate = DateTime.Today };
+            var list = new CheckList(mali, true);
+            list.Show();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            for (int n = 0; n < 2; n++)
+            {
+                Answer<CheckInForm>(f =>
+                {
+                    Answer<BankAccountList>(l => { Select(Get<DataGridView>(l, "dataGridView1"), "AccountNumber", account); Pick(l); });
+                    Click(f, "button2");
+                    Answer<CustomersList>(l => { Select(Get<DataGridView>(l, "dataGridView1"), "CustomerId", customer); Pick(l); });
+                    Click(f, "button3");
+                    Get<TextBox>(f, "textBox_CheckNumber").Text = leaf;
+                    Get<NumericEditBox>(f, "numericEditBox_Price").Value = 2500000m;
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+            }
+            Assert.Equal(new[] { " " + payee, " " + payee }, Shown(grid, "CustomerName"));
+            Click(list, "uiButton1");
+            Assert.Contains(Messages, m => m.Contains("شماره چک تکراری را اصلاح نمایید"));
+            AnswerMessage(DialogResult.OK);
+            grid.CurrentCell = grid.Rows[1].Cells["BankName"];
+            Click(list, "Delete_toolStripButton");
+            Click(list, "uiButton1");
+            list.Close();
+            CheckDATA c = list.AutoMali_Data.theCheck.Single();
+            Assert.Equal((leaf, accountId, customer, 2500000m), (c.CheckNumber, c.AccountIdSource, c.CustomerDestId, c.Price));
         }
     }
 }
