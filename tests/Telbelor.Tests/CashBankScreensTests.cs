@@ -215,5 +215,65 @@ namespace Telbelor.Tests
             CheckDATA c = list.AutoMali_Data.theCheck.Single();
             Assert.Equal((leaf, accountId, customer, 2500000m), (c.CheckNumber, c.AccountIdSource, c.CustomerDestId, c.Price));
         }
+    
+        // CheckDesignForm and PrintCheckForm (as HomePage opens it: today, no amount): a layout saved under a new
+        // name is refused without the leaf's picture, then saved with a picture chosen in the file dialog and its
+        // first comment; the print form offers it first with that comment and previews the leaf; the layout is
+        // then deleted.
+        [Fact]
+        public void ChequeLayoutSavedAndPrinted()
+        {
+            string name = Unique("چك ملت"), image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("leaf").Replace(" ", "") + ".jpg");
+            using (var bmp = new System.Drawing.Bitmap(60, 20)) bmp.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
+            var settings = new SoftwareSettingDA();
+            string before = settings.GetStringByName("CheckPrintTarhRepDefaultName");
+            var design = new CheckDesignForm();
+            design.Show();
+            Get<TextBox>(design, "textBox_Comment1Value").Text = "بابت خريد";
+            Answer<AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = name; f.Controls.OfType<Button>().Single().PerformClick(); });
+            Click(design, "button_SaveAs");
+            Assert.Contains(Messages, m => m.Contains("لطفا تصویری برای چک انتخاب نمایید"));
+            Assert.DoesNotContain(name, new CheckPrintTarhSettingDA().GetListOfReportName());
+            OpenFile(image);
+            Click(design, "button_CheckImage");
+            Answer<AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = name; f.Controls.OfType<Button>().Single().PerformClick(); });
+            Click(design, "button_SaveAs");
+            Assert.Equal("بابت خريد", new CheckPrintTarhSettingDA().GetByReportName(name).Comment1);
+
+            bool previewed = false;
+            var print = new PrintCheckForm(DateTime.Now, 0);
+            print.Show();
+            Assert.Equal(name, Get<ComboBox>(print, "comboBox_Tarh").SelectedItem);
+            Assert.Equal("بابت خريد", Get<TextBox>(print, "textBox_Comment1").Text);
+            Get<NumericEditBox>(print, "numericEditBox_Price").Value = 1800000m;
+            Answer<PrintPreviewDialog>(p => previewed = true);
+            Click(print, "uiButton1");
+            print.Close();
+            Assert.True(previewed);
+
+            AnswerMessage(DialogResult.Yes);
+            Click(design, "button_DeleteTitle");
+            design.Close();
+            settings.UpdateString("CheckPrintTarhRepDefaultName", before);
+            System.IO.File.Delete(image);
+            Assert.DoesNotContain(name, new CheckPrintTarhSettingDA().GetListOfReportName());
+        }
+
+        // The file the user picks in an open-file dialog (Mono shows it as a form of its own): its name typed and
+        // its Open button clicked.
+        static void OpenFile(string file)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (f == null) return;
+                t.Dispose();
+                All(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            };
+            t.Start();
+        }
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }
