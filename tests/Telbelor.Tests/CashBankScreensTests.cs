@@ -275,5 +275,54 @@ namespace Telbelor.Tests
             t.Start();
         }
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+    
+        // RaaseCheckForm as HomePage opens it (empty): the cheques typed in, a wrong due date refused; 100 due on
+        // 1403/01/01 and 200 on 1403/01/31 average to 1403/01/21.
+        [Fact]
+        public void ChequesDueDateAverageTyped()
+        {
+            var f = new RaaseCheckForm();
+            f.Show();
+            var grid = Get<DataGridView>(f, "dataGridView1");
+            grid.Rows.Add("1403/01/01", "100");
+            grid.Rows.Add("1403/13/31", "200");
+            Click(f, "uiButton1");
+            Assert.Contains("لطفا تاریخ را بطور صحیح وارد کنید", Messages);
+            Assert.Equal("", Get<TextBox>(f, "textBox_RaasDate").Text);
+            grid.Rows[1].Cells["MyDate"].Value = "1403/01/31";
+            Click(f, "uiButton1");
+            f.Close();
+            Assert.Equal(("1403/01/21", 300m), (Get<TextBox>(f, "textBox_RaasDate").Text, Convert.ToDecimal(Get<NumericEditBox>(f, "numericEditBox_SumPrice").Value)));
+        }
+
+        // BankPosForm: a bill paid through the online card terminal of our account (the terminal stand-in approves
+        // it): without the bill's ids it is refused, with them the terminal's reference number is shown.
+        [Fact]
+        public void BillPaidOnCardTerminal()
+        {
+            string number = Unique("POS").Replace(" ", "");
+            int account = OwnAccount(number);
+            db.Scalar("UPDATE BankAccounts SET Pos_Connected = 1 WHERE AccountId = @p0", account);
+            db.Scalar("INSERT INTO BankAccount_Pos (AccountId, PcName, PosName, IsOnline, ConnectionType, ComPort, LanIP, LanPort) VALUES (@p0, @p1, N'Pasargad', 1, 0, N'COM1', N'', 0)", account, System.Net.Dns.GetHostName().Trim().ToLower());
+            var before = PcPosClassLibrary.PCPOS.Next;
+            PcPosClassLibrary.PCPOS.Next = new PcPosClassLibrary.RecievedData { HasError = false, ErrorMessage = "", ReferenceNumber = "778899" };
+            try
+            {
+                var f = new BankPosForm();
+                f.Show();
+                var accounts = Get<ComboBox>(f, "comboBo_BankAccount");
+                accounts.SelectedValue = account;
+                Call(f, "comboBo_BankAccount_SelectionChangeCommitted", accounts, EventArgs.Empty);
+                Assert.True(Get<Control>(f, "uiGroupBox_Ghabz").Visible);
+                Click(f, "button_PardakhtOfGhabz");
+                Assert.Contains(Messages, m => m.Contains("لطفا شناسه قبض و شناسه پرداخت را وارد نمایید"));
+                Get<TextBox>(f, "textBox_ShenaseGhabz").Text = "1234567890";
+                Get<TextBox>(f, "textBox_ShenasePardakhtGhabz").Text = "55000";
+                Click(f, "button_PardakhtOfGhabz");
+                f.Close();
+                Assert.Contains(Messages, m => m.Contains("شماره ارجاء = 778899"));
+            }
+            finally { PcPosClassLibrary.PCPOS.Next = before; }
+        }
     }
 }
