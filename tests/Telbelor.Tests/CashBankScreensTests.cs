@@ -324,5 +324,33 @@ namespace Telbelor.Tests
             }
             finally { PcPosClassLibrary.PCPOS.Next = before; }
         }
+    
+        // AmaliateKhasSandoghOfPakhshForm: a visitor's takings given back as fuel and a cash discount; amounts that
+        // don't add up to the takings are refused, then the voucher is posted: the fuel and discount accounts
+        // debited, the visitor's account credited with the takings.
+        [Fact]
+        public void VisitorTakingsPostedAsFuelAndDiscount()
+        {
+            string name = Unique("ويزيتور"), tafzili = DateTime.Now.ToString("mmssfff");
+            int visitor = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Vaseteh, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, 1, '103', '0001', @p2, '103', '0001', @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", "V" + tafzili, name, tafzili));
+            var f = new AmaliateKhasSandoghOfPakhshForm();
+            f.Show();
+            var visitors = Get<ComboBox>(f, "comboBox_Vaseteh");
+            visitors.SelectedValue = visitor;
+            Call(f, "comboBox_Vaseteh_SelectionChangeCommitted", visitors, EventArgs.Empty);
+            Get<NumericEditBox>(f, "numericEditBox_Daryafti").Value = 350000m;
+            Get<NumericEditBox>(f, "numericEditBox_Hazineh").Value = 300000m;
+            Get<NumericEditBox>(f, "numericEditBox_TakhfifateForosh").Value = 40000m;
+            Click(f, "uiButton1");
+            Assert.Contains(Messages, m => m.Contains("جمع مبالغ سوخت و تخفیف با مبلغ دریافتی برابر نمی باشد"));
+            Get<NumericEditBox>(f, "numericEditBox_TakhfifateForosh").Value = 50000m;
+            Answer<SabtSanadForm>(s => s.Close());
+            Click(f, "uiButton1");
+            f.Close();
+            int sanad = Convert.ToInt32(db.Scalar("SELECT MAX(SanadId) FROM SanadDetail WHERE Col_Code = '103' AND Tafzili_Code = @p0", tafzili));
+            Assert.Equal(350000m, Convert.ToDecimal(db.Scalar("SELECT SUM(Bes) FROM SanadDetail WHERE SanadId = @p0 AND Tafzili_Code = @p1", sanad, tafzili)));
+            Assert.Equal((50000m, 300000m), (Convert.ToDecimal(db.Scalar("SELECT MIN(Bed) FROM SanadDetail WHERE SanadId = @p0 AND Bed > 0", sanad)), Convert.ToDecimal(db.Scalar("SELECT MAX(Bed) FROM SanadDetail WHERE SanadId = @p0", sanad))));
+            Assert.Equal("بستانکار", Get<Label>(f, "label_Tashkhis").Text);
+        }
     }
 }
