@@ -352,5 +352,30 @@ namespace Telbelor.Tests
             Assert.Equal((50000m, 300000m), (Convert.ToDecimal(db.Scalar("SELECT MIN(Bed) FROM SanadDetail WHERE SanadId = @p0 AND Bed > 0", sanad)), Convert.ToDecimal(db.Scalar("SELECT MAX(Bed) FROM SanadDetail WHERE SanadId = @p0", sanad))));
             Assert.Equal("بستانکار", Get<Label>(f, "label_Tashkhis").Text);
         }
+    
+        // BastaneHesabGetDateForm (the year's closing, from HomePage_FormClosed): a closing date not after the
+        // opening voucher's is refused and the form stays open; a later one is handed back with the stock valuation.
+        [Fact]
+        public void YearClosingDateChosen()
+        {
+            if (Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = 1")) == 0)
+                db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1)", new DateTime(2024, 3, 20));
+            DateTime opening = new SanadDA().GetById(1).SanadDate.Date;
+            var cd = new CommonDA();
+            var f = new BastaneHesabGetDateForm();
+            f.Show();
+            Get<RadioButton>(f, "radioButton_LimitedDate").Checked = true;
+            Get<Control>(f, "maskedEditBox_EndDate").Text = cd.MiladiToShamsi(opening);
+            Click(f, "uiButton1");
+            f.Close();
+            Assert.True(f.Visible);
+            Assert.Contains(Messages, m => m.Contains("تاریخ بستن سال مالی باید بیشتر از تاریخ سند افتتاحیه باشد"));
+            Get<Control>(f, "maskedEditBox_EndDate").Text = cd.MiladiToShamsi(opening.AddDays(1));
+            Get<ComboBox>(f, "comboBox_EndMojodi").SelectedIndex = 2;
+            Click(f, "uiButton1");
+            f.Close();
+            Assert.False(f.Visible);
+            Assert.Equal((2, opening.AddDays(1), 2), (f._SelectedIndex, f._EndDate, f._SelectedOfMojodi));
+        }
     }
 }
