@@ -377,5 +377,40 @@ namespace Telbelor.Tests
             Assert.False(f.Visible);
             Assert.Equal((2, opening.AddDays(1), 2), (f._SelectedIndex, f._EndDate, f._SelectedOfMojodi));
         }
+    
+        // CheckInAndKharjiAdvancedPrintForm (HomePage's received cheques report) run with the condition "cheque number
+        // equals" one of the test's two cheques: the preview shows that cheque alone.
+        [Fact(Skip = "CheckInAndKharjiPreviewForm needs the report objects of CheckInAndKharji_CrystalReport (the query with the condition runs)")]
+        public void ReceivedChequesReportByNumber()
+        {
+            string number = Unique("R").Replace(" ", "");
+            ReceivedCheque(number, 410000);
+            ReceivedCheque(number + "9", 520000);
+            var f = new Telbelor.WinUI.Forms.AdvancedPrintForm.CheckInAndKharjiAdvancedPrintForm(true);
+            f.Show();
+            var where = (DataGridView)Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+            where.Rows[0].Cells["FieldName"].Value = "CheckNumber";
+            where.Rows[0].Cells["Condition"].Value = "=";
+            where.Rows[0].Cells["ConditionValue"].Value = number;
+            var shown = Preview(f);
+            f.Close();
+            Assert.Equal(new[] { (number, 410000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
+        }
+    
+        // TazminCheckList's print: its report form run on the guarantee cheques at hand previews the test's cheque.
+        [Fact(Skip = "TazminiCheckPreviewForm needs the report objects of TazminiCheck_CrystalReport (the query runs)")]
+        public void GuaranteeChequesReport()
+        {
+            string number = Unique("P").Replace(" ", "");
+            new TazminCheckDA().Insert(new TazminCheckDATA { CustomerId = Customer(Unique("ضامن")), CheckNumber = number, BankId = new BanksDA().Insert(new BanksDATA { BankName = "ملت" }), AccountNumber = "56",
+                SodoorDate = DateTime.Today, SarresidDate = DateTime.Today, Price = 700000, In_Out = true, Description = "", Amani_Bargashti = true });
+            var list = new TazminCheckList();
+            list.Show();
+            List<DataTable> shown = null;
+            Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.TazminCheckAdvancedPrintForm>(f => shown = Preview(f));
+            Click(list, "Print_toolStripButton");
+            list.Close();
+            Assert.Contains(shown.SelectMany(t => t.Rows.Cast<DataRow>()), r => Convert.ToString(r["CheckNumber"]) == number && Convert.ToDecimal(r["Price"]) == 700000m);
+        }
     }
 }
