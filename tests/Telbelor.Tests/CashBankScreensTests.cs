@@ -99,7 +99,7 @@ namespace Telbelor.Tests
         }
 
         // VosoolCheckForm: a received cheque, found by its number among those not yet collected, collected into the
-        // cash box: a voucher is posted for it and it leaves the list.
+        // cash box (refused while none is ticked): a voucher is posted for it and it leaves the list.
         [Fact]
         public void ReceivedChequeCollected()
         {
@@ -411,6 +411,23 @@ namespace Telbelor.Tests
             Click(list, "Print_toolStripButton");
             list.Close();
             Assert.Contains(shown.SelectMany(t => t.Rows.Cast<DataRow>()), r => Convert.ToString(r["CheckNumber"]) == number && Convert.ToDecimal(r["Price"]) == 700000m);
+        }
+    
+        // VosoolCheckForm's print: the received cheques not yet collected, narrowed to the test's number, previewed.
+        [Fact(Skip = "VosoolCheckPreviewForm needs the report objects of VosoolCheckForm_CrystalReport (its .rpt layout)")]
+        public void ChequesToCollectPrinted()
+        {
+            string number = Unique("W").Replace(" ", "");
+            ReceivedCheque(number, 260000);
+            var f = new VosoolCheckForm(false);
+            f.Show();
+            Get<RadioButton>(f, "radioButton2").Checked = true;
+            Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+            List<DataTable> shown = null;
+            Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.VosoolCheckFormAdvancedPrintForm>(p => shown = Preview(p));
+            Click(f, "button2");
+            f.Close();
+            Assert.Equal(new[] { (number, 260000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
         }
     }
 }
