@@ -126,8 +126,28 @@ namespace Telbelor.Tests
             Assert.Equal(330000m, Convert.ToDecimal(db.Scalar("SELECT SUM(Bed) FROM SanadDetail WHERE SanadId = @p0", sanad)));
         }
     
-        // GhestList: a new contract of three instalments through GhestForm, found by its customer; the contract is
-        // not deleted while one of its instalments is received, and is deleted once none is.
+        // A GhestList menu's GhestDetailForm: the contract shown and the action confirmed on each given instalment in
+        // turn (a deletion's question answered yes).
+        void Instalment(GhestList list, string menu, int ghest, params int[] numbers)
+        {
+            Answer<GhestDetailForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_GhestId").Text = ghest.ToString();
+                Click(f, "button_Show");
+                var items = Get<DataGridView>(f, "dataGridView1");
+                foreach (int n in numbers)
+                {
+                    DataGridViewRow r = Select(items, "GhestNO", n);
+                    if (menu == "ToolStripMenuItem_Sayer3" && Convert.ToString(r.Cells["Vosool"].Value) == "وصول نشده") AnswerMessage(DialogResult.OK);
+                    Click(f, "uiButton1");
+                }
+            });
+            Get<ToolStripMenuItem>(list, menu).PerformClick();
+        }
+
+        // GhestList: a new contract of three instalments through GhestForm, found by its customer; an instalment
+        // received without a voucher, another deleted; the contract is not deleted while an instalment is received,
+        // and is once the receipt is undone.
         [Fact]
         public void InstalmentContractListed()
         {
@@ -153,11 +173,18 @@ namespace Telbelor.Tests
             Assert.Equal(3L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM GhestItem WHERE GhestId = @p0", ghest)));
             Assert.Equal(900000m, Convert.ToDecimal(db.Scalar("SELECT Price FROM Ghest WHERE GhestId = @p0", ghest)));
 
-            db.Scalar("UPDATE GhestItem SET Vosool = 1 WHERE GhestId = @p0 AND GhestNO = 1", ghest);
+            // The first instalment received without a voucher (GhestDetailForm 2); the third deleted, the received
+            // first refused (GhestDetailForm 1).
+            Instalment(list, "ToolStripMenuItem_Sayer1", ghest, 1);
+            Instalment(list, "ToolStripMenuItem_Sayer3", ghest, 1, 3);
+            Assert.Contains("بدليل وصول / پرداخت اين قسط ، قابل حذف كردن نمي باشد ", Messages);
+            Assert.Equal(new[] { (1, true), (2, false) }, new GhestItemDA().FillGhestList(ghest).Select(i => (i.GhestNO, i.Vosool)).OrderBy(i => i));
+
             AnswerMessage(DialogResult.OK);
+            Select(grid, "GhestId", ghest);
             Click(list, "Delete_toolStripButton");
             Assert.Contains(Messages, m => m.Contains("اين قرارداد قابل حذف كردن نمي باشد"));
-            db.Scalar("UPDATE GhestItem SET Vosool = 0 WHERE GhestId = @p0", ghest);
+            Instalment(list, "ToolStripMenuItem_Sayer4", ghest, 1);
             AnswerMessage(DialogResult.OK);
             Select(grid, "GhestId", ghest);
             Click(list, "Delete_toolStripButton");
