@@ -23,6 +23,37 @@ namespace Telbelor.Tests
         static DataGridViewRow Row(DataGridView dv, string column, object value) =>
             dv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
 
+        static int n;
+        // A store of its own with one product in it (stock 0), as the product form saves them.
+        (int anbar, ProductData p) Product(string name)
+        {
+            string code = "7" + DateTime.Now.ToString("HHmmss") + (++n);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            return (anbar, new ProductDA().GetByCode(code));
+        }
+
+        // An invoice of a type ('K' purchase, 'F' sale...) of today with its voucher, and one line of the product.
+        int Invoice(char type, int anbar, ProductData p, decimal few, decimal price, int customer = 0)
+        {
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9901', 9901, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
+                "VALUES (@p0, 9901, @p1, 1, @p2, 1, N'10:00:00', @p3, 0, 0, 0, 0, @p4, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), DateTime.Today, sanad, customer, few * price);
+            db.Scalar("INSERT INTO SanadIndex (InvoiceId, SanadId, CheckId) VALUES (@p0, @p1, 0)", inv, sanad);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value) " +
+                "VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, @p5, @p6, @p6, 0, 0, 0, 0, 0)", inv, anbar, p.ProductId, p.ProductCode, few, price, few * price);
+            return inv;
+        }
+
+        // A combo's choice as a user commits it (its SelectionChangeCommitted handler).
+        static void Choose(Form f, string combo, object value)
+        {
+            Get<ComboBox>(f, combo).SelectedValue = value;
+            Call(f, combo + "_SelectionChangeCommitted", Get<ComboBox>(f, combo), EventArgs.Empty);
+        }
+
         // An advanced print form's preview (button1) on the PDF printer's A4 paper.
         static void Preview(Form f)
         {
@@ -78,6 +109,32 @@ namespace Telbelor.Tests
             Assert.Null(new ProductDA().GetById(p.ProductId));
             Assert.Null(Row(dv, "ProductId", p.ProductId));
             list.Close();
+        }
+
+        // ProductKardexForm (HomePage's product kardex): without a product it is refused; the store's product
+        // bought 10 and sold 4 shows both lines in the kardex's grid after the opening stock, with 6 left.
+        [Fact]
+        public void ProductKardex()
+        {
+            var (anbar, p) = Product(Unique("گردو"));
+            Invoice('K', anbar, p, 10, 500);
+            Invoice('F', anbar, p, 4, 900);
+            var f = Open(new ProductKardexForm());
+            Click(f, "uiButton1");
+            Assert.NotEqual("", Error(f, "comboBox_Product"));
+            Choose(f, "comboBox_Anbar", anbar);
+            Choose(f, "comboBox_Product", p.ProductId);
+            DataTable kardex = null;
+            Answer<ProductKardexAdvancedPrintForm>(a =>
+            {
+                Answer<ProductKardexPreviewGridList>(g => kardex = Get<DataGridView>(g, "dataGridView1").DataSource as DataTable);
+                Preview(a);
+            });
+            Click(f, "uiButton1");
+            f.Close();
+            decimal D(object x) => decimal.Parse(Convert.ToString(x), System.Globalization.CultureInfo.InvariantCulture);
+            // the opening stock's row, then the purchase and the sale
+            Assert.Equal(new[] { (0m, 0m, 0m), (10m, 0m, 10m), (0m, 4m, 6m) }, kardex.Rows.Cast<DataRow>().Select(r => (D(r["Varedeh"]), D(r["Sadereh"]), D(r["Mandeh"]))));
         }
     }
 }
