@@ -54,6 +54,13 @@ namespace Telbelor.Tests
             Call(f, combo + "_SelectionChangeCommitted", Get<ComboBox>(f, combo), EventArgs.Empty);
         }
 
+        // A grid's column header clicked (the lists search and sort by the clicked column).
+        static void Header(Form list, string column)
+        {
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Call(list, "dataGridView1_ColumnHeaderMouseClick", dv, new DataGridViewCellMouseEventArgs(dv.Columns[column].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
         // An advanced print form's preview (button1) on the PDF printer's A4 paper.
         static void Preview(Form f)
         {
@@ -135,6 +142,36 @@ namespace Telbelor.Tests
             decimal D(object x) => decimal.Parse(Convert.ToString(x), System.Globalization.CultureInfo.InvariantCulture);
             // the opening stock's row, then the purchase and the sale
             Assert.Equal(new[] { (0m, 0m, 0m), (10m, 0m, 10m), (0m, 4m, 6m) }, kardex.Rows.Cast<DataRow>().Select(r => (D(r["Varedeh"]), D(r["Sadereh"]), D(r["Mandeh"]))));
+        }
+
+        // Invoice_TolidList (HomePage's production): today's production of a product is found by its product's name;
+        // its deletion is refused while a print order holds it, then it is deleted with its voucher.
+        [Fact]
+        public void ProductionListSearchAndDelete()
+        {
+            var (anbar, p) = Product(Unique("رب"));
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9902', 9902, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            int id = (int)db.Scalar("INSERT INTO Invoice_Tolid (AnbarId, Comment, Few, InvoiceDate, InvoiceNumber, InvoiceTime, InvoiceType, Price, ProductCode, ProductId, SanadId, TolidFormulaId, UOMId, UserId) " +
+                "VALUES (@p0, N'', 3, @p1, 9902, N'10:00:00', N'T', 100, @p2, @p3, @p4, 0, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", anbar, DateTime.Today, p.ProductCode, p.ProductId, sanad);
+            int order = (int)db.Scalar("INSERT INTO SefareshChap (Invoice_TolidId, CustomerId, Comment) VALUES (@p0, 0, N'') SELECT CAST(SCOPE_IDENTITY() AS int)", id);
+            var list = Open(new Invoice_TolidList(true));
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Header(list, "ProductName");
+            Get<TextBox>(list, "textBox_Contain").Text = p.ProductName;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { id.ToString() }, Shown(dv, "Invoice_TolidId"));
+
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Contains(Messages, m => m.Contains("سفارش چاپ با شماره ثابت " + order));
+            db.Scalar("DELETE FROM SefareshChap WHERE SefareshChapId = @p0", order);
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Shown(dv, "Invoice_TolidId"));
+            Assert.Null(new Invoice_TolidDA().GetById(id));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", sanad)));
+            list.Close();
         }
     }
 }
