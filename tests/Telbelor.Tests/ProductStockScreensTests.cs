@@ -173,5 +173,38 @@ namespace Telbelor.Tests
             Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", sanad)));
             list.Close();
         }
+
+        // TolidFormulaList (HomePage's production formulas): a product's formula is found by the product's name, its
+        // comment edited through the formula form, and deleted with its lines.
+        [Fact]
+        public void ProductionFormulaListJobs()
+        {
+            var (anbar, made) = Product(Unique("مربا"));
+            var (_, part) = Product(Unique("به"));
+            int formula = (int)db.Scalar("INSERT INTO TolidFormula (AnbarId, Comment, ProductCode, ProductId, TypeLine, UOMId, UserId) VALUES (@p0, N'', @p1, @p2, N'T', 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", anbar, made.ProductCode, made.ProductId);
+            db.Scalar("INSERT INTO TolidFormulaItem (AnbarId, BaseUOMId, Description, Few, FewInUOM, ProductCode, ProductId, TolidFormulaId, UOMId) VALUES (@p0, 1, N'', 2, 2, @p1, @p2, @p3, 1)", part.AnbarId, part.ProductCode, part.ProductId, formula);
+            var list = Open(new TolidFormulaList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Header(list, "ProductName");
+            Get<TextBox>(list, "textBox_Contain").Text = made.ProductName;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { formula.ToString() }, Shown(dv, "TolidFormulaId"));
+
+            Answer<TolidFormulaForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_Comment").Text = "فرمول تابستان";
+                Click(f, "uiButton1");
+            });
+            Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
+            var saved = new TolidFormulaDA().GetById(formula);
+            Assert.Equal("فرمول تابستان", saved.Comment);
+            Assert.Equal(new[] { (part.ProductId, 2m) }, saved.TheTolidFormulaItem.Select(i => (i.ProductId, i.Few)));
+
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Shown(dv, "TolidFormulaId"));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM TolidFormulaItem WHERE TolidFormulaId = @p0", formula)));
+            list.Close();
+        }
     }
 }
