@@ -206,5 +206,53 @@ namespace Telbelor.Tests
             Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM TolidFormulaItem WHERE TolidFormulaId = @p0", formula)));
             list.Close();
         }
+
+        // HavalehAnbarList (HomePage's store transfers): a transfer of 3 made through its form is listed, found by its
+        // number, edited down to 2 and deleted; the stock of both stores follows. (Its lines' grid, shown on the
+        // transfer's row, formats the quantity column.)
+        [Fact]
+        public void TransferListJobs()
+        {
+            var (source, p) = Product(Unique("عدس"));
+            int dest = new AnbarDA().Insert(new AnbarDATA { AnbarName = "مقصد " + p.ProductCode, AnbarAddress = "", Description = "" });
+            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, FirstExist) VALUES (@p0, @p1, 0, 0)", dest, p.ProductId);
+            string note = Unique("حواله"), exist = "SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1";
+            (decimal, decimal) Stock() => ((decimal)db.Scalar(exist, p.ProductId, source), (decimal)db.Scalar(exist, p.ProductId, dest));
+            var list = Open(new HavalehAnbarList(false));
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Answer<HavaleBayneAnabarhaForm>(f =>
+            {
+                Get<ComboBox>(f, "comboBox_AnbarSource").SelectedValue = source;
+                Get<ComboBox>(f, "comboBox_AnbarDest").SelectedValue = dest;
+                Get<TextBox>(f, "textBox_Description").Text = note;
+                Get<TextBox>(f, "textBox_ProductCode").Text = p.ProductCode;
+                Get<TextBox>(f, "textBox_Few").Text = "3";
+                Click(f, "button_Add");
+                Click(f, "uiButton1");
+            });
+            Call(list, "New_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Equal((-3m, 3m), Stock());
+
+            string number = Convert.ToString(Row(dv, "Description", note).Cells["InvoiceNumber"].Value);
+            Header(list, "InvoiceNumber");
+            Get<TextBox>(list, "textBox_Contain").Text = number;
+            Click(list, "button_Biyab");
+            Assert.Contains(note, Shown(dv, "Description"));
+            dv.CurrentCell = Row(dv, "Description", note).Cells["InvoiceNumber"];
+
+            Answer<HavaleBayneAnabarhaForm>(f =>
+            {
+                Get<DataGridView>(f, "dataGridView1").Rows[0].Cells["Few"].Value = 2m;
+                Click(f, "uiButton1");
+            });
+            Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Equal((-2m, 2m), Stock());
+
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.DoesNotContain(note, Shown(dv, "Description"));
+            Assert.Equal((0m, 0m), Stock());
+            list.Close();
+        }
     }
 }
