@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class ProductGardesh_DataSet : ReportDataSet
     {
         public ProductGardesh_DataSet()
-            : base("ProductGardeshDT")
+            : base("ProductGardeshDT AveKharid:Decimal AveForoosh:Decimal AveBarKharid:Decimal AveBarForoosh:Decimal AveZayeat:Decimal AveMasrafi:Decimal")
         {
         }
     }
