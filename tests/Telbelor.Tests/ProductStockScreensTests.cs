@@ -254,5 +254,30 @@ namespace Telbelor.Tests
             Assert.Equal((0m, 0m), Stock());
             list.Close();
         }
+
+        // ProductOrderList (HomePage's product orders): today's customer order is found by its number; its
+        // deletion is refused while it is turned into an invoice, then it is deleted.
+        [Fact]
+        public void ProductOrderListSearchAndDelete()
+        {
+            int number = new Random().Next(100000, 999999);
+            int order = (int)db.Scalar("INSERT INTO ProductOrder (ConvertToUserId, CustomerId, Description, InvoiceId, OrderDate, OrderNumber, OrderTime, OrderType, SumAvarez, SumMaliat, UserId) " +
+                "VALUES (0, 0, N'', 77, @p0, @p1, N'10:00', N'F', 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today, number);
+            var list = Open(new ProductOrderList('F', ""));
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Get<TextBox>(list, "textBox_Contain").Text = number.ToString();
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { order.ToString() }, Shown(dv, "ProductOrderId"));
+
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Contains(Messages, m => m.Contains("به فاکتور تبدیل شده است"));
+            db.Scalar("UPDATE ProductOrder SET InvoiceId = 0 WHERE ProductOrderId = @p0", order);
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Shown(dv, "ProductOrderId"));
+            Assert.Null(new ProductOrderDA().GetById(order));
+            list.Close();
+        }
     }
 }
