@@ -279,5 +279,29 @@ namespace Telbelor.Tests
             Assert.Null(new ProductOrderDA().GetById(order));
             list.Close();
         }
+
+        // ProductKardexGroupForm (HomePage's group kardex): the kardex of a store whose product was bought 10 and sold
+        // 4 shows the product's row in its grid: 10 in, 4 out, 6 left.
+        [Fact]
+        public void StoreKardex()
+        {
+            var (anbar, p) = Product(Unique("لوبیا"));
+            Invoice('K', anbar, p, 10, 500);
+            Invoice('F', anbar, p, 4, 900);
+            var f = Open(new ProductKardexGroupForm());
+            Get<RadioButton>(f, "radioButton_Anbar").Checked = true;
+            Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+            System.Data.DataSet kardex = null;
+            Answer<ProductKardexGroupAdvancedPrintForm>(a =>
+            {
+                Answer<ProductKardexGroupPreviewGridList>(g => kardex = Get<System.Data.DataSet>(g, "dsMain"));
+                Preview(a);
+            });
+            Click(f, "uiButton1");
+            f.Close();
+            decimal D(object x) => decimal.Parse(Convert.ToString(x), System.Globalization.CultureInfo.InvariantCulture);
+            var row = kardex.Tables["ProductGroupKardexMainDT"].Rows.Cast<DataRow>().Single();
+            Assert.Equal((p.ProductCode, 10m, 4m, 6m), ((string)row["ProductCode"], D(row["VaredehKol"]), D(row["SaderehKol"]), D(row["MandehKol"])));
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     {
         public ProductGroupKardex_DataSet()
             : base("ProductKardexDT",
-                   "ProductGroupKardexDT")
+                   "ProductGroupKardexDT Mandeh PhiMandeh PhiKolMandeh GroupFlag:Int32 SarGrooh:Int32")
         {
         }
     }

@@ -5,7 +5,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     {
         public ProductKardex_DataSet()
             : base("ProductKardexDT Mandeh PhiMandeh PhiKolMandeh",
-                   "ProductGroupKardexDT")
+                   "ProductGroupKardexDT Mandeh PhiMandeh PhiKolMandeh GroupFlag:Int32 SarGrooh:Int32")
         {
         }
     }
