@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The screens of products and stock that HomePage opens, each run through its own handlers as a user runs it:
+    // new, edit, search, print and delete on the lists, and the reports run on rows the test made.
+    [Collection("db")]
+    public class ProductStockScreensTests : ScreenTests
+    {
+        public ProductStockScreensTests(CompanyDatabase db) : base(db) { }
+
+        static T Open<T>(T f) where T : Form { f.Show(); Application.DoEvents(); return f; }
+        static DataGridViewRow Row(DataGridView dv, string column, object value) =>
+            dv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
+
+        static int n;
+        // A store of its own with one product in it (stock 0), as the product form saves them.
+        (int anbar, ProductData p) Product(string name)
+        {
+            string code = "7" + DateTime.Now.ToString("HHmmss") + (++n);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            return (anbar, new ProductDA().GetByCode(code));
+        }
+
+        // An invoice of a type ('K' purchase, 'F' sale...) of today with its voucher, and one line of the product.
+        int Invoice(char type, int anbar, ProductData p, decimal few, decimal price, int customer = 0)
+        {
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9901', 9901, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
+                "VALUES (@p0, 9901, @p1, 1, @p2, 1, N'10:00:00', @p3, 0, 0, 0, 0, @p4, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), DateTime.Today, sanad, customer, few * price);
+            db.Scalar("INSERT INTO SanadIndex (InvoiceId, SanadId, CheckId) VALUES (@p0, @p1, 0)", inv, sanad);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value) " +
+                "VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, @p5, @p6, @p6, 0, 0, 0, 0, 0)", inv, anbar, p.ProductId, p.ProductCode, few, price, few * price);
+            return inv;
+        }
+
+        // A combo's choice as a user commits it (its SelectionChangeCommitted handler).
+        static void Choose(Form f, string combo, object value)
+        {
+            Get<ComboBox>(f, combo).SelectedValue = value;
+            Call(f, combo + "_SelectionChangeCommitted", Get<ComboBox>(f, combo), EventArgs.Empty);
+        }
+
+        // A grid's column header clicked (the lists search and sort by the clicked column).
+        static void Header(Form list, string column)
+        {
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Call(list, "dataGridView1_ColumnHeaderMouseClick", dv, new DataGridViewCellMouseEventArgs(dv.Columns[column].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        // An advanced print form's preview (button1) on the PDF printer's A4 paper.
+        static void Preview(Form f)
+        {
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+            Click(f, "button1");
+        }
+
+        // ProductsList (HomePage's product button): a new product with no name is refused; named, it is saved and
+        // listed; edited, searched for by a part of its name, refused deletion while a production formula
+        // uses it, and deleted.
+        [Fact]
+        public void ProductsListJobs()
+        {
+            string name = Unique("زعفران"), code = "9" + DateTime.Now.ToString("HHmmssfff");
+            var list = Open(new ProductsList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Answer<ProductForm>(f =>
+            {
+                Click(f, "uiButton1");
+                Assert.NotEqual("", Error(f, "textBox_ProductName"));
+                Get<TextBox>(f, "textBox_ProductName").Text = name;
+                Get<TextBox>(f, "textBox_ProductCode").Text = code;
+                Click(f, "uiButton1");
+            });
+            Call(list, "كالاToolStripMenuItem_Click", null, EventArgs.Empty);
+            var p = new ProductDA().GetByCode(code);
+            Assert.Equal(name, p.ProductName);
+            Assert.NotNull(Row(dv, "ProductId", p.ProductId));
+
+            Get<TextBox>(list, "textBox_Contain").Text = name.Split(' ')[1];
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { name }, Shown(dv, "ProductName"));
+
+            dv.CurrentCell = Row(dv, "ProductId", p.ProductId).Cells["ProductName"];
+            Answer<ProductForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_ProductName").Text = name + " ممتاز";
+                Click(f, "uiButton1");
+            });
+            Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Equal(name + " ممتاز", new ProductDA().GetById(p.ProductId).ProductName);
+            Assert.Equal(name + " ممتاز", Row(dv, "ProductId", p.ProductId).Cells["ProductName"].Value);
+
+            dv.CurrentCell = Row(dv, "ProductId", p.ProductId).Cells["ProductName"];
+            int formula = (int)db.Scalar("INSERT INTO TolidFormula (AnbarId, Comment, ProductCode, ProductId, TypeLine, UOMId, UserId) VALUES (@p0, N'', @p1, @p2, N'T', 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", p.AnbarId, code, p.ProductId);
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Contains(Messages, m => m.Contains("فرمول تولید"));
+            db.Scalar("DELETE FROM TolidFormula WHERE TolidFormulaId = @p0", formula);
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Null(new ProductDA().GetById(p.ProductId));
+            Assert.Null(Row(dv, "ProductId", p.ProductId));
+            list.Close();
+        }
+
+        // ProductKardexForm (HomePage's product kardex): without a product it is refused; the store's product
+        // bought 10 and sold 4 shows both lines in the kardex's grid after the opening stock, with 6 left.
+        [Fact]
+        public void ProductKardex()
+        {
+            var (anbar, p) = Product(Unique("گردو"));
+            Invoice('K', anbar, p, 10, 500);
+            Invoice('F', anbar, p, 4, 900);
+            var f = Open(new ProductKardexForm());
+            Click(f, "uiButton1");
+            Assert.NotEqual("", Error(f, "comboBox_Product"));
+            Choose(f, "comboBox_Anbar", anbar);
+            Choose(f, "comboBox_Product", p.ProductId);
+            DataTable kardex = null;
+            Answer<ProductKardexAdvancedPrintForm>(a =>
+            {
+                Answer<ProductKardexPreviewGridList>(g => kardex = Get<DataGridView>(g, "dataGridView1").DataSource as DataTable);
+                Preview(a);
+            });
+            Click(f, "uiButton1");
+            f.Close();
+            decimal D(object x) => decimal.Parse(Convert.ToString(x), System.Globalization.CultureInfo.InvariantCulture);
+            // the opening stock's row, then the purchase and the sale
+            Assert.Equal(new[] { (0m, 0m, 0m), (10m, 0m, 10m), (0m, 4m, 6m) }, kardex.Rows.Cast<DataRow>().Select(r => (D(r["Varedeh"]), D(r["Sadereh"]), D(r["Mandeh"]))));
+        }
+
+        // Invoice_TolidList (HomePage's production): today's production of a product is found by its product's name;
+        // its deletion is refused while a print order holds it, then it is deleted with its voucher.
+        [Fact]
+        public void ProductionListSearchAndDelete()
+        {
+            var (anbar, p) = Product(Unique("رب"));
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9902', 9902, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            int id = (int)db.Scalar("INSERT INTO Invoice_Tolid (AnbarId, Comment, Few, InvoiceDate, InvoiceNumber, InvoiceTime, InvoiceType, Price, ProductCode, ProductId, SanadId, TolidFormulaId, UOMId, UserId) " +
+                "VALUES (@p0, N'', 3, @p1, 9902, N'10:00:00', N'T', 100, @p2, @p3, @p4, 0, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", anbar, DateTime.Today, p.ProductCode, p.ProductId, sanad);
+            int order = (int)db.Scalar("INSERT INTO SefareshChap (Invoice_TolidId, CustomerId, Comment) VALUES (@p0, 0, N'') SELECT CAST(SCOPE_IDENTITY() AS int)", id);
+            var list = Open(new Invoice_TolidList(true));
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Header(list, "ProductName");
+            Get<TextBox>(list, "textBox_Contain").Text = p.ProductName;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { id.ToString() }, Shown(dv, "Invoice_TolidId"));
+
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Contains(Messages, m => m.Contains("سفارش چاپ با شماره ثابت " + order));
+            db.Scalar("DELETE FROM SefareshChap WHERE SefareshChapId = @p0", order);
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Shown(dv, "Invoice_TolidId"));
+            Assert.Null(new Invoice_TolidDA().GetById(id));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", sanad)));
+            list.Close();
+        }
+
+        // TolidFormulaList (HomePage's production formulas): a product's formula is found by the product's name, its
+        // comment edited through the formula form, and deleted with its lines.
+        [Fact]
+        public void ProductionFormulaListJobs()
+        {
+            var (anbar, made) = Product(Unique("مربا"));
+            var (_, part) = Product(Unique("به"));
+            int formula = (int)db.Scalar("INSERT INTO TolidFormula (AnbarId, Comment, ProductCode, ProductId, TypeLine, UOMId, UserId) VALUES (@p0, N'', @p1, @p2, N'T', 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", anbar, made.ProductCode, made.ProductId);
+            db.Scalar("INSERT INTO TolidFormulaItem (AnbarId, BaseUOMId, Description, Few, FewInUOM, ProductCode, ProductId, TolidFormulaId, UOMId) VALUES (@p0, 1, N'', 2, 2, @p1, @p2, @p3, 1)", part.AnbarId, part.ProductCode, part.ProductId, formula);
+            var list = Open(new TolidFormulaList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Header(list, "ProductName");
+            Get<TextBox>(list, "textBox_Contain").Text = made.ProductName;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { formula.ToString() }, Shown(dv, "TolidFormulaId"));
+
+            Answer<TolidFormulaForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_Comment").Text = "فرمول تابستان";
+                Click(f, "uiButton1");
+            });
+            Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
+            var saved = new TolidFormulaDA().GetById(formula);
+            Assert.Equal("فرمول تابستان", saved.Comment);
+            Assert.Equal(new[] { (part.ProductId, 2m) }, saved.TheTolidFormulaItem.Select(i => (i.ProductId, i.Few)));
+
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Shown(dv, "TolidFormulaId"));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM TolidFormulaItem WHERE TolidFormulaId = @p0", formula)));
+            list.Close();
+        }
+
+        // HavalehAnbarList (HomePage's store transfers): a transfer of 3 made through its form is listed, found by its
+        // number, edited down to 2 and deleted; the stock of both stores follows. (Its lines' grid, shown on the
+        // transfer's row, formats the quantity column.)
+        [Fact]
+        public void TransferListJobs()
+        {
+            var (source, p) = Product(Unique("عدس"));
+            int dest = new AnbarDA().Insert(new AnbarDATA { AnbarName = "مقصد " + p.ProductCode, AnbarAddress = "", Description = "" });
+            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, FirstExist) VALUES (@p0, @p1, 0, 0)", dest, p.ProductId);
+            string note = Unique("حواله"), exist = "SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1";
+            (decimal, decimal) Stock() => ((decimal)db.Scalar(exist, p.ProductId, source), (decimal)db.Scalar(exist, p.ProductId, dest));
+            var list = Open(new HavalehAnbarList(false));
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Answer<HavaleBayneAnabarhaForm>(f =>
+            {
+                Get<ComboBox>(f, "comboBox_AnbarSource").SelectedValue = source;
+                Get<ComboBox>(f, "comboBox_AnbarDest").SelectedValue = dest;
+                Get<TextBox>(f, "textBox_Description").Text = note;
+                Get<TextBox>(f, "textBox_ProductCode").Text = p.ProductCode;
+                Get<TextBox>(f, "textBox_Few").Text = "3";
+                Click(f, "button_Add");
+                Click(f, "uiButton1");
+            });
+            Call(list, "New_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Equal((-3m, 3m), Stock());
+
+            string number = Convert.ToString(Row(dv, "Description", note).Cells["InvoiceNumber"].Value);
+            Header(list, "InvoiceNumber");
+            Get<TextBox>(list, "textBox_Contain").Text = number;
+            Click(list, "button_Biyab");
+            Assert.Contains(note, Shown(dv, "Description"));
+            dv.CurrentCell = Row(dv, "Description", note).Cells["InvoiceNumber"];
+
+            Answer<HavaleBayneAnabarhaForm>(f =>
+            {
+                Get<DataGridView>(f, "dataGridView1").Rows[0].Cells["Few"].Value = 2m;
+                Click(f, "uiButton1");
+            });
+            Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Equal((-2m, 2m), Stock());
+
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.DoesNotContain(note, Shown(dv, "Description"));
+            Assert.Equal((0m, 0m), Stock());
+            list.Close();
+        }
+
+        // ProductOrderList (HomePage's product orders): today's customer order is found by its number; its
+        // deletion is refused while it is turned into an invoice, then it is deleted.
+        [Fact]
+        public void ProductOrderListSearchAndDelete()
+        {
+            int number = new Random().Next(100000, 999999);
+            int order = (int)db.Scalar("INSERT INTO ProductOrder (ConvertToUserId, CustomerId, Description, InvoiceId, OrderDate, OrderNumber, OrderTime, OrderType, SumAvarez, SumMaliat, UserId) " +
+                "VALUES (0, 0, N'', 77, @p0, @p1, N'10:00', N'F', 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today, number);
+            var list = Open(new ProductOrderList('F', ""));
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Get<TextBox>(list, "textBox_Contain").Text = number.ToString();
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { order.ToString() }, Shown(dv, "ProductOrderId"));
+
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Contains(Messages, m => m.Contains("به فاکتور تبدیل شده است"));
+            db.Scalar("UPDATE ProductOrder SET InvoiceId = 0 WHERE ProductOrderId = @p0", order);
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Shown(dv, "ProductOrderId"));
+            Assert.Null(new ProductOrderDA().GetById(order));
+            list.Close();
+        }
+
+        // ProductKardexGroupForm (HomePage's group kardex): the kardex of a store whose product was bought 10 and sold
+        // 4 shows the product's row in its grid: 10 in, 4 out, 6 left.
+        [Fact]
+        public void StoreKardex()
+        {
+            var (anbar, p) = Product(Unique("لوبیا"));
+            Invoice('K', anbar, p, 10, 500);
+            Invoice('F', anbar, p, 4, 900);
+            var f = Open(new ProductKardexGroupForm());
+            Get<RadioButton>(f, "radioButton_Anbar").Checked = true;
+            Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+            System.Data.DataSet kardex = null;
+            Answer<ProductKardexGroupAdvancedPrintForm>(a =>
+            {
+                Answer<ProductKardexGroupPreviewGridList>(g => kardex = Get<System.Data.DataSet>(g, "dsMain"));
+                Preview(a);
+            });
+            Click(f, "uiButton1");
+            f.Close();
+            decimal D(object x) => decimal.Parse(Convert.ToString(x), System.Globalization.CultureInfo.InvariantCulture);
+            var row = kardex.Tables["ProductGroupKardexMainDT"].Rows.Cast<DataRow>().Single();
+            Assert.Equal((p.ProductCode, 10m, 4m, 6m), ((string)row["ProductCode"], D(row["VaredehKol"]), D(row["SaderehKol"]), D(row["MandehKol"])));
+        }
+    }
+}
