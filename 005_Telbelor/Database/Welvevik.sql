@@ -2919,7 +2919,7 @@ GO
 CREATE TABLE [dbo].[RadinScale] (
   [Model] int,
   [myTimeStamp] timestamp,
-  [RadinId] int,
+  [RadinId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [RadinMKII_Id] int,
   [RadinScalIp] nvarchar(250),
   [RdinScalePort] int,

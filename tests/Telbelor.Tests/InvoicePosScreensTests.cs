@@ -71,10 +71,7 @@ namespace Telbelor.Tests
                 Click(list, "Edit_toolStripButton");
                 Assert.Equal(20, new MizanNetScaleDA().GetByScaleId(id).ModelID);
 
-                Call(list, "dataGridView1_ColumnHeaderMouseClick", dv, new DataGridViewCellMouseEventArgs(dv.Columns["ScaleIP"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-                Get<RadioButton>(list, "radioButton_Contain").Checked = true;
-                Get<TextBox>(list, "textBox_Contain").Text = ip + "9";
-                Click(list, "button_Biyab");
+                Search(list, "ScaleIP", ip + "9");
                 Assert.Equal(new[] { ip + "9" }, Shown(dv, "ScaleIP"));
 
                 Select(dv, "ScaleID", id);
@@ -84,6 +81,114 @@ namespace Telbelor.Tests
                 Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
             });
             Assert.DoesNotContain(id, new MizanNetScaleDA().FindDTO("").Select(s => s.ScaleID));
+        }
+            // A contains-search on a list's column, as its header click and the search panel run it; the rows then shown.
+        static void Search(Form list, string column, string text)
+        {
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Call(list, "dataGridView1_ColumnHeaderMouseClick", dv, new DataGridViewCellMouseEventArgs(dv.Columns[column].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Get<RadioButton>(list, "radioButton_Contain").Checked = true;
+            Get<TextBox>(list, "textBox_Contain").Text = text;
+            Click(list, "button_Biyab");
+        }
+
+        // ScaleSabaList: a scale's name edited, the scale found by its address and deleted (its New is in StockFormsTests).
+        [Fact]
+        public void SabaScaleEditedFoundDeleted()
+        {
+            string ip = "10.3." + DateTime.Now.ToString("ss.fff").TrimStart('0');
+            new SabaScaleDA().Insert(new SabaScaleDATA { SabaScaleName = "ترازو صبا", SabaScaleIp = ip, IsActive = true });
+            var list = new ScaleSabaList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Select(dv, "SabaScaleIp", ip);
+                Answer<ScaleSabaForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_SabaScaleName").Text = "ترازو صندوق";
+                    Click(f, "uiButton2");
+                });
+                Click(list, "Edit_toolStripButton");
+                Search(list, "SabaScaleIp", ip);
+                Assert.Equal(new[] { "ترازو صندوق" }, Shown(dv, "SabaScaleName"));
+                Select(dv, "SabaScaleIp", ip);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(dv, "SabaScaleIp"));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
+            Assert.DoesNotContain(ip, new SabaScaleDA().FindDTO("").Select(s => s.SabaScaleIp));
+        }
+
+        // SolriVelList: a network scale added, its shop name edited, found by its address and deleted.
+        [Fact]
+        public void ShopScaleAddedEditedFoundDeleted()
+        {
+            string ip = "10.4." + DateTime.Now.ToString("ss.fff").TrimStart('0');
+            var list = new SolriVelList(false);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Answer<SolriVelForm>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_Network").Checked = true;
+                    Get<TextBox>(f, "textBox_MahakScalIp").Text = ip;
+                    Get<TextBox>(f, "textBox_ShopName").Text = "فروشگاه";
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                Click(list, "New_toolStripButton");
+                Assert.Equal("فروشگاه", Row(dv, "MahakScalIp", ip).Cells["ShopName"].Value);
+                Select(dv, "MahakScalIp", ip);
+                Answer<SolriVelForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_ShopName").Text = "فروشگاه مركزي";
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                Click(list, "Edit_toolStripButton");
+                Search(list, "MahakScalIp", ip);
+                Assert.Equal(new[] { "فروشگاه مركزي" }, Shown(dv, "ShopName"));
+                Select(dv, "MahakScalIp", ip);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(dv, "MahakScalIp"));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
+        }
+
+        // RadinScaleList: a scale added with its port and station number, its port edited, found by its address and
+        // deleted.
+        [Fact]
+        public void RadinScaleAddedEditedFoundDeleted()
+        {
+            string ip = "10.5." + DateTime.Now.ToString("ss.fff").TrimStart('0');
+            var list = new RadinScaleList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Answer<RadinScaleForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_RadinScalIp").Text = ip;
+                    Get<TextBox>(f, "textBox_RdinScalePort").Text = "5001";
+                    Get<TextBox>(f, "textBox_Workstation_number").Text = "3";
+                    Click(f, "uiButton1");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.Equal(5001, Convert.ToInt32(Row(dv, "RadinScalIp", ip).Cells["RdinScalePort"].Value));
+                Select(dv, "RadinScalIp", ip);
+                Answer<RadinScaleForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_RdinScalePort").Text = "5002";
+                    Click(f, "uiButton1");
+                });
+                Click(list, "Edit_toolStripButton");
+                Search(list, "RadinScalIp", ip);
+                Assert.Equal(new[] { "5002" }, Shown(dv, "RdinScalePort"));
+                Select(dv, "RadinScalIp", ip);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(dv, "RadinScalIp"));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
         }
     }
 }
