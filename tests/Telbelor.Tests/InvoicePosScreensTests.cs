@@ -190,5 +190,60 @@ namespace Telbelor.Tests
                 Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
             });
         }
+            // MachinList: a machine found by its driver's name (the list's search turns the column into the customer's
+        // name). Its New and Edit open MachinForm, whose weight display sets its serial port's
+        // ReceivedBytesThreshold, which Mono does not implement; its Delete does nothing.
+        [Fact]
+        public void MachineFoundByDriver()
+        {
+            string driver = Unique("راننده");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, IsActive) VALUES (N'', @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", driver);
+            new MachinDA().Insert(MyClientDATests.Row(new MachinDATA { MachinName = "كمپرسي", MachinPelak = "45ج678", MachinDriver = customer, MachinEmptyWeight = 6000 }));
+            var list = new MachinList();
+            Show(list, () =>
+            {
+                Search(list, "DriverName", driver);
+                Assert.Equal(new[] { "كمپرسي" }, Shown(Get<DataGridView>(list, "dataGridView1"), "MachinName"));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
+        }
+            static int n;
+        // A product in a new store (stock 0), as the product form saves them.
+        static (int anbar, ProductData p) Product(string name, decimal price = 1000)
+        {
+            string code = "7" + DateTime.Now.ToString("HHmmssff") + (++n);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = price, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            return (anbar, new ProductDA().GetByCode(code));
+        }
+
+        // RemoteOrderList: the orders of one date, the chosen order's items, and its deletion (with its items).
+        [Fact]
+        public void RemoteOrderOfDateShownAndDeleted()
+        {
+            var (anbar, p) = Product(Unique("كالا سفارش"));
+            var day = new DateTime(2015, 1, 1).AddDays(new Random().Next(2000));
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مريم', N'سفارشي', N'مريم سفارشي', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int order = (int)db.Scalar("INSERT INTO RemoteOrder (CustomerId, Description, OrderDate, OrderTime, TotalPrice, TotalProduct) VALUES (@p0, N'', @p1, N'10:00', 3000, 3) SELECT CAST(SCOPE_IDENTITY() AS int)", customer, day);
+            db.Scalar("INSERT INTO RemoteOrderItem (AnbarId, Few, Price, ProductCode, ProductId, RemoteOrderId, SubTotalPrice, UOMId) VALUES (@p0, 3, 1000, @p1, @p2, @p3, 3000, 1)", anbar, p.ProductCode, p.ProductId, order);
+            var list = new RemoteOrderList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Assert.Contains(order.ToString(), Shown(dv, "RemoteOrderId"));
+                Assert.Equal("مريم سفارشي", Row(dv, "RemoteOrderId", order).Cells["CustomerName"].Value);
+                Select(dv, "RemoteOrderId", order);
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, dv.CurrentRow.Index));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Null(Row(dv, "RemoteOrderId", order));
+            });
+            Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM RemoteOrderItem WHERE RemoteOrderId = @p0", order));
+        }
     }
 }
