@@ -1,0 +1,249 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The screens of invoices, point of sale, restaurant and scales, each opened as HomePage opens it and driven
+    // through its own handlers: new, edit, search, print, delete.
+    [Collection("db")]
+    public class InvoicePosScreensTests : ScreenTests
+    {
+        public InvoicePosScreensTests(CompanyDatabase db) : base(db) { }
+
+        // Shows a screen as HomePage does (ShowDialog) and runs body once it is up; what body throws is thrown here.
+        static void Show(Form screen, Action body)
+        {
+            Exception failed = null;
+            screen.Shown += delegate
+            {
+                screen.BeginInvoke(new Action(() =>
+                {
+                    try { body(); } catch (Exception e) { failed = e; }
+                    screen.Close();
+                }));
+            };
+            screen.ShowDialog();
+            screen.Dispose();
+            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
+        static DataGridViewRow Row(DataGridView dv, string column, object value) =>
+            dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
+
+        static void Select(DataGridView dv, string column, object value) => dv.CurrentCell = Row(dv, column, value).Cells[column];
+
+        // ScaleList: a networked scale added (an empty address refused), its address edited, found by a part of its
+        // address and deleted.
+        [Fact]
+        public void NetworkScaleAddedEditedFoundDeleted()
+        {
+            var used = new MizanNetScaleDA().FindDTO("").Select(s => s.ScaleID).ToList();
+            int id = Enumerable.Range(20, 10).First(i => !used.Contains(i));
+            string ip = "10.2." + DateTime.Now.ToString("ss.fff").TrimStart('0');
+            var list = new ScaleList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Answer<ScaleForm>(f =>
+                {
+                    Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_ScaleId").Value = id;
+                    Click(f, "uiButton2");
+                    Assert.Contains("آی پی ترازو را وارد نمایید", Messages.Last());
+                    Get<TextBox>(f, "textBox_ScaleIP").Text = ip;
+                    Get<ComboBox>(f, "comboBox_ModelId").SelectedIndex = 1;
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.Equal(ip, Row(dv, "ScaleID", id).Cells["ScaleIP"].Value);
+
+                Select(dv, "ScaleID", id);
+                Answer<ScaleForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_ScaleIP").Text = ip + "9";
+                    Click(f, "uiButton2");
+                });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal(20, new MizanNetScaleDA().GetByScaleId(id).ModelID);
+
+                Search(list, "ScaleIP", ip + "9");
+                Assert.Equal(new[] { ip + "9" }, Shown(dv, "ScaleIP"));
+
+                Select(dv, "ScaleID", id);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Null(Row(dv, "ScaleID", id));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
+            Assert.DoesNotContain(id, new MizanNetScaleDA().FindDTO("").Select(s => s.ScaleID));
+        }
+            // A contains-search on a list's column, as its header click and the search panel run it; the rows then shown.
+        static void Search(Form list, string column, string text)
+        {
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Call(list, "dataGridView1_ColumnHeaderMouseClick", dv, new DataGridViewCellMouseEventArgs(dv.Columns[column].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Get<RadioButton>(list, "radioButton_Contain").Checked = true;
+            Get<TextBox>(list, "textBox_Contain").Text = text;
+            Click(list, "button_Biyab");
+        }
+
+        // ScaleSabaList: a scale's name edited, the scale found by its address and deleted (its New is in StockFormsTests).
+        [Fact]
+        public void SabaScaleEditedFoundDeleted()
+        {
+            string ip = "10.3." + DateTime.Now.ToString("ss.fff").TrimStart('0');
+            new SabaScaleDA().Insert(new SabaScaleDATA { SabaScaleName = "ترازو صبا", SabaScaleIp = ip, IsActive = true });
+            var list = new ScaleSabaList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Select(dv, "SabaScaleIp", ip);
+                Answer<ScaleSabaForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_SabaScaleName").Text = "ترازو صندوق";
+                    Click(f, "uiButton2");
+                });
+                Click(list, "Edit_toolStripButton");
+                Search(list, "SabaScaleIp", ip);
+                Assert.Equal(new[] { "ترازو صندوق" }, Shown(dv, "SabaScaleName"));
+                Select(dv, "SabaScaleIp", ip);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(dv, "SabaScaleIp"));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
+            Assert.DoesNotContain(ip, new SabaScaleDA().FindDTO("").Select(s => s.SabaScaleIp));
+        }
+
+        // SolriVelList: a network scale added, its shop name edited, found by its address and deleted.
+        [Fact]
+        public void ShopScaleAddedEditedFoundDeleted()
+        {
+            string ip = "10.4." + DateTime.Now.ToString("ss.fff").TrimStart('0');
+            var list = new SolriVelList(false);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Answer<SolriVelForm>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_Network").Checked = true;
+                    Get<TextBox>(f, "textBox_MahakScalIp").Text = ip;
+                    Get<TextBox>(f, "textBox_ShopName").Text = "فروشگاه";
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                Click(list, "New_toolStripButton");
+                Assert.Equal("فروشگاه", Row(dv, "MahakScalIp", ip).Cells["ShopName"].Value);
+                Select(dv, "MahakScalIp", ip);
+                Answer<SolriVelForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_ShopName").Text = "فروشگاه مركزي";
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                Click(list, "Edit_toolStripButton");
+                Search(list, "MahakScalIp", ip);
+                Assert.Equal(new[] { "فروشگاه مركزي" }, Shown(dv, "ShopName"));
+                Select(dv, "MahakScalIp", ip);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(dv, "MahakScalIp"));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
+        }
+
+        // RadinScaleList: a scale added with its port and station number, its port edited, found by its address and
+        // deleted.
+        [Fact]
+        public void RadinScaleAddedEditedFoundDeleted()
+        {
+            string ip = "10.5." + DateTime.Now.ToString("ss.fff").TrimStart('0');
+            var list = new RadinScaleList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Answer<RadinScaleForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_RadinScalIp").Text = ip;
+                    Get<TextBox>(f, "textBox_RdinScalePort").Text = "5001";
+                    Get<TextBox>(f, "textBox_Workstation_number").Text = "3";
+                    Click(f, "uiButton1");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.Equal(5001, Convert.ToInt32(Row(dv, "RadinScalIp", ip).Cells["RdinScalePort"].Value));
+                Select(dv, "RadinScalIp", ip);
+                Answer<RadinScaleForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_RdinScalePort").Text = "5002";
+                    Click(f, "uiButton1");
+                });
+                Click(list, "Edit_toolStripButton");
+                Search(list, "RadinScalIp", ip);
+                Assert.Equal(new[] { "5002" }, Shown(dv, "RdinScalePort"));
+                Select(dv, "RadinScalIp", ip);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Empty(Shown(dv, "RadinScalIp"));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
+        }
+            // MachinList: a machine found by its driver's name (the list's search turns the column into the customer's
+        // name). Its New and Edit open MachinForm, whose weight display sets its serial port's
+        // ReceivedBytesThreshold, which Mono does not implement; its Delete does nothing.
+        [Fact]
+        public void MachineFoundByDriver()
+        {
+            string driver = Unique("راننده");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, IsActive) VALUES (N'', @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", driver);
+            new MachinDA().Insert(MyClientDATests.Row(new MachinDATA { MachinName = "كمپرسي", MachinPelak = "45ج678", MachinDriver = customer, MachinEmptyWeight = 6000 }));
+            var list = new MachinList();
+            Show(list, () =>
+            {
+                Search(list, "DriverName", driver);
+                Assert.Equal(new[] { "كمپرسي" }, Shown(Get<DataGridView>(list, "dataGridView1"), "MachinName"));
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+            });
+        }
+            static int n;
+        // A product in a new store (stock 0), as the product form saves them.
+        static (int anbar, ProductData p) Product(string name, decimal price = 1000)
+        {
+            string code = "7" + DateTime.Now.ToString("HHmmssff") + (++n);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = price, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            return (anbar, new ProductDA().GetByCode(code));
+        }
+
+        // RemoteOrderList: the orders of one date, the chosen order's items, and its deletion (with its items).
+        [Fact]
+        public void RemoteOrderOfDateShownAndDeleted()
+        {
+            var (anbar, p) = Product(Unique("كالا سفارش"));
+            var day = new DateTime(2015, 1, 1).AddDays(new Random().Next(2000));
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مريم', N'سفارشي', N'مريم سفارشي', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int order = (int)db.Scalar("INSERT INTO RemoteOrder (CustomerId, Description, OrderDate, OrderTime, TotalPrice, TotalProduct) VALUES (@p0, N'', @p1, N'10:00', 3000, 3) SELECT CAST(SCOPE_IDENTITY() AS int)", customer, day);
+            db.Scalar("INSERT INTO RemoteOrderItem (AnbarId, Few, Price, ProductCode, ProductId, RemoteOrderId, SubTotalPrice, UOMId) VALUES (@p0, 3, 1000, @p1, @p2, @p3, 3000, 1)", anbar, p.ProductCode, p.ProductId, order);
+            var list = new RemoteOrderList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Assert.Contains(order.ToString(), Shown(dv, "RemoteOrderId"));
+                Assert.Equal("مريم سفارشي", Row(dv, "RemoteOrderId", order).Cells["CustomerName"].Value);
+                Select(dv, "RemoteOrderId", order);
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, dv.CurrentRow.Index));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Null(Row(dv, "RemoteOrderId", order));
+            });
+            Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM RemoteOrderItem WHERE RemoteOrderId = @p0", order));
+        }
+    }
+}
