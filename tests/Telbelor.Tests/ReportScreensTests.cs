@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // HomePage's report screens, each run with a condition on the invoices the test made (a user of its own), and
+    // the rows its preview shows; the info screens' own actions.
+    [Collection("db")]
+    public class ReportScreensTests : ScreenTests
+    {
+        public ReportScreensTests(CompanyDatabase db) : base(db)
+        {
+            // The start's settings, as the splash sets them before HomePage opens.
+            if (SplashForm._Serial_UserIdForDaraee_DarsadForoshList == null) new SplashForm().Dispose();
+        }
+
+        // A new active user (unique name): the condition the reports are run with.
+        static int User()
+        {
+            string name = Unique("فروشنده");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
+            return new UserDA().FindDTO("").Single(u => u.UserName == name).UserId;
+        }
+
+        // An invoice of the given type and user, of `few` of a new product at `price`, saved through InvoiceDA as
+        // InvoiceDATests saves one (a credit sale to a new customer).
+        int Invoice(char type, int user, DateTime date, decimal few, decimal price, int customer = 0)
+        {
+            string code = "8" + DateTime.Now.ToString("HHmmssfff");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("كالا"), SalePrice = price, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = date });
+            var pd = new ProductDA();
+            p = pd.GetById(pd.GetByCode(code).ProductId);
+            if (customer == 0)
+                customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) " +
+                    "VALUES (@p0, N'', @p1, @p1, '103', '0001', '', '', '', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique("مشتري"));
+            var c = new CustomerDA().GetById(customer);
+            var da = new InvoiceDA();
+            decimal total = few * price;
+            var inv = MyClientDATests.Row(new InvoiceData { InvoiceType = type, InvoiceNumber = da.MaxInvoiceNumber(type), InvoiceDate = date, TasviehDate = date, TimeUser = "10:00",
+                CustomerId = customer, theCustomer = c, UserId = user, StatusId = 1, SubTotalPrice = total, TotalPrice = total, TotalProduct = few, FNesieh = total });
+            inv.InvoiceItem.Add(MyClientDATests.Row(new InvoiceItemData { AnbarId = anbar, ProductId = p.ProductId, TheProduct = p, ProductCode = code, UOMId = 1, BaseUOMId = 1, FewInUOM = few, Few = few, price = price, SubTotalPrice = total, TotalPrice = total }));
+            return da.Insert(inv, false, "", false);
+        }
+
+        static string Today => new CommonDA().MiladiToShamsi(DateTime.Now);
+        static string Shamsi(DateTime d) => new CommonDA().MiladiToShamsi(d);
+
+        // The daily chart: one bar a day of the chosen user's sales between the dates; a wrong date is refused.
+        [Fact(Skip = "ChartForooshFasliPreviewForm reads Chart_CrystalReport's Section5, which the typed report does not hold yet")]
+        public void DailyChartOfUsersSales()
+        {
+            int user = User();
+            Invoice('F', user, DateTime.Today, 2, 30000);
+            Invoice('F', user, DateTime.Today, 1, 5000);
+            using (var f = new ChartOfDailyReportForm())
+            {
+                Get<MaskedEditBox>(f, "maskedEditBox_FromDate").Text = "1400/13/01";
+                Assert.Empty(Previewed(() => Click(f, "uiButton1")));
+                Assert.Contains("لطفا تاریخ را بطور صحیح وارد کنید", Messages);
+                Get<MaskedEditBox>(f, "maskedEditBox_FromDate").Text = Shamsi(DateTime.Today.AddDays(-1));
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                var rows = Previewed(() => Click(f, "uiButton1")).Single().Rows.Cast<DataRow>();
+                Assert.Equal(new[] { Shamsi(DateTime.Today.AddDays(-1)) + " 0", Today + " 65000" },
+                    rows.Select(r => r["FaslName"] + " " + Convert.ToDecimal(r["SumFaslForoosh"]).ToString("0")));
+            }
+        }
+
+        // The sales and returns summary with its detail: the chosen user's sales, returns and net, of the invoices
+        // themselves, in the layout-and-preview form.
+        [Fact]
+        public void SalesAndReturnsSummaryOfUser()
+        {
+            int user = User();
+            Invoice('F', user, DateTime.Today, 2, 30000);
+            Invoice('Y', user, DateTime.Today, 1, 5000);
+            System.Data.DataSet shown = null;
+            using (var f = new KholaseForoshVaBarghastForm())
+            {
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
+                Get<RadioButton>(f, "radioButton_Invoice").Checked = true;
+                // The rows its preview binds (the preview itself needs the typed report's sections).
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.KholasehFYWithDetailAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "ds"));
+                Click(f, "uiButton1");
+            }
+            Assert.Equal(new[] { "فروش 60000", "برگشت از فروش 5000", "خالص 55000" },
+                shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
+        }
+    }
+}
