@@ -32,7 +32,7 @@ namespace Telbelor.Tests
 
         // An invoice of the given type and user, of `few` of a new product at `price`, saved through InvoiceDA as
         // InvoiceDATests saves one (a credit sale to a new customer).
-        int Invoice(char type, int user, DateTime date, decimal few, decimal price, int customer = 0)
+        int Invoice(char type, int user, DateTime date, decimal few, decimal price, int customer = 0, int vaseteh = 0)
         {
             string code = "8" + DateTime.Now.ToString("HHmmssfff");
             int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "", Description = "" });
@@ -40,16 +40,23 @@ namespace Telbelor.Tests
             new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = date });
             var pd = new ProductDA();
             p = pd.GetById(pd.GetByCode(code).ProductId);
-            if (customer == 0)
-                customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) " +
-                    "VALUES (@p0, N'', @p1, @p1, '103', '0001', '', '', '', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique("مشتري"));
+            if (customer == 0) customer = Customer("مشتري");
             var c = new CustomerDA().GetById(customer);
             var da = new InvoiceDA();
             decimal total = few * price;
             var inv = MyClientDATests.Row(new InvoiceData { InvoiceType = type, InvoiceNumber = da.MaxInvoiceNumber(type), InvoiceDate = date, TasviehDate = date, TimeUser = "10:00",
                 CustomerId = customer, theCustomer = c, UserId = user, StatusId = 1, SubTotalPrice = total, TotalPrice = total, TotalProduct = few, FNesieh = total });
+            if (vaseteh > 0) inv.TheInvoiceVaseteh.Add(MyClientDATests.Row(new InvoiceVasetehDATA { VasetehId = vaseteh }));
             inv.InvoiceItem.Add(MyClientDATests.Row(new InvoiceItemData { AnbarId = anbar, ProductId = p.ProductId, TheProduct = p, ProductCode = code, UOMId = 1, BaseUOMId = 1, FewInUOM = few, Few = few, price = price, SubTotalPrice = total, TotalPrice = total }));
             return da.Insert(inv, false, "", false);
+        }
+
+        // A new active customer (a visitor if `vaseteh`), its debtor account 103/0001 with a detail account of its own.
+        int Customer(string name, bool vaseteh = false)
+        {
+            string code = "7" + DateTime.Now.ToString("HHmmssfff");
+            return (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Vaseteh) " +
+                "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique(name), vaseteh);
         }
 
         static string Today => new CommonDA().MiladiToShamsi(DateTime.Now);
@@ -95,6 +102,50 @@ namespace Telbelor.Tests
             }
             Assert.Equal(new[] { "فروش 60000", "برگشت از فروش 5000", "خالص 55000" },
                 shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
+        }
+
+        // The users' sales report: today's sales of the chosen user, item by item, in the layout-and-preview form's
+        // preview.
+        [Fact(Skip = "UsersForoshPreviewForm reads UsersForosh_CrystalReport's report objects, which the typed report does not hold yet")]
+        public void UsersSalesOfToday()
+        {
+            int user = User();
+            Invoice('F', user, DateTime.Today, 2, 30000);
+            List<DataTable> shown = null;
+            using (var f = new ForooshPreReportForm(false, 'F'))
+            {
+                Get<CheckBox>(f, "checkBox_User").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.UsersForoshAdvancedPrintForm>(a =>
+                {
+                    Get<TextBox>(a, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(a, "button1"));
+                });
+                Click(f, "uiButton1");
+            }
+            Assert.Equal(new[] { "2 60000" }, shown.Single(t => t.TableName == "UsersForoshDT").Rows.Cast<DataRow>().Select(r => r["SumFew"] + " " + r["SumPrice"]));
+        }
+
+        // The visitor's debtors: the customers of the visitor's invoices whose balance is over the amount given.
+        [Fact]
+        public void VisitorsDebtorsOverAnAmount()
+        {
+            int visitor = Customer("ويزيتور", true), a = Customer("بدهكار"), b = Customer("بدهكار");
+            Invoice('F', 1, DateTime.Today, 2, 30000, a, visitor);
+            Invoice('F', 1, DateTime.Today, 1, 5000, b, visitor);
+            Invoice('F', 1, DateTime.Today, 1, 5000);
+            System.Data.DataSet shown = null;
+            using (var f = new VasetehBedehkaranForm())
+            {
+                Get<ComboBox>(f, "comboBox_Vaseteh").SelectedValue = visitor;
+                Get<CheckBox>(f, "checkBox_Price").Checked = true;
+                Get<RadioButton>(f, "radioButton_Greater").Checked = true;
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 10000m;
+                // The rows its preview binds (the preview itself needs the typed report's sections).
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.VasetehBedehkaranAdvancedPrintForm>(p => shown = Get<System.Data.DataSet>(p, "ds"));
+                Click(f, "uiButton1");
+            }
+            Assert.Equal(new[] { a + " 60000" }, shown.Tables["VasetehBedehkaranDT"].Rows.Cast<DataRow>().Select(r => r["CustomerId"] + " " + Convert.ToDecimal(r["SumBed"]).ToString("0")));
         }
     }
 }
