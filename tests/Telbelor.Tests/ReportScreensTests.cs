@@ -147,5 +147,29 @@ namespace Telbelor.Tests
             }
             Assert.Equal(new[] { a + " 60000" }, shown.Tables["VasetehBedehkaranDT"].Rows.Cast<DataRow>().Select(r => r["CustomerId"] + " " + Convert.ToDecimal(r["SumBed"]).ToString("0")));
         }
+
+        // The visitor groups' sales: the chosen user's sales of the chosen group's visitors, a row a day; a day with no
+        // sales is refused as no data.
+        [Fact]
+        public void VisitorGroupsSalesOfUser()
+        {
+            int user = User(), visitor = Customer("ويزيتور", true);
+            int group = (int)db.Scalar("INSERT INTO VasetehGroup (VasetehGroupCode, VasetehGroupName) VALUES (N'', @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("گروه ويزيتور"));
+            db.Scalar("UPDATE Customer SET VasetehGroupId = @p0 WHERE CustomerId = @p1", group, visitor);
+            Invoice('F', user, DateTime.Today, 2, 30000, 0, visitor);
+            Invoice('F', user, DateTime.Today, 1, 5000);
+            using (var f = new VasetehGroupForoshForm())
+            {
+                Get<CheckBox>(f, "checkBox_User").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Get<ComboBox>(f, "comboBox_VasetehGroup").SelectedValue = group;
+                Get<MaskedEditBox>(f, "maskedEditBox_Mosavi").Text = Shamsi(DateTime.Today.AddDays(-1));
+                Assert.Empty(Previewed(() => Click(f, "uiButton1")));
+                Assert.Contains("هیچ داده ای برای نمایش یافت نشد", Messages);
+                Get<MaskedEditBox>(f, "maskedEditBox_Mosavi").Text = Today;
+                var rows = Previewed(() => Click(f, "uiButton1")).Single(t => t.TableName == "VasetehGroupForoshDT").Rows.Cast<DataRow>();
+                Assert.Equal(new[] { group + " 60000" }, rows.Select(r => r["VasetehGroupId"] + " " + Convert.ToDecimal(r["mySum"]).ToString("0")));
+            }
+        }
     }
 }
