@@ -171,5 +171,25 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { group + " 60000" }, rows.Select(r => r["VasetehGroupId"] + " " + Convert.ToDecimal(r["mySum"]).ToString("0")));
             }
         }
+
+        // The users' sales by product sub-group: today's sales of the chosen user, a row a product and price.
+        [Fact]
+        public void UsersSalesBySubGroup()
+        {
+            int user = User();
+            int inv = Invoice('F', user, DateTime.Today, 2, 30000);
+            string product = Convert.ToString(db.Scalar("SELECT ProductCode FROM InvoiceItem WHERE InvoiceId = @p0", inv));
+            System.Data.DataSet shown = null;
+            using (var f = new UserForoshGroupedByProductSubGroupIdForm())
+            {
+                Get<CheckBox>(f, "checkBox_User").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                // The rows its preview binds (the preview itself needs the typed report's sections).
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.UserForoshGroupedBySubGroupIdAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "_ds"));
+                Click(f, "uiButton1");
+            }
+            Assert.Equal(new[] { "1 " + product + " 2 60000" }, shown.Tables["UserForoshGroupedByProductSubGroupIdDT"].Rows.Cast<DataRow>()
+                .Select(r => r["ProductSubGroupId"] + " " + r["ProductCode"] + " " + Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumPrice"]).ToString("0")));
+        }
     }
 }
