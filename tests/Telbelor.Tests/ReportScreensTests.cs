@@ -191,5 +191,32 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { "1 " + product + " 2 60000" }, shown.Tables["UserForoshGroupedByProductSubGroupIdDT"].Rows.Cast<DataRow>()
                 .Select(r => r["ProductSubGroupId"] + " " + r["ProductCode"] + " " + Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumPrice"]).ToString("0")));
         }
+
+        // The general reports' debtors list: the customers whose balance equals the amount given.
+        [Fact(Skip = "CustomerBedBesPreviewForm reads CustomerBedBes_CrystalReport's report objects, which the typed report does not hold yet")]
+        public void DebtorsOfAnAmount()
+        {
+            int a = Customer("بدهكار"), b = Customer("بدهكار");
+            decimal price = new Random().Next(10000, 99999);
+            Invoice('F', 1, DateTime.Today, 2, price, a);
+            Invoice('F', 1, DateTime.Today, 1, price, b);
+            List<DataTable> shown = null;
+            using (var f = new CommonReportForm())
+            {
+                f.Show();
+                Get<CheckBox>(f, "checkBox_SelectCondition").Checked = true;
+                Get<CheckBox>(f, "checkBox_Price").Checked = true;
+                Get<RadioButton>(f, "radioButton_Equal").Checked = true;
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 2 * price;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.CustomerBedBesAdvancedPrintForm>(p =>
+                {
+                    Get<TextBox>(p, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(p, "button1"));
+                });
+                Click(f, "button11");
+            }
+            Assert.Equal(new[] { Convert.ToString(db.Scalar("SELECT CustomerCode FROM Customer WHERE CustomerId = @p0", a)) },
+                shown.Single(t => t.TableName == "CustomerBedBesDT").Rows.Cast<DataRow>().Select(r => r["CustomerCode"]));
+        }
     }
 }
