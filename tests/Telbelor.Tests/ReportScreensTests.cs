@@ -47,7 +47,7 @@ namespace Telbelor.Tests
             var inv = MyClientDATests.Row(new InvoiceData { InvoiceType = type, InvoiceNumber = da.MaxInvoiceNumber(type), InvoiceDate = date, TasviehDate = date, TimeUser = "10:00",
                 CustomerId = customer, theCustomer = c, UserId = user, StatusId = 1, SubTotalPrice = total, TotalPrice = total, TotalProduct = few, FNesieh = total });
             if (vaseteh > 0) inv.TheInvoiceVaseteh.Add(MyClientDATests.Row(new InvoiceVasetehDATA { VasetehId = vaseteh }));
-            inv.InvoiceItem.Add(MyClientDATests.Row(new InvoiceItemData { AnbarId = anbar, ProductId = p.ProductId, TheProduct = p, ProductCode = code, UOMId = 1, BaseUOMId = 1, FewInUOM = few, Few = few, price = price, SubTotalPrice = total, TotalPrice = total }));
+            inv.InvoiceItem.Add(MyClientDATests.Row(new InvoiceItemData { AnbarId = anbar, ProductId = p.ProductId, TheProduct = p, ProductCode = code, UOMId = 1, BaseUOMId = 1, FewInUOM = 1, Few = few, price = price, SubTotalPrice = total, TotalPrice = total }));
             return da.Insert(inv, false, "", false);
         }
 
@@ -217,6 +217,28 @@ namespace Telbelor.Tests
             }
             Assert.Equal(new[] { Convert.ToString(db.Scalar("SELECT CustomerCode FROM Customer WHERE CustomerId = @p0", a)) },
                 shown.Single(t => t.TableName == "CustomerBedBesDT").Rows.Cast<DataRow>().Select(r => r["CustomerCode"]));
+        }
+
+        // The statistics' best-selling products, of one customer: that customer's products alone, with their counts.
+        [Fact]
+        public void BestSellingProductsOfCustomer()
+        {
+            int a = Customer("خريدار");
+            int inv = Invoice('F', 1, DateTime.Today, 2, 30000, a);
+            Invoice('F', 1, DateTime.Today, 3, 5000);
+            string product = Convert.ToString(db.Scalar("SELECT ProductCode FROM InvoiceItem WHERE InvoiceId = @p0", inv));
+            using (var f = new AmariReportForm())
+            {
+                f.Show();
+                var tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = Get<TabPage>(f, "tabPage_Product");
+                Call(f, "tabControl1_Selected", tabs, new TabControlEventArgs(tabs.SelectedTab, tabs.SelectedIndex, TabControlAction.Selected));
+                Get<CheckBox>(f, "checkBox_ByOneCustomer").Checked = true;
+                Get<ComboBox>(f, "comboBox_Customer").SelectedValue = a;
+                Call(f, "comboBox_Customer_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_Customer"), EventArgs.Empty);
+                var grid = Get<DataGridView>(f, "dataGridView_AmarProduct");
+                Assert.Equal(new[] { product + " 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductCode"].Value + " " + Convert.ToDecimal(r.Cells["SumFew"].Value).ToString("0")));
+            }
         }
     }
 }
