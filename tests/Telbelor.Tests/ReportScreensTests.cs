@@ -240,5 +240,29 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { product + " 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductCode"].Value + " " + Convert.ToDecimal(r.Cells["SumFew"].Value).ToString("0")));
             }
         }
+
+        // The end-of-support notice asks for the activation code: confirming with none is refused and the notice
+        // stays; the code typed is handed back with OK.
+        [Fact]
+        public void EndOfSupportActivationCode()
+        {
+            bool refusedOpen = false;
+            using (var f = new EndTamdidForm(40))
+            {
+                f.Shown += delegate
+                {
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Get<Button>(f, "uiButton1").PerformClick();
+                        refusedOpen = f.Visible && Messages.Contains("لطفا کد فعال سازی را وارد نمایید");
+                        Get<TextBox>(f, "textBox1").Text = " 12345 ";
+                        Get<Button>(f, "uiButton1").PerformClick();
+                    }));
+                };
+                Assert.Equal(DialogResult.OK, f.ShowDialog());
+                Assert.True(refusedOpen);
+                Assert.Equal("12345", f._FaalsaziCode);
+            }
+        }
     }
 }
