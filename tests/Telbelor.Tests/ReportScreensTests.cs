@@ -44,7 +44,7 @@ namespace Telbelor.Tests
             var c = new CustomerDA().GetById(customer);
             var da = new InvoiceDA();
             decimal total = few * price;
-            var inv = MyClientDATests.Row(new InvoiceData { InvoiceType = type, InvoiceNumber = da.MaxInvoiceNumber(type), InvoiceDate = date, TasviehDate = date, TimeUser = "10:00",
+            var inv = MyClientDATests.Row(new InvoiceData { InvoiceType = type, InvoiceNumber = da.MaxInvoiceNumber(type), InvoiceDate = date, TasviehDate = date, TimeUser = "10:15:00",
                 CustomerId = customer, theCustomer = c, UserId = user, StatusId = 1, SubTotalPrice = total, TotalPrice = total, TotalProduct = few, FNesieh = total });
             if (vaseteh > 0) inv.TheInvoiceVaseteh.Add(MyClientDATests.Row(new InvoiceVasetehDATA { VasetehId = vaseteh }));
             inv.InvoiceItem.Add(MyClientDATests.Row(new InvoiceItemData { AnbarId = anbar, ProductId = p.ProductId, TheProduct = p, ProductCode = code, UOMId = 1, BaseUOMId = 1, FewInUOM = 1, Few = few, price = price, SubTotalPrice = total, TotalPrice = total }));
@@ -62,13 +62,16 @@ namespace Telbelor.Tests
         static string Today => new CommonDA().MiladiToShamsi(DateTime.Now);
         static string Shamsi(DateTime d) => new CommonDA().MiladiToShamsi(d);
 
-        // The daily chart: one bar a day of the chosen user's sales between the dates; a wrong date is refused.
-        [Fact(Skip = "ChartForooshFasliPreviewForm reads Chart_CrystalReport's Section5, which the typed report does not hold yet")]
-        public void DailyChartOfUsersSales()
+        // The sales charts of the chosen user, through their chart preview: a bar a day between two dates (a wrong date
+        // refused), a bar an hour of the day, a bar a month of the year.
+        [Fact(Skip = "ChartForooshFasliPreviewForm reads Chart_CrystalReport's Section5 objects, which the typed report does not hold yet")]
+        public void SalesChartsOfUser()
         {
             int user = User();
             Invoice('F', user, DateTime.Today, 2, 30000);
             Invoice('F', user, DateTime.Today, 1, 5000);
+            Func<List<DataTable>, string[]> bars = t => t.Single().Rows.Cast<DataRow>().Where(r => Convert.ToDecimal(r["SumFaslForoosh"]) != 0)
+                .Select(r => r["FaslName"] + " " + Convert.ToDecimal(r["SumFaslForoosh"]).ToString("0")).ToArray();
             using (var f = new ChartOfDailyReportForm())
             {
                 Get<MaskedEditBox>(f, "maskedEditBox_FromDate").Text = "1400/13/01";
@@ -76,9 +79,22 @@ namespace Telbelor.Tests
                 Assert.Contains("لطفا تاریخ را بطور صحیح وارد کنید", Messages);
                 Get<MaskedEditBox>(f, "maskedEditBox_FromDate").Text = Shamsi(DateTime.Today.AddDays(-1));
                 Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
-                var rows = Previewed(() => Click(f, "uiButton1")).Single().Rows.Cast<DataRow>();
-                Assert.Equal(new[] { Shamsi(DateTime.Today.AddDays(-1)) + " 0", Today + " 65000" },
-                    rows.Select(r => r["FaslName"] + " " + Convert.ToDecimal(r["SumFaslForoosh"]).ToString("0")));
+                var days = Previewed(() => Click(f, "uiButton1"));
+                Assert.Equal(2, days.Single().Rows.Count);
+                Assert.Equal(new[] { Today + " 65000" }, bars(days));
+            }
+            using (var f = new ChartOfHourlyReportForm())
+            {
+                Get<RadioButton>(f, "radioButton_ForooshRasmi").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Assert.Equal(new[] { "10-11 65000" }, bars(Previewed(() => Click(f, "uiButton1"))));
+            }
+            using (var f = new ChartOfFasliReportForm())
+            {
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                var months = Previewed(() => Click(f, "uiButton1"));
+                Assert.Equal(12, months.Single().Rows.Count);
+                Assert.Equal(65000m, Convert.ToDecimal(months.Single().Rows[int.Parse(Today.Substring(5, 2)) - 1]["SumFaslForoosh"]));
             }
         }
 
