@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Janus.Windows.GridEX.EditControls;
 using Telbelor.DA;
@@ -278,6 +279,31 @@ namespace Telbelor.Tests
                 Assert.Equal(DialogResult.OK, f.ShowDialog());
                 Assert.True(refusedOpen);
                 Assert.Equal("12345", f._FaalsaziCode);
+            }
+        }
+
+        // The profit report of one product between two dates: its sales and purchases summed (on the worker) for the
+        // profit preview.
+        [Fact]
+        public void ProfitOfOneProduct()
+        {
+            int inv = Invoice('F', 1, DateTime.Today, 2, 30000);
+            int product = Convert.ToInt32(db.Scalar("SELECT ProductId FROM InvoiceItem WHERE InvoiceId = @p0", inv));
+            using (var f = new SoodFormByProductMainSubGroupForm())
+            {
+                f.Show();
+                Get<RadioButton>(f, "radioButton_OneProduct").Checked = true;
+                Get<ComboBox>(f, "comboBox_OneProduct").SelectedValue = product;
+                Get<RadioButton>(f, "radioButton_SoodForTwoDate").Checked = true;
+                Get<MaskedEditBox>(f, "maskedEditBox_StartDate").Text = Today;
+                Get<MaskedEditBox>(f, "maskedEditBox_EndDate").Text = Today;
+                AnswerMessage(DialogResult.Yes, DialogResult.Yes);
+                Answer<Telbelor.WinUI.Forms.CrystalForm.SoodPreviewForm>(p => { });
+                Click(f, "uiButton1");
+                // The run is done when its button is enabled again (before its preview).
+                var run = Get<Button>(f, "uiButton1");
+                for (var until = DateTime.Now.AddSeconds(20); !f.IsDisposed && !run.Enabled && DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
+                Assert.Equal(new[] { 60000m, 0m }, new[] { Get<decimal>(f, "KoleForosh"), Get<decimal>(f, "KoleKharid") });
             }
         }
     }

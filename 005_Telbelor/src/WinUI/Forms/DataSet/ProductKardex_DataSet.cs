@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class ProductKardex_DataSet : ReportDataSet
     {
         public ProductKardex_DataSet()
-            : base("ProductKardexDT",
+            : base("ProductKardexDT Mandeh PhiMandeh PhiKolMandeh",
                    "ProductGroupKardexDT")
         {
         }
