@@ -306,5 +306,38 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { 60000m, 0m }, new[] { Get<decimal>(f, "KoleForosh"), Get<decimal>(f, "KoleKharid") });
             }
         }
+
+        // HomePage's background picture: the file chosen in the file dialog is kept for this machine and shown (the
+        // background is turned off again afterwards, as other tests open HomePage).
+        [Fact]
+        public void BackgroundPictureChosen()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("زمينه").Replace(" ", "") + ".png");
+            using (var bmp = new System.Drawing.Bitmap(7, 5)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            var home = new HomePage(HomePage.CurrentUser_Data);
+            // The lock's refusal calls Application.Exit: a dialog that closes itself takes its quit.
+            var quit = new Form();
+            quit.Shown += delegate { quit.Close(); };
+            quit.ShowDialog();
+            try
+            {
+                var dialog = Get<OpenFileDialog>(home, "openFileDialog1");
+                Answer<Form>(d =>
+                {
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                });
+                Call(home, "انتخابعکسToolStripMenuItem_Click", null, EventArgs.Empty);
+                string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+                Assert.Equal(file, new MyPcDefaultDA().GetStringByName(pc, "BackGroundFile"));
+                Assert.Equal(new System.Drawing.Size(7, 5), Get<PictureBox>(home, "pictureBox1").Image.Size);
+            }
+            finally
+            {
+                Call(home, "ToolStripMenuItem_NoBackGround_Click", null, EventArgs.Empty);
+                home.Dispose();
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }
