@@ -1,0 +1,343 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // HomePage's report screens, each run with a condition on the invoices the test made (a user of its own), and
+    // the rows its preview shows; the info screens' own actions.
+    [Collection("db")]
+    public class ReportScreensTests : ScreenTests
+    {
+        public ReportScreensTests(CompanyDatabase db) : base(db)
+        {
+            // The start's settings, as the splash sets them before HomePage opens.
+            if (SplashForm._Serial_UserIdForDaraee_DarsadForoshList == null) new SplashForm().Dispose();
+        }
+
+        // A new active user (unique name): the condition the reports are run with.
+        static int User()
+        {
+            string name = Unique("فروشنده");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
+            return new UserDA().FindDTO("").Single(u => u.UserName == name).UserId;
+        }
+
+        // An invoice of the given type and user, of `few` of a new product at `price`, saved through InvoiceDA as
+        // InvoiceDATests saves one (a credit sale to a new customer).
+        int Invoice(char type, int user, DateTime date, decimal few, decimal price, int customer = 0, int vaseteh = 0)
+        {
+            string code = "8" + DateTime.Now.ToString("HHmmssfff");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("كالا"), SalePrice = price, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = date });
+            var pd = new ProductDA();
+            p = pd.GetById(pd.GetByCode(code).ProductId);
+            if (customer == 0) customer = Customer("مشتري");
+            var c = new CustomerDA().GetById(customer);
+            var da = new InvoiceDA();
+            decimal total = few * price;
+            var inv = MyClientDATests.Row(new InvoiceData { InvoiceType = type, InvoiceNumber = da.MaxInvoiceNumber(type), InvoiceDate = date, TasviehDate = date, TimeUser = "10:15:00",
+                CustomerId = customer, theCustomer = c, UserId = user, StatusId = 1, SubTotalPrice = total, TotalPrice = total, TotalProduct = few, FNesieh = total });
+            if (vaseteh > 0) inv.TheInvoiceVaseteh.Add(MyClientDATests.Row(new InvoiceVasetehDATA { VasetehId = vaseteh }));
+            inv.InvoiceItem.Add(MyClientDATests.Row(new InvoiceItemData { AnbarId = anbar, ProductId = p.ProductId, TheProduct = p, ProductCode = code, UOMId = 1, BaseUOMId = 1, FewInUOM = 1, Few = few, price = price, SubTotalPrice = total, TotalPrice = total }));
+            return da.Insert(inv, false, "", false);
+        }
+
+        // A new active customer (a visitor if `vaseteh`), its debtor account 103/0001 with a detail account of its own.
+        int Customer(string name, bool vaseteh = false)
+        {
+            string code = "7" + DateTime.Now.ToString("HHmmssfff");
+            return (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Vaseteh) " +
+                "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique(name), vaseteh);
+        }
+
+        static string Today => new CommonDA().MiladiToShamsi(DateTime.Now);
+        static string Shamsi(DateTime d) => new CommonDA().MiladiToShamsi(d);
+
+        // The sales charts of the chosen user, through their chart preview: a bar a day between two dates (a wrong date
+        // refused), a bar an hour of the day, a bar a month of the year.
+        [Fact(Skip = "ChartForooshFasliPreviewForm reads Chart_CrystalReport's Section5 objects, which the typed report does not hold yet")]
+        public void SalesChartsOfUser()
+        {
+            int user = User();
+            Invoice('F', user, DateTime.Today, 2, 30000);
+            Invoice('F', user, DateTime.Today, 1, 5000);
+            Func<List<DataTable>, string[]> bars = t => t.Single().Rows.Cast<DataRow>().Where(r => Convert.ToDecimal(r["SumFaslForoosh"]) != 0)
+                .Select(r => r["FaslName"] + " " + Convert.ToDecimal(r["SumFaslForoosh"]).ToString("0")).ToArray();
+            using (var f = new ChartOfDailyReportForm())
+            {
+                Get<MaskedEditBox>(f, "maskedEditBox_FromDate").Text = "1400/13/01";
+                Assert.Empty(Previewed(() => Click(f, "uiButton1")));
+                Assert.Contains("لطفا تاریخ را بطور صحیح وارد کنید", Messages);
+                Get<MaskedEditBox>(f, "maskedEditBox_FromDate").Text = Shamsi(DateTime.Today.AddDays(-1));
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                var days = Previewed(() => Click(f, "uiButton1"));
+                Assert.Equal(2, days.Single().Rows.Count);
+                Assert.Equal(new[] { Today + " 65000" }, bars(days));
+            }
+            using (var f = new ChartOfHourlyReportForm())
+            {
+                Get<RadioButton>(f, "radioButton_ForooshRasmi").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Assert.Equal(new[] { "10-11 65000" }, bars(Previewed(() => Click(f, "uiButton1"))));
+            }
+            using (var f = new ChartOfFasliReportForm())
+            {
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                var months = Previewed(() => Click(f, "uiButton1"));
+                Assert.Equal(12, months.Single().Rows.Count);
+                Assert.Equal(65000m, Convert.ToDecimal(months.Single().Rows[int.Parse(Today.Substring(5, 2)) - 1]["SumFaslForoosh"]));
+            }
+        }
+
+        // The sales and returns summary with its detail: the chosen user's sales, returns and net, of the invoices
+        // themselves, in the layout-and-preview form.
+        [Fact]
+        public void SalesAndReturnsSummaryOfUser()
+        {
+            int user = User();
+            Invoice('F', user, DateTime.Today, 2, 30000);
+            Invoice('Y', user, DateTime.Today, 1, 5000);
+            System.Data.DataSet shown = null;
+            using (var f = new KholaseForoshVaBarghastForm())
+            {
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
+                Get<RadioButton>(f, "radioButton_Invoice").Checked = true;
+                // The rows its preview binds (the preview itself needs the typed report's sections).
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.KholasehFYWithDetailAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "ds"));
+                Click(f, "uiButton1");
+            }
+            Assert.Equal(new[] { "فروش 60000", "برگشت از فروش 5000", "خالص 55000" },
+                shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
+        }
+
+        // The users' sales report: today's sales of the chosen user, item by item, in the layout-and-preview form's
+        // preview.
+        [Fact(Skip = "UsersForoshPreviewForm reads UsersForosh_CrystalReport's report objects, which the typed report does not hold yet")]
+        public void UsersSalesOfToday()
+        {
+            int user = User();
+            Invoice('F', user, DateTime.Today, 2, 30000);
+            List<DataTable> shown = null;
+            using (var f = new ForooshPreReportForm(false, 'F'))
+            {
+                Get<CheckBox>(f, "checkBox_User").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.UsersForoshAdvancedPrintForm>(a =>
+                {
+                    Get<TextBox>(a, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(a, "button1"));
+                });
+                Click(f, "uiButton1");
+            }
+            Assert.Equal(new[] { "2 60000" }, shown.Single(t => t.TableName == "UsersForoshDT").Rows.Cast<DataRow>().Select(r => r["SumFew"] + " " + r["SumPrice"]));
+        }
+
+        // The visitor's debtors: the customers of the visitor's invoices whose balance is over the amount given.
+        [Fact]
+        public void VisitorsDebtorsOverAnAmount()
+        {
+            int visitor = Customer("ويزيتور", true), a = Customer("بدهكار"), b = Customer("بدهكار");
+            Invoice('F', 1, DateTime.Today, 2, 30000, a, visitor);
+            Invoice('F', 1, DateTime.Today, 1, 5000, b, visitor);
+            Invoice('F', 1, DateTime.Today, 1, 5000);
+            System.Data.DataSet shown = null;
+            using (var f = new VasetehBedehkaranForm())
+            {
+                Get<ComboBox>(f, "comboBox_Vaseteh").SelectedValue = visitor;
+                Get<CheckBox>(f, "checkBox_Price").Checked = true;
+                Get<RadioButton>(f, "radioButton_Greater").Checked = true;
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 10000m;
+                // The rows its preview binds (the preview itself needs the typed report's sections).
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.VasetehBedehkaranAdvancedPrintForm>(p => shown = Get<System.Data.DataSet>(p, "ds"));
+                Click(f, "uiButton1");
+            }
+            Assert.Equal(new[] { a + " 60000" }, shown.Tables["VasetehBedehkaranDT"].Rows.Cast<DataRow>().Select(r => r["CustomerId"] + " " + Convert.ToDecimal(r["SumBed"]).ToString("0")));
+        }
+
+        // The visitor groups' sales: the chosen user's sales of the chosen group's visitors, a row a day; a day with no
+        // sales is refused as no data.
+        [Fact]
+        public void VisitorGroupsSalesOfUser()
+        {
+            int user = User(), visitor = Customer("ويزيتور", true);
+            int group = (int)db.Scalar("INSERT INTO VasetehGroup (VasetehGroupCode, VasetehGroupName) VALUES (N'', @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("گروه ويزيتور"));
+            db.Scalar("UPDATE Customer SET VasetehGroupId = @p0 WHERE CustomerId = @p1", group, visitor);
+            Invoice('F', user, DateTime.Today, 2, 30000, 0, visitor);
+            Invoice('F', user, DateTime.Today, 1, 5000);
+            using (var f = new VasetehGroupForoshForm())
+            {
+                Get<CheckBox>(f, "checkBox_User").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Get<ComboBox>(f, "comboBox_VasetehGroup").SelectedValue = group;
+                Get<MaskedEditBox>(f, "maskedEditBox_Mosavi").Text = Shamsi(DateTime.Today.AddDays(-1));
+                Assert.Empty(Previewed(() => Click(f, "uiButton1")));
+                Assert.Contains("هیچ داده ای برای نمایش یافت نشد", Messages);
+                Get<MaskedEditBox>(f, "maskedEditBox_Mosavi").Text = Today;
+                var rows = Previewed(() => Click(f, "uiButton1")).Single(t => t.TableName == "VasetehGroupForoshDT").Rows.Cast<DataRow>();
+                Assert.Equal(new[] { group + " 60000" }, rows.Select(r => r["VasetehGroupId"] + " " + Convert.ToDecimal(r["mySum"]).ToString("0")));
+            }
+        }
+
+        // The users' sales by product sub-group: today's sales of the chosen user, a row a product and price.
+        [Fact]
+        public void UsersSalesBySubGroup()
+        {
+            int user = User();
+            int inv = Invoice('F', user, DateTime.Today, 2, 30000);
+            string product = Convert.ToString(db.Scalar("SELECT ProductCode FROM InvoiceItem WHERE InvoiceId = @p0", inv));
+            System.Data.DataSet shown = null;
+            using (var f = new UserForoshGroupedByProductSubGroupIdForm())
+            {
+                Get<CheckBox>(f, "checkBox_User").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                // The rows its preview binds (the preview itself needs the typed report's sections).
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.UserForoshGroupedBySubGroupIdAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "_ds"));
+                Click(f, "uiButton1");
+            }
+            Assert.Equal(new[] { "1 " + product + " 2 60000" }, shown.Tables["UserForoshGroupedByProductSubGroupIdDT"].Rows.Cast<DataRow>()
+                .Select(r => r["ProductSubGroupId"] + " " + r["ProductCode"] + " " + Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumPrice"]).ToString("0")));
+        }
+
+        // The general reports' debtors list: the customers whose balance equals the amount given.
+        [Fact(Skip = "CustomerBedBesPreviewForm reads CustomerBedBes_CrystalReport's report objects, which the typed report does not hold yet")]
+        public void DebtorsOfAnAmount()
+        {
+            int a = Customer("بدهكار"), b = Customer("بدهكار");
+            decimal price = new Random().Next(10000, 99999);
+            Invoice('F', 1, DateTime.Today, 2, price, a);
+            Invoice('F', 1, DateTime.Today, 1, price, b);
+            List<DataTable> shown = null;
+            using (var f = new CommonReportForm())
+            {
+                f.Show();
+                Get<CheckBox>(f, "checkBox_SelectCondition").Checked = true;
+                Get<CheckBox>(f, "checkBox_Price").Checked = true;
+                Get<RadioButton>(f, "radioButton_Equal").Checked = true;
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 2 * price;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.CustomerBedBesAdvancedPrintForm>(p =>
+                {
+                    Get<TextBox>(p, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(p, "button1"));
+                });
+                Click(f, "button11");
+            }
+            Assert.Equal(new[] { Convert.ToString(db.Scalar("SELECT CustomerCode FROM Customer WHERE CustomerId = @p0", a)) },
+                shown.Single(t => t.TableName == "CustomerBedBesDT").Rows.Cast<DataRow>().Select(r => r["CustomerCode"]));
+        }
+
+        // The statistics' best-selling products, of one customer: that customer's products alone, with their counts.
+        [Fact]
+        public void BestSellingProductsOfCustomer()
+        {
+            int a = Customer("خريدار");
+            int inv = Invoice('F', 1, DateTime.Today, 2, 30000, a);
+            Invoice('F', 1, DateTime.Today, 3, 5000);
+            string product = Convert.ToString(db.Scalar("SELECT ProductCode FROM InvoiceItem WHERE InvoiceId = @p0", inv));
+            using (var f = new AmariReportForm())
+            {
+                f.Show();
+                var tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = Get<TabPage>(f, "tabPage_Product");
+                Call(f, "tabControl1_Selected", tabs, new TabControlEventArgs(tabs.SelectedTab, tabs.SelectedIndex, TabControlAction.Selected));
+                Get<CheckBox>(f, "checkBox_ByOneCustomer").Checked = true;
+                Get<ComboBox>(f, "comboBox_Customer").SelectedValue = a;
+                Call(f, "comboBox_Customer_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_Customer"), EventArgs.Empty);
+                var grid = Get<DataGridView>(f, "dataGridView_AmarProduct");
+                Assert.Equal(new[] { product + " 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductCode"].Value + " " + Convert.ToDecimal(r.Cells["SumFew"].Value).ToString("0")));
+            }
+        }
+
+        // The end-of-support notice asks for the activation code: confirming with none is refused and the notice
+        // stays; the code typed is handed back with OK.
+        [Fact]
+        public void EndOfSupportActivationCode()
+        {
+            bool refusedOpen = false;
+            using (var f = new EndTamdidForm(40))
+            {
+                f.Shown += delegate
+                {
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Get<Button>(f, "uiButton1").PerformClick();
+                        refusedOpen = f.Visible && Messages.Contains("لطفا کد فعال سازی را وارد نمایید");
+                        Get<TextBox>(f, "textBox1").Text = " 12345 ";
+                        Get<Button>(f, "uiButton1").PerformClick();
+                    }));
+                };
+                Assert.Equal(DialogResult.OK, f.ShowDialog());
+                Assert.True(refusedOpen);
+                Assert.Equal("12345", f._FaalsaziCode);
+            }
+        }
+
+        // The profit report of one product between two dates: its sales and purchases summed (on the worker) for the
+        // profit preview.
+        [Fact]
+        public void ProfitOfOneProduct()
+        {
+            int inv = Invoice('F', 1, DateTime.Today, 2, 30000);
+            int product = Convert.ToInt32(db.Scalar("SELECT ProductId FROM InvoiceItem WHERE InvoiceId = @p0", inv));
+            using (var f = new SoodFormByProductMainSubGroupForm())
+            {
+                f.Show();
+                Get<RadioButton>(f, "radioButton_OneProduct").Checked = true;
+                Get<ComboBox>(f, "comboBox_OneProduct").SelectedValue = product;
+                Get<RadioButton>(f, "radioButton_SoodForTwoDate").Checked = true;
+                Get<MaskedEditBox>(f, "maskedEditBox_StartDate").Text = Today;
+                Get<MaskedEditBox>(f, "maskedEditBox_EndDate").Text = Today;
+                AnswerMessage(DialogResult.Yes, DialogResult.Yes);
+                Answer<Telbelor.WinUI.Forms.CrystalForm.SoodPreviewForm>(p => { });
+                Click(f, "uiButton1");
+                // The run is done when its button is enabled again (before its preview).
+                var run = Get<Button>(f, "uiButton1");
+                for (var until = DateTime.Now.AddSeconds(20); !f.IsDisposed && !run.Enabled && DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
+                Assert.Equal(new[] { 60000m, 0m }, new[] { Get<decimal>(f, "KoleForosh"), Get<decimal>(f, "KoleKharid") });
+            }
+        }
+
+        // HomePage's background picture: the file chosen in the file dialog is kept for this machine and shown (the
+        // background is turned off again afterwards, as other tests open HomePage).
+        [Fact]
+        public void BackgroundPictureChosen()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("زمينه").Replace(" ", "") + ".png");
+            using (var bmp = new System.Drawing.Bitmap(7, 5)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            var home = new HomePage(HomePage.CurrentUser_Data);
+            // The lock's refusal calls Application.Exit: a dialog that closes itself takes its quit.
+            var quit = new Form();
+            quit.Shown += delegate { quit.Close(); };
+            quit.ShowDialog();
+            try
+            {
+                var dialog = Get<OpenFileDialog>(home, "openFileDialog1");
+                Answer<Form>(d =>
+                {
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                });
+                Call(home, "انتخابعکسToolStripMenuItem_Click", null, EventArgs.Empty);
+                string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+                Assert.Equal(file, new MyPcDefaultDA().GetStringByName(pc, "BackGroundFile"));
+                Assert.Equal(new System.Drawing.Size(7, 5), Get<PictureBox>(home, "pictureBox1").Image.Size);
+            }
+            finally
+            {
+                Call(home, "ToolStripMenuItem_NoBackGround_Click", null, EventArgs.Empty);
+                home.Dispose();
+                System.IO.File.Delete(file);
+            }
+        }
+    }
+}
