@@ -183,6 +183,10 @@ namespace Telbelor.WinUI.Forms
             this.panel2.SetBounds(638, 346, 200, 24);
             this.gridEX1.Name = "gridEX1";
             this.gridEX1.SetBounds(8, 376, 200, 24);
+            this.comboBox_PhiMavadAvvaliyeh.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox_PhiMavadAvvaliyeh.Items.AddRange(new object[] {
+            "قیمت میانگین خرید",
+            "آخرین قیمت خرید"});
             this.comboBox_PhiMavadAvvaliyeh.Name = "comboBox_PhiMavadAvvaliyeh";
             this.comboBox_PhiMavadAvvaliyeh.SetBounds(218, 376, 200, 24);
             this.label_PhiMavadAvvaliyeh.Name = "label_PhiMavadAvvaliyeh";
