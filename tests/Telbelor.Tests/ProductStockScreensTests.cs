@@ -127,6 +127,8 @@ namespace Telbelor.Tests
             Invoice('K', anbar, p, 10, 500);
             Invoice('F', anbar, p, 4, 900);
             var f = Open(new ProductKardexForm());
+            // a store with no products: no product to show
+            Choose(f, "comboBox_Anbar", new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار خالي"), AnbarAddress = "", Description = "" }));
             Click(f, "uiButton1");
             Assert.NotEqual("", Error(f, "comboBox_Product"));
             Choose(f, "comboBox_Anbar", anbar);
