@@ -364,7 +364,6 @@ namespace Telbelor.Tests
             db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 70000, 0, N'فروش')", sanad, tafzili);
             db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 0, 20000, N'دريافت')", sanad, tafzili);
             CashAccountsGrouped();
-            var mali = new AutoMaliForm();
             string name = null, mandeh = null;
             On<CustomerSabeghehForm>(f =>
             {
@@ -372,15 +371,30 @@ namespace Telbelor.Tests
                 mandeh = Get<TextBox>(f, "textBox_Mandeh").Text;
                 f.Close();
             });
-            mali.Shown += delegate
+            // AutoMaliForm's lock check refuses one open in nineteen (the form closes itself): it is opened again.
+            for (int i = 0; i < 5 && name == null; i++)
             {
-                // The user picks a receipt from the customer, and the customer.
-                Get<RadioButton>(mali, "radioButton_GetFromCustomer").Checked = true;
-                Get<ComboBox>(mali, "comboBox_FromSarfasl").SelectedValue = customer;
-                Click(mali, "button_Sabegheh");
-                mali.Close();
-            };
-            mali.ShowDialog();
+                var mali = new AutoMaliForm();
+                if (mali.IsDisposed) continue;
+                mali.Shown += delegate
+                {
+                    // The user picks a receipt from the customer, and the customer.
+                    Get<RadioButton>(mali, "radioButton_GetFromCustomer").Checked = true;
+                    Get<ComboBox>(mali, "comboBox_FromSarfasl").SelectedValue = customer;
+                    Click(mali, "button_Sabegheh");
+                    mali.Close();
+                };
+                try { mali.ShowDialog(); }
+                catch (ObjectDisposedException) { }
+                // A refusal also calls Application.Exit: its quit is taken here, before the next dialog.
+                bool quitTaken = name != null;
+                for (int k = 0; k < 5 && !quitTaken; k++)
+                {
+                    var quit = new Form();
+                    quit.Shown += delegate { quitTaken = true; quit.BeginInvoke(new Action(quit.Close)); };
+                    quit.ShowDialog();
+                }
+            }
             Assert.Equal("علي رستمي", name);
             Assert.Equal(string.Format("{0:N0}", 50000m) + " بدهكار", mandeh);
         }
