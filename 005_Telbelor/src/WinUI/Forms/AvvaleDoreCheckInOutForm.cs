@@ -12,9 +12,9 @@ namespace Telbelor.WinUI.Forms
     /// Adds or edits one cheque brought over from last year, for AvvaleDorehCheckList: a received
     /// cheque ('F', on the opening voucher of received cheques, DaryaftSanadId 1) from a customer, or
     /// a paid one ('K', on the opening voucher of paid cheques, PardakhtSanadId 2) from our own bank
-    /// account to a customer, its number taken from that account's chequebook. The whole list of that
-    /// voucher's cheques is stored through CheckDA.UpdateAvvaleDorehCheckIn / UpdateAvvaleDorehCheckOut,
-    /// which also rebuild the opening vouchers' lines, as the opening cheques' grid form stores them.
+    /// account to a customer, its number taken from that account's chequebook. In the opening period
+    /// the vouchers are not made yet: the cheque is stored on its own (as the list deletes it), and
+    /// EndAvvaleDorehForm puts the cheques on the opening vouchers it makes.
     /// </summary>
     public partial class AvvaleDoreCheckInOutForm : BaseForm1
     {
@@ -229,22 +229,13 @@ namespace Telbelor.WinUI.Forms
                 }
             }
 
-            // The voucher's cheques as stored, this one added or put in place of its stored self.
-            IList<CheckDATA> myList = new List<CheckDATA>();
-            IList<int> myIds = m_CheckDA.FindDTOAll(myType == 'F'
-                ? " Where DaryaftSanadId='" + SanadIdDaryaftAvvaleDoreh + "'"
-                : " Where PardakhtSanadId='" + SanadIdPardakhtAvvaleDoreh + "'");
-            foreach (int myId in myIds)
-            {
-                if (!NewMode && myId == Check_Data.CheckId) continue;
-                myList.Add(m_CheckDA.GetById(myId));
-            }
-
             if (myCustomer != null)
             {
                 if (myType == 'F') { Check_Data.CustomerSourceId = myCustomer.CustomerId; Check_Data.SarfaslSourceId = 0; }
                 else { Check_Data.CustomerDestId = myCustomer.CustomerId; Check_Data.SarfaslDestId = 0; }
             }
+            string OldCheckNumber = Check_Data.CheckNumber;
+            int OldAccountId = Check_Data.AccountIdSource;
             if (myType == 'F')
             {
                 Check_Data.DaryaftSanadId = SanadIdDaryaftAvvaleDoreh;
@@ -266,12 +257,37 @@ namespace Telbelor.WinUI.Forms
             Check_Data.SarresidDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_SarresidDate.Text);
             Check_Data.Price = Convert.ToDecimal(numericEditBox_Price.Value);
             Check_Data.Comment = SafeFarsiStr(textBox_Description.Text.Trim());
-            myList.Add(Check_Data);
 
-            if (myType == 'F')
-                m_CheckDA.UpdateAvvaleDorehCheckIn(myList);
+            if (NewMode)
+            {
+                Check_Data.CheckId = m_CheckDA.InsertCheck(Check_Data);
+                if (Check_Data.CheckId == 0) return;
+            }
             else
-                m_CheckDA.UpdateAvvaleDorehCheckOut(myList);
+            {
+                int NetWorkCode;
+                m_CheckDA.Update(Check_Data, out NetWorkCode);
+                if (NetWorkCode == -1)
+                {
+                    MessageBox.Show(@"چک مورد نظر توسط کاربر دیگری حذف شده است ", @"خطای شبکه ");
+                    DialogResult = DialogResult.Cancel;
+                    Close();
+                    return;
+                }
+                if (NetWorkCode != 0)
+                {
+                    MessageBox.Show("چک مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
+                                    "لطفا فرم را بسته و جهت اصلاح چک ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return;
+                }
+            }
+            // A paid cheque takes its leaf of the chequebook (the list frees it when the cheque is deleted).
+            if (myType == 'K')
+            {
+                if (!NewMode && (OldAccountId != Check_Data.AccountIdSource || OldCheckNumber != Check_Data.CheckNumber))
+                    m_CheckNumbersDA.UpdateSanadId(OldAccountId, OldCheckNumber, 0);
+                m_CheckNumbersDA.UpdateSanadId(Check_Data.AccountIdSource, Check_Data.CheckNumber, SanadIdPardakhtAvvaleDoreh);
+            }
 
             // The list shows the voucher's cheques again, in its own order.
             if (AvvaleDorehCheckList.dv != null)

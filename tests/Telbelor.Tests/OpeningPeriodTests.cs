@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX.EditControls;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // A new company in its opening period (no voucher yet), as the program shows it: the opening balances entered
+    // through the opening-period screens, then the period ended through EndAvvaleDorehForm, whose vouchers 1 and 2
+    // carry them.
+    public class OpeningPeriodTests : ScreenTests, IClassFixture<NewCompany>
+    {
+        readonly NewCompany company;
+        public OpeningPeriodTests(CompanyDatabase db, NewCompany company) : base(db) { this.company = company; }
+
+        int Customer(decimal firstBedBes, string col, string moien, string tafzili)
+        {
+            bool bed = firstBedBes > 0;
+            return Convert.ToInt32(company.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, FirstBedBes, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) " +
+                "VALUES (@p0, N'رضا', @p0, @p0, 1, @p1, @p2, @p3, @p4, @p5, @p6, @p7) SELECT CAST(SCOPE_IDENTITY() AS int)",
+                Unique("C"), firstBedBes, bed ? col : "", bed ? moien : "", bed ? tafzili : "", bed ? "" : col, bed ? "" : moien, bed ? "" : tafzili));
+        }
+
+        static (string, string, string, decimal, decimal)[] Lines(int sanadId) =>
+            new SanadDA().GetById(sanadId).SanadDetails.Select(d => (d.Col_Code, d.Moien_Code, d.Tafzili_Code, d.Bed, d.Bes)).OrderBy(x => x.Item1).ToArray();
+
+        // The cash box's opening balance (BankSandoghAvvaleDorehList, BankSandoghMojodiForm), last year's received
+        // cheque (AvvaleDorehCheckList, AvvaleDoreCheckInOutForm) and two customers' opening balances, then the end
+        // of the period: a wrong date refused, then vouchers 1 (debits, 005 credited) and 2 (credits, 506, 005 debited).
+        [Fact]
+        public void OpeningBalancesEndInTheOpeningVouchers()
+        {
+            Assert.True(new SanadDA().IsFirstDoreh());
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            new BanksDA().Insert(new BanksDATA { BankName = "ملي" });
+            int debtor = Customer(700000m, "103", "0001", "0001");
+            Customer(-300000m, "401", "0001", "0001");
+
+            var cash = new BankSandoghAvvaleDorehList(true);
+            cash.Show();
+            var grid = Get<DataGridView>(cash, "dataGridView1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["SarfaslCode"].Value == "1010001").Cells["SarfaslName"];
+            Answer<BankSandoghMojodiForm>(f => { Get<NumericEditBox>(f, "numericEditBox_Mablagh").Value = 2000000m; Click(f, "uiButton1"); });
+            Call(cash, "New_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Contains(2000000m, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["Mandeh"].Value)));
+            cash.Close();
+
+            string number = Unique("Y");
+            var cheques = new AvvaleDorehCheckList(false, 'F');
+            cheques.Show();
+            Answer<AvvaleDoreCheckInOutForm>(f =>
+            {
+                Answer<CustomersList>(l =>
+                {
+                    var g = Get<DataGridView>(l, "dataGridView1");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == debtor).Cells["FullName"];
+                    Get<Button>(l, "uiButton1").PerformClick();
+                });
+                Click(f, "button_Customer");
+                Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                Get<TextBox>(f, "textBox_AccountNumber").Text = "3030";
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 800000m;
+                Click(f, "uiButton1");
+            });
+            Call(cheques, "New_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Contains(number, Shown(Get<DataGridView>(cheques, "dataGridView1"), "CheckNumber"));
+            cheques.Close();
+
+            bool refused = false;
+            var end = new EndAvvaleDorehForm();
+            end.Shown += delegate
+            {
+                Assert.Contains(number, Shown(Get<DataGridView>(end, "dataGridView1"), "CheckNumber"));
+                Get<MaskedEditBox>(end, "maskedEditBox_Date").Text = "1402/13/40";
+                Click(end, "uiButton1");
+                refused = new SanadDA().IsFirstDoreh() && end.Visible;
+                Get<MaskedEditBox>(end, "maskedEditBox_Date").Text = "1402/01/01";
+                AnswerMessage(DialogResult.OK, DialogResult.OK);
+                Click(end, "uiButton1");
+            };
+            end.ShowDialog();
+
+            Assert.True(refused);
+            Assert.True(EndAvvaleDorehForm._Khoroj);
+            Assert.Equal(new[] { ("005", "", "", 0m, 3500000m), ("101", "0001", "", 2000000m, 0m), ("103", "0001", "0001", 700000m, 0m), ("104", "", "", 800000m, 0m), ("106", "", "", 0m, 0m) }, Lines(1));
+            Assert.Equal(new[] { ("005", "", "", 3500000m, 0m), ("401", "0001", "0001", 0m, 300000m), ("402", "", "", 0m, 0m), ("506", "", "", 0m, 3200000m) }, Lines(2));
+            Assert.Equal(new DateTime(2023, 3, 21), new SanadDA().GetById(2).SanadDate);
+            Assert.Equal(1, Convert.ToInt32(company.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", number)));
+        }
+    }
+}
