@@ -93,4 +93,60 @@ namespace Telbelor.Tests
             Assert.Equal(1, Convert.ToInt32(company.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", number)));
         }
     }
+
+    // After the opening period (the collection's company, ended by the fixture): the opening balances corrected
+    // through their screens, each rebuilding vouchers 1 and 2.
+    public class OpeningVoucherEditTests : ScreenTests
+    {
+        public OpeningVoucherEditTests(CompanyDatabase db) : base(db) { }
+
+        static (string, string, string, decimal, decimal)[] Lines(int sanadId) =>
+            new SanadDA().GetById(sanadId).SanadDetails.Select(d => (d.Col_Code, d.Moien_Code, d.Tafzili_Code, d.Bed, d.Bes)).ToArray();
+
+        // A customer's opening balance corrected through CustomersList's "اصلاح مبلغ بدهکاری اول دوره"
+        // (BedBesAvvaledorehForm, a credit amount): stored as its negative FirstBedBes and put on voucher 2.
+        [Fact]
+        public void CustomerOpeningBalanceCorrected()
+        {
+            string tafzili = Unique("T");
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, FirstBedBes, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) " +
+                "VALUES (@p0, N'مريم', @p0, @p0, 1, 0, '', '', '', '401', '0002', @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", tafzili));
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            var list = new CustomersList(1);
+            list.Show();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"];
+            Answer<BedBesAvvaledorehForm>(f =>
+            {
+                Get<NumericEditBox>(f, "numericEditBox_Mablagh").Value = 90000m;
+                Get<RadioButton>(f, "radioButton_Bes").Checked = true;
+                Click(f, "uiButton1");
+            });
+            Get<ToolStripMenuItem>(list, "ToolStripMenuItem_Sayer2").PerformClick();
+            list.Close();
+            Assert.Equal(-90000m, new CustomerDA().GetById(customer).FirstBedBes);
+            var lines = Lines(2);
+            Assert.Contains(("401", "0002", tafzili, 0m, 90000m), lines);
+            Assert.Equal(lines.Sum(l => l.Item4), lines.Sum(l => l.Item5));
+        }
+
+        // The cash box's opening balance corrected through BankSandoghAvvaleDorehList (HomePage's correction menu):
+        // the balance given in BankSandoghMojodiForm, confirmed, put on voucher 1.
+        [Fact]
+        public void CashOpeningBalanceCorrected()
+        {
+            var list = new BankSandoghAvvaleDorehList(false);
+            list.Show();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["SarfaslName"].Value) == "حساب 1010001").Cells["SarfaslName"];
+            Answer<BankSandoghMojodiForm>(f => { Get<NumericEditBox>(f, "numericEditBox_Mablagh").Value = 1234567m; Click(f, "uiButton1"); });
+            Call(list, "New_toolStripButton_Click", null, EventArgs.Empty);
+            AnswerMessage(DialogResult.Yes);
+            Click(list, "uiButton1");
+            list.Close();
+            var lines = Lines(1);
+            Assert.Contains(("101", "0001", "", 1234567m, 0m), lines);
+            Assert.Equal(lines.Where(l => l.Item1 != "005").Sum(l => l.Item4), lines.Single(l => l.Item1 == "005").Item5);
+        }
+    }
 }
