@@ -29,8 +29,8 @@ namespace Telbelor.Tests
         static (string, string, string, decimal, decimal)[] Lines(int sanadId) =>
             new SanadDA().GetById(sanadId).SanadDetails.Select(d => (d.Col_Code, d.Moien_Code, d.Tafzili_Code, d.Bed, d.Bes)).OrderBy(x => x.Item1).ToArray();
 
-        // The cash box's opening balance (BankSandoghAvvaleDorehList, BankSandoghMojodiForm), last year's received
-        // cheque (AvvaleDorehCheckList, AvvaleDoreCheckInOutForm) and two customers' opening balances, then the end
+        // The cash box's opening balance (BankSandoghAvvaleDorehList, BankSandoghMojodiForm), last year's received and
+        // paid cheques (AvvaleDorehCheckList, AvvaleDoreCheckInOutForm) and two customers' opening balances, then the end
         // of the period: a wrong date refused, then vouchers 1 (debits, 005 credited) and 2 (credits, 506, 005 debited).
         [Fact]
         public void OpeningBalancesEndInTheOpeningVouchers()
@@ -39,7 +39,7 @@ namespace Telbelor.Tests
             new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             new BanksDA().Insert(new BanksDATA { BankName = "ملي" });
             int debtor = Customer(700000m, "103", "0001", "0001");
-            Customer(-300000m, "401", "0001", "0001");
+            int creditor = Customer(-300000m, "401", "0001", "0001");
 
             var cash = new BankSandoghAvvaleDorehList(true);
             cash.Show();
@@ -71,6 +71,32 @@ namespace Telbelor.Tests
             Assert.Contains(number, Shown(Get<DataGridView>(cheques, "dataGridView1"), "CheckNumber"));
             cheques.Close();
 
+            // A cheque paid from our own account, its leaf of the chequebook taken.
+            var account = MyClientDATests.Row(new BankAccountsDATA { BankId = 1, AccountNumber = Unique("330"), IsActive = true });
+            account.Moien_Code = null;
+            int accountId = new BankAccountsDA().Insert(account);
+            string leaf = Unique("K");
+            new CheckNumbersDA().Insert(new CheckNumbersDATA { CheckNumber = leaf, AccountId = accountId, Description = "", UserId = 1 });
+            var paid = new AvvaleDorehCheckList(false, 'K');
+            paid.Show();
+            Answer<AvvaleDoreCheckInOutForm>(f =>
+            {
+                Answer<CustomersList>(l =>
+                {
+                    var g = Get<DataGridView>(l, "dataGridView1");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == creditor).Cells["FullName"];
+                    Get<Button>(l, "uiButton1").PerformClick();
+                });
+                Click(f, "button_Customer");
+                Get<TextBox>(f, "textBox_CheckNumber").Text = leaf;
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 250000m;
+                Click(f, "uiButton1");
+            });
+            Call(paid, "New_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Contains(leaf, Shown(Get<DataGridView>(paid, "dataGridView1"), "CheckNumber"));
+            paid.Close();
+            Assert.Equal(2, new CheckNumbersDA().GetByAccountIdAndCheckNumberFirstDoreh(accountId, leaf).SanadId);
+
             bool refused = false;
             var end = new EndAvvaleDorehForm();
             end.Shown += delegate
@@ -88,9 +114,10 @@ namespace Telbelor.Tests
             Assert.True(refused);
             Assert.True(EndAvvaleDorehForm._Khoroj);
             Assert.Equal(new[] { ("005", "", "", 0m, 3500000m), ("101", "0001", "", 2000000m, 0m), ("103", "0001", "0001", 700000m, 0m), ("104", "", "", 800000m, 0m), ("106", "", "", 0m, 0m) }, Lines(1));
-            Assert.Equal(new[] { ("005", "", "", 3500000m, 0m), ("401", "0001", "0001", 0m, 300000m), ("402", "", "", 0m, 0m), ("506", "", "", 0m, 3200000m) }, Lines(2));
+            Assert.Equal(new[] { ("005", "", "", 3500000m, 0m), ("401", "0001", "0001", 0m, 300000m), ("402", "", "", 0m, 250000m), ("506", "", "", 0m, 2950000m) }, Lines(2));
             Assert.Equal(new DateTime(2023, 3, 21), new SanadDA().GetById(2).SanadDate);
             Assert.Equal(1, Convert.ToInt32(company.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", number)));
+            Assert.Equal(2, Convert.ToInt32(company.Scalar("SELECT PardakhtSanadId FROM [Check] WHERE CheckNumber = @p0", leaf)));
         }
     }
 

@@ -211,7 +211,7 @@ namespace Telbelor.WinUI.Forms
 
             if (myType == 'K')
             {
-                CheckNumbersDATA myNumber = m_CheckNumbersDA.GetByAccountIdAndCheckNumber(myAccount.AccountId, textBox_CheckNumber.Text.Trim());
+                CheckNumbersDATA myNumber = m_CheckNumbersDA.GetByAccountIdAndCheckNumberFirstDoreh(myAccount.AccountId, textBox_CheckNumber.Text.Trim());
                 if (myNumber == null)
                 {
                     MsgBox.ShowMessageFarsi(0, " کاربر گرامی : \n\nشماره چک وارد شده برای این حساب بانکی تعریف نشده است " +
