@@ -119,6 +119,42 @@ namespace Telbelor.Tests
             Assert.Equal(1, Convert.ToInt32(company.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", number)));
             Assert.Equal(2, Convert.ToInt32(company.Scalar("SELECT PardakhtSanadId FROM [Check] WHERE CheckNumber = @p0", leaf)));
         }
+
+        // Last year's received cheques searched (a part of the number, the list's "contains" search on the number
+        // column chosen by its header) and the one found deleted, on the list's question.
+        [Fact]
+        public void LastYearChequeFoundAndDeleted()
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "ملت" });
+            int customer = Customer(0m, "103", "0001", "0002");
+            string number = Unique("D");
+            company.Scalar("INSERT INTO [Check] (BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, DaryaftSanadId, PardakhtSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, SarfaslDestId, SarfaslSourceId, BankToBank) " +
+                "VALUES (0, @p0, @p0, @p1, '', '', '77', @p2, 1000, '', 0, 0, @p3, 0, 1, 0, 0, 0, 0, 0, 0, 0)", new DateTime(2023, 1, 1), bank, number, customer);
+            string column = AvvaleDorehCheckList.ColumnSearch, sort = AvvaleDorehCheckList._SortMode;
+            var list = new AvvaleDorehCheckList(false, 'F');
+            list.Show();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            try
+            {
+                Call(list, "dataGridView1_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["CheckNumber"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Get<RadioButton>(list, "radioButton_Contain").Checked = true;
+                Get<TextBox>(list, "textBox_Contain").Text = number.Substring(2);
+                Click(list, "button_Biyab");
+                Assert.Equal(new[] { number }, Shown(grid, "CheckNumber"));
+                grid.CurrentCell = grid.Rows[0].Cells["CheckNumber"];
+                AnswerMessage(DialogResult.OK);
+                Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+                Assert.Empty(Shown(grid, "CheckNumber"));
+            }
+            finally
+            {
+                AvvaleDorehCheckList.ColumnSearch = column;
+                AvvaleDorehCheckList._SortMode = sort;
+                AvvaleDorehCheckList.myWhereStr = " ";
+                list.Close();
+            }
+            Assert.Equal(0, Convert.ToInt32(company.Scalar("SELECT count(*) FROM [Check] WHERE CheckNumber = @p0", number)));
+        }
     }
 
     // After the opening period (the collection's company, ended by the fixture): the opening balances corrected
