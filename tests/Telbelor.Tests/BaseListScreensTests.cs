@@ -426,5 +426,45 @@ namespace Telbelor.Tests
                 finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
             }
         }
+            // CustomersList: a customer added through CustomersForm (one without a name refused), given a telephone through
+        // Edit, found by name; its delete refused while an expense centre is its, then deleted.
+        [Fact]
+        public void CustomerAddedEditedFoundDeleted()
+        {
+            string last = Unique("كريمي");
+            // The list's first open for a user fills the full names and closes itself: done as before.
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            // A customer's sale price type is required: the company's first is offered.
+            new SellTypeDA().Insert(new SellTypeDATA { SellTypeName = Unique("عمده") });
+            using (var list = Open(new CustomersList()))
+            {
+                Answer<CustomersForm>(f =>
+                {
+                    Click(f, "uiButton2");
+                    Assert.True(f.Visible);
+                    Assert.NotEqual("", Error(f, "textBox_LastName"));
+                    Get<TextBox>(f, "textBox_FirstName").Text = "سعيد";
+                    Get<TextBox>(f, "textBox_LastName").Text = last;
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Search(list, last);
+                var row = Grid(list).Rows.Cast<DataGridViewRow>().Single();
+                int id = Convert.ToInt32(row.Cells["CustomerId"].Value);
+                Assert.Equal("سعيد " + last, row.Cells["FullName"].Value);
+
+                Answer<CustomersForm>(f => { Get<TextBox>(f, "textBox_OfficeTel").Text = "02188776655"; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal("02188776655", new CustomerDA().GetById(id).OfficeTel);
+
+                new ExpenseCenterDA().Insert(new ExpenseCenterDATA { ExpenseCenterName = Unique("مركز"), CustomerId = id, LastDate = DateTime.Now });
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("در مرکز هزینه استفاده شده"));
+                db.Scalar("DELETE FROM ExpenseCenter WHERE CustomerId = @p0", id);
+                FoundAndDeleted(list, "FullName", "سعيد " + last, DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Customer WHERE CustomerId = @p0", id));
+            }
+        }
     }
 }
