@@ -186,7 +186,7 @@ namespace Telbelor.Tests
         [InlineData("DaftareKolMoienTafzili_Click", "Sarfasl1AdvancedPrintForm")]
         [InlineData("كالاToolStripMenuItem_Click", "ProductsList")]
         [InlineData("Fac1_Click", "InvoiceList")]
-        [InlineData("ذخيرهوبازيابيكپيپشتيبانToolStripMenuItem_Click", "BackupRestoreForm")]
+        [InlineData("ذخيرهوبازيابيكپيپشتيبانToolStripMenuItem_Click", "BackupRestoreForm", "LockNotFound")]
         [InlineData("button_ForiF_Click", "-")] // opens by the edition code the lock gives (TAG_CODE), which the refusing lock leaves empty
         [InlineData("موجوديبانكهاوصندوقهاToolStripMenuItem_Click", "BankSandoghAvvaleDorehList")]
         [InlineData("چكهايدادهشدهوگرفتهشدهسالقبلToolStripMenuItem_Click", "AvvaleDorehCheckList")]
