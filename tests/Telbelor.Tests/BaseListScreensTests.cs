@@ -251,7 +251,7 @@ namespace Telbelor.Tests
         public void PublicRestPrinterAddedGivenAKitchenFoundDeleted()
         {
             string kitchen = Unique("آشپزخانه"), name = Unique("چاپگر سالن");
-            new KitchenDA().Insert(new Telbelor.Model.Data.KitchenDATA { KitchenName = kitchen, FewPrint = 1 });
+            new KitchenDA().Insert(new KitchenDATA { KitchenName = kitchen, FewPrint = 1 });
             using (var list = Open(new PublicRestPrinterList()))
             {
                 Answer<PublicRestPrinterForm>(f => { Get<TextBox>(f, "textBox_PublicRestPrinterName").Text = name; Ok(f); });
@@ -275,23 +275,37 @@ namespace Telbelor.Tests
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM PublicRestPrinter WHERE PublicRestPrinterName = @p0", name));
             }
         }
-            // KitchenList: a kitchen products are made in is refused, then, as its second question offers, deleted with
-        // its products left without a kitchen.
+            // KitchenList: a product given to the kitchen through its bulk assignment (the product list its first other
+        // item opens: the product ticked, confirmed); the kitchen's delete then refused, and, as its second question
+        // offers, done with its products left without a kitchen.
         [Fact]
-        public void KitchenOfProductsFoundAndDeleted()
+        public void KitchenGivenProductsThenDeleted()
         {
             string name = Unique("آشپزخانه سرد");
-            int kitchen = new KitchenDA().Insert(new Telbelor.Model.Data.KitchenDATA { KitchenName = name, FewPrint = 1 });
-            int anbar = new AnbarDA().Insert(new Telbelor.Model.Data.AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "" });
+            int kitchen = new KitchenDA().Insert(new KitchenDATA { KitchenName = name, FewPrint = 1 });
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "" });
             string code = new Random().Next(1000000, 9999999).ToString();
-            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("سالاد"), IsActive = true, AnbarId = anbar, UOMId = 1, KitchenId = kitchen, theProductSubGroup = new Telbelor.Model.Data.ProductSubGroupDATA { ProductSubGroupId = 1 } });
-            new Product_AnbarDA().Insert1(new Telbelor.Model.Data.Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
-            db.Scalar("UPDATE Product SET KitchenId = @p0 WHERE ProductCode = @p1", kitchen, code);
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("سالاد"), IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            int product = new ProductDA().GetByCode(code).ProductId;
             using (var list = Open(new KitchenList()))
+            {
+                Assert.True(Select(list, "KitchenId", kitchen));
+                Answer<CheckedProductList>(f =>
+                {
+                    var grid = Get<DataGridView>(f, "dataGridView3");
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ProductId"].Value) == product).Cells["IsSelect"].Value = true;
+                    AnswerMessage(DialogResult.Yes);
+                    Click(f, "uiButton1");
+                });
+                Click(list, "ToolStripMenuItem_Sayer1");
+                Assert.Equal(kitchen, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductId = @p0", product)));
+
                 FoundAndDeleted(list, "KitchenName", name, DialogResult.OK, DialogResult.Yes);
+            }
             Assert.Contains(Messages, m => m.Contains("استفاده از این آشپزخانه"));
             Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Kitchen WHERE KitchenId = @p0", kitchen));
-            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductCode = @p0", code)));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductId = @p0", product)));
         }
 
         // RemotePrinterList, RestInvoiceLocationList, MessagesList and DashboardRemoteDevicesList: a row of each
