@@ -501,5 +501,24 @@ namespace Telbelor.Tests
                 Assert.Contains(other.ToString(), Shown(Grid(list), "CustomerId"));
             }
         }
+            // RestInvoiceLocationList's button settings (its print button's place): the halls' menu buttons' size and
+        // columns saved for this computer.
+        [Fact]
+        public void HallButtonsSetForThisComputer()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            using (var list = Open(new RestInvoiceLocationList()))
+            {
+                Answer<LocationButtonsSettingForm>(f =>
+                {
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_ButtonWitdh").Value = 140m;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_TedadSoton").Value = 5m;
+                    Click(f, "uiButton1");
+                });
+                Click(list, "Print_toolStripButton");
+            }
+            var da = new MyPcDefaultDA();
+            Assert.Equal(new[] { 140, 5 }, new[] { da.GetIdByName(pc, "ButtonWitdhInRestLocationMenu"), da.GetIdByName(pc, "FewColInRestLocationMenu") });
+        }
     }
 }
