@@ -355,14 +355,16 @@ namespace Telbelor.Tests
                 FoundAndDeleted(list, "ExpenseCenterName", renamed);
             }
         }
-            // BankAccountList: the company's account given another branch, found by its number; its delete refused while a
-        // voucher line is posted to its account, then deleted.
+            // BankAccountList: the company's account given another branch, moved to another ledger code with its voucher
+        // line, found by its number; its delete refused while that voucher line is posted to it, then deleted.
         [Fact]
-        public void BankAccountEditedFoundDeleted()
+        public void BankAccountEditedMovedFoundDeleted()
         {
             int bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملي") });
             string number = Unique("330").Replace(" ", "");
-            int id = new BankAccountsDA().Insert(MyClientDATests.Row(new BankAccountsDATA { BankId = bank, AccountNumber = number, BranchName = "مركزي", IsActive = true }));
+            var data = MyClientDATests.Row(new BankAccountsDATA { BankId = bank, AccountNumber = number, BranchName = "مركزي", IsActive = true });
+            data.Moien_Code = null;
+            int id = new BankAccountsDA().Insert(data);
             var account = new BankAccountsDA().GetById(id);
             using (var list = Open(new BankAccountList()))
             {
@@ -372,6 +374,23 @@ namespace Telbelor.Tests
                 Assert.Equal("بازار", new BankAccountsDA().GetById(id).BranchName);
 
                 int sanad = Voucher(account.Col_Code, account.Moien_Code, account.Tafzili_Code, 0);
+                // Its ledger changed (its third other item): the account and its voucher line take the new code.
+                string moien = new Random().Next(9000, 9999).ToString(), tafzili = "0001";
+                int ledger = (int)db.Scalar("INSERT INTO Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, GroupsId, Eccense_GroupId, Description, CanDelete, Mandeh, ExpenseCenterId) " +
+                    "VALUES (@p0, @p1, '102', @p2, '', 1, 0, '', 1, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("بانك ملت"), "102" + moien, moien);
+                Answer<ChangeMoienOfHesabBankiForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_Moien").SelectedValue = ledger;
+                    Call(f, "comboBox_Moien_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_Moien"), EventArgs.Empty);
+                    Get<TextBox>(f, "textBox_TafziliCode").Text = tafzili;
+                    AnswerMessage(DialogResult.Yes);
+                    Ok(f);
+                });
+                Click(list, "ToolStripMenuItem_Sayer3");
+                account = new BankAccountsDA().GetById(id);
+                Assert.Equal(moien + tafzili, account.Moien_Code + account.Tafzili_Code);
+                Assert.Equal("102" + moien + tafzili, (string)db.Scalar("SELECT Col_Code + Moien_Code + Tafzili_Code FROM SanadDetail WHERE SanadId = @p0", sanad));
+
                 Search(list, number);
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
