@@ -275,7 +275,7 @@ namespace Telbelor.Tests
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM PublicRestPrinter WHERE PublicRestPrinterName = @p0", name));
             }
         }
-            // KitchenList: a product given to the kitchen through its bulk assignment (the product list its first other
+            // KitchenList: a kitchen given more copies through Edit, and a product through its bulk assignment (the product list its first other
         // item opens: the product ticked, confirmed); the kitchen's delete then refused, and, as its second question
         // offers, done with its products left without a kitchen.
         [Fact]
@@ -290,6 +290,10 @@ namespace Telbelor.Tests
             int product = new ProductDA().GetByCode(code).ProductId;
             using (var list = Open(new KitchenList()))
             {
+                Assert.True(Select(list, "KitchenId", kitchen));
+                Answer<KitchenForm>(f => { Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewPrint").Value = 3; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal(3, new KitchenDA().GetById(kitchen).FewPrint);
                 Assert.True(Select(list, "KitchenId", kitchen));
                 Answer<CheckedProductList>(f =>
                 {
@@ -308,19 +312,42 @@ namespace Telbelor.Tests
             Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductId = @p0", product)));
         }
 
-        // RemotePrinterList, RestInvoiceLocationList, MessagesList and DashboardRemoteDevicesList: a row of each
-        // found by its search (the tablets' list has none) and deleted.
+        // RemotePrinterList's printer added through its form, RestInvoiceLocationList's hall and MessagesList's message
+        // edited through theirs; each then found by its list's search and deleted, as is a tablet of
+        // DashboardRemoteDevicesList (which has no search).
         [Fact]
         public void RestaurantAndMessagingRowsFoundAndDeleted()
         {
-            string printer = Unique("چاپگر بار"), hall = Unique("سالن پايين"), message = Unique("تخفيف ويژه"), device = Unique("tablet").Replace(" ", "");
-            new RemotePrinterDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.RemotePrinterDATA { RemotePrinterName = printer, PrinterName = "PDF", FewPrint = 1 }));
-            new RestInvoiceLocationDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.RestInvoiceLocationDATA { LocationName = hall, FewButton = 4 }));
-            new MessageDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.MessageDATA { MessageText = message }));
-            new DashboardRemoteDevicesDA().InsertWithoutDate(MyClientDATests.Row(new Telbelor.Model.Data.DashboardRemoteDevicesDATA { AndroidDeviceId = device, IsActive = true }));
-            using (var list = Open(new RemotePrinterList())) FoundAndDeleted(list, "RemotePrinterName", printer);
-            using (var list = Open(new RestInvoiceLocationList())) FoundAndDeleted(list, "LocationName", hall);
-            using (var list = Open(new MessagesList())) FoundAndDeleted(list, "MessageText", message);
+            string printer = Unique("چاپگر بار"), hall = Unique("سالن"), message = Unique("تخفيف"), device = Unique("tablet").Replace(" ", "");
+            string hall2 = Unique("سالن پايين"), message2 = Unique("تخفيف ويژه");
+            int hallId = new RestInvoiceLocationDA().Insert(MyClientDATests.Row(new RestInvoiceLocationDATA { LocationName = hall, FewButton = 4 }));
+            new MessageDA().Insert(MyClientDATests.Row(new MessageDATA { MessageText = message }));
+            new DashboardRemoteDevicesDA().InsertWithoutDate(MyClientDATests.Row(new DashboardRemoteDevicesDATA { AndroidDeviceId = device, IsActive = true }));
+            using (var list = Open(new RemotePrinterList()))
+            {
+                Answer<RemotePrinterForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_RemotePrinterName").Text = printer;
+                    Get<TextBox>(f, "textBox_PrinterName").Text = "PDF";
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                FoundAndDeleted(list, "RemotePrinterName", printer);
+            }
+            using (var list = Open(new RestInvoiceLocationList()))
+            {
+                Assert.True(Select(list, "LocationId", hallId));
+                Answer<RestInvoiceLocationForm>(f => { Get<TextBox>(f, "textBox_LocationName").Text = hall2; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                FoundAndDeleted(list, "LocationName", hall2);
+            }
+            using (var list = Open(new MessagesList()))
+            {
+                Assert.True(Select(list, "MessageText", message));
+                Answer<MessagesForm>(f => { Get<TextBox>(f, "textBox_MessageText").Text = message2; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                FoundAndDeleted(list, "MessageText", message2);
+            }
             using (var list = Open(new DashboardRemoteDevicesList()))
             {
                 Assert.True(Select(list, "AndroidDeviceId", device));
@@ -328,10 +355,11 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.DoesNotContain(device, Shown(Grid(list), "AndroidDeviceId"));
             }
-            Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM RemotePrinter WHERE RemotePrinterName = @p0) + (SELECT count(*) FROM RestInvoiceLocation WHERE LocationName = @p1)" +
-                " + (SELECT count(*) FROM Messages WHERE MessageText = @p2) + (SELECT count(*) FROM DashboardRemoteDevices WHERE AndroidDeviceId = @p3)", printer, hall, message, device));
+            Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM RemotePrinter WHERE RemotePrinterName = @p0) + (SELECT count(*) FROM RestInvoiceLocation WHERE LocationId = @p1)" +
+                " + (SELECT count(*) FROM Messages WHERE MessageText IN (@p2, @p3)) + (SELECT count(*) FROM DashboardRemoteDevices WHERE AndroidDeviceId = @p4)", printer, hallId, message, message2, device));
         }
-            // ExpenseCenterList: a centre renamed and found; its delete refused while a voucher line is charged to it, then
+
+        // ExpenseCenterList: a centre renamed and found; its delete refused while a voucher line is charged to it, then
         // deleted.
         [Fact]
         public void ExpenseCenterEditedFoundDeleted()
@@ -400,15 +428,15 @@ namespace Telbelor.Tests
             }
         }
             // UserList (as the managers' menu opens it): the first user's delete refused; a user found and deleted.
-        // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level found.
+        // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level renamed and found.
         [Fact]
         public void UsersPhoneBookAndBrokerLevelsFound()
         {
-            string user = Unique("انبردار"), person = Unique("نادري"), level = Unique("سطح");
+            string user = Unique("انبردار"), person = Unique("نادري"), level = Unique("سطح"), level2 = Unique("سطح دو");
             new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = user, UserPassword = "1", IsActive = true }));
             new PhoneBookDA().Insert(MyClientDATests.Row(new PhoneBookDATA { FirstName = "رضا", LastName = person, FullName = "رضا " + person, IsActive = true, ContactDate = DateTime.Today, BirthDate = DateTime.Today }));
             int broker = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, Vaseteh, IsActive) VALUES (@p0, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "8" + DateTime.Now.ToString("mmssfff"), Unique("واسطه"));
-            new VasetehLevelDA().Insert(MyClientDATests.Row(new VasetehLevelDATA { VasetehId = broker, ParentVasetehLevelId = broker, LevelName = level }));
+            new VasetehLevelDA().Insert(MyClientDATests.Row(new VasetehLevelDATA { VasetehId = broker, ParentVasetehLevelId = broker, LevelName = level, LevelCode = new Random().Next(100000, 999999).ToString() }));
 
             using (var list = Open(new UserList(true)))
             {
@@ -427,8 +455,11 @@ namespace Telbelor.Tests
             }
             using (var list = Open(new VasetehLevelList()))
             {
-                Search(list, level);
-                Assert.Equal(new[] { level }, Shown(Grid(list), "LevelName"));
+                Assert.True(Select(list, "LevelName", level));
+                Answer<VasetehLevelForm>(f => { Get<TextBox>(f, "textBox_LevelName").Text = level2; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, level2);
+                Assert.Equal(new[] { level2 }, Shown(Grid(list), "LevelName"));
             }
             Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM Users WHERE UserName = @p0) + (SELECT count(*) FROM PhoneBook WHERE LastName = @p1)", user, person));
         }
