@@ -67,11 +67,13 @@ namespace Telbelor.Tests
 
         static void Ok(Form f) => Get<Button>(f, "uiButton1").PerformClick();
 
-        // MalekGroupList: a group of owners added, renamed, found and deleted; an empty name is refused.
+        // MalekGroupList: a group of owners added (an empty name refused), renamed and given an owner, found and
+        // deleted.
         [Fact]
-        public void MalekGroupAddedEditedFoundDeleted()
+        public void MalekGroupAddedGivenAnOwnerFoundDeleted()
         {
-            string name = Unique("گروه مالکین"), renamed = Unique("مالکین");
+            string name = Unique("گروه مالکین"), renamed = Unique("مالکین"), last = Unique("احمدي");
+            int owner = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = new Random().Next(100000, 999999).ToString(), FirstName = "ناصر", LastName = last, FullName = "ناصر " + last, ContactDate = DateTime.Today, IsActive = true, IsMalek = true }));
             using (var list = Open(new MalekGroupList(false)))
             {
                 Answer<MalekGroupForm>(f =>
@@ -85,10 +87,24 @@ namespace Telbelor.Tests
                 Click(list, "New_toolStripButton");
                 Assert.True(Select(list, "MalekGroupName", name));
 
-                Answer<MalekGroupForm>(f => { Get<TextBox>(f, "textBox_MalekGroupName").Text = renamed; Ok(f); });
+                // Renamed, and given an owner through the owners' form its edit form opens: shown under the group.
+                Answer<MalekGroupForm>(f =>
+                {
+                    Answer<MalekinDefineForm>(m =>
+                    {
+                        var up = Get<DataGridView>(m, "dataGridView_Up");
+                        up.CurrentCell = up.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["MalekId"].Value) == owner).Cells["MalekFullName"];
+                        Click(m, "button_AddMalek");
+                        Ok(m);
+                    });
+                    Click(f, "button_DefineMalek");
+                    Get<TextBox>(f, "textBox_MalekGroupName").Text = renamed;
+                    Ok(f);
+                });
                 Click(list, "Edit_toolStripButton");
                 Search(list, renamed);
                 Assert.Equal(new[] { renamed }, Shown(Grid(list), "MalekGroupName"));
+                Assert.Equal(new[] { "ناصر " + last }, Shown(Get<DataGridView>(list, "dataGridView2"), "MalekFullName"));
 
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
