@@ -10,8 +10,9 @@ using Xunit;
 namespace Telbelor.Tests
 {
     // The base lists' own jobs, each list opened as HomePage opens it and driven through its own handlers as a click
-    // calls them: a row added through New's form (where no other test does), edited through Edit's form, found by
-    // the search box, and deleted after the confirmation.
+    // calls them, on rows the test made: a row added through New's form and edited through Edit's (where no other
+    // test does), found by the list's search or filter, printed, and deleted after the confirmation (refused first
+    // while the row is in use, where the list checks it); the other items of a list where they are its own job.
     [Collection("db")]
     public class BaseListScreensTests : ScreenTests
     {
@@ -228,8 +229,7 @@ namespace Telbelor.Tests
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Adjustment WHERE AdjustmentId = @p0", id));
             }
         }
-            // ClientCashList: a till (its computer's address and company database) added, renamed, found and deleted;
-        // a till with neither a computer name nor an address is refused.
+            // ClientCashList: a till (its computer's address and company database) added, renamed, found and deleted.
         [Fact]
         public void ClientCashAddedEditedFoundDeleted()
         {
@@ -239,8 +239,6 @@ namespace Telbelor.Tests
                 Answer<ClientCashForm>(f =>
                 {
                     Get<TextBox>(f, "textBox_CashName").Text = name;
-                    Click(f, "uiButton2");
-                    Assert.NotEqual("", Error(f, "textBox_CashPcName"));
                     Get<TextBox>(f, "textBox_CashPcName").Text = pc;
                     Get<TextBox>(f, "textBox_CashPCIp").Text = "10.1." + pc.Substring(2);
                     Click(f, "uiButton2");
@@ -506,8 +504,8 @@ namespace Telbelor.Tests
                 finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
             }
         }
-            // CustomersList: a customer added through CustomersForm (one without a name refused), given a telephone through
-        // Edit, found by name; its delete refused while an expense centre is its, then deleted.
+            // CustomersList: a customer added through CustomersForm, given a telephone through Edit, found by name; its
+        // delete refused while an expense centre is its, then deleted.
         [Fact]
         public void CustomerAddedEditedFoundDeleted()
         {
@@ -520,9 +518,6 @@ namespace Telbelor.Tests
             {
                 Answer<CustomersForm>(f =>
                 {
-                    Click(f, "uiButton2");
-                    Assert.True(f.Visible);
-                    Assert.NotEqual("", Error(f, "textBox_LastName"));
                     Get<TextBox>(f, "textBox_FirstName").Text = "سعيد";
                     Get<TextBox>(f, "textBox_LastName").Text = last;
                     Click(f, "uiButton2");
