@@ -441,19 +441,28 @@ namespace Telbelor.Tests
                 FoundAndDeleted(list, "AccountNumber", number);
             }
         }
-            // UserList (as the managers' menu opens it): the first user's delete refused; a user found and deleted.
+            // UserList (as the managers' menu opens it): a user added (not a supervisor, as a manager adds him); the first
+        // user's delete refused; the new user found and deleted.
         // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level renamed and found.
         [Fact]
         public void UsersPhoneBookAndBrokerLevelsFound()
         {
             string user = Unique("انبردار"), person = Unique("نادري"), level = Unique("سطح"), level2 = Unique("سطح دو");
-            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = user, UserPassword = "1", IsActive = true }));
             new PhoneBookDA().Insert(MyClientDATests.Row(new PhoneBookDATA { FirstName = "رضا", LastName = person, FullName = "رضا " + person, IsActive = true, ContactDate = DateTime.Today, BirthDate = DateTime.Today }));
             int broker = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, Vaseteh, IsActive) VALUES (@p0, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "8" + DateTime.Now.ToString("mmssfff"), Unique("واسطه"));
             new VasetehLevelDA().Insert(MyClientDATests.Row(new VasetehLevelDATA { VasetehId = broker, ParentVasetehLevelId = broker, LevelName = level, LevelCode = new Random().Next(100000, 999999).ToString() }));
 
             using (var list = Open(new UserList(true)))
             {
+                Answer<UserForm>(f =>
+                {
+                    Assert.False(Get<CheckBox>(f, "checkBox_SuperVisor").Enabled);
+                    Get<TextBox>(f, "textBox_UserName").Text = user;
+                    Get<TextBox>(f, "textBox_UserPassword").Text = "12";
+                    Get<TextBox>(f, "textBox_RepeatPassword").Text = "12";
+                    Ok(f);
+                });
+                Click(list, "New_toolStripButton");
                 Assert.True(Select(list, "UserId", 1));
                 Click(list, "Delete_toolStripButton");
                 Assert.Contains(Messages, m => m.Contains("این کاربر را نمی توانید حذف کنید"));
