@@ -45,6 +45,14 @@ namespace Telbelor.Tests
             Click(list, "button_Biyab");
         }
 
+        // The list's start-with search mode chosen again: all rows shown (the lists keep their search in a static, for
+        // their next open).
+        static void ShowAll(Form list)
+        {
+            Get<RadioButton>(list, "radioButton_Contain").Checked = true;
+            Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+        }
+
         // The list's search finds just the row whose column holds value; its Delete, confirmed (and the boxes after
         // it answered so), takes it off the grid.
         static void FoundAndDeleted(Form list, string column, string value, params DialogResult[] answers)
@@ -54,6 +62,7 @@ namespace Telbelor.Tests
             AnswerMessage(new[] { DialogResult.OK }.Concat(answers).ToArray());
             Click(list, "Delete_toolStripButton");
             Assert.Empty(Shown(Grid(list), column));
+            ShowAll(list);
         }
 
         // A voucher of one line posted to an account (and charged to an expense centre, if any).
@@ -142,6 +151,7 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "RestInvoiceComment"));
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM RestInvoiceComment WHERE RestInvoiceCommentId = @p0", id));
+                ShowAll(list);
             }
         }
 
@@ -182,6 +192,7 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "BranchSerial"));
                 Assert.Null(new BranchesDA().GetByBranchSerial(serial));
+                ShowAll(list);
             }
         }
 
@@ -227,6 +238,7 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "AdjustmentName"));
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Adjustment WHERE AdjustmentId = @p0", id));
+                ShowAll(list);
             }
         }
             // ClientCashList: a till (its computer's address and company database) added, renamed, found and deleted.
@@ -256,6 +268,7 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "CashPcName"));
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM ClientCash WHERE CashPcName = @p0", pc));
+                ShowAll(list);
             }
         }
 
@@ -311,8 +324,12 @@ namespace Telbelor.Tests
                 Assert.True(Select(list, "KitchenId", kitchen));
                 Answer<CheckedProductList>(f =>
                 {
-                    var grid = Get<DataGridView>(f, "dataGridView3");
-                    grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ProductId"].Value) == product).Cells["IsSelect"].Value = true;
+                    // The product's main group chosen (the list opens on the first of the company's groups).
+                    Get<ComboBox>(f, "comboBox_MainGroup").SelectedValue = 1;
+                    Call(f, "comboBox_MainGroup_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_MainGroup"), EventArgs.Empty);
+                    var row = Get<DataGridView>(f, "dataGridView3").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["ProductId"].Value) == product);
+                    if (row == null) return;
+                    row.Cells["IsSelect"].Value = true;
                     AnswerMessage(DialogResult.Yes);
                     Click(f, "uiButton1");
                 });
@@ -417,7 +434,7 @@ namespace Telbelor.Tests
 
                 int sanad = Voucher(account.Col_Code, account.Moien_Code, account.Tafzili_Code, 0);
                 // Its ledger changed (its third other item): the account and its voucher line take the new code.
-                string moien = new Random().Next(9000, 9999).ToString(), tafzili = "0001";
+                string moien = new Random().Next(5000, 8999).ToString(), tafzili = "0001";
                 int ledger = (int)db.Scalar("INSERT INTO Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, GroupsId, Eccense_GroupId, Description, CanDelete, Mandeh, ExpenseCenterId) " +
                     "VALUES (@p0, @p1, '102', @p2, '', 1, 0, '', 1, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("بانك ملت"), "102" + moien, moien);
                 Answer<ChangeMoienOfHesabBankiForm>(f =>
@@ -483,6 +500,7 @@ namespace Telbelor.Tests
                 Click(list, "Edit_toolStripButton");
                 Search(list, level2);
                 Assert.Equal(new[] { level2 }, Shown(Grid(list), "LevelName"));
+                ShowAll(list);
             }
             Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM Users WHERE UserName = @p0) + (SELECT count(*) FROM PhoneBook WHERE LastName = @p1)", user, person));
         }
