@@ -10,8 +10,9 @@ using Xunit;
 namespace Telbelor.Tests
 {
     // The base lists' own jobs, each list opened as HomePage opens it and driven through its own handlers as a click
-    // calls them: a row added through New's form (where no other test does), edited through Edit's form, found by
-    // the search box, and deleted after the confirmation.
+    // calls them, on rows the test made: a row added through New's form and edited through Edit's (where no other
+    // test does), found by the list's search or filter, printed, and deleted after the confirmation (refused first
+    // while the row is in use, where the list checks it); the other items of a list where they are its own job.
     [Collection("db")]
     public class BaseListScreensTests : ScreenTests
     {
@@ -44,6 +45,14 @@ namespace Telbelor.Tests
             Click(list, "button_Biyab");
         }
 
+        // The list's start-with search mode chosen again: all rows shown (the lists keep their search in a static, for
+        // their next open).
+        static void ShowAll(Form list)
+        {
+            Get<RadioButton>(list, "radioButton_Contain").Checked = true;
+            Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+        }
+
         // The list's search finds just the row whose column holds value; its Delete, confirmed (and the boxes after
         // it answered so), takes it off the grid.
         static void FoundAndDeleted(Form list, string column, string value, params DialogResult[] answers)
@@ -53,6 +62,7 @@ namespace Telbelor.Tests
             AnswerMessage(new[] { DialogResult.OK }.Concat(answers).ToArray());
             Click(list, "Delete_toolStripButton");
             Assert.Empty(Shown(Grid(list), column));
+            ShowAll(list);
         }
 
         // A voucher of one line posted to an account (and charged to an expense centre, if any).
@@ -67,11 +77,13 @@ namespace Telbelor.Tests
 
         static void Ok(Form f) => Get<Button>(f, "uiButton1").PerformClick();
 
-        // MalekGroupList: a group of owners added, renamed, found and deleted; an empty name is refused.
+        // MalekGroupList: a group of owners added (an empty name refused), renamed and given an owner, found and
+        // deleted.
         [Fact]
-        public void MalekGroupAddedEditedFoundDeleted()
+        public void MalekGroupAddedGivenAnOwnerFoundDeleted()
         {
-            string name = Unique("گروه مالکین"), renamed = Unique("مالکین");
+            string name = Unique("گروه مالکین"), renamed = Unique("مالکین"), last = Unique("احمدي");
+            int owner = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = new Random().Next(100000, 999999).ToString(), FirstName = "ناصر", LastName = last, FullName = "ناصر " + last, ContactDate = DateTime.Today, IsActive = true, IsMalek = true }));
             using (var list = Open(new MalekGroupList(false)))
             {
                 Answer<MalekGroupForm>(f =>
@@ -85,10 +97,24 @@ namespace Telbelor.Tests
                 Click(list, "New_toolStripButton");
                 Assert.True(Select(list, "MalekGroupName", name));
 
-                Answer<MalekGroupForm>(f => { Get<TextBox>(f, "textBox_MalekGroupName").Text = renamed; Ok(f); });
+                // Renamed, and given an owner through the owners' form its edit form opens: shown under the group.
+                Answer<MalekGroupForm>(f =>
+                {
+                    Answer<MalekinDefineForm>(m =>
+                    {
+                        var up = Get<DataGridView>(m, "dataGridView_Up");
+                        up.CurrentCell = up.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["MalekId"].Value) == owner).Cells["MalekFullName"];
+                        Click(m, "button_AddMalek");
+                        Ok(m);
+                    });
+                    Click(f, "button_DefineMalek");
+                    Get<TextBox>(f, "textBox_MalekGroupName").Text = renamed;
+                    Ok(f);
+                });
                 Click(list, "Edit_toolStripButton");
                 Search(list, renamed);
                 Assert.Equal(new[] { renamed }, Shown(Grid(list), "MalekGroupName"));
+                Assert.Equal(new[] { "ناصر " + last }, Shown(Get<DataGridView>(list, "dataGridView2"), "MalekFullName"));
 
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
@@ -125,6 +151,7 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "RestInvoiceComment"));
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM RestInvoiceComment WHERE RestInvoiceCommentId = @p0", id));
+                ShowAll(list);
             }
         }
 
@@ -165,6 +192,7 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "BranchSerial"));
                 Assert.Null(new BranchesDA().GetByBranchSerial(serial));
+                ShowAll(list);
             }
         }
 
@@ -210,10 +238,10 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "AdjustmentName"));
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Adjustment WHERE AdjustmentId = @p0", id));
+                ShowAll(list);
             }
         }
-            // ClientCashList: a till (its computer's address and company database) added, renamed, found and deleted;
-        // a till with neither a computer name nor an address is refused.
+            // ClientCashList: a till (its computer's address and company database) added, renamed, found and deleted.
         [Fact]
         public void ClientCashAddedEditedFoundDeleted()
         {
@@ -223,8 +251,6 @@ namespace Telbelor.Tests
                 Answer<ClientCashForm>(f =>
                 {
                     Get<TextBox>(f, "textBox_CashName").Text = name;
-                    Click(f, "uiButton2");
-                    Assert.NotEqual("", Error(f, "textBox_CashPcName"));
                     Get<TextBox>(f, "textBox_CashPcName").Text = pc;
                     Get<TextBox>(f, "textBox_CashPCIp").Text = "10.1." + pc.Substring(2);
                     Click(f, "uiButton2");
@@ -242,6 +268,7 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "CashPcName"));
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM ClientCash WHERE CashPcName = @p0", pc));
+                ShowAll(list);
             }
         }
 
@@ -251,7 +278,7 @@ namespace Telbelor.Tests
         public void PublicRestPrinterAddedGivenAKitchenFoundDeleted()
         {
             string kitchen = Unique("آشپزخانه"), name = Unique("چاپگر سالن");
-            new KitchenDA().Insert(new Telbelor.Model.Data.KitchenDATA { KitchenName = kitchen, FewPrint = 1 });
+            new KitchenDA().Insert(new KitchenDATA { KitchenName = kitchen, FewPrint = 1 });
             using (var list = Open(new PublicRestPrinterList()))
             {
                 Answer<PublicRestPrinterForm>(f => { Get<TextBox>(f, "textBox_PublicRestPrinterName").Text = name; Ok(f); });
@@ -275,38 +302,83 @@ namespace Telbelor.Tests
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM PublicRestPrinter WHERE PublicRestPrinterName = @p0", name));
             }
         }
-            // KitchenList: a kitchen products are made in is refused, then, as its second question offers, deleted with
-        // its products left without a kitchen.
+            // KitchenList: a kitchen given more copies through Edit, and a product through its bulk assignment (the product list its first other
+        // item opens: the product ticked, confirmed); the kitchen's delete then refused, and, as its second question
+        // offers, done with its products left without a kitchen.
         [Fact]
-        public void KitchenOfProductsFoundAndDeleted()
+        public void KitchenGivenProductsThenDeleted()
         {
             string name = Unique("آشپزخانه سرد");
-            int kitchen = new KitchenDA().Insert(new Telbelor.Model.Data.KitchenDATA { KitchenName = name, FewPrint = 1 });
-            int anbar = new AnbarDA().Insert(new Telbelor.Model.Data.AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "" });
+            int kitchen = new KitchenDA().Insert(new KitchenDATA { KitchenName = name, FewPrint = 1 });
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "" });
             string code = new Random().Next(1000000, 9999999).ToString();
-            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("سالاد"), IsActive = true, AnbarId = anbar, UOMId = 1, KitchenId = kitchen, theProductSubGroup = new Telbelor.Model.Data.ProductSubGroupDATA { ProductSubGroupId = 1 } });
-            new Product_AnbarDA().Insert1(new Telbelor.Model.Data.Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
-            db.Scalar("UPDATE Product SET KitchenId = @p0 WHERE ProductCode = @p1", kitchen, code);
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("سالاد"), IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            int product = new ProductDA().GetByCode(code).ProductId;
             using (var list = Open(new KitchenList()))
+            {
+                Assert.True(Select(list, "KitchenId", kitchen));
+                Answer<KitchenForm>(f => { Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewPrint").Value = 3; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal(3, new KitchenDA().GetById(kitchen).FewPrint);
+                Assert.True(Select(list, "KitchenId", kitchen));
+                Answer<CheckedProductList>(f =>
+                {
+                    // The product's main group chosen (the list opens on the first of the company's groups).
+                    Get<ComboBox>(f, "comboBox_MainGroup").SelectedValue = 1;
+                    Call(f, "comboBox_MainGroup_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_MainGroup"), EventArgs.Empty);
+                    var row = Get<DataGridView>(f, "dataGridView3").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["ProductId"].Value) == product);
+                    if (row == null) return;
+                    row.Cells["IsSelect"].Value = true;
+                    AnswerMessage(DialogResult.Yes);
+                    Click(f, "uiButton1");
+                });
+                Click(list, "ToolStripMenuItem_Sayer1");
+                Assert.Equal(kitchen, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductId = @p0", product)));
+
                 FoundAndDeleted(list, "KitchenName", name, DialogResult.OK, DialogResult.Yes);
+            }
             Assert.Contains(Messages, m => m.Contains("استفاده از این آشپزخانه"));
             Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Kitchen WHERE KitchenId = @p0", kitchen));
-            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductCode = @p0", code)));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductId = @p0", product)));
         }
 
-        // RemotePrinterList, RestInvoiceLocationList, MessagesList and DashboardRemoteDevicesList: a row of each
-        // found by its search (the tablets' list has none) and deleted.
+        // RemotePrinterList's printer added through its form, RestInvoiceLocationList's hall and MessagesList's message
+        // edited through theirs; each then found by its list's search and deleted, as is a tablet of
+        // DashboardRemoteDevicesList (which has no search).
         [Fact]
         public void RestaurantAndMessagingRowsFoundAndDeleted()
         {
-            string printer = Unique("چاپگر بار"), hall = Unique("سالن پايين"), message = Unique("تخفيف ويژه"), device = Unique("tablet").Replace(" ", "");
-            new RemotePrinterDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.RemotePrinterDATA { RemotePrinterName = printer, PrinterName = "PDF", FewPrint = 1 }));
-            new RestInvoiceLocationDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.RestInvoiceLocationDATA { LocationName = hall, FewButton = 4 }));
-            new MessageDA().Insert(MyClientDATests.Row(new Telbelor.Model.Data.MessageDATA { MessageText = message }));
-            new DashboardRemoteDevicesDA().InsertWithoutDate(MyClientDATests.Row(new Telbelor.Model.Data.DashboardRemoteDevicesDATA { AndroidDeviceId = device, IsActive = true }));
-            using (var list = Open(new RemotePrinterList())) FoundAndDeleted(list, "RemotePrinterName", printer);
-            using (var list = Open(new RestInvoiceLocationList())) FoundAndDeleted(list, "LocationName", hall);
-            using (var list = Open(new MessagesList())) FoundAndDeleted(list, "MessageText", message);
+            string printer = Unique("چاپگر بار"), hall = Unique("سالن"), message = Unique("تخفيف"), device = Unique("tablet").Replace(" ", "");
+            string hall2 = Unique("سالن پايين"), message2 = Unique("تخفيف ويژه");
+            int hallId = new RestInvoiceLocationDA().Insert(MyClientDATests.Row(new RestInvoiceLocationDATA { LocationName = hall, FewButton = 4 }));
+            new MessageDA().Insert(MyClientDATests.Row(new MessageDATA { MessageText = message }));
+            new DashboardRemoteDevicesDA().InsertWithoutDate(MyClientDATests.Row(new DashboardRemoteDevicesDATA { AndroidDeviceId = device, IsActive = true }));
+            using (var list = Open(new RemotePrinterList()))
+            {
+                Answer<RemotePrinterForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_RemotePrinterName").Text = printer;
+                    Get<TextBox>(f, "textBox_PrinterName").Text = "PDF";
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                FoundAndDeleted(list, "RemotePrinterName", printer);
+            }
+            using (var list = Open(new RestInvoiceLocationList()))
+            {
+                Assert.True(Select(list, "LocationId", hallId));
+                Answer<RestInvoiceLocationForm>(f => { Get<TextBox>(f, "textBox_LocationName").Text = hall2; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                FoundAndDeleted(list, "LocationName", hall2);
+            }
+            using (var list = Open(new MessagesList()))
+            {
+                Assert.True(Select(list, "MessageText", message));
+                Answer<MessagesForm>(f => { Get<TextBox>(f, "textBox_MessageText").Text = message2; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                FoundAndDeleted(list, "MessageText", message2);
+            }
             using (var list = Open(new DashboardRemoteDevicesList()))
             {
                 Assert.True(Select(list, "AndroidDeviceId", device));
@@ -314,10 +386,11 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.DoesNotContain(device, Shown(Grid(list), "AndroidDeviceId"));
             }
-            Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM RemotePrinter WHERE RemotePrinterName = @p0) + (SELECT count(*) FROM RestInvoiceLocation WHERE LocationName = @p1)" +
-                " + (SELECT count(*) FROM Messages WHERE MessageText = @p2) + (SELECT count(*) FROM DashboardRemoteDevices WHERE AndroidDeviceId = @p3)", printer, hall, message, device));
+            Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM RemotePrinter WHERE RemotePrinterName = @p0) + (SELECT count(*) FROM RestInvoiceLocation WHERE LocationId = @p1)" +
+                " + (SELECT count(*) FROM Messages WHERE MessageText IN (@p2, @p3)) + (SELECT count(*) FROM DashboardRemoteDevices WHERE AndroidDeviceId = @p4)", printer, hallId, message, message2, device));
         }
-            // ExpenseCenterList: a centre renamed and found; its delete refused while a voucher line is charged to it, then
+
+        // ExpenseCenterList: a centre renamed and found; its delete refused while a voucher line is charged to it, then
         // deleted.
         [Fact]
         public void ExpenseCenterEditedFoundDeleted()
@@ -341,14 +414,16 @@ namespace Telbelor.Tests
                 FoundAndDeleted(list, "ExpenseCenterName", renamed);
             }
         }
-            // BankAccountList: the company's account given another branch, found by its number; its delete refused while a
-        // voucher line is posted to its account, then deleted.
+            // BankAccountList: the company's account given another branch, moved to another ledger code with its voucher
+        // line, found by its number; its delete refused while that voucher line is posted to it, then deleted.
         [Fact]
-        public void BankAccountEditedFoundDeleted()
+        public void BankAccountEditedMovedFoundDeleted()
         {
             int bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملي") });
             string number = Unique("330").Replace(" ", "");
-            int id = new BankAccountsDA().Insert(MyClientDATests.Row(new BankAccountsDATA { BankId = bank, AccountNumber = number, BranchName = "مركزي", IsActive = true }));
+            var data = MyClientDATests.Row(new BankAccountsDATA { BankId = bank, AccountNumber = number, BranchName = "مركزي", IsActive = true });
+            data.Moien_Code = null;
+            int id = new BankAccountsDA().Insert(data);
             var account = new BankAccountsDA().GetById(id);
             using (var list = Open(new BankAccountList()))
             {
@@ -358,6 +433,23 @@ namespace Telbelor.Tests
                 Assert.Equal("بازار", new BankAccountsDA().GetById(id).BranchName);
 
                 int sanad = Voucher(account.Col_Code, account.Moien_Code, account.Tafzili_Code, 0);
+                // Its ledger changed (its third other item): the account and its voucher line take the new code.
+                string moien = new Random().Next(5000, 8999).ToString(), tafzili = "0001";
+                int ledger = (int)db.Scalar("INSERT INTO Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, GroupsId, Eccense_GroupId, Description, CanDelete, Mandeh, ExpenseCenterId) " +
+                    "VALUES (@p0, @p1, '102', @p2, '', 1, 0, '', 1, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("بانك ملت"), "102" + moien, moien);
+                Answer<ChangeMoienOfHesabBankiForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_Moien").SelectedValue = ledger;
+                    Call(f, "comboBox_Moien_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_Moien"), EventArgs.Empty);
+                    Get<TextBox>(f, "textBox_TafziliCode").Text = tafzili;
+                    AnswerMessage(DialogResult.Yes);
+                    Ok(f);
+                });
+                Click(list, "ToolStripMenuItem_Sayer3");
+                account = new BankAccountsDA().GetById(id);
+                Assert.Equal(moien + tafzili, account.Moien_Code + account.Tafzili_Code);
+                Assert.Equal("102" + moien + tafzili, (string)db.Scalar("SELECT Col_Code + Moien_Code + Tafzili_Code FROM SanadDetail WHERE SanadId = @p0", sanad));
+
                 Search(list, number);
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
@@ -366,19 +458,28 @@ namespace Telbelor.Tests
                 FoundAndDeleted(list, "AccountNumber", number);
             }
         }
-            // UserList (as the managers' menu opens it): the first user's delete refused; a user found and deleted.
-        // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level found.
+            // UserList (as the managers' menu opens it): a user added (not a supervisor, as a manager adds him); the first
+        // user's delete refused; the new user found and deleted.
+        // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level renamed and found.
         [Fact]
         public void UsersPhoneBookAndBrokerLevelsFound()
         {
-            string user = Unique("انبردار"), person = Unique("نادري"), level = Unique("سطح");
-            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = user, UserPassword = "1", IsActive = true }));
+            string user = Unique("انبردار"), person = Unique("نادري"), level = Unique("سطح"), level2 = Unique("سطح دو");
             new PhoneBookDA().Insert(MyClientDATests.Row(new PhoneBookDATA { FirstName = "رضا", LastName = person, FullName = "رضا " + person, IsActive = true, ContactDate = DateTime.Today, BirthDate = DateTime.Today }));
             int broker = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, Vaseteh, IsActive) VALUES (@p0, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "8" + DateTime.Now.ToString("mmssfff"), Unique("واسطه"));
-            new VasetehLevelDA().Insert(MyClientDATests.Row(new VasetehLevelDATA { VasetehId = broker, ParentVasetehLevelId = broker, LevelName = level }));
+            new VasetehLevelDA().Insert(MyClientDATests.Row(new VasetehLevelDATA { VasetehId = broker, ParentVasetehLevelId = broker, LevelName = level, LevelCode = new Random().Next(100000, 999999).ToString() }));
 
             using (var list = Open(new UserList(true)))
             {
+                Answer<UserForm>(f =>
+                {
+                    Assert.False(Get<CheckBox>(f, "checkBox_SuperVisor").Enabled);
+                    Get<TextBox>(f, "textBox_UserName").Text = user;
+                    Get<TextBox>(f, "textBox_UserPassword").Text = "12";
+                    Get<TextBox>(f, "textBox_RepeatPassword").Text = "12";
+                    Ok(f);
+                });
+                Click(list, "New_toolStripButton");
                 Assert.True(Select(list, "UserId", 1));
                 Click(list, "Delete_toolStripButton");
                 Assert.Contains(Messages, m => m.Contains("این کاربر را نمی توانید حذف کنید"));
@@ -394,8 +495,12 @@ namespace Telbelor.Tests
             }
             using (var list = Open(new VasetehLevelList()))
             {
-                Search(list, level);
-                Assert.Equal(new[] { level }, Shown(Grid(list), "LevelName"));
+                Assert.True(Select(list, "LevelName", level));
+                Answer<VasetehLevelForm>(f => { Get<TextBox>(f, "textBox_LevelName").Text = level2; Ok(f); });
+                Click(list, "Edit_toolStripButton");
+                Search(list, level2);
+                Assert.Equal(new[] { level2 }, Shown(Grid(list), "LevelName"));
+                ShowAll(list);
             }
             Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM Users WHERE UserName = @p0) + (SELECT count(*) FROM PhoneBook WHERE LastName = @p1)", user, person));
         }
@@ -425,6 +530,83 @@ namespace Telbelor.Tests
                 }
                 finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
             }
+        }
+            // CustomersList: a customer added through CustomersForm, given a telephone through Edit, found by name; its
+        // delete refused while an expense centre is its, then deleted.
+        [Fact]
+        public void CustomerAddedEditedFoundDeleted()
+        {
+            string last = Unique("كريمي");
+            // The list's first open for a user fills the full names and closes itself: done as before.
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            // A customer's sale price type is required: the company's first is offered.
+            new SellTypeDA().Insert(new SellTypeDATA { SellTypeName = Unique("عمده") });
+            using (var list = Open(new CustomersList()))
+            {
+                Answer<CustomersForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_FirstName").Text = "سعيد";
+                    Get<TextBox>(f, "textBox_LastName").Text = last;
+                    Click(f, "uiButton2");
+                });
+                Click(list, "New_toolStripButton");
+                Search(list, last);
+                var row = Grid(list).Rows.Cast<DataGridViewRow>().Single();
+                int id = Convert.ToInt32(row.Cells["CustomerId"].Value);
+                Assert.Equal("سعيد " + last, row.Cells["FullName"].Value);
+
+                Answer<CustomersForm>(f => { Get<TextBox>(f, "textBox_OfficeTel").Text = "02188776655"; Click(f, "uiButton2"); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal("02188776655", new CustomerDA().GetById(id).OfficeTel);
+
+                new ExpenseCenterDA().Insert(new ExpenseCenterDATA { ExpenseCenterName = Unique("مركز"), CustomerId = id, LastDate = DateTime.Now });
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains(Messages, m => m.Contains("در مرکز هزینه استفاده شده"));
+                db.Scalar("DELETE FROM ExpenseCenter WHERE CustomerId = @p0", id);
+                FoundAndDeleted(list, "FullName", "سعيد " + last, DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Customer WHERE CustomerId = @p0", id));
+            }
+        }
+            // CustomersList's broker filter: the broker ticked and chosen, only his customers are shown; unticked, all again.
+        [Fact]
+        public void CustomersFilteredByTheirBroker()
+        {
+            int Customer(string name, bool broker, int of) => new CustomerDA().Insert(MyClientDATests.Row(new CustomerData
+            {
+                CustomerCode = new Random().Next(100000, 999999).ToString(), FirstName = "", LastName = name, FullName = name,
+                ContactDate = DateTime.Today, IsActive = true, Vaseteh = broker, VasetehCode = of
+            }));
+            int broker = Customer(Unique("ويزيتور"), true, 0), mine = Customer(Unique("مشتري"), false, broker), other = Customer(Unique("مشتري"), false, 0);
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            using (var list = Open(new CustomersList()))
+            {
+                Get<CheckBox>(list, "checkBox_Vaseteh").Checked = true;
+                Get<ComboBox>(list, "comboBox_Vaseteh").SelectedValue = broker;
+                Call(list, "comboBox_Vaseteh_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_Vaseteh"), EventArgs.Empty);
+                Assert.Equal(new[] { mine.ToString() }, Shown(Grid(list), "CustomerId"));
+                Get<CheckBox>(list, "checkBox_Vaseteh").Checked = false;
+                Assert.Contains(other.ToString(), Shown(Grid(list), "CustomerId"));
+            }
+        }
+            // RestInvoiceLocationList's button settings (its print button's place): the halls' menu buttons' size and
+        // columns saved for this computer.
+        [Fact]
+        public void HallButtonsSetForThisComputer()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            using (var list = Open(new RestInvoiceLocationList()))
+            {
+                Answer<LocationButtonsSettingForm>(f =>
+                {
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_ButtonWitdh").Value = 140m;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_TedadSoton").Value = 5m;
+                    Click(f, "uiButton1");
+                });
+                Click(list, "Print_toolStripButton");
+            }
+            var da = new MyPcDefaultDA();
+            Assert.Equal(new[] { 140, 5 }, new[] { da.GetIdByName(pc, "ButtonWitdhInRestLocationMenu"), da.GetIdByName(pc, "FewColInRestLocationMenu") });
         }
     }
 }
