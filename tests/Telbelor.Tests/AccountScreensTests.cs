@@ -47,6 +47,35 @@ namespace Telbelor.Tests
             da.UpdateStringLow("SarTitrOneFontName", "Tahoma");
         }
 
+        // The parameters of the report that `open` shows in a preview (as ScreenTests.Previewed reads its tables),
+        // waiting for a preview shown from a background worker's completion.
+        static Dictionary<string, object> PreviewedParameters(Action open, int seconds = 30)
+        {
+            var values = new Dictionary<string, object>();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !before.Contains(x) && x.Visible).ToArray())
+                {
+                    var viewer = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                        .Select(x => x.GetValue(f)).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().FirstOrDefault();
+                    if (viewer == null) continue;
+                    t.Stop();
+                    if (viewer.ReportSource is CrystalDecisions.CrystalReports.Engine.ReportDocument r)
+                        foreach (CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition p in r.DataDefinition.ParameterFields)
+                            values[p.Name] = p.CurrentValues.OfType<CrystalDecisions.Shared.ParameterDiscreteValue>().Select(v => v.Value).FirstOrDefault();
+                    f.Close();
+                }
+            };
+            t.Start();
+            open();
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (t.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            t.Dispose();
+            return values;
+        }
+
         // The report an advanced print form previews (its print button, button1), on the printer chosen in it.
         static List<DataTable> Printed(Form f)
         {
@@ -55,10 +84,10 @@ namespace Telbelor.Tests
             return Previewed(() => Click(f, "button1"));
         }
 
-        static string NewCol(string name = "كل آزمون")
+        static string NewCol(string name = "كل آزمون", int group = 1)
         {
             string col = FreeColCode();
-            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = Unique(name), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = Unique(name), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = group, Eccense_GroupId = 1 });
             return col;
         }
 
@@ -234,6 +263,33 @@ namespace Telbelor.Tests
             new MoienOfCustomerAdvancedPrintForm().ShowDialog();
             var lines = tables.Single(t => t.TableName == "MoienCustomerDT").Rows.Cast<DataRow>();
             Assert.Equal(new[] { (c1, 900m, 0m) }, lines.Select(r => ((string)r["CommentLine"], (decimal)r["Bed"], (decimal)r["Bes"])));
+        }
+
+        // SoodForm (the profit and loss, as HomePage opens it), run between two dates at the last purchase price once
+        // its two questions are answered yes: the income (group 7) and expense (group 6) accounts' turnover of those
+        // days reach its preview.
+        [Fact]
+        public void ProfitAndLoss()
+        {
+            string income = NewCol("درآمد آزمون", 7), expense = NewCol("هزينه آزمون", 6);
+            NewVoucher(Unique("سود"), new DateTime(2011, 6, 1), ("1010001", 800m, 0m), (income, 0m, 800m));
+            NewVoucher(Unique("سود"), new DateTime(2011, 6, 2), (expense, 300m, 0m), ("1010001", 0m, 300m));
+            NewVoucher(Unique("سود"), new DateTime(2012, 6, 2), (expense, 50m, 0m), ("1010001", 0m, 50m));
+            Dictionary<string, object> shown = null;
+            // The preview prints on this computer's printer (the other tests keep theirs).
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            Answer<SoodForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_SoodForTwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_StartDate").Text = "1390/01/01";
+                Get<Control>(f, "maskedEditBox_EndDate").Text = "1390/12/29";
+                AnswerMessage(DialogResult.Yes, DialogResult.Yes);
+                shown = PreviewedParameters(() => Click(f, "uiButton1"));
+            });
+            try { new SoodForm().ShowDialog(); }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            Assert.Equal((800m, 300m), (Convert.ToDecimal(shown["Daramad"]), Convert.ToDecimal(shown["Hazineh"])));
         }
     }
 }
