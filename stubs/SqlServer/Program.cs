@@ -100,6 +100,8 @@ CREATE OR REPLACE FUNCTION tsql.notlikeit(bigint, text) RETURNS bool AS 'SELECT 
 DO $$ BEGIN CREATE OPERATOR tsql.~~ (LEFTARG = bigint, RIGHTARG = text, FUNCTION = tsql.likeit); CREATE OPERATOR tsql.!~~ (LEFTARG = bigint, RIGHTARG = text, FUNCTION = tsql.notlikeit); EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION tsql.addti(text, int) RETURNS int AS 'SELECT $1::int + $2' LANGUAGE sql IMMUTABLE;
 DO $$ BEGIN CREATE OPERATOR tsql.+ (LEFTARG = text, RIGHTARG = int, FUNCTION = tsql.addti); EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
+CREATE OR REPLACE FUNCTION tsql.eqti(text, int) RETURNS bool AS 'SELECT $1::int = $2' LANGUAGE sql IMMUTABLE;
+DO $$ BEGIN CREATE OPERATOR tsql.= (LEFTARG = text, RIGHTARG = int, FUNCTION = tsql.eqti); EXCEPTION WHEN duplicate_function OR duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE CAST (varchar AS integer) WITH INOUT AS IMPLICIT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE CAST (bpchar AS integer) WITH INOUT AS IMPLICIT; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION tsql.getdate() RETURNS timestamp(3) AS 'SELECT localtimestamp(3)' LANGUAGE sql;
