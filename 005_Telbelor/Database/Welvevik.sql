@@ -4611,7 +4611,7 @@ CREATE TABLE [dbo].[UsersActions] (
   [Description] nvarchar(max),
   [ProcDate] datetime,
   [ProcTime] nvarchar(250),
-  [UserActionId] bigint,
+  [UserActionId] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [UserId] int
 )
 GO

@@ -291,5 +291,32 @@ namespace Telbelor.Tests
             finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
             Assert.Equal((800m, 300m), (Convert.ToDecimal(shown["Daramad"]), Convert.ToDecimal(shown["Hazineh"])));
         }
+
+        // The lists HomePage opens to read: SanadList as its constructor fills it before its own lock check (in its
+        // Load) refuses, GhabzList's receipts, UsersActionsList's actions of the signed-in user on the day its
+        // equal-date filter names.
+        [Fact]
+        public void ListsShowTheirRows()
+        {
+            string comment = Unique("سند فهرست");
+            int sanad = NewVoucher(comment, new DateTime(2006, 1, 1), ("1010001", 10m, 0m));
+            using (var list = new SanadList())
+                Assert.Contains(comment, Shown(Get<DataGridView>(list, "dataGridView1"), "Comment"));
+
+            string receipt = Unique("قبض");
+            db.Scalar("INSERT INTO Ghabz (Description, GhabzDate, GhabzNumber, GhabzTime, TotalPrice, TotalProduct, UserId) VALUES (@p0, @p1, 77, N'10:00', 5000, 2, 1)", receipt, DateTime.Today);
+            using (var list = Open(new GhabzList()))
+                Assert.Contains(receipt, Shown(Get<DataGridView>(list, "dataGridView1"), "Description"));
+
+            string today = Unique("ورود"), earlier = Unique("ورود");
+            db.Scalar("INSERT INTO UsersActions (Description, ProcDate, ProcTime, UserId) VALUES (@p0, @p1, N'10:00', 1), (@p2, @p3, N'10:00', 1)", today, DateTime.Today, earlier, DateTime.Today.AddDays(-3));
+            using (var list = Open(new UsersActionsList()))
+            {
+                Click(list, "button_Mosavi");
+                var shown = Shown(Get<DataGridView>(list, "dataGridView1"), "Description");
+                Assert.Contains(today, shown);
+                Assert.DoesNotContain(earlier, shown);
+            }
+        }
     }
 }
