@@ -318,5 +318,35 @@ namespace Telbelor.Tests
                 Assert.DoesNotContain(earlier, shown);
             }
         }
+
+        // CalcMaliatBarAvarezAfzoodehList's New (MohasebehMaliatAfzoodehForm): the value added tax of a period
+        // between two dates computed from the sales tax account's credit (4030002, the program's default), saved
+        // and listed; then deleted from the list after its question.
+        [Fact]
+        public void ValueAddedTaxComputedAndDeleted()
+        {
+            if ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = '4030002'") == 0)
+                new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "ماليات فروش", SarfaslCode = "4030002", Col_Code = "403", Moien_Code = "0002", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = 4, Eccense_GroupId = 2 });
+            NewVoucher(Unique("ماليات"), new DateTime(2012, 4, 10), ("1010001", 900m, 0m), ("4030002", 0m, 900m));
+            var list = Open(new CalcMaliatBarAvarezAfzoodehList());
+            Answer<MohasebehMaliatAfzoodehForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_TwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_FromDate").Text = "1391/01/01";
+                Get<Control>(f, "maskedEditBox_ToDate").Text = "1391/03/31";
+                Call(f, "maskedEditBox_ToDate_Validated", Get<Control>(f, "maskedEditBox_ToDate"), EventArgs.Empty);
+                Click(f, "uiButton1");
+            });
+            Click(list, "NewMaliatBarArzesheAfzoodeh");
+            long id = Convert.ToInt64(db.Scalar("SELECT TaxAdvantageId FROM TaxAdvantage WHERE FromDate = @p0", new DateTime(2012, 3, 20)));
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            Select(grid, "TaxAdvantageId", id);
+            Assert.Equal(-900m, new TaxAdvantageDA().GetById(id).TotalAvarezDaryafti);
+            AnswerMessage(DialogResult.OK);
+            Click(list, "DeleteMaliatBarArzesheAfzoodeh");
+            Assert.DoesNotContain(id.ToString(), Shown(grid, "TaxAdvantageId"));
+            Assert.Null(new TaxAdvantageDA().GetById(id));
+            list.Close();
+        }
     }
 }
