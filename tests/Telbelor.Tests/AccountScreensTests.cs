@@ -348,5 +348,22 @@ namespace Telbelor.Tests
             Assert.Null(new TaxAdvantageDA().GetById(id));
             list.Close();
         }
+
+        // KholaseVaziyateDaftariForm's Tafzili level (its radio button): a customer's Tafzili account with its
+        // debit total and balance.
+        [Fact]
+        public void LedgerSummaryOfTafziliAccounts()
+        {
+            var (_, code) = NewCustomer(Unique("مشتري"));
+            NewVoucher(Unique("خلاصه"), new DateTime(2007, 1, 1), (code, 450m, 0m), ("1010001", 0m, 450m));
+            using (var f = Open(new KholaseVaziyateDaftariForm()))
+            {
+                Get<RadioButton>(f, "radioButton_Tafzili").Checked = true;
+                var rows = (IList<Telbelor.Model.DTO.KholaseVazeiyateDaftariDTO>)Get<DataGridView>(f, "dataGridView1").DataSource;
+                var row = rows.Single(r => r.SarfaslCode == code);
+                Assert.Equal((450m, 450m, "بد"), (row.SumBed, row.SumMandeh, row.Tashkhis));
+                Assert.DoesNotContain(rows, r => r.SarfaslCode.Length != 11);
+            }
+        }
     }
 }
