@@ -203,10 +203,10 @@ namespace Telbelor.Tests
             list.Close();
         }
 
-        // Sarfasl1AdvancedPrintForm as HomePage opens it for the ledger (1), run between two dates for an account:
-        // the preview shows that account's voucher lines of those days (not the later one).
+        // Sarfasl1AdvancedPrintForm as HomePage opens it for the ledger (1) and the cash book (3), each run between two
+        // dates for an account: the preview shows that account's voucher lines of those days (not the later ones).
         [Fact]
-        public void Ledger()
+        public void LedgerAndCashBook()
         {
             string col = NewCol();
             string c1 = Unique("دفتر"), c2 = Unique("دفتر");
@@ -214,20 +214,28 @@ namespace Telbelor.Tests
             NewVoucher(c2, new DateTime(2003, 6, 1), (col, 0m, 200m), ("1010001", 200m, 0m));
             NewVoucher(Unique("دفتر"), new DateTime(2003, 8, 1), (col, 50m, 0m), ("1010001", 0m, 50m));
             TitleFont();
-            List<DataTable> tables = null;
-            Answer<Sarfasl1AdvancedPrintForm>(f =>
-            {
-                Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
-                Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1382/02/01";
-                Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1382/03/31";
-                Get<TextBox>(f, "textBox_SarfaslCode").Text = col;
-                tables = Printed(f);
-            });
-            new Sarfasl1AdvancedPrintForm(1, null, false).ShowDialog();
             // The report shows the account's lines of the vouchers it lists (the two tables are linked by SanadId).
-            var vouchers = tables.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
-            var lines = tables.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"]));
-            Assert.Equal(new[] { (700m, 0m, c1), (0m, 200m, c2) }, lines.Select(r => ((decimal)r["Bed"], (decimal)r["Bes"], (string)r["CommentLine"])));
+            Func<int, string, IEnumerable<(decimal, decimal, string)>> run = (type, code) =>
+            {
+                List<DataTable> tables = null;
+                Answer<Sarfasl1AdvancedPrintForm>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                    Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1382/02/01";
+                    Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1382/03/31";
+                    Get<TextBox>(f, "textBox_SarfaslCode").Text = code;
+                    tables = Printed(f);
+                });
+                new Sarfasl1AdvancedPrintForm(type, null, false).ShowDialog();
+                var vouchers = tables.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
+                return tables.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"]))
+                    .Select(r => ((decimal)r["Bed"], (decimal)r["Bes"], (string)r["CommentLine"])).ToList();
+            };
+            Assert.Equal(new[] { (700m, 0m, c1), (0m, 200m, c2) }, run(1, col));
+            var cash = run(3, "1010001");
+            Assert.Contains((0m, 700m, c1), cash);
+            Assert.Contains((200m, 0m, c2), cash);
+            Assert.DoesNotContain(cash, l => l.Item1 == 0m && l.Item2 == 50m);
         }
 
         // A customer whose debtor account is the Tafzili 103 0001 <tafzili>, as the customers' form saves it.
