@@ -175,7 +175,8 @@ namespace Telbelor.Tests
         }
 
         // MergeSanadList's New (MergeSanadForm): vouchers ticked and merged under the next merge number, after the
-        // question is answered yes; the list's today filter shows the merged voucher, and its summed lines below.
+        // question is answered yes; the list's today filter shows the merged voucher, and its summed lines below; its
+        // Edit undoes the merge.
         [Fact]
         public void VouchersMerged()
         {
@@ -199,7 +200,19 @@ namespace Telbelor.Tests
             Select(merged, "MergeSanad_Number", number);
             var lines = Get<DataGridView>(list, "dataGridView2");
             Assert.Contains(lines.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Col_Code"].Value == col && Convert.ToDecimal(r.Cells["Bed"].Value) == 1500m);
-            Assert.Equal(new[] { number, number }, new[] { a, b }.Select(id => (int)db.Scalar("SELECT MergeSanad_Number FROM Sanad WHERE SanadId = @p0", id)));
+            Func<int[]> numbers = () => new[] { a, b }.Select(id => Convert.ToInt32(db.Scalar("SELECT ISNULL(MergeSanad_Number, 0) FROM Sanad WHERE SanadId = @p0", id))).ToArray();
+            Assert.Equal(new[] { number, number }, numbers());
+
+            // Its Edit ("out of the merged state"): the merge ticked and undone after the question.
+            Answer<MergeSanadForm>(f =>
+            {
+                var undo = Get<MergeSanadUndo_UserControl>(f, "MergeSanadUndoUS");
+                undo.dataGridView1.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["MergeSanad_Number"].Value == number).Cells["IsSelect"].Value = true;
+                AnswerMessage(DialogResult.Yes);
+                Call(undo, "button_ExitFromMerge_Click", Get<Button>(undo, "button_ExitFromMerge"), EventArgs.Empty);
+            });
+            Click(list, "Edit_toolStripButton");
+            Assert.Equal(new[] { 0, 0 }, numbers());
             list.Close();
         }
 
