@@ -47,11 +47,11 @@ namespace Telbelor.Tests
             da.UpdateStringLow("SarTitrOneFontName", "Tahoma");
         }
 
-        // The parameters of the report that `open` shows in a preview (as ScreenTests.Previewed reads its tables),
-        // waiting for a preview shown from a background worker's completion.
-        static Dictionary<string, object> PreviewedParameters(Action open, int seconds = 30)
+        // The report that `open` shows in a preview (as ScreenTests.Previewed reads its tables), once the preview's
+        // viewer holds it (a preview shown from a background worker's completion, or filling its viewer from one).
+        static CrystalDecisions.CrystalReports.Engine.ReportDocument PreviewedReport(Action open, int seconds = 30)
         {
-            var values = new Dictionary<string, object>();
+            CrystalDecisions.CrystalReports.Engine.ReportDocument report = null;
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var t = new Timer { Interval = 50 };
             t.Tick += delegate
@@ -60,11 +60,9 @@ namespace Telbelor.Tests
                 {
                     var viewer = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
                         .Select(x => x.GetValue(f)).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().FirstOrDefault();
-                    if (viewer == null) continue;
+                    if (!(viewer?.ReportSource is CrystalDecisions.CrystalReports.Engine.ReportDocument r)) continue;
                     t.Stop();
-                    if (viewer.ReportSource is CrystalDecisions.CrystalReports.Engine.ReportDocument r)
-                        foreach (CrystalDecisions.CrystalReports.Engine.ParameterFieldDefinition p in r.DataDefinition.ParameterFields)
-                            values[p.Name] = p.CurrentValues.OfType<CrystalDecisions.Shared.ParameterDiscreteValue>().Select(v => v.Value).FirstOrDefault();
+                    report = r;
                     f.Close();
                 }
             };
@@ -73,8 +71,11 @@ namespace Telbelor.Tests
             var until = DateTime.Now.AddSeconds(seconds);
             while (t.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             t.Dispose();
-            return values;
+            return report;
         }
+
+        static object Parameter(CrystalDecisions.CrystalReports.Engine.ReportDocument r, string name) =>
+            r.DataDefinition.ParameterFields[name].CurrentValues.OfType<CrystalDecisions.Shared.ParameterDiscreteValue>().Single().Value;
 
         // The report an advanced print form previews (its print button, button1), on the printer chosen in it.
         static List<DataTable> Printed(Form f)
@@ -296,7 +297,7 @@ namespace Telbelor.Tests
             NewVoucher(Unique("سود"), new DateTime(2011, 6, 1), ("1010001", 800m, 0m), (income, 0m, 800m));
             NewVoucher(Unique("سود"), new DateTime(2011, 6, 2), (expense, 300m, 0m), ("1010001", 0m, 300m));
             NewVoucher(Unique("سود"), new DateTime(2012, 6, 2), (expense, 50m, 0m), ("1010001", 0m, 50m));
-            Dictionary<string, object> shown = null;
+            CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
             // The preview prints on this computer's printer (the other tests keep theirs).
             string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
             new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
@@ -306,11 +307,11 @@ namespace Telbelor.Tests
                 Get<Control>(f, "maskedEditBox_StartDate").Text = "1390/01/01";
                 Get<Control>(f, "maskedEditBox_EndDate").Text = "1390/12/29";
                 AnswerMessage(DialogResult.Yes, DialogResult.Yes);
-                shown = PreviewedParameters(() => Click(f, "uiButton1"));
+                shown = PreviewedReport(() => Click(f, "uiButton1"));
             });
             try { new SoodForm().ShowDialog(); }
             finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
-            Assert.Equal((800m, 300m), (Convert.ToDecimal(shown["Daramad"]), Convert.ToDecimal(shown["Hazineh"])));
+            Assert.Equal((800m, 300m), (Convert.ToDecimal(Parameter(shown, "Daramad")), Convert.ToDecimal(Parameter(shown, "Hazineh"))));
         }
 
         // The lists HomePage opens to read: SanadList as its constructor fills it before its own lock check (in its
@@ -385,6 +386,41 @@ namespace Telbelor.Tests
                 Assert.Equal((450m, 450m, "بد"), (row.SumBed, row.SumMandeh, row.Tashkhis));
                 Assert.DoesNotContain(rows, r => r.SarfaslCode.Length != 11);
             }
+        }
+
+        // The balance sheet as HomePage opens it: TaraznamehEndmojodiTypeForm picks the stock's valuation (FIFO), and
+        // its preview (TaraznamehPreviewForm) lists the asset accounts (of the groups under the first upside group,
+        // of the first group type) with their balances.
+        [Fact]
+        public void BalanceSheet()
+        {
+            // The group type and upside group the balance sheet's assets are read from (ids 1), as the company's
+            // groups are set up; an asset group of the test's own and an account in it with a debit balance.
+            db.Scalar("IF NOT EXISTS (SELECT * FROM GroupType WHERE GroupTypeId = 1) INSERT INTO GroupType DEFAULT VALUES");
+            db.Scalar("IF NOT EXISTS (SELECT * FROM GroupUpside WHERE GroupUpsideId = 1) INSERT INTO GroupUpside (GroupTypeId, GroupUpsideName) VALUES (1, N'دارائیها')");
+            int group = Convert.ToInt32(db.Scalar("INSERT INTO Groups (Eccense_GroupId, GroupsName, GroupUpsideId) VALUES (1, @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("دارایی جاری")));
+            string col = NewCol("دارایی آزمون", group);
+            NewVoucher(Unique("ترازنامه"), new DateTime(2008, 1, 1), (col, 1200m, 0m), ("1010001", 0m, 1200m));
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
+            try
+            {
+                Answer<TaraznamehEndmojodiTypeForm>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_FIFO").Checked = true;
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                shown = PreviewedReport(() =>
+                {
+                    var type = new TaraznamehEndmojodiTypeForm();
+                    if (type.ShowDialog() == DialogResult.OK)
+                        new Telbelor.WinUI.Forms.CrystalForm.TaraznamehPreviewForm(type._SelectedType, type._EndShamsiDate).ShowDialog();
+                });
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            var assets = shown.Tables().Single(t => t.TableName == "TarazNamehDT").Rows.Cast<DataRow>();
+            Assert.Contains(assets, r => (string)r["SarfaslCode"] == col && (decimal)r["sum_mandeh"] == 1200m && (string)r["TagName"] == "دارائیها");
         }
     }
 }
