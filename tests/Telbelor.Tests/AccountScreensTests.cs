@@ -343,12 +343,14 @@ namespace Telbelor.Tests
 
         // CalcMaliatBarAvarezAfzoodehList's New (MohasebehMaliatAfzoodehForm): the value added tax of a period
         // between two dates computed from the sales tax account's credit (4030002, the program's default), saved
-        // and listed; then deleted from the list after its question.
+        // and listed; its offset voucher recorded; then deleted from the list after its question.
         [Fact]
-        public void ValueAddedTaxComputedAndDeleted()
+        public void ValueAddedTax()
         {
-            if ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = '4030002'") == 0)
-                new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "ماليات فروش", SarfaslCode = "4030002", Col_Code = "403", Moien_Code = "0002", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = 4, Eccense_GroupId = 2 });
+            // The tax accounts the program's settings name by default (sales tax and duty, purchase tax and duty).
+            foreach (string account in new[] { "4030001", "4030002", "1070001", "1070002" })
+                if ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", account) == 0)
+                    new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "ماليات " + account, SarfaslCode = account, Col_Code = account.Substring(0, 3), Moien_Code = account.Substring(3), Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = account[0] - '0', Eccense_GroupId = 1 });
             NewVoucher(Unique("ماليات"), new DateTime(2012, 4, 10), ("1010001", 900m, 0m), ("4030002", 0m, 900m));
             var list = Open(new CalcMaliatBarAvarezAfzoodehList());
             Answer<MohasebehMaliatAfzoodehForm>(f =>
@@ -364,6 +366,27 @@ namespace Telbelor.Tests
             var grid = Get<DataGridView>(list, "dataGridView1");
             Select(grid, "TaxAdvantageId", id);
             Assert.Equal(-900m, new TaxAdvantageDA().GetById(id).TotalAvarezDaryafti);
+
+            // Its offset voucher (TahatorSabtSanadForm) with the customer the settings name for it: the sales tax
+            // account debited, the customer credited.
+            var (customer, code) = NewCustomer(Unique("اداره ماليات"));
+            var settings = new SoftwareSettingDA();
+            int before = settings.GetIdByName("DefaultCustomerIdForTahator");
+            settings.UpdateId("DefaultCustomerIdForTahator", customer);
+            try
+            {
+                Answer<TahatorSabtSanadForm>(f =>
+                {
+                    Answer<SabtSanadForm>(n => n.Close());
+                    Click(f, "uiButton1");
+                });
+                Click(list, "NewHesabdariTahator");
+            }
+            finally { settings.UpdateId("DefaultCustomerIdForTahator", before); }
+            var tax = new TaxAdvantageDA().GetById(id);
+            Assert.True(tax.IsTahator);
+            var offset = new SanadDA().GetById(tax.TahatorSanadId).SanadDetails.Select(d => (d.Col_Code + d.Moien_Code + d.Tafzili_Code, d.Bed, d.Bes));
+            Assert.Equal(new[] { ("4030002", 900m, 0m), (code, 0m, 900m) }, offset.OrderBy(d => d.Item3));
             AnswerMessage(DialogResult.OK);
             Click(list, "DeleteMaliatBarArzesheAfzoodeh");
             Assert.DoesNotContain(id.ToString(), Shown(grid, "TaxAdvantageId"));
