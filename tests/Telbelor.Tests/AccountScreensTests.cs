@@ -47,6 +47,36 @@ namespace Telbelor.Tests
             da.UpdateStringLow("SarTitrOneFontName", "Tahoma");
         }
 
+        // The report that `open` shows in a preview (as ScreenTests.Previewed reads its tables), once the preview's
+        // viewer holds it (a preview shown from a background worker's completion, or filling its viewer from one).
+        static CrystalDecisions.CrystalReports.Engine.ReportDocument PreviewedReport(Action open, int seconds = 30)
+        {
+            CrystalDecisions.CrystalReports.Engine.ReportDocument report = null;
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => !before.Contains(x) && x.Visible).ToArray())
+                {
+                    var viewer = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                        .Select(x => x.GetValue(f)).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().FirstOrDefault();
+                    if (!(viewer?.ReportSource is CrystalDecisions.CrystalReports.Engine.ReportDocument r)) continue;
+                    t.Stop();
+                    report = r;
+                    f.Close();
+                }
+            };
+            t.Start();
+            open();
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (t.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            t.Dispose();
+            return report;
+        }
+
+        static object Parameter(CrystalDecisions.CrystalReports.Engine.ReportDocument r, string name) =>
+            r.DataDefinition.ParameterFields[name].CurrentValues.OfType<CrystalDecisions.Shared.ParameterDiscreteValue>().Single().Value;
+
         // The report an advanced print form previews (its print button, button1), on the printer chosen in it.
         static List<DataTable> Printed(Form f)
         {
@@ -55,10 +85,10 @@ namespace Telbelor.Tests
             return Previewed(() => Click(f, "button1"));
         }
 
-        static string NewCol(string name = "كل آزمون")
+        static string NewCol(string name = "كل آزمون", int group = 1)
         {
             string col = FreeColCode();
-            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = Unique(name), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = Unique(name), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = group, Eccense_GroupId = 1 });
             return col;
         }
 
@@ -146,7 +176,8 @@ namespace Telbelor.Tests
         }
 
         // MergeSanadList's New (MergeSanadForm): vouchers ticked and merged under the next merge number, after the
-        // question is answered yes; the list's today filter shows the merged voucher, and its summed lines below.
+        // question is answered yes; the list's today filter shows the merged voucher, and its summed lines below; its
+        // Edit undoes the merge.
         [Fact]
         public void VouchersMerged()
         {
@@ -170,14 +201,26 @@ namespace Telbelor.Tests
             Select(merged, "MergeSanad_Number", number);
             var lines = Get<DataGridView>(list, "dataGridView2");
             Assert.Contains(lines.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Col_Code"].Value == col && Convert.ToDecimal(r.Cells["Bed"].Value) == 1500m);
-            Assert.Equal(new[] { number, number }, new[] { a, b }.Select(id => (int)db.Scalar("SELECT MergeSanad_Number FROM Sanad WHERE SanadId = @p0", id)));
+            Func<int[]> numbers = () => new[] { a, b }.Select(id => Convert.ToInt32(db.Scalar("SELECT ISNULL(MergeSanad_Number, 0) FROM Sanad WHERE SanadId = @p0", id))).ToArray();
+            Assert.Equal(new[] { number, number }, numbers());
+
+            // Its Edit ("out of the merged state"): the merge ticked and undone after the question.
+            Answer<MergeSanadForm>(f =>
+            {
+                var undo = Get<MergeSanadUndo_UserControl>(f, "MergeSanadUndoUS");
+                undo.dataGridView1.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["MergeSanad_Number"].Value == number).Cells["IsSelect"].Value = true;
+                AnswerMessage(DialogResult.Yes);
+                Call(undo, "button_ExitFromMerge_Click", Get<Button>(undo, "button_ExitFromMerge"), EventArgs.Empty);
+            });
+            Click(list, "Edit_toolStripButton");
+            Assert.Equal(new[] { 0, 0 }, numbers());
             list.Close();
         }
 
-        // Sarfasl1AdvancedPrintForm as HomePage opens it for the ledger (1), run between two dates for an account:
-        // the preview shows that account's voucher lines of those days (not the later one).
+        // Sarfasl1AdvancedPrintForm as HomePage opens it for the ledger (1) and the cash book (3), each run between two
+        // dates for an account: the preview shows that account's voucher lines of those days (not the later ones).
         [Fact]
-        public void Ledger()
+        public void LedgerAndCashBook()
         {
             string col = NewCol();
             string c1 = Unique("دفتر"), c2 = Unique("دفتر");
@@ -185,20 +228,28 @@ namespace Telbelor.Tests
             NewVoucher(c2, new DateTime(2003, 6, 1), (col, 0m, 200m), ("1010001", 200m, 0m));
             NewVoucher(Unique("دفتر"), new DateTime(2003, 8, 1), (col, 50m, 0m), ("1010001", 0m, 50m));
             TitleFont();
-            List<DataTable> tables = null;
-            Answer<Sarfasl1AdvancedPrintForm>(f =>
-            {
-                Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
-                Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1382/02/01";
-                Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1382/03/31";
-                Get<TextBox>(f, "textBox_SarfaslCode").Text = col;
-                tables = Printed(f);
-            });
-            new Sarfasl1AdvancedPrintForm(1, null, false).ShowDialog();
             // The report shows the account's lines of the vouchers it lists (the two tables are linked by SanadId).
-            var vouchers = tables.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
-            var lines = tables.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"]));
-            Assert.Equal(new[] { (700m, 0m, c1), (0m, 200m, c2) }, lines.Select(r => ((decimal)r["Bed"], (decimal)r["Bes"], (string)r["CommentLine"])));
+            Func<int, string, IEnumerable<(decimal, decimal, string)>> run = (type, code) =>
+            {
+                List<DataTable> tables = null;
+                Answer<Sarfasl1AdvancedPrintForm>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                    Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1382/02/01";
+                    Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1382/03/31";
+                    Get<TextBox>(f, "textBox_SarfaslCode").Text = code;
+                    tables = Printed(f);
+                });
+                new Sarfasl1AdvancedPrintForm(type, null, false).ShowDialog();
+                var vouchers = tables.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
+                return tables.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"]))
+                    .Select(r => ((decimal)r["Bed"], (decimal)r["Bes"], (string)r["CommentLine"])).ToList();
+            };
+            Assert.Equal(new[] { (700m, 0m, c1), (0m, 200m, c2) }, run(1, col));
+            var cash = run(3, "1010001");
+            Assert.Contains((0m, 700m, c1), cash);
+            Assert.Contains((200m, 0m, c2), cash);
+            Assert.DoesNotContain(cash, l => l.Item1 == 0m && l.Item2 == 50m);
         }
 
         // A customer whose debtor account is the Tafzili 103 0001 <tafzili>, as the customers' form saves it.
@@ -234,6 +285,165 @@ namespace Telbelor.Tests
             new MoienOfCustomerAdvancedPrintForm().ShowDialog();
             var lines = tables.Single(t => t.TableName == "MoienCustomerDT").Rows.Cast<DataRow>();
             Assert.Equal(new[] { (c1, 900m, 0m) }, lines.Select(r => ((string)r["CommentLine"], (decimal)r["Bed"], (decimal)r["Bes"])));
+        }
+
+        // SoodForm (the profit and loss, as HomePage opens it), run between two dates at the last purchase price once
+        // its two questions are answered yes: the income (group 7) and expense (group 6) accounts' turnover of those
+        // days reach its preview.
+        [Fact]
+        public void ProfitAndLoss()
+        {
+            string income = NewCol("درآمد آزمون", 7), expense = NewCol("هزينه آزمون", 6);
+            NewVoucher(Unique("سود"), new DateTime(2011, 6, 1), ("1010001", 800m, 0m), (income, 0m, 800m));
+            NewVoucher(Unique("سود"), new DateTime(2011, 6, 2), (expense, 300m, 0m), ("1010001", 0m, 300m));
+            NewVoucher(Unique("سود"), new DateTime(2012, 6, 2), (expense, 50m, 0m), ("1010001", 0m, 50m));
+            CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
+            // The preview prints on this computer's printer (the other tests keep theirs).
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            Answer<SoodForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_SoodForTwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_StartDate").Text = "1390/01/01";
+                Get<Control>(f, "maskedEditBox_EndDate").Text = "1390/12/29";
+                AnswerMessage(DialogResult.Yes, DialogResult.Yes);
+                shown = PreviewedReport(() => Click(f, "uiButton1"));
+            });
+            try { new SoodForm().ShowDialog(); }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            Assert.Equal((800m, 300m), (Convert.ToDecimal(Parameter(shown, "Daramad")), Convert.ToDecimal(Parameter(shown, "Hazineh"))));
+        }
+
+        // The lists HomePage opens to read: SanadList as its constructor fills it before its own lock check (in its
+        // Load) refuses, GhabzList's receipts, UsersActionsList's actions of the signed-in user on the day its
+        // equal-date filter names.
+        [Fact]
+        public void ListsShowTheirRows()
+        {
+            string comment = Unique("سند فهرست");
+            int sanad = NewVoucher(comment, new DateTime(2006, 1, 1), ("1010001", 10m, 0m));
+            using (var list = new SanadList())
+                Assert.Contains(comment, Shown(Get<DataGridView>(list, "dataGridView1"), "Comment"));
+
+            string receipt = Unique("قبض");
+            db.Scalar("INSERT INTO Ghabz (Description, GhabzDate, GhabzNumber, GhabzTime, TotalPrice, TotalProduct, UserId) VALUES (@p0, @p1, 77, N'10:00', 5000, 2, 1)", receipt, DateTime.Today);
+            using (var list = Open(new GhabzList()))
+                Assert.Contains(receipt, Shown(Get<DataGridView>(list, "dataGridView1"), "Description"));
+
+            string today = Unique("ورود"), earlier = Unique("ورود");
+            db.Scalar("INSERT INTO UsersActions (Description, ProcDate, ProcTime, UserId) VALUES (@p0, @p1, N'10:00', 1), (@p2, @p3, N'10:00', 1)", today, DateTime.Today, earlier, DateTime.Today.AddDays(-3));
+            using (var list = Open(new UsersActionsList()))
+            {
+                Click(list, "button_Mosavi");
+                var shown = Shown(Get<DataGridView>(list, "dataGridView1"), "Description");
+                Assert.Contains(today, shown);
+                Assert.DoesNotContain(earlier, shown);
+            }
+        }
+
+        // CalcMaliatBarAvarezAfzoodehList's New (MohasebehMaliatAfzoodehForm): the value added tax of a period
+        // between two dates computed from the sales tax account's credit (4030002, the program's default), saved
+        // and listed; its offset voucher recorded; then deleted from the list after its question.
+        [Fact]
+        public void ValueAddedTax()
+        {
+            // The tax accounts the program's settings name by default (sales tax and duty, purchase tax and duty).
+            foreach (string account in new[] { "4030001", "4030002", "1070001", "1070002" })
+                if ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", account) == 0)
+                    new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "ماليات " + account, SarfaslCode = account, Col_Code = account.Substring(0, 3), Moien_Code = account.Substring(3), Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = account[0] - '0', Eccense_GroupId = 1 });
+            NewVoucher(Unique("ماليات"), new DateTime(2012, 4, 10), ("1010001", 900m, 0m), ("4030002", 0m, 900m));
+            var list = Open(new CalcMaliatBarAvarezAfzoodehList());
+            Answer<MohasebehMaliatAfzoodehForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_TwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_FromDate").Text = "1391/01/01";
+                Get<Control>(f, "maskedEditBox_ToDate").Text = "1391/03/31";
+                Call(f, "maskedEditBox_ToDate_Validated", Get<Control>(f, "maskedEditBox_ToDate"), EventArgs.Empty);
+                Click(f, "uiButton1");
+            });
+            Click(list, "NewMaliatBarArzesheAfzoodeh");
+            long id = Convert.ToInt64(db.Scalar("SELECT TaxAdvantageId FROM TaxAdvantage WHERE FromDate = @p0", new DateTime(2012, 3, 20)));
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            Select(grid, "TaxAdvantageId", id);
+            Assert.Equal(-900m, new TaxAdvantageDA().GetById(id).TotalAvarezDaryafti);
+
+            // Its offset voucher (TahatorSabtSanadForm) with the customer the settings name for it: the sales tax
+            // account debited, the customer credited.
+            var (customer, code) = NewCustomer(Unique("اداره ماليات"));
+            var settings = new SoftwareSettingDA();
+            int before = settings.GetIdByName("DefaultCustomerIdForTahator");
+            settings.UpdateId("DefaultCustomerIdForTahator", customer);
+            try
+            {
+                Answer<TahatorSabtSanadForm>(f =>
+                {
+                    Answer<SabtSanadForm>(n => n.Close());
+                    Click(f, "uiButton1");
+                });
+                Click(list, "NewHesabdariTahator");
+            }
+            finally { settings.UpdateId("DefaultCustomerIdForTahator", before); }
+            var tax = new TaxAdvantageDA().GetById(id);
+            Assert.True(tax.IsTahator);
+            var offset = new SanadDA().GetById(tax.TahatorSanadId).SanadDetails.Select(d => (d.Col_Code + d.Moien_Code + d.Tafzili_Code, d.Bed, d.Bes));
+            Assert.Equal(new[] { ("4030002", 900m, 0m), (code, 0m, 900m) }, offset.OrderBy(d => d.Item3));
+            AnswerMessage(DialogResult.OK);
+            Click(list, "DeleteMaliatBarArzesheAfzoodeh");
+            Assert.DoesNotContain(id.ToString(), Shown(grid, "TaxAdvantageId"));
+            Assert.Null(new TaxAdvantageDA().GetById(id));
+            list.Close();
+        }
+
+        // KholaseVaziyateDaftariForm's Tafzili level (its radio button): a customer's Tafzili account with its
+        // debit total and balance.
+        [Fact]
+        public void LedgerSummaryOfTafziliAccounts()
+        {
+            var (_, code) = NewCustomer(Unique("مشتري"));
+            NewVoucher(Unique("خلاصه"), new DateTime(2007, 1, 1), (code, 450m, 0m), ("1010001", 0m, 450m));
+            using (var f = Open(new KholaseVaziyateDaftariForm()))
+            {
+                Get<RadioButton>(f, "radioButton_Tafzili").Checked = true;
+                var rows = (IList<Telbelor.Model.DTO.KholaseVazeiyateDaftariDTO>)Get<DataGridView>(f, "dataGridView1").DataSource;
+                var row = rows.Single(r => r.SarfaslCode == code);
+                Assert.Equal((450m, 450m, "بد"), (row.SumBed, row.SumMandeh, row.Tashkhis));
+                Assert.DoesNotContain(rows, r => r.SarfaslCode.Length != 11);
+            }
+        }
+
+        // The balance sheet as HomePage opens it: TaraznamehEndmojodiTypeForm picks the stock's valuation (FIFO), and
+        // its preview (TaraznamehPreviewForm) lists the asset accounts (of the groups under the first upside group,
+        // of the first group type) with their balances.
+        [Fact]
+        public void BalanceSheet()
+        {
+            // The group type and upside group the balance sheet's assets are read from (ids 1), as the company's
+            // groups are set up; an asset group of the test's own and an account in it with a debit balance.
+            db.Scalar("IF NOT EXISTS (SELECT * FROM GroupType WHERE GroupTypeId = 1) INSERT INTO GroupType DEFAULT VALUES");
+            db.Scalar("IF NOT EXISTS (SELECT * FROM GroupUpside WHERE GroupUpsideId = 1) INSERT INTO GroupUpside (GroupTypeId, GroupUpsideName) VALUES (1, N'دارائیها')");
+            int group = Convert.ToInt32(db.Scalar("INSERT INTO Groups (Eccense_GroupId, GroupsName, GroupUpsideId) VALUES (1, @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("دارایی جاری")));
+            string col = NewCol("دارایی آزمون", group);
+            NewVoucher(Unique("ترازنامه"), new DateTime(2008, 1, 1), (col, 1200m, 0m), ("1010001", 0m, 1200m));
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
+            try
+            {
+                Answer<TaraznamehEndmojodiTypeForm>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_FIFO").Checked = true;
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                shown = PreviewedReport(() =>
+                {
+                    var type = new TaraznamehEndmojodiTypeForm();
+                    if (type.ShowDialog() == DialogResult.OK)
+                        new Telbelor.WinUI.Forms.CrystalForm.TaraznamehPreviewForm(type._SelectedType, type._EndShamsiDate).ShowDialog();
+                });
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            var assets = shown.Tables().Single(t => t.TableName == "TarazNamehDT").Rows.Cast<DataRow>();
+            Assert.Contains(assets, r => (string)r["SarfaslCode"] == col && (decimal)r["sum_mandeh"] == 1200m && (string)r["TagName"] == "دارائیها");
         }
     }
 }
