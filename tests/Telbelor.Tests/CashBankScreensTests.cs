@@ -21,14 +21,14 @@ namespace Telbelor.Tests
 
         int Customer(string name) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", Guid.NewGuid().ToString("N").Substring(0, 10), name));
 
-        // A received cheque stored on a receipt voucher of 1403/01/06, from the cash account.
-        int ReceivedCheque(string number, decimal price)
+        // A received cheque stored on a receipt voucher of 1403/01/06, from the customer given, else from the cash account.
+        int ReceivedCheque(string number, decimal price, int customer = 0)
         {
             int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
             int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
             return new CheckDA().InsertCheck(new CheckDATA { CheckNumber = number, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
-                Price = price, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad,
-                SarfaslSourceId = new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
+                Price = price, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad, CustomerSourceId = customer,
+                SarfaslSourceId = customer > 0 ? 0 : new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
         }
 
         // The rows an advanced print form's preview shows, on the shop's printer (a CUPS PDF queue here).
@@ -98,29 +98,45 @@ namespace Telbelor.Tests
             Assert.Empty(da.FindDTO(" WHERE dbo.CheckTazmini.CheckNumber = N'" + number + "'"));
         }
 
-        // VosoolCheckForm: a received cheque, found by its number among those not yet collected, collected into the
-        // cash box (refused while none is ticked): a voucher is posted for it and it leaves the list.
+        // VosoolCheckForm: the received cheques not yet collected, narrowed to the test's number and to its customer
+        // (the customer box ticked, the customer picked); the customer's cheque collected into the cash box (refused
+        // while none is ticked): a voucher is posted for it and it leaves the list.
         [Fact]
         public void ReceivedChequeCollected()
         {
             string number = Unique("V").Replace(" ", "");
-            int id = ReceivedCheque(number, 330000);
+            int customer = Customer(Unique("صاحب چك"));
+            int id = ReceivedCheque(number, 330000, customer);
+            ReceivedCheque(number + "9", 440000);
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             var f = new VosoolCheckForm(false);
             f.Show();
-            Get<RadioButton>(f, "radioButton2").Checked = true;
-            Get<TextBox>(f, "textBox_CheckNumber").Text = number;
-            var grid = Get<DataGridView>(f, "dataGridView1");
-            AnswerMessage(DialogResult.Yes);
-            Click(f, "uiButton1");
-            Assert.Contains("هيچ سطري انتخاب نشده است ", Messages);
-            Assert.Equal(0, new CheckDA().GetById(id).VosoolSanadId);
+            try
+            {
+                Get<RadioButton>(f, "radioButton2").Checked = true;
+                Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                var grid = Get<DataGridView>(f, "dataGridView1");
+                Assert.Equal(2, grid.RowCount);
+                Get<CheckBox>(f, "checkBox_Customer").Checked = true;
+                Assert.True(Get<Button>(f, "button6").Enabled);
+                Answer<CustomersList>(l => { Select(Get<DataGridView>(l, "dataGridView1"), "CustomerId", customer); Pick(l); });
+                Click(f, "button6");
+                Assert.Equal(new[] { number }, Shown(grid, "CheckNumber"));
 
-            grid.CurrentCell = Select(grid, "CheckNumber", number).Cells["IsSelect"];
-            grid.CurrentCell.Value = true;
-            AnswerMessage(DialogResult.Yes);
-            Click(f, "uiButton1");
-            f.Close();
-            Assert.Empty(Shown(grid, "CheckNumber"));
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "uiButton1");
+                Assert.Contains("هيچ سطري انتخاب نشده است ", Messages);
+                grid.CurrentCell = grid.Rows[0].Cells["IsSelect"];
+                grid.CurrentCell.Value = true;
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "uiButton1");
+                Assert.Empty(Shown(grid, "CheckNumber"));
+            }
+            finally
+            {
+                Get<CheckBox>(f, "checkBox_Customer").Checked = false;
+                f.Close();
+            }
             int sanad = new CheckDA().GetById(id).VosoolSanadId;
             Assert.NotEqual(0, sanad);
             Assert.Equal(330000m, Convert.ToDecimal(db.Scalar("SELECT SUM(Bed) FROM SanadDetail WHERE SanadId = @p0", sanad)));

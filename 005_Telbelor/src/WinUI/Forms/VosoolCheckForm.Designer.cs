@@ -170,6 +170,12 @@ namespace Telbelor.WinUI.Forms
             this.button_CheckInAndKharji.SetBounds(638, 376, 200, 24);
             this.button_MandehOfSarfasl.Name = "button_MandehOfSarfasl";
             this.button_MandehOfSarfasl.SetBounds(8, 406, 200, 24);
+            this.انتخابهمهToolStripMenuItem.Text = "انتخاب همه";
+            this.انتخابمعكوسToolStripMenuItem.Text = "انتخاب معكوس";
+            this.عدمانتخابهمهToolStripMenuItem.Text = "عدم انتخاب همه";
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.انتخابهمهToolStripMenuItem, this.انتخابمعكوسToolStripMenuItem, this.عدمانتخابهمهToolStripMenuItem });
+            this.dataGridView1.ContextMenuStrip = this.contextMenuStrip1;
             this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.uiGroupBox3, this.maskedEditBox_SanadDate, this.label2, this.label1, this.checkBox_SelectCkeckTwoDate,
                 this.checkBox_InsertCheckNumber, this.uiGroupBox4, this.maskedEditBox_FromDate, this.panel1, this.button1, this.textBox1,
@@ -194,15 +200,25 @@ namespace Telbelor.WinUI.Forms
             this.button_EstalemCheckIn.Click += this.button_EstalemCheckIn_Click;
             this.button_EstalemCheckOut.Click += this.button_EstalemCheckOut_Click;
             this.button_MandehOfSarfasl.Click += this.button_MandehOfSarfasl_Click;
+            this.checkBox_CheckNumber.CheckedChanged += this.checkBox5_CheckedChanged;
             this.checkBox_CheckPrice.CheckedChanged += this.checkBox_CheckPrice_CheckedChanged;
+            this.checkBox_Customer.CheckedChanged += this.checkBox4_CheckedChanged;
             this.checkBox_InsertCheckNumber.CheckedChanged += this.checkBox_InsertCheckNumber_CheckedChanged;
+            this.checkBox_SelectBankOrSandogh.CheckedChanged += this.checkBox3_CheckedChanged;
+            this.checkBox_SelectCkeckTwoDate.CheckedChanged += this.checkBox2_CheckedChanged;
             this.dataGridView1.CellClick += this.dataGridView1_CellClick;
             this.dataGridView1.CellDoubleClick += this.dataGridView1_CellDoubleClick;
             this.dataGridView1.CellEndEdit += this.dataGridView1_CellEndEdit;
             this.dataGridView1.CellValueChanged += this.dataGridView1_CellValueChanged;
+            this.dataGridView1.ColumnHeaderMouseClick += this.dataGridView1_ColumnHeaderMouseClick;
+            this.dataGridView1.ColumnWidthChanged += this.dataGridView1_ColumnWidthChanged;
             this.dataGridView1.KeyDown += this.dataGridView1_KeyDown;
+            this.dataGridView1.RowPostPaint += this.dataGridView1_RowPostPaint;
             this.dataGridView1.SelectionChanged += this.dataGridView1_SelectionChanged;
+            this.maskedEditBox_FromDate.Validating += this.maskedEditBox2_Validating;
             this.maskedEditBox_SanadDate.KeyDown += this.maskedEditBox_SanadDate_KeyDown;
+            this.maskedEditBox_SanadDate.Validating += this.maskedEditBox1_Validating;
+            this.maskedEditBox_Todate.Validating += this.maskedEditBox3_Validating;
             this.radioButton1.CheckedChanged += this.radioButton1_CheckedChanged;
             this.radioButton10.CheckedChanged += this.radioButton10_CheckedChanged;
             this.radioButton11.CheckedChanged += this.radioButton11_CheckedChanged;
