@@ -472,5 +472,39 @@ namespace Telbelor.Tests
             f.Close();
             Assert.Equal(new[] { (number, 260000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
         }
+    
+        // EditCheck_In_OutList's paid cheques: a paid cheque found by its number; its number changed through
+        // CheckEditForm to a leaf not in the account's chequebook is refused, to a free leaf is stored, and the
+        // chequebook follows (the old leaf freed, the new taken by the voucher).
+        [Fact]
+        public void PaidChequeNumberCorrected()
+        {
+            string leaf = DateTime.Now.ToString("HHmmssfff"), free = leaf + "1";
+            int account = OwnAccount(Unique("ACE").Replace(" ", ""), leaf, free);
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 30, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 5, 1)));
+            db.Scalar("UPDATE CheckNumbers SET SanadId = @p0 WHERE AccountId = @p1 AND CheckNumber = @p2", sanad, account, leaf);
+            int id = new CheckDA().InsertCheck(new CheckDATA { CheckNumber = leaf, BankId = Convert.ToInt32(db.Scalar("SELECT BankId FROM BankAccounts WHERE AccountId = @p0", account)), BranchName = "", BranchNumber = "", AccountNumber = "88", Comment = "",
+                Price = 910000, SodoorDate = new DateTime(2024, 5, 1), SarresidDate = new DateTime(2024, 6, 1), PardakhtSanadId = sanad, AccountIdSource = account, CustomerDestId = Customer(Unique("گيرنده")) });
+            var list = new EditCheck_In_OutList();
+            list.Show();
+            Get<RadioButton>(list, "radioButton_CheckOut").Checked = true;
+            Get<TextBox>(list, "textBox_CheckNumber").Text = leaf;
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            Select(grid, "CheckNumber", leaf);
+            Answer<CheckEditForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_CheckNumber").Text = leaf + "2";
+                Click(f, "uiButton1");
+                Assert.Contains(Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+                Get<TextBox>(f, "textBox_CheckNumber").Text = free;
+                Click(f, "uiButton1");
+            });
+            AnswerMessage(DialogResult.Yes);
+            Click(list, "uiButton1");
+            list.Close();
+            Assert.Equal(free, new CheckDA().GetById(id).CheckNumber);
+            var book = new CheckNumbersDA();
+            Assert.Equal((0, sanad), (book.GetByAccountIdAndCheckNumber(account, leaf).SanadId, book.GetByAccountIdAndCheckNumber(account, free).SanadId));
+        }
     }
 }
