@@ -220,7 +220,7 @@ namespace Telbelor.Tests
 
         // CheckList of a group of paid cheques (HomePage's GroupCheck, voucher type 30): two leaves of the same number
         // entered through CheckInForm, each from our account to the chosen payee, are refused on confirm; with one
-        // of them deleted the list hands the cheque to its caller.
+        // of them deleted and the other's amount edited the list hands the cheque to its caller.
         [Fact]
         public void PaidChequesGrouped()
         {
@@ -253,10 +253,13 @@ namespace Telbelor.Tests
             AnswerMessage(DialogResult.OK);
             grid.CurrentCell = grid.Rows[1].Cells["BankName"];
             Click(list, "Delete_toolStripButton");
+            Answer<CheckInForm>(f => { Get<NumericEditBox>(f, "numericEditBox_Price").Value = 2600000m; Click(f, "uiButton2"); });
+            grid.CurrentCell = grid.Rows[0].Cells["BankName"];
+            Click(list, "Edit_toolStripButton");
             Click(list, "uiButton1");
             list.Close();
             CheckDATA c = list.AutoMali_Data.theCheck.Single();
-            Assert.Equal((leaf, accountId, customer, 2500000m), (c.CheckNumber, c.AccountIdSource, c.CustomerDestId, c.Price));
+            Assert.Equal((leaf, accountId, customer, 2600000m), (c.CheckNumber, c.AccountIdSource, c.CustomerDestId, c.Price));
         }
     
         // CheckDesignForm and PrintCheckForm (as HomePage opens it: today, no amount): a layout saved under a new
