@@ -41,6 +41,7 @@ namespace Telbelor.Tests
         // A picking list's confirm, as its button's click gives it (with the button's DialogResult).
         static void Pick(Form l) => Get<Button>(l, "uiButton1").PerformClick();
 
+        // The grid's one row whose column shows the value, made the current row.
         static DataGridViewRow Select(DataGridView grid, string column, object value)
         {
             DataGridViewRow r = grid.Rows.Cast<DataGridViewRow>().Single(x => Equals(Convert.ToString(x.Cells[column].Value), Convert.ToString(value)));
