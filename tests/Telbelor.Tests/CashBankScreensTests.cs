@@ -21,14 +21,14 @@ namespace Telbelor.Tests
 
         int Customer(string name) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", Guid.NewGuid().ToString("N").Substring(0, 10), name));
 
-        // A received cheque stored on a receipt voucher of 1403/01/06, from the cash account.
-        int ReceivedCheque(string number, decimal price)
+        // A received cheque stored on a receipt voucher of 1403/01/06, from the customer given, else from the cash account.
+        int ReceivedCheque(string number, decimal price, int customer = 0)
         {
             int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
             int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
             return new CheckDA().InsertCheck(new CheckDATA { CheckNumber = number, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
-                Price = price, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad,
-                SarfaslSourceId = new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
+                Price = price, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad, CustomerSourceId = customer,
+                SarfaslSourceId = customer > 0 ? 0 : new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
         }
 
         // The rows an advanced print form's preview shows, on the shop's printer (a CUPS PDF queue here).
@@ -41,6 +41,7 @@ namespace Telbelor.Tests
         // A picking list's confirm, as its button's click gives it (with the button's DialogResult).
         static void Pick(Form l) => Get<Button>(l, "uiButton1").PerformClick();
 
+        // The grid's one row whose column shows the value, made the current row.
         static DataGridViewRow Select(DataGridView grid, string column, object value)
         {
             DataGridViewRow r = grid.Rows.Cast<DataGridViewRow>().Single(x => Equals(Convert.ToString(x.Cells[column].Value), Convert.ToString(value)));
@@ -98,29 +99,45 @@ namespace Telbelor.Tests
             Assert.Empty(da.FindDTO(" WHERE dbo.CheckTazmini.CheckNumber = N'" + number + "'"));
         }
 
-        // VosoolCheckForm: a received cheque, found by its number among those not yet collected, collected into the
-        // cash box (refused while none is ticked): a voucher is posted for it and it leaves the list.
+        // VosoolCheckForm: the received cheques not yet collected, narrowed to the test's number and to its customer
+        // (the customer box ticked, the customer picked); the customer's cheque collected into the cash box (refused
+        // while none is ticked): a voucher is posted for it and it leaves the list.
         [Fact]
         public void ReceivedChequeCollected()
         {
             string number = Unique("V").Replace(" ", "");
-            int id = ReceivedCheque(number, 330000);
+            int customer = Customer(Unique("صاحب چك"));
+            int id = ReceivedCheque(number, 330000, customer);
+            ReceivedCheque(number + "9", 440000);
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             var f = new VosoolCheckForm(false);
             f.Show();
-            Get<RadioButton>(f, "radioButton2").Checked = true;
-            Get<TextBox>(f, "textBox_CheckNumber").Text = number;
-            var grid = Get<DataGridView>(f, "dataGridView1");
-            AnswerMessage(DialogResult.Yes);
-            Click(f, "uiButton1");
-            Assert.Contains("هيچ سطري انتخاب نشده است ", Messages);
-            Assert.Equal(0, new CheckDA().GetById(id).VosoolSanadId);
+            try
+            {
+                Get<RadioButton>(f, "radioButton2").Checked = true;
+                Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                var grid = Get<DataGridView>(f, "dataGridView1");
+                Assert.Equal(2, grid.RowCount);
+                Get<CheckBox>(f, "checkBox_Customer").Checked = true;
+                Assert.True(Get<Button>(f, "button6").Enabled);
+                Answer<CustomersList>(l => { Select(Get<DataGridView>(l, "dataGridView1"), "CustomerId", customer); Pick(l); });
+                Click(f, "button6");
+                Assert.Equal(new[] { number }, Shown(grid, "CheckNumber"));
 
-            grid.CurrentCell = Select(grid, "CheckNumber", number).Cells["IsSelect"];
-            grid.CurrentCell.Value = true;
-            AnswerMessage(DialogResult.Yes);
-            Click(f, "uiButton1");
-            f.Close();
-            Assert.Empty(Shown(grid, "CheckNumber"));
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "uiButton1");
+                Assert.Contains("هيچ سطري انتخاب نشده است ", Messages);
+                grid.CurrentCell = grid.Rows[0].Cells["IsSelect"];
+                grid.CurrentCell.Value = true;
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "uiButton1");
+                Assert.Empty(Shown(grid, "CheckNumber"));
+            }
+            finally
+            {
+                Get<CheckBox>(f, "checkBox_Customer").Checked = false;
+                f.Close();
+            }
             int sanad = new CheckDA().GetById(id).VosoolSanadId;
             Assert.NotEqual(0, sanad);
             Assert.Equal(330000m, Convert.ToDecimal(db.Scalar("SELECT SUM(Bed) FROM SanadDetail WHERE SanadId = @p0", sanad)));
@@ -204,7 +221,7 @@ namespace Telbelor.Tests
 
         // CheckList of a group of paid cheques (HomePage's GroupCheck, voucher type 30): two leaves of the same number
         // entered through CheckInForm, each from our account to the chosen payee, are refused on confirm; with one
-        // of them deleted the list hands the cheque to its caller.
+        // of them deleted and the other's amount edited the list hands the cheque to its caller.
         [Fact]
         public void PaidChequesGrouped()
         {
@@ -237,10 +254,13 @@ namespace Telbelor.Tests
             AnswerMessage(DialogResult.OK);
             grid.CurrentCell = grid.Rows[1].Cells["BankName"];
             Click(list, "Delete_toolStripButton");
+            Answer<CheckInForm>(f => { Get<NumericEditBox>(f, "numericEditBox_Price").Value = 2600000m; Click(f, "uiButton2"); });
+            grid.CurrentCell = grid.Rows[0].Cells["BankName"];
+            Click(list, "Edit_toolStripButton");
             Click(list, "uiButton1");
             list.Close();
             CheckDATA c = list.AutoMali_Data.theCheck.Single();
-            Assert.Equal((leaf, accountId, customer, 2500000m), (c.CheckNumber, c.AccountIdSource, c.CustomerDestId, c.Price));
+            Assert.Equal((leaf, accountId, customer, 2600000m), (c.CheckNumber, c.AccountIdSource, c.CustomerDestId, c.Price));
         }
     
         // CheckDesignForm and PrintCheckForm (as HomePage opens it: today, no amount): a layout saved under a new
@@ -455,6 +475,40 @@ namespace Telbelor.Tests
             Click(f, "button2");
             f.Close();
             Assert.Equal(new[] { (number, 260000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
+        }
+    
+        // EditCheck_In_OutList's paid cheques: a paid cheque found by its number; its number changed through
+        // CheckEditForm to a leaf not in the account's chequebook is refused, to a free leaf is stored, and the
+        // chequebook follows (the old leaf freed, the new taken by the voucher).
+        [Fact]
+        public void PaidChequeNumberCorrected()
+        {
+            string leaf = DateTime.Now.ToString("HHmmssfff"), free = leaf + "1";
+            int account = OwnAccount(Unique("ACE").Replace(" ", ""), leaf, free);
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 30, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 5, 1)));
+            db.Scalar("UPDATE CheckNumbers SET SanadId = @p0 WHERE AccountId = @p1 AND CheckNumber = @p2", sanad, account, leaf);
+            int id = new CheckDA().InsertCheck(new CheckDATA { CheckNumber = leaf, BankId = Convert.ToInt32(db.Scalar("SELECT BankId FROM BankAccounts WHERE AccountId = @p0", account)), BranchName = "", BranchNumber = "", AccountNumber = "88", Comment = "",
+                Price = 910000, SodoorDate = new DateTime(2024, 5, 1), SarresidDate = new DateTime(2024, 6, 1), PardakhtSanadId = sanad, AccountIdSource = account, CustomerDestId = Customer(Unique("گيرنده")) });
+            var list = new EditCheck_In_OutList();
+            list.Show();
+            Get<RadioButton>(list, "radioButton_CheckOut").Checked = true;
+            Get<TextBox>(list, "textBox_CheckNumber").Text = leaf;
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            Select(grid, "CheckNumber", leaf);
+            Answer<CheckEditForm>(f =>
+            {
+                Get<TextBox>(f, "textBox_CheckNumber").Text = leaf + "2";
+                Click(f, "uiButton1");
+                Assert.Contains(Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+                Get<TextBox>(f, "textBox_CheckNumber").Text = free;
+                Click(f, "uiButton1");
+            });
+            AnswerMessage(DialogResult.Yes);
+            Click(list, "uiButton1");
+            list.Close();
+            Assert.Equal(free, new CheckDA().GetById(id).CheckNumber);
+            var book = new CheckNumbersDA();
+            Assert.Equal((0, sanad), (book.GetByAccountIdAndCheckNumber(account, leaf).SanadId, book.GetByAccountIdAndCheckNumber(account, free).SanadId));
         }
     }
 }
