@@ -303,5 +303,26 @@ namespace Telbelor.Tests
             var row = kardex.Tables["ProductGroupKardexMainDT"].Rows.Cast<DataRow>().Single();
             Assert.Equal((p.ProductCode, 10m, 4m, 6m), ((string)row["ProductCode"], D(row["VaredehKol"]), D(row["SaderehKol"]), D(row["MandehKol"])));
         }
+
+        // RFIDKardexList (HomePage's discount card kardex): today's sale on a customer's card is listed and found by
+        // the customer's name (the search keeps the date condition).
+        [Fact]
+        public void DiscountCardKardex()
+        {
+            var (anbar, p) = Product(Unique("چای"));
+            string card = "RF" + Guid.NewGuid().ToString("N").Substring(0, 8), name = Unique("حسن");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Foroosh, IsActive) VALUES (@p0, N'', @p1, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", card, name);
+            db.Scalar("INSERT INTO CustomerRFID (CustomerId, DefineDate, DefineUserId, InActiveReason, IsActive, RFID, TakhfifPersent) VALUES (@p0, @p1, 1, N'', 1, @p2, 5)", customer, DateTime.Today, card);
+            int inv = Invoice('F', anbar, p, 2, 1000, customer);
+            db.Scalar("UPDATE Invoice SET RFID = @p1, TakhfifPersent = 5 WHERE InvoiceId = @p0", inv, card);
+            var list = Open(new RFIDKardexList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Assert.Contains(card, Shown(dv, "RFID"));
+            Header(list, "FullName");
+            Get<TextBox>(list, "textBox_Contain").Text = name;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { inv.ToString() }, Shown(dv, "InvoiceId"));
+            list.Close();
+        }
     }
 }

@@ -849,7 +849,7 @@ namespace Telbelor.WinUI.Lists
                 WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                 if (WhereInvoiceDateSqlDataGrid != "")
                 {
-                    WhereSqlDataGrid += " AND " + WhereInvoiceDateSqlDataGrid;
+                    WhereSqlDataGrid += WhereInvoiceDateSqlDataGrid;
                 }
                 WhereSqlDataGrid += WhereCustomerSqlDataGrid;
 
@@ -925,7 +925,7 @@ namespace Telbelor.WinUI.Lists
                 WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                 if (WhereInvoiceDateSqlDataGrid != "")
                 {
-                    WhereSqlDataGrid += " AND " + WhereInvoiceDateSqlDataGrid;
+                    WhereSqlDataGrid += WhereInvoiceDateSqlDataGrid;
                 }
                 WhereSqlDataGrid += WhereCustomerSqlDataGrid;
 
