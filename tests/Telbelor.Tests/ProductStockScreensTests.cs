@@ -324,5 +324,32 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { inv.ToString() }, Shown(dv, "InvoiceId"));
             list.Close();
         }
+
+        // RFIDCardSettingForm (HomePage's card reader setting): the reader ticked as on a port is kept for this computer,
+        // with the port chosen.
+        [Fact]
+        public void CardReaderSetting()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            var da = new MyPcDefaultDA();
+            bool had = da.GetBoolByName(pc, "RFIDCardHasPort");
+            string port = da.GetStringByName(pc, "RFIDCardPortName");
+            try
+            {
+                var f = Open(new RFIDCardSettingForm());
+                Get<CheckBox>(f, "checkBox1").Checked = false;
+                Get<CheckBox>(f, "checkBox1").Checked = true;
+                string chosen = Get<ComboBox>(f, "comboBox_PortName").Text;
+                Click(f, "uiButton1");
+                Assert.True(f.IsDisposed || !f.Visible);
+                Assert.True(da.GetBoolByName(pc, "RFIDCardHasPort"));
+                Assert.Equal(chosen, da.GetStringByName(pc, "RFIDCardPortName"));
+            }
+            finally
+            {
+                da.UpdateBool(pc, "RFIDCardHasPort", had);
+                da.UpdateString(pc, "RFIDCardPortName", port);
+            }
+        }
     }
 }
