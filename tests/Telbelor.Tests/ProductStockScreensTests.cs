@@ -351,5 +351,43 @@ namespace Telbelor.Tests
                 da.UpdateString(pc, "RFIDCardPortName", port);
             }
         }
+
+        // HomePage's list edit of a store's stock (AnbarGardaniForm listing every product of the chosen store) saves the
+        // count of the store's product; AnbarGardaniList finds it by its description, edits the count and deletes it.
+        [Fact]
+        public void StockCountListJobs()
+        {
+            var (anbar, p) = Product(Unique("برنج"));
+            db.Scalar("UPDATE Product_Anbar SET Exist = 4 WHERE AnbarId = @p0", anbar);
+            string note = "شمارش " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var f = Open(new AnbarGardaniForm(true));
+            Choose(f, "comboBox_Anbar", anbar);
+            var lines = Get<DataGridView>(f, "dataGridView1");
+            Assert.Equal(new[] { p.ProductCode + " 4/4" }, lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductCode"].Value + " " + Convert.ToDecimal(r.Cells["Exist"].Value).ToString("0") + "/" + Convert.ToDecimal(r.Cells["Shomaresh"].Value).ToString("0")));
+            lines.Rows[0].Cells["Shomaresh"].Value = 6m;
+            Get<TextBox>(f, "textBox_Description").Text = note;
+            Click(f, "uiButton1");
+            int id = f.AnbarGardani_Data.AnbarGardaniId;
+            Assert.Equal(6m, new AnbarGardaniDA().GetById(id).TheAnbarGardaniItem.Single().Shomaresh);
+
+            var list = Open(new AnbarGardaniList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Header(list, "Description");
+            Get<TextBox>(list, "textBox_Contain").Text = note;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { id.ToString() }, Shown(dv, "AnbarGardaniId"));
+            Answer<AnbarGardaniForm>(e =>
+            {
+                Get<DataGridView>(e, "dataGridView1").Rows[0].Cells["Shomaresh"].Value = 5m;
+                Click(e, "uiButton1");
+            });
+            Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Equal(5m, new AnbarGardaniDA().GetById(id).TheAnbarGardaniItem.Single().Shomaresh);
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Shown(dv, "AnbarGardaniId"));
+            Assert.Null(new AnbarGardaniDA().GetById(id));
+            list.Close();
+        }
     }
 }
