@@ -389,5 +389,31 @@ namespace Telbelor.Tests
             Assert.Null(new AnbarGardaniDA().GetById(id));
             list.Close();
         }
+
+        // ProductListiEditForm (HomePage's list edit of products): a sub group's product listed, its sale price changed
+        // in the grid and the edits confirmed is saved with the new price.
+        [Fact]
+        public void ProductPricesEditedInList()
+        {
+            var (anbar, p) = Product(Unique("انجیر"));
+            int main = (int)db.Scalar("INSERT INTO ProductMainGroup (ProductMainGroupCode, ProductMainGroupName) VALUES (N'', @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("خشکبار"));
+            int sub = (int)db.Scalar("INSERT INTO ProductSubGroup (ProductMainGroupId, ProductSubGroupCode, ProductSubGroupName) VALUES (@p0, N'', @p1) SELECT CAST(SCOPE_IDENTITY() AS int)", main, Unique("انجیر"));
+            db.Scalar("UPDATE Product SET ProductSubGroupId = @p1 WHERE ProductId = @p0", p.ProductId, sub);
+            var f = Open(new ProductListiEditForm());
+            Get<CheckBox>(f, "checkBox_OneMainGroup").Checked = true;
+            Choose(f, "comboBox_MainGroup", main);
+            Get<CheckBox>(f, "checkBox_OneSubGroup").Checked = true;
+            Choose(f, "comboBox_SubGroup", sub);
+            Click(f, "button_RefreshGrid");
+            var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+            Assert.Equal(1, grid.RowCount);
+            grid.Row = 0;
+            Assert.Equal(p.ProductCode, Convert.ToString(grid.GetValue("ProductCode")));
+            grid.SetValue("SalePrice", 2750m);
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "uiButton1");
+            f.Close();
+            Assert.Equal(2750m, new ProductDA().GetById(p.ProductId).SalePrice);
+        }
     }
 }
