@@ -415,5 +415,40 @@ namespace Telbelor.Tests
             f.Close();
             Assert.Equal(2750m, new ProductDA().GetById(p.ProductId).SalePrice);
         }
+
+        // ProductDiscountCartDesignForm (HomePage's discount card design, on its sample product): the layout saved under a
+        // new name is kept and gets its tab; the same name again is refused; the layout's title deleted is gone.
+        [Fact]
+        public void DiscountCardDesignSavedAndDeleted()
+        {
+            var sample = new Product_AnbarDATA();
+            sample.TheProduct.ProductCode = "123456";
+            sample.TheProduct.ProductName = "کالای نمونه";
+            sample.TheProduct.SalePrice = 50000;
+            sample.TheProduct.PercentDiscount = 20;
+            sample.Exist = 1;
+            string name = Unique("طرح");
+            var f = Open(new ProductDiscountCartDesignForm(sample));
+            var da = new ProductDiscountCartDesignDA();
+            void SaveAs()
+            {
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = name; a.DialogResult = DialogResult.OK; });
+                Click(f, "button_SaveAs");
+            }
+            SaveAs();
+            Assert.Contains(name, da.GetListOfReportName());
+            var tabs = Get<TabControl>(f, "tabControl1");
+            Assert.Contains(name, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            SaveAs();
+            Assert.Contains("نام انتخابی ، تکراری می باشد . لطفا از نام دیگری استفاده نمایید", Messages);
+            Assert.Single(tabs.TabPages.Cast<TabPage>().Where(t => t.Text == name));
+
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == name);
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "button_DeleteTitle");
+            Assert.DoesNotContain(name, da.GetListOfReportName());
+            Assert.DoesNotContain(name, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            f.Close();
+        }
     }
 }
