@@ -450,5 +450,20 @@ namespace Telbelor.Tests
             Assert.DoesNotContain(name, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
             f.Close();
         }
+
+        // HavalehAnbarMarkazHazinehList (HomePage's transfers to expense centers): a transfer whose line goes to an
+        // expense center is listed, a transfer between stores is not.
+        [Fact]
+        public void ExpenseCenterTransfersListed()
+        {
+            var (anbar, p) = Product(Unique("کاغذ"));
+            int toCenter = Invoice('H', anbar, p, 2, 100), toStore = Invoice('H', anbar, p, 3, 100);
+            db.Scalar("UPDATE InvoiceItem SET ExpenseCenterId = 1 WHERE InvoiceId = @p0", toCenter);
+            var list = Open(new HavalehAnbarMarkazHazinehList());
+            var ids = Shown(Get<DataGridView>(list, "dataGridView1"), "InvoiceId");
+            list.Close();
+            Assert.Contains(toCenter.ToString(), ids);
+            Assert.DoesNotContain(toStore.ToString(), ids);
+        }
     }
 }
