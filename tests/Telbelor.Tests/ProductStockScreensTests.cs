@@ -465,5 +465,37 @@ namespace Telbelor.Tests
             Assert.Contains(toCenter.ToString(), ids);
             Assert.DoesNotContain(toStore.ToString(), ids);
         }
+
+        // ImportProductFromExcelForm (HomePage's products from Excel): of the sheet's rows (given to its grid as the read
+        // gives them: Mono has no Jet/ACE OleDb provider to read the file), none chosen is refused; the chosen row is
+        // defined as a product of the chosen store with its code, name and sale price, the other row is not.
+        [Fact]
+        public void ProductsImportedFromExcel()
+        {
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار اکسل"), AnbarAddress = "", Description = "" });
+            string code = "6" + DateTime.Now.ToString("HHmmssfff"), name = Unique("عدس اکسل");
+            var sheet = new DataTable();
+            foreach (var c in new[] { "کد", "نام", "قیمت" }) sheet.Columns.Add(c);
+            sheet.Rows.Add(code, name, "4500");
+            sheet.Rows.Add(code + "1", "رد شده " + code, "10");
+            var f = Open(new ImportProductFromExcelForm(false));
+            var grid = Get<DataGridView>(f, "dataGridView1");
+            grid.DataSource = sheet;
+            grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Selected", HeaderText = "انتخاب" });
+            Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_ProductCodeColIndex").Value = 0;
+            Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_ProductNameColIndex").Value = 1;
+            Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_SalePriceColIndex").Value = 2;
+            Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "uiButton1");
+            Assert.Contains(Messages, m => m.Contains("هیچ سطری انتخاب نشده است"));
+            grid.Rows[0].Cells["Selected"].Value = true;
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "uiButton1");
+            f.Close();
+            var p = new ProductDA().GetByCode(code);
+            Assert.Equal((name, 4500m, anbar), (p.ProductName, p.SalePrice, p.AnbarId));
+            Assert.Null(new ProductDA().GetByCode(code + "1"));
+        }
     }
 }
