@@ -130,6 +130,8 @@ namespace Telbelor.Tests
             Click(f, "uiButton1");
             Assert.NotEqual("", Error(f, "comboBox_Product"));
             Choose(f, "comboBox_Anbar", anbar);
+            Choose(f, "comboBox_MainGroup", db.Scalar("SELECT ProductMainGroupId FROM ProductSubGroup WHERE ProductSubGroupId = 1"));
+            Choose(f, "comboBox_SubGroup", 1);
             Choose(f, "comboBox_Product", p.ProductId);
             DataTable kardex = null;
             Answer<ProductKardexAdvancedPrintForm>(a =>
@@ -396,8 +398,9 @@ namespace Telbelor.Tests
         public void ProductPricesEditedInList()
         {
             var (anbar, p) = Product(Unique("انجیر"));
-            int main = (int)db.Scalar("INSERT INTO ProductMainGroup (ProductMainGroupCode, ProductMainGroupName) VALUES (N'', @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("خشکبار"));
-            int sub = (int)db.Scalar("INSERT INTO ProductSubGroup (ProductMainGroupId, ProductSubGroupCode, ProductSubGroupName) VALUES (@p0, N'', @p1) SELECT CAST(SCOPE_IDENTITY() AS int)", main, Unique("انجیر"));
+            // (coded as the group forms code them)
+            int main = (int)db.Scalar("INSERT INTO ProductMainGroup (ProductMainGroupCode, ProductMainGroupName) VALUES (@p0, @p1) SELECT CAST(SCOPE_IDENTITY() AS int)", new ProductMainGroupDA().RetMaxProductMainGroupCode(), Unique("خشکبار"));
+            int sub = (int)db.Scalar("INSERT INTO ProductSubGroup (ProductMainGroupId, ProductSubGroupCode, ProductSubGroupName) VALUES (@p0, @p1, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", main, new ProductSubGroupDA().RetMaxProductSubGroupCode(), Unique("انجیر"));
             db.Scalar("UPDATE Product SET ProductSubGroupId = @p1 WHERE ProductId = @p0", p.ProductId, sub);
             var f = Open(new ProductListiEditForm());
             Get<CheckBox>(f, "checkBox_OneMainGroup").Checked = true;
