@@ -66,7 +66,8 @@ namespace Telbelor.Tests
         {
             Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
             Get<TextBox>(f, "textBox_PaperName").Text = "A4";
-            Click(f, "button1");
+            // a click on it (every handler wired to it runs: the base form's printer check, then the form's own)
+            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Get<Button>(f, "button1"), new object[] { EventArgs.Empty });
         }
 
         // ProductsList (HomePage's product button): a new product with no name is refused; named, it is saved and
