@@ -25,9 +25,9 @@ namespace Telbelor.Tests
 
         static int n;
         // A store of its own with one product in it (stock 0), as the product form saves them.
-        (int anbar, ProductData p) Product(string name)
+        (int anbar, ProductData p) Product(string name, string code = null)
         {
-            string code = "7" + DateTime.Now.ToString("HHmmss") + (++n);
+            code = code ?? "7" + DateTime.Now.ToString("HHmmss") + (++n);
             int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
             var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
             new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
@@ -360,7 +360,9 @@ namespace Telbelor.Tests
         [Fact]
         public void StockCountListJobs()
         {
-            var (anbar, p) = Product(Unique("برنج"));
+            // (a code listed first: the list edit reads every store's products in code order, and stops at a row other
+            // tests left without the columns the program always writes)
+            var (anbar, p) = Product(Unique("برنج"), "000" + DateTime.Now.ToString("HHmmssfff"));
             db.Scalar("UPDATE Product_Anbar SET Exist = 4 WHERE AnbarId = @p0", anbar);
             string note = "شمارش " + Guid.NewGuid().ToString("N").Substring(0, 6);
             var f = Open(new AnbarGardaniForm(true));
