@@ -25,9 +25,9 @@ namespace Telbelor.Tests
 
         static int n;
         // A store of its own with one product in it (stock 0), as the product form saves them.
-        (int anbar, ProductData p) Product(string name)
+        (int anbar, ProductData p) Product(string name, string code = null)
         {
-            string code = "7" + DateTime.Now.ToString("HHmmss") + (++n);
+            code = code ?? "7" + DateTime.Now.ToString("HHmmss") + (++n);
             int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
             var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
             new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
@@ -66,7 +66,8 @@ namespace Telbelor.Tests
         {
             Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
             Get<TextBox>(f, "textBox_PaperName").Text = "A4";
-            Click(f, "button1");
+            // a click on it (every handler wired to it runs: the base form's printer check, then the form's own)
+            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Get<Button>(f, "button1"), new object[] { EventArgs.Empty });
         }
 
         // ProductsList (HomePage's product button): a new product with no name is refused; named, it is saved and
@@ -132,6 +133,8 @@ namespace Telbelor.Tests
             Click(f, "uiButton1");
             Assert.NotEqual("", Error(f, "comboBox_Product"));
             Choose(f, "comboBox_Anbar", anbar);
+            Choose(f, "comboBox_MainGroup", db.Scalar("SELECT ProductMainGroupId FROM ProductSubGroup WHERE ProductSubGroupId = 1"));
+            Choose(f, "comboBox_SubGroup", 1);
             Choose(f, "comboBox_Product", p.ProductId);
             DataTable kardex = null;
             Answer<ProductKardexAdvancedPrintForm>(a =>
@@ -304,6 +307,203 @@ namespace Telbelor.Tests
             decimal D(object x) => decimal.Parse(Convert.ToString(x), System.Globalization.CultureInfo.InvariantCulture);
             var row = kardex.Tables["ProductGroupKardexMainDT"].Rows.Cast<DataRow>().Single();
             Assert.Equal((p.ProductCode, 10m, 4m, 6m), ((string)row["ProductCode"], D(row["VaredehKol"]), D(row["SaderehKol"]), D(row["MandehKol"])));
+        }
+
+        // RFIDKardexList (HomePage's discount card kardex): today's sale on a customer's card is listed and found by
+        // the customer's name (the search keeps the date condition).
+        [Fact]
+        public void DiscountCardKardex()
+        {
+            var (anbar, p) = Product(Unique("چای"));
+            string card = "RF" + Guid.NewGuid().ToString("N").Substring(0, 8), name = Unique("حسن");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Foroosh, IsActive) VALUES (@p0, N'', @p1, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", card, name);
+            db.Scalar("INSERT INTO CustomerRFID (CustomerId, DefineDate, DefineUserId, InActiveReason, IsActive, RFID, TakhfifPersent) VALUES (@p0, @p1, 1, N'', 1, @p2, 5)", customer, DateTime.Today, card);
+            int inv = Invoice('F', anbar, p, 2, 1000, customer);
+            db.Scalar("UPDATE Invoice SET RFID = @p1, TakhfifPersent = 5 WHERE InvoiceId = @p0", inv, card);
+            var list = Open(new RFIDKardexList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Assert.Contains(card, Shown(dv, "RFID"));
+            Header(list, "FullName");
+            Get<TextBox>(list, "textBox_Contain").Text = name;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { inv.ToString() }, Shown(dv, "InvoiceId"));
+            list.Close();
+        }
+
+        // RFIDCardSettingForm (HomePage's card reader setting): the reader ticked as on a port is kept for this computer,
+        // with the port chosen.
+        [Fact]
+        public void CardReaderSetting()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            var da = new MyPcDefaultDA();
+            bool had = da.GetBoolByName(pc, "RFIDCardHasPort");
+            string port = da.GetStringByName(pc, "RFIDCardPortName");
+            try
+            {
+                var f = Open(new RFIDCardSettingForm());
+                Get<CheckBox>(f, "checkBox1").Checked = false;
+                Get<CheckBox>(f, "checkBox1").Checked = true;
+                string chosen = Get<ComboBox>(f, "comboBox_PortName").Text;
+                Click(f, "uiButton1");
+                Assert.True(f.IsDisposed || !f.Visible);
+                Assert.True(da.GetBoolByName(pc, "RFIDCardHasPort"));
+                Assert.Equal(chosen, da.GetStringByName(pc, "RFIDCardPortName"));
+            }
+            finally
+            {
+                da.UpdateBool(pc, "RFIDCardHasPort", had);
+                da.UpdateString(pc, "RFIDCardPortName", port);
+            }
+        }
+
+        // HomePage's list edit of a store's stock (AnbarGardaniForm listing every product of the chosen store) saves the
+        // count of the store's product; AnbarGardaniList finds it by its description, edits the count and deletes it.
+        [Fact]
+        public void StockCountListJobs()
+        {
+            // (a code listed first: the list edit reads every store's products in code order, and stops at a row other
+            // tests left without the columns the program always writes)
+            var (anbar, p) = Product(Unique("برنج"), "000" + DateTime.Now.ToString("HHmmssfff"));
+            db.Scalar("UPDATE Product_Anbar SET Exist = 4 WHERE AnbarId = @p0", anbar);
+            string note = "شمارش " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var f = Open(new AnbarGardaniForm(true));
+            Choose(f, "comboBox_Anbar", anbar);
+            var lines = Get<DataGridView>(f, "dataGridView1");
+            Assert.Equal(new[] { p.ProductCode + " 4/4" }, lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductCode"].Value + " " + Convert.ToDecimal(r.Cells["Exist"].Value).ToString("0") + "/" + Convert.ToDecimal(r.Cells["Shomaresh"].Value).ToString("0")));
+            lines.Rows[0].Cells["Shomaresh"].Value = 6m;
+            Get<TextBox>(f, "textBox_Description").Text = note;
+            Click(f, "uiButton1");
+            int id = f.AnbarGardani_Data.AnbarGardaniId;
+            Assert.Equal(6m, new AnbarGardaniDA().GetById(id).TheAnbarGardaniItem.Single().Shomaresh);
+
+            var list = Open(new AnbarGardaniList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Header(list, "Description");
+            Get<TextBox>(list, "textBox_Contain").Text = note;
+            Click(list, "button_Biyab");
+            Assert.Equal(new[] { id.ToString() }, Shown(dv, "AnbarGardaniId"));
+            Answer<AnbarGardaniForm>(e =>
+            {
+                Get<DataGridView>(e, "dataGridView1").Rows[0].Cells["Shomaresh"].Value = 5m;
+                Click(e, "uiButton1");
+            });
+            Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Equal(5m, new AnbarGardaniDA().GetById(id).TheAnbarGardaniItem.Single().Shomaresh);
+            AnswerMessage(DialogResult.OK);
+            Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+            Assert.Empty(Shown(dv, "AnbarGardaniId"));
+            Assert.Null(new AnbarGardaniDA().GetById(id));
+            list.Close();
+        }
+
+        // ProductListiEditForm (HomePage's list edit of products): a sub group's product listed, its sale price changed
+        // in the grid and the edits confirmed is saved with the new price.
+        [Fact]
+        public void ProductPricesEditedInList()
+        {
+            var (anbar, p) = Product(Unique("انجیر"));
+            // (coded as the group forms code them)
+            int main = (int)db.Scalar("INSERT INTO ProductMainGroup (ProductMainGroupCode, ProductMainGroupName) VALUES (@p0, @p1) SELECT CAST(SCOPE_IDENTITY() AS int)", new ProductMainGroupDA().RetMaxProductMainGroupCode(), Unique("خشکبار"));
+            int sub = (int)db.Scalar("INSERT INTO ProductSubGroup (ProductMainGroupId, ProductSubGroupCode, ProductSubGroupName) VALUES (@p0, @p1, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", main, new ProductSubGroupDA().RetMaxProductSubGroupCode(), Unique("انجیر"));
+            db.Scalar("UPDATE Product SET ProductSubGroupId = @p1 WHERE ProductId = @p0", p.ProductId, sub);
+            var f = Open(new ProductListiEditForm());
+            Get<CheckBox>(f, "checkBox_OneMainGroup").Checked = true;
+            Choose(f, "comboBox_MainGroup", main);
+            Get<CheckBox>(f, "checkBox_OneSubGroup").Checked = true;
+            Choose(f, "comboBox_SubGroup", sub);
+            Click(f, "button_RefreshGrid");
+            var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+            Assert.Equal(1, grid.RowCount);
+            grid.Row = 0;
+            Assert.Equal(p.ProductCode, Convert.ToString(grid.GetValue("ProductCode")));
+            grid.SetValue("SalePrice", 2750m);
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "uiButton1");
+            f.Close();
+            Assert.Equal(2750m, new ProductDA().GetById(p.ProductId).SalePrice);
+        }
+
+        // ProductDiscountCartDesignForm (HomePage's discount card design, on its sample product): the layout saved under a
+        // new name is kept and gets its tab; the same name again is refused; the layout's title deleted is gone.
+        [Fact]
+        public void DiscountCardDesignSavedAndDeleted()
+        {
+            var sample = new Product_AnbarDATA();
+            sample.TheProduct.ProductCode = "123456";
+            sample.TheProduct.ProductName = "کالای نمونه";
+            sample.TheProduct.SalePrice = 50000;
+            sample.TheProduct.PercentDiscount = 20;
+            sample.Exist = 1;
+            string name = Unique("طرح");
+            var f = Open(new ProductDiscountCartDesignForm(sample));
+            var da = new ProductDiscountCartDesignDA();
+            void SaveAs()
+            {
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = name; a.DialogResult = DialogResult.OK; });
+                Click(f, "button_SaveAs");
+            }
+            SaveAs();
+            Assert.Contains(name, da.GetListOfReportName());
+            var tabs = Get<TabControl>(f, "tabControl1");
+            Assert.Contains(name, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            SaveAs();
+            Assert.Contains("نام انتخابی ، تکراری می باشد . لطفا از نام دیگری استفاده نمایید", Messages);
+            Assert.Single(tabs.TabPages.Cast<TabPage>().Where(t => t.Text == name));
+
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == name);
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "button_DeleteTitle");
+            Assert.DoesNotContain(name, da.GetListOfReportName());
+            Assert.DoesNotContain(name, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+            f.Close();
+        }
+
+        // HavalehAnbarMarkazHazinehList (HomePage's transfers to expense centers): a transfer whose line goes to an
+        // expense center is listed, a transfer between stores is not.
+        [Fact]
+        public void ExpenseCenterTransfersListed()
+        {
+            var (anbar, p) = Product(Unique("کاغذ"));
+            int toCenter = Invoice('H', anbar, p, 2, 100), toStore = Invoice('H', anbar, p, 3, 100);
+            db.Scalar("UPDATE InvoiceItem SET ExpenseCenterId = 1 WHERE InvoiceId = @p0", toCenter);
+            var list = Open(new HavalehAnbarMarkazHazinehList());
+            var ids = Shown(Get<DataGridView>(list, "dataGridView1"), "InvoiceId");
+            list.Close();
+            Assert.Contains(toCenter.ToString(), ids);
+            Assert.DoesNotContain(toStore.ToString(), ids);
+        }
+
+        // ImportProductFromExcelForm (HomePage's products from Excel): of the sheet's rows (given to its grid as the read
+        // gives them: Mono has no Jet/ACE OleDb provider to read the file), none chosen is refused; the chosen row is
+        // defined as a product of the chosen store with its code, name and sale price, the other row is not.
+        [Fact]
+        public void ProductsImportedFromExcel()
+        {
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار اکسل"), AnbarAddress = "", Description = "" });
+            string code = "6" + DateTime.Now.ToString("HHmmssfff"), name = Unique("عدس اکسل");
+            var sheet = new DataTable();
+            foreach (var c in new[] { "کد", "نام", "قیمت" }) sheet.Columns.Add(c);
+            sheet.Rows.Add(code, name, "4500");
+            sheet.Rows.Add(code + "1", "رد شده " + code, "10");
+            var f = Open(new ImportProductFromExcelForm(false));
+            var grid = Get<DataGridView>(f, "dataGridView1");
+            grid.DataSource = sheet;
+            grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Selected", HeaderText = "انتخاب" });
+            Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_ProductCodeColIndex").Value = 0;
+            Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_ProductNameColIndex").Value = 1;
+            Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_SalePriceColIndex").Value = 2;
+            Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "uiButton1");
+            Assert.Contains(Messages, m => m.Contains("هیچ سطری انتخاب نشده است"));
+            grid.Rows[0].Cells["Selected"].Value = true;
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "uiButton1");
+            f.Close();
+            var p = new ProductDA().GetByCode(code);
+            Assert.Equal((name, 4500m, anbar), (p.ProductName, p.SalePrice, p.AnbarId));
+            Assert.Null(new ProductDA().GetByCode(code + "1"));
         }
     }
 }
