@@ -1857,7 +1857,7 @@ GO
 
 CREATE TABLE [dbo].[LotteryNumbers] (
   [IsActive] bit DEFAULT 0,
-  [LotteryId] int,
+  [LotteryId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [myTimeStamp] timestamp,
   [SpeedInvoiceId] int,
   [StartDate] datetime,

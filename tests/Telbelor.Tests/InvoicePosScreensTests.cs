@@ -20,15 +20,19 @@ namespace Telbelor.Tests
         static void Show(Form screen, Action body)
         {
             Exception failed = null;
+            // An exception the screen's own events throw (e.g. while painting) fails the test instead of Mono's dialog.
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
+            Application.ThreadException += thrown;
             screen.Shown += delegate
             {
                 screen.BeginInvoke(new Action(() =>
                 {
-                    try { body(); } catch (Exception e) { failed = e; }
+                    try { body(); } catch (Exception e) { failed = failed ?? e; }
                     screen.Close();
                 }));
             };
-            screen.ShowDialog();
+            try { screen.ShowDialog(); }
+            finally { Application.ThreadException -= thrown; }
             screen.Dispose();
             if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
@@ -244,6 +248,82 @@ namespace Telbelor.Tests
                 Assert.Null(Row(dv, "RemoteOrderId", order));
             });
             Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM RemoteOrderItem WHERE RemoteOrderId = @p0", order));
+        }
+            // Rest_SettingForm: the restaurant's print split and customer copies are kept for this computer and shown
+        // again on the next open (the split enables the buffet printer's group).
+        [Fact]
+        public void RestaurantPrintSettingsKept()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            var pcs = new MyPcDefaultDA();
+            bool split = pcs.GetBoolByName(pc, "RestFoodTafkik");
+            int copies = pcs.GetIdByName(pc, "FewPrintCustomer");
+            try
+            {
+                var f = new Rest_SettingForm();
+                Show(f, () =>
+                {
+                    Get<CheckBox>(f, "checkBox_Tafkik").Checked = !split;
+                    Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewPrintCustomer").Value = copies == 3 ? 4 : 3;
+                    Click(f, "uiButton1");
+                });
+                using (var again = new Rest_SettingForm())
+                {
+                    Assert.Equal(!split, Get<CheckBox>(again, "checkBox_Tafkik").Checked);
+                    Assert.Equal(!split, Get<Control>(again, "uiGroupBox_Boofeh").Enabled);
+                    Assert.Equal(copies == 3 ? 4 : 3, Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewPrintCustomer").Value);
+                }
+            }
+            finally
+            {
+                pcs.UpdateBool(pc, "RestFoodTafkik", split);
+                pcs.UpdateId(pc, "FewPrintCustomer", copies);
+            }
+        }
+            // A finished quick-sale invoice of today by user 1 (type S, or D for the restaurant's), with one line.
+        int SpeedInvoice(char type, ProductData p, int anbar, decimal few, decimal price)
+        {
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مشتري', N'فوري', N'مشتري فوري', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int speed = (int)db.Scalar("INSERT INTO SpeedInvoice (BankAccountIdForCart, Bon, CustomerId, DeskNumber, Description, Fcart, FewGuest, FNaghd, FNesieh, GerdShodeh, InvoiceType, Personeli, SaveFlag, SharjRFID, ShiftId, StartDate, StartTime, StatusId, SubTotalPrice, SumAvarez, SumMaliat, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId) " +
+                "VALUES (0, 0, @p0, 0, N'', 0, 0, @p1, 0, 0, @p2, 0, 1, 0, 0, @p3, N'10:00:00', 1, @p1, 0, 0, 0, 0, @p1, @p4, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", cust, few * price, type.ToString(), DateTime.Today, few);
+            db.Scalar("INSERT INTO SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, PurchasePrice, AvePurchasePrice) VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, @p5, @p6, @p6, 0, 0, 0, 0, 0, 0)", speed, anbar, p.ProductId, p.ProductCode, few, price, few * price);
+            return speed;
+        }
+
+        // SpeedInvoiceList: a quick-sale invoice found by its number, its line shown, and deleted (kept in the
+        // deleted invoices, its lottery number, shown by LotteryReportList, dropped with it).
+        [Fact]
+        public void QuickSaleFoundAndDeleted()
+        {
+            var (anbar, p) = Product(Unique("نان"), 5000);
+            int speed = SpeedInvoice('S', p, anbar, 2, 5000);
+            int lottery = new LotteryNumbersDA().Insert(new LotteryNumbersDATA { SpeedInvoiceId = speed, StartDate = DateTime.Today, StartTime = "10:00:00" });
+            string[] Lotteries()
+            {
+                var report = new LotteryReportList();
+                string[] r = null;
+                Show(report, () => r = Shown(Get<DataGridView>(report, "dataGridView1"), "LotteryId"));
+                return r;
+            }
+            Assert.Contains(lottery.ToString(), Lotteries());
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<TextBox>(list, "textBox_EqualTo").Text = speed.ToString();
+                Click(list, "button_BiyabEqual");
+                Assert.Equal(new[] { speed.ToString() }, Shown(dv, "SpeedInvoiceId"));
+                Assert.Equal(10000m, Convert.ToDecimal(dv.Rows[0].Cells["TotalPrice"].Value));
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                dv.CurrentCell = dv.Rows[0].Cells["SpeedInvoiceId"];
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(speed.ToString(), Shown(dv, "SpeedInvoiceId"));
+            });
+            Assert.Null(new SpeedInvoiceDA().FindDTO(" WHERE dbo.SpeedInvoice.SpeedInvoiceId = " + speed).FirstOrDefault());
+            Assert.Equal(1, (int)db.Scalar("SELECT COUNT(*) FROM SpeedInvoiceDeleted WHERE SpeedInvoiceId = @p0", speed));
+            Assert.DoesNotContain(lottery.ToString(), Lotteries());
         }
     }
 }
