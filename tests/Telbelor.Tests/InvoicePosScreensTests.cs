@@ -325,5 +325,29 @@ namespace Telbelor.Tests
             Assert.Equal(1, (int)db.Scalar("SELECT COUNT(*) FROM SpeedInvoiceDeleted WHERE SpeedInvoiceId = @p0", speed));
             Assert.DoesNotContain(lottery.ToString(), Lotteries());
         }
+            // OldSpeedInvoiceList: the archived quick sales of a date that hold a product named so, and the found
+        // invoice's line.
+        [Fact]
+        public void ArchivedQuickSaleFoundByDateAndProduct()
+        {
+            var (anbar, p) = Product(Unique("پنير"), 7000);
+            var day = new DateTime(2016, 1, 1).AddDays(new Random().Next(2000));
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مشتري', N'بايگاني', N'مشتري بايگاني', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            foreach (int id in new[] { 41, 42 })
+                db.Scalar("INSERT INTO OldSpeedInvoice (SpeedInvoiceId, CustomerId, DeskNumber, Description, Fcart, FNaghd, FNesieh, InvoiceType, StartDate, StartTime, StatusId, SubTotalPrice, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId, FewGuest) VALUES (@p0, @p1, 0, N'', 0, 14000, 0, N'S', @p2, N'11:00:00', 1, 14000, 0, 0, 14000, 2, 1, 0)", id, cust, day);
+            db.Scalar("INSERT INTO OldSpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, StartDate, StartTime) VALUES (42, @p0, @p1, @p2, 1, 1, 2, 2, 7000, 14000, 14000, 0, 0, 0, 0, @p3, N'11:00:00')", anbar, p.ProductId, p.ProductCode, day);
+            var list = new OldSpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Get<CheckBox>(list, "checkBox_ProductName").Checked = true;
+                Get<TextBox>(list, "textBox_ProductName").Text = p.ProductName;
+                Click(list, "button_Search");
+                Assert.Equal(new[] { "42" }, Shown(dv, "SpeedInvoiceId"));
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+            });
+        }
     }
 }
