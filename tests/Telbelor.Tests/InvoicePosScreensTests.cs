@@ -349,5 +349,73 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
             });
         }
+            // An invoice of a type on a date, with its voucher and one line, as the invoice lists read it.
+        int Invoice(char type, DateTime day, ProductData p, int anbar, out int sanad)
+        {
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'خريدار', N'فهرست', N'خريدار فهرست', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9801', 9801, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
+                "VALUES (@p0, 9801, @p1, 1, @p2, 1, N'10:00:00', @p3, 3, 6000, 0, 0, 6000, 6000, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), day, sanad, cust);
+            db.Scalar("INSERT INTO SanadIndex (InvoiceId, SanadId, CheckId) VALUES (@p0, @p1, 0)", inv, sanad);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value) VALUES (@p0, @p1, @p2, @p3, 1, 1, 3, 3, 2000, 6000, 6000, 0, 0, 0, 0, 0)", inv, anbar, p.ProductId, p.ProductCode);
+            return inv;
+        }
+
+        // InvoiceList: the sale invoices of a date, the chosen one's lines, its deletion refused while it is in a
+        // driver's delivery list, then deleted with its voucher.
+        [Fact]
+        public void SaleInvoiceOfDateShownAndDeleted()
+        {
+            var (anbar, p) = Product(Unique("روغن"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int inv = Invoice('F', day, p, anbar, out int sanad);
+            int driver = (int)db.Scalar("INSERT INTO DriverInvoiceItem (DriverInvoiceId, InvoiceId) VALUES (77, @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", inv);
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Assert.Contains(inv.ToString(), Shown(dv, "InvoiceId"));
+                Select(dv, "InvoiceId", inv);
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, dv.CurrentRow.Index));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                AnswerMessage(DialogResult.OK, DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains("راننده پخش", Messages.Last());
+                Assert.Contains(inv.ToString(), Shown(dv, "InvoiceId"));
+                db.Scalar("DELETE FROM DriverInvoiceItem WHERE DriverInvoiceItemId = @p0", driver);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(inv.ToString(), Shown(dv, "InvoiceId"));
+            });
+            Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", sanad));
+        }
+
+        // RestInvoiceList: the restaurant invoices of a date, the chosen one's lines, and its deletion.
+        [Fact]
+        public void RestaurantInvoiceOfDateShownAndDeleted()
+        {
+            var (anbar, p) = Product(Unique("چلوكباب"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int inv = Invoice('R', day, p, anbar, out _);
+            var list = new RestInvoiceList(true);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Assert.Contains(inv.ToString(), Shown(dv, "InvoiceId"));
+                Select(dv, "InvoiceId", inv);
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, dv.CurrentRow.Index));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(inv.ToString(), Shown(dv, "InvoiceId"));
+            });
+            Assert.Null(new InvoiceDA().GetById(inv));
+        }
     }
 }
