@@ -417,5 +417,36 @@ namespace Telbelor.Tests
             });
             Assert.Null(new InvoiceDA().GetById(inv));
         }
+            // BaskulInvoiceList: the weighbridge invoices of a date, the chosen one's full weight edited, and its deletion
+        // (its New and daily sales are in SalesFormsTests; its weigh note's preview needs the report's objects).
+        [Fact]
+        public void WeighbridgeInvoiceEditedDeleted()
+        {
+            var (anbar, p) = Product(Unique("ماسه"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int inv = Invoice('F', day, p, anbar, out _);
+            int machin = new MachinDA().Insert(MyClientDATests.Row(new MachinDATA { MachinName = "تريلي", MachinPelak = "78د901", MachinDriver = 1, MachinEmptyWeight = 3000 }));
+            db.Scalar("INSERT INTO BaskulInvoice (DriverMobile, DriverName, EmptyWeight, FullWeight, InvoiceId, MachinId) VALUES (N'', N'كريم', 3000, 3003, @p0, @p1)", inv, machin);
+            var list = new BaskulInvoiceList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Select(dv, "InvoiceId", inv);
+                Answer<BaskulInvoiceForm>(f =>
+                {
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_FullWeight").Value = 3010;
+                    Click(f, "uiButton1");
+                });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal(3010m, Convert.ToDecimal(Row(dv, "InvoiceId", inv).Cells["FullWeight"].Value));
+                Select(dv, "InvoiceId", inv);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Null(Row(dv, "InvoiceId", inv));
+            });
+            Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM BaskulInvoice WHERE InvoiceId = @p0", inv));
+        }
     }
 }

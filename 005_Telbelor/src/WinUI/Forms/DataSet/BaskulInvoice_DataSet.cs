@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class BaskulInvoice_DataSet : ReportDataSet
     {
         public BaskulInvoice_DataSet()
-            : base("BaskulInvoiceDT")
+            : base("BaskulInvoiceDT MandehAzGhabl:Decimal MandehFeli:Decimal")
         {
         }
     }
