@@ -448,5 +448,34 @@ namespace Telbelor.Tests
             });
             Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM BaskulInvoice WHERE InvoiceId = @p0", inv));
         }
+            // RadinScaleList's offline setting (RadinScaleOfflineSettingForm): where the receipt's total sits in its end
+        // barcode is kept and shown again.
+        [Fact]
+        public void RadinOfflineBarcodeSettingKept()
+        {
+            var settings = new SoftwareSettingDA();
+            int start = settings.GetIdByName("RADINOfflineTotalPriceNOStartIndex"), length = settings.GetIdByName("RADINOfflineTotalPriceNOLength");
+            try
+            {
+                var list = new RadinScaleList();
+                Show(list, () =>
+                {
+                    Answer<RadinScaleOfflineSettingForm>(f =>
+                    {
+                        Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(f, "maskedEditBox_RADINOfflineTotalPriceNOStartIndex").Text = "12";
+                        Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(f, "maskedEditBox_RADINOfflineTotalPriceNOLength").Text = "9";
+                        Get<Button>(f, "uiButton1").PerformClick();
+                    });
+                    Click(list, "ToolStripMenuItem_Sayer1");
+                });
+                using (var again = new RadinScaleOfflineSettingForm())
+                    Assert.Equal(("12", "9"), (Get<Control>(again, "maskedEditBox_RADINOfflineTotalPriceNOStartIndex").Text, Get<Control>(again, "maskedEditBox_RADINOfflineTotalPriceNOLength").Text));
+            }
+            finally
+            {
+                settings.UpdateId("RADINOfflineTotalPriceNOStartIndex", start);
+                settings.UpdateId("RADINOfflineTotalPriceNOLength", length);
+            }
+        }
     }
 }
