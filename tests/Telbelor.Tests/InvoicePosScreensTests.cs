@@ -280,12 +280,12 @@ namespace Telbelor.Tests
                 pcs.UpdateId(pc, "FewPrintCustomer", copies);
             }
         }
-            // A finished quick-sale invoice of today by user 1 (type S, or D for the restaurant's), with one line.
-        int SpeedInvoice(char type, ProductData p, int anbar, decimal few, decimal price)
+            // A finished quick-sale invoice of today, not yet saved by its seller (type S, or D for the restaurant's), with one line.
+        int SpeedInvoice(char type, ProductData p, int anbar, decimal few, decimal price, int user = 1)
         {
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مشتري', N'فوري', N'مشتري فوري', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
             int speed = (int)db.Scalar("INSERT INTO SpeedInvoice (BankAccountIdForCart, Bon, CustomerId, DeskNumber, Description, Fcart, FewGuest, FNaghd, FNesieh, GerdShodeh, InvoiceType, Personeli, SaveFlag, SharjRFID, ShiftId, StartDate, StartTime, StatusId, SubTotalPrice, SumAvarez, SumMaliat, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId) " +
-                "VALUES (0, 0, @p0, 0, N'', 0, 0, @p1, 0, 0, @p2, 0, 1, 0, 0, @p3, N'10:00:00', 1, @p1, 0, 0, 0, 0, @p1, @p4, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", cust, few * price, type.ToString(), DateTime.Today, few);
+                "VALUES (0, 0, @p0, 0, N'', 0, 0, @p1, 0, 0, @p2, 0, 0, 0, 0, @p3, N'10:00:00', 1, @p1, 0, 0, 0, 0, @p1, @p4, @p5) SELECT CAST(SCOPE_IDENTITY() AS int)", cust, few * price, type.ToString(), DateTime.Today, few, user);
             db.Scalar("INSERT INTO SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, PurchasePrice, AvePurchasePrice) VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, @p5, @p6, @p6, 0, 0, 0, 0, 0, 0)", speed, anbar, p.ProductId, p.ProductCode, few, price, few * price);
             return speed;
         }
@@ -476,6 +476,28 @@ namespace Telbelor.Tests
                 settings.UpdateId("RADINOfflineTotalPriceNOStartIndex", start);
                 settings.UpdateId("RADINOfflineTotalPriceNOLength", length);
             }
+        }
+            // SpeedInvoiceList's "saved by the seller": a cashier's sales of the day, chosen by the cashier's name, are
+        // marked saved for the manager's confirmation (which then turns them into invoices; its given SQL,
+        // SpeedInvoiceDA.FindForooshRoozanehDTO, does not run).
+        [Fact]
+        public void QuickSalesSavedBySeller()
+        {
+            string name = Unique("صندوقدار");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
+            int user = new UserDA().FindDTO("").Single(u => u.UserName == name).UserId;
+            var (anbar, p) = Product(Unique("شير"), 3000);
+            int speed = SpeedInvoice('S', p, anbar, 1, 3000, user);
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                Get<ComboBox>(list, "comboBox_User").SelectedValue = user;
+                Call(list, "comboBox1_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_User"), EventArgs.Empty);
+                Assert.Equal(new[] { speed.ToString() }, Shown(Get<DataGridView>(list, "dataGridView1"), "SpeedInvoiceId"));
+                AnswerMessage(DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                Call(list, "SaveInvoice_Click", null, EventArgs.Empty);
+            });
+            Assert.True((bool)db.Scalar("SELECT SaveFlag FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", speed));
         }
     }
 }
