@@ -394,7 +394,7 @@ namespace Telbelor.Tests
             Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", sanad));
         }
 
-        // RestInvoiceList: the restaurant invoices of a date, the chosen one's lines, and its deletion.
+        // RestInvoiceList: the restaurant invoices of all shifts on a date, the chosen one's lines, and its deletion.
         [Fact]
         public void RestaurantInvoiceOfDateShownAndDeleted()
         {
@@ -405,6 +405,8 @@ namespace Telbelor.Tests
             Show(list, () =>
             {
                 var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<ComboBox>(list, "comboBox_Shift").SelectedValue = -1;
+                Call(list, "comboBox_Shift_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_Shift"), EventArgs.Empty);
                 Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
                 Click(list, "button_Mosavi");
                 Assert.Contains(inv.ToString(), Shown(dv, "InvoiceId"));

@@ -177,7 +177,8 @@ namespace Telbelor.WinUI.Lists
                     {
                         t1.Enabled = false;
                         t1.Checked = true;
-                        m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColInvoiceList" + t1.Name, true);
+                        m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColBaskulInvoiceList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColBaskulInvoiceList" + t1.Name, 100);
                     }
                     if (t1.Name == "FullName" || t1.Name == "InvoiceDate" || t1.Name == "TimeUser" || t1.Name == "TotalPrice"||t1.Name=="MachinName"|| t1.Name == "MachinPelak" || t1.Name == "DriverName" || t1.Name == "DriverMobile" || t1.Name == "EmptyWeight" || t1.Name == "FullWeight" || t1.Name == "TotalProduct" || t1.Name == "UserName" || t1.Name == "Description")
                     {
