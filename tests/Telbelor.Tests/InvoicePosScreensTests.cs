@@ -350,9 +350,9 @@ namespace Telbelor.Tests
             });
         }
             // An invoice of a type on a date, with its voucher and one line, as the invoice lists read it.
-        int Invoice(char type, DateTime day, ProductData p, int anbar, out int sanad)
+        int Invoice(char type, DateTime day, ProductData p, int anbar, out int sanad, string lastName = "فهرست")
         {
-            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'خريدار', N'فهرست', N'خريدار فهرست', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'خريدار', @p0, N'خريدار ' + @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", lastName);
             sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
                 "VALUES (N'9801', 9801, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
             int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
@@ -362,14 +362,15 @@ namespace Telbelor.Tests
             return inv;
         }
 
-        // InvoiceList: the sale invoices of a date, the chosen one's lines, its deletion refused while it is in a
-        // driver's delivery list, then deleted with its voucher.
+        // InvoiceList: the sale invoices of a date, found by the buyer's name, the chosen one's lines, its deletion
+        // refused while it is in a driver's delivery list, then deleted with its voucher.
         [Fact]
         public void SaleInvoiceOfDateShownAndDeleted()
         {
             var (anbar, p) = Product(Unique("روغن"), 2000);
             var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
-            int inv = Invoice('F', day, p, anbar, out int sanad);
+            string buyer = Unique("فروشي");
+            int inv = Invoice('F', day, p, anbar, out int sanad, buyer);
             int driver = (int)db.Scalar("INSERT INTO DriverInvoiceItem (DriverInvoiceId, InvoiceId) VALUES (77, @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", inv);
             var list = new InvoiceList('F');
             Show(list, () =>
@@ -379,6 +380,8 @@ namespace Telbelor.Tests
                 Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
                 Click(list, "button_Mosavi");
                 Assert.Contains(inv.ToString(), Shown(dv, "InvoiceId"));
+                Search(list, "FullName", buyer);
+                Assert.Equal(new[] { inv.ToString() }, Shown(dv, "InvoiceId"));
                 Select(dv, "InvoiceId", inv);
                 Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, dv.CurrentRow.Index));
                 Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
