@@ -325,8 +325,8 @@ namespace Telbelor.Tests
             Assert.Equal(1, (int)db.Scalar("SELECT COUNT(*) FROM SpeedInvoiceDeleted WHERE SpeedInvoiceId = @p0", speed));
             Assert.DoesNotContain(lottery.ToString(), Lotteries());
         }
-            // OldSpeedInvoiceList: the archived quick sales of a date that hold a product named so, and the found
-        // invoice's line.
+            // OldSpeedInvoiceList: the archived quick sales of a date that hold a product named so, the found invoice's
+        // line, and an archived sale found by its receipt's barcode.
         [Fact]
         public void ArchivedQuickSaleFoundByDateAndProduct()
         {
@@ -335,7 +335,9 @@ namespace Telbelor.Tests
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مشتري', N'بايگاني', N'مشتري بايگاني', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
             foreach (int id in new[] { 41, 42 })
                 db.Scalar("INSERT INTO OldSpeedInvoice (SpeedInvoiceId, CustomerId, DeskNumber, Description, Fcart, FNaghd, FNesieh, InvoiceType, StartDate, StartTime, StatusId, SubTotalPrice, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId, FewGuest) VALUES (@p0, @p1, 0, N'', 0, 14000, 0, N'S', @p2, N'11:00:00', 1, 14000, 0, 0, 14000, 2, 1, 0)", id, cust, day);
-            db.Scalar("INSERT INTO OldSpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, StartDate, StartTime) VALUES (42, @p0, @p1, @p2, 1, 1, 2, 2, 7000, 14000, 14000, 0, 0, 0, 0, @p3, N'11:00:00')", anbar, p.ProductId, p.ProductCode, day);
+            var other = Product(Unique("ماست"), 7000);
+            foreach (var (id, a, q) in new[] { (41, other.anbar, other.p), (42, anbar, p) })
+                db.Scalar("INSERT INTO OldSpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, StartDate, StartTime) VALUES (@p0, @p1, @p2, @p3, 1, 1, 2, 2, 7000, 14000, 14000, 0, 0, 0, 0, @p4, N'11:00:00')", id, a, q.ProductId, q.ProductCode, day);
             var list = new OldSpeedInvoiceList('S', false);
             Show(list, () =>
             {
@@ -347,6 +349,11 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { "42" }, Shown(dv, "SpeedInvoiceId"));
                 Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, 0));
                 Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                // The receipt's barcode: its date, time and number.
+                var barcode = Get<TextBox>(list, "textBox_Barcode");
+                barcode.Text = new CommonDA().MiladiToShamsi(day).Replace("/", "") + "110000" + "41";
+                Call(list, "textBox_Barcode_KeyDown", barcode, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(new[] { "41" }, Shown(dv, "SpeedInvoiceId"));
             });
         }
             // An invoice of a type on a date, with its voucher and one line, as the invoice lists read it.
