@@ -20,15 +20,19 @@ namespace Telbelor.Tests
         static void Show(Form screen, Action body)
         {
             Exception failed = null;
+            // An exception the screen's own events throw (e.g. while painting) fails the test instead of Mono's dialog.
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
+            Application.ThreadException += thrown;
             screen.Shown += delegate
             {
                 screen.BeginInvoke(new Action(() =>
                 {
-                    try { body(); } catch (Exception e) { failed = e; }
+                    try { body(); } catch (Exception e) { failed = failed ?? e; }
                     screen.Close();
                 }));
             };
-            screen.ShowDialog();
+            try { screen.ShowDialog(); }
+            finally { Application.ThreadException -= thrown; }
             screen.Dispose();
             if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
@@ -244,6 +248,268 @@ namespace Telbelor.Tests
                 Assert.Null(Row(dv, "RemoteOrderId", order));
             });
             Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM RemoteOrderItem WHERE RemoteOrderId = @p0", order));
+        }
+            // Rest_SettingForm: the restaurant's print split and customer copies are kept for this computer and shown
+        // again on the next open (the split enables the buffet printer's group).
+        [Fact]
+        public void RestaurantPrintSettingsKept()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            var pcs = new MyPcDefaultDA();
+            bool split = pcs.GetBoolByName(pc, "RestFoodTafkik");
+            int copies = pcs.GetIdByName(pc, "FewPrintCustomer");
+            try
+            {
+                var f = new Rest_SettingForm();
+                Show(f, () =>
+                {
+                    Get<CheckBox>(f, "checkBox_Tafkik").Checked = !split;
+                    Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewPrintCustomer").Value = copies == 3 ? 4 : 3;
+                    Click(f, "uiButton1");
+                });
+                using (var again = new Rest_SettingForm())
+                {
+                    Assert.Equal(!split, Get<CheckBox>(again, "checkBox_Tafkik").Checked);
+                    Assert.Equal(!split, Get<Control>(again, "uiGroupBox_Boofeh").Enabled);
+                    Assert.Equal(copies == 3 ? 4 : 3, Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewPrintCustomer").Value);
+                }
+            }
+            finally
+            {
+                pcs.UpdateBool(pc, "RestFoodTafkik", split);
+                pcs.UpdateId(pc, "FewPrintCustomer", copies);
+            }
+        }
+            // A finished quick-sale invoice of today, not yet saved by its seller (type S, or D for the restaurant's), with one line.
+        int SpeedInvoice(char type, ProductData p, int anbar, decimal few, decimal price, int user = 1)
+        {
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مشتري', N'فوري', N'مشتري فوري', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int speed = (int)db.Scalar("INSERT INTO SpeedInvoice (BankAccountIdForCart, Bon, CustomerId, DeskNumber, Description, Fcart, FewGuest, FNaghd, FNesieh, GerdShodeh, InvoiceType, Personeli, SaveFlag, SharjRFID, ShiftId, StartDate, StartTime, StatusId, SubTotalPrice, SumAvarez, SumMaliat, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId) " +
+                "VALUES (0, 0, @p0, 0, N'', 0, 0, @p1, 0, 0, @p2, 0, 0, 0, 0, @p3, N'10:00:00', 1, @p1, 0, 0, 0, 0, @p1, @p4, @p5) SELECT CAST(SCOPE_IDENTITY() AS int)", cust, few * price, type.ToString(), DateTime.Today, few, user);
+            db.Scalar("INSERT INTO SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, PurchasePrice, AvePurchasePrice) VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, @p5, @p6, @p6, 0, 0, 0, 0, 0, 0)", speed, anbar, p.ProductId, p.ProductCode, few, price, few * price);
+            return speed;
+        }
+
+        // SpeedInvoiceList: a quick-sale invoice found by its number, its line shown, and deleted (kept in the
+        // deleted invoices, its lottery number, shown by LotteryReportList, dropped with it).
+        [Fact]
+        public void QuickSaleFoundAndDeleted()
+        {
+            var (anbar, p) = Product(Unique("نان"), 5000);
+            int speed = SpeedInvoice('S', p, anbar, 2, 5000);
+            int lottery = new LotteryNumbersDA().Insert(new LotteryNumbersDATA { SpeedInvoiceId = speed, StartDate = DateTime.Today, StartTime = "10:00:00" });
+            string[] Lotteries()
+            {
+                var report = new LotteryReportList();
+                string[] r = null;
+                Show(report, () => r = Shown(Get<DataGridView>(report, "dataGridView1"), "LotteryId"));
+                return r;
+            }
+            Assert.Contains(lottery.ToString(), Lotteries());
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<TextBox>(list, "textBox_EqualTo").Text = speed.ToString();
+                Click(list, "button_BiyabEqual");
+                Assert.Equal(new[] { speed.ToString() }, Shown(dv, "SpeedInvoiceId"));
+                Assert.Equal(10000m, Convert.ToDecimal(dv.Rows[0].Cells["TotalPrice"].Value));
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                dv.CurrentCell = dv.Rows[0].Cells["SpeedInvoiceId"];
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(speed.ToString(), Shown(dv, "SpeedInvoiceId"));
+            });
+            Assert.Null(new SpeedInvoiceDA().FindDTO(" WHERE dbo.SpeedInvoice.SpeedInvoiceId = " + speed).FirstOrDefault());
+            Assert.Equal(1, (int)db.Scalar("SELECT COUNT(*) FROM SpeedInvoiceDeleted WHERE SpeedInvoiceId = @p0", speed));
+            Assert.DoesNotContain(lottery.ToString(), Lotteries());
+        }
+            // OldSpeedInvoiceList: the archived quick sales of a date that hold a product named so, the found invoice's
+        // line, and an archived sale found by its receipt's barcode.
+        [Fact]
+        public void ArchivedQuickSaleFoundByDateAndProduct()
+        {
+            var (anbar, p) = Product(Unique("پنير"), 7000);
+            var day = new DateTime(2016, 1, 1).AddDays(new Random().Next(2000));
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مشتري', N'بايگاني', N'مشتري بايگاني', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            foreach (int id in new[] { 41, 42 })
+                db.Scalar("INSERT INTO OldSpeedInvoice (SpeedInvoiceId, CustomerId, DeskNumber, Description, Fcart, FNaghd, FNesieh, InvoiceType, StartDate, StartTime, StatusId, SubTotalPrice, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId, FewGuest) VALUES (@p0, @p1, 0, N'', 0, 14000, 0, N'S', @p2, N'11:00:00', 1, 14000, 0, 0, 14000, 2, 1, 0)", id, cust, day);
+            var other = Product(Unique("ماست"), 7000);
+            foreach (var (id, a, q) in new[] { (41, other.anbar, other.p), (42, anbar, p) })
+                db.Scalar("INSERT INTO OldSpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, StartDate, StartTime) VALUES (@p0, @p1, @p2, @p3, 1, 1, 2, 2, 7000, 14000, 14000, 0, 0, 0, 0, @p4, N'11:00:00')", id, a, q.ProductId, q.ProductCode, day);
+            var list = new OldSpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Get<CheckBox>(list, "checkBox_ProductName").Checked = true;
+                Get<TextBox>(list, "textBox_ProductName").Text = p.ProductName;
+                Click(list, "button_Search");
+                Assert.Equal(new[] { "42" }, Shown(dv, "SpeedInvoiceId"));
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                // The receipt's barcode: its date, time and number.
+                var barcode = Get<TextBox>(list, "textBox_Barcode");
+                barcode.Text = new CommonDA().MiladiToShamsi(day).Replace("/", "") + "110000" + "41";
+                Call(list, "textBox_Barcode_KeyDown", barcode, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(new[] { "41" }, Shown(dv, "SpeedInvoiceId"));
+            });
+        }
+            // An invoice of a type on a date, with its voucher and one line, as the invoice lists read it.
+        int Invoice(char type, DateTime day, ProductData p, int anbar, out int sanad, string lastName = "فهرست")
+        {
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'خريدار', @p0, N'خريدار ' + @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", lastName);
+            sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9801', 9801, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
+                "VALUES (@p0, 9801, @p1, 1, @p2, 1, N'10:00:00', @p3, 3, 6000, 0, 0, 6000, 6000, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), day, sanad, cust);
+            db.Scalar("INSERT INTO SanadIndex (InvoiceId, SanadId, CheckId) VALUES (@p0, @p1, 0)", inv, sanad);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value) VALUES (@p0, @p1, @p2, @p3, 1, 1, 3, 3, 2000, 6000, 6000, 0, 0, 0, 0, 0)", inv, anbar, p.ProductId, p.ProductCode);
+            return inv;
+        }
+
+        // InvoiceList: the sale invoices of a date, found by the buyer's name, the chosen one's lines, its deletion
+        // refused while it is in a driver's delivery list, then deleted with its voucher.
+        [Fact]
+        public void SaleInvoiceOfDateShownAndDeleted()
+        {
+            var (anbar, p) = Product(Unique("روغن"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            string buyer = Unique("فروشي");
+            int inv = Invoice('F', day, p, anbar, out int sanad, buyer);
+            int driver = (int)db.Scalar("INSERT INTO DriverInvoiceItem (DriverInvoiceId, InvoiceId) VALUES (77, @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", inv);
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Assert.Contains(inv.ToString(), Shown(dv, "InvoiceId"));
+                Search(list, "FullName", buyer);
+                Assert.Equal(new[] { inv.ToString() }, Shown(dv, "InvoiceId"));
+                Select(dv, "InvoiceId", inv);
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, dv.CurrentRow.Index));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                AnswerMessage(DialogResult.OK, DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Contains("راننده پخش", Messages.Last());
+                Assert.Contains(inv.ToString(), Shown(dv, "InvoiceId"));
+                db.Scalar("DELETE FROM DriverInvoiceItem WHERE DriverInvoiceItemId = @p0", driver);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(inv.ToString(), Shown(dv, "InvoiceId"));
+            });
+            Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", sanad));
+        }
+
+        // RestInvoiceList: the restaurant invoices of all shifts on a date, the chosen one's lines, and its deletion.
+        [Fact]
+        public void RestaurantInvoiceOfDateShownAndDeleted()
+        {
+            var (anbar, p) = Product(Unique("چلوكباب"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int inv = Invoice('R', day, p, anbar, out _);
+            var list = new RestInvoiceList(true);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<ComboBox>(list, "comboBox_Shift").SelectedValue = -1;
+                Call(list, "comboBox_Shift_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_Shift"), EventArgs.Empty);
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Assert.Contains(inv.ToString(), Shown(dv, "InvoiceId"));
+                Select(dv, "InvoiceId", inv);
+                Call(list, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, dv.CurrentRow.Index));
+                Assert.Equal(new[] { p.ProductName }, Shown(Get<DataGridView>(list, "dataGridView2"), "ProductName"));
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(inv.ToString(), Shown(dv, "InvoiceId"));
+            });
+            Assert.Null(new InvoiceDA().GetById(inv));
+        }
+            // BaskulInvoiceList: the weighbridge invoices of a date, the chosen one's full weight edited, and its deletion
+        // (its New and daily sales are in SalesFormsTests; its weigh note's preview needs the report's objects).
+        [Fact]
+        public void WeighbridgeInvoiceEditedDeleted()
+        {
+            var (anbar, p) = Product(Unique("ماسه"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int inv = Invoice('F', day, p, anbar, out _);
+            int machin = new MachinDA().Insert(MyClientDATests.Row(new MachinDATA { MachinName = "تريلي", MachinPelak = "78د901", MachinDriver = 1, MachinEmptyWeight = 3000 }));
+            db.Scalar("INSERT INTO BaskulInvoice (DriverMobile, DriverName, EmptyWeight, FullWeight, InvoiceId, MachinId) VALUES (N'', N'كريم', 3000, 3003, @p0, @p1)", inv, machin);
+            var list = new BaskulInvoiceList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Select(dv, "InvoiceId", inv);
+                Answer<BaskulInvoiceForm>(f =>
+                {
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_FullWeight").Value = 3010;
+                    Click(f, "uiButton1");
+                });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal(3010m, Convert.ToDecimal(Row(dv, "InvoiceId", inv).Cells["FullWeight"].Value));
+                Select(dv, "InvoiceId", inv);
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Null(Row(dv, "InvoiceId", inv));
+            });
+            Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM BaskulInvoice WHERE InvoiceId = @p0", inv));
+        }
+            // RadinScaleList's offline setting (RadinScaleOfflineSettingForm): where the receipt's total sits in its end
+        // barcode is kept and shown again.
+        [Fact]
+        public void RadinOfflineBarcodeSettingKept()
+        {
+            var settings = new SoftwareSettingDA();
+            int start = settings.GetIdByName("RADINOfflineTotalPriceNOStartIndex"), length = settings.GetIdByName("RADINOfflineTotalPriceNOLength");
+            try
+            {
+                var list = new RadinScaleList();
+                Show(list, () =>
+                {
+                    Answer<RadinScaleOfflineSettingForm>(f =>
+                    {
+                        Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(f, "maskedEditBox_RADINOfflineTotalPriceNOStartIndex").Text = "12";
+                        Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(f, "maskedEditBox_RADINOfflineTotalPriceNOLength").Text = "9";
+                        Get<Button>(f, "uiButton1").PerformClick();
+                    });
+                    Click(list, "ToolStripMenuItem_Sayer1");
+                });
+                using (var again = new RadinScaleOfflineSettingForm())
+                    Assert.Equal(("12", "9"), (Get<Control>(again, "maskedEditBox_RADINOfflineTotalPriceNOStartIndex").Text, Get<Control>(again, "maskedEditBox_RADINOfflineTotalPriceNOLength").Text));
+            }
+            finally
+            {
+                settings.UpdateId("RADINOfflineTotalPriceNOStartIndex", start);
+                settings.UpdateId("RADINOfflineTotalPriceNOLength", length);
+            }
+        }
+            // SpeedInvoiceList's "saved by the seller": a cashier's sales of the day, chosen by the cashier's name, are
+        // marked saved for the manager's confirmation (which then turns them into invoices; its given SQL,
+        // SpeedInvoiceDA.FindForooshRoozanehDTO, does not run).
+        [Fact]
+        public void QuickSalesSavedBySeller()
+        {
+            string name = Unique("صندوقدار");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
+            int user = new UserDA().FindDTO("").Single(u => u.UserName == name).UserId;
+            var (anbar, p) = Product(Unique("شير"), 3000);
+            int speed = SpeedInvoice('S', p, anbar, 1, 3000, user);
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                Get<ComboBox>(list, "comboBox_User").SelectedValue = user;
+                Call(list, "comboBox1_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_User"), EventArgs.Empty);
+                Assert.Equal(new[] { speed.ToString() }, Shown(Get<DataGridView>(list, "dataGridView1"), "SpeedInvoiceId"));
+                AnswerMessage(DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                Call(list, "SaveInvoice_Click", null, EventArgs.Empty);
+            });
+            Assert.True((bool)db.Scalar("SELECT SaveFlag FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", speed));
         }
     }
 }
