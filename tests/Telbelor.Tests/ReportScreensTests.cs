@@ -100,16 +100,27 @@ namespace Telbelor.Tests
         }
 
         // The sales and returns summary with its detail: the chosen user's sales, returns and net, of the invoices
-        // themselves, in the layout-and-preview form.
+        // themselves, in the layout-and-preview form; a customer put on its list is left out.
         [Fact]
         public void SalesAndReturnsSummaryOfUser()
         {
             int user = User();
             Invoice('F', user, DateTime.Today, 2, 30000);
             Invoice('Y', user, DateTime.Today, 1, 5000);
+            int left = Customer("مشتري");
+            Invoice('F', user, DateTime.Today, 1, 7000, left);
+            // The customer list's first opening only fills the customers' full names and closes.
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             System.Data.DataSet shown = null;
             using (var f = new KholaseForoshVaBarghastForm())
             {
+                Answer<Telbelor.WinUI.Lists.CustomersList>(l =>
+                {
+                    var grid = Get<DataGridView>(l, "dataGridView1");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == left).Cells["FullName"];
+                    Get<Button>(l, "uiButton1").PerformClick();
+                });
+                Click(f, "button_AddToList");
                 Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
                 Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
                 Get<RadioButton>(f, "radioButton_Invoice").Checked = true;
