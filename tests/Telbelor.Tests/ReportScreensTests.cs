@@ -99,8 +99,9 @@ namespace Telbelor.Tests
             }
         }
 
-        // The sales and returns summary with its detail: the chosen user's sales, returns and net, of the invoices
-        // themselves, in the layout-and-preview form; a customer put on its list is left out.
+        // The sales and returns summary of the chosen user (a customer put on its list left out): its sales and returns
+        // in the summary's preview, and with its detail the sales, returns and net of the invoices themselves in the
+        // layout-and-preview form.
         [Fact]
         public void SalesAndReturnsSummaryOfUser()
         {
@@ -112,6 +113,7 @@ namespace Telbelor.Tests
             // The customer list's first opening only fills the customers' full names and closes.
             new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             System.Data.DataSet shown = null;
+            object[] sums = null;
             using (var f = new KholaseForoshVaBarghastForm())
             {
                 Answer<Telbelor.WinUI.Lists.CustomersList>(l =>
@@ -122,6 +124,19 @@ namespace Telbelor.Tests
                 });
                 Click(f, "button_AddToList");
                 Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+                new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+                try
+                {
+                    Answer<Telbelor.WinUI.Forms.CrystalForm.KholaseFY_PreviewForm>(p =>
+                    {
+                        var r = Get<CrystalDecisions.CrystalReports.Engine.ReportDocument>(p, "rpt");
+                        sums = new[] { "Foroosh", "Bargashti" }.Select(n => ((CrystalDecisions.Shared.ParameterDiscreteValue)r.DataDefinition.ParameterFields[n].CurrentValues[0]).Value).ToArray();
+                    });
+                    Click(f, "uiButton1");
+                }
+                finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+                Assert.Equal(new object[] { 60000m, 5000m }, sums);
                 Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
                 Get<RadioButton>(f, "radioButton_Invoice").Checked = true;
                 // The rows its preview binds (the preview itself needs the typed report's sections).
