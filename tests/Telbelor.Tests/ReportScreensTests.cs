@@ -35,7 +35,7 @@ namespace Telbelor.Tests
         // InvoiceDATests saves one (a credit sale to a new customer).
         int Invoice(char type, int user, DateTime date, decimal few, decimal price, int customer = 0, int vaseteh = 0)
         {
-            string code = "8" + DateTime.Now.ToString("HHmmssfff");
+            string code = "8" + Code();
             int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "", Description = "" });
             var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("كالا"), SalePrice = price, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
             new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = date });
@@ -55,10 +55,14 @@ namespace Telbelor.Tests
         // A new active customer (a visitor if `vaseteh`), its debtor account 103/0001 with a detail account of its own.
         int Customer(string name, bool vaseteh = false)
         {
-            string code = "7" + DateTime.Now.ToString("HHmmssfff");
+            string code = "7" + Code();
             return (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Vaseteh) " +
                 "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique(name), vaseteh);
         }
+
+        // A code of digits no other of this run shares.
+        static int codes;
+        static string Code() => DateTime.Now.ToString("HHmmss") + (++codes).ToString("000");
 
         static string Today => new CommonDA().MiladiToShamsi(DateTime.Now);
         static string Shamsi(DateTime d) => new CommonDA().MiladiToShamsi(d);
