@@ -4,8 +4,8 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class ProductKardex_DataSet : ReportDataSet
     {
         public ProductKardex_DataSet()
-            : base("ProductKardexDT Mandeh PhiMandeh PhiKolMandeh",
-                   "ProductGroupKardexDT")
+            : base("ProductKardexDT AnbarId:Int32 ProductId:Int32 Mandeh PhiMandeh PhiKolMandeh",
+                   "ProductGroupKardexDT Mandeh PhiMandeh PhiKolMandeh GroupFlag:Int32 SarGrooh:Int32")
         {
         }
     }

@@ -4,9 +4,9 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class UserForoshGroupedByProductSubGroupId_DataSet : ReportDataSet
     {
         public UserForoshGroupedByProductSubGroupId_DataSet()
-            : base("UserForoshGroupedByProductSubGroupIdDT",
-                   "UserForoshGroupedByProductMainGroupDT",
-                   "UserForoshGroupedByProductMainGroupAndSubGroupIdDT",
+            : base("UserForoshGroupedByProductSubGroupIdDT OldExist:Decimal NewExist:Decimal",
+                   "UserForoshGroupedByProductMainGroupDT OldExist:Decimal NewExist:Decimal",
+                   "UserForoshGroupedByProductMainGroupAndSubGroupIdDT OldExist:Decimal NewExist:Decimal",
                    "ProductMainGroup ProductMainGroupName ProductMainGroupId")
         {
         }
