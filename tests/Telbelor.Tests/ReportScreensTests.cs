@@ -159,7 +159,7 @@ namespace Telbelor.Tests
             int user = User();
             Invoice('F', user, DateTime.Today, 2, 30000);
             List<DataTable> shown = null;
-            using (var f = new ForooshPreReportForm(false, 'F'))
+            using (var f = new ForooshPreReportForm(false, ' '))
             {
                 Get<CheckBox>(f, "checkBox_User").Checked = true;
                 Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
