@@ -170,7 +170,7 @@ namespace Telbelor.Tests
                 });
                 Click(f, "uiButton1");
             }
-            Assert.Equal(new[] { "2 60000" }, shown.Single(t => t.TableName == "UsersForoshDT").Rows.Cast<DataRow>().Select(r => r["SumFew"] + " " + r["SumPrice"]));
+            Assert.Equal(new[] { "2 60000" }, shown.Single(t => t.TableName == "UsersForoshDT").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumPrice"]).ToString("0")));
         }
 
         // The visitor's debtors: the customers of the visitor's invoices whose balance is over the amount given.
