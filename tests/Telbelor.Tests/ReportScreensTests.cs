@@ -372,24 +372,32 @@ namespace Telbelor.Tests
             }
         }
 
-        // The statistics' months of a year: each month's sales, returns and net sales, and the best month named.
+        // The statistics' months of a year: each month's sales, returns and net sales, and the best month named. The
+        // invoices (of a year no other test uses) are deleted afterwards: a back-dated voucher takes the number of the
+        // voucher before it, which the voucher tests read.
         [Fact]
         public void MonthlySalesOfYear()
         {
             DateTime day = new CommonDA().ShamsiToMiladi("1393/03/10");
-            Invoice('F', 1, day, 2, 30000);
-            Invoice('Y', 1, day, 1, 5000);
-            using (var f = new AmariReportForm())
+            int[] invoices = { Invoice('F', 1, day, 2, 30000), Invoice('Y', 1, day, 1, 5000) };
+            try
             {
-                f.Show();
-                var tabs = Get<TabControl>(f, "tabControl1");
-                tabs.SelectedTab = Get<TabPage>(f, "tabPage_Ayyam");
-                Call(f, "tabControl1_Selected", tabs, new TabControlEventArgs(tabs.SelectedTab, tabs.SelectedIndex, TabControlAction.Selected));
-                Get<IntegerUpDown>(f, "integerUpDown_YearAmar").Value = 1393;
-                var months = Get<DataGridView>(f, "dataGridView_Ayyam").Rows.Cast<DataGridViewRow>()
-                    .Select(r => string.Join(" ", new[] { "SubForosh", "BargashtazForosh", "ForoshKhales" }.Select(c => Convert.ToDecimal(r.Cells[c].Value).ToString("0")))).ToArray();
-                Assert.Equal(Enumerable.Repeat("0 0 0", 2).Concat(new[] { "60000 5000 55000" }).Concat(Enumerable.Repeat("0 0 0", 9)), months);
-                Assert.Equal("خرداد", Get<Label>(f, "label_PorForoshtarinMah").Text);
+                using (var f = new AmariReportForm())
+                {
+                    f.Show();
+                    var tabs = Get<TabControl>(f, "tabControl1");
+                    tabs.SelectedTab = Get<TabPage>(f, "tabPage_Ayyam");
+                    Call(f, "tabControl1_Selected", tabs, new TabControlEventArgs(tabs.SelectedTab, tabs.SelectedIndex, TabControlAction.Selected));
+                    Get<IntegerUpDown>(f, "integerUpDown_YearAmar").Value = 1393;
+                    var months = Get<DataGridView>(f, "dataGridView_Ayyam").Rows.Cast<DataGridViewRow>()
+                        .Select(r => string.Join(" ", new[] { "SubForosh", "BargashtazForosh", "ForoshKhales" }.Select(c => Convert.ToDecimal(r.Cells[c].Value).ToString("0")))).ToArray();
+                    Assert.Equal(Enumerable.Repeat("0 0 0", 2).Concat(new[] { "60000 5000 55000" }).Concat(Enumerable.Repeat("0 0 0", 9)), months);
+                    Assert.Equal("خرداد", Get<Label>(f, "label_PorForoshtarinMah").Text);
+                }
+            }
+            finally
+            {
+                foreach (int id in invoices) new InvoiceDA().Delete(id, false);
             }
         }
     }
