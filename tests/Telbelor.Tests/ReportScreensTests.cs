@@ -290,18 +290,20 @@ namespace Telbelor.Tests
             }
         }
 
-        // The end-of-support notice asks for the activation code: confirming with none is refused and the notice
-        // stays; the code typed is handed back with OK.
+        // The end-of-support notice previews its consent letter and asks for the activation code: confirming with none
+        // is refused and the notice stays; the code typed is handed back with OK.
         [Fact]
         public void EndOfSupportActivationCode()
         {
-            bool refusedOpen = false;
+            bool refusedOpen = false, letter = false;
             using (var f = new EndTamdidForm(40))
             {
                 f.Shown += delegate
                 {
                     f.BeginInvoke(new Action(() =>
                     {
+                        Answer<Telbelor.WinUI.Forms.CrystalForm.EndTamdidPreviewForm>(p => letter = true);
+                        Click(f, "button_Preview");
                         Get<Button>(f, "uiButton1").PerformClick();
                         refusedOpen = f.Visible && Messages.Contains("لطفا کد فعال سازی را وارد نمایید");
                         Get<TextBox>(f, "textBox1").Text = " 12345 ";
@@ -309,6 +311,7 @@ namespace Telbelor.Tests
                     }));
                 };
                 Assert.Equal(DialogResult.OK, f.ShowDialog());
+                Assert.True(letter);
                 Assert.True(refusedOpen);
                 Assert.Equal("12345", f._FaalsaziCode);
             }
