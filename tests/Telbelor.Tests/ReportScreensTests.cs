@@ -357,11 +357,16 @@ namespace Telbelor.Tests
             try
             {
                 var dialog = Get<OpenFileDialog>(home, "openFileDialog1");
-                Answer<Form>(d =>
+                // The file dialog's own form, once shown: the file name typed and Open clicked.
+                var t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += delegate
                 {
+                    if (!Get<Form>(dialog, "form").Visible) return;
+                    t.Dispose();
                     Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
                     typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                });
+                };
+                t.Start();
                 Call(home, "انتخابعکسToolStripMenuItem_Click", null, EventArgs.Empty);
                 string pc = System.Net.Dns.GetHostName().Trim().ToLower();
                 Assert.Equal(file, new MyPcDefaultDA().GetStringByName(pc, "BackGroundFile"));
