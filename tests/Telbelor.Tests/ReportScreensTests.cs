@@ -35,7 +35,7 @@ namespace Telbelor.Tests
         // InvoiceDATests saves one (a credit sale to a new customer).
         int Invoice(char type, int user, DateTime date, decimal few, decimal price, int customer = 0, int vaseteh = 0)
         {
-            string code = "8" + DateTime.Now.ToString("HHmmssfff");
+            string code = "8" + Code();
             int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "", Description = "" });
             var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("كالا"), SalePrice = price, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
             new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = date });
@@ -55,10 +55,14 @@ namespace Telbelor.Tests
         // A new active customer (a visitor if `vaseteh`), its debtor account 103/0001 with a detail account of its own.
         int Customer(string name, bool vaseteh = false)
         {
-            string code = "7" + DateTime.Now.ToString("HHmmssfff");
+            string code = "7" + Code();
             return (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Vaseteh) " +
                 "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique(name), vaseteh);
         }
+
+        // A code of digits no other of this run shares.
+        static int codes;
+        static string Code() => DateTime.Now.ToString("HHmmss") + (++codes).ToString("000");
 
         static string Today => new CommonDA().MiladiToShamsi(DateTime.Now);
         static string Shamsi(DateTime d) => new CommonDA().MiladiToShamsi(d);
@@ -99,18 +103,44 @@ namespace Telbelor.Tests
             }
         }
 
-        // The sales and returns summary with its detail: the chosen user's sales, returns and net, of the invoices
-        // themselves, in the layout-and-preview form.
+        // The sales and returns summary of the chosen user (a customer put on its list left out): its sales and returns
+        // in the summary's preview, and with its detail the sales, returns and net of the invoices themselves in the
+        // layout-and-preview form.
         [Fact]
         public void SalesAndReturnsSummaryOfUser()
         {
             int user = User();
             Invoice('F', user, DateTime.Today, 2, 30000);
             Invoice('Y', user, DateTime.Today, 1, 5000);
+            int left = Customer("مشتري");
+            Invoice('F', user, DateTime.Today, 1, 7000, left);
+            // The customer list's first opening only fills the customers' full names and closes.
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             System.Data.DataSet shown = null;
+            object[] sums = null;
             using (var f = new KholaseForoshVaBarghastForm())
             {
+                Answer<Telbelor.WinUI.Lists.CustomersList>(l =>
+                {
+                    var grid = Get<DataGridView>(l, "dataGridView1");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == left).Cells["FullName"];
+                    Get<Button>(l, "uiButton1").PerformClick();
+                });
+                Click(f, "button_AddToList");
                 Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+                new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+                try
+                {
+                    Answer<Telbelor.WinUI.Forms.CrystalForm.KholaseFY_PreviewForm>(p =>
+                    {
+                        var r = Get<CrystalDecisions.CrystalReports.Engine.ReportDocument>(p, "rpt");
+                        sums = new[] { "Foroosh", "Bargashti" }.Select(n => ((CrystalDecisions.Shared.ParameterDiscreteValue)r.DataDefinition.ParameterFields[n].CurrentValues[0]).Value).ToArray();
+                    });
+                    Click(f, "uiButton1");
+                }
+                finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+                Assert.Equal(new object[] { 60000m, 5000m }, sums);
                 Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
                 Get<RadioButton>(f, "radioButton_Invoice").Checked = true;
                 // The rows its preview binds (the preview itself needs the typed report's sections).
@@ -129,7 +159,7 @@ namespace Telbelor.Tests
             int user = User();
             Invoice('F', user, DateTime.Today, 2, 30000);
             List<DataTable> shown = null;
-            using (var f = new ForooshPreReportForm(false, 'F'))
+            using (var f = new ForooshPreReportForm(false, ' '))
             {
                 Get<CheckBox>(f, "checkBox_User").Checked = true;
                 Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
@@ -140,7 +170,7 @@ namespace Telbelor.Tests
                 });
                 Click(f, "uiButton1");
             }
-            Assert.Equal(new[] { "2 60000" }, shown.Single(t => t.TableName == "UsersForoshDT").Rows.Cast<DataRow>().Select(r => r["SumFew"] + " " + r["SumPrice"]));
+            Assert.Equal(new[] { "2 60000" }, shown.Single(t => t.TableName == "UsersForoshDT").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumPrice"]).ToString("0")));
         }
 
         // The visitor's debtors: the customers of the visitor's invoices whose balance is over the amount given.
@@ -236,7 +266,7 @@ namespace Telbelor.Tests
                 shown.Single(t => t.TableName == "CustomerBedBesDT").Rows.Cast<DataRow>().Select(r => r["CustomerCode"]));
         }
 
-        // The statistics' best-selling products, of one customer: that customer's products alone, with their counts.
+        // The statistics' best-selling products, of one customer: that customer's products alone are counted.
         [Fact]
         public void BestSellingProductsOfCustomer()
         {
@@ -254,22 +284,26 @@ namespace Telbelor.Tests
                 Get<ComboBox>(f, "comboBox_Customer").SelectedValue = a;
                 Call(f, "comboBox_Customer_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_Customer"), EventArgs.Empty);
                 var grid = Get<DataGridView>(f, "dataGridView_AmarProduct");
-                Assert.Equal(new[] { product + " 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductCode"].Value + " " + Convert.ToDecimal(r.Cells["SumFew"].Value).ToString("0")));
+                // The products never sold are listed after the sold ones, with no count.
+                Assert.Equal(new[] { product + " 2" }, grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToDecimal(r.Cells["SumFew"].Value) != 0)
+                    .Select(r => r.Cells["ProductCode"].Value + " " + Convert.ToDecimal(r.Cells["SumFew"].Value).ToString("0")));
             }
         }
 
-        // The end-of-support notice asks for the activation code: confirming with none is refused and the notice
-        // stays; the code typed is handed back with OK.
+        // The end-of-support notice previews its consent letter and asks for the activation code: confirming with none
+        // is refused and the notice stays; the code typed is handed back with OK.
         [Fact]
         public void EndOfSupportActivationCode()
         {
-            bool refusedOpen = false;
+            bool refusedOpen = false, letter = false;
             using (var f = new EndTamdidForm(40))
             {
                 f.Shown += delegate
                 {
                     f.BeginInvoke(new Action(() =>
                     {
+                        Answer<Telbelor.WinUI.Forms.CrystalForm.EndTamdidPreviewForm>(p => letter = true);
+                        Click(f, "button_Preview");
                         Get<Button>(f, "uiButton1").PerformClick();
                         refusedOpen = f.Visible && Messages.Contains("لطفا کد فعال سازی را وارد نمایید");
                         Get<TextBox>(f, "textBox1").Text = " 12345 ";
@@ -277,6 +311,7 @@ namespace Telbelor.Tests
                     }));
                 };
                 Assert.Equal(DialogResult.OK, f.ShowDialog());
+                Assert.True(letter);
                 Assert.True(refusedOpen);
                 Assert.Equal("12345", f._FaalsaziCode);
             }
@@ -322,11 +357,16 @@ namespace Telbelor.Tests
             try
             {
                 var dialog = Get<OpenFileDialog>(home, "openFileDialog1");
-                Answer<Form>(d =>
+                // The file dialog's own form, once shown: the file name typed and Open clicked.
+                var t = new System.Windows.Forms.Timer { Interval = 50 };
+                t.Tick += delegate
                 {
+                    if (!Get<Form>(dialog, "form").Visible) return;
+                    t.Dispose();
                     Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
                     typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                });
+                };
+                t.Start();
                 Call(home, "انتخابعکسToolStripMenuItem_Click", null, EventArgs.Empty);
                 string pc = System.Net.Dns.GetHostName().Trim().ToLower();
                 Assert.Equal(file, new MyPcDefaultDA().GetStringByName(pc, "BackGroundFile"));
@@ -337,6 +377,35 @@ namespace Telbelor.Tests
                 Call(home, "ToolStripMenuItem_NoBackGround_Click", null, EventArgs.Empty);
                 home.Dispose();
                 System.IO.File.Delete(file);
+            }
+        }
+
+        // The statistics' months of a year: each month's sales, returns and net sales, and the best month named. The
+        // invoices (of a year no other test uses) are deleted afterwards: a back-dated voucher takes the number of the
+        // voucher before it, which the voucher tests read.
+        [Fact]
+        public void MonthlySalesOfYear()
+        {
+            DateTime day = new CommonDA().ShamsiToMiladi("1393/03/10");
+            int[] invoices = { Invoice('F', 1, day, 2, 30000), Invoice('Y', 1, day, 1, 5000) };
+            try
+            {
+                using (var f = new AmariReportForm())
+                {
+                    f.Show();
+                    var tabs = Get<TabControl>(f, "tabControl1");
+                    tabs.SelectedTab = Get<TabPage>(f, "tabPage_Ayyam");
+                    Call(f, "tabControl1_Selected", tabs, new TabControlEventArgs(tabs.SelectedTab, tabs.SelectedIndex, TabControlAction.Selected));
+                    Get<IntegerUpDown>(f, "integerUpDown_YearAmar").Value = 1393;
+                    var months = Get<DataGridView>(f, "dataGridView_Ayyam").Rows.Cast<DataGridViewRow>()
+                        .Select(r => string.Join(" ", new[] { "SubForosh", "BargashtazForosh", "ForoshKhales" }.Select(c => Convert.ToDecimal(r.Cells[c].Value).ToString("0")))).ToArray();
+                    Assert.Equal(Enumerable.Repeat("0 0 0", 2).Concat(new[] { "60000 5000 55000" }).Concat(Enumerable.Repeat("0 0 0", 9)), months);
+                    Assert.Equal("خرداد", Get<Label>(f, "label_PorForoshtarinMah").Text);
+                }
+            }
+            finally
+            {
+                foreach (int id in invoices) new InvoiceDA().Delete(id, false);
             }
         }
     }
