@@ -63,7 +63,16 @@ namespace Telbelor.Tests
                     try { fill(f); }
                     finally { f.Close(); if (f.Visible) f.Dispose(); }
                 });
-                open();
+                try { open(); }
+                catch (ObjectDisposedException) { }
+                // A refusal also calls Application.Exit: its quit is taken here, before the next dialog.
+                bool quitTaken = shown;
+                for (int k = 0; k < 5 && !quitTaken; k++)
+                {
+                    var quit = new Form();
+                    quit.Shown += delegate { quitTaken = true; quit.BeginInvoke(new Action(quit.Close)); };
+                    quit.ShowDialog();
+                }
             }
             Assert.True(shown, "AutoMaliForm was not opened");
         }

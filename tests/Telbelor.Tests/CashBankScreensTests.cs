@@ -427,7 +427,7 @@ namespace Telbelor.Tests
     
         // CheckInAndKharjiAdvancedPrintForm (HomePage's received cheques report) run with the condition "cheque number
         // equals" one of the test's two cheques: the preview shows that cheque alone.
-        [Fact(Skip = "CheckInAndKharjiPreviewForm needs the report objects of CheckInAndKharji_CrystalReport (the query with the condition runs)")]
+        [Fact]
         public void ReceivedChequesReportByNumber()
         {
             string number = Unique("R").Replace(" ", "");
@@ -445,7 +445,7 @@ namespace Telbelor.Tests
         }
     
         // TazminCheckList's print: its report form run on the guarantee cheques at hand previews the test's cheque.
-        [Fact(Skip = "TazminiCheckPreviewForm needs the report objects of TazminiCheck_CrystalReport (the query runs)")]
+        [Fact]
         public void GuaranteeChequesReport()
         {
             string number = Unique("P").Replace(" ", "");
@@ -461,7 +461,7 @@ namespace Telbelor.Tests
         }
     
         // VosoolCheckForm's print: the received cheques not yet collected, narrowed to the test's number, previewed.
-        [Fact(Skip = "VosoolCheckPreviewForm needs the report objects of VosoolCheckForm_CrystalReport (its .rpt layout)")]
+        [Fact]
         public void ChequesToCollectPrinted()
         {
             string number = Unique("W").Replace(" ", "");

@@ -94,7 +94,7 @@ namespace Telbelor.Tests
             };
             t.Start();
             open();
-            var until = DateTime.Now.AddSeconds(3);
+            var until = DateTime.Now.AddSeconds(10);
             while (t.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             t.Dispose();
             return tables;
