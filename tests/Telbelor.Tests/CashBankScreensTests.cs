@@ -19,7 +19,7 @@ namespace Telbelor.Tests
     {
         public CashBankScreensTests(CompanyDatabase db) : base(db) { HomePage.CurrentUser_Data.SuperVisor = true; }
 
-        int Customer(string name) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", Guid.NewGuid().ToString("N").Substring(0, 10), name));
+        int Customer(string name) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "5" + DateTime.Now.ToString("mmssfffff"), name));
 
         // A received cheque stored on a receipt voucher of 1403/01/06, from the customer given, else from the cash account.
         int ReceivedCheque(string number, decimal price, int customer = 0)
@@ -379,7 +379,7 @@ namespace Telbelor.Tests
         public void VisitorTakingsPostedAsFuelAndDiscount()
         {
             string name = Unique("ويزيتور"), tafzili = DateTime.Now.ToString("mmssfff");
-            int visitor = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Vaseteh, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, 1, '103', '0001', @p2, '103', '0001', @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", "V" + tafzili, name, tafzili));
+            int visitor = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Vaseteh, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, 1, '103', '0001', @p2, '103', '0001', @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", "4" + tafzili, name, tafzili));
             var f = new AmaliateKhasSandoghOfPakhshForm();
             f.Show();
             var visitors = Get<ComboBox>(f, "comboBox_Vaseteh");

@@ -236,7 +236,7 @@ namespace Telbelor.Tests
         [Fact]
         public void ReceivedGuaranteeCheque()
         {
-            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'امين', N'نوري', N'امين نوري', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "T" + Unique));
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'امين', N'نوري', N'امين نوري', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "71" + Unique));
             new BanksDA().Insert(new BanksDATA { BankName = "ملت" });
             // The customer list's first opening only fills the customers' full names and closes.
             new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
@@ -293,7 +293,7 @@ namespace Telbelor.Tests
         [Fact]
         public void LastYearChequesGathered()
         {
-            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'سارا', N'احمدي', N'سارا احمدي', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "Z" + Unique));
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'سارا', N'احمدي', N'سارا احمدي', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "72" + Unique));
             new BanksDA().Insert(new BanksDATA { BankName = "سپه" });
             new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             var list = new EditAvvaledorehCheckList('F');
@@ -359,7 +359,7 @@ namespace Telbelor.Tests
         public void CustomerStanding()
         {
             string tafzili = DateTime.Now.ToString("mmssfff");
-            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, FirstBedBes, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'علي', N'رستمي', N'علي رستمي', 1, 0, '103', '0001', @p1, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "S" + Unique, tafzili));
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, FirstBedBes, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'علي', N'رستمي', N'علي رستمي', 1, 0, '103', '0001', @p1, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "73" + Unique, tafzili));
             int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, StatusId) VALUES (@p0, 1, 0, 0, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 4, 1)));
             db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 70000, 0, N'فروش')", sanad, tafzili);
             db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 0, 20000, N'دريافت')", sanad, tafzili);

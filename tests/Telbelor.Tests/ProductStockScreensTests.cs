@@ -316,7 +316,7 @@ namespace Telbelor.Tests
         {
             var (anbar, p) = Product(Unique("چای"));
             string card = "RF" + Guid.NewGuid().ToString("N").Substring(0, 8), name = Unique("حسن");
-            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Foroosh, IsActive) VALUES (@p0, N'', @p1, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", card, name);
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Foroosh, IsActive) VALUES (@p0, N'', @p1, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "3" + DateTime.Now.ToString("mmssfffff"), name);
             db.Scalar("INSERT INTO CustomerRFID (CustomerId, DefineDate, DefineUserId, InActiveReason, IsActive, RFID, TakhfifPersent) VALUES (@p0, @p1, 1, N'', 1, @p2, 5)", customer, DateTime.Today, card);
             int inv = Invoice('F', anbar, p, 2, 1000, customer);
             db.Scalar("UPDATE Invoice SET RFID = @p1, TakhfifPersent = 5 WHERE InvoiceId = @p0", inv, card);
