@@ -608,5 +608,30 @@ namespace Telbelor.Tests
             var da = new MyPcDefaultDA();
             Assert.Equal(new[] { 140, 5 }, new[] { da.GetIdByName(pc, "ButtonWitdhInRestLocationMenu"), da.GetIdByName(pc, "FewColInRestLocationMenu") });
         }
+            // ClientCashList's update of the tills (its other item): the centre's banks copied into the company database of
+        // an active till (here an empty company attached beside the test's, reached by its address and SQL login).
+        [Fact]
+        public void TillGivenTheCentresBanks()
+        {
+            string till = "Welvevik_till" + DateTime.Now.ToString("HHmmssfff"), dir = System.IO.Path.Combine(CompanyDatabase.Dir, "DATASQL", "DATA" + till);
+            System.IO.Directory.CreateDirectory(dir);
+            foreach (var f in new[] { "Welvevik.MDF", "Welvevik_Log.LDF" })
+                System.IO.File.Copy(System.IO.Path.Combine(CompanyDatabase.Dir, "DataSql.NULL", f), System.IO.Path.Combine(dir, f), true);
+            CompanyDatabase.ScalarOn(db.MasterConStr, "exec sp_attach_db @dbName=@p0, @filename1=@p1, @filename2=@p2", till, System.IO.Path.Combine(dir, "Welvevik.MDF"), System.IO.Path.Combine(dir, "Welvevik_Log.LDF"));
+            string bank = Unique("بانك سپه"), cash = Unique("صندوق");
+            int bankId = new BanksDA().Insert(new BanksDATA { BankName = bank });
+            new ClientCashDA().Insert(MyClientDATests.Row(new ClientCashDATA { CashName = cash, CashPCIp = "127.0.0.1", CashPcName = Unique("pc").Replace(" ", ""), CashDbCompanyName = till, CashDbUserName = "sa", CashDbPassword = "", IsActive = true }));
+            try
+            {
+                using (var list = Open(new ClientCashList()))
+                {
+                    Assert.True(Select(list, "CashName", cash));
+                    Click(list, "ToolStripMenuItem_Sayer1");
+                }
+                string tillConStr = "Data Source=127.0.0.1" + SplashForm._SQLInstance + ";Initial Catalog=" + till + ";Integrated Security=False;User Id=sa;Password=;";
+                Assert.Equal(bank, CompanyDatabase.ScalarOn(tillConStr, "SELECT BankName FROM Banks WHERE BankId = @p0", bankId));
+            }
+            finally { db.Scalar("DELETE FROM ClientCash WHERE CashDbCompanyName = @p0", till); }
+        }
     }
 }
