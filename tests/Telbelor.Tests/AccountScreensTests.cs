@@ -85,6 +85,16 @@ namespace Telbelor.Tests
             return Previewed(() => Click(f, "button1"));
         }
 
+        // Runs `act` with this computer's default printer set (as the printer settings save it), for the previews that
+        // read it; the other tests keep theirs.
+        static void WithPrinter(Action act)
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            try { act(); }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+        }
+
         static string NewCol(string name = "كل آزمون", int group = 1)
         {
             string col = FreeColCode();
@@ -93,8 +103,7 @@ namespace Telbelor.Tests
         }
 
         // The chart of accounts (SarfaslList): New -> Moien under a Col account (a Moien without a name is refused),
-        // found by the contain search; its deletion refused while a voucher
-        // line posts to it, then deleted.
+        // found by the contain search; its deletion refused while a voucher line posts to it, then deleted.
         [Fact]
         public void ChartOfAccounts()
         {
@@ -163,6 +172,7 @@ namespace Telbelor.Tests
             var sanad = new SanadDA().GetById(Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment)));
             Assert.Equal(new[] { (debit, 250000m, 0m), (credit, 0m, 250000m) }, sanad.SanadDetails.Select(d => (d.Col_Code, d.Bed, d.Bes)).OrderBy(d => d.Bes));
             Assert.Equal(1, grid.RowCount);
+            AnswerMessage(DialogResult.Yes);
             form.Close();
         }
 
@@ -298,9 +308,6 @@ namespace Telbelor.Tests
             NewVoucher(Unique("سود"), new DateTime(2011, 6, 2), (expense, 300m, 0m), ("1010001", 0m, 300m));
             NewVoucher(Unique("سود"), new DateTime(2012, 6, 2), (expense, 50m, 0m), ("1010001", 0m, 50m));
             CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
-            // The preview prints on this computer's printer (the other tests keep theirs).
-            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
-            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
             Answer<SoodForm>(f =>
             {
                 Get<RadioButton>(f, "radioButton_SoodForTwoDate").Checked = true;
@@ -309,8 +316,7 @@ namespace Telbelor.Tests
                 AnswerMessage(DialogResult.Yes, DialogResult.Yes);
                 shown = PreviewedReport(() => Click(f, "uiButton1"));
             });
-            try { new SoodForm().ShowDialog(); }
-            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            WithPrinter(() => new SoodForm().ShowDialog());
             Assert.Equal((800m, 300m), (Convert.ToDecimal(Parameter(shown, "Daramad")), Convert.ToDecimal(Parameter(shown, "Hazineh"))));
         }
 
@@ -377,6 +383,9 @@ namespace Telbelor.Tests
             {
                 Answer<TahatorSabtSanadForm>(f =>
                 {
+                    // Dated today (after the period), as later vouchers saved before its own date would have it ask
+                    // for its number among theirs.
+                    Get<Control>(f, "maskedEditBox_TahatorSanadDate").Text = new CommonDA().MiladiToShamsi(DateTime.Now);
                     Answer<SabtSanadForm>(n => n.Close());
                     Click(f, "uiButton1");
                 });
@@ -424,24 +433,19 @@ namespace Telbelor.Tests
             int group = Convert.ToInt32(db.Scalar("INSERT INTO Groups (Eccense_GroupId, GroupsName, GroupUpsideId) VALUES (1, @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("دارایی جاری")));
             string col = NewCol("دارایی آزمون", group);
             NewVoucher(Unique("ترازنامه"), new DateTime(2008, 1, 1), (col, 1200m, 0m), ("1010001", 0m, 1200m));
-            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
-            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
             CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
-            try
+            Answer<TaraznamehEndmojodiTypeForm>(f =>
             {
-                Answer<TaraznamehEndmojodiTypeForm>(f =>
-                {
-                    Get<RadioButton>(f, "radioButton_FIFO").Checked = true;
-                    Get<Button>(f, "uiButton1").PerformClick();
-                });
-                shown = PreviewedReport(() =>
-                {
-                    var type = new TaraznamehEndmojodiTypeForm();
-                    if (type.ShowDialog() == DialogResult.OK)
-                        new Telbelor.WinUI.Forms.CrystalForm.TaraznamehPreviewForm(type._SelectedType, type._EndShamsiDate).ShowDialog();
-                });
-            }
-            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+                Get<RadioButton>(f, "radioButton_FIFO").Checked = true;
+                Get<Button>(f, "uiButton1").PerformClick();
+            });
+            // As HomePage's entry shows the two.
+            WithPrinter(() => shown = PreviewedReport(() =>
+            {
+                var type = new TaraznamehEndmojodiTypeForm();
+                if (type.ShowDialog() == DialogResult.OK)
+                    new Telbelor.WinUI.Forms.CrystalForm.TaraznamehPreviewForm(type._SelectedType, type._EndShamsiDate).ShowDialog();
+            }));
             var assets = shown.Tables().Single(t => t.TableName == "TarazNamehDT").Rows.Cast<DataRow>();
             Assert.Contains(assets, r => (string)r["SarfaslCode"] == col && (decimal)r["sum_mandeh"] == 1200m && (string)r["TagName"] == "دارائیها");
         }
