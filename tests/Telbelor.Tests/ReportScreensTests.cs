@@ -69,7 +69,7 @@ namespace Telbelor.Tests
 
         // The sales charts of the chosen user, through their chart preview: a bar a day between two dates (a wrong date
         // refused), a bar an hour of the day, a bar a month of the year.
-        [Fact(Skip = "ChartForooshFasliPreviewForm reads Chart_CrystalReport's Section5 objects, which the typed report does not hold yet")]
+        [Fact(Skip = "ChartForooshFasliPreviewForm reads Chart_CrystalReport's Text1 object: passes once the typed reports hold their layouts (main 0f88b56)")]
         public void SalesChartsOfUser()
         {
             int user = User();
@@ -153,7 +153,7 @@ namespace Telbelor.Tests
 
         // The users' sales report: today's sales of the chosen user, item by item, in the layout-and-preview form's
         // preview.
-        [Fact(Skip = "UsersForoshPreviewForm reads UsersForosh_CrystalReport's report objects, which the typed report does not hold yet")]
+        [Fact(Skip = "UsersForoshPreviewForm needs UsersForosh_CrystalReport's objects, and a header font size (InvoicePrintSetup SarTitrOneFontSize, 0 until the print settings are saved)")]
         public void UsersSalesOfToday()
         {
             int user = User();
@@ -240,7 +240,7 @@ namespace Telbelor.Tests
         }
 
         // The general reports' debtors list: the customers whose balance equals the amount given.
-        [Fact(Skip = "CustomerBedBesPreviewForm reads CustomerBedBes_CrystalReport's report objects, which the typed report does not hold yet")]
+        [Fact(Skip = "CustomerBedBesPreviewForm needs CustomerBedBes_CrystalReport's objects, those of its advanced-print columns (CustomerCode, CustomerName...) too")]
         public void DebtorsOfAnAmount()
         {
             int a = Customer("بدهكار"), b = Customer("بدهكار");
