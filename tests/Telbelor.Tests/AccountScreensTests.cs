@@ -432,7 +432,7 @@ namespace Telbelor.Tests
             db.Scalar("IF NOT EXISTS (SELECT * FROM GroupUpside WHERE GroupUpsideId = 1) INSERT INTO GroupUpside (GroupTypeId, GroupUpsideName) VALUES (1, N'دارائیها')");
             int group = Convert.ToInt32(db.Scalar("INSERT INTO Groups (Eccense_GroupId, GroupsName, GroupUpsideId) VALUES (1, @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("دارایی جاری")));
             string col = NewCol("دارایی آزمون", group);
-            NewVoucher(Unique("ترازنامه"), new DateTime(2008, 1, 1), (col, 1200m, 0m), ("1010001", 0m, 1200m));
+            NewVoucher(Unique("ترازنامه"), DateTime.Today, (col, 1200m, 0m), ("1010001", 0m, 1200m));
             CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
             Answer<TaraznamehEndmojodiTypeForm>(f =>
             {

@@ -559,6 +559,10 @@ namespace Telbelor.Tests
                 Click(list, "Edit_toolStripButton");
                 Assert.Equal("02188776655", new CustomerDA().GetById(id).OfficeTel);
 
+                // Other tests write voucher lines straight to detail accounts: any on the account the program gave this customer are taken off.
+                var made = new CustomerDA().GetById(id);
+                db.Scalar("DELETE FROM SanadDetail WHERE Col_Code = @p0 AND Moien_Code = @p1 AND Tafzili_Code = @p2 OR Col_Code = @p3 AND Moien_Code = @p4 AND Tafzili_Code = @p5",
+                    made.Col_Code_Bed, made.Moien_Code_Bed, made.Tafzili_Code_Bed, made.Col_Code_Bes, made.Moien_Code_Bes, made.Tafzili_Code_Bes);
                 new ExpenseCenterDA().Insert(new ExpenseCenterDATA { ExpenseCenterName = Unique("مركز"), CustomerId = id, LastDate = DateTime.Now });
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");

@@ -25,7 +25,7 @@ namespace Telbelor.Tests
         int ReceivedCheque(string number, decimal price, int customer = 0)
         {
             int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
-            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 991, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
             return new CheckDA().InsertCheck(new CheckDATA { CheckNumber = number, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
                 Price = price, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad, CustomerSourceId = customer,
                 SarfaslSourceId = customer > 0 ? 0 : new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
@@ -406,7 +406,7 @@ namespace Telbelor.Tests
         public void YearClosingDateChosen()
         {
             if (Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = 1")) == 0)
-                db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1)", new DateTime(2024, 3, 20));
+                db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 991, 0, 0, 1)", new DateTime(2024, 3, 20));
             DateTime opening = new SanadDA().GetById(1).SanadDate.Date;
             var cd = new CommonDA();
             var f = new BastaneHesabGetDateForm();
@@ -485,7 +485,7 @@ namespace Telbelor.Tests
         {
             string leaf = DateTime.Now.ToString("HHmmssfff"), free = leaf + "1";
             int account = OwnAccount(Unique("ACE").Replace(" ", ""), leaf, free);
-            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 30, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 5, 1)));
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 991, 0, 30, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 5, 1)));
             db.Scalar("UPDATE CheckNumbers SET SanadId = @p0 WHERE AccountId = @p1 AND CheckNumber = @p2", sanad, account, leaf);
             int id = new CheckDA().InsertCheck(new CheckDATA { CheckNumber = leaf, BankId = Convert.ToInt32(db.Scalar("SELECT BankId FROM BankAccounts WHERE AccountId = @p0", account)), BranchName = "", BranchNumber = "", AccountNumber = "88", Comment = "",
                 Price = 910000, SodoorDate = new DateTime(2024, 5, 1), SarresidDate = new DateTime(2024, 6, 1), PardakhtSanadId = sanad, AccountIdSource = account, CustomerDestId = Customer(Unique("گيرنده")) });

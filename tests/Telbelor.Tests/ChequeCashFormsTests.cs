@@ -108,7 +108,7 @@ namespace Telbelor.Tests
         int StoredReceivedCheque(string number)
         {
             int bank = new BanksDA().Insert(new BanksDATA { BankName = "تجارت" });
-            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 1, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 991, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 25)));
             return new CheckDA().InsertCheck(new CheckDATA { CheckNumber = number, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "77", Comment = "",
                 Price = 120000, SodoorDate = new DateTime(2024, 3, 25), SarresidDate = new DateTime(2024, 4, 20), DaryaftSanadId = sanad,
                 SarfaslSourceId = new SarfaslDA().GetSarfaslByCode("1010001").SarfaslId });
@@ -360,7 +360,7 @@ namespace Telbelor.Tests
         {
             string tafzili = DateTime.Now.ToString("mmssfff");
             int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, FirstBedBes, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'علي', N'رستمي', N'علي رستمي', 1, 0, '103', '0001', @p1, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "73" + Unique, tafzili));
-            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, StatusId) VALUES (@p0, 1, 0, 0, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 4, 1)));
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, StatusId) VALUES (@p0, 990, 0, 0, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 4, 1)));
             db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 70000, 0, N'فروش')", sanad, tafzili);
             db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 0, 20000, N'دريافت')", sanad, tafzili);
             CashAccountsGrouped();

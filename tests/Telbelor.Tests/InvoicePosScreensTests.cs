@@ -201,7 +201,7 @@ namespace Telbelor.Tests
         public void MachineFoundByDriver()
         {
             string driver = Unique("راننده");
-            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, IsActive) VALUES (N'', @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", driver);
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FullName, IsActive) VALUES (N'0', @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", driver);
             new MachinDA().Insert(MyClientDATests.Row(new MachinDATA { MachinName = "كمپرسي", MachinPelak = "45ج678", MachinDriver = customer, MachinEmptyWeight = 6000 }));
             var list = new MachinList();
             Show(list, () =>
@@ -228,7 +228,7 @@ namespace Telbelor.Tests
         {
             var (anbar, p) = Product(Unique("كالا سفارش"));
             var day = new DateTime(2015, 1, 1).AddDays(new Random().Next(2000));
-            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مريم', N'سفارشي', N'مريم سفارشي', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'0', N'مريم', N'سفارشي', N'مريم سفارشي', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
             int order = (int)db.Scalar("INSERT INTO RemoteOrder (CustomerId, Description, OrderDate, OrderTime, TotalPrice, TotalProduct) VALUES (@p0, N'', @p1, N'10:00', 3000, 3) SELECT CAST(SCOPE_IDENTITY() AS int)", customer, day);
             db.Scalar("INSERT INTO RemoteOrderItem (AnbarId, Few, Price, ProductCode, ProductId, RemoteOrderId, SubTotalPrice, UOMId) VALUES (@p0, 3, 1000, @p1, @p2, @p3, 3000, 1)", anbar, p.ProductCode, p.ProductId, order);
             var list = new RemoteOrderList();
@@ -283,7 +283,7 @@ namespace Telbelor.Tests
             // A finished quick-sale invoice of today, not yet saved by its seller (type S, or D for the restaurant's), with one line.
         int SpeedInvoice(char type, ProductData p, int anbar, decimal few, decimal price, int user = 1)
         {
-            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مشتري', N'فوري', N'مشتري فوري', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'0', N'مشتري', N'فوري', N'مشتري فوري', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
             int speed = (int)db.Scalar("INSERT INTO SpeedInvoice (BankAccountIdForCart, Bon, CustomerId, DeskNumber, Description, Fcart, FewGuest, FNaghd, FNesieh, GerdShodeh, InvoiceType, Personeli, SaveFlag, SharjRFID, ShiftId, StartDate, StartTime, StatusId, SubTotalPrice, SumAvarez, SumMaliat, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId) " +
                 "VALUES (0, 0, @p0, 0, N'', 0, 0, @p1, 0, 0, @p2, 0, 0, 0, 0, @p3, N'10:00:00', 1, @p1, 0, 0, 0, 0, @p1, @p4, @p5) SELECT CAST(SCOPE_IDENTITY() AS int)", cust, few * price, type.ToString(), DateTime.Today, few, user);
             db.Scalar("INSERT INTO SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, PurchasePrice, AvePurchasePrice) VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, @p5, @p6, @p6, 0, 0, 0, 0, 0, 0)", speed, anbar, p.ProductId, p.ProductCode, few, price, few * price);
@@ -332,7 +332,7 @@ namespace Telbelor.Tests
         {
             var (anbar, p) = Product(Unique("پنير"), 7000);
             var day = new DateTime(2016, 1, 1).AddDays(new Random().Next(2000));
-            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'مشتري', N'بايگاني', N'مشتري بايگاني', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'0', N'مشتري', N'بايگاني', N'مشتري بايگاني', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
             foreach (int id in new[] { 41, 42 })
                 db.Scalar("INSERT INTO OldSpeedInvoice (SpeedInvoiceId, CustomerId, DeskNumber, Description, Fcart, FNaghd, FNesieh, InvoiceType, StartDate, StartTime, StatusId, SubTotalPrice, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId, FewGuest) VALUES (@p0, @p1, 0, N'', 0, 14000, 0, N'S', @p2, N'11:00:00', 1, 14000, 0, 0, 14000, 2, 1, 0)", id, cust, day);
             var other = Product(Unique("ماست"), 7000);
@@ -359,7 +359,7 @@ namespace Telbelor.Tests
             // An invoice of a type on a date, with its voucher and one line, as the invoice lists read it.
         int Invoice(char type, DateTime day, ProductData p, int anbar, out int sanad, string lastName = "فهرست")
         {
-            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'', N'خريدار', @p0, N'خريدار ' + @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", lastName);
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'0', N'خريدار', @p0, N'خريدار ' + @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", lastName);
             sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
                 "VALUES (N'9801', 9801, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
             int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
