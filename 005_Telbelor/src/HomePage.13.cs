@@ -632,6 +632,7 @@ namespace Telbelor
             EndDorehFirstDoreh.ShortcutKeys = Keys.N | Keys.Control;
             EndDorehFirstDoreh.Size = new Size (296, 22);
             EndDorehFirstDoreh.Text = "انتهاي عمليات اول دوره ";
+            EndDorehFirstDoreh.Click += new EventHandler (this.EndDorehFirstDoreh_Click);
             // 
             // toolStripMenuItem2
             // 

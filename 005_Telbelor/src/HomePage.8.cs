@@ -685,6 +685,24 @@ namespace Telbelor
             }
         }
 
+        // Ends the opening period as the opening-period tree's item does; a confirmed end closes the program.
+        private void EndDorehFirstDoreh_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Telbelor.WinUI.Forms.EndAvvaleDorehForm frm = new Telbelor.WinUI.Forms.EndAvvaleDorehForm();
+                frm.ShowDialog();
+                if (Telbelor.WinUI.Forms.EndAvvaleDorehForm._Khoroj)
+                {
+                    Application.Exit();
+                }
+            }
+            catch (Exception e1)
+            {
+                MessageBox.Show(e1.Message);
+            }
+        }
+
         private void ChartReports_Click(object sender, EventArgs e)
         {
 

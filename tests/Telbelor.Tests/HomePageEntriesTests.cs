@@ -285,6 +285,7 @@ namespace Telbelor.Tests
         [InlineData("button_InvoiceRowComment_Click", "RestInvoiceCommentList")]
         [InlineData("Sabtevaghaye_Click", "EventViewerForm")]
         [InlineData("TolidFormulaFirstDoreh_Click", "TolidFormulaList")]
+        [InlineData("EndDorehFirstDoreh_Click", "EndAvvaleDorehForm")]
         [InlineData("برگرداناطلاعاتبهجدولکالاToolStripMenuItem_Click", "-")]
         [InlineData("Cake_Click", "PaziraeeUnitList")]
         [InlineData("button_Ghabz_Click", "GhabzList")]

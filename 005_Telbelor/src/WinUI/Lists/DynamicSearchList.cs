@@ -322,6 +322,13 @@ namespace Telbelor.WinUI.Lists
             this._Table = myTable;
             this.dataGridView1.DataSource = myDataset.Tables[this._Table];
             myDataset = null;
+            // The callers name the columns without regard to case, as .NET's grid finds them; Mono's grid is case-sensitive.
+            foreach (DataGridViewColumn c in this.dataGridView1.Columns)
+            {
+                if (string.Equals(c.Name, this._Id, StringComparison.OrdinalIgnoreCase)) this._Id = c.Name;
+                if (string.Equals(c.Name, this._code, StringComparison.OrdinalIgnoreCase)) this._code = c.Name;
+                if (string.Equals(c.Name, this._Name, StringComparison.OrdinalIgnoreCase)) this._Name = c.Name;
+            }
             this.dataGridView1.Columns[this._Id].Visible = false;
             if (this._code == "")
             {

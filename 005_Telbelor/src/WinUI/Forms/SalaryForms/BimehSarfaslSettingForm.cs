@@ -541,7 +541,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
             // SarfaslId of the chosen row.
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
-                                                                , "SarfaslId", "SarfaslCode", "کد سرفصل"
+                                                                , "SarfaslId", "Sarfaslcode", "کد سرفصل"
                                                                 , "SarfaslName", "نام سرفصل");
             if (selectItem.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -571,7 +571,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
-                                                                , "SarfaslId", "SarfaslCode", "کد سرفصل"
+                                                                , "SarfaslId", "Sarfaslcode", "کد سرفصل"
                                                                 , "SarfaslName", "نام سرفصل");
             if (selectItem.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -595,7 +595,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
-                                                                , "SarfaslId", "SarfaslCode", "کد سرفصل"
+                                                                , "SarfaslId", "Sarfaslcode", "کد سرفصل"
                                                                 , "SarfaslName", "نام سرفصل");
             if (selectItem.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -622,7 +622,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
-                                                                , "SarfaslId", "SarfaslCode", "کد سرفصل"
+                                                                , "SarfaslId", "Sarfaslcode", "کد سرفصل"
                                                                 , "SarfaslName", "نام سرفصل");
             if (selectItem.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -646,7 +646,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
-                                                                , "SarfaslId", "SarfaslCode", "کد سرفصل"
+                                                                , "SarfaslId", "Sarfaslcode", "کد سرفصل"
                                                                 , "SarfaslName", "نام سرفصل");
             if (selectItem.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -670,7 +670,7 @@ namespace Telbelor.WinUI.Forms.SalaryForms
 
             DynamicSearchList selectItem = new DynamicSearchList(' ', ds
                                                                 , "Sarfasl"
-                                                                , "SarfaslId", "SarfaslCode", "کد سرفصل"
+                                                                , "SarfaslId", "Sarfaslcode", "کد سرفصل"
                                                                 , "SarfaslName", "نام سرفصل");
             if (selectItem.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
