@@ -182,11 +182,13 @@ namespace Telbelor.Tests
             });
             Click(list, "New_toolStripButton");
             var grid = Get<DataGridView>(list, "dataGridView1");
+            // The lists keep their search mode between opens: "starts with" then "contains" is chosen, as a user does.
+            Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
             Get<RadioButton>(list, "radioButton_Contain").Checked = true;
             Get<TextBox>(list, "textBox_Contain").Text = name;
             Call(list, "dataGridView1_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["CustomerName"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Click(list, "button_Biyab");
-            int ghest = Convert.ToInt32(Select(grid, "CustomerName", " " + name).Cells["GhestId"].Value);
+            int ghest = Convert.ToInt32(Select(grid, "CustomerName", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CustomerName"].Value).Single(v => Convert.ToString(v).Trim() == name)).Cells["GhestId"].Value);
             Assert.Equal(3L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM GhestItem WHERE GhestId = @p0", ghest)));
             Assert.Equal(900000m, Convert.ToDecimal(db.Scalar("SELECT Price FROM Ghest WHERE GhestId = @p0", ghest)));
 

@@ -52,7 +52,7 @@ namespace Telbelor.Tests
             Assert.Equal(1, code);
             Assert.Equal("انبار 2", da.GetById(id).AnbarName);
             // A store that holds a product's stock row stays.
-            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId) VALUES (@p0, 1)", id);
+            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, Exist2, FirstDate, FirstExist, FirstExist2, MaxValue, MinValue, ReorderPoint, CashId) VALUES (@p0, 1, 0, 0, GETDATE(), 0, 0, 0, 0, 0, 0)", id);
             Assert.False(da.Delete(id));
             db.Scalar("DELETE FROM Product_Anbar WHERE AnbarId = @p0", id);
             Assert.True(da.Delete(id));

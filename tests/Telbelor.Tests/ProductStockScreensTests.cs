@@ -220,7 +220,7 @@ namespace Telbelor.Tests
         {
             var (source, p) = Product(Unique("عدس"));
             int dest = new AnbarDA().Insert(new AnbarDATA { AnbarName = "مقصد " + p.ProductCode, AnbarAddress = "", Description = "" });
-            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, FirstExist) VALUES (@p0, @p1, 0, 0)", dest, p.ProductId);
+            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, FirstExist, Exist2, FirstDate, FirstExist2, MaxValue, MinValue, ReorderPoint, CashId) VALUES (@p0, @p1, 0, 0, 0, GETDATE(), 0, 0, 0, 0, 0)", dest, p.ProductId);
             string note = Unique("حواله"), exist = "SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1";
             (decimal, decimal) Stock() => ((decimal)db.Scalar(exist, p.ProductId, source), (decimal)db.Scalar(exist, p.ProductId, dest));
             var list = Open(new HavalehAnbarList(false));

@@ -150,7 +150,7 @@ namespace Telbelor.Tests
         {
             var (source, p) = Product("برنج");
             int dest = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار مقصد " + p.ProductCode, AnbarAddress = "", Description = "" });
-            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, FirstExist) VALUES (@p0, @p1, 0, 0)", dest, p.ProductId);
+            db.Scalar("INSERT INTO Product_Anbar (AnbarId, ProductId, Exist, FirstExist, Exist2, FirstDate, FirstExist2, MaxValue, MinValue, ReorderPoint, CashId) VALUES (@p0, @p1, 0, 0, 0, GETDATE(), 0, 0, 0, 0, 0)", dest, p.ProductId);
             var list = new HavalehAnbarList(false);
             Show(list, () =>
             {
