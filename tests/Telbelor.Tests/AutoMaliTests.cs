@@ -66,13 +66,7 @@ namespace Telbelor.Tests
                 try { open(); }
                 catch (ObjectDisposedException) { }
                 // A refusal also calls Application.Exit: its quit is taken here, before the next dialog.
-                bool quitTaken = shown;
-                for (int k = 0; k < 5 && !quitTaken; k++)
-                {
-                    var quit = new Form();
-                    quit.Shown += delegate { quitTaken = true; quit.BeginInvoke(new Action(quit.Close)); };
-                    quit.ShowDialog();
-                }
+                ScreenTests.TakeQuit(shown);
             }
             Assert.True(shown, "AutoMaliForm was not opened");
         }

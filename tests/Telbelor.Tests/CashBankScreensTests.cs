@@ -308,23 +308,6 @@ namespace Telbelor.Tests
             Assert.DoesNotContain(name, new CheckPrintTarhSettingDA().GetListOfReportName());
         }
 
-        // The file the user picks in an open-file dialog (Mono shows it as a form of its own): its name typed and
-        // its Open button clicked.
-        static void OpenFile(string file)
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (f == null) return;
-                t.Dispose();
-                All(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-            };
-            t.Start();
-        }
-        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-    
         // RaaseCheckForm as HomePage opens it (empty): the cheques typed in, a wrong due date refused; 100 due on
         // 1403/01/01 and 200 on 1403/01/31 average to 1403/01/21.
         [Fact]

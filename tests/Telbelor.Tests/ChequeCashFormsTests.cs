@@ -387,13 +387,7 @@ namespace Telbelor.Tests
                 try { mali.ShowDialog(); }
                 catch (ObjectDisposedException) { }
                 // A refusal also calls Application.Exit: its quit is taken here, before the next dialog.
-                bool quitTaken = name != null;
-                for (int k = 0; k < 5 && !quitTaken; k++)
-                {
-                    var quit = new Form();
-                    quit.Shown += delegate { quitTaken = true; quit.BeginInvoke(new Action(quit.Close)); };
-                    quit.ShowDialog();
-                }
+                ScreenTests.TakeQuit(name != null);
             }
             Assert.Equal("علي رستمي", name);
             Assert.Equal(string.Format("{0:N0}", 50000m) + " بدهكار", mandeh);

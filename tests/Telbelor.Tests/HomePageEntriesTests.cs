@@ -121,13 +121,7 @@ namespace Telbelor.Tests
             }
             t.Stop();
             // A screen's own lock refusal calls Application.Exit: its quit, which would end the next case's dialog at once, is taken here.
-            bool shown = false;
-            for (int i = 0; !shown && i < 5; i++)
-            {
-                var quit = new Form();
-                quit.Shown += delegate { shown = true; quit.BeginInvoke(new Action(quit.Close)); };
-                quit.ShowDialog();
-            }
+            ScreenTests.TakeQuit();
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray()) f.Close();
             // A screen that its own lock refusal closes in its constructor leaves Mono retrying its drop-down's handle,
             // in that case and later ones (the program itself ends there, with Application.Exit).

@@ -350,23 +350,10 @@ namespace Telbelor.Tests
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("زمينه").Replace(" ", "") + ".png");
             using (var bmp = new System.Drawing.Bitmap(7, 5)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
             var home = new HomePage(HomePage.CurrentUser_Data);
-            // The lock's refusal calls Application.Exit: a dialog that closes itself takes its quit.
-            var quit = new Form();
-            quit.Shown += delegate { quit.Close(); };
-            quit.ShowDialog();
+            TakeQuit();
             try
             {
-                var dialog = Get<OpenFileDialog>(home, "openFileDialog1");
-                // The file dialog's own form, once shown: the file name typed and Open clicked.
-                var t = new System.Windows.Forms.Timer { Interval = 50 };
-                t.Tick += delegate
-                {
-                    if (!Get<Form>(dialog, "form").Visible) return;
-                    t.Dispose();
-                    Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                };
-                t.Start();
+                OpenFile(file);
                 Call(home, "انتخابعکسToolStripMenuItem_Click", null, EventArgs.Empty);
                 string pc = System.Net.Dns.GetHostName().Trim().ToLower();
                 Assert.Equal(file, new MyPcDefaultDA().GetStringByName(pc, "BackGroundFile"));

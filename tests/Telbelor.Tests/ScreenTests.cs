@@ -73,6 +73,41 @@ namespace Telbelor.Tests
             t.Start();
         }
 
+        // The hardware lock's refusal calls Application.Exit: its quit, which would end the next dialog at once, is
+        // taken by dialogs that close themselves, until one is shown (none when the caller's own dialog was).
+        internal static void TakeQuit(bool taken = false)
+        {
+            for (int i = 0; !taken && i < 5; i++)
+            {
+                var quit = new Form();
+                quit.Shown += delegate { taken = true; quit.BeginInvoke(new Action(quit.Close)); };
+                quit.ShowDialog();
+                quit.Dispose();
+            }
+        }
+
+        // The file the user picks in the next open-file dialog (Mono shows it as a form of its own): its folder typed
+        // and opened first (the dialog may start in a folder that doesn't exist here, such as "c:\\" or the last one
+        // Mono remembers, where Open accepts no file), then its name typed and Open clicked.
+        protected static void OpenFile(string file)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (f == null) return;
+                t.Dispose();
+                ComboBox name = All(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
+                Button open = All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
+                name.Text = System.IO.Path.GetDirectoryName(file);
+                open.PerformClick();
+                name.Text = file;
+                open.PerformClick();
+            };
+            t.Start();
+        }
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
         // The tables of the report that `open` shows in a preview (any form holding a report viewer), read when it is
         // shown; the preview is then closed. Empty when none was shown.
         protected static List<DataTable> Previewed(Action open)

@@ -28,16 +28,8 @@ namespace Telbelor.Tests
         {
             if (home != null) return home;
             home = new HomePage(HomePage.CurrentUser_Data);
-            TakeQuit();
+            ScreenTests.TakeQuit();
             return home;
-        }
-
-        static void TakeQuit()
-        {
-            var quit = new Form();
-            quit.Shown += delegate { quit.Close(); };
-            quit.ShowDialog();
-            quit.Dispose();
         }
 
         // A handler of a screen, called as its click calls it.
@@ -263,7 +255,7 @@ namespace Telbelor.Tests
             });
             // HomePage reloads the user after the screen and runs its start's user setup again, whose lock refusal asks
             // the program to quit once more.
-            TakeQuit();
+            ScreenTests.TakeQuit();
             var da = new SoftwareSettingDA();
             Assert.Equal("فروشگاه نمونه", da.GetStringByName("MyName"));
             Assert.Equal("021-12345678", da.GetStringByName("MyTel"));
