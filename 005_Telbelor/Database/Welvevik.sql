@@ -1686,6 +1686,11 @@ CREATE TABLE [dbo].[InvoicePrintSetup] (
   [StringValueLow] nvarchar(250)
 )
 GO
+-- The print fonts' sizes the previews build their titles from (InvoicePrintSettingForm keeps them): a row without a
+-- value reads as 10 (InvoicePrintSettingDA.GetFloatByName), a missing one is added as 0, a size the fonts refuse.
+INSERT INTO [dbo].[InvoicePrintSetup] ([Name]) VALUES (N'SarTitrOneFontSize'), (N'SarTitrTwoFontSize'), (N'InvoiceTextFontSize'),
+  (N'InvoiceCommentOneFontSize'), (N'InvoiceCommentTwoFontSize')
+GO
 
 CREATE TABLE [dbo].[InvoiceTahvil] (
   [InvoiceTahvilId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,

@@ -153,7 +153,7 @@ namespace Telbelor.Tests
 
         // The users' sales report: today's sales of the chosen user, item by item, in the layout-and-preview form's
         // preview.
-        [Fact(Skip = "UsersForoshPreviewForm builds its header font from the invoice print settings (InvoicePrintSetup), which a new company holds no rows of: size 0 is refused by GDI+")]
+        [Fact]
         public void UsersSalesOfToday()
         {
             int user = User();
