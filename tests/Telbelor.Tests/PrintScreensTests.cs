@@ -59,5 +59,68 @@ namespace Telbelor.Tests
             var line = shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { id, product, 3m, 21000m }, new[] { line["InvoiceId"], line["ProductName"], line["Few"], line["ItemTotalPrice"] });
         }
+
+        // A voucher of `amount` from the cash account 1010001 to the debtors' 1030001, its number given.
+        int Voucher(string comment, DateTime date, decimal amount, int number = 900)
+        {
+            int id = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, UserId, StatusId, SanadType, SanadTime, VasetehId, AtfNumber) VALUES (@p2, 0, @p0, @p1, 0, 1, 1, 0, N'10:00', 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", date, comment, number));
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', '', @p1, 0, @p2), (@p0, '101', '0001', '', 0, @p1, @p2)", id, amount, comment);
+            return id;
+        }
+
+        // The journal (Sarfasl1AdvancedPrintForm as HomePage's journal entry opens it) between two dates: the preview
+        // shows the lines of the vouchers of those days, not a later one's; a range without vouchers is refused.
+        [Fact]
+        public void Journal()
+        {
+            string c1 = Unique("روزنامه"), c2 = Unique("روزنامه");
+            Voucher(c1, new DateTime(2006, 5, 1), 4000);
+            Voucher(c2, new DateTime(2006, 8, 1), 900);
+            Action<string, string, Action<Form>> run = (from, to, print) =>
+            {
+                Answer<Sarfasl1AdvancedPrintForm>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                    Get<Control>(f, "maskedEditBox_TwoDate1").Text = from;
+                    Get<Control>(f, "maskedEditBox_TwoDate2").Text = to;
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    print(f);
+                });
+                new Sarfasl1AdvancedPrintForm(0, null, false).ShowDialog();
+            };
+            List<DataTable> shown = null;
+            run("1385/02/01", "1385/03/31", f => shown = Previewed(() => Click(f, "button1")));
+            var lines = shown.Single(t => t.TableName == "SanadRoozname").Rows.Cast<DataRow>().Where(r => ((string)r["Comment"]).StartsWith("روزنامه"));
+            Assert.Equal(new[] { (c1, 4000m, 0m), (c1, 0m, 4000m) }, lines.Select(r => ((string)r["Comment"], (decimal)r["Bed"], (decimal)r["Bes"])).OrderByDescending(l => l.Item2));
+            run("1350/02/01", "1350/03/31", f => Click(f, "button1"));
+            Assert.Contains("هیچ داده ای برای نمایش یافت نشد", Messages);
+        }
+
+        // SanadList's voucher print (its print form filtered on the voucher's number): the preview shows its lines.
+        [Fact]
+        public void VoucherFromSanadList()
+        {
+            string comment = Unique("سند چاپ");
+            int number = 50000 + new Random().Next(40000);
+            int id = Voucher(comment, new DateTime(2006, 10, 1), 2500, number);
+            List<DataTable> shown = null;
+            using (var list = new SanadList())
+            {
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
+                Answer<SanadAdvancedForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "چاپسندToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            // The report shows the lines of the vouchers its filter found (the two tables are linked by SanadId).
+            Assert.Equal(new object[] { id }, shown.Single(t => t.TableName == "SanadDTWhere").Rows.Cast<DataRow>().Select(r => r["SanadId"]));
+            var lines = shown.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Where(r => Equals(r["SanadId"], id));
+            Assert.Equal(new[] { ("1030001", 2500m, 0m), ("1010001", 0m, 2500m) }, lines.Select(r => ((string)r["SarfaslCode"], (decimal)r["Bed"], (decimal)r["Bes"])).OrderByDescending(l => l.Item2));
+        }
     }
 }
