@@ -1,10 +1,13 @@
 using System;
+using System.Windows.Forms;
+using Telbelor.WinUI.Forms.CrystalForm;
+using Telbelor.WinUI.Forms.DataSet;
 
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (VasetehForoshForm): the column layout kept under "VasetehForoshGroupedSetting" with the constructor the
-    /// caller uses. Its report query and preview are not written yet (see the report of issue 8).
+    /// Written from its caller (VasetehForoshForm): the intermediary's sales of VasetehForoshAdvancedPrintForm
+    /// per customer (and date when asked), printed through VasetehForoshGroupedPreviewForm.
     /// </summary>
     public class VasetehForoshGroupedAdvancedPrintForm : LayoutAdvancedPrintForm
     {
@@ -14,12 +17,26 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             : base("VasetehForoshGroupedSetting", "VasetehForoshGroupedRepDefaultName", "گزارش فروش واسطه به تفکیک مشتری")
         {
             _VasetehId = VasetehId; _VasetehName = VasetehName; _FromDate = FromDate; _ToDate = ToDate; _VasetehType = VasetehType; _GroupByDate = GroupByDate;
-            Add("ProductCode", "کد کالا", true, 10);
-            Add("ProductName", "نام کالا", true, 30);
-            Add("UOMName", "واحد", true, 8);
-            Add("Few", "تعداد", true, 8);
-            Add("Price", "فی", true, 15);
-            Add("TotalPrice", "جمع", true, 15);
+            FillList("ProductCode", "کد کالا", true, 15);
+            FillList("ProductName", "نام کالا", true, 40);
+            FillList("UOMName", "واحد", true, 12);
+            FillList("SumFew", "تعداد", true, 15);
+            FillList("SumFewInUOM", "تعداد در واحد", true, 15);
+            FillList("SumVazn", "وزن", true, 15);
+        }
+
+        protected override void ShowReport()
+        {
+            VasetehForoshGrouped_DataSet ds = new VasetehForoshGrouped_DataSet();
+            string Group = " dbo.Invoice.CustomerId, dbo.Customer.FullName," + (_GroupByDate ? " dbo.Invoice.InvoiceDate," : "");
+            VasetehForoshAdvancedPrintForm.Fill(ds, "VasetehForoshGroupedDT", Group.Replace("dbo.Customer.FullName,", "dbo.Customer.FullName AS CustomerName,"), Group, _VasetehId, _VasetehType, _FromDate, _ToDate);
+            if (ds.Tables["VasetehForoshGroupedDT"].Rows.Count == 0)
+            {
+                MessageBox.Show("هیچ داده ای برای نمایش یافت نشد");
+                return;
+            }
+            new VasetehForoshGroupedPreviewForm(ds, myAdvancedPrintData, _VasetehName, m_CommonDA.MiladiToShamsi(_FromDate), m_CommonDA.MiladiToShamsi(_ToDate), _GroupByDate).ShowDialog();
+            Close();
         }
     }
 }

@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class VasetehForoshGrouped_DataSet : ReportDataSet
     {
         public VasetehForoshGrouped_DataSet()
-            : base()
+            : base("VasetehForoshGroupedDT")
         {
         }
     }

@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class VasetehForosh_DataSet : ReportDataSet
     {
         public VasetehForosh_DataSet()
-            : base()
+            : base("VasetehForoshDT")
         {
         }
     }
