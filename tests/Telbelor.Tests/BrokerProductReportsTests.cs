@@ -66,6 +66,9 @@ namespace Telbelor.Tests
             using (var f = new VasetehForoshForm())
             {
                 f.Show(); Application.DoEvents();
+                Get<ComboBox>(f, "comboBox_Vaseteh").SelectedIndex = -1;
+                Call(f, "uiButton1_Click", null, EventArgs.Empty);
+                Assert.Equal("لطفا نام واسطه را مشخص نمایید", Messages.Last());
                 Get<ComboBox>(f, "comboBox_Vaseteh").SelectedValue = broker;
                 Answer<VasetehForoshAdvancedPrintForm>(Print);
                 var rows = Previewed(() => Call(f, "uiButton1_Click", null, EventArgs.Empty)).Single().Rows.Cast<DataRow>().ToList();
@@ -77,6 +80,13 @@ namespace Telbelor.Tests
                 rows = Previewed(() => Call(f, "uiButton1_Click", null, EventArgs.Empty)).Single().Rows.Cast<DataRow>().ToList();
                 Assert.Equal(new[] { tea.p.ProductName }, rows.Select(r => (string)r["ProductName"]));
                 Assert.Equal(customer, Convert.ToInt32(rows[0]["CustomerId"]));
+
+                // The money report per customer: sales less returns of the broker's lines, one row a customer.
+                Get<ComboBox>(f, "comboBox_ReportType").SelectedIndex = 1;
+                Answer<VasetehForoshAndBargashtiRialiGroupedAdvancedPrintForm>(Print);
+                rows = Previewed(() => Call(f, "uiButton1_Click", null, EventArgs.Empty)).Single().Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { customer }, rows.Select(r => Convert.ToInt32(r["CustomerId"])));
+                Assert.Equal(new[] { 5000m, 2000m, 3000m }, new[] { "SumTotalPriceF", "SumTotalPriceY", "Mandeh" }.Select(c => Convert.ToDecimal(rows[0][c])));
             }
         }
     }

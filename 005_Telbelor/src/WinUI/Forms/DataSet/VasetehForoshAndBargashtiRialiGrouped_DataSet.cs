@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class VasetehForoshAndBargashtiRialiGrouped_DataSet : ReportDataSet
     {
         public VasetehForoshAndBargashtiRialiGrouped_DataSet()
-            : base()
+            : base("VasetehForoshAndBargashtiRialiGroupedDT CustomerId:Int32 CustomerName SumTotalPriceF:Decimal SumDiscountSatriF:Decimal SumDiscountKolliF:Decimal SumPorsantSatriF:Decimal SumPorsantKolliF:Decimal SumTotalPriceFMinusSumDiscountF:Decimal SumTotalPriceY:Decimal SumDiscountSatriY:Decimal SumDiscountKolliY:Decimal SumPorsantSatriY:Decimal SumPorsantKolliY:Decimal SumTotalPriceYMinusSumDiscountY:Decimal Mandeh:Decimal")
         {
         }
     }
