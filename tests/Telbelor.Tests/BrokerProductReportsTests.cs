@@ -89,5 +89,41 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { 5000m, 2000m, 3000m }, new[] { "SumTotalPriceF", "SumTotalPriceY", "Mandeh" }.Select(c => Convert.ToDecimal(rows[0][c])));
             }
         }
+
+        // ProductsMoienForm's run: the sale lines of one store's products, line by line, summed, and month by month.
+        [Fact]
+        public void ProductLedger()
+        {
+            int customer = Broker(Unique("مشتری"));
+            var tea = Product(Unique("چای")); var rice = Product(Unique("برنج"));
+            Invoice('F', customer, tea, 3, 1000, 0);
+            Invoice('F', customer, tea, 2, 1500, 0);
+            Invoice('Y', customer, tea, 1, 1000, 0);
+            Invoice('F', customer, rice, 5, 2000, 0);
+            using (var f = new ProductsMoienForm())
+            {
+                f.Show(); Application.DoEvents();
+                Get<CheckBox>(f, "checkBox_Anbar").Checked = true;
+                Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = tea.anbar;
+                List<DataRow> Run()
+                {
+                    Answer<ProductMoienAdvancedPrintForm>(Print);
+                    return Previewed(() => Call(f, "uiButton1_Click", null, EventArgs.Empty)).Single().Rows.Cast<DataRow>().ToList();
+                }
+                var rows = Run();
+                Assert.Equal(new[] { 3000m, 3000m }, rows.Select(r => Convert.ToDecimal(r["TotalPrice"])));
+                Assert.All(rows, r => Assert.Equal(tea.p.ProductName, r["ProductName"]));
+
+                Get<RadioButton>(f, "radioButton_KolliShow").Checked = true;
+                rows = Run();
+                Assert.Equal(new[] { "5/6000" }, rows.Select(r => Convert.ToDecimal(r["Few"]).ToString("0") + "/" + Convert.ToDecimal(r["TotalPrice"]).ToString("0")));
+
+                Get<RadioButton>(f, "radioButton_MahBeMah").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_Year").Value = int.Parse(new CommonDA().MiladiToShamsi(DateTime.Today).Substring(0, 4));
+                rows = Run();
+                Assert.Equal(new[] { int.Parse(new CommonDA().MiladiToShamsi(DateTime.Today).Substring(5, 2)) }, rows.Select(r => (int)r["Mah"]));
+                Assert.Equal(6000m, Convert.ToDecimal(rows.Single()["TotalPrice"]));
+            }
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class ProductMoien_DataSet : ReportDataSet
     {
         public ProductMoien_DataSet()
-            : base()
+            : base("ProductMoienDT")
         {
         }
     }
