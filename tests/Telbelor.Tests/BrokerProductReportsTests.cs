@@ -52,15 +52,15 @@ namespace Telbelor.Tests
             typeof(LayoutAdvancedPrintForm).GetMethod("button1_Print", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
-        // VasetehForoshForm's run: the broker's sales of today, in quantities (all, then per customer).
+        // VasetehForoshForm's run: the broker's sales of today, in quantities (all, then per customer) and in money.
         [Fact]
-        public void BrokerSalesQuantities()
+        public void BrokerSales()
         {
             int broker = Broker(Unique("واسطه")), other = Broker(Unique("واسطه"));
-            int customer = Broker(Unique("مشتری"));
+            int customer = Broker(Unique("مشتری")), customer2 = Broker(Unique("مشتری"));
             var tea = Product(Unique("چای")); var rice = Product(Unique("برنج"));
             Invoice('F', customer, tea, 3, 1000, broker);
-            Invoice('F', customer, tea, 2, 1000, broker);
+            Invoice('F', customer2, tea, 2, 1000, broker);
             Invoice('F', customer, rice, 5, 2000, other);
             Invoice('Y', customer, rice, 1, 2000, broker);
             using (var f = new VasetehForoshForm())
@@ -78,15 +78,20 @@ namespace Telbelor.Tests
                 Get<CheckBox>(f, "checkBox_GroupByCustomer").Checked = true;
                 Answer<VasetehForoshGroupedAdvancedPrintForm>(Print);
                 rows = Previewed(() => Call(f, "uiButton1_Click", null, EventArgs.Empty)).Single().Rows.Cast<DataRow>().ToList();
-                Assert.Equal(new[] { tea.p.ProductName }, rows.Select(r => (string)r["ProductName"]));
-                Assert.Equal(customer, Convert.ToInt32(rows[0]["CustomerId"]));
+                Assert.Equal(new[] { customer + "/3", customer2 + "/2" }, rows.OrderBy(r => Convert.ToInt32(r["CustomerId"])).Select(r => r["CustomerId"] + "/" + Convert.ToDecimal(r["SumFew"]).ToString("0")));
 
                 // The money report per customer: sales less returns of the broker's lines, one row a customer.
                 Get<ComboBox>(f, "comboBox_ReportType").SelectedIndex = 1;
                 Answer<VasetehForoshAndBargashtiRialiGroupedAdvancedPrintForm>(Print);
                 rows = Previewed(() => Call(f, "uiButton1_Click", null, EventArgs.Empty)).Single().Rows.Cast<DataRow>().ToList();
-                Assert.Equal(new[] { customer }, rows.Select(r => Convert.ToInt32(r["CustomerId"])));
-                Assert.Equal(new[] { 5000m, 2000m, 3000m }, new[] { "SumTotalPriceF", "SumTotalPriceY", "Mandeh" }.Select(c => Convert.ToDecimal(rows[0][c])));
+                Assert.Equal(new[] { customer + ":3000-2000=1000", customer2 + ":2000-0=2000" }, rows.OrderBy(r => Convert.ToInt32(r["CustomerId"])).Select(r => r["CustomerId"] + ":" +
+                    string.Join("", new[] { "SumTotalPriceF", "-", "SumTotalPriceY", "=", "Mandeh" }.Select(c => r.Table.Columns.Contains(c) ? Convert.ToDecimal(r[c]).ToString("0") : c))));
+
+                // and the broker's total money report (the first commit's print form) agrees with it.
+                Get<CheckBox>(f, "checkBox_GroupByCustomer").Checked = false;
+                Answer<VasetehForoshAndBargashtiRialiAdvancedPrintForm>(g => { Get<TextBox>(g, "textBox_PinterName").Text = "PDF"; Get<TextBox>(g, "textBox_PaperName").Text = "A4"; Click(g, "button1"); });
+                rows = Previewed(() => Call(f, "uiButton1_Click", null, EventArgs.Empty)).Single().Rows.Cast<DataRow>().ToList();
+                Assert.Equal(3000m, Convert.ToDecimal(rows.Single()["Mandeh"]));
             }
         }
 
