@@ -101,8 +101,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             DataTable t = ds.Tables["VasetehForoshAndBargashtiRialiGroupedDT"];
             t.PrimaryKey = new[] { t.Columns["CustomerId"] };
             bool Kolli = _VasetehType == 1;
-            // The net of sales (and of returns): sale total plus tax and levy, less the overall discount per line
-            // (none per invoice), as the intermediary's total report figures it.
+            // The net of sales (and of returns): total plus tax and levy, less the invoices' overall discount for a
+            // per-line intermediary (not for a per-invoice one), as the intermediary's total report figures it.
             foreach (char Type in new[] { 'F', 'Y' })
             {
                 Sum(t, "SumTotalPrice" + Type, Kolli ? "dbo.Invoice.TotalPrice" : "dbo.InvoiceItem.TotalPrice", !Kolli, Type);
