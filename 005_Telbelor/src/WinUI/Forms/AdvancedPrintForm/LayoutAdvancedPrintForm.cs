@@ -64,9 +64,6 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             _Default.Add(new AdvancedPrintSetupDATA(FieldName, Onvan, Onvan, Namayesh, _Default.Count + 1, "B Nazanin", 11, Color.Black.ToArgb(), "Bold", 2, Pahna));
         }
 
-        /// <summary>Add under the name the sibling print forms give it (the report layouts are made from these columns).</summary>
-        protected void FillList(string FieldName, string Onvan, bool Namayesh, int Pahna) { Add(FieldName, Onvan, Namayesh, Pahna); }
-
         IList<KeyValuePair<string, Control>> mySettings = new List<KeyValuePair<string, Control>>();
         FlowLayoutPanel mySettingPanel;
 

@@ -20,13 +20,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             : base("ProductMoienSetting", "ProductMoienRepDefaultName", "معین کالا")
         {
             _Where = new[] { TypeWhere, TarikhWhereAz, TarikhWhereTa, AnbarWhere, MainGroupWhere, SubGroupWhere }; _VasetehId = VasetehId; _KolliShow = KolliShow; _MahBeMah = MahBeMah; _Year = Year;
-            FillList("InvoiceDate", "تاریخ", true, 12);
-            FillList("ProductCode", "کد کالا", true, 10);
-            FillList("ProductName", "نام کالا", true, 30);
-            FillList("UOMName", "واحد", true, 8);
-            FillList("Few", "تعداد", true, 8);
-            FillList("Price", "فی", true, 15);
-            FillList("TotalPrice", "جمع", true, 15);
+            Add("InvoiceDate", "تاریخ", true, 12);
+            Add("ProductCode", "کد کالا", true, 10);
+            Add("ProductName", "نام کالا", true, 30);
+            Add("UOMName", "واحد", true, 8);
+            Add("Few", "تعداد", true, 8);
+            Add("Price", "فی", true, 15);
+            Add("TotalPrice", "جمع", true, 15);
         }
 
         /// <summary>The lines (or their sums per product, Kolli) under the caller's conditions, within [FromDate, ToDate) when given.</summary>

@@ -20,12 +20,12 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             : base("VasetehForoshSetting", "VasetehForoshRepDefaultName", "گزارش فروش واسطه")
         {
             _VasetehId = VasetehId; _VasetehName = VasetehName; _FromDate = FromDate; _ToDate = ToDate; _VasetehType = VasetehType; _GroupByDate = GroupByDate;
-            FillList("ProductCode", "کد کالا", true, 15);
-            FillList("ProductName", "نام کالا", true, 40);
-            FillList("UOMName", "واحد", true, 12);
-            FillList("SumFew", "تعداد", true, 15);
-            FillList("SumFewInUOM", "تعداد در واحد", true, 15);
-            FillList("SumVazn", "وزن", true, 15);
+            Add("ProductCode", "کد کالا", true, 15);
+            Add("ProductName", "نام کالا", true, 40);
+            Add("UOMName", "واحد", true, 12);
+            Add("SumFew", "تعداد", true, 15);
+            Add("SumFewInUOM", "تعداد در واحد", true, 15);
+            Add("SumVazn", "وزن", true, 15);
         }
 
         /// <summary>The sale lines ('F') of the intermediary in the date range, summed per product and unit (and date).</summary>

@@ -21,20 +21,20 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             : base("VasetehForoshAndBargashtiRialiGroupedSetting", "VasetehForoshAndBargashtiRialiGroupedRepDefaultName", "گزارش فروش و برگشت از فروش ریالی واسطه به تفکیک مشتری")
         {
             _VasetehId = VasetehId; _VasetehName = VasetehName; _FromDate = FromDate; _ToDate = ToDate; _VasetehType = VasetehType;
-            FillList("CustomerName", "نام مشتری", true, 30);
-            FillList("SumTotalPriceF", "جمع فروش", true, 20);
-            FillList("SumDiscountSatriF", "جمع تخفیف سطری فروش", true, 20);
-            FillList("SumDiscountKolliF", "جمع تخفیف کلی فروش", true, 20);
-            FillList("SumPorsantSatriF", "جمع پورسانت سطری فروش", true, 20);
-            FillList("SumPorsantKolliF", "جمع پورسانت کلی فروش", true, 20);
-            FillList("SumTotalPriceY", "جمع برگشت از فروش", true, 20);
-            FillList("SumDiscountSatriY", "جمع تخفیف سطری برگشت از فروش", true, 20);
-            FillList("SumDiscountKolliY", "جمع تخفیف کلی برگشت از فروش", true, 20);
-            FillList("SumPorsantSatriY", "جمع پورسانت سطری برگشت از فروش", true, 20);
-            FillList("SumPorsantKolliY", "جمع پورسانت کلی برگشت از فروش", true, 20);
-            FillList("SumTotalPriceFMinusSumDiscountF", "خالص فروش", true, 20);
-            FillList("SumTotalPriceYMinusSumDiscountY", "خالص برگشت از فروش", true, 20);
-            FillList("Mandeh", "مانده", true, 20);
+            Add("CustomerName", "نام مشتری", true, 30);
+            Add("SumTotalPriceF", "جمع فروش", true, 20);
+            Add("SumDiscountSatriF", "جمع تخفیف سطری فروش", true, 20);
+            Add("SumDiscountKolliF", "جمع تخفیف کلی فروش", true, 20);
+            Add("SumPorsantSatriF", "جمع پورسانت سطری فروش", true, 20);
+            Add("SumPorsantKolliF", "جمع پورسانت کلی فروش", true, 20);
+            Add("SumTotalPriceY", "جمع برگشت از فروش", true, 20);
+            Add("SumDiscountSatriY", "جمع تخفیف سطری برگشت از فروش", true, 20);
+            Add("SumDiscountKolliY", "جمع تخفیف کلی برگشت از فروش", true, 20);
+            Add("SumPorsantSatriY", "جمع پورسانت سطری برگشت از فروش", true, 20);
+            Add("SumPorsantKolliY", "جمع پورسانت کلی برگشت از فروش", true, 20);
+            Add("SumTotalPriceFMinusSumDiscountF", "خالص فروش", true, 20);
+            Add("SumTotalPriceYMinusSumDiscountY", "خالص برگشت از فروش", true, 20);
+            Add("Mandeh", "مانده", true, 20);
         }
 
         /// <summary>
