@@ -6760,16 +6760,17 @@ GO
 CREATE VIEW [dbo].[CustomerMandehAll] AS
 SELECT c.CustomerId, c.FullName AS CustomerName, m.Mandeh FROM dbo.Customer c INNER JOIN dbo.CustomerMandeh m ON m.CustomerId = c.CustomerId
 GO
--- Sums of each account of the chart (a Col or Moien row takes the lines of the accounts under it).
+-- Sums of each account of the chart (a Col or Moien row takes the lines of the accounts under it); its level
+-- (sarfaslType 1 Col, 2 Moien, 3 Tafzili) read from its codes, as InsertToSarfasl stores none.
 CREATE VIEW [dbo].[SarfaslMandeh] AS
-SELECT s.SarfaslCode, s.Col_Code, s.Moien_Code, s.Tafzili_Code, s.sarfaslType,
+SELECT s.SarfaslCode, s.Col_Code, s.Moien_Code, s.Tafzili_Code, CASE WHEN s.Moien_Code = '' THEN N'1' WHEN s.Tafzili_Code = '' THEN N'2' ELSE N'3' END AS sarfaslType,
   ISNULL(SUM(d.Bed), 0) AS sumBed, ISNULL(SUM(d.Bes), 0) AS sumBes, ISNULL(SUM(d.Bed - d.Bes), 0) AS sum_mandeh
 FROM dbo.Sarfasl s LEFT JOIN dbo.SanadDetail d ON d.Col_Code = s.Col_Code AND (s.Moien_Code = '' OR d.Moien_Code = s.Moien_Code) AND (s.Tafzili_Code = '' OR d.Tafzili_Code = s.Tafzili_Code)
-GROUP BY s.SarfaslCode, s.Col_Code, s.Moien_Code, s.Tafzili_Code, s.sarfaslType
+GROUP BY s.SarfaslCode, s.Col_Code, s.Moien_Code, s.Tafzili_Code
 GO
 -- One row per account and voucher line, with the voucher's date.
 CREATE VIEW [dbo].[SarfaslMandehWithDate] AS
-SELECT s.SarfaslCode, s.SarfaslName, s.Col_Code, s.Moien_Code, s.Tafzili_Code, s.sarfaslType, n.SanadDate, n.StatusId,
+SELECT s.SarfaslCode, s.SarfaslName, s.Col_Code, s.Moien_Code, s.Tafzili_Code, CASE WHEN s.Moien_Code = '' THEN N'1' WHEN s.Tafzili_Code = '' THEN N'2' ELSE N'3' END AS sarfaslType, n.SanadDate, n.StatusId,
   d.Bed AS sumBed, d.Bes AS sumBes, d.Bed - d.Bes AS sum_mandeh
 FROM dbo.Sarfasl s INNER JOIN dbo.SanadDetail d ON d.Col_Code = s.Col_Code AND (s.Moien_Code = '' OR d.Moien_Code = s.Moien_Code) AND (s.Tafzili_Code = '' OR d.Tafzili_Code = s.Tafzili_Code)
   INNER JOIN dbo.Sanad n ON n.SanadId = d.SanadId

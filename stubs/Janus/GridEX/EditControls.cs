@@ -91,11 +91,17 @@ namespace Janus.Windows.GridEX.EditControls
         }
     }
 
-    /// <summary>A masked box; Text holds the typed characters with the mask's literals (e.g. 1402/01/15).</summary>
+    /// <summary>A masked box; Text holds the typed characters with the mask's literals (e.g. 1402/01/15). A text set
+    /// before the box is created is kept without TextChanged (the screens set their boxes in turn in their constructors).</summary>
     public class MaskedEditBox : EditBase
     {
         public MaskedEditBox() { Culture = CultureInfo.InvariantCulture; }
         public bool Numeric { get; set; }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (IsHandleCreated) base.OnTextChanged(e);
+        }
     }
 
     /// <summary>An up-down box of whole numbers.</summary>

@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class MororeHesabHaCol_DataSet : ReportDataSet
     {
         public MororeHesabHaCol_DataSet()
-            : base("HesabColDT")
+            : base("HesabColDT Tashkhis")
         {
         }
     }
