@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
@@ -83,6 +84,57 @@ namespace Telbelor.Tests
                 Assert.Equal((500m, 0m), ((decimal)row["sumBed"], (decimal)row["sumBes"]));
             }
             finally { list.Close(); }
+        }
+
+        // EditAvvaleDorehCheckInOutCheckFormList as HomePage opens it for last year's received cheques: a cheque entered
+        // on the grid's new row (its customer and bank picked as their cells are opened) and saved under voucher 1; its
+        // amount edited; then its row deleted and the list saved again.
+        [Fact]
+        public void OpeningReceivedCheques()
+        {
+            string number = Unique("A").Replace(" ", ""), name = Unique("صاحب چك");
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "5" + DateTime.Now.ToString("mmssfffff"), name));
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملت") });
+            var da = new CheckDA();
+            Func<CheckDATA> stored = () => da.FindDTOAll(" Where DaryaftSanadId='1'").Select(id => da.GetById(id)).SingleOrDefault(c => c.CheckNumber == number);
+            // The list opened, `act` done on it, and saved (its question and the closing one answered yes).
+            Action<Action<EditAvvaleDorehCheckInOutCheckFormList, GridEX>> save = act =>
+            {
+                var f = Open(new EditAvvaleDorehCheckInOutCheckFormList('F'));
+                var grid = Get<GridEX>(f, "gridEX1");
+                act(f, grid);
+                AnswerMessage(DialogResult.Yes, DialogResult.OK, DialogResult.Yes);
+                Click(f, "uiButton1");
+                Assert.True(f.IsDisposed);
+            };
+            save((f, grid) =>
+            {
+                grid.Row = grid.RowCount - 1;
+                Assert.Equal(RowType.NewRecord, grid.CurrentRow.RowType);
+                Answer<CustomersList>(l => { var g = Get<DataGridView>(l, "dataGridView1"); g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"]; Get<Button>(l, "uiButton1").PerformClick(); });
+                Call(f, "gridEX1_EditingCell", grid, new EditingCellEventArgs(grid.RootTable.Columns["CustomerName"], null));
+                Answer<BankList>(l => { var g = Get<DataGridView>(l, "dataGridView1"); g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["BankId"].Value) == bank).Cells["BankName"]; Get<Button>(l, "uiButton1").PerformClick(); });
+                Call(f, "gridEX1_EditingCell", grid, new EditingCellEventArgs(grid.RootTable.Columns["BankName"], null));
+                grid.SetValue("SodoorDate", "1378/09/01");
+                grid.SetValue("SarresidDate", "1379/01/15");
+                grid.SetValue("CheckNumber", number);
+                grid.SetValue("AccountNumber", "4040");
+                grid.SetValue("Price", 650000m);
+                Assert.Equal(RowType.NewRecord, grid.GetRow(grid.RowCount - 1).RowType);
+            });
+            var cheque = stored();
+            Assert.Equal((customer, bank, 650000m, new CommonDA().ShamsiToMiladi("1379/01/15")), (cheque.CustomerSourceId, cheque.BankId, cheque.Price, cheque.SarresidDate.Date));
+            Func<GridEX, int> row = grid => Enumerable.Range(0, grid.RowCount - 1).Single(i => { grid.Row = i; return Convert.ToString(grid.GetValue("CheckNumber")) == number; });
+            save((f, grid) => { grid.Row = row(grid); grid.SetValue("Price", 720000m); });
+            Assert.Equal(720000m, stored().Price);
+            save((f, grid) =>
+            {
+                grid.Row = row(grid);
+                AnswerMessage(DialogResult.OK);
+                Call(f, "حذفیکسطرToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Throws<InvalidOperationException>(() => row(grid));
+            });
+            Assert.Null(stored());
         }
     }
 }

@@ -152,7 +152,7 @@ namespace Janus.Windows.GridEX
         internal readonly GridEX Grid;
         internal GridEXRow(GridEX grid, int index) { Grid = grid; RowIndex = index; }
         public int RowIndex { get; }
-        public RowType RowType { get { return RowIndex == Grid.RowCount ? RowType.TotalRow : RowType.Record; } }
+        public RowType RowType { get { return RowIndex == Grid.RowCount ? RowType.TotalRow : RowIndex >= 0 && Grid.Rows[RowIndex].IsNewRow ? RowType.NewRecord : RowType.Record; } }
         public GridEXCellCollection Cells { get { return new GridEXCellCollection(this); } }
         /// <summary>The bound item of the row (a DataRowView for a DataTable or DataView source).</summary>
         public object DataRow { get { return RowType == RowType.Record ? Grid.Rows[RowIndex].DataBoundItem : null; } }

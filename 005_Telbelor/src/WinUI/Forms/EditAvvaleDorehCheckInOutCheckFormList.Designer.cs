@@ -82,6 +82,7 @@ namespace Telbelor.WinUI.Forms
             // gridEX1
             // 
             this.gridEX1.AcceptsEscape = false;
+            this.gridEX1.AllowAddNew = Janus.Windows.GridEX.InheritableBoolean.True;
             this.gridEX1.AllowColumnDrag = false;
             this.gridEX1.AlternatingColors = true;
             this.gridEX1.AlternatingRowFormatStyle.BackColor = System.Drawing.Color.LightGray;
