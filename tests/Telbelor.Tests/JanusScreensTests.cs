@@ -86,35 +86,47 @@ namespace Telbelor.Tests
             finally { list.Close(); }
         }
 
-        // EditAvvaleDorehCheckInOutCheckFormList as HomePage opens it for last year's received cheques: a cheque entered
-        // on the grid's new row (its customer and bank picked as their cells are opened) and saved under voucher 1; its
-        // amount edited; then its row deleted and the list saved again.
+        int NewCustomer(string name) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "5" + DateTime.Now.ToString("mmssfffff"), name));
+
+        // The opening cheques' list of the type (F received, K paid) as HomePage opens it, `act` done on it, then saved
+        // (its question, its notice and the closing question answered).
+        static void SaveCheques(char type, Action<EditAvvaleDorehCheckInOutCheckFormList, GridEX> act)
+        {
+            var f = Open(new EditAvvaleDorehCheckInOutCheckFormList(type));
+            act(f, Get<GridEX>(f, "gridEX1"));
+            AnswerMessage(DialogResult.Yes, DialogResult.OK, DialogResult.Yes);
+            Click(f, "uiButton1");
+            Assert.True(f.IsDisposed);
+        }
+
+        // The grid's cell opened for editing (its EditingCell), and the row of `id` chosen in the list T it opens.
+        static void Picked<T>(Form f, GridEX grid, string cell, string column, int id) where T : Form
+        {
+            Answer<T>(l =>
+            {
+                var g = Get<DataGridView>(l, "dataGridView1");
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells[column].Value) == id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Get<Button>(l, "uiButton1").PerformClick();
+            });
+            Call(f, "gridEX1_EditingCell", grid, new EditingCellEventArgs(grid.RootTable.Columns[cell], null));
+        }
+
+        // EditAvvaleDorehCheckInOutCheckFormList for last year's received cheques: a cheque entered on the grid's new row
+        // (its customer and bank picked as their cells are opened) and saved under voucher 1; its amount edited; then its
+        // row deleted and the list saved again.
         [Fact]
         public void OpeningReceivedCheques()
         {
-            string number = Unique("A").Replace(" ", ""), name = Unique("صاحب چك");
-            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "5" + DateTime.Now.ToString("mmssfffff"), name));
-            int bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملت") });
+            string number = Unique("A").Replace(" ", "");
+            int customer = NewCustomer(Unique("صاحب چك")), bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملت") });
             var da = new CheckDA();
             Func<CheckDATA> stored = () => da.FindDTOAll(" Where DaryaftSanadId='1'").Select(id => da.GetById(id)).SingleOrDefault(c => c.CheckNumber == number);
-            // The list opened, `act` done on it, and saved (its question and the closing one answered yes).
-            Action<Action<EditAvvaleDorehCheckInOutCheckFormList, GridEX>> save = act =>
-            {
-                var f = Open(new EditAvvaleDorehCheckInOutCheckFormList('F'));
-                var grid = Get<GridEX>(f, "gridEX1");
-                act(f, grid);
-                AnswerMessage(DialogResult.Yes, DialogResult.OK, DialogResult.Yes);
-                Click(f, "uiButton1");
-                Assert.True(f.IsDisposed);
-            };
-            save((f, grid) =>
+            SaveCheques('F', (f, grid) =>
             {
                 grid.Row = grid.RowCount - 1;
                 Assert.Equal(RowType.NewRecord, grid.CurrentRow.RowType);
-                Answer<CustomersList>(l => { var g = Get<DataGridView>(l, "dataGridView1"); g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"]; Get<Button>(l, "uiButton1").PerformClick(); });
-                Call(f, "gridEX1_EditingCell", grid, new EditingCellEventArgs(grid.RootTable.Columns["CustomerName"], null));
-                Answer<BankList>(l => { var g = Get<DataGridView>(l, "dataGridView1"); g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["BankId"].Value) == bank).Cells["BankName"]; Get<Button>(l, "uiButton1").PerformClick(); });
-                Call(f, "gridEX1_EditingCell", grid, new EditingCellEventArgs(grid.RootTable.Columns["BankName"], null));
+                Picked<CustomersList>(f, grid, "CustomerName", "CustomerId", customer);
+                Picked<BankList>(f, grid, "BankName", "BankId", bank);
                 grid.SetValue("SodoorDate", "1378/09/01");
                 grid.SetValue("SarresidDate", "1379/01/15");
                 grid.SetValue("CheckNumber", number);
@@ -125,9 +137,9 @@ namespace Telbelor.Tests
             var cheque = stored();
             Assert.Equal((customer, bank, 650000m, new CommonDA().ShamsiToMiladi("1379/01/15")), (cheque.CustomerSourceId, cheque.BankId, cheque.Price, cheque.SarresidDate.Date));
             Func<GridEX, int> row = grid => Enumerable.Range(0, grid.RowCount - 1).Single(i => { grid.Row = i; return Convert.ToString(grid.GetValue("CheckNumber")) == number; });
-            save((f, grid) => { grid.Row = row(grid); grid.SetValue("Price", 720000m); });
+            SaveCheques('F', (f, grid) => { grid.Row = row(grid); grid.SetValue("Price", 720000m); });
             Assert.Equal(720000m, stored().Price);
-            save((f, grid) =>
+            SaveCheques('F', (f, grid) =>
             {
                 grid.Row = row(grid);
                 AnswerMessage(DialogResult.OK);
@@ -135,6 +147,30 @@ namespace Telbelor.Tests
                 Assert.Throws<InvalidOperationException>(() => row(grid));
             });
             Assert.Null(stored());
+        }
+
+        // The same list for last year's paid cheques: a leaf of our account's chequebook, paid to a customer (the payee
+        // and the account picked as their cells are opened), saved under voucher 2.
+        [Fact]
+        public void OpeningPaidCheque()
+        {
+            string leaf = Unique("P").Replace(" ", "");
+            int payee = NewCustomer(Unique("گيرنده")), bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("صادرات") });
+            int account = Convert.ToInt32(db.Scalar("INSERT INTO BankAccounts (BankId, AccountNumber, BranchName, BranchNumber, CustomerId, IsActive) VALUES (@p0, @p1, N'مركزي', N'12', 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", bank, leaf));
+            db.Scalar("INSERT INTO CheckNumbers (AccountId, CheckNumber, Description, SanadId, UserId, VosoolSanadId, BargashtSanadId) VALUES (@p0, @p1, N'', 0, 1, 0, 0)", account, leaf);
+            SaveCheques('K', (f, grid) =>
+            {
+                grid.Row = grid.RowCount - 1;
+                Picked<CustomersList>(f, grid, "CustomerName", "CustomerId", payee);
+                Picked<BankAccountList>(f, grid, "BankName", "AccountId", account);
+                grid.SetValue("SodoorDate", "1378/09/01");
+                grid.SetValue("SarresidDate", "1379/02/10");
+                grid.SetValue("CheckNumber", leaf);
+                grid.SetValue("Price", 480000m);
+            });
+            var da = new CheckDA();
+            var cheque = da.FindDTOAll(" Where PardakhtSanadId='2'").Select(id => da.GetById(id)).Single(c => c.CheckNumber == leaf);
+            Assert.Equal((payee, account, bank, 480000m), (cheque.CustomerDestId, cheque.AccountIdSource, cheque.BankId, cheque.Price));
         }
     }
 }
