@@ -63,8 +63,10 @@ namespace Telbelor.Tests
                 var from = Get<Control>(list, "maskedEditBox_Mabayn1");
                 from.Text = "1384/02/32";
                 var e = new CancelEventArgs();
+                AnswerMessage(DialogResult.OK);
                 Call(list, "maskedEditBox_Mabayn1_Validating", from, e);
                 Assert.True(e.Cancel);
+                Assert.Contains("لطفا تاریخ را بطور صحیح وارد کنید", Messages);
                 from.Text = "1384/03/01";
                 Get<Control>(list, "maskedEditBox_Mabayn2").Text = "1384/04/31";
                 Assert.Equal((500m, 0m), sums());
