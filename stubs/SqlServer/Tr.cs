@@ -18,7 +18,32 @@ class Tr
 
     static bool Dbo(Tok k) => k.Name && k.T.Equals("dbo", StringComparison.OrdinalIgnoreCase);
 
-    public string X(List<Tok> t) { Lits(t); return X(t, 0, t.Count); }
+    public string X(List<Tok> t) { Lits(t); Pads(t); return X(t, 0, t.Count); }
+
+    // T-SQL compares strings padded with blanks ('a ' = 'a' for =, <>, <, >, IN; not for LIKE); PostgreSQL compares
+    // them exactly. A string literal that is a whole operand of a comparison in a condition (WHERE, ON, HAVING, WHEN)
+    // goes without its trailing blanks; what SET, UPDATE ... SET, DECLARE or a SELECT list assigns keeps them.
+    readonly HashSet<Tok> pad = new HashSet<Tok>();
+    static readonly HashSet<string> Cmp = new HashSet<string> { "=", "<>", "!=", "<", ">", "<=", ">=", "!<", "!>" };
+    void Pads(List<Tok> t)
+    {
+        var st = new Stack<(bool cond, bool list, bool cs)>(); bool cond = false, list = false;
+        bool C(int i) => i >= 0 && i < t.Count && t[i].K == K.Op && Cmp.Contains(t[i].T);
+        bool Edge(int i) => i < 0 || i >= t.Count || t[i].K != K.Op || t[i].T is "(" or ")" or "," or ";";
+        for (int i = 0; i < t.Count; i++)
+        {
+            var k = t[i];
+            if (k.Op("(")) { st.Push((cond, list, false)); list = i > 0 && t[i - 1].Is("IN"); }
+            else if (k.Op(")")) { if (st.Count > 0) (cond, list, _) = st.Pop(); }
+            else if (k.Is("CASE")) { st.Push((cond, list, true)); cond = list = false; }
+            else if (k.Is("END")) { if (st.Count > 0 && st.Peek().cs) (cond, list, _) = st.Pop(); }
+            else if (k.Is("WHERE") || k.Is("ON") || k.Is("HAVING") || k.Is("WHEN")) cond = true;
+            else if (k.K == K.Word && k.T.ToUpperInvariant() is "SELECT" or "SET" or "THEN" or "ELSE" or "FROM" or "JOIN" or "GROUP" or "ORDER" or "UNION" or "EXCEPT" or "INTERSECT" or "VALUES" or "OUTPUT") cond = false;
+            else if (k.K == K.Str && ((cond && ((C(i - 1) && Edge(i + 1)) || (C(i + 1) && Edge(i - 1))))
+                    || (list && i + 1 < t.Count && (t[i - 1].Op("(") || t[i - 1].Op(",")) && (t[i + 1].Op(")") || t[i + 1].Op(",")))
+                    || (i > 0 && i + 1 < t.Count && t[i - 1].Is("WHEN") && t[i + 1].Is("THEN")))) pad.Add(k);
+        }
+    }
 
     // T-SQL types a UNION's column by all its branches ('0' beside SUM(x) is a number); PostgreSQL pairs them from
     // the left, so two leading '0's become text first. Such number-like literals of a column that holds a SUM go as numbers.
@@ -138,7 +163,7 @@ class Tr
             switch (k.K)
             {
                 case K.Id: Add(Sql.Q(k.T)); continue;
-                case K.Str: Add("'" + k.T.Replace("'", "''") + "'"); continue;
+                case K.Str: Add("'" + (pad.Contains(k) ? k.T.TrimEnd(' ') : k.T).Replace("'", "''") + "'"); continue;
                 case K.Num: Add(k.T.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? "'\\x" + k.T.Substring(2) + "'::bytea" : k.T); continue;
                 case K.Var: Add(VarRef(k.T)); continue;
             }
