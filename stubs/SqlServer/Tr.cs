@@ -21,8 +21,9 @@ class Tr
     public string X(List<Tok> t) { Lits(t); Pads(t); return X(t, 0, t.Count); }
 
     // T-SQL compares strings padded with blanks ('a ' = 'a' for =, <>, <, >, IN; not for LIKE); PostgreSQL compares
-    // them exactly. A string literal that is a whole operand of a comparison in a condition (WHERE, ON, HAVING, WHEN)
-    // goes without its trailing blanks; what SET, UPDATE ... SET, DECLARE or a SELECT list assigns keeps them.
+    // them exactly. A string literal that is a whole operand of a comparison in a condition (WHERE, ON, HAVING, WHEN),
+    // an item of an IN list or a simple CASE's WHEN value goes without its trailing blanks; what SET, UPDATE ... SET,
+    // DECLARE or a SELECT list assigns keeps them. (A stored value's own trailing blanks still count here.)
     readonly HashSet<Tok> pad = new HashSet<Tok>();
     static readonly HashSet<string> Cmp = new HashSet<string> { "=", "<>", "!=", "<", ">", "<=", ">=", "!<", "!>" };
     void Pads(List<Tok> t)
