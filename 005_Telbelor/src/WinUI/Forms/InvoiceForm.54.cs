@@ -412,8 +412,115 @@ namespace Telbelor.WinUI.Forms {
             }
         }
 
-        /// <summary>"تاييد F3" (F3 presses it outside the quick-sale types): the form's save.</summary>
-        private void button2_Click(object sender, EventArgs e) { InvoiceSabt(1); }
+        /// <summary>"تاييد F3" (F3 presses it outside the quick-sale types): the form's save. A sale, purchase or
+        /// return invoice is built from the header and the grid's rows (as InvoiceSabt reads them), settled in
+        /// InvoiceMaliForm (payments, overall discount), and on its confirmation saved through InvoiceDA (Insert, or
+        /// Update with the NetWorkCode messages of InvoiceSabt), as BaskulInvoiceForm saves its invoice; the form
+        /// then closes for its list to reload. The other types keep InvoiceSabt.</summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (mych != 'F' && mych != 'K' && mych != 'X' && mych != 'Y')
+            {
+                InvoiceSabt(1);
+                return;
+            }
+            if (comboBox_Customer.SelectedValue == null)
+            {
+                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n طرف حسابی انتخاب نشده است . ");
+                return;
+            }
+            my_InvoiceDATA.InvoiceItem.Clear();
+            my_InvoiceDATA.TotalProduct = 0;
+            my_InvoiceDATA.SubTotalPrice = 0;
+            my_InvoiceDATA.SumMaliatSatri = 0;
+            my_InvoiceDATA.SumAvarezSatri = 0;
+            my_InvoiceDATA.SumTakhfifSatri = 0;
+            for (int i = 0; i < gridEX1.RowCount - 1; i++)
+            {
+                gridEX1.Row = i;
+                InvoiceItemData item = new InvoiceItemData();
+                item.Few = Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.'));
+                item.price = Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.'));
+                item.TotalPrice = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.'))));
+                if (item.TotalPrice < 0 || item.price < 0 || item.Few <= 0)
+                {
+                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nمبلغ در ردیف " + (i + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", "تایید",
+                                          "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+                item.AnbarId = Convert.ToInt32(gridEX1.GetValue("AnbarId"));
+                item.TheAnbar = m_AnbarDA.GetById(item.AnbarId);
+                item.ProductId = Convert.ToInt32(gridEX1.GetValue("ProductId"));
+                item.TheProduct = m_ProductDA.GetById(item.ProductId);
+                item.ProductCode = Convert.ToString(gridEX1.GetValue("ProductCode"));
+                item.BaseUOMId = Convert.ToInt32(gridEX1.GetValue("BaseUOMId"));
+                item.UOMId = Convert.ToInt32(gridEX1.GetValue("UOMId"));
+                item.theUOM.UOMId = item.UOMId;
+                item.theUOM.UOMName = Convert.ToString(gridEX1.GetValue("UOMName"));
+                item.FewInUOM = Convert.ToDecimal(gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
+                item.Maliat = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(gridEX1.GetValue("Maliat").ToString().Replace('/', '.'))));
+                item.Avarez = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(gridEX1.GetValue("Avarez").ToString().Replace('/', '.'))));
+                item.SubTotalPrice = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.'))));
+                item.DiscountPercent = Convert.ToDecimal(gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.'));
+                item.DiscountValue = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
+                // As in InvoiceSabt, the row's total is kept without its tax and levy.
+                item.TotalPrice = item.TotalPrice - (item.Maliat + item.Avarez);
+                item.Description = Convert.ToString(gridEX1.GetValue("Description"));
+                item.PurchasePrice = Convert.ToDecimal(gridEX1.GetValue("PurcachPrice").ToString().Replace('/', '.'));
+                item.AvePurchasePrice = Convert.ToDecimal(gridEX1.GetValue("AvePurchasePrice").ToString().Replace('/', '.'));
+                my_InvoiceDATA.TotalProduct += item.Few;
+                my_InvoiceDATA.SumMaliatSatri += item.Maliat;
+                my_InvoiceDATA.SumAvarezSatri += item.Avarez;
+                my_InvoiceDATA.SumTakhfifSatri += item.DiscountValue;
+                my_InvoiceDATA.SubTotalPrice += item.TotalPrice;
+                my_InvoiceDATA.InvoiceItem.Add(item);
+            }
+            my_InvoiceDATA.InvoiceType = mych;
+            my_InvoiceDATA.InvoiceNumber = Convert.ToInt32(toolStripTextBox1.Text);
+            my_InvoiceDATA.InvoiceDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_InvoiceDate.Text);
+            my_InvoiceDATA.Description = textBox_InvoiceDescription.Text.Trim();
+            my_InvoiceDATA.CustomerId = Convert.ToInt32(comboBox_Customer.SelectedValue);
+            my_InvoiceDATA.theCustomer = m_CustomerDA.GetById(my_InvoiceDATA.CustomerId);
+            if (NewMode)
+            {
+                my_InvoiceDATA.TimeUser = m_InvoiceDA.CurrentTimeLong();
+                my_InvoiceDATA.UserId = comboBox_User.Visible && comboBox_User.SelectedValue != null ? Convert.ToInt32(comboBox_User.SelectedValue) : HomePage.CurrentUser_Data.UserId;
+                my_InvoiceDATA.StatusId = 1;
+                my_InvoiceDATA.TasviehKonandehName = "";
+            }
+            // The settlement adds the charges and takes off the discount from this total.
+            my_InvoiceDATA.TotalPrice = my_InvoiceDATA.SubTotalPrice;
+
+            InvoiceMaliForm mali = new InvoiceMaliForm(my_InvoiceDATA, NewMode, false, false);
+            if (mali.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            if (NewMode)
+            {
+                if (m_InvoiceDA.Insert(my_InvoiceDATA, mali._IsTasviyehInMarkaz, "", false) == 0)
+                {
+                    return;
+                }
+            }
+            else
+            {
+                int status = 0;
+                m_InvoiceDA.Update(my_InvoiceDATA, mali._IsTasviyehInMarkaz, out status, false);
+                if (status == -1)
+                {
+                    MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
+                if (status != 0)
+                {
+                    MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return;
+                }
+            }
+            NewMode = false;
+            DialogResult = DialogResult.OK;
+        }
 
         /// <summary>As RestaurantForoshForm's report of unknown mobiles.</summary>
         private void UnknownMobileReport_Click(object sender, EventArgs e)

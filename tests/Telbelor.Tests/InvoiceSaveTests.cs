@@ -1,0 +1,209 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The invoice screens' main job: an invoice written in InvoiceForm as InvoiceList opens it (its New menu's item
+    // for the type), settled in InvoiceMaliForm and saved, shown in the list, its stock and voucher posted; then
+    // its quantity edited through the list's full edit and the invoice deleted from the list.
+    [Collection("db")]
+    public class InvoiceSaveTests : ScreenTests
+    {
+        public InvoiceSaveTests(CompanyDatabase db) : base(db) { }
+
+        // Shows a screen as HomePage does (ShowDialog) and runs body once it is up; what body throws is thrown here.
+        static void Show(Form screen, Action body)
+        {
+            Exception failed = null;
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
+            Application.ThreadException += thrown;
+            screen.Shown += delegate
+            {
+                screen.BeginInvoke(new Action(() =>
+                {
+                    try { body(); } catch (Exception e) { failed = failed ?? e; }
+                    screen.Close();
+                }));
+            };
+            InvoiceSaveTests.failed = null;
+            // A dialog left open by a failure fails the test instead of hanging it: after a minute the open dialogs
+            // are closed, their closing checks let through.
+            var dog = new Timer { Interval = 60000 };
+            dog.Tick += delegate
+            {
+                dog.Stop();
+                InvoiceSaveTests.failed = InvoiceSaveTests.failed ?? new Exception("hung: " + string.Join(" / ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name)) + "\n" + string.Join("\n", Messages));
+                foreach (var x in Application.OpenForms.Cast<Form>().Reverse().ToArray())
+                {
+                    foreach (var (name, value) in new[] { ("_Closing", (object)true), ("NewMode", false) })
+                        x.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(x, value);
+                    x.Close();
+                }
+            };
+            dog.Start();
+            try { screen.ShowDialog(); }
+            finally { Application.ThreadException -= thrown; dog.Dispose(); }
+            failed = failed ?? InvoiceSaveTests.failed;
+            screen.Dispose();
+            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
+        // Answers the next InvoiceForm; what act throws fails the test, and a form left open is closed (its closing
+        // question for an unsaved new invoice answered yes).
+        static Exception failed;
+        // The form's selection handler drops the current row when it holds no product: Janus raises it as the user
+        // moves between rows, the grid stand-in also whenever its current cell is set, and the stand-in's row for
+        // Janus' new-record row is a record; so it is left out while the test drives the form.
+        static void AnswerInvoice(Action<InvoiceForm> act) => Answer<InvoiceForm>(f =>
+        {
+            Get<GridEX>(f, "gridEX1").SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "gridEX1_SelectionChanged");
+            try { act(f); } catch (Exception e) { failed = failed ?? e; }
+            if (!f.IsDisposed && f.Visible)
+            {
+                if (Get<bool>(f, "NewMode")) AnswerMessage(DialogResult.Yes);
+                f.Close();
+            }
+        });
+
+        static int n;
+        // A product in a new store with 10 in stock, as the product form saves them.
+        static (int anbar, ProductData p) Product(CompanyDatabase db, string name, decimal price)
+        {
+            string code = "8" + DateTime.Now.ToString("HHmmssff") + (++n);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = price, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            p = new ProductDA().GetByCode(code);
+            db.Scalar("UPDATE Product_Anbar SET Exist = 10 WHERE ProductId = @p0 AND AnbarId = @p1", p.ProductId, anbar);
+            return (anbar, p);
+        }
+
+        decimal Exist(int product, int anbar) => (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1", product, anbar);
+
+        // The form's row as a user writes it: the product picked from the all-codes list (Insert), then its quantity
+        // and price typed in. Janus keeps an empty new-record row last, which the form's loops leave out; the grid
+        // stand-in has none, so a plain empty row stands for it, and the user's row is added before it.
+        static void Row(InvoiceForm f, int anbar, ProductData p, decimal few, decimal price)
+        {
+            var grid = Get<GridEX>(f, "gridEX1");
+            if (grid.RowCount == 0) grid.AddItem();
+            int row = grid.RowCount - 1;
+            grid.AddItem(row);
+            grid.Row = row;
+            Answer<ProductListByAllProductCodeList>(l =>
+            {
+                var dv = Get<DataGridView>(l, "dataGridView1");
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ProductId"].Value == p.ProductId && (int)r.Cells["AnbarId"].Value == anbar).Cells["ProductCode"];
+                Get<Button>(l, "uiButton1").PerformClick();
+            });
+            Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Insert));
+            grid.Row = row;
+            Edit(f, "Few", few);
+            Edit(f, "Price", price);
+        }
+
+        static void Edit(InvoiceForm f, string column, decimal value)
+        {
+            var grid = Get<GridEX>(f, "gridEX1");
+            grid.SetValue(column, value);
+            var e = new ColumnActionEventArgs(grid.RootTable.Columns[column]);
+            Call(f, "gridEX1_CellValueChanged", grid, e);
+            Call(f, "gridEX1_CellEdited", grid, e);
+        }
+
+        // The settlement paid in cash and confirmed, then its final confirmation.
+        static void Settle(decimal cash)
+        {
+            Answer<InvoiceMaliForm>(m =>
+            {
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, "numericEditBox_Nesieh").Value = 0;
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, "numericEditBox_Naghd").Value = cash;
+                Answer<InvoiceAcceptForm>(a => { Click(a, "uiButton1"); a.DialogResult = DialogResult.OK; });
+                // The OK button's click: its handler, then the button's DialogResult (the form closes when the
+                // handler left _Closing set).
+                try { Click(m, "uiButton1"); if (Get<bool>(m, "_Closing")) m.DialogResult = DialogResult.OK; }
+                catch (Exception e) { failed = failed ?? e; }
+                if (!m.IsDisposed && m.DialogResult != DialogResult.OK)
+                {
+                    // Refused: the settlement closes only once its own confirmation passed.
+                    failed = failed ?? new Exception("settlement refused: " + string.Join(",", new[] { "numericEditBox_FirstTotal", "numericEditBox_Naghd", "numericEditBox_Mandeh", "numericEditBox_Total" }.Select(x => x + "=" + Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, x).Value)) + " " + string.Join(";", m.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Select(x => x.GetValue(m)).OfType<Control>().Select(c => c.Name + ":" + Get<ErrorProvider>(m, "errorProvider1").GetError(c)).Where(t => !t.EndsWith(":"))) + string.Join("|", Messages));
+                    m.GetType().GetField("_Closing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).SetValue(m, true);
+                    m.Close();
+                }
+            });
+        }
+
+        // One invoice of a type through InvoiceList as HomePage opens it: New's item for the type -> InvoiceForm with
+        // the customer and a row of 3 at 2000 (first a row of quantity 0, refused) -> settled in cash and saved: the
+        // invoice read back and shown in the list, its voucher made and the stock moved by 3 (sign); its full edit
+        // to a quantity of 4; its deletion with its voucher, the stock back.
+        void SaveEditDelete(char type, string newItem, string newHandler, int sign)
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("برنج"), 2000);
+            string name = Unique("طرف حساب");
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
+            var list = new InvoiceList(type);
+            int id = 0, sanad = 0;
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                AnswerInvoice(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    Row(f, anbar, p, 0, 2000);
+                    Click(f, "button2");
+                    Assert.Contains("مبلغ در ردیف 1 منفی شده است", Messages.Last());
+                    Edit(f, "Few", 3);
+                    Settle(6000);
+                    Click(f, "button2");
+                });
+                Call(list, newHandler, Field(list, newItem), EventArgs.Empty);
+                Assert.Null(failed);
+                id = (int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust);
+                var inv = new InvoiceDA().GetById(id);
+                sanad = inv.SanadId;
+                Assert.Equal(new object[] { type, 6000m, 6000m, 3m, 1 }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.FNaghd, inv.InvoiceItem.Single().Few, (int)db.Scalar("SELECT count(*) FROM Sanad WHERE SanadId = @p0", sanad) });
+                Assert.Equal(10m + sign * 3, Exist(p.ProductId, anbar));
+                var shown = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == id);
+                Assert.Equal(name, shown.Cells["FullName"].Value);
+
+                dv.CurrentCell = shown.Cells["InvoiceId"];
+                AnswerInvoice(f =>
+                {
+                    // The edit loads the invoice's rows by writing each into Janus' new-record row, which the grid
+                    // stand-in does not hold (it drops values written past its rows), so the row is written again.
+                    Row(f, anbar, p, 4, 2000);
+                    Settle(8000);
+                    Click(f, "button2");
+                });
+                Call(list, "اصلاحكليفاكتورToolStripMenuItem_Click", Field(list, "EditKolliInvoice"), EventArgs.Empty);
+                Assert.Null(failed);
+                Assert.Equal(new object[] { 8000m, 4m }, new object[] { new InvoiceDA().GetById(id).TotalPrice, new InvoiceDA().GetById(id).InvoiceItem.Single().Few });
+                Assert.Equal(10m + sign * 4, Exist(p.ProductId, anbar));
+
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == id).Cells["InvoiceId"];
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.DoesNotContain(id, dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["InvoiceId"].Value)));
+            });
+            Assert.Null(new InvoiceDA().GetById(id));
+            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Sanad WHERE SanadId = @p0", sanad));
+            Assert.Equal(10m, Exist(p.ProductId, anbar));
+        }
+
+        // InvoiceList('F'), HomePage's sales.
+        [Fact]
+        public void SaleInvoiceSavedEditedDeletedThroughInvoiceList() => SaveEditDelete('F', "NewFInvoice", "فاكتورفروشToolStripMenuItem_Click", -1);
+    }
+}
