@@ -141,7 +141,7 @@ namespace Telbelor.Tests
         }
 
         // One invoice of a type through InvoiceList as HomePage opens it: New's item for the type -> InvoiceForm with
-        // the customer and a row of 3 at 2000 (first a row of quantity 0, refused) -> settled in cash and saved: the
+        // the customer and a row of 3 at 2000 (for a sale, first a row of quantity 0, refused) -> settled in cash and saved: the
         // invoice read back and shown in the list, its voucher made and the stock moved by 3 (sign); its full edit
         // to a quantity of 4; its deletion with its voucher, the stock back.
         void SaveEditDelete(char type, string newItem, string newHandler, int sign)
@@ -161,10 +161,14 @@ namespace Telbelor.Tests
                     var customer = Get<ComboBox>(f, "comboBox_Customer");
                     customer.SelectedValue = cust;
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
-                    Row(f, anbar, p, 0, 2000);
-                    Click(f, "button2");
-                    Assert.Contains("مبلغ در ردیف 1 منفی شده است", Messages.Last());
-                    Edit(f, "Few", 3);
+                    if (type == 'F')
+                    {
+                        Row(f, anbar, p, 0, 2000);
+                        Click(f, "button2");
+                        Assert.Contains("مبلغ در ردیف 1 منفی شده است", Messages.Last());
+                        Edit(f, "Few", 3);
+                    }
+                    else Row(f, anbar, p, 3, 2000);
                     Settle(6000);
                     Click(f, "button2");
                 });
@@ -202,8 +206,12 @@ namespace Telbelor.Tests
             Assert.Equal(10m, Exist(p.ProductId, anbar));
         }
 
-        // InvoiceList('F'), HomePage's sales.
-        [Fact]
-        public void SaleInvoiceSavedEditedDeletedThroughInvoiceList() => SaveEditDelete('F', "NewFInvoice", "فاكتورفروشToolStripMenuItem_Click", -1);
+        // InvoiceList as HomePage opens it for sales (F), purchases (K), sales returns (Y) and purchase returns (X).
+        [Theory]
+        [InlineData('F', "NewFInvoice", "فاكتورفروشToolStripMenuItem_Click", -1)]
+        [InlineData('K', "NewKInvoice", "فاكتورخريدToolStripMenuItem_Click", 1)]
+        [InlineData('Y', "NewYInvoice", "فاToolStripMenuItem_Click", 1)]
+        [InlineData('X', "NewXInvoice", "كتوربرگشتازخريدToolStripMenuItem_Click", -1)]
+        public void InvoiceSavedEditedDeletedThroughInvoiceList(char type, string newItem, string newHandler, int sign) => SaveEditDelete(type, newItem, newHandler, sign);
     }
 }
