@@ -213,5 +213,51 @@ namespace Telbelor.Tests
         [InlineData('Y', "NewYInvoice", "فاToolStripMenuItem_Click", 1)]
         [InlineData('X', "NewXInvoice", "كتوربرگشتازخريدToolStripMenuItem_Click", -1)]
         public void InvoiceSavedEditedDeletedThroughInvoiceList(char type, string newItem, string newHandler, int sign) => SaveEditDelete(type, newItem, newHandler, sign);
+
+        // SpeedInvoiceList('S') (HomePage's quick sale): New -> InvoiceForm('S') with the customer and a row of 3 at
+        // 2000, paid in cash and saved (F11's button): the sale shown in the list, the stock untouched; then its
+        // quantity edited to 4 through the list's Edit (its deletion is in InvoicePosScreensTests).
+        [Fact]
+        public void QuickSaleSavedThroughSpeedInvoiceList()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("ماكاروني"), 2000);
+            string name = Unique("مشتري");
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                AnswerInvoice(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    Row(f, anbar, p, 3, 2000);
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
+                    Click(f, "button_ZakhirehFori");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.Null(failed);
+                int id = (int)db.Scalar("SELECT MAX(SpeedInvoiceId) FROM SpeedInvoice WHERE CustomerId = @p0", cust);
+                Assert.Equal(new object[] { 6000m, 3m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT Few FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
+                Assert.Contains(id, dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value)));
+                // A quick sale moves no stock until the day's sales are confirmed into invoices.
+                Assert.Equal(10m, Exist(p.ProductId, anbar));
+
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value) == id).Cells["SpeedInvoiceId"];
+                AnswerInvoice(f =>
+                {
+                    // As in the invoice's edit, the loaded row is written again (see SaveEditDelete).
+                    Row(f, anbar, p, 4, 2000);
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
+                    Click(f, "button_ZakhirehFori");
+                });
+                Click(list, "Edit_toolStripButton");
+                Assert.Null(failed);
+                Assert.Equal(new object[] { 8000m, 4m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT SUM(Few) FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
+            });
+        }
     }
 }
