@@ -259,5 +259,46 @@ namespace Telbelor.Tests
                 Assert.Equal(new object[] { 8000m, 4m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT SUM(Few) FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
             });
         }
+
+        // RestInvoiceList(true) (HomePage's restaurant invoices): New -> InvoiceForm('R') with the customer, the shift
+        // and a row of 3 at 2000, paid in cash and saved (F11's button): the invoice read back, shown in the list for its
+        // shift and date, its voucher made and 3 taken from stock.
+        [Fact]
+        public void RestaurantInvoiceSavedThroughRestInvoiceList()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("چلو"), 2000);
+            string name = Unique("مهمان");
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
+            int shiftId = (int)db.Scalar("INSERT INTO RestShift (ShiftName) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("شيفت"));
+            var list = new RestInvoiceList(true);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                AnswerInvoice(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    Get<ComboBox>(f, "comboBox_Shift").SelectedValue = shiftId;
+                    Row(f, anbar, p, 3, 2000);
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
+                    Click(f, "button_ZakhirehFori");
+                });
+                Click(list, "New_toolStripButton");
+                Assert.Null(failed);
+                var inv = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust));
+                Assert.Equal(new object[] { 'R', 6000m, 6000m, 3m }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.FNaghd, inv.InvoiceItem.Single().Few });
+                Assert.True(inv.SanadId > 0);
+                Assert.Equal(7m, Exist(p.ProductId, anbar));
+                var shift = Get<ComboBox>(list, "comboBox_Shift");
+                shift.SelectedValue = -1;
+                Call(list, "comboBox_Shift_SelectionChangeCommitted", shift, EventArgs.Empty);
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(inv.InvoiceDate);
+                Click(list, "button_Mosavi");
+                Assert.Contains(inv.InvoiceId, dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["InvoiceId"].Value)));
+            });
+        }
     }
 }
