@@ -262,7 +262,8 @@ namespace Telbelor.Tests
 
         // RestInvoiceList(true) (HomePage's restaurant invoices): New -> InvoiceForm('R') with the customer, the shift
         // and a row of 3 at 2000, paid in cash and saved (F11's button): the invoice read back, shown in the list for its
-        // shift and date, its voucher made and 3 taken from stock.
+        // shift and date, its voucher made and 3 taken from stock; then its quantity edited to 4 through the list's
+        // full edit (its deletion is in InvoicePosScreensTests).
         [Fact]
         public void RestaurantInvoiceSavedThroughRestInvoiceList()
         {
@@ -298,6 +299,19 @@ namespace Telbelor.Tests
                 Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(inv.InvoiceDate);
                 Click(list, "button_Mosavi");
                 Assert.Contains(inv.InvoiceId, dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["InvoiceId"].Value)));
+
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == inv.InvoiceId).Cells["InvoiceId"];
+                AnswerInvoice(f =>
+                {
+                    // As in the invoice's edit, the loaded row is written again (see SaveEditDelete).
+                    Row(f, anbar, p, 4, 2000);
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
+                    Click(f, "button_ZakhirehFori");
+                });
+                Call(list, "اصلاحكليفاكتورToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Null(failed);
+                Assert.Equal(new object[] { 8000m, 4m }, new object[] { new InvoiceDA().GetById(inv.InvoiceId).TotalPrice, new InvoiceDA().GetById(inv.InvoiceId).InvoiceItem.Single().Few });
+                Assert.Equal(6m, Exist(p.ProductId, anbar));
             });
         }
     }

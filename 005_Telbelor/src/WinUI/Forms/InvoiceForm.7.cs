@@ -165,6 +165,7 @@ namespace Telbelor.WinUI.Forms
             m_Room_CustomerDA = new Telbelor.DA.Room_CustomerDA();
             m_CustomerDA = new CustomerDA();
             m_InvoiceDA = new InvoiceDA();
+            m_InvoiceItemDA = new InvoiceItemDA();
             m_ProductDA = new ProductDA();
             m_ProUOMDA = new Telbelor.DA.Pro_UOMDA();
             m_ProductCodeDA = new Telbelor.DA.ProductCodeDA();
