@@ -429,6 +429,13 @@ namespace Telbelor.WinUI.Forms {
                 MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n طرف حسابی انتخاب نشده است . ");
                 return;
             }
+            // As InvoiceSabt: stock short of the rows stops the save.
+            if (ControlMojodiKala() == false)
+            {
+                MessageBox.Show("موجودي كالا به حد كافي نيست\n\nنام کالا = " + ProData_Current.ProductName
+                               , "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                return;
+            }
             my_InvoiceDATA.InvoiceItem.Clear();
             my_InvoiceDATA.TotalProduct = 0;
             my_InvoiceDATA.SubTotalPrice = 0;
