@@ -214,18 +214,22 @@ namespace Telbelor.Tests
         [InlineData('X', "NewXInvoice", "كتوربرگشتازخريدToolStripMenuItem_Click", -1)]
         public void InvoiceSavedEditedDeletedThroughInvoiceList(char type, string newItem, string newHandler, int sign) => SaveEditDelete(type, newItem, newHandler, sign);
 
-        // SpeedInvoiceList('S') (HomePage's quick sale): New -> InvoiceForm('S') with the customer and a row of 3 at
-        // 2000, paid in cash and saved (F11's button): the sale shown in the list, the stock untouched; then its
-        // quantity edited to 4 through the list's Edit (its deletion is in InvoicePosScreensTests).
-        [Fact]
-        public void QuickSaleSavedThroughSpeedInvoiceList()
+        // SpeedInvoiceList as HomePage opens it for quick sales (S) and the restaurant's quick sales (D): New ->
+        // InvoiceForm of the type with the customer (for D also the shift) and a row of 3 at 2000, paid in cash and
+        // saved (F11's button): the sale shown in the list, the stock untouched; then its quantity edited to 4
+        // through the list's Edit (its deletion is in InvoicePosScreensTests).
+        [Theory]
+        [InlineData('S')]
+        [InlineData('D')]
+        public void QuickSaleSavedThroughSpeedInvoiceList(char type)
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var (anbar, p) = Product(db, Unique("ماكاروني"), 2000);
             string name = Unique("مشتري");
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
-            var list = new SpeedInvoiceList('S', false);
+            int shiftId = (int)db.Scalar("INSERT INTO RestShift (ShiftName) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("شيفت"));
+            var list = new SpeedInvoiceList(type, false);
             Show(list, () =>
             {
                 var dv = Get<DataGridView>(list, "dataGridView1");
@@ -234,6 +238,7 @@ namespace Telbelor.Tests
                     var customer = Get<ComboBox>(f, "comboBox_Customer");
                     customer.SelectedValue = cust;
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    if (type == 'D') Get<ComboBox>(f, "comboBox_Shift").SelectedValue = shiftId;
                     Row(f, anbar, p, 3, 2000);
                     Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
                     Click(f, "button_ZakhirehFori");
