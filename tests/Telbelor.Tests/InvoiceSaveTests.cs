@@ -217,7 +217,7 @@ namespace Telbelor.Tests
         // SpeedInvoiceList as HomePage opens it for quick sales (S) and the restaurant's quick sales (D): New ->
         // InvoiceForm of the type with the customer (for D also the shift) and a row of 3 at 2000, paid in cash and
         // saved (F11's button): the sale shown in the list, the stock untouched; then its quantity edited to 4
-        // through the list's Edit (its deletion is in InvoicePosScreensTests).
+        // through the list's Edit, and the sale deleted.
         [Theory]
         [InlineData('S')]
         [InlineData('D')]
@@ -262,6 +262,12 @@ namespace Telbelor.Tests
                 Click(list, "Edit_toolStripButton");
                 Assert.Null(failed);
                 Assert.Equal(new object[] { 8000m, 4m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT SUM(Few) FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
+
+                // Deleted, as the list deletes it: a quick sale of today left unsaved would stand in the till's count.
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value) == id).Cells["SpeedInvoiceId"];
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id));
             });
         }
 
