@@ -274,7 +274,7 @@ namespace Telbelor.Tests
         // RestInvoiceList(true) (HomePage's restaurant invoices): New -> InvoiceForm('R') with the customer, the shift
         // and a row of 3 at 2000, paid in cash and saved (F11's button): the invoice read back, shown in the list for its
         // shift and date, its voucher made and 3 taken from stock; then its quantity edited to 4 through the list's
-        // full edit (its deletion is in InvoicePosScreensTests).
+        // full edit, and the invoice deleted, the stock back.
         [Fact]
         public void RestaurantInvoiceSavedThroughRestInvoiceList()
         {
@@ -323,7 +323,12 @@ namespace Telbelor.Tests
                 Assert.Null(failed);
                 Assert.Equal(new object[] { 8000m, 4m }, new object[] { new InvoiceDA().GetById(inv.InvoiceId).TotalPrice, new InvoiceDA().GetById(inv.InvoiceId).InvoiceItem.Single().Few });
                 Assert.Equal(6m, Exist(p.ProductId, anbar));
+
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == inv.InvoiceId).Cells["InvoiceId"];
+                AnswerMessage(DialogResult.OK);
+                Click(list, "Delete_toolStripButton");
             });
+            Assert.Equal(10m, Exist(p.ProductId, anbar));
         }
     }
 }
