@@ -55,12 +55,14 @@ namespace Telbelor.Tests
             if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
 
-        // Answers the next InvoiceForm; what act throws fails the test, and a form left open is closed (its closing
-        // question for an unsaved new invoice answered yes).
+        // What a dialog's answer threw or found refused, thrown by Show.
         static Exception failed;
-        // The form's selection handler drops the current row when it holds no product: Janus raises it as the user
-        // moves between rows, the grid stand-in also whenever its current cell is set, and the stand-in's row for
-        // Janus' new-record row is a record; so it is left out while the test drives the form.
+
+        // Answers the next InvoiceForm; what act throws fails the test, and a form left open is closed (its closing
+        // question for an unsaved new invoice answered yes). The form's selection handler drops the current row when
+        // it holds no product: Janus raises it as the user moves between rows, the grid stand-in also whenever its
+        // current cell is set, and the stand-in's row for Janus' new-record row is a record; so it is left out while
+        // the test drives the form.
         static void AnswerInvoice(Action<InvoiceForm> act) => Answer<InvoiceForm>(f =>
         {
             Get<GridEX>(f, "gridEX1").SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "gridEX1_SelectionChanged");
@@ -133,7 +135,7 @@ namespace Telbelor.Tests
                 if (!m.IsDisposed && m.DialogResult != DialogResult.OK)
                 {
                     // Refused: the settlement closes only once its own confirmation passed.
-                    failed = failed ?? new Exception("settlement refused: " + string.Join(",", new[] { "numericEditBox_FirstTotal", "numericEditBox_Naghd", "numericEditBox_Mandeh", "numericEditBox_Total" }.Select(x => x + "=" + Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, x).Value)) + " " + string.Join(";", m.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Select(x => x.GetValue(m)).OfType<Control>().Select(c => c.Name + ":" + Get<ErrorProvider>(m, "errorProvider1").GetError(c)).Where(t => !t.EndsWith(":"))) + string.Join("|", Messages));
+                    failed = failed ?? new Exception("settlement refused, remainder " + Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, "numericEditBox_Mandeh").Value + ": " + string.Join(" | ", Messages));
                     m.GetType().GetField("_Closing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).SetValue(m, true);
                     m.Close();
                 }
