@@ -165,9 +165,12 @@ namespace Telbelor.Tests
         // GhestList: a new contract of three instalments through GhestForm, found by its customer; an instalment
         // received without a voucher, another deleted; the contract is not deleted while an instalment is received,
         // and is once the receipt is undone.
-        [Fact(Skip = "in the full run GhestForm's save shows a NullReferenceException after an earlier class (alone and with the cash classes it passes): not found yet")]
+        [Fact]
         public void InstalmentContractListed()
         {
+            // A contract without interest (its voucher would need the interest account's setting): the rate another
+            // test saved through GhestSettingForm is set back to none.
+            new SoftwareSettingDA().UpdateDecimal("DarsadSoodGhest", 0);
             string name = Unique("اقساطي");
             int customer = Customer(name);
             var list = new GhestList();
