@@ -57,8 +57,11 @@ namespace Telbelor.Tests
             bool shown = false;
             for (int i = 0; i < 5 && !shown; i++)
             {
+                AutoMaliForm._NoSagmali = false;
                 OnDialog<AutoMaliForm>(f =>
                 {
+                    // Refused by its lock check while loading, the form may still show here: it is opened again.
+                    if (AutoMaliForm._NoSagmali) { f.Close(); return; }
                     shown = true;
                     try { fill(f); }
                     finally { f.Close(); if (f.Visible) f.Dispose(); }

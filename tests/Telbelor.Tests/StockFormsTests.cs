@@ -488,7 +488,7 @@ namespace Telbelor.Tests
             int sid;
             new Product_SerialDA().Insert(new Product_SerialDATA { AnbarId = anbar, ProductId = p.ProductId, ProductSerial = serial, Description = "", IsActive = true }, out sid);
             int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, UserId, TimeUser, CustomerId) VALUES ('K', 77, @p0, 1, '10:00', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
-            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, Price, Few) VALUES (@p0, @p1, @p2, 900, 1); INSERT INTO Product_Serial_Invoice (Product_SerialId, InvoiceId, CustomerId) VALUES (@p3, @p0, 0)", inv, anbar, p.ProductId, sid);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, Price, Few, FewInUOM, DiscountValue) VALUES (@p0, @p1, @p2, 900, 1, 1, 0); INSERT INTO Product_Serial_Invoice (Product_SerialId, InvoiceId, CustomerId) VALUES (@p3, @p0, 0)", inv, anbar, p.ProductId, sid);
             string shown = null;
             ProductsList._LastAnbarId = anbar;
             var list = new ProductsList();
