@@ -1573,7 +1573,7 @@ CREATE TABLE [dbo].[InvoiceAdjustment] (
 GO
 
 CREATE TABLE [dbo].[InvoiceArm] (
-  [InvoiceArm] nvarchar(250)
+  [InvoiceArm] varbinary(max)
 )
 GO
 

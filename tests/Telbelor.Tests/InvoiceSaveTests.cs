@@ -121,10 +121,11 @@ namespace Telbelor.Tests
         }
 
         // The settlement paid in cash and confirmed, then its final confirmation.
-        static void Settle(decimal cash)
+        static void Settle(decimal cash, params string[] ticked)
         {
             Answer<InvoiceMaliForm>(m =>
             {
+                foreach (var box in ticked) Get<CheckBox>(m, box).Checked = true;
                 Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, "numericEditBox_Nesieh").Value = 0;
                 Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, "numericEditBox_Naghd").Value = cash;
                 Answer<InvoiceAcceptForm>(a => { Click(a, "uiButton1"); a.DialogResult = DialogResult.OK; });
@@ -215,6 +216,44 @@ namespace Telbelor.Tests
         [InlineData('Y', "NewYInvoice", "فاToolStripMenuItem_Click", 1)]
         [InlineData('X', "NewXInvoice", "كتوربرگشتازخريدToolStripMenuItem_Click", -1)]
         public void InvoiceSavedEditedDeletedThroughInvoiceList(char type, string newItem, string newHandler, int sign) => SaveEditDelete(type, newItem, newHandler, sign);
+
+        // The prints ticked in the settlement run after the save: a sale with the invoice print (with its closing
+        // balance) and the store's delivery note ticked is saved through InvoiceList's New, both reports filled from
+        // the saved invoice and sent straight to the printer with no error shown (no preview to read: the Crystal
+        // stand-in prints nothing; the print's first use on this machine stores its default printer, as it does
+        // here once the stored one is cleared); the sale then deleted.
+        [Fact]
+        public void TickedPrintsRunAfterTheSave()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("عدس"), 2000);
+            string name = Unique("خريدار");
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
+            string host = System.Net.Dns.GetHostName().Trim().ToLower();
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                AnswerInvoice(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    Row(f, anbar, p, 3, 2000);
+                    Settle(6000, "checkBox_InvoicePrint", "checkBox_HavalehPrint", "checkBox_ShowEndMandeh");
+                    db.Scalar("DELETE FROM MyPcDefault WHERE PcName = @p0 AND Name = N'DefaultPrinterName'", host);
+                    Messages.Clear();
+                    Click(f, "button2");
+                    Assert.Empty(Messages);
+                    Assert.Equal(new System.Drawing.Printing.PrinterSettings().PrinterName, new MyPcDefaultDA().GetStringByName(host, "DefaultPrinterName"));
+                });
+                Call(list, "فاكتورفروشToolStripMenuItem_Click", Field(list, "NewFInvoice"), EventArgs.Empty);
+                Assert.Null(failed);
+            });
+            int id = (int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust);
+            new InvoiceDA().Delete(id, false);
+            Assert.Equal(10m, Exist(p.ProductId, anbar));
+        }
 
         // SpeedInvoiceList as HomePage opens it for quick sales (S) and the restaurant's quick sales (D): New ->
         // InvoiceForm of the type with the customer (for D also the shift) and a row of 3 at 2000, paid in cash and

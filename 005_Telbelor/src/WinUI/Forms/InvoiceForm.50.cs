@@ -78,17 +78,15 @@ namespace Telbelor.WinUI.Forms
              pageMargins.bottomMargin = m_SoftwareSettingDA.GetIdByName("BottomHeight") * 55;
             theReport.PrintOptions.ApplyPageMargins(pageMargins);
 
-            // Matches the saved paper size by name against the printer's list. The raw kind is
-            // read from PaperSize's non-public "kind" field and cast to the Crystal paper size. If
-            // no name matches, the report keeps its own paper size.
+            // Matches the saved paper size by name against the printer's list. The matched paper's
+            // raw kind (RawKind) is cast to the Crystal paper size. If no name matches, the report
+            // keeps its own paper size.
             for (int j = 0; j < PD.PrinterSettings.PaperSizes.Count; j++)
             {
                 int rawKind=0;
                 if (PD.PrinterSettings.PaperSizes[j].PaperName == PaperSizeName)
                 {
-                    rawKind = Convert.ToInt32(PD.PrinterSettings.PaperSizes[j].GetType().GetField
-                    ("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue
-                    (PD.PrinterSettings.PaperSizes[j]));
+                    rawKind = Convert.ToInt32(PD.PrinterSettings.PaperSizes[j].RawKind);
                     theReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

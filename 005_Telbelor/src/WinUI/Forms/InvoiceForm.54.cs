@@ -526,6 +526,18 @@ namespace Telbelor.WinUI.Forms {
                 }
             }
             NewMode = false;
+            // The prints ticked in InvoiceMaliForm, through this form's own print code: the invoice in the layout the
+            // UseSampleInvoice setting picks (as InvoiceAdvancedPrintForm picks it), with the closing balance if
+            // ticked, then the store's delivery note.
+            if (mali.myFormData.PrintInvoice)
+            {
+                if (m_InvoicePrintSettingDA.GetBoolByName("UseSampleInvoice"))
+                    PrintMyInvoiceByCustomPrint(my_InvoiceDATA);
+                else
+                    PrintMyInvoice(my_InvoiceDATA, mali.myFormData.ShowEndMandeh);
+            }
+            if (mali.myFormData.PrintHavaleh)
+                PrintMyHavaleh(my_InvoiceDATA);
             DialogResult = DialogResult.OK;
         }
 
