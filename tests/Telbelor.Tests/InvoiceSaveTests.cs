@@ -218,10 +218,11 @@ namespace Telbelor.Tests
         public void InvoiceSavedEditedDeletedThroughInvoiceList(char type, string newItem, string newHandler, int sign) => SaveEditDelete(type, newItem, newHandler, sign);
 
         // The prints ticked in the settlement run after the save: a sale with the invoice print (with its closing
-        // balance) and the store's delivery note ticked is saved through InvoiceList's New, both reports filled from
-        // the saved invoice and sent straight to the printer with no error shown (no preview to read: the Crystal
-        // stand-in prints nothing; the print's first use on this machine stores its default printer, as it does
-        // here once the stored one is cleared); the sale then deleted.
+        // balance), the store's delivery note and the receipt ticked is saved through InvoiceList's New. The invoice
+        // and the note are filled from the saved invoice and sent straight to the printer with no error shown (no
+        // preview to read: the Crystal stand-in prints nothing; the print's first use on this machine stores its
+        // default printer, as it does here once the stored one is cleared); the receipt's preview shows the saved
+        // voucher's rows. The sale is then deleted.
         [Fact]
         public void TickedPrintsRunAfterTheSave()
         {
@@ -240,11 +241,14 @@ namespace Telbelor.Tests
                     customer.SelectedValue = cust;
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
                     Row(f, anbar, p, 3, 2000);
-                    Settle(6000, "checkBox_InvoicePrint", "checkBox_HavalehPrint", "checkBox_ShowEndMandeh");
+                    Settle(6000, "checkBox_InvoicePrint", "checkBox_HavalehPrint", "checkBox_ShowEndMandeh", "checkBox_ResidPrint");
                     db.Scalar("DELETE FROM MyPcDefault WHERE PcName = @p0 AND Name = N'DefaultPrinterName'", host);
                     Messages.Clear();
-                    Click(f, "button2");
+                    var resid = Previewed(() => Click(f, "button2")).Single(t => t.TableName == "ResidDT");
                     Assert.Empty(Messages);
+                    int sanad = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust)).SanadId;
+                    Assert.Equal((int)db.Scalar("SELECT count(*) FROM SanadIndex WHERE SanadId = @p0", sanad), resid.Rows.Count);
+                    Assert.NotEqual(0, resid.Rows.Count);
                     Assert.Equal(new System.Drawing.Printing.PrinterSettings().PrinterName, new MyPcDefaultDA().GetStringByName(host, "DefaultPrinterName"));
                 });
                 Call(list, "فاكتورفروشToolStripMenuItem_Click", Field(list, "NewFInvoice"), EventArgs.Empty);

@@ -538,6 +538,28 @@ namespace Telbelor.WinUI.Forms {
             }
             if (mali.myFormData.PrintHavaleh)
                 PrintMyHavaleh(my_InvoiceDATA);
+            // The receipt, as InvoiceList's "نمایش رسید فاکتور" shows it: the saved voucher's cheques, with their
+            // list if ticked.
+            if (mali.myFormData.PrintResid)
+            {
+                InvoiceData saved = m_InvoiceDA.GetById(my_InvoiceDATA.InvoiceId);
+                DataSet.Resid_DataSet residDS = new DataSet.Resid_DataSet();
+                using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
+                using (SqlCommand cm = new SqlCommand(" SELECT    dbo.[Check].BackNumber, dbo.Banks.BankName, dbo.[Check].AccountNumber, " +
+                    "                        dbo.[Check].CheckNumber, dbo.[Check].SarresidDate, dbo.[Check].SodoorDate, " +
+                    "                       dbo.[Check].Price, dbo.[Check].CheckId " +
+                    " FROM         dbo.Sanad INNER JOIN " +
+                    "                      dbo.SanadIndex ON dbo.Sanad.SanadId = dbo.SanadIndex.SanadId INNER JOIN " +
+                    "                      dbo.Users ON dbo.Sanad.UserId = dbo.Users.UserId LEFT OUTER JOIN " +
+                    "                      dbo.[Check] ON dbo.SanadIndex.CheckId = dbo.[Check].CheckId LEFT OUTER JOIN " +
+                    "                      dbo.Banks ON dbo.[Check].BankId = dbo.Banks.BankId " +
+                    " WHERE     (dbo.Sanad.SanadId = @SanadId)", cn))
+                {
+                    cm.Parameters.AddWithValue("@SanadId", saved.SanadId);
+                    new SqlDataAdapter(cm).Fill(residDS, "ResidDT");
+                }
+                new CrystalForm.ResidPrintFormCrystal(saved, saved.theSanad, residDS, mali.myFormData.PrintCheckList).ShowDialog();
+            }
             DialogResult = DialogResult.OK;
         }
 
