@@ -415,8 +415,9 @@ namespace Telbelor.WinUI.Forms {
         /// <summary>"تاييد F3" (F3 presses it outside the quick-sale types): the form's save. A sale, purchase or
         /// return invoice is built from the header and the grid's rows (as InvoiceSabt reads them), settled in
         /// InvoiceMaliForm (payments, overall discount), and on its confirmation saved through InvoiceDA (Insert, or
-        /// Update with the NetWorkCode messages of InvoiceSabt), as BaskulInvoiceForm saves its invoice; the form
-        /// then closes for its list to reload. The other types keep InvoiceSabt.</summary>
+        /// Update with the NetWorkCode messages of InvoiceSabt), as BaskulInvoiceForm saves its invoice; the prints
+        /// ticked in the settlement run, and the form then closes for its list to reload. The other types keep
+        /// InvoiceSabt.</summary>
         private void button2_Click(object sender, EventArgs e)
         {
             if (mych != 'F' && mych != 'K' && mych != 'X' && mych != 'Y')
