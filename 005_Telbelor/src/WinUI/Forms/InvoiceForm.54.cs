@@ -415,8 +415,9 @@ namespace Telbelor.WinUI.Forms {
         /// <summary>"تاييد F3" (F3 presses it outside the quick-sale types): the form's save. A sale, purchase or
         /// return invoice is built from the header and the grid's rows (as InvoiceSabt reads them), settled in
         /// InvoiceMaliForm (payments, overall discount), and on its confirmation saved through InvoiceDA (Insert, or
-        /// Update with the NetWorkCode messages of InvoiceSabt), as BaskulInvoiceForm saves its invoice; the form
-        /// then closes for its list to reload. The other types keep InvoiceSabt.</summary>
+        /// Update with the NetWorkCode messages of InvoiceSabt), as BaskulInvoiceForm saves its invoice; the prints
+        /// ticked in the settlement run, and the form then closes for its list to reload. The other types keep
+        /// InvoiceSabt.</summary>
         private void button2_Click(object sender, EventArgs e)
         {
             if (mych != 'F' && mych != 'K' && mych != 'X' && mych != 'Y')
@@ -526,6 +527,40 @@ namespace Telbelor.WinUI.Forms {
                 }
             }
             NewMode = false;
+            // The prints ticked in InvoiceMaliForm, through this form's own print code: the invoice in the layout the
+            // UseSampleInvoice setting picks (as InvoiceAdvancedPrintForm picks it), with the closing balance if
+            // ticked, then the store's delivery note.
+            if (mali.myFormData.PrintInvoice)
+            {
+                if (m_InvoicePrintSettingDA.GetBoolByName("UseSampleInvoice"))
+                    PrintMyInvoiceByCustomPrint(my_InvoiceDATA);
+                else
+                    PrintMyInvoice(my_InvoiceDATA, mali.myFormData.ShowEndMandeh);
+            }
+            if (mali.myFormData.PrintHavaleh)
+                PrintMyHavaleh(my_InvoiceDATA);
+            // The receipt, as InvoiceList's "نمایش رسید فاکتور" shows it: the saved voucher's cheques, with their
+            // list if ticked.
+            if (mali.myFormData.PrintResid)
+            {
+                InvoiceData saved = m_InvoiceDA.GetById(my_InvoiceDATA.InvoiceId);
+                DataSet.Resid_DataSet residDS = new DataSet.Resid_DataSet();
+                using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
+                using (SqlCommand cm = new SqlCommand(" SELECT    dbo.[Check].BackNumber, dbo.Banks.BankName, dbo.[Check].AccountNumber, " +
+                    "                        dbo.[Check].CheckNumber, dbo.[Check].SarresidDate, dbo.[Check].SodoorDate, " +
+                    "                       dbo.[Check].Price, dbo.[Check].CheckId " +
+                    " FROM         dbo.Sanad INNER JOIN " +
+                    "                      dbo.SanadIndex ON dbo.Sanad.SanadId = dbo.SanadIndex.SanadId INNER JOIN " +
+                    "                      dbo.Users ON dbo.Sanad.UserId = dbo.Users.UserId LEFT OUTER JOIN " +
+                    "                      dbo.[Check] ON dbo.SanadIndex.CheckId = dbo.[Check].CheckId LEFT OUTER JOIN " +
+                    "                      dbo.Banks ON dbo.[Check].BankId = dbo.Banks.BankId " +
+                    " WHERE     (dbo.Sanad.SanadId = @SanadId)", cn))
+                {
+                    cm.Parameters.AddWithValue("@SanadId", saved.SanadId);
+                    new SqlDataAdapter(cm).Fill(residDS, "ResidDT");
+                }
+                new CrystalForm.ResidPrintFormCrystal(saved, saved.theSanad, residDS, mali.myFormData.PrintCheckList).ShowDialog();
+            }
             DialogResult = DialogResult.OK;
         }
 
