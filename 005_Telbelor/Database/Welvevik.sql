@@ -6937,6 +6937,14 @@ INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili
 INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType, Eccense_GroupId, GroupsId, ExpenseCenterId, Mandeh, Description)
 SELECT c, N'حساب ' + c, LEFT(c, 3), RIGHT(c, 4), '', 2, 0, 0, 0, 0, '' FROM (SELECT '9010001' AS c UNION ALL SELECT '8010001' UNION ALL SELECT '9020001'
   UNION ALL SELECT '8020001' UNION ALL SELECT '6010006' UNION ALL SELECT '1010001' UNION ALL SELECT '9030001') AS x
+-- The instalments' income and expense accounts, kept by id in Setup1: the interest of a contract (GhestDA) and the fine of
+-- a late instalment (GhestItemDA) earned on a customer's instalments, or paid on the company's own.
+INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType, Eccense_GroupId, GroupsId, ExpenseCenterId, Mandeh, Description)
+VALUES ('7010001', N'درآمد اقساط', '701', '0001', '', 2, 0, 0, 0, 0, ''), ('6010001', N'هزینه اقساط', '601', '0001', '', 2, 0, 0, 0, 0, '')
+INSERT INTO dbo.Setup1 (Name, IntegerValue) SELECT N'Sarfasl_DaramadSoodGhest', SarfaslId FROM dbo.Sarfasl WHERE SarfaslCode = '7010001'
+INSERT INTO dbo.Setup1 (Name, IntegerValue) SELECT N'Sarfasl_JarimehDaramad', SarfaslId FROM dbo.Sarfasl WHERE SarfaslCode = '7010001'
+INSERT INTO dbo.Setup1 (Name, IntegerValue) SELECT N'Sarfasl_HazinehSoodGhest', SarfaslId FROM dbo.Sarfasl WHERE SarfaslCode = '6010001'
+INSERT INTO dbo.Setup1 (Name, IntegerValue) SELECT N'Sarfasl_MyHazinehJarimeh', SarfaslId FROM dbo.Sarfasl WHERE SarfaslCode = '6010001'
 -- The account groups 1-11 that the code finds accounts by (FindSarfasl joins Groups: AutoMaliForm's cash accounts,
 -- group 6 expenses and 9 in AmaliateKhasSandoghOfPakhshForm, 4, 7, 8, 10, 11 elsewhere); an account's group is its code's first digit.
 INSERT INTO dbo.Groups (GroupsName) VALUES (N'گروه حساب 1')

@@ -168,9 +168,9 @@ namespace Telbelor.Tests
         [Fact]
         public void InstalmentContractListed()
         {
-            // A contract without interest (its voucher would need the interest account's setting): the rate another
-            // test saved through GhestSettingForm is set back to none.
-            new SoftwareSettingDA().UpdateDecimal("DarsadSoodGhest", 0);
+            // A contract with interest (2 percent, as GhestSettingForm keeps it; another test saves its own rate): its
+            // voucher posts the interest to the instalments' income (or expense) account.
+            new SoftwareSettingDA().UpdateDecimal("DarsadSoodGhest", 0.02m);
             string name = Unique("اقساطي");
             int customer = Customer(name);
             var list = new GhestList();
@@ -194,6 +194,7 @@ namespace Telbelor.Tests
             int ghest = Convert.ToInt32(Select(grid, "CustomerName", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CustomerName"].Value).Single(v => Convert.ToString(v).Trim() == name)).Cells["GhestId"].Value);
             Assert.Equal(3L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM GhestItem WHERE GhestId = @p0", ghest)));
             Assert.Equal(900000m, Convert.ToDecimal(db.Scalar("SELECT Price FROM Ghest WHERE GhestId = @p0", ghest)));
+            Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM SanadDetail d INNER JOIN Ghest g ON g.SanadId = d.SanadId WHERE g.GhestId = @p0 AND d.Col_Code IN ('701', '601') AND d.Moien_Code = '0001'", ghest)));
 
             // The first instalment received without a voucher (GhestDetailForm 2); the third deleted, the received
             // first refused (GhestDetailForm 1).
