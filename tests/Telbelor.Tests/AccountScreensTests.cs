@@ -48,11 +48,13 @@ namespace Telbelor.Tests
         }
 
         // The report that `open` shows in a preview (as ScreenTests.Previewed reads its tables), once the preview's
-        // viewer holds it (a preview shown from a background worker's completion, or filling its viewer from one).
+        // viewer holds it (a preview shown from a background worker's completion, or filling its viewer from one); a
+        // preview still without one when the time is up is closed, and null returned.
         static CrystalDecisions.CrystalReports.Engine.ReportDocument PreviewedReport(Action open, int seconds = 30)
         {
             CrystalDecisions.CrystalReports.Engine.ReportDocument report = null;
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var until = DateTime.Now.AddSeconds(seconds);
             var t = new Timer { Interval = 50 };
             t.Tick += delegate
             {
@@ -60,7 +62,11 @@ namespace Telbelor.Tests
                 {
                     var viewer = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
                         .Select(x => x.GetValue(f)).OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().FirstOrDefault();
-                    if (!(viewer?.ReportSource is CrystalDecisions.CrystalReports.Engine.ReportDocument r)) continue;
+                    if (!(viewer?.ReportSource is CrystalDecisions.CrystalReports.Engine.ReportDocument r))
+                    {
+                        if (DateTime.Now > until) f.Close();
+                        continue;
+                    }
                     t.Stop();
                     report = r;
                     f.Close();
@@ -68,7 +74,6 @@ namespace Telbelor.Tests
             };
             t.Start();
             open();
-            var until = DateTime.Now.AddSeconds(seconds);
             while (t.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             t.Dispose();
             return report;
@@ -418,6 +423,36 @@ namespace Telbelor.Tests
                 Assert.Equal((450m, 450m, "بد"), (row.SumBed, row.SumMandeh, row.Tashkhis));
                 Assert.DoesNotContain(rows, r => r.SarfaslCode.Length != 11);
             }
+        }
+
+        // The balance sheet as HomePage opens it: TaraznamehEndmojodiTypeForm picks the stock's valuation (FIFO), and
+        // its preview (TaraznamehPreviewForm) lists the asset accounts (of the groups under the first upside group,
+        // of the first group type) with their balances.
+        [Fact]
+        public void BalanceSheet()
+        {
+            // The group type and upside group the balance sheet's assets are read from (ids 1, of that type), as the
+            // company's groups are set up; an asset group of the test's own and an account in it with a debit balance.
+            db.Scalar("IF NOT EXISTS (SELECT * FROM GroupType WHERE GroupTypeId = 1) INSERT INTO GroupType DEFAULT VALUES");
+            db.Scalar("IF NOT EXISTS (SELECT * FROM GroupUpside WHERE GroupUpsideId = 1) INSERT INTO GroupUpside (GroupTypeId, GroupUpsideName) VALUES (1, N'دارائیها') ELSE UPDATE GroupUpside SET GroupTypeId = 1 WHERE GroupUpsideId = 1");
+            int group = Convert.ToInt32(db.Scalar("INSERT INTO Groups (Eccense_GroupId, GroupsName, GroupUpsideId) VALUES (1, @p0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("دارایی جاری")));
+            string col = NewCol("دارایی آزمون", group);
+            NewVoucher(Unique("ترازنامه"), DateTime.Today, (col, 1200m, 0m), ("1010001", 0m, 1200m));
+            CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
+            Answer<TaraznamehEndmojodiTypeForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_FIFO").Checked = true;
+                Get<Button>(f, "uiButton1").PerformClick();
+            });
+            // As HomePage's entry shows the two.
+            WithPrinter(() => shown = PreviewedReport(() =>
+            {
+                var type = new TaraznamehEndmojodiTypeForm();
+                if (type.ShowDialog() == DialogResult.OK)
+                    new Telbelor.WinUI.Forms.CrystalForm.TaraznamehPreviewForm(type._SelectedType, type._EndShamsiDate).ShowDialog();
+            }));
+            var assets = shown.Tables().Single(t => t.TableName == "TarazNamehDT").Rows.Cast<DataRow>();
+            Assert.Contains(assets, r => (string)r["SarfaslCode"] == col && (decimal)r["sum_mandeh"] == 1200m && (string)r["TagName"] == "دارائیها");
         }
     }
 }
