@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
@@ -62,6 +64,30 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         protected void Add(string FieldName, string Onvan, bool Namayesh, int Pahna)
         {
             _Default.Add(new AdvancedPrintSetupDATA(FieldName, Onvan, Onvan, Namayesh, _Default.Count + 1, "B Nazanin", 11, Color.Black.ToArgb(), "Bold", 2, Pahna));
+        }
+
+        /// <summary>Runs a report's query on the company database into `fill`, as the print forms run theirs (no time
+        /// limit; an error is shown and leaves the report empty).</summary>
+        protected static void Query(SqlCommand SQLCom0, Action<SqlDataAdapter> fill)
+        {
+            using (SqlConnection SQLCon0 = new SqlConnection(SplashForm.ConStr))
+            {
+                SQLCom0.Connection = SQLCon0;
+                SQLCom0.CommandType = CommandType.Text;
+                try
+                {
+                    SQLCon0.Open();
+                    using (SqlDataAdapter SQLDap = new SqlDataAdapter(SQLCom0))
+                    {
+                        SQLDap.SelectCommand.CommandTimeout = 0;
+                        fill(SQLDap);
+                    }
+                }
+                catch (Exception Ex)
+                {
+                    MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                }
+            }
         }
 
         IList<KeyValuePair<string, Control>> mySettings = new List<KeyValuePair<string, Control>>();

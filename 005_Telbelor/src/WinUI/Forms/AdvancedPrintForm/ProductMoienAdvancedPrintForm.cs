@@ -32,47 +32,30 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         /// <summary>The lines (or their sums per product, Kolli) under the caller's conditions, within [FromDate, ToDate) when given.</summary>
         void Fill(System.Data.DataSet ds, bool Kolli, DateTime? FromDate, DateTime? ToDate)
         {
-            using (SqlConnection SQLCon0 = new SqlConnection(SplashForm.ConStr))
+            using (SqlCommand SQLCom0 = new SqlCommand())
             {
-                using (SqlCommand SQLCom0 = new SqlCommand())
+                SQLCom0.CommandText = "SELECT " + (Kolli
+                    ? " dbo.InvoiceItem.ProductCode, dbo.Product.ProductName, dbo.UOM.UOMName, SUM(dbo.InvoiceItem.Few) AS Few, " +
+                      " CASE WHEN SUM(dbo.InvoiceItem.Few) = 0 THEN 0 ELSE SUM(dbo.InvoiceItem.TotalPrice) / SUM(dbo.InvoiceItem.Few) END AS Price, SUM(dbo.InvoiceItem.TotalPrice) AS TotalPrice "
+                    : " dbo.Invoice.InvoiceDate, dbo.Invoice.InvoiceNumber, dbo.InvoiceItem.ProductCode, dbo.Product.ProductName, dbo.UOM.UOMName, dbo.InvoiceItem.Few, dbo.InvoiceItem.Price, dbo.InvoiceItem.TotalPrice ") +
+                    " FROM dbo.Invoice INNER JOIN dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                    " INNER JOIN dbo.Product ON dbo.InvoiceItem.ProductId = dbo.Product.ProductId " +
+                    " INNER JOIN dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId " +
+                    " INNER JOIN dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId " +
+                    " INNER JOIN dbo.UOM ON dbo.InvoiceItem.UOMId = dbo.UOM.UOMId " +
+                    " WHERE (1 = 1) " + string.Concat(_Where) +
+                    (_VasetehId > 0 ? " AND (dbo.InvoiceItem.VasetehId = @VasetehId) " : "") +
+                    (FromDate.HasValue ? " AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate < @ToDate) " : "") +
+                    (Kolli ? " GROUP BY dbo.InvoiceItem.ProductCode, dbo.Product.ProductName, dbo.UOM.UOMName ORDER BY dbo.InvoiceItem.ProductCode "
+                           : " ORDER BY dbo.InvoiceItem.ProductCode, dbo.Invoice.InvoiceDate, dbo.Invoice.InvoiceNumber ");
+                SQLCom0.Parameters.Clear();
+                SQLCom0.Parameters.AddWithValue("@VasetehId", _VasetehId);
+                if (FromDate.HasValue)
                 {
-                    SQLCom0.Connection = SQLCon0;
-                    SQLCom0.CommandType = CommandType.Text;
-                    SQLCom0.CommandText = "SELECT " + (Kolli
-                        ? " dbo.InvoiceItem.ProductCode, dbo.Product.ProductName, dbo.UOM.UOMName, SUM(dbo.InvoiceItem.Few) AS Few, " +
-                          " CASE WHEN SUM(dbo.InvoiceItem.Few) = 0 THEN 0 ELSE SUM(dbo.InvoiceItem.TotalPrice) / SUM(dbo.InvoiceItem.Few) END AS Price, SUM(dbo.InvoiceItem.TotalPrice) AS TotalPrice "
-                        : " dbo.Invoice.InvoiceDate, dbo.Invoice.InvoiceNumber, dbo.InvoiceItem.ProductCode, dbo.Product.ProductName, dbo.UOM.UOMName, dbo.InvoiceItem.Few, dbo.InvoiceItem.Price, dbo.InvoiceItem.TotalPrice ") +
-                        " FROM dbo.Invoice INNER JOIN dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
-                        " INNER JOIN dbo.Product ON dbo.InvoiceItem.ProductId = dbo.Product.ProductId " +
-                        " INNER JOIN dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId " +
-                        " INNER JOIN dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId " +
-                        " INNER JOIN dbo.UOM ON dbo.InvoiceItem.UOMId = dbo.UOM.UOMId " +
-                        " WHERE (1 = 1) " + string.Concat(_Where) +
-                        (_VasetehId > 0 ? " AND (dbo.InvoiceItem.VasetehId = @VasetehId) " : "") +
-                        (FromDate.HasValue ? " AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate < @ToDate) " : "") +
-                        (Kolli ? " GROUP BY dbo.InvoiceItem.ProductCode, dbo.Product.ProductName, dbo.UOM.UOMName ORDER BY dbo.InvoiceItem.ProductCode "
-                               : " ORDER BY dbo.InvoiceItem.ProductCode, dbo.Invoice.InvoiceDate, dbo.Invoice.InvoiceNumber ");
-                    SQLCom0.Parameters.Clear();
-                    SQLCom0.Parameters.AddWithValue("@VasetehId", _VasetehId);
-                    if (FromDate.HasValue)
-                    {
-                        SQLCom0.Parameters.AddWithValue("@FromDate", FromDate.Value);
-                        SQLCom0.Parameters.AddWithValue("@ToDate", ToDate.Value);
-                    }
-                    try
-                    {
-                        SQLCon0.Open();
-                        using (SqlDataAdapter SQLDap = new SqlDataAdapter(SQLCom0))
-                        {
-                            SQLDap.SelectCommand.CommandTimeout = 0;
-                            SQLDap.Fill(ds, "ProductMoienDT");
-                        }
-                    }
-                    catch (Exception Ex)
-                    {
-                        MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    }
+                    SQLCom0.Parameters.AddWithValue("@FromDate", FromDate.Value);
+                    SQLCom0.Parameters.AddWithValue("@ToDate", ToDate.Value);
                 }
+                Query(SQLCom0, SQLDap => SQLDap.Fill(ds, "ProductMoienDT"));
             }
         }
 

@@ -31,41 +31,24 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         /// <summary>The sale lines ('F') of the intermediary in the date range, summed per product and unit (and date).</summary>
         internal static void Fill(System.Data.DataSet ds, string Table, string Select, string GroupBy, int VasetehId, int VasetehType, DateTime FromDate, DateTime ToDate)
         {
-            using (SqlConnection SQLCon0 = new SqlConnection(SplashForm.ConStr))
+            using (SqlCommand SQLCom0 = new SqlCommand())
             {
-                using (SqlCommand SQLCom0 = new SqlCommand())
-                {
-                    SQLCom0.Connection = SQLCon0;
-                    SQLCom0.CommandType = CommandType.Text;
-                    SQLCom0.CommandText = "SELECT " + Select + " dbo.UOM.UOMId, dbo.UOM.UOMName, dbo.InvoiceItem.ProductCode, dbo.Product.ProductName, " +
-                        " SUM(ISNULL(dbo.InvoiceItem.Few, 0)) AS SumFew, SUM(ISNULL(dbo.InvoiceItem.FewInUOM, 0)) AS SumFewInUOM, SUM(ISNULL(dbo.InvoiceItem.Vazn, 0)) AS SumVazn " +
-                        " FROM dbo.Invoice INNER JOIN dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
-                        " INNER JOIN dbo.Product ON dbo.InvoiceItem.ProductId = dbo.Product.ProductId " +
-                        " INNER JOIN dbo.UOM ON dbo.InvoiceItem.UOMId = dbo.UOM.UOMId " +
-                        " LEFT OUTER JOIN dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId " +
-                        (VasetehType == 1 ? " INNER JOIN dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId WHERE (dbo.InvoiceVaseteh.VasetehId = @VasetehId) "
-                                          : " WHERE (dbo.InvoiceItem.VasetehId = @VasetehId) ") +
-                        " AND (dbo.Invoice.InvoiceType = 'F') AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate <= @ToDate) " +
-                        " GROUP BY " + GroupBy + " dbo.UOM.UOMId, dbo.UOM.UOMName, dbo.InvoiceItem.ProductCode, dbo.Product.ProductName " +
-                        " ORDER BY " + GroupBy + " dbo.UOM.UOMName, dbo.InvoiceItem.ProductCode ";
-                    SQLCom0.Parameters.Clear();
-                    SQLCom0.Parameters.AddWithValue("@VasetehId", VasetehId);
-                    SQLCom0.Parameters.AddWithValue("@FromDate", FromDate.Date);
-                    SQLCom0.Parameters.AddWithValue("@ToDate", ToDate.Date);
-                    try
-                    {
-                        SQLCon0.Open();
-                        using (SqlDataAdapter SQLDap = new SqlDataAdapter(SQLCom0))
-                        {
-                            SQLDap.SelectCommand.CommandTimeout = 0;
-                            SQLDap.Fill(ds, Table);
-                        }
-                    }
-                    catch (Exception Ex)
-                    {
-                        MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    }
-                }
+                SQLCom0.CommandText = "SELECT " + Select + " dbo.UOM.UOMId, dbo.UOM.UOMName, dbo.InvoiceItem.ProductCode, dbo.Product.ProductName, " +
+                    " SUM(ISNULL(dbo.InvoiceItem.Few, 0)) AS SumFew, SUM(ISNULL(dbo.InvoiceItem.FewInUOM, 0)) AS SumFewInUOM, SUM(ISNULL(dbo.InvoiceItem.Vazn, 0)) AS SumVazn " +
+                    " FROM dbo.Invoice INNER JOIN dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                    " INNER JOIN dbo.Product ON dbo.InvoiceItem.ProductId = dbo.Product.ProductId " +
+                    " INNER JOIN dbo.UOM ON dbo.InvoiceItem.UOMId = dbo.UOM.UOMId " +
+                    " LEFT OUTER JOIN dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId " +
+                    (VasetehType == 1 ? " INNER JOIN dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId WHERE (dbo.InvoiceVaseteh.VasetehId = @VasetehId) "
+                                      : " WHERE (dbo.InvoiceItem.VasetehId = @VasetehId) ") +
+                    " AND (dbo.Invoice.InvoiceType = 'F') AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate <= @ToDate) " +
+                    " GROUP BY " + GroupBy + " dbo.UOM.UOMId, dbo.UOM.UOMName, dbo.InvoiceItem.ProductCode, dbo.Product.ProductName " +
+                    " ORDER BY " + GroupBy + " dbo.UOM.UOMName, dbo.InvoiceItem.ProductCode ";
+                SQLCom0.Parameters.Clear();
+                SQLCom0.Parameters.AddWithValue("@VasetehId", VasetehId);
+                SQLCom0.Parameters.AddWithValue("@FromDate", FromDate.Date);
+                SQLCom0.Parameters.AddWithValue("@ToDate", ToDate.Date);
+                Query(SQLCom0, SQLDap => SQLDap.Fill(ds, Table));
             }
         }
 

@@ -45,39 +45,22 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             bool Kolli = _VasetehType == 1;
             DataTable sums = new DataTable();
-            using (SqlConnection SQLCon0 = new SqlConnection(SplashForm.ConStr))
+            using (SqlCommand SQLCom0 = new SqlCommand())
             {
-                using (SqlCommand SQLCom0 = new SqlCommand())
-                {
-                    SQLCom0.Connection = SQLCon0;
-                    SQLCom0.CommandType = CommandType.Text;
-                    SQLCom0.CommandText = "SELECT dbo.Invoice.CustomerId, dbo.Customer.FullName, ISNULL(SUM(" + Value + "), 0) AS SumValue " +
-                        " FROM dbo.Invoice INNER JOIN dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId " +
-                        (Kolli ? " INNER JOIN dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " : "") +
-                        (Items ? " INNER JOIN dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " : "") +
-                        " WHERE (dbo.Invoice.InvoiceType = @InvoiceType) AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate <= @ToDate) AND " +
-                        (Kolli ? "(dbo.InvoiceVaseteh.VasetehId = @VasetehId)" : Items ? "(dbo.InvoiceItem.VasetehId = @VasetehId)"
-                               : "(dbo.Invoice.InvoiceId IN (SELECT InvoiceId FROM dbo.InvoiceItem WHERE VasetehId = @VasetehId))") +
-                        " GROUP BY dbo.Invoice.CustomerId, dbo.Customer.FullName ";
-                    SQLCom0.Parameters.Clear();
-                    SQLCom0.Parameters.AddWithValue("@InvoiceType", InvoiceType.ToString());
-                    SQLCom0.Parameters.AddWithValue("@VasetehId", _VasetehId);
-                    SQLCom0.Parameters.AddWithValue("@FromDate", _FromDate.Date);
-                    SQLCom0.Parameters.AddWithValue("@ToDate", _ToDate.Date);
-                    try
-                    {
-                        SQLCon0.Open();
-                        using (SqlDataAdapter SQLDap = new SqlDataAdapter(SQLCom0))
-                        {
-                            SQLDap.SelectCommand.CommandTimeout = 0;
-                            SQLDap.Fill(sums);
-                        }
-                    }
-                    catch (Exception Ex)
-                    {
-                        MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    }
-                }
+                SQLCom0.CommandText = "SELECT dbo.Invoice.CustomerId, dbo.Customer.FullName, ISNULL(SUM(" + Value + "), 0) AS SumValue " +
+                    " FROM dbo.Invoice INNER JOIN dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId " +
+                    (Kolli ? " INNER JOIN dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " : "") +
+                    (Items ? " INNER JOIN dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " : "") +
+                    " WHERE (dbo.Invoice.InvoiceType = @InvoiceType) AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate <= @ToDate) AND " +
+                    (Kolli ? "(dbo.InvoiceVaseteh.VasetehId = @VasetehId)" : Items ? "(dbo.InvoiceItem.VasetehId = @VasetehId)"
+                           : "(dbo.Invoice.InvoiceId IN (SELECT InvoiceId FROM dbo.InvoiceItem WHERE VasetehId = @VasetehId))") +
+                    " GROUP BY dbo.Invoice.CustomerId, dbo.Customer.FullName ";
+                SQLCom0.Parameters.Clear();
+                SQLCom0.Parameters.AddWithValue("@InvoiceType", InvoiceType.ToString());
+                SQLCom0.Parameters.AddWithValue("@VasetehId", _VasetehId);
+                SQLCom0.Parameters.AddWithValue("@FromDate", _FromDate.Date);
+                SQLCom0.Parameters.AddWithValue("@ToDate", _ToDate.Date);
+                Query(SQLCom0, SQLDap => SQLDap.Fill(sums));
             }
             foreach (DataRow s in sums.Rows)
             {
