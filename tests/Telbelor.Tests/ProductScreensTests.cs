@@ -42,6 +42,19 @@ namespace Telbelor.Tests
             dv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["ProductId"].Value) == p.ProductId);
         static void Ok(Form f) => Get<Button>(f, "uiButton1").PerformClick();
 
+        // An invoice of a type ('K' purchase, 'F' sale...) of today with its voucher, and one line of the product.
+        int Invoice(char type, int anbar, ProductData p, decimal few, int customer = 0, decimal mazad = 0, decimal kasri = 0)
+        {
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9902', 9902, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
+                "VALUES (@p0, 9902, @p1, 1, @p2, 1, N'10:00:00', @p3, 0, 0, 0, 0, @p4, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), DateTime.Today, sanad, customer, few * 100);
+            db.Scalar("INSERT INTO SanadIndex (InvoiceId, SanadId, CheckId) VALUES (@p0, @p1, 0)", inv, sanad);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value, Mazad, Kasri) " +
+                "VALUES (@p0, @p1, @p2, @p3, 1, 1, 1, @p4, 100, @p5, @p5, 0, 0, 0, 0, 0, @p6, @p7)", inv, anbar, p.ProductId, p.ProductCode, few, few * 100, mazad, kasri);
+            return inv;
+        }
+
         // ProductsList's group sale price change: no percent is refused; 10 percent more on the product's sub group
         // raises its price 1000 to 1100, in the list too; a product of another sub group keeps its price.
         [Fact]
@@ -109,6 +122,106 @@ namespace Telbelor.Tests
             Call(list, "EshantionItem_Click", null, EventArgs.Empty);
             Assert.Null(da.GetByAnbarIdProductId(anbar, p.ProductId));
             list.Close();
+        }
+        // ProductsList's stock set right by the kardex (its current product): bought 10 and sold 4, the stock wrongly
+        // 9 is made 6.
+        [Fact]
+        public void StockSetByKardex()
+        {
+            var (anbar, p) = Product(Unique("روغن"));
+            Invoice('K', anbar, p, 10);
+            Invoice('F', anbar, p, 4);
+            db.Scalar("UPDATE Product_Anbar SET Exist = 9 WHERE AnbarId = @p0 AND ProductId = @p1", anbar, p.ProductId);
+            var list = List(anbar, p);
+            Answer<ChangeFewByKardexForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_OneProduct").Checked = true;
+                Click(f, "uiButton1");
+                // the count runs in the background; the form closes when it is done
+                for (var until = DateTime.Now.AddSeconds(20); f.Visible && DateTime.Now < until;) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            });
+            Call(list, "m5_Click", null, EventArgs.Empty);
+            list.Close();
+            Assert.Equal(6m, new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId).Exist);
+        }
+
+        // ProductsList's products defined in another store: nothing ticked is refused; the product ticked is defined
+        // in the store chosen, with no stock.
+        [Fact]
+        public void ProductsDefinedInOtherStore()
+        {
+            var (anbar, p) = Product(Unique("ماست"));
+            int dest = new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار مقصد"), AnbarAddress = "", Description = "" });
+            var list = List(anbar, p);
+            Answer<ProductGroupDefineInOtherAnbar>(g =>
+            {
+                Get<ComboBox>(g, "comboBox_Anbar").SelectedValue = dest;
+                Answer<CheckedProductList>(c =>
+                {
+                    var main = Get<ComboBox>(c, "comboBox_MainGroup");
+                    main.SelectedValue = Convert.ToInt32(db.Scalar("SELECT ProductMainGroupId FROM ProductSubGroup WHERE ProductSubGroupId = 1"));
+                    Call(c, "comboBox_MainGroup_SelectionChangeCommitted", main, EventArgs.Empty);
+                    AnswerMessage(DialogResult.Yes);
+                    Click(c, "uiButton1");
+                    Assert.Contains(Messages, m => m.Contains("هیچ سطری انتخاب نشده است"));
+                    Get<DataGridView>(c, "dataGridView3").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ProductId"].Value) == p.ProductId).Cells["IsSelect"].Value = true;
+                    AnswerMessage(DialogResult.Yes);
+                    Click(c, "uiButton1");
+                });
+                Click(g, "uiButton1");
+            });
+            Call(list, "m6_Click", null, EventArgs.Empty);
+            list.Close();
+            Assert.Equal(0m, new Product_AnbarDA().GetByAnbarIdProductId(dest, p.ProductId).Exist);
+        }
+
+        // ProductsList's stock count tags: the store's product ticked is previewed as a tag with its store and code.
+        [Fact]
+        public void StockCountTagsPreviewed()
+        {
+            var (anbar, p) = Product(Unique("عسل"));
+            var list = List(anbar, p);
+            System.Collections.Generic.List<System.Data.DataTable> tables = null;
+            Answer<CheckedProductList>(c =>
+            {
+                var store = Get<ComboBox>(c, "comboBox_Anbar");
+                store.SelectedValue = anbar;
+                Call(c, "comboBox_Anbar_SelectionChangeCommitted", store, EventArgs.Empty);
+                var main = Get<ComboBox>(c, "comboBox_MainGroup");
+                main.SelectedValue = Convert.ToInt32(db.Scalar("SELECT ProductMainGroupId FROM ProductSubGroup WHERE ProductSubGroupId = 1"));
+                Call(c, "comboBox_MainGroup_SelectionChangeCommitted", main, EventArgs.Empty);
+                Get<DataGridView>(c, "dataGridView3").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ProductId"].Value) == p.ProductId).Cells["IsSelect"].Value = true;
+                tables = Previewed(() => Click(c, "uiButton1"));
+            });
+            Call(list, "anbargardaniTAGItem_Click", null, EventArgs.Empty);
+            list.Close();
+            var tag = tables.Single(t => t.TableName == "AnbarGardaniTagDT").Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(("انبار " + p.ProductCode, p.ProductCode, p.ProductName), ((string)tag["AnbarName"], (string)tag["ProductCode"], (string)tag["ProductName"]));
+        }
+
+        // ProductsList's over and short (mazad/kasri) of the current product: its sale with 2 over and its purchase
+        // with 1 short, to one customer, are previewed with the balance running to 1.
+        [Fact]
+        public void OverAndShortPreviewed()
+        {
+            var (anbar, p) = Product(Unique("آرد"));
+            string name = Unique("رضا");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Foroosh, IsActive) VALUES (@p0, N'', @p1, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "4" + DateTime.Now.ToString("mmssfffff"), name);
+            int sale = Invoice('F', anbar, p, 5, customer, mazad: 2);
+            int purchase = Invoice('K', anbar, p, 3, customer, kasri: 1);
+            var list = List(anbar, p);
+            System.Collections.Generic.List<System.Data.DataTable> tables = null;
+            Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.GardeshOfMazadKasriAdvancedPrintForm>(a =>
+            {
+                Get<TextBox>(a, "textBox_PinterName").Text = "PDF";
+                Get<TextBox>(a, "textBox_PaperName").Text = "A4";
+                tables = Previewed(() => typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Get<Button>(a, "button1"), new object[] { EventArgs.Empty }));
+            });
+            Call(list, "GardeshMazadKasriItem_Click", null, EventArgs.Empty);
+            list.Close();
+            var rows = tables.Single(t => t.TableName == "GardeshMazadKasriDT").Rows.Cast<System.Data.DataRow>()
+                .Select(r => (Convert.ToInt32(r["InvoiceId"]), Convert.ToDecimal(r["Mazad"]), Convert.ToDecimal(r["Kasri"]), Convert.ToDecimal(r["Mandeh"]))).ToArray();
+            Assert.Equal(new[] { (sale, 2m, 0m, 2m), (purchase, 0m, 1m, 1m) }, rows);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.DataSet
     public class GardeshOfMazadKasri_DataSet : ReportDataSet
     {
         public GardeshOfMazadKasri_DataSet()
-            : base("GardeshMazadKasriDT")
+            : base("GardeshMazadKasriDT Mandeh:Decimal")
         {
         }
     }
