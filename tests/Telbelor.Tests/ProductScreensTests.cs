@@ -223,5 +223,61 @@ namespace Telbelor.Tests
                 .Select(r => (Convert.ToInt32(r["InvoiceId"]), Convert.ToDecimal(r["Mazad"]), Convert.ToDecimal(r["Kasri"]), Convert.ToDecimal(r["Mandeh"]))).ToArray();
             Assert.Equal(new[] { (sale, 2m, 0m, 2m), (purchase, 0m, 1m, 1m) }, rows);
         }
+        // ProductsList's other codes of products: a product's second code is listed and previewed beside its own code.
+        [Fact]
+        public void OtherCodesListedAndPreviewed()
+        {
+            var (anbar, p) = Product(Unique("کره"));
+            string other = "5" + DateTime.Now.ToString("HHmmssfff");
+            db.Scalar("INSERT INTO ProductCodes (AnbarId, OriginalProductCode, ProductCode, ProductId) VALUES (@p0, @p1, @p2, @p3)", anbar, p.ProductCode, other, p.ProductId);
+            var list = List(anbar, p);
+            System.Collections.Generic.List<System.Data.DataTable> tables = null;
+            Answer<ProductCodeInSayerCodesList>(c =>
+            {
+                Assert.Contains(other, Shown(Get<DataGridView>(c, "dataGridView1"), "ProductCodeInSayer"));
+                // (the preview prints on this computer's printer)
+                string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+                new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+                try { tables = Previewed(() => Click(c, "uiButton1")); }
+                finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            });
+            Call(list, "m10_Click", null, EventArgs.Empty);
+            list.Close();
+            Assert.Contains((p.ProductCode, other), tables.Single(t => t.TableName == "ProductCodeInSayerDT").Rows.Cast<System.Data.DataRow>().Select(r => ((string)r["ProductCode"], (string)r["ProductCodeInSayer"])));
+        }
+
+        // ProductsList's opening stock from a barcode file: the store's product in the file ("code,5") gets 5 more
+        // stock and opening stock; a code the company lacks is defined as a new product in the product form.
+        [Fact]
+        public void OpeningStockFromBarcodeFile()
+        {
+            var (anbar, p) = Product(Unique("پنیر"));
+            string code = "3" + DateTime.Now.ToString("HHmmssfff"), name = Unique("خامه");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "barcodes" + code + ".txt");
+            System.IO.File.WriteAllLines(file, new[] { p.ProductCode + ",5", code + ",2" });
+            var list = List(anbar, p);
+            Answer<InsertBarcodeFromtextFileToAnbarFORM>(f =>
+            {
+                var store = Get<ComboBox>(f, "comboBox_Anbar");
+                store.SelectedValue = anbar;
+                Call(f, "comboBox_Anbar_SelectionChangeCommitted", store, EventArgs.Empty);
+                OpenFile(file);
+                Click(f, "button_SelectTextFile");
+                Assert.Equal(2, Get<DataGridView>(f, "dataGridView1").RowCount);
+                Answer<ProductForm>(pf =>
+                {
+                    Get<TextBox>(pf, "textBox_ProductName").Text = name;
+                    Get<TextBox>(pf, "textBox_AvePurcachsePrice").Text = "100";
+                    Click(pf, "uiButton2");
+                });
+                Ok(f);
+            });
+            Call(list, "InsertBarcodeFromTextFile_Click", null, EventArgs.Empty);
+            list.Close();
+            System.IO.File.Delete(file);
+            var pa = new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId);
+            Assert.Equal((5m, 5m), (pa.Exist, pa.FirstExist));
+            Assert.Equal(name, new ProductDA().GetByCode(code).ProductName);
+        }
     }
 }
