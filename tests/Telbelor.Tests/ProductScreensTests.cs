@@ -279,5 +279,29 @@ namespace Telbelor.Tests
             Assert.Equal((5m, 5m), (pa.Exist, pa.FirstExist));
             Assert.Equal(name, new ProductDA().GetByCode(code).ProductName);
         }
+        // ProductsList's new service (كار خدماتي): no name is refused; named, it is saved as a service (no stock kept) of
+        // the list's store, with its price, and listed.
+        [Fact]
+        public void NewServiceSavedAndListed()
+        {
+            var (anbar, p) = Product(Unique("لولا"));
+            string name = Unique("نصب درب"), code = "2" + DateTime.Now.ToString("HHmmssfff");
+            var list = List(anbar, p);
+            Answer<ProductKhadamatForm>(f =>
+            {
+                Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                Click(f, "uiButton2");
+                Assert.NotEqual("", Error(f, "textBox_KhadamatName"));
+                Get<TextBox>(f, "textBox_KhadamatName").Text = name;
+                Get<TextBox>(f, "textBox_ProductCode").Text = code;
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 25000m;
+                Click(f, "uiButton2");
+            });
+            Call(list, "كارهايخدماتيToolStripMenuItem_Click", null, EventArgs.Empty);
+            var service = new ProductDA().GetByCode(code);
+            Assert.Equal((name, "#*Not_Article*#", 25000m, anbar), (service.ProductName, service.Model, service.SalePrice, service.AnbarId));
+            Assert.NotNull(Row(Get<DataGridView>(list, "dataGridView1"), service));
+            list.Close();
+        }
     }
 }

@@ -242,6 +242,7 @@ namespace Telbelor.WinUI.Forms
             this.textBox_Avarez.KeyPress += this.textBox_Avarez_KeyPress;
             this.textBox_Avarez.Validated += this.textBox_Avarez_Validated;
             this.textBox_Avarez.Validating += this.textBox_Avarez_Validating;
+            this.textBox_KhadamatName.TextChanged += this.textBox1_TextChanged;
             this.textBox_Maliat.KeyDown += this.textBox_Maliat_KeyDown;
             this.textBox_Maliat.KeyPress += this.textBox_Maliat_KeyPress;
             this.textBox_Maliat.Validated += this.textBox_Maliat_Validated;

@@ -17,6 +17,11 @@ namespace Telbelor.WinUI.Forms
             NewMode = true;
             ProductAnbar_Data = new Product_AnbarDATA();
             FillLists();
+            checkBox_IsActive.Checked = true;//فعال است
+            textBox_SahmVaseteh.Text = "0";
+            textBox_Avarez.Text = "0";
+            textBox_Maliat.Text = "0";
+            textBox_PercentDiscount.Text = "0";
         }
 
         public ProductKhadamatForm(Product_AnbarDATA myProductAnbarData, bool IsFromInvoice)
