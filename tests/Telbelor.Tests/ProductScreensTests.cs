@@ -18,9 +18,9 @@ namespace Telbelor.Tests
 
         static int n;
         // A store of its own with one product in it (stock 0), as the product form saves them.
-        (int anbar, ProductData p) Product(string name, int anbar = 0)
+        (int anbar, ProductData p) Product(string name, int anbar = 0, string code = null)
         {
-            string code = "8" + DateTime.Now.ToString("HHmmssfff") + (++n);
+            code = code ?? "8" + DateTime.Now.ToString("HHmmssfff") + (++n);
             if (anbar == 0) anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
             var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
             new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
@@ -302,6 +302,33 @@ namespace Telbelor.Tests
             Assert.Equal((name, "#*Not_Article*#", 25000m, anbar), (service.ProductName, service.Model, service.SalePrice, service.AnbarId));
             Assert.NotNull(Row(Get<DataGridView>(list, "dataGridView1"), service));
             list.Close();
+        }
+        // ProductsList's scale items: a scale product (a 5 digit code, in scale memory 'PLU') ticked is sent to the scale
+        // network's items with its name and price, and written to the scale file (csv) under its titles.
+        [Fact]
+        public void ScaleItemsSentAndWritten()
+        {
+            int plu = 1000 + (int)(DateTime.Now.Ticks / 10000 % 89000);
+            var (anbar, p) = Product(Unique("پنیر فله"), code: (10000 + plu % 90000).ToString());
+            db.Scalar("UPDATE Product SET Tarazoee = 1, PluNo = @p1, WeightUnit = 1, BarcodeForScale = N'' WHERE ProductId = @p0", p.ProductId, plu);
+            var list = List(anbar, p);
+            void Tick(Form f) => Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ProductId"].Value) == p.ProductId).Cells["IsSelect"].Value = true;
+            Answer<ProductUpdateForDijiForm>(f => { Tick(f); Click(f, "uiButton1"); });
+            Call(list, "UpdateDiji_Click", null, EventArgs.Empty);
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT count(*) FROM MizanNetItem WHERE PluNo = @p0 AND CommodityName = @p1 AND UPrice = 1000 AND WeightUnit = 1 AND BarItemCode = @p2", plu, p.ProductName, p.ProductCode)));
+
+            string name = "scale" + plu, file = System.IO.Path.Combine(Application.StartupPath, name + ".csv");
+            Answer<ProductUpdateForDijiForm>(f =>
+            {
+                Tick(f);
+                Get<TextBox>(f, "textBox_CSVFilePath").Text = name;
+                Get<ComboBox>(f, "comboBox_FileType").SelectedIndex = 1;
+                Click(f, "uiButton1");
+            });
+            Call(list, "CSVFile_Click", null, EventArgs.Empty);
+            list.Close();
+            Assert.Equal(p.ProductCode + "," + plu + ",1000,1," + p.ProductName, System.IO.File.ReadAllLines(file).Last());
+            System.IO.File.Delete(file);
         }
     }
 }
