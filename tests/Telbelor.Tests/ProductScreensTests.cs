@@ -303,8 +303,8 @@ namespace Telbelor.Tests
             Assert.NotNull(Row(Get<DataGridView>(list, "dataGridView1"), service));
             list.Close();
         }
-        // ProductsList's scale items: a scale product (a 5 digit code, in scale memory 'PLU') ticked is sent to the scale
-        // network's items with its name and price, and written to the scale file (csv) under its titles.
+        // ProductsList's scale items: a scale product (a 5 digit code, in scale memory 'PLU') ticked is sent to the two
+        // scale item tables the scales read, with its name and price, and written to the scale file (csv) under its titles.
         [Fact]
         public void ScaleItemsSentAndWritten()
         {
@@ -316,6 +316,9 @@ namespace Telbelor.Tests
             Answer<ProductUpdateForDijiForm>(f => { Tick(f); Click(f, "uiButton1"); });
             Call(list, "UpdateDiji_Click", null, EventArgs.Empty);
             Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT count(*) FROM MizanNetItem WHERE PluNo = @p0 AND CommodityName = @p1 AND UPrice = 1000 AND WeightUnit = 1 AND BarItemCode = @p2", plu, p.ProductName, p.ProductCode)));
+            Answer<ProductUpdateForLSGForm>(f => { Tick(f); Click(f, "uiButton1"); });
+            Call(list, "UpdateLSG_Click", null, EventArgs.Empty);
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT count(*) FROM SADR_Item WHERE PluNo = @p0 AND PluName = @p1 AND UnitPrice = 1000 AND PluUnit = 2 AND ItemCode = @p2", plu, p.ProductName, p.ProductCode)));
 
             string name = "scale" + plu, file = System.IO.Path.Combine(Application.StartupPath, name + ".csv");
             Answer<ProductUpdateForDijiForm>(f =>
