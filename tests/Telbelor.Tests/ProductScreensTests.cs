@@ -333,5 +333,36 @@ namespace Telbelor.Tests
             Assert.Equal(p.ProductCode + "," + plu + ",1000,1," + p.ProductName, System.IO.File.ReadAllLines(file).Last());
             System.IO.File.Delete(file);
         }
+        // ProductDiscountCartDesignForm (HomePage's discount card design): a saved layout's rows, columns and the product
+        // name's place, changed and saved, are kept; opened again the form shows them.
+        [Fact]
+        public void DiscountCardLayoutSaved()
+        {
+            var sample = new Product_AnbarDATA();
+            sample.TheProduct.ProductCode = "123456";
+            sample.TheProduct.ProductName = "کالای نمونه";
+            sample.TheProduct.SalePrice = 50000;
+            sample.Exist = 1;
+            string name = Unique("کارت");
+            var f = new ProductDiscountCartDesignForm(sample);
+            f.Show();
+            Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = name; a.DialogResult = DialogResult.OK; });
+            Click(f, "button_SaveAs");
+            TabPage Tab(Form form) => Get<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>().Single(t => t.Text == name);
+            Get<TabControl>(f, "tabControl1").SelectedTab = Tab(f);
+            Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewRow").Value = 3;
+            Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewCol").Value = 2;
+            int left = Get<Label>(f, "label_ProductName").Left += 7;
+            Click(f, "button_Save");
+            f.Close();
+
+            var saved = new ProductDiscountCartDesignDA().GetByReportName(name);
+            Assert.Equal((3, 2, left), (saved.FewRow, saved.FewCol, saved.TheProductDiscountCartDesignItems[3].FromLeft));
+            var again = new ProductDiscountCartDesignForm(sample);
+            again.Show();
+            Get<TabControl>(again, "tabControl1").SelectedTab = Tab(again);
+            Assert.Equal((3, 2, left), (Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewRow").Value, Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewCol").Value, Get<Label>(again, "label_ProductName").Left));
+            again.Close();
+        }
     }
 }
