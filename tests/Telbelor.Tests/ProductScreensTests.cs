@@ -334,7 +334,7 @@ namespace Telbelor.Tests
             System.IO.File.Delete(file);
         }
         // ProductDiscountCartDesignForm (HomePage's discount card design): a saved layout's rows, columns and the product
-        // name's place, changed and saved, are kept; opened again the form shows them.
+        // name's place, changed and saved, are kept; opened again the form shows them. The card printer chosen is kept.
         [Fact]
         public void DiscountCardLayoutSaved()
         {
@@ -354,6 +354,28 @@ namespace Telbelor.Tests
             Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewCol").Value = 2;
             int left = Get<Label>(f, "label_ProductName").Left += 7;
             Click(f, "button_Save");
+            // the card printer chosen in the print dialog (Mono shows it as a form of its own) is kept for this computer
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "ProductDiscountCartDesignPrinterName");
+            var pick = new Timer { Interval = 50 };
+            pick.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                pick.Dispose();
+                var all = new System.Collections.Generic.List<Control>();
+                void Add(Control c) { foreach (Control x in c.Controls) { all.Add(x); Add(x); } }
+                Add(d);
+                var combo = all.OfType<ComboBox>().First();
+                combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "PDF");
+                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+            };
+            pick.Start();
+            try
+            {
+                Click(f, "button_PrinterSetting");
+                Assert.Equal(("PDF", "PDF"), (new MyPcDefaultDA().GetStringByName(pc, "ProductDiscountCartDesignPrinterName"), Get<TextBox>(f, "textBox_ProductDiscountCartDesignPrinterName").Text));
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "ProductDiscountCartDesignPrinterName", printer); }
             f.Close();
 
             var saved = new ProductDiscountCartDesignDA().GetByReportName(name);
