@@ -10,7 +10,7 @@ using Xunit;
 namespace Telbelor.Tests
 {
     // The product list's own actions that no other test runs (its tool strip's and context menu's items), each through
-    // the list's handler as a click calls it, on products the test made.
+    // the list's handler as a click calls it, on products the test made; and the discount card design's save.
     [Collection("db")]
     public class ProductScreensTests : ScreenTests
     {
