@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The stock report screens of HomePage and the stock lists' own prints: each run with a condition on rows the
+    // test made, and the advanced print forms' layouts (a column's title edited, saved, renamed, back to default).
+    [Collection("db")]
+    public class StockReportScreensTests : ScreenTests
+    {
+        public StockReportScreensTests(CompanyDatabase db) : base(db) { }
+
+        static int n;
+
+        (int anbar, ProductData p) Product(string name)
+        {
+            string code = "5" + DateTime.Now.ToString("HHmmss") + (++n);
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            return (anbar, new ProductDA().GetByCode(code));
+        }
+
+        // An invoice of a type ('K' purchase, 'F' sale...) of the day for a customer, one line of the product.
+        int Invoice(char type, (int anbar, ProductData p) x, decimal few, decimal price, int customer = 0, DateTime? day = null)
+        {
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
+                "VALUES (@p0, 9903, @p1, 1, 0, 1, N'10:00:00', @p2, 0, 0, 0, 0, @p3, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), day ?? DateTime.Today, customer, few * price);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value) " +
+                "VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, @p5, @p6, @p6, 0, 0, 0, 0, 0)", inv, x.anbar, x.p.ProductId, x.p.ProductCode, few, price, few * price);
+            return inv;
+        }
+
+        // The print form's Print button (button1) on the printer stand-in: the preview's rows.
+        static List<DataRow> Print(Form f)
+        {
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+            return Previewed(() => Click(f, "button1")).SelectMany(t => t.Rows.Cast<DataRow>()).ToList();
+        }
+
+        // MandehRialiAnbarByAveForm (HomePage's stock value at a date by average price): a date before the opening
+        // voucher's is refused; run for the test's store at today, its product bought 4 at 250 shows 4 worth 1000.
+        [Fact]
+        public void StockValueAtDate()
+        {
+            if (Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = 1")) == 0)
+                db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 991, 0, 0, 1)", new DateTime(2024, 3, 20));
+            var x = Product(Unique("زعفران"));
+            Invoice('K', x, 4, 250);
+            var cd = new CommonDA();
+            using (var f = new MandehRialiAnbarByAveForm())
+            {
+                f.Show();
+                Get<Control>(f, "maskedEditBox_MyDate").Text = cd.MiladiToShamsi(new SanadDA().GetById(1).SanadDate.AddDays(-1));
+                Click(f, "uiButton1");
+                Assert.Contains(Messages, m => m.Contains("تاریخ وارد شده از تاریخ سند افتتاحیه نباید کمتر باشد"));
+                Get<Control>(f, "maskedEditBox_MyDate").Text = cd.MiladiToShamsi(DateTime.Today);
+                Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = x.anbar;
+                List<DataRow> rows = null;
+                Answer<MandehRialiProductAdvancedPrintForm>(g => rows = Print(g));
+                Click(f, "uiButton1");
+                Assert.Equal(new[] { (x.p.ProductCode, 4m, 1000m) }, rows.Select(r => ((string)r["ProductCode"], Convert.ToDecimal(r["Mandeh"]), Convert.ToDecimal(r["TotalPrice"]))));
+            }
+        }
+    }
+}
