@@ -2808,6 +2808,7 @@ GO
 
 CREATE TABLE [dbo].[ProductGardesh] (
   [AvePurchasePrice] money,
+  [InvoiceDate] datetime,
   [ProductCode] nvarchar(250),
   [ProductId] int,
   [ProductMainGroupName] nvarchar(250),

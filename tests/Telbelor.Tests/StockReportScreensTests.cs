@@ -47,6 +47,77 @@ namespace Telbelor.Tests
             return Previewed(() => Click(f, "button1")).SelectMany(t => t.Rows.Cast<DataRow>()).ToList();
         }
 
+        // An advanced print form's layout job (its layouts kept under `key` for the user): a layout saved under a
+        // name, its first column's title edited and saved, and renamed, is opened under the new name with that title;
+        // back to default drops the last-shown layout (stored here with that title), so the form opens with its own.
+        static void LayoutKept(Func<Form> open, string key)
+        {
+            string title = Unique("ستون"), name = Unique("طرح"), renamed = Unique("طرح");
+            Form f = open();
+            f.Show();
+            var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
+            var tabs = Get<TabControl>(f, "tabControl1");
+            string First() { grid.Row = 0; return Convert.ToString(grid.GetValue("OnvaneTitr")); }
+            string own = First();
+            void Name(string s) => Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = s; a.AcceptButton.PerformClick(); });
+            Name(name);
+            Click(f, "button_SaveAs");
+            tabs.SelectedTab = tabs.TabPages[name];
+            grid.Row = 0;
+            grid.SetValue("OnvaneTitr", title);
+            Click(f, "button_Save");
+            Name(renamed);
+            Click(f, "button_EditTitle");
+            f.Dispose();
+
+            var da = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
+            da.Delete(1, key, "آخرين نمايش");
+            da.Insert(1, key, "آخرين نمايش", da.GetByName(1, key, renamed));
+            f = open();
+            f.Show();
+            grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
+            tabs = Get<TabControl>(f, "tabControl1");
+            tabs.SelectedTab = tabs.TabPages["LastShow"];
+            Assert.Equal(title, First());
+            Assert.Null(tabs.TabPages[name]);
+            tabs.SelectedTab = tabs.TabPages[renamed];
+            Assert.Equal(title, First());
+            AnswerMessage(DialogResult.Yes);
+            Click(f, "button_BackToDefault");
+            Assert.False(f.Visible);
+            f.Dispose();
+
+            f = open();
+            f.Show();
+            grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
+            Get<TabControl>(f, "tabControl1").SelectedTab = Get<TabControl>(f, "tabControl1").TabPages["LastShow"];
+            Assert.Equal(own, First());
+            f.Dispose();
+        }
+
+        // GardeshKoliKala_AdvancedPrintForm (HomePage's products' overall movement): its layout kept; run between two
+        // dates, the test's product shows the sale of the month's first day and not the one of the month before.
+        [Fact]
+        public void ProductsMovement()
+        {
+            LayoutKept(() => new GardeshKoliKala_AdvancedPrintForm(), "GardeshKoliKalaSetting");
+            var x = Product(Unique("پسته"));
+            var cd = new CommonDA();
+            DateTime first = cd.ShamsiToMiladi(cd.MiladiToShamsi(DateTime.Today).Substring(0, 8) + "01");
+            string row = "INSERT INTO ProductGardesh (ProductId, ProductCode, ProductName, ProductMainGroupName, ProductSubGroupName, UOMName, AvePurchasePrice, PurchasePrice, SalePrice, InvoiceDate, " +
+                "SumFewKharid, SumPriceKharid, SumFewForoosh, SumPriceForoosh, SumFewBarKharid, SumPriceBarKharid, SumFewBarForoosh, SumPriceBarForoosh, SumFewZayeat, SumPriceZayeat, SumFewMasrafi, SumPriceMasrafi) " +
+                "VALUES (@p0, @p1, @p2, N'', N'', N'', 0, 0, 1000, @p3, 0, 0, @p4, @p5, 0, 0, 0, 0, 0, 0, 0, 0)";
+            db.Scalar(row, x.p.ProductId, x.p.ProductCode, x.p.ProductName, first, 3, 3000);
+            db.Scalar(row, x.p.ProductId, x.p.ProductCode, x.p.ProductName, first.AddDays(-1), 5, 5000);
+            using (var f = new GardeshKoliKala_AdvancedPrintForm())
+            {
+                f.Show();
+                Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                var rows = Print(f).Where(r => Convert.ToInt32(r["ProductId"]) == x.p.ProductId);
+                Assert.Equal(new[] { (3m, 3000m, 1000m) }, rows.Select(r => (Convert.ToDecimal(r["SumFewForoosh"]), Convert.ToDecimal(r["SumPriceForoosh"]), Convert.ToDecimal(r["AveForoosh"]))));
+            }
+        }
+
         // MandehRialiAnbarByAveForm (HomePage's stock value at a date by average price): a date before the opening
         // voucher's is refused; run for the test's store at today, its product bought 4 at 250 shows 4 worth 1000.
         [Fact]
