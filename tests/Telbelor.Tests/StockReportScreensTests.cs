@@ -29,6 +29,8 @@ namespace Telbelor.Tests
             return (anbar, new ProductDA().GetByCode(code));
         }
 
+        int Customer(string name) => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (@p0, N'', @p1, @p1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "5" + DateTime.Now.ToString("HHmmss") + (++n), name);
+
         // An invoice of a type ('K' purchase, 'F' sale...) of the day for a customer, one line of the product.
         int Invoice(char type, (int anbar, ProductData p) x, decimal few, decimal price, int customer = 0, DateTime? day = null)
         {
@@ -115,6 +117,30 @@ namespace Telbelor.Tests
                 Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
                 var rows = Print(f).Where(r => Convert.ToInt32(r["ProductId"]) == x.p.ProductId);
                 Assert.Equal(new[] { (3m, 3000m, 1000m) }, rows.Select(r => (Convert.ToDecimal(r["SumFewForoosh"]), Convert.ToDecimal(r["SumPriceForoosh"]), Convert.ToDecimal(r["AveForoosh"]))));
+            }
+        }
+
+        // ProductSumTedadiAdvancedPrintForm (HomePage's products summed by quantity): its layout kept; run with the
+        // condition "customer is" one of two customers the test's product was sold to, only that customer's 3 show.
+        [Fact]
+        public void ProductQuantitiesByCustomer()
+        {
+            LayoutKept(() => new ProductSumTedadiAdvancedPrintForm(), "ProductSumTedadiSetting");
+            var x = Product(Unique("بادام"));
+            int c1 = Customer(Unique("مشتری")), c2 = Customer(Unique("مشتری"));
+            Invoice('F', x, 3, 1000, c1);
+            Invoice('F', x, 2, 1000, c2);
+            using (var f = new ProductSumTedadiAdvancedPrintForm())
+            {
+                f.Show();
+                var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                where.Row = 0;
+                where.Rows[0].Cells["FieldName"].Value = "dbo.Customer.CustomerId";
+                where.Rows[0].Cells["Condition"].Value = "=";
+                where.SetValue("IdValue", c1);
+                where.Rows[0].Cells["ConditionValue"].Value = "مشتری";
+                var rows = Print(f).Where(r => (string)r["ProductCode"] == x.p.ProductCode);
+                Assert.Equal(new[] { (3m, 3000m) }, rows.Select(r => (Convert.ToDecimal(r["SumFew"]), Convert.ToDecimal(r["SumTotalPrice"]))));
             }
         }
 
