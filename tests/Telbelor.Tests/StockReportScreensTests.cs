@@ -144,6 +144,34 @@ namespace Telbelor.Tests
             }
         }
 
+        // ProductAmaniOutMandehAdvancedPrintForm (HomePage's balances of goods lent out): its layout kept; run with the
+        // condition "customer is" one of two customers the test's product was lent to, only that customer's
+        // outstanding 4 of 10 show.
+        [Fact]
+        public void LentGoodsByCustomer()
+        {
+            LayoutKept(() => new ProductAmaniOutMandehAdvancedPrintForm('A'), "ProductAmaniOutMandehSetting");
+            var x = Product(Unique("فرش"));
+            int c1 = Customer(Unique("امانت")), c2 = Customer(Unique("امانت"));
+            foreach (var (c, few) in new[] { (c1, 4), (c2, 7) })
+            {
+                int pre = (int)db.Scalar("INSERT INTO PreInvoice (CustomerId, PreInvoiceNumber, PreInvoiceType, PreInvoiceDate, UserId, StatusId) VALUES (@p0, 1, N'A', @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", c, DateTime.Today);
+                db.Scalar("INSERT INTO PreInvoiceItem (PreInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, FirstFew, Few, Price, TotalPrice) VALUES (@p0, @p1, @p2, @p3, 1, 1, 1, 10, @p4, 100, 1000)", pre, x.anbar, x.p.ProductId, x.p.ProductCode, few);
+            }
+            using (var f = new ProductAmaniOutMandehAdvancedPrintForm('A'))
+            {
+                f.Show();
+                var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                where.Row = 0;
+                where.Rows[0].Cells["FieldName"].Value = "dbo.PreInvoice.CustomerId";
+                where.Rows[0].Cells["Condition"].Value = "=";
+                where.SetValue("IdValue", c1);
+                where.Rows[0].Cells["ConditionValue"].Value = "امانت";
+                var rows = Print(f).Where(r => (string)r["ProductCode"] == x.p.ProductCode);
+                Assert.Equal(new[] { (10m, 4m, 400m) }, rows.Select(r => (Convert.ToDecimal(r["FirstFew"]), Convert.ToDecimal(r["Few"]), Convert.ToDecimal(r["FewPrice"]))));
+            }
+        }
+
         // MandehRialiAnbarByAveForm (HomePage's stock value at a date by average price): a date before the opening
         // voucher's is refused; run for the test's store at today, its product bought 4 at 250 shows 4 worth 1000.
         [Fact]
