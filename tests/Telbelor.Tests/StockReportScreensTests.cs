@@ -172,6 +172,25 @@ namespace Telbelor.Tests
             }
         }
 
+        // StatusAnbarForm's print (HomePage's store stock): the test's store listed, its print previews its product with
+        // 4 in stock worth 1000.
+        [Fact]
+        public void StoreStockPrinted()
+        {
+            var x = Product(Unique("کره"));
+            db.Scalar("UPDATE Product_Anbar SET Exist = 4 WHERE AnbarId = @p0; UPDATE Product SET AvePurchasePrice = 250 WHERE ProductId = @p1", x.anbar, x.p.ProductId);
+            using (var f = new StatusAnbarForm())
+            {
+                f.Show();
+                Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = x.anbar;
+                Click(f, "uiButton1");
+                List<DataRow> rows = null;
+                Answer<AnbarStatusAdvancedPrintForm>(g => rows = Print(g));
+                Click(f, "button_Print");
+                Assert.Equal(new[] { (x.p.ProductCode, 4m, 1000m) }, rows.Select(r => ((string)r["ProductCode"], Convert.ToDecimal(r["Exist"]), Convert.ToDecimal(r["SubTotalPrice"]))));
+            }
+        }
+
         // MandehRialiAnbarByAveForm (HomePage's stock value at a date by average price): a date before the opening
         // voucher's is refused; run for the test's store at today, its product bought 4 at 250 shows 4 worth 1000.
         [Fact]
