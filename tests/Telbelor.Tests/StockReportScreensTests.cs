@@ -32,10 +32,10 @@ namespace Telbelor.Tests
         int Customer(string name) => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (@p0, N'', @p1, @p1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "5" + DateTime.Now.ToString("HHmmss") + (++n), name);
 
         // An invoice of a type ('K' purchase, 'F' sale...) of the day for a customer, one line of the product.
-        int Invoice(char type, (int anbar, ProductData p) x, decimal few, decimal price, int customer = 0, DateTime? day = null)
+        int Invoice(char type, (int anbar, ProductData p) x, decimal few, decimal price, int customer = 0, DateTime? day = null, int number = 9903)
         {
             int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
-                "VALUES (@p0, 9903, @p1, 1, 0, 1, N'10:00:00', @p2, 0, 0, 0, 0, @p3, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), day ?? DateTime.Today, customer, few * price);
+                "VALUES (@p0, @p4, @p1, 1, 0, 1, N'10:00:00', @p2, 0, 0, 0, 0, @p3, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), day ?? DateTime.Today, customer, few * price, number);
             db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value) " +
                 "VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, @p5, @p6, @p6, 0, 0, 0, 0, 0)", inv, x.anbar, x.p.ProductId, x.p.ProductCode, few, price, few * price);
             return inv;
@@ -188,6 +188,34 @@ namespace Telbelor.Tests
                 Answer<AnbarStatusAdvancedPrintForm>(g => rows = Print(g));
                 Click(f, "button_Print");
                 Assert.Equal(new[] { (x.p.ProductCode, 4m, 1000m) }, rows.Select(r => ((string)r["ProductCode"], Convert.ToDecimal(r["Exist"]), Convert.ToDecimal(r["SubTotalPrice"]))));
+            }
+        }
+
+        // HavalehAnbarList's print of a transfer (its context menu): the transfer chosen in the list (its issue and its
+        // receipt, as the transfer form saves the pair) is previewed with its line, not another transfer.
+        [Fact]
+        public void TransferPrinted()
+        {
+            var x = Product(Unique("عدس"));
+            int number = 700000 + (int)(DateTime.Now.Ticks % 100000) * 2;
+            int Transfer(int no, decimal few) { int h = Invoice('H', x, few, 100, number: no); Invoice('G', x, few, 100, number: no); return h; }
+            int id = Transfer(number, 3);
+            Transfer(number + 1, 5);
+            using (var list = new Telbelor.WinUI.Lists.HavalehAnbarList(false))
+            {
+                list.Show();
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == id).Cells["InvoiceNumber"];
+                List<DataTable> tables = null;
+                Answer<HavalehAdvancedPrintForm>(g =>
+                {
+                    Get<TextBox>(g, "textBox_PinterName").Text = "PDF";
+                    tables = Previewed(() => Click(g, "button1"));
+                });
+                Call(list, "چاپحوالهToolStripMenuItem_Click", null, EventArgs.Empty);
+                var head = tables.Single(t => t.TableName == "HavalehDT").Rows.Cast<DataRow>().Single();
+                Assert.Equal((id, number.ToString()), (Convert.ToInt32(head["HavalehId"]), Convert.ToString(head["HavalehNumber"])));
+                Assert.Equal(new[] { 3m }, tables.Single(t => t.TableName == "HavalehItemDT").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["HavalehId"]) == id).Select(r => Convert.ToDecimal(r["Few"])));
             }
         }
 
