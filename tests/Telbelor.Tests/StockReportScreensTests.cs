@@ -219,6 +219,44 @@ namespace Telbelor.Tests
             }
         }
 
+        // TolidFormulaList's new breakdown formula and its print: a product broken down into 2 of another is saved as a
+        // breakdown formula ('J') with its line, and the formula chosen in the list previews that line.
+        [Fact]
+        public void BreakdownFormulaPrinted()
+        {
+            var whole = Product(Unique("گوسفند"));
+            var part = Product(Unique("ران"));
+            using (var list = new Telbelor.WinUI.Lists.TolidFormulaList())
+            {
+                list.Show();
+                Answer<TolidFormulaForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = whole.anbar;
+                    Get<TextBox>(f, "textBox_ProductCode").Text = whole.p.ProductCode;
+                    Get<ComboBox>(f, "comboBox_ItemAnbar").SelectedValue = part.anbar;
+                    Get<TextBox>(f, "textBox_ItemProductCode").Text = part.p.ProductCode;
+                    Get<TextBox>(f, "textBox_Few").Text = "2";
+                    Click(f, "button_Add");
+                    Click(f, "uiButton1");
+                });
+                Call(list, "NewTajziyehFomula_Click", null, EventArgs.Empty);
+                var formula = new TolidFormulaDA().GetByProductId(whole.p.ProductId, 'J');
+                Assert.Equal(new[] { (part.p.ProductId, 2m) }, new TolidFormulaDA().GetById(formula.TolidFormulaId).TheTolidFormulaItem.Select(i => (i.ProductId, i.Few)));
+
+                Get<RadioButton>(list, "radioButton_All").Checked = true;
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["TolidFormulaId"].Value) == formula.TolidFormulaId).Cells["ProductName"];
+                List<DataTable> tables = null;
+                Answer<TolidFormulaAdvancedPrintForm>(g =>
+                {
+                    Get<TextBox>(g, "textBox_PinterName").Text = "PDF";
+                    tables = Previewed(() => Click(g, "button1"));
+                });
+                Call(list, "نمايشفرمولToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains(tables.SelectMany(t => t.Rows.Cast<DataRow>()), r => r.Table.Columns.Contains("ProductCode") && (string)r["ProductCode"] == part.p.ProductCode && Convert.ToDecimal(r["Few"]) == 2m);
+            }
+        }
+
         // MandehRialiAnbarByAveForm (HomePage's stock value at a date by average price): a date before the opening
         // voucher's is refused; run for the test's store at today, its product bought 4 at 250 shows 4 worth 1000.
         [Fact]
