@@ -257,6 +257,48 @@ namespace Telbelor.Tests
             }
         }
 
+        // Invoice_TolidList's breakdown by formula and its print: 2 of a product with a breakdown formula (1 into 3 of
+        // a part) are broken down: the product leaves its store and 6 of the part enter theirs; the document chosen in
+        // the list previews its line.
+        [Fact]
+        public void BreakdownByFormulaPrinted()
+        {
+            var whole = Product(Unique("گوسفند"));
+            var part = Product(Unique("ران"));
+            db.Scalar("UPDATE Product_Anbar SET Exist = 5 WHERE AnbarId = @p0 AND ProductId = @p1", whole.anbar, whole.p.ProductId);
+            int formula = (int)db.Scalar("INSERT INTO TolidFormula (AnbarId, Comment, ProductCode, ProductId, TypeLine, UOMId, UserId) VALUES (@p0, N'', @p1, @p2, N'J', 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", whole.anbar, whole.p.ProductCode, whole.p.ProductId);
+            db.Scalar("INSERT INTO TolidFormulaItem (AnbarId, BaseUOMId, Description, Few, FewInUOM, ProductCode, ProductId, TolidFormulaId, UOMId) VALUES (@p0, 1, N'', 3, 1, @p1, @p2, @p3, 1)", part.anbar, part.p.ProductCode, part.p.ProductId, formula);
+            decimal Exist((int anbar, ProductData p) x) => (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE AnbarId = @p0 AND ProductId = @p1", x.anbar, x.p.ProductId);
+            using (var list = new Telbelor.WinUI.Lists.Invoice_TolidList(true))
+            {
+                list.Show();
+                Answer<InvoiceTolidFromFormulaForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_Product").SelectedValue = whole.p.ProductId;
+                    Get<TextBox>(f, "textBox_Few").Text = "2";
+                    Answer<InvoiceTajziyehAcceptForm>(a => Get<Button>(a, "uiButton1").PerformClick());
+                    Click(f, "uiButton1");
+                    f.Close();
+                });
+                Call(list, "NewTajziyehFromFormula_Click", null, EventArgs.Empty);
+                Assert.Equal((3m, 6m), (Exist(whole), Exist(part)));
+                int id = (int)db.Scalar("SELECT MAX(Invoice_TolidId) FROM Invoice_Tolid WHERE ProductId = @p0 AND InvoiceType = N'J'", whole.p.ProductId);
+
+                Get<RadioButton>(list, "radioButton_Tajziyeh").Checked = true;
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Invoice_TolidId"].Value) == id).Cells["InvoiceNumber"];
+                List<DataTable> tables = null;
+                Answer<InvoiceTolidAdvancedPrintForm>(g =>
+                {
+                    Get<TextBox>(g, "textBox_PinterName").Text = "PDF";
+                    tables = Previewed(() => Click(g, "button1"));
+                });
+                Call(list, "نمايشتوليدToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { (id, part.p.ProductCode, 6m) }, tables.Single(t => t.TableName == "InvoiceTolidDT").Rows.Cast<DataRow>()
+                    .Select(r => (Convert.ToInt32(r["Invoice_TolidId"]), (string)r["RowProductCode"], Convert.ToDecimal(r["RowFew"]))));
+            }
+        }
+
         // MandehRialiAnbarByAveForm (HomePage's stock value at a date by average price): a date before the opening
         // voucher's is refused; run for the test's store at today, its product bought 4 at 250 shows 4 worth 1000.
         [Fact]
