@@ -299,6 +299,34 @@ namespace Telbelor.Tests
             }
         }
 
+        // The advanced print forms' font of the report's notes (button4, here GardeshKoliKala_AdvancedPrintForm's): the
+        // size chosen in the font dialog (Mono's, answered as a user answers it) is kept in the print settings.
+        [Fact]
+        public void NotesFontKept()
+        {
+            var settings = new InvoicePrintSettingDA();
+            float before = settings.GetFloatByName("TozihateTitrFontSize");
+            using (var f = new GardeshKoliKala_AdvancedPrintForm())
+            {
+                f.Show();
+                var t = new Timer { Interval = 50 };
+                t.Tick += delegate
+                {
+                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                    if (d == null) return;
+                    t.Dispose();
+                    var size = All(d).OfType<ListBox>().First();
+                    size.SelectedIndex = size.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf("14");
+                    All(d).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                };
+                t.Start();
+                Click(f, "button4");
+            }
+            Assert.Equal(14f, settings.GetFloatByName("TozihateTitrFontSize"));
+            settings.UpdateFloat("TozihateTitrFontSize", before);
+        }
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
         // MandehRialiAnbarByAveForm (HomePage's stock value at a date by average price): a date before the opening
         // voucher's is refused; run for the test's store at today, its product bought 4 at 250 shows 4 worth 1000.
         [Fact]
