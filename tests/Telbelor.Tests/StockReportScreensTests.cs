@@ -259,12 +259,13 @@ namespace Telbelor.Tests
 
         // Invoice_TolidList's breakdown by formula and its print: 2 of a product with a breakdown formula (1 into 3 of
         // a part) are broken down: the product leaves its store and 6 of the part enter theirs; the document chosen in
-        // the list previews its line.
+        // the list previews its line, and the kardex it opens is its product's.
         [Fact]
         public void BreakdownByFormulaPrinted()
         {
             var whole = Product(Unique("گوسفند"));
             var part = Product(Unique("ران"));
+            Invoice('K', whole, 5, 1000);
             db.Scalar("UPDATE Product_Anbar SET Exist = 5 WHERE AnbarId = @p0 AND ProductId = @p1", whole.anbar, whole.p.ProductId);
             int formula = (int)db.Scalar("INSERT INTO TolidFormula (AnbarId, Comment, ProductCode, ProductId, TypeLine, UOMId, UserId) VALUES (@p0, N'', @p1, @p2, N'J', 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", whole.anbar, whole.p.ProductCode, whole.p.ProductId);
             db.Scalar("INSERT INTO TolidFormulaItem (AnbarId, BaseUOMId, Description, Few, FewInUOM, ProductCode, ProductId, TolidFormulaId, UOMId) VALUES (@p0, 1, N'', 3, 1, @p1, @p2, @p3, 1)", part.anbar, part.p.ProductCode, part.p.ProductId, formula);
@@ -296,6 +297,23 @@ namespace Telbelor.Tests
                 Call(list, "نمايشتوليدToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { (id, part.p.ProductCode, 6m) }, tables.Single(t => t.TableName == "InvoiceTolidDT").Rows.Cast<DataRow>()
                     .Select(r => (Convert.ToInt32(r["Invoice_TolidId"]), (string)r["RowProductCode"], Convert.ToDecimal(r["RowFew"]))));
+
+                // and its product's kardex is opened from the document: the product's card, with its purchase of 5 (the
+                // kardex views hold invoice lines only, not production documents).
+                DataTable kardex = null;
+                Answer<ProductKardexForm>(k =>
+                {
+                    Answer<ProductKardexAdvancedPrintForm>(a =>
+                    {
+                        Answer<Telbelor.WinUI.Lists.ProductKardexPreviewGridList>(g => kardex = Get<DataGridView>(g, "dataGridView1").DataSource as DataTable);
+                        Get<TextBox>(a, "textBox_PinterName").Text = "PDF";
+                        Get<TextBox>(a, "textBox_PaperName").Text = "A4";
+                        typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Get<Button>(a, "button1"), new object[] { EventArgs.Empty });
+                    });
+                    Click(k, "uiButton1");
+                });
+                Call(list, "ShowKardex_Click", null, EventArgs.Empty);
+                Assert.Equal(5m, decimal.Parse(Convert.ToString(kardex.Rows.Cast<DataRow>().Last()["Mandeh"]), System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 
