@@ -259,7 +259,7 @@ namespace Telbelor.Tests
 
         // Invoice_TolidList's breakdown by formula and its print: 2 of a product with a breakdown formula (1 into 3 of
         // a part) are broken down: the product leaves its store and 6 of the part enter theirs; the document chosen in
-        // the list previews its line, and the kardex it opens is its product's.
+        // the list previews its line, the day's breakdown totals hold it, and the kardex it opens is its product's.
         [Fact]
         public void BreakdownByFormulaPrinted()
         {
@@ -297,6 +297,14 @@ namespace Telbelor.Tests
                 Call(list, "نمايشتوليدToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { (id, part.p.ProductCode, 6m) }, tables.Single(t => t.TableName == "InvoiceTolidDT").Rows.Cast<DataRow>()
                     .Select(r => (Convert.ToInt32(r["Invoice_TolidId"]), (string)r["RowProductCode"], Convert.ToDecimal(r["RowFew"]))));
+
+                // The breakdowns' totals of the day (button_Tajammoee) hold the part's 6.
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Get<Control>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(DateTime.Today);
+                List<DataRow> totals = null;
+                Answer<TolidTajziyehTajammoeeAdvancedPrintForm>(g => totals = Print(g));
+                Click(list, "button_Tajammoee");
+                Assert.Equal(new[] { 6m }, totals.Where(r => (string)r["ProductCode"] == part.p.ProductCode).Select(r => Convert.ToDecimal(r["SumFew"])));
 
                 // and its product's kardex is opened from the document: the product's card, with its purchase of 5 (the
                 // kardex views hold invoice lines only, not production documents).
