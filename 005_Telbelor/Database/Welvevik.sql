@@ -2806,32 +2806,6 @@ CREATE TABLE [dbo].[ProductExcel] (
 )
 GO
 
-CREATE TABLE [dbo].[ProductGardesh] (
-  [AvePurchasePrice] money,
-  [InvoiceDate] datetime,
-  [ProductCode] nvarchar(250),
-  [ProductId] int,
-  [ProductMainGroupName] nvarchar(250),
-  [ProductName] nvarchar(250),
-  [ProductSubGroupName] nvarchar(250),
-  [PurchasePrice] money,
-  [SalePrice] money,
-  [SumFewBarForoosh] decimal(18, 3),
-  [SumFewBarKharid] int,
-  [SumFewForoosh] decimal(18, 3),
-  [SumFewKharid] int,
-  [SumFewMasrafi] decimal(18, 3),
-  [SumFewZayeat] decimal(18, 3),
-  [SumPriceBarForoosh] money,
-  [SumPriceBarKharid] int,
-  [SumPriceForoosh] money,
-  [SumPriceKharid] int,
-  [SumPriceMasrafi] money,
-  [SumPriceZayeat] money,
-  [UOMName] nvarchar(250)
-)
-GO
-
 CREATE TABLE [dbo].[ProductMainGroup] (
   [ProductMainGroupId] int IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [myTimeStamp] timestamp,
@@ -6847,6 +6821,23 @@ SELECT i.InvoiceDate, c.FullName AS CustomerName, c.Address, c.NationCode, c.Eco
   CASE WHEN i.InvoiceType = 'X' THEN i.TotalPrice ELSE 0 END AS TotalBarPrice
 FROM dbo.Invoice i INNER JOIN dbo.Customer c ON c.CustomerId = i.CustomerId
 WHERE i.InvoiceType IN ('K', 'X')
+GO
+-- ProductGardesh: the goods' movement per invoice line (GardeshKoliKala_AdvancedPrintForm sums it per product between two dates):
+-- the line's quantity and amount under its kind, 0 under the others: K purchase, F and R sale, X purchase return, Y sale return,
+-- Z waste, Q use; with the product's names, groups, unit and prices.
+CREATE VIEW [dbo].[ProductGardesh] AS
+SELECT ii.ProductId, p.ProductCode, p.ProductName, mg.ProductMainGroupName, g.ProductSubGroupName, u.UOMName,
+  ISNULL(p.AvePurchasePrice, 0) AS AvePurchasePrice, ISNULL(p.PurchasePrice, 0) AS PurchasePrice, p.SalePrice, i.InvoiceDate,
+  CASE WHEN i.InvoiceType = 'K' THEN ii.Few ELSE 0 END AS SumFewKharid, CASE WHEN i.InvoiceType = 'K' THEN ii.TotalPrice ELSE 0 END AS SumPriceKharid,
+  CASE WHEN i.InvoiceType IN ('F', 'R') THEN ii.Few ELSE 0 END AS SumFewForoosh, CASE WHEN i.InvoiceType IN ('F', 'R') THEN ii.TotalPrice ELSE 0 END AS SumPriceForoosh,
+  CASE WHEN i.InvoiceType = 'X' THEN ii.Few ELSE 0 END AS SumFewBarKharid, CASE WHEN i.InvoiceType = 'X' THEN ii.TotalPrice ELSE 0 END AS SumPriceBarKharid,
+  CASE WHEN i.InvoiceType = 'Y' THEN ii.Few ELSE 0 END AS SumFewBarForoosh, CASE WHEN i.InvoiceType = 'Y' THEN ii.TotalPrice ELSE 0 END AS SumPriceBarForoosh,
+  CASE WHEN i.InvoiceType = 'Z' THEN ii.Few ELSE 0 END AS SumFewZayeat, CASE WHEN i.InvoiceType = 'Z' THEN ii.TotalPrice ELSE 0 END AS SumPriceZayeat,
+  CASE WHEN i.InvoiceType = 'Q' THEN ii.Few ELSE 0 END AS SumFewMasrafi, CASE WHEN i.InvoiceType = 'Q' THEN ii.TotalPrice ELSE 0 END AS SumPriceMasrafi
+FROM dbo.Invoice i INNER JOIN dbo.InvoiceItem ii ON ii.InvoiceId = i.InvoiceId INNER JOIN dbo.Product p ON p.ProductId = ii.ProductId
+  LEFT JOIN dbo.ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId LEFT JOIN dbo.ProductMainGroup mg ON mg.ProductMainGroupId = g.ProductMainGroupId
+  LEFT JOIN dbo.UOM u ON u.UOMId = p.UOMId
+WHERE i.InvoiceType IN ('K', 'F', 'R', 'X', 'Y', 'Z', 'Q')
 GO
 -- The advanced invoice lists (InvoiceMivitraAdvancedPrintForm, AvvaleDorehCustomerAdvancedPrintForm): a party with its balance,
 -- an invoice with its voucher number, status and user, an invoice line with its goods, and an invoice header with all of them.

@@ -98,7 +98,7 @@ namespace Telbelor.Tests
         }
 
         // GardeshKoliKala_AdvancedPrintForm (HomePage's products' overall movement): its layout kept; run between two
-        // dates, the test's product shows the sale of the month's first day and not the one of the month before.
+        // dates, the test's product shows the purchase and the sale of the month's first day and not the sale of the day before.
         [Fact]
         public void ProductsMovement()
         {
@@ -106,17 +106,16 @@ namespace Telbelor.Tests
             var x = Product(Unique("پسته"));
             var cd = new CommonDA();
             DateTime first = cd.ShamsiToMiladi(cd.MiladiToShamsi(DateTime.Today).Substring(0, 8) + "01");
-            string row = "INSERT INTO ProductGardesh (ProductId, ProductCode, ProductName, ProductMainGroupName, ProductSubGroupName, UOMName, AvePurchasePrice, PurchasePrice, SalePrice, InvoiceDate, " +
-                "SumFewKharid, SumPriceKharid, SumFewForoosh, SumPriceForoosh, SumFewBarKharid, SumPriceBarKharid, SumFewBarForoosh, SumPriceBarForoosh, SumFewZayeat, SumPriceZayeat, SumFewMasrafi, SumPriceMasrafi) " +
-                "VALUES (@p0, @p1, @p2, N'', N'', N'', 0, 0, 1000, @p3, 0, 0, @p4, @p5, 0, 0, 0, 0, 0, 0, 0, 0)";
-            db.Scalar(row, x.p.ProductId, x.p.ProductCode, x.p.ProductName, first, 3, 3000);
-            db.Scalar(row, x.p.ProductId, x.p.ProductCode, x.p.ProductName, first.AddDays(-1), 5, 5000);
+            Invoice('K', x, 5, 600, day: first);
+            Invoice('F', x, 3, 1000, day: first);
+            Invoice('F', x, 2, 1000, day: first.AddDays(-1));
             using (var f = new GardeshKoliKala_AdvancedPrintForm())
             {
                 f.Show();
                 Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
                 var rows = Print(f).Where(r => Convert.ToInt32(r["ProductId"]) == x.p.ProductId);
-                Assert.Equal(new[] { (3m, 3000m, 1000m) }, rows.Select(r => (Convert.ToDecimal(r["SumFewForoosh"]), Convert.ToDecimal(r["SumPriceForoosh"]), Convert.ToDecimal(r["AveForoosh"]))));
+                Assert.Equal(new[] { (5m, 3000m, 3m, 3000m, 1000m) }, rows.Select(r => (Convert.ToDecimal(r["SumFewKharid"]), Convert.ToDecimal(r["SumPriceKharid"]),
+                    Convert.ToDecimal(r["SumFewForoosh"]), Convert.ToDecimal(r["SumPriceForoosh"]), Convert.ToDecimal(r["AveForoosh"]))));
             }
         }
 
