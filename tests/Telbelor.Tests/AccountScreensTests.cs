@@ -305,7 +305,7 @@ namespace Telbelor.Tests
         // SoodForm (the profit and loss, as HomePage opens it), run between two dates at the last purchase price once
         // its two questions are answered yes: the income (group 7) and expense (group 6) accounts' turnover of those
         // days reach its preview.
-        [Fact(Skip = "after ReportScreensTests.ProfitOfOneProduct (alone, or with this class, it passes): that test's Answer<SoodPreviewForm> is never answered there (its wait ends before its preview), stays live, and closes this preview before its report is read")]
+        [Fact]
         public void ProfitAndLoss()
         {
             string income = NewCol("درآمد آزمون", 7), expense = NewCol("هزينه آزمون", 6);

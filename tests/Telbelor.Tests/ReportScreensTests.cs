@@ -317,29 +317,65 @@ namespace Telbelor.Tests
             }
         }
 
-        // The profit report of one product between two dates: its sales and purchases summed (on the worker) for the
-        // profit preview.
+        // The profit report of one product between two dates: its sales and purchases summed (on the worker) and shown
+        // in the profit preview (on this computer's printer). The worker's progress and completion are posted back to
+        // this thread, as the program's own message loop runs them (xUnit's context would run them on another, and
+        // Mono's message boxes put in a context whose posts no loop here runs).
         [Fact]
         public void ProfitOfOneProduct()
         {
             int inv = Invoice('F', 1, DateTime.Today, 2, 30000);
             int product = Convert.ToInt32(db.Scalar("SELECT ProductId FROM InvoiceItem WHERE InvoiceId = @p0", inv));
-            using (var f = new SoodFormByProductMainSubGroupForm())
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            var context = SynchronizationContext.Current;
+            bool install = WindowsFormsSynchronizationContext.AutoInstall;
+            var posted = new PostedHere();
+            object sold = null;
+            var preview = new System.Windows.Forms.Timer { Interval = 50 };
+            preview.Tick += delegate
             {
-                f.Show();
-                Get<RadioButton>(f, "radioButton_OneProduct").Checked = true;
-                Get<ComboBox>(f, "comboBox_OneProduct").SelectedValue = product;
-                Get<RadioButton>(f, "radioButton_SoodForTwoDate").Checked = true;
-                Get<MaskedEditBox>(f, "maskedEditBox_StartDate").Text = Today;
-                Get<MaskedEditBox>(f, "maskedEditBox_EndDate").Text = Today;
-                AnswerMessage(DialogResult.Yes, DialogResult.Yes);
-                Answer<Telbelor.WinUI.Forms.CrystalForm.SoodPreviewForm>(p => { });
-                Click(f, "uiButton1");
-                // The run is done when its button is enabled again (before its preview).
-                var run = Get<Button>(f, "uiButton1");
-                for (var until = DateTime.Now.AddSeconds(20); !f.IsDisposed && !run.Enabled && DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
-                Assert.Equal(new[] { 60000m, 0m }, new[] { Get<decimal>(f, "KoleForosh"), Get<decimal>(f, "KoleKharid") });
-            }
+                var p = Application.OpenForms.OfType<Telbelor.WinUI.Forms.CrystalForm.SoodPreviewForm>().FirstOrDefault(x => x.Visible);
+                if (p == null) return;
+                preview.Stop();
+                var report = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(p, "crystalReportViewer1").ReportSource;
+                sold = report.DataDefinition.ParameterFields["KoleForosh"].CurrentValues.OfType<CrystalDecisions.Shared.ParameterDiscreteValue>().Single().Value;
+                p.Close();
+            };
+            using (var f = new SoodFormByProductMainSubGroupForm())
+                try
+                {
+                    new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+                    f.Show();
+                    Get<RadioButton>(f, "radioButton_OneProduct").Checked = true;
+                    Get<ComboBox>(f, "comboBox_OneProduct").SelectedValue = product;
+                    Get<RadioButton>(f, "radioButton_SoodForTwoDate").Checked = true;
+                    Get<MaskedEditBox>(f, "maskedEditBox_StartDate").Text = Today;
+                    Get<MaskedEditBox>(f, "maskedEditBox_EndDate").Text = Today;
+                    AnswerMessage(DialogResult.Yes, DialogResult.Yes);
+                    preview.Start();
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(posted);
+                    Click(f, "uiButton1");
+                    // The form closes itself once its preview is closed.
+                    for (var until = DateTime.Now.AddSeconds(20); !f.IsDisposed && DateTime.Now < until; Thread.Sleep(20)) { posted.Run(); Application.DoEvents(); }
+                    Assert.Equal(new[] { 60000m, 0m }, new[] { Get<decimal>(f, "KoleForosh"), Get<decimal>(f, "KoleKharid") });
+                    Assert.Equal(60000m, Convert.ToDecimal(sold));
+                }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = install;
+                    SynchronizationContext.SetSynchronizationContext(context);
+                    preview.Dispose();
+                    new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer);
+                }
+        }
+
+        // A context that keeps what is posted to it until Run runs it on the calling thread.
+        class PostedHere : SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)> queue = new System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback, object)>();
+            public override void Post(SendOrPostCallback d, object state) => queue.Enqueue((d, state));
+            public void Run() { while (queue.TryDequeue(out var p)) p.Item1(p.Item2); }
         }
 
         // HomePage's background picture: the file chosen in the file dialog is kept for this machine and shown (the
