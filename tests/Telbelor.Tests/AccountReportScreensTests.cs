@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The accounting reports' screens that HomePage opens, each run through its own handlers on the vouchers the
+    // test made: the trial balance, the general reports, the ledgers' print layout and the value added tax periods.
+    [Collection("db")]
+    public class AccountReportScreensTests : ScreenTests
+    {
+        public AccountReportScreensTests(CompanyDatabase db) : base(db) { }
+
+        static T Open<T>(T f) where T : Form
+        {
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        // A new Col account of the group (its code the highest free one below 990).
+        static string NewCol(int group = 1)
+        {
+            var da = new SarfaslDA();
+            string col = Enumerable.Range(100, 890).Reverse().Select(c => c.ToString()).First(c => da.GetColNameByCode(c) == "");
+            da.Insert(new SarfaslDATA { SarfaslName = Unique("كل گزارش"), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = group, Eccense_GroupId = 1 });
+            return col;
+        }
+
+        // A voucher of the date with the lines given (a code of 3, 7 or 11 digits: Col, Moien, Tafzili).
+        int NewVoucher(string comment, DateTime date, params (string code, decimal bed, decimal bes)[] lines)
+        {
+            int id = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, UserId, StatusId, SanadType, SanadTime, VasetehId, AtfNumber) VALUES (900, 0, @p0, @p1, 0, 1, 1, 0, N'10:00', 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", date, comment));
+            foreach (var l in lines)
+                db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                    id, l.code.Substring(0, 3), l.code.Length > 3 ? l.code.Substring(3, 4) : "", l.code.Length > 7 ? l.code.Substring(7, 4) : "", l.bed, l.bes, comment);
+            return id;
+        }
+
+        // Runs `act` with this computer's default printer set (as the printer settings save it); the others keep theirs.
+        static void WithPrinter(Action act)
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            try { act(); }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+        }
+
+        // The report an advanced print form previews (its print button, button1), on the printer chosen in it.
+        static List<DataTable> Printed(Form f)
+        {
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+            return Previewed(() => Click(f, "button1"));
+        }
+
+        // TarazAzmayeshiForm (the trial balance), two columns of Col accounts between two dates: its print form's
+        // preview shows the account's turnover of those days, not the later one's; a wrong date is refused.
+        [Fact]
+        public void TrialBalance()
+        {
+            string col = NewCol();
+            NewVoucher(Unique("تراز"), new DateTime(2002, 5, 1), (col, 700m, 0m), ("1010001", 0m, 700m));
+            NewVoucher(Unique("تراز"), new DateTime(2002, 6, 1), (col, 0m, 200m), ("1010001", 200m, 0m));
+            NewVoucher(Unique("تراز"), new DateTime(2002, 9, 1), (col, 50m, 0m), ("1010001", 0m, 50m));
+            List<DataTable> tables = null;
+            using (var f = Open(new TarazAzmayeshiForm()))
+            {
+                Get<RadioButton>(f, "radioButton_TwoDate").Checked = true;
+                var from = Get<Control>(f, "maskedEditBox_FromDate");
+                from.Text = "1381/02/40";
+                var wrong = new System.ComponentModel.CancelEventArgs();
+                Call(f, "maskedEditBox_FromDate_Validating", from, wrong);
+                Assert.True(wrong.Cancel);
+                Assert.Contains("لطفا تاریخ را بطور صحیح وارد کنید", Messages);
+                from.Text = "1381/02/01";
+                Get<Control>(f, "maskedEditBox_ToDate").Text = "1381/03/31";
+                Answer<TarazAzmayeshiAdvancedPrintForm>(p => tables = Printed(p));
+                WithPrinter(() => Click(f, "uiButton1"));
+            }
+            var row = tables.Single(t => t.TableName == "TarazAzmayeshiDT").Rows.Cast<DataRow>().Single(r => (string)r["SarfaslCode"] == col);
+            Assert.Equal((700m, 200m, 500m), ((decimal)row["sumBed"], (decimal)row["sumBes"], (decimal)row["sum_mandeh"]));
+        }
+    }
+}
