@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
+using Telbelor.DA.PrintDA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
@@ -88,6 +89,64 @@ namespace Telbelor.Tests
             }
             var row = tables.Single(t => t.TableName == "TarazAzmayeshiDT").Rows.Cast<DataRow>().Single(r => (string)r["SarfaslCode"] == col);
             Assert.Equal((700m, 200m, 500m), ((decimal)row["sumBed"], (decimal)row["sumBes"], (decimal)row["sum_mandeh"]));
+        }
+
+        // Sarfasl1AdvancedPrintForm's print layouts (the ledgers'): a layout saved under a new name, a column title
+        // edited in it and saved, the layout renamed: opened again, the renamed layout shows the edited title. The
+        // last-shown layout, which it opens with, put back to the default after its question.
+        [Fact]
+        public void LedgerPrintLayouts()
+        {
+            string name = Unique("طرح دفتر"), renamed = Unique("طرح دفتر"), title = Unique("شرح سند");
+            var da = new AdvancedPrintSetupDA();
+            Func<Form, string> sharh = f =>
+            {
+                var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
+                for (int i = 0; i < grid.RowCount; i++)
+                {
+                    grid.Row = i;
+                    if ((string)grid.GetValue("FieldName") == "Sharh") return (string)grid.GetValue("OnvaneTitr");
+                }
+                return null;
+            };
+            void Name(string n) => Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = n; a.Controls.OfType<Button>().Single().PerformClick(); });
+            using (var f = Open(new Sarfasl1AdvancedPrintForm(1, null, false)))
+            {
+                Name(name);
+                Click(f, "button_SaveAs");
+                var tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages[name];
+                var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
+                sharh(f);
+                grid.SetValue("OnvaneTitr", title);
+                Click(f, "button_Save");
+                Name(renamed);
+                Click(f, "button_EditTitle");
+                Assert.Equal(renamed, tabs.SelectedTab.Text);
+            }
+            var names = da.GetListOfReportNameForUser(1, "SarfaslSetting");
+            Assert.Contains(renamed, names);
+            Assert.DoesNotContain(name, names);
+            using (var f = Open(new Sarfasl1AdvancedPrintForm(3, null, false)))
+            {
+                var tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages[renamed];
+                Assert.Equal(title, sharh(f));
+            }
+
+            // The last-shown layout (stored under its Arabic-lettered name, as the form reads it back).
+            string last = "آخرين نمايش";
+            da.Delete(1, "SarfaslSetting", last);
+            var layout = da.GetByName(1, "SarfaslSetting", renamed);
+            da.Insert(1, "SarfaslSetting", last, layout);
+            var shown = Open(new Sarfasl1AdvancedPrintForm(1, null, false));
+            Assert.Equal(title, sharh(shown));
+            AnswerMessage(DialogResult.Yes);
+            Click(shown, "button_BackToDefault");
+            Assert.True(shown.IsDisposed || !shown.Visible);
+            Assert.Empty(da.GetByName(1, "SarfaslSetting", last));
+            using (var f = Open(new Sarfasl1AdvancedPrintForm(1, null, false)))
+                Assert.Equal("شرح", sharh(f));
         }
     }
 }
