@@ -148,5 +148,79 @@ namespace Telbelor.Tests
             using (var f = Open(new Sarfasl1AdvancedPrintForm(1, null, false)))
                 Assert.Equal("شرح", sharh(f));
         }
+
+        // A new Moien account under the Col account given (its code the highest free one), as the chart defines it.
+        static string NewMoien(string col)
+        {
+            var da = new SarfaslDA();
+            string moien = Enumerable.Range(1000, 8999).Reverse().Select(m => m.ToString()).First(m => da.GetSarfaslByCode(col + m) == null || da.GetSarfaslByCode(col + m).SarfaslCode != col + m);
+            da.Insert(new SarfaslDATA { SarfaslName = Unique("معين گزارش"), SarfaslCode = col + moien, Col_Code = col, Moien_Code = moien, Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = col[0] - '0', Eccense_GroupId = 1 });
+            return col + moien;
+        }
+
+        // A new customer whose debtor account is the Tafzili account of its code under the Moien account given.
+        string NewCustomer(string moien)
+        {
+            string code = new Random().Next(1000, 9999).ToString();
+            db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Vaseteh) " +
+                "VALUES (@p0, N'', @p1, @p1, @p2, @p3, @p0, '', '', '', 1, 0)", code, Unique("مشتري"), moien.Substring(0, 3), moien.Substring(3));
+            return code;
+        }
+
+        // CommonReportForm (the general reports): the debtors of the Moien account chosen in its list (the selection
+        // kept when the list is opened again), not the other debtors; its bank ledger button opens the ledger of the
+        // bank accounts (102), whose preview shows the bank account's lines between two dates.
+        [Fact]
+        public void DebtorsOfMoienAndBankLedger()
+        {
+            string moien = NewMoien("103"), ours = NewCustomer(moien), other = NewCustomer("1030001");
+            NewVoucher(Unique("بدهكار"), new DateTime(2005, 1, 1), (moien + ours, 400m, 0m), ("1030001" + other, 300m, 0m), ("1010001", 0m, 700m));
+            List<DataTable> shown = null;
+            using (var f = Open(new CommonReportForm()))
+            {
+                Get<CheckBox>(f, "checkBox_SelectCondition").Checked = true;
+                var moiens = Get<Janus.Windows.GridEX.EditControls.CheckedComboBox>(f, "checkedComboBox1");
+                var list = moiens.DropDownList;
+                for (int i = 0; i < list.RowCount; i++)
+                {
+                    list.Row = i;
+                    list.SetValue("IsSelected", (string)list.GetValue("SarfaslCode") == moien);
+                }
+                Call(f, "checkedComboBox1_CheckedValuesChanged", moiens, EventArgs.Empty);
+                for (int i = 0; i < list.RowCount; i++) { list.Row = i; list.SetValue("IsSelected", false); }
+                Click(f, "checkedComboBox1");
+                var ticked = Enumerable.Range(0, list.RowCount).Where(i => { list.Row = i; return Equals(list.GetValue("IsSelected"), true); });
+                Assert.Equal(new[] { moien }, ticked.Select(i => { list.Row = i; return (string)list.GetValue("SarfaslCode"); }).ToList());
+                Answer<CustomerBedBesAdvancedPrintForm>(p => shown = Printed(p));
+                WithPrinter(() => Click(f, "button11"));
+            }
+            var debtors = shown.Single(t => t.TableName == "CustomerBedBesDT").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { (ours, 400m) }, debtors.Select(r => ((string)r["CustomerCode"], (decimal)r["sum_mandeh"])));
+
+            string bank = NewMoien("102");
+            NewVoucher(Unique("بانك"), new DateTime(2005, 2, 1), (bank, 900m, 0m), ("1010001", 0m, 900m));
+            NewVoucher(Unique("بانك"), new DateTime(2005, 5, 1), (bank, 0m, 100m), ("1010001", 100m, 0m));
+            object[] offered = null;
+            using (var f = Open(new CommonReportForm()))
+            {
+                Answer<Sarfasl1AdvancedPrintForm>(p =>
+                {
+                    var accounts = Get<ComboBox>(p, "comboBox_Sarfasl");
+                    offered = ((DataTable)accounts.DataSource).Rows.Cast<DataRow>().Select(r => (object)Convert.ToString(r["SarfaslCode"]).Substring(0, 3)).Distinct().ToArray();
+                    accounts.SelectedValue = new SarfaslDA().GetSarfaslByCode(bank).SarfaslId;
+                    Call(p, "comboBox_Sarfasl_SelectionChangeCommitted", accounts, EventArgs.Empty);
+                    Get<RadioButton>(p, "radioButton_ShowTwoDate").Checked = true;
+                    Get<Control>(p, "maskedEditBox_TwoDate1").Text = "1383/11/01";
+                    Get<Control>(p, "maskedEditBox_TwoDate2").Text = "1383/12/29";
+                    shown = Printed(p);
+                });
+                Click(f, "button_MoienBank");
+            }
+            Assert.Equal(new object[] { "102" }, offered);
+            // The report shows the lines of the vouchers it lists (the two tables are linked by SanadId).
+            var vouchers = shown.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
+            var lines = shown.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"])).Select(r => ((decimal)r["Bed"], (decimal)r["Bes"]));
+            Assert.Equal(new[] { (900m, 0m) }, lines);
+        }
     }
 }
