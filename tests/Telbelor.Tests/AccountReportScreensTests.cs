@@ -159,11 +159,12 @@ namespace Telbelor.Tests
         }
 
         // A new customer whose debtor account is the Tafzili account of its code under the Moien account given.
-        string NewCustomer(string moien)
+        string NewCustomer(string moien) => NewCustomer(moien, out _);
+        string NewCustomer(string moien, out int id)
         {
             string code = new Random().Next(1000, 9999).ToString();
-            db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Vaseteh) " +
-                "VALUES (@p0, N'', @p1, @p1, @p2, @p3, @p0, '', '', '', 1, 0)", code, Unique("مشتري"), moien.Substring(0, 3), moien.Substring(3));
+            id = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Vaseteh) " +
+                "VALUES (@p0, N'', @p1, @p1, @p2, @p3, @p0, '', '', '', 1, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique("مشتري"), moien.Substring(0, 3), moien.Substring(3)));
             return code;
         }
 
@@ -221,6 +222,101 @@ namespace Telbelor.Tests
             var vouchers = shown.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
             var lines = shown.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"])).Select(r => ((decimal)r["Bed"], (decimal)r["Bes"]));
             Assert.Equal(new[] { (900m, 0m) }, lines);
+        }
+
+        // CalcMaliatBarAvarezAfzoodehList's actions on a tax period after its calculation (a period of the test's own
+        // year, calculated by its New): its Edit recomputes it for the new dates (MohasebehMaliatAfzoodehForm); its offset voucher, once
+        // recorded, moved to another date by its Edit (TahatorSabtSanadForm); the tax return recorded from the list
+        // (EzharNamehForm) and deleted; the settlement voucher deleted; the offset voucher deleted.
+        [Fact]
+        public void TaxPeriodActions()
+        {
+            foreach (string account in new[] { "4030001", "4030002", "1070001", "1070002" })
+                if ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", account) == 0)
+                    new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "ماليات " + account, SarfaslCode = account, Col_Code = account.Substring(0, 3), Moien_Code = account.Substring(3), Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = account[0] - '0', Eccense_GroupId = 1 });
+            NewVoucher(Unique("ماليات"), new DateTime(2013, 4, 1), ("1010001", 100m, 0m), ("4030002", 0m, 100m));
+            NewVoucher(Unique("ماليات"), new DateTime(2013, 5, 10), ("1010001", 600m, 0m), ("4030002", 0m, 600m));
+            var settings = new SoftwareSettingDA();
+            var list = Open(new CalcMaliatBarAvarezAfzoodehList());
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            // The period's first month, calculated and saved by the list's New.
+            void Dates(Form f, string from, string to)
+            {
+                Get<RadioButton>(f, "radioButton_TwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_FromDate").Text = from;
+                var box = Get<Control>(f, "maskedEditBox_ToDate");
+                box.Text = to;
+                Call(f, "maskedEditBox_ToDate_Validated", box, EventArgs.Empty);
+                Click(f, "uiButton1");
+            }
+            Answer<MohasebehMaliatAfzoodehForm>(f => Dates(f, "1392/01/01", "1392/01/31"));
+            Click(list, "NewMaliatBarArzesheAfzoodeh");
+            long id = Convert.ToInt64(db.Scalar("SELECT TaxAdvantageId FROM TaxAdvantage WHERE FromDate = @p0", new DateTime(2013, 3, 21)));
+            void Select() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["TaxAdvantageId"].Value) == id).Cells["TaxAdvantageId"];
+            Select();
+            Answer<MohasebehMaliatAfzoodehForm>(f => Dates(f, "1392/01/01", "1392/03/31"));
+            Click(list, "EditMaliatBarArzesheAfzoodeh");
+            var tax = new TaxAdvantageDA().GetById(id);
+            Assert.Equal((new DateTime(2013, 6, 21), -700m), (tax.ToDate, tax.TotalAvarezDaryafti));
+
+            NewCustomer("1030001", out int tahatorCustomer);
+            int before = settings.GetIdByName("DefaultCustomerIdForTahator");
+            settings.UpdateId("DefaultCustomerIdForTahator", tahatorCustomer);
+            try
+            {
+                Select();
+                Answer<TahatorSabtSanadForm>(f =>
+                {
+                    Get<Control>(f, "maskedEditBox_TahatorSanadDate").Text = new CommonDA().MiladiToShamsi(DateTime.Today);
+                    Answer<SabtSanadForm>(n => n.Close());
+                    Click(f, "uiButton1");
+                });
+                Click(list, "NewHesabdariTahator");
+                Select();
+                Answer<TahatorSabtSanadForm>(f =>
+                {
+                    Get<Control>(f, "maskedEditBox_TahatorSanadDate").Text = new CommonDA().MiladiToShamsi(DateTime.Today.AddDays(1));
+                    Click(f, "uiButton1");
+                });
+                Click(list, "EditHesabdariTahator");
+                tax = new TaxAdvantageDA().GetById(id);
+                Assert.Equal(DateTime.Today.AddDays(1), new SanadDA().GetById(tax.TahatorSanadId).SanadDate);
+
+                // A settlement voucher (as AutoMaliForm records one) and the tax return recorded from the list, then deleted.
+                int settlement = NewVoucher(Unique("تسويه"), DateTime.Today, ("4030002", 600m, 0m), ("1010001", 0m, 600m));
+                db.Scalar("UPDATE TaxAdvantage SET IsTasviyeh = 1, TasviyehSanadId = @p0 WHERE TaxAdvantageId = @p1", settlement, id);
+                Select();
+                Answer<EzharNamehForm>(f =>
+                {
+                    Get<Control>(f, "textBox_TaslimNumber").Text = "92345";
+                    Get<Control>(f, "maskedEditBox_TaslimDate").Text = "1392/04/05";
+                    Click(f, "uiButton1");
+                });
+                Click(list, "NewEzharNameh");
+                Assert.Equal(92345m, new EzharNamehDA().GetByTaxAdvantageId(id).TaslimNumber);
+                Select();
+                AnswerMessage(DialogResult.OK);
+                Click(list, "DeleteEzharNameh");
+                Assert.Contains("اظهارنامه مورد نظر حذف شد", Messages);
+                Assert.False(new TaxAdvantageDA().GetById(id).IsEzharNameh);
+                Select();
+                AnswerMessage(DialogResult.OK);
+                Click(list, "DeleteTasviyehMaliatAvarez");
+                Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", settlement));
+                Select();
+                AnswerMessage(DialogResult.OK);
+                Click(list, "DeleteHesabdariTahator");
+                Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", tax.TahatorSanadId));
+                tax = new TaxAdvantageDA().GetById(id);
+                Assert.Equal((false, false), (tax.IsTasviyeh, tax.IsTahator));
+            }
+            finally
+            {
+                // The offset voucher dated tomorrow is not left for the later tests' vouchers of today.
+                settings.UpdateId("DefaultCustomerIdForTahator", before);
+                db.Scalar("DELETE FROM SanadDetail WHERE SanadId IN (SELECT TahatorSanadId FROM TaxAdvantage WHERE TaxAdvantageId = @p0) DELETE FROM Sanad WHERE SanadId IN (SELECT TahatorSanadId FROM TaxAdvantage WHERE TaxAdvantageId = @p0)", id);
+            }
+            list.Close();
         }
     }
 }
