@@ -224,10 +224,37 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { (900m, 0m) }, lines);
         }
 
+        // Opens AutoMaliForm through `open` until it stays up (its lock check refuses one open in nineteen: the form may
+        // still show, and the refusal's quit is taken) and runs `fill` on it; the form is closed afterwards.
+        static void OnAutoMaliForm(Action open, Action<AutoMaliForm> fill)
+        {
+            bool shown = false;
+            for (int i = 0; i < 5 && !shown; i++)
+            {
+                AutoMaliForm._NoSagmali = false;
+                var t = new Timer { Interval = 50 };
+                t.Tick += delegate
+                {
+                    var f = Application.OpenForms.OfType<AutoMaliForm>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    t.Stop();
+                    if (!AutoMaliForm._NoSagmali) { shown = true; fill(f); }
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                };
+                t.Start();
+                try { open(); }
+                catch (ObjectDisposedException) { }
+                finally { t.Dispose(); }
+                TakeQuit(shown);
+            }
+            Assert.True(shown, "AutoMaliForm was not opened");
+        }
+
         // CalcMaliatBarAvarezAfzoodehList's actions on a tax period after its calculation (a period of the test's own
         // year, calculated by its New): its Edit recomputes it for the new dates (MohasebehMaliatAfzoodehForm); its offset voucher, once
-        // recorded, moved to another date by its Edit (TahatorSabtSanadForm); the tax return recorded from the list
-        // (EzharNamehForm) and deleted; the settlement voucher deleted; the offset voucher deleted.
+        // recorded, moved to another date by its Edit (TahatorSabtSanadForm); the period settled (AutoMaliForm) and its settlement edited; the tax
+        // return recorded from the list (EzharNamehForm) and deleted; the settlement voucher deleted; the offset voucher
+        // deleted.
         [Fact]
         public void TaxPeriodActions()
         {
@@ -259,7 +286,7 @@ namespace Telbelor.Tests
             var tax = new TaxAdvantageDA().GetById(id);
             Assert.Equal((new DateTime(2013, 6, 21), -700m), (tax.ToDate, tax.TotalAvarezDaryafti));
 
-            NewCustomer("1030001", out int tahatorCustomer);
+            string customerCode = NewCustomer("1030001", out int tahatorCustomer);
             int before = settings.GetIdByName("DefaultCustomerIdForTahator");
             settings.UpdateId("DefaultCustomerIdForTahator", tahatorCustomer);
             try
@@ -282,9 +309,42 @@ namespace Telbelor.Tests
                 tax = new TaxAdvantageDA().GetById(id);
                 Assert.Equal(DateTime.Today.AddDays(1), new SanadDA().GetById(tax.TahatorSanadId).SanadDate);
 
-                // A settlement voucher (as AutoMaliForm records one) and the tax return recorded from the list, then deleted.
-                int settlement = NewVoucher(Unique("تسويه"), DateTime.Today, ("4030002", 600m, 0m), ("1010001", 0m, 600m));
-                db.Scalar("UPDATE TaxAdvantage SET IsTasviyeh = 1, TasviyehSanadId = @p0 WHERE TaxAdvantageId = @p1", settlement, id);
+                // The period settled (AutoMaliForm): its amount paid to the tax office's customer in cash, confirmed.
+                Select();
+                OnAutoMaliForm(() => Click(list, "NewTasviyehMaliatAvarez"), f =>
+                {
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = 700m;
+                    Answer<AutoMaliAcceptForm>(a =>
+                    {
+                        Answer<SabtSanadForm>(n => n.Close());
+                        Click(a, "uiButton1");
+                    });
+                    Click(f, "uiButton1");
+                });
+                tax = new TaxAdvantageDA().GetById(id);
+                Assert.True(tax.IsTasviyeh);
+                int settlement = tax.TasviyehSanadId;
+                var paid = new SanadDA().GetById(settlement).SanadDetails;
+                Assert.Contains(paid, d => d.Col_Code + d.Moien_Code + d.Tafzili_Code == "1030001" + customerCode && d.Bed == 700m);
+                Assert.Contains(paid, d => d.Col_Code == "101" && d.Bes == 700m);
+                // Its Edit (AutoMaliForm again) keeps the voucher and saves its new description.
+                string mark = Unique("تسويه");
+                Select();
+                OnAutoMaliForm(() => Click(list, "EditTasviyehMaliatAvarez"), f =>
+                {
+                    Get<TextBox>(f, "textBox_Description").Text = mark;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = 700m;
+                    Answer<AutoMaliAcceptForm>(a =>
+                    {
+                        Answer<SabtSanadForm>(n => n.Close());
+                        Click(a, "uiButton1");
+                    });
+                    Click(f, "uiButton1");
+                });
+                Assert.Equal(settlement, new TaxAdvantageDA().GetById(id).TasviyehSanadId);
+                Assert.Contains(mark, new SanadDA().GetById(settlement).Comment);
+
+                // The tax return recorded from the list, then deleted.
                 Select();
                 Answer<EzharNamehForm>(f =>
                 {
@@ -312,9 +372,10 @@ namespace Telbelor.Tests
             }
             finally
             {
-                // The offset voucher dated tomorrow is not left for the later tests' vouchers of today.
+                // The offset and settlement vouchers dated tomorrow are not left for the later tests' vouchers of today.
                 settings.UpdateId("DefaultCustomerIdForTahator", before);
-                db.Scalar("DELETE FROM SanadDetail WHERE SanadId IN (SELECT TahatorSanadId FROM TaxAdvantage WHERE TaxAdvantageId = @p0) DELETE FROM Sanad WHERE SanadId IN (SELECT TahatorSanadId FROM TaxAdvantage WHERE TaxAdvantageId = @p0)", id);
+                foreach (string voucher in new[] { "TahatorSanadId", "TasviyehSanadId" })
+                    db.Scalar("DELETE FROM SanadDetail WHERE SanadId IN (SELECT " + voucher + " FROM TaxAdvantage WHERE TaxAdvantageId = @p0) DELETE FROM Sanad WHERE SanadId IN (SELECT " + voucher + " FROM TaxAdvantage WHERE TaxAdvantageId = @p0)", id);
             }
             list.Close();
         }
