@@ -379,5 +379,46 @@ namespace Telbelor.Tests
             }
             list.Close();
         }
+
+        // Sarfasl1AdvancedPrintForm's ledger of a Tafzili account with its similar accounts: the similar accounts of
+        // its group offered in its list (as the list is opened), the one chosen added to the ledger's lines, the
+        // account outside the group not.
+        [Fact]
+        public void LedgerOfSimilarAccounts()
+        {
+            string moien = NewMoien("103");
+            var da = new SarfaslDA();
+            string[] tafzili = Enumerable.Range(0, 3).Select(i =>
+            {
+                string code = moien + (1001 + i);
+                da.Insert(new SarfaslDATA { SarfaslName = Unique("تفصيلي"), SarfaslCode = code, Col_Code = "103", Moien_Code = moien.Substring(3), Tafzili_Code = (1001 + i).ToString(), Description = "", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+                return code;
+            }).ToArray();
+            new SilmilarSarfaslCodeDA().Insert("103", moien.Substring(3), "1001", "103", moien.Substring(3), "1002", out _, out _, out _);
+            NewVoucher(Unique("مشابه"), new DateTime(2004, 5, 1), (tafzili[0], 300m, 0m), (tafzili[1], 200m, 0m), (tafzili[2], 50m, 0m), ("1010001", 0m, 550m));
+            List<DataTable> tables;
+            using (var f = Open(new Sarfasl1AdvancedPrintForm(1, null, false)))
+            {
+                Get<RadioButton>(f, "radioButton_Tafzili").Checked = true;
+                var accounts = Get<ComboBox>(f, "comboBox_Sarfasl");
+                accounts.SelectedValue = da.GetSarfaslByCode(tafzili[0]).SarfaslId;
+                Call(f, "comboBox_Sarfasl_SelectionChangeCommitted", accounts, EventArgs.Empty);
+                Get<CheckBox>(f, "checkBox_SimilarSarfaslCode").Checked = true;
+                var similar = Get<Janus.Windows.GridEX.EditControls.CheckedComboBox>(f, "checkedComboBox1");
+                Click(f, "checkedComboBox1");
+                var list = similar.DropDownList;
+                Assert.Equal(new[] { tafzili[1] }, Enumerable.Range(0, list.RowCount).Select(i => { list.Row = i; return (string)list.GetValue("SarfaslCode"); }).ToList());
+                list.Row = 0;
+                list.SetValue("IsSelected", true);
+                Call(f, "checkedComboBox1_CheckedValuesChanged", similar, EventArgs.Empty);
+                Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1383/02/01";
+                Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1383/02/31";
+                tables = Printed(f);
+            }
+            var vouchers = tables.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Select(r => r["SanadId"]).ToList();
+            var lines = tables.Single(t => t.TableName == "SanadDetailDT").Rows.Cast<DataRow>().Where(r => vouchers.Contains(r["SanadId"])).Select(r => (decimal)r["Bed"]);
+            Assert.Equal(new[] { 200m, 300m }, lines.OrderBy(b => b));
+        }
     }
 }
