@@ -64,11 +64,13 @@ namespace Telbelor.Tests
         }
 
         // TarazAzmayeshiForm (the trial balance), two columns of Col accounts between two dates: its print form's
-        // preview shows the account's turnover of those days, not the later one's; a wrong date is refused.
+        // preview shows the account's turnover of those days, not the earlier or later ones; in six columns, the
+        // balance before those days beside it; a wrong date is refused.
         [Fact]
         public void TrialBalance()
         {
             string col = NewCol();
+            NewVoucher(Unique("تراز"), new DateTime(2002, 1, 1), (col, 100m, 0m), ("1010001", 0m, 100m));
             NewVoucher(Unique("تراز"), new DateTime(2002, 5, 1), (col, 700m, 0m), ("1010001", 0m, 700m));
             NewVoucher(Unique("تراز"), new DateTime(2002, 6, 1), (col, 0m, 200m), ("1010001", 200m, 0m));
             NewVoucher(Unique("تراز"), new DateTime(2002, 9, 1), (col, 50m, 0m), ("1010001", 0m, 50m));
@@ -86,9 +88,16 @@ namespace Telbelor.Tests
                 Get<Control>(f, "maskedEditBox_ToDate").Text = "1381/03/31";
                 Answer<TarazAzmayeshiAdvancedPrintForm>(p => tables = Printed(p));
                 WithPrinter(() => Click(f, "uiButton1"));
+                var row = tables.Single(t => t.TableName == "TarazAzmayeshiDT").Rows.Cast<DataRow>().Single(r => (string)r["SarfaslCode"] == col);
+                Assert.Equal((700m, 200m, 500m), ((decimal)row["sumBed"], (decimal)row["sumBes"], (decimal)row["sum_mandeh"]));
+
+                // Six columns: the balance before the first date beside those days' turnover.
+                Get<RadioButton>(f, "radioButton_6Sotoni").Checked = true;
+                Answer<TarazAzmayeshiAdvancedPrintForm>(p => tables = Printed(p));
+                WithPrinter(() => Click(f, "uiButton1"));
+                row = tables.Single(t => t.TableName == "TarazAzmayeshi_6_8_SotoniDT").Rows.Cast<DataRow>().Single(r => (string)r["SarfaslCode"] == col);
+                Assert.Equal((100m, 700m, 200m), ((decimal)row["sumFirst_mandeh"], (decimal)row["sumBed"], (decimal)row["sumBes"]));
             }
-            var row = tables.Single(t => t.TableName == "TarazAzmayeshiDT").Rows.Cast<DataRow>().Single(r => (string)r["SarfaslCode"] == col);
-            Assert.Equal((700m, 200m, 500m), ((decimal)row["sumBed"], (decimal)row["sumBes"], (decimal)row["sum_mandeh"]));
         }
 
         // Sarfasl1AdvancedPrintForm's print layouts (the ledgers'): a layout saved under a new name, a column title
