@@ -179,7 +179,8 @@ namespace Telbelor.Tests
 
         // CommonReportForm (the general reports): the debtors of the Moien account chosen in its list (the selection
         // kept when the list is opened again), not the other debtors; its bank ledger button opens the ledger of the
-        // bank accounts (102), whose preview shows the bank account's lines between two dates.
+        // bank accounts (102), whose preview shows the bank account's lines between two dates; its cash ledger button
+        // the ledger of the cash accounts (101).
         [Fact]
         public void DebtorsOfMoienAndBankLedger()
         {
@@ -225,6 +226,17 @@ namespace Telbelor.Tests
                     shown = Printed(p);
                 });
                 Click(f, "button_MoienBank");
+
+                // Its other buttons open the cash ledger, the customers' ledger and the product kardex (whose reports
+                // their own tests run).
+                var opened = new List<string>();
+                Answer<Sarfasl1AdvancedPrintForm>(p => opened.Add(string.Join(",", ((DataTable)Get<ComboBox>(p, "comboBox_Sarfasl").DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["SarfaslCode"]).Substring(0, 3)).Distinct())));
+                Click(f, "button_MoienCash");
+                Answer<MoienOfCustomerAdvancedPrintForm>(p => opened.Add(p.GetType().Name));
+                Click(f, "button_MoienCustomer");
+                Answer<ProductKardexForm>(p => opened.Add(p.GetType().Name));
+                Click(f, "button9");
+                Assert.Equal(new[] { "101", "MoienOfCustomerAdvancedPrintForm", "ProductKardexForm" }, opened);
             }
             Assert.Equal(new object[] { "102" }, offered);
             // The report shows the lines of the vouchers it lists (the two tables are linked by SanadId).
