@@ -126,7 +126,7 @@ namespace Telbelor.Tests
                 var tabs = Get<TabControl>(f, "tabControl1");
                 tabs.SelectedTab = tabs.TabPages[name];
                 var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
-                sharh(f);
+                sharh(f); // leaves the description's row current
                 grid.SetValue("OnvaneTitr", title);
                 Click(f, "button_Save");
                 Name(renamed);
