@@ -100,6 +100,21 @@ namespace Telbelor.Tests
             }
         }
 
+        // The title of the field's column in an advanced print form's layout grid (its row left current).
+        static string Title(Form f, string field)
+        {
+            var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
+            for (int i = 0; i < grid.RowCount; i++)
+            {
+                grid.Row = i;
+                if ((string)grid.GetValue("FieldName") == field) return (string)grid.GetValue("OnvaneTitr");
+            }
+            return null;
+        }
+
+        // The name typed in the next layout name dialog, confirmed.
+        static void Name(string n) => Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = n; a.Controls.OfType<Button>().Single().PerformClick(); });
+
         // Sarfasl1AdvancedPrintForm's print layouts (the ledgers'): a layout saved under a new name, a column title
         // edited in it and saved, the layout renamed: opened again, the renamed layout shows the edited title. The
         // last-shown layout, which it opens with, put back to the default after its question.
@@ -108,17 +123,7 @@ namespace Telbelor.Tests
         {
             string name = Unique("طرح دفتر"), renamed = Unique("طرح دفتر"), title = Unique("شرح سند");
             var da = new AdvancedPrintSetupDA();
-            Func<Form, string> sharh = f =>
-            {
-                var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
-                for (int i = 0; i < grid.RowCount; i++)
-                {
-                    grid.Row = i;
-                    if ((string)grid.GetValue("FieldName") == "Sharh") return (string)grid.GetValue("OnvaneTitr");
-                }
-                return null;
-            };
-            void Name(string n) => Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = n; a.Controls.OfType<Button>().Single().PerformClick(); });
+            Func<Form, string> sharh = f => Title(f, "Sharh");
             using (var f = Open(new Sarfasl1AdvancedPrintForm(1, null, false)))
             {
                 Name(name);
@@ -156,6 +161,36 @@ namespace Telbelor.Tests
             Assert.Empty(da.GetByName(1, "SarfaslSetting", last));
             using (var f = Open(new Sarfasl1AdvancedPrintForm(1, null, false)))
                 Assert.Equal("شرح", sharh(f));
+        }
+
+        // TarazAzmayeshiAdvancedPrintForm's layouts (the two-column trial balance's print form): a layout saved under a
+        // new name, an account title edited in it and saved, shown when the form is opened again; then deleted with
+        // its tab after its question.
+        [Fact]
+        public void TrialBalancePrintLayouts()
+        {
+            string name = Unique("طرح تراز"), title = Unique("عنوان");
+            Func<Form> open = () => Open(new TarazAzmayeshiAdvancedPrintForm(2, 1, "", 2, "1381/02/01", "1381/03/31", "1381/03/31", "", "", "", true, true));
+            using (var f = open())
+            {
+                Name(name);
+                Click(f, "button_SaveAs");
+                var tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages[name];
+                Title(f, "SarfaslName");
+                Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table").SetValue("OnvaneTitr", title);
+                Click(f, "button_Save");
+            }
+            using (var f = open())
+            {
+                var tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages[name];
+                Assert.Equal(title, Title(f, "SarfaslName"));
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "button_DeleteTitle");
+                Assert.Null(tabs.TabPages[name]);
+            }
+            Assert.DoesNotContain(name, new AdvancedPrintSetupDA().GetListOfReportNameForUser(1, "TarazAzmayeshi2Setting"));
         }
 
         // A new Moien account under the Col account given (its code the highest free one), as the chart defines it.
