@@ -366,8 +366,7 @@ namespace Telbelor.Tests
                 Assert.Equal(DateTime.Today.AddDays(1), new SanadDA().GetById(tax.TahatorSanadId).SanadDate);
 
                 // The period settled (AutoMaliForm): its amount paid to the tax office's customer in cash, confirmed.
-                Select();
-                OnAutoMaliForm(() => Click(list, "NewTasviyehMaliatAvarez"), f =>
+                OnAutoMaliForm(() => { Select(); Click(list, "NewTasviyehMaliatAvarez"); }, f =>
                 {
                     Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = 700m;
                     Answer<AutoMaliAcceptForm>(a =>
@@ -385,8 +384,7 @@ namespace Telbelor.Tests
                 Assert.Contains(paid, d => d.Col_Code == "101" && d.Bes == 700m);
                 // Its Edit (AutoMaliForm again) keeps the voucher and saves its new description.
                 string mark = Unique("تسويه");
-                Select();
-                OnAutoMaliForm(() => Click(list, "EditTasviyehMaliatAvarez"), f =>
+                OnAutoMaliForm(() => { Select(); Click(list, "EditTasviyehMaliatAvarez"); }, f =>
                 {
                     Get<TextBox>(f, "textBox_Description").Text = mark;
                     Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = 700m;
