@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The customer and cheque screens' own actions that other tests leave: their print layouts, menus and buttons,
+    // each driven through the screen's handlers on rows the test made.
+    [Collection("db")]
+    public class CustomerChequeScreensTests : ScreenTests
+    {
+        public CustomerChequeScreensTests(CompanyDatabase db) : base(db) { HomePage.CurrentUser_Data.SuperVisor = true; }
+
+        int Customer(string name) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "6" + DateTime.Now.ToString("mmssfffff"), name));
+
+        // A cheque the company paid to the customer given, on a payment voucher of 1403/02/12.
+        int PaidCheque(string number, decimal price, int customer)
+        {
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "ملي" });
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 992, 0, 30, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 5, 1)));
+            return new CheckDA().InsertCheck(new CheckDATA { CheckNumber = number, BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "66", Comment = "",
+                Price = price, SodoorDate = new DateTime(2024, 5, 1), SarresidDate = new DateTime(2024, 6, 1), PardakhtSanadId = sanad, CustomerDestId = customer });
+        }
+
+        static DataGridView Grid(Form f, string name) => (DataGridView)Get<Janus.Windows.GridEX.GridEX>(f, name);
+        static DataGridViewRow Row(DataGridView g, string column, object value) => g.Rows.Cast<DataGridViewRow>().Single(r => Equals(Convert.ToString(r.Cells[column].Value), Convert.ToString(value)));
+
+        // A layout name typed in the next save-as / rename dialog.
+        static void Named(string name) => Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = name; f.Controls.OfType<Button>().Single().PerformClick(); });
+        static void Choose(Form f, string tab) { var t = Get<TabControl>(f, "tabControl1"); t.SelectedTab = t.TabPages[tab]; }
+
+        // VosoolCheckForm's paid cheques report (CheckInAndKharjiAdvancedPrintForm for paid cheques): a layout saved as a
+        // new name, a column's title and the condition "cheque number equals" saved in it, the preview showing the
+        // test's cheque alone; opened again the layout shows the title and the condition; the condition row deleted, the
+        // layout renamed and deleted, back to default closes the form and the deleted condition stays deleted.
+        [Fact]
+        public void PaidChequesReportLayoutAndPreview()
+        {
+            string number = Unique("Q").Replace(" ", ""), title = Unique("مبلغ"), name = Unique("طرح"), renamed = Unique("طرح");
+            PaidCheque(number, 630000, Customer(Unique("گيرنده")));
+            PaidCheque(number + "9", 640000, Customer(Unique("گيرنده")));
+            var vosool = new VosoolCheckForm(false);
+            vosool.Show();
+            var layouts = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
+            try
+            {
+                List<DataTable> shown = null;
+                Answer<CheckInAndKharjiAdvancedPrintForm>(f =>
+                {
+                    Named(name);
+                    Click(f, "button_SaveAs");
+                    Choose(f, name);
+                    Row(Grid(f, "gridEX_Table"), "FieldName", "Price").Cells["OnvaneTitr"].Value = title;
+                    var where = Grid(f, "gridEX_Where");
+                    where.Rows[0].Cells["FieldName"].Value = "CheckNumber";
+                    where.Rows[0].Cells["Condition"].Value = "=";
+                    where.Rows[0].Cells["ConditionValue"].Value = number;
+                    Click(f, "button_Save");
+                    shown = Previewed(() => { Get<TextBox>(f, "textBox_PinterName").Text = "PDF"; Click(f, "button1"); });
+                    AnswerMessage(DialogResult.Yes, DialogResult.No);
+                });
+                Click(vosool, "button_CheckOut");
+                Assert.Equal(new[] { (number, 630000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
+
+                bool closed = false;
+                object[] reopened = null;
+                IList<string> names = null;
+                Answer<CheckInAndKharjiAdvancedPrintForm>(f =>
+                {
+                    Choose(f, name);
+                    var where = Grid(f, "gridEX_Where");
+                    reopened = new[] { Row(Grid(f, "gridEX_Table"), "FieldName", "Price").Cells["OnvaneTitr"].Value, where.Rows[0].Cells["ConditionValue"].Value };
+                    where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
+                    AnswerMessage(DialogResult.OK);
+                    Call(f, "toolStripMenuItem_WhereOneRowDel_Click", null, EventArgs.Empty);
+                    Named(renamed);
+                    Click(f, "button_EditTitle");
+                    names = layouts.GetListOfReportNameForUser(1, "CheckOutSetting");
+                    AnswerMessage(DialogResult.Yes);
+                    Click(f, "button_DeleteTitle");
+                    AnswerMessage(DialogResult.Yes);
+                    Click(f, "button_BackToDefault");
+                    closed = !f.Visible;
+                });
+                Click(vosool, "button_CheckOut");
+                Assert.Equal(new object[] { title, number }, reopened);
+                Assert.Contains(renamed, names);
+                Assert.True(closed);
+                Assert.DoesNotContain(renamed, layouts.GetListOfReportNameForUser(1, "CheckOutSetting"));
+                Assert.DoesNotContain(name, layouts.GetListOfReportNameForUser(1, "CheckOutSetting"));
+                Assert.Empty(new AdvancedPrintSetupSaveDetailDA().FindDTO(1, "CheckOutSetting"));
+            }
+            finally { vosool.Close(); }
+        }
+    }
+}
