@@ -100,5 +100,46 @@ namespace Telbelor.Tests
             }
             finally { vosool.Close(); }
         }
+
+        // MoienOfCustomerAdvancedPrintForm's layouts: a layout saved as a new name, the debit column's title edited and
+        // saved in it, back to default closing the form without questions; opened again the layout shows the title, is
+        // renamed, then deleted.
+        [Fact]
+        public void CustomerLedgerLayoutSavedRenamedDeleted()
+        {
+            string title = Unique("بدهي"), name = Unique("طرح"), renamed = Unique("طرح");
+            var layouts = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
+            bool closed = false;
+            Answer<MoienOfCustomerAdvancedPrintForm>(f =>
+            {
+                Named(name);
+                Click(f, "button_SaveAs");
+                Choose(f, name);
+                Row(Grid(f, "gridEX_Table"), "FieldName", "Bed").Cells["OnvaneTitr"].Value = title;
+                Click(f, "button_Save");
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "button_BackToDefault");
+                closed = !f.Visible;
+            });
+            new MoienOfCustomerAdvancedPrintForm().ShowDialog();
+            object reopened = null;
+            IList<string> names = null;
+            Answer<MoienOfCustomerAdvancedPrintForm>(f =>
+            {
+                Choose(f, name);
+                reopened = Row(Grid(f, "gridEX_Table"), "FieldName", "Bed").Cells["OnvaneTitr"].Value;
+                Named(renamed);
+                Click(f, "button_EditTitle");
+                names = layouts.GetListOfReportNameForUser(1, "MoienCustomerSetting");
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "button_DeleteTitle");
+            });
+            new MoienOfCustomerAdvancedPrintForm().ShowDialog();
+            Assert.True(closed);
+            Assert.Equal(title, reopened);
+            Assert.Contains(renamed, names);
+            Assert.DoesNotContain(name, names);
+            Assert.DoesNotContain(renamed, layouts.GetListOfReportNameForUser(1, "MoienCustomerSetting"));
+        }
     }
 }
