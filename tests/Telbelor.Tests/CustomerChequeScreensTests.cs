@@ -141,5 +141,47 @@ namespace Telbelor.Tests
             Assert.DoesNotContain(name, names);
             Assert.DoesNotContain(renamed, layouts.GetListOfReportNameForUser(1, "MoienCustomerSetting"));
         }
+
+        // CheckDesignForm: a cheque layout saved as a name with the leaf's picture, the payee's line moved and saved
+        // (its place stored), the layout renamed (and made the default) and deleted.
+        [Fact]
+        public void ChequeLayoutMovedRenamedDeleted()
+        {
+            string name = Unique("چك صادرات"), renamed = Unique("چك صادرات"), image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("leaf").Replace(" ", "") + ".jpg");
+            using (var bmp = new System.Drawing.Bitmap(60, 20)) bmp.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
+            var settings = new SoftwareSettingDA();
+            string before = settings.GetStringByName("CheckPrintTarhRepDefaultName");
+            var da = new CheckPrintTarhSettingDA();
+            var design = new CheckDesignForm();
+            design.Show();
+            try
+            {
+                OpenFile(image);
+                Click(design, "button_CheckImage");
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = name; f.Controls.OfType<Button>().Single().PerformClick(); });
+                Click(design, "button_SaveAs");
+                Assert.Equal(name, Get<TabControl>(design, "tabControl1").SelectedTab.Text);
+                var vajh = Get<Label>(design, "label_Vajh");
+                int left = vajh.Left + 13;
+                vajh.Left = left;
+                Click(design, "button_Save");
+                Assert.Equal(left, da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].FromLeft);
+
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = renamed; f.Controls.OfType<Button>().Single().PerformClick(); });
+                Call(design, "button_EditTitle_Click", Field(design, "button_Edit"), EventArgs.Empty);
+                Assert.Equal(renamed, settings.GetStringByName("CheckPrintTarhRepDefaultName"));
+                Assert.Equal(left, da.GetByReportName(renamed).TheCheckPrintTarhSettingItems[4].FromLeft);
+                AnswerMessage(DialogResult.Yes);
+                Click(design, "button_DeleteTitle");
+                Assert.DoesNotContain(renamed, da.GetListOfReportName());
+                Assert.DoesNotContain(name, da.GetListOfReportName());
+            }
+            finally
+            {
+                design.Close();
+                settings.UpdateString("CheckPrintTarhRepDefaultName", before);
+                System.IO.File.Delete(image);
+            }
+        }
     }
 }
