@@ -183,5 +183,39 @@ namespace Telbelor.Tests
                 System.IO.File.Delete(image);
             }
         }
+
+        // GhestList's instalment booklet: the contract chosen in the list previews its customer, amount and its three
+        // instalments.
+        [Fact]
+        public void InstalmentBookletPrinted()
+        {
+            string name = Unique("اقساطي");
+            int customer = Customer(name);
+            int ghest = Convert.ToInt32(db.Scalar("INSERT INTO Ghest (CustomerId, Descriptoin, GhestDate, IsOut, Nerkh, Price, SanadId, UserId) VALUES (@p0, N'', @p1, 0, 0, 900000, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", customer, new DateTime(2024, 5, 1)));
+            for (int n = 1; n <= 3; n++)
+                db.Scalar("INSERT INTO GhestItem (GhestId, GhestNO, GhestDate, Price, PriceJarimeh, Vosool, DaryaftSanadId, TakhirSanadId) VALUES (@p0, @p1, @p2, 300000, 0, 0, 0, 0)", ghest, n, new DateTime(2024, 5 + n, 1));
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            var pcs = new MyPcDefaultDA();
+            string printer = pcs.GetStringByName(pc, "DefaultPrinterName"), paper = pcs.GetStringByName(pc, "DefaultPaperSize");
+            pcs.UpdateString(pc, "DefaultPrinterName", "PDF");
+            pcs.UpdateString(pc, "DefaultPaperSize", "A4");
+            var list = new GhestList();
+            list.Show();
+            try
+            {
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                grid.CurrentCell = Row(grid, "GhestId", ghest).Cells["GhestId"];
+                var shown = Previewed(() => Call(list, "چاپدفترچهاقساطToolStripMenuItem_Click", null, EventArgs.Empty));
+                var contract = shown.Single(t => t.TableName == "Ghest").Rows.Cast<DataRow>().Single();
+                Assert.Equal((name, 900000m, 3), (Convert.ToString(contract["CustomerName"]).Trim(), Convert.ToDecimal(contract["Price"]), Convert.ToInt32(contract["FewGhest"])));
+                Assert.Equal(new[] { 1, 2, 3 }, shown.Single(t => t.TableName == "GhestItem").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["GhestNO"])).OrderBy(n => n));
+            }
+            finally
+            {
+                list.Close();
+                pcs.UpdateString(pc, "DefaultPrinterName", printer);
+                pcs.UpdateString(pc, "DefaultPaperSize", paper);
+            }
+        }
     }
 }
