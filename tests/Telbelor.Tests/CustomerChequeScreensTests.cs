@@ -184,16 +184,58 @@ namespace Telbelor.Tests
             }
         }
 
+        // An instalment contract of 900000 for a new customer of the given name, in three instalments of 300000 (the
+        // first received), on its voucher.
+        int Contract(string name)
+        {
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 993, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 5, 1)));
+            int ghest = Convert.ToInt32(db.Scalar("INSERT INTO Ghest (CustomerId, Descriptoin, GhestDate, IsOut, Nerkh, Price, SanadId, UserId) VALUES (@p0, N'', @p1, 0, 0, 900000, @p2, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Customer(name), new DateTime(2024, 5, 1), sanad));
+            for (int n = 1; n <= 3; n++)
+                db.Scalar("INSERT INTO GhestItem (GhestId, GhestNO, GhestDate, Price, PriceJarimeh, Vosool, DaryaftSanadId, TakhirSanadId) VALUES (@p0, @p1, @p2, 300000, 0, @p3, 0, 0)", ghest, n, new DateTime(2024, 5 + n, 1), n == 1);
+            return ghest;
+        }
+
+        // A report form's preview with one condition on a field, on the shop's printer (a CUPS PDF queue here).
+        static List<DataTable> PreviewWhere(Form f, string field, string condition, object value)
+        {
+            var where = Grid(f, "gridEX_Where");
+            where.Rows[0].Cells["FieldName"].Value = field;
+            where.Rows[0].Cells["Condition"].Value = condition;
+            where.Rows[0].Cells["ConditionValue"].Value = Convert.ToString(value);
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            return Previewed(() => Click(f, "button1"));
+        }
+
+        // GhestList's two reports run on the test's customer's name (its contract's only): the summary shows its
+        // total, received and remaining amounts; the detail its three instalments.
+        [Fact]
+        public void InstalmentReportsByCustomer()
+        {
+            string name = Unique("اقساطي");
+            Contract(name);
+            var list = new GhestList();
+            list.Show();
+            List<DataTable> summary = null, detail = null;
+            try
+            {
+                Answer<GhestTitrAdvancedPrintForm>(f => summary = PreviewWhere(f, "df2.CustomerId", "شامل", name));
+                Call(list, "نمايشبصورتكليToolStripMenuItem_Click", null, EventArgs.Empty);
+                Answer<GhestMivitraAdvancedPrintForm>(f => detail = PreviewWhere(f, "dbo.Ghest.CustomerId", "شامل", name));
+                Call(list, "نمايشبصورتجزئيToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            finally { list.Close(); }
+            var total = summary.SelectMany(t => t.Rows.Cast<DataRow>()).Single();
+            Assert.Equal((900000m, 300000m, 600000m), (Convert.ToDecimal(total["TotalGhest"]), Convert.ToDecimal(total["Vosooled"]), Convert.ToDecimal(total["NoVosooled"])));
+            Assert.Equal(new[] { 1, 2, 3 }, detail.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => Convert.ToInt32(r["GhestNO"])).OrderBy(n => n));
+        }
+
         // GhestList's instalment booklet: the contract chosen in the list previews its customer, amount and its three
         // instalments.
         [Fact]
         public void InstalmentBookletPrinted()
         {
             string name = Unique("اقساطي");
-            int customer = Customer(name);
-            int ghest = Convert.ToInt32(db.Scalar("INSERT INTO Ghest (CustomerId, Descriptoin, GhestDate, IsOut, Nerkh, Price, SanadId, UserId) VALUES (@p0, N'', @p1, 0, 0, 900000, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", customer, new DateTime(2024, 5, 1)));
-            for (int n = 1; n <= 3; n++)
-                db.Scalar("INSERT INTO GhestItem (GhestId, GhestNO, GhestDate, Price, PriceJarimeh, Vosool, DaryaftSanadId, TakhirSanadId) VALUES (@p0, @p1, @p2, 300000, 0, 0, 0, 0)", ghest, n, new DateTime(2024, 5 + n, 1));
+            int ghest = Contract(name);
             string pc = System.Net.Dns.GetHostName().Trim().ToLower();
             var pcs = new MyPcDefaultDA();
             string printer = pcs.GetStringByName(pc, "DefaultPrinterName"), paper = pcs.GetStringByName(pc, "DefaultPaperSize");

@@ -13,6 +13,8 @@ namespace Telbelor.WinUI.Forms.CrystalForm
     /// </summary>
     public class GhestMivitraPreviewForm : BasePrintPreviewForm
     {
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+
         public GhestMivitraPreviewForm(GhestMivitra_DataSet ds, AdvancedPrintDATA AdvancedPrint_Data)
         {
             GhestMivitra_CrystalReport rpt = new GhestMivitra_CrystalReport();
@@ -29,7 +31,8 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 rpt.SetParameterValue(col.FieldName + "FB", c.B);
             }
             Text = "گزارش قسط به صورت ستوني";
-            Controls.Add(new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = rpt });
+            crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer { Dock = DockStyle.Fill, ReportSource = rpt };
+            Controls.Add(crystalReportViewer1);
         }
     }
 }
