@@ -259,5 +259,38 @@ namespace Telbelor.Tests
                 pcs.UpdateString(pc, "DefaultPaperSize", paper);
             }
         }
+
+        // EditAvvaleDorehCheckInOutCheckFormList for last year's received cheques: the whole list's deletion is refused
+        // while one of its cheques is collected; once it is not, the list is emptied and saved, and its cheques are gone.
+        [Fact]
+        public void OpeningChequesListDeleted()
+        {
+            int sanad = new SanadDA().GetSanadIdBySanadNumber(1, 0), customer = Customer(Unique("صاحب چك")), bank = new BanksDA().Insert(new BanksDATA { BankName = "رفاه" });
+            var da = new CheckDA();
+            int[] ids = new[] { 710000m, 720000m }.Select(p => da.InsertCheck(new CheckDATA { CheckNumber = Unique("O").Replace(" ", ""), BankId = bank, BranchName = "", BranchNumber = "", AccountNumber = "31", Comment = "",
+                Price = p, SodoorDate = new DateTime(2023, 12, 1), SarresidDate = new DateTime(2024, 4, 1), DaryaftSanadId = sanad, CustomerSourceId = customer })).ToArray();
+            int vosool = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, 994, 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 4, 2)));
+            db.Scalar("UPDATE [Check] SET VosoolSanadId = @p0 WHERE CheckId = @p1", vosool, ids[0]);
+            var f = new EditAvvaleDorehCheckInOutCheckFormList('F');
+            f.Show();
+            try
+            {
+                var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+                int rows = grid.RowCount;
+                AnswerMessage(DialogResult.OK);
+                Call(f, "حذفکللیستToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains(Messages, m => m.Contains("بدلیل وجود چکهای وصول شده"));
+                Assert.Equal(rows, grid.RowCount);
+
+                db.Scalar("UPDATE [Check] SET VosoolSanadId = 0 WHERE CheckId = @p0", ids[0]);
+                AnswerMessage(DialogResult.OK);
+                Call(f, "حذفکللیستToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(1, grid.RowCount);
+                AnswerMessage(DialogResult.Yes, DialogResult.OK, DialogResult.Yes);
+                Click(f, "uiButton1");
+            }
+            finally { if (!f.IsDisposed) f.Close(); }
+            Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM [Check] WHERE CheckId IN (@p0, @p1)", ids[0], ids[1]));
+        }
     }
 }
