@@ -292,5 +292,53 @@ namespace Telbelor.Tests
             finally { if (!f.IsDisposed) f.Close(); }
             Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM [Check] WHERE CheckId IN (@p0, @p1)", ids[0], ids[1]));
         }
+
+        // The customers list shown with the given customer as its current row, as a user picks it before a menu item
+        // (its first opening ever, which fills the full names and closes, done as before).
+        static CustomersList ListAt(int customer)
+        {
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            var list = new CustomersList();
+            list.Show();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            grid.CurrentCell = Row(grid, "CustomerId", customer).Cells["FullName"];
+            return list;
+        }
+
+        // CustomersList's account codes: a customer with one code is refused the change of code; one with both a debtor
+        // and a creditor code is given the creditor code alone (its voucher lines follow); its equivalent code in the
+        // head office is defined.
+        [Fact]
+        public void CustomerAccountCodesChanged()
+        {
+            string bed = new Random().Next(10000000, 99999999).ToString(), bes = bed + "1";
+            int single = Customer(Unique("مشتري"));
+            int both = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p2, '401', '0001', @p3) SELECT CAST(SCOPE_IDENTITY() AS int)", "7" + DateTime.Now.ToString("mmssfffff"), Unique("مشتري"), bed, bes));
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (1, '103', '0001', @p0, 270000, 0, '')", bed);
+            using (var list = ListAt(single))
+            {
+                Call(list, "ChangeCodeHesabdari_Click", null, EventArgs.Empty);
+                Assert.Contains(Messages, m => m.Contains("دارای دو کد حسابداری"));
+
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                grid.CurrentCell = Row(grid, "CustomerId", both).Cells["FullName"];
+                Answer<CustomerChangeHesandariCodeForm>(f => { AnswerMessage(DialogResult.Yes); Click(f, "button_BedToBes"); });
+                Call(list, "ChangeCodeHesabdari_Click", null, EventArgs.Empty);
+                var c = new CustomerDA().GetById(both);
+                Assert.Equal(("", "401", bes), (c.Col_Code_Bed, c.Col_Code_Bes, c.Tafzili_Code_Bes));
+                Assert.Equal(270000m, db.Scalar("SELECT Bed FROM SanadDetail WHERE Col_Code = '401' AND Moien_Code = '0001' AND Tafzili_Code = @p0", bes));
+
+                Answer<DefineCodeHesabdariInMarkazForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_Moien_Code_BesInMarkaz").Text = "0002";
+                    Get<TextBox>(f, "textBox_Tafzili_Code_BesInMarkaz").Text = "0345";
+                    AnswerMessage(DialogResult.Yes);
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                Call(list, "DefineCodeHesabdariInMarkaz_Click", null, EventArgs.Empty);
+                c = new CustomerDA().GetById(both);
+                Assert.Equal(("401", "0002", "0345"), (c.Col_Code_BesInMarkaz, c.Moien_Code_BesInMarkaz, c.Tafzili_Code_BesInMarkaz));
+            }
+        }
     }
 }
