@@ -340,5 +340,54 @@ namespace Telbelor.Tests
                 Assert.Equal(("401", "0002", "0345"), (c.Col_Code_BesInMarkaz, c.Moien_Code_BesInMarkaz, c.Tafzili_Code_BesInMarkaz));
             }
         }
+
+        // CustomersList's products of a visitor: refused for a customer who is no visitor; a visitor given a warehouse's
+        // products (the warehouse added to his list and confirmed).
+        [Fact]
+        public void VisitorGivenAWarehouse()
+        {
+            int customer = Customer(Unique("مشتري")), visitor = Customer(Unique("ويزيتور"));
+            db.Scalar("UPDATE Customer SET Vaseteh = 1 WHERE CustomerId = @p0", visitor);
+            string name = Unique("انبار");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = name, AnbarAddress = "", Description = "" });
+            using (var list = ListAt(customer))
+            {
+                Call(list, "mProductPermission_Click", null, EventArgs.Empty);
+                Assert.Contains(Messages, m => m.Contains("بعنوان واسطه تعریف نشده است"));
+
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                grid.CurrentCell = Row(grid, "CustomerId", visitor).Cells["FullName"];
+                Answer<AndroidVasetehProductPermisionsForm>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_Anbar").Checked = true;
+                    Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                    Click(f, "button_AddToList");
+                    Get<Button>(f, "uiButton1").PerformClick();
+                });
+                Call(list, "mProductPermission_Click", null, EventArgs.Empty);
+            }
+            var given = new AndroidVasetehProductPermisionsDA().FindAllAndroidVasetehProductPermisionsForVaseteh(visitor).Single();
+            Assert.Equal((1, anbar), (given.PermisionType, given.PermisionId));
+        }
+
+        // CustomersList's staff details: a customer's payroll record made on the first confirmation, and the stored
+        // one opened and kept on the second.
+        [Fact]
+        public void CustomerMadeStaff()
+        {
+            int customer = Customer(Unique("كارمند"));
+            var da = new Telbelor.DA.SalarayDA.PersoneliDA();
+            using (var list = ListAt(customer))
+            {
+                Answer<Telbelor.WinUI.Forms.SalaryForms.PerformingPersonelForm>(f => f.AcceptButton.PerformClick());
+                Call(list, "Personeli_Click", null, EventArgs.Empty);
+                int id = da.RetPersoneliIdFromCustomerId(customer);
+                Assert.NotEqual(0, id);
+                int opened = 0;
+                Answer<Telbelor.WinUI.Forms.SalaryForms.PerformingPersonelForm>(f => { opened = f.my_PersonliData.CustomerId; f.AcceptButton.PerformClick(); });
+                Call(list, "Personeli_Click", null, EventArgs.Empty);
+                Assert.Equal((customer, id), (opened, da.RetPersoneliIdFromCustomerId(customer)));
+            }
+        }
     }
 }
