@@ -389,5 +389,43 @@ namespace Telbelor.Tests
                 Assert.Equal((customer, id), (opened, da.RetPersoneliIdFromCustomerId(customer)));
             }
         }
+
+        // The next print dialog (Mono shows it as a form of its own) confirmed with the printer it offers.
+        static void PrinterChosen()
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                t.Dispose();
+                d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            t.Start();
+        }
+
+        // CustomersList's address on an envelope: the customer's envelope, with the sender typed, printed on the printer
+        // chosen and previewed (its page drawn).
+        [Fact]
+        public void CustomerAddressOnEnvelope()
+        {
+            int customer = Customer(Unique("گيرنده پاكت"));
+            int pages = 0;
+            bool previewed = false;
+            using (var list = ListAt(customer))
+            {
+                Answer<CustomerPakatPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_Ferestandeh").Text = "فروشگاه مركزي";
+                    Get<System.Drawing.Printing.PrintDocument>(f, "printDocument1").PrintPage += delegate { pages++; };
+                    PrinterChosen();
+                    Answer<PrintPreviewDialog>(p => previewed = true);
+                    Click(f, "uiButton1");
+                });
+                Call(list, "AddressPrint_Click", null, EventArgs.Empty);
+            }
+            Assert.True(previewed);
+            Assert.Equal(1, pages);
+        }
     }
 }
