@@ -419,7 +419,12 @@ namespace Telbelor.Tests
                     Get<TextBox>(f, "textBox_Ferestandeh").Text = "فروشگاه مركزي";
                     Get<System.Drawing.Printing.PrintDocument>(f, "printDocument1").PrintPage += delegate { pages++; };
                     PrinterChosen();
-                    Answer<PrintPreviewDialog>(p => previewed = true);
+                    Answer<PrintPreviewDialog>(p =>
+                    {
+                        previewed = true;
+                        // The preview draws its page while it is shown.
+                        for (var until = DateTime.Now.AddSeconds(5); pages == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                    });
                     Click(f, "uiButton1");
                 });
                 Call(list, "AddressPrint_Click", null, EventArgs.Empty);
