@@ -432,5 +432,43 @@ namespace Telbelor.Tests
             Assert.True(previewed);
             Assert.Equal(1, pages);
         }
+
+        // A report form's preview, on the shop's printer (a CUPS PDF queue here).
+        static List<DataTable> Preview(Form f)
+        {
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            return Previewed(() => Click(f, "button1"));
+        }
+
+        // CustomersList's dormant and active customers of this month: a customer who bought today is among the active
+        // ones (with the amount of his sale) and not among the dormant, one who bought nothing the other way round.
+        [Fact]
+        public void DormantAndActiveCustomers()
+        {
+            string idle = Unique("راكد"), buyer = Unique("خريدار");
+            Customer(idle);
+            int active = Customer(buyer);
+            db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, SumMaliat, SumAvarez) " +
+                "VALUES ('F', 9903, @p0, 1, 0, 1, N'10:00:00', @p1, 0, 0, 0, 0, 380000, 380000, 0, 0, 0, 0, 0, 0)", DateTime.Today, active);
+            List<DataTable> dormant = null, bought = null;
+            using (var list = ListAt(active))
+            {
+                Answer<RakedCustomerForm>(f => { Answer<RakedCustomerAdvancedPrintForm>(p => dormant = Preview(p)); Click(f, "uiButton1"); });
+                Call(list, "RakedCustomer_Click", null, EventArgs.Empty);
+                Answer<NoRakedCustomerForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_InvoiceType").SelectedIndex = 0;
+                    Answer<NoRakedCustomerAdvancedPrintForm>(p => bought = Preview(p));
+                    Click(f, "uiButton1");
+                });
+                Call(list, "NoRakedCustomer_Click", null, EventArgs.Empty);
+            }
+            var names = dormant.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => Convert.ToString(r["FullName"])).ToList();
+            Assert.Contains(idle, names);
+            Assert.DoesNotContain(buyer, names);
+            var rows = bought.SelectMany(t => t.Rows.Cast<DataRow>()).ToList();
+            Assert.Equal(380000m, Convert.ToDecimal(rows.Single(r => Convert.ToString(r["FullName"]) == buyer)["TotalPrice"]));
+            Assert.DoesNotContain(rows, r => Convert.ToString(r["FullName"]) == idle);
+        }
     }
 }
