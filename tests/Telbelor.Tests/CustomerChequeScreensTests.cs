@@ -470,5 +470,43 @@ namespace Telbelor.Tests
             Assert.Equal(380000m, Convert.ToDecimal(rows.Single(r => Convert.ToString(r["FullName"]) == buyer)["TotalPrice"]));
             Assert.DoesNotContain(rows, r => Convert.ToString(r["FullName"]) == idle);
         }
+
+        // CustomersList's net sales of a visitor: refused with no kind of visitor ticked; today's sale of 5 of a product
+        // by the visitor's line, less a return of 2, shows a net 3.
+        [Fact]
+        public void VisitorNetSales()
+        {
+            int visitor = Customer(Unique("ويزيتور")), customer = Customer(Unique("مشتري"));
+            db.Scalar("UPDATE Customer SET Vaseteh = 1 WHERE CustomerId = @p0", visitor);
+            string code = "8" + DateTime.Now.ToString("HHmmssfff"), name = Unique("چاي");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var made = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = name, SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = made, AnbarId = anbar, FirstDate = DateTime.Today });
+            var product = new ProductDA().GetByCode(code);
+            foreach (var (type, few) in new[] { ('F', 5m), ('Y', 2m) })
+            {
+                int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, SumMaliat, SumAvarez) " +
+                    "VALUES (@p0, 9904, @p1, 1, 0, 1, N'10:00:00', @p2, 0, 0, 0, 0, @p3, @p3, 0, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", type.ToString(), DateTime.Today, customer, few * 1000);
+                db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value, Vazn, Porsant, VasetehId) " +
+                    "VALUES (@p0, @p1, @p2, @p3, 1, 1, @p4, @p4, 1000, @p5, @p5, 0, 0, 0, 0, 0, 0, 0, @p6)", inv, anbar, product.ProductId, code, few, few * 1000, visitor);
+            }
+            List<DataTable> shown = null;
+            using (var list = ListAt(visitor))
+            {
+                Answer<VasetehKhalesForoshForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_Vaseteh").SelectedValue = visitor;
+                    foreach (var box in new[] { "checkBox_VasetehKolli", "checkBox_VasetehSatri", "checkBox_VasetehGarm" }) Get<CheckBox>(f, box).Checked = false;
+                    Click(f, "uiButton1");
+                    Get<CheckBox>(f, "checkBox_VasetehSatri").Checked = true;
+                    Answer<VasetehKhaleshForoshTedadi_AdvancedPrintForm>(p => shown = Preview(p));
+                    Click(f, "uiButton1");
+                });
+                Call(list, "VasetehKhalesForosh_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("نوع ویزیتور را انتخاب نکرده اید", Messages);
+            var row = shown.SelectMany(t => t.Rows.Cast<DataRow>()).Single(r => Convert.ToString(r["ProductName"]) == name);
+            Assert.Equal((5m, 2m, 3m), (Convert.ToDecimal(row["SumFewForoshByMainUOM"]), Convert.ToDecimal(row["SumFewBarForoshByMainUOM"]), Convert.ToDecimal(row["KhalesForoshByMainUOM"])));
+        }
     }
 }
