@@ -236,25 +236,30 @@ namespace Telbelor.Tests
         {
             string name = Unique("اقساطي");
             int ghest = Contract(name);
+            List<DataTable> shown = null;
+            using (var list = new GhestList())
+            {
+                list.Show();
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                grid.CurrentCell = Row(grid, "GhestId", ghest).Cells["GhestId"];
+                OnThisComputersPrinter(() => shown = Previewed(() => Call(list, "چاپدفترچهاقساطToolStripMenuItem_Click", null, EventArgs.Empty)));
+            }
+            var contract = shown.Single(t => t.TableName == "Ghest").Rows.Cast<DataRow>().Single();
+            Assert.Equal((name, 900000m, 3), (Convert.ToString(contract["CustomerName"]).Trim(), Convert.ToDecimal(contract["Price"]), Convert.ToInt32(contract["FewGhest"])));
+            Assert.Equal(new[] { 1, 2, 3 }, shown.Single(t => t.TableName == "GhestItem").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["GhestNO"])).OrderBy(n => n));
+        }
+
+        // `act` done with this computer's default printer and paper (its settings) a CUPS PDF queue and A4.
+        static void OnThisComputersPrinter(Action act)
+        {
             string pc = System.Net.Dns.GetHostName().Trim().ToLower();
             var pcs = new MyPcDefaultDA();
             string printer = pcs.GetStringByName(pc, "DefaultPrinterName"), paper = pcs.GetStringByName(pc, "DefaultPaperSize");
             pcs.UpdateString(pc, "DefaultPrinterName", "PDF");
             pcs.UpdateString(pc, "DefaultPaperSize", "A4");
-            var list = new GhestList();
-            list.Show();
-            try
-            {
-                var grid = Get<DataGridView>(list, "dataGridView1");
-                grid.CurrentCell = Row(grid, "GhestId", ghest).Cells["GhestId"];
-                var shown = Previewed(() => Call(list, "چاپدفترچهاقساطToolStripMenuItem_Click", null, EventArgs.Empty));
-                var contract = shown.Single(t => t.TableName == "Ghest").Rows.Cast<DataRow>().Single();
-                Assert.Equal((name, 900000m, 3), (Convert.ToString(contract["CustomerName"]).Trim(), Convert.ToDecimal(contract["Price"]), Convert.ToInt32(contract["FewGhest"])));
-                Assert.Equal(new[] { 1, 2, 3 }, shown.Single(t => t.TableName == "GhestItem").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["GhestNO"])).OrderBy(n => n));
-            }
+            try { act(); }
             finally
             {
-                list.Close();
                 pcs.UpdateString(pc, "DefaultPrinterName", printer);
                 pcs.UpdateString(pc, "DefaultPaperSize", paper);
             }
@@ -507,6 +512,35 @@ namespace Telbelor.Tests
             Assert.Contains("نوع ویزیتور را انتخاب نکرده اید", Messages);
             var row = shown.SelectMany(t => t.Rows.Cast<DataRow>()).Single(r => Convert.ToString(r["ProductName"]) == name);
             Assert.Equal((5m, 2m, 3m), (Convert.ToDecimal(row["SumFewForoshByMainUOM"]), Convert.ToDecimal(row["SumFewBarForoshByMainUOM"]), Convert.ToDecimal(row["KhalesForoshByMainUOM"])));
+        }
+
+        // CustomersList's receipts through a visitor (for the visitor chosen in the list): refused with no visitor
+        // chosen; today's cash receipt from a customer, on a voucher of the visitor, shows the customer and the cash.
+        [Fact]
+        public void ReceiptsThroughAVisitor()
+        {
+            int visitor = Customer(Unique("ويزيتور"));
+            db.Scalar("UPDATE Customer SET Vaseteh = 1 WHERE CustomerId = @p0", visitor);
+            string tafzili = new Random().Next(10000000, 99999999).ToString(), name = Unique("پرداخت كننده");
+            db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p2, '', '', '')", "7" + DateTime.Now.ToString("mmssfffff"), name, tafzili);
+            int sanad = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, VasetehId) VALUES (@p0, 995, 0, 0, 1, @p1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today, visitor));
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '101', '0001', '0001', 150000, 0, ''), (@p0, '103', '0001', @p1, 0, 150000, '')", sanad, tafzili);
+            List<DataTable> shown = null;
+            using (var list = ListAt(visitor))
+            {
+                Answer<SumDaryaftiFromVisitorForm>(f =>
+                {
+                    var visitors = Get<ComboBox>(f, "comboBox_Vaseteh");
+                    visitors.SelectedIndex = -1;
+                    Click(f, "uiButton1");
+                    visitors.SelectedValue = visitor;
+                    shown = Previewed(() => Click(f, "uiButton1"));
+                });
+                OnThisComputersPrinter(() => Call(list, "DaryaftiFromVasetehResid_Click", null, EventArgs.Empty));
+            }
+            Assert.Contains("لطفا نام واسطه را انتخاب نمایید", Messages);
+            var row = shown.SelectMany(t => t.Rows.Cast<DataRow>()).Single(r => Convert.ToInt32(r["SanadId"]) == sanad);
+            Assert.Equal((name, 150000m), (Convert.ToString(row["CustomerName"]), Convert.ToDecimal(row["Naghd"])));
         }
     }
 }
