@@ -542,5 +542,36 @@ namespace Telbelor.Tests
             var row = shown.SelectMany(t => t.Rows.Cast<DataRow>()).Single(r => Convert.ToInt32(r["SanadId"]) == sanad);
             Assert.Equal((name, 150000m), (Convert.ToString(row["CustomerName"]), Convert.ToDecimal(row["Naghd"])));
         }
+
+        // CustomersList's charge of a customer's card: refused before a card is read; the card read, a charge of 200000
+        // posts a voucher: the expense account chosen owes it, the card's customer is credited with it.
+        [Fact]
+        public void CustomersCardCharged()
+        {
+            string tafzili = new Random().Next(10000000, 99999999).ToString(), card = new Random().Next(10000000, 99999999).ToString();
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p2, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "7" + DateTime.Now.ToString("mmssfffff"), Unique("دارنده كارت"), tafzili));
+            new CustomerRFIDDA().Insert(MyClientDATests.Row(new CustomerRFIDDATA { RFID = card, CustomerId = customer, IsActive = true, DefineDate = DateTime.Today, DefineUserId = 1 }));
+            SarfaslDATA expense = null;
+            using (var list = ListAt(customer))
+            {
+                Answer<SetSharjOfCustomerByRFID>(f =>
+                {
+                    var expenses = Get<ComboBox>(f, "comboBox_SarfaslForHazineh");
+                    expenses.SelectedIndex = 0;
+                    expense = new SarfaslDA().GetById(Convert.ToInt32(expenses.SelectedValue));
+                    Click(f, "uiButton1");
+                    var rfid = Get<TextBox>(f, "textBox_RFID");
+                    rfid.Text = card;
+                    Call(f, "textBox_RFID_KeyDown", rfid, new KeyEventArgs(Keys.Enter));
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Sharj").Value = 200000m;
+                    Answer<SabtSanadForm>(v => { });
+                    Click(f, "uiButton1");
+                });
+                Call(list, "mSharj_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains("طرف حساب نامشخص است", Messages);
+            int sanad = Convert.ToInt32(db.Scalar("SELECT SanadId FROM SanadDetail WHERE Col_Code = '103' AND Moien_Code = '0001' AND Tafzili_Code = @p0 AND Bes = 200000", tafzili));
+            Assert.Equal(200000m, db.Scalar("SELECT Bed FROM SanadDetail WHERE SanadId = @p0 AND Col_Code = @p1 AND Moien_Code = @p2 AND Tafzili_Code = @p3", sanad, expense.Col_Code, expense.Moien_Code, expense.Tafzili_Code));
+        }
     }
 }
