@@ -573,5 +573,20 @@ namespace Telbelor.Tests
             int sanad = Convert.ToInt32(db.Scalar("SELECT SanadId FROM SanadDetail WHERE Col_Code = '103' AND Moien_Code = '0001' AND Tafzili_Code = @p0 AND Bes = 200000", tafzili));
             Assert.Equal(200000m, db.Scalar("SELECT Bed FROM SanadDetail WHERE SanadId = @p0 AND Col_Code = @p1 AND Moien_Code = @p2 AND Tafzili_Code = @p3", sanad, expense.Col_Code, expense.Moien_Code, expense.Tafzili_Code));
         }
+
+        // CustomersList's stored mobile numbers: a number kept from an unknown caller is listed.
+        [Fact]
+        public void UnknownMobileListed()
+        {
+            string mobile = "0912" + new Random().Next(1000000, 9999999);
+            new UnknownMobileDA().Insert(new UnknownMobileDATA { MobileNumber = mobile, InsertDate = DateTime.Today, InsertTime = "10:00", UserId = 1 });
+            string[] shown = null;
+            using (var list = ListAt(Customer(Unique("مشتري"))))
+            {
+                Answer<UnknownMobileList>(l => shown = Shown(Get<DataGridView>(l, "dataGridView1"), "MobileNumber"));
+                Call(list, "RequestMobile_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains(mobile, shown);
+        }
     }
 }
