@@ -588,5 +588,29 @@ namespace Telbelor.Tests
             }
             Assert.Contains(mobile, shown);
         }
+
+        // VosoolCheckForm's enquiry of a paid cheque: found by its number, with its payee and amount.
+        [Fact]
+        public void PaidChequeEnquiry()
+        {
+            string number = Unique("E").Replace(" ", ""), payee = Unique("گيرنده");
+            PaidCheque(number, 470000, Customer(payee));
+            object[] found = null;
+            var vosool = new VosoolCheckForm(false);
+            vosool.Show();
+            try
+            {
+                Answer<EstelameCheckForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                    Click(f, "uiButton1");
+                    found = Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[0].Value, r.Cells[7].Value, r.Cells[8].Value }).ToArray();
+                });
+                Click(vosool, "button_EstalemCheckOut");
+            }
+            finally { vosool.Close(); }
+            Assert.Equal(3, found.Length);
+            Assert.Equal((number, 470000m, payee), (Convert.ToString(found[0]), Convert.ToDecimal(found[1]), Convert.ToString(found[2]).Trim()));
+        }
     }
 }
