@@ -612,5 +612,41 @@ namespace Telbelor.Tests
             Assert.Equal(3, found.Length);
             Assert.Equal((number, 470000m, payee), (Convert.ToString(found[0]), Convert.ToDecimal(found[1]), Convert.ToString(found[2]).Trim()));
         }
+
+        // VosoolCheckForm's balance of the bank account the cheques go to: the account chosen, its ledger balance shown.
+        [Fact]
+        public void CollectingAccountsBalance()
+        {
+            string tafzili = new Random().Next(10000000, 99999999).ToString(), number = "AC" + tafzili;
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "ملت" });
+            int account = Convert.ToInt32(db.Scalar("INSERT INTO BankAccounts (BankId, AccountNumber, BranchName, BranchNumber, CustomerId, IsActive, Jari_Hasaneh, Col_Code, Moien_Code, Tafzili_Code) VALUES (@p0, @p1, N'مركزي', N'12', 0, 1, 1, '102', '0001', @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", bank, number, tafzili));
+            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "بانك " + number, SarfaslCode = "1020001" + tafzili, Col_Code = "102", Moien_Code = "0001", Tafzili_Code = tafzili, Description = "1", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (1, '102', '0001', @p0, 555000, 0, ''), (1, '102', '0001', @p0, 0, 55000, '')", tafzili);
+            var setup = new SetupNetDA();
+            bool before = setup.GetBoolByName(HomePage.CurrentUser_Data.UserId, "VosoolCheckSelectBank");
+            var f = new VosoolCheckForm(false);
+            f.Show();
+            try
+            {
+                Get<RadioButton>(f, "radioButton1").Checked = true;
+                Get<CheckBox>(f, "checkBox_SelectBankOrSandogh").Checked = true;
+                Answer<BankAccountList>(l =>
+                {
+                    var grid = Get<DataGridView>(l, "dataGridView1");
+                    grid.CurrentCell = Row(grid, "AccountId", account).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Get<Button>(l, "uiButton1").PerformClick();
+                });
+                Click(f, "button1");
+                Click(f, "button_MandehOfSarfasl");
+            }
+            finally
+            {
+                f.Close();
+                setup.UpdateBool(HomePage.CurrentUser_Data.UserId, "VosoolCheckSelectBank", before);
+            }
+            string shown = Messages.Single(m => m.Contains(number));
+            Assert.Contains("بدهکار", shown);
+            Assert.Equal("500000", new string(shown.Substring(shown.IndexOf('=')).Where(char.IsDigit).ToArray()));
+        }
     }
 }
