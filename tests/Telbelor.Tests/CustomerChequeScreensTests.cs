@@ -531,6 +531,8 @@ namespace Telbelor.Tests
                 Answer<SumDaryaftiFromVisitorForm>(f =>
                 {
                     var visitors = Get<ComboBox>(f, "comboBox_Vaseteh");
+                    // A bound list keeps its chosen row when told none once: none chosen twice, as a user empties it.
+                    visitors.SelectedIndex = -1;
                     visitors.SelectedIndex = -1;
                     Click(f, "uiButton1");
                     visitors.SelectedValue = visitor;
@@ -647,6 +649,29 @@ namespace Telbelor.Tests
             string shown = Messages.Single(m => m.Contains(number));
             Assert.Contains("بدهکار", shown);
             Assert.Equal("500000", new string(shown.Substring(shown.IndexOf('=')).Where(char.IsDigit).ToArray()));
+        }
+
+        // CustomersList's keypad: searching by code, its delete key empties what was typed; the customer's code typed
+        // on it finds him alone.
+        [Fact]
+        public void CustomerFoundByCodeOnTheKeypad()
+        {
+            int customer = Customer(Unique("مشتري"));
+            string code = new CustomerDA().GetById(customer).CustomerCode;
+            using (var list = ListAt(customer))
+            {
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
+                Get<RadioButton>(list, "radioButton_Contain").Checked = true;
+                Call(list, "dataGridView1_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["CustomerCode"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Call(list, "textBox_Contain_Enter", Get<TextBox>(list, "textBox_Contain"), EventArgs.Empty);
+                Click(list, "button_9");
+                Click(list, "button_Del");
+                Assert.Equal("", Get<TextBox>(list, "textBox_Contain").Text);
+                foreach (char digit in code) Click(list, "button_" + digit);
+                Click(list, "button_Biyab");
+                Assert.Equal(new[] { customer.ToString() }, Shown(grid, "CustomerId"));
+            }
         }
     }
 }
