@@ -619,7 +619,11 @@ namespace Telbelor.Tests
         [Fact]
         public void CollectingAccountsBalance()
         {
-            string tafzili = new Random().Next(10000000, 99999999).ToString(), number = "AC" + tafzili;
+            // A Tafzili code of four digits, as the program's accounts have (summaries of Tafzili accounts read 11-digit codes).
+            string tafzili;
+            do tafzili = new Random().Next(1000, 9999).ToString();
+            while ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", "1020001" + tafzili) > 0);
+            string number = "AC" + tafzili;
             int bank = new BanksDA().Insert(new BanksDATA { BankName = "ملت" });
             int account = Convert.ToInt32(db.Scalar("INSERT INTO BankAccounts (BankId, AccountNumber, BranchName, BranchNumber, CustomerId, IsActive, Jari_Hasaneh, Col_Code, Moien_Code, Tafzili_Code) VALUES (@p0, @p1, N'مركزي', N'12', 0, 1, 1, '102', '0001', @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", bank, number, tafzili));
             new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "بانك " + number, SarfaslCode = "1020001" + tafzili, Col_Code = "102", Moien_Code = "0001", Tafzili_Code = tafzili, Description = "1", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
