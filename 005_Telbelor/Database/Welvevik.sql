@@ -452,24 +452,6 @@ CREATE TABLE [dbo].[BaskulInvoice] (
 )
 GO
 
-CREATE TABLE [dbo].[Bedehkaran] (
-  [CustomerCode] nvarchar(250),
-  [CustomerId] int,
-  [FullName] nvarchar(250),
-  [Job] nvarchar(250),
-  [RegionName] nvarchar(250),
-  [Reserve1] nvarchar(250),
-  [Reserve2] nvarchar(250),
-  [Reserve3] nvarchar(250),
-  [Reserve4] nvarchar(250),
-  [SanadDate] datetime,
-  [SarfaslCode] nvarchar(250),
-  [SumBed] decimal(18, 3),
-  [SumBes] decimal(18, 3),
-  [SumMandeh] money
-)
-GO
-
 CREATE TABLE [dbo].[Bim_Spec] (
   [Per_ID] bigint IDENTITY(1, 1) NOT NULL PRIMARY KEY,
   [CustomerId] int,
@@ -6739,6 +6721,16 @@ GROUP BY c.CustomerId
 GO
 CREATE VIEW [dbo].[CustomerMandehAll] AS
 SELECT c.CustomerId, c.FullName AS CustomerName, m.Mandeh FROM dbo.Customer c INNER JOIN dbo.CustomerMandeh m ON m.CustomerId = c.CustomerId
+GO
+-- Bedehkaran: each voucher line of a party's accounts (its debtor code, and its creditor code where it has one), with the
+-- voucher's date and the party's fields (BedehkaranAdvancedPrintForm sums it per party under the user's conditions).
+CREATE VIEW [dbo].[Bedehkaran] AS
+SELECT c.CustomerId, c.CustomerCode, d.Col_Code + d.Moien_Code + d.Tafzili_Code AS SarfaslCode, c.FullName, c.RegionId, r.RegionName, c.Job,
+  c.Reserve1, c.Reserve2, c.Reserve3, c.Reserve4, n.SanadDate, d.Bed AS SumBed, d.Bes AS SumBes, d.Bed - d.Bes AS SumMandeh
+FROM dbo.Customer c INNER JOIN dbo.SanadDetail d
+    ON (c.Col_Code_Bed <> '' AND d.Col_Code = c.Col_Code_Bed AND d.Moien_Code = c.Moien_Code_Bed AND d.Tafzili_Code = c.Tafzili_Code_Bed)
+    OR (c.Col_Code_Bes <> '' AND d.Col_Code = c.Col_Code_Bes AND d.Moien_Code = c.Moien_Code_Bes AND d.Tafzili_Code = c.Tafzili_Code_Bes)
+  INNER JOIN dbo.Sanad n ON n.SanadId = d.SanadId LEFT JOIN dbo.Region r ON r.RegionId = c.RegionId
 GO
 -- Sums of each account of the chart (a Col or Moien row takes the lines of the accounts under it); its level
 -- (sarfaslType 1 Col, 2 Moien, 3 Tafzili) read from its codes, as InsertToSarfasl stores none.
