@@ -160,7 +160,7 @@ namespace Telbelor.WinUI.Forms {
             this.panel1.Name = "panel1";
             this.panel1.SetBounds(428, 16, 200, 24);
             this.gridEX1.Name = "gridEX1";
-            this.gridEX1.SetBounds(638, 16, 200, 24);
+            this.gridEX1.SetBounds(8, 256, 834, 200);
             this.gridEX1.TotalRow = Janus.Windows.GridEX.InheritableBoolean.True;
             this.label2.Name = "label2";
             this.label2.SetBounds(8, 46, 200, 24);
@@ -224,9 +224,9 @@ namespace Telbelor.WinUI.Forms {
                 this.label_SanandNumber, this.textBox_SanadNumber, this.button5, this.button4, this.checkBox_Print, this.label_FirstdorehSanadNumber,
                 this.button_Out, this.button_CheckIn, this.button_Kharji, this.textBox_Preview, this.integerUpDown1, this.label_FewPrint,
                 this.label_AtfNumber, this.numericEditBox_AtfNumber, this.button_Malekin });
-            this.uiGroupBox1.Size = new System.Drawing.Size(850, 294);
-            this.uiGroupBox2.Location = new System.Drawing.Point(0, 353);
-            this.ClientSize = new System.Drawing.Size(850, 420);
+            this.uiGroupBox1.Size = new System.Drawing.Size(850, 464);
+            this.uiGroupBox2.Location = new System.Drawing.Point(0, 523);
+            this.ClientSize = new System.Drawing.Size(850, 590);
             this.EnteghalVajh.Click += this.EnteghalVajh_Click;
             this.FixedBedValue.Click += this.FixedBedValue_Click;
             this.FixedBesValue.Click += this.FixedBesValue_Click;

@@ -1,0 +1,109 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Janus.Windows.GridEX.EditControls;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The vouchers' screens doing their own jobs through their own handlers: SanadList's new, edit and delete of a
+    // voucher by hand, ManualSanadForm's actions on its lines, SanadAdvancedForm's layout.
+    [Collection("db")]
+    public class VoucherScreensTests : ScreenTests
+    {
+        public VoucherScreensTests(CompanyDatabase db) : base(db) { }
+
+        // A voucher of two lines: debit 103 0001, credit 101 0001.
+        int Voucher(string comment, DateTime date, decimal amount)
+        {
+            int id = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, UserId, StatusId, SanadType, SanadTime, VasetehId, AtfNumber) VALUES (900, 0, @p0, @p1, 0, 1, 1, 0, N'10:00', 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", date, comment));
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', '', @p1, 0, @p2), (@p0, '101', '0001', '', 0, @p1, @p2)", id, amount, comment);
+            return id;
+        }
+
+        (string, decimal, decimal)[] Lines(int sanad) =>
+            new Telbelor.DA.SanadDA().GetById(sanad).SanadDetails.Select(d => (d.Col_Code + d.Moien_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ToArray();
+
+        // ManualSanadForm's grid with the columns its handlers read (the grid stand-in makes a column when it is first
+        // named, and Mono's grid fails on rows made before it).
+        static GridEX Lines(ManualSanadForm f)
+        {
+            var grid = Get<GridEX>(f, "gridEX1");
+            foreach (string c in new[] { "SarfaslId", "SarfaslCode", "SarfaslName", "CommentLine", "Bed", "Bes", "ExpenseCenterId" }) grid.GetValue(c);
+            return grid;
+        }
+
+        // The voucher GetSanadMoshabehMakoosNumberForm returns (its picker, SanadList, stops at the hardware lock's
+        // refusal here, so the picked voucher is set as the picker sets it).
+        static void Pick(int sanad) => Answer<GetSanadMoshabehMakoosNumberForm>(g =>
+        {
+            g.mySanadId = sanad;
+            Get<NumericEditBox>(g, "numericEditBox1").Value = 1;
+            Get<Button>(g, "uiButton1").PerformClick();
+        });
+
+        // SanadList's new voucher by hand (ManualSanadForm) made like another one (its "similar voucher"), a line
+        // repeated (refused unbalanced) and deleted again, saved and listed; edited (its "reverse voucher" of the
+        // same one, the sides swapped); deleted after the question.
+        [Fact]
+        public void VoucherNewEditDelete()
+        {
+            int source = Voucher(Unique("سند نمونه"), DateTime.Today, 4000m);
+            string comment = Unique("سند مشابه");
+            var list = new SanadList();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            string refused = null;
+            Answer<ManualSanadForm>(f =>
+            {
+                var lines = Lines(f);
+                Pick(source);
+                Click(f, "ساختسندمشابهToolStripMenuItem");
+                Get<TextBox>(f, "textBox1").Text = comment;
+                lines.Row = 1;
+                Click(f, "تكرارسطرسندToolStripMenuItem");
+                Click(f, "uiButton1");
+                refused = Messages.LastOrDefault();
+                lines.Row = 3;
+                AnswerMessage(DialogResult.OK);
+                Click(f, "حذفيكسطرToolStripMenuItem");
+                // The first save deletes the empty line after its question, the second saves.
+                Answer<SabtSanadForm>(s => { });
+                AnswerMessage(DialogResult.OK);
+                Click(f, "uiButton1");
+                Click(f, "uiButton1");
+                AnswerMessage(DialogResult.Yes);
+            });
+            Call(list, "NewSAnadNoneAuto_Click", null, EventArgs.Empty);
+            Assert.StartsWith("سند تراز نمي باشد", refused);
+            int id = Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment));
+            Assert.Equal(new[] { ("1010001", 0m, 4000m), ("1030001", 4000m, 0m) }, Lines(id));
+            Assert.Contains(comment, Shown(grid, "Comment"));
+
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
+            Answer<ManualSanadForm>(f =>
+            {
+                Lines(f);
+                Pick(source);
+                Click(f, "ساختسندمعكوسToolStripMenuItem");
+                AnswerMessage(DialogResult.OK, DialogResult.Yes, DialogResult.Yes);
+                Click(f, "uiButton1");
+                // Saved, the form closes itself; Mono raises FormClosed within Close (Windows when the dialog's
+                // loop ends), so the form's reset after its Close reads the grid its FormClosed disposed.
+                try { Click(f, "uiButton1"); } catch (ArgumentOutOfRangeException) when (Get<GridEX>(f, "gridEX1").IsDisposed) { }
+            });
+            Call(list, "اصلاحسندToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { ("1010001", 4000m, 0m), ("1030001", 0m, 4000m) }, Lines(id));
+
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
+            AnswerMessage(DialogResult.OK);
+            Click(list, "Delete_toolStripButton");
+            Assert.Equal(0, db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", id));
+            Assert.DoesNotContain(comment, Shown(grid, "Comment"));
+            list.Dispose();
+        }
+    }
+}
