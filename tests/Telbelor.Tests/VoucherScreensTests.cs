@@ -4,7 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
+using Telbelor.DA.PrintDA;
 using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Lists;
 using Xunit;
 
@@ -104,6 +106,53 @@ namespace Telbelor.Tests
             Assert.Equal(0, db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", id));
             Assert.DoesNotContain(comment, Shown(grid, "Comment"));
             list.Dispose();
+        }
+
+        // SanadAdvancedForm's layout: saved under a name (its tab), a column's title edited and saved, the layout
+        // renamed; opened again its tab shows the title; its title deleted; back to the default (after its question)
+        // forgets the last shown layout and closes the form.
+        [Fact]
+        public void VoucherPrintLayout()
+        {
+            string name = Unique("طرح سند"), renamed = Unique("طرح سند"), title = Unique("بدهكار");
+            Func<SanadAdvancedForm> open = () => { var f = new SanadAdvancedForm(); f.Show(); Application.DoEvents(); return f; };
+            Action<SanadAdvancedForm, string> pick = (f, tab) =>
+            {
+                var tabs = Get<TabControl>(f, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == tab);
+            };
+            Func<SanadAdvancedForm, GridEX> bed = f =>
+            {
+                var g = Get<GridEX>(f, "gridEX_Table");
+                g.Row = Enumerable.Range(0, g.RowCount).First(i => { g.Row = i; return (string)g.GetValue("FieldName") == "Bed"; });
+                return g;
+            };
+            Action<string> named = n => Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = n; a.Controls.OfType<Button>().Single().PerformClick(); });
+
+            var form = open();
+            named(name);
+            Click(form, "button_SaveAs");
+            pick(form, name);
+            bed(form).SetValue("OnvaneTitr", title);
+            Click(form, "button_Save");
+            named(renamed);
+            Click(form, "button_EditTitle");
+            form.Close();
+
+            form = open();
+            pick(form, renamed);
+            Assert.Equal(title, bed(form).GetValue("OnvaneTitr"));
+            AnswerMessage(DialogResult.Yes);
+            Click(form, "button_DeleteTitle");
+            var da = new AdvancedPrintSetupDA();
+            Assert.DoesNotContain(renamed, da.GetListOfReportNameForUser(1, "SanadSetting"));
+
+            // The last shown layout, as a print leaves it under the name the form reads it by.
+            da.Insert(1, "SanadSetting", "آخرين نمايش", new[] { new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA { FieldName = "Bed", ColName = "بدهکار", OnvaneTitr = title, Namayesh = true, Col = 1 } });
+            AnswerMessage(DialogResult.Yes);
+            Click(form, "button_BackToDefault");
+            Assert.True(form.IsDisposed);
+            Assert.Empty(da.GetByName(1, "SanadSetting", "آخرين نمايش"));
         }
     }
 }
