@@ -27,7 +27,7 @@ namespace Telbelor.Tests
             return id;
         }
 
-        (string, decimal, decimal)[] Lines(int sanad) =>
+        (string, decimal, decimal)[] Saved(int sanad) =>
             new Telbelor.DA.SanadDA().GetById(sanad).SanadDetails.Select(d => (d.Col_Code + d.Moien_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ToArray();
 
         // ManualSanadForm's grid with the columns its handlers read (the grid stand-in makes a column when it is first
@@ -82,7 +82,7 @@ namespace Telbelor.Tests
             Call(list, "NewSAnadNoneAuto_Click", null, EventArgs.Empty);
             Assert.StartsWith("سند تراز نمي باشد", refused);
             int id = Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment));
-            Assert.Equal(new[] { ("1010001", 0m, 4000m), ("1030001", 4000m, 0m) }, Lines(id));
+            Assert.Equal(new[] { ("1010001", 0m, 4000m), ("1030001", 4000m, 0m) }, Saved(id));
             Assert.Contains(comment, Shown(grid, "Comment"));
 
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
@@ -98,7 +98,7 @@ namespace Telbelor.Tests
                 try { Click(f, "uiButton1"); } catch (ArgumentOutOfRangeException) when (Get<GridEX>(f, "gridEX1").IsDisposed) { }
             });
             Call(list, "اصلاحسندToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { ("1010001", 4000m, 0m), ("1030001", 0m, 4000m) }, Lines(id));
+            Assert.Equal(new[] { ("1010001", 4000m, 0m), ("1030001", 0m, 4000m) }, Saved(id));
 
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
             AnswerMessage(DialogResult.OK);
@@ -153,6 +153,51 @@ namespace Telbelor.Tests
             Click(form, "button_BackToDefault");
             Assert.True(form.IsDisposed);
             Assert.Empty(da.GetByName(1, "SanadSetting", "آخرين نمايش"));
+        }
+
+        // ManualSanadForm's line actions, on a voucher made like another: a line repeated, its amount cleared and the
+        // voucher's difference moved onto it; its comment picked from the stock line comments, the voucher's from
+        // the stock voucher comments; the line account's ledger opened on it; saved with them.
+        [Fact]
+        public void ManualVoucherLineActions()
+        {
+            int source = Voucher(Unique("سند نمونه"), DateTime.Today, 5000m);
+            string line = Unique("بابت"), whole = Unique("سند ماهانه"), ledger = null;
+            db.Scalar("INSERT INTO SanadDetailComments (SanadDetailComment) VALUES (@p0)", line);
+            db.Scalar("INSERT INTO SanadComments (SanadComment) VALUES (@p0)", whole);
+            var f = new ManualSanadForm();
+            f.Show();
+            var lines = Lines(f);
+            Pick(source);
+            Click(f, "ساختسندمشابهToolStripMenuItem");
+            lines.Row = 1;
+            lines.SetValue("Bes", 2000m);
+            Click(f, "تكرارسطرسندToolStripMenuItem");
+            lines.Row = 3;
+            lines.SetValue("Bes", 0m);
+            Click(f, "EnteghalVajh");
+            Action<string, string, string> choose = (column, id, value) =>
+            {
+                var grid = Get<DataGridView>(Application.OpenForms.Cast<Form>().Last(x => x.Visible && x is Telbelor.WinUI.Lists.BaseList1), "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value, value)).Cells[id];
+            };
+            Answer<SanadDetailCommentsList>(l => { choose("SanadDetailComment", "SanadDetailCommentId", line); Get<Button>(l, "uiButton1").PerformClick(); });
+            Click(f, "انتخابتوضيحاتToolStripMenuItem");
+            Answer<SanadCommentsList>(l => { choose("SanadComment", "SanadCommentId", whole); Get<Button>(l, "uiButton1").PerformClick(); });
+            Click(f, "Previous_toolStripButton");
+            Answer<Sarfasl1AdvancedPrintForm>(l => ledger = Get<TextBox>(l, "textBox_SarfaslCode").Text);
+            Click(f, "RizeHesab");
+            Assert.Equal("1010001", ledger);
+
+            Answer<SabtSanadForm>(s => { });
+            AnswerMessage(DialogResult.OK);
+            Click(f, "uiButton1");
+            Click(f, "uiButton1");
+            AnswerMessage(DialogResult.Yes);
+            f.Close();
+            var sanad = new Telbelor.DA.SanadDA().GetById(Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", whole)));
+            Assert.Equal(new[] { ("1010001", 0m, 2000m), ("1010001", 0m, 3000m), ("1030001", 5000m, 0m) }, sanad.SanadDetails.Select(d => (d.Col_Code + d.Moien_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ThenBy(l => l.Item3));
+            Assert.Equal(line, sanad.SanadDetails.Single(d => d.Bes == 3000m).CommentLine);
         }
     }
 }
