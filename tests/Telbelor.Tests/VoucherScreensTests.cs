@@ -199,5 +199,46 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { ("1010001", 0m, 2000m), ("1010001", 0m, 3000m), ("1030001", 5000m, 0m) }, sanad.SanadDetails.Select(d => (d.Col_Code + d.Moien_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ThenBy(l => l.Item3));
             Assert.Equal(line, sanad.SanadDetails.Single(d => d.Bes == 3000m).CommentLine);
         }
+
+        // ManualSanadForm's received cheques: its debit lines offered to the cheque list (CheckList), a cheque
+        // entered (CheckInForm) from the debit line's account; the voucher saved with the cheque's lines (its
+        // account credited, the cheques received 104 debited) and the cheque stored on it.
+        [Fact]
+        public void ManualVoucherReceivedCheque()
+        {
+            int source = Voucher(Unique("سند نمونه"), DateTime.Today, 750000m);
+            string number = Unique("CH").Replace(" ", ""), comment = Unique("سند چك");
+            new Telbelor.DA.BanksDA().Insert(new Telbelor.Model.Data.BanksDATA { BankName = "سپه" });
+            var f = new ManualSanadForm();
+            f.Show();
+            Lines(f);
+            Pick(source);
+            Click(f, "ساختسندمشابهToolStripMenuItem");
+            Get<TextBox>(f, "textBox1").Text = comment;
+            Answer<CheckList>(l =>
+            {
+                Answer<CheckInForm>(c =>
+                {
+                    Get<TextBox>(c, "textBox_AccountNumber").Text = "4455";
+                    Get<TextBox>(c, "textBox_CheckNumber").Text = number;
+                    Get<NumericEditBox>(c, "numericEditBox_Price").Value = 750000m;
+                    Click(c, "uiButton2");
+                });
+                Click(l, "New_toolStripButton");
+                Get<Button>(l, "uiButton1").PerformClick();
+            });
+            Click(f, "button_CheckIn");
+
+            Answer<SabtSanadForm>(s => { });
+            AnswerMessage(DialogResult.OK);
+            Click(f, "uiButton1");
+            Click(f, "uiButton1");
+            AnswerMessage(DialogResult.Yes);
+            f.Close();
+            int id = Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment));
+            Assert.Equal(new[] { ("101", 0m, 750000m), ("103", 0m, 750000m), ("103", 750000m, 0m), ("104", 750000m, 0m) },
+                new Telbelor.DA.SanadDA().GetById(id).SanadDetails.Select(d => (d.Col_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ThenBy(l => l.Item2));
+            Assert.Equal(id, db.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", number));
+        }
     }
 }
