@@ -155,9 +155,10 @@ namespace Telbelor.Tests
             Assert.Empty(da.GetByName(1, "SanadSetting", "آخرين نمايش"));
         }
 
-        // ManualSanadForm's line actions, on a voucher made like another: a line repeated, its amount cleared and the
-        // voucher's difference moved onto it; its comment picked from the stock line comments, the voucher's from
-        // the stock voucher comments; the line account's ledger opened on it; saved with them.
+        // ManualSanadForm's line actions, on a voucher made like another (all its lines deleted, and made again): a line
+        // repeated, its amount cleared and the voucher's difference moved onto it; its comment picked from the stock
+        // line comments, the voucher's from the stock voucher comments; the line account's ledger opened on it; a line
+        // searched by account name; the last voucher's number shown; saved with them.
         [Fact]
         public void ManualVoucherLineActions()
         {
@@ -168,6 +169,11 @@ namespace Telbelor.Tests
             var f = new ManualSanadForm();
             f.Show();
             var lines = Lines(f);
+            Pick(source);
+            Click(f, "ساختسندمشابهToolStripMenuItem");
+            AnswerMessage(DialogResult.OK);
+            Click(f, "حذفكليهسطرهاToolStripMenuItem");
+            Assert.All(Enumerable.Range(0, lines.RowCount), i => { lines.Row = i; Assert.Null(lines.GetValue("SarfaslId")); });
             Pick(source);
             Click(f, "ساختسندمشابهToolStripMenuItem");
             lines.Row = 1;
@@ -188,6 +194,18 @@ namespace Telbelor.Tests
             Answer<Sarfasl1AdvancedPrintForm>(l => ledger = Get<TextBox>(l, "textBox_SarfaslCode").Text);
             Click(f, "RizeHesab");
             Assert.Equal("1010001", ledger);
+            // Searched by account name (the setting saved), the line found is made current; the code search again.
+            var settings = new Telbelor.DA.SoftwareSettingDA();
+            Click(f, "SearchByName");
+            Assert.True(settings.GetBoolByName("SearchByName"));
+            Answer<SearchInManualSanadForm>(l => { Get<TextBox>(l, "textBox_Search").Text = "حساب 1030001"; Click(l, "uiButton1"); });
+            Click(f, "SearchInSanad");
+            Click(f, "SearchByCode");
+            Assert.False(settings.GetBoolByName("SearchByName"));
+            Assert.Equal(0, lines.Row);
+            // The number of the last voucher entered.
+            Click(f, "شمارهآخرينسندواردهToolStripMenuItem");
+            Assert.Equal((new Telbelor.DA.SanadDA().RetMaxSanadNumber1(DateTime.Now) - 1).ToString(), Messages.Last());
 
             Answer<SabtSanadForm>(s => { });
             AnswerMessage(DialogResult.OK);
