@@ -218,34 +218,55 @@ namespace Telbelor.Tests
             Assert.Equal(line, sanad.SanadDetails.Single(d => d.Bes == 3000m).CommentLine);
         }
 
-        // ManualSanadForm's received cheques: its debit lines offered to the cheque list (CheckList), a cheque
-        // entered (CheckInForm) from the debit line's account; the voucher saved with the cheque's lines (its
-        // account credited, the cheques received 104 debited) and the cheque stored on it.
+        // ManualSanadForm's cheques: its debit lines offered to the received cheques' list (CheckList), a cheque entered
+        // (CheckInForm) from the debit line's account; its credit lines to the paid cheques' list, a leaf of our bank
+        // account's chequebook paid to the credit line's account. The voucher saved with the cheques' lines (received:
+        // the account credited, 104 debited; paid: the account debited, 402 credited) and the cheques stored on it.
         [Fact]
-        public void ManualVoucherReceivedCheque()
+        public void ManualVoucherCheques()
         {
             int source = Voucher(Unique("سند نمونه"), DateTime.Today, 750000m);
-            string number = Unique("CH").Replace(" ", ""), comment = Unique("سند چك");
-            new Telbelor.DA.BanksDA().Insert(new Telbelor.Model.Data.BanksDATA { BankName = "سپه" });
+            string received = Unique("CH").Replace(" ", ""), leaf = DateTime.Now.ToString("HHmmssfff"), account = Unique("AC").Replace(" ", ""), comment = Unique("سند چك");
+            int bank = new Telbelor.DA.BanksDA().Insert(new Telbelor.Model.Data.BanksDATA { BankName = "سپه" });
+            int accountId = Convert.ToInt32(db.Scalar("INSERT INTO BankAccounts (BankId, AccountNumber, BranchName, BranchNumber, CustomerId, IsActive) VALUES (@p0, @p1, N'مركزي', N'12', 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", bank, account));
+            db.Scalar("INSERT INTO CheckNumbers (AccountId, CheckNumber, Description, SanadId, UserId, VosoolSanadId, BargashtSanadId) VALUES (@p0, @p1, N'', 0, 1, 0, 0)", accountId, leaf);
             var f = new ManualSanadForm();
             f.Show();
             Lines(f);
             Pick(source);
             Click(f, "ساختسندمشابهToolStripMenuItem");
             Get<TextBox>(f, "textBox1").Text = comment;
-            Answer<CheckList>(l =>
+            Action<string, Action<CheckInForm>> cheque = (button, fill) =>
             {
-                Answer<CheckInForm>(c =>
+                Answer<CheckList>(l =>
                 {
-                    Get<TextBox>(c, "textBox_AccountNumber").Text = "4455";
-                    Get<TextBox>(c, "textBox_CheckNumber").Text = number;
-                    Get<NumericEditBox>(c, "numericEditBox_Price").Value = 750000m;
-                    Click(c, "uiButton2");
+                    Answer<CheckInForm>(c =>
+                    {
+                        fill(c);
+                        Get<NumericEditBox>(c, "numericEditBox_Price").Value = 750000m;
+                        Click(c, "uiButton2");
+                    });
+                    Click(l, "New_toolStripButton");
+                    Get<Button>(l, "uiButton1").PerformClick();
                 });
-                Click(l, "New_toolStripButton");
-                Get<Button>(l, "uiButton1").PerformClick();
+                Click(f, button);
+            };
+            cheque("button_CheckIn", c =>
+            {
+                Get<TextBox>(c, "textBox_AccountNumber").Text = "4455";
+                Get<TextBox>(c, "textBox_CheckNumber").Text = received;
             });
-            Click(f, "button_CheckIn");
+            cheque("button_Out", c =>
+            {
+                Answer<BankAccountList>(b =>
+                {
+                    var grid = Get<DataGridView>(b, "dataGridView1");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["AccountNumber"].Value, account)).Cells["AccountNumber"];
+                    Get<Button>(b, "uiButton1").PerformClick();
+                });
+                Click(c, "button2");
+                Get<TextBox>(c, "textBox_CheckNumber").Text = leaf;
+            });
 
             Answer<SabtSanadForm>(s => { });
             AnswerMessage(DialogResult.OK);
@@ -254,9 +275,10 @@ namespace Telbelor.Tests
             AnswerMessage(DialogResult.Yes);
             f.Close();
             int id = Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment));
-            Assert.Equal(new[] { ("101", 0m, 750000m), ("103", 0m, 750000m), ("103", 750000m, 0m), ("104", 750000m, 0m) },
+            Assert.Equal(new[] { ("101", 0m, 750000m), ("101", 750000m, 0m), ("103", 0m, 750000m), ("103", 750000m, 0m), ("104", 750000m, 0m), ("402", 0m, 750000m) },
                 new Telbelor.DA.SanadDA().GetById(id).SanadDetails.Select(d => (d.Col_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ThenBy(l => l.Item2));
-            Assert.Equal(id, db.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", number));
+            Assert.Equal(id, db.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", received));
+            Assert.Equal(id, db.Scalar("SELECT PardakhtSanadId FROM [Check] WHERE CheckNumber = @p0", leaf));
         }
     }
 }
