@@ -221,7 +221,8 @@ namespace Telbelor.Tests
         // ManualSanadForm's cheques: its debit lines offered to the received cheques' list (CheckList), a cheque entered
         // (CheckInForm) from the debit line's account; its credit lines to the paid cheques' list, a leaf of our bank
         // account's chequebook paid to the credit line's account. The voucher saved with the cheques' lines (received:
-        // the account credited, 104 debited; paid: the account debited, 402 credited) and the cheques stored on it.
+        // the account credited, 104 debited; paid: the account debited, 402 credited) and the cheques stored on it. The
+        // next voucher spends the received cheque.
         [Fact]
         public void ManualVoucherCheques()
         {
@@ -272,13 +273,31 @@ namespace Telbelor.Tests
             AnswerMessage(DialogResult.OK);
             Click(f, "uiButton1");
             Click(f, "uiButton1");
-            AnswerMessage(DialogResult.Yes);
-            f.Close();
             int id = Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment));
             Assert.Equal(new[] { ("101", 0m, 750000m), ("101", 750000m, 0m), ("103", 0m, 750000m), ("103", 750000m, 0m), ("104", 750000m, 0m), ("402", 0m, 750000m) },
                 new Telbelor.DA.SanadDA().GetById(id).SanadDetails.Select(d => (d.Col_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ThenBy(l => l.Item2));
             Assert.Equal(id, db.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", received));
             Assert.Equal(id, db.Scalar("SELECT PardakhtSanadId FROM [Check] WHERE CheckNumber = @p0", leaf));
+
+            // The next voucher spends the received cheque (its list of cheques on hand, CheckKharjiList).
+            string spent = Unique("سند خرج چك");
+            Lines(f);
+            Pick(source);
+            Click(f, "ساختسندمشابهToolStripMenuItem");
+            Get<TextBox>(f, "textBox1").Text = spent;
+            Answer<CheckKharjiList>(l =>
+            {
+                Get<DataGridView>(l, "dataGridView1").Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["CheckNumber"].Value, received)).Cells["IsSelect"].Value = true;
+                Get<Button>(l, "uiButton1").PerformClick();
+            });
+            Click(f, "button_Kharji");
+            Answer<SabtSanadForm>(s => { });
+            AnswerMessage(DialogResult.OK);
+            Click(f, "uiButton1");
+            Click(f, "uiButton1");
+            AnswerMessage(DialogResult.Yes);
+            f.Close();
+            Assert.Equal(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", spent), db.Scalar("SELECT KharjSanadId FROM [Check] WHERE CheckNumber = @p0", received));
         }
     }
 }

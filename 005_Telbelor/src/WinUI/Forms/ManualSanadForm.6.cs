@@ -136,6 +136,8 @@ namespace Telbelor.WinUI.Forms
 
             CheckKharjiList frm = new CheckKharjiList(mySanad_Data, NewMode);
             frm.ShowDialog();
+            // The list writes the ticked cheques into the voucher's list, which the save takes from the form's own.
+            _myCheckKharji = mySanad_Data.TheCheckKharji;
         }
 
         private void gridEX1_CurrentCellChanged(object sender, EventArgs e)
