@@ -49,8 +49,8 @@ namespace Telbelor.Tests
         });
 
         // SanadList's new voucher by hand (ManualSanadForm) made like another one (its "similar voucher"), a line
-        // repeated (refused unbalanced) and deleted again, saved and listed; edited (its "reverse voucher" of the
-        // same one, the sides swapped); deleted after the question.
+        // repeated (refused unbalanced) and deleted again, saved and listed; found between two dates; edited (its
+        // "reverse voucher" of the same one, the sides swapped); deleted after the question.
         [Fact]
         public void VoucherNewEditDelete()
         {
@@ -83,6 +83,15 @@ namespace Telbelor.Tests
             Assert.StartsWith("سند تراز نمي باشد", refused);
             int id = Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment));
             Assert.Equal(new[] { ("1010001", 0m, 4000m), ("1030001", 4000m, 0m) }, Saved(id));
+            Assert.Contains(comment, Shown(grid, "Comment"));
+            // The vouchers between two dates: not in the days before today, today's then.
+            Func<int, string> day = d => new Telbelor.DA.CommonDA().MiladiToShamsi(DateTime.Today.AddDays(d));
+            Get<Control>(list, "maskedEditBox_Mabayn1").Text = day(-3);
+            Get<Control>(list, "maskedEditBox_Mabayn2").Text = day(-1);
+            Click(list, "button_Mabayn");
+            Assert.DoesNotContain(comment, Shown(grid, "Comment"));
+            Get<Control>(list, "maskedEditBox_Mabayn2").Text = day(0);
+            Click(list, "button_Mabayn");
             Assert.Contains(comment, Shown(grid, "Comment"));
 
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
