@@ -30,13 +30,14 @@ namespace Telbelor.Tests
         (string, decimal, decimal)[] Saved(int sanad) =>
             new Telbelor.DA.SanadDA().GetById(sanad).SanadDetails.Select(d => (d.Col_Code + d.Moien_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ToArray();
 
-        // ManualSanadForm's grid with the columns its handlers read (the grid stand-in makes a column when it is first
-        // named, and Mono's grid fails on rows made before it).
-        static GridEX Lines(ManualSanadForm f)
+        // ManualSanadForm's save of a new voucher: its first click deletes the empty line after its question, the
+        // second saves (its number shown by SabtSanadForm).
+        static void Save(ManualSanadForm f)
         {
-            var grid = Get<GridEX>(f, "gridEX1");
-            foreach (string c in new[] { "SarfaslId", "SarfaslCode", "SarfaslName", "CommentLine", "Bed", "Bes", "ExpenseCenterId" }) grid.GetValue(c);
-            return grid;
+            Answer<SabtSanadForm>(s => { });
+            AnswerMessage(DialogResult.OK);
+            Click(f, "uiButton1");
+            Click(f, "uiButton1");
         }
 
         // The voucher GetSanadMoshabehMakoosNumberForm returns (its picker, SanadList, stops at the hardware lock's
@@ -61,7 +62,7 @@ namespace Telbelor.Tests
             string refused = null;
             Answer<ManualSanadForm>(f =>
             {
-                var lines = Lines(f);
+                var lines = Get<GridEX>(f, "gridEX1");
                 Pick(source);
                 Click(f, "ساختسندمشابهToolStripMenuItem");
                 Get<TextBox>(f, "textBox1").Text = comment;
@@ -72,11 +73,7 @@ namespace Telbelor.Tests
                 lines.Row = 3;
                 AnswerMessage(DialogResult.OK);
                 Click(f, "حذفيكسطرToolStripMenuItem");
-                // The first save deletes the empty line after its question, the second saves.
-                Answer<SabtSanadForm>(s => { });
-                AnswerMessage(DialogResult.OK);
-                Click(f, "uiButton1");
-                Click(f, "uiButton1");
+                Save(f);
                 AnswerMessage(DialogResult.Yes);
             });
             Call(list, "NewSAnadNoneAuto_Click", null, EventArgs.Empty);
@@ -97,7 +94,6 @@ namespace Telbelor.Tests
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
             Answer<ManualSanadForm>(f =>
             {
-                Lines(f);
                 Pick(source);
                 Click(f, "ساختسندمعكوسToolStripMenuItem");
                 AnswerMessage(DialogResult.OK, DialogResult.Yes, DialogResult.Yes);
@@ -177,7 +173,7 @@ namespace Telbelor.Tests
             db.Scalar("INSERT INTO SanadComments (SanadComment) VALUES (@p0)", whole);
             var f = new ManualSanadForm();
             f.Show();
-            var lines = Lines(f);
+            var lines = Get<GridEX>(f, "gridEX1");
             Pick(source);
             Click(f, "ساختسندمشابهToolStripMenuItem");
             AnswerMessage(DialogResult.OK);
@@ -216,10 +212,7 @@ namespace Telbelor.Tests
             Click(f, "شمارهآخرينسندواردهToolStripMenuItem");
             Assert.Equal((new Telbelor.DA.SanadDA().RetMaxSanadNumber1(DateTime.Now) - 1).ToString(), Messages.Last());
 
-            Answer<SabtSanadForm>(s => { });
-            AnswerMessage(DialogResult.OK);
-            Click(f, "uiButton1");
-            Click(f, "uiButton1");
+            Save(f);
             AnswerMessage(DialogResult.Yes);
             f.Close();
             var sanad = new Telbelor.DA.SanadDA().GetById(Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", whole)));
@@ -242,7 +235,6 @@ namespace Telbelor.Tests
             db.Scalar("INSERT INTO CheckNumbers (AccountId, CheckNumber, Description, SanadId, UserId, VosoolSanadId, BargashtSanadId) VALUES (@p0, @p1, N'', 0, 1, 0, 0)", accountId, leaf);
             var f = new ManualSanadForm();
             f.Show();
-            Lines(f);
             Pick(source);
             Click(f, "ساختسندمشابهToolStripMenuItem");
             Get<TextBox>(f, "textBox1").Text = comment;
@@ -278,10 +270,7 @@ namespace Telbelor.Tests
                 Get<TextBox>(c, "textBox_CheckNumber").Text = leaf;
             });
 
-            Answer<SabtSanadForm>(s => { });
-            AnswerMessage(DialogResult.OK);
-            Click(f, "uiButton1");
-            Click(f, "uiButton1");
+            Save(f);
             int id = Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", comment));
             Assert.Equal(new[] { ("101", 0m, 750000m), ("101", 750000m, 0m), ("103", 0m, 750000m), ("103", 750000m, 0m), ("104", 750000m, 0m), ("402", 0m, 750000m) },
                 new Telbelor.DA.SanadDA().GetById(id).SanadDetails.Select(d => (d.Col_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1).ThenBy(l => l.Item2));
@@ -290,7 +279,6 @@ namespace Telbelor.Tests
 
             // The next voucher spends the received cheque (its list of cheques on hand, CheckKharjiList).
             string spent = Unique("سند خرج چك");
-            Lines(f);
             Pick(source);
             Click(f, "ساختسندمشابهToolStripMenuItem");
             Get<TextBox>(f, "textBox1").Text = spent;
@@ -300,10 +288,7 @@ namespace Telbelor.Tests
                 Get<Button>(l, "uiButton1").PerformClick();
             });
             Click(f, "button_Kharji");
-            Answer<SabtSanadForm>(s => { });
-            AnswerMessage(DialogResult.OK);
-            Click(f, "uiButton1");
-            Click(f, "uiButton1");
+            Save(f);
             AnswerMessage(DialogResult.Yes);
             f.Close();
             Assert.Equal(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", spent), db.Scalar("SELECT KharjSanadId FROM [Check] WHERE CheckNumber = @p0", received));
@@ -333,7 +318,7 @@ namespace Telbelor.Tests
             {
                 var f = new ManualSanadForm();
                 f.Show();
-                var lines = Lines(f);
+                var lines = Get<GridEX>(f, "gridEX1");
                 Answer<MalekGroupList>(l =>
                 {
                     var grid = Get<DataGridView>(l, "dataGridView1");
