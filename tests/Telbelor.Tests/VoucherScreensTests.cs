@@ -96,10 +96,12 @@ namespace Telbelor.Tests
             {
                 Pick(source);
                 Click(f, "ساختسندمعكوسToolStripMenuItem");
+                // The empty lines deleted after the question, then saved: the form closes itself after its question
+                // (asked again when the answering helper closes it, as Mono still shows it); Mono raises FormClosed
+                // within Close (Windows when the dialog's loop ends), so the form's reset after its Close reads the
+                // grid its FormClosed disposed.
                 AnswerMessage(DialogResult.OK, DialogResult.Yes, DialogResult.Yes);
                 Click(f, "uiButton1");
-                // Saved, the form closes itself; Mono raises FormClosed within Close (Windows when the dialog's
-                // loop ends), so the form's reset after its Close reads the grid its FormClosed disposed.
                 try { Click(f, "uiButton1"); } catch (ArgumentOutOfRangeException) when (Get<GridEX>(f, "gridEX1").IsDisposed) { }
             });
             Call(list, "اصلاحسندToolStripMenuItem_Click", null, EventArgs.Empty);
