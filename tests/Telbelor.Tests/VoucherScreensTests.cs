@@ -50,8 +50,8 @@ namespace Telbelor.Tests
         });
 
         // SanadList's new voucher by hand (ManualSanadForm) made like another one (its "similar voucher"), a line
-        // repeated (refused unbalanced) and deleted again, saved and listed; found between two dates; edited (its
-        // "reverse voucher" of the same one, the sides swapped); deleted after the question.
+        // repeated (refused unbalanced) and deleted again, saved and listed; found between two dates; edited (opened
+        // with its lines, made the "reverse voucher" of the same one, the sides swapped); deleted after the question.
         [Fact]
         public void VoucherNewEditDelete()
         {
@@ -92,8 +92,15 @@ namespace Telbelor.Tests
             Assert.Contains(comment, Shown(grid, "Comment"));
 
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
+            var opened = new System.Collections.Generic.List<(string, decimal, decimal)>();
             Answer<ManualSanadForm>(f =>
             {
+                var lines = Get<GridEX>(f, "gridEX1");
+                for (int i = 0; i < lines.RowCount; i++)
+                {
+                    lines.Row = i;
+                    opened.Add((Convert.ToString(lines.GetValue("SarfaslCode")), Convert.ToDecimal(lines.GetValue("Bed")), Convert.ToDecimal(lines.GetValue("Bes"))));
+                }
                 Pick(source);
                 Click(f, "ساختسندمعكوسToolStripMenuItem");
                 // The empty lines deleted after the question, then saved: the form closes itself after its question
@@ -105,6 +112,7 @@ namespace Telbelor.Tests
                 try { Click(f, "uiButton1"); } catch (ArgumentOutOfRangeException) when (Get<GridEX>(f, "gridEX1").IsDisposed) { }
             });
             Call(list, "اصلاحسندToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { ("1010001", 0m, 4000m), ("1030001", 4000m, 0m) }, opened.OrderBy(l => l));
             Assert.Equal(new[] { ("1010001", 4000m, 0m), ("1030001", 0m, 4000m) }, Saved(id));
 
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
