@@ -233,8 +233,9 @@ namespace Telbelor.Tests
         // ManualSanadForm's cheques: its debit lines offered to the received cheques' list (CheckList), a cheque entered
         // (CheckInForm) from the debit line's account; its credit lines to the paid cheques' list, a leaf of our bank
         // account's chequebook paid to the credit line's account. The voucher saved with the cheques' lines (received:
-        // the account credited, 104 debited; paid: the account debited, 402 credited) and the cheques stored on it. The
-        // next voucher spends the received cheque.
+        // the account credited, 104 debited; paid: the account debited, 402 credited) and the cheques stored on it;
+        // opened for edit from the vouchers list and saved as it is, the same. The next voucher spends the received
+        // cheque.
         [Fact]
         public void ManualVoucherCheques()
         {
@@ -287,7 +288,27 @@ namespace Telbelor.Tests
             Assert.Equal(id, db.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", received));
             Assert.Equal(id, db.Scalar("SELECT PardakhtSanadId FROM [Check] WHERE CheckNumber = @p0", leaf));
 
+            AnswerMessage(DialogResult.Yes);
+            f.Close();
+
+            // Opened for edit from the vouchers list and saved as it is: its lines and cheques stay.
+            var list = new SanadList();
+            var vouchers = Get<DataGridView>(list, "dataGridView1");
+            vouchers.CurrentCell = vouchers.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
+            var before = Saved(id);
+            Answer<ManualSanadForm>(e =>
+            {
+                AnswerMessage(DialogResult.Yes, DialogResult.Yes);
+                try { Click(e, "uiButton1"); } catch (ArgumentOutOfRangeException) when (Get<GridEX>(e, "gridEX1").IsDisposed) { }
+            });
+            Call(list, "اصلاحسندToolStripMenuItem_Click", null, EventArgs.Empty);
+            list.Dispose();
+            Assert.Equal(before, Saved(id));
+            Assert.Equal(id, db.Scalar("SELECT DaryaftSanadId FROM [Check] WHERE CheckNumber = @p0", received));
+
             // The next voucher spends the received cheque (its list of cheques on hand, CheckKharjiList).
+            f = new ManualSanadForm();
+            f.Show();
             string spent = Unique("سند خرج چك");
             Pick(source);
             Click(f, "ساختسندمشابهToolStripMenuItem");
