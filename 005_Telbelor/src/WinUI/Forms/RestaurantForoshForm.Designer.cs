@@ -110,168 +110,225 @@ namespace Telbelor.WinUI.Forms
             this.label_RFID_Message = new System.Windows.Forms.Label();
             this.button_SendToPos = new System.Windows.Forms.Button();
             this.splitContainer1.Name = "splitContainer1";
-            this.splitContainer1.SetBounds(8, 16, 200, 24);
+            this.splitContainer1.SetBounds(0, 0, 0, 0);
             this.panel2.Name = "panel2";
-            this.panel2.SetBounds(218, 16, 200, 24);
+            this.panel2.SetBounds(0, 0, 0, 0);
             this.uiTab_Menu.Name = "uiTab_Menu";
-            this.uiTab_Menu.SetBounds(428, 16, 200, 24);
+            this.uiTab_Menu.SetBounds(8, 32, 487, 330);
             this.panel3.Name = "panel3";
-            this.panel3.SetBounds(638, 16, 200, 24);
+            this.panel3.SetBounds(0, 0, 0, 0);
             this.panel5.Name = "panel5";
-            this.panel5.SetBounds(8, 46, 200, 24);
+            this.panel5.SetBounds(0, 0, 0, 0);
             this.panel4.Name = "panel4";
-            this.panel4.SetBounds(218, 46, 200, 24);
+            this.panel4.SetBounds(0, 0, 0, 0);
             this.gridEX1.Name = "gridEX1";
-            this.gridEX1.SetBounds(428, 46, 200, 24);
+            this.gridEX1.SetBounds(505, 124, 487, 300);
             this.button_CustomerCode.Name = "button_CustomerCode";
-            this.button_CustomerCode.SetBounds(638, 46, 200, 24);
+            this.button_CustomerCode.SetBounds(505, 32, 30, 24);
+            this.button_CustomerCode.Text = "...";
             this.comboBox_Customer.Name = "comboBox_Customer";
-            this.comboBox_Customer.SetBounds(8, 76, 200, 24);
+            this.comboBox_Customer.SetBounds(700, 32, 215, 24);
             this.textBox_CustomerCode.Name = "textBox_CustomerCode";
-            this.textBox_CustomerCode.SetBounds(218, 76, 200, 24);
+            this.textBox_CustomerCode.SetBounds(540, 32, 75, 24);
             this.label2.Name = "label2";
-            this.label2.SetBounds(428, 76, 200, 24);
+            this.label2.SetBounds(620, 32, 75, 24);
+            this.label2.Text = "كد شخص";
             this.label1.Name = "label1";
-            this.label1.SetBounds(638, 76, 200, 24);
+            this.label1.SetBounds(920, 32, 72, 24);
+            this.label1.Text = "شخص";
             this.checkBox_BiroonBar.Name = "checkBox_BiroonBar";
-            this.checkBox_BiroonBar.SetBounds(8, 106, 200, 24);
+            this.checkBox_BiroonBar.SetBounds(840, 62, 150, 24);
+            this.checkBox_BiroonBar.Text = "اوتي (بيرون بر )";
             this.checkBox_Peik.Name = "checkBox_Peik";
-            this.checkBox_Peik.SetBounds(218, 106, 200, 24);
+            this.checkBox_Peik.SetBounds(760, 62, 75, 24);
+            this.checkBox_Peik.Text = "پيك :";
             this.label6.Name = "label6";
-            this.label6.SetBounds(428, 106, 200, 24);
+            this.label6.SetBounds(920, 460, 72, 24);
+            this.label6.Text = "حق سرویس";
             this.label5.Name = "label5";
-            this.label5.SetBounds(638, 106, 200, 24);
+            this.label5.SetBounds(690, 430, 65, 24);
+            this.label5.Text = "تخفیف";
             this.label9.Name = "label9";
-            this.label9.SetBounds(8, 136, 200, 24);
+            this.label9.SetBounds(920, 490, 72, 24);
+            this.label9.Text = "جمع خالص";
             this.label8.Name = "label8";
-            this.label8.SetBounds(218, 136, 200, 24);
+            this.label8.SetBounds(690, 460, 65, 24);
+            this.label8.Text = "ارزش افزوده";
             this.numericEditBox_Discount.Name = "numericEditBox_Discount";
-            this.numericEditBox_Discount.SetBounds(428, 136, 200, 24);
+            this.numericEditBox_Discount.SetBounds(505, 430, 120, 24);
             this.numericEditBox_DiscountDarsad.Name = "numericEditBox_DiscountDarsad";
-            this.numericEditBox_DiscountDarsad.SetBounds(638, 136, 200, 24);
+            this.numericEditBox_DiscountDarsad.SetBounds(630, 430, 55, 24);
             this.numericEditBox_AfzoodehDarsad.Name = "numericEditBox_AfzoodehDarsad";
-            this.numericEditBox_AfzoodehDarsad.SetBounds(8, 166, 200, 24);
+            this.numericEditBox_AfzoodehDarsad.SetBounds(630, 460, 55, 24);
             this.numericEditBox_ServiceDarsad.Name = "numericEditBox_ServiceDarsad";
-            this.numericEditBox_ServiceDarsad.SetBounds(218, 166, 200, 24);
+            this.numericEditBox_ServiceDarsad.SetBounds(860, 460, 55, 24);
             this.numericEditBox_Afzoodeh.Name = "numericEditBox_Afzoodeh";
-            this.numericEditBox_Afzoodeh.SetBounds(428, 166, 200, 24);
+            this.numericEditBox_Afzoodeh.SetBounds(505, 460, 120, 24);
             this.numericEditBox_Service.Name = "numericEditBox_Service";
-            this.numericEditBox_Service.SetBounds(638, 166, 200, 24);
+            this.numericEditBox_Service.SetBounds(760, 460, 95, 24);
             this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.SetBounds(8, 196, 200, 24);
+            this.toolStrip1.SetBounds(0, 0, 1000, 25);
             this.uiTab_Locations_AND_Comments.Name = "uiTab_Locations_AND_Comments";
-            this.uiTab_Locations_AND_Comments.SetBounds(218, 196, 200, 24);
+            this.uiTab_Locations_AND_Comments.SetBounds(8, 396, 487, 250);
             this.comboBox_Peik.Name = "comboBox_Peik";
-            this.comboBox_Peik.SetBounds(428, 196, 200, 24);
+            this.comboBox_Peik.SetBounds(600, 62, 155, 24);
             this.panel6.Name = "panel6";
-            this.panel6.SetBounds(638, 196, 200, 24);
+            this.panel6.SetBounds(0, 0, 0, 0);
             this.comboBox_CartBank.Name = "comboBox_CartBank";
-            this.comboBox_CartBank.SetBounds(8, 226, 200, 24);
+            this.comboBox_CartBank.SetBounds(505, 550, 250, 24);
             this.numericEditBox_Pos.Name = "numericEditBox_Pos";
-            this.numericEditBox_Pos.SetBounds(218, 226, 200, 24);
+            this.numericEditBox_Pos.SetBounds(760, 550, 155, 24);
             this.numericEditBox_Nesiyeh.Name = "numericEditBox_Nesiyeh";
-            this.numericEditBox_Nesiyeh.SetBounds(428, 226, 200, 24);
+            this.numericEditBox_Nesiyeh.SetBounds(505, 520, 180, 24);
             this.numericEditBox_Naghd.Name = "numericEditBox_Naghd";
-            this.numericEditBox_Naghd.SetBounds(638, 226, 200, 24);
+            this.numericEditBox_Naghd.SetBounds(760, 520, 155, 24);
             this.label3.Name = "label3";
-            this.label3.SetBounds(8, 256, 200, 24);
+            this.label3.SetBounds(920, 520, 72, 24);
+            this.label3.Text = "نقد";
             this.label18.Name = "label18";
-            this.label18.SetBounds(218, 256, 200, 24);
+            this.label18.SetBounds(690, 520, 65, 24);
+            this.label18.Text = "نسیه";
             this.label20.Name = "label20";
-            this.label20.SetBounds(428, 256, 200, 24);
+            this.label20.SetBounds(920, 550, 72, 24);
+            this.label20.Text = "کارت";
             this.panel_Places.Name = "panel_Places";
-            this.panel_Places.SetBounds(638, 256, 200, 24);
+            this.panel_Places.SetBounds(0, 0, 0, 0);
             this.numericEditBox_GhabelePardakht.Name = "numericEditBox_GhabelePardakht";
-            this.numericEditBox_GhabelePardakht.SetBounds(8, 286, 200, 24);
+            this.numericEditBox_GhabelePardakht.SetBounds(760, 490, 155, 24);
             this.checkBox_PersoneliFood.Name = "checkBox_PersoneliFood";
-            this.checkBox_PersoneliFood.SetBounds(218, 286, 200, 24);
+            this.checkBox_PersoneliFood.SetBounds(505, 62, 90, 24);
+            this.checkBox_PersoneliFood.Text = "پرسنلی";
             this.panel_Tel.Name = "panel_Tel";
-            this.panel_Tel.SetBounds(428, 286, 200, 24);
+            this.panel_Tel.SetBounds(505, 654, 487, 40);
             this.label_CustomerCallerId.Name = "label_CustomerCallerId";
-            this.label_CustomerCallerId.SetBounds(638, 286, 200, 24);
+            this.label_CustomerCallerId.SetBounds(250, 8, 230, 24);
             this.button_CancelPaziresh.Name = "button_CancelPaziresh";
-            this.button_CancelPaziresh.SetBounds(8, 316, 200, 24);
+            this.button_CancelPaziresh.SetBounds(10, 6, 110, 28);
+            this.button_CancelPaziresh.Text = "انصراف";
             this.button_Paziresh.Name = "button_Paziresh";
-            this.button_Paziresh.SetBounds(218, 316, 200, 24);
+            this.button_Paziresh.SetBounds(130, 6, 110, 28);
+            this.button_Paziresh.Text = "پذیرش";
             this.button_Zakhireh.Name = "button_Zakhireh";
-            this.button_Zakhireh.SetBounds(428, 316, 200, 24);
+            this.button_Zakhireh.SetBounds(840, 612, 150, 36);
+            this.button_Zakhireh.Text = "ذخیره";
             this.numericEditBox_TotalPrice.Name = "numericEditBox_TotalPrice";
-            this.numericEditBox_TotalPrice.SetBounds(638, 316, 200, 24);
+            this.numericEditBox_TotalPrice.SetBounds(760, 430, 155, 24);
             this.label4.Name = "label4";
-            this.label4.SetBounds(8, 346, 200, 24);
+            this.label4.SetBounds(920, 430, 72, 24);
+            this.label4.Text = "جمع";
             this.panel_Location.Name = "panel_Location";
-            this.panel_Location.SetBounds(218, 346, 200, 24);
+            this.panel_Location.SetBounds(505, 92, 130, 26);
             this.label_LocationName.Name = "label_LocationName";
-            this.label_LocationName.SetBounds(428, 346, 200, 24);
+            this.label_LocationName.SetBounds(0, 0, 130, 26);
             this.button_RefreshButton.Name = "button_RefreshButton";
-            this.button_RefreshButton.SetBounds(638, 346, 200, 24);
+            this.button_RefreshButton.SetBounds(8, 366, 100, 26);
+            this.button_RefreshButton.Text = "تازه سازی";
             this.numericEditBox_Guest.Name = "numericEditBox_Guest";
-            this.numericEditBox_Guest.SetBounds(8, 376, 200, 24);
+            this.numericEditBox_Guest.SetBounds(640, 92, 75, 24);
             this.label_Guest.Name = "label_Guest";
-            this.label_Guest.SetBounds(218, 376, 200, 24);
+            this.label_Guest.SetBounds(720, 92, 65, 24);
+            this.label_Guest.Text = "مهمان";
             this.panel1.Name = "panel1";
-            this.panel1.SetBounds(428, 376, 200, 24);
+            this.panel1.SetBounds(0, 0, 0, 0);
             this.textBox_InvoiceDescription.Name = "textBox_InvoiceDescription";
-            this.textBox_InvoiceDescription.SetBounds(638, 376, 200, 24);
+            this.textBox_InvoiceDescription.SetBounds(505, 490, 180, 24);
             this.label7.Name = "label7";
-            this.label7.SetBounds(8, 406, 200, 24);
+            this.label7.SetBounds(690, 490, 65, 24);
+            this.label7.Text = "توضیحات";
             this.panel_In_Out.Name = "panel_In_Out";
-            this.panel_In_Out.SetBounds(218, 406, 200, 24);
+            this.panel_In_Out.SetBounds(790, 92, 200, 26);
             this.radioButton_OutOrder.Name = "radioButton_OutOrder";
-            this.radioButton_OutOrder.SetBounds(428, 406, 200, 24);
+            this.radioButton_OutOrder.SetBounds(5, 2, 95, 22);
+            this.radioButton_OutOrder.Text = "سفارش بیرون";
             this.radioButton_InOrder.Name = "radioButton_InOrder";
-            this.radioButton_InOrder.SetBounds(638, 406, 200, 24);
+            this.radioButton_InOrder.SetBounds(100, 2, 95, 22);
+            this.radioButton_InOrder.Text = "سفارش داخل";
             this.button_MablaghDaryafti.Name = "button_MablaghDaryafti";
-            this.button_MablaghDaryafti.SetBounds(8, 436, 200, 24);
+            this.button_MablaghDaryafti.SetBounds(680, 612, 150, 36);
+            this.button_MablaghDaryafti.Text = "مابقی مبلغ نقدی";
             this.panel9.Name = "panel9";
-            this.panel9.SetBounds(218, 436, 200, 24);
+            this.panel9.SetBounds(0, 0, 0, 0);
             this.panel10.Name = "panel10";
-            this.panel10.SetBounds(428, 436, 200, 24);
+            this.panel10.SetBounds(0, 0, 0, 0);
             this.button_Line1.Name = "button_Line1";
-            this.button_Line1.SetBounds(638, 436, 200, 24);
+            this.button_Line1.SetBounds(435, 654, 56, 36);
+            this.button_Line1.Text = "L1";
             this.button_Line4.Name = "button_Line4";
-            this.button_Line4.SetBounds(8, 466, 200, 24);
+            this.button_Line4.SetBounds(252, 654, 56, 36);
+            this.button_Line4.Text = "L4";
             this.button_Line3.Name = "button_Line3";
-            this.button_Line3.SetBounds(218, 466, 200, 24);
+            this.button_Line3.SetBounds(313, 654, 56, 36);
+            this.button_Line3.Text = "L3";
             this.button_Line2.Name = "button_Line2";
-            this.button_Line2.SetBounds(428, 466, 200, 24);
+            this.button_Line2.SetBounds(374, 654, 56, 36);
+            this.button_Line2.Text = "L2";
             this.button_Line8.Name = "button_Line8";
-            this.button_Line8.SetBounds(638, 466, 200, 24);
+            this.button_Line8.SetBounds(8, 654, 56, 36);
+            this.button_Line8.Text = "L8";
             this.button_Line7.Name = "button_Line7";
-            this.button_Line7.SetBounds(8, 496, 200, 24);
+            this.button_Line7.SetBounds(69, 654, 56, 36);
+            this.button_Line7.Text = "L7";
             this.button_Line6.Name = "button_Line6";
-            this.button_Line6.SetBounds(218, 496, 200, 24);
+            this.button_Line6.SetBounds(130, 654, 56, 36);
+            this.button_Line6.Text = "L6";
             this.button_Line5.Name = "button_Line5";
-            this.button_Line5.SetBounds(428, 496, 200, 24);
+            this.button_Line5.SetBounds(191, 654, 56, 36);
+            this.button_Line5.Text = "L5";
             this.uiGroupBox1.Name = "uiGroupBox1";
-            this.uiGroupBox1.SetBounds(638, 496, 200, 24);
+            this.uiGroupBox1.SetBounds(0, 0, 0, 0);
             this.radioButton_Makanha.Name = "radioButton_Makanha";
-            this.radioButton_Makanha.SetBounds(8, 526, 200, 24);
+            this.radioButton_Makanha.SetBounds(380, 366, 110, 24);
+            this.radioButton_Makanha.Text = "مکان ها";
             this.radioButton_Tozihat.Name = "radioButton_Tozihat";
-            this.radioButton_Tozihat.SetBounds(218, 526, 200, 24);
+            this.radioButton_Tozihat.SetBounds(265, 366, 110, 24);
+            this.radioButton_Tozihat.Text = "توضیحات";
             this.textBox_RFID.Name = "textBox_RFID";
-            this.textBox_RFID.SetBounds(428, 526, 200, 24);
+            this.textBox_RFID.SetBounds(760, 580, 155, 24);
             this.label_RFID.Name = "label_RFID";
-            this.label_RFID.SetBounds(638, 526, 200, 24);
+            this.label_RFID.SetBounds(920, 580, 72, 24);
+            this.label_RFID.Text = "کارت تخفیف ";
             this.label_RFID_Message.Name = "label_RFID_Message";
-            this.label_RFID_Message.SetBounds(8, 556, 200, 24);
+            this.label_RFID_Message.SetBounds(505, 580, 250, 24);
             this.button_SendToPos.Name = "button_SendToPos";
-            this.button_SendToPos.SetBounds(218, 556, 200, 24);
+            this.button_SendToPos.SetBounds(505, 612, 165, 36);
+            this.button_SendToPos.Text = "ارسال به کارتخوان";
+            this.toolStripButton1.Text = "تنظیمات نرم افزار";
+            this.toolStripButton_PrinterSetting.Text = "تنظیم پرینتر ها";
+            this.toolStripButton_Kitchen.Text = "آشپزخانه";
+            this.toolStripButton_Location.Text = "مکان ها";
+            this.toolStripButton_TozihateSatri.Text = "توضیحات سطر";
+            this.toolStripButton_Movaghat.Text = "موقت";
+            this.CallerIdReport.Text = "گزارش تماس ها";
+            this.toolStripButton_UnknownMobileReport.Text = "موبایل های ناشناس";
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripButton1, this.toolStripSeparator1, this.toolStripButton_PrinterSetting,
+                this.toolStripSeparator2, this.toolStripButton_Kitchen, this.toolStripSeparator3, this.toolStripButton_Location, this.toolStripSeparator4,
+                this.toolStripButton_TozihateSatri, this.toolStripSeparator5, this.toolStripButton_Movaghat, this.toolStripSeparator6, this.CallerIdReport,
+                this.toolStripSeparator7, this.toolStripButton_UnknownMobileReport, this.toolStripLabel_MyDate });
+            this.DelOneRowProc.Text = "حذف یک سطر";
+            this.DellAllRowProc.Text = "حذف همه سطرها";
+            this.FewChange.Text = "تغییر تعداد";
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.FewChange, this.toolStripMenuItem1, this.DelOneRowProc, this.DellAllRowProc });
+            this.gridEX1.ContextMenuStrip = this.contextMenuStrip1;
+            this.ChangeMiz.Text = "جابجایی مکان";
+            this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.ChangeMiz });
+            this.panel_In_Out.Controls.AddRange(new System.Windows.Forms.Control[] { this.radioButton_InOrder, this.radioButton_OutOrder });
+            this.panel_Location.Controls.AddRange(new System.Windows.Forms.Control[] { this.label_LocationName });
+            this.panel_Tel.Controls.AddRange(new System.Windows.Forms.Control[] { this.label_CustomerCallerId, this.button_Paziresh, this.button_CancelPaziresh });
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
-                this.splitContainer1, this.panel2, this.uiTab_Menu, this.panel3, this.panel5, this.panel4, this.gridEX1, this.button_CustomerCode,
-                this.comboBox_Customer, this.textBox_CustomerCode, this.label2, this.label1, this.checkBox_BiroonBar, this.checkBox_Peik, this.label6,
-                this.label5, this.label9, this.label8, this.numericEditBox_Discount, this.numericEditBox_DiscountDarsad,
-                this.numericEditBox_AfzoodehDarsad, this.numericEditBox_ServiceDarsad, this.numericEditBox_Afzoodeh, this.numericEditBox_Service,
-                this.toolStrip1, this.uiTab_Locations_AND_Comments, this.comboBox_Peik, this.panel6, this.comboBox_CartBank, this.numericEditBox_Pos,
+                this.splitContainer1, this.panel2, this.uiTab_Menu, this.panel3, this.panel5, this.panel4, this.gridEX1,
+                this.button_CustomerCode, this.comboBox_Customer, this.textBox_CustomerCode, this.label2, this.label1,
+                this.checkBox_BiroonBar, this.checkBox_Peik, this.label6, this.label5, this.label9, this.label8,
+                this.numericEditBox_Discount, this.numericEditBox_DiscountDarsad, this.numericEditBox_AfzoodehDarsad,
+                this.numericEditBox_ServiceDarsad, this.numericEditBox_Afzoodeh, this.numericEditBox_Service, this.toolStrip1,
+                this.uiTab_Locations_AND_Comments, this.comboBox_Peik, this.panel6, this.comboBox_CartBank, this.numericEditBox_Pos,
                 this.numericEditBox_Nesiyeh, this.numericEditBox_Naghd, this.label3, this.label18, this.label20, this.panel_Places,
-                this.numericEditBox_GhabelePardakht, this.checkBox_PersoneliFood, this.panel_Tel, this.label_CustomerCallerId,
-                this.button_CancelPaziresh, this.button_Paziresh, this.button_Zakhireh, this.numericEditBox_TotalPrice, this.label4,
-                this.panel_Location, this.label_LocationName, this.button_RefreshButton, this.numericEditBox_Guest, this.label_Guest, this.panel1,
-                this.textBox_InvoiceDescription, this.label7, this.panel_In_Out, this.radioButton_OutOrder, this.radioButton_InOrder,
-                this.button_MablaghDaryafti, this.panel9, this.panel10, this.button_Line1, this.button_Line4, this.button_Line3, this.button_Line2,
-                this.button_Line8, this.button_Line7, this.button_Line6, this.button_Line5, this.uiGroupBox1, this.radioButton_Makanha,
+                this.numericEditBox_GhabelePardakht, this.checkBox_PersoneliFood, this.panel_Tel, this.button_Zakhireh,
+                this.numericEditBox_TotalPrice, this.label4, this.panel_Location, this.button_RefreshButton, this.numericEditBox_Guest,
+                this.label_Guest, this.panel1, this.textBox_InvoiceDescription, this.label7, this.panel_In_Out, this.button_MablaghDaryafti,
+                this.panel9, this.panel10, this.button_Line1, this.button_Line4, this.button_Line3, this.button_Line2, this.button_Line8,
+                this.button_Line7, this.button_Line6, this.button_Line5, this.uiGroupBox1, this.radioButton_Makanha,
                 this.radioButton_Tozihat, this.textBox_RFID, this.label_RFID, this.label_RFID_Message, this.button_SendToPos });
-            this.ClientSize = new System.Drawing.Size(850, 614);
+            this.ClientSize = new System.Drawing.Size(1000, 700);
             this.CallerIdReport.Click += this.CallerIdReport_Click;
             this.ChangeMiz.Click += this.ChangeMiz_Click;
             this.DelOneRowProc.Click += this.DelOneRowProc_Click;
@@ -338,6 +395,13 @@ namespace Telbelor.WinUI.Forms
             this.toolStripButton_PrinterSetting.Click += this.toolStripButton_PrinterSetting_Click;
             this.toolStripButton_TozihateSatri.Click += this.toolStripButton_TozihateSatri_Click;
             this.toolStripButton_UnknownMobileReport.Click += this.toolStripButton_UnknownMobileReport_Click;
+            this.button_Paziresh.Click += this.button5_Click;
+            this.button_CancelPaziresh.Click += this.button4_Click;
+            this.gridEX1.ColumnButtonClick += this.gridEX1_ColumnButtonClick;
+            this.gridEX1.ColumnHeaderClick += this.gridEX1_ColumnHeaderClick;
+            this.uiTab_Menu.SelectedTabChanged += this.uiTab1_SelectedTabChanged;
+            this.uiTab_Locations_AND_Comments.SelectedTabChanged += this.uiTab2_SelectedTabChanged;
+            this.Text = "فروش رستوران";
         }
     }
 }
