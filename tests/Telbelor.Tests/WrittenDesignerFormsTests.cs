@@ -1,0 +1,76 @@
+using System;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The jobs the written designer parts made reachable: their buttons, now on the forms, through the handlers a
+    // click calls.
+    [Collection("db")]
+    public class WrittenDesignerFormsTests : ScreenTests
+    {
+        public WrittenDesignerFormsTests(CompanyDatabase db) : base(db) { }
+
+        // Picks the row of `column` = value in a list's grid and confirms the list (its uiButton1).
+        static void Pick(Form list, string column, string value)
+        {
+            var g = Get<DataGridView>(list, "dataGridView1");
+            foreach (DataGridViewRow r in g.Rows)
+                if (Convert.ToString(r.Cells[column].Value) == value) g.CurrentCell = r.Cells[column];
+            Get<Button>(list, "uiButton1").PerformClick();
+        }
+
+        // ProductKhadamatForm's group buttons: a new main group, then a sub group under it, each added in the list its
+        // button opens (an empty group name refused) and picked; the service is saved under them.
+        [Fact]
+        public void ServiceSavedUnderGroupsAddedFromItsButtons()
+        {
+            string main = Unique("نصب"), sub = Unique("درب"), name = Unique("نصب درب"), code = "3" + DateTime.Now.ToString("HHmmssfff");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            ProductsList._LastAnbarId = anbar;
+            var products = new ProductsList();
+            products.Show();
+            Application.DoEvents();
+            Answer<ProductKhadamatForm>(f =>
+            {
+                Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = anbar;
+                Answer<ProductMainGroupList>(list =>
+                {
+                    Answer<ProductMainGroupForm>(g =>
+                    {
+                        Click(g, "uiButton2");
+                        Assert.NotEqual("", Error(g, "textBox_ProductMainGroupName"));
+                        Get<TextBox>(g, "textBox_ProductMainGroupName").Text = main;
+                        Get<Button>(g, "uiButton2").PerformClick();
+                    });
+                    Get<ToolStripButton>(list, "New_toolStripButton").PerformClick();
+                    Pick(list, "ProductMainGroupName", main);
+                });
+                Get<Button>(f, "button_ProductMainGroup").PerformClick();
+                Assert.Equal(main, Get<ComboBox>(f, "comboBox_MainGroup").Text);
+                Answer<ProductSubGroupList>(list =>
+                {
+                    Answer<ProductSubGroupForm>(g =>
+                    {
+                        Get<TextBox>(g, "textBox_ProductSubGroupName").Text = sub;
+                        Get<Button>(g, "uiButton2").PerformClick();
+                    });
+                    Get<ToolStripButton>(list, "New_toolStripButton").PerformClick();
+                    Pick(list, "ProductSubGroupName", sub);
+                });
+                Get<Button>(f, "button_ProductSubGroup").PerformClick();
+                Assert.Equal(sub, Get<ComboBox>(f, "comboBox_SubGroup").Text);
+                Get<TextBox>(f, "textBox_KhadamatName").Text = name;
+                Get<TextBox>(f, "textBox_ProductCode").Text = code;
+                Click(f, "uiButton2");
+            });
+            Call(products, "كارهايخدماتيToolStripMenuItem_Click", null, EventArgs.Empty);
+            products.Close();
+            Assert.Equal(sub, db.Scalar("SELECT g.ProductSubGroupName FROM Product p JOIN ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId WHERE p.ProductCode = @p0", code));
+        }
+    }
+}
