@@ -63,29 +63,29 @@ namespace Telbelor.WinUI.Forms
             this.panel1.Name = "panel1";
             this.panel1.SetBounds(0, 0, 0, 0);
             this.checkBox_BiroonBar.Name = "checkBox_BiroonBar";
-            this.checkBox_BiroonBar.SetBounds(700, 62, 140, 24);
+            this.checkBox_BiroonBar.SetBounds(700, 78, 140, 24);
             this.checkBox_BiroonBar.Text = "اوتي (بيرون بر )";
             this.comboBox_Peik.Name = "comboBox_Peik";
-            this.comboBox_Peik.SetBounds(460, 62, 155, 24);
+            this.comboBox_Peik.SetBounds(460, 78, 155, 24);
             this.checkBox_Peik.Name = "checkBox_Peik";
-            this.checkBox_Peik.SetBounds(620, 62, 75, 24);
+            this.checkBox_Peik.SetBounds(620, 78, 75, 24);
             this.checkBox_Peik.Text = "پيك :";
             this.comboBox_Customer.Name = "comboBox_Customer";
-            this.comboBox_Customer.SetBounds(570, 32, 205, 24);
+            this.comboBox_Customer.SetBounds(570, 48, 205, 24);
             this.maskedEditBox_InvoiceDate.Name = "maskedEditBox_InvoiceDate";
-            this.maskedEditBox_InvoiceDate.SetBounds(355, 32, 115, 24);
+            this.maskedEditBox_InvoiceDate.SetBounds(355, 48, 115, 24);
             this.label6.Name = "label6";
-            this.label6.SetBounds(475, 32, 90, 24);
+            this.label6.SetBounds(475, 48, 90, 24);
             this.label6.Text = "تاريخ فاكتور";
             this.label1.Name = "label1";
-            this.label1.SetBounds(780, 32, 60, 24);
+            this.label1.SetBounds(780, 48, 60, 24);
             this.label1.Text = "شخص";
             this.panel_Item.Name = "panel_Item";
             this.panel_Item.SetBounds(0, 0, 0, 0);
             this.panel_Mali.Name = "panel_Mali";
             this.panel_Mali.SetBounds(0, 0, 0, 0);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SetBounds(8, 94, 834, 260);
+            this.tabControl1.SetBounds(8, 110, 834, 244);
             this.toolStrip2.Name = "toolStrip2";
             this.toolStrip2.SetBounds(0, 0, 850, 25);
             this.numericEditBox_TotalPrice.Name = "numericEditBox_TotalPrice";
@@ -119,9 +119,9 @@ namespace Telbelor.WinUI.Forms
             this.label12.SetBounds(310, 138, 95, 24);
             this.label12.Text = "قابل پرداخت";
             this.numericEditBox_DeskNumber.Name = "numericEditBox_DeskNumber";
-            this.numericEditBox_DeskNumber.SetBounds(200, 62, 80, 24);
+            this.numericEditBox_DeskNumber.SetBounds(200, 78, 80, 24);
             this.checkBox_PrintInvoice.Name = "checkBox_PrintInvoice";
-            this.checkBox_PrintInvoice.SetBounds(8, 62, 150, 24);
+            this.checkBox_PrintInvoice.SetBounds(8, 78, 150, 24);
             this.checkBox_PrintInvoice.Text = "چاپ فاکتور";
             this.uiGroupBox4.Name = "uiGroupBox4";
             this.uiGroupBox4.SetBounds(8, 358, 412, 170);
@@ -159,12 +159,12 @@ namespace Telbelor.WinUI.Forms
             this.label11.Text = "توضیحات";
             this.tabPage1.Name = "tabPage1";
             this.comboBox_Shift.Name = "comboBox_Shift";
-            this.comboBox_Shift.SetBounds(130, 32, 155, 24);
+            this.comboBox_Shift.SetBounds(130, 48, 155, 24);
             this.label2.Name = "label2";
-            this.label2.SetBounds(290, 32, 60, 24);
+            this.label2.SetBounds(290, 48, 60, 24);
             this.label2.Text = "شیف :";
             this.comboBox_Location.Name = "comboBox_Location";
-            this.comboBox_Location.SetBounds(290, 62, 160, 24);
+            this.comboBox_Location.SetBounds(290, 78, 160, 24);
             this.tabPage1.Text = "منو";
             this.toolStripLabel1.Text = "شماره فاکتور :";
             this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel1, this.toolStripTextBox1, this.toolStripSeparator4,
@@ -211,6 +211,8 @@ namespace Telbelor.WinUI.Forms
             this.numericEditBox_ServiceDarsad.KeyDown += this.numericEditBox_ServiceDarsad_KeyDown;
             this.uiButton1.Click += this.uiButton1_Click;
             this.comboBox_Shift.SelectedValueChanged += this.comboBox_Shift_SelectedValueChanged;
+            this.uiButton1.Text = "تایید  F3";
+            this.uiButton2.Text = "انصراف  ESC";
             this.Text = "فاکتور رستوران";
         }
     }

@@ -351,6 +351,8 @@ namespace Telbelor.WinUI.Forms
             this.uiButton1.Click += this.uiButton1_Click;
             this.uiButton2.Click += this.uiButton2_Click;
             this.uiGroupBox_Tolid.Click += this.uiGroupBox_Tolid_Click;
+            this.uiButton1.Text = "ذخيره و جديد F3";
+            this.uiButton2.Text = "ذخیره و خروج";
             this.Text = "برگ سفارش چاپخانه";
         }
     }
