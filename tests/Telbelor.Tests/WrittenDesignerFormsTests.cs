@@ -24,11 +24,14 @@ namespace Telbelor.Tests
             Get<Button>(list, "uiButton1").PerformClick();
         }
 
-        // ProductKhadamatForm's group buttons: a new main group, then a sub group under it, each added in the list its
-        // button opens (an empty group name refused) and picked; the service is saved under them.
+        // ProductKhadamatForm's group and picture buttons: a new main group, then a sub group under it, each added in the
+        // list its button opens (an empty group name refused) and picked, and a picture chosen; the service is saved
+        // under the groups, with its picture.
         [Fact]
         public void ServiceSavedUnderGroupsAddedFromItsButtons()
         {
+            string image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+            using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
             string main = Unique("نصب"), sub = Unique("درب"), name = Unique("نصب درب"), code = "3" + DateTime.Now.ToString("HHmmssfff");
             int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
             ProductsList._LastAnbarId = anbar;
@@ -64,12 +67,17 @@ namespace Telbelor.Tests
                 });
                 Get<Button>(f, "button_ProductSubGroup").PerformClick();
                 Assert.Equal(sub, Get<ComboBox>(f, "comboBox_SubGroup").Text);
+                OpenFile(image);
+                Get<Button>(f, "button11").PerformClick();
+                Assert.NotNull(Get<PictureBox>(f, "pictureBox1").Image);
                 Get<TextBox>(f, "textBox_KhadamatName").Text = name;
                 Get<TextBox>(f, "textBox_ProductCode").Text = code;
                 Click(f, "uiButton2");
             });
             Call(products, "كارهايخدماتيToolStripMenuItem_Click", null, EventArgs.Empty);
             products.Close();
+            System.IO.File.Delete(image);
+            Assert.NotNull(db.Scalar("SELECT Picture FROM Product WHERE ProductCode = @p0", code) as byte[]);
             Assert.Equal(sub, db.Scalar("SELECT g.ProductSubGroupName FROM Product p JOIN ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId WHERE p.ProductCode = @p0", code));
         }
     }
