@@ -80,33 +80,43 @@ namespace Telbelor.Tests
             Assert.NotNull(db.Scalar("SELECT Picture FROM Product WHERE ProductCode = @p0", code) as byte[]);
             Assert.Equal(sub, db.Scalar("SELECT g.ProductSubGroupName FROM Product p JOIN ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId WHERE p.ProductCode = @p0", code));
         }
-            // Raises a grid's event as the grid does when its column's button is clicked.
+
+        // Raises a grid's event as the grid does when its column's button is clicked.
         static void ColumnButton(Janus.Windows.GridEX.GridEX grid, string column)
         {
             var ev = (Delegate)typeof(Janus.Windows.GridEX.GridEX).GetField("ColumnButtonClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
             ev.DynamicInvoke(grid, new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns[column]));
         }
 
-        // RestaurantForoshForm's line buttons in the grid: Less keeps a quantity of 1 (a line leaves only by Del), Plus
-        // adds one and the line's total follows.
+        // RestaurantForoshForm's and KioskForoshForm's line buttons in their grids: Less keeps a quantity of 1 (a line
+        // leaves only by Del), Plus adds one and the line's total follows.
         [Fact]
-        public void RestaurantLineStepsThroughItsButtons()
+        public void SaleLineStepsThroughItsButtons()
         {
-            using (var rest = new RestaurantForoshForm())
-            {
-                var grid = Get<Janus.Windows.GridEX.GridEX>(rest, "gridEX1");
-                grid.AddItem();
-                grid.Row = 0;
-                grid.SetValue("AnbarId", 1);
-                grid.SetValue("ProductId", 1);
-                grid.SetValue("Few", "1");
-                grid.SetValue("Price", "1500");
-                grid.SetValue("SubTotalPrice", "1500");
-                ColumnButton(grid, "Less");
-                Assert.Equal(1m, Convert.ToDecimal(grid.GetValue("Few")));
-                ColumnButton(grid, "Plus");
-                Assert.Equal((2m, 3000m), (Convert.ToDecimal(grid.GetValue("Few")), Convert.ToDecimal(grid.GetValue("SubTotalPrice"))));
-            }
+            string code = "4" + DateTime.Now.ToString("HHmmssfff");
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("پيتزا"), SalePrice = 1500, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
+            int product = new ProductDA().GetByCode(code).ProductId;
+            using (var rest = new RestaurantForoshForm()) Step(rest, product);
+            using (var kiosk = new KioskForoshForm('S')) Step(kiosk, product);
+        }
+
+        // A line of the product on the sale form's grid stepped by its Less and Plus buttons.
+        static void Step(Form sale, int product)
+        {
+            var grid = Get<Janus.Windows.GridEX.GridEX>(sale, "gridEX1");
+            grid.AddItem();
+            grid.Row = 0;
+            grid.SetValue("AnbarId", 1);
+            grid.SetValue("ProductId", product);
+            grid.SetValue("Few", "1");
+            grid.SetValue("Price", "1500");
+            grid.SetValue("SubTotalPrice", "1500");
+            if (sale is KioskForoshForm) { grid.SetValue("Tool", "1"); grid.SetValue("Arz", "1"); }
+            ColumnButton(grid, "Less");
+            Assert.Equal(1m, Convert.ToDecimal(grid.GetValue("Few")));
+            ColumnButton(grid, "Plus");
+            Assert.Equal((2m, 3000m), (Convert.ToDecimal(grid.GetValue("Few")), Convert.ToDecimal(grid.GetValue("SubTotalPrice"))));
         }
     }
 }
