@@ -179,8 +179,13 @@ namespace Telbelor.WinUI.Forms
             this.numericEditBox_Naghd.TabIndex = 0;
             this.numericEditBox_Nesiyeh.TabIndex = 1;
             this.numericEditBox_Pos.TabIndex = 2;
-            this.uiGroupBox3.Controls.AddRange(new System.Windows.Forms.Control[] { this.label5, this.numericEditBox_TotalPrice, this.label10, this.numericEditBox_ServiceDarsad, this.numericEditBox_Service, this.label9, this.numericEditBox_Kerayeh, this.label8, this.numericEditBox_Discount, this.label12, this.numericEditBox_GhabelePardakht });
-            this.uiGroupBox4.Controls.AddRange(new System.Windows.Forms.Control[] { this.label13, this.numericEditBox_Naghd, this.comboBox_Sandogh, this.label15, this.numericEditBox_Nesiyeh, this.label16, this.numericEditBox_Pos, this.comboBox_BankAccountPos, this.label19, this.numericEditBox_Mandeh });
+            this.uiGroupBox3.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label5, this.numericEditBox_TotalPrice, this.label10, this.numericEditBox_ServiceDarsad, this.numericEditBox_Service,
+                this.label9, this.numericEditBox_Kerayeh, this.label8, this.numericEditBox_Discount, this.label12,
+                this.numericEditBox_GhabelePardakht });
+            this.uiGroupBox4.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label13, this.numericEditBox_Naghd, this.comboBox_Sandogh, this.label15, this.numericEditBox_Nesiyeh, this.label16,
+                this.numericEditBox_Pos, this.comboBox_BankAccountPos, this.label19, this.numericEditBox_Mandeh });
             this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.panel1, this.checkBox_BiroonBar, this.comboBox_Peik, this.checkBox_Peik, this.comboBox_Customer,
                 this.maskedEditBox_InvoiceDate, this.label6, this.label1, this.panel_Item, this.panel_Mali, this.tabControl1,

@@ -106,7 +106,11 @@ namespace Telbelor.WinUI.Forms
             this.uiTabPage1.Text = "کالاها";
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel_MyDate, this.toolStripSeparator1, this.toolStripLabel_Welvevik });
             this.panel_Top.Controls.AddRange(new System.Windows.Forms.Control[] { this.panel_Sarbarg, this.panel_PcCategory });
-            this.panel_Bottom.Controls.AddRange(new System.Windows.Forms.Control[] { this.label4, this.numericEditBox_TotalPrice, this.label5, this.textBox_DiscountDarsad, this.numericEditBox_Discount, this.label6, this.textBox_ServiceDarsad, this.numericEditBox_Service, this.label8, this.textBox_AfzoodehDarsad, this.numericEditBox_Afzoodeh, this.label9, this.numericEditBox_GhabelePardakht, this.numericEditBox_GerdShodeh, this.button_Zakhireh, this.label_PullCart, this.button1 });
+            this.panel_Bottom.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label4, this.numericEditBox_TotalPrice, this.label5, this.textBox_DiscountDarsad, this.numericEditBox_Discount,
+                this.label6, this.textBox_ServiceDarsad, this.numericEditBox_Service, this.label8, this.textBox_AfzoodehDarsad,
+                this.numericEditBox_Afzoodeh, this.label9, this.numericEditBox_GhabelePardakht, this.numericEditBox_GerdShodeh,
+                this.button_Zakhireh, this.label_PullCart, this.button1 });
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.uiTab_Products, this.gridEX1, this.panel_Bottom, this.panel_Top, this.toolStrip1 });
             this.ClientSize = new System.Drawing.Size(1000, 680);

@@ -300,8 +300,14 @@ namespace Telbelor.WinUI.Forms
             this.textBox_SahmVaseteh.TabIndex = 8;
             this.checkBox_IsActive.TabIndex = 9;
             this.textBox_Tozihat.TabIndex = 10;
-            this.uiGroupBox_Makan.Controls.AddRange(new System.Windows.Forms.Control[] { this.radioButton_Hichkodam, this.radioButton_Kitchen, this.radioButton_Boofeh, this.comboBox_Kitchen, this.checkBox_HasOtherKitchen, this.comboBox_OtherKitchenId });
-            this.groupBox_DIBAL.Controls.AddRange(new System.Windows.Forms.Control[] { this.label_WeightUnit, this.radioButton_VazniDibal, this.radioButton_TedadiDibal, this.label_BarcodeForScale, this.textBox_BarcodeForScale, this.button_AutoCode2, this.button_ManualEAN13, this.label_Plu_No, this.integerUpDown_Plu_No, this.label_SectionOfDibal, this.integerUpDown_SectionOfDibal, this.label_PagePLU, this.comboBox_PagePLU, this.label_PLUKey, this.integerUpDown_PLUKey, this.button_DefineInSayerCodeha });
+            this.uiGroupBox_Makan.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.radioButton_Hichkodam, this.radioButton_Kitchen, this.radioButton_Boofeh, this.comboBox_Kitchen,
+                this.checkBox_HasOtherKitchen, this.comboBox_OtherKitchenId });
+            this.groupBox_DIBAL.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label_WeightUnit, this.radioButton_VazniDibal, this.radioButton_TedadiDibal, this.label_BarcodeForScale,
+                this.textBox_BarcodeForScale, this.button_AutoCode2, this.button_ManualEAN13, this.label_Plu_No, this.integerUpDown_Plu_No,
+                this.label_SectionOfDibal, this.integerUpDown_SectionOfDibal, this.label_PagePLU, this.comboBox_PagePLU, this.label_PLUKey,
+                this.integerUpDown_PLUKey, this.button_DefineInSayerCodeha });
             this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.button_CalcPercentDiscount, this.button_Sarfasl, this.checkBox_AvarezMaliat, this.checkBox_ForFishPrinting,
                 this.checkBox_IsActive, this.checkBox_IsCake, this.checkBox_Personeli, this.checkBox_Tarazoee, this.checkBox_WithDiscount,

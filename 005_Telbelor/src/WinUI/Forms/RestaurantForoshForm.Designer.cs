@@ -313,7 +313,8 @@ namespace Telbelor.WinUI.Forms
             this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.ChangeMiz });
             this.panel_In_Out.Controls.AddRange(new System.Windows.Forms.Control[] { this.radioButton_InOrder, this.radioButton_OutOrder });
             this.panel_Location.Controls.AddRange(new System.Windows.Forms.Control[] { this.label_LocationName });
-            this.panel_Tel.Controls.AddRange(new System.Windows.Forms.Control[] { this.label_CustomerCallerId, this.button_Paziresh, this.button_CancelPaziresh });
+            this.panel_Tel.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label_CustomerCallerId, this.button_Paziresh, this.button_CancelPaziresh });
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.splitContainer1, this.panel2, this.uiTab_Menu, this.panel3, this.panel5, this.panel4, this.gridEX1,
                 this.button_CustomerCode, this.comboBox_Customer, this.textBox_CustomerCode, this.label2, this.label1,

@@ -278,10 +278,17 @@ namespace Telbelor.WinUI.Forms
             this.DelAllRow.Text = "حذف همه سطرها";
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.DelOneRow, this.DelAllRow });
             this.gridEX1.ContextMenuStrip = this.contextMenuStrip1;
-            this.uiGroupBox_SefareshType.Controls.AddRange(new System.Windows.Forms.Control[] { this.radioButton_Chap, this.radioButton_Type, this.radioButton_Sahhafi, this.radioButton_Mohr });
-            this.uiGroupBox_Tolid.Controls.AddRange(new System.Windows.Forms.Control[] { this.label_MainGroup, this.comboBox_MainGroup, this.label_MainGroupValue, this.label_SubGroup, this.comboBox_SubGroup, this.label_SubGroupValue, this.label_ProductName, this.comboBox_Product, this.label_TedadTolidi, this.textBox_TedadTolidi, this.label_AnbarName, this.comboBox_Anbar, this.label_AnbarNameValue });
-            this.panel_TolidItem.Controls.AddRange(new System.Windows.Forms.Control[] { this.checkBox_HasTolidFormula, this.label_PhiMavadAvvaliyeh, this.comboBox_PhiMavadAvvaliyeh, this.label_TamamShodeh, this.textBox_TamamShodehKol, this.button_TamamShodeh, this.button_Hazineh, this.gridEX1 });
-            this.panel_Tolid.Controls.AddRange(new System.Windows.Forms.Control[] { this.checkBox_HasProductTolidi, this.uiGroupBox_Tolid, this.panel_TolidItem });
+            this.uiGroupBox_SefareshType.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.radioButton_Chap, this.radioButton_Type, this.radioButton_Sahhafi, this.radioButton_Mohr });
+            this.uiGroupBox_Tolid.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label_MainGroup, this.comboBox_MainGroup, this.label_MainGroupValue, this.label_SubGroup, this.comboBox_SubGroup,
+                this.label_SubGroupValue, this.label_ProductName, this.comboBox_Product, this.label_TedadTolidi, this.textBox_TedadTolidi,
+                this.label_AnbarName, this.comboBox_Anbar, this.label_AnbarNameValue });
+            this.panel_TolidItem.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.checkBox_HasTolidFormula, this.label_PhiMavadAvvaliyeh, this.comboBox_PhiMavadAvvaliyeh, this.label_TamamShodeh,
+                this.textBox_TamamShodehKol, this.button_TamamShodeh, this.button_Hazineh, this.gridEX1 });
+            this.panel_Tolid.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.checkBox_HasProductTolidi, this.uiGroupBox_Tolid, this.panel_TolidItem });
             this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.textBox_DaftarRabetNumber, this.label3, this.textBox_SefareshNumber, this.label2, this.uiGroupBox_SefareshType,
                 this.textBox_ShomarehKol, this.label_ShomarehKol, this.comboBox_Customer, this.textBox_OfficeMobile, this.label7,
