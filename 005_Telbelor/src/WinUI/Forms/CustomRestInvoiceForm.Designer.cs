@@ -61,106 +61,142 @@ namespace Telbelor.WinUI.Forms
             this.label2 = new System.Windows.Forms.Label();
             this.comboBox_Location = new System.Windows.Forms.ComboBox();
             this.panel1.Name = "panel1";
-            this.panel1.SetBounds(8, 16, 200, 24);
+            this.panel1.SetBounds(0, 0, 0, 0);
             this.checkBox_BiroonBar.Name = "checkBox_BiroonBar";
-            this.checkBox_BiroonBar.SetBounds(218, 16, 200, 24);
+            this.checkBox_BiroonBar.SetBounds(700, 78, 140, 24);
+            this.checkBox_BiroonBar.Text = "اوتي (بيرون بر )";
             this.comboBox_Peik.Name = "comboBox_Peik";
-            this.comboBox_Peik.SetBounds(428, 16, 200, 24);
+            this.comboBox_Peik.SetBounds(460, 78, 155, 24);
             this.checkBox_Peik.Name = "checkBox_Peik";
-            this.checkBox_Peik.SetBounds(638, 16, 200, 24);
+            this.checkBox_Peik.SetBounds(620, 78, 75, 24);
+            this.checkBox_Peik.Text = "پيك :";
             this.comboBox_Customer.Name = "comboBox_Customer";
-            this.comboBox_Customer.SetBounds(8, 46, 200, 24);
+            this.comboBox_Customer.SetBounds(570, 48, 205, 24);
             this.maskedEditBox_InvoiceDate.Name = "maskedEditBox_InvoiceDate";
-            this.maskedEditBox_InvoiceDate.SetBounds(218, 46, 200, 24);
+            this.maskedEditBox_InvoiceDate.SetBounds(355, 48, 115, 24);
             this.label6.Name = "label6";
-            this.label6.SetBounds(428, 46, 200, 24);
+            this.label6.SetBounds(475, 48, 90, 24);
+            this.label6.Text = "تاريخ فاكتور";
             this.label1.Name = "label1";
-            this.label1.SetBounds(638, 46, 200, 24);
+            this.label1.SetBounds(780, 48, 60, 24);
+            this.label1.Text = "شخص";
             this.panel_Item.Name = "panel_Item";
-            this.panel_Item.SetBounds(8, 76, 200, 24);
+            this.panel_Item.SetBounds(0, 0, 0, 0);
             this.panel_Mali.Name = "panel_Mali";
-            this.panel_Mali.SetBounds(218, 76, 200, 24);
+            this.panel_Mali.SetBounds(0, 0, 0, 0);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SetBounds(428, 76, 200, 24);
+            this.tabControl1.SetBounds(8, 110, 834, 244);
             this.toolStrip2.Name = "toolStrip2";
-            this.toolStrip2.SetBounds(638, 76, 200, 24);
+            this.toolStrip2.SetBounds(0, 0, 850, 25);
             this.numericEditBox_TotalPrice.Name = "numericEditBox_TotalPrice";
-            this.numericEditBox_TotalPrice.SetBounds(8, 106, 200, 24);
+            this.numericEditBox_TotalPrice.SetBounds(110, 18, 195, 24);
             this.label5.Name = "label5";
-            this.label5.SetBounds(218, 106, 200, 24);
+            this.label5.SetBounds(310, 18, 95, 24);
+            this.label5.Text = "جمع";
             this.numericEditBox_ServiceDarsad.Name = "numericEditBox_ServiceDarsad";
-            this.numericEditBox_ServiceDarsad.SetBounds(428, 106, 200, 24);
+            this.numericEditBox_ServiceDarsad.SetBounds(250, 48, 55, 24);
             this.numericEditBox_Kerayeh.Name = "numericEditBox_Kerayeh";
-            this.numericEditBox_Kerayeh.SetBounds(638, 106, 200, 24);
+            this.numericEditBox_Kerayeh.SetBounds(110, 78, 195, 24);
             this.label10.Name = "label10";
-            this.label10.SetBounds(8, 136, 200, 24);
+            this.label10.SetBounds(310, 48, 95, 24);
+            this.label10.Text = "حق سرویس";
             this.label9.Name = "label9";
-            this.label9.SetBounds(218, 136, 200, 24);
+            this.label9.SetBounds(310, 78, 95, 24);
+            this.label9.Text = "کرایه";
             this.label8.Name = "label8";
-            this.label8.SetBounds(428, 136, 200, 24);
+            this.label8.SetBounds(310, 108, 95, 24);
+            this.label8.Text = "تخفیف";
             this.numericEditBox_Service.Name = "numericEditBox_Service";
-            this.numericEditBox_Service.SetBounds(638, 136, 200, 24);
+            this.numericEditBox_Service.SetBounds(110, 48, 135, 24);
             this.numericEditBox_Discount.Name = "numericEditBox_Discount";
-            this.numericEditBox_Discount.SetBounds(8, 166, 200, 24);
+            this.numericEditBox_Discount.SetBounds(110, 108, 195, 24);
             this.uiGroupBox3.Name = "uiGroupBox3";
-            this.uiGroupBox3.SetBounds(218, 166, 200, 24);
+            this.uiGroupBox3.SetBounds(425, 358, 417, 170);
+            this.uiGroupBox3.Text = "مبالغ";
             this.numericEditBox_GhabelePardakht.Name = "numericEditBox_GhabelePardakht";
-            this.numericEditBox_GhabelePardakht.SetBounds(428, 166, 200, 24);
+            this.numericEditBox_GhabelePardakht.SetBounds(110, 138, 195, 24);
             this.label12.Name = "label12";
-            this.label12.SetBounds(638, 166, 200, 24);
+            this.label12.SetBounds(310, 138, 95, 24);
+            this.label12.Text = "قابل پرداخت";
             this.numericEditBox_DeskNumber.Name = "numericEditBox_DeskNumber";
-            this.numericEditBox_DeskNumber.SetBounds(8, 196, 200, 24);
+            this.numericEditBox_DeskNumber.SetBounds(200, 78, 80, 24);
             this.checkBox_PrintInvoice.Name = "checkBox_PrintInvoice";
-            this.checkBox_PrintInvoice.SetBounds(218, 196, 200, 24);
+            this.checkBox_PrintInvoice.SetBounds(8, 78, 150, 24);
+            this.checkBox_PrintInvoice.Text = "چاپ فاکتور";
             this.uiGroupBox4.Name = "uiGroupBox4";
-            this.uiGroupBox4.SetBounds(428, 196, 200, 24);
+            this.uiGroupBox4.SetBounds(8, 358, 412, 170);
+            this.uiGroupBox4.Text = "دریافت";
             this.comboBox_BankAccountPos.Name = "comboBox_BankAccountPos";
-            this.comboBox_BankAccountPos.SetBounds(638, 196, 200, 24);
+            this.comboBox_BankAccountPos.SetBounds(8, 78, 137, 24);
             this.numericEditBox_Pos.Name = "numericEditBox_Pos";
-            this.numericEditBox_Pos.SetBounds(8, 226, 200, 24);
+            this.numericEditBox_Pos.SetBounds(150, 78, 155, 24);
             this.label16.Name = "label16";
-            this.label16.SetBounds(218, 226, 200, 24);
+            this.label16.SetBounds(310, 78, 90, 24);
+            this.label16.Text = "کارت";
             this.label15.Name = "label15";
-            this.label15.SetBounds(428, 226, 200, 24);
+            this.label15.SetBounds(310, 48, 90, 24);
+            this.label15.Text = "نسیه";
             this.label13.Name = "label13";
-            this.label13.SetBounds(638, 226, 200, 24);
+            this.label13.SetBounds(310, 18, 90, 24);
+            this.label13.Text = "نقد";
             this.numericEditBox_Nesiyeh.Name = "numericEditBox_Nesiyeh";
-            this.numericEditBox_Nesiyeh.SetBounds(8, 256, 200, 24);
+            this.numericEditBox_Nesiyeh.SetBounds(150, 48, 155, 24);
             this.numericEditBox_Naghd.Name = "numericEditBox_Naghd";
-            this.numericEditBox_Naghd.SetBounds(218, 256, 200, 24);
+            this.numericEditBox_Naghd.SetBounds(150, 18, 155, 24);
             this.numericEditBox_Mandeh.Name = "numericEditBox_Mandeh";
-            this.numericEditBox_Mandeh.SetBounds(428, 256, 200, 24);
+            this.numericEditBox_Mandeh.SetBounds(150, 108, 155, 24);
             this.label19.Name = "label19";
-            this.label19.SetBounds(638, 256, 200, 24);
+            this.label19.SetBounds(310, 108, 90, 24);
+            this.label19.Text = "مانده";
             this.comboBox_Sandogh.Name = "comboBox_Sandogh";
-            this.comboBox_Sandogh.SetBounds(8, 286, 200, 24);
+            this.comboBox_Sandogh.SetBounds(8, 18, 137, 24);
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.SetBounds(218, 286, 200, 24);
+            this.statusStrip1.SetBounds(0, 566, 850, 22);
             this.textBox_InvoiceDescription.Name = "textBox_InvoiceDescription";
-            this.textBox_InvoiceDescription.SetBounds(428, 286, 200, 24);
+            this.textBox_InvoiceDescription.SetBounds(8, 534, 757, 24);
             this.label11.Name = "label11";
-            this.label11.SetBounds(638, 286, 200, 24);
+            this.label11.SetBounds(770, 534, 70, 24);
+            this.label11.Text = "توضیحات";
             this.tabPage1.Name = "tabPage1";
             this.comboBox_Shift.Name = "comboBox_Shift";
-            this.comboBox_Shift.SetBounds(8, 316, 200, 24);
+            this.comboBox_Shift.SetBounds(130, 48, 155, 24);
             this.label2.Name = "label2";
-            this.label2.SetBounds(218, 316, 200, 24);
+            this.label2.SetBounds(290, 48, 60, 24);
+            this.label2.Text = "شیف :";
             this.comboBox_Location.Name = "comboBox_Location";
-            this.comboBox_Location.SetBounds(428, 316, 200, 24);
+            this.comboBox_Location.SetBounds(290, 78, 160, 24);
+            this.tabPage1.Text = "منو";
+            this.toolStripLabel1.Text = "شماره فاکتور :";
+            this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripLabel1, this.toolStripTextBox1, this.toolStripSeparator4,
+                this.toolStripLabel2, this.toolStripLabel3, this.toolStripLabel4, this.toolStripButton1 });
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripStatusLabel2 });
+            this.maskedEditBox_InvoiceDate.TabIndex = 0;
+            this.numericEditBox_DeskNumber.TabIndex = 1;
+            this.numericEditBox_ServiceDarsad.TabIndex = 0;
+            this.numericEditBox_Service.TabIndex = 1;
+            this.numericEditBox_Kerayeh.TabIndex = 2;
+            this.numericEditBox_Discount.TabIndex = 3;
+            this.numericEditBox_Naghd.TabIndex = 0;
+            this.numericEditBox_Nesiyeh.TabIndex = 1;
+            this.numericEditBox_Pos.TabIndex = 2;
+            this.uiGroupBox3.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label5, this.numericEditBox_TotalPrice, this.label10, this.numericEditBox_ServiceDarsad, this.numericEditBox_Service,
+                this.label9, this.numericEditBox_Kerayeh, this.label8, this.numericEditBox_Discount, this.label12,
+                this.numericEditBox_GhabelePardakht });
+            this.uiGroupBox4.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label13, this.numericEditBox_Naghd, this.comboBox_Sandogh, this.label15, this.numericEditBox_Nesiyeh, this.label16,
+                this.numericEditBox_Pos, this.comboBox_BankAccountPos, this.label19, this.numericEditBox_Mandeh });
             this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
-                this.panel1, this.checkBox_BiroonBar, this.comboBox_Peik, this.checkBox_Peik, this.comboBox_Customer, this.maskedEditBox_InvoiceDate,
-                this.label6, this.label1, this.panel_Item, this.panel_Mali, this.tabControl1, this.toolStrip2, this.numericEditBox_TotalPrice,
-                this.label5, this.numericEditBox_ServiceDarsad, this.numericEditBox_Kerayeh, this.label10, this.label9, this.label8,
-                this.numericEditBox_Service, this.numericEditBox_Discount, this.uiGroupBox3, this.numericEditBox_GhabelePardakht, this.label12,
-                this.numericEditBox_DeskNumber, this.checkBox_PrintInvoice, this.uiGroupBox4, this.comboBox_BankAccountPos, this.numericEditBox_Pos,
-                this.label16, this.label15, this.label13, this.numericEditBox_Nesiyeh, this.numericEditBox_Naghd, this.numericEditBox_Mandeh,
-                this.label19, this.comboBox_Sandogh, this.statusStrip1, this.textBox_InvoiceDescription, this.label11 });
+                this.panel1, this.checkBox_BiroonBar, this.comboBox_Peik, this.checkBox_Peik, this.comboBox_Customer,
+                this.maskedEditBox_InvoiceDate, this.label6, this.label1, this.panel_Item, this.panel_Mali, this.tabControl1,
+                this.toolStrip2, this.uiGroupBox3, this.numericEditBox_DeskNumber, this.checkBox_PrintInvoice, this.uiGroupBox4,
+                this.statusStrip1, this.textBox_InvoiceDescription, this.label11 });
             this.tabControl1.TabPages.Add(this.tabPage1);
             this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.comboBox_Shift, this.label2, this.comboBox_Location });
-            this.uiGroupBox1.Size = new System.Drawing.Size(850, 354);
-            this.uiGroupBox2.Location = new System.Drawing.Point(0, 413);
-            this.ClientSize = new System.Drawing.Size(850, 480);
+            this.uiGroupBox1.Size = new System.Drawing.Size(850, 590);
+            this.uiGroupBox2.Location = new System.Drawing.Point(0, 649);
+            this.ClientSize = new System.Drawing.Size(850, 716);
             this.comboBox_Customer.KeyDown += this.comboBox_Customer_KeyDown;
             this.comboBox_Shift.KeyPress += this.comboBox_Shift_KeyPress;
             this.comboBox_Shift.TextChanged += this.comboBox_Shift_TextChanged;
@@ -179,6 +215,10 @@ namespace Telbelor.WinUI.Forms
             this.numericEditBox_Service.KeyDown += this.numericEditBox_Service_KeyDown;
             this.numericEditBox_ServiceDarsad.KeyDown += this.numericEditBox_ServiceDarsad_KeyDown;
             this.uiButton1.Click += this.uiButton1_Click;
+            this.comboBox_Shift.SelectedValueChanged += this.comboBox_Shift_SelectedValueChanged;
+            this.uiButton1.Text = "تایید  F3";
+            this.uiButton2.Text = "انصراف  ESC";
+            this.Text = "فاکتور رستوران";
         }
     }
 }

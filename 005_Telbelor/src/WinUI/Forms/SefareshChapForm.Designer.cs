@@ -86,175 +86,224 @@ namespace Telbelor.WinUI.Forms
             this.numericEditBox_ReferPrice = new Janus.Windows.GridEX.EditControls.NumericEditBox();
             this.label_InvoiceF_Number = new Label();
             this.textBox_DaftarRabetNumber.Name = "textBox_DaftarRabetNumber";
-            this.textBox_DaftarRabetNumber.SetBounds(8, 16, 200, 24);
+            this.textBox_DaftarRabetNumber.SetBounds(105, 10, 200, 24);
             this.label3.Name = "label3";
-            this.label3.SetBounds(218, 16, 200, 24);
+            this.label3.SetBounds(310, 10, 105, 24);
+            this.label3.Text = "شماره دفتر رابط";
             this.textBox_SefareshNumber.Name = "textBox_SefareshNumber";
-            this.textBox_SefareshNumber.SetBounds(428, 16, 200, 24);
+            this.textBox_SefareshNumber.SetBounds(525, 10, 200, 24);
             this.label2.Name = "label2";
-            this.label2.SetBounds(638, 16, 200, 24);
+            this.label2.SetBounds(735, 10, 105, 24);
+            this.label2.Text = "شماره دفتر";
             this.uiGroupBox_SefareshType.Name = "uiGroupBox_SefareshType";
-            this.uiGroupBox_SefareshType.SetBounds(8, 46, 200, 24);
+            this.uiGroupBox_SefareshType.SetBounds(425, 64, 415, 40);
+            this.uiGroupBox_SefareshType.Text = "نوع سفارش";
             this.radioButton_Mohr.Name = "radioButton_Mohr";
-            this.radioButton_Mohr.SetBounds(218, 46, 200, 24);
+            this.radioButton_Mohr.SetBounds(50, 14, 80, 22);
+            this.radioButton_Mohr.Text = "مهر";
             this.radioButton_Sahhafi.Name = "radioButton_Sahhafi";
-            this.radioButton_Sahhafi.SetBounds(428, 46, 200, 24);
+            this.radioButton_Sahhafi.SetBounds(140, 14, 80, 22);
+            this.radioButton_Sahhafi.Text = "صحافی";
             this.radioButton_Type.Name = "radioButton_Type";
-            this.radioButton_Type.SetBounds(638, 46, 200, 24);
+            this.radioButton_Type.SetBounds(230, 14, 80, 22);
+            this.radioButton_Type.Text = "تایپ";
             this.radioButton_Chap.Name = "radioButton_Chap";
-            this.radioButton_Chap.SetBounds(8, 76, 200, 24);
+            this.radioButton_Chap.SetBounds(320, 14, 80, 22);
+            this.radioButton_Chap.Text = "چاپ";
             this.textBox_ShomarehKol.Name = "textBox_ShomarehKol";
-            this.textBox_ShomarehKol.SetBounds(218, 76, 200, 24);
+            this.textBox_ShomarehKol.SetBounds(525, 42, 200, 24);
             this.label_ShomarehKol.Name = "label_ShomarehKol";
-            this.label_ShomarehKol.SetBounds(428, 76, 200, 24);
+            this.label_ShomarehKol.SetBounds(735, 42, 105, 24);
+            this.label_ShomarehKol.Text = "شماره کل";
             this.comboBox_Customer.Name = "comboBox_Customer";
-            this.comboBox_Customer.SetBounds(638, 76, 200, 24);
+            this.comboBox_Customer.SetBounds(8, 74, 212, 24);
             this.textBox_OfficeMobile.Name = "textBox_OfficeMobile";
-            this.textBox_OfficeMobile.SetBounds(8, 106, 200, 24);
+            this.textBox_OfficeMobile.SetBounds(105, 106, 200, 24);
             this.label7.Name = "label7";
-            this.label7.SetBounds(218, 106, 200, 24);
+            this.label7.SetBounds(310, 106, 105, 24);
+            this.label7.Text = "موبایل";
             this.textBox_OfficeTel.Name = "textBox_OfficeTel";
-            this.textBox_OfficeTel.SetBounds(428, 106, 200, 24);
+            this.textBox_OfficeTel.SetBounds(525, 106, 200, 24);
             this.label4.Name = "label4";
-            this.label4.SetBounds(638, 106, 200, 24);
+            this.label4.SetBounds(735, 106, 105, 24);
+            this.label4.Text = "تلفن";
             this.textBox_CustomerCode.Name = "textBox_CustomerCode";
-            this.textBox_CustomerCode.SetBounds(8, 136, 200, 24);
+            this.textBox_CustomerCode.SetBounds(225, 74, 80, 24);
             this.label5.Name = "label5";
-            this.label5.SetBounds(218, 136, 200, 24);
+            this.label5.SetBounds(310, 74, 105, 24);
+            this.label5.Text = "سفارش دهنده";
             this.label6.Name = "label6";
-            this.label6.SetBounds(428, 136, 200, 24);
+            this.label6.SetBounds(310, 330, 105, 24);
+            this.label6.Text = "صندوق";
             this.textBox_Address.Name = "textBox_Address";
-            this.textBox_Address.SetBounds(638, 136, 200, 24);
+            this.textBox_Address.SetBounds(8, 138, 717, 24);
             this.label8.Name = "label8";
-            this.label8.SetBounds(8, 166, 200, 24);
+            this.label8.SetBounds(735, 138, 105, 24);
+            this.label8.Text = "آدرس";
             this.maskedEditBox_TahvilDate.Name = "maskedEditBox_TahvilDate";
-            this.maskedEditBox_TahvilDate.SetBounds(218, 166, 200, 24);
+            this.maskedEditBox_TahvilDate.SetBounds(525, 202, 200, 24);
             this.maskedEditBox_SefareshDate.Name = "maskedEditBox_SefareshDate";
-            this.maskedEditBox_SefareshDate.SetBounds(428, 166, 200, 24);
+            this.maskedEditBox_SefareshDate.SetBounds(525, 170, 200, 24);
             this.maskedEditBox_SefareshTime.Name = "maskedEditBox_SefareshTime";
-            this.maskedEditBox_SefareshTime.SetBounds(638, 166, 200, 24);
+            this.maskedEditBox_SefareshTime.SetBounds(105, 170, 200, 24);
             this.maskedEditBox_TahvilTime.Name = "maskedEditBox_TahvilTime";
-            this.maskedEditBox_TahvilTime.SetBounds(8, 196, 200, 24);
+            this.maskedEditBox_TahvilTime.SetBounds(105, 202, 200, 24);
             this.label12.Name = "label12";
-            this.label12.SetBounds(218, 196, 200, 24);
+            this.label12.SetBounds(735, 170, 105, 24);
+            this.label12.Text = "تاریخ سفارش";
             this.label11.Name = "label11";
-            this.label11.SetBounds(428, 196, 200, 24);
+            this.label11.SetBounds(310, 170, 105, 24);
+            this.label11.Text = "زمان سفارش";
             this.label10.Name = "label10";
-            this.label10.SetBounds(638, 196, 200, 24);
+            this.label10.SetBounds(735, 202, 105, 24);
+            this.label10.Text = "تاریخ تحویل";
             this.label9.Name = "label9";
-            this.label9.SetBounds(8, 226, 200, 24);
+            this.label9.SetBounds(310, 202, 105, 24);
+            this.label9.Text = "زمان تحویل";
             this.label13.Name = "label13";
-            this.label13.SetBounds(218, 226, 200, 24);
+            this.label13.SetBounds(735, 234, 105, 24);
+            this.label13.Text = "شرح سفارش";
             this.label15.Name = "label15";
-            this.label15.SetBounds(428, 226, 200, 24);
+            this.label15.SetBounds(735, 298, 105, 24);
+            this.label15.Text = "قیمت پیشنهادی";
             this.textBox_SanadCommentLine.Name = "textBox_SanadCommentLine";
-            this.textBox_SanadCommentLine.SetBounds(638, 226, 200, 24);
+            this.textBox_SanadCommentLine.SetBounds(43, 266, 682, 24);
             this.label14.Name = "label14";
-            this.label14.SetBounds(8, 256, 200, 24);
+            this.label14.SetBounds(735, 266, 105, 24);
+            this.label14.Text = "شرح سند";
             this.textBox_Description.Name = "textBox_Description";
-            this.textBox_Description.SetBounds(218, 256, 200, 24);
+            this.textBox_Description.SetBounds(8, 234, 717, 24);
             this.numericEditBox_BeyanehNaghd.Name = "numericEditBox_BeyanehNaghd";
-            this.numericEditBox_BeyanehNaghd.SetBounds(428, 256, 200, 24);
+            this.numericEditBox_BeyanehNaghd.SetBounds(525, 330, 200, 24);
             this.label17.Name = "label17";
-            this.label17.SetBounds(638, 256, 200, 24);
+            this.label17.SetBounds(735, 330, 105, 24);
+            this.label17.Text = "بیعانه نقد";
             this.comboBox_CartAccount.Name = "comboBox_CartAccount";
-            this.comboBox_CartAccount.SetBounds(8, 286, 200, 24);
+            this.comboBox_CartAccount.SetBounds(105, 362, 200, 24);
             this.comboBox_Cash.Name = "comboBox_Cash";
-            this.comboBox_Cash.SetBounds(218, 286, 200, 24);
+            this.comboBox_Cash.SetBounds(105, 330, 200, 24);
             this.numericEditBox_BeyanehCart.Name = "numericEditBox_BeyanehCart";
-            this.numericEditBox_BeyanehCart.SetBounds(428, 286, 200, 24);
+            this.numericEditBox_BeyanehCart.SetBounds(525, 362, 200, 24);
             this.label21.Name = "label21";
-            this.label21.SetBounds(638, 286, 200, 24);
+            this.label21.SetBounds(735, 362, 105, 24);
+            this.label21.Text = "بیعانه کارت";
             this.button_Copy.Name = "button_Copy";
-            this.button_Copy.SetBounds(8, 316, 200, 24);
+            this.button_Copy.SetBounds(8, 266, 30, 24);
+            this.button_Copy.Text = "...";
             this.panel1.Name = "panel1";
-            this.panel1.SetBounds(218, 316, 200, 24);
+            this.panel1.SetBounds(0, 0, 0, 0);
             this.panel_Tolid.Name = "panel_Tolid";
-            this.panel_Tolid.SetBounds(428, 316, 200, 24);
+            this.panel_Tolid.SetBounds(0, 426, 850, 332);
             this.comboBox_Product.Name = "comboBox_Product";
-            this.comboBox_Product.SetBounds(638, 316, 200, 24);
+            this.comboBox_Product.SetBounds(517, 52, 200, 24);
             this.checkBox_HasTolidFormula.Name = "checkBox_HasTolidFormula";
-            this.checkBox_HasTolidFormula.SetBounds(8, 346, 200, 24);
+            this.checkBox_HasTolidFormula.SetBounds(650, 4, 190, 24);
+            this.checkBox_HasTolidFormula.Text = "فرمول تولید";
             this.panel_TolidItem.Name = "panel_TolidItem";
-            this.panel_TolidItem.SetBounds(218, 346, 200, 24);
+            this.panel_TolidItem.SetBounds(0, 136, 850, 196);
             this.checkBox_HasProductTolidi.Name = "checkBox_HasProductTolidi";
-            this.checkBox_HasProductTolidi.SetBounds(428, 346, 200, 24);
+            this.checkBox_HasProductTolidi.SetBounds(650, 4, 190, 24);
+            this.checkBox_HasProductTolidi.Text = "کالای تولیدی";
             this.panel2.Name = "panel2";
-            this.panel2.SetBounds(638, 346, 200, 24);
+            this.panel2.SetBounds(0, 0, 0, 0);
             this.gridEX1.Name = "gridEX1";
-            this.gridEX1.SetBounds(8, 376, 200, 24);
+            this.gridEX1.SetBounds(8, 32, 834, 128);
             this.comboBox_PhiMavadAvvaliyeh.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_PhiMavadAvvaliyeh.Items.AddRange(new object[] {
             "قیمت میانگین خرید",
             "آخرین قیمت خرید"});
             this.comboBox_PhiMavadAvvaliyeh.Name = "comboBox_PhiMavadAvvaliyeh";
-            this.comboBox_PhiMavadAvvaliyeh.SetBounds(218, 376, 200, 24);
+            this.comboBox_PhiMavadAvvaliyeh.SetBounds(330, 4, 185, 24);
             this.label_PhiMavadAvvaliyeh.Name = "label_PhiMavadAvvaliyeh";
-            this.label_PhiMavadAvvaliyeh.SetBounds(428, 376, 200, 24);
+            this.label_PhiMavadAvvaliyeh.SetBounds(520, 4, 120, 24);
+            this.label_PhiMavadAvvaliyeh.Text = "قیمت مواد اولیه";
             this.button_Hazineh.Name = "button_Hazineh";
-            this.button_Hazineh.SetBounds(638, 376, 200, 24);
+            this.button_Hazineh.SetBounds(650, 164, 190, 28);
+            this.button_Hazineh.Text = "هزینه تولید";
             this.label_AnbarName.Name = "label_AnbarName";
-            this.label_AnbarName.SetBounds(8, 406, 200, 24);
+            this.label_AnbarName.SetBounds(297, 52, 55, 24);
+            this.label_AnbarName.Text = "انبار";
             this.comboBox_Anbar.Name = "comboBox_Anbar";
-            this.comboBox_Anbar.SetBounds(218, 406, 200, 24);
+            this.comboBox_Anbar.SetBounds(117, 52, 175, 24);
             this.label_ProductName.Name = "label_ProductName";
-            this.label_ProductName.SetBounds(428, 406, 200, 24);
+            this.label_ProductName.SetBounds(727, 52, 100, 24);
+            this.label_ProductName.Text = "نام کالای تولیدی";
             this.label_AnbarNameValue.Name = "label_AnbarNameValue";
-            this.label_AnbarNameValue.SetBounds(638, 406, 200, 24);
+            this.label_AnbarNameValue.SetBounds(37, 52, 75, 24);
             this.textBox_TedadTolidi.Name = "textBox_TedadTolidi";
-            this.textBox_TedadTolidi.SetBounds(8, 436, 200, 24);
+            this.textBox_TedadTolidi.SetBounds(357, 52, 75, 24);
             this.label_TedadTolidi.Name = "label_TedadTolidi";
-            this.label_TedadTolidi.SetBounds(218, 436, 200, 24);
+            this.label_TedadTolidi.SetBounds(437, 52, 75, 24);
+            this.label_TedadTolidi.Text = "تعداد تولیدی";
             this.uiGroupBox_Tolid.Name = "uiGroupBox_Tolid";
-            this.uiGroupBox_Tolid.SetBounds(428, 436, 200, 24);
+            this.uiGroupBox_Tolid.SetBounds(8, 32, 834, 100);
+            this.uiGroupBox_Tolid.Text = "کالای تولیدی";
             this.label_SubGroupValue.Name = "label_SubGroupValue";
-            this.label_SubGroupValue.SetBounds(638, 436, 200, 24);
+            this.label_SubGroupValue.SetBounds(37, 20, 75, 24);
             this.label_MainGroupValue.Name = "label_MainGroupValue";
-            this.label_MainGroupValue.SetBounds(8, 466, 200, 24);
+            this.label_MainGroupValue.SetBounds(437, 20, 75, 24);
             this.comboBox_SubGroup.Name = "comboBox_SubGroup";
-            this.comboBox_SubGroup.SetBounds(218, 466, 200, 24);
+            this.comboBox_SubGroup.SetBounds(117, 20, 200, 24);
             this.comboBox_MainGroup.Name = "comboBox_MainGroup";
-            this.comboBox_MainGroup.SetBounds(428, 466, 200, 24);
+            this.comboBox_MainGroup.SetBounds(517, 20, 200, 24);
             this.label_SubGroup.Name = "label_SubGroup";
-            this.label_SubGroup.SetBounds(638, 466, 200, 24);
+            this.label_SubGroup.SetBounds(327, 20, 100, 24);
+            this.label_SubGroup.Text = "گروه فرعي";
             this.label_MainGroup.Name = "label_MainGroup";
-            this.label_MainGroup.SetBounds(8, 496, 200, 24);
+            this.label_MainGroup.SetBounds(727, 20, 100, 24);
+            this.label_MainGroup.Text = "گروه اصلي";
             this.textBox_TamamShodehKol.Name = "textBox_TamamShodehKol";
-            this.textBox_TamamShodehKol.SetBounds(218, 496, 200, 24);
+            this.textBox_TamamShodehKol.SetBounds(80, 4, 140, 24);
             this.label_TamamShodeh.Name = "label_TamamShodeh";
-            this.label_TamamShodeh.SetBounds(428, 496, 200, 24);
+            this.label_TamamShodeh.SetBounds(225, 4, 100, 24);
+            this.label_TamamShodeh.Text = "قيمت تمام شده";
             this.button_TamamShodeh.Name = "button_TamamShodeh";
-            this.button_TamamShodeh.SetBounds(638, 496, 200, 24);
+            this.button_TamamShodeh.SetBounds(45, 4, 30, 24);
+            this.button_TamamShodeh.Text = "...";
             this.label16.Name = "label16";
-            this.label16.SetBounds(8, 526, 200, 24);
+            this.label16.SetBounds(310, 298, 105, 24);
+            this.label16.Text = "قیمت نهایی";
             this.numericEditBox_FinalPrice.Name = "numericEditBox_FinalPrice";
-            this.numericEditBox_FinalPrice.SetBounds(218, 526, 200, 24);
+            this.numericEditBox_FinalPrice.SetBounds(105, 298, 200, 24);
             this.label_Comment.Name = "label_Comment";
-            this.label_Comment.SetBounds(428, 526, 200, 24);
+            this.label_Comment.SetBounds(735, 394, 105, 24);
+            this.label_Comment.Text = "توضیحات";
             this.textBox_Comment.Name = "textBox_Comment";
-            this.textBox_Comment.SetBounds(638, 526, 200, 24);
+            this.textBox_Comment.SetBounds(8, 394, 717, 24);
             this.numericEditBox_ReferPrice.Name = "numericEditBox_ReferPrice";
-            this.numericEditBox_ReferPrice.SetBounds(8, 556, 200, 24);
+            this.numericEditBox_ReferPrice.SetBounds(525, 298, 200, 24);
             this.label_InvoiceF_Number.Name = "label_InvoiceF_Number";
-            this.label_InvoiceF_Number.SetBounds(218, 556, 200, 24);
+            this.label_InvoiceF_Number.SetBounds(100, 42, 305, 24);
+            this.DelOneRow.Text = "حذف سطر";
+            this.DelAllRow.Text = "حذف همه سطرها";
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.DelOneRow, this.DelAllRow });
+            this.gridEX1.ContextMenuStrip = this.contextMenuStrip1;
+            this.uiGroupBox_SefareshType.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.radioButton_Chap, this.radioButton_Type, this.radioButton_Sahhafi, this.radioButton_Mohr });
+            this.uiGroupBox_Tolid.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.label_MainGroup, this.comboBox_MainGroup, this.label_MainGroupValue, this.label_SubGroup, this.comboBox_SubGroup,
+                this.label_SubGroupValue, this.label_ProductName, this.comboBox_Product, this.label_TedadTolidi, this.textBox_TedadTolidi,
+                this.label_AnbarName, this.comboBox_Anbar, this.label_AnbarNameValue });
+            this.panel_TolidItem.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.checkBox_HasTolidFormula, this.label_PhiMavadAvvaliyeh, this.comboBox_PhiMavadAvvaliyeh, this.label_TamamShodeh,
+                this.textBox_TamamShodehKol, this.button_TamamShodeh, this.button_Hazineh, this.gridEX1 });
+            this.panel_Tolid.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.checkBox_HasProductTolidi, this.uiGroupBox_Tolid, this.panel_TolidItem });
             this.uiGroupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.textBox_DaftarRabetNumber, this.label3, this.textBox_SefareshNumber, this.label2, this.uiGroupBox_SefareshType,
-                this.radioButton_Mohr, this.radioButton_Sahhafi, this.radioButton_Type, this.radioButton_Chap, this.textBox_ShomarehKol,
-                this.label_ShomarehKol, this.comboBox_Customer, this.textBox_OfficeMobile, this.label7, this.textBox_OfficeTel, this.label4,
-                this.textBox_CustomerCode, this.label5, this.label6, this.textBox_Address, this.label8, this.maskedEditBox_TahvilDate,
-                this.maskedEditBox_SefareshDate, this.maskedEditBox_SefareshTime, this.maskedEditBox_TahvilTime, this.label12, this.label11,
-                this.label10, this.label9, this.label13, this.label15, this.textBox_SanadCommentLine, this.label14, this.textBox_Description,
-                this.numericEditBox_BeyanehNaghd, this.label17, this.comboBox_CartAccount, this.comboBox_Cash, this.numericEditBox_BeyanehCart,
-                this.label21, this.button_Copy, this.panel1, this.panel_Tolid, this.comboBox_Product, this.checkBox_HasTolidFormula,
-                this.panel_TolidItem, this.checkBox_HasProductTolidi, this.panel2, this.gridEX1, this.comboBox_PhiMavadAvvaliyeh,
-                this.label_PhiMavadAvvaliyeh, this.button_Hazineh, this.label_AnbarName, this.comboBox_Anbar, this.label_ProductName,
-                this.label_AnbarNameValue, this.textBox_TedadTolidi, this.label_TedadTolidi, this.uiGroupBox_Tolid, this.label_SubGroupValue,
-                this.label_MainGroupValue, this.comboBox_SubGroup, this.comboBox_MainGroup, this.label_SubGroup, this.label_MainGroup,
-                this.textBox_TamamShodehKol, this.label_TamamShodeh, this.button_TamamShodeh, this.label16, this.numericEditBox_FinalPrice,
-                this.label_Comment, this.textBox_Comment, this.numericEditBox_ReferPrice, this.label_InvoiceF_Number });
-            this.uiGroupBox1.Size = new System.Drawing.Size(850, 594);
-            this.uiGroupBox2.Location = new System.Drawing.Point(0, 653);
-            this.ClientSize = new System.Drawing.Size(850, 720);
+                this.textBox_ShomarehKol, this.label_ShomarehKol, this.comboBox_Customer, this.textBox_OfficeMobile, this.label7,
+                this.textBox_OfficeTel, this.label4, this.textBox_CustomerCode, this.label5, this.label6, this.textBox_Address, this.label8,
+                this.maskedEditBox_TahvilDate, this.maskedEditBox_SefareshDate, this.maskedEditBox_SefareshTime,
+                this.maskedEditBox_TahvilTime, this.label12, this.label11, this.label10, this.label9, this.label13, this.label15,
+                this.textBox_SanadCommentLine, this.label14, this.textBox_Description, this.numericEditBox_BeyanehNaghd, this.label17,
+                this.comboBox_CartAccount, this.comboBox_Cash, this.numericEditBox_BeyanehCart, this.label21, this.button_Copy, this.panel1,
+                this.panel_Tolid, this.panel2, this.label16, this.numericEditBox_FinalPrice, this.label_Comment, this.textBox_Comment,
+                this.numericEditBox_ReferPrice, this.label_InvoiceF_Number });
+            this.uiGroupBox1.Size = new System.Drawing.Size(850, 764);
+            this.uiGroupBox2.Location = new System.Drawing.Point(0, 823);
+            this.ClientSize = new System.Drawing.Size(850, 890);
+            this.uiGroupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.uiGroupBox2.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.DelAllRow.Click += this.DelAllRow_Click;
             this.DelOneRow.Click += this.DelOneRow_Click;
             this.FormClosed += this.SefareshChapForm_FormClosed;
@@ -309,6 +358,9 @@ namespace Telbelor.WinUI.Forms
             this.uiButton1.Click += this.uiButton1_Click;
             this.uiButton2.Click += this.uiButton2_Click;
             this.uiGroupBox_Tolid.Click += this.uiGroupBox_Tolid_Click;
+            this.uiButton1.Text = "ذخيره و جديد F3";
+            this.uiButton2.Text = "ذخیره و خروج";
+            this.Text = "برگ سفارش چاپخانه";
         }
     }
 }
