@@ -150,13 +150,9 @@ namespace Telbelor.WinUI.Lists
                 var ret = 0;
                 if (doc.PrinterSettings.PaperSizes[i].PaperName == PaperName)
                 {
-                    // PaperSize exposes no public setter-free kind for custom sizes, so the
-                    // private "kind" field is read by reflection; its integer is cast straight to
-                    // the Crystal PaperSize enum, which only works where both enums share the same
-                    // numbering.
-                    ret = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].GetType().GetField
-                       ("kind", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(
-                           doc.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast straight to the Crystal
+                    // PaperSize enum, which only works where both enums share the same numbering.
+                    ret = Convert.ToInt32(doc.PrinterSettings.PaperSizes[i].RawKind);
                     myReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)ret;
                     break;
                 }

@@ -92,13 +92,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind;
                 if (printDocument1.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The raw paper number comes from the private "kind" field rather than the
+                    // The raw paper number comes from RawKind rather than the
                     // public Kind property, and is cast straight to the report's PaperSize. This
                     // lets a driver-specific paper number reach the report unchanged. If no name
                     // matches PaperName, the report keeps its own paper size.
-                    rawKind = Convert.ToInt32(printDocument1.PrinterSettings.PaperSizes[i].GetType().GetField(
-                          "kind", System.Reflection.BindingFlags.Instance |
-                          System.Reflection.BindingFlags.NonPublic).GetValue(printDocument1.PrinterSettings.PaperSizes[i]));
+                    rawKind = Convert.ToInt32(printDocument1.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -122,17 +122,14 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             int paperKind;
             paperKind = 0;
             // The first paper whose name matches wins. If no name matches, the report keeps its
-            // own paper size. The numeric kind is read from the PaperSize instance by reflection
-            // and cast straight to the Crystal paper size.
+            // own paper size. The paper's raw kind (RawKind) is cast straight to the Crystal
+            // paper size.
             for (i = 0; i < PrinterDocument.PrinterSettings.PaperSizes.Count - 0; i++)
             {
                 paperKind = 0;
                 if (PrinterDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    paperKind = Convert.ToInt32(PrinterDocument.PrinterSettings.PaperSizes[i].GetType().GetField(
-                    "kind",
-                    System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic
-                     ).GetValue(PrinterDocument.PrinterSettings.PaperSizes[i]));
+                    paperKind = Convert.ToInt32(PrinterDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }

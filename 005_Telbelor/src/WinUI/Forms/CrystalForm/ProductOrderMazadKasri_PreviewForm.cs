@@ -100,10 +100,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int RawPaperKind = 0;
                 if (p.PrinterSettings.PaperSizes[x].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // Reads the non-public raw kind instead of the Kind property, which reports
+                    // Reads the raw kind (RawKind) instead of the Kind property, which reports
                     // Custom for driver-specific values, so the printer's own paper number reaches
                     // the report unchanged.
-                    RawPaperKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[x].GetType().InvokeMember("kind", System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, p.PrinterSettings.PaperSizes[x], null));
+                    RawPaperKind = Convert.ToInt32(p.PrinterSettings.PaperSizes[x].RawKind);
                     rpt.PrintOptions.PaperSize = (PaperSize)RawPaperKind;
                     break;
                 }

@@ -58,12 +58,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm {
             for (i = 0; i < rptPrintDocument.PrinterSettings.PaperSizes.Count; i++) {
                 int RawKind = 0;
                 if (rptPrintDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName) {
-                    // Reads the non-public "kind" field of the matching PaperSize and casts that
+                    // Reads the raw kind (RawKind) of the matching PaperSize and casts that
                     // number directly to the Crystal PaperSize. If no paper name matches, the
                     // report keeps its own paper size.
-                    RawKind = Convert.ToInt32(rptPrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField(
-                           "kind",
-                            BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rptPrintDocument.PrinterSettings.PaperSizes[i]));
+                    RawKind = Convert.ToInt32(rptPrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
                     break;
                 }

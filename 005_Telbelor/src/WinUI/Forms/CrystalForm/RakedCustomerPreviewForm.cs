@@ -69,15 +69,12 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 int rawKind = 0;
                 if (m_PrintDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
-                    // The private "kind" field is read rather than the public Kind property,
+                    // The raw kind (RawKind) is read rather than the public Kind property,
                     // because Kind reports driver-specific paper numbers as Custom while the raw
                     // value keeps the driver's number. That number is then cast straight to the
                     // Crystal paper size. Only the first paper whose name matches exactly is used.
                     // If none matches, the report keeps its designed paper size.
-                    rawKind = Convert.ToInt32(m_PrintDocument.PrinterSettings.PaperSizes[i].GetType().GetField(
-                        "kind",
-                        BindingFlags.Instance | BindingFlags.NonPublic
-                        ).GetValue(m_PrintDocument.PrinterSettings.PaperSizes[i]));
+                    rawKind = Convert.ToInt32(m_PrintDocument.PrinterSettings.PaperSizes[i].RawKind);
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }

@@ -63,12 +63,8 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     AdvancedPrint_Data.PaperName
                     )
                 {
-                    // PaperSize exposes no public setter that maps straight to the Crystal enum,
-                    // so the private "kind" field is read by reflection and cast to Crystal's
-                    // PaperSize. If the field is renamed or absent, GetField returns null and this
-                    // line throws.
-                    j = Convert.ToInt32(PD1.PrinterSettings.PaperSizes[i].GetType().GetField
-                        ("kind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PD1.PrinterSettings.PaperSizes[i]));
+                    // The matched paper's raw kind (RawKind) is cast to Crystal's PaperSize.
+                    j = Convert.ToInt32(PD1.PrinterSettings.PaperSizes[i].RawKind);
                     rpt2.PrintOptions.PaperSize = (PaperSize)j;
                     break;
                 }
