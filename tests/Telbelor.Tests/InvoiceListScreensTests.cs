@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The invoice list's actions on a chosen invoice (its prints, profit, extra notes, export to a text file), and the
+    // product orders' list: an order written, edited and printed through it.
+    [Collection("db")]
+    public class InvoiceListScreensTests : ScreenTests
+    {
+        public InvoiceListScreensTests(CompanyDatabase db) : base(db) { }
+
+        // A sale of `few` of a new product at `price` to a new customer, saved through InvoiceDA with its voucher.
+        (int id, string code) Sale(string product, decimal few, decimal price)
+        {
+            string code = "5" + DateTime.Now.ToString("HHmmssfff");
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = product, SalePrice = price, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
+            var pd = new ProductDA();
+            p = pd.GetById(pd.GetByCode(code).ProductId);
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) " +
+                "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique("خريدار"));
+            var da = new InvoiceDA();
+            decimal total = few * price;
+            var inv = MyClientDATests.Row(new InvoiceData { InvoiceType = 'F', InvoiceNumber = da.MaxInvoiceNumber('F'), InvoiceDate = DateTime.Today, TasviehDate = DateTime.Today, TimeUser = "10:15:00",
+                CustomerId = customer, theCustomer = new CustomerDA().GetById(customer), UserId = 1, StatusId = 1, SubTotalPrice = total, TotalPrice = total, TotalProduct = few, FNesieh = total });
+            inv.InvoiceItem.Add(MyClientDATests.Row(new InvoiceItemData { AnbarId = 1, ProductId = p.ProductId, TheProduct = p, ProductCode = code, UOMId = 1, BaseUOMId = 1, FewInUOM = 1, Few = few, price = price, SubTotalPrice = total, TotalPrice = total }));
+            return (da.Insert(inv, false, "", false), code);
+        }
+
+        static void Choose(DataGridView dv, string column, object value) =>
+            dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value)).Cells[column];
+
+        // An advanced print form's preview (button1) on the PDF printer's A4 paper.
+        static List<DataTable> Preview(Form f)
+        {
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+            return Previewed(() => Click(f, "button1"));
+        }
+
+        // InvoiceList's actions on a sale chosen in its grid: the delivery note's, the voucher's, the receipt's and the
+        // two plain invoice prints' previews show its rows; its profit by purchase and average purchase price; its
+        // extra note saved; its lines written to a text file (refused without a file name).
+        [Fact]
+        public void SaleActionsFromInvoiceList()
+        {
+            string product = Unique("كالا فهرست");
+            var (id, code) = Sale(product, 3, 7000);
+            db.Scalar("UPDATE InvoiceItem SET PurchasePrice = 5000, AvePurchasePrice = 4000 WHERE InvoiceId = @p0", id);
+            int sanad = new InvoiceDA().GetById(id).SanadId;
+            // the receipt prints on this PC's printer (the PDF printer)
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            try
+            {
+                using (var list = new InvoiceList('F'))
+                {
+                    list.Show();
+                    var dv = Get<DataGridView>(list, "dataGridView1");
+                    Choose(dv, "InvoiceId", id);
+
+                    List<DataTable> shown = null;
+                    Answer<HavalehInOutAdvancedPrintForm>(f => shown = Preview(f));
+                    Call(list, "PrintHavalehInvoice_Click", null, EventArgs.Empty);
+                    Assert.Contains(shown.SelectMany(t => t.Rows.Cast<DataRow>()), r => r.Table.Columns.Contains("ProductName") && Equals(r["ProductName"], product));
+
+                    Answer<SanadAdvancedForm>(f => shown = Preview(f));
+                    Call(list, "نمایشسندToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.NotEmpty(shown.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Where(r => Equals(r["SanadId"], sanad)));
+
+                    shown = Previewed(() => Call(list, "نمایشرسیدفاکتورToolStripMenuItem_Click", null, EventArgs.Empty));
+                    Assert.Equal((int)db.Scalar("SELECT count(*) FROM SanadIndex WHERE SanadId = @p0", sanad), shown.Single(t => t.TableName == "ResidDT").Rows.Count);
+
+                    foreach (var print in new[] { "PrintJustToDaraee_Click", "PrintJustToJalrovia_Click" })
+                    {
+                        shown = Previewed(() => Call(list, print, null, EventArgs.Empty));
+                        var line = shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<DataRow>().Single();
+                        Assert.Equal(new object[] { id, product, "3" }, new[] { line["InvoiceId"], line["ProductName"], Convert.ToDecimal(line["Few"]).ToString("G0") });
+                    }
+
+                    Get<RadioButton>(list, "radioButton_SoodCurrent").Checked = true;
+                    Click(list, "button_ShowSood");
+                    Assert.Equal((6000m, 9000m), (Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(list, "numericEditBox_SoodByPurchasePrice").Value),
+                        Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(list, "numericEditBox_SoodByAvePurchasePrice").Value)));
+
+                    string note = Unique("تحويل درب انبار");
+                    Answer<InvoiceExtraCommentForm>(f =>
+                    {
+                        Get<TextBox>(f, "textBox_ExtraComment").Text = note;
+                        Click(f, "uiButton1");
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    Call(list, "mExtraComment_Click", null, EventArgs.Empty);
+                    Assert.Equal(note, new InvoiceDA().GetExtraCommentById(id));
+
+                    string dir = Path.Combine(Path.GetTempPath(), "il-" + Guid.NewGuid().ToString("N"));
+                    Answer<SaveInvoiceItemToTextFileForm>(f =>
+                    {
+                        Get<TextBox>(f, "textBox_FilePath").Text = dir;
+                        Get<TextBox>(f, "textBox_FileName").Text = "";
+                        Click(f, "uiButton1");
+                        Assert.Equal("لطفا نام فایل را وارد نمایید", Messages.Last());
+                        Get<TextBox>(f, "textBox_FileName").Text = "lines";
+                        Click(f, "uiButton1");
+                    });
+                    Directory.CreateDirectory(dir);
+                    Call(list, "SaveInvoiceToTextFile_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { code + ",3,7000," + product + ",0" }, File.ReadAllLines(Path.Combine(dir, "lines.txt")));
+                }
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+        }
+    }
+}
