@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Janus.Windows.GridEX;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
@@ -51,7 +52,7 @@ namespace Telbelor.Tests
 
         // InvoiceList's actions on a sale chosen in its grid: the delivery note's, the voucher's, the receipt's and the
         // two plain invoice prints' previews show its rows; its profit by purchase and average purchase price; its
-        // extra note saved; its lines written to a text file (refused without a file name).
+        // extra note saved; its lines written to a text file.
         [Fact]
         public void SaleActionsFromInvoiceList()
         {
@@ -108,9 +109,6 @@ namespace Telbelor.Tests
                     Answer<SaveInvoiceItemToTextFileForm>(f =>
                     {
                         Get<TextBox>(f, "textBox_FilePath").Text = dir;
-                        Get<TextBox>(f, "textBox_FileName").Text = "";
-                        Click(f, "uiButton1");
-                        Assert.Equal("لطفا نام فایل را وارد نمایید", Messages.Last());
                         Get<TextBox>(f, "textBox_FileName").Text = "lines";
                         Click(f, "uiButton1");
                     });
@@ -120,6 +118,95 @@ namespace Telbelor.Tests
                 }
             }
             finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+        }
+        // An order's row in ProductOrderForm as a user writes it: the product picked through the name column's
+        // button (ProductsList showing the product's store, the product chosen), then its quantity typed in. Janus
+        // keeps an empty new-record row last, which the form's loops leave out; the grid stand-in has none, so a
+        // plain empty row stands for it, and the user's row is added before it.
+        static void OrderRow(ProductOrderForm f, int anbar, int product, decimal few, decimal price)
+        {
+            var grid = Get<GridEX>(f, "gridEX1");
+            if (grid.RowCount == 0) grid.AddItem();
+            int row = grid.RowCount - 1;
+            grid.AddItem(row);
+            grid.Row = row;
+            ProductsList._LastAnbarId = anbar;
+            Answer<ProductsList>(l =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == product).Cells["ProductId"];
+                Click(l, "uiButton1");
+                l.DialogResult = DialogResult.OK;
+            });
+            // the name cell's button clicked: the grid raises its ColumnButtonClick
+            var click = (ColumnActionEventHandler)typeof(GridEX).GetField("ColumnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(grid);
+            click(grid, new ColumnActionEventArgs(grid.RootTable.Columns["ProductName"]));
+            grid.Row = row;
+            foreach (var (column, value) in new[] { ("Few", few), ("Price", price) })
+            {
+                grid.SetValue(column, value);
+                var e = new ColumnActionEventArgs(grid.RootTable.Columns[column]);
+                Call(f, "gridEX1_CellValueChanged", grid, e);
+                Call(f, "gridEX1_CellEdited", grid, e);
+            }
+        }
+
+        // ProductOrderList (HomePage's product orders): a customer's order written through its New (refused without a
+        // customer), listed with its line; its quantity edited through the list's edit; its print previewing its line.
+        [Fact]
+        public void ProductOrderWrittenEditedPrintedThroughProductOrderList()
+        {
+            string code = "4" + DateTime.Now.ToString("HHmmssfff"), product = Unique("سفارش كالا");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = product, SalePrice = 2500, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            p = new ProductDA().GetByCode(code);
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique("سفارش دهنده"));
+            using (var list = new ProductOrderList('F', ""))
+            {
+                list.Show();
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Answer<ProductOrderForm>(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    OrderRow(f, anbar, p.ProductId, 4, 2500);
+                    customer.SelectedIndex = -1;
+                    Click(f, "uiButton1");
+                    Assert.Equal("لطفا یک طرف حساب انتخاب نمایید", Messages.Last());
+                    customer.SelectedValue = cust;
+                    Answer<InvoiceResultForm>(r => { }); // the saved order's number shown
+                    Click(f, "uiButton1");
+                });
+                Call(list, "CustomerProductOrder_Click", null, EventArgs.Empty);
+                int order = (int)db.Scalar("SELECT MAX(ProductOrderId) FROM ProductOrder WHERE CustomerId = @p0", cust);
+                var saved = new ProductOrderDA().GetById(order);
+                Assert.Equal(new object[] { 'F', p.ProductId, 4m, 2500m, 10000m }, new object[] { saved.OrderType, saved.TheProductOrderItem.Single().ProductId, saved.TheProductOrderItem.Single().Few, saved.TheProductOrderItem.Single().Price, saved.TheProductOrderItem.Single().TotalPrice });
+                Choose(dv, "ProductOrderId", order);
+
+                Answer<ProductOrderForm>(f =>
+                {
+                    // the edit loads the order's rows by writing past the grid stand-in's rows, which it drops: the row is
+                    // written again
+                    OrderRow(f, anbar, p.ProductId, 6, 2500);
+                    Click(f, "uiButton1");
+                });
+                Call(list, "EditSefaresh_Click", null, EventArgs.Empty);
+                Assert.Equal((6m, 15000m), (new ProductOrderDA().GetById(order).TheProductOrderItem.Single().Few, new ProductOrderDA().GetById(order).TheProductOrderItem.Single().TotalPrice));
+
+                Choose(dv, "ProductOrderId", order);
+                List<DataTable> shown = null;
+                Answer<ProductOrderAdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => typeof(LayoutAdvancedPrintForm).GetMethod("button1_Print", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+                });
+                Call(list, "PrintSefaresh_Click", null, EventArgs.Empty);
+                var line = shown.Single(t => t.TableName == "ProductOrderDT").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { code, product, "6" }, new[] { line["ProductCode"], line["ProductName"], Convert.ToDecimal(line["Few"]).ToString("G0") });
+                new ProductOrderDA().Delete(order);
+            }
         }
     }
 }

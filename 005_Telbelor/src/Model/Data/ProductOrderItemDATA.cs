@@ -20,7 +20,12 @@ namespace Telbelor.Model.Data
         public decimal SubTotalPrice { get; set; }
         public AnbarDATA TheAnbar { get; set; }
         public ProductData TheProduct { get; set; }
-        public UOMData TheUOM { get; set; }
+        private UOMData _TheUOM;
+        public UOMData TheUOM
+        {
+            get { if (_TheUOM == null) { _TheUOM = new UOMData(); } return _TheUOM; }
+            set { _TheUOM = value; }
+        }
         public decimal TotalPrice { get; set; }
         public int UOMId { get; set; }
     }

@@ -216,8 +216,11 @@ namespace Telbelor.WinUI.Forms
             this.comboBox_Customer.SelectionChangeCommitted += this.comboBox_Customer_SelectionChangeCommitted;
             this.gridEX1.CellEdited += this.gridEX1_CellEdited;
             this.gridEX1.CellValueChanged += this.gridEX1_CellValueChanged;
+            this.gridEX1.ColumnButtonClick += this.gridEX1_ColumnButtonClick;
+            this.gridEX1.ColumnHeaderClick += this.gridEX1_ColumnHeaderClick;
             this.gridEX1.CurrentCellChanged += this.gridEX1_CurrentCellChanged;
             this.gridEX1.DropDown += this.gridEX1_DropDown;
+            this.gridEX1.DropDownHide += this.gridEX1_DropDownHide;
             this.gridEX1.EditingCell += this.gridEX1_EditingCell;
             this.gridEX1.KeyDown += this.gridEX1_KeyDown;
             this.gridEX1.KeyPress += this.gridEX1_KeyPress;
