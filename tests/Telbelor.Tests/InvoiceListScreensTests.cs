@@ -208,5 +208,34 @@ namespace Telbelor.Tests
                 new ProductOrderDA().Delete(order);
             }
         }
+        // The invoice print settings' logo: a picture picked (button_Arm) with the logo ticked is saved as the invoices'
+        // logo (InvoiceArm), which the invoice prints read.
+        [Fact]
+        public void InvoicePrintLogoSaved()
+        {
+            string image = Path.Combine(Path.GetTempPath(), Unique("arm").Replace(" ", "") + ".png");
+            using (var bmp = new System.Drawing.Bitmap(30, 30)) bmp.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            var da = new InvoicePrintSettingDA();
+            bool hadArm = da.GetBoolByName("HasArm");
+            try
+            {
+                using (var f = new InvoicePrintSettingForm())
+                {
+                    f.Show();
+                    Get<CheckBox>(f, "checkBox_HasArm").Checked = true;
+                    OpenFile(image);
+                    Click(f, "button_Arm");
+                    Assert.Equal(Path.GetFileName(image), Get<Label>(f, "label_ArmFile").Text);
+                    Click(f, "uiButton1");
+                }
+                Assert.True(da.GetBoolByName("HasArm"));
+                Assert.Equal(File.ReadAllBytes(image), (byte[])db.Scalar("SELECT InvoiceArm FROM InvoiceArm"));
+            }
+            finally
+            {
+                da.UpdateBool("HasArm", hadArm);
+                db.Scalar("DELETE FROM InvoiceArm");
+            }
+        }
     }
 }
