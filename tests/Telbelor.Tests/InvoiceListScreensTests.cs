@@ -237,5 +237,51 @@ namespace Telbelor.Tests
                 db.Scalar("DELETE FROM InvoiceArm");
             }
         }
+        // InvoiceList's "deliver the invoice's items" (InvoiceTahvilList): a delivery of today's sale written through its
+        // New (the sale chosen, its line double-clicked in, the receiver named) is saved with the line's quantity and
+        // listed; then deleted.
+        [Fact]
+        public void InvoiceItemsDeliveredThroughInvoiceList()
+        {
+            string product = Unique("كالا تحويلي"), receiver = Unique("تحويل گيرنده");
+            int id = Sale(product, 3, 7000).id;
+            Exception failed = null; // what an answered dialog threw
+            using (var list = new InvoiceList('F'))
+            {
+                list.Show();
+                Answer<InvoiceTahvilList>(t => { try { Deliver(t); } catch (Exception e) { failed = failed ?? e; } });
+                Call(list, "mTahvil_Click", null, EventArgs.Empty);
+                Assert.Null(failed);
+            }
+
+            void Deliver(InvoiceTahvilList t)
+            {
+                Answer<InvoiceTahvilForm>(f => { try { Write(f); } catch (Exception e) { failed = e; } });
+                Call(t, "New_toolStripButton_Click", null, EventArgs.Empty);
+                Assert.Null(failed);
+                int tahvil = (int)db.Scalar("SELECT InvoiceTahvilId FROM InvoiceTahvil WHERE TahvilGirandeh = @p0", receiver);
+                Assert.Equal(3m, (decimal)db.Scalar("SELECT FewTahvil FROM InvoiceTahvilItem WHERE InvoiceTahvilId = @p0 AND InvoiceId = @p1", tahvil, id));
+                var dv = Get<DataGridView>(t, "dataGridView1");
+                Choose(dv, "InvoiceTahvilId", tahvil);
+                AnswerMessage(DialogResult.OK);
+                Call(t, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM InvoiceTahvil WHERE InvoiceTahvilId = @p0", tahvil));
+                Assert.DoesNotContain(tahvil.ToString(), Shown(dv, "InvoiceTahvilId"));
+            }
+
+            void Write(InvoiceTahvilForm f)
+            {
+                var invoices = Get<DataGridView>(f, "dataGridView_Invoice");
+                int row = invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == id).Index;
+                invoices.CurrentCell = invoices.Rows[row].Cells["InvoiceId"];
+                Call(f, "dataGridView_Invoice_RowEnter", invoices, new DataGridViewCellEventArgs(0, row));
+                var items = Get<DataGridView>(f, "dataGridView_InvoiceItem");
+                items.CurrentCell = items.Rows[0].Cells["ProductId"];
+                Call(f, "dataGridView_InvoiceItem_CellDoubleClick", items, new DataGridViewCellEventArgs(0, 0));
+                Get<TextBox>(f, "textBox_TahvilGirandeh").Text = receiver;
+                Answer<InvoiceTahvilResultForm>(r => { }); // the saved delivery's number shown
+                Click(f, "uiButton1");
+            }
+        }
     }
 }
