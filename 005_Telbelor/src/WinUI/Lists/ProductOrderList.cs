@@ -196,6 +196,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColProductOrderList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColProductOrderList" + t1.Name, 100);
                     }
                     if (t1.Name == "FullName" || t1.Name == "UserName" || t1.Name == "OrderDate" || t1.Name == "OrderTime" || t1.Name == "OrderType" || t1.Name == "Description")
                     {
