@@ -14,8 +14,9 @@ using Xunit;
 
 namespace Telbelor.Tests
 {
-    // The invoice list's actions on a chosen invoice (its prints, profit, extra notes, export to a text file), and the
-    // product orders' list: an order written, edited and printed through it.
+    // The invoice list's actions on a chosen invoice (its prints, profit, extra notes, export to a text file, delivery
+    // of its items), the invoice print settings' logo, and the product orders' list: an order written, edited and
+    // printed through it.
     [Collection("db")]
     public class InvoiceListScreensTests : ScreenTests
     {
@@ -172,11 +173,12 @@ namespace Telbelor.Tests
                     customer.SelectedValue = cust;
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
                     OrderRow(f, anbar, p.ProductId, 4, 2500);
+                    Answer<InvoiceResultForm>(r => { }); // the saved order's number shown
                     customer.SelectedIndex = -1;
+                    customer.SelectedIndex = -1; // (a bound combo may keep its item at the first reset)
                     Click(f, "uiButton1");
                     Assert.Equal("لطفا یک طرف حساب انتخاب نمایید", Messages.Last());
                     customer.SelectedValue = cust;
-                    Answer<InvoiceResultForm>(r => { }); // the saved order's number shown
                     Click(f, "uiButton1");
                 });
                 Call(list, "CustomerProductOrder_Click", null, EventArgs.Empty);
