@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The point-of-sale and restaurant screens' own actions (SpeedInvoiceList, RestInvoiceList, AutoMaliForm,
+    // Rest_SettingForm) that the screens' main tests don't run, each through the screen's handlers.
+    [Collection("db")]
+    public class PosRestaurantScreensTests : ScreenTests
+    {
+        public PosRestaurantScreensTests(CompanyDatabase db) : base(db) { }
+
+        // Shows a screen as HomePage does (ShowDialog) and runs body once it is up; what body throws is thrown here.
+        static void Show(Form screen, Action body)
+        {
+            Exception failed = null;
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
+            Application.ThreadException += thrown;
+            screen.Shown += delegate
+            {
+                screen.BeginInvoke(new Action(() =>
+                {
+                    try { body(); } catch (Exception e) { failed = failed ?? e; }
+                    if (!screen.IsDisposed) screen.Close();
+                }));
+            };
+            try { screen.ShowDialog(); }
+            finally { Application.ThreadException -= thrown; }
+            screen.Dispose();
+            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
+        static DataGridViewRow Row(DataGridView dv, string column, object value) =>
+            dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
+
+        static void Select(DataGridView dv, string column, object value) => dv.CurrentCell = Row(dv, column, value).Cells[column];
+
+        // A new cashier (its id).
+        static int Cashier()
+        {
+            string name = Unique("صندوقدار");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
+            return new UserDA().FindDTO("").Single(u => u.UserName == name).UserId;
+        }
+
+        // A new product in store 1.
+        static ProductData Product()
+        {
+            string code = "8" + DateTime.Now.ToString("HHmmssfff");
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("غذا"), SalePrice = 1000, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
+            return new ProductDA().GetByCode(code);
+        }
+
+        // A quick-sale invoice of a type and status (1 finished, 2 held) of today by a user, with one line of a new product.
+        int SpeedInvoice(char type, int status, int user, decimal total = 5000)
+        {
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'0', N'مشتري', N'فوري', N'مشتري فوري', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int speed = (int)db.Scalar("INSERT INTO SpeedInvoice (BankAccountIdForCart, Bon, CustomerId, DeskNumber, Description, Fcart, FewGuest, FNaghd, FNesieh, GerdShodeh, InvoiceType, Personeli, SaveFlag, SharjRFID, ShiftId, StartDate, StartTime, StatusId, SubTotalPrice, SumAvarez, SumMaliat, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId) " +
+                "VALUES (0, 0, @p0, 0, N'', 0, 0, @p1, 0, 0, @p2, 0, 0, 0, 0, @p3, N'10:00:00', @p4, @p1, 0, 0, 0, 0, @p1, 1, @p5) SELECT CAST(SCOPE_IDENTITY() AS int)", cust, total, type.ToString(), DateTime.Today, status, user);
+            var p = Product();
+            db.Scalar("INSERT INTO SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, PurchasePrice, AvePurchasePrice) VALUES (@p0, 1, @p1, @p2, 1, 1, 1, 1, @p3, @p3, @p3, 0, 0, 0, 0, 0, 0)", speed, p.ProductId, p.ProductCode, total);
+            return speed;
+        }
+
+        // SpeedInvoiceList: a cashier's invoice gets another date, and the cashier's held (unfinished) invoices are
+        // deleted (not while the confirmation is refused), the finished one kept.
+        [Fact]
+        public void QuickSaleDateEditedAndHeldInvoicesDeleted()
+        {
+            int user = Cashier();
+            int done = SpeedInvoice('S', 1, user), held = SpeedInvoice('S', 2, user);
+            var day = DateTime.Today.AddDays(-3);
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_Hame").Checked = true;
+                Get<ComboBox>(list, "comboBox_User").SelectedValue = user;
+                Call(list, "comboBox1_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_User"), EventArgs.Empty);
+                Select(dv, "SpeedInvoiceId", done);
+                Answer<ChangeSpeedInvoiceDateForm>(f =>
+                {
+                    Get<Control>(f, "maskedEditBox_NewDate").Text = new CommonDA().MiladiToShamsi(day);
+                    Click(f, "uiButton1");
+                    f.DialogResult = DialogResult.OK;
+                });
+                AnswerMessage(DialogResult.OK);
+                Call(list, "SpeedInvoiceEditDate_Click", null, EventArgs.Empty);
+                Assert.Equal(day, new SpeedInvoiceDA().GetById(done).StartDate.Date);
+
+                Call(list, "Delete_Movaghat_Click", null, EventArgs.Empty);
+                Assert.NotNull(new SpeedInvoiceDA().GetById(held));
+                AnswerMessage(DialogResult.OK, DialogResult.OK);
+                Call(list, "Delete_Movaghat_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { done.ToString() }, Shown(dv, "SpeedInvoiceId"));
+            });
+            Assert.Null(new SpeedInvoiceDA().GetById(held));
+        }
+    }
+}
