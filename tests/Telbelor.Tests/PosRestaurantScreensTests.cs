@@ -20,6 +20,7 @@ namespace Telbelor.Tests
         static void Show(Form screen, Action body)
         {
             Exception failed = null;
+            answerFailed = null;
             System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
             Application.ThreadException += thrown;
             screen.Shown += delegate
@@ -27,14 +28,21 @@ namespace Telbelor.Tests
                 screen.BeginInvoke(new Action(() =>
                 {
                     try { body(); } catch (Exception e) { failed = failed ?? e; }
+                    failed = failed ?? answerFailed;
                     if (!screen.IsDisposed) screen.Close();
                 }));
             };
             try { screen.ShowDialog(); }
             finally { Application.ThreadException -= thrown; }
             screen.Dispose();
+            failed = failed ?? answerFailed;
             if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
+
+        // Answer, with what the answer throws kept (its dialog then closed) and thrown by Show.
+        static Exception answerFailed;
+        static void On<T>(Action<T> act) where T : Form =>
+            Answer<T>(f => { try { act(f); } catch (Exception e) { answerFailed = answerFailed ?? e; } });
 
         static DataGridViewRow Row(DataGridView dv, string column, object value) =>
             dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
@@ -85,7 +93,7 @@ namespace Telbelor.Tests
                 Get<ComboBox>(list, "comboBox_User").SelectedValue = user;
                 Call(list, "comboBox1_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_User"), EventArgs.Empty);
                 Select(dv, "SpeedInvoiceId", done);
-                Answer<ChangeSpeedInvoiceDateForm>(f =>
+                On<ChangeSpeedInvoiceDateForm>(f =>
                 {
                     Get<Control>(f, "maskedEditBox_NewDate").Text = new CommonDA().MiladiToShamsi(day);
                     Click(f, "uiButton1");
@@ -102,6 +110,47 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { done.ToString() }, Shown(dv, "SpeedInvoiceId"));
             });
             Assert.Null(new SpeedInvoiceDA().GetById(held));
+        }
+        // SpeedInvoiceList's lists of deleted and edited invoices: a cashier's deleted quick sale is shown among the
+        // day's deleted ones with its line, and an edited one with its total before and after.
+        [Fact]
+        public void QuickSalesDeletedAndEditedShown()
+        {
+            int user = Cashier();
+            int gone = SpeedInvoice('S', 1, user), edited = SpeedInvoice('S', 1, user);
+            var da = new SpeedInvoiceDA();
+            da.Delete(gone);
+            var data = da.GetById(edited);
+            data.TotalPrice = 7000;
+            da.Update(data, out int code);
+            Assert.Equal(0, code);
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                On<SpeedInvoiceDeletedList>(f =>
+                {
+                    var users = Get<ComboBox>(f, "comboBox_User");
+                    users.SelectedValue = user;
+                    Call(f, "comboBox_User_SelectionChangeCommitted", users, EventArgs.Empty);
+                    var dv = Get<DataGridView>(f, "dataGridView1");
+                    Assert.Equal(new[] { gone.ToString() }, Shown(dv, "SpeedInvoiceId"));
+                    Call(f, "dataGridView1_RowEnter", dv, new DataGridViewCellEventArgs(0, 0));
+                    Assert.Equal(new[] { "5000" }, Shown(Get<DataGridView>(f, "dataGridView2"), "TotalPrice").Select(x => decimal.Parse(x).ToString("0")));
+                });
+                Call(list, "DeletedOneSpeedInvoice_Click", null, EventArgs.Empty);
+                On<SpeedInvoiceEditedList>(f =>
+                {
+                    var users = Get<ComboBox>(f, "comboBox_User");
+                    users.SelectedValue = user;
+                    Call(f, "comboBox_User_SelectionChangeCommitted", users, EventArgs.Empty);
+                    var dv = Get<DataGridView>(f, "dataGridView_Source");
+                    Assert.Equal(new[] { edited.ToString() }, Shown(dv, "SpeedInvoiceId"));
+                    Call(f, "dataGridView_Source_RowEnter", dv, new DataGridViewCellEventArgs(0, 0));
+                    Assert.Equal(5000m, Convert.ToDecimal(dv.Rows[0].Cells["TotalPrice"].Value));
+                    Assert.Equal(new[] { "7000" }, Shown(Get<DataGridView>(f, "dataGridView_Dest"), "TotalPrice").Select(x => decimal.Parse(x).ToString("0")));
+                });
+                Call(list, "EditedList_Click", null, EventArgs.Empty);
+            });
         }
     }
 }
