@@ -152,5 +152,38 @@ namespace Telbelor.Tests
                 Call(list, "EditedList_Click", null, EventArgs.Empty);
             });
         }
+        // SpeedInvoiceList's courier settlement (VasetehTasviehOuterForm): a courier's delivered invoice on credit,
+        // once ticked (not before: nothing chosen is refused), is settled in cash and leaves the courier's list.
+        [Fact]
+        public void CourierDeliveriesSettled()
+        {
+            string name = Unique("پيك");
+            int peik = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Vaseteh) VALUES (N'0', N'', @p0, @p0, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
+            int speed = SpeedInvoice('S', 1, 1);
+            db.Scalar("UPDATE SpeedInvoice SET Outer_Order = 1, FNaghd = 0, FNesieh = 5000 WHERE SpeedInvoiceId = @p0", speed);
+            db.Scalar("INSERT INTO SpeedInvoiceVaseteh (Darsad_Porsant, Price, SanadId, SpeedInvoiceId, Value_Porsant, VasetehId) VALUES (0, 5000, 0, @p0, 0, @p1)", speed, peik);
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                On<VasetehTasviehOuterForm>(f =>
+                {
+                    var peiks = Get<ComboBox>(f, "comboBox_Peik");
+                    peiks.SelectedValue = peik;
+                    Call(f, "comboBox_Peik_SelectionChangeCommitted", peiks, EventArgs.Empty);
+                    var dv = Get<DataGridView>(f, "dataGridView1");
+                    Assert.Equal(new[] { speed.ToString() }, Shown(dv, "SpeedInvoiceId"));
+                    AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                    Click(f, "uiButton1");
+                    Assert.Contains("هیچ سطری انتخاب نشده است", Messages.Last());
+                    dv.Rows[0].Cells["IsSelect"].Value = true;
+                    AnswerMessage(DialogResult.Yes);
+                    Click(f, "uiButton1");
+                    Assert.Empty(Shown(dv, "SpeedInvoiceId"));
+                });
+                Call(list, "TasviehPeik_Click", null, EventArgs.Empty);
+            });
+            var settled = new SpeedInvoiceDA().GetById(speed);
+            Assert.Equal((5000m, 0m), (settled.FNaghd, settled.FNesieh));
+        }
     }
 }
