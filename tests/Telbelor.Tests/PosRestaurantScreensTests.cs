@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Lists;
 using Xunit;
 
@@ -184,6 +185,54 @@ namespace Telbelor.Tests
             });
             var settled = new SpeedInvoiceDA().GetById(speed);
             Assert.Equal((5000m, 0m), (settled.FNaghd, settled.FNesieh));
+        }
+        // A control's click with every handler wired to it (the base form's and the derived form's).
+        static void Press(Form f, string control) => Call(Get<Control>(f, control), "OnClick", EventArgs.Empty);
+
+        // SpeedInvoiceList's kitchen print setting (KitchenAdvancedPrintForm): a layout with a column title edited is
+        // saved under a new name, and the ticket's horizontal line kept; on the next open the layout shows the title,
+        // and its deletion drops it.
+        [Fact]
+        public void KitchenTicketLayoutKept()
+        {
+            var user = new SetupNetDA();
+            bool line = user.GetBoolByName(1, "KitchenInvoiceHorLine");
+            string name = Unique("آشپزخانه");
+            var list = new SpeedInvoiceList('D', false);
+            try
+            {
+                Show(list, () =>
+                {
+                    On<KitchenAdvancedPrintForm>(f =>
+                    {
+                        var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
+                        grid.Row = 0;
+                        grid.SetValue("OnvaneTitr", "نام غذا");
+                        Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm>(a => { a.Controls.OfType<TextBox>().Single().Text = name; a.Controls.OfType<Button>().Single().PerformClick(); });
+                        Click(f, "button_SaveAs");
+                        Get<CheckBox>(f, "checkBox2").Checked = !line;
+                        Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                        Press(f, "button1");
+                    });
+                    Call(list, "تنظیمپرینتآشپزخانهToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Equal(!line, user.GetBoolByName(1, "KitchenInvoiceHorLine"));
+                    On<KitchenAdvancedPrintForm>(f =>
+                    {
+                        Assert.Equal(!line, Get<CheckBox>(f, "checkBox2").Checked);
+                        var tabs = Get<TabControl>(f, "tabControl1");
+                        tabs.SelectedTab = tabs.TabPages[name];
+                        var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
+                        grid.Row = 0;
+                        Assert.Equal("نام غذا", grid.GetValue("OnvaneTitr"));
+                        AnswerMessage(DialogResult.Yes);
+                        Click(f, "button_DeleteTitle");
+                        Assert.Null(tabs.TabPages[name]);
+                    });
+                    Call(list, "تنظیمپرینتآشپزخانهToolStripMenuItem_Click", null, EventArgs.Empty);
+                });
+                Assert.DoesNotContain(name, new Telbelor.DA.PrintDA.AdvancedPrintSetupDA().GetListOfReportNameForUser(1, "KitchenInvoiceSetting"));
+            }
+            finally { user.UpdateBool(1, "KitchenInvoiceHorLine", line); }
         }
     }
 }
