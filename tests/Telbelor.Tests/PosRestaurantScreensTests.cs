@@ -234,5 +234,53 @@ namespace Telbelor.Tests
             }
             finally { user.UpdateBool(1, "KitchenInvoiceHorLine", line); }
         }
+        // RestInvoiceList: the chosen restaurant invoice's receipt preview shows the cheque it was paid with, and its
+        // voucher's print preview shows the voucher.
+        [Fact]
+        public void RestaurantInvoiceReceiptAndVoucherPreviewed()
+        {
+            var day = new DateTime(2013, 1, 1).AddDays(new Random().Next(2000));
+            var p = Product();
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'0', N'', N'مهمان رسيد', N'مهمان رسيد', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9802', 9802, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh) " +
+                "VALUES (N'R', 9802, @p0, 1, @p1, 1, N'10:00:00', @p2, 1, 6000, 0, 0, 6000, 0, 0, 6000, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day, sanad, cust);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value) VALUES (@p0, 1, @p1, @p2, 1, 1, 1, 1, 6000, 6000, 6000, 0, 0, 0, 0, 0)", inv, p.ProductId, p.ProductCode);
+            string number = Unique("R");
+            int check = (int)db.Scalar("INSERT INTO [Check] (BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, DaryaftSanadId, PardakhtSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, SarfaslDestId, SarfaslSourceId, BankToBank) " +
+                "VALUES (0, @p0, @p0, 0, '', '', '77', @p1, 6000, '', 0, 0, @p2, 0, @p3, 0, 0, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day, number, cust, sanad);
+            db.Scalar("INSERT INTO SanadIndex (InvoiceId, SanadId, CheckId) VALUES (@p0, @p1, @p2)", inv, sanad, check);
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, CommentLine, Bed, Bes, ExpenseCenterId, TypeLine) VALUES (@p0, N'103', N'0001', N'', N'فروش رستوران', 6000, 0, 0, N'')", sanad);
+            // The receipt sets up this computer's printer (the other tests keep theirs).
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            try
+            {
+                var list = new RestInvoiceList(true);
+                Show(list, () =>
+                {
+                    var dv = Get<DataGridView>(list, "dataGridView1");
+                    var shift = Get<ComboBox>(list, "comboBox_Shift");
+                    shift.SelectedValue = -1;
+                    Call(list, "comboBox_Shift_SelectionChangeCommitted", shift, EventArgs.Empty);
+                    Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                    Click(list, "button_Mosavi");
+                    Select(dv, "InvoiceId", inv);
+                    var resid = Previewed(() => Call(list, "نمایشرسیدفاکتورToolStripMenuItem_Click", null, EventArgs.Empty));
+                    Assert.Equal(new[] { number }, resid.Single(t => t.TableName == "ResidDT").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["CheckNumber"])));
+                    System.Collections.Generic.List<System.Data.DataTable> voucher = null;
+                    On<SanadAdvancedForm>(f =>
+                    {
+                        Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                        Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                        voucher = Previewed(() => Click(f, "button1"));
+                    });
+                    Call(list, "نمایشسندToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Equal(new object[] { sanad }, voucher.Single(t => t.TableName == "SanadDTWhere").Rows.Cast<System.Data.DataRow>().Select(r => r["SanadId"]));
+                });
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+        }
     }
 }
