@@ -282,5 +282,60 @@ namespace Telbelor.Tests
             }
             finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
         }
+        // Opens AutoMaliForm as HomePage does until it stays up (its lock check refuses one open in nineteen, closing
+        // the form and quitting the next dialog) and runs `fill` on it; what fill throws is thrown here.
+        static void OnAutoMali(Action<AutoMaliForm> fill)
+        {
+            answerFailed = null;
+            bool shown = false;
+            for (int i = 0; i < 5 && !shown; i++)
+            {
+                AutoMaliForm._NoSagmali = false;
+                Answer<AutoMaliForm>(f =>
+                {
+                    if (AutoMaliForm._NoSagmali) { f.Close(); return; }
+                    shown = true;
+                    try { fill(f); } catch (Exception e) { answerFailed = answerFailed ?? e; }
+                    finally { f.Close(); }
+                });
+                try { new AutoMaliForm().ShowDialog(); } catch (ObjectDisposedException) { }
+                TakeQuit(shown);
+            }
+            Assert.True(shown, "AutoMaliForm was not opened");
+            if (answerFailed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(answerFailed).Throw();
+        }
+
+        // AutoMaliForm's settlement of chosen invoices (InvoicesTasviehForm, then InvoicesTasviehListForm) for the
+        // receipt's customer: the customer's credit sale due by today is listed, and once ticked it is marked settled;
+        // the customer's ledger opens on that customer.
+        [Fact]
+        public void CustomerInvoiceSettledFromAutoMali()
+        {
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (N'0', N'', @p0, @p0, 1, '103', '0001', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("بدهكار"));
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, HasTasviehDate, TasviehDate, TasviehShodeh) " +
+                "VALUES (N'F', 9803, @p0, 1, 0, 1, N'10:00:00', @p1, 1, 8000, 0, 0, 8000, 0, 0, 0, 8000, 0, 1, @p0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today.AddDays(-2), cust);
+            int? ledger = null;
+            OnAutoMali(f =>
+            {
+                Get<RadioButton>(f, "radioButton_GetFromCustomer").Checked = true;
+                Get<ComboBox>(f, "comboBox_FromSarfasl").SelectedValue = cust;
+                On<InvoicesTasviehForm>(g =>
+                {
+                    On<InvoicesTasviehListForm>(l =>
+                    {
+                        var dv = Get<DataGridView>(l, "dataGridView_Invoice");
+                        Assert.Equal(new[] { inv.ToString() }, Shown(dv, "InvoiceId"));
+                        dv.Rows[0].Cells["IsTasvieh"].Value = true;
+                        Click(l, "uiButton1");
+                    });
+                    Click(g, "uiButton1");
+                });
+                Call(f, "تسویهفاکتورخاصToolStripMenuItem_Click", null, EventArgs.Empty);
+                On<MoienOfCustomerAdvancedPrintForm>(m => ledger = Convert.ToInt32(Get<ComboBox>(m, "comboBox_Customer").SelectedValue));
+                Call(f, "نمایشدفترمعینطرفحسابToolStripMenuItem_Click", null, EventArgs.Empty);
+            });
+            Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
+            Assert.Equal(cust, ledger);
+        }
     }
 }
