@@ -307,14 +307,16 @@ namespace Telbelor.Tests
 
         // AutoMaliForm's settlement of chosen invoices (InvoicesTasviehForm, then InvoicesTasviehListForm) for the
         // receipt's customer: the customer's credit sale due by today is listed, and once ticked it is marked settled;
-        // the customer's ledger opens on that customer.
+        // the customer's ledger and instalment contract open on that customer; and the discount by percent (the tool
+        // strip's First) is that percent of the amount received.
         [Fact]
         public void CustomerInvoiceSettledFromAutoMali()
         {
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (N'0', N'', @p0, @p0, 1, '103', '0001', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("بدهكار"));
             int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, HasTasviehDate, TasviehDate, TasviehShodeh) " +
                 "VALUES (N'F', 9803, @p0, 1, 0, 1, N'10:00:00', @p1, 1, 8000, 0, 0, 8000, 0, 0, 0, 8000, 0, 1, @p0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today.AddDays(-2), cust);
-            int? ledger = null;
+            int? ledger = null, ghest = null;
+            decimal discount = -1;
             OnAutoMali(f =>
             {
                 Get<RadioButton>(f, "radioButton_GetFromCustomer").Checked = true;
@@ -333,9 +335,22 @@ namespace Telbelor.Tests
                 Call(f, "تسویهفاکتورخاصToolStripMenuItem_Click", null, EventArgs.Empty);
                 On<MoienOfCustomerAdvancedPrintForm>(m => ledger = Convert.ToInt32(Get<ComboBox>(m, "comboBox_Customer").SelectedValue));
                 Call(f, "نمایشدفترمعینطرفحسابToolStripMenuItem_Click", null, EventArgs.Empty);
+                On<GhestForm>(g => ghest = Convert.ToInt32(Get<ComboBox>(g, "comboBox_Customer").SelectedValue));
+                Click(f, "button_Ghest");
+
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_MablaghDaryafti").Value = 200000m;
+                On<InvoiceMaliDarsadTakhfifForm>(d =>
+                {
+                    Get<TextBox>(d, "textBox1").Text = "5";
+                    Click(d, "uiButton1");
+                    d.DialogResult = DialogResult.OK;
+                });
+                Call(f, "First_toolStripButton_Click", null, EventArgs.Empty);
+                discount = Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Takhfif").Value);
             });
             Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
-            Assert.Equal(cust, ledger);
+            Assert.Equal((cust, cust), (ledger, ghest));
+            Assert.Equal(10000m, discount);
         }
     }
 }
