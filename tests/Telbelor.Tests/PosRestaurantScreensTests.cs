@@ -352,5 +352,52 @@ namespace Telbelor.Tests
             Assert.Equal((cust, cust), (ledger, ghest));
             Assert.Equal(10000m, discount);
         }
+        // The printer chosen in the next print dialog (Mono shows it as a form of its own): its printer list set and
+        // its accept button clicked (what fails is thrown by Show).
+        static void ChoosePrinter(string printer)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (f == null) return;
+                t.Dispose();
+                try
+                {
+                    Descendants(f).OfType<ComboBox>().First(c => c.Items.Contains(printer)).SelectedItem = printer;
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+                catch (Exception e) { answerFailed = answerFailed ?? e; f.Close(); }
+            };
+            t.Start();
+        }
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+
+        // Rest_SettingForm: the buffet's printer chosen in the print dialog, with its paper, is kept for this computer.
+        [Fact]
+        public void BuffetPrinterChosenAndKept()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            var pcs = new MyPcDefaultDA();
+            string printer = pcs.GetStringByName(pc, "DefaultRestBoofPrinterName"), paper = pcs.GetStringByName(pc, "DefaultRestBoofPaperSize");
+            try
+            {
+                var f = new Rest_SettingForm();
+                Show(f, () =>
+                {
+                    ChoosePrinter("PDF");
+                    Click(f, "button_BoofehPrinter");
+                    Assert.Equal("PDF", Get<TextBox>(f, "textBox_PrinterNameBoofeh").Text);
+                    Click(f, "uiButton1");
+                });
+                Assert.Equal("PDF", pcs.GetStringByName(pc, "DefaultRestBoofPrinterName"));
+                Assert.NotEqual("", pcs.GetStringByName(pc, "DefaultRestBoofPaperSize"));
+            }
+            finally
+            {
+                pcs.UpdateString(pc, "DefaultRestBoofPrinterName", printer);
+                pcs.UpdateString(pc, "DefaultRestBoofPaperSize", paper);
+            }
+        }
     }
 }
