@@ -399,5 +399,43 @@ namespace Telbelor.Tests
                 pcs.UpdateString(pc, "DefaultRestBoofPaperSize", paper);
             }
         }
+        // SpeedInvoiceList's till confirmation (TaeedeSandoghForm, as the list opens it when the till is not confirmed
+        // day by day): the cashier chosen, the till's figures are the cashier's saved sales, and once confirmed the
+        // sale becomes a sales invoice and the list closes.
+        [Fact]
+        public void TillConfirmedFromQuickSalesList()
+        {
+            var settings = new SoftwareSettingDA();
+            bool byDate = settings.GetBoolByName("TaeedSeparateByDate");
+            settings.UpdateBool("TaeedSeparateByDate", false);
+            string n = Guid.NewGuid().ToString("N").Substring(0, 4);
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, N'103', N'0001', @p0, N'103', N'0001', @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", n, Unique("صندوق"));
+            if (new SarfaslDA().FindSarfasl("WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') ").Tables["Sarfasl"].Rows.Count == 0)
+                new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = "صندوق", SarfaslCode = "101", Col_Code = "101", Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true });
+            int user = Cashier();
+            int speed = SpeedInvoice('S', 1, user, 20000);
+            db.Scalar("UPDATE SpeedInvoice SET SaveFlag = 1, CustomerId = @p1 WHERE SpeedInvoiceId = @p0", speed, cust);
+            string total = null;
+            var list = new SpeedInvoiceList('S', false);
+            try
+            {
+                Show(list, () =>
+                {
+                    On<TaeedeSandoghForm>(f =>
+                    {
+                        Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                        total = Get<Label>(f, "label_TotalSandogh").Text;
+                        Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Few10000").Value = 2m;
+                        AnswerMessage(DialogResult.Yes);
+                        Click(f, "uiButton1");
+                    });
+                    Call(list, "CashOk_Click", null, EventArgs.Empty);
+                    Assert.True(list.IsDisposed || !list.Visible);
+                });
+            }
+            finally { settings.UpdateBool("TaeedSeparateByDate", byDate); }
+            Assert.Equal(string.Format("{0:#,0}", 20000), total);
+            Assert.Equal(20000m, Convert.ToDecimal(db.Scalar("SELECT SUM(TotalPrice) FROM Invoice WHERE CustomerId = @p0", cust)));
+        }
     }
 }
