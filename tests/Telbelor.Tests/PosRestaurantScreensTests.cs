@@ -191,12 +191,14 @@ namespace Telbelor.Tests
 
         // SpeedInvoiceList's kitchen print setting (KitchenAdvancedPrintForm): a layout with a column title edited is
         // saved under a new name, and the ticket's horizontal line kept; on the next open the layout shows the title,
-        // and its deletion drops it.
+        // and its deletion drops it. The official invoice's print setting (SpeedInvoiceRasmiAdvancedPrintForm) keeps
+        // its line and end comment where the official invoice's print reads them.
         [Fact]
-        public void KitchenTicketLayoutKept()
+        public void KitchenAndOfficialInvoicePrintSettingsKept()
         {
             var user = new SetupNetDA();
-            bool line = user.GetBoolByName(1, "KitchenInvoiceHorLine");
+            bool line = user.GetBoolByName(1, "KitchenInvoiceHorLine"), rasmiLine = user.GetBoolByName(1, "SpeedInvoiceRasmiHorLine");
+            string comment = user.GetStringByName(1, "SpeedInvoiceRasmiEndComment"), newComment = Unique("با تشكر");
             string name = Unique("آشپزخانه");
             var list = new SpeedInvoiceList('D', false);
             try
@@ -229,10 +231,25 @@ namespace Telbelor.Tests
                         Assert.Null(tabs.TabPages[name]);
                     });
                     Call(list, "تنظیمپرینتآشپزخانهToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                    On<SpeedInvoiceRasmiAdvancedPrintForm>(f =>
+                    {
+                        Descendants(f).OfType<CheckBox>().Single(c => c.Text == "خط افقی").Checked = !rasmiLine;
+                        Descendants(f).OfType<FlowLayoutPanel>().SelectMany(c => c.Controls.OfType<TextBox>()).Single().Text = newComment;
+                        Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                        Press(f, "button1");
+                    });
+                    Call(list, "CustomerPrintRasmiSettingRestForiInvoice_Click", null, EventArgs.Empty);
                 });
                 Assert.DoesNotContain(name, new Telbelor.DA.PrintDA.AdvancedPrintSetupDA().GetListOfReportNameForUser(1, "KitchenInvoiceSetting"));
+                Assert.Equal((!rasmiLine, newComment), (user.GetBoolByName(1, "SpeedInvoiceRasmiHorLine"), user.GetStringByName(1, "SpeedInvoiceRasmiEndComment")));
             }
-            finally { user.UpdateBool(1, "KitchenInvoiceHorLine", line); }
+            finally
+            {
+                user.UpdateBool(1, "KitchenInvoiceHorLine", line);
+                user.UpdateBool(1, "SpeedInvoiceRasmiHorLine", rasmiLine);
+                user.UpdateString(1, "SpeedInvoiceRasmiEndComment", comment);
+            }
         }
         // RestInvoiceList: the chosen restaurant invoice's receipt preview shows the cheque it was paid with, and its
         // voucher's print preview shows the voucher.
