@@ -113,7 +113,8 @@ namespace Telbelor.Tests
             Assert.Null(new SpeedInvoiceDA().GetById(held));
         }
         // SpeedInvoiceList's lists of deleted and edited invoices: a cashier's deleted quick sale is shown among the
-        // day's deleted ones with its line, and an edited one with its total before and after.
+        // day's deleted ones with its line, an edited one with its total before and after, and a line deleted from
+        // an invoice being written (as the invoice form logs it) among the day's deleted lines.
         [Fact]
         public void QuickSalesDeletedAndEditedShown()
         {
@@ -125,6 +126,10 @@ namespace Telbelor.Tests
             data.TotalPrice = 7000;
             da.Update(data, out int code);
             Assert.Equal(0, code);
+            string product = Unique("نوشابه");
+            long action = (long)db.Scalar("SELECT ISNULL(MAX(TableActionId), 0) + 1 FROM TableAction_SpeedInvoice");
+            db.Scalar("INSERT INTO TableAction_SpeedInvoice (TableActionId, ActionId, DateUser, TimeUser, UserName, OldUserName, CustomerName, Description, Comment, TableNumber, TotalPrice, TotalProduct, OrdinalTableActionId) VALUES (@p0, 3, @p1, N'10:00:00', N'مدير', N'مدير', N'مشتري فوري', N'', N'حذف یک سطر در فاکتور جدید ', 0, 0, 0, 0)", action, DateTime.Today);
+            db.Scalar("INSERT INTO TableActionItems_SpeedInvoice (TableActionId, AnbarName, ProductName, ProductCode, UOMName, Few, Price, TotalPrice, Description) VALUES (@p0, N'انبار', @p1, N'1', N'عدد', 2, 3000, 6000, N'')", action, product);
             var list = new SpeedInvoiceList('S', false);
             Show(list, () =>
             {
@@ -151,6 +156,16 @@ namespace Telbelor.Tests
                     Assert.Equal(new[] { "7000" }, Shown(Get<DataGridView>(f, "dataGridView_Dest"), "TotalPrice").Select(x => decimal.Parse(x).ToString("0")));
                 });
                 Call(list, "EditedList_Click", null, EventArgs.Empty);
+                On<SpeedInvoice_RowDeletedList>(f =>
+                {
+                    Get<RadioButton>(f, "radioButton_Contain").Checked = true;
+                    Get<TextBox>(f, "textBox_Contain").Text = product;
+                    Click(f, "button_Biyab");
+                    var dv = Get<DataGridView>(f, "dataGridView1");
+                    Assert.Equal(new[] { product }, Shown(dv, "ProductName"));
+                    Assert.Equal(6000m, Convert.ToDecimal(dv.Rows[0].Cells["TotalPrice"].Value));
+                });
+                Call(list, "DeletedList_Click", null, EventArgs.Empty);
             });
         }
         // SpeedInvoiceList's courier settlement (VasetehTasviehOuterForm): a courier's delivered invoice on credit,
