@@ -340,15 +340,17 @@ namespace Telbelor.Tests
         // AutoMaliForm's settlement of chosen invoices (InvoicesTasviehForm, then InvoicesTasviehListForm) for the
         // receipt's customer: the customer's credit sale due by today is listed, and once ticked it is marked settled;
         // the customer's ledger and instalment contract open on that customer; and the discount by percent (the tool
-        // strip's First) is that percent of the amount received.
+        // strip's First) is that percent of the amount received; a cheque received (the tool strip's Previous opens
+        // the cheque list) is counted in the receipt's cheque amount.
         [Fact]
-        public void CustomerInvoiceSettledFromAutoMali()
+        public void AutoMaliActionsForCustomer()
         {
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (N'0', N'', @p0, @p0, 1, '103', '0001', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("بدهكار"));
             int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, HasTasviehDate, TasviehDate, TasviehShodeh) " +
                 "VALUES (N'F', 9803, @p0, 1, 0, 1, N'10:00:00', @p1, 1, 8000, 0, 0, 8000, 0, 0, 0, 8000, 0, 1, @p0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today.AddDays(-2), cust);
             int? ledger = null, ghest = null;
-            decimal discount = -1;
+            decimal discount = -1, cheques = -1;
+            new BanksDA().Insert(new BanksDATA { BankName = "سپه" });
             OnAutoMali(f =>
             {
                 Get<RadioButton>(f, "radioButton_GetFromCustomer").Checked = true;
@@ -379,10 +381,25 @@ namespace Telbelor.Tests
                 });
                 Call(f, "First_toolStripButton_Click", null, EventArgs.Empty);
                 discount = Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Takhfif").Value);
+
+                On<Telbelor.WinUI.Lists.CheckList>(l =>
+                {
+                    On<CheckInForm>(c =>
+                    {
+                        Get<TextBox>(c, "textBox_AccountNumber").Text = "4455";
+                        Get<TextBox>(c, "textBox_CheckNumber").Text = Unique("CH").Replace(" ", "");
+                        Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(c, "numericEditBox_Price").Value = 150000m;
+                        Click(c, "uiButton2");
+                    });
+                    Click(l, "New_toolStripButton");
+                    Click(l, "uiButton1");
+                });
+                Call(f, "Previous_toolStripButton_Click", null, EventArgs.Empty);
+                cheques = Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Check").Value);
             });
             Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
             Assert.Equal((cust, cust), (ledger, ghest));
-            Assert.Equal(10000m, discount);
+            Assert.Equal((10000m, 150000m), (discount, cheques));
         }
         // The printer chosen in the next print dialog (Mono shows it as a form of its own): its printer list set and
         // its accept button clicked (what fails is thrown by Show).
