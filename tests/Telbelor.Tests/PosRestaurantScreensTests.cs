@@ -341,7 +341,8 @@ namespace Telbelor.Tests
         // receipt's customer: the customer's credit sale due by today is listed, and once ticked it is marked settled;
         // the customer's ledger and instalment contract open on that customer; and the discount by percent (the tool
         // strip's First) is that percent of the amount received; a cheque received (the tool strip's Previous opens
-        // the cheque list) is counted in the receipt's cheque amount.
+        // the cheque list) is counted in the receipt's cheque amount; and paying a customer, a cheque in hand chosen
+        // in the endorsed cheques list (the tool strip's Next) is counted in the payment's endorsed amount.
         [Fact]
         public void AutoMaliActionsForCustomer()
         {
@@ -349,8 +350,12 @@ namespace Telbelor.Tests
             int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, HasTasviehDate, TasviehDate, TasviehShodeh) " +
                 "VALUES (N'F', 9803, @p0, 1, 0, 1, N'10:00:00', @p1, 1, 8000, 0, 0, 8000, 0, 0, 0, 8000, 0, 1, @p0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today.AddDays(-2), cust);
             int? ledger = null, ghest = null;
-            decimal discount = -1, cheques = -1;
-            new BanksDA().Insert(new BanksDATA { BankName = "سپه" });
+            decimal discount = -1, cheques = -1, endorsed = -1;
+            int bank = new BanksDA().Insert(new BanksDATA { BankName = "سپه" });
+            int received = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) VALUES (N'9804', 9804, 0, 1, 1, @p0, N'10:00:00', 4, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today.AddDays(-5));
+            string inHand = Unique("DR").Replace(" ", "");
+            db.Scalar("INSERT INTO [Check] (BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, DaryaftSanadId, PardakhtSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, SarfaslDestId, SarfaslSourceId, BankToBank) " +
+                "VALUES (0, @p0, @p0, @p1, '', '', '88', @p2, 70000, '', 0, 0, @p3, 0, @p4, 0, 0, 0, 0, 0, 0, 0)", DateTime.Today, bank, inHand, cust, received);
             OnAutoMali(f =>
             {
                 Get<RadioButton>(f, "radioButton_GetFromCustomer").Checked = true;
@@ -396,10 +401,21 @@ namespace Telbelor.Tests
                 });
                 Call(f, "Previous_toolStripButton_Click", null, EventArgs.Empty);
                 cheques = Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Check").Value);
+
+                Get<RadioButton>(f, "radioButton_PayToCustomer").Checked = true;
+                On<Telbelor.WinUI.Lists.CheckKharjiList>(l =>
+                {
+                    var dv = Get<DataGridView>(l, "dataGridView1");
+                    Row(dv, "CheckNumber", inHand).Cells["IsSelect"].Value = true;
+                    Click(l, "uiButton1");
+                    l.DialogResult = DialogResult.OK;
+                });
+                Call(f, "Next_toolStripButton_Click", null, EventArgs.Empty);
+                endorsed = Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_KharjCheck").Value);
             });
             Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
             Assert.Equal((cust, cust), (ledger, ghest));
-            Assert.Equal((10000m, 150000m), (discount, cheques));
+            Assert.Equal((10000m, 150000m, 70000m), (discount, cheques, endorsed));
         }
         // The printer chosen in the next print dialog (Mono shows it as a form of its own): its printer list set and
         // its accept button clicked (what fails is thrown by Show).
