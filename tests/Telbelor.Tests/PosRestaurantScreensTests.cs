@@ -112,6 +112,7 @@ namespace Telbelor.Tests
             });
             Assert.Null(new SpeedInvoiceDA().GetById(held));
         }
+
         // SpeedInvoiceList's lists of deleted and edited invoices: a cashier's deleted quick sale is shown among the
         // day's deleted ones with its line, an edited one with its total before and after, and a line deleted from
         // an invoice being written (as the invoice form logs it) among the day's deleted lines.
@@ -168,6 +169,7 @@ namespace Telbelor.Tests
                 Call(list, "DeletedList_Click", null, EventArgs.Empty);
             });
         }
+
         // SpeedInvoiceList's courier settlement (VasetehTasviehOuterForm): a courier's delivered invoice on credit,
         // once ticked (not before: nothing chosen is refused), is settled in cash and leaves the courier's list.
         [Fact]
@@ -201,6 +203,7 @@ namespace Telbelor.Tests
             var settled = new SpeedInvoiceDA().GetById(speed);
             Assert.Equal((5000m, 0m), (settled.FNaghd, settled.FNesieh));
         }
+
         // A control's click with every handler wired to it (the base form's and the derived form's).
         static void Press(Form f, string control) => Call(Get<Control>(f, control), "OnClick", EventArgs.Empty);
 
@@ -266,6 +269,7 @@ namespace Telbelor.Tests
                 user.UpdateString(1, "SpeedInvoiceRasmiEndComment", comment);
             }
         }
+
         // RestInvoiceList: the chosen restaurant invoice's receipt preview shows the cheque it was paid with, and its
         // voucher's print preview shows the voucher.
         [Fact]
@@ -314,6 +318,7 @@ namespace Telbelor.Tests
             }
             finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
         }
+
         // Opens AutoMaliForm as HomePage does until it stays up (its lock check refuses one open in nineteen, closing
         // the form and quitting the next dialog) and runs `fill` on it; what fill throws is thrown here.
         static void OnAutoMali(Action<AutoMaliForm> fill)
@@ -337,12 +342,12 @@ namespace Telbelor.Tests
             if (answerFailed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(answerFailed).Throw();
         }
 
-        // AutoMaliForm's settlement of chosen invoices (InvoicesTasviehForm, then InvoicesTasviehListForm) for the
-        // receipt's customer: the customer's credit sale due by today is listed, and once ticked it is marked settled;
-        // the customer's ledger and instalment contract open on that customer; and the discount by percent (the tool
-        // strip's First) is that percent of the amount received; a cheque received (the tool strip's Previous opens
-        // the cheque list) is counted in the receipt's cheque amount; and paying a customer, a cheque in hand chosen
-        // in the endorsed cheques list (the tool strip's Next) is counted in the payment's endorsed amount.
+        // AutoMaliForm (a receipt from a customer) and its actions for that customer: the settlement of chosen invoices
+        // (InvoicesTasviehForm, then InvoicesTasviehListForm) lists the customer's credit sale due by today and, once
+        // ticked, marks it settled; the ledger and the instalment contract open on the customer; the tool strip's
+        // First (discount by percent) takes that percent of the amount received; its Previous (the cheque list) counts
+        // a received cheque in the cheque amount; and, paying the customer, its Next (the endorsed cheques list) counts
+        // the cheque in hand chosen there in the endorsed amount.
         [Fact]
         public void AutoMaliActionsForCustomer()
         {
@@ -417,6 +422,7 @@ namespace Telbelor.Tests
             Assert.Equal((cust, cust), (ledger, ghest));
             Assert.Equal((10000m, 150000m, 70000m), (discount, cheques, endorsed));
         }
+
         // The printer chosen in the next print dialog (Mono shows it as a form of its own): its printer list set and
         // its accept button clicked (what fails is thrown by Show).
         static void ChoosePrinter(string printer)
@@ -464,6 +470,7 @@ namespace Telbelor.Tests
                 pcs.UpdateString(pc, "DefaultRestBoofPaperSize", paper);
             }
         }
+
         // SpeedInvoiceList's till confirmation (TaeedeSandoghForm, as the list opens it when the till is not confirmed
         // day by day): the cashier chosen, the till's figures are the cashier's saved sales, and once confirmed the
         // sale becomes a sales invoice and the list closes.
