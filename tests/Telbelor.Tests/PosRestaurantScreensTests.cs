@@ -509,5 +509,77 @@ namespace Telbelor.Tests
             Assert.Equal(string.Format("{0:#,0}", 20000), total);
             Assert.Equal(20000m, Convert.ToDecimal(db.Scalar("SELECT SUM(TotalPrice) FROM Invoice WHERE CustomerId = @p0", cust)));
         }
+
+        // RestInvoiceList's customer name edit (InvoiceForm for the customer alone): the chosen restaurant invoice,
+        // given another customer and saved, is the new customer's. The edit loads the invoice's row into Janus'
+        // new-record row, which the grid stand-in does not hold, so the row is written again as the user would; the
+        // form's selection handler is left out (see InvoiceSaveTests.AnswerInvoice).
+        [Fact]
+        public void RestaurantInvoiceCustomerRenamed()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var p = Product();
+            db.Scalar("UPDATE Product_Anbar SET Exist = 10 WHERE ProductId = @p0 AND AnbarId = 1", p.ProductId);
+            var day = new DateTime(2012, 1, 1).AddDays(new Random().Next(2000));
+            int Guest(string name) => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
+            int first = Guest(Unique("مهمان")), second = Guest(Unique("مهمان"));
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9805', 9805, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TasviehDate, HasTasviehDate, Description, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, ShiftId) " +
+                "VALUES (N'R', 9805, @p0, @p0, 0, N'', 1, @p1, 1, N'10:00:00', @p2, 1, 2000, 0, 0, 2000, 2000, 0, 0, 0, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day, sanad, first);
+            db.Scalar("INSERT INTO SanadIndex (InvoiceId, SanadId, CheckId) VALUES (@p0, @p1, 0)", inv, sanad);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value, Description) VALUES (@p0, 1, @p1, @p2, 1, 1, 1, 1, 2000, 2000, 2000, 0, 0, 0, 0, 0, N'')", inv, p.ProductId, p.ProductCode);
+            var list = new RestInvoiceList(true);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                var shift = Get<ComboBox>(list, "comboBox_Shift");
+                shift.SelectedValue = -1;
+                Call(list, "comboBox_Shift_SelectionChangeCommitted", shift, EventArgs.Empty);
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Select(dv, "InvoiceId", inv);
+                On<InvoiceForm>(f =>
+                {
+                    try
+                    {
+                        var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+                        grid.SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "gridEX1_SelectionChanged");
+                        var customer = Get<ComboBox>(f, "comboBox_Customer");
+                        customer.SelectedValue = second;
+                        Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                        if (grid.RowCount == 0) grid.AddItem();
+                        int row = grid.RowCount - 1;
+                        grid.AddItem(row);
+                        grid.Row = row;
+                        On<ProductListByAllProductCodeList>(l =>
+                        {
+                            var products = Get<DataGridView>(l, "dataGridView1");
+                            products.CurrentCell = products.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ProductId"].Value == p.ProductId && (int)r.Cells["AnbarId"].Value == 1).Cells["ProductCode"];
+                            Get<Button>(l, "uiButton1").PerformClick();
+                        });
+                        Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Insert));
+                        grid.Row = row;
+                        foreach (var (column, value) in new[] { ("Few", 1m), ("Price", 2000m) })
+                        {
+                            grid.SetValue(column, value);
+                            var e = new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns[column]);
+                            Call(f, "gridEX1_CellValueChanged", grid, e);
+                            Call(f, "gridEX1_CellEdited", grid, e);
+                        }
+                        Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
+                        Click(f, "button_ZakhirehFori");
+                    }
+                    finally
+                    {
+                        // A form left open by a failure is closed, its closing question answered yes.
+                        if (!f.IsDisposed && f.Visible) { AnswerMessage(DialogResult.Yes); f.Close(); }
+                    }
+                });
+                Call(list, "اصلاحنامطرفحسابToolStripMenuItem_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(second, new InvoiceDA().GetById(inv).CustomerId);
+        }
     }
 }
