@@ -177,7 +177,8 @@ namespace Telbelor.Tests
         {
             string name = Unique("پيك");
             int peik = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Vaseteh) VALUES (N'0', N'', @p0, @p0, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
-            int speed = SpeedInvoice('S', 1, 1);
+            // A cashier of its own (user 1's till of the day is another test's).
+            int speed = SpeedInvoice('S', 1, Cashier());
             db.Scalar("UPDATE SpeedInvoice SET Outer_Order = 1, FNaghd = 0, FNesieh = 5000 WHERE SpeedInvoiceId = @p0", speed);
             db.Scalar("INSERT INTO SpeedInvoiceVaseteh (Darsad_Porsant, Price, SanadId, SpeedInvoiceId, Value_Porsant, VasetehId) VALUES (0, 5000, 0, @p0, 0, @p1)", speed, peik);
             var list = new SpeedInvoiceList('S', false);
