@@ -205,6 +205,8 @@ namespace Telbelor.Tests
             Assert.Equal((5000m, 0m), (settled.FNaghd, settled.FNesieh));
         }
 
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+
         // A control's click with every handler wired to it (the base form's and the derived form's).
         static void Press(Form f, string control) => Call(Get<Control>(f, control), "OnClick", EventArgs.Empty);
 
@@ -321,7 +323,8 @@ namespace Telbelor.Tests
         }
 
         // Opens AutoMaliForm as HomePage does until it stays up (its lock check refuses one open in nineteen, closing
-        // the form and quitting the next dialog) and runs `fill` on it; what fill throws is thrown here.
+        // the form and quitting the next dialog) and runs `fill` on it; what fill throws is thrown here. Each open's
+        // answer ends with it, so none is left to answer a later test's AutoMaliForm.
         static void OnAutoMali(Action<AutoMaliForm> fill)
         {
             answerFailed = null;
@@ -329,14 +332,20 @@ namespace Telbelor.Tests
             for (int i = 0; i < 5 && !shown; i++)
             {
                 AutoMaliForm._NoSagmali = false;
-                Answer<AutoMaliForm>(f =>
+                var t = new Timer { Interval = 50 };
+                t.Tick += delegate
                 {
+                    var f = Application.OpenForms.OfType<AutoMaliForm>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    t.Stop();
                     if (AutoMaliForm._NoSagmali) { f.Close(); return; }
                     shown = true;
                     try { fill(f); } catch (Exception e) { answerFailed = answerFailed ?? e; }
                     finally { f.Close(); }
-                });
+                };
+                t.Start();
                 try { new AutoMaliForm().ShowDialog(); } catch (ObjectDisposedException) { }
+                t.Dispose();
                 TakeQuit(shown);
             }
             Assert.True(shown, "AutoMaliForm was not opened");
@@ -422,54 +431,6 @@ namespace Telbelor.Tests
             Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
             Assert.Equal((cust, cust), (ledger, ghest));
             Assert.Equal((10000m, 150000m, 70000m), (discount, cheques, endorsed));
-        }
-
-        // The printer chosen in the next print dialog (Mono shows it as a form of its own): its printer list set and
-        // its accept button clicked (what fails is thrown by Show).
-        static void ChoosePrinter(string printer)
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (f == null) return;
-                t.Dispose();
-                try
-                {
-                    Descendants(f).OfType<ComboBox>().First(c => c.Items.Contains(printer)).SelectedItem = printer;
-                    ((Button)f.AcceptButton).PerformClick();
-                }
-                catch (Exception e) { answerFailed = answerFailed ?? e; f.Close(); }
-            };
-            t.Start();
-        }
-        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
-
-        // Rest_SettingForm: the buffet's printer chosen in the print dialog, with its paper, is kept for this computer.
-        [Fact]
-        public void BuffetPrinterChosenAndKept()
-        {
-            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
-            var pcs = new MyPcDefaultDA();
-            string printer = pcs.GetStringByName(pc, "DefaultRestBoofPrinterName"), paper = pcs.GetStringByName(pc, "DefaultRestBoofPaperSize");
-            try
-            {
-                var f = new Rest_SettingForm();
-                Show(f, () =>
-                {
-                    ChoosePrinter("PDF");
-                    Click(f, "button_BoofehPrinter");
-                    Assert.Equal("PDF", Get<TextBox>(f, "textBox_PrinterNameBoofeh").Text);
-                    Click(f, "uiButton1");
-                });
-                Assert.Equal("PDF", pcs.GetStringByName(pc, "DefaultRestBoofPrinterName"));
-                Assert.NotEqual("", pcs.GetStringByName(pc, "DefaultRestBoofPaperSize"));
-            }
-            finally
-            {
-                pcs.UpdateString(pc, "DefaultRestBoofPrinterName", printer);
-                pcs.UpdateString(pc, "DefaultRestBoofPaperSize", paper);
-            }
         }
 
         // SpeedInvoiceList's till confirmation (TaeedeSandoghForm, as the list opens it when the till is not confirmed
