@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Telbelor.DA;
+using Telbelor.Model.Data;
+using Telbelor.WinUI.Forms;
+using Telbelor.WinUI.Forms.AdvancedPrintForm;
+using Telbelor.WinUI.Lists;
+using Xunit;
+
+namespace Telbelor.Tests
+{
+    // The invoice list's actions on a chosen invoice (its prints, profit, extra notes, export to a text file, delivery
+    // of its items), the invoice print settings' logo, and the product orders' list: an order written, edited and
+    // printed through it.
+    [Collection("db")]
+    public class InvoiceListScreensTests : ScreenTests
+    {
+        public InvoiceListScreensTests(CompanyDatabase db) : base(db) { }
+
+        // A sale of `few` of a new product at `price` to a new customer, saved through InvoiceDA with its voucher.
+        (int id, string code) Sale(string product, decimal few, decimal price)
+        {
+            string code = "5" + DateTime.Now.ToString("HHmmssfff");
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = product, SalePrice = price, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
+            var pd = new ProductDA();
+            p = pd.GetById(pd.GetByCode(code).ProductId);
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) " +
+                "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique("خريدار"));
+            var da = new InvoiceDA();
+            decimal total = few * price;
+            var inv = MyClientDATests.Row(new InvoiceData { InvoiceType = 'F', InvoiceNumber = da.MaxInvoiceNumber('F'), InvoiceDate = DateTime.Today, TasviehDate = DateTime.Today, TimeUser = "10:15:00",
+                CustomerId = customer, theCustomer = new CustomerDA().GetById(customer), UserId = 1, StatusId = 1, SubTotalPrice = total, TotalPrice = total, TotalProduct = few, FNesieh = total });
+            inv.InvoiceItem.Add(MyClientDATests.Row(new InvoiceItemData { AnbarId = 1, ProductId = p.ProductId, TheProduct = p, ProductCode = code, UOMId = 1, BaseUOMId = 1, FewInUOM = 1, Few = few, price = price, SubTotalPrice = total, TotalPrice = total }));
+            return (da.Insert(inv, false, "", false), code);
+        }
+
+        static void Choose(DataGridView dv, string column, object value) =>
+            dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value)).Cells[column];
+
+        // An advanced print form's preview (button1) on the PDF printer's A4 paper.
+        static List<DataTable> Preview(Form f)
+        {
+            Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+            Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+            return Previewed(() => Click(f, "button1"));
+        }
+
+        // InvoiceList's actions on a sale chosen in its grid: the delivery note's, the voucher's, the receipt's and the
+        // two plain invoice prints' previews show its rows; its profit by purchase and average purchase price; its
+        // extra note saved; its lines written to a text file.
+        [Fact]
+        public void SaleActionsFromInvoiceList()
+        {
+            string product = Unique("كالا فهرست");
+            var (id, code) = Sale(product, 3, 7000);
+            db.Scalar("UPDATE InvoiceItem SET PurchasePrice = 5000, AvePurchasePrice = 4000 WHERE InvoiceId = @p0", id);
+            int sanad = new InvoiceDA().GetById(id).SanadId;
+            // the receipt prints on this PC's printer (the PDF printer)
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            try
+            {
+                using (var list = new InvoiceList('F'))
+                {
+                    list.Show();
+                    var dv = Get<DataGridView>(list, "dataGridView1");
+                    Choose(dv, "InvoiceId", id);
+
+                    List<DataTable> shown = null;
+                    Answer<HavalehInOutAdvancedPrintForm>(f => shown = Preview(f));
+                    Call(list, "PrintHavalehInvoice_Click", null, EventArgs.Empty);
+                    Assert.Contains(shown.SelectMany(t => t.Rows.Cast<DataRow>()), r => r.Table.Columns.Contains("ProductName") && Equals(r["ProductName"], product));
+
+                    Answer<SanadAdvancedForm>(f => shown = Preview(f));
+                    Call(list, "نمایشسندToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.NotEmpty(shown.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Where(r => Equals(r["SanadId"], sanad)));
+
+                    shown = Previewed(() => Call(list, "نمایشرسیدفاکتورToolStripMenuItem_Click", null, EventArgs.Empty));
+                    Assert.Equal((int)db.Scalar("SELECT count(*) FROM SanadIndex WHERE SanadId = @p0", sanad), shown.Single(t => t.TableName == "ResidDT").Rows.Count);
+
+                    foreach (var print in new[] { "PrintJustToDaraee_Click", "PrintJustToJalrovia_Click" })
+                    {
+                        shown = Previewed(() => Call(list, print, null, EventArgs.Empty));
+                        var line = shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<DataRow>().Single();
+                        Assert.Equal(new object[] { id, product, "3" }, new[] { line["InvoiceId"], line["ProductName"], Convert.ToDecimal(line["Few"]).ToString("G0") });
+                    }
+
+                    Get<RadioButton>(list, "radioButton_SoodCurrent").Checked = true;
+                    Click(list, "button_ShowSood");
+                    Assert.Equal((6000m, 9000m), (Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(list, "numericEditBox_SoodByPurchasePrice").Value),
+                        Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(list, "numericEditBox_SoodByAvePurchasePrice").Value)));
+
+                    string note = Unique("تحويل درب انبار");
+                    Answer<InvoiceExtraCommentForm>(f =>
+                    {
+                        Get<TextBox>(f, "textBox_ExtraComment").Text = note;
+                        Click(f, "uiButton1");
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    Call(list, "mExtraComment_Click", null, EventArgs.Empty);
+                    Assert.Equal(note, new InvoiceDA().GetExtraCommentById(id));
+
+                    string dir = Path.Combine(Path.GetTempPath(), "il-" + Guid.NewGuid().ToString("N"));
+                    Answer<SaveInvoiceItemToTextFileForm>(f =>
+                    {
+                        Get<TextBox>(f, "textBox_FilePath").Text = dir;
+                        Get<TextBox>(f, "textBox_FileName").Text = "lines";
+                        Click(f, "uiButton1");
+                    });
+                    Directory.CreateDirectory(dir);
+                    Call(list, "SaveInvoiceToTextFile_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { code + ",3,7000," + product + ",0" }, File.ReadAllLines(Path.Combine(dir, "lines.txt")));
+                }
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+        }
+        // An order's row in ProductOrderForm as a user writes it: the product picked through the name column's
+        // button (ProductsList showing the product's store, the product chosen), then its quantity typed in. Janus
+        // keeps an empty new-record row last, which the form's loops leave out; the grid stand-in has none, so a
+        // plain empty row stands for it, and the user's row is added before it.
+        static void OrderRow(ProductOrderForm f, int anbar, int product, decimal few, decimal price)
+        {
+            var grid = Get<GridEX>(f, "gridEX1");
+            if (grid.RowCount == 0) grid.AddItem();
+            int row = grid.RowCount - 1;
+            grid.AddItem(row);
+            grid.Row = row;
+            ProductsList._LastAnbarId = anbar;
+            Answer<ProductsList>(l =>
+            {
+                ProductsList.dv.CurrentCell = ProductsList.dv.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["ProductId"].Value == product).Cells["ProductId"];
+                Click(l, "uiButton1");
+                l.DialogResult = DialogResult.OK;
+            });
+            // the name cell's button clicked: the grid raises its ColumnButtonClick
+            var click = (ColumnActionEventHandler)typeof(GridEX).GetField("ColumnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(grid);
+            click(grid, new ColumnActionEventArgs(grid.RootTable.Columns["ProductName"]));
+            grid.Row = row;
+            foreach (var (column, value) in new[] { ("Few", few), ("Price", price) })
+            {
+                grid.SetValue(column, value);
+                var e = new ColumnActionEventArgs(grid.RootTable.Columns[column]);
+                Call(f, "gridEX1_CellValueChanged", grid, e);
+                Call(f, "gridEX1_CellEdited", grid, e);
+            }
+        }
+
+        // ProductOrderList (HomePage's product orders): a customer's order written through its New (refused without a
+        // customer), listed with its line; its quantity edited through the list's edit; its print previewing its line.
+        [Fact]
+        public void ProductOrderWrittenEditedPrintedThroughProductOrderList()
+        {
+            string code = "4" + DateTime.Now.ToString("HHmmssfff"), product = Unique("سفارش كالا");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = product, SalePrice = 2500, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            p = new ProductDA().GetByCode(code);
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique("سفارش دهنده"));
+            using (var list = new ProductOrderList('F', ""))
+            {
+                list.Show();
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Answer<ProductOrderForm>(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    OrderRow(f, anbar, p.ProductId, 4, 2500);
+                    Answer<InvoiceResultForm>(r => { }); // the saved order's number shown
+                    customer.SelectedIndex = -1;
+                    customer.SelectedIndex = -1; // (a bound combo may keep its item at the first reset)
+                    Click(f, "uiButton1");
+                    Assert.Equal("لطفا یک طرف حساب انتخاب نمایید", Messages.Last());
+                    customer.SelectedValue = cust;
+                    Click(f, "uiButton1");
+                });
+                Call(list, "CustomerProductOrder_Click", null, EventArgs.Empty);
+                int order = (int)db.Scalar("SELECT MAX(ProductOrderId) FROM ProductOrder WHERE CustomerId = @p0", cust);
+                var saved = new ProductOrderDA().GetById(order);
+                Assert.Equal(new object[] { 'F', p.ProductId, 4m, 2500m, 10000m }, new object[] { saved.OrderType, saved.TheProductOrderItem.Single().ProductId, saved.TheProductOrderItem.Single().Few, saved.TheProductOrderItem.Single().Price, saved.TheProductOrderItem.Single().TotalPrice });
+                Choose(dv, "ProductOrderId", order);
+
+                Answer<ProductOrderForm>(f =>
+                {
+                    // the edit loads the order's rows by writing past the grid stand-in's rows, which it drops: the row is
+                    // written again
+                    OrderRow(f, anbar, p.ProductId, 6, 2500);
+                    Click(f, "uiButton1");
+                });
+                Call(list, "EditSefaresh_Click", null, EventArgs.Empty);
+                Assert.Equal((6m, 15000m), (new ProductOrderDA().GetById(order).TheProductOrderItem.Single().Few, new ProductOrderDA().GetById(order).TheProductOrderItem.Single().TotalPrice));
+
+                Choose(dv, "ProductOrderId", order);
+                List<DataTable> shown = null;
+                Answer<ProductOrderAdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => typeof(LayoutAdvancedPrintForm).GetMethod("button1_Print", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+                });
+                Call(list, "PrintSefaresh_Click", null, EventArgs.Empty);
+                var line = shown.Single(t => t.TableName == "ProductOrderDT").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { code, product, "6" }, new[] { line["ProductCode"], line["ProductName"], Convert.ToDecimal(line["Few"]).ToString("G0") });
+                new ProductOrderDA().Delete(order);
+            }
+        }
+        // The invoice print settings' logo: a picture picked (button_Arm) with the logo ticked is saved as the invoices'
+        // logo (InvoiceArm), which the invoice prints read.
+        [Fact]
+        public void InvoicePrintLogoSaved()
+        {
+            string image = Path.Combine(Path.GetTempPath(), Unique("arm").Replace(" ", "") + ".png");
+            using (var bmp = new System.Drawing.Bitmap(30, 30)) bmp.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            var da = new InvoicePrintSettingDA();
+            bool hadArm = da.GetBoolByName("HasArm");
+            try
+            {
+                using (var f = new InvoicePrintSettingForm())
+                {
+                    f.Show();
+                    Get<CheckBox>(f, "checkBox_HasArm").Checked = true;
+                    OpenFile(image);
+                    Click(f, "button_Arm");
+                    Assert.Equal(Path.GetFileName(image), Get<Label>(f, "label_ArmFile").Text);
+                    Click(f, "uiButton1");
+                }
+                Assert.True(da.GetBoolByName("HasArm"));
+                Assert.Equal(File.ReadAllBytes(image), (byte[])db.Scalar("SELECT InvoiceArm FROM InvoiceArm"));
+            }
+            finally
+            {
+                da.UpdateBool("HasArm", hadArm);
+                db.Scalar("DELETE FROM InvoiceArm");
+            }
+        }
+        // InvoiceList's "deliver the invoice's items" (InvoiceTahvilList): a delivery of today's sale written through its
+        // New (the sale chosen, its line double-clicked in, the receiver named) is saved with the line's quantity and
+        // listed; then deleted.
+        [Fact]
+        public void InvoiceItemsDeliveredThroughInvoiceList()
+        {
+            string product = Unique("كالا تحويلي"), receiver = Unique("تحويل گيرنده");
+            int id = Sale(product, 3, 7000).id;
+            Exception failed = null; // what an answered dialog threw
+            using (var list = new InvoiceList('F'))
+            {
+                list.Show();
+                Answer<InvoiceTahvilList>(t => { try { Deliver(t); } catch (Exception e) { failed = failed ?? e; } });
+                Call(list, "mTahvil_Click", null, EventArgs.Empty);
+                Assert.Null(failed);
+            }
+
+            void Deliver(InvoiceTahvilList t)
+            {
+                Answer<InvoiceTahvilForm>(f => { try { Write(f); } catch (Exception e) { failed = e; } });
+                Call(t, "New_toolStripButton_Click", null, EventArgs.Empty);
+                Assert.Null(failed);
+                int tahvil = (int)db.Scalar("SELECT InvoiceTahvilId FROM InvoiceTahvil WHERE TahvilGirandeh = @p0", receiver);
+                Assert.Equal(3m, (decimal)db.Scalar("SELECT FewTahvil FROM InvoiceTahvilItem WHERE InvoiceTahvilId = @p0 AND InvoiceId = @p1", tahvil, id));
+                var dv = Get<DataGridView>(t, "dataGridView1");
+                Choose(dv, "InvoiceTahvilId", tahvil);
+                AnswerMessage(DialogResult.OK);
+                Call(t, "Delete_toolStripButton_Click", null, EventArgs.Empty);
+                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM InvoiceTahvil WHERE InvoiceTahvilId = @p0", tahvil));
+                Assert.DoesNotContain(tahvil.ToString(), Shown(dv, "InvoiceTahvilId"));
+            }
+
+            void Write(InvoiceTahvilForm f)
+            {
+                var invoices = Get<DataGridView>(f, "dataGridView_Invoice");
+                int row = invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == id).Index;
+                invoices.CurrentCell = invoices.Rows[row].Cells["InvoiceId"];
+                Call(f, "dataGridView_Invoice_RowEnter", invoices, new DataGridViewCellEventArgs(0, row));
+                var items = Get<DataGridView>(f, "dataGridView_InvoiceItem");
+                items.CurrentCell = items.Rows[0].Cells["ProductId"];
+                Call(f, "dataGridView_InvoiceItem_CellDoubleClick", items, new DataGridViewCellEventArgs(0, 0));
+                Get<TextBox>(f, "textBox_TahvilGirandeh").Text = receiver;
+                Answer<InvoiceTahvilResultForm>(r => { }); // the saved delivery's number shown
+                Click(f, "uiButton1");
+            }
+        }
+    }
+}
