@@ -613,6 +613,8 @@ namespace Telbelor.Tests
             var form = new ProductListiEditForm();
             Show(form, () =>
             {
+                // All groups listed (the form opens on its first main and sub group, which other tests' groups may precede).
+                C<CheckBox>(form, "checkBox_OneMainGroup").Checked = false;
                 typeof(ProductListiEditForm).GetMethod("button_RefreshGrid_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
                 OnOpen<SearchInProductListiEditForm>(f =>
                 {
