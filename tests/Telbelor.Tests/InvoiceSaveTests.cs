@@ -217,6 +217,37 @@ namespace Telbelor.Tests
         [InlineData('X', "NewXInvoice", "كتوربرگشتازخريدToolStripMenuItem_Click", -1)]
         public void InvoiceSavedEditedDeletedThroughInvoiceList(char type, string newItem, string newHandler, int sign) => SaveEditDelete(type, newItem, newHandler, sign);
 
+        // A waste invoice through InvoiceList's New item for it: InvoiceForm('Z') with no customer and a row of 3 at 2000,
+        // saved with F3's button (no settlement; the voucher's comment asked, the result shown): listed, 3 taken from
+        // the stock, its voucher debits the row's expense heading (the default 601/0006) and credits waste (802/0001).
+        [Fact]
+        public void WasteInvoiceSavedThroughInvoiceList()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("آرد"), 2000);
+            string comment = Unique("ضايعات انبار");
+            var list = new InvoiceList('Z');
+            Show(list, () =>
+            {
+                AnswerInvoice(f =>
+                {
+                    Row(f, anbar, p, 3, 2000);
+                    Answer<InvoiceZayeatSanadCommentForm>(c => { Get<TextBox>(c, "textBox_Comment").Text = comment; Click(c, "uiButton1"); c.DialogResult = DialogResult.OK; });
+                    Answer<InvoiceResultForm>(r => Click(r, "uiButton1"));
+                    Click(f, "button2");
+                });
+                Call(list, "فاكتورضايعاتToolStripMenuItem_Click", Field(list, "NewZInvoice"), EventArgs.Empty);
+                Assert.Null(failed);
+                var inv = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM InvoiceItem WHERE ProductId = @p0", p.ProductId));
+                Assert.Equal(new object[] { 'Z', 6000m, 3m }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.InvoiceItem.Single().Few });
+                Assert.Equal(7m, Exist(p.ProductId, anbar));
+                Assert.Contains(inv.InvoiceId, Get<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["InvoiceId"].Value)));
+                var sanad = new SanadDA().GetById(inv.SanadId);
+                Assert.Equal(new[] { ("6010006", 6000m, 0m), ("8020001", 0m, 6000m) }, sanad.SanadDetails.Select(d => (d.Col_Code + d.Moien_Code + d.Tafzili_Code, d.Bed, d.Bes)).OrderBy(d => d.Item3));
+                Assert.Equal(comment, sanad.Comment);
+            });
+        }
+
         // The prints ticked in the settlement run after the save: a sale with the invoice print (with its closing
         // balance), the store's delivery note and the receipt ticked is saved through InvoiceList's New. The invoice
         // and the note are filled from the saved invoice and sent straight to the printer with no error shown (no

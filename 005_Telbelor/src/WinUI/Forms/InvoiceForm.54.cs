@@ -416,16 +416,19 @@ namespace Telbelor.WinUI.Forms {
         /// return invoice is built from the header and the grid's rows (as InvoiceSabt reads them), settled in
         /// InvoiceMaliForm (payments, overall discount), and on its confirmation saved through InvoiceDA (Insert, or
         /// Update with the NetWorkCode messages of InvoiceSabt), as BaskulInvoiceForm saves its invoice; the prints
-        /// ticked in the settlement run, and the form then closes for its list to reload. The other types keep
-        /// InvoiceSabt.</summary>
+        /// ticked in the settlement run, and the form then closes for its list to reload. A waste or consumption
+        /// invoice ('Z', 'Q') is saved the same way without a customer or settlement (the form hides both for them);
+        /// its rows carry their expense heading, and the form's own print boxes (shown for these two) tick its
+        /// prints. The other types keep InvoiceSabt.</summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            if (mych != 'F' && mych != 'K' && mych != 'X' && mych != 'Y')
+            if (mych != 'F' && mych != 'K' && mych != 'X' && mych != 'Y' && mych != 'Z' && mych != 'Q')
             {
                 InvoiceSabt(1);
                 return;
             }
-            if (comboBox_Customer.SelectedValue == null)
+            bool zq = mych == 'Z' || mych == 'Q';
+            if (!zq && comboBox_Customer.SelectedValue == null)
             {
                 MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n طرف حسابی انتخاب نشده است . ");
                 return;
@@ -476,6 +479,11 @@ namespace Telbelor.WinUI.Forms {
                 item.Description = Convert.ToString(gridEX1.GetValue("Description"));
                 item.PurchasePrice = Convert.ToDecimal(gridEX1.GetValue("PurcachPrice").ToString().Replace('/', '.'));
                 item.AvePurchasePrice = Convert.ToDecimal(gridEX1.GetValue("AvePurchasePrice").ToString().Replace('/', '.'));
+                // The row's expense heading, which InvoiceDA debits in the voucher of these types.
+                if (mych == 'Z')
+                    item.SarfaslIdForHazinehZayeat = Convert.ToInt32(gridEX1.GetValue("SarfaslIdForHazinehZayeat"));
+                if (mych == 'Q')
+                    item.SarfaslIdForMasrafi = Convert.ToInt32(gridEX1.GetValue("SarfaslIdForMasrafi"));
                 my_InvoiceDATA.TotalProduct += item.Few;
                 my_InvoiceDATA.SumMaliatSatri += item.Maliat;
                 my_InvoiceDATA.SumAvarezSatri += item.Avarez;
@@ -487,8 +495,11 @@ namespace Telbelor.WinUI.Forms {
             my_InvoiceDATA.InvoiceNumber = Convert.ToInt32(toolStripTextBox1.Text);
             my_InvoiceDATA.InvoiceDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_InvoiceDate.Text);
             my_InvoiceDATA.Description = textBox_InvoiceDescription.Text.Trim();
-            my_InvoiceDATA.CustomerId = Convert.ToInt32(comboBox_Customer.SelectedValue);
-            my_InvoiceDATA.theCustomer = m_CustomerDA.GetById(my_InvoiceDATA.CustomerId);
+            if (!zq)
+            {
+                my_InvoiceDATA.CustomerId = Convert.ToInt32(comboBox_Customer.SelectedValue);
+                my_InvoiceDATA.theCustomer = m_CustomerDA.GetById(my_InvoiceDATA.CustomerId);
+            }
             if (NewMode)
             {
                 my_InvoiceDATA.TimeUser = m_InvoiceDA.CurrentTimeLong();
@@ -499,14 +510,24 @@ namespace Telbelor.WinUI.Forms {
             // The settlement adds the charges and takes off the discount from this total.
             my_InvoiceDATA.TotalPrice = my_InvoiceDATA.SubTotalPrice;
 
-            InvoiceMaliForm mali = new InvoiceMaliForm(my_InvoiceDATA, NewMode, false, false);
-            if (mali.ShowDialog() != DialogResult.OK)
+            InvoiceMaliForm mali = null;
+            if (zq)
             {
-                return;
+                // No settlement: as InvoiceSabt, the settlement date is the invoice's.
+                my_InvoiceDATA.TasviehDate = my_InvoiceDATA.InvoiceDate;
             }
+            else
+            {
+                mali = new InvoiceMaliForm(my_InvoiceDATA, NewMode, false, false);
+                if (mali.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            bool tasviyehInMarkaz = mali != null && mali._IsTasviyehInMarkaz;
             if (NewMode)
             {
-                if (m_InvoiceDA.Insert(my_InvoiceDATA, mali._IsTasviyehInMarkaz, "", false) == 0)
+                if (m_InvoiceDA.Insert(my_InvoiceDATA, tasviyehInMarkaz, "", false) == 0)
                 {
                     return;
                 }
@@ -514,7 +535,7 @@ namespace Telbelor.WinUI.Forms {
             else
             {
                 int status = 0;
-                m_InvoiceDA.Update(my_InvoiceDATA, mali._IsTasviyehInMarkaz, out status, false);
+                m_InvoiceDA.Update(my_InvoiceDATA, tasviyehInMarkaz, out status, false);
                 if (status == -1)
                 {
                     MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
@@ -529,19 +550,19 @@ namespace Telbelor.WinUI.Forms {
             NewMode = false;
             // The prints ticked in InvoiceMaliForm, through this form's own print code: the invoice in the layout the
             // UseSampleInvoice setting picks (as InvoiceAdvancedPrintForm picks it), with the closing balance if
-            // ticked, then the store's delivery note.
-            if (mali.myFormData.PrintInvoice)
+            // ticked, then the store's delivery note. Waste and consumption take these from the form's own boxes.
+            if (zq ? checkBox_PrintInvoice.Checked : mali.myFormData.PrintInvoice)
             {
                 if (m_InvoicePrintSettingDA.GetBoolByName("UseSampleInvoice"))
                     PrintMyInvoiceByCustomPrint(my_InvoiceDATA);
                 else
-                    PrintMyInvoice(my_InvoiceDATA, mali.myFormData.ShowEndMandeh);
+                    PrintMyInvoice(my_InvoiceDATA, !zq && mali.myFormData.ShowEndMandeh);
             }
-            if (mali.myFormData.PrintHavaleh)
+            if (zq ? checkBox_PrintHavaleh.Checked : mali.myFormData.PrintHavaleh)
                 PrintMyHavaleh(my_InvoiceDATA);
             // The receipt, as InvoiceList's "نمایش رسید فاکتور" shows it: the saved voucher's cheques, with their
             // list if ticked.
-            if (mali.myFormData.PrintResid)
+            if (!zq && mali.myFormData.PrintResid)
             {
                 InvoiceData saved = m_InvoiceDA.GetById(my_InvoiceDATA.InvoiceId);
                 DataSet.Resid_DataSet residDS = new DataSet.Resid_DataSet();
