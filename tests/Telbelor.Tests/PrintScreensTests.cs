@@ -37,6 +37,27 @@ namespace Telbelor.Tests
             return da.Insert(inv, false, "", false);
         }
 
+        // DriverInvoiceList's print of a driver's record (DriverInvoiceAdvancedPrintForm): the record's invoices previewed.
+        [Fact]
+        public void DriverInvoicePrintedFromItsList()
+        {
+            int inv = Sale(Unique("كالا حمل"), 1, 5000), number = new InvoiceDA().GetById(inv).InvoiceNumber;
+            int driver = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Personel, IsActive) VALUES (@p0, N'', @p1, @p1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "6" + DateTime.Now.ToString("HHmmssfff"), Unique("راننده"));
+            var run = new DriverInvoiceDATA { DriverId = driver, SabtDate = DateTime.Today, SabtTime = "10:00", UserId = 1, Pelak = "", Description = "", VasetehTypeSearch = -1 };
+            run.TheDriverInvoiceItem.Add(new DriverInvoiceItemDATA { InvoiceId = inv });
+            new DriverInvoiceDA().Insert(run);
+            int id = (int)db.Scalar("SELECT DriverInvoiceId FROM DriverInvoiceItem WHERE InvoiceId=@p0", inv);
+            List<DataTable> shown;
+            using (var list = new DriverInvoiceList())
+            {
+                var rows = Get<DataGridView>(list, "dataGridView1");
+                rows.CurrentCell = rows.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["DriverInvoiceId"].Value) == id).Cells["DriverInvoiceId"];
+                Answer<DriverInvoiceAdvancedPrintForm>(f => { Get<TextBox>(f, "textBox_PinterName").Text = "PDF"; Get<TextBox>(f, "textBox_PaperName").Text = "A4"; typeof(LayoutAdvancedPrintForm).GetMethod("button1_Print", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }); });
+                shown = Previewed(() => Call(list, "ToolStripMenuItem_Sayer1_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal(new[] { number }, shown.Single(t => t.TableName == "DriverInvoiceDT").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["InvoiceNumber"])));
+        }
+
         // InvoiceList's "show the invoice" on a sale: its print form previews the invoice's lines.
         [Fact]
         public void InvoiceFromInvoiceList()
