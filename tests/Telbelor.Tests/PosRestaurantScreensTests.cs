@@ -205,7 +205,6 @@ namespace Telbelor.Tests
             Assert.Equal((5000m, 0m), (settled.FNaghd, settled.FNesieh));
         }
 
-        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
         // A control's click with every handler wired to it (the base form's and the derived form's).
         static void Press(Form f, string control) => Call(Get<Control>(f, control), "OnClick", EventArgs.Empty);
@@ -255,8 +254,8 @@ namespace Telbelor.Tests
 
                     On<SpeedInvoiceRasmiAdvancedPrintForm>(f =>
                     {
-                        Descendants(f).OfType<CheckBox>().Single(c => c.Text == "خط افقی").Checked = !rasmiLine;
-                        Descendants(f).OfType<FlowLayoutPanel>().SelectMany(c => c.Controls.OfType<TextBox>()).Single().Text = newComment;
+                        All(f).OfType<CheckBox>().Single(c => c.Text == "خط افقی").Checked = !rasmiLine;
+                        All(f).OfType<FlowLayoutPanel>().SelectMany(c => c.Controls.OfType<TextBox>()).Single().Text = newComment;
                         Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
                         Press(f, "button1");
                     });

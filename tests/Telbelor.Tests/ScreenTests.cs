@@ -106,7 +106,7 @@ namespace Telbelor.Tests
             };
             t.Start();
         }
-        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        protected static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         // The tables of the report that `open` shows in a preview (any form holding a report viewer), read when it is
         // shown; the preview is then closed. Empty when none was shown.

@@ -350,7 +350,6 @@ namespace Telbelor.Tests
             Assert.Equal(14f, settings.GetFloatByName("TozihateTitrFontSize"));
             settings.UpdateFloat("TozihateTitrFontSize", before);
         }
-        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         // MandehRialiAnbarByAveForm (HomePage's stock value at a date by average price): a date before the opening
         // voucher's is refused; run for the test's store at today, its product bought 4 at 250 shows 4 worth 1000.
