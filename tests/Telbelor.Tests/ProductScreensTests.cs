@@ -346,7 +346,7 @@ namespace Telbelor.Tests
             string name = Unique("کارت");
             var f = new ProductDiscountCartDesignForm(sample);
             f.Show();
-            Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = name; a.DialogResult = DialogResult.OK; });
+            Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = name; a.DialogResult = DialogResult.OK; });
             Click(f, "button_SaveAs");
             TabPage Tab(Form form) => Get<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>().Single(t => t.Text == name);
             Get<TabControl>(f, "tabControl1").SelectedTab = Tab(f);

@@ -440,7 +440,7 @@ namespace Telbelor.Tests
             var da = new ProductDiscountCartDesignDA();
             void SaveAs()
             {
-                Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = name; a.DialogResult = DialogResult.OK; });
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = name; a.DialogResult = DialogResult.OK; });
                 Click(f, "button_SaveAs");
             }
             SaveAs();

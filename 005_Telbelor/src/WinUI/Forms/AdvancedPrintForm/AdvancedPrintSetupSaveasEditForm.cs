@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Asks for the name a print setup is saved under, or its new name when one is edited.
+    /// Asks for the name a print setup is saved under, or its new name when one is edited; the name typed is _ReportName.
     /// </summary>
     public class AdvancedPrintSetupSaveasEditForm : Form
     {
@@ -17,15 +17,21 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         public AdvancedPrintSetupSaveasEditForm(string ReportName)
         {
+            Text = "نام تنظیمات چاپ";
             RightToLeft = RightToLeft.Yes;
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new System.Drawing.Size(320, 50);
             textBox_ReportName.Text = ReportName;
             textBox_ReportName.Dock = DockStyle.Top;
             Button button_OK = new Button { Text = "تایید", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            button_OK.Click += delegate { _ReportName = textBox_ReportName.Text; };
             AcceptButton = button_OK;
             Controls.AddRange(new Control[] { textBox_ReportName, button_OK });
+            FormClosing += delegate
+            {
+                if (DialogResult != DialogResult.OK) return;
+                if (textBox_ReportName.Text.Trim() == "") DialogResult = DialogResult.Cancel;
+                else _ReportName = textBox_ReportName.Text.Trim();
+            };
         }
     }
 }
