@@ -52,7 +52,7 @@ namespace Telbelor.Tests
 
         // Opens AutoMaliForm through `open` until it stays up (its lock check refuses one open in nineteen) and
         // runs `fill` on it; the form is closed afterwards.
-        static void OnAutoMaliForm(Action open, Action<AutoMaliForm> fill)
+        internal static void OnAutoMaliForm(Action open, Action<AutoMaliForm> fill)
         {
             bool shown = false;
             for (int i = 0; i < 5 && !shown; i++)
@@ -74,10 +74,10 @@ namespace Telbelor.Tests
             Assert.True(shown, "AutoMaliForm was not opened");
         }
 
-        // A receipt in cash from a customer (the customers list's "receive" opens AutoMaliForm): parts that don't add
-        // up to the amount are refused and save nothing; then AutoMaliAcceptForm confirms it and saves the voucher.
-        // Read back through SanadDA, its lines are cash (101) debited and the customer's account credited, as the
-        // vouchers list reads them to reopen the voucher in AutoMaliForm.
+        // A receipt in cash from the customer chosen in the customers list (its "receive" opens AutoMaliForm): parts
+        // that don't add up to the amount are refused and save nothing; then AutoMaliAcceptForm confirms it and saves
+        // the voucher. Read back through SanadDA, its lines are cash (101) debited and the customer's account
+        // credited, as the vouchers list reads them to reopen the voucher in AutoMaliForm.
         [Fact]
         public void CashReceiptSavedAsTheVouchersListReadsIt()
         {
@@ -90,7 +90,9 @@ namespace Telbelor.Tests
 
             bool refused = false;
             string shownTotal = null;
-            OnAutoMaliForm(() => new AutoMaliForm(true, customer).ShowDialog(), f =>
+            var list = CustomerChequeScreensTests.ListAt(customer.CustomerId);
+            var receive = (EventHandler)list.GetType().GetMethod("DaryaftAzCustomer_Click", BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate(typeof(EventHandler), list);
+            OnAutoMaliForm(() => receive(null, EventArgs.Empty), f =>
             {
                 M<TextBox>(f, "textBox_Description").Text = "دريافت آزمون " + mark;
                 Value(f, "numericEditBox_MablaghDaryafti", 150000m);
@@ -106,6 +108,7 @@ namespace Telbelor.Tests
                 });
                 Click(f, "uiButton1");
             });
+            list.Close();
             Assert.True(refused);
             Assert.Equal(string.Format("{0:N0}", 150000m), shownTotal);
 

@@ -300,7 +300,7 @@ namespace Telbelor.Tests
 
         // The customers list shown with the given customer as its current row, as a user picks it before a menu item
         // (its first opening ever, which fills the full names and closes, done as before).
-        static CustomersList ListAt(int customer)
+        internal static CustomersList ListAt(int customer)
         {
             new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             var list = new CustomersList();
@@ -308,6 +308,27 @@ namespace Telbelor.Tests
             var grid = Get<DataGridView>(list, "dataGridView1");
             grid.CurrentCell = Row(grid, "CustomerId", customer).Cells["FullName"];
             return list;
+        }
+
+        // CustomersList's payment to the customer chosen (AutoMaliForm for a payment): 90000 paid in cash posts a
+        // voucher that debits the customer's account and credits the cash box.
+        [Fact]
+        public void CustomerPaidFromTheList()
+        {
+            string tafzili = new Random().Next(10000000, 99999999).ToString(), mark = Unique("پرداخت");
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p2, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "7" + DateTime.Now.ToString("mmssfffff"), Unique("دريافت كننده"), tafzili));
+            using (var list = ListAt(customer))
+                AutoMaliTests.OnAutoMaliForm(() => Call(list, "PardakhtBeCustomer_Click", null, EventArgs.Empty), f =>
+                {
+                    Get<TextBox>(f, "textBox_Description").Text = mark;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_MablaghDaryafti").Value = 90000m;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = 90000m;
+                    Answer<AutoMaliAcceptForm>(a => { Answer<SabtSanadForm>(s => s.Close()); Click(a, "uiButton1"); });
+                    Click(f, "uiButton1");
+                });
+            var lines = new SanadDA().GetById(Convert.ToInt32(db.Scalar("SELECT MAX(SanadId) FROM Sanad WHERE Comment LIKE @p0", "%" + mark + "%"))).SanadDetails;
+            Assert.Contains(lines, d => d.Col_Code + d.Moien_Code + d.Tafzili_Code == "1030001" + tafzili && d.Bed == 90000m);
+            Assert.Contains(lines, d => d.Col_Code == "101" && d.Bes == 90000m);
         }
 
         // CustomersList's account codes: a customer with one code is refused the change of code; one with both a debtor
