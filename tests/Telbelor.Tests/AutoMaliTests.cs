@@ -35,13 +35,13 @@ namespace Telbelor.Tests
         static void Click(object o, string name) => ((dynamic)Member(o, name)).PerformClick();
         static void Value(Form f, string box, decimal value) => ((dynamic)Member(f, box)).Value = value;
 
-        // Runs `fill` on the first shown dialog of type T, once its caller has shown it.
-        static void OnDialog<T>(Action<T> fill) where T : Form
+        // Runs `fill` on the first shown dialog of type T (that `which` takes, if given), once its caller has shown it.
+        static void OnDialog<T>(Action<T> fill, Func<T, bool> which = null) where T : Form
         {
             var t = new Timer { Interval = 50 };
             t.Tick += delegate
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
                 if (f == null) return;
                 t.Stop();
                 t.Dispose();
@@ -74,9 +74,9 @@ namespace Telbelor.Tests
             Assert.True(shown, "AutoMaliForm was not opened");
         }
 
-        // A receipt in cash from the customer chosen in the customers list (its "receive" opens AutoMaliForm): parts
-        // that don't add up to the amount are refused and save nothing; then AutoMaliAcceptForm confirms it and saves
-        // the voucher. Read back through SanadDA, its lines are cash (101) debited and the customer's account
+        // A receipt in cash from the customer chosen in the customers list (its "receive" opens AutoMaliForm), where
+        // its menu's new party opens the customers list that adds one: parts that don't add up to the amount are
+        // refused and save nothing; then AutoMaliAcceptForm confirms it and saves the voucher. Read back through SanadDA, its lines are cash (101) debited and the customer's account
         // credited, as the vouchers list reads them to reopen the voucher in AutoMaliForm.
         [Fact]
         public void CashReceiptSavedAsTheVouchersListReadsIt()
@@ -92,8 +92,17 @@ namespace Telbelor.Tests
             string shownTotal = null;
             var list = CustomerChequeScreensTests.ListAt(customer.CustomerId);
             var receive = (EventHandler)list.GetType().GetMethod("DaryaftAzCustomer_Click", BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate(typeof(EventHandler), list);
+            string party = "حساب " + mark;
+            if ((int)db.Scalar("SELECT COUNT(*) FROM SellType") == 0) new SellTypeDA().Insert(new SellTypeDATA { SellTypeName = "عمده" });
             OnAutoMaliForm(() => receive(null, EventArgs.Empty), f =>
             {
+                OnDialog<Telbelor.WinUI.Lists.CustomersList>(l =>
+                {
+                    OnDialog<CustomersForm>(c => { M<TextBox>(c, "textBox_FirstName").Text = "رضا"; M<TextBox>(c, "textBox_LastName").Text = party; Click(c, "uiButton2"); });
+                    Click(l, "New_toolStripButton");
+                    l.Close();
+                }, l => l.Modal);
+                Click(f, "معرفیطرفحسابجدیدToolStripMenuItem");
                 M<TextBox>(f, "textBox_Description").Text = "دريافت آزمون " + mark;
                 Value(f, "numericEditBox_MablaghDaryafti", 150000m);
                 Value(f, "numericEditBox_Naghd", 100000m);
@@ -109,6 +118,7 @@ namespace Telbelor.Tests
                 Click(f, "uiButton1");
             });
             list.Close();
+            Assert.Equal(1, (int)db.Scalar("SELECT COUNT(*) FROM Customer WHERE LastName = @p0", party));
             Assert.True(refused);
             Assert.Equal(string.Format("{0:N0}", 150000m), shownTotal);
 
