@@ -612,6 +612,39 @@ namespace Telbelor.Tests
             Assert.Contains(mobile, shown);
         }
 
+        // TazminCheckList's paid guarantee cheque: given to the customer picked in the customers list, it is stored as
+        // paid and listed with the paid ones at hand.
+        [Fact]
+        public void PaidGuaranteeChequeListed()
+        {
+            int customer = Customer(Unique("ضمانت گيرنده"));
+            string number = Unique("T").Replace(" ", "");
+            new BanksDA().Insert(new BanksDATA { BankName = "ملت" });
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            var list = new TazminCheckList();
+            list.Show();
+            try
+            {
+                var type = Get<ComboBox>(list, "comboBox_CheckType");
+                type.SelectedIndex = 1;
+                Call(list, "comboBox_CheckType_SelectionChangeCommitted", type, EventArgs.Empty);
+                Answer<TazminCheckForm>(f =>
+                {
+                    Answer<CustomersList>(l => { var g = Get<DataGridView>(l, "dataGridView1"); g.CurrentCell = Row(g, "CustomerId", customer).Cells["FullName"]; Get<Button>(l, "uiButton1").PerformClick(); });
+                    Click(f, "button_Customer");
+                    Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 2500000m;
+                    Click(f, "uiButton1");
+                });
+                Call(list, "چکپرداختیToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains(number, Shown(Get<DataGridView>(list, "dataGridView1"), "CheckNumber"));
+            }
+            finally { list.Close(); }
+            var da = new TazminCheckDA();
+            var cheque = da.GetById(da.FindDTO(" WHERE dbo.CheckTazmini.CheckNumber = N'" + number + "'").Single().CheckTazminiId);
+            Assert.Equal((customer, false, 2500000m), (cheque.CustomerId, cheque.In_Out, cheque.Price));
+        }
+
         // VosoolCheckForm's enquiry of a paid cheque: found by its number, with its payee and amount.
         [Fact]
         public void PaidChequeEnquiry()

@@ -26,6 +26,8 @@ namespace Telbelor.WinUI.Forms
             m_CommonDA = new CommonDA();
             my_TazminCheck = new TazminCheckDATA();
             my_TazminCheck.In_Out = In_Out;
+            // A new guarantee cheque is at hand (Amani_Bargashti 1), as the list's first status shows them.
+            my_TazminCheck.Amani_Bargashti = true;
             maskedEditBox_SodoorDate.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_SarresidDate.Text = maskedEditBox_SodoorDate.Text;
             IList<BanksDTO> myBanks = new BanksDA().FindDTO("");
