@@ -142,8 +142,8 @@ namespace Telbelor.Tests
             Assert.DoesNotContain(renamed, layouts.GetListOfReportNameForUser(1, "MoienCustomerSetting"));
         }
 
-        // CheckDesignForm: a cheque layout saved as a name with the leaf's picture, the payee's line moved and saved
-        // (its place stored), the layout renamed (and made the default) and deleted.
+        // CheckDesignForm: a cheque layout saved as a name with the leaf's picture, the payee's line moved, given a
+        // font size and saved (its place and size stored), the layout renamed (and made the default) and deleted.
         [Fact]
         public void ChequeLayoutMovedRenamedDeleted()
         {
@@ -164,8 +164,10 @@ namespace Telbelor.Tests
                 var vajh = Get<Label>(design, "label_Vajh");
                 int left = vajh.Left + 13;
                 vajh.Left = left;
+                FontSized(26);
+                Click(design, "button_VajhFont");
                 Click(design, "button_Save");
-                Assert.Equal(left, da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].FromLeft);
+                Assert.Equal((left, 26), (da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].FromLeft, da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].GhalamSize));
 
                 Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = renamed; f.Controls.OfType<Button>().Single().PerformClick(); });
                 Call(design, "button_EditTitle_Click", Field(design, "button_Edit"), EventArgs.Empty);
@@ -182,6 +184,22 @@ namespace Telbelor.Tests
                 settings.UpdateString("CheckPrintTarhRepDefaultName", before);
                 System.IO.File.Delete(image);
             }
+        }
+
+        // The next font dialog (Mono shows it as a form of its own) confirmed with the size given picked in its list.
+        static void FontSized(int size)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                t.Dispose();
+                var sizes = All(d).OfType<ListBox>().First(l => l.Items.Cast<object>().Any(i => Convert.ToString(i) == "72"));
+                sizes.SelectedIndex = sizes.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(size.ToString());
+                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            t.Start();
         }
 
         // An instalment contract of 900000 for a new customer of the given name, in three instalments of 300000 (the
