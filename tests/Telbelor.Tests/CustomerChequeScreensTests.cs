@@ -38,9 +38,10 @@ namespace Telbelor.Tests
         static void Choose(Form f, string tab) { var t = Get<TabControl>(f, "tabControl1"); t.SelectedTab = t.TabPages[tab]; }
 
         // VosoolCheckForm's paid cheques report (CheckInAndKharjiAdvancedPrintForm for paid cheques): a layout saved as a
-        // new name, a column's title and the condition "cheque number equals" saved in it, the preview showing the
-        // test's cheque alone; opened again the layout shows the title and the condition; the condition row deleted, the
-        // layout renamed and deleted, back to default closes the form and the deleted condition stays deleted.
+        // new name, a column's title and the conditions "cheque number equals" and "amount at least" saved in it, the
+        // preview showing the test's cheque alone; opened again the layout shows the title and the condition; the first
+        // condition row deleted, then all rows, the layout renamed and deleted, back to default closes the form and the
+        // deleted conditions stay deleted.
         [Fact]
         public void PaidChequesReportLayoutAndPreview()
         {
@@ -63,6 +64,12 @@ namespace Telbelor.Tests
                     where.Rows[0].Cells["FieldName"].Value = "CheckNumber";
                     where.Rows[0].Cells["Condition"].Value = "=";
                     where.Rows[0].Cells["ConditionValue"].Value = number;
+                    // Enter on a whole condition adds a row, for a second: the amount at least 600000.
+                    where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
+                    typeof(BaseAdvanced).GetMethod("gridEX_Where_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { where, new KeyEventArgs(Keys.Return) });
+                    where.Rows[1].Cells["FieldName"].Value = "Price";
+                    where.Rows[1].Cells["Condition"].Value = ">=";
+                    where.Rows[1].Cells["ConditionValue"].Value = "600000";
                     Click(f, "button_Save");
                     shown = Previewed(() => { Get<TextBox>(f, "textBox_PinterName").Text = "PDF"; Click(f, "button1"); });
                     AnswerMessage(DialogResult.Yes, DialogResult.No);
@@ -81,6 +88,8 @@ namespace Telbelor.Tests
                     where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
                     AnswerMessage(DialogResult.OK);
                     Call(f, "toolStripMenuItem_WhereOneRowDel_Click", null, EventArgs.Empty);
+                    AnswerMessage(DialogResult.OK);
+                    Call(f, "toolStripMenuItem_WhereAllRowDel_Click", null, EventArgs.Empty);
                     Named(renamed);
                     Click(f, "button_EditTitle");
                     names = layouts.GetListOfReportNameForUser(1, "CheckOutSetting");
