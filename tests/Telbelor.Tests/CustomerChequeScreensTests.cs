@@ -38,9 +38,10 @@ namespace Telbelor.Tests
         static void Choose(Form f, string tab) { var t = Get<TabControl>(f, "tabControl1"); t.SelectedTab = t.TabPages[tab]; }
 
         // VosoolCheckForm's paid cheques report (CheckInAndKharjiAdvancedPrintForm for paid cheques): a layout saved as a
-        // new name, a column's title and the condition "cheque number equals" saved in it, the preview showing the
-        // test's cheque alone; opened again the layout shows the title and the condition; the condition row deleted, the
-        // layout renamed and deleted, back to default closes the form and the deleted condition stays deleted.
+        // new name, a column's title and the conditions "cheque number equals" and "amount at least" saved in it, the
+        // preview showing the test's cheque alone; opened again the layout shows the title and the condition; the first
+        // condition row deleted, then all rows, the layout renamed and deleted, back to default closes the form and the
+        // deleted conditions stay deleted.
         [Fact]
         public void PaidChequesReportLayoutAndPreview()
         {
@@ -63,6 +64,12 @@ namespace Telbelor.Tests
                     where.Rows[0].Cells["FieldName"].Value = "CheckNumber";
                     where.Rows[0].Cells["Condition"].Value = "=";
                     where.Rows[0].Cells["ConditionValue"].Value = number;
+                    // Enter on a whole condition adds a row, for a second: the amount at least 600000.
+                    where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
+                    typeof(BaseAdvanced).GetMethod("gridEX_Where_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { where, new KeyEventArgs(Keys.Return) });
+                    where.Rows[1].Cells["FieldName"].Value = "Price";
+                    where.Rows[1].Cells["Condition"].Value = ">=";
+                    where.Rows[1].Cells["ConditionValue"].Value = "600000";
                     Click(f, "button_Save");
                     shown = Previewed(() => { Get<TextBox>(f, "textBox_PinterName").Text = "PDF"; Click(f, "button1"); });
                     AnswerMessage(DialogResult.Yes, DialogResult.No);
@@ -81,6 +88,8 @@ namespace Telbelor.Tests
                     where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
                     AnswerMessage(DialogResult.OK);
                     Call(f, "toolStripMenuItem_WhereOneRowDel_Click", null, EventArgs.Empty);
+                    AnswerMessage(DialogResult.OK);
+                    Call(f, "toolStripMenuItem_WhereAllRowDel_Click", null, EventArgs.Empty);
                     Named(renamed);
                     Click(f, "button_EditTitle");
                     names = layouts.GetListOfReportNameForUser(1, "CheckOutSetting");
@@ -142,8 +151,8 @@ namespace Telbelor.Tests
             Assert.DoesNotContain(renamed, layouts.GetListOfReportNameForUser(1, "MoienCustomerSetting"));
         }
 
-        // CheckDesignForm: a cheque layout saved as a name with the leaf's picture, the payee's line moved and saved
-        // (its place stored), the layout renamed (and made the default) and deleted.
+        // CheckDesignForm: a cheque layout saved as a name with the leaf's picture, the payee's line moved, given a
+        // font size and saved (its place and size stored), the layout renamed (and made the default) and deleted.
         [Fact]
         public void ChequeLayoutMovedRenamedDeleted()
         {
@@ -164,8 +173,10 @@ namespace Telbelor.Tests
                 var vajh = Get<Label>(design, "label_Vajh");
                 int left = vajh.Left + 13;
                 vajh.Left = left;
+                FontSized(26);
+                Click(design, "button_VajhFont");
                 Click(design, "button_Save");
-                Assert.Equal(left, da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].FromLeft);
+                Assert.Equal((left, 26), (da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].FromLeft, da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].GhalamSize));
 
                 Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = renamed; f.Controls.OfType<Button>().Single().PerformClick(); });
                 Call(design, "button_EditTitle_Click", Field(design, "button_Edit"), EventArgs.Empty);
@@ -182,6 +193,22 @@ namespace Telbelor.Tests
                 settings.UpdateString("CheckPrintTarhRepDefaultName", before);
                 System.IO.File.Delete(image);
             }
+        }
+
+        // The next font dialog (Mono shows it as a form of its own) confirmed with the size given picked in its list.
+        static void FontSized(int size)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                t.Dispose();
+                var sizes = All(d).OfType<ListBox>().First(l => l.Items.Cast<object>().Any(i => Convert.ToString(i) == "72"));
+                sizes.SelectedIndex = sizes.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(size.ToString());
+                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            t.Start();
         }
 
         // An instalment contract of 900000 for a new customer of the given name, in three instalments of 300000 (the
@@ -300,7 +327,7 @@ namespace Telbelor.Tests
 
         // The customers list shown with the given customer as its current row, as a user picks it before a menu item
         // (its first opening ever, which fills the full names and closes, done as before).
-        static CustomersList ListAt(int customer)
+        internal static CustomersList ListAt(int customer)
         {
             new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             var list = new CustomersList();
@@ -308,6 +335,27 @@ namespace Telbelor.Tests
             var grid = Get<DataGridView>(list, "dataGridView1");
             grid.CurrentCell = Row(grid, "CustomerId", customer).Cells["FullName"];
             return list;
+        }
+
+        // CustomersList's payment to the customer chosen (AutoMaliForm for a payment): 90000 paid in cash posts a
+        // voucher that debits the customer's account and credits the cash box.
+        [Fact]
+        public void CustomerPaidFromTheList()
+        {
+            string tafzili = new Random().Next(10000000, 99999999).ToString(), mark = Unique("پرداخت");
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p2, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "7" + DateTime.Now.ToString("mmssfffff"), Unique("دريافت كننده"), tafzili));
+            using (var list = ListAt(customer))
+                AutoMaliTests.OnAutoMaliForm(() => Call(list, "PardakhtBeCustomer_Click", null, EventArgs.Empty), f =>
+                {
+                    Get<TextBox>(f, "textBox_Description").Text = mark;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_MablaghDaryafti").Value = 90000m;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = 90000m;
+                    Answer<AutoMaliAcceptForm>(a => { Answer<SabtSanadForm>(s => s.Close()); Click(a, "uiButton1"); });
+                    Click(f, "uiButton1");
+                });
+            var lines = new SanadDA().GetById(Convert.ToInt32(db.Scalar("SELECT MAX(SanadId) FROM Sanad WHERE Comment LIKE @p0", "%" + mark + "%"))).SanadDetails;
+            Assert.Contains(lines, d => d.Col_Code + d.Moien_Code + d.Tafzili_Code == "1030001" + tafzili && d.Bed == 90000m);
+            Assert.Contains(lines, d => d.Col_Code == "101" && d.Bes == 90000m);
         }
 
         // CustomersList's account codes: a customer with one code is refused the change of code; one with both a debtor
@@ -589,6 +637,39 @@ namespace Telbelor.Tests
                 Call(list, "RequestMobile_Click", null, EventArgs.Empty);
             }
             Assert.Contains(mobile, shown);
+        }
+
+        // TazminCheckList's paid guarantee cheque: given to the customer picked in the customers list, it is stored as
+        // paid and listed with the paid ones at hand.
+        [Fact]
+        public void PaidGuaranteeChequeListed()
+        {
+            int customer = Customer(Unique("ضمانت گيرنده"));
+            string number = Unique("T").Replace(" ", "");
+            new BanksDA().Insert(new BanksDATA { BankName = "ملت" });
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            var list = new TazminCheckList();
+            list.Show();
+            try
+            {
+                var type = Get<ComboBox>(list, "comboBox_CheckType");
+                type.SelectedIndex = 1;
+                Call(list, "comboBox_CheckType_SelectionChangeCommitted", type, EventArgs.Empty);
+                Answer<TazminCheckForm>(f =>
+                {
+                    Answer<CustomersList>(l => { var g = Get<DataGridView>(l, "dataGridView1"); g.CurrentCell = Row(g, "CustomerId", customer).Cells["FullName"]; Get<Button>(l, "uiButton1").PerformClick(); });
+                    Click(f, "button_Customer");
+                    Get<TextBox>(f, "textBox_CheckNumber").Text = number;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 2500000m;
+                    Click(f, "uiButton1");
+                });
+                Call(list, "چکپرداختیToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Contains(number, Shown(Get<DataGridView>(list, "dataGridView1"), "CheckNumber"));
+            }
+            finally { list.Close(); }
+            var da = new TazminCheckDA();
+            var cheque = da.GetById(da.FindDTO(" WHERE dbo.CheckTazmini.CheckNumber = N'" + number + "'").Single().CheckTazminiId);
+            Assert.Equal((customer, false, 2500000m), (cheque.CustomerId, cheque.In_Out, cheque.Price));
         }
 
         // VosoolCheckForm's enquiry of a paid cheque: found by its number, with its payee and amount.
