@@ -123,6 +123,47 @@ namespace Telbelor.Tests
             list.Dispose();
         }
 
+        // SanadList's new automatic voucher (AutoMaliForm): a cash receipt from a customer, confirmed, is listed when the
+        // form closes. AutoMaliForm's lock check refuses one open in nineteen (the form closes itself, and the refusal's
+        // quit is taken): the list's New is clicked again then.
+        [Fact]
+        public void AutomaticVoucherListed()
+        {
+            string tafzili = DateTime.Now.ToString("mmssfff"), comment = Unique("دريافت نقد");
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p0, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", tafzili, Unique("مشتري")));
+            var list = new SanadList();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            bool shown = false;
+            for (int i = 0; i < 5 && !shown; i++)
+            {
+                Telbelor.WinUI.Forms.AutoMaliForm._NoSagmali = false;
+                Answer<Telbelor.WinUI.Forms.AutoMaliForm>(f =>
+                {
+                    if (Telbelor.WinUI.Forms.AutoMaliForm._NoSagmali) { f.Close(); return; }
+                    shown = true;
+                    Get<RadioButton>(f, "radioButton_GetFromCustomer").Checked = true;
+                    Get<ComboBox>(f, "comboBox_FromSarfasl").SelectedValue = customer;
+                    Get<TextBox>(f, "textBox_Description").Text = comment;
+                    Get<NumericEditBox>(f, "numericEditBox_MablaghDaryafti").Value = 120000m;
+                    Get<NumericEditBox>(f, "numericEditBox_Naghd").Value = 120000m;
+                    Answer<Telbelor.WinUI.Forms.AutoMaliAcceptForm>(a =>
+                    {
+                        Answer<SabtSanadForm>(s => { });
+                        Click(a, "uiButton1");
+                    });
+                    Click(f, "uiButton1");
+                });
+                try { Call(list, "NewSanadAuto_Click", null, EventArgs.Empty); }
+                catch (ObjectDisposedException) { }
+                TakeQuit(shown);
+            }
+            Assert.True(shown, "AutoMaliForm was not opened");
+            Assert.Contains(Shown(grid, "Comment"), c => c.Contains(comment));
+            int id = Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment LIKE @p0", "%" + comment + "%"));
+            Assert.Equal(new[] { ("101", 120000m, 0m), ("103", 0m, 120000m) }, new Telbelor.DA.SanadDA().GetById(id).SanadDetails.Select(d => (d.Col_Code, d.Bed, d.Bes)).OrderBy(l => l.Item1));
+            list.Dispose();
+        }
+
         // SanadAdvancedForm's layout: saved under a name (its tab), a column's title edited and saved, the layout
         // renamed; opened again its tab shows the title; its title deleted; back to the default (after its question)
         // forgets the last shown layout and closes the form.
