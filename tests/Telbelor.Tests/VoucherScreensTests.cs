@@ -137,24 +137,35 @@ namespace Telbelor.Tests
             for (int i = 0; i < 5 && !shown; i++)
             {
                 Telbelor.WinUI.Forms.AutoMaliForm._NoSagmali = false;
-                Answer<Telbelor.WinUI.Forms.AutoMaliForm>(f =>
+                // Each open's answer ends with it (Answer's would be left for a later test's form when this one
+                // closes itself before it shows).
+                var t = new Timer { Interval = 50 };
+                t.Tick += delegate
                 {
-                    if (Telbelor.WinUI.Forms.AutoMaliForm._NoSagmali) { f.Close(); return; }
-                    shown = true;
-                    Get<RadioButton>(f, "radioButton_GetFromCustomer").Checked = true;
-                    Get<ComboBox>(f, "comboBox_FromSarfasl").SelectedValue = customer;
-                    Get<TextBox>(f, "textBox_Description").Text = comment;
-                    Get<NumericEditBox>(f, "numericEditBox_MablaghDaryafti").Value = 120000m;
-                    Get<NumericEditBox>(f, "numericEditBox_Naghd").Value = 120000m;
-                    Answer<Telbelor.WinUI.Forms.AutoMaliAcceptForm>(a =>
+                    var f = Application.OpenForms.OfType<Telbelor.WinUI.Forms.AutoMaliForm>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    t.Stop();
+                    if (!Telbelor.WinUI.Forms.AutoMaliForm._NoSagmali)
                     {
-                        Answer<SabtSanadForm>(s => { });
-                        Click(a, "uiButton1");
-                    });
-                    Click(f, "uiButton1");
-                });
+                        shown = true;
+                        Get<RadioButton>(f, "radioButton_GetFromCustomer").Checked = true;
+                        Get<ComboBox>(f, "comboBox_FromSarfasl").SelectedValue = customer;
+                        Get<TextBox>(f, "textBox_Description").Text = comment;
+                        Get<NumericEditBox>(f, "numericEditBox_MablaghDaryafti").Value = 120000m;
+                        Get<NumericEditBox>(f, "numericEditBox_Naghd").Value = 120000m;
+                        Answer<Telbelor.WinUI.Forms.AutoMaliAcceptForm>(a =>
+                        {
+                            Answer<SabtSanadForm>(s => { });
+                            Click(a, "uiButton1");
+                        });
+                        Click(f, "uiButton1");
+                    }
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                };
+                t.Start();
                 try { Call(list, "NewSanadAuto_Click", null, EventArgs.Empty); }
                 catch (ObjectDisposedException) { }
+                finally { t.Dispose(); }
                 TakeQuit(shown);
             }
             Assert.True(shown, "AutoMaliForm was not opened");
