@@ -13,7 +13,7 @@ using Xunit;
 namespace Telbelor.Tests
 {
     // The vouchers' screens doing their own jobs through their own handlers: SanadList's new, edit and delete of a
-    // voucher by hand, ManualSanadForm's actions on its lines, SanadAdvancedForm's layout.
+    // voucher by hand and its new automatic voucher, ManualSanadForm's actions on its lines, SanadAdvancedForm's layout.
     [Collection("db")]
     public class VoucherScreensTests : ScreenTests
     {
