@@ -170,7 +170,16 @@ namespace Telbelor.Tests
         {
             // A contract with interest (2 percent, as GhestSettingForm keeps it; another test saves its own rate): its
             // voucher posts the interest to the instalments' income (or expense) account.
-            new SoftwareSettingDA().UpdateDecimal("DarsadSoodGhest", 0.02m);
+            // Monthly instalments, one month apart (a setting's row is made on its first read, as GhestSettingForm's
+            // load reads them before its save).
+            var settings = new SoftwareSettingDA();
+            settings.GetDecimalByName("DarsadSoodGhest");
+            settings.UpdateDecimal("DarsadSoodGhest", 0.02m);
+            foreach (var (setting, value) in new[] { ("KindPayGhest", 2), ("CountPayGhest", 1) })
+            {
+                settings.GetIdByName(setting);
+                settings.UpdateId(setting, value);
+            }
             string name = Unique("اقساطي");
             int customer = Customer(name);
             var list = new GhestList();
