@@ -108,7 +108,8 @@ namespace Telbelor.Tests
         }
 
         // The chart of accounts (SarfaslList): New -> Moien under a Col account (a Moien without a name is refused),
-        // found by the contain search; its deletion refused while a voucher line posts to it, then deleted.
+        // found by the contain search and printed (the chart's report); its deletion refused while a voucher line posts
+        // to it, then deleted.
         [Fact]
         public void ChartOfAccounts()
         {
@@ -134,6 +135,10 @@ namespace Telbelor.Tests
             Get<TextBox>(list, "textBox_Contain").Text = name;
             Click(list, "button_Biyab");
             Assert.Equal(new[] { code }, Shown(grid, "SarfaslCode"));
+            List<DataTable> printed = null;
+            Answer<SarfaslHaAdvancedPrintForm>(f => printed = Printed(f));
+            Click(list, "Print_toolStripButton");
+            Assert.Equal(name, printed.Single(t => t.TableName == "SarfaslHaDT").Rows.Cast<DataRow>().Single(r => (string)r["SarfaslCode"] == code)["SarfaslName"]);
 
             int line = Convert.ToInt32(db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (1, @p0, '0001', '', 100, 0, '') SELECT CAST(SCOPE_IDENTITY() AS int)", col));
             Select(grid, "SarfaslCode", code);
@@ -354,7 +359,8 @@ namespace Telbelor.Tests
 
         // CalcMaliatBarAvarezAfzoodehList's New (MohasebehMaliatAfzoodehForm): the value added tax of a period
         // between two dates computed from the sales tax account's credit (4030002, the program's default), saved
-        // and listed; its offset voucher recorded; then deleted from the list after its question.
+        // and listed; its offset voucher recorded; its tax return printed (the list's "tax return" item); then deleted
+        // from the list after its question.
         [Fact]
         public void ValueAddedTax()
         {
@@ -401,6 +407,11 @@ namespace Telbelor.Tests
             Assert.True(tax.IsTahator);
             var offset = new SanadDA().GetById(tax.TahatorSanadId).SanadDetails.Select(d => (d.Col_Code + d.Moien_Code + d.Tafzili_Code, d.Bed, d.Bes));
             Assert.Equal(new[] { ("4030002", 900m, 0m), (code, 0m, 900m) }, offset.OrderBy(d => d.Item3));
+            new EzharNamehDA().Insert(new EzharNamehDATA { TaxAdvantageId = id, EzharNamehDate = DateTime.Today, TaslimNumber = 73456, TaslimDate = DateTime.Today, Description = "" });
+            List<DataTable> printed = null;
+            Answer<EzharNamehAdvancedPrintForm>(f => printed = Printed(f));
+            Call(list, "m4_Click", null, EventArgs.Empty);
+            Assert.Equal(73456m, printed.Single(t => t.TableName == "EzharNamehDT").Rows.Cast<DataRow>().Single()["TaslimNumber"]);
             AnswerMessage(DialogResult.OK);
             Click(list, "DeleteMaliatBarArzesheAfzoodeh");
             Assert.DoesNotContain(id.ToString(), Shown(grid, "TaxAdvantageId"));

@@ -310,7 +310,7 @@ namespace Telbelor.Tests
         }
 
         // RFIDKardexList (HomePage's discount card kardex): today's sale on a customer's card is listed and found by
-        // the customer's name (the search keeps the date condition).
+        // the customer's name (the search keeps the date condition), and printed (the cards' sales report).
         [Fact]
         public void DiscountCardKardex()
         {
@@ -327,6 +327,10 @@ namespace Telbelor.Tests
             Get<TextBox>(list, "textBox_Contain").Text = name;
             Click(list, "button_Biyab");
             Assert.Equal(new[] { inv.ToString() }, Shown(dv, "InvoiceId"));
+            List<DataTable> printed = null;
+            Answer<RFIDKardexAdvancedPrintForm>(a => printed = Previewed(() => Preview(a)));
+            Click(list, "Print_toolStripButton");
+            Assert.Equal(name, printed.Single(t => t.TableName == "RFIDKardexDT").Rows.Cast<DataRow>().Single(r => (string)r["RFID"] == card)["FullName"]);
             list.Close();
         }
 
