@@ -335,6 +335,17 @@ namespace Telbelor.Tests
                 });
                 Click(list, "ToolStripMenuItem_Sayer1");
                 Assert.Equal(kitchen, Convert.ToInt32(db.Scalar("SELECT KitchenId FROM Product WHERE ProductId = @p0", product)));
+                // Its products for reprints ("other" menu's second item): the product ticked, confirmed.
+                Answer<CheckedProductList>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_MainGroup").SelectedValue = 1;
+                    Call(f, "comboBox_MainGroup_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_MainGroup"), EventArgs.Empty);
+                    Get<DataGridView>(f, "dataGridView3").Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ProductId"].Value) == product).Cells["IsSelect"].Value = true;
+                    AnswerMessage(DialogResult.Yes);
+                    Click(f, "uiButton1");
+                });
+                Click(list, "ToolStripMenuItem_Sayer2");
+                Assert.Equal(1, (int)db.Scalar("SELECT count(*) FROM Kitchen_Product WHERE KitchenId = @p0 AND ProductId = @p1", kitchen, product));
 
                 FoundAndDeleted(list, "KitchenName", name, DialogResult.OK, DialogResult.Yes);
             }
@@ -390,8 +401,8 @@ namespace Telbelor.Tests
                 " + (SELECT count(*) FROM Messages WHERE MessageText IN (@p2, @p3)) + (SELECT count(*) FROM DashboardRemoteDevices WHERE AndroidDeviceId = @p4)", printer, hallId, message, message2, device));
         }
 
-        // ExpenseCenterList: a centre renamed and found; its delete refused while a voucher line is charged to it, then
-        // deleted.
+        // ExpenseCenterList: a centre renamed and found; its costs report ("other" menu) showing the voucher line charged
+        // to it; its delete refused while that line is charged to it, then deleted.
         [Fact]
         public void ExpenseCenterEditedFoundDeleted()
         {
@@ -406,6 +417,16 @@ namespace Telbelor.Tests
                 Click(list, "Edit_toolStripButton");
                 Search(list, renamed);
                 Assert.Equal(new[] { renamed }, Shown(Grid(list), "ExpenseCenterName"));
+                System.Data.DataRow[] costs = null;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.MHazinehKolliAdvancedPrintForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_MHazineh").SelectedValue = id;
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    costs = Previewed(() => Click(f, "button1")).Single(t => t.TableName == "MHazinehKolliDT").Rows.Cast<System.Data.DataRow>().ToArray();
+                });
+                Click(list, "ToolStripMenuItem_Sayer2");
+                Assert.Equal(new[] { ("101", 1000m) }, costs.Select(r => ((string)r["SarfaslCode"], Convert.ToDecimal(r["Bed"]))));
 
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
@@ -505,7 +526,7 @@ namespace Telbelor.Tests
             Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM Users WHERE UserName = @p0) + (SELECT count(*) FROM PhoneBook WHERE LastName = @p1)", user, person));
         }
             // PaziraeeUnitList: a unit given more tables through its edit form, found by its code, and printed: the
-        // preview's table holds the unit with its owner.
+        // preview's table holds the unit with its owner; its approved prices ("other" menu) open on the unit's own.
         [Fact]
         public void PaziraeeUnitEditedFoundPrinted()
         {
@@ -529,6 +550,10 @@ namespace Telbelor.Tests
                     Assert.Equal(new object[] { name, "مهدي صالحي", 9 }, new object[] { unit["UnitName"], unit["MalekName"], Convert.ToInt32(unit["FewMizRest"]) });
                 }
                 finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+                int opened = 0;
+                Answer<PaziraeeUnitNerkhList>(f => opened = Get<int>(f, "MyPaziraeeUnitId"));
+                Click(list, "ToolStripMenuItem_Sayer2");
+                Assert.Equal(id, opened);
             }
         }
             // CustomersList: a customer added through CustomersForm, given a telephone through Edit, found by name; its

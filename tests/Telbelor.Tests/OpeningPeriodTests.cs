@@ -121,7 +121,8 @@ namespace Telbelor.Tests
         }
 
         // Last year's received cheques searched (a part of the number, the list's "contains" search on the number
-        // column chosen by its header) and the one found deleted, on the list's question.
+        // column chosen by its header), the one found edited (AvvaleDoreCheckInOutForm, its amount emptied refused)
+        // and deleted, on the list's question.
         [Fact]
         public void LastYearChequeFoundAndDeleted()
         {
@@ -141,6 +142,20 @@ namespace Telbelor.Tests
                 Get<TextBox>(list, "textBox_Contain").Text = number.Substring(2);
                 Click(list, "button_Biyab");
                 Assert.Equal(new[] { number }, Shown(grid, "CheckNumber"));
+                grid.CurrentCell = grid.Rows[0].Cells["CheckNumber"];
+                string refused = null;
+                Answer<AvvaleDoreCheckInOutForm>(f =>
+                {
+                    var price = Get<NumericEditBox>(f, "numericEditBox_Price");
+                    price.Value = 0;
+                    Click(f, "uiButton1");
+                    refused = Error(f, "numericEditBox_Price");
+                    price.Value = 2500;
+                    Click(f, "uiButton1");
+                });
+                Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
+                Assert.NotEqual("", refused);
+                Assert.Equal(2500m, Convert.ToDecimal(company.Scalar("SELECT Price FROM [Check] WHERE CheckNumber = @p0", number)));
                 grid.CurrentCell = grid.Rows[0].Cells["CheckNumber"];
                 AnswerMessage(DialogResult.OK);
                 Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);

@@ -334,6 +334,25 @@ namespace Telbelor.Tests
             list.Close();
         }
 
+        // BaskulInvoiceList (the weighbridge's sales): today's weighbridge sale of a customer printed, its weigh note
+        // showing the customer, the truck's plate and its weights.
+        [Fact]
+        public void WeighbridgeNotePrinted()
+        {
+            var (anbar, p) = Product(Unique("ماسه"));
+            string name = Unique("كريم"), plate = Unique("78د");
+            int customer = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (@p0, N'', @p1, @p1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "3" + DateTime.Now.ToString("mmssfffff"), name);
+            int inv = Invoice('F', anbar, p, 3, 2000, customer);
+            int machin = new MachinDA().Insert(MyClientDATests.Row(new MachinDATA { MachinName = "تريلي", MachinPelak = plate, MachinDriver = 1, MachinEmptyWeight = 3000 }));
+            db.Scalar("INSERT INTO BaskulInvoice (DriverMobile, DriverName, EmptyWeight, FullWeight, InvoiceId, MachinId) VALUES (N'', N'رضا', 3000, 3003, @p0, @p1)", inv, machin);
+            var list = Open(new BaskulInvoiceList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            dv.CurrentCell = Row(dv, "InvoiceId", inv).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            var note = Previewed(() => Click(list, "Print_toolStripButton")).Single(t => t.TableName == "BaskulInvoiceDT").Rows[0];
+            Assert.Equal((name, plate, 3003m), ((string)note["FullName"], (string)note["MachinPelak"], Convert.ToDecimal(note["FullWeight"])));
+            list.Close();
+        }
+
         // RFIDCardSettingForm (HomePage's card reader setting): the reader ticked as on a port is kept for this computer,
         // with the port chosen.
         [Fact]
