@@ -122,7 +122,8 @@ namespace Telbelor.Tests
 
         // Last year's received cheques searched (a part of the number, the list's "contains" search on the number
         // column chosen by its header), the one found edited (AvvaleDoreCheckInOutForm, its amount emptied refused)
-        // and deleted, on the list's question.
+        // and deleted, on the list's question. Last year's paid cheques printed: the report shows the one paid to the
+        // customer (the received cheques' report reads rtrim of an int column, which the SQL Server stand-in lacks).
         [Fact]
         public void LastYearChequeFoundAndDeleted()
         {
@@ -169,6 +170,30 @@ namespace Telbelor.Tests
                 list.Close();
             }
             Assert.Equal(0, Convert.ToInt32(company.Scalar("SELECT count(*) FROM [Check] WHERE CheckNumber = @p0", number)));
+
+            string paid = Unique("P");
+            company.Scalar("INSERT INTO [Check] (BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, DaryaftSanadId, PardakhtSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, SarfaslDestId, SarfaslSourceId, BankToBank) " +
+                "VALUES (0, @p0, @p0, @p1, '', '', '78', @p2, 3000, '', 0, 0, 1, @p3, 0, 2, 0, 0, 0, 0, 0, 0)", new DateTime(2023, 1, 1), bank, paid, customer);
+            var paidList = new AvvaleDorehCheckList(false, 'K');
+            paidList.Show();
+            try
+            {
+                System.Collections.Generic.List<System.Data.DataTable> printed = null;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AvvaleDorehCheckOutAdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    printed = Previewed(() => Click(f, "button1"));
+                });
+                Call(paidList, "Print_toolStripButton_Click", null, EventArgs.Empty);
+                var row = printed.Single(t => t.TableName == "AvvaledoreCheckOutDT").Rows.Cast<System.Data.DataRow>().Single(r => (string)r["CheckNumber"] == paid);
+                Assert.Equal(3000m, Convert.ToDecimal(row["Price"]));
+            }
+            finally
+            {
+                paidList.Close();
+                company.Scalar("DELETE FROM [Check] WHERE CheckNumber = @p0", paid);
+            }
         }
     }
 
