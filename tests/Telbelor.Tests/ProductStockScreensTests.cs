@@ -381,7 +381,8 @@ namespace Telbelor.Tests
         }
 
         // HomePage's list edit of a store's stock (AnbarGardaniForm listing every product of the chosen store) saves the
-        // count of the store's product; AnbarGardaniList finds it by its description, edits the count and deletes it.
+        // count of the store's product; AnbarGardaniList finds it by its description, edits the count, writes it to a
+        // text file ("other" menu: code and count), saves which invoices follow a count, and deletes it.
         [Fact]
         public void StockCountListJobs()
         {
@@ -413,6 +414,32 @@ namespace Telbelor.Tests
             });
             Call(list, "Edit_toolStripButton_Click", null, EventArgs.Empty);
             Assert.Equal(5m, new AnbarGardaniDA().GetById(id).TheAnbarGardaniItem.Single().Shomaresh);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ag-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            Answer<SaveInvoiceItemToTextFileForm>(e =>
+            {
+                Get<TextBox>(e, "textBox_FilePath").Text = dir;
+                Get<TextBox>(e, "textBox_FileName").Text = "count";
+                Click(e, "uiButton1");
+            });
+            Click(list, "ToolStripMenuItem_Sayer3");
+            Assert.Equal(new[] { p.ProductCode + ",5" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(dir, "count.txt")));
+            var settings = new SoftwareSettingDA();
+            var names = new[] { "FactorTypeKamboodAfterAnbargardani", "FactorTypeMazadAfterAnbargardani", "SalePriceTypeAfterInvoiceFAnbargardani" };
+            var before = names.Select(settings.GetIdByName).ToArray();
+            try
+            {
+                Answer<AnbargardaniFactorSettingForm>(e =>
+                {
+                    Get<RadioButton>(e, "radioButton_InvoiceY").Checked = true;
+                    Get<RadioButton>(e, "radioButton_InvoiceF").Checked = true;
+                    Get<RadioButton>(e, "radioButton_SalePriceByPurchasePrice").Checked = true;
+                    Click(e, "uiButton1");
+                });
+                Click(list, "ToolStripMenuItem_Sayer2");
+                Assert.Equal(new[] { 1, 0, 2 }, names.Select(settings.GetIdByName));
+            }
+            finally { for (int i = 0; i < names.Length; i++) settings.UpdateId(names[i], before[i]); }
             AnswerMessage(DialogResult.OK);
             Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
             Assert.Empty(Shown(dv, "AnbarGardaniId"));
