@@ -119,6 +119,78 @@ namespace Telbelor.Tests
             list.Close();
         }
 
+        // ProductsList's other items on a store's products: a product bought twice given its average purchase price again
+        // (EditAvePurchasePriceForm), moved to a sub group of its own (ProductMainSubGroupChangingForm) and another one
+        // ticked after it (CheckedProductList); the sub group's tax and duty set (ProductsAvarezMaliatForm); its kardex
+        // opened on it.
+        [Fact]
+        public void ProductsListOtherItems()
+        {
+            var (anbar, p) = Product(Unique("گردو"));
+            var q = Product(Unique("بادام")).p;
+            Invoice('K', anbar, p, 10, 2000);
+            Invoice('K', anbar, p, 5, 2600);
+            int main = (int)db.Scalar("INSERT INTO ProductMainGroup (ProductMainGroupCode, ProductMainGroupName) VALUES (@p0, @p1) SELECT CAST(SCOPE_IDENTITY() AS int)", new ProductMainGroupDA().RetMaxProductMainGroupCode(), Unique("آجیل"));
+            int sub = (int)db.Scalar("INSERT INTO ProductSubGroup (ProductMainGroupId, ProductSubGroupCode, ProductSubGroupName) VALUES (@p0, @p1, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", main, new ProductSubGroupDA().RetMaxProductSubGroupCode(), Unique("مغز"));
+            ProductsList._LastAnbarId = anbar;
+            var list = Open(new ProductsList());
+            var dv = Get<DataGridView>(list, "dataGridView1");
+            Action select = () => dv.CurrentCell = Row(dv, "ProductId", p.ProductId).Cells["ProductName"];
+            select();
+            Answer<EditAvePurchasePriceForm>(f =>
+            {
+                Click(f, "uiButton1");
+                for (var until = DateTime.Now.AddSeconds(20); !Messages.Any(m => m.Contains("میانگین خرید")) && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                    Application.DoEvents();
+            });
+            Call(list, "m1_Click", null, EventArgs.Empty);
+            Assert.Equal(2200m, new ProductDA().GetById(p.ProductId).AvePurchasePrice);
+
+            Action<ProductMainSubGroupChangingForm> toSub = f =>
+            {
+                Choose(f, "comboBox_MainGroup", main);
+                Get<ComboBox>(f, "comboBox_SubGroup").SelectedValue = sub;
+                Click(f, "uiButton1");
+                f.DialogResult = DialogResult.OK;
+            };
+            select();
+            Answer(toSub);
+            AnswerMessage(DialogResult.Yes);
+            Call(list, "ToolStripMenuItem_Sayer5_Click", null, EventArgs.Empty);
+            Answer<CheckedProductList>(c =>
+            {
+                Choose(c, "comboBox_MainGroup", db.Scalar("SELECT ProductMainGroupId FROM ProductSubGroup WHERE ProductSubGroupId = 1"));
+                Get<DataGridView>(c, "dataGridView3").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ProductId"].Value) == q.ProductId).Cells["IsSelect"].Value = true;
+                Answer(toSub);
+                AnswerMessage(DialogResult.Yes);
+                Click(c, "uiButton1");
+            });
+            Call(list, "m4_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { sub, sub }, new[] { p, q }.Select(x => new ProductDA().GetById(x.ProductId).theProductSubGroup.ProductSubGroupId));
+
+            Answer<ProductsAvarezMaliatForm>(f =>
+            {
+                Get<RadioButton>(f, "radioButton_WithGroup").Checked = true;
+                Get<RadioButton>(f, "radioButton_SubGroup").Checked = true;
+                Choose(f, "comboBox_MainGroup", main);
+                Get<ComboBox>(f, "comboBox_SubGroup").SelectedValue = sub;
+                Get<CheckBox>(f, "checkBox_AvarezMaliat").Checked = true;
+                Get<TextBox>(f, "textBox_Maliat").Text = "6";
+                Get<TextBox>(f, "textBox_Avarez").Text = "3";
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "uiButton1");
+            });
+            Call(list, "m3_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { (6m, 3m), (6m, 3m) }, new[] { p, q }.Select(x => new ProductDA().GetById(x.ProductId)).Select(x => (x.Maliat, x.Avarez)));
+
+            select();
+            object kardexOf = null;
+            Answer<ProductKardexForm>(f => kardexOf = Get<ComboBox>(f, "comboBox_Product").SelectedValue);
+            Call(list, "ToolStripMenuItem_Sayer3_Click", null, EventArgs.Empty);
+            Assert.Equal(p.ProductId, Convert.ToInt32(kardexOf));
+            list.Close();
+        }
+
         // ProductKardexForm (HomePage's product kardex): without a product it is refused; the store's product
         // bought 10 and sold 4 shows both lines in the kardex's grid after the opening stock, with 6 left.
         [Fact]
