@@ -233,6 +233,38 @@ namespace Telbelor.Tests
             Assert.Equal(lines.Sum(l => l.Item4), lines.Sum(l => l.Item5));
         }
 
+        // A store's product given its opening stock through ProductsList's "other" item (ProductAvvaledorehFewEditForm):
+        // its first stock and price kept, its stock moved by as much, and voucher 1's stock line (106) made the value of
+        // every product's opening stock, this one's added.
+        [Fact]
+        public void ProductOpeningStockCorrected()
+        {
+            string code = "8" + DateTime.Now.ToString("HHmmssfff");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("زيتون"), SalePrice = 1000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            int id = new ProductDA().GetByCode(code).ProductId;
+            decimal before = Convert.ToDecimal(db.Scalar("SELECT SUM(ISNULL(Product_Anbar.FirstExist * Product.FirstPurchasePrice, 0)) FROM Product INNER JOIN Product_Anbar ON Product.ProductId = Product_Anbar.ProductId WHERE Product.Model <> '#*Not_Article*#'"));
+            ProductsList._LastAnbarId = anbar;
+            var list = new ProductsList();
+            list.Show();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ProductId"].Value) == id).Cells["ProductName"];
+            Answer<ProductAvvaledorehFewEditForm>(f =>
+            {
+                Get<NumericEditBox>(f, "numericEditBox_FirstExist").Value = 7m;
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 1500m;
+                Click(f, "uiButton1");
+            });
+            Call(list, "ToolStripMenuItem_Sayer2_Click", null, EventArgs.Empty);
+            list.Close();
+            var stock = new Product_AnbarDA().GetByAnbarIdProductId(anbar, id);
+            Assert.Equal((7m, 7m, 1500m), (stock.FirstExist, stock.Exist, new ProductDA().GetById(id).FirstPurchasePrice));
+            var lines = Lines(1);
+            Assert.Equal(before + 10500m, lines.Single(l => l.Item1 == "106").Item4);
+            Assert.Equal(lines.Where(l => l.Item1 != "005").Sum(l => l.Item4), lines.Single(l => l.Item1 == "005").Item5);
+        }
+
         // The cash box's opening balance corrected through BankSandoghAvvaleDorehList (HomePage's correction menu):
         // the balance given in BankSandoghMojodiForm, confirmed, put on voucher 1.
         [Fact]
