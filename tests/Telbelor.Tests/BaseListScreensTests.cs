@@ -435,8 +435,9 @@ namespace Telbelor.Tests
                 FoundAndDeleted(list, "ExpenseCenterName", renamed);
             }
         }
-            // BankAccountList: the company's account given another branch, moved to another ledger code with its voucher
-        // line, found by its number; its delete refused while that voucher line is posted to it, then deleted.
+            // BankAccountList: the company's account given another branch, its unissued cheque among the chequebooks its
+        // "other" menu opens (CheckNumbersList), moved to another ledger code with its voucher line, found by its
+        // number; its delete refused while that voucher line is posted to it, then deleted.
         [Fact]
         public void BankAccountEditedMovedFoundDeleted()
         {
@@ -452,6 +453,12 @@ namespace Telbelor.Tests
                 Answer<BankAccountForm>(f => { Get<TextBox>(f, "textBox_BranchName").Text = "بازار"; Click(f, "uiButton2"); });
                 Click(list, "Edit_toolStripButton");
                 Assert.Equal("بازار", new BankAccountsDA().GetById(id).BranchName);
+                db.Scalar("INSERT INTO CheckNumbers (AccountId, CheckNumber, SanadId, BargashtSanadId, VosoolSanadId, UserId, Description) VALUES (@p0, N'004417', 0, 0, 0, 1, N'')", id);
+                string[] leaves = null;
+                Answer<CheckNumbersList>(f => leaves = Grid(f).Rows.Cast<DataGridViewRow>().Where(r => Convert.ToInt32(r.Cells["AccountId"].Value) == id).Select(r => (string)r.Cells["CheckNumber"].Value).ToArray());
+                Click(list, "ToolStripMenuItem_Sayer2");
+                db.Scalar("DELETE FROM CheckNumbers WHERE AccountId = @p0", id);
+                Assert.Equal(new[] { "004417" }, leaves);
 
                 int sanad = Voucher(account.Col_Code, account.Moien_Code, account.Tafzili_Code, 0);
                 // Its ledger changed (its third other item): the account and its voucher line take the new code.
