@@ -143,5 +143,32 @@ namespace Telbelor.Tests
             var lines = shown.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Where(r => Equals(r["SanadId"], id));
             Assert.Equal(new[] { ("1030001", 2500m, 0m), ("1010001", 0m, 2500m) }, lines.Select(r => ((string)r["SarfaslCode"], (decimal)r["Bed"], (decimal)r["Bes"])).OrderByDescending(l => l.Item2));
         }
+
+        // SanadList's print button (its print form given no voucher) run with the condition "the voucher's comment holds"
+        // the test's comment: the preview shows that voucher alone, not another of the same day.
+        [Fact]
+        public void VouchersPrintedFromSanadListByComment()
+        {
+            string comment = Unique("سند فهرست");
+            int id = Voucher(comment, new DateTime(2006, 11, 1), 3200, 50000 + new Random().Next(40000));
+            Voucher(Unique("سند ديگر"), new DateTime(2006, 11, 1), 700);
+            List<DataTable> shown = null;
+            using (var list = new SanadList())
+            {
+                Answer<SanadAdvancedForm>(f =>
+                {
+                    var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                    where.Row = 0;
+                    where.Rows[0].Cells["FieldName"].Value = "dbo.Sanad.Comment";
+                    where.Rows[0].Cells["Condition"].Value = "شامل";
+                    where.Rows[0].Cells["ConditionValue"].Value = comment;
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "Print_toolStripButton_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new object[] { id }, shown.Single(t => t.TableName == "SanadDTWhere").Rows.Cast<DataRow>().Select(r => r["SanadId"]));
+        }
     }
 }
