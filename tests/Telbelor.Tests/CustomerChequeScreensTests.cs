@@ -152,14 +152,16 @@ namespace Telbelor.Tests
         }
 
         // CheckDesignForm: a cheque layout saved as a name with the leaf's picture, the payee's line moved, given a
-        // font size and saved (its place and size stored), the layout renamed (and made the default) and deleted.
+        // font size and saved (its place and size stored), its printer chosen and kept, its preview drawn, the layout
+        // renamed (and made the default) and deleted.
         [Fact]
         public void ChequeLayoutMovedRenamedDeleted()
         {
             string name = Unique("چك صادرات"), renamed = Unique("چك صادرات"), image = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("leaf").Replace(" ", "") + ".jpg");
             using (var bmp = new System.Drawing.Bitmap(60, 20)) bmp.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
             var settings = new SoftwareSettingDA();
-            string before = settings.GetStringByName("CheckPrintTarhRepDefaultName");
+            string before = settings.GetStringByName("CheckPrintTarhRepDefaultName"), pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            string printer = new MyPcDefaultDA().GetStringByName(pc, "CheckPrintTarhPrinterName"), paper = new MyPcDefaultDA().GetStringByName(pc, "CheckPrintTarhPaperName");
             var da = new CheckPrintTarhSettingDA();
             var design = new CheckDesignForm();
             design.Show();
@@ -178,6 +180,18 @@ namespace Telbelor.Tests
                 Click(design, "button_Save");
                 Assert.Equal((left, 26), (da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].FromLeft, da.GetByReportName(name).TheCheckPrintTarhSettingItems[4].GhalamSize));
 
+                // The cheque printer chosen in its print dialog is kept for this computer; the preview draws the leaf.
+                new MyPcDefaultDA().UpdateString(pc, "CheckPrintTarhPrinterName", "");
+                PrinterChosen("PDF");
+                Click(design, "button_PrinterSetting");
+                Assert.Equal(("PDF", "PDF"), (new MyPcDefaultDA().GetStringByName(pc, "CheckPrintTarhPrinterName"), Get<TextBox>(design, "textBox_CheckPrintTarhPrinterName").Text));
+                int pages = 0;
+                Get<System.Drawing.Printing.PrintDocument>(design, "printDocument1").PrintPage += delegate { pages++; };
+                PrinterChosen();
+                Answer<PrintPreviewDialog>(p => { for (var until = DateTime.Now.AddSeconds(5); pages == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents(); });
+                Click(design, "button_Preview");
+                Assert.Equal(1, pages);
+
                 Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = renamed; f.Controls.OfType<Button>().Single().PerformClick(); });
                 Call(design, "button_EditTitle_Click", Field(design, "button_Edit"), EventArgs.Empty);
                 Assert.Equal(renamed, settings.GetStringByName("CheckPrintTarhRepDefaultName"));
@@ -191,6 +205,8 @@ namespace Telbelor.Tests
             {
                 design.Close();
                 settings.UpdateString("CheckPrintTarhRepDefaultName", before);
+                new MyPcDefaultDA().UpdateString(pc, "CheckPrintTarhPrinterName", printer);
+                new MyPcDefaultDA().UpdateString(pc, "CheckPrintTarhPaperName", paper);
                 System.IO.File.Delete(image);
             }
         }
@@ -443,8 +459,8 @@ namespace Telbelor.Tests
             }
         }
 
-        // The next print dialog (Mono shows it as a form of its own) confirmed with the printer it offers.
-        static void PrinterChosen()
+        // The next print dialog (Mono shows it as a form of its own) confirmed with the printer given, or the one it offers.
+        static void PrinterChosen(string printer = null)
         {
             var t = new Timer { Interval = 50 };
             t.Tick += delegate
@@ -452,7 +468,8 @@ namespace Telbelor.Tests
                 Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
                 if (d == null) return;
                 t.Dispose();
-                d.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                if (printer != null) All(d).OfType<ComboBox>().Single().SelectedItem = printer;
+                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
             };
             t.Start();
         }
