@@ -170,5 +170,74 @@ namespace Telbelor.Tests
             }
             Assert.Equal(new object[] { id }, shown.Single(t => t.TableName == "SanadDTWhere").Rows.Cast<DataRow>().Select(r => r["SanadId"]));
         }
+
+        // The next font dialog (Mono shows it as a form of its own) confirmed with the size given picked in its list.
+        static void FontSized(int size)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                t.Dispose();
+                var sizes = All(d).OfType<ListBox>().First(l => l.Items.Cast<object>().Any(i => Convert.ToString(i) == "72"));
+                sizes.SelectedIndex = sizes.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(size.ToString());
+                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            t.Start();
+        }
+
+        // ProductDiscountCartDesignForm (HomePage's discount card design, on its sample product): a saved layout's product
+        // name given a size in the font dialog its button opens (its fields' buttons share this path) and saved, then
+        // renamed: the layout is kept under the new name with that size and made the default; its preview draws the card.
+        [Fact]
+        public void DiscountCardFontRenamedAndPreviewed()
+        {
+            var sample = new Product_AnbarDATA();
+            sample.TheProduct.ProductCode = "123456";
+            sample.TheProduct.ProductName = "کالای نمونه";
+            sample.TheProduct.SalePrice = 50000;
+            sample.Exist = 1;
+            string name = Unique("كارت"), renamed = Unique("كارت");
+            var settings = new SoftwareSettingDA();
+            string before = settings.GetStringByName("ProductDiscountCartDesignFormTarhRepDefaultName");
+            var da = new ProductDiscountCartDesignDA();
+            Action<string> named = n => Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = n; a.DialogResult = DialogResult.OK; });
+            int pages = 0;
+            using (var f = new ProductDiscountCartDesignForm(sample))
+            {
+                f.Show();
+                try
+                {
+                    named(name);
+                    Click(f, "button_SaveAs");
+                    var tabs = Get<TabControl>(f, "tabControl1");
+                    tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == name);
+                    FontSized(18);
+                    Click(f, "button_ProductName");
+                    Click(f, "button_Save");
+                    named(renamed);
+                    Click(f, "button_Edit");
+                    Assert.Equal(18, da.GetByReportName(renamed).TheProductDiscountCartDesignItems[3].GhalamSize);
+                    Assert.DoesNotContain(name, da.GetListOfReportName());
+                    Assert.Equal(renamed, settings.GetStringByName("ProductDiscountCartDesignFormTarhRepDefaultName"));
+
+                    Get<System.Drawing.Printing.PrintDocument>(f, "printDocument1").PrintPage += delegate { pages++; };
+                    var ok = new Timer { Interval = 50 };
+                    ok.Tick += delegate
+                    {
+                        Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                        if (d == null) return;
+                        ok.Dispose();
+                        All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    };
+                    ok.Start();
+                    Answer<PrintPreviewDialog>(p => { for (var until = DateTime.Now.AddSeconds(5); pages == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents(); });
+                    Click(f, "button_Preview");
+                }
+                finally { settings.UpdateString("ProductDiscountCartDesignFormTarhRepDefaultName", before); }
+            }
+            Assert.Equal(1, pages);
+        }
     }
 }
