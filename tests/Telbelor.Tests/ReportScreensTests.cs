@@ -13,7 +13,7 @@ using Xunit;
 namespace Telbelor.Tests
 {
     // HomePage's report screens, each run with a condition on the invoices the test made (a user of its own), and
-    // the rows its preview shows; the info screens' own actions.
+    // the rows its preview shows; the info screens' own actions; the products' list edit read from a text file.
     [Collection("db")]
     public class ReportScreensTests : ScreenTests
     {
@@ -430,6 +430,39 @@ namespace Telbelor.Tests
             {
                 foreach (int id in invoices) new InvoiceDA().Delete(id, false);
             }
+        }
+
+        // ProductListiEditForm's products from a text file (a data collector's codes, read in GetProductFromTextFileForm):
+        // the list shown (two products) is replaced by the file's one product, with its price from the products.
+        [Fact]
+        public void ProductsToEditReadFromTextFile()
+        {
+            string code = "8" + Code();
+            foreach (string c in new[] { code, "8" + Code() })
+            {
+                var p = MyClientDATests.Row(new ProductData { ProductCode = c, ProductName = Unique("كالا فايل"), SalePrice = 4200, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+                new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
+            }
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("collector").Replace(" ", "") + ".txt");
+            System.IO.File.WriteAllLines(file, new[] { code + ",3" });
+            using (var f = new ProductListiEditForm())
+            {
+                f.Show();
+                var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+                Click(f, "button_RefreshGrid");
+                Assert.True(grid.RowCount > 1);
+                Answer<GetProductFromTextFileForm>(t =>
+                {
+                    OpenFile(file);
+                    Click(t, "button_SelectTextFile");
+                    Click(t, "uiButton1");
+                });
+                Click(f, "button_GetFromTextFile");
+                Assert.Equal(1, grid.RowCount);
+                grid.Row = 0;
+                Assert.Equal((code, 4200m), (Convert.ToString(grid.GetValue("ProductCode")), decimal.Parse(Convert.ToString(grid.GetValue("SalePrice")), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture)));
+            }
+            System.IO.File.Delete(file);
         }
     }
 }
