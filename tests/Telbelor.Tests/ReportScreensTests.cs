@@ -13,7 +13,7 @@ using Xunit;
 namespace Telbelor.Tests
 {
     // HomePage's report screens, each run with a condition on the invoices the test made (a user of its own), and
-    // the rows its preview shows; the info screens' own actions; the products' list edit read from a text file.
+    // the rows its preview shows; the info screens' own actions; the products' list edit read from a text file and the data collector's folder.
     [Collection("db")]
     public class ReportScreensTests : ScreenTests
     {
@@ -463,6 +463,54 @@ namespace Telbelor.Tests
                 Assert.Equal((code, 4200m), (Convert.ToString(grid.GetValue("ProductCode")), decimal.Parse(Convert.ToString(grid.GetValue("SalePrice")), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture)));
             }
             System.IO.File.Delete(file);
+        }
+
+        // SendToDataCollectorForm's folder (its box is read-only): a folder chosen in the folder dialog (Mono's, walked
+        // from My Computer down) is kept, in place of the stored one, as where the data collector's files are written.
+        [Fact]
+        public void DataCollectorFolderChosen()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("collector").Replace(" ", "")), sub = System.IO.Path.Combine(folder, "sub");
+            System.IO.Directory.CreateDirectory(sub);
+            var settings = new SoftwareSettingDA();
+            string before = settings.GetStringByName("InvoiceItemDefaultSaveTextFile");
+            settings.UpdateString("InvoiceItemDefaultSaveTextFile", sub);
+            try
+            {
+                using (var f = new SendToDataCollectorForm())
+                {
+                    f.Show();
+                    var t = new System.Windows.Forms.Timer { Interval = 50 };
+                    t.Tick += delegate
+                    {
+                        Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                        if (d == null) return;
+                        var tree = All(d).OfType<TreeView>().Single();
+                        if (tree.Nodes.Count == 0) return;
+                        t.Dispose();
+                        // My Computer, then down the folder's path a folder a level
+                        TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "My Computer");
+                        node.Expand();
+                        node = node.Nodes[0];
+                        foreach (string part in folder.Split('/').Where(x => x != ""))
+                        {
+                            node.Expand();
+                            node = node.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == part);
+                            if (node == null) { d.Close(); return; }
+                        }
+                        tree.SelectedNode = node;
+                        All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+                    };
+                    t.Start();
+                    Click(f, "button2");
+                    Assert.Equal((folder, folder), (settings.GetStringByName("InvoiceItemDefaultSaveTextFile"), Get<TextBox>(f, "textBox_FilePath").Text));
+                }
+            }
+            finally
+            {
+                settings.UpdateString("InvoiceItemDefaultSaveTextFile", before);
+                System.IO.Directory.Delete(folder, true);
+            }
         }
     }
 }
