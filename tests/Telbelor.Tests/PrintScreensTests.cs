@@ -143,5 +143,101 @@ namespace Telbelor.Tests
             var lines = shown.Single(t => t.TableName == "SanadDT").Rows.Cast<DataRow>().Where(r => Equals(r["SanadId"], id));
             Assert.Equal(new[] { ("1030001", 2500m, 0m), ("1010001", 0m, 2500m) }, lines.Select(r => ((string)r["SarfaslCode"], (decimal)r["Bed"], (decimal)r["Bes"])).OrderByDescending(l => l.Item2));
         }
+
+        // SanadList's print button (its print form given no voucher) run with the condition "the voucher's comment holds"
+        // the test's comment: the preview shows that voucher alone, not another of the same day.
+        [Fact]
+        public void VouchersPrintedFromSanadListByComment()
+        {
+            string comment = Unique("سند فهرست");
+            int id = Voucher(comment, new DateTime(2006, 11, 1), 3200, 50000 + new Random().Next(40000));
+            Voucher(Unique("سند ديگر"), new DateTime(2006, 11, 1), 700);
+            List<DataTable> shown = null;
+            using (var list = new SanadList())
+            {
+                Answer<SanadAdvancedForm>(f =>
+                {
+                    var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                    where.Row = 0;
+                    where.Rows[0].Cells["FieldName"].Value = "dbo.Sanad.Comment";
+                    where.Rows[0].Cells["Condition"].Value = "شامل";
+                    where.Rows[0].Cells["ConditionValue"].Value = comment;
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "Print_toolStripButton_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new object[] { id }, shown.Single(t => t.TableName == "SanadDTWhere").Rows.Cast<DataRow>().Select(r => r["SanadId"]));
+        }
+
+        // The next font dialog (Mono shows it as a form of its own) confirmed with the size given picked in its list.
+        static void FontSized(int size)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                t.Dispose();
+                var sizes = All(d).OfType<ListBox>().First(l => l.Items.Cast<object>().Any(i => Convert.ToString(i) == "72"));
+                sizes.SelectedIndex = sizes.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(size.ToString());
+                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            t.Start();
+        }
+
+        // ProductDiscountCartDesignForm (HomePage's discount card design, on its sample product): a saved layout's product
+        // name given a size in the font dialog its button opens (its fields' buttons share this path) and saved, then
+        // renamed: the layout is kept under the new name with that size and made the default; its preview draws the card.
+        [Fact]
+        public void DiscountCardFontRenamedAndPreviewed()
+        {
+            var sample = new Product_AnbarDATA();
+            sample.TheProduct.ProductCode = "123456";
+            sample.TheProduct.ProductName = "کالای نمونه";
+            sample.TheProduct.SalePrice = 50000;
+            sample.Exist = 1;
+            string name = Unique("كارت"), renamed = Unique("كارت");
+            var settings = new SoftwareSettingDA();
+            string before = settings.GetStringByName("ProductDiscountCartDesignFormTarhRepDefaultName");
+            var da = new ProductDiscountCartDesignDA();
+            Action<string> named = n => Answer<Telbelor.WinUI.Forms.AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = n; a.DialogResult = DialogResult.OK; });
+            int pages = 0;
+            using (var f = new ProductDiscountCartDesignForm(sample))
+            {
+                f.Show();
+                try
+                {
+                    named(name);
+                    Click(f, "button_SaveAs");
+                    var tabs = Get<TabControl>(f, "tabControl1");
+                    tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Text == name);
+                    FontSized(18);
+                    Click(f, "button_ProductName");
+                    Click(f, "button_Save");
+                    named(renamed);
+                    Click(f, "button_Edit");
+                    Assert.Equal(18, da.GetByReportName(renamed).TheProductDiscountCartDesignItems[3].GhalamSize);
+                    Assert.DoesNotContain(name, da.GetListOfReportName());
+                    Assert.Equal(renamed, settings.GetStringByName("ProductDiscountCartDesignFormTarhRepDefaultName"));
+
+                    Get<System.Drawing.Printing.PrintDocument>(f, "printDocument1").PrintPage += delegate { pages++; };
+                    var ok = new Timer { Interval = 50 };
+                    ok.Tick += delegate
+                    {
+                        Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                        if (d == null) return;
+                        ok.Dispose();
+                        All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    };
+                    ok.Start();
+                    Answer<PrintPreviewDialog>(p => { for (var until = DateTime.Now.AddSeconds(5); pages == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents(); });
+                    Click(f, "button_Preview");
+                }
+                finally { settings.UpdateString("ProductDiscountCartDesignFormTarhRepDefaultName", before); }
+            }
+            Assert.Equal(1, pages);
+        }
     }
 }

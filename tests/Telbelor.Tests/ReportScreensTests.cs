@@ -13,7 +13,7 @@ using Xunit;
 namespace Telbelor.Tests
 {
     // HomePage's report screens, each run with a condition on the invoices the test made (a user of its own), and
-    // the rows its preview shows; the info screens' own actions.
+    // the rows its preview shows; the info screens' own actions; the products' list edit read from a text file and the data collector's folder.
     [Collection("db")]
     public class ReportScreensTests : ScreenTests
     {
@@ -429,6 +429,87 @@ namespace Telbelor.Tests
             finally
             {
                 foreach (int id in invoices) new InvoiceDA().Delete(id, false);
+            }
+        }
+
+        // ProductListiEditForm's products from a text file (a data collector's codes, read in GetProductFromTextFileForm):
+        // the list shown (two products) is replaced by the file's one product, with its price from the products.
+        [Fact]
+        public void ProductsToEditReadFromTextFile()
+        {
+            string code = "8" + Code();
+            foreach (string c in new[] { code, "8" + Code() })
+            {
+                var p = MyClientDATests.Row(new ProductData { ProductCode = c, ProductName = Unique("كالا فايل"), SalePrice = 4200, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+                new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
+            }
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("collector").Replace(" ", "") + ".txt");
+            System.IO.File.WriteAllLines(file, new[] { code + ",3" });
+            using (var f = new ProductListiEditForm())
+            {
+                f.Show();
+                var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+                Click(f, "button_RefreshGrid");
+                Assert.True(grid.RowCount > 1);
+                Answer<GetProductFromTextFileForm>(t =>
+                {
+                    OpenFile(file);
+                    Click(t, "button_SelectTextFile");
+                    Click(t, "uiButton1");
+                });
+                Click(f, "button_GetFromTextFile");
+                Assert.Equal(1, grid.RowCount);
+                grid.Row = 0;
+                Assert.Equal((code, 4200m), (Convert.ToString(grid.GetValue("ProductCode")), decimal.Parse(Convert.ToString(grid.GetValue("SalePrice")), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture)));
+            }
+            System.IO.File.Delete(file);
+        }
+
+        // SendToDataCollectorForm's folder (its box is read-only): a folder chosen in the folder dialog (Mono's, walked
+        // from My Computer down) is kept, in place of the stored one, as where the data collector's files are written.
+        [Fact]
+        public void DataCollectorFolderChosen()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("collector").Replace(" ", "")), sub = System.IO.Path.Combine(folder, "sub");
+            System.IO.Directory.CreateDirectory(sub);
+            var settings = new SoftwareSettingDA();
+            string before = settings.GetStringByName("InvoiceItemDefaultSaveTextFile");
+            settings.UpdateString("InvoiceItemDefaultSaveTextFile", sub);
+            try
+            {
+                using (var f = new SendToDataCollectorForm())
+                {
+                    f.Show();
+                    var t = new System.Windows.Forms.Timer { Interval = 50 };
+                    t.Tick += delegate
+                    {
+                        Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                        if (d == null) return;
+                        var tree = All(d).OfType<TreeView>().Single();
+                        if (tree.Nodes.Count == 0) return;
+                        t.Dispose();
+                        // My Computer, then down the folder's path a folder a level
+                        TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "My Computer");
+                        node.Expand();
+                        node = node.Nodes[0];
+                        foreach (string part in folder.Split('/').Where(x => x != ""))
+                        {
+                            node.Expand();
+                            node = node.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == part);
+                            if (node == null) { d.Close(); return; }
+                        }
+                        tree.SelectedNode = node;
+                        All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+                    };
+                    t.Start();
+                    Click(f, "button2");
+                    Assert.Equal((folder, folder), (settings.GetStringByName("InvoiceItemDefaultSaveTextFile"), Get<TextBox>(f, "textBox_FilePath").Text));
+                }
+            }
+            finally
+            {
+                settings.UpdateString("InvoiceItemDefaultSaveTextFile", before);
+                System.IO.Directory.Delete(folder, true);
             }
         }
     }
