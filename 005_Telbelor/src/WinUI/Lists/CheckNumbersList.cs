@@ -102,6 +102,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColCheckNumbersList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColCheckNumbersList" + t1.Name, 100);
                     }
                     if (t1.Name == "Hesab" ||
                         t1.Name == "SanadNumber" ||
