@@ -120,7 +120,7 @@ namespace Telbelor.Tests
         }
 
         // ProductsList's other items on a store's products: a product bought twice given its average purchase price again
-        // (EditAvePurchasePriceForm), moved to a sub group of its own (ProductMainSubGroupChangingForm) and another one
+        // (EditAvePurchasePriceForm, for that product alone), moved to a sub group of its own (ProductMainSubGroupChangingForm) and another one
         // ticked after it (CheckedProductList); the sub group's tax and duty set (ProductsAvarezMaliatForm); its kardex
         // opened on it.
         [Fact]
@@ -139,6 +139,7 @@ namespace Telbelor.Tests
             select();
             Answer<EditAvePurchasePriceForm>(f =>
             {
+                Get<RadioButton>(f, "radioButton_OneProduct").Checked = true;
                 Click(f, "uiButton1");
                 for (var until = DateTime.Now.AddSeconds(20); !Messages.Any(m => m.Contains("میانگین خرید")) && DateTime.Now < until; System.Threading.Thread.Sleep(20))
                     Application.DoEvents();
