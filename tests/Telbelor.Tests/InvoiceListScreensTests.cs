@@ -120,6 +120,83 @@ namespace Telbelor.Tests
             }
             finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
         }
+        // InvoiceList's New -> consumption invoice (NewQInvoice, InvoiceForm('Q')): a row of 3 at 2000 of a product with
+        // 10 in stock (first a row of quantity 0, refused), saved with F3's button (no settlement; the voucher's comment
+        // asked, the result shown): listed, 3 taken from the stock, its voucher debits the row's consumption heading
+        // (the default 601/0006) and credits the goods.
+        [Fact]
+        public void ConsumptionInvoiceSavedThroughInvoiceList()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            string code = "6" + DateTime.Now.ToString("HHmmssfff"), comment = Unique("مصرف داخلي");
+            int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
+            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("كاغذ"), SalePrice = 2000, IsActive = true, AnbarId = anbar, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
+            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = anbar, FirstDate = DateTime.Today });
+            p = new ProductDA().GetByCode(code);
+            db.Scalar("UPDATE Product_Anbar SET Exist = 10 WHERE ProductId = @p0 AND AnbarId = @p1", p.ProductId, anbar);
+            Exception failed = null;
+            using (var list = new InvoiceList('Q'))
+            {
+                list.Show();
+                Answer<InvoiceForm>(f =>
+                {
+                    Get<GridEX>(f, "gridEX1").SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "gridEX1_SelectionChanged");
+                    try
+                    {
+                        InvoiceRow(f, anbar, p, 0, 2000);
+                        Click(f, "button2");
+                        Assert.Contains("مبلغ در ردیف 1 منفی شده است", Messages.Last());
+                        InvoiceEdit(f, "Few", 3);
+                        Answer<InvoiceZayeatSanadCommentForm>(c => { Get<TextBox>(c, "textBox_Comment").Text = comment; Click(c, "uiButton1"); c.DialogResult = DialogResult.OK; });
+                        Answer<InvoiceResultForm>(r => Click(r, "uiButton1"));
+                        Click(f, "button2");
+                    }
+                    catch (Exception e) { failed = e; }
+                    if (!f.IsDisposed && f.Visible) { AnswerMessage(DialogResult.Yes); f.Close(); }
+                });
+                Call(list, "NewQInvoice_Click", Field(list, "NewQInvoice"), EventArgs.Empty);
+                Assert.Null(failed);
+                var inv = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM InvoiceItem WHERE ProductId = @p0", p.ProductId));
+                Assert.Equal(new object[] { 'Q', 6000m, 3m }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.InvoiceItem.Single().Few });
+                Assert.Equal(7m, (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1", p.ProductId, anbar));
+                Assert.Contains(inv.InvoiceId.ToString(), Shown(Get<DataGridView>(list, "dataGridView1"), "InvoiceId"));
+                var sanad = new SanadDA().GetById(inv.SanadId);
+                Assert.Equal(comment, sanad.Comment);
+                Assert.Equal(("6010006", 6000m, 0m), sanad.SanadDetails.Where(d => d.Bed > 0).Select(d => (d.Col_Code + d.Moien_Code + d.Tafzili_Code, d.Bed, d.Bes)).Single());
+                Assert.Equal(6000m, sanad.SanadDetails.Sum(d => d.Bes));
+            }
+        }
+
+        // InvoiceForm's row as a user writes it (see InvoiceSaveTests.Row): the product picked from the all-codes list
+        // (Insert) into a row added before the stand-in's last empty row, then its quantity and price typed in.
+        static void InvoiceRow(InvoiceForm f, int anbar, ProductData p, decimal few, decimal price)
+        {
+            var grid = Get<GridEX>(f, "gridEX1");
+            if (grid.RowCount == 0) grid.AddItem();
+            int row = grid.RowCount - 1;
+            grid.AddItem(row);
+            grid.Row = row;
+            Answer<ProductListByAllProductCodeList>(l =>
+            {
+                var dv = Get<DataGridView>(l, "dataGridView1");
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ProductId"].Value == p.ProductId && (int)r.Cells["AnbarId"].Value == anbar).Cells["ProductCode"];
+                Get<Button>(l, "uiButton1").PerformClick();
+            });
+            Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Insert));
+            grid.Row = row;
+            InvoiceEdit(f, "Few", few);
+            InvoiceEdit(f, "Price", price);
+        }
+
+        static void InvoiceEdit(InvoiceForm f, string column, decimal value)
+        {
+            var grid = Get<GridEX>(f, "gridEX1");
+            grid.SetValue(column, value);
+            var e = new ColumnActionEventArgs(grid.RootTable.Columns[column]);
+            Call(f, "gridEX1_CellValueChanged", grid, e);
+            Call(f, "gridEX1_CellEdited", grid, e);
+        }
+
         // An order's row in ProductOrderForm as a user writes it: the product picked through the name column's
         // button (ProductsList showing the product's store, the product chosen), then its quantity typed in. Janus
         // keeps an empty new-record row last, which the form's loops leave out; the grid stand-in has none, so a
