@@ -542,5 +542,69 @@ namespace Telbelor.Tests
             });
             Assert.Equal(second, new InvoiceDA().GetById(inv).CustomerId);
         }
+
+        // RestInvoiceList(false) (HomePage's custom restaurant invoices): New, for the shift chosen in the list, opens
+        // CustomRestInvoiceForm; its confirm refuses the empty order and lays out this PC's active menus, whose item's
+        // quantity box, given 2, makes the order's line at the product's price; paid in cash (the kitchen's print, which
+        // goes to its printer, left unticked), the order is saved as a restaurant invoice of the shift, its stock taken,
+        // and listed for the shift.
+        [Fact]
+        public void CustomRestaurantOrderSavedThroughRestInvoiceList()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var settings = new SoftwareSettingDA();
+            var layout = new[] { ("FewColInRestMenu", 3), ("FontSizeInRestMenu", 9), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25) };
+            var kept = layout.Select(x => (x.Item1, settings.GetIdByName(x.Item1))).ToArray();
+            string font = settings.GetStringByName("FontNameInRestMenu");
+            foreach (var (name, value) in layout) settings.UpdateId(name, value);
+            settings.UpdateString("FontNameInRestMenu", "Tahoma");
+            var p = Product();
+            db.Scalar("UPDATE Product_Anbar SET Exist = 10 WHERE ProductId = @p0 AND AnbarId = 1", p.ProductId);
+            // a menu shows on the PCs its identifier is given to
+            int shenaseh = new Random().Next(100000, 999999);
+            db.Scalar("INSERT INTO PCShenaseh (PcName, Shenaseh) VALUES (@p0, @p1)", System.Net.Dns.GetHostName().Trim().ToLower(), shenaseh);
+            int menu = new Rest_ProductMenuDA().Insert(MyClientDATests.Row(new Rest_ProductMenuDATA { TabName = Unique("منو"), TabOrder = 1, IsActive = true, Shenaseh = shenaseh }));
+            db.Scalar("INSERT INTO Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, IsActive, HasOtherKitchen, Product_AnbarID, ProductId, ProductCode, ProductMinName) " +
+                "SELECT @p0, 1, 1, 0, Product_AnbarID, ProductId, @p2, @p3 FROM Product_Anbar WHERE ProductId = @p1 AND AnbarId = 1", menu, p.ProductId, p.ProductCode, p.ProductName);
+            int shiftId = (int)db.Scalar("INSERT INTO RestShift (ShiftName) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("شيفت"));
+            int guest = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("مهمان"));
+            var list = new RestInvoiceList(false);
+            try
+            {
+                Show(list, () =>
+                {
+                    var shift = Get<ComboBox>(list, "comboBox_Shift");
+                    shift.SelectedValue = shiftId;
+                    Call(list, "comboBox_Shift_SelectionChangeCommitted", shift, EventArgs.Empty);
+                    On<CustomRestInvoiceForm>(f =>
+                    {
+                        Get<ComboBox>(f, "comboBox_Customer").SelectedValue = guest;
+                        Click(f, "uiButton1");
+                        Assert.Equal("فاکتور خالی است ", Messages.Last());
+                        var few = Get<TabControl>(f, "tabControl1").TabPages[menu.ToString()].Controls.OfType<Janus.Windows.GridEX.EditControls.NumericEditBox>().Single(c => c.Name == "FewNumeric_1");
+                        Call(f, "myFewNumeric_Enter", few, EventArgs.Empty);
+                        few.Value = 2m;
+                        Call(f, "myFewNumeric_Validated", few, EventArgs.Empty);
+                        Get<CheckBox>(f, "checkBox_PrintInvoice").Checked = false;
+                        Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
+                        Click(f, "uiButton1");
+                    });
+                    Click(list, "New_toolStripButton");
+                    int id = (int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", guest);
+                    var inv = new InvoiceDA().GetById(id);
+                    Assert.Equal(new object[] { 'R', shiftId, 2000m, 2000m, 2m, 8m }, new object[] { inv.InvoiceType, inv.ShiftId, inv.TotalPrice, inv.FNaghd, inv.InvoiceItem.Single().Few,
+                        (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = 1", p.ProductId) });
+                    Assert.Equal(new[] { id.ToString() }, Shown(Get<DataGridView>(list, "dataGridView1"), "InvoiceId"));
+                });
+            }
+            finally
+            {
+                foreach (var (name, value) in kept) settings.UpdateId(name, value);
+                settings.UpdateString("FontNameInRestMenu", font);
+                db.Scalar("UPDATE Rest_ProductMenu SET IsActive = 0 WHERE Rest_ProductMenuId = @p0", menu);
+                db.Scalar("DELETE FROM PCShenaseh WHERE Shenaseh = @p0", shenaseh);
+            }
+        }
     }
 }
