@@ -547,7 +547,7 @@ namespace Telbelor.Tests
         // CustomRestInvoiceForm; its confirm refuses the empty order and lays out this PC's active menus, whose item's
         // quantity box, given 2, makes the order's line at the product's price; paid in cash (the kitchen's print, which
         // goes to its printer, left unticked), the order is saved as a restaurant invoice of the shift, its stock taken,
-        // and listed for the shift.
+        // and listed for the shift. The list's customer name edit then gives it another customer.
         [Fact]
         public void CustomRestaurantOrderSavedThroughRestInvoiceList()
         {
@@ -567,8 +567,9 @@ namespace Telbelor.Tests
             db.Scalar("INSERT INTO Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, IsActive, HasOtherKitchen, Product_AnbarID, ProductId, ProductCode, ProductMinName) " +
                 "SELECT @p0, 1, 1, 0, Product_AnbarID, ProductId, @p2, @p3 FROM Product_Anbar WHERE ProductId = @p1 AND AnbarId = 1", menu, p.ProductId, p.ProductCode, p.ProductName);
             int shiftId = (int)db.Scalar("INSERT INTO RestShift (ShiftName) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("شيفت"));
-            int guest = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+            int Guest() => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("مهمان"));
+            int guest = Guest(), other = Guest();
             var list = new RestInvoiceList(false);
             try
             {
@@ -595,7 +596,17 @@ namespace Telbelor.Tests
                     var inv = new InvoiceDA().GetById(id);
                     Assert.Equal(new object[] { 'R', shiftId, 2000m, 2000m, 2m, 8m }, new object[] { inv.InvoiceType, inv.ShiftId, inv.TotalPrice, inv.FNaghd, inv.InvoiceItem.Single().Few,
                         (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = 1", p.ProductId) });
-                    Assert.Equal(new[] { id.ToString() }, Shown(Get<DataGridView>(list, "dataGridView1"), "InvoiceId"));
+                    var dv = Get<DataGridView>(list, "dataGridView1");
+                    Assert.Equal(new[] { id.ToString() }, Shown(dv, "InvoiceId"));
+
+                    Select(dv, "InvoiceId", id);
+                    On<CustomRestInvoiceForm>(f =>
+                    {
+                        Get<ComboBox>(f, "comboBox_Customer").SelectedValue = other;
+                        Click(f, "uiButton1");
+                    });
+                    Call(list, "اصلاحنامطرفحسابToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Equal((other, 2000m), (new InvoiceDA().GetById(id).CustomerId, new InvoiceDA().GetById(id).FNaghd));
                 });
             }
             finally

@@ -312,6 +312,9 @@ namespace Telbelor.WinUI.Forms
             numericEditBox_TotalPrice.Value
                 = my_InvoiceDATA.TotalPrice - my_InvoiceDATA.TotalCharge
                             + my_InvoiceDATA.TotalDiscount;
+            // The amount due, as a new order's quantities make it; the payments' remainder is counted against it
+            // (the discount counted with the payments).
+            numericEditBox_GhabelePardakht.Value = my_InvoiceDATA.TotalPrice + my_InvoiceDATA.TotalDiscount;
 
             // Adjustment ids 1, 5 and 6 fill the discount, the delivery fee and the service boxes.
             // Other ids are skipped. If an id appears twice, the last entry wins.
