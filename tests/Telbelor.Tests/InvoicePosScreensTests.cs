@@ -404,6 +404,87 @@ namespace Telbelor.Tests
             Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", sanad));
         }
 
+        // InvoiceList's "settle the current invoice" (Sayer4) marks the chosen sale settled and refuses it once
+        // settled; its "out of settlement" (Sayer5) takes it back.
+        [Fact]
+        public void SaleInvoiceSettledAndUnsettled()
+        {
+            var (anbar, p) = Product(Unique("شكر"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int inv = Invoice('F', day, p, anbar, out _, Unique("تسويه"));
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Select(dv, "InvoiceId", inv);
+                AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                Click(list, "ToolStripMenuItem_Sayer4");
+                Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
+                Click(list, "ToolStripMenuItem_Sayer4");
+                Assert.Contains("تسویه شده ثبت شده است", Messages.Last());
+                AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                Click(list, "ToolStripMenuItem_Sayer5");
+            });
+            Assert.False(new InvoiceDA().GetById(inv).TasviehShodeh);
+        }
+
+        // RestInvoiceList's actions on a restaurant invoice: its print (the list's Print, InvoiceAdvancedPrintForm for
+        // restaurant invoices, with the test's product code as condition) and its "show the invoice" preview its line;
+        // "settle the current invoice" settles a credit invoice (one with a settlement date), and "out of
+        // settlement" takes back a settled one (the list offers it for invoices with no settlement date).
+        [Fact]
+        public void RestaurantInvoicePrintedSettledUnsettled()
+        {
+            var (anbar, p) = Product(Unique("جوجه"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int credit = Invoice('R', day, p, anbar, out _), cash = Invoice('R', day, p, anbar, out _);
+            db.Scalar("UPDATE Invoice SET HasTasviehDate = 1 WHERE InvoiceId = @p0", credit);
+            db.Scalar("UPDATE Invoice SET TasviehShodeh = 1 WHERE InvoiceId = @p0", cash);
+            var list = new RestInvoiceList(true);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<ComboBox>(list, "comboBox_Shift").SelectedValue = -1;
+                Call(list, "comboBox_Shift_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_Shift"), EventArgs.Empty);
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+
+                System.Collections.Generic.List<System.Data.DataTable> shown = null;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_FacType").SelectedIndex = 5;
+                    var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                    where.Row = 0;
+                    ((DataGridView)where).Rows[0].Cells["FieldName"].Value = "dbo.Product.ProductCode";
+                    ((DataGridView)where).Rows[0].Cells["Condition"].Value = "=";
+                    ((DataGridView)where).Rows[0].Cells["ConditionValue"].Value = p.ProductCode;
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Click(list, "Print_toolStripButton");
+                Assert.Equal(new object[] { credit, cash }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<System.Data.DataRow>().Select(r => r["InvoiceId"]).OrderBy(x => x));
+
+                Select(dv, "InvoiceId", credit);
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "نمایشفاکتورمربوطهToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { credit, p.ProductName }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<System.Data.DataRow>().SelectMany(r => new[] { r["InvoiceId"], r["ProductName"] }));
+
+                AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                Click(list, "ToolStripMenuItem_Sayer4");
+                Select(dv, "InvoiceId", cash);
+                AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                Click(list, "ToolStripMenuItem_Sayer5");
+            });
+            Assert.Equal((true, false), (new InvoiceDA().GetById(credit).TasviehShodeh, new InvoiceDA().GetById(cash).TasviehShodeh));
+        }
+
         // RestInvoiceList: the restaurant invoices of all shifts on a date, the chosen one's lines, and its deletion.
         [Fact]
         public void RestaurantInvoiceOfDateShownAndDeleted()
