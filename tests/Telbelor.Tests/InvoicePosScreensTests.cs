@@ -485,6 +485,43 @@ namespace Telbelor.Tests
             Assert.Equal((true, false), (new InvoiceDA().GetById(credit).TasviehShodeh, new InvoiceDA().GetById(cash).TasviehShodeh));
         }
 
+        // ProductOrderList's surplus and shortage of an order (Sayer1): its preview shows, for a line partly turned into
+        // a sale, the sale's quantity and what is left of the order, and a line with no sale as having no movement.
+        [Fact]
+        public void ProductOrderSurplusAndShortagePreviewed()
+        {
+            var (anbar, p) = Product(Unique("چاي"), 2000);
+            var other = Product(Unique("قهوه"), 2000);
+            int number = new Random().Next(100000, 999999);
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'0', N'', N'سفارش', N'سفارش', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int order = (int)db.Scalar("INSERT INTO ProductOrder (ConvertToUserId, CustomerId, Description, InvoiceId, OrderDate, OrderNumber, OrderTime, OrderType, SumAvarez, SumMaliat, UserId) " +
+                "VALUES (0, @p0, N'', 0, @p1, @p2, N'10:00', N'F', 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", cust, DateTime.Today, number);
+            int Line(int a, ProductData q) => (int)db.Scalar("INSERT INTO ProductOrderItem (AnbarId, Avarez, BaseUOMId, Description, DiscountPercent, DiscountValue, Few, FewInUOM, Maliat, Price, ProductCode, ProductId, ProductOrderId, SubTotalPrice, TotalPrice, UOMId, FewBox) " +
+                "VALUES (@p0, 0, 1, N'', 0, 0, 5, 1, 0, 2000, @p1, @p2, @p3, 10000, 10000, 1, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", a, q.ProductCode, q.ProductId, order);
+            int item = Line(anbar, p);
+            Line(other.anbar, other.p);
+            int inv = Invoice('F', DateTime.Today, p, anbar, out _);
+            db.Scalar("UPDATE InvoiceItem SET ProductOrderId = @p1, ProductOrderItemId = @p2 WHERE InvoiceId = @p0", inv, order, item);
+            db.Scalar("INSERT INTO ProductOredrItemInvoice (ConvertToInvoiceUserId, InvoiceId, ProductOrderItemId, ConvertDate, ConvertTime) VALUES (1, @p0, @p1, @p2, N'10:00')", inv, item, DateTime.Today);
+            var list = new ProductOrderList('F', "");
+            Show(list, () =>
+            {
+                Get<TextBox>(list, "textBox_Contain").Text = number.ToString();
+                Click(list, "button_Biyab");
+                Select(Get<DataGridView>(list, "dataGridView1"), "ProductOrderId", order);
+                System.Collections.Generic.List<System.Data.DataTable> shown = null;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.ProductOrderMazadKasri_AdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Click(list, "ToolStripMenuItem_Sayer1");
+                Assert.Equal(new[] { (p.ProductName, 3m, 2m, "فاکتور فروش شماره 9801"), (other.p.ProductName, 5m, 5m, "کالای بدون گردش") },
+                    shown.Single(t => t.TableName == "MazadKasriDT").Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToString(r["ProductName"]), Convert.ToDecimal(r["Few"]), Convert.ToDecimal(r["Mandeh"]), Convert.ToString(r["InvoiceTypeDesc"]))));
+            });
+        }
+
         // RestInvoiceList: the restaurant invoices of all shifts on a date, the chosen one's lines, and its deletion.
         [Fact]
         public void RestaurantInvoiceOfDateShownAndDeleted()
