@@ -522,6 +522,42 @@ namespace Telbelor.Tests
             });
         }
 
+        // InvoiceList's combined delivery note (m2, HavalehTajmiForm): with no sale ticked it is refused; two sales of a
+        // date ticked, the note's preview shows their common product once, with both quantities.
+        [Fact]
+        public void CombinedDeliveryNoteOfSalesPreviewed()
+        {
+            var (anbar, p) = Product(Unique("لوبيا"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int[] sales = { Invoice('F', day, p, anbar, out _), Invoice('F', day, p, anbar, out _) };
+            void Note(bool tick) => Answer<HavalehTajmiForm>(h =>
+            {
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(h, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(h, "button_Mosavi");
+                foreach (var r in Get<DataGridView>(h, "dataGridView_Invoice").Rows.Cast<DataGridViewRow>())
+                    r.Cells["IsSelect"].Value = tick && sales.Contains(Convert.ToInt32(r.Cells["InvoiceId"].Value));
+                Click(h, "uiButton1");
+                h.DialogResult = DialogResult.OK;
+            });
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                Note(false);
+                Call(list, "m2_Click", null, EventArgs.Empty);
+                Assert.Contains("هیچ فاکتوری انتخاب نشده است", Messages.Last());
+                System.Collections.Generic.List<System.Data.DataTable> shown = null;
+                Note(true);
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.HavalehInOutAdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "m2_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { (p.ProductName, 6m) }, shown.Single(t => t.TableName == "HavalehItemInOutDT").Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToString(r["ProductName"]), Convert.ToDecimal(r["Few"]))));
+            });
+        }
+
         // RestInvoiceList: the restaurant invoices of all shifts on a date, the chosen one's lines, and its deletion.
         [Fact]
         public void RestaurantInvoiceOfDateShownAndDeleted()
