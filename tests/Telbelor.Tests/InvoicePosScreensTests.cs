@@ -31,11 +31,18 @@ namespace Telbelor.Tests
                     screen.Close();
                 }));
             };
+            answerFailed = null;
             try { screen.ShowDialog(); }
             finally { Application.ThreadException -= thrown; }
             screen.Dispose();
+            failed = failed ?? answerFailed;
             if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
+
+        // Answers the next dialog of type T as Answer does; what act throws fails the test (thrown by Show) instead of
+        // leaving the dialog open.
+        static Exception answerFailed;
+        static void Answered<T>(Action<T> act) where T : Form => Answer<T>(f => { try { act(f); } catch (Exception e) { answerFailed = answerFailed ?? e; } });
 
         static DataGridViewRow Row(DataGridView dv, string column, object value) =>
             dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
@@ -453,7 +460,7 @@ namespace Telbelor.Tests
                 Click(list, "button_Mosavi");
 
                 System.Collections.Generic.List<System.Data.DataTable> shown = null;
-                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
+                Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
                 {
                     Get<ComboBox>(f, "comboBox_FacType").SelectedIndex = 5;
                     var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
@@ -468,7 +475,7 @@ namespace Telbelor.Tests
                 Assert.Equal(new object[] { credit, cash }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<System.Data.DataRow>().Select(r => r["InvoiceId"]).OrderBy(x => x));
 
                 Select(dv, "InvoiceId", credit);
-                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
+                Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
                 {
                     Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
                     shown = Previewed(() => Click(f, "button1"));
@@ -510,7 +517,7 @@ namespace Telbelor.Tests
                 Click(list, "button_Biyab");
                 Select(Get<DataGridView>(list, "dataGridView1"), "ProductOrderId", order);
                 System.Collections.Generic.List<System.Data.DataTable> shown = null;
-                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.ProductOrderMazadKasri_AdvancedPrintForm>(f =>
+                Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.ProductOrderMazadKasri_AdvancedPrintForm>(f =>
                 {
                     Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
                     Get<TextBox>(f, "textBox_PaperName").Text = "A4";
@@ -530,7 +537,7 @@ namespace Telbelor.Tests
             var (anbar, p) = Product(Unique("لوبيا"), 2000);
             var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
             int[] sales = { Invoice('F', day, p, anbar, out _), Invoice('F', day, p, anbar, out _) };
-            void Note(bool tick) => Answer<HavalehTajmiForm>(h =>
+            void Note(bool tick) => Answered<HavalehTajmiForm>(h =>
             {
                 Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(h, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
                 Click(h, "button_Mosavi");
@@ -547,7 +554,7 @@ namespace Telbelor.Tests
                 Assert.Contains("هیچ فاکتوری انتخاب نشده است", Messages.Last());
                 System.Collections.Generic.List<System.Data.DataTable> shown = null;
                 Note(true);
-                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.HavalehInOutAdvancedPrintForm>(f =>
+                Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.HavalehInOutAdvancedPrintForm>(f =>
                 {
                     Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
                     Get<TextBox>(f, "textBox_PaperName").Text = "A4";
@@ -556,6 +563,49 @@ namespace Telbelor.Tests
                 Call(list, "m2_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { (p.ProductName, 6m) }, shown.Single(t => t.TableName == "HavalehItemInOutDT").Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToString(r["ProductName"]), Convert.ToDecimal(r["Few"]))));
             });
+        }
+
+        // InvoiceList's seasonal purchases and sales (m1, FasliKhariForooshForm): the sales report is refused without the
+        // company's name; with it, run on the test's buyer over a date range, its preview shows the buyer's sales.
+        [Fact]
+        public void SeasonalSalesReportOfBuyer()
+        {
+            var (anbar, p) = Product(Unique("عسل"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            string buyer = Unique("فصلي");
+            int inv = Invoice('F', day, p, anbar, out _, buyer);
+            int city = new Random().Next(9000000, 9999999);
+            db.Scalar("INSERT INTO City (CityCode, CityName, StateCode, StateName) VALUES (@p0, N'شهر', 99, N'استان')", city);
+            int cust = (int)db.Scalar("UPDATE Customer SET Foroosh = 1, CityCode = @p1 WHERE CustomerId = (SELECT CustomerId FROM Invoice WHERE InvoiceId = @p0) SELECT CustomerId FROM Invoice WHERE InvoiceId = @p0", inv, city);
+            // The preview prints on this computer's printer (the PDF printer; the other tests keep theirs).
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            System.Collections.Generic.List<System.Data.DataTable> shown = null;
+            var list = new InvoiceList('F');
+            try
+            {
+                Show(list, () =>
+                {
+                    Answered<FasliKhariForooshForm>(f =>
+                    {
+                        Get<ComboBox>(f, "comboBox_ReportType").SelectedIndex = 1;
+                        Get<CheckBox>(f, "checkBox_Customer").Checked = true;
+                        Get<ComboBox>(f, "comboBox_Customer").SelectedValue = cust;
+                        Get<Control>(f, "maskedEditBox_FromDate").Text = new CommonDA().MiladiToShamsi(day.AddDays(-1));
+                        Get<Control>(f, "maskedEditBox_ToDate").Text = new CommonDA().MiladiToShamsi(day.AddDays(1));
+                        Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_HadeNesabDolati").Value = 0;
+                        Get<TextBox>(f, "textBox_ShahrCode").Text = city.ToString();
+                        Get<TextBox>(f, "textBox_MoadyName").Text = "مودي";
+                        Click(f, "ReportFasli");
+                        Assert.Equal("لطفا نام بنگاه اقتصادی را وارد نمایید", Error(f, "textBox_CompanyNameField"));
+                        Get<TextBox>(f, "textBox_CompanyNameField").Text = "فروشگاه";
+                        shown = Previewed(() => Click(f, "ReportFasli"));
+                    });
+                    Call(list, "m1_Click", null, EventArgs.Empty);
+                });
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            Assert.Equal(new[] { ("خريدار " + buyer, 6000m, "F") }, shown.Single(t => t.TableName == "Foroush_DetailDT").Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToString(r["FullName"]), Convert.ToDecimal(r["TotalPrice"]), Convert.ToString(r["Bargashti"]))));
         }
 
         // RestInvoiceList: the restaurant invoices of all shifts on a date, the chosen one's lines, and its deletion.
