@@ -209,6 +209,46 @@ namespace Telbelor.Tests
             Assert.Equal(10m, Exist(p.ProductId, anbar));
         }
 
+        // InvoiceList's customer name edit (InvoiceForm for the customer alone): the chosen credit sale, given another
+        // customer and saved, settled in cash, is the new customer's (its row written again, as in SaveEditDelete's edit).
+        [Fact]
+        public void SaleInvoiceCustomerRenamedThroughInvoiceList()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("نخود"), 2000);
+            var day = new DateTime(2012, 1, 1).AddDays(new Random().Next(2000));
+            int Buyer() => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("خريدار"));
+            int first = Buyer(), second = Buyer();
+            int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
+                "VALUES (N'9806', 9806, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TasviehDate, HasTasviehDate, Description, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, ShiftId) " +
+                "VALUES (N'F', 9806, @p0, @p0, 0, N'', 1, @p1, 1, N'10:00:00', @p2, 1, 2000, 0, 0, 2000, 0, 0, 0, 2000, 0, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day, sanad, first);
+            db.Scalar("INSERT INTO SanadIndex (InvoiceId, SanadId, CheckId) VALUES (@p0, @p1, 0)", inv, sanad);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, UOM2Value, Description) VALUES (@p0, @p1, @p2, @p3, 1, 1, 1, 1, 2000, 2000, 2000, 0, 0, 0, 0, 0, N'')", inv, anbar, p.ProductId, p.ProductCode);
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == inv).Cells["InvoiceId"];
+                AnswerInvoice(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = second;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    Row(f, anbar, p, 1, 2000);
+                    Settle(2000);
+                    Click(f, "button2");
+                });
+                Call(list, "اصلاحنامطرفحسابToolStripMenuItem_Click", Field(list, "EditNameInvoice"), EventArgs.Empty);
+                Assert.Null(failed);
+            });
+            Assert.Equal(second, new InvoiceDA().GetById(inv).CustomerId);
+        }
+
         // InvoiceList as HomePage opens it for sales (F), purchases (K), sales returns (Y) and purchase returns (X).
         [Theory]
         [InlineData('F', "NewFInvoice", "فاكتورفروشToolStripMenuItem_Click", -1)]
