@@ -440,8 +440,10 @@ namespace Telbelor.Tests
 
         // RestInvoiceList's actions on a restaurant invoice: its print (the list's Print, InvoiceAdvancedPrintForm for
         // restaurant invoices, with the test's product code as condition) and its "show the invoice" preview its line;
-        // "settle the current invoice" settles a credit invoice (one with a settlement date), and "out of
-        // settlement" takes back a settled one (the list offers it for invoices with no settlement date).
+        // "settle invoices" (InvoicesTasviehForm for restaurant invoices of one customer due by today, then
+        // InvoicesTasviehListForm) settles the ticked credit invoice; "settle the current invoice" settles a credit
+        // invoice (one with a settlement date), and "out of settlement" takes back a settled one (the list offers it
+        // for invoices with no settlement date).
         [Fact]
         public void RestaurantInvoicePrintedSettledUnsettled()
         {
@@ -450,6 +452,9 @@ namespace Telbelor.Tests
             int credit = Invoice('R', day, p, anbar, out _), cash = Invoice('R', day, p, anbar, out _);
             db.Scalar("UPDATE Invoice SET HasTasviehDate = 1 WHERE InvoiceId = @p0", credit);
             db.Scalar("UPDATE Invoice SET TasviehShodeh = 1 WHERE InvoiceId = @p0", cash);
+            int due = Invoice('R', day, p, anbar, out _);
+            db.Scalar("UPDATE Invoice SET HasTasviehDate = 1, TasviehDate = @p1, FNesieh = 6000, FNaghd = 0 WHERE InvoiceId = @p0", due, day);
+            int dueCustomer = new InvoiceDA().GetById(due).CustomerId;
             var list = new RestInvoiceList(true);
             Show(list, () =>
             {
@@ -472,7 +477,7 @@ namespace Telbelor.Tests
                     shown = Previewed(() => Click(f, "button1"));
                 });
                 Click(list, "Print_toolStripButton");
-                Assert.Equal(new object[] { credit, cash }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<System.Data.DataRow>().Select(r => r["InvoiceId"]).OrderBy(x => x));
+                Assert.Equal(new object[] { credit, cash, due }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<System.Data.DataRow>().Select(r => r["InvoiceId"]).OrderBy(x => x));
 
                 Select(dv, "InvoiceId", credit);
                 Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
@@ -483,13 +488,29 @@ namespace Telbelor.Tests
                 Call(list, "نمایشفاکتورمربوطهToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal(new object[] { credit, p.ProductName }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<System.Data.DataRow>().SelectMany(r => new[] { r["InvoiceId"], r["ProductName"] }));
 
+                Answered<InvoicesTasviehForm>(g =>
+                {
+                    Get<ComboBox>(g, "comboBox_InvoiceType").SelectedIndex = 4;
+                    Get<RadioButton>(g, "radioButton_OneCustomer").Checked = true;
+                    Get<ComboBox>(g, "comboBox_Customer").SelectedValue = dueCustomer;
+                    Get<RadioButton>(g, "radioButton_UptoDate").Checked = true;
+                    Answered<InvoicesTasviehListForm>(l =>
+                    {
+                        var rows = Get<DataGridView>(l, "dataGridView_Invoice");
+                        Assert.Equal(new[] { due.ToString() }, Shown(rows, "InvoiceId"));
+                        rows.Rows[0].Cells["IsTasvieh"].Value = true;
+                        Click(l, "uiButton1");
+                    });
+                    Click(g, "uiButton1");
+                });
+                Click(list, "ToolStripMenuItem_Sayer3");
                 AnswerMessage(DialogResult.Yes, DialogResult.OK);
                 Click(list, "ToolStripMenuItem_Sayer4");
                 Select(dv, "InvoiceId", cash);
                 AnswerMessage(DialogResult.Yes, DialogResult.OK);
                 Click(list, "ToolStripMenuItem_Sayer5");
             });
-            Assert.Equal((true, false), (new InvoiceDA().GetById(credit).TasviehShodeh, new InvoiceDA().GetById(cash).TasviehShodeh));
+            Assert.Equal((true, false, true), (new InvoiceDA().GetById(credit).TasviehShodeh, new InvoiceDA().GetById(cash).TasviehShodeh, new InvoiceDA().GetById(due).TasviehShodeh));
         }
 
         // ProductOrderList's surplus and shortage of an order (Sayer1): its preview shows, for a line partly turned into
