@@ -528,7 +528,7 @@ namespace Telbelor.Tests
                 "VALUES (@p0, 0, 1, N'', 0, 0, 5, 1, 0, 2000, @p1, @p2, @p3, 10000, 10000, 1, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", a, q.ProductCode, q.ProductId, order);
             int item = Line(anbar, p);
             Line(other.anbar, other.p);
-            int inv = Invoice('F', DateTime.Today, p, anbar, out _);
+            int inv = Invoice('F', new DateTime(2014, 1, 1).AddDays(new Random().Next(2000)), p, anbar, out _);
             db.Scalar("UPDATE InvoiceItem SET ProductOrderId = @p1, ProductOrderItemId = @p2 WHERE InvoiceId = @p0", inv, order, item);
             db.Scalar("INSERT INTO ProductOredrItemInvoice (ConvertToInvoiceUserId, InvoiceId, ProductOrderItemId, ConvertDate, ConvertTime) VALUES (1, @p0, @p1, @p2, N'10:00')", inv, item, DateTime.Today);
             var list = new ProductOrderList('F', "");
