@@ -31,11 +31,18 @@ namespace Telbelor.Tests
                     screen.Close();
                 }));
             };
+            answerFailed = null;
             try { screen.ShowDialog(); }
             finally { Application.ThreadException -= thrown; }
             screen.Dispose();
+            failed = failed ?? answerFailed;
             if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
+
+        // Answers the next dialog of type T as Answer does; what act throws fails the test (thrown by Show) instead of
+        // leaving the dialog open.
+        static Exception answerFailed;
+        static void Answered<T>(Action<T> act) where T : Form => Answer<T>(f => { try { act(f); } catch (Exception e) { answerFailed = answerFailed ?? e; } });
 
         static DataGridViewRow Row(DataGridView dv, string column, object value) =>
             dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
@@ -402,6 +409,224 @@ namespace Telbelor.Tests
                 Assert.DoesNotContain(inv.ToString(), Shown(dv, "InvoiceId"));
             });
             Assert.Equal(0, (int)db.Scalar("SELECT COUNT(*) FROM Sanad WHERE SanadId = @p0", sanad));
+        }
+
+        // InvoiceList's "settle the current invoice" (Sayer4) marks the chosen sale settled and refuses it once
+        // settled; its "out of settlement" (Sayer5) takes it back.
+        [Fact]
+        public void SaleInvoiceSettledAndUnsettled()
+        {
+            var (anbar, p) = Product(Unique("شكر"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int inv = Invoice('F', day, p, anbar, out _, Unique("تسويه"));
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+                Select(dv, "InvoiceId", inv);
+                AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                Click(list, "ToolStripMenuItem_Sayer4");
+                Assert.True(new InvoiceDA().GetById(inv).TasviehShodeh);
+                Click(list, "ToolStripMenuItem_Sayer4");
+                Assert.Contains("تسویه شده ثبت شده است", Messages.Last());
+                AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                Click(list, "ToolStripMenuItem_Sayer5");
+            });
+            Assert.False(new InvoiceDA().GetById(inv).TasviehShodeh);
+        }
+
+        // RestInvoiceList's actions on a restaurant invoice: its print (the list's Print, InvoiceAdvancedPrintForm for
+        // restaurant invoices, with the test's product code as condition) and its "show the invoice" preview its line;
+        // "settle invoices" (InvoicesTasviehForm for restaurant invoices of one customer due by today, then
+        // InvoicesTasviehListForm) settles the ticked credit invoice; "settle the current invoice" settles a credit
+        // invoice (one with a settlement date), and "out of settlement" takes back a settled one (the list offers it
+        // for invoices with no settlement date).
+        [Fact]
+        public void RestaurantInvoicePrintedSettledUnsettled()
+        {
+            var (anbar, p) = Product(Unique("جوجه"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int credit = Invoice('R', day, p, anbar, out _), cash = Invoice('R', day, p, anbar, out _);
+            db.Scalar("UPDATE Invoice SET HasTasviehDate = 1 WHERE InvoiceId = @p0", credit);
+            db.Scalar("UPDATE Invoice SET TasviehShodeh = 1 WHERE InvoiceId = @p0", cash);
+            int due = Invoice('R', day, p, anbar, out _);
+            db.Scalar("UPDATE Invoice SET HasTasviehDate = 1, TasviehDate = @p1, FNesieh = 6000, FNaghd = 0 WHERE InvoiceId = @p0", due, day);
+            int dueCustomer = new InvoiceDA().GetById(due).CustomerId;
+            var list = new RestInvoiceList(true);
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Get<ComboBox>(list, "comboBox_Shift").SelectedValue = -1;
+                Call(list, "comboBox_Shift_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_Shift"), EventArgs.Empty);
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(list, "button_Mosavi");
+
+                System.Collections.Generic.List<System.Data.DataTable> shown = null;
+                Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_FacType").SelectedIndex = 5;
+                    var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                    where.Row = 0;
+                    ((DataGridView)where).Rows[0].Cells["FieldName"].Value = "dbo.Product.ProductCode";
+                    ((DataGridView)where).Rows[0].Cells["Condition"].Value = "=";
+                    ((DataGridView)where).Rows[0].Cells["ConditionValue"].Value = p.ProductCode;
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Click(list, "Print_toolStripButton");
+                Assert.Equal(new object[] { credit, cash, due }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<System.Data.DataRow>().Select(r => r["InvoiceId"]).OrderBy(x => x));
+
+                Select(dv, "InvoiceId", credit);
+                Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.InvoiceAdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "نمایشفاکتورمربوطهToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { credit, p.ProductName }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<System.Data.DataRow>().SelectMany(r => new[] { r["InvoiceId"], r["ProductName"] }));
+
+                Answered<InvoicesTasviehForm>(g =>
+                {
+                    Get<ComboBox>(g, "comboBox_InvoiceType").SelectedIndex = 4;
+                    Get<RadioButton>(g, "radioButton_OneCustomer").Checked = true;
+                    Get<ComboBox>(g, "comboBox_Customer").SelectedValue = dueCustomer;
+                    Get<RadioButton>(g, "radioButton_UptoDate").Checked = true;
+                    Answered<InvoicesTasviehListForm>(l =>
+                    {
+                        var rows = Get<DataGridView>(l, "dataGridView_Invoice");
+                        Assert.Equal(new[] { due.ToString() }, Shown(rows, "InvoiceId"));
+                        rows.Rows[0].Cells["IsTasvieh"].Value = true;
+                        Click(l, "uiButton1");
+                    });
+                    Click(g, "uiButton1");
+                });
+                Click(list, "ToolStripMenuItem_Sayer3");
+                AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                Click(list, "ToolStripMenuItem_Sayer4");
+                Select(dv, "InvoiceId", cash);
+                AnswerMessage(DialogResult.Yes, DialogResult.OK);
+                Click(list, "ToolStripMenuItem_Sayer5");
+            });
+            Assert.Equal((true, false, true), (new InvoiceDA().GetById(credit).TasviehShodeh, new InvoiceDA().GetById(cash).TasviehShodeh, new InvoiceDA().GetById(due).TasviehShodeh));
+        }
+
+        // ProductOrderList's surplus and shortage of an order (Sayer1): its preview shows, for a line partly turned into
+        // a sale, the sale's quantity and what is left of the order, and a line with no sale as having no movement.
+        [Fact]
+        public void ProductOrderSurplusAndShortagePreviewed()
+        {
+            var (anbar, p) = Product(Unique("چاي"), 2000);
+            var other = Product(Unique("قهوه"), 2000);
+            int number = new Random().Next(100000, 999999);
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (N'0', N'', N'سفارش', N'سفارش', 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int order = (int)db.Scalar("INSERT INTO ProductOrder (ConvertToUserId, CustomerId, Description, InvoiceId, OrderDate, OrderNumber, OrderTime, OrderType, SumAvarez, SumMaliat, UserId) " +
+                "VALUES (0, @p0, N'', 0, @p1, @p2, N'10:00', N'F', 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", cust, DateTime.Today, number);
+            int Line(int a, ProductData q) => (int)db.Scalar("INSERT INTO ProductOrderItem (AnbarId, Avarez, BaseUOMId, Description, DiscountPercent, DiscountValue, Few, FewInUOM, Maliat, Price, ProductCode, ProductId, ProductOrderId, SubTotalPrice, TotalPrice, UOMId, FewBox) " +
+                "VALUES (@p0, 0, 1, N'', 0, 0, 5, 1, 0, 2000, @p1, @p2, @p3, 10000, 10000, 1, 0) SELECT CAST(SCOPE_IDENTITY() AS int)", a, q.ProductCode, q.ProductId, order);
+            int item = Line(anbar, p);
+            Line(other.anbar, other.p);
+            int inv = Invoice('F', new DateTime(2014, 1, 1).AddDays(new Random().Next(2000)), p, anbar, out _);
+            db.Scalar("UPDATE InvoiceItem SET ProductOrderId = @p1, ProductOrderItemId = @p2 WHERE InvoiceId = @p0", inv, order, item);
+            db.Scalar("INSERT INTO ProductOredrItemInvoice (ConvertToInvoiceUserId, InvoiceId, ProductOrderItemId, ConvertDate, ConvertTime) VALUES (1, @p0, @p1, @p2, N'10:00')", inv, item, DateTime.Today);
+            var list = new ProductOrderList('F', "");
+            Show(list, () =>
+            {
+                Get<TextBox>(list, "textBox_Contain").Text = number.ToString();
+                Click(list, "button_Biyab");
+                Select(Get<DataGridView>(list, "dataGridView1"), "ProductOrderId", order);
+                System.Collections.Generic.List<System.Data.DataTable> shown = null;
+                Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.ProductOrderMazadKasri_AdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Click(list, "ToolStripMenuItem_Sayer1");
+                Assert.Equal(new[] { (p.ProductName, 3m, 2m, "فاکتور فروش شماره 9801"), (other.p.ProductName, 5m, 5m, "کالای بدون گردش") },
+                    shown.Single(t => t.TableName == "MazadKasriDT").Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToString(r["ProductName"]), Convert.ToDecimal(r["Few"]), Convert.ToDecimal(r["Mandeh"]), Convert.ToString(r["InvoiceTypeDesc"]))));
+            });
+        }
+
+        // InvoiceList's combined delivery note (m2, HavalehTajmiForm): with no sale ticked it is refused; two sales of a
+        // date ticked, the note's preview shows their common product once, with both quantities.
+        [Fact]
+        public void CombinedDeliveryNoteOfSalesPreviewed()
+        {
+            var (anbar, p) = Product(Unique("لوبيا"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            int[] sales = { Invoice('F', day, p, anbar, out _), Invoice('F', day, p, anbar, out _) };
+            void Note(bool tick) => Answered<HavalehTajmiForm>(h =>
+            {
+                Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(h, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
+                Click(h, "button_Mosavi");
+                foreach (var r in Get<DataGridView>(h, "dataGridView_Invoice").Rows.Cast<DataGridViewRow>())
+                    r.Cells["IsSelect"].Value = tick && sales.Contains(Convert.ToInt32(r.Cells["InvoiceId"].Value));
+                Click(h, "uiButton1");
+                h.DialogResult = DialogResult.OK;
+            });
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                Note(false);
+                Call(list, "m2_Click", null, EventArgs.Empty);
+                Assert.Contains("هیچ فاکتوری انتخاب نشده است", Messages.Last());
+                System.Collections.Generic.List<System.Data.DataTable> shown = null;
+                Note(true);
+                Answered<Telbelor.WinUI.Forms.AdvancedPrintForm.HavalehInOutAdvancedPrintForm>(f =>
+                {
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "m2_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { (p.ProductName, 6m) }, shown.Single(t => t.TableName == "HavalehItemInOutDT").Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToString(r["ProductName"]), Convert.ToDecimal(r["Few"]))));
+            });
+        }
+
+        // InvoiceList's seasonal purchases and sales (m1, FasliKhariForooshForm): the sales report is refused without the
+        // company's name; with it, run on the test's buyer over a date range, its preview shows the buyer's sales.
+        [Fact]
+        public void SeasonalSalesReportOfBuyer()
+        {
+            var (anbar, p) = Product(Unique("عسل"), 2000);
+            var day = new DateTime(2014, 1, 1).AddDays(new Random().Next(2000));
+            string buyer = Unique("فصلي");
+            int inv = Invoice('F', day, p, anbar, out _, buyer);
+            int city = new Random().Next(9000000, 9999999);
+            db.Scalar("INSERT INTO City (CityCode, CityName, StateCode, StateName) VALUES (@p0, N'شهر', 99, N'استان')", city);
+            int cust = (int)db.Scalar("UPDATE Customer SET Foroosh = 1, CityCode = @p1 WHERE CustomerId = (SELECT CustomerId FROM Invoice WHERE InvoiceId = @p0) SELECT CustomerId FROM Invoice WHERE InvoiceId = @p0", inv, city);
+            // The preview prints on this computer's printer (the PDF printer; the other tests keep theirs).
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
+            new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
+            System.Collections.Generic.List<System.Data.DataTable> shown = null;
+            var list = new InvoiceList('F');
+            try
+            {
+                Show(list, () =>
+                {
+                    Answered<FasliKhariForooshForm>(f =>
+                    {
+                        Get<ComboBox>(f, "comboBox_ReportType").SelectedIndex = 1;
+                        Get<CheckBox>(f, "checkBox_Customer").Checked = true;
+                        Get<ComboBox>(f, "comboBox_Customer").SelectedValue = cust;
+                        Get<Control>(f, "maskedEditBox_FromDate").Text = new CommonDA().MiladiToShamsi(day.AddDays(-1));
+                        Get<Control>(f, "maskedEditBox_ToDate").Text = new CommonDA().MiladiToShamsi(day.AddDays(1));
+                        Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_HadeNesabDolati").Value = 0;
+                        Get<TextBox>(f, "textBox_ShahrCode").Text = city.ToString();
+                        Get<TextBox>(f, "textBox_MoadyName").Text = "مودي";
+                        Click(f, "ReportFasli");
+                        Assert.Equal("لطفا نام بنگاه اقتصادی را وارد نمایید", Error(f, "textBox_CompanyNameField"));
+                        Get<TextBox>(f, "textBox_CompanyNameField").Text = "فروشگاه";
+                        shown = Previewed(() => Click(f, "ReportFasli"));
+                    });
+                    Call(list, "m1_Click", null, EventArgs.Empty);
+                });
+            }
+            finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
+            Assert.Equal(new[] { ("خريدار " + buyer, 6000m, "F") }, shown.Single(t => t.TableName == "Foroush_DetailDT").Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToString(r["FullName"]), Convert.ToDecimal(r["TotalPrice"]), Convert.ToString(r["Bargashti"]))));
         }
 
         // RestInvoiceList: the restaurant invoices of all shifts on a date, the chosen one's lines, and its deletion.
