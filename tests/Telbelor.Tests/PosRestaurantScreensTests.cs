@@ -113,6 +113,54 @@ namespace Telbelor.Tests
             Assert.Null(new SpeedInvoiceDA().GetById(held));
         }
 
+        // SpeedInvoiceList's invoice reprint: a finished quick sale of the shop ('S') and of the restaurant ('D'),
+        // keyed in on the picker's keypad, prints (each list has its own print), and the restaurant's order is sent
+        // to the kitchen again (one copy on this PC's customer printer); a held invoice's reprint is refused.
+        [Fact]
+        public void QuickSalesReprinted()
+        {
+            int user = Cashier();
+            // The print names the program's own factors 6 and 8 (service, VAT), and the picker lists invoices with their
+            // status: a new company database holds neither the factors nor status 2 (held).
+            while ((int)db.Scalar("SELECT ISNULL(MAX(AdjustmentId), 0) FROM Adjustment") < 8)
+                db.Scalar("INSERT INTO Adjustment (AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, SarfaslId, IsPercent, BaseValue) VALUES (N'رزرو', N'رزرو', 1, 0, 0, 0)");
+            while ((int)db.Scalar("SELECT ISNULL(MAX(StatusId), 0) FROM Status") < 2)
+                db.Scalar("INSERT INTO Status (StatusName) VALUES (N'موقت')");
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            int copies = new MyPcDefaultDA().GetIdByName(pc, "FewPrintCustomer");
+            new MyPcDefaultDA().UpdateId(pc, "FewPrintCustomer", 1);
+            try
+            {
+                foreach (char type in "SD")
+                {
+                    int done = SpeedInvoice(type, 1, user), held = SpeedInvoice(type, 2, user);
+                    var list = new SpeedInvoiceList(type, false);
+                    Show(list, () =>
+                    {
+                        Action<string, int, bool> reprint = (handler, id, finished) =>
+                        {
+                            On<SpeedInvoiceMovaghatForm>(f =>
+                            {
+                                Get<CheckBox>(f, "checkBox_NoTasviyeh").Checked = !finished;
+                                foreach (char d in id.ToString()) Click(f, "button_" + d);
+                                Click(f, "uiButton1");
+                                f.DialogResult = DialogResult.OK;
+                            });
+                            Call(list, handler, null, EventArgs.Empty);
+                        };
+                        reprint("ReprintInvoice_Click", done, true);
+                        if (type == 'D') reprint("RePrintKitchen_Click", done, true);
+                        Assert.Empty(Messages);
+                        AnswerMessage(DialogResult.OK);
+                        reprint("ReprintInvoice_Click", held, false);
+                        Assert.Contains("فقط برای فاکتور های قطعی", Messages.Single());
+                        Messages.Clear();
+                    });
+                }
+            }
+            finally { new MyPcDefaultDA().UpdateId(pc, "FewPrintCustomer", copies); }
+        }
+
         // SpeedInvoiceList's lists of deleted and edited invoices: a cashier's deleted quick sale is shown among the
         // day's deleted ones with its line, an edited one with its total before and after, and a line deleted from
         // an invoice being written (as the invoice form logs it) among the day's deleted lines.
