@@ -324,6 +324,111 @@ namespace Telbelor.Tests
             }
         }
 
+        // Invoice_TolidList's production and breakdown by hand (ProductBuildDefineForm): 2 of a product made of 6 of a
+        // material at 100: the material leaves its store, the product enters its own at the unit cost 300; edited
+        // through the list to 1 of 3, the material comes back. Then the product's 1 (its purchase price now its cost,
+        // 300) broken down into the material: parts worth 500 are refused; 3 of them are taken in.
+        [Fact]
+        public void ProductionAndBreakdownByHand()
+        {
+            var made = Product(Unique("میز"));
+            var material = Product(Unique("تخته"));
+            db.Scalar("UPDATE Product SET AvePurchasePrice = 100 WHERE ProductId = @p0; UPDATE Product_Anbar SET Exist = 10 WHERE AnbarId = @p1 AND ProductId = @p0",
+                material.p.ProductId, material.anbar);
+            decimal Exist((int anbar, ProductData p) x) => (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE AnbarId = @p0 AND ProductId = @p1", x.anbar, x.p.ProductId);
+            var grid = (Janus.Windows.GridEX.GridEX)null;
+            // The product chosen in the form's head (its store, groups, name), and a line of the material as a user enters
+            // it: a key in the code column opens the product list on the material's store, the material is chosen, its
+            // quantity typed.
+            void Head(Form f, decimal few)
+            {
+                grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+                Get<ComboBox>(f, "comboBox_Anbar").SelectedValue = made.anbar;
+                var main = Get<ComboBox>(f, "comboBox_MainGroup");
+                main.SelectedValue = Convert.ToInt32(db.Scalar("SELECT ProductMainGroupId FROM ProductSubGroup WHERE ProductSubGroupId = 1"));
+                Call(f, "comboBox_MainGroup_SelectionChangeCommitted", main, EventArgs.Empty);
+                Get<ComboBox>(f, "comboBox_SubGroup").SelectedValue = 1;
+                Call(f, "comboBox_SubGroup_SelectionChangeCommitted", null, EventArgs.Empty);
+                Get<ComboBox>(f, "comboBox_Product").SelectedValue = made.p.ProductId;
+                Call(f, "comboBox_Product_SelectionChangeCommitted", null, EventArgs.Empty);
+                Get<TextBox>(f, "textBox_TedadTolidi").Text = few.ToString();
+            }
+            void Line(Form f, decimal few, bool pick = true)
+            {
+                if (pick)
+                {
+                    // (Janus keeps an empty new-record row last, which the form's loops leave out; the grid stand-in shows
+                    // one when asked to, as the layout the form's designer part left empty would, its columns named first)
+                    foreach (var c in new[] { "Invoice_TolidItemId", "Invoice_TolidId", "AnbarId", "AnbarName", "ProductId", "RowNumber", "ProductCode", "ProductName", "Few", "UOMId", "UOMName", "FewInUOM", "BaseUOMId", "BaseUOMName", "Price", "TotalPrice", "Description" })
+                        grid.RootTable.Columns[c].ToString();
+                    grid.AllowAddNew = Janus.Windows.GridEX.InheritableBoolean.True;
+                    grid.NewRowPosition = Janus.Windows.GridEX.NewRowPosition.BottomRow;
+                    grid.Row = grid.RowCount - 1;
+                    grid.Col = grid.RootTable.Columns["ProductCode"].Index;
+                    Telbelor.WinUI.Lists.ProductsList._LastAnbarId = material.anbar;
+                    Answer<Telbelor.WinUI.Lists.ProductsList>(l =>
+                    {
+                        var dv = Telbelor.WinUI.Lists.ProductsList.dv;
+                        dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ProductId"].Value) == material.p.ProductId).Cells["ProductId"];
+                        Click(l, "uiButton1");
+                        l.DialogResult = DialogResult.OK;
+                    });
+                    Call(f, "gridEX1_KeyPress", grid, new KeyPressEventArgs(material.p.ProductCode[0]));
+                }
+                grid.Row = 0;
+                grid.SetValue("Few", few);
+                Call(f, "gridEX1_CellValueChanged", grid, new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns["Few"]));
+            }
+            using (var list = new Telbelor.WinUI.Lists.Invoice_TolidList(true))
+            {
+                list.Show();
+                Answer<ProductBuildDefineForm>(f =>
+                {
+                    Head(f, 2);
+                    Line(f, 6);
+                    Answer<InvoiceTolidAcceptForm>(a => Get<Button>(a, "uiButton1").PerformClick());
+                    Click(f, "uiButton1");
+                    AnswerMessage(DialogResult.Yes);
+                    f.Close();
+                });
+                Call(list, "توليدToolStripMenuItem_Click", null, EventArgs.Empty);
+                int id = (int)db.Scalar("SELECT MAX(Invoice_TolidId) FROM Invoice_Tolid WHERE ProductId = @p0 AND InvoiceType = N'T'", made.p.ProductId);
+                Assert.Equal((2m, 300m), (new Invoice_TolidDA().GetById(id).Few, new Invoice_TolidDA().GetById(id).Price));
+                Assert.Equal((2m, 4m), (Exist(made), Exist(material)));
+
+                Get<RadioButton>(list, "radioButton_Tolid").Checked = true;
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Invoice_TolidId"].Value) == id).Cells["InvoiceNumber"];
+                Answer<ProductBuildDefineForm>(f =>
+                {
+                    // (the edit loads the document's lines by writing past the grid stand-in's rows, which it drops: the
+                    // line is entered again)
+                    grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+                    Get<TextBox>(f, "textBox_TedadTolidi").Text = "1";
+                    Line(f, 3);
+                    Answer<InvoiceTolidAcceptForm>(a => Get<Button>(a, "uiButton1").PerformClick());
+                    Click(f, "uiButton1");
+                });
+                Call(list, "اصلاحتوليدToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal((1m, 7m), (Exist(made), Exist(material)));
+
+                Answer<ProductBuildDefineForm>(f =>
+                {
+                    Head(f, 1);
+                    Line(f, 5);
+                    Click(f, "uiButton1");
+                    Assert.Contains(Messages, m => m.Contains("جمع کل قیمتهای مواد حاصل از تجزیه با آخرین قیمت خرید کالا برابر نمی باشد"));
+                    Line(f, 3, false);
+                    Answer<InvoiceTajziyehAcceptForm>(a => Get<Button>(a, "uiButton1").PerformClick());
+                    Click(f, "uiButton1");
+                    AnswerMessage(DialogResult.Yes);
+                    f.Close();
+                });
+                Call(list, "NewTajziyeh1_Click", null, EventArgs.Empty);
+                Assert.Equal((0m, 10m), (Exist(made), Exist(material)));
+            }
+        }
+
         // The advanced print forms' font of the report's notes (button4, here GardeshKoliKala_AdvancedPrintForm's): the
         // size chosen in the font dialog (Mono's, answered as a user answers it) is kept in the print settings.
         [Fact]
