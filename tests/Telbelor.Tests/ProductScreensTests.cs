@@ -334,7 +334,8 @@ namespace Telbelor.Tests
             System.IO.File.Delete(file);
         }
         // ProductDiscountCartDesignForm (HomePage's discount card design): a saved layout's rows, columns and the product
-        // name's place, changed and saved, are kept; opened again the form shows them. The card printer chosen is kept.
+        // name's place, changed and saved, are kept; opened again the form shows them, previews the card, renames and
+        // deletes the layout. The card printer chosen is kept.
         [Fact]
         public void DiscountCardLayoutSaved()
         {
@@ -355,21 +356,22 @@ namespace Telbelor.Tests
             int left = Get<Label>(f, "label_ProductName").Left += 7;
             Click(f, "button_Save");
             // the card printer chosen in the print dialog (Mono shows it as a form of its own) is kept for this computer
-            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "ProductDiscountCartDesignPrinterName");
-            var pick = new Timer { Interval = 50 };
-            pick.Tick += delegate
+            void PickPdf()
             {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (d == null) return;
-                pick.Dispose();
-                var all = new System.Collections.Generic.List<Control>();
-                void Add(Control c) { foreach (Control x in c.Controls) { all.Add(x); Add(x); } }
-                Add(d);
-                var combo = all.OfType<ComboBox>().First();
-                combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "PDF");
-                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
-            };
-            pick.Start();
+                var pick = new Timer { Interval = 50 };
+                pick.Tick += delegate
+                {
+                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                    if (d == null) return;
+                    pick.Dispose();
+                    var combo = All(d).OfType<ComboBox>().First();
+                    combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "PDF");
+                    All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+                };
+                pick.Start();
+            }
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "ProductDiscountCartDesignPrinterName");
+            PickPdf();
             try
             {
                 Click(f, "button_PrinterSetting");
@@ -384,6 +386,28 @@ namespace Telbelor.Tests
             again.Show();
             Get<TabControl>(again, "tabControl1").SelectedTab = Tab(again);
             Assert.Equal((3, 2, left), (Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewRow").Value, Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewCol").Value, Get<Label>(again, "label_ProductName").Left));
+
+            // Its preview (on the printer chosen in the print dialog) draws the card page; renamed, the layout is kept
+            // under the new name; deleted, it is gone.
+            int pages = 0;
+            Answer<InheritedPrintPreviewDialog>(d =>
+            {
+                var preview = new System.Drawing.Printing.PreviewPrintController();
+                d.Document.PrintController = preview;
+                d.Document.Print();
+                pages = preview.GetPreviewPageInfo().Length;
+            });
+            PickPdf();
+            Click(again, "button_Preview");
+            Assert.Equal(1, pages);
+            string renamed = Unique("کارت");
+            Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = renamed; a.DialogResult = DialogResult.OK; });
+            Click(again, "button_Edit");
+            Assert.Equal((null, 3), (new ProductDiscountCartDesignDA().GetByReportName(name)?.ReportName, new ProductDiscountCartDesignDA().GetByReportName(renamed).FewRow));
+            AnswerMessage(DialogResult.Yes);
+            Click(again, "button_DeleteTitle");
+            Assert.Null(new ProductDiscountCartDesignDA().GetByReportName(renamed));
+            Assert.Null(Get<TabControl>(again, "tabControl1").TabPages[renamed]);
             again.Close();
         }
     }
