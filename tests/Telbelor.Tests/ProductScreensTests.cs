@@ -334,7 +334,7 @@ namespace Telbelor.Tests
             System.IO.File.Delete(file);
         }
         // ProductDiscountCartDesignForm (HomePage's discount card design): a saved layout's rows, columns and the product
-        // name's place, changed and saved, are kept; opened again the form shows them, previews the card, renames and
+        // name's place and font size, changed and saved, are kept; opened again the form shows them, previews the card, renames and
         // deletes the layout. The card printer chosen is kept.
         [Fact]
         public void DiscountCardLayoutSaved()
@@ -354,6 +354,19 @@ namespace Telbelor.Tests
             Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewRow").Value = 3;
             Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewCol").Value = 2;
             int left = Get<Label>(f, "label_ProductName").Left += 7;
+            // the product name's font size chosen in the font dialog (Mono's, answered as a user answers it)
+            var font = new Timer { Interval = 50 };
+            font.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                font.Dispose();
+                var size = All(d).OfType<ListBox>().First();
+                size.SelectedIndex = size.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf("14");
+                All(d).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            };
+            font.Start();
+            Click(f, "button_ProductName");
             Click(f, "button_Save");
             // the card printer chosen in the print dialog (Mono shows it as a form of its own) is kept for this computer
             void PickPdf()
@@ -381,7 +394,7 @@ namespace Telbelor.Tests
             f.Close();
 
             var saved = new ProductDiscountCartDesignDA().GetByReportName(name);
-            Assert.Equal((3, 2, left), (saved.FewRow, saved.FewCol, saved.TheProductDiscountCartDesignItems[3].FromLeft));
+            Assert.Equal((3, 2, left, 14), (saved.FewRow, saved.FewCol, saved.TheProductDiscountCartDesignItems[3].FromLeft, (int)saved.TheProductDiscountCartDesignItems[3].GhalamSize));
             var again = new ProductDiscountCartDesignForm(sample);
             again.Show();
             Get<TabControl>(again, "tabControl1").SelectedTab = Tab(again);
