@@ -333,6 +333,60 @@ namespace Telbelor.Tests
             Assert.Equal(p.ProductCode + "," + plu + ",1000,1," + p.ProductName, System.IO.File.ReadAllLines(file).Last());
             System.IO.File.Delete(file);
         }
+        // ProductOrderList's own purchase order (OwnProductOrder, to a supplier): the product's line is priced at its
+        // average purchase price (the purchases' price setting) and saved as an own order ('K'). (Janus keeps an empty
+        // new-record row last, which the form's loops leave out; the grid stand-in has none, so a plain empty row stands
+        // for it, and the line is added before it.)
+        [Fact]
+        public void OwnPurchaseOrderWritten()
+        {
+            var (anbar, p) = Product(Unique("کاغذ"));
+            db.Scalar("UPDATE Product SET AvePurchasePrice = 700 WHERE ProductId = @p0", p.ProductId);
+            int supplier = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "6" + DateTime.Now.ToString("HHmmssfff"), Unique("تامین کننده"));
+            object setting = db.Scalar("SELECT IntegerValue FROM Setup1 WHERE Name = N'PhiTypeInKharid'");
+            db.Scalar(setting == null ? "INSERT INTO Setup1 (Name, IntegerValue) VALUES (N'PhiTypeInKharid', 2)" : "UPDATE Setup1 SET IntegerValue = 2 WHERE Name = N'PhiTypeInKharid'");
+            var list = new ProductOrderList('F', "");
+            list.Show();
+            try
+            {
+                Answer<ProductOrderForm>(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = supplier;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+                    grid.AddItem();
+                    grid.AddItem(0);
+                    grid.Row = 0;
+                    ProductsList._LastAnbarId = anbar;
+                    Answer<ProductsList>(l =>
+                    {
+                        ProductsList.dv.CurrentCell = Row(ProductsList.dv, p).Cells["ProductId"];
+                        Click(l, "uiButton1");
+                        l.DialogResult = DialogResult.OK;
+                    });
+                    Call(f, "gridEX1_ColumnButtonClick", grid, new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns["ProductName"]));
+                    grid.Row = 0;
+                    grid.SetValue("Few", 4m);
+                    var e = new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns["Few"]);
+                    Call(f, "gridEX1_CellValueChanged", grid, e);
+                    Call(f, "gridEX1_CellEdited", grid, e);
+                    Answer<InvoiceResultForm>(r => { }); // the saved order's number shown
+                    Click(f, "uiButton1");
+                });
+                Call(list, "OwnProductOrder_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                list.Close();
+                db.Scalar(setting == null ? "DELETE FROM Setup1 WHERE Name = N'PhiTypeInKharid'" : "UPDATE Setup1 SET IntegerValue = @p0 WHERE Name = N'PhiTypeInKharid'", setting ?? 0);
+            }
+            var saved = new ProductOrderDA().GetById((int)db.Scalar("SELECT MAX(ProductOrderId) FROM ProductOrder WHERE CustomerId = @p0", supplier));
+            Assert.Equal('K', saved.OrderType);
+            Assert.Equal(new[] { (p.ProductId, 4m, 700m, 2800m) }, saved.TheProductOrderItem.Select(i => (i.ProductId, i.Few, i.Price, i.TotalPrice)));
+        }
+
         // ProductDiscountCartDesignForm (HomePage's discount card design): a saved layout's rows, columns and the product
         // name's place and font size, changed and saved, are kept; opened again the form shows them, previews the card, renames and
         // deletes the layout. The card printer chosen is kept.
