@@ -398,7 +398,7 @@ namespace Telbelor.Tests
             sample.TheProduct.ProductName = "کالای نمونه";
             sample.TheProduct.SalePrice = 50000;
             sample.Exist = 1;
-            string name = Unique("کارت");
+            string name = Unique("کارت"), layout = new SoftwareSettingDA().GetStringByName("ProductDiscountCartDesignFormTarhRepDefaultName");
             var f = new ProductDiscountCartDesignForm(sample);
             f.Show();
             Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = name; a.DialogResult = DialogResult.OK; });
@@ -476,6 +476,7 @@ namespace Telbelor.Tests
             Assert.Null(new ProductDiscountCartDesignDA().GetByReportName(renamed));
             Assert.Null(Get<TabControl>(again, "tabControl1").TabPages[renamed]);
             again.Close();
+            new SoftwareSettingDA().UpdateString("ProductDiscountCartDesignFormTarhRepDefaultName", layout); // (the deleted layout stays its default)
         }
     }
 }
