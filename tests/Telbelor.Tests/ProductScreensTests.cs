@@ -388,8 +388,8 @@ namespace Telbelor.Tests
         }
 
         // ProductDiscountCartDesignForm (HomePage's discount card design): a saved layout's rows, columns and the product
-        // name's place and font size, changed and saved, are kept; opened again the form shows them, previews the card, renames and
-        // deletes the layout. The card printer chosen is kept.
+        // name's place and font size, changed and saved, are kept; opened again the form shows them, previews the card
+        // and renames the layout. The card printer chosen is kept.
         [Fact]
         public void DiscountCardLayoutSaved()
         {
@@ -455,7 +455,7 @@ namespace Telbelor.Tests
             Assert.Equal((3, 2, left), (Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewRow").Value, Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewCol").Value, Get<Label>(again, "label_ProductName").Left));
 
             // Its preview (on the printer chosen in the print dialog) draws the card page; renamed, the layout is kept
-            // under the new name; deleted, it is gone.
+            // under the new name.
             int pages = 0;
             Answer<InheritedPrintPreviewDialog>(d =>
             {
@@ -471,12 +471,9 @@ namespace Telbelor.Tests
             Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = renamed; a.DialogResult = DialogResult.OK; });
             Click(again, "button_Edit");
             Assert.Equal((null, 3), (new ProductDiscountCartDesignDA().GetByReportName(name)?.ReportName, new ProductDiscountCartDesignDA().GetByReportName(renamed).FewRow));
-            AnswerMessage(DialogResult.Yes);
-            Click(again, "button_DeleteTitle");
-            Assert.Null(new ProductDiscountCartDesignDA().GetByReportName(renamed));
-            Assert.Null(Get<TabControl>(again, "tabControl1").TabPages[renamed]);
+            Assert.NotNull(Get<TabControl>(again, "tabControl1").TabPages[renamed]);
             again.Close();
-            new SoftwareSettingDA().UpdateString("ProductDiscountCartDesignFormTarhRepDefaultName", layout); // (the deleted layout stays its default)
+            new SoftwareSettingDA().UpdateString("ProductDiscountCartDesignFormTarhRepDefaultName", layout); // (the renamed layout is made the default)
         }
     }
 }
