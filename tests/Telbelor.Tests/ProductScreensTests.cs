@@ -333,8 +333,63 @@ namespace Telbelor.Tests
             Assert.Equal(p.ProductCode + "," + plu + ",1000,1," + p.ProductName, System.IO.File.ReadAllLines(file).Last());
             System.IO.File.Delete(file);
         }
+        // ProductOrderList's own purchase order (OwnProductOrder, to a supplier): the product's line is priced at its
+        // average purchase price (the purchases' price setting) and saved as an own order ('K'). (Janus keeps an empty
+        // new-record row last, which the form's loops leave out; the grid stand-in has none, so a plain empty row stands
+        // for it, and the line is added before it.)
+        [Fact]
+        public void OwnPurchaseOrderWritten()
+        {
+            var (anbar, p) = Product(Unique("کاغذ"));
+            db.Scalar("UPDATE Product SET AvePurchasePrice = 700 WHERE ProductId = @p0", p.ProductId);
+            int supplier = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "6" + DateTime.Now.ToString("HHmmssfff"), Unique("تامین کننده"));
+            object setting = db.Scalar("SELECT IntegerValue FROM Setup1 WHERE Name = N'PhiTypeInKharid'");
+            db.Scalar(setting == null ? "INSERT INTO Setup1 (Name, IntegerValue) VALUES (N'PhiTypeInKharid', 2)" : "UPDATE Setup1 SET IntegerValue = 2 WHERE Name = N'PhiTypeInKharid'");
+            var list = new ProductOrderList('F', "");
+            list.Show();
+            try
+            {
+                Answer<ProductOrderForm>(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = supplier;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
+                    grid.AddItem();
+                    grid.AddItem(0);
+                    grid.Row = 0;
+                    ProductsList._LastAnbarId = anbar;
+                    Answer<ProductsList>(l =>
+                    {
+                        ProductsList.dv.CurrentCell = Row(ProductsList.dv, p).Cells["ProductId"];
+                        Click(l, "uiButton1");
+                        l.DialogResult = DialogResult.OK;
+                    });
+                    Call(f, "gridEX1_ColumnButtonClick", grid, new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns["ProductName"]));
+                    grid.Row = 0;
+                    grid.SetValue("Few", 4m);
+                    var e = new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns["Few"]);
+                    Call(f, "gridEX1_CellValueChanged", grid, e);
+                    Call(f, "gridEX1_CellEdited", grid, e);
+                    Answer<InvoiceResultForm>(r => { }); // the saved order's number shown
+                    Click(f, "uiButton1");
+                });
+                Call(list, "OwnProductOrder_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                list.Close();
+                db.Scalar(setting == null ? "DELETE FROM Setup1 WHERE Name = N'PhiTypeInKharid'" : "UPDATE Setup1 SET IntegerValue = @p0 WHERE Name = N'PhiTypeInKharid'", setting ?? 0);
+            }
+            var saved = new ProductOrderDA().GetById((int)db.Scalar("SELECT MAX(ProductOrderId) FROM ProductOrder WHERE CustomerId = @p0", supplier));
+            Assert.Equal('K', saved.OrderType);
+            Assert.Equal(new[] { (p.ProductId, 4m, 700m, 2800m) }, saved.TheProductOrderItem.Select(i => (i.ProductId, i.Few, i.Price, i.TotalPrice)));
+        }
+
         // ProductDiscountCartDesignForm (HomePage's discount card design): a saved layout's rows, columns and the product
-        // name's place, changed and saved, are kept; opened again the form shows them. The card printer chosen is kept.
+        // name's place and font size, changed and saved, are kept; opened again the form shows them, previews the card
+        // and renames the layout. The card printer chosen is kept.
         [Fact]
         public void DiscountCardLayoutSaved()
         {
@@ -343,7 +398,7 @@ namespace Telbelor.Tests
             sample.TheProduct.ProductName = "کالای نمونه";
             sample.TheProduct.SalePrice = 50000;
             sample.Exist = 1;
-            string name = Unique("کارت");
+            string name = Unique("کارت"), layout = new SoftwareSettingDA().GetStringByName("ProductDiscountCartDesignFormTarhRepDefaultName");
             var f = new ProductDiscountCartDesignForm(sample);
             f.Show();
             Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = name; a.DialogResult = DialogResult.OK; });
@@ -353,23 +408,37 @@ namespace Telbelor.Tests
             Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewRow").Value = 3;
             Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewCol").Value = 2;
             int left = Get<Label>(f, "label_ProductName").Left += 7;
-            Click(f, "button_Save");
-            // the card printer chosen in the print dialog (Mono shows it as a form of its own) is kept for this computer
-            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "ProductDiscountCartDesignPrinterName");
-            var pick = new Timer { Interval = 50 };
-            pick.Tick += delegate
+            // the product name's font size chosen in the font dialog (Mono's, answered as a user answers it)
+            var font = new Timer { Interval = 50 };
+            font.Tick += delegate
             {
                 Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
                 if (d == null) return;
-                pick.Dispose();
-                var all = new System.Collections.Generic.List<Control>();
-                void Add(Control c) { foreach (Control x in c.Controls) { all.Add(x); Add(x); } }
-                Add(d);
-                var combo = all.OfType<ComboBox>().First();
-                combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "PDF");
-                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+                font.Dispose();
+                var size = All(d).OfType<ListBox>().First();
+                size.SelectedIndex = size.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf("14");
+                All(d).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
             };
-            pick.Start();
+            font.Start();
+            Click(f, "button_ProductName");
+            Click(f, "button_Save");
+            // the card printer chosen in the print dialog (Mono shows it as a form of its own) is kept for this computer
+            void PickPdf()
+            {
+                var pick = new Timer { Interval = 50 };
+                pick.Tick += delegate
+                {
+                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                    if (d == null) return;
+                    pick.Dispose();
+                    var combo = All(d).OfType<ComboBox>().First();
+                    combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "PDF");
+                    All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
+                };
+                pick.Start();
+            }
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "ProductDiscountCartDesignPrinterName");
+            PickPdf();
             try
             {
                 Click(f, "button_PrinterSetting");
@@ -379,12 +448,32 @@ namespace Telbelor.Tests
             f.Close();
 
             var saved = new ProductDiscountCartDesignDA().GetByReportName(name);
-            Assert.Equal((3, 2, left), (saved.FewRow, saved.FewCol, saved.TheProductDiscountCartDesignItems[3].FromLeft));
+            Assert.Equal((3, 2, left, 14), (saved.FewRow, saved.FewCol, saved.TheProductDiscountCartDesignItems[3].FromLeft, (int)saved.TheProductDiscountCartDesignItems[3].GhalamSize));
             var again = new ProductDiscountCartDesignForm(sample);
             again.Show();
             Get<TabControl>(again, "tabControl1").SelectedTab = Tab(again);
             Assert.Equal((3, 2, left), (Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewRow").Value, Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(again, "integerUpDown_FewCol").Value, Get<Label>(again, "label_ProductName").Left));
+
+            // Its preview (on the printer chosen in the print dialog) draws the card page; renamed, the layout is kept
+            // under the new name.
+            int pages = 0;
+            Answer<InheritedPrintPreviewDialog>(d =>
+            {
+                var preview = new System.Drawing.Printing.PreviewPrintController();
+                d.Document.PrintController = preview;
+                d.Document.Print();
+                pages = preview.GetPreviewPageInfo().Length;
+            });
+            PickPdf();
+            Click(again, "button_Preview");
+            Assert.Equal(1, pages);
+            string renamed = Unique("کارت");
+            Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = renamed; a.DialogResult = DialogResult.OK; });
+            Click(again, "button_Edit");
+            Assert.Equal((null, 3), (new ProductDiscountCartDesignDA().GetByReportName(name)?.ReportName, new ProductDiscountCartDesignDA().GetByReportName(renamed).FewRow));
+            Assert.NotNull(Get<TabControl>(again, "tabControl1").TabPages[renamed]);
             again.Close();
+            new SoftwareSettingDA().UpdateString("ProductDiscountCartDesignFormTarhRepDefaultName", layout); // (the renamed layout is made the default)
         }
     }
 }
