@@ -468,7 +468,7 @@ namespace Telbelor.Tests
             Click(again, "button_Preview");
             Assert.Equal(1, pages);
             string renamed = Unique("کارت");
-            Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "NameTXT").Text = renamed; a.DialogResult = DialogResult.OK; });
+            Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = renamed; a.DialogResult = DialogResult.OK; });
             Click(again, "button_Edit");
             Assert.Equal((null, 3), (new ProductDiscountCartDesignDA().GetByReportName(name)?.ReportName, new ProductDiscountCartDesignDA().GetByReportName(renamed).FewRow));
             Assert.NotNull(Get<TabControl>(again, "tabControl1").TabPages[renamed]);
