@@ -6899,6 +6899,8 @@ GO
 INSERT INTO dbo.Users (UserName, UserPassword, SuperVisor, IsActive) VALUES (N'مدير', N'cOu4dyYw1TRMereTPditEQ==', 1, 1)
 GO
 INSERT INTO dbo.Status (StatusName) VALUES (N'عادي')
+-- Status 2: a held (temporary) quick sale, which the lists and SpeedInvoiceMovaghatForm join to its status.
+INSERT INTO dbo.Status (StatusName) VALUES (N'موقت')
 GO
 -- Settings read at start (SoftwareSettingDA); a missing name is added by the program with its default.
 INSERT INTO dbo.Setup1 (Name, BooleanValue) VALUES (N'UseUser', 0)

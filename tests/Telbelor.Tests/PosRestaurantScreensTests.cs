@@ -120,12 +120,9 @@ namespace Telbelor.Tests
         public void QuickSalesReprinted()
         {
             int user = Cashier();
-            // The print names the program's own factors 6 and 8 (service, VAT), and the picker lists invoices with their
-            // status: a new company database holds neither the factors nor status 2 (held).
+            // The print names the program's own factors 6 and 8 (service, VAT), which a new company database doesn't hold.
             while ((int)db.Scalar("SELECT ISNULL(MAX(AdjustmentId), 0) FROM Adjustment") < 8)
                 db.Scalar("INSERT INTO Adjustment (AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, SarfaslId, IsPercent, BaseValue) VALUES (N'رزرو', N'رزرو', 1, 0, 0, 0)");
-            while ((int)db.Scalar("SELECT ISNULL(MAX(StatusId), 0) FROM Status") < 2)
-                db.Scalar("INSERT INTO Status (StatusName) VALUES (N'موقت')");
             string pc = System.Net.Dns.GetHostName().Trim().ToLower();
             int copies = new MyPcDefaultDA().GetIdByName(pc, "FewPrintCustomer");
             new MyPcDefaultDA().UpdateId(pc, "FewPrintCustomer", 1);
