@@ -211,22 +211,6 @@ namespace Telbelor.Tests
             }
         }
 
-        // The next font dialog (Mono shows it as a form of its own) confirmed with the size given picked in its list.
-        static void FontSized(int size)
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (d == null) return;
-                t.Dispose();
-                var sizes = All(d).OfType<ListBox>().First(l => l.Items.Cast<object>().Any(i => Convert.ToString(i) == "72"));
-                sizes.SelectedIndex = sizes.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(size.ToString());
-                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            };
-            t.Start();
-        }
-
         // An instalment contract of 900000 for a new customer of the given name, in three instalments of 300000 (the
         // first received), on its voucher.
         int Contract(string name)
@@ -457,21 +441,6 @@ namespace Telbelor.Tests
                 Call(list, "Personeli_Click", null, EventArgs.Empty);
                 Assert.Equal((customer, id), (opened, da.RetPersoneliIdFromCustomerId(customer)));
             }
-        }
-
-        // The next print dialog (Mono shows it as a form of its own) confirmed with the printer given, or the one it offers.
-        static void PrinterChosen(string printer = null)
-        {
-            var t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (d == null) return;
-                t.Dispose();
-                if (printer != null) All(d).OfType<ComboBox>().Single().SelectedItem = printer;
-                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            };
-            t.Start();
         }
 
         // CustomersList's address on an envelope: the customer's envelope, with the sender typed, printed on the printer

@@ -409,36 +409,12 @@ namespace Telbelor.Tests
             Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewCol").Value = 2;
             int left = Get<Label>(f, "label_ProductName").Left += 7;
             // the product name's font size chosen in the font dialog (Mono's, answered as a user answers it)
-            var font = new Timer { Interval = 50 };
-            font.Tick += delegate
-            {
-                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (d == null) return;
-                font.Dispose();
-                var size = All(d).OfType<ListBox>().First();
-                size.SelectedIndex = size.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf("14");
-                All(d).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-            };
-            font.Start();
+            FontSized(14);
             Click(f, "button_ProductName");
             Click(f, "button_Save");
             // the card printer chosen in the print dialog (Mono shows it as a form of its own) is kept for this computer
-            void PickPdf()
-            {
-                var pick = new Timer { Interval = 50 };
-                pick.Tick += delegate
-                {
-                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                    if (d == null) return;
-                    pick.Dispose();
-                    var combo = All(d).OfType<ComboBox>().First();
-                    combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "PDF");
-                    All(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "OK").PerformClick();
-                };
-                pick.Start();
-            }
             string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "ProductDiscountCartDesignPrinterName");
-            PickPdf();
+            PrinterChosen("PDF");
             try
             {
                 Click(f, "button_PrinterSetting");
@@ -464,7 +440,7 @@ namespace Telbelor.Tests
                 d.Document.Print();
                 pages = preview.GetPreviewPageInfo().Length;
             });
-            PickPdf();
+            PrinterChosen("PDF");
             Click(again, "button_Preview");
             Assert.Equal(1, pages);
             string renamed = Unique("کارت");

@@ -108,6 +108,37 @@ namespace Telbelor.Tests
         }
         protected static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
+        // The next font dialog (Mono shows it as a form of its own) confirmed with the size given picked in its list.
+        protected static void FontSized(int size)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                t.Dispose();
+                var sizes = All(d).OfType<ListBox>().First(l => l.Items.Cast<object>().Any(i => Convert.ToString(i) == "72"));
+                sizes.SelectedIndex = sizes.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(size.ToString());
+                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            t.Start();
+        }
+
+        // The next print dialog (Mono shows it as a form of its own) confirmed with the printer given, or the one it offers.
+        protected static void PrinterChosen(string printer = null)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (d == null) return;
+                t.Dispose();
+                if (printer != null) All(d).OfType<ComboBox>().Single().SelectedItem = printer;
+                All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            t.Start();
+        }
+
         // The tables of the report that `open` shows in a preview (any form holding a report viewer), read when it is
         // shown; the preview is then closed. Empty when none was shown.
         protected static List<DataTable> Previewed(Action open)

@@ -439,17 +439,7 @@ namespace Telbelor.Tests
             using (var f = new GardeshKoliKala_AdvancedPrintForm())
             {
                 f.Show();
-                var t = new Timer { Interval = 50 };
-                t.Tick += delegate
-                {
-                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                    if (d == null) return;
-                    t.Dispose();
-                    var size = All(d).OfType<ListBox>().First();
-                    size.SelectedIndex = size.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf("14");
-                    All(d).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-                };
-                t.Start();
+                FontSized(14);
                 Click(f, "button4");
             }
             Assert.Equal(14f, settings.GetFloatByName("TozihateTitrFontSize"));
