@@ -175,7 +175,7 @@ namespace Telbelor.WinUI.Lists
             listColumnsList1 = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "ColAndroidHavalehList");
             // This is the first run for this user. The menu is built from the grid columns, and
             // each listed column is saved as visible with width 100. The HavalehId item is
-            // disabled so that it cannot be unchecked, and it is saved as visible with no width.
+            // disabled so that it cannot be unchecked, and it is saved as visible with width 100.
             if (listColumnsList1.Count == 0)//jadid
             {
                 for (int j = 0; j < dataGridView1.ColumnCount; j++)
@@ -190,6 +190,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColAndroidHavalehList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColAndroidHavalehList" + t1.Name, 100);
                     }
 
                     if (t1.Name == "VisitorName" || t1.Name == "HavalehDate" ||

@@ -72,6 +72,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColCallerIdLogList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColCallerIdLogList" + t1.Name, 100);
                     }
                     if (t1.Name == "LineNumber" || t1.Name == "CustomerCode" || t1.Name == "CallDate" || t1.Name == "CallTime" || t1.Name == "UserName" || t1.Name == "PazireshShod")
                     {

@@ -56,7 +56,7 @@ namespace Telbelor.WinUI.Lists
             var columnSettings = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "ColPublicRestPrinterList");
 
             // An empty result means this user has no saved columns yet. Defaults are written:
-            // name, printer and copy count shown, with width 100 for the last two.
+            // name, printer and copy count shown, with width 100.
             if (columnSettings.Count == 0)
             {
                 // Starts at 1, so column 0 never gets a menu item and can't be shown by the user.
@@ -76,6 +76,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColPublicRestPrinterList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColPublicRestPrinterList" + t1.Name, 100);
                     }
                     if (t1.Name == "PrinterName" || t1.Name == "FewPrint")
                     {

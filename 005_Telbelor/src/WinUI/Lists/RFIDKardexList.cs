@@ -472,6 +472,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColRFIDKardexList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColRFIDKardexList" + t1.Name, 100);
                     }
                     else
                     {

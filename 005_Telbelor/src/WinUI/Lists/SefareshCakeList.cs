@@ -209,6 +209,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColSefareshCakeList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColSefareshCakeList" + t1.Name, 100);
                     }
 
                     if (t1.Name == "SefareshDahandehName" ||
@@ -399,6 +400,7 @@ namespace Telbelor.WinUI.Lists
                         t1.Enabled = false;
                         t1.Checked = true;
                         m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColSefareshCakeList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColSefareshCakeList" + t1.Name, 100);
                     }
 
                     if (t1.Name == "SefareshDahandehName" ||
