@@ -33,9 +33,6 @@ namespace Telbelor.Tests
                 if (da.GetColNameByCode(c.ToString()) == "") return c.ToString();
         }
 
-        static void Select(DataGridView grid, string column, object value) =>
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells[column].Value, value)).Cells[column];
-
         // The reports' title font, as the invoice print settings (InvoicePrintSettingForm) save it; a new company has
         // none, and the previews make their title font from it.
         static void TitleFont()

@@ -31,7 +31,6 @@ namespace Telbelor.Tests
         }
 
         static DataGridView Grid(Form f, string name) => (DataGridView)Get<Janus.Windows.GridEX.GridEX>(f, name);
-        static DataGridViewRow Row(DataGridView g, string column, object value) => g.Rows.Cast<DataGridViewRow>().Single(r => Equals(Convert.ToString(r.Cells[column].Value), Convert.ToString(value)));
 
         // A layout name typed in the next save-as / rename dialog.
         static void Named(string name) => Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.AdvancedPrintSetupSaveasEditForm>(f => { f.Controls.OfType<TextBox>().Single().Text = name; f.Controls.OfType<Button>().Single().PerformClick(); });

@@ -17,37 +17,6 @@ namespace Telbelor.Tests
         public InvoicePosScreensTests(CompanyDatabase db) : base(db) { }
 
         // Shows a screen as HomePage does (ShowDialog) and runs body once it is up; what body throws is thrown here.
-        static void Show(Form screen, Action body)
-        {
-            Exception failed = null;
-            // An exception the screen's own events throw (e.g. while painting) fails the test instead of Mono's dialog.
-            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
-            Application.ThreadException += thrown;
-            screen.Shown += delegate
-            {
-                screen.BeginInvoke(new Action(() =>
-                {
-                    try { body(); } catch (Exception e) { failed = failed ?? e; }
-                    screen.Close();
-                }));
-            };
-            answerFailed = null;
-            try { screen.ShowDialog(); }
-            finally { Application.ThreadException -= thrown; }
-            screen.Dispose();
-            failed = failed ?? answerFailed;
-            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
-        }
-
-        // Answers the next dialog of type T as Answer does; what act throws fails the test (thrown by Show) instead of
-        // leaving the dialog open.
-        static Exception answerFailed;
-        static void Answered<T>(Action<T> act) where T : Form => Answer<T>(f => { try { act(f); } catch (Exception e) { answerFailed = answerFailed ?? e; } });
-
-        static DataGridViewRow Row(DataGridView dv, string column, object value) =>
-            dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
-
-        static void Select(DataGridView dv, string column, object value) => dv.CurrentCell = Row(dv, column, value).Cells[column];
 
         // ScaleList: a networked scale added (an empty address refused), its address edited, found by a part of its
         // address and deleted.

@@ -18,37 +18,6 @@ namespace Telbelor.Tests
         public PosRestaurantScreensTests(CompanyDatabase db) : base(db) { }
 
         // Shows a screen as HomePage does (ShowDialog) and runs body once it is up; what body throws is thrown here.
-        static void Show(Form screen, Action body)
-        {
-            Exception failed = null;
-            answerFailed = null;
-            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
-            Application.ThreadException += thrown;
-            screen.Shown += delegate
-            {
-                screen.BeginInvoke(new Action(() =>
-                {
-                    try { body(); } catch (Exception e) { failed = failed ?? e; }
-                    failed = failed ?? answerFailed;
-                    if (!screen.IsDisposed) screen.Close();
-                }));
-            };
-            try { screen.ShowDialog(); }
-            finally { Application.ThreadException -= thrown; }
-            screen.Dispose();
-            failed = failed ?? answerFailed;
-            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
-        }
-
-        // Answer, with what the answer throws kept (its dialog then closed) and thrown by Show.
-        static Exception answerFailed;
-        static void On<T>(Action<T> act) where T : Form =>
-            Answer<T>(f => { try { act(f); } catch (Exception e) { answerFailed = answerFailed ?? e; } });
-
-        static DataGridViewRow Row(DataGridView dv, string column, object value) =>
-            dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
-
-        static void Select(DataGridView dv, string column, object value) => dv.CurrentCell = Row(dv, column, value).Cells[column];
 
         // A new cashier (its id).
         static int Cashier()
@@ -94,7 +63,7 @@ namespace Telbelor.Tests
                 Get<ComboBox>(list, "comboBox_User").SelectedValue = user;
                 Call(list, "comboBox1_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_User"), EventArgs.Empty);
                 Select(dv, "SpeedInvoiceId", done);
-                On<ChangeSpeedInvoiceDateForm>(f =>
+                Answered<ChangeSpeedInvoiceDateForm>(f =>
                 {
                     Get<Control>(f, "maskedEditBox_NewDate").Text = new CommonDA().MiladiToShamsi(day);
                     Click(f, "uiButton1");
@@ -136,7 +105,7 @@ namespace Telbelor.Tests
                     {
                         Action<string, int, bool> reprint = (handler, id, finished) =>
                         {
-                            On<SpeedInvoiceMovaghatForm>(f =>
+                            Answered<SpeedInvoiceMovaghatForm>(f =>
                             {
                                 Get<CheckBox>(f, "checkBox_NoTasviyeh").Checked = !finished;
                                 foreach (char d in id.ToString()) Click(f, "button_" + d);
@@ -179,7 +148,7 @@ namespace Telbelor.Tests
             var list = new SpeedInvoiceList('S', false);
             Show(list, () =>
             {
-                On<SpeedInvoiceDeletedList>(f =>
+                Answered<SpeedInvoiceDeletedList>(f =>
                 {
                     var users = Get<ComboBox>(f, "comboBox_User");
                     users.SelectedValue = user;
@@ -190,7 +159,7 @@ namespace Telbelor.Tests
                     Assert.Equal(new[] { "5000" }, Shown(Get<DataGridView>(f, "dataGridView2"), "TotalPrice").Select(x => decimal.Parse(x).ToString("0")));
                 });
                 Call(list, "DeletedOneSpeedInvoice_Click", null, EventArgs.Empty);
-                On<SpeedInvoiceEditedList>(f =>
+                Answered<SpeedInvoiceEditedList>(f =>
                 {
                     var users = Get<ComboBox>(f, "comboBox_User");
                     users.SelectedValue = user;
@@ -202,7 +171,7 @@ namespace Telbelor.Tests
                     Assert.Equal(new[] { "7000" }, Shown(Get<DataGridView>(f, "dataGridView_Dest"), "TotalPrice").Select(x => decimal.Parse(x).ToString("0")));
                 });
                 Call(list, "EditedList_Click", null, EventArgs.Empty);
-                On<SpeedInvoice_RowDeletedList>(f =>
+                Answered<SpeedInvoice_RowDeletedList>(f =>
                 {
                     Get<RadioButton>(f, "radioButton_Contain").Checked = true;
                     Get<TextBox>(f, "textBox_Contain").Text = product;
@@ -229,7 +198,7 @@ namespace Telbelor.Tests
             var list = new SpeedInvoiceList('S', false);
             Show(list, () =>
             {
-                On<VasetehTasviehOuterForm>(f =>
+                Answered<VasetehTasviehOuterForm>(f =>
                 {
                     var peiks = Get<ComboBox>(f, "comboBox_Peik");
                     peiks.SelectedValue = peik;
@@ -250,7 +219,6 @@ namespace Telbelor.Tests
             Assert.Equal((5000m, 0m), (settled.FNaghd, settled.FNesieh));
         }
 
-
         // A control's click with every handler wired to it (the base form's and the derived form's).
         static void Press(Form f, string control) => Call(Get<Control>(f, control), "OnClick", EventArgs.Empty);
 
@@ -270,7 +238,7 @@ namespace Telbelor.Tests
             {
                 Show(list, () =>
                 {
-                    On<KitchenAdvancedPrintForm>(f =>
+                    Answered<KitchenAdvancedPrintForm>(f =>
                     {
                         var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Table");
                         grid.Row = 0;
@@ -283,7 +251,7 @@ namespace Telbelor.Tests
                     });
                     Call(list, "تنظیمپرینتآشپزخانهToolStripMenuItem_Click", null, EventArgs.Empty);
                     Assert.Equal(!line, user.GetBoolByName(1, "KitchenInvoiceHorLine"));
-                    On<KitchenAdvancedPrintForm>(f =>
+                    Answered<KitchenAdvancedPrintForm>(f =>
                     {
                         Assert.Equal(!line, Get<CheckBox>(f, "checkBox2").Checked);
                         var tabs = Get<TabControl>(f, "tabControl1");
@@ -297,7 +265,7 @@ namespace Telbelor.Tests
                     });
                     Call(list, "تنظیمپرینتآشپزخانهToolStripMenuItem_Click", null, EventArgs.Empty);
 
-                    On<SpeedInvoiceRasmiAdvancedPrintForm>(f =>
+                    Answered<SpeedInvoiceRasmiAdvancedPrintForm>(f =>
                     {
                         All(f).OfType<CheckBox>().Single(c => c.Text == "خط افقی").Checked = !rasmiLine;
                         All(f).OfType<FlowLayoutPanel>().SelectMany(c => c.Controls.OfType<TextBox>()).Single().Text = newComment;
@@ -353,7 +321,7 @@ namespace Telbelor.Tests
                     var resid = Previewed(() => Call(list, "نمایشرسیدفاکتورToolStripMenuItem_Click", null, EventArgs.Empty));
                     Assert.Equal(new[] { number }, resid.Single(t => t.TableName == "ResidDT").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["CheckNumber"])));
                     System.Collections.Generic.List<System.Data.DataTable> voucher = null;
-                    On<SanadAdvancedForm>(f =>
+                    Answered<SanadAdvancedForm>(f =>
                     {
                         Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
                         Get<TextBox>(f, "textBox_PaperName").Text = "A4";
@@ -419,9 +387,9 @@ namespace Telbelor.Tests
             {
                 Get<RadioButton>(f, "radioButton_GetFromCustomer").Checked = true;
                 Get<ComboBox>(f, "comboBox_FromSarfasl").SelectedValue = cust;
-                On<InvoicesTasviehForm>(g =>
+                Answered<InvoicesTasviehForm>(g =>
                 {
-                    On<InvoicesTasviehListForm>(l =>
+                    Answered<InvoicesTasviehListForm>(l =>
                     {
                         var dv = Get<DataGridView>(l, "dataGridView_Invoice");
                         Assert.Equal(new[] { inv.ToString() }, Shown(dv, "InvoiceId"));
@@ -431,13 +399,13 @@ namespace Telbelor.Tests
                     Click(g, "uiButton1");
                 });
                 Call(f, "تسویهفاکتورخاصToolStripMenuItem_Click", null, EventArgs.Empty);
-                On<MoienOfCustomerAdvancedPrintForm>(m => ledger = Convert.ToInt32(Get<ComboBox>(m, "comboBox_Customer").SelectedValue));
+                Answered<MoienOfCustomerAdvancedPrintForm>(m => ledger = Convert.ToInt32(Get<ComboBox>(m, "comboBox_Customer").SelectedValue));
                 Call(f, "نمایشدفترمعینطرفحسابToolStripMenuItem_Click", null, EventArgs.Empty);
-                On<GhestForm>(g => ghest = Convert.ToInt32(Get<ComboBox>(g, "comboBox_Customer").SelectedValue));
+                Answered<GhestForm>(g => ghest = Convert.ToInt32(Get<ComboBox>(g, "comboBox_Customer").SelectedValue));
                 Click(f, "button_Ghest");
 
                 Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_MablaghDaryafti").Value = 200000m;
-                On<InvoiceMaliDarsadTakhfifForm>(d =>
+                Answered<InvoiceMaliDarsadTakhfifForm>(d =>
                 {
                     Get<TextBox>(d, "textBox1").Text = "5";
                     Click(d, "uiButton1");
@@ -446,9 +414,9 @@ namespace Telbelor.Tests
                 Call(f, "First_toolStripButton_Click", null, EventArgs.Empty);
                 discount = Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Takhfif").Value);
 
-                On<Telbelor.WinUI.Lists.CheckList>(l =>
+                Answered<Telbelor.WinUI.Lists.CheckList>(l =>
                 {
-                    On<CheckInForm>(c =>
+                    Answered<CheckInForm>(c =>
                     {
                         Get<TextBox>(c, "textBox_AccountNumber").Text = "4455";
                         Get<TextBox>(c, "textBox_CheckNumber").Text = Unique("CH").Replace(" ", "");
@@ -462,7 +430,7 @@ namespace Telbelor.Tests
                 cheques = Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Check").Value);
 
                 Get<RadioButton>(f, "radioButton_PayToCustomer").Checked = true;
-                On<Telbelor.WinUI.Lists.CheckKharjiList>(l =>
+                Answered<Telbelor.WinUI.Lists.CheckKharjiList>(l =>
                 {
                     var dv = Get<DataGridView>(l, "dataGridView1");
                     Row(dv, "CheckNumber", inHand).Cells["IsSelect"].Value = true;
@@ -499,7 +467,7 @@ namespace Telbelor.Tests
             {
                 Show(list, () =>
                 {
-                    On<TaeedeSandoghForm>(f =>
+                    Answered<TaeedeSandoghForm>(f =>
                     {
                         Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
                         total = Get<Label>(f, "label_TotalSandogh").Text;
@@ -546,7 +514,7 @@ namespace Telbelor.Tests
                 Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(list, "maskedEditBox_Mosavi").Text = new CommonDA().MiladiToShamsi(day);
                 Click(list, "button_Mosavi");
                 Select(dv, "InvoiceId", inv);
-                On<InvoiceForm>(f =>
+                Answered<InvoiceForm>(f =>
                 {
                     try
                     {
@@ -559,7 +527,7 @@ namespace Telbelor.Tests
                         int row = grid.RowCount - 1;
                         grid.AddItem(row);
                         grid.Row = row;
-                        On<ProductListByAllProductCodeList>(l =>
+                        Answered<ProductListByAllProductCodeList>(l =>
                         {
                             var products = Get<DataGridView>(l, "dataGridView1");
                             products.CurrentCell = products.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ProductId"].Value == p.ProductId && (int)r.Cells["AnbarId"].Value == 1).Cells["ProductCode"];
@@ -623,7 +591,7 @@ namespace Telbelor.Tests
                     var shift = Get<ComboBox>(list, "comboBox_Shift");
                     shift.SelectedValue = shiftId;
                     Call(list, "comboBox_Shift_SelectionChangeCommitted", shift, EventArgs.Empty);
-                    On<CustomRestInvoiceForm>(f =>
+                    Answered<CustomRestInvoiceForm>(f =>
                     {
                         Get<ComboBox>(f, "comboBox_Customer").SelectedValue = guest;
                         Click(f, "uiButton1");
@@ -645,7 +613,7 @@ namespace Telbelor.Tests
                     Assert.Equal(new[] { id.ToString() }, Shown(dv, "InvoiceId"));
 
                     Select(dv, "InvoiceId", id);
-                    On<CustomRestInvoiceForm>(f =>
+                    Answered<CustomRestInvoiceForm>(f =>
                     {
                         Get<ComboBox>(f, "comboBox_Customer").SelectedValue = other;
                         Click(f, "uiButton1");

@@ -20,8 +20,6 @@ namespace Telbelor.Tests
         public ProductStockScreensTests(CompanyDatabase db) : base(db) { }
 
         static T Open<T>(T f) where T : Form { f.Show(); Application.DoEvents(); return f; }
-        static DataGridViewRow Row(DataGridView dv, string column, object value) =>
-            dv.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
 
         static int n;
         // A store of its own with one product in it (stock 0), as the product form saves them.

@@ -187,5 +187,39 @@ namespace Telbelor.Tests
         // The values of a grid's column, as shown.
         protected static string[] Shown(DataGridView dv, string column) => dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
         protected static string Unique(string s) => s + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        // The screen shown modally with `body` run once it is up; what body, the screen's events or an Answered dialog
+        // throw fails the test.
+        protected static void Show(Form screen, Action body)
+        {
+            Exception failed = null;
+            answerFailed = null;
+            System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
+            Application.ThreadException += thrown;
+            screen.Shown += delegate
+            {
+                screen.BeginInvoke(new Action(() =>
+                {
+                    try { body(); } catch (Exception e) { failed = failed ?? e; }
+                    failed = failed ?? answerFailed;
+                    if (!screen.IsDisposed) screen.Close();
+                }));
+            };
+            try { screen.ShowDialog(); }
+            finally { Application.ThreadException -= thrown; }
+            screen.Dispose();
+            failed = failed ?? answerFailed;
+            if (failed != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
+        // Answer, with what the answer throws kept (its dialog then closed) and thrown by Show.
+        protected static Exception answerFailed;
+        protected static void Answered<T>(Action<T> act) where T : Form =>
+            Answer<T>(f => { try { act(f); } catch (Exception e) { answerFailed = answerFailed ?? e; } });
+
+        protected static DataGridViewRow Row(DataGridView dv, string column, object value) =>
+            dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
+
+        protected static void Select(DataGridView dv, string column, object value) => dv.CurrentCell = Row(dv, column, value).Cells[column];
     }
 }
