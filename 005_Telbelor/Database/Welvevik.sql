@@ -6948,3 +6948,48 @@ UPDATE dbo.Sarfasl SET GroupsId = CAST(LEFT(Col_Code, 1) AS int)
 -- The natures a group of accounts is given (GroupForm), as the chart's print names them by id.
 INSERT INTO dbo.Essence_Groups (Eccense_GroupId, Eccense_GroupName) VALUES (1, N'بدهکار'), (2, N'بستانکار'), (3, N'بد / بس'), (4, N'بدون ماهیت')
 GO
+-- The default salary columns that a new payroll month copies (HoghoghDastmozdDA.Insert), one for each field of a person's
+-- pay (HoghoghDastmozdItem) in the order the payroll list, its print and HoghoghDastmozdForm read them (ColumnCode 1-58:
+-- the pay slip's codes); the extra benefits and deductions (Maz1-20, Kasr1-20) inactive and off the pay slip.
+-- ColumnType 1 an amount entered, 2 one computed by its formula.
+INSERT INTO dbo.HoghoghColumnDefault (HoghoghColumnId, ColumnCode, LatinTitleName, TilteName, AliasName, TitleInHoghoghFish, ColumnType, MashmooleBimeh, MashmooleMaliat, ShowInHoghoghFish, IsActive)
+SELECT id, id, n, t, t, t, ty, b, m, s, a FROM (VALUES
+  (1, 'HoghoghRoozaneh', N'حقوق روزانه', 1, 0, 0, 1, 1), (2, 'RoozKar', N'روز کارکرد', 1, 0, 0, 1, 1),
+  (3, 'HoghoghMahaneh', N'حقوق ماهانه', 2, 1, 1, 1, 1), (4, 'TimeEzafehKar', N'ساعت اضافه کار', 1, 0, 0, 1, 1),
+  (5, 'PriceEzafehKar', N'مبلغ اضافه کار', 1, 1, 1, 1, 1), (6, 'Maskan', N'حق مسکن', 1, 1, 1, 1, 1),
+  (7, 'Jazb', N'حق جذب', 1, 1, 1, 1, 1), (8, 'Olad', N'حق اولاد', 1, 0, 1, 1, 1),
+  (9, 'Maz1', N'مزایای 1', 1, 1, 1, 0, 0), (10, 'Maz2', N'مزایای 2', 1, 1, 1, 0, 0), (11, 'Maz3', N'مزایای 3', 1, 1, 1, 0, 0),
+  (12, 'Maz4', N'مزایای 4', 1, 1, 1, 0, 0), (13, 'Maz5', N'مزایای 5', 1, 1, 1, 0, 0), (14, 'Maz6', N'مزایای 6', 1, 1, 1, 0, 0),
+  (15, 'Maz7', N'مزایای 7', 1, 1, 1, 0, 0), (16, 'Maz8', N'مزایای 8', 1, 1, 1, 0, 0), (17, 'Maz9', N'مزایای 9', 1, 1, 1, 0, 0),
+  (18, 'Maz10', N'مزایای 10', 1, 1, 1, 0, 0), (19, 'Maz11', N'مزایای 11', 1, 1, 1, 0, 0), (20, 'Maz12', N'مزایای 12', 1, 1, 1, 0, 0),
+  (21, 'Maz13', N'مزایای 13', 1, 1, 1, 0, 0), (22, 'Maz14', N'مزایای 14', 1, 1, 1, 0, 0), (23, 'Maz15', N'مزایای 15', 1, 1, 1, 0, 0),
+  (24, 'Maz16', N'مزایای 16', 1, 1, 1, 0, 0), (25, 'Maz17', N'مزایای 17', 1, 1, 1, 0, 0), (26, 'Maz18', N'مزایای 18', 1, 1, 1, 0, 0),
+  (27, 'Maz19', N'مزایای 19', 1, 1, 1, 0, 0), (28, 'Maz20', N'مزایای 20', 1, 1, 1, 0, 0),
+  (29, 'SumHoghoghMazaya', N'جمع حقوق و مزایا', 2, 0, 0, 0, 1), (30, 'SumHoghoghMashmoolMaliat', N'جمع مشمول مالیات', 2, 0, 0, 0, 1),
+  (31, 'SumHoghoghMashmoolBimeh', N'جمع مشمول بیمه', 2, 0, 0, 0, 1), (32, 'SahmeBimeh', N'حق بیمه سهم کارگر', 1, 0, 0, 1, 1),
+  (33, 'Maliat', N'مالیات', 1, 0, 0, 1, 1), (34, 'Mosaedeh', N'مساعده', 1, 0, 0, 1, 1), (35, 'Vam', N'قسط وام', 1, 0, 0, 1, 1),
+  (36, 'Kasr1', N'کسور 1', 1, 0, 0, 0, 0), (37, 'Kasr2', N'کسور 2', 1, 0, 0, 0, 0), (38, 'Kasr3', N'کسور 3', 1, 0, 0, 0, 0),
+  (39, 'Kasr4', N'کسور 4', 1, 0, 0, 0, 0), (40, 'Kasr5', N'کسور 5', 1, 0, 0, 0, 0), (41, 'Kasr6', N'کسور 6', 1, 0, 0, 0, 0),
+  (42, 'Kasr7', N'کسور 7', 1, 0, 0, 0, 0), (43, 'Kasr8', N'کسور 8', 1, 0, 0, 0, 0), (44, 'Kasr9', N'کسور 9', 1, 0, 0, 0, 0),
+  (45, 'Kasr10', N'کسور 10', 1, 0, 0, 0, 0), (46, 'Kasr11', N'کسور 11', 1, 0, 0, 0, 0), (47, 'Kasr12', N'کسور 12', 1, 0, 0, 0, 0),
+  (48, 'Kasr13', N'کسور 13', 1, 0, 0, 0, 0), (49, 'Kasr14', N'کسور 14', 1, 0, 0, 0, 0), (50, 'Kasr15', N'کسور 15', 1, 0, 0, 0, 0),
+  (51, 'Kasr16', N'کسور 16', 1, 0, 0, 0, 0), (52, 'Kasr17', N'کسور 17', 1, 0, 0, 0, 0), (53, 'Kasr18', N'کسور 18', 1, 0, 0, 0, 0),
+  (54, 'Kasr19', N'کسور 19', 1, 0, 0, 0, 0), (55, 'Kasr20', N'کسور 20', 1, 0, 0, 0, 0),
+  (56, 'SumMaz', N'جمع مزایا', 2, 0, 0, 0, 1), (57, 'SumKasr', N'جمع کسور', 2, 0, 0, 0, 1), (58, 'KhalesePardakhti', N'خالص پرداختی', 2, 0, 0, 0, 1)
+) AS x (id, n, t, ty, b, m, s, a)
+-- Their formulas, in turn (IndexNumber): Type 1 an operator (Id 0-5: + - * / ( )), 2 a column (Id: its HoghoghColumnId).
+-- HoghoghMahaneh = HoghoghRoozaneh * RoozKar; SumMaz = Maskan + Jazb + Olad; SumHoghoghMazaya = HoghoghMahaneh +
+-- PriceEzafehKar + SumMaz, all of it taxed; insured: HoghoghMahaneh + PriceEzafehKar + Maskan + Jazb;
+-- SumKasr = SahmeBimeh + Maliat + Mosaedeh + Vam; KhalesePardakhti = SumHoghoghMazaya - SumKasr.
+INSERT INTO dbo.HoghoghColFormulDefault (HoghoghColumnId, IndexNumber, Id, Type, Value) VALUES
+  (3, 0, 1, 2, 0), (3, 1, 2, 1, 0), (3, 2, 2, 2, 0),
+  (56, 0, 6, 2, 0), (56, 1, 0, 1, 0), (56, 2, 7, 2, 0), (56, 3, 0, 1, 0), (56, 4, 8, 2, 0),
+  (29, 0, 3, 2, 0), (29, 1, 0, 1, 0), (29, 2, 5, 2, 0), (29, 3, 0, 1, 0), (29, 4, 56, 2, 0),
+  (30, 0, 29, 2, 0),
+  (31, 0, 3, 2, 0), (31, 1, 0, 1, 0), (31, 2, 5, 2, 0), (31, 3, 0, 1, 0), (31, 4, 6, 2, 0), (31, 5, 0, 1, 0), (31, 6, 7, 2, 0),
+  (57, 0, 32, 2, 0), (57, 1, 0, 1, 0), (57, 2, 33, 2, 0), (57, 3, 0, 1, 0), (57, 4, 34, 2, 0), (57, 5, 0, 1, 0), (57, 6, 35, 2, 0),
+  (58, 0, 29, 2, 0), (58, 1, 1, 1, 0), (58, 2, 57, 2, 0)
+-- The job titles an insured person is given (Bim_SpecForm picks one from Tab_JobList; the insurance list writes its code and title).
+INSERT INTO dbo.Tab_Job (Job_Code, Job_Desc) VALUES (N'1', N'کارگر ساده'), (N'2', N'کارمند اداری'), (N'3', N'حسابدار'),
+  (N'4', N'فروشنده'), (N'5', N'انباردار'), (N'6', N'راننده'), (N'7', N'نگهبان')
+GO

@@ -234,6 +234,16 @@ namespace Telbelor.DA.HoghoghDA
               HoghoghDastmozdId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
               m_sqlconn.Close();
 
+              //ستونهای پیش فرض و فرمولهای آنها برای سال و ماه لیست کپی می شوند (Delete آنها را با لیست حذف می کند)
+              HoghoghColumnDefaultDA myHoghoghColumnDefaultDA = new HoghoghColumnDefaultDA();
+              HoghoghColumnDA myHoghoghColumnDA = new HoghoghColumnDA();
+              IList<HoghoghColumnDefaultDATA> Defaults = myHoghoghColumnDefaultDA.FindHoghoghColumnIdList().Select(myHoghoghColumnDefaultDA.GetById).ToList();
+              Dictionary<int, int> NewId = new Dictionary<int, int>();
+              foreach (HoghoghColumnDefaultDATA c in Defaults)
+                  NewId[c.HoghoghColumnId] = myHoghoghColumnDA.Insert(new HoghoghColumnDATA { ColumnCode = c.ColumnCode, Year = HoghoghDastmozdData.Year, Month = HoghoghDastmozdData.Month, TilteName = c.TilteName, LatinTitleName = c.LatinTitleName, AliasName = c.AliasName, ColumnType = c.ColumnType, MashmooleBimeh = c.MashmooleBimeh, MashmooleMaliat = c.MashmooleMaliat, ShowInHoghoghFish = c.ShowInHoghoghFish, TitleInHoghoghFish = c.TitleInHoghoghFish, IsActive = c.IsActive });
+              foreach (HoghoghColumnDefaultDATA c in Defaults.Where(c => c.TheHoghoghColFormulDefault.Count > 0))
+                  new HoghoghColFormulDA().Insert(c.TheHoghoghColFormulDefault.Select(f => new HoghoghColFormulDATA { HoghoghColumnId = NewId[c.HoghoghColumnId], IndexNumber = f.IndexNumber, Id = f.Type == 2 ? NewId[f.Id] : f.Id, Type = f.Type, Value = f.Value }).ToList(), false);
+
               return HoghoghDastmozdId;
         }
 
