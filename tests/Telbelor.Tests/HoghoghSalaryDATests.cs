@@ -24,20 +24,19 @@ namespace Telbelor.Tests
         [Fact]
         public void Payroll()
         {
-            // A month's payroll (GetYearMonthForHoghoghDastmozForm), a column of it with its formula, and one person's pay row.
+            // A month's payroll (GetYearMonthForHoghoghDastmozForm) with the default columns and formulas it copies, and one person's pay row.
             var da = new HoghoghDastmozdDA();
             int id = da.Insert(new HoghoghDastmozdDATA { Year = 1402, Month = 7, TanzimDate = DateTime.Today, ZaribMaliat = 0.1m, SaghfeBimeh = 50000000, UserId = 1, Description = "مهر" });
-            int col = new HoghoghColumnDA().Insert(MyClientDATests.Row(new HoghoghColumnDATA { ColumnCode = 1, Year = 1402, Month = 7, TitleInHoghoghFish = "حقوق پايه", ColumnType = 2, ShowInHoghoghFish = true, IsActive = true }));
-            new HoghoghColFormulDA().Insert(new List<HoghoghColFormulDATA> { new HoghoghColFormulDATA { HoghoghColumnId = col, IndexNumber = 1, Type = 1, Value = 30 } }, false);
             var items = new HoghoghDastmozdItemDA();
             int item = items.Insert(new HoghoghDastmozdItemDATA { HoghoghDastmozdId = id, CustomerId = Person("6001", "حسن كريمي"), RoozKar = 30, SumMaz = 30000000, SumKasr = 2000000, KhalesePardakhti = 28000000 });
             // What the pay slip print reads.
             var h = da.GetById(id);
             Assert.Equal(28000000m, h.TheHoghoghDastmozdItem.Single().KhalesePardakhti);
             Assert.Equal("حسن كريمي", h.TheHoghoghDastmozdItem[0].TheCustomer.FullName);
-            var c = new HoghoghColumnDA().FindAllData(" Where (Year=1402) AND (Month=7)").Single();
-            Assert.True(c.ShowInHoghoghFish);
-            Assert.Equal(30m, c.TheHoghoghColFormul.Single().Value);
+            var cols = new HoghoghColumnDA().FindAllData(" Where (Year=1402) AND (Month=7)");
+            Assert.Equal(Enumerable.Range(1, 58), cols.Select(c => c.ColumnCode));
+            // HoghoghMahaneh = HoghoghRoozaneh * RoozKar, naming the month's own columns.
+            Assert.Equal(new[] { cols[0].HoghoghColumnId, 2, cols[1].HoghoghColumnId }, cols[2].TheHoghoghColFormul.Select(f => f.Id));
             h.Description = "مهر 1402";
             da.Update(h, out int code);
             Assert.Equal(0, code);
@@ -49,7 +48,7 @@ namespace Telbelor.Tests
             items.Delete(item);
             Assert.True(da.CanDelete(id));
             da.Delete(h);
-            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM HoghoghDastmozd WHERE HoghoghDastmozdId = @p0", id) + (int)db.Scalar("SELECT count(*) FROM HoghoghColFormul WHERE HoghoghColumnId = @p0", col) + (int)db.Scalar("SELECT count(*) FROM HoghoghColumn WHERE HoghoghColumnId = @p0", col));
+            Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM HoghoghDastmozd WHERE HoghoghDastmozdId = @p0", id) + (int)db.Scalar("SELECT count(*) FROM HoghoghColFormul WHERE HoghoghColumnId = @p0", cols[2].HoghoghColumnId) + (int)db.Scalar("SELECT count(*) FROM HoghoghColumn WHERE Year = 1402 AND Month = 7"));
         }
 
         [Fact]
@@ -65,7 +64,7 @@ namespace Telbelor.Tests
             p.MozdRoozaneh = 1200000;
             per.Update(p);
             Assert.Equal(1200000m, per.GetById(p.PersoneliId).MozdRoozaneh);
-            int job = (int)db.Scalar("INSERT INTO Tab_Job (Job_Code, Job_Desc) VALUES (N'1', N'كارگر') SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int job = (int)db.Scalar("SELECT Job_Id FROM Tab_Job WHERE Job_Code = N'1'");
             var bim = new Bim_SpecDA();
             long perId = bim.Insert(MyClientDATests.Row(new Bim_SpecDATA { CustomerId = cust, Per_Bim = "778899", Per_BDate = d, Job_Id = job }));
             var kar = new Kar_SpecDA();
@@ -78,7 +77,7 @@ namespace Telbelor.Tests
             var w = work.GetById(id, perId);
             Assert.Equal(36000000m, w.Wor_TotW);
             Assert.Equal("778899", w.TheBim_Spec.Per_Bim);
-            Assert.Equal("كارگر", w.TheTab_Job.Job_Desc);
+            Assert.Equal("کارگر ساده", w.TheTab_Job.Job_Desc);
             w.Wor_Days = 31;
             work.Update(w, out int code);
             Assert.Equal(0, code);

@@ -46,7 +46,7 @@ namespace Telbelor.Tests
         {
             var d = new DateTime(2023, 10, 1);
             int cust = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "6301", FirstName = "علي", LastName = "رضايي", FullName = "علي رضايي", ContactDate = DateTime.Today, IsActive = true }));
-            int job = (int)db.Scalar("INSERT INTO Tab_Job (Job_Code, Job_Desc) VALUES (N'7', N'انباردار') SELECT CAST(SCOPE_IDENTITY() AS int)");
+            int job = (int)db.Scalar("SELECT Job_Id FROM Tab_Job WHERE Job_Code = N'5'");
             string bimNo = "9" + DateTime.Now.ToString("HHmmssfff");
             long perId = new Bim_SpecDA().Insert(MyClientDATests.Row(new Bim_SpecDATA { CustomerId = cust, Per_Bim = bimNo, Per_BDate = d, Job_Id = job }));
             string karCode = "8" + DateTime.Now.ToString("mmssfff");
@@ -71,7 +71,7 @@ namespace Telbelor.Tests
             Assert.Equal("36000000", mon[15]);
             string[] work = File.ReadAllLines(Path.Combine(folder, "Kar_Work.txt")).Single().Split(',');
             Assert.Equal(new[] { karCode, "1402", "07", bimNo, "علي", "رضايي" }, work.Take(6));
-            Assert.Equal(new[] { "7", "انباردار" }, work.Skip(12).Take(2));
+            Assert.Equal(new[] { "5", "انباردار" }, work.Skip(12).Take(2));
             Assert.Equal(new[] { "30", "1200000", "36000000" }, work.Skip(15).Take(3));
             Assert.Equal("1402/07/09", work[23]);
             Directory.Delete(folder, true);
