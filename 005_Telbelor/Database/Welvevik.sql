@@ -6879,6 +6879,18 @@ FROM dbo.InvoiceDT d INNER JOIN dbo.Invoice i ON i.InvoiceId = d.InvoiceId LEFT 
   LEFT JOIN dbo.PakhshZone pz ON pz.PakhshZoneId = cu.PakhshZoneId LEFT JOIN dbo.AndroidMasir am ON am.MasirId = cu.MasirId
 GO
 
+-- view_1: each product's stock in this company (all its stores), which JalvirioEkhtelafAnbargardaniForm reads in the old and
+-- the new company at once: 'New' for a company still in its opening period (no voucher 1, as SanadDA.IsFirstDoreh tells it),
+-- where the next year's counted stock is entered as its opening stock; 'Old' for a company past it.
+CREATE VIEW [dbo].[view_1] AS
+SELECT mg.ProductMainGroupName, g.ProductSubGroupName, p.ProductCode, p.ProductName, ISNULL(p.AvePurchasePrice, 0) AS AvePurchasePrice,
+  ISNULL(p.PurchasePrice, 0) AS PurchasePrice, CASE WHEN EXISTS (SELECT * FROM dbo.Sanad WHERE SanadId = 1) THEN 'Old' ELSE 'New' END AS sherkat,
+  ISNULL(SUM(pa.Exist), 0) AS SumExist
+FROM dbo.Product p LEFT JOIN dbo.Product_Anbar pa ON pa.ProductId = p.ProductId LEFT JOIN dbo.ProductSubGroup g ON g.ProductSubGroupId = p.ProductSubGroupId
+  LEFT JOIN dbo.ProductMainGroup mg ON mg.ProductMainGroupId = g.ProductMainGroupId
+GROUP BY mg.ProductMainGroupName, g.ProductSubGroupName, p.ProductCode, p.ProductName, p.AvePurchasePrice, p.PurchasePrice
+GO
+
 -- Next codes of the chart of accounts (Moien and Tafzili codes are 4 digits) -------------------
 CREATE PROCEDURE [dbo].[RETURN_MAX_MOIENCODE]
   @ColCode nvarchar(3)

@@ -54,6 +54,31 @@ partial class Session
 
     string Key(string name) => db.ToLowerInvariant() + "|" + name.ToLowerInvariant();
 
+    // A table or view that a statement names in another database (SQL Server's db.dbo.name): PostgreSQL reads it as a
+    // foreign table (postgres_fdw) in a schema of this database named after the other one, imported when first named.
+    // Null for this database and master (whose catalog views every database holds here).
+    public string Other(string name, string table)
+    {
+        string real = Pg.Find(name);
+        if (real == null) throw new TsqlError(208, "Invalid object name '" + name + ".dbo." + table + "'.");
+        if (real.Equals(db, StringComparison.OrdinalIgnoreCase) || real.Equals("master", StringComparison.OrdinalIgnoreCase)) return null;
+        string sch = real.ToLowerInvariant(), q = Sql.Q(sch), to = q + "." + Sql.Q(table);
+        using (var cmd = Cmd("SELECT to_regclass($1) IS NULL", null))
+        {
+            cmd.Parameters.Add(new NpgsqlParameter { Value = to });
+            if (!(bool)cmd.ExecuteScalar()) return sch;
+        }
+        var c = new NpgsqlConnectionStringBuilder(Pg.Cs(real));
+        string L(string v) => "'" + v.Replace("'", "''") + "'";
+        using (var cmd = Cmd("CREATE EXTENSION IF NOT EXISTS postgres_fdw SCHEMA tsql;" +
+            "CREATE SERVER IF NOT EXISTS " + q + " FOREIGN DATA WRAPPER postgres_fdw OPTIONS (host " + L(c.Host) + ", port " + L(c.Port.ToString()) + ", dbname " + L(real) + ");" +
+            "CREATE USER MAPPING IF NOT EXISTS FOR CURRENT_USER SERVER " + q + " OPTIONS (user " + L(c.Username) + ", password " + L(c.Password) + ");" +
+            "CREATE SCHEMA IF NOT EXISTS " + q + ";" +
+            "IMPORT FOREIGN SCHEMA public LIMIT TO (" + Sql.Q(table) + ") FROM SERVER " + q + " INTO " + q, null))
+            cmd.ExecuteNonQuery();
+        return sch;
+    }
+
     void Begin() { if (tx == null) tx = pg.BeginTransaction(); txCount++; }
     void Commit(bool all = false)
     {

@@ -103,8 +103,13 @@ class Tr
             if (k.Is("ORDER") && un.Contains(depth)) ob = depth;
             if (k.Name)
             {
-                // [db].[dbo].name, db..name, dbo.name -> name
-                if (i + 2 < b && t[i + 1].Op(".") && (t[i + 2].Op(".") || (Dbo(t[i + 2]) && i + 3 < b && t[i + 3].Op(".")))) { i += t[i + 2].Op(".") ? 2 : 3; continue; }
+                // [db].[dbo].name, db..name, dbo.name -> name; another database's table or view -> its foreign table (Session.Other)
+                if (i + 2 < b && t[i + 1].Op(".") && (t[i + 2].Op(".") || (Dbo(t[i + 2]) && i + 3 < b && t[i + 3].Op("."))))
+                {
+                    i += t[i + 2].Op(".") ? 2 : 3;
+                    if (i + 1 < b && t[i + 1].Name && s.Other(k.T, t[i + 1].T) is string other) { Add(Sql.Q(other)); Add("."); }
+                    continue;
+                }
                 if (Dbo(k) && Next(i, ".")) { i++; continue; }
                 // the ORDER BY of a UNION names the result's columns: T-SQL lets it write them as Table.Column
                 if (ob == depth && Next(i, ".") && i + 2 < b && t[i + 2].Name) { i++; continue; }

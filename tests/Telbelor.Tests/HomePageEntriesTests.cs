@@ -298,7 +298,7 @@ namespace Telbelor.Tests
         [InlineData("ConvertFromBirilian_Click", "InsertFromBiriliaFROM")]
         [InlineData("ModirMianiToUserForm_Click", "UserList", "كپي پشتيبان")]
         [InlineData("ثبتقیمتمیانگینبیندوبانکاطلاعاتیToolStripMenuItem_Click", "TransferInformationInTwoDBForm")]
-        [InlineData("حذففاکتورهایجاماندهازسالقبلToolStripMenuItem_Click", "-", Skip = "deletes the invoices left from 2014 in the company database Welvevik4, which its code names; here there is none")]
+        [InlineData("حذففاکتورهایجاماندهازسالقبلToolStripMenuItem_Click", "-", "Welvevik4")] // the fourth company its code names: here there is none (CompanyTransferTests makes one)
         [InlineData("ProductEditList_Click", "ProductListiEditForm")]
         [InlineData("DesignDiscountCart_Click", "ProductDiscountCartDesignForm")]
         [InlineData("LotteryReport_Click", "LotteryReportList")]
