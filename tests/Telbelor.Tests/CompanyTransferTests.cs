@@ -190,6 +190,7 @@ namespace Telbelor.Tests
                 var newYear = new DateTime(2014, 3, 21);
                 Assert.Equal(2, fourth.Scalar(invoices, newYear));
                 Assert.Equal(4, fourth.Scalar("SELECT count(*) FROM Invoice"));
+                // run from another company: the code names the fourth itself
                 Choose(db);
                 var home = Home();
                 Call(home, "حذففاکتورهایجاماندهازسالقبلToolStripMenuItem_Click", null, EventArgs.Empty);
