@@ -250,6 +250,7 @@ namespace Telbelor.WinUI.Forms {
             this.button_Out.Click += this.button_Out_Click;
             this.checkBox_Print.CheckedChanged += this.checkBox_Print_CheckedChanged;
             this.gridEX1.CellValueChanged += this.gridEX1_CellValueChanged;
+            this.gridEX1.ColumnHeaderClick += this.gridEX1_ColumnHeaderClick;
             this.gridEX1.CurrentCellChanged += this.gridEX1_CurrentCellChanged;
             this.gridEX1.EditingCell += this.gridEX1_EditingCell;
             this.gridEX1.FormattingRow += this.gridEX1_FormattingRow;
