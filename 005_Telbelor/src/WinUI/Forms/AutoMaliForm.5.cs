@@ -248,7 +248,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             }
             // The parts must add up exactly to the received total. For example, 100 cash plus 50
-            // card against a total of 150 passes, but against 160 the handler returns silently.
+            // card against a total of 150 passes, but against 160 the remainder's message is shown.
             if (Convert.ToDecimal(numericEditBox_Naghd.Value) +
                 Convert.ToDecimal(numericEditBox_Check.Value) +
                 Convert.ToDecimal(numericEditBox_KharjCheck.Value) +
@@ -256,7 +256,7 @@ namespace Telbelor.WinUI.Forms
                 Convert.ToDecimal(numericEditBox_Pos.Value) +
                 Convert.ToDecimal(numericEditBox_Bon.Value) != AutoMaliData.TotalPrice)
             {
-                return;
+                errorProvider1.SetError(numericEditBox_Mandeh, "باقیمانده باید صفر شود"); return;
             }
             // A nonzero remainder keeps the form open. A zero remainder sets _Closing to true, but
             // the later checks can still set it back to false.
