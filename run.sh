@@ -5,13 +5,15 @@ set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
 
-need=(mono-complete xvfb xauth fonts-dejavu-core postgresql gss-ntlmssp socat imagemagick cups printer-driver-cups-pdf)
+need=(mono-complete xvfb xauth fonts-dejavu-core postgresql gss-ntlmssp socat imagemagick cups printer-driver-cups-pdf gcc x11-apps openssl)
 missing=()
 for p in "${need[@]}"; do dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p"); done
 if [ ${#missing[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
 fi
+# The Windows calculator's stand-in where the code's path reaches it under Mono (stubs/Calculator).
+install -m 755 stubs/Calculator/calc.exe /calc.exe
 
 export LANG=C.UTF-8 MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 # Integrated Security logins of Mono's SqlClient go through gss-ntlmssp with this user file.
