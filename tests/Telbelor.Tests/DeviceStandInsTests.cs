@@ -90,6 +90,7 @@ namespace Telbelor.Tests
         [Fact]
         public void CardReadChargedAndReadBack()
         {
+            // This copy's serial, as SplashForm sets it at the start (its kit left as the test found it).
             string kit = SplashForm._Kit;
             if (SplashForm._Serial == "") new SplashForm().Dispose();
             SplashForm._Kit = kit;
