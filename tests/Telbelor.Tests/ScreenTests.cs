@@ -88,19 +88,25 @@ namespace Telbelor.Tests
 
         // The file the user picks in the next open-file dialog (Mono shows it as a form of its own): its folder typed
         // and opened first (the dialog may start in a folder that doesn't exist here, such as "c:\\" or the last one
-        // Mono remembers, where Open accepts no file), then its name typed and Open clicked.
+        // Mono remembers, where Open accepts no file), then its name typed and Open clicked, again at each tick while the
+        // dialog stays open (under load Mono's dialog, still reading the folder, has let the first Open pass).
         protected static void OpenFile(string file)
         {
             var t = new Timer { Interval = 50 };
+            Form dialog = null;
             t.Tick += delegate
             {
                 Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (f == null) return;
-                t.Dispose();
-                ComboBox name = All(f).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
-                Button open = All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open");
-                name.Text = System.IO.Path.GetDirectoryName(file);
-                open.PerformClick();
+                if (f == null) { if (dialog != null) t.Dispose(); return; }
+                ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
+                Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                if (name == null || open == null) return;
+                if (dialog != f)
+                {
+                    dialog = f;
+                    name.Text = System.IO.Path.GetDirectoryName(file);
+                    open.PerformClick();
+                }
                 name.Text = file;
                 open.PerformClick();
             };
