@@ -393,7 +393,7 @@ partial class Session
     {
         return Engine.Identity.GetOrAdd(Key(table), _ =>
         {
-            using var cmd = Cmd("SELECT a.attname::text FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid WHERE c.relname = $1 AND a.attidentity <> '' AND (c.relnamespace = 'public'::regnamespace OR c.relpersistence = 't') LIMIT 1", null);
+            using var cmd = Cmd("SELECT a.attname::text FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid WHERE c.relname = $1 AND a.attidentity <> '' AND c.relnamespace <> 'pg_catalog'::regnamespace LIMIT 1", null);
             cmd.Parameters.Add(new NpgsqlParameter { Value = table });
             return cmd.ExecuteScalar() as string ?? "";
         }) is var s && s != "" ? s : null;
@@ -673,7 +673,7 @@ partial class Session
     {
         var tr = Tr(c);
         int n = Skip(t, 2);
-        string table = t[n].T.StartsWith("#") ? Sql.Q(t[n].T) : Sql.Q(t[n].T);
+        string table = (n > 3 && t[n - 1].Op(".") && t[n - 2].Name && !t[n - 2].T.Equals("dbo", StringComparison.OrdinalIgnoreCase) && !t[n - 3].Op(".") ? Sql.Q(t[n - 2].T) + "." : "") + Sql.Q(t[n].T);
         int open = n + 1, close = Sql.Match(t, open);
         var defs = new List<string>(); var rvs = new List<string>();
         foreach (var a in Args(t, open + 1, close))

@@ -32,7 +32,9 @@ static class Program
         }
     }
 
-    // SQL Browser: a CLNT_UCAST_INST request for SQLEXPRESS gets the TCP port.
+    // SQL Browser: a CLNT_UCAST_INST request for SQLEXPRESS, or for the instance of another program whose database
+    // stands in stubs/OtherPrograms, gets the TCP port.
+    static readonly string[] Instances = { "SQLEXPRESS", "SERVER2008", "KAHKESHANRADIN" };
     static void Browser(int port)
     {
         var u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434));
@@ -41,8 +43,9 @@ static class Program
             var ep = new IPEndPoint(IPAddress.Any, 0);
             var b = u.Receive(ref ep);
             if (b.Length < 1 || (b[0] != 4 && b[0] != 3 && b[0] != 2)) continue;
-            if (b[0] == 4 && !Encoding.ASCII.GetString(b, 1, b.Length - 1).TrimEnd('\0').Equals("SQLEXPRESS", StringComparison.OrdinalIgnoreCase)) continue;
-            var s = Encoding.ASCII.GetBytes("ServerName;" + Environment.MachineName + ";InstanceName;SQLEXPRESS;IsClustered;No;Version;15.0.2000.5;tcp;" + port + ";;");
+            string inst = b[0] == 4 ? Array.Find(Instances, x => x.Equals(Encoding.ASCII.GetString(b, 1, b.Length - 1).TrimEnd('\0'), StringComparison.OrdinalIgnoreCase)) : "SQLEXPRESS";
+            if (inst == null) continue;
+            var s = Encoding.ASCII.GetBytes("ServerName;" + Environment.MachineName + ";InstanceName;" + inst + ";IsClustered;No;Version;15.0.2000.5;tcp;" + port + ";;");
             var r = new byte[s.Length + 3];
             r[0] = 5; r[1] = (byte)s.Length; r[2] = (byte)(s.Length >> 8);
             s.CopyTo(r, 3);
@@ -109,6 +112,8 @@ CREATE OR REPLACE FUNCTION tsql.getutcdate() RETURNS timestamp(3) AS 'SELECT (no
 CREATE OR REPLACE FUNCTION tsql.len(text) RETURNS int AS 'SELECT length(rtrim($1))' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.datalength(text) RETURNS int AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.datalength(bytea) RETURNS int AS 'SELECT octet_length($1)' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION tsql.rtrim(bigint) RETURNS text AS 'SELECT $1::text' LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION tsql.conv(text, anyelement) RETURNS anyelement AS $$ DECLARE r ALIAS FOR $0; BEGIN r := $1; RETURN r; END $$ LANGUAGE plpgsql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.charindex(text, text) RETURNS int AS 'SELECT position($1 in $2)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.space(int) RETURNS text AS 'SELECT repeat('' '', $1)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION tsql.str(float8) RETURNS text AS 'SELECT lpad(round($1)::text, 10)' LANGUAGE sql IMMUTABLE;

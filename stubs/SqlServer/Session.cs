@@ -89,6 +89,7 @@ partial class Session
         string db = At(68);
         if (db == "") db = "master";
         string real = Pg.Find(db);
+        if (real == null && OtherProgram(db) is string script) lock (OtherPrograms) { if ((real = Pg.Find(db)) == null) { Load(db, script); real = Pg.Find(db); } }
         if (real == null)
         {
             o.Error(4060, "Cannot open database \"" + db + "\" requested by the login. The login failed.", 11);
@@ -105,6 +106,12 @@ partial class Session
         o.EnvChange(4, Encoding.Unicode.GetBytes(packetSize.ToString()), Encoding.Unicode.GetBytes(packetSize.ToString()));
         o.Done(0xFD, 0, 0, 0);
     }
+
+    // Another program's database that some of the program's jobs read on a connection of their own: made from its
+    // script in stubs/OtherPrograms (named as the database) when a connection first asks for it.
+    static readonly string OtherPrograms = Path.Combine(AppContext.BaseDirectory, "..", "..", "..", "OtherPrograms");
+    static string OtherProgram(string db) => Directory.Exists(OtherPrograms)
+        ? Array.Find(Directory.GetFiles(OtherPrograms, "*.sql"), f => Path.GetFileNameWithoutExtension(f).Equals(db, StringComparison.OrdinalIgnoreCase)) : null;
 
     void Request(Action a, bool rpc)
     {

@@ -18,7 +18,36 @@ class Tr
 
     static bool Dbo(Tok k) => k.Name && k.T.Equals("dbo", StringComparison.OrdinalIgnoreCase);
 
-    public string X(List<Tok> t) { Lits(t); Pads(t); return X(t, 0, t.Count); }
+    public string X(List<Tok> t) { Lits(t); Pads(t); Convs(t); return X(t, 0, t.Count); }
+
+    // T-SQL types a CASE by its results (a column's int over a literal's varchar) and converts a literal result on
+    // the rows that take it; PostgreSQL types the literal as the column when it reads the query, so '---' beside an
+    // int column fails at once. A string literal result of a CASE that also results in a column goes through
+    // tsql.conv(literal, column), which converts it to the column's type on the rows that take it.
+    readonly Dictionary<Tok, List<Tok>> conv = new Dictionary<Tok, List<Tok>>();
+    void Convs(List<Tok> t)
+    {
+        for (int i = 0; i < t.Count; i++)
+        {
+            if (!t[i].Is("CASE")) continue;
+            var res = new List<List<Tok>>(); int d = 0, from = -1;
+            for (int j = i + 1; j < t.Count; j++)
+            {
+                var k = t[j];
+                if (k.Op("(") || k.Is("CASE")) d++;
+                else if ((k.Op(")") || k.Is("END")) && d > 0) d--;
+                else if (k.Op(")")) break;
+                else if (d == 0 && (k.Is("WHEN") || k.Is("THEN") || k.Is("ELSE") || k.Is("END")))
+                {
+                    if (from >= 0) res.Add(t.GetRange(from, j - from));
+                    from = k.Is("THEN") || k.Is("ELSE") ? j + 1 : -1;
+                    if (k.Is("END")) break;
+                }
+            }
+            var col = res.FirstOrDefault(r => r.Count % 2 == 1 && r.Select((x, q) => q % 2 == 0 ? x.Name && !x.Is("NULL") : x.Op(".")).All(ok => ok));
+            if (col != null) foreach (var r in res) if (r.Count == 1 && r[0].K == K.Str) conv[r[0]] = col;
+        }
+    }
 
     // T-SQL compares strings padded with blanks ('a ' = 'a' for =, <>, <, >, IN; not for LIKE); PostgreSQL compares
     // them exactly. A string literal that is a whole operand of a comparison in a condition (WHERE, ON, HAVING, WHEN),
@@ -164,7 +193,7 @@ class Tr
             switch (k.K)
             {
                 case K.Id: Add(Sql.Q(k.T)); continue;
-                case K.Str: Add("'" + (pad.Contains(k) ? k.T.TrimEnd(' ') : k.T).Replace("'", "''") + "'"); continue;
+                case K.Str: Add((conv.TryGetValue(k, out var col) ? "tsql.conv(" : "") + "'" + (pad.Contains(k) ? k.T.TrimEnd(' ') : k.T).Replace("'", "''") + "'" + (col != null ? ", " + X(col) + ")" : "")); continue;
                 case K.Num: Add(k.T.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? "'\\x" + k.T.Substring(2) + "'::bytea" : k.T); continue;
                 case K.Var: Add(VarRef(k.T)); continue;
             }
