@@ -14,5 +14,6 @@ namespace Telbelor.Model.DTO
         public string ProductSubGroupName { get; set; }
         public string ProductType { get; set; }
         public decimal SalePrice { get; set; }
+        public bool IsSelect { get; set; }
     }
 }

@@ -41,11 +41,8 @@ namespace Telbelor.WinUI.Forms
             dataGridView1.Columns["ProductType"].HeaderText = "نوع كالا";
             dataGridView1.Columns["ProductName"].HeaderText = "نام كالا";
             dataGridView1.Columns["SalePrice"].HeaderText = "قيمت فروش";
-            foreach (DataGridViewColumn c in dataGridView1.Columns) c.ReadOnly = true;
-            DataGridViewCheckBoxColumn select = new DataGridViewCheckBoxColumn();
-            select.Name = "IsSelect";
-            select.HeaderText = "انتخاب";
-            dataGridView1.Columns.Add(select);
+            dataGridView1.Columns["IsSelect"].HeaderText = "انتخاب";
+            foreach (DataGridViewColumn c in dataGridView1.Columns) c.ReadOnly = c.Name != "IsSelect";
         }
 
         private void ProductUpdateForMahakForm_Load(object sender, EventArgs e)
