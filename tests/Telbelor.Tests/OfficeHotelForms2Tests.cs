@@ -104,18 +104,18 @@ namespace Telbelor.Tests
             Directory.Delete(folder, true);
         }
 
-        // HomePage's conversion from the other program: its goods (a database named on this server; here the test's
-        // own database holds its goods table) brought in as products, the sale price from the list price with the
-        // discount to the price sold at; no database name is refused first. The current products are kept.
+        // HomePage's conversion from the other program: its goods (a database named on this server, "Pishgaman" as the
+        // form opens; its stand-in in stubs/OtherPrograms) brought in as products, the sale price from the list price
+        // with the discount to the price sold at; no database name is refused first. The current products are kept.
         [Fact]
         public void GoodsOfTheOtherProgramBroughtIn()
         {
             string barcode = "64" + (++n) + DateTime.Now.ToString("mmssfff");
             string name = Unique("شير");
-            db.Scalar("CREATE TABLE dbo.goods (Name nvarchar(250), Barcode nvarchar(250), Nerkh_foroosh money, Main_price money, day_kharid_price money)");
+            const string pishgaman = @"Data Source=.\SQLEXPRESS;Initial Catalog=Pishgaman;Integrated Security=SSPI;";
+            CompanyDatabase.ScalarOn(pishgaman, "INSERT INTO dbo.goods (Name, Barcode, Nerkh_foroosh, Main_price, day_kharid_price) VALUES (@p0, @p1, 90000, 100000, 70000)", name, barcode);
             try
             {
-                db.Scalar("INSERT INTO dbo.goods (Name, Barcode, Nerkh_foroosh, Main_price, day_kharid_price) VALUES (@p0, @p1, 90000, 100000, 70000)", name, barcode);
 
                 Answer<ConvertFromPishgamanForm>(() => new ConvertFromPishgamanForm().ShowDialog(), f =>
                 {
@@ -123,12 +123,12 @@ namespace Telbelor.Tests
                     Ok(f);
                 }, f =>
                 {
-                    Get<TextBox>(f, "textBox_PishgamanDBName").Text = db.Name;
+                    Get<TextBox>(f, "textBox_PishgamanDBName").Text = "Pishgaman";
                     Get<CheckBox>(f, "checkBox_DelPreviuosData").Checked = false;
                     Ok(f);
                 });
             }
-            finally { db.Scalar("DROP TABLE dbo.goods"); }
+            finally { CompanyDatabase.ScalarOn(pishgaman, "DELETE FROM dbo.goods WHERE Barcode = @p0", barcode); }
             Assert.Equal(name, db.Scalar("SELECT ProductName FROM Product WHERE ProductCode = @p0", barcode));
             Assert.Equal(100000m, Convert.ToDecimal(db.Scalar("SELECT SalePrice FROM Product WHERE ProductCode = @p0", barcode)));
             Assert.Equal(10m, Convert.ToDecimal(db.Scalar("SELECT PercentDiscount FROM Product WHERE ProductCode = @p0", barcode)));
