@@ -1,4 +1,5 @@
-// Stand-in for Microsoft SQL Server (the SQLEXPRESS instance the program's System.Data.SqlClient code talks to).
+// Stand-in for Microsoft SQL Server (the SQLEXPRESS instance the program's System.Data.SqlClient code talks to, and the
+// instances of the other programs whose databases some jobs read: their stand-ins are in stubs/OtherPrograms).
 // It listens for TDS on 127.0.0.1:1433 and answers the SQL Browser lookup on UDP 127.0.0.1:1434, accepts SQL and
 // Integrated Security logins, keeps each SQL Server database as a PostgreSQL database of the same name on the
 // local server (through Npgsql), and runs the T-SQL it is sent after putting it in PostgreSQL's words (Sql.cs,
