@@ -213,7 +213,7 @@ namespace Telbelor
                                 if (!reader.IsDBNull(SmsToMobileJanebi))
                                     data.SmsToMobileJanebi = Convert.ToBoolean(reader[SmsToMobileJanebi].ToString());
                                 if (!reader.IsDBNull(RemoteOrderRamz))
-                                    data.RemoteOrderRamz = EncryptionDA.Decrypt(reader[RemoteOrderRamz].ToString(), "REMOTE_ORDER_KEY_PLACEHOLDER");
+                                    data.RemoteOrderRamz = EncryptionDA.Decrypt(reader[RemoteOrderRamz].ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
                                 if (!reader.IsDBNull(IsMalek))
                                     data.IsMalek = Convert.ToBoolean(reader[IsMalek].ToString());
                                 if (!reader.IsDBNull(IsSaken))
@@ -482,7 +482,7 @@ namespace Telbelor
                 if (!reader.IsDBNull(SmsToMobileJanebi))
                     data.SmsToMobileJanebi = Convert.ToBoolean(reader[SmsToMobileJanebi].ToString());
                 if (!reader.IsDBNull(RemoteOrderRamz))
-                    data.RemoteOrderRamz = EncryptionDA.Decrypt(reader[RemoteOrderRamz].ToString(), "REMOTE_ORDER_KEY_PLACEHOLDER");
+                    data.RemoteOrderRamz = EncryptionDA.Decrypt(reader[RemoteOrderRamz].ToString(), "ENCRYPTION_KEY_PLACEHOLDER");
                 if (!reader.IsDBNull(IsMalek))
                     data.IsMalek = Convert.ToBoolean(reader[IsMalek].ToString());
                 if (!reader.IsDBNull(IsSaken))
