@@ -6948,3 +6948,20 @@ UPDATE dbo.Sarfasl SET GroupsId = CAST(LEFT(Col_Code, 1) AS int)
 -- The natures a group of accounts is given (GroupForm), as the chart's print names them by id.
 INSERT INTO dbo.Essence_Groups (Eccense_GroupId, Eccense_GroupName) VALUES (1, N'بدهکار'), (2, N'بستانکار'), (3, N'بد / بس'), (4, N'بدون ماهیت')
 GO
+-- The adjustments the code names by id (the prints' captions are their aliases), on the accounts the code reads for their lines:
+-- 1 sales discount on 9030001 and 2 purchase discount on 8030001 (InvoiceDA swaps 903/0001 and 803/0001 on returns), 3 duty and
+-- 4 VAT on the purchase accounts the settings name by default (AvarezKharidSarfaslCode, MaliatKharidSarfaslCode), 5 charge
+-- (CustomRestInvoiceForm) and 6 service on the sale account 9010001, 8 VAT on the sale's 4030002 (MaliatForoshSarfaslCode).
+-- AdjustmentTypeId 1 increases an invoice, 2 decreases it.
+INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType, Eccense_GroupId, GroupsId, ExpenseCenterId, Mandeh, Description) VALUES ('403', N'حساب 403', '403', '', '', 1, 0, 4, 0, 0, '')
+INSERT INTO dbo.Sarfasl (SarfaslCode, SarfaslName, Col_Code, Moien_Code, Tafzili_Code, sarfaslType, Eccense_GroupId, GroupsId, ExpenseCenterId, Mandeh, Description)
+SELECT c, N'حساب ' + c, LEFT(c, 3), RIGHT(c, 4), '', 2, 0, CAST(LEFT(c, 1) AS int), 0, 0, '' FROM (SELECT '8030001' AS c UNION ALL SELECT '1070001' UNION ALL SELECT '1070002' UNION ALL SELECT '4030002') AS x
+SET IDENTITY_INSERT dbo.Adjustment ON
+INSERT INTO dbo.Adjustment (AdjustmentId, AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, SarfaslId, IsPercent, BaseValue)
+SELECT a.Id, a.Name, a.Alias, a.TypeId, s.SarfaslId, 0, 0 FROM (SELECT 1 AS Id, N'تخفیف فروش' AS Name, N'تخفیف' AS Alias, 2 AS TypeId, '9030001' AS Code
+  UNION ALL SELECT 2, N'تخفیف خرید', N'تخفیف', 2, '8030001' UNION ALL SELECT 3, N'عوارض خرید', N'عوارض', 1, '1070001'
+  UNION ALL SELECT 4, N'ارزش افزوده خرید', N'ارزش افزوده', 1, '1070002' UNION ALL SELECT 5, N'کرایه', N'کرایه', 1, '9010001'
+  UNION ALL SELECT 6, N'حق سرویس', N'حق سرویس', 1, '9010001' UNION ALL SELECT 8, N'ارزش افزوده فروش', N'ارزش افزوده', 1, '4030002') AS a
+  INNER JOIN dbo.Sarfasl s ON s.SarfaslCode = a.Code
+SET IDENTITY_INSERT dbo.Adjustment OFF
+GO

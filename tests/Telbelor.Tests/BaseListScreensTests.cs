@@ -201,10 +201,6 @@ namespace Telbelor.Tests
         [Fact]
         public void AdjustmentAddedEditedFoundDeleted()
         {
-            // Factors 1 to 8 are the program's own (discounts, service...), which the list never deletes; a new company
-            // database here holds none of them, so they are stood in for first.
-            while ((int)db.Scalar("SELECT ISNULL(MAX(AdjustmentId), 0) FROM Adjustment") < 8)
-                db.Scalar("INSERT INTO Adjustment (AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, SarfaslId, IsPercent, BaseValue) VALUES (N'رزرو', N'رزرو', 1, 0, 0, 0)");
             int sarfasl = (int)db.Scalar("SELECT TOP 1 s.SarfaslId FROM Sarfasl s WHERE s.GroupsId > 0 AND s.Moien_Code = '' AND s.Tafzili_Code = '' AND NOT EXISTS (SELECT 1 FROM Sarfasl m WHERE m.Col_Code = s.Col_Code AND m.Moien_Code <> '') ORDER BY s.SarfaslId");
             string name = Unique("حمل"), renamed = Unique("بسته بندي");
             using (var list = Open(new AdjustmentList()))

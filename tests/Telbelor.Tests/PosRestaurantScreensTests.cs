@@ -89,9 +89,6 @@ namespace Telbelor.Tests
         public void QuickSalesReprinted()
         {
             int user = Cashier();
-            // The print names the program's own factors 6 and 8 (service, VAT), which a new company database doesn't hold.
-            while ((int)db.Scalar("SELECT ISNULL(MAX(AdjustmentId), 0) FROM Adjustment") < 8)
-                db.Scalar("INSERT INTO Adjustment (AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, SarfaslId, IsPercent, BaseValue) VALUES (N'رزرو', N'رزرو', 1, 0, 0, 0)");
             string pc = System.Net.Dns.GetHostName().Trim().ToLower();
             int copies = new MyPcDefaultDA().GetIdByName(pc, "FewPrintCustomer");
             new MyPcDefaultDA().UpdateId(pc, "FewPrintCustomer", 1);
