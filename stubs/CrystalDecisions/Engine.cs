@@ -239,8 +239,9 @@ namespace CrystalDecisions.CrystalReports.Engine
             }
         }
 
-        /// <summary>No renderer and no printer: nothing is printed.</summary>
-        public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN) { }
+        /// <summary>The report last sent to a printer, as the printer's queue holds it (no renderer: nothing reaches paper).</summary>
+        public static ReportDocument Printed { get; private set; }
+        public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN) { Printed = this; }
 
         /// <summary>Writes the bound rows as tab-separated text to the file named.</summary>
         public void ExportToDisk(ExportFormatType formatType, string fileName)

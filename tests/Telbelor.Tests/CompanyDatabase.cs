@@ -37,7 +37,7 @@ namespace Telbelor.Tests
         // A new company starts in the opening period (no voucher yet): it is ended as the program ends it, through
         // EndAvvaleDorehForm's confirm (its question and its notice answered), which makes the opening vouchers 1 and 2
         // that the tests' vouchers come after (dated 1378/10/11, 2000-01-01).
-        void EndOpeningPeriod()
+        protected void EndOpeningPeriod()
         {
             HomePage.CurrentUser_Data = new Telbelor.DA.UserDA().GetById(1);
             Closer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
