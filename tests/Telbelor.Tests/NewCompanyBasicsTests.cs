@@ -25,8 +25,8 @@ namespace Telbelor.Tests
         readonly NewCompanyEnded company;
         public NewCompanySalesTests(CompanyDatabase db, NewCompanyEnded company) : base(db) { this.company = company; }
 
-        // The invoice form's line entry as InvoiceSaveTests writes it (its Show, AnswerInvoice, Product, Row and Settle).
-        static object Lines(string helper, params object[] args)
+        // InvoiceSaveTests' own helpers (Show, AnswerInvoice, Product, Row, Settle): the invoice form's line entry as it writes it.
+        static object InvoiceSave(string helper, params object[] args)
         {
             try { return typeof(InvoiceSaveTests).GetMethod(helper, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args); }
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
@@ -44,20 +44,20 @@ namespace Telbelor.Tests
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             int cust = (int)company.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', N'طرف حساب', N'طرف حساب', '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
-            var (anbar, p) = ((int, ProductData))Lines("Product", company, Unique("چاي"), 2000m);
+            var (anbar, p) = ((int, ProductData))InvoiceSave("Product", company, Unique("چاي"), 2000m);
             Action<InvoiceForm> write = f =>
             {
                 var customer = Get<ComboBox>(f, "comboBox_Customer");
                 customer.SelectedValue = cust;
                 Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
-                Lines("Row", f, anbar, p, 3m, 2000m);
+                InvoiceSave("Row", f, anbar, p, 3m, 2000m);
             };
 
             var before = ReportDocument.Printed;
             var sales = new SpeedInvoiceList('S', false);
-            Lines("Show", sales, (Action)(() =>
+            InvoiceSave("Show", sales, (Action)(() =>
             {
-                Lines("AnswerInvoice", (Action<InvoiceForm>)(f =>
+                InvoiceSave("AnswerInvoice", (Action<InvoiceForm>)(f =>
                 {
                     write(f);
                     Get<NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
@@ -81,12 +81,12 @@ namespace Telbelor.Tests
 
             company.Scalar("UPDATE Product SET Include_MaliatAvarez = 1, Maliat = 9, Avarez = 3 WHERE ProductId = @p0", p.ProductId);
             var purchases = new InvoiceList('K');
-            Lines("Show", purchases, (Action)(() =>
+            InvoiceSave("Show", purchases, (Action)(() =>
             {
-                Lines("AnswerInvoice", (Action<InvoiceForm>)(f =>
+                InvoiceSave("AnswerInvoice", (Action<InvoiceForm>)(f =>
                 {
                     write(f);
-                    Lines("Settle", 6720m, new string[0]);
+                    InvoiceSave("Settle", 6720m, new string[0]);
                     Click(f, "button2");
                 }));
                 Call(purchases, "فاكتورخريدToolStripMenuItem_Click", Field(purchases, "NewKInvoice"), EventArgs.Empty);
