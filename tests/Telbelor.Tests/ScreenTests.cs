@@ -97,13 +97,17 @@ namespace Telbelor.Tests
             t.Tick += delegate
             {
                 Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (f == null) { if (dialog != null) t.Dispose(); return; }
+                if (f == null) return;
                 ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
                 Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
                 if (name == null || open == null) return;
                 if (dialog != f)
                 {
                     dialog = f;
+                    // Its end hides the dialog, which the next OpenFile's may show again for another file.
+                    EventHandler hidden = null;
+                    hidden = delegate { if (!f.Visible) { t.Dispose(); f.VisibleChanged -= hidden; } };
+                    f.VisibleChanged += hidden;
                     name.Text = System.IO.Path.GetDirectoryName(file);
                     open.PerformClick();
                 }
