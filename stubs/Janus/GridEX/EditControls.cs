@@ -123,7 +123,8 @@ namespace Janus.Windows.GridEX.EditControls
     {
         public MultiColumnCombo() { DropDownList = new GridEXDropDown(); }
         public GridEXDropDown DropDownList { get; }
-        public GridEXLayout DesignTimeLayout { get; set; }
+        /// <summary>The list's layout: its columns and settings are loaded into DropDownList.</summary>
+        public GridEXLayout DesignTimeLayout { get { return DropDownList.DesignTimeLayout; } set { DropDownList.DesignTimeLayout = value; } }
         public HoverMode HoverMode { get; set; }
         public bool UseCompatibleTextRendering { get; set; }
         public event EventHandler ValueChanged;
@@ -151,7 +152,8 @@ namespace Janus.Windows.GridEX.EditControls
     {
         public CheckedComboBox() { DropDownList = new GridEXDropDown(); }
         public GridEXDropDown DropDownList { get; }
-        public GridEXLayout DesignTimeLayout { get; set; }
+        /// <summary>The list's layout: its columns and settings are loaded into DropDownList.</summary>
+        public GridEXLayout DesignTimeLayout { get { return DropDownList.DesignTimeLayout; } set { DropDownList.DesignTimeLayout = value; } }
         public HoverMode HoverMode { get; set; }
         public ComboStyle ComboStyle { get; set; }
         public bool SaveSettings { get; set; }

@@ -3,7 +3,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 
 namespace Janus.Windows.GridEX
 {
@@ -25,17 +28,46 @@ namespace Janus.Windows.GridEX
         public WashMode WashMode { get; set; }
     }
 
-    /// <summary>A saved grid layout; its layout string is kept as given.</summary>
+    /// <summary>A saved grid layout. Its layout string is XML: under GridEXLayoutData, settings of the grid (e.g.
+    /// &lt;AllowAddNew&gt;True&lt;/AllowAddNew&gt;) and RootTable/Columns, one element a column in order with its settings
+    /// (Key, Caption, Visible, Width, ...), each element named as the property it sets.</summary>
     public class GridEXLayout
     {
         public string LayoutString { get; set; }
         public string Key { get; set; }
         public bool IsCurrentLayout { get; set; }
+
+        /// <summary>Gives the grid the layout's settings and columns (a column already there keeps its place).</summary>
+        internal void Load(GridEX grid)
+        {
+            if (string.IsNullOrWhiteSpace(LayoutString)) return;
+            var data = XElement.Parse(LayoutString);
+            foreach (var e in data.Elements().Where(e => !e.HasElements)) Set(grid, e);
+            foreach (var e in data.Elements("RootTable").Elements("Columns").Elements())
+            {
+                var column = grid.RootTable.Columns[(string)e.Element("Key") ?? (string)e.Attribute("ID")];
+                foreach (var x in e.Elements().Where(x => x.Name != "Key")) Set(column, x);
+            }
+        }
+
+        static void Set(object o, XElement e)
+        {
+            var p = o.GetType().GetProperty(e.Name.LocalName);
+            if (p == null || !p.CanWrite) return;
+            p.SetValue(o, p.PropertyType.IsEnum ? Enum.Parse(p.PropertyType, e.Value) : Convert.ChangeType(e.Value, p.PropertyType, CultureInfo.InvariantCulture));
+        }
     }
 
+    /// <summary>The grid's saved layouts; the current one is loaded into the grid when the designer adds it.</summary>
     public class GridEXLayoutCollection : List<GridEXLayout>
     {
-        public void AddRange(GridEXLayout[] layouts) { base.AddRange(layouts); }
+        readonly GridEX _grid;
+        internal GridEXLayoutCollection(GridEX grid) { _grid = grid; }
+        public void AddRange(GridEXLayout[] layouts)
+        {
+            base.AddRange(layouts);
+            foreach (var l in layouts.Where(x => x.IsCurrentLayout)) l.Load(_grid);
+        }
     }
 
     public class GridEXValueListItem
