@@ -118,10 +118,13 @@ namespace Janus.Windows.GridEX.EditControls
         public bool UseCompatibleTextRendering { get; set; }
     }
 
-    /// <summary>A combo whose list is a grid: DropDownList holds the rows; picking a row makes it DropDownList's current row.</summary>
-    public class MultiColumnCombo : ComboBox
+    /// <summary>A combo whose list is a grid: DropDownList holds the rows; picking a row makes it DropDownList's current row.
+    /// The designer's initialization (ISupportInitialize) holds back the list's drawing until it ends.</summary>
+    public class MultiColumnCombo : ComboBox, System.ComponentModel.ISupportInitialize
     {
         public MultiColumnCombo() { DropDownList = new GridEXDropDown(); }
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
         public GridEXDropDown DropDownList { get; }
         /// <summary>The list's layout: its columns and settings are loaded into DropDownList.</summary>
         public GridEXLayout DesignTimeLayout { get { return DropDownList.DesignTimeLayout; } set { DropDownList.DesignTimeLayout = value; } }
