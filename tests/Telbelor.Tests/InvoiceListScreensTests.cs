@@ -140,13 +140,12 @@ namespace Telbelor.Tests
                 list.Show();
                 Answer<InvoiceForm>(f =>
                 {
-                    Get<GridEX>(f, "gridEX1").SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "gridEX1_SelectionChanged");
                     try
                     {
-                        InvoiceRow(f, anbar, p, 0, 2000);
+                        InvoiceSaveTests.Line(f, anbar, p, 0, 2000);
                         Click(f, "button2");
                         Assert.Contains("مبلغ در ردیف 1 منفی شده است", Messages.Last());
-                        InvoiceEdit(f, "Few", 3);
+                        InvoiceSaveTests.Type(Get<GridEX>(f, "gridEX1"), 0, "Few", 3);
                         Answer<InvoiceZayeatSanadCommentForm>(c => { Get<TextBox>(c, "textBox_Comment").Text = comment; Click(c, "uiButton1"); c.DialogResult = DialogResult.OK; });
                         Answer<InvoiceResultForm>(r => Click(r, "uiButton1"));
                         Click(f, "button2");
@@ -165,36 +164,6 @@ namespace Telbelor.Tests
                 Assert.Equal(("6010006", 6000m, 0m), sanad.SanadDetails.Where(d => d.Bed > 0).Select(d => (d.Col_Code + d.Moien_Code + d.Tafzili_Code, d.Bed, d.Bes)).Single());
                 Assert.Equal(6000m, sanad.SanadDetails.Sum(d => d.Bes));
             }
-        }
-
-        // InvoiceForm's row as a user writes it (see InvoiceSaveTests.Row): the product picked from the all-codes list
-        // (Insert) into a row added before the stand-in's last empty row, then its quantity and price typed in.
-        static void InvoiceRow(InvoiceForm f, int anbar, ProductData p, decimal few, decimal price)
-        {
-            var grid = Get<GridEX>(f, "gridEX1");
-            if (grid.RowCount == 0) grid.AddItem();
-            int row = grid.RowCount - 1;
-            grid.AddItem(row);
-            grid.Row = row;
-            Answer<ProductListByAllProductCodeList>(l =>
-            {
-                var dv = Get<DataGridView>(l, "dataGridView1");
-                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ProductId"].Value == p.ProductId && (int)r.Cells["AnbarId"].Value == anbar).Cells["ProductCode"];
-                Get<Button>(l, "uiButton1").PerformClick();
-            });
-            Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Insert));
-            grid.Row = row;
-            InvoiceEdit(f, "Few", few);
-            InvoiceEdit(f, "Price", price);
-        }
-
-        static void InvoiceEdit(InvoiceForm f, string column, decimal value)
-        {
-            var grid = Get<GridEX>(f, "gridEX1");
-            grid.SetValue(column, value);
-            var e = new ColumnActionEventArgs(grid.RootTable.Columns[column]);
-            Call(f, "gridEX1_CellValueChanged", grid, e);
-            Call(f, "gridEX1_CellEdited", grid, e);
         }
 
         // An order's row in ProductOrderForm as a user writes it: the product picked through the name column's

@@ -59,13 +59,9 @@ namespace Telbelor.Tests
         static Exception failed;
 
         // Answers the next InvoiceForm; what act throws fails the test, and a form left open is closed (its closing
-        // question for an unsaved new invoice answered yes). The form's selection handler drops the current row when
-        // it holds no product: Janus raises it as the user moves between rows, the grid stand-in also whenever its
-        // current cell is set, and the stand-in's row for Janus' new-record row is a record; so it is left out while
-        // the test drives the form.
+        // question for an unsaved new invoice answered yes).
         static void AnswerInvoice(Action<InvoiceForm> act) => Answer<InvoiceForm>(f =>
         {
-            Get<GridEX>(f, "gridEX1").SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "gridEX1_SelectionChanged");
             try { act(f); } catch (Exception e) { failed = failed ?? e; }
             if (!f.IsDisposed && f.Visible)
             {
@@ -89,16 +85,12 @@ namespace Telbelor.Tests
 
         decimal Exist(int product, int anbar) => (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1", product, anbar);
 
-        // The form's row as a user writes it: the product picked from the all-codes list (Insert), then its quantity
-        // and price typed in. Janus keeps an empty new-record row last, which the form's loops leave out; the grid
-        // stand-in has none, so a plain empty row stands for it, and the user's row is added before it.
-        static void Row(InvoiceForm f, int anbar, ProductData p, decimal few, decimal price)
+        // A line of the invoice form as a user writes it: the grid's new row chosen, Insert pressed and the product
+        // picked in the all-codes list, then its quantity and price typed into the line the pick wrote.
+        internal static void Line(InvoiceForm f, int anbar, ProductData p, decimal few, decimal price)
         {
             var grid = Get<GridEX>(f, "gridEX1");
-            if (grid.RowCount == 0) grid.AddItem();
-            int row = grid.RowCount - 1;
-            grid.AddItem(row);
-            grid.Row = row;
+            grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells["ProductCode"];
             Answer<ProductListByAllProductCodeList>(l =>
             {
                 var dv = Get<DataGridView>(l, "dataGridView1");
@@ -106,18 +98,18 @@ namespace Telbelor.Tests
                 Get<Button>(l, "uiButton1").PerformClick();
             });
             Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Insert));
-            grid.Row = row;
-            Edit(f, "Few", few);
-            Edit(f, "Price", price);
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ProductId"].Value) == p.ProductId.ToString()).Index;
+            Type(grid, row, "Few", few);
+            Type(grid, row, "Price", price);
         }
 
-        static void Edit(InvoiceForm f, string column, decimal value)
+        // A value typed into a cell of the grid and the cell left.
+        internal static void Type(GridEX grid, int row, string column, decimal value)
         {
-            var grid = Get<GridEX>(f, "gridEX1");
-            grid.SetValue(column, value);
-            var e = new ColumnActionEventArgs(grid.RootTable.Columns[column]);
-            Call(f, "gridEX1_CellValueChanged", grid, e);
-            Call(f, "gridEX1_CellEdited", grid, e);
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            grid.EndEdit();
         }
 
         // The settlement paid in cash and confirmed, then its final confirmation.
@@ -144,13 +136,15 @@ namespace Telbelor.Tests
         }
 
         // One invoice of a type through InvoiceList as HomePage opens it: New's item for the type -> InvoiceForm with
-        // the customer and a row of 3 at 2000 (for a sale, first a row of quantity 0, refused) -> settled in cash and saved: the
-        // invoice read back and shown in the list, its voucher made and the stock moved by 3 (sign); its full edit
-        // to a quantity of 4; its deletion with its voucher, the stock back.
-        void SaveEditDelete(char type, string newItem, string newHandler, int sign)
+        // the customer and two lines, 3 at 2000 and 2 at 1500 (for a sale, the first line first of quantity 0, refused)
+        // -> settled in cash and saved: the invoice read back and shown in the list, its voucher balanced on its total
+        // and the stock moved by 3 and 2 (sign); its full edit of the first line to a quantity of 4; its deletion with
+        // its voucher, the stock back.
+        void SaveEditDelete(char type, string newItem, string newHandler, int sign, string heading)
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var (anbar, p) = Product(db, Unique("برنج"), 2000);
+            var (anbar2, q) = Product(db, Unique("روغن"), 1500);
             string name = Unique("طرف حساب");
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
@@ -166,13 +160,14 @@ namespace Telbelor.Tests
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
                     if (type == 'F')
                     {
-                        Row(f, anbar, p, 0, 2000);
+                        Line(f, anbar, p, 0, 2000);
                         Click(f, "button2");
                         Assert.Contains("مبلغ در ردیف 1 منفی شده است", Messages.Last());
-                        Edit(f, "Few", 3);
+                        Type(Get<GridEX>(f, "gridEX1"), 0, "Few", 3);
                     }
-                    else Row(f, anbar, p, 3, 2000);
-                    Settle(6000);
+                    else Line(f, anbar, p, 3, 2000);
+                    Line(f, anbar2, q, 2, 1500);
+                    Settle(9000);
                     Click(f, "button2");
                 });
                 Call(list, newHandler, Field(list, newItem), EventArgs.Empty);
@@ -180,24 +175,28 @@ namespace Telbelor.Tests
                 id = (int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust);
                 var inv = new InvoiceDA().GetById(id);
                 sanad = inv.SanadId;
-                Assert.Equal(new object[] { type, 6000m, 6000m, 3m, 1 }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.FNaghd, inv.InvoiceItem.Single().Few, (int)db.Scalar("SELECT count(*) FROM Sanad WHERE SanadId = @p0", sanad) });
-                Assert.Equal(10m + sign * 3, Exist(p.ProductId, anbar));
+                Assert.Equal(new object[] { type, 9000m, 9000m }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.FNaghd });
+                Assert.Equal(new[] { (p.ProductId, 3m, 6000m), (q.ProductId, 2m, 3000m) }, inv.InvoiceItem.Select(i => (i.ProductId, i.Few, i.TotalPrice)).OrderBy(i => i.Item3 == 3000m));
+                // the voucher: the invoice's 9000 between the customer and the type's heading, and the cash paid between
+                // the customer and the till
+                var voucher = new SanadDA().GetById(sanad).SanadDetails;
+                Assert.Equal((18000m, 18000m), (voucher.Sum(d => d.Bed), voucher.Sum(d => d.Bes)));
+                Assert.Equal(new[] { ("1010001", 9000m), (heading, 9000m) }, voucher.Select(d => (d.Col_Code + d.Moien_Code + d.Tafzili_Code, d.Bed + d.Bes)).Where(d => d.Item1 != "1030001").OrderBy(d => d.Item1));
+                Assert.Equal((10m + sign * 3, 10m + sign * 2), (Exist(p.ProductId, anbar), Exist(q.ProductId, anbar2)));
                 var shown = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == id);
                 Assert.Equal(name, shown.Cells["FullName"].Value);
 
                 dv.CurrentCell = shown.Cells["InvoiceId"];
                 AnswerInvoice(f =>
                 {
-                    // The edit loads the invoice's rows by writing each into Janus' new-record row, which the grid
-                    // stand-in does not hold (it drops values written past its rows), so the row is written again.
-                    Row(f, anbar, p, 4, 2000);
-                    Settle(8000);
+                    Type(Get<GridEX>(f, "gridEX1"), 0, "Few", 4);
+                    Settle(11000);
                     Click(f, "button2");
                 });
                 Call(list, "اصلاحكليفاكتورToolStripMenuItem_Click", Field(list, "EditKolliInvoice"), EventArgs.Empty);
                 Assert.Null(failed);
-                Assert.Equal(new object[] { 8000m, 4m }, new object[] { new InvoiceDA().GetById(id).TotalPrice, new InvoiceDA().GetById(id).InvoiceItem.Single().Few });
-                Assert.Equal(10m + sign * 4, Exist(p.ProductId, anbar));
+                Assert.Equal(new object[] { 11000m, 4m }, new object[] { new InvoiceDA().GetById(id).TotalPrice, new InvoiceDA().GetById(id).InvoiceItem.Single(i => i.ProductId == p.ProductId).Few });
+                Assert.Equal((10m + sign * 4, 10m + sign * 2), (Exist(p.ProductId, anbar), Exist(q.ProductId, anbar2)));
 
                 dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == id).Cells["InvoiceId"];
                 AnswerMessage(DialogResult.OK);
@@ -206,19 +205,20 @@ namespace Telbelor.Tests
             });
             Assert.Null(new InvoiceDA().GetById(id));
             Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Sanad WHERE SanadId = @p0", sanad));
-            Assert.Equal(10m, Exist(p.ProductId, anbar));
+            Assert.Equal((10m, 10m), (Exist(p.ProductId, anbar), Exist(q.ProductId, anbar2)));
         }
 
         // InvoiceList's customer name edit (InvoiceForm for the customer alone): the chosen credit sale, given another
-        // customer and saved, settled in cash, is the new customer's (its row written again, as in SaveEditDelete's edit).
+        // customer and saved, settled in cash, is the new customer's.
         [Fact]
         public void SaleInvoiceCustomerRenamedThroughInvoiceList()
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var (anbar, p) = Product(db, Unique("نخود"), 2000);
             var day = new DateTime(2012, 1, 1).AddDays(new Random().Next(2000));
-            int Buyer() => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
-                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("خريدار"));
+            // (sold at the products' own prices: sell type 1)
+            int Buyer() => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh, SellTypeId) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("خريدار"));
             int first = Buyer(), second = Buyer();
             int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
                 "VALUES (N'9806', 9806, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
@@ -239,7 +239,6 @@ namespace Telbelor.Tests
                     var customer = Get<ComboBox>(f, "comboBox_Customer");
                     customer.SelectedValue = second;
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
-                    Row(f, anbar, p, 1, 2000);
                     Settle(2000);
                     Click(f, "button2");
                 });
@@ -249,13 +248,14 @@ namespace Telbelor.Tests
             Assert.Equal(second, new InvoiceDA().GetById(inv).CustomerId);
         }
 
-        // InvoiceList as HomePage opens it for sales (F), purchases (K), sales returns (Y) and purchase returns (X).
+        // InvoiceList as HomePage opens it for sales (F), purchases (K), sales returns (Y) and purchase returns (X), each
+        // with the heading its voucher names.
         [Theory]
-        [InlineData('F', "NewFInvoice", "فاكتورفروشToolStripMenuItem_Click", -1)]
-        [InlineData('K', "NewKInvoice", "فاكتورخريدToolStripMenuItem_Click", 1)]
-        [InlineData('Y', "NewYInvoice", "فاToolStripMenuItem_Click", 1)]
-        [InlineData('X', "NewXInvoice", "كتوربرگشتازخريدToolStripMenuItem_Click", -1)]
-        public void InvoiceSavedEditedDeletedThroughInvoiceList(char type, string newItem, string newHandler, int sign) => SaveEditDelete(type, newItem, newHandler, sign);
+        [InlineData('F', "NewFInvoice", "فاكتورفروشToolStripMenuItem_Click", -1, "9010001")]
+        [InlineData('K', "NewKInvoice", "فاكتورخريدToolStripMenuItem_Click", 1, "8010001")]
+        [InlineData('Y', "NewYInvoice", "فاToolStripMenuItem_Click", 1, "9020001")]
+        [InlineData('X', "NewXInvoice", "كتوربرگشتازخريدToolStripMenuItem_Click", -1, "8020001")]
+        public void InvoiceSavedEditedDeletedThroughInvoiceList(char type, string newItem, string newHandler, int sign, string heading) => SaveEditDelete(type, newItem, newHandler, sign, heading);
 
         // A waste invoice through InvoiceList's New item for it: InvoiceForm('Z') with no customer and a row of 3 at 2000,
         // saved with F3's button (no settlement; the voucher's comment asked, the result shown): listed, 3 taken from
@@ -271,7 +271,7 @@ namespace Telbelor.Tests
             {
                 AnswerInvoice(f =>
                 {
-                    Row(f, anbar, p, 3, 2000);
+                    Line(f, anbar, p, 3, 2000);
                     Answer<InvoiceZayeatSanadCommentForm>(c => { Get<TextBox>(c, "textBox_Comment").Text = comment; Click(c, "uiButton1"); c.DialogResult = DialogResult.OK; });
                     Answer<InvoiceResultForm>(r => Click(r, "uiButton1"));
                     Click(f, "button2");
@@ -311,7 +311,7 @@ namespace Telbelor.Tests
                     var customer = Get<ComboBox>(f, "comboBox_Customer");
                     customer.SelectedValue = cust;
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
-                    Row(f, anbar, p, 3, 2000);
+                    Line(f, anbar, p, 3, 2000);
                     Settle(6000, "checkBox_InvoicePrint", "checkBox_HavalehPrint", "checkBox_ShowEndMandeh", "checkBox_ResidPrint");
                     db.Scalar("DELETE FROM MyPcDefault WHERE PcName = @p0 AND Name = N'DefaultPrinterName'", host);
                     Messages.Clear();
@@ -332,8 +332,8 @@ namespace Telbelor.Tests
 
         // SpeedInvoiceList as HomePage opens it for quick sales (S) and the restaurant's quick sales (D): New ->
         // InvoiceForm of the type with the customer (for D also the shift) and a row of 3 at 2000, paid in cash and
-        // saved (F11's button): the sale shown in the list, the stock untouched; then its quantity edited to 4
-        // through the list's Edit, and the sale deleted.
+        // saved (F11's button): the sale shown in the list, the stock untouched, and printed again from the list (one
+        // copy on this PC's printer); then its quantity edited to 4 through the list's Edit, and the sale deleted.
         [Theory]
         [InlineData('S')]
         [InlineData('D')]
@@ -345,46 +345,66 @@ namespace Telbelor.Tests
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
             int shiftId = (int)db.Scalar("INSERT INTO RestShift (ShiftName) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("شيفت"));
+            // The print names the program's own factors 6 and 8 (service, VAT), which a new company database doesn't hold.
+            while ((int)db.Scalar("SELECT ISNULL(MAX(AdjustmentId), 0) FROM Adjustment") < 8)
+                db.Scalar("INSERT INTO Adjustment (AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, SarfaslId, IsPercent, BaseValue) VALUES (N'رزرو', N'رزرو', 1, 0, 0, 0)");
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            int copies = new MyPcDefaultDA().GetIdByName(pc, "FewPrintCustomer");
+            new MyPcDefaultDA().UpdateId(pc, "FewPrintCustomer", 1);
             var list = new SpeedInvoiceList(type, false);
-            Show(list, () =>
+            try
             {
-                var dv = Get<DataGridView>(list, "dataGridView1");
-                AnswerInvoice(f =>
+                Show(list, () =>
                 {
-                    var customer = Get<ComboBox>(f, "comboBox_Customer");
-                    customer.SelectedValue = cust;
-                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
-                    if (type == 'D') Get<ComboBox>(f, "comboBox_Shift").SelectedValue = shiftId;
-                    Row(f, anbar, p, 3, 2000);
-                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
-                    Click(f, "button_ZakhirehFori");
-                });
-                Click(list, "New_toolStripButton");
-                Assert.Null(failed);
-                int id = (int)db.Scalar("SELECT MAX(SpeedInvoiceId) FROM SpeedInvoice WHERE CustomerId = @p0", cust);
-                Assert.Equal(new object[] { 6000m, 3m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT Few FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
-                Assert.Contains(id, dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value)));
-                // A quick sale moves no stock until the day's sales are confirmed into invoices.
-                Assert.Equal(10m, Exist(p.ProductId, anbar));
+                    var dv = Get<DataGridView>(list, "dataGridView1");
+                    AnswerInvoice(f =>
+                    {
+                        var customer = Get<ComboBox>(f, "comboBox_Customer");
+                        customer.SelectedValue = cust;
+                        Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                        if (type == 'D') Get<ComboBox>(f, "comboBox_Shift").SelectedValue = shiftId;
+                        Line(f, anbar, p, 3, 2000);
+                        Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
+                        Click(f, "button_ZakhirehFori");
+                    });
+                    Click(list, "New_toolStripButton");
+                    Assert.Null(failed);
+                    int id = (int)db.Scalar("SELECT MAX(SpeedInvoiceId) FROM SpeedInvoice WHERE CustomerId = @p0", cust);
+                    Assert.Equal(new object[] { 6000m, 3m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT Few FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
+                    Assert.Contains(id, dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value)));
+                    // A quick sale moves no stock until the day's sales are confirmed into invoices.
+                    Assert.Equal(10m, Exist(p.ProductId, anbar));
+                    // Its print from the list (the reprint, its number keyed in on the picker's keypad) runs, no error shown.
+                    Answer<SpeedInvoiceMovaghatForm>(m =>
+                    {
+                        Get<CheckBox>(m, "checkBox_NoTasviyeh").Checked = false;
+                        foreach (char d in id.ToString()) Click(m, "button_" + d);
+                        Click(m, "uiButton1");
+                        m.DialogResult = DialogResult.OK;
+                    });
+                    Messages.Clear();
+                    Call(list, "ReprintInvoice_Click", null, EventArgs.Empty);
+                    Assert.Empty(Messages);
 
-                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value) == id).Cells["SpeedInvoiceId"];
-                AnswerInvoice(f =>
-                {
-                    // As in the invoice's edit, the loaded row is written again (see SaveEditDelete).
-                    Row(f, anbar, p, 4, 2000);
-                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
-                    Click(f, "button_ZakhirehFori");
-                });
-                Click(list, "Edit_toolStripButton");
-                Assert.Null(failed);
-                Assert.Equal(new object[] { 8000m, 4m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT SUM(Few) FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
+                    dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value) == id).Cells["SpeedInvoiceId"];
+                    AnswerInvoice(f =>
+                    {
+                        Type(Get<GridEX>(f, "gridEX1"), 0, "Few", 4);
+                        Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
+                        Click(f, "button_ZakhirehFori");
+                    });
+                    Click(list, "Edit_toolStripButton");
+                    Assert.Null(failed);
+                    Assert.Equal(new object[] { 8000m, 4m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT SUM(Few) FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
 
-                // Deleted, as the list deletes it: a quick sale of today left unsaved would stand in the till's count.
-                dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value) == id).Cells["SpeedInvoiceId"];
-                AnswerMessage(DialogResult.OK);
-                Click(list, "Delete_toolStripButton");
-                Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id));
-            });
+                    // Deleted, as the list deletes it: a quick sale of today left unsaved would stand in the till's count.
+                    dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value) == id).Cells["SpeedInvoiceId"];
+                    AnswerMessage(DialogResult.OK);
+                    Click(list, "Delete_toolStripButton");
+                    Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id));
+                });
+            }
+            finally { new MyPcDefaultDA().UpdateId(pc, "FewPrintCustomer", copies); }
         }
 
         // RestInvoiceList(true) (HomePage's restaurant invoices): New -> InvoiceForm('R') with the customer, the shift
@@ -410,7 +430,7 @@ namespace Telbelor.Tests
                     customer.SelectedValue = cust;
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
                     Get<ComboBox>(f, "comboBox_Shift").SelectedValue = shiftId;
-                    Row(f, anbar, p, 3, 2000);
+                    Line(f, anbar, p, 3, 2000);
                     Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
                     Click(f, "button_ZakhirehFori");
                 });
@@ -430,8 +450,7 @@ namespace Telbelor.Tests
                 dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == inv.InvoiceId).Cells["InvoiceId"];
                 AnswerInvoice(f =>
                 {
-                    // As in the invoice's edit, the loaded row is written again (see SaveEditDelete).
-                    Row(f, anbar, p, 4, 2000);
+                    Type(Get<GridEX>(f, "gridEX1"), 0, "Few", 4);
                     Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
                     Click(f, "button_ZakhirehFori");
                 });

@@ -485,9 +485,7 @@ namespace Telbelor.Tests
         }
 
         // RestInvoiceList's customer name edit (InvoiceForm for the customer alone): the chosen restaurant invoice,
-        // given another customer and saved, is the new customer's. The edit loads the invoice's row into Janus'
-        // new-record row, which the grid stand-in does not hold, so the row is written again as the user would; the
-        // form's selection handler is left out (see InvoiceSaveTests.AnswerInvoice).
+        // given another customer and saved, paid in cash, is the new customer's.
         [Fact]
         public void RestaurantInvoiceCustomerRenamed()
         {
@@ -518,30 +516,9 @@ namespace Telbelor.Tests
                 {
                     try
                     {
-                        var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
-                        grid.SelectionChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "gridEX1_SelectionChanged");
                         var customer = Get<ComboBox>(f, "comboBox_Customer");
                         customer.SelectedValue = second;
                         Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
-                        if (grid.RowCount == 0) grid.AddItem();
-                        int row = grid.RowCount - 1;
-                        grid.AddItem(row);
-                        grid.Row = row;
-                        Answered<ProductListByAllProductCodeList>(l =>
-                        {
-                            var products = Get<DataGridView>(l, "dataGridView1");
-                            products.CurrentCell = products.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["ProductId"].Value == p.ProductId && (int)r.Cells["AnbarId"].Value == 1).Cells["ProductCode"];
-                            Get<Button>(l, "uiButton1").PerformClick();
-                        });
-                        Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Insert));
-                        grid.Row = row;
-                        foreach (var (column, value) in new[] { ("Few", 1m), ("Price", 2000m) })
-                        {
-                            grid.SetValue(column, value);
-                            var e = new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns[column]);
-                            Call(f, "gridEX1_CellValueChanged", grid, e);
-                            Call(f, "gridEX1_CellEdited", grid, e);
-                        }
                         Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
                         Click(f, "button_ZakhirehFori");
                     }
