@@ -136,7 +136,8 @@ namespace Telbelor.Tests
         }
 
         // One invoice of a type through InvoiceList as HomePage opens it: New's item for the type -> InvoiceForm with
-        // the customer and two lines, 3 at 2000 and 2 at 1500 (for a sale, the first line first of quantity 0, refused)
+        // the customer and two lines, 3 at 2000 and 2 at 1500 (for a sale, F3 first with no line, which saves nothing,
+        // and the first line first of quantity 0, refused)
         // -> settled in cash and saved: the invoice read back and shown in the list, its voucher balanced on its total
         // and the stock moved by 3 and 2 (sign); its full edit of the first line to a quantity of 4; its deletion with
         // its voucher, the stock back.
@@ -160,6 +161,9 @@ namespace Telbelor.Tests
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
                     if (type == 'F')
                     {
+                        // with no line F3 saves nothing (no settlement asked: it would wait here unanswered)
+                        Click(f, "button2");
+                        Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Invoice WHERE CustomerId = @p0", cust));
                         Line(f, anbar, p, 0, 2000);
                         Click(f, "button2");
                         Assert.Contains("مبلغ در ردیف 1 منفی شده است", Messages.Last());

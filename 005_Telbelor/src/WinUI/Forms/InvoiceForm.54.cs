@@ -433,7 +433,12 @@ namespace Telbelor.WinUI.Forms {
                 MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\n طرف حسابی انتخاب نشده است . ");
                 return;
             }
-            // As InvoiceSabt: stock short of the rows stops the save.
+            // As InvoiceSabt: the grid's one row is its empty new row, so there are no items and nothing is saved; stock
+            // short of the rows stops the save.
+            if (gridEX1.RowCount == 1)
+            {
+                return;
+            }
             if (ControlMojodiKala() == false)
             {
                 MessageBox.Show("موجودي كالا به حد كافي نيست\n\nنام کالا = " + ProData_Current.ProductName
