@@ -252,6 +252,55 @@ namespace Telbelor.Tests
             Assert.Equal(second, new InvoiceDA().GetById(inv).CustomerId);
         }
 
+        // InvoiceForm's "select from list" (its grid's menu): SelectProductFromListForm lists the products of the chosen
+        // store and group; the product added to the chosen lines and the list confirmed writes the sale's line, whose
+        // quantity and price are then typed; F3 saves the sale with it.
+        [Fact]
+        public void SaleLineSelectedFromList()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("لوبيا"), 2000);
+            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
+                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("خريدار"));
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                AnswerInvoice(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    Answer<SelectProductFromListForm>(s =>
+                    {
+                        var store = Get<ComboBox>(s, "comboBox_Anbar");
+                        store.SelectedValue = anbar;
+                        Call(s, "comboBox_Anbar_SelectionChangeCommitted", store, EventArgs.Empty);
+                        var group = Get<ComboBox>(s, "comboBox_MainGroup");
+                        group.SelectedValue = db.Scalar("SELECT ProductMainGroupId FROM ProductSubGroup WHERE ProductSubGroupId = 1");
+                        Call(s, "comboBox_MainGroup_SelectionChangeCommitted", group, EventArgs.Empty);
+                        var sub = Get<ComboBox>(s, "comboBox_SubGroup");
+                        sub.SelectedValue = 1;
+                        Call(s, "comboBox_SubGroup_SelectionChangeCommitted", sub, EventArgs.Empty);
+                        Select(Get<DataGridView>(s, "dataGridView_Up"), "ProductId", p.ProductId);
+                        Call(s, "button3_Click", Field(s, "button_AddProduct"), EventArgs.Empty);
+                        Click(s, "uiButton1");
+                        s.DialogResult = DialogResult.OK;
+                    });
+                    Call(f, "SelectFromListMenu_Click", Field(f, "SelectFromListMenu"), EventArgs.Empty);
+                    var grid = Get<GridEX>(f, "gridEX1");
+                    Assert.Equal(p.ProductId.ToString(), Convert.ToString(grid.Rows[0].Cells["ProductId"].Value));
+                    Type(grid, 0, "Few", 3);
+                    Type(grid, 0, "Price", 2000);
+                    Settle(6000);
+                    Click(f, "button2");
+                });
+                Call(list, "فاكتورفروشToolStripMenuItem_Click", Field(list, "NewFInvoice"), EventArgs.Empty);
+            });
+            var inv = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust));
+            Assert.Equal((p.ProductId, 3m, 6000m), (inv.InvoiceItem.Single().ProductId, inv.InvoiceItem.Single().Few, inv.TotalPrice));
+            Assert.Equal(7m, Exist(p.ProductId, anbar));
+        }
+
         // InvoiceList as HomePage opens it for sales (F), purchases (K), sales returns (Y) and purchase returns (X), each
         // with the heading its voucher names.
         [Theory]
