@@ -85,8 +85,9 @@ namespace Telbelor.Tests
 
         decimal Exist(int product, int anbar) => (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1", product, anbar);
 
-        // A line of the invoice form as a user writes it: the grid's new row chosen, Insert pressed and the product
-        // picked in the all-codes list, then its quantity and price typed into the line the pick wrote.
+        // A line of the invoice form as a user writes it (other screens' tests use it too): the grid's new row chosen,
+        // Insert pressed and the product picked in the all-codes list, then its quantity and price typed into the line
+        // the pick wrote.
         internal static void Line(InvoiceForm f, int anbar, ProductData p, decimal few, decimal price)
         {
             var grid = Get<GridEX>(f, "gridEX1");
@@ -137,10 +138,9 @@ namespace Telbelor.Tests
 
         // One invoice of a type through InvoiceList as HomePage opens it: New's item for the type -> InvoiceForm with
         // the customer and two lines, 3 at 2000 and 2 at 1500 (for a sale, F3 first with no line, which saves nothing,
-        // and the first line first of quantity 0, refused)
-        // -> settled in cash and saved: the invoice read back and shown in the list, its voucher balanced on its total
-        // and the stock moved by 3 and 2 (sign); its full edit of the first line to a quantity of 4; its deletion with
-        // its voucher, the stock back.
+        // and the first line first of quantity 0, refused) -> settled in cash and saved: the invoice read back and shown
+        // in the list, its voucher's lines and the stock moved by 3 and 2 (sign); its full edit of the first line to a
+        // quantity of 4; its deletion with its voucher, the stock back.
         void SaveEditDelete(char type, string newItem, string newHandler, int sign, string heading)
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
