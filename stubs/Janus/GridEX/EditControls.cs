@@ -118,12 +118,16 @@ namespace Janus.Windows.GridEX.EditControls
         public bool UseCompatibleTextRendering { get; set; }
     }
 
-    /// <summary>A combo whose list is a grid: DropDownList holds the rows; picking a row makes it DropDownList's current row.</summary>
-    public class MultiColumnCombo : ComboBox
+    /// <summary>A combo whose list is a grid: DropDownList holds the rows; picking a row makes it DropDownList's current row.
+    /// The designer's initialization (ISupportInitialize) holds back the list's drawing until it ends.</summary>
+    public class MultiColumnCombo : ComboBox, System.ComponentModel.ISupportInitialize
     {
         public MultiColumnCombo() { DropDownList = new GridEXDropDown(); }
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
         public GridEXDropDown DropDownList { get; }
-        public GridEXLayout DesignTimeLayout { get; set; }
+        /// <summary>The list's layout: its columns and settings are loaded into DropDownList.</summary>
+        public GridEXLayout DesignTimeLayout { get { return DropDownList.DesignTimeLayout; } set { DropDownList.DesignTimeLayout = value; } }
         public HoverMode HoverMode { get; set; }
         public bool UseCompatibleTextRendering { get; set; }
         public event EventHandler ValueChanged;
@@ -151,7 +155,8 @@ namespace Janus.Windows.GridEX.EditControls
     {
         public CheckedComboBox() { DropDownList = new GridEXDropDown(); }
         public GridEXDropDown DropDownList { get; }
-        public GridEXLayout DesignTimeLayout { get; set; }
+        /// <summary>The list's layout: its columns and settings are loaded into DropDownList.</summary>
+        public GridEXLayout DesignTimeLayout { get { return DropDownList.DesignTimeLayout; } set { DropDownList.DesignTimeLayout = value; } }
         public HoverMode HoverMode { get; set; }
         public ComboStyle ComboStyle { get; set; }
         public bool SaveSettings { get; set; }
