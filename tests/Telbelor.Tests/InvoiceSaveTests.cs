@@ -19,7 +19,7 @@ namespace Telbelor.Tests
         public InvoiceSaveTests(CompanyDatabase db) : base(db) { }
 
         // Shows a screen as HomePage does (ShowDialog) and runs body once it is up; what body throws is thrown here.
-        static void Show(Form screen, Action body)
+        internal static new void Show(Form screen, Action body)
         {
             Exception failed = null;
             System.Threading.ThreadExceptionEventHandler thrown = (s, e) => { failed = failed ?? e.Exception; screen.Close(); };
@@ -60,7 +60,7 @@ namespace Telbelor.Tests
 
         // Answers the next InvoiceForm; what act throws fails the test, and a form left open is closed (its closing
         // question for an unsaved new invoice answered yes).
-        static void AnswerInvoice(Action<InvoiceForm> act) => Answer<InvoiceForm>(f =>
+        internal static void AnswerInvoice(Action<InvoiceForm> act) => Answer<InvoiceForm>(f =>
         {
             try { act(f); } catch (Exception e) { failed = failed ?? e; }
             if (!f.IsDisposed && f.Visible)
@@ -72,7 +72,7 @@ namespace Telbelor.Tests
 
         static int n;
         // A product in a new store with 10 in stock, as the product form saves them.
-        static (int anbar, ProductData p) Product(CompanyDatabase db, string name, decimal price)
+        internal static (int anbar, ProductData p) Product(CompanyDatabase db, string name, decimal price)
         {
             string code = "8" + DateTime.Now.ToString("HHmmssff") + (++n);
             int anbar = new AnbarDA().Insert(new AnbarDATA { AnbarName = "انبار " + code, AnbarAddress = "", Description = "" });
@@ -114,7 +114,7 @@ namespace Telbelor.Tests
         }
 
         // The settlement paid in cash and confirmed, then its final confirmation.
-        static void Settle(decimal cash, params string[] ticked)
+        internal static void Settle(decimal cash, params string[] ticked)
         {
             Answer<InvoiceMaliForm>(m =>
             {

@@ -25,13 +25,6 @@ namespace Telbelor.Tests
         readonly NewCompanyEnded company;
         public NewCompanySalesTests(CompanyDatabase db, NewCompanyEnded company) : base(db) { this.company = company; }
 
-        // InvoiceSaveTests' own helpers (Show, AnswerInvoice, Product, Row, Settle): the invoice form's line entry as it writes it.
-        static object InvoiceSave(string helper, params object[] args)
-        {
-            try { return typeof(InvoiceSaveTests).GetMethod(helper, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-        }
-
         static object Parameter(ReportDocument r, string name) =>
             r.DataDefinition.ParameterFields[name].CurrentValues.OfType<ParameterDiscreteValue>().Single().Value;
 
@@ -44,25 +37,25 @@ namespace Telbelor.Tests
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             int cust = (int)company.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', N'طرف حساب', N'طرف حساب', '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)");
-            var (anbar, p) = ((int, ProductData))InvoiceSave("Product", company, Unique("چاي"), 2000m);
+            var (anbar, p) = InvoiceSaveTests.Product(company, Unique("چاي"), 2000m);
             Action<InvoiceForm> write = f =>
             {
                 var customer = Get<ComboBox>(f, "comboBox_Customer");
                 customer.SelectedValue = cust;
                 Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
-                InvoiceSave("Row", f, anbar, p, 3m, 2000m);
+                InvoiceSaveTests.Line(f, anbar, p, 3m, 2000m);
             };
 
             var before = ReportDocument.Printed;
             var sales = new SpeedInvoiceList('S', false);
-            InvoiceSave("Show", sales, (Action)(() =>
+            InvoiceSaveTests.Show(sales, () =>
             {
-                InvoiceSave("AnswerInvoice", (Action<InvoiceForm>)(f =>
+                InvoiceSaveTests.AnswerInvoice(f =>
                 {
                     write(f);
                     Get<NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
                     Click(f, "button_ZakhirehFori");
-                }));
+                });
                 Click(sales, "New_toolStripButton");
                 int id = (int)company.Scalar("SELECT MAX(SpeedInvoiceId) FROM SpeedInvoice WHERE CustomerId = @p0", cust);
                 Messages.Clear();
@@ -74,23 +67,23 @@ namespace Telbelor.Tests
                     f.DialogResult = DialogResult.OK;
                 });
                 Call(sales, "ReprintInvoice_Click", null, EventArgs.Empty);
-            }));
+            });
             Assert.Empty(Messages);
             Assert.NotSame(before, ReportDocument.Printed);
             Assert.Equal(new object[] { "حق سرویس", "ارزش افزوده" }, new[] { Parameter(ReportDocument.Printed, "ServiceText"), Parameter(ReportDocument.Printed, "AfzoodehText") });
 
             company.Scalar("UPDATE Product SET Include_MaliatAvarez = 1, Maliat = 9, Avarez = 3 WHERE ProductId = @p0", p.ProductId);
             var purchases = new InvoiceList('K');
-            InvoiceSave("Show", purchases, (Action)(() =>
+            InvoiceSaveTests.Show(purchases, () =>
             {
-                InvoiceSave("AnswerInvoice", (Action<InvoiceForm>)(f =>
+                InvoiceSaveTests.AnswerInvoice(f =>
                 {
                     write(f);
-                    InvoiceSave("Settle", 6720m, new string[0]);
+                    InvoiceSaveTests.Settle(6720m);
                     Click(f, "button2");
-                }));
+                });
                 Call(purchases, "فاكتورخريدToolStripMenuItem_Click", Field(purchases, "NewKInvoice"), EventArgs.Empty);
-            }));
+            });
             var inv = new InvoiceDA().GetById((int)company.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust));
             Assert.Equal(('K', 6000m, 540m, 180m), (inv.InvoiceType, inv.TotalPrice, inv.SumMaliatSatri, inv.SumAvarezSatri));
             var lines = new SanadDA().GetById(inv.SanadId).SanadDetails.Select(d => (d.Col_Code + d.Moien_Code + d.Tafzili_Code, d.Bed, d.Bes)).ToList();
