@@ -26,13 +26,6 @@ namespace Telbelor.Tests
             return f;
         }
 
-        static string FreeColCode()
-        {
-            var da = new SarfaslDA();
-            for (int c = 989; ; c--)
-                if (da.GetColNameByCode(c.ToString()) == "") return c.ToString();
-        }
-
         // The reports' title font, as the invoice print settings (InvoicePrintSettingForm) save it; a new company has
         // none, and the previews make their title font from it.
         static void TitleFont()
@@ -95,13 +88,6 @@ namespace Telbelor.Tests
             new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
             try { act(); }
             finally { new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", printer); }
-        }
-
-        static string NewCol(string name = "كل آزمون", int group = 1)
-        {
-            string col = FreeColCode();
-            new SarfaslDA().Insert(new SarfaslDATA { SarfaslName = Unique(name), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = group, Eccense_GroupId = 1 });
-            return col;
         }
 
         // The chart of accounts (SarfaslList): New -> Moien under a Col account (a Moien without a name is refused),

@@ -221,5 +221,19 @@ namespace Telbelor.Tests
             dv.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == Convert.ToString(value));
 
         protected static void Select(DataGridView dv, string column, object value) => dv.CurrentCell = Row(dv, column, value).Cells[column];
+
+        // A new account of the chart's top level (a leaf: no account under it), under the first free code down from 989.
+        internal static string NewCol(string name = "كل آزمون", int group = 1)
+        {
+            string col = FreeColCode();
+            new SarfaslDA().Insert(new Telbelor.Model.Data.SarfaslDATA { SarfaslName = Unique(name), SarfaslCode = col, Col_Code = col, Moien_Code = "", Tafzili_Code = "", Description = "", CanDelete = true, GroupsId = group, Eccense_GroupId = 1 });
+            return col;
+        }
+        internal static string FreeColCode()
+        {
+            var da = new SarfaslDA();
+            for (int c = 989; ; c--)
+                if (da.GetColNameByCode(c.ToString()) == "") return c.ToString();
+        }
     }
 }

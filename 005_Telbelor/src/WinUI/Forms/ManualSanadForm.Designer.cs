@@ -162,6 +162,15 @@ namespace Telbelor.WinUI.Forms {
             this.gridEX1.Name = "gridEX1";
             this.gridEX1.SetBounds(8, 256, 834, 200);
             this.gridEX1.TotalRow = Janus.Windows.GridEX.InheritableBoolean.True;
+            // The lines' columns in the layout's order (the code moves to the comment, index 3, after an account is picked).
+            this.gridEX1.RootTable.Columns.Add("SarfaslId").Visible = false;
+            this.gridEX1.RootTable.Columns.Add("SarfaslCode").Caption = "کد حساب";
+            this.gridEX1.RootTable.Columns.Add("SarfaslName").Caption = "نام حساب";
+            this.gridEX1.RootTable.Columns.Add("CommentLine").Caption = "شرح";
+            this.gridEX1.RootTable.Columns.Add("Bed").Caption = "بدهکار";
+            this.gridEX1.RootTable.Columns.Add("Bes").Caption = "بستانکار";
+            this.gridEX1.RootTable.Columns.Add("ExpenseCenter").Caption = "مرکز هزینه";
+            this.gridEX1.RootTable.Columns.Add("ExpenseCenterId").Visible = false;
             this.label2.Name = "label2";
             this.label2.SetBounds(8, 46, 200, 24);
             this.label1.Name = "label1";
