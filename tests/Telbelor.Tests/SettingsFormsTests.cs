@@ -18,6 +18,7 @@ namespace Telbelor.Tests
         {
             this.db = db;
             if (HomePage.CurrentUser_Data == null) HomePage.CurrentUser_Data = new UserDA().GetById(1);
+            if (SplashForm.myDataBase == null) SplashForm.myDataBase = "Welvevik1";
         }
 
         // HomePage built for user 1 as the start builds it, behind its hardware-lock check (which refuses): its menu
@@ -74,16 +75,24 @@ namespace Telbelor.Tests
         }
 
         // ManualSanadForm's "fixed comment" and "fixed debit" items: the value typed is written into the voucher's rows
-        // (here its one row before the new-row line); an empty comment is refused.
+        // (here its one line, its account picked by a key in the account cell, before the empty line that Enter at its
+        // credit added); an empty comment is refused.
         [Fact]
         public void ManualSanadFixedValues()
         {
             var sanad = new ManualSanadForm();
             sanad.Show();
+            Application.DoEvents();
             var grid = Get<Janus.Windows.GridEX.GridEX>(sanad, "gridEX1");
-            // The columns the grid's handlers read are named first (the grid stand-in makes a column when it is first named).
-            foreach (string c in new[] { "SarfaslId", "SarfaslCode", "CommentLine", "Bed", "Bes" }) grid.GetValue(c);
-            grid.AddItem();
+            string account = ScreenTests.NewCol();
+            Answer<Telbelor.WinUI.Lists.SarfaslList>(() => grid.GetType().GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyPressEventArgs(account[0]) }), f =>
+            {
+                var chart = Get<DataGridView>(f, "dataGridView1");
+                chart.CurrentCell = chart.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["SarfaslCode"].Value == account).Cells["SarfaslCode"];
+                Get<Button>(f, "uiButton1").PerformClick();
+            });
+            grid.Col = grid.RootTable.Columns["Bes"].Index;
+            grid.GetType().GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
             Answer<FixedStringValueForm>(() => Click(sanad, "FixedCommentLine_Click"), f =>
             {
                 Click(f, "uiButton1_Click");
