@@ -334,9 +334,8 @@ namespace Telbelor.Tests
             System.IO.File.Delete(file);
         }
         // ProductOrderList's own purchase order (OwnProductOrder, to a supplier): the product's line is priced at its
-        // average purchase price (the purchases' price setting) and saved as an own order ('K'). (Janus keeps an empty
-        // new-record row last, which the form's loops leave out; the grid stand-in has none, so a plain empty row stands
-        // for it, and the line is added before it.)
+        // average purchase price (the purchases' price setting) and saved as an own order ('K'): the product picked by
+        // the product-name button of the grid's new row (the row its layout keeps last).
         [Fact]
         public void OwnPurchaseOrderWritten()
         {
@@ -356,8 +355,6 @@ namespace Telbelor.Tests
                     customer.SelectedValue = supplier;
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
                     var grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
-                    grid.AddItem();
-                    grid.AddItem(0);
                     grid.Row = 0;
                     ProductsList._LastAnbarId = anbar;
                     Answer<ProductsList>(l =>

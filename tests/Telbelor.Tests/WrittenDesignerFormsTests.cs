@@ -97,22 +97,47 @@ namespace Telbelor.Tests
             var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique("پيتزا"), SalePrice = 1500, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
             new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
             int product = new ProductDA().GetByCode(code).ProductId;
-            using (var rest = new RestaurantForoshForm()) Step(rest, product);
-            using (var kiosk = new KioskForoshForm('S')) Step(kiosk, product);
+            db.Scalar("UPDATE Product_Anbar SET Exist = 10 WHERE AnbarId = 1 AND ProductId = @p0", product);
+            using (var rest = new RestaurantForoshForm()) Step(rest, product, code);
+            using (var kiosk = new KioskForoshForm('S')) Step(kiosk, product, code);
         }
 
-        // A line of the product on the sale form's grid stepped by its Less and Plus buttons.
-        static void Step(Form sale, int product)
+        // A line of the product on the sale form's grid, in its new row (the row its layout keeps last), stepped by its
+        // Less and Plus buttons. The restaurant's line is entered as a user enters it: a key in the code cell opens the
+        // product list, where the product is picked, its price and quantity typed. The kiosk takes its lines from its
+        // menu's product buttons, which a new company has none of: the line is written as a button writes it.
+        static void Step(Form sale, int product, string code)
         {
             var grid = Get<Janus.Windows.GridEX.GridEX>(sale, "gridEX1");
-            grid.AddItem();
+            grid.Row = grid.RowCount - 1;
+            if (sale is KioskForoshForm)
+            {
+                grid.SetValue("AnbarId", 1);
+                grid.SetValue("ProductId", product);
+                foreach (var c in new[] { "Few", "Price", "SubTotalPrice", "Tool", "Arz" }) grid.SetValue(c, c == "Few" || c == "Tool" || c == "Arz" ? "1" : "1500");
+            }
+            else
+            {
+                grid.Col = grid.RootTable.Columns["ProductCode"].Index;
+                ProductsList._LastAnbarId = 1;
+                Answer<ProductsList>(l =>
+                {
+                    ProductsList.dv.CurrentCell = Row(ProductsList.dv, "ProductId", product).Cells["ProductId"];
+                    Click(l, "uiButton1");
+                    l.DialogResult = DialogResult.OK;
+                });
+                Call(grid, "OnKeyPress", new KeyPressEventArgs(code[0]));
+                grid.Row = 0;
+                foreach (var (column, value) in new[] { ("Price", "1500"), ("Few", "1") })
+                {
+                    grid.Col = grid.RootTable.Columns[column].Index;
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = value;
+                    grid.EndEdit();
+                }
+            }
             grid.Row = 0;
-            grid.SetValue("AnbarId", 1);
-            grid.SetValue("ProductId", product);
-            grid.SetValue("Few", "1");
-            grid.SetValue("Price", "1500");
-            grid.SetValue("SubTotalPrice", "1500");
-            if (sale is KioskForoshForm) { grid.SetValue("Tool", "1"); grid.SetValue("Arz", "1"); }
+            Assert.Equal(1500m, Convert.ToDecimal(grid.GetValue("SubTotalPrice")));
             ColumnButton(grid, "Less");
             Assert.Equal(1m, Convert.ToDecimal(grid.GetValue("Few")));
             ColumnButton(grid, "Plus");

@@ -96,6 +96,11 @@ namespace Telbelor.WinUI.Forms
             this.numericEditBox_GhabelePardakht.SetBounds(760, 68, 155, 24);
             this.gridEX1.Name = "gridEX1";
             this.gridEX1.SetBounds(640, 155, 360, 425);
+            this.gridEX1.AllowAddNew = Janus.Windows.GridEX.InheritableBoolean.True;
+            this.gridEX1.NewRowPosition = Janus.Windows.GridEX.NewRowPosition.BottomRow;
+            // The lines' columns in the layout's order, the ids hidden.
+            foreach (string key in new[] { "RowNumber", "ProductCode", "ProductFanniCode", "ProductName", "ProductMainGroupName", "ProductSubGroupName", "AnbarName", "UOMName", "FewBox", "Tool", "Arz", "ProductArea", "Few", "FewInUOM", "BaseUOMName", "UOM2Value", "Vazn", "Price", "SubTotalPrice", "DiscountPercent", "DiscountValue", "TotalBeforMaliatAvarez", "Maliat", "Avarez", "PhiTamamShodehAfterMaliatAvarez", "TotalPrice", "Description", "Vaseteh", "SahmVaseteh", "Porsant", "FirstTime", "EndTime", "TimeWork", "MohlatTasviyeh", "Less", "Plus", "Del" }) this.gridEX1.RootTable.Columns.Add(key);
+            foreach (string key in new[] { "AnbarId", "ProductId", "BaseUOMId", "UOMId", "UOMId2", "AvePurchasePrice", "PurcachPrice", "OtherKitchen", "KitchenId", "InvoiceItemId", "InvoiceId", "VasetehId" }) this.gridEX1.RootTable.Columns.Add(key).Visible = false;
             this.uiTab_Products.TabPages.Add(this.uiTabPage1);
             this.panel_Top.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_PcCategory.Dock = System.Windows.Forms.DockStyle.Top;

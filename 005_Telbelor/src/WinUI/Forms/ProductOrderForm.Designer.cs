@@ -145,6 +145,11 @@ namespace Telbelor.WinUI.Forms
             this.panel3.SetBounds(218, 46, 200, 24);
             this.gridEX1.Name = "gridEX1";
             this.gridEX1.SetBounds(428, 46, 200, 24);
+            this.gridEX1.AllowAddNew = Janus.Windows.GridEX.InheritableBoolean.True;
+            this.gridEX1.NewRowPosition = Janus.Windows.GridEX.NewRowPosition.BottomRow;
+            // The lines' columns in the layout's order, the ids hidden.
+            foreach (string key in new[] { "RowNumber", "ProductCode", "ProductFanniCode", "ProductName", "ProductMainGroupName", "ProductSubGroupName", "AnbarName", "SellTypeName", "UOMName", "Few", "FewInUOM", "BaseUOMName", "Price", "SubTotalPrice", "DiscountPercent", "DiscountValue", "TotalBeforMaliatAvarez", "Maliat", "Avarez", "TotalPrice", "Description" }) this.gridEX1.RootTable.Columns.Add(key);
+            foreach (string key in new[] { "AnbarId", "ProductId", "ProductOrderItemId", "ProductOrderId", "BaseUOMId", "UOMId", "Pro_SellTypeId" }) this.gridEX1.RootTable.Columns.Add(key).Visible = false;
             this.label9.Name = "label9";
             this.label9.SetBounds(638, 46, 200, 24);
             this.textBox_Description.Name = "textBox_Description";

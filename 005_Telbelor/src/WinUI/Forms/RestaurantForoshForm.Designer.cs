@@ -123,6 +123,11 @@ namespace Telbelor.WinUI.Forms
             this.panel4.SetBounds(0, 0, 0, 0);
             this.gridEX1.Name = "gridEX1";
             this.gridEX1.SetBounds(505, 124, 487, 300);
+            this.gridEX1.AllowAddNew = Janus.Windows.GridEX.InheritableBoolean.True;
+            this.gridEX1.NewRowPosition = Janus.Windows.GridEX.NewRowPosition.BottomRow;
+            // The lines' columns in the layout's order, the ids hidden.
+            foreach (string key in new[] { "RowNumber", "ProductCode", "ProductName", "Few", "Price", "SubTotalPrice", "Description", "Less", "Plus", "Del" }) this.gridEX1.RootTable.Columns.Add(key);
+            foreach (string key in new[] { "AnbarId", "ProductId", "UOMId", "PurcachPrice", "AvePurchasePrice", "InvoiceItemId", "InvoiceId" }) this.gridEX1.RootTable.Columns.Add(key).Visible = false;
             this.button_CustomerCode.Name = "button_CustomerCode";
             this.button_CustomerCode.SetBounds(505, 32, 30, 24);
             this.button_CustomerCode.Text = "...";
