@@ -254,11 +254,9 @@ namespace Telbelor.Tests
             using (var menu = new PPCUserControl())
             {
                 Call(menu, "PPCUserControl_Load", null, EventArgs.Empty);
-                // The tab's row, as Load lists the tabs (the grid stand-in adds no row by writing past the last).
+                // The tab's row, as Load lists the tabs.
                 var grid = Get<Janus.Windows.GridEX.GridEX>(menu, "gridEX1");
-                grid.AddItem();
-                grid.Row = grid.RowCount - 1;
-                grid.SetValue("PPC_ProductMenuId", tab);
+                grid.Row = Enumerable.Range(0, grid.RowCount).Single(i => Equals(grid.GetRow(i).Cells["PPC_ProductMenuId"].Value, tab));
                 Answer<PPCMenuBargehItemForm>(f =>
                 {
                     var button = Descendants(f).OfType<Button>().Single(b => b.Name == "2");
