@@ -357,12 +357,7 @@ namespace Telbelor.Tests
             {
                 if (pick)
                 {
-                    // (Janus keeps an empty new-record row last, which the form's loops leave out; the grid stand-in shows
-                    // one when asked to, as the layout the form's designer part left empty would, its columns named first)
-                    foreach (var c in new[] { "Invoice_TolidItemId", "Invoice_TolidId", "AnbarId", "AnbarName", "ProductId", "RowNumber", "ProductCode", "ProductName", "Few", "UOMId", "UOMName", "FewInUOM", "BaseUOMId", "BaseUOMName", "Price", "TotalPrice", "Description" })
-                        grid.RootTable.Columns[c].ToString();
-                    grid.AllowAddNew = Janus.Windows.GridEX.InheritableBoolean.True;
-                    grid.NewRowPosition = Janus.Windows.GridEX.NewRowPosition.BottomRow;
+                    // (the new-record row, which its layout keeps last and the form's loops leave out)
                     grid.Row = grid.RowCount - 1;
                     grid.Col = grid.RootTable.Columns["ProductCode"].Index;
                     Telbelor.WinUI.Lists.ProductsList._LastAnbarId = material.anbar;
@@ -401,11 +396,10 @@ namespace Telbelor.Tests
                 dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["Invoice_TolidId"].Value) == id).Cells["InvoiceNumber"];
                 Answer<ProductBuildDefineForm>(f =>
                 {
-                    // (the edit loads the document's lines by writing past the grid stand-in's rows, which it drops: the
-                    // line is entered again)
+                    // (the edit loads the document's line; its quantity typed)
                     grid = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX1");
                     Get<TextBox>(f, "textBox_TedadTolidi").Text = "1";
-                    Line(f, 3);
+                    Line(f, 3, false);
                     Answer<InvoiceTolidAcceptForm>(a => Get<Button>(a, "uiButton1").PerformClick());
                     Click(f, "uiButton1");
                 });
