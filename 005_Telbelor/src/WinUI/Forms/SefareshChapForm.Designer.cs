@@ -208,6 +208,11 @@ namespace Telbelor.WinUI.Forms
             this.panel2.SetBounds(0, 0, 0, 0);
             this.gridEX1.Name = "gridEX1";
             this.gridEX1.SetBounds(8, 32, 834, 128);
+            this.gridEX1.AllowAddNew = Janus.Windows.GridEX.InheritableBoolean.True;
+            this.gridEX1.NewRowPosition = Janus.Windows.GridEX.NewRowPosition.BottomRow;
+            // The lines' columns in the layout's order, the ids hidden.
+            foreach (string key in new[] { "RowNumber", "ProductCode", "ProductName", "AnbarName", "Few", "NewFew", "UOMName", "FewInUOM", "BaseUOMName", "Price", "TotalPrice", "Description" }) this.gridEX1.RootTable.Columns.Add(key);
+            foreach (string key in new[] { "Invoice_TolidItemId", "Invoice_TolidId", "AnbarId", "ProductId", "UOMId", "BaseUOMId" }) this.gridEX1.RootTable.Columns.Add(key).Visible = false;
             this.comboBox_PhiMavadAvvaliyeh.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_PhiMavadAvvaliyeh.Items.AddRange(new object[] {
             "قیمت میانگین خرید",
