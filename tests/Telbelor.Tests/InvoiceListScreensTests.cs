@@ -167,15 +167,12 @@ namespace Telbelor.Tests
         }
 
         // An order's row in ProductOrderForm as a user writes it: the product picked through the name column's
-        // button (ProductsList showing the product's store, the product chosen), then its quantity typed in. Janus
-        // keeps an empty new-record row last, which the form's loops leave out; the grid stand-in has none, so a
-        // plain empty row stands for it, and the user's row is added before it.
+        // button of the grid's new row (the row its layout keeps last; ProductsList showing the product's store, the
+        // product chosen), then its quantity typed in.
         static void OrderRow(ProductOrderForm f, int anbar, int product, decimal few, decimal price)
         {
             var grid = Get<GridEX>(f, "gridEX1");
-            if (grid.RowCount == 0) grid.AddItem();
             int row = grid.RowCount - 1;
-            grid.AddItem(row);
             grid.Row = row;
             ProductsList._LastAnbarId = anbar;
             Answer<ProductsList>(l =>
@@ -187,6 +184,13 @@ namespace Telbelor.Tests
             // the name cell's button clicked: the grid raises its ColumnButtonClick
             var click = (ColumnActionEventHandler)typeof(GridEX).GetField("ColumnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(grid);
             click(grid, new ColumnActionEventArgs(grid.RootTable.Columns["ProductName"]));
+            OrderTyped(f, row, few, price);
+        }
+
+        // The quantity and price typed into an order's row.
+        static void OrderTyped(ProductOrderForm f, int row, decimal few, decimal price)
+        {
+            var grid = Get<GridEX>(f, "gridEX1");
             grid.Row = row;
             foreach (var (column, value) in new[] { ("Few", few), ("Price", price) })
             {
@@ -235,9 +239,7 @@ namespace Telbelor.Tests
 
                 Answer<ProductOrderForm>(f =>
                 {
-                    // the edit loads the order's rows by writing past the grid stand-in's rows, which it drops: the row is
-                    // written again
-                    OrderRow(f, anbar, p.ProductId, 6, 2500);
+                    OrderTyped(f, 0, 6, 2500);
                     Click(f, "uiButton1");
                 });
                 Call(list, "EditSefaresh_Click", null, EventArgs.Empty);
