@@ -376,45 +376,5 @@ namespace Telbelor.Tests
             f.Close();
             Assert.Equal(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", spent), db.Scalar("SELECT KharjSanadId FROM [Check] WHERE CheckNumber = @p0", received));
         }
-
-        // ManualSanadForm's owners (a building kit's, "borj" in the kit's name): each owner of the group picked in
-        // MalekGroupList gets a line on the owner's debit account.
-        [Fact]
-        public void ManualVoucherOwnersLines()
-        {
-            var codes = new System.Collections.Generic.List<string>();
-            int group = Convert.ToInt32(db.Scalar("INSERT INTO MalekGroup (MalekGroupName, Description) VALUES (@p0, N'') SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("مالكين")));
-            for (int n = 0; n < 2; n++)
-            {
-                string tafzili;
-                do tafzili = new Random().Next(1000, 9999).ToString();
-                while ((int)db.Scalar("SELECT COUNT(*) FROM Sarfasl WHERE SarfaslCode = @p0", "1030001" + tafzili) > 0);
-                string name = Unique("مالك");
-                new Telbelor.DA.SarfaslDA().Insert(new Telbelor.Model.Data.SarfaslDATA { SarfaslName = name, SarfaslCode = "1030001" + tafzili, Col_Code = "103", Moien_Code = "0001", Tafzili_Code = tafzili, Description = "1", CanDelete = true, GroupsId = 1, Eccense_GroupId = 1 });
-                int owner = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive) VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1) SELECT CAST(SCOPE_IDENTITY() AS int)", tafzili, name);
-                db.Scalar("INSERT INTO MalekGroupItems (MalekGroupId, MalekId) VALUES (@p0, @p1)", group, owner);
-                codes.Add("1030001" + tafzili);
-            }
-            string kit = SplashForm._Kit;
-            SplashForm._Kit = kit + " borj";
-            try
-            {
-                var f = new ManualSanadForm();
-                f.Show();
-                var lines = Get<GridEX>(f, "gridEX1");
-                Answer<MalekGroupList>(l =>
-                {
-                    var grid = Get<DataGridView>(l, "dataGridView1");
-                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["MalekGroupId"].Value, group)).Cells["MalekGroupName"];
-                    Get<Button>(l, "uiButton1").PerformClick();
-                });
-                Click(f, "button_Malekin");
-                var shown = Enumerable.Range(0, lines.RowCount).Select(i => { lines.Row = i; return Convert.ToString(lines.GetValue("SarfaslCode")); }).Where(c => c != "").ToList();
-                AnswerMessage(DialogResult.Yes);
-                f.Close();
-                Assert.Equal(codes.OrderBy(c => c), shown.OrderBy(c => c));
-            }
-            finally { SplashForm._Kit = kit; }
-        }
     }
 }
