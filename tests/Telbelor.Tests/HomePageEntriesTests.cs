@@ -75,6 +75,8 @@ namespace Telbelor.Tests
         static (List<string> screens, List<string> boxes) Open(Action click)
         {
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            // A form made before but hidden (Mono's file dialog keeps one form a dialog) counts once it is shown.
+            var hidden = new HashSet<Form>(before.Where(f => !f.Visible));
             var screens = new List<string>();
             var boxes = new List<string>();
             var seen = new Dictionary<Form, int>();
@@ -83,7 +85,7 @@ namespace Telbelor.Tests
             var t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
-                var open = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && !f.IsDisposed).ToList();
+                var open = Application.OpenForms.Cast<Form>().Where(f => (!before.Contains(f) || hidden.Contains(f) && f.Visible) && !f.IsDisposed).ToList();
                 foreach (Form f in open)
                 {
                     if (seen.ContainsKey(f)) { seen[f]++; continue; }
