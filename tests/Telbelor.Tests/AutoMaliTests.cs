@@ -36,7 +36,7 @@ namespace Telbelor.Tests
         static void Value(Form f, string box, decimal value) => ((dynamic)Member(f, box)).Value = value;
 
         // Runs `fill` on the first shown dialog of type T (that `which` takes, if given), once its caller has shown it.
-        static void OnDialog<T>(Action<T> fill, Func<T, bool> which = null) where T : Form
+        static Timer OnDialog<T>(Action<T> fill, Func<T, bool> which = null) where T : Form
         {
             var t = new Timer { Interval = 50 };
             t.Tick += delegate
@@ -48,6 +48,7 @@ namespace Telbelor.Tests
                 fill(f);
             };
             t.Start();
+            return t;
         }
 
         // Opens AutoMaliForm through `open` until it stays up (its lock check refuses one open in nineteen) and
@@ -58,16 +59,17 @@ namespace Telbelor.Tests
             for (int i = 0; i < 5 && !shown; i++)
             {
                 AutoMaliForm._NoSagmali = false;
-                OnDialog<AutoMaliForm>(f =>
+                // A form refused while loading is never seen: its timer is stopped, else it takes a later test's form.
+                using (OnDialog<AutoMaliForm>(f =>
                 {
                     // Refused by its lock check while loading, the form may still show here: it is opened again.
                     if (AutoMaliForm._NoSagmali) { f.Close(); return; }
                     shown = true;
                     try { fill(f); }
                     finally { f.Close(); if (f.Visible) f.Dispose(); }
-                });
-                try { open(); }
-                catch (ObjectDisposedException) { }
+                }))
+                    try { open(); }
+                    catch (ObjectDisposedException) { }
                 // A refusal also calls Application.Exit: its quit is taken here, before the next dialog.
                 ScreenTests.TakeQuit(shown);
             }
@@ -90,11 +92,14 @@ namespace Telbelor.Tests
 
             bool refused = false;
             string shownTotal = null;
-            var list = CustomerChequeScreensTests.ListAt(customer.CustomerId);
-            var receive = (EventHandler)list.GetType().GetMethod("DaryaftAzCustomer_Click", BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate(typeof(EventHandler), list);
             string party = "حساب " + mark;
             if ((int)db.Scalar("SELECT COUNT(*) FROM SellType") == 0) new SellTypeDA().Insert(new SellTypeDATA { SellTypeName = "عمده" });
-            OnAutoMaliForm(() => receive(null, EventArgs.Empty), f =>
+            // The list is opened for each open: a refusal's Application.Exit disposes every form.
+            OnAutoMaliForm(() =>
+            {
+                using (var list = CustomerChequeScreensTests.ListAt(customer.CustomerId))
+                    ((EventHandler)list.GetType().GetMethod("DaryaftAzCustomer_Click", BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate(typeof(EventHandler), list))(null, EventArgs.Empty);
+            }, f =>
             {
                 OnDialog<Telbelor.WinUI.Lists.CustomersList>(l =>
                 {
@@ -117,7 +122,6 @@ namespace Telbelor.Tests
                 });
                 Click(f, "uiButton1");
             });
-            list.Close();
             Assert.Equal(1, (int)db.Scalar("SELECT COUNT(*) FROM Customer WHERE LastName = @p0", party));
             Assert.True(refused);
             Assert.Equal(string.Format("{0:N0}", 150000m), shownTotal);

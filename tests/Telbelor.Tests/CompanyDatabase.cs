@@ -32,6 +32,32 @@ namespace Telbelor.Tests
             }
         });
 
+        // A modal form shown for three minutes is a dialog that nothing answers, which would hang the run: its name
+        // is written to stderr and it is closed, so that its test fails instead. One still shown two minutes later
+        // means this thread is stuck: Mono writes every thread's stack (SIGQUIT) and the run ends.
+        static readonly System.Collections.Generic.Dictionary<Form, DateTime> shown = new System.Collections.Generic.Dictionary<Form, DateTime>();
+        static readonly System.Threading.Timer Watch = new System.Threading.Timer(_ =>
+        {
+            var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !f.IsDisposed).ToArray();
+            foreach (Form f in shown.Keys.Except(open).ToArray()) shown.Remove(f);
+            foreach (Form f in open)
+            {
+                if (!shown.ContainsKey(f)) shown[f] = DateTime.Now;
+                else if (DateTime.Now - shown[f] > TimeSpan.FromMinutes(5))
+                {
+                    Console.Error.WriteLine("Stuck with " + f.GetType().FullName + " shown: the run ends");
+                    Process.Start("kill", "-QUIT " + Process.GetCurrentProcess().Id).WaitForExit();
+                    System.Threading.Thread.Sleep(5000);
+                    Environment.Exit(1);
+                }
+                else if (DateTime.Now - shown[f] > TimeSpan.FromMinutes(3) && DateTime.Now - shown[f] < TimeSpan.FromMinutes(3.2))
+                {
+                    Console.Error.WriteLine("Unanswered dialog closed: " + f.GetType().FullName + " \"" + f.Text + "\"");
+                    f.BeginInvoke(new Action(f.Close));
+                }
+            }
+        }, null, 10000, 10000);
+
         public CompanyDatabase() : this("Welvevik_" + DateTime.Now.ToString("HHmmssfff")) { EndOpeningPeriod(); }
 
         // A new company starts in the opening period (no voucher yet): it is ended as the program ends it, through
@@ -118,6 +144,13 @@ namespace Telbelor.Tests
             using (var c = new SqlConnection(MasterConStr))
             using (var cmd = new SqlCommand("DROP DATABASE [" + Name + "]", c)) { c.Open(); cmd.ExecuteNonQuery(); }
             Directory.Delete(DataDir, true);
+            if (GetType() != typeof(CompanyDatabase)) return;
+            // The run's end (the collection's database goes last): the forms still open are disposed and the garbage
+            // finalized here, not in the unload of the tests' application domain, where Mono finalizes what is left in
+            // any order and libgdiplus has freed a font twice (the test host crashed after every test had passed).
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 

@@ -343,8 +343,8 @@ namespace Telbelor.Tests
         {
             string tafzili = new Random().Next(10000000, 99999999).ToString(), mark = Unique("پرداخت");
             int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p2, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "7" + DateTime.Now.ToString("mmssfffff"), Unique("دريافت كننده"), tafzili));
-            using (var list = ListAt(customer))
-                AutoMaliTests.OnAutoMaliForm(() => Call(list, "PardakhtBeCustomer_Click", null, EventArgs.Empty), f =>
+            // The list is opened for each open: a refusal's Application.Exit disposes every form.
+            AutoMaliTests.OnAutoMaliForm(() => { using (var list = ListAt(customer)) Call(list, "PardakhtBeCustomer_Click", null, EventArgs.Empty); }, f =>
                 {
                     Get<TextBox>(f, "textBox_Description").Text = mark;
                     Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_MablaghDaryafti").Value = 90000m;

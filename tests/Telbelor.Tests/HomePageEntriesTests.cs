@@ -108,7 +108,7 @@ namespace Telbelor.Tests
                     return;
                 }
                 Form last = open.LastOrDefault(f => seen[f] >= 2);
-                if (last != null) { closing = true; seen[last] = -30; last.BeginInvoke(new Action(last.Close)); }
+                if (last != null) { closing = true; seen[last] = -30; last.BeginInvoke(new Action(() => { if (!ScreenTests.FileDialogClick(last, last.Close)) seen[last] = 2; })); }
             };
             t.Start();
             try { click(); }

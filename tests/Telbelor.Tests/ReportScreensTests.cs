@@ -380,7 +380,7 @@ namespace Telbelor.Tests
 
         // HomePage's background picture: the file chosen in the file dialog is kept for this machine and shown (the
         // background is turned off again afterwards, as other tests open HomePage).
-        [Fact(Skip = "in full runs under Mono the file dialog of a HomePage that the lock's refusal has closed is at times never answered (five of seven full runs here hung on it); HomePageEntriesTests opens the same dialog")]
+        [Fact]
         public void BackgroundPictureChosen()
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("زمينه").Replace(" ", "") + ".png");

@@ -34,8 +34,15 @@ namespace Telbelor.Tests
             boxes.Start();
         }
 
+        // The answers still waiting when a test ends (their dialog never came) are dropped, else they take a later
+        // test's dialog.
+        static readonly List<Timer> pending = new List<Timer>();
+        static Timer Pending(Timer t) { pending.Add(t); return t; }
+
         public void Dispose()
         {
+            pending.ForEach(t => t.Dispose());
+            pending.Clear();
             boxes.Dispose();
             CompanyDatabase.Closer.Change(1000, 1000);
         }
@@ -60,7 +67,7 @@ namespace Telbelor.Tests
         // still open after `act` is closed.
         protected static void Answer<T>(Action<T> act) where T : Form
         {
-            var t = new Timer { Interval = 50 };
+            var t = Pending(new Timer { Interval = 50 });
             t.Tick += delegate
             {
                 var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
@@ -77,6 +84,12 @@ namespace Telbelor.Tests
         // taken by dialogs that close themselves, until one is shown (none when the caller's own dialog was).
         internal static void TakeQuit(bool taken = false)
         {
+            // A dialog that the refusal disposed while it was opening throws from ShowDialog, which leaves Mono's thread
+            // context on it: every drop-down made later (menus, combo lists) then fails to make its window. The program
+            // ends there; here the context is cleared.
+            object thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic).GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+            var context = thread.GetType().GetProperty("Context", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (((ApplicationContext)context.GetValue(thread))?.MainForm?.IsDisposed == true) context.SetValue(thread, null);
             for (int i = 0; !taken && i < 5; i++)
             {
                 var quit = new Form();
@@ -92,7 +105,7 @@ namespace Telbelor.Tests
         // dialog stays open (under load Mono's dialog, still reading the folder, has let the first Open pass).
         protected static void OpenFile(string file)
         {
-            var t = new Timer { Interval = 50 };
+            var t = Pending(new Timer { Interval = 50 });
             Form dialog = null;
             t.Tick += delegate
             {
@@ -101,27 +114,42 @@ namespace Telbelor.Tests
                 ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
                 Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
                 if (name == null || open == null) return;
-                if (dialog != f)
+                FileDialogClick(f, () =>
                 {
-                    dialog = f;
-                    // Its end hides the dialog, which the next OpenFile's may show again for another file.
-                    EventHandler hidden = null;
-                    hidden = delegate { if (!f.Visible) { t.Dispose(); f.VisibleChanged -= hidden; } };
-                    f.VisibleChanged += hidden;
-                    name.Text = System.IO.Path.GetDirectoryName(file);
+                    if (dialog != f)
+                    {
+                        dialog = f;
+                        // Its end hides the dialog, which the next OpenFile's may show again for another file.
+                        EventHandler hidden = null;
+                        hidden = delegate { if (!f.Visible) { t.Dispose(); f.VisibleChanged -= hidden; } };
+                        f.VisibleChanged += hidden;
+                        name.Text = System.IO.Path.GetDirectoryName(file);
+                    }
+                    else name.Text = file;
                     open.PerformClick();
-                }
-                name.Text = file;
-                open.PerformClick();
+                });
             };
             t.Start();
         }
-        protected static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        // Mono's file dialog makes its folder's picture thumbnails on a thread that waits for this one while it holds a
+        // lock, which changing the folder or closing the dialog takes here (runs hung on it): a click that may do either
+        // holds that lock first, and is left for the next tick (false) while the thread has it.
+        internal static bool FileDialogClick(Form dialog, Action click)
+        {
+            Control view = All(dialog).FirstOrDefault(c => c.GetType().Name == "MWFFileView");
+            object thumbnails = view == null ? null : Field(view, "thumbCreator"), gate = thumbnails == null ? null : Field(thumbnails, "lockobject");
+            if (gate != null && !System.Threading.Monitor.TryEnter(gate)) return false;
+            try { click(); }
+            finally { if (gate != null) System.Threading.Monitor.Exit(gate); }
+            return true;
+        }
+        internal static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         // The next font dialog (Mono shows it as a form of its own) confirmed with the size given picked in its list.
         protected static void FontSized(int size)
         {
-            var t = new Timer { Interval = 50 };
+            var t = Pending(new Timer { Interval = 50 });
             t.Tick += delegate
             {
                 Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
@@ -137,7 +165,7 @@ namespace Telbelor.Tests
         // The next print dialog (Mono shows it as a form of its own) confirmed with the printer given, or the one it offers.
         protected static void PrinterChosen(string printer = null)
         {
-            var t = new Timer { Interval = 50 };
+            var t = Pending(new Timer { Interval = 50 });
             t.Tick += delegate
             {
                 Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
@@ -176,7 +204,7 @@ namespace Telbelor.Tests
             return tables;
         }
 
-        protected static object Field(object o, string name)
+        internal static object Field(object o, string name)
         {
             for (var t = o.GetType(); t != null; t = t.BaseType)
             {
