@@ -38,7 +38,10 @@ namespace Telbelor.Tests
         static readonly System.Collections.Generic.Dictionary<Form, DateTime> shown = new System.Collections.Generic.Dictionary<Form, DateTime>();
         static readonly System.Threading.Timer Watch = new System.Threading.Timer(_ =>
         {
-            var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !f.IsDisposed).ToArray();
+            Form[] open;
+            // The list changes on the tests' thread meanwhile: read again at the next check.
+            try { open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !f.IsDisposed).ToArray(); }
+            catch (InvalidOperationException) { return; }
             foreach (Form f in shown.Keys.Except(open).ToArray()) shown.Remove(f);
             foreach (Form f in open)
             {
@@ -149,8 +152,7 @@ namespace Telbelor.Tests
             // finalized here, not in the unload of the tests' application domain, where Mono finalizes what is left in
             // any order and libgdiplus has freed a font twice (the test host crashed after every test had passed).
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
+            ScreenTests.Finalized();
         }
     }
 

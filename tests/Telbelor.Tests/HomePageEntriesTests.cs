@@ -125,6 +125,7 @@ namespace Telbelor.Tests
             // A screen's own lock refusal calls Application.Exit: its quit, which would end the next case's dialog at once, is taken here.
             ScreenTests.TakeQuit();
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray()) f.Close();
+            ScreenTests.Finalized();
             // A screen that its own lock refusal closes in its constructor leaves Mono retrying its drop-down's handle,
             // in that case and later ones (the program itself ends there, with Application.Exit).
             boxes.AddRange(thrown.Where(x => !(x.StartsWith("ObjectDisposedException") && (lockRefused || !screens.Any(n => x.Contains("." + n + "'"))))));

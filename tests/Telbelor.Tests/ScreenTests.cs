@@ -34,6 +34,14 @@ namespace Telbelor.Tests
             boxes.Start();
         }
 
+        // The test's garbage finalized while this thread waits: Mono's finalizer thread frees fonts and drawings
+        // (libgdiplus, pango) while this thread draws, which has corrupted the heap now and then (the test host crashed).
+        internal static void Finalized()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         // The answers still waiting when a test ends (their dialog never came) are dropped, else they take a later
         // test's dialog.
         static readonly List<Timer> pending = new List<Timer>();
@@ -44,6 +52,7 @@ namespace Telbelor.Tests
             pending.ForEach(t => t.Dispose());
             pending.Clear();
             boxes.Dispose();
+            Finalized();
             CompanyDatabase.Closer.Change(1000, 1000);
         }
 
