@@ -98,7 +98,7 @@ namespace Telbelor.Tests
             OnAutoMaliForm(() =>
             {
                 using (var list = CustomerChequeScreensTests.ListAt(customer.CustomerId))
-                    ((EventHandler)list.GetType().GetMethod("DaryaftAzCustomer_Click", BindingFlags.NonPublic | BindingFlags.Instance).CreateDelegate(typeof(EventHandler), list))(null, EventArgs.Empty);
+                    ScreenTests.Call(list, "DaryaftAzCustomer_Click", null, EventArgs.Empty);
             }, f =>
             {
                 OnDialog<Telbelor.WinUI.Lists.CustomersList>(l =>

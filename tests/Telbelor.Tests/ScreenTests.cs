@@ -224,7 +224,7 @@ namespace Telbelor.Tests
         }
         protected static T Get<T>(object o, string name) => (T)Field(o, name);
         // A handler called as a click calls it (sender: the control it is wired to, if any).
-        protected static object Call(object o, string name, params object[] args)
+        internal static object Call(object o, string name, params object[] args)
         {
             try { return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args); }
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
