@@ -384,9 +384,10 @@ namespace Telbelor.Tests
         }
 
         // SpeedInvoiceList as HomePage opens it for quick sales (S) and the restaurant's quick sales (D): New ->
-        // InvoiceForm of the type with the customer (for D also the shift) and a row of 3 at 2000, paid in cash and
-        // saved (F11's button): the sale shown in the list, the stock untouched, and printed again from the list (one
-        // copy on this PC's printer); then its quantity edited to 4 through the list's Edit, and the sale deleted.
+        // InvoiceForm of the type with the customer (for D also the shift) and two rows, 3 at 2000 and 2 at 1500 (each
+        // quantity typed: its edit recounts the totals over the lines), paid in cash and saved (F11's button): the sale
+        // and its lines saved, shown in the list, the stock untouched, and printed again from the list (one copy on
+        // this PC's printer); then the first row's quantity edited to 4 through the list's Edit, and the sale deleted.
         [Theory]
         [InlineData('S')]
         [InlineData('D')]
@@ -394,6 +395,7 @@ namespace Telbelor.Tests
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var (anbar, p) = Product(db, Unique("ماكاروني"), 2000);
+            var (anbar2, q) = Product(db, Unique("رشته"), 1500);
             string name = Unique("مشتري");
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
@@ -417,16 +419,19 @@ namespace Telbelor.Tests
                         Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
                         if (type == 'D') Get<ComboBox>(f, "comboBox_Shift").SelectedValue = shiftId;
                         Line(f, anbar, p, 3, 2000);
+                        Line(f, anbar2, q, 2, 1500);
                         Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
                         Click(f, "button_ZakhirehFori");
                     });
                     Click(list, "New_toolStripButton");
                     Assert.Null(failed);
                     int id = (int)db.Scalar("SELECT MAX(SpeedInvoiceId) FROM SpeedInvoice WHERE CustomerId = @p0", cust);
-                    Assert.Equal(new object[] { 6000m, 3m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT Few FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
+                    var sale = new SpeedInvoiceDA().GetById(id);
+                    Assert.Equal(9000m, sale.TotalPrice);
+                    Assert.Equal(new[] { (p.ProductId, 3m, 6000m), (q.ProductId, 2m, 3000m) }, sale.theSpeedInvoiceItem.Select(i => (i.ProductId, i.Few, i.TotalPrice)).OrderBy(i => i.Item3 == 3000m));
                     Assert.Contains(id, dv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value)));
                     // A quick sale moves no stock until the day's sales are confirmed into invoices.
-                    Assert.Equal(10m, Exist(p.ProductId, anbar));
+                    Assert.Equal((10m, 10m), (Exist(p.ProductId, anbar), Exist(q.ProductId, anbar2)));
                     // Its print from the list (the reprint, its number keyed in on the picker's keypad) runs, no error shown.
                     Answer<SpeedInvoiceMovaghatForm>(m =>
                     {
@@ -448,7 +453,9 @@ namespace Telbelor.Tests
                     });
                     Click(list, "Edit_toolStripButton");
                     Assert.Null(failed);
-                    Assert.Equal(new object[] { 8000m, 4m }, new object[] { (decimal)db.Scalar("SELECT TotalPrice FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", id), (decimal)db.Scalar("SELECT SUM(Few) FROM SpeedInvoiceItem WHERE SpeedInvoiceId = @p0", id) });
+                    sale = new SpeedInvoiceDA().GetById(id);
+                    Assert.Equal(11000m, sale.TotalPrice);
+                    Assert.Equal(new[] { (p.ProductId, 4m, 8000m), (q.ProductId, 2m, 3000m) }, sale.theSpeedInvoiceItem.Select(i => (i.ProductId, i.Few, i.TotalPrice)).OrderBy(i => i.Item3 == 3000m));
 
                     // Deleted, as the list deletes it: a quick sale of today left unsaved would stand in the till's count.
                     dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SpeedInvoiceId"].Value) == id).Cells["SpeedInvoiceId"];
@@ -461,14 +468,16 @@ namespace Telbelor.Tests
         }
 
         // RestInvoiceList(true) (HomePage's restaurant invoices): New -> InvoiceForm('R') with the customer, the shift
-        // and a row of 3 at 2000, paid in cash and saved (F11's button): the invoice read back, shown in the list for its
-        // shift and date, its voucher made and 3 taken from stock; then its quantity edited to 4 through the list's
-        // full edit, and the invoice deleted, the stock back.
+        // and two rows, 3 at 2000 and 2 at 1500 (each quantity typed: its edit recounts the totals over the lines), paid
+        // in cash and saved (F11's button): the invoice and its lines read back, shown in the list for its shift and
+        // date, its voucher made and 3 and 2 taken from stock; then the first row's quantity edited to 4 through the
+        // list's full edit, and the invoice deleted, the stock back.
         [Fact]
         public void RestaurantInvoiceSavedThroughRestInvoiceList()
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var (anbar, p) = Product(db, Unique("چلو"), 2000);
+            var (anbar2, q) = Product(db, Unique("ماست"), 1500);
             string name = Unique("مهمان");
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
@@ -484,15 +493,17 @@ namespace Telbelor.Tests
                     Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
                     Get<ComboBox>(f, "comboBox_Shift").SelectedValue = shiftId;
                     Line(f, anbar, p, 3, 2000);
+                    Line(f, anbar2, q, 2, 1500);
                     Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Naghd").Value = Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_GhabelePardakht").Value;
                     Click(f, "button_ZakhirehFori");
                 });
                 Click(list, "New_toolStripButton");
                 Assert.Null(failed);
                 var inv = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust));
-                Assert.Equal(new object[] { 'R', 6000m, 6000m, 3m }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.FNaghd, inv.InvoiceItem.Single().Few });
+                Assert.Equal(new object[] { 'R', 9000m, 9000m }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.FNaghd });
+                Assert.Equal(new[] { (p.ProductId, 3m, 6000m), (q.ProductId, 2m, 3000m) }, inv.InvoiceItem.Select(i => (i.ProductId, i.Few, i.TotalPrice)).OrderBy(i => i.Item3 == 3000m));
                 Assert.True(inv.SanadId > 0);
-                Assert.Equal(7m, Exist(p.ProductId, anbar));
+                Assert.Equal((7m, 8m), (Exist(p.ProductId, anbar), Exist(q.ProductId, anbar2)));
                 var shift = Get<ComboBox>(list, "comboBox_Shift");
                 shift.SelectedValue = -1;
                 Call(list, "comboBox_Shift_SelectionChangeCommitted", shift, EventArgs.Empty);
@@ -509,14 +520,16 @@ namespace Telbelor.Tests
                 });
                 Call(list, "اصلاحكليفاكتورToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Null(failed);
-                Assert.Equal(new object[] { 8000m, 4m }, new object[] { new InvoiceDA().GetById(inv.InvoiceId).TotalPrice, new InvoiceDA().GetById(inv.InvoiceId).InvoiceItem.Single().Few });
-                Assert.Equal(6m, Exist(p.ProductId, anbar));
+                var edited = new InvoiceDA().GetById(inv.InvoiceId);
+                Assert.Equal(11000m, edited.TotalPrice);
+                Assert.Equal(new[] { (p.ProductId, 4m, 8000m), (q.ProductId, 2m, 3000m) }, edited.InvoiceItem.Select(i => (i.ProductId, i.Few, i.TotalPrice)).OrderBy(i => i.Item3 == 3000m));
+                Assert.Equal((6m, 8m), (Exist(p.ProductId, anbar), Exist(q.ProductId, anbar2)));
 
                 dv.CurrentCell = dv.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["InvoiceId"].Value) == inv.InvoiceId).Cells["InvoiceId"];
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
             });
-            Assert.Equal(10m, Exist(p.ProductId, anbar));
+            Assert.Equal((10m, 10m), (Exist(p.ProductId, anbar), Exist(q.ProductId, anbar2)));
         }
     }
 }
