@@ -379,6 +379,8 @@ namespace Telbelor.WinUI
                     BarcodeSetting_DATA = m_BarcodeSettingDA.GetByReportName(e.TabPage.Name);
                     if (BarcodeSetting_DATA != null)
                     {
+                        // The layout read from storage is the page's value to save, as the one Load chose.
+                        BarcodeSetting_DATA.Entered = true;
                         FillForm(BarcodeSetting_DATA);
                     }
                 }

@@ -905,6 +905,8 @@ namespace Telbelor.WinUI.Forms
                     // shown. Otherwise the values of the layout just loaded would be written into
                     // the previous layout object.
                     CheckPrintTarhSetting_DATA =m_CheckPrintTarhSettingDA.GetByReportName(e.TabPage.Name);
+                    // The layout read from storage is the page's value to save, as the one Load chose.
+                    CheckPrintTarhSetting_DATA.Entered = true;
                     FillForm(CheckPrintTarhSetting_DATA);
 
                 }

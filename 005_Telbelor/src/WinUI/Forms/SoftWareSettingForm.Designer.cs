@@ -33,6 +33,10 @@ namespace Telbelor.WinUI.Forms
             System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("قرعه کشي");
             System.Windows.Forms.TreeNode treeNode13 = new System.Windows.Forms.TreeNode("بُن");
             System.Windows.Forms.TreeNode treeNode14 = new System.Windows.Forms.TreeNode("چاپ اسناد");
+            System.Windows.Forms.TreeNode treeNode15 = new System.Windows.Forms.TreeNode("پيامک");
+            System.Windows.Forms.TreeNode treeNode16 = new System.Windows.Forms.TreeNode("چاپ بارکد");
+            System.Windows.Forms.TreeNode treeNode17 = new System.Windows.Forms.TreeNode("چاپ چک");
+            System.Windows.Forms.TreeNode treeNode18 = new System.Windows.Forms.TreeNode("منوي PPC");
             this.treeView1 = new System.Windows.Forms.TreeView();
             this.panel_Page = new System.Windows.Forms.Panel();
             this.panel_Common = new System.Windows.Forms.Panel();
@@ -217,6 +221,14 @@ namespace Telbelor.WinUI.Forms
             treeNode13.Text = "بُن";
             treeNode14.Name = "Node14";
             treeNode14.Text = "چاپ اسناد";
+            treeNode15.Name = "Node15";
+            treeNode15.Text = "پيامک";
+            treeNode16.Name = "Node16";
+            treeNode16.Text = "چاپ بارکد";
+            treeNode17.Name = "Node17";
+            treeNode17.Text = "چاپ چک";
+            treeNode18.Name = "Node18";
+            treeNode18.Text = "منوي PPC";
             this.treeView1.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode0,
             treeNode1,
@@ -232,7 +244,11 @@ namespace Telbelor.WinUI.Forms
             treeNode11,
             treeNode12,
             treeNode13,
-            treeNode14});
+            treeNode14,
+            treeNode15,
+            treeNode16,
+            treeNode17,
+            treeNode18});
             this.treeView1.RightToLeftLayout = true;
             this.treeView1.Size = new System.Drawing.Size(200, 540);
             this.treeView1.TabIndex = 0;

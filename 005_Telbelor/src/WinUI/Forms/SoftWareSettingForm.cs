@@ -7,12 +7,13 @@ using Telbelor.Model.Data;
 namespace Telbelor.WinUI.Forms
 {
     /// <summary>
-    /// The program's settings screen: a page for each area, chosen on the tree (Node0 ... Node14; a caller may open it
+    /// The program's settings screen: a page for each area, chosen on the tree (Node0 ... Node18; a caller may open it
     /// at a node, as ProductBuildDefineForm opens Node4, the invoice rows). The common, invoice-rows and voucher print
     /// pages are this form's own; the others are the settings user controls, each built when its node is first chosen,
     /// whose Load reads the stored values into its DATA and sets Entered. Confirm writes every page that was opened back under
     /// the names the program reads: SoftwareSettingDA (Setup1), this machine's MyPcDefaultDA, this user's SetupNetDA
-    /// and, for the bon page, InvoicePrintSettingDA.
+    /// and, for the bon page, InvoicePrintSettingDA; the barcode and cheque print pages write the stored layout they show
+    /// (BarcodeSettingDA, CheckPrintTarhSettingDA).
     /// </summary>
     public partial class SoftWareSettingForm : BaseForm1
     {
@@ -36,6 +37,10 @@ namespace Telbelor.WinUI.Forms
         private RFID_UserControl m_RFID_UserControl;
         private Lottery_UserControl m_Lottery_UserControl;
         private Bon_UserControl m_Bon_UserControl;
+        private SMSUserControl m_SMSUserControl;
+        private BarcodeSetting_UserControl m_BarcodeSetting_UserControl;
+        private CheckPrintSetting_UserControl m_CheckPrintSetting_UserControl;
+        private PPCUserControl m_PPCUserControl;
 
         public SoftWareSettingForm()
             : this("Node0")
@@ -364,6 +369,46 @@ namespace Telbelor.WinUI.Forms
                         break;
                     case "Node14":
                         page = panel_SanadPrint;
+                        break;
+                    case "Node15":
+                        if (m_SMSUserControl == null)
+                        {
+                            m_SMSUserControl = new SMSUserControl();
+                            m_SMSUserControl.Dock = DockStyle.Fill;
+                            page = m_SMSUserControl;
+                            panel_Page.Controls.Add(m_SMSUserControl);
+                        }
+                        page = m_SMSUserControl;
+                        break;
+                    case "Node16":
+                        if (m_BarcodeSetting_UserControl == null)
+                        {
+                            m_BarcodeSetting_UserControl = new BarcodeSetting_UserControl();
+                            m_BarcodeSetting_UserControl.Dock = DockStyle.Fill;
+                            page = m_BarcodeSetting_UserControl;
+                            panel_Page.Controls.Add(m_BarcodeSetting_UserControl);
+                        }
+                        page = m_BarcodeSetting_UserControl;
+                        break;
+                    case "Node17":
+                        if (m_CheckPrintSetting_UserControl == null)
+                        {
+                            m_CheckPrintSetting_UserControl = new CheckPrintSetting_UserControl();
+                            m_CheckPrintSetting_UserControl.Dock = DockStyle.Fill;
+                            page = m_CheckPrintSetting_UserControl;
+                            panel_Page.Controls.Add(m_CheckPrintSetting_UserControl);
+                        }
+                        page = m_CheckPrintSetting_UserControl;
+                        break;
+                    case "Node18":
+                        if (m_PPCUserControl == null)
+                        {
+                            m_PPCUserControl = new PPCUserControl();
+                            m_PPCUserControl.Dock = DockStyle.Fill;
+                            page = m_PPCUserControl;
+                            panel_Page.Controls.Add(m_PPCUserControl);
+                        }
+                        page = m_PPCUserControl;
                         break;
                 }
                 if (page == null)
@@ -798,6 +843,62 @@ namespace Telbelor.WinUI.Forms
                 m_InvoicePrintSettingDA.UpdateStringLow("BonPriceFontName", m_Bon_UserControl.MyBonUserControl_DATA.BonPriceFontName);
                 m_InvoicePrintSettingDA.UpdateStringLow("BonPriceFontStyle", m_Bon_UserControl.MyBonUserControl_DATA.BonPriceFontStyle);
                 m_InvoicePrintSettingDA.UpdateFloat("BonPriceFontSize", m_Bon_UserControl.MyBonUserControl_DATA.BonPriceFontSize);
+            }
+            if (m_SMSUserControl != null && m_SMSUserControl.SMSPanel_DATA.Entered && !_FailedPages.Contains(m_SMSUserControl))
+            {
+                m_SoftwareSettingDA.UpdateBool("InvoiceOuterSMS", m_SMSUserControl.SMSPanel_DATA.InvoiceOuterSMS);
+                m_SoftwareSettingDA.UpdateBool("AutoSMSCheckOutToModiran", m_SMSUserControl.SMSPanel_DATA.AutoSMSCheckOutToModiran);
+                m_SoftwareSettingDA.UpdateId("AutoSMSCheckOutToModiranDay", m_SMSUserControl.SMSPanel_DATA.AutoSMSCheckOutToModiranDay);
+                m_SoftwareSettingDA.UpdateBool("AutoSMSCheckInToModiran", m_SMSUserControl.SMSPanel_DATA.AutoSMSCheckInToModiran);
+                m_SoftwareSettingDA.UpdateId("AutoSMSCheckInToModiranDay", m_SMSUserControl.SMSPanel_DATA.AutoSMSCheckInToModiranDay);
+                m_SoftwareSettingDA.UpdateBool("SendInvoiceTotalPriceAftersmsTankyou", m_SMSUserControl.SMSPanel_DATA.SendInvoiceTotalPriceAftersmsTankyou);
+            }
+            // The layouts' pages store the layout shown; the built-in one (پیش فرض) is not stored, as their own Save leaves it.
+            if (m_BarcodeSetting_UserControl != null && m_BarcodeSetting_UserControl.BarcodeSetting_DATA.Entered && !_FailedPages.Contains(m_BarcodeSetting_UserControl))
+            {
+                if (m_BarcodeSetting_UserControl.BarcodeSetting_DATA.ReportName != "پیش فرض")
+                    new BarcodeSettingDA().Update(m_BarcodeSetting_UserControl.BarcodeSetting_DATA.ReportName, m_BarcodeSetting_UserControl.BarcodeSetting_DATA);
+            }
+            if (m_CheckPrintSetting_UserControl != null && m_CheckPrintSetting_UserControl.CheckPrintTarhSetting_DATA.Entered && !_FailedPages.Contains(m_CheckPrintSetting_UserControl))
+            {
+                if (m_CheckPrintSetting_UserControl.CheckPrintTarhSetting_DATA.ReportName != "پیش فرض")
+                    new CheckPrintTarhSettingDA().Update(m_CheckPrintSetting_UserControl.CheckPrintTarhSetting_DATA.ReportName, m_CheckPrintSetting_UserControl.CheckPrintTarhSetting_DATA, false);
+            }
+            if (m_PPCUserControl != null && m_PPCUserControl.PPCMenuProduct_Data.Entered && !_FailedPages.Contains(m_PPCUserControl))
+            {
+                m_SoftwareSettingDA.UpdateId("FewProductInPPCTab", m_PPCUserControl.PPCMenuProduct_Data.FewProductInPPCTab);
+                m_SoftwareSettingDA.UpdateId("FewColInPPCMenu", m_PPCUserControl.PPCMenuProduct_Data.FewColInPPCMenu);
+                m_SoftwareSettingDA.UpdateId("ButtonWitdhInPPCMenu", m_PPCUserControl.PPCMenuProduct_Data.ButtonWitdhInPPCMenu);
+                m_SoftwareSettingDA.UpdateId("HeightButtonInPPCMenu", m_PPCUserControl.PPCMenuProduct_Data.HeightButtonInPPCMenu);
+                m_SoftwareSettingDA.UpdateId("FontSizeInPPCMenu", m_PPCUserControl.PPCMenuProduct_Data.FontSizeInPPCMenu);
+                m_SoftwareSettingDA.UpdateBool("SabtForiByPcUser", m_PPCUserControl.PPCMenuProduct_Data.SabtForiByPcUser);
+                m_SoftwareSettingDA.UpdateId("PPCDefaultCustomer", m_PPCUserControl.PPCMenuProduct_Data.PPCDefaultCustomer);
+                m_SoftwareSettingDA.UpdateString("EndCommentPrintKamari1", m_PPCUserControl.PPCMenuProduct_Data.EndCommentPrintKamari1);
+                m_SoftwareSettingDA.UpdateString("EndCommentPrintKamari2", m_PPCUserControl.PPCMenuProduct_Data.EndCommentPrintKamari2);
+                m_SoftwareSettingDA.UpdateId("ForiServiceAndroidAdjustmentId", m_PPCUserControl.PPCMenuProduct_Data.ForiServiceAndroidAdjustmentId);
+                m_SoftwareSettingDA.UpdateBool("ForiServiceAndroid", m_PPCUserControl.PPCMenuProduct_Data.ForiServiceAndroid);
+                m_SoftwareSettingDA.UpdateId("ForiAfzoodehAndroidAdjustmentId", m_PPCUserControl.PPCMenuProduct_Data.ForiAfzoodehAndroidAdjustmentId);
+                m_SoftwareSettingDA.UpdateBool("ForiAfzoodehAndroid", m_PPCUserControl.PPCMenuProduct_Data.ForiAfzoodehAndroid);
+                m_SoftwareSettingDA.UpdateId("ForiTakhfifAndroidAdjustmentId", m_PPCUserControl.PPCMenuProduct_Data.ForiTakhfifAndroidAdjustmentId);
+                m_SoftwareSettingDA.UpdateBool("ForiTakhfifAndroid", m_PPCUserControl.PPCMenuProduct_Data.ForiTakhfifAndroid);
+                m_SoftwareSettingDA.UpdateBool("MustEnterDeskNumber", m_PPCUserControl.PPCMenuProduct_Data.MustEnterDeskNumber);
+                m_SoftwareSettingDA.UpdateBool("RepeatedDeskNumber", m_PPCUserControl.PPCMenuProduct_Data.RepeatedDeskNumber);
+                m_SoftwareSettingDA.UpdateBool("DoPrintOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.DoPrintOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateId("KitchenIdOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.KitchenIdOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateId("FewPrintOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.FewPrintOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("Sarbarg1OfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.Sarbarg1OfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("Sarbarg1FontNameOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.Sarbarg1FontNameOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("Sarbarg1FontStyleOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.Sarbarg1FontStyleOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateId("Sarbarg1FontSizeOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.Sarbarg1FontSizeOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("Sarbarg2OfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.Sarbarg2OfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("Sarbarg2FontNameOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.Sarbarg2FontNameOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("Sarbarg2FontStyleOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.Sarbarg2FontStyleOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateId("Sarbarg2FontSizeOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.Sarbarg2FontSizeOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("DescOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.DescOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("DescFontNameOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.DescFontNameOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateString("DescFontStyleOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.DescFontStyleOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateId("DescFontSizeOfCustomerPaper", m_PPCUserControl.PPCMenuProduct_Data.DescFontSizeOfCustomerPaper);
+                m_SoftwareSettingDA.UpdateId("KhadamatIdOfBelit", m_PPCUserControl.PPCMenuProduct_Data.KhadamatIdOfBelit);
             }
             this.DialogResult = DialogResult.OK;
         }
