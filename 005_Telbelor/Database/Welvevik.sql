@@ -6917,6 +6917,15 @@ GO
 -- Settings read at start (SoftwareSettingDA); a missing name is added by the program with its default.
 INSERT INTO dbo.Setup1 (Name, BooleanValue) VALUES (N'UseUser', 0)
 INSERT INTO dbo.Setup1 (Name, StringValue) VALUES (N'MyName', N'شركت 1')
+-- The scale settings' defaults (ScaleUSercontrolFormDATA): the Dibal link's SQL Server instance (DibalScaleSalesDA), the
+-- count and weight flags that begin a scale's barcode, and where a Dibal barcode holds its receipt and scale numbers.
+INSERT INTO dbo.Setup1 (Name, StringValue) VALUES (N'DIBALSQLinstance', N'SERVER2008')
+INSERT INTO dbo.Setup1 (Name, StringValue) VALUES (N'FewFlagCode', N'98')
+INSERT INTO dbo.Setup1 (Name, StringValue) VALUES (N'VaznFlagCode', N'99')
+INSERT INTO dbo.Setup1 (Name, IntegerValue) VALUES (N'DIBALRecieptNOStartIndex', 11)
+INSERT INTO dbo.Setup1 (Name, IntegerValue) VALUES (N'DIBALRecieptNOLength', 4)
+INSERT INTO dbo.Setup1 (Name, IntegerValue) VALUES (N'DIBALScaleNOStartIndex', 15)
+INSERT INTO dbo.Setup1 (Name, IntegerValue) VALUES (N'DIBALScaleNOLength', 3)
 GO
 INSERT INTO dbo.Anbar (AnbarName) VALUES (N'انبار 1')
 INSERT INTO dbo.UOM (UOMName) VALUES (N'عدد')

@@ -177,13 +177,12 @@ namespace Telbelor.Tests
             Assert.Equal(56000, On(Radin, "SELECT UnitPrice FROM mkii.Plu WHERE RequestId = @p0", request));
         }
 
-        // ProductsList's update of the Dibal scale (its link's database on the instance the settings name): a ticked
-        // scale product's item, which the test put in the scale's items, gets the product's name and price.
+        // ProductsList's update of the Dibal scale (its link's database on the instance the settings name, a new company's
+        // default SERVER2008): a ticked scale product's item, which the test put in the scale's items, gets the product's
+        // name and price.
         [Fact]
         public void DibalScaleItemUpdated()
         {
-            new SoftwareSettingDA().GetStringByName("DIBALSQLinstance");
-            new SoftwareSettingDA().UpdateString("DIBALSQLinstance", "SERVER2008");
             int code = 10000 + new Random().Next(89999);
             while (new ProductDA().GetByCode(code.ToString()) != null) code++;
             string name = Unique("پنير");
