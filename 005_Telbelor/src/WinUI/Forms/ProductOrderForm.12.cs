@@ -45,7 +45,7 @@ namespace Telbelor.WinUI.Forms
                 if (RamzForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     String RamzValue = RamzForm._Ramz;
-                    String RamzValue2 = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "<encryption-key>");
+                    String RamzValue2 = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
 
                     if (RamzValue == RamzValue2)
                     {
@@ -116,7 +116,7 @@ namespace Telbelor.WinUI.Forms
                 if (RamzForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     String RamzValue = RamzForm._Ramz;
-                    String RamzValue2 = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "<encryption-key>");
+                    String RamzValue2 = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
 
                     if (RamzValue == RamzValue2)
                     {

@@ -647,13 +647,13 @@ namespace Telbelor.WinUI.Forms
                 m_SoftwareSettingDA.UpdateId("NahveErsalSMS", m_Security_UserControl.Security_Data.NahveErsalSMS);
                 m_SoftwareSettingDA.UpdateBool("SmsOfEnterAndExitFromWelvevik", m_Security_UserControl.Security_Data.SmsOfEnterAndExitFromWelvevik);
                 if (m_Security_UserControl.Security_Data.RamzSite != null)
-                    m_SoftwareSettingDA.UpdateString("RamzSite", EncryptionDA.Encrypt(m_Security_UserControl.Security_Data.RamzSite, "ENCRYPTION_KEY_PLACEHOLDER"));
+                    m_SoftwareSettingDA.UpdateString("RamzSite", m_Security_UserControl.Security_Data.RamzSite);
                 m_SoftwareSettingDA.UpdateBool("NotAlowForDelRow", m_Security_UserControl.Security_Data.NotAlowForDelRow);
                 if (m_Security_UserControl.Security_Data.SecurityForDelRow != null)
-                    m_SoftwareSettingDA.UpdateString("SecurityForDelRow", EncryptionDA.Encrypt(m_Security_UserControl.Security_Data.SecurityForDelRow, "ENCRYPTION_KEY_PLACEHOLDER"));
+                    m_SoftwareSettingDA.UpdateString("SecurityForDelRow", m_Security_UserControl.Security_Data.SecurityForDelRow);
                 m_SoftwareSettingDA.UpdateString("EmailName", m_Security_UserControl.Security_Data.EmailName);
                 if (m_Security_UserControl.Security_Data.EmailPassword != null)
-                    m_SoftwareSettingDA.UpdateString("EmailPassword", EncryptionDA.Encrypt(m_Security_UserControl.Security_Data.EmailPassword, "ENCRYPTION_KEY_PLACEHOLDER"));
+                    m_SoftwareSettingDA.UpdateString("EmailPassword", m_Security_UserControl.Security_Data.EmailPassword);
                 m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "SmsToMobileJanebi", m_Security_UserControl.Security_Data.SmsToMobileJanebi);
                 m_SoftwareSettingDA.UpdateBool("AutoSMSTaeedToModiran", m_Security_UserControl.Security_Data.AutoSMSTaeedToModiran);
                 m_SoftwareSettingDA.UpdateId("SarfaslIdForSharj", m_Security_UserControl.Security_Data.SarfaslIdForSharj);
