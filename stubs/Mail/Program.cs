@@ -1,7 +1,8 @@
 // Stand-in for the mail servers the program sends through (EmailMessageForm: smtp.gmail.com and smtp.mail.yahoo.com
 // on port 587 with STARTTLS): an SMTP server that takes STARTTLS with the certificate given, then a login (LOGIN or
 // PLAIN), and writes each message it receives into the folder given: <n>.eml as sent, and beside it the folder <n>
-// holding the message's attachments, decoded, under their own names.
+// holding the message's attachments, decoded, under their own names, and <n>.login holding the user and the password
+// of the login it came under (a line each).
 // Usage: dotnet Mail.dll PORT CERT.pem KEY.pem FOLDER   (stubs/SqlServer/in-netns.sh starts it)
 using System;
 using System.IO;
@@ -40,7 +41,7 @@ static class Mail
     {
         var (reader, writer) = Open(stream);
         bool tls = false, login = false;
-        string from = null;
+        string from = null, account = null;
         int to = 0;
         writer.Write("220 smtp stand-in ESMTP ready\r\n");
         for (string line; (line = reader.ReadLine()) != null;)
@@ -67,16 +68,21 @@ static class Mail
                 case "AUTH":
                     if (!tls) { writer.Write("530 must issue STARTTLS first\r\n"); break; }
                     var mechanism = arg.Split(' ');
-                    string user;
+                    string user, password;
                     if (mechanism[0].ToUpperInvariant() == "PLAIN")
-                        user = Encoding.UTF8.GetString(Convert.FromBase64String(mechanism.Length > 1 ? mechanism[1] : Ask(reader, writer, ""))).Split('\0').ElementAtOrDefault(1);
+                    {
+                        var plain = Encoding.UTF8.GetString(Convert.FromBase64String(mechanism.Length > 1 ? mechanism[1] : Ask(reader, writer, ""))).Split('\0');
+                        user = plain.ElementAtOrDefault(1);
+                        password = plain.ElementAtOrDefault(2);
+                    }
                     else if (mechanism[0].ToUpperInvariant() == "LOGIN")
                     {
                         user = Encoding.UTF8.GetString(Convert.FromBase64String(mechanism.Length > 1 ? mechanism[1] : Ask(reader, writer, "VXNlcm5hbWU6")));
-                        Ask(reader, writer, "UGFzc3dvcmQ6");
+                        password = Encoding.UTF8.GetString(Convert.FromBase64String(Ask(reader, writer, "UGFzc3dvcmQ6")));
                     }
                     else { writer.Write("504 unrecognized authentication type\r\n"); break; }
                     login = !string.IsNullOrEmpty(user);
+                    account = user + "\n" + password + "\n";
                     writer.Write(login ? "235 accepted\r\n" : "535 bad login\r\n");
                     break;
                 case "MAIL":
@@ -95,7 +101,7 @@ static class Mail
                     writer.Write("354 end data with <CR><LF>.<CR><LF>\r\n");
                     var message = new StringBuilder();
                     for (string l; (l = reader.ReadLine()) != null && l != ".";) message.Append(l.StartsWith(".") ? l.Substring(1) : l).Append("\r\n");
-                    Keep(message.ToString());
+                    Keep(message.ToString(), account);
                     from = null;
                     writer.Write("250 OK queued\r\n");
                     break;
@@ -112,14 +118,15 @@ static class Mail
 
     static string Ask(StreamReader reader, StreamWriter writer, string prompt) { writer.Write("334 " + prompt + "\r\n"); return reader.ReadLine(); }
 
-    // The message as sent, then each part that names a file, decoded, in the folder of the message's number.
-    static void Keep(string message)
+    // The message as sent, then each part that names a file, decoded, in the folder of the message's number, and the login.
+    static void Keep(string message, string account)
     {
         int n = Interlocked.Increment(ref count);
         string name = DateTime.Now.ToString("yyyyMMddHHmmss") + "-" + n;
         File.WriteAllText(Path.Combine(folder, name + ".eml.part"), message);
         var attachments = Directory.CreateDirectory(Path.Combine(folder, name)).FullName;
         Parts(message, attachments);
+        File.WriteAllText(Path.Combine(folder, name + ".login"), account);
         File.Move(Path.Combine(folder, name + ".eml.part"), Path.Combine(folder, name + ".eml"));
     }
 
