@@ -56,8 +56,9 @@ namespace Telbelor.Tests
             Assert.Contains(File.ReadAllLines(Path.Combine(scales, ip + ".plu")), l => System.Text.RegularExpressions.Regex.IsMatch(l, "^7," + name.Replace('\u064A', '\u06CC') + "," + code + @",120000(\.0+)?,,,,0,,0$"));
         }
 
-        // InvoiceList's e-mail of a sale (the shop's Gmail account in the settings): the invoice's PDF goes to the
-        // customer's address through smtp.gmail.com, whose stand-in gets the mail with the PDF attached.
+        // InvoiceList's e-mail of a sale (the shop's Gmail account and its password typed in SoftWareSettingForm's security
+        // page and saved): the invoice's PDF goes to the customer's address through smtp.gmail.com, whose stand-in gets
+        // the mail with the PDF attached, under a login with the account's user and the password typed.
         [Fact]
         public void InvoiceEmailedWithItsPdf()
         {
@@ -75,12 +76,20 @@ namespace Telbelor.Tests
             int id = da.Insert(inv, false, "", false);
             var settings = new SoftwareSettingDA();
             string account = settings.GetStringByName("EmailName"), password = settings.GetStringByName("EmailPassword");
-            settings.UpdateString("EmailName", "shop@gmail.com");
-            // The password as SoftWareSettingForm stores it (EncryptionDA is internal).
-            settings.UpdateString("EmailPassword", (string)typeof(SoftwareSettingDA).Assembly.GetType("Telbelor.DA.EncryptionDA").GetMethod("Encrypt", new[] { typeof(string), typeof(string) }).Invoke(null, new object[] { "secret", "ENCRYPTION_KEY_PLACEHOLDER" }));
             var before = new DirectoryInfo(mails).Exists ? Directory.GetFiles(mails, "*.eml") : new string[0];
             try
             {
+                var form = new SoftWareSettingForm();
+                Show(form, () =>
+                {
+                    var tree = Get<TreeView>(form, "treeView1");
+                    tree.SelectedNode = tree.Nodes["Node7"];
+                    Application.DoEvents();
+                    var page = Get<Security_UserControl>(form, "m_Security_UserControl");
+                    Get<TextBox>(page, "textBox_Email").Text = "shop@gmail.com";
+                    Get<TextBox>(page, "textBox_EmailPassword").Text = "secret";
+                    Click(form, "uiButton1");
+                });
                 var list = new InvoiceList('F');
                 Show(list, () =>
                 {
@@ -97,6 +106,7 @@ namespace Telbelor.Tests
             string mail = Directory.GetFiles(mails, "*.eml").Except(before).Single(f => File.ReadAllText(f).Contains(email));
             string pdf = Directory.GetFiles(Path.ChangeExtension(mail, null), "*.pdf").Single();
             Assert.Contains(name, File.ReadAllText(pdf));
+            Assert.Equal(new[] { "shop", "secret" }, File.ReadAllLines(Path.ChangeExtension(mail, ".login")));
         }
 
         // SpeedInvoiceList's calculator button starts calc.exe: X's calculator comes up (its window then closed).
