@@ -83,10 +83,13 @@ namespace Telbelor.WinUI.Forms
             this.panel_Sarbarg.SetBounds(0, 60, 1000, 70);
             this.textBox_ServiceDarsad.Name = "textBox_ServiceDarsad";
             this.textBox_ServiceDarsad.SetBounds(860, 38, 55, 24);
+            this.textBox_ServiceDarsad.Text = "0";
             this.textBox_AfzoodehDarsad.Name = "textBox_AfzoodehDarsad";
             this.textBox_AfzoodehDarsad.SetBounds(630, 38, 55, 24);
+            this.textBox_AfzoodehDarsad.Text = "0";
             this.textBox_DiscountDarsad.Name = "textBox_DiscountDarsad";
             this.textBox_DiscountDarsad.SetBounds(630, 8, 55, 24);
+            this.textBox_DiscountDarsad.Text = "0";
             this.numericEditBox_GerdShodeh.Name = "numericEditBox_GerdShodeh";
             this.numericEditBox_GerdShodeh.SetBounds(630, 68, 120, 24);
             this.uiTab_Products.Name = "uiTab_Products";
@@ -127,6 +130,7 @@ namespace Telbelor.WinUI.Forms
             this.gridEX1.EditingCell += this.gridEX1_EditingCell;
             this.gridEX1.SelectionChanged += this.gridEX1_SelectionChanged;
             this.label_PullCart.Click += this.label_PullCart_Click;
+            this.button_Zakhireh.Click += delegate { this.SendToPos(); };
             this.timer_PullCartBlinking.Tick += this.timer_PullCartBlinking_Tick;
             this.gridEX1.ColumnButtonClick += this.gridEX1_ColumnButtonClick;
             this.gridEX1.ColumnHeaderClick += this.gridEX1_ColumnHeaderClick;
