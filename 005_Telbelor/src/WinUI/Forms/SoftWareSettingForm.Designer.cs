@@ -29,6 +29,7 @@ namespace Telbelor.WinUI.Forms
             System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("فاکتور فوري");
             System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("کيوسک");
             System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("رستوران");
+            System.Windows.Forms.TreeNode treeNode19 = new System.Windows.Forms.TreeNode("منوی فروش رستوران");
             System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("کارت RFID");
             System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("قرعه کشي");
             System.Windows.Forms.TreeNode treeNode13 = new System.Windows.Forms.TreeNode("بُن");
@@ -209,6 +210,9 @@ namespace Telbelor.WinUI.Forms
             treeNode9.Text = "کيوسک";
             treeNode10.Name = "Node10";
             treeNode10.Text = "رستوران";
+            treeNode19.Name = "Node19";
+            treeNode19.Text = "منوی فروش رستوران";
+            treeNode10.Nodes.Add(treeNode19);
             treeNode11.Name = "Node11";
             treeNode11.Text = "کارت RFID";
             treeNode12.Name = "Node12";

@@ -33,6 +33,7 @@ namespace Telbelor.WinUI.Forms
         private Fori_UserControl m_Fori_UserControl;
         private KioskSetting_UserControl m_KioskSetting_UserControl;
         private RestSett_UserControl m_RestSett_UserControl;
+        private InvoiceUserControl m_InvoiceUserControl;
         private RFID_UserControl m_RFID_UserControl;
         private Lottery_UserControl m_Lottery_UserControl;
         private Bon_UserControl m_Bon_UserControl;
@@ -331,6 +332,16 @@ namespace Telbelor.WinUI.Forms
                             panel_Page.Controls.Add(m_RestSett_UserControl);
                         }
                         page = m_RestSett_UserControl;
+                        break;
+                    case "Node19":
+                        if (m_InvoiceUserControl == null)
+                        {
+                            m_InvoiceUserControl = new InvoiceUserControl();
+                            m_InvoiceUserControl.Dock = DockStyle.Fill;
+                            page = m_InvoiceUserControl;
+                            panel_Page.Controls.Add(m_InvoiceUserControl);
+                        }
+                        page = m_InvoiceUserControl;
                         break;
                     case "Node11":
                         if (m_RFID_UserControl == null)
@@ -745,6 +756,27 @@ namespace Telbelor.WinUI.Forms
                 m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintAfterF11", m_RestSett_UserControl.RestSett_Data.PrintAfterF11);
                 m_SoftwareSettingDA.UpdateBool("Text_Title", m_RestSett_UserControl.RestSett_Data.Text_Title);
                 m_SoftwareSettingDA.UpdateBool("NoQuestionForKithchenPrinting", m_RestSett_UserControl.RestSett_Data.NoQuestionForKithchenPrinting);
+            }
+            if (m_InvoiceUserControl != null && m_InvoiceUserControl.InvoiceMenuProduct_Data.Entered && !_FailedPages.Contains(m_InvoiceUserControl))
+            {
+                m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "UseMenuInRestInvoice", m_InvoiceUserControl.InvoiceMenuProduct_Data.UseMenuInRestInvoice);
+                m_SoftwareSettingDA.UpdateId("FewProductInRestTab", m_InvoiceUserControl.InvoiceMenuProduct_Data.FewProductInRestTab);
+                m_SoftwareSettingDA.UpdateId("FewColInRestMenu", m_InvoiceUserControl.InvoiceMenuProduct_Data.FewColInRestMenu);
+                m_SoftwareSettingDA.UpdateId("ButtonWitdhInRestMenu", m_InvoiceUserControl.InvoiceMenuProduct_Data.ButtonWitdhInRestMenu);
+                m_SoftwareSettingDA.UpdateId("HeightButtonInRestMenu", m_InvoiceUserControl.InvoiceMenuProduct_Data.HeightButtonInRestMenu);
+                m_SoftwareSettingDA.UpdateString("FontNameInRestMenu", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontNameInRestMenu);
+                m_SoftwareSettingDA.UpdateString("FontStyleInRestMenu", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontStyleInRestMenu);
+                m_SoftwareSettingDA.UpdateId("FontSizeInRestMenu", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontSizeInRestMenu);
+                m_SoftwareSettingDA.UpdateId("FontColorInRestMenu", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontColorInRestMenu);
+                m_SoftwareSettingDA.UpdateString("FontNameSarbarg", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontNameSarbarg);
+                m_SoftwareSettingDA.UpdateString("FontStyleSarbarg", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontStyleSarbarg);
+                m_SoftwareSettingDA.UpdateId("FontSizeSarbarg", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontSizeSarbarg);
+                m_SoftwareSettingDA.UpdateString("FontNameCategory", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontNameCategory);
+                m_SoftwareSettingDA.UpdateString("FontStyleCategory", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontStyleCategory);
+                m_SoftwareSettingDA.UpdateId("FontSizeCategory", m_InvoiceUserControl.InvoiceMenuProduct_Data.FontSizeCategory);
+                m_MyPcDefaultDA.UpdateId(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargPictureWidth", m_InvoiceUserControl.InvoiceMenuProduct_Data.SarbargPictureWidth);
+                m_MyPcDefaultDA.UpdateId(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargPictureHeight", m_InvoiceUserControl.InvoiceMenuProduct_Data.SarbargPictureHeight);
+                m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargWithoutCaption", m_InvoiceUserControl.InvoiceMenuProduct_Data.SarbargWithoutCaption);
             }
             if (m_RFID_UserControl != null && m_RFID_UserControl.RFIDUSControl_Data.Entered && !_FailedPages.Contains(m_RFID_UserControl))
             {
