@@ -8,8 +8,7 @@ using Xunit;
 
 namespace Telbelor.Tests
 {
-    // The restaurant sale menu's page (SoftWareSettingForm's node under the restaurant's): a menu defined there as a
-    // user defines it, and the restaurant and kiosk sale screens selling from its buttons.
+    // The restaurant sale menu's page (SoftWareSettingForm's node under the restaurant's), driven as a user drives it.
     [Collection("db")]
     public class RestaurantMenuTests : ScreenTests
     {
