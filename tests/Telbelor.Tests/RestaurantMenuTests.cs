@@ -249,6 +249,9 @@ namespace Telbelor.Tests
             finally
             {
                 POS_PC_v3.Transaction.Next = answer;
+                // The sale leaves today's till, which another test counts.
+                db.Scalar("DELETE FROM SpeedInvoiceItem WHERE SpeedInvoiceId IN (SELECT SpeedInvoiceId FROM SpeedInvoice WHERE CustomerId = @p0)", cust);
+                db.Scalar("DELETE FROM SpeedInvoice WHERE CustomerId = @p0", cust);
                 settings.UpdateBool("IsDefaultCustIdForFac", isDefault);
                 settings.UpdateId("DefaultCustIdForFac", defaultCust);
                 pcs.UpdateBool(Pc, "FewOneAtInvoice", one);

@@ -7,8 +7,8 @@ using Telbelor.Model.Data;
 namespace Telbelor.WinUI.Forms
 {
     /// <summary>
-    /// The program's settings screen: a page for each area, chosen on the tree (Node0 ... Node19, the restaurant sale menu under the restaurant's; a caller may open it
-    /// at a node, as ProductBuildDefineForm opens Node4, the invoice rows). The common, invoice-rows and voucher print
+    /// The program's settings screen: a page for each area, chosen on the tree (Node0 ... Node19, the restaurant sale
+    /// menu under the restaurant's; a caller may open it at a node, as ProductBuildDefineForm opens Node4, the invoice rows). The common, invoice-rows and voucher print
     /// pages are this form's own; the others are the settings user controls, each built when its node is first chosen,
     /// whose Load reads the stored values into its DATA and sets Entered. Confirm writes every page that was opened back under
     /// the names the program reads: SoftwareSettingDA (Setup1), this machine's MyPcDefaultDA, this user's SetupNetDA
