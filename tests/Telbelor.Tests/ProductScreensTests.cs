@@ -400,6 +400,7 @@ namespace Telbelor.Tests
             f.Show();
             Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = name; a.DialogResult = DialogResult.OK; });
             Click(f, "button_SaveAs");
+            name = new CommonDA().SafeFarsiStr(name); // the name dialog gives ک and ی as the program stores names
             TabPage Tab(Form form) => Get<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>().Single(t => t.Text == name);
             Get<TabControl>(f, "tabControl1").SelectedTab = Tab(f);
             Get<Janus.Windows.GridEX.EditControls.IntegerUpDown>(f, "integerUpDown_FewRow").Value = 3;
@@ -443,6 +444,7 @@ namespace Telbelor.Tests
             string renamed = Unique("کارت");
             Answer<AdvancedPrintSetupSaveasEditForm>(a => { Get<TextBox>(a, "textBox_ReportName").Text = renamed; a.DialogResult = DialogResult.OK; });
             Click(again, "button_Edit");
+            renamed = new CommonDA().SafeFarsiStr(renamed);
             Assert.Equal((null, 3), (new ProductDiscountCartDesignDA().GetByReportName(name)?.ReportName, new ProductDiscountCartDesignDA().GetByReportName(renamed).FewRow));
             Assert.NotNull(Get<TabControl>(again, "tabControl1").TabPages[renamed]);
             again.Close();

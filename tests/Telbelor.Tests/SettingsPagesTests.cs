@@ -96,20 +96,31 @@ namespace Telbelor.Tests
             Assert.Contains("فاکتور بیرون بر فروش با مبلغ کل 2,000", queued);
         }
 
-        // The barcode page: a stored layout chosen on its tabs, its label width changed and confirmed: the layout that
-        // the product list's label print reads (BarcodeSettingDA by its name) has the new width.
+        // The barcode page: a layout saved as a new one under a name typed on a Persian keyboard (ی, ک), its label width
+        // set and confirmed; the settings opened again show that layout with its width, and the layout that the label
+        // print reads (BarcodeSettingRepDefaultName, BarcodeSettingDA by its name) has it.
         [Fact]
         public void BarcodeLayoutSaved()
         {
-            string name = Unique("طرح برچسب");
-            Assert.True(new BarcodeSettingDA().Insert(new BarcodeSettingDATA { ReportName = name, PrinterName = "", PaperName = "" }));
+            string name = Unique("برچسب کوچک");
             Saved<BarcodeSetting_UserControl>("Node16", "m_BarcodeSetting_UserControl", page =>
             {
-                var tabs = Get<TabControl>(page, "tabControl1");
-                tabs.SelectedTab = tabs.TabPages[name];
+                Answer<AdvancedPrintSetupSaveasEditForm>(d =>
+                {
+                    Get<TextBox>(d, "textBox_ReportName").Text = name;
+                    ((Button)d.AcceptButton).PerformClick();
+                });
+                Click(page, "button_SaveAS");
                 Get<NumericEditBox>(page, "numericEditBox_LableWidth").Value = 45;
             });
-            Assert.Equal(45, new BarcodeSettingDA().GetByReportName(name).LableWidth);
+            var settings = new SoftwareSettingDA();
+            Assert.Equal(new CommonDA().SafeFarsiStr(name), settings.GetStringByName("BarcodeSettingRepDefaultName"));
+            Saved<BarcodeSetting_UserControl>("Node16", "m_BarcodeSetting_UserControl", page =>
+            {
+                Assert.True(page.BarcodeSetting_DATA.Entered);
+                Assert.Equal(45, Convert.ToInt32(Get<NumericEditBox>(page, "numericEditBox_LableWidth").Value));
+            });
+            Assert.Equal(45, new BarcodeSettingDA().GetByReportName(settings.GetStringByName("BarcodeSettingRepDefaultName")).LableWidth);
         }
 
         // The cheque print page: a stored layout chosen on its tabs, its first comment typed and confirmed: PrintCheckForm

@@ -3,7 +3,8 @@ using System.Windows.Forms;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Asks for the name a print setup is saved under, or its new name when one is edited; the name typed is _ReportName.
+    /// Asks for the name a print setup is saved under, or its new name when one is edited; _ReportName is the name typed,
+    /// with ی and ک in the form the program stores names in (CommonDA.SafeFarsiStr).
     /// </summary>
     public class AdvancedPrintSetupSaveasEditForm : Form
     {
@@ -30,7 +31,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 if (DialogResult != DialogResult.OK) return;
                 if (textBox_ReportName.Text.Trim() == "") DialogResult = DialogResult.Cancel;
-                else _ReportName = textBox_ReportName.Text.Trim();
+                else _ReportName = new Telbelor.DA.CommonDA().SafeFarsiStr(textBox_ReportName.Text.Trim());
             };
         }
     }
