@@ -83,6 +83,10 @@ namespace Telbelor.Tests
             return (anbar, p);
         }
 
+        // A new customer who buys at the products' own prices (sell type 1).
+        internal static int Buyer(CompanyDatabase db, string name) => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh, SellTypeId) " +
+            "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", name);
+
         decimal Exist(int product, int anbar) => (decimal)db.Scalar("SELECT Exist FROM Product_Anbar WHERE ProductId = @p0 AND AnbarId = @p1", product, anbar);
 
         // A line of the invoice form as a user writes it (other screens' tests use it too): the grid's new row chosen,
@@ -220,10 +224,7 @@ namespace Telbelor.Tests
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var (anbar, p) = Product(db, Unique("نخود"), 2000);
             var day = new DateTime(2012, 1, 1).AddDays(new Random().Next(2000));
-            // (sold at the products' own prices: sell type 1)
-            int Buyer() => (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh, SellTypeId) " +
-                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("خريدار"));
-            int first = Buyer(), second = Buyer();
+            int first = Buyer(db, Unique("خريدار")), second = Buyer(db, Unique("خريدار"));
             int sanad = (int)db.Scalar("INSERT INTO Sanad (SanadNumber, sanadnumber1, sanadnumber2, StatusId, UserId, SanadDate, SanadTime, SanadType, AtfNumber, Comment, VasetehId) " +
                 "VALUES (N'9806', 9806, 0, 1, 1, @p0, N'10:00:00', 0, 0, N'', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", day);
             int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TasviehDate, HasTasviehDate, Description, StatusId, SanadId, UserId, TimeUser, CustomerId, TotalProduct, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, FNaghd, FCart, FCheck, FNesieh, GerdShodeh, ShiftId) " +

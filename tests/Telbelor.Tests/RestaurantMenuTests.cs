@@ -17,17 +17,6 @@ namespace Telbelor.Tests
 
         static string Pc => System.Net.Dns.GetHostName().Trim().ToLower();
 
-        // A new product in store 1 at a price, 10 in stock.
-        ProductData Product(string name, decimal price)
-        {
-            string code = "8" + DateTime.Now.ToString("HHmmssfff");
-            var p = MyClientDATests.Row(new ProductData { ProductCode = code, ProductName = Unique(name), SalePrice = price, IsActive = true, AnbarId = 1, UOMId = 1, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = 1 } });
-            new Product_AnbarDA().Insert1(new Product_AnbarDATA { TheProduct = p, AnbarId = 1, FirstDate = DateTime.Today });
-            p = new ProductDA().GetByCode(code);
-            db.Scalar("UPDATE Product_Anbar SET Exist = 10 WHERE ProductId = @p0 AND AnbarId = 1", p.ProductId);
-            return p;
-        }
-
         // The page, opened as the settings screen opens it at its node, with body run on it; then confirmed.
         static void OnThePage(Action<InvoiceUserControl> body)
         {
@@ -71,8 +60,9 @@ namespace Telbelor.Tests
 
         // The menu as a user defines it on the page: the menu on, 3 columns; a new category through the categories'
         // list, shown on this computer; a tab in it, with an identifier this computer shows; the products on the tab's
-        // buttons 1, 2, ... (RestMenuBargehItemForm, RestMenuItemProductForm). Returns the tab's id and the category's.
-        (int tab, int category) DefineMenu(int shenaseh, params ProductData[] products)
+        // buttons 1, 2, ... (RestMenuBargehItemForm, RestMenuItemProductForm, each from its store). Returns the tab's id
+        // and the category's.
+        (int tab, int category) DefineMenu(int shenaseh, params (int anbar, ProductData p)[] products)
         {
             string categoryName = Unique("غذاها"), tabName = Unique("ناهار");
             int tab = 0, category = 0;
@@ -102,11 +92,11 @@ namespace Telbelor.Tests
                 {
                     for (int i = 0; i < products.Length; i++)
                     {
-                        var p = products[i];
+                        var (anbar, p) = products[i];
                         var button = Get<Panel>(f, "panel2").Controls.OfType<Button>().Single(b => b.Name == (i + 1).ToString());
                         Answer<RestMenuItemProductForm>(d =>
                         {
-                            Get<ComboBox>(d, "comboBox_Anbar").SelectedValue = 1;
+                            Get<ComboBox>(d, "comboBox_Anbar").SelectedValue = anbar;
                             Get<ComboBox>(d, "comboBox_Product").SelectedValue = p.ProductId;
                             Click(d, "uiButton1");
                         });
@@ -138,12 +128,11 @@ namespace Telbelor.Tests
         public void RestaurantSaleFromTheMenuDefinedOnItsPage()
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
-            var p = Product("چلوکباب", 3000);
-            var q = Product("دوغ", 500);
+            var p = InvoiceSaveTests.Product(db, Unique("چلوکباب"), 3000);
+            var q = InvoiceSaveTests.Product(db, Unique("دوغ"), 500);
             int shenaseh = new Random().Next(20, 100);
             var (tab, category) = DefineMenu(shenaseh, p, q);
-            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh, SellTypeId) " +
-                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("مهمان"));
+            int cust = InvoiceSaveTests.Buyer(db, Unique("مهمان"));
             int shiftId = (int)db.Scalar("INSERT INTO RestShift (ShiftName) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("شيفت"));
             // A tap is one of its product, and a product tapped again adds to its line (this computer's invoice rows).
             var pcs = new MyPcDefaultDA();
@@ -181,7 +170,7 @@ namespace Telbelor.Tests
                 });
                 var inv = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust));
                 Assert.Equal(new object[] { 'R', 6500m, 6500m }, new object[] { inv.InvoiceType, inv.TotalPrice, inv.FNaghd });
-                Assert.Equal(new[] { (p.ProductId, 2m), (q.ProductId, 1m) }, inv.InvoiceItem.Select(i => (i.ProductId, i.Few)).OrderBy(i => i.Item2 == 1m));
+                Assert.Equal(new[] { (p.p.ProductId, 2m), (q.p.ProductId, 1m) }, inv.InvoiceItem.Select(i => (i.ProductId, i.Few)).OrderBy(i => i.Item2 == 1m));
             }
             finally
             {
@@ -199,8 +188,8 @@ namespace Telbelor.Tests
         public void KioskSaleFromTheMenuPaidByCard()
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
-            var p = Product("شير", 12000);
-            var q = Product("نان", 5000);
+            var p = InvoiceSaveTests.Product(db, Unique("شير"), 12000);
+            var q = InvoiceSaveTests.Product(db, Unique("نان"), 5000);
             int shenaseh = new Random().Next(20, 100);
             var (tab, category) = DefineMenu(shenaseh, p, q);
             int bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملت") });
@@ -213,8 +202,7 @@ namespace Telbelor.Tests
             pcs.UpdateId(Pc, "KioskConnectedPosId", accountId);
             pcs.UpdateId(Pc, "KioskProductItemsTedadSoton", 3);
             // The quick sales' customer (one of the ordinary price), a tap one of its product.
-            int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh, SellTypeId) " +
-                "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("مشتري"));
+            int cust = InvoiceSaveTests.Buyer(db, Unique("مشتري"));
             var settings = new SoftwareSettingDA();
             bool isDefault = settings.GetBoolByName("IsDefaultCustIdForFac"), one = pcs.GetBoolByName(Pc, "FewOneAtInvoice");
             int defaultCust = settings.GetIdByName("DefaultCustIdForFac");
@@ -244,7 +232,7 @@ namespace Telbelor.Tests
                 Assert.True(id > before);
                 var sale = new SpeedInvoiceDA().GetById(id);
                 Assert.Equal(('S', 17000m, accountId), (sale.InvoiceType, sale.TotalPrice, sale.BankAccountIdForCart));
-                Assert.Equal(new[] { (p.ProductId, 1m), (q.ProductId, 1m) }, sale.theSpeedInvoiceItem.Select(i => (i.ProductId, i.Few)).OrderBy(i => i.ProductId != p.ProductId));
+                Assert.Equal(new[] { (p.p.ProductId, 1m), (q.p.ProductId, 1m) }, sale.theSpeedInvoiceItem.Select(i => (i.ProductId, i.Few)).OrderBy(i => i.ProductId != p.p.ProductId));
             }
             finally
             {
