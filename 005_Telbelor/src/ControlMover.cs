@@ -38,10 +38,7 @@ namespace Telbelor
             {
                 Dragging = false;
                 control.Capture = false;
-                if (control.Right > container.Right)
-                    control.Left = container.Right - control.Width;
-                if (control.Bottom > container.Bottom)
-                    control.Top = container.Bottom - control.Height;
+                Clamp(control, container);
             });
 
             control.MouseMove += new MouseEventHandler((o, e) =>
@@ -53,12 +50,21 @@ namespace Telbelor
 
                     if (direction != Direction.Horizontal)
                         control.Top = Math.Max(0, e.Y + control.Top - DragStart.Y);
-                    if (control.Right > container.Right)
-                        control.Left = container.Right - control.Width;
-                    if (control.Bottom > container.Bottom)
-                        control.Top = container.Bottom - control.Height;
+                    Clamp(control, container);
                 }
             });
+        }
+
+        private static void Clamp(Control control, Control container)
+        {
+            Control bounds = container == control ? control.Parent : container;
+            if (bounds == null)
+                return;
+            Rectangle area = bounds == control.Parent ? bounds.ClientRectangle : bounds.Bounds;
+            if (control.Right > area.Right)
+                control.Left = area.Right - control.Width;
+            if (control.Bottom > area.Bottom)
+                control.Top = area.Bottom - control.Height;
         }
 
         public enum Direction
