@@ -81,7 +81,8 @@ namespace Telbelor
                             "  (SanadId <> @ElseSanadId) OR  " +
                             "  (Col_Code = @Col_CodeBes) AND  " +
                             "  (Moien_Code = @Moien_CodeBes) AND  " +
-                            "  (Tafzili_Code = @Tafzili_CodeBes) ";
+                            "  (Tafzili_Code = @Tafzili_CodeBes) AND  " +
+                            "  (SanadId <> @ElseSanadId) ";
                     objCom.Parameters.Clear();
                     objCom.Parameters.AddWithValue("@Col_CodeBed", Col_CodeBed ?? string.Empty);
                     objCom.Parameters.AddWithValue("@Moien_CodeBed", Moien_CodeBed ?? string.Empty);
