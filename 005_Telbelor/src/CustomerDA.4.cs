@@ -29,7 +29,10 @@ namespace Telbelor
                         cn.Open();
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                            {
+                                return null;
+                            }
 
                             int CustomerId_Index = dr.GetOrdinal("CustomerId");
                             int CustomerCode_Index = dr.GetOrdinal("CustomerCode");
