@@ -214,6 +214,7 @@ namespace Telbelor
                          catch (Exception ex)
                          {
                              Trans.Rollback();
+                             NetWorkCode = -1;
                              MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                        MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                        MessageBoxDefaultButton.Button1,
@@ -225,6 +226,7 @@ namespace Telbelor
                  }
                  catch (Exception Ex)
                  {
+                     NetWorkCode = -1;
                      System.Windows.Forms.MessageBox.Show(Ex.Message);                 
                  }
                  
