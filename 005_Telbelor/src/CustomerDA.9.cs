@@ -791,9 +791,13 @@ namespace Telbelor
                     cmd.CommandText = " SELECT     dbo.Invoice.CustomerId, dbo.Customer.FullName, " +
                                       " ISNULL(SUM(dbo.Invoice.TotalDiscount), 0) AS SumValue" +
                                       "  FROM         dbo.Invoice INNER JOIN " +
-                                      "       dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN" +
-                                      "       dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                      "       dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId " +
+                                      "  WHERE     (dbo.Invoice.InvoiceId IN " +
+                                      "  (SELECT DISTINCT Invoice_1.InvoiceId " +
+                                      "    FROM         dbo.Invoice AS Invoice_1 INNER JOIN" +
+                                      "       dbo.InvoiceItem ON Invoice_1.InvoiceId = dbo.InvoiceItem.InvoiceId " +
                                       Criteria +
+                                      " )) " +
                                      " GROUP BY dbo.Invoice.CustomerId, dbo.Customer.FullName ";
                     cmd.Parameters.Clear();
                     try
