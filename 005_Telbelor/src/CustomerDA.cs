@@ -326,6 +326,7 @@ namespace Telbelor
                             }
                             catch (System.Exception ex)
                             {
+                                RetVal = 0;
                                 transaction.Rollback();
                                 MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
