@@ -13,7 +13,7 @@ namespace Telbelor
         /// Looks up one customer by the three-part debtor ledger code (column, moien, tafzili) and
         /// returns it fully filled, including its region and city when those ids are positive.
         /// Returns null after showing an error box when the query or any column read fails. When no
-        /// row matches, the result is also null, by way of the catch below.
+        /// row matches, the result is also null, with no error box shown.
         /// </summary>
         public CustomerData GetByColMoienTafziliBedehkaran(string colcode, string moiencode, string tafzilicode)
         {
@@ -41,12 +41,13 @@ namespace Telbelor
 
                         using (SqlDataReader reader = command.ExecuteReader())
                         {
-                            // The result of Read() is not checked. With no matching row, the first
-                            // column read after this throws InvalidOperationException. That lands
-                            // in the catch, so a missing customer shows the error box and returns
-                            // null rather than an empty CustomerData. With several matching rows,
-                            // only the first is read and the order is whatever the server returns.
-                            reader.Read();
+                            // With no matching row, null is returned and no error box is shown.
+                            // With several matching rows, only the first is read and the order is
+                            // whatever the server returns.
+                            if (!reader.Read())
+                            {
+                                return null;
+                            }
 
                             // Ordinals are resolved by column name once, so the reads below do not
                             // depend on the column order of "select *". A column missing from the
