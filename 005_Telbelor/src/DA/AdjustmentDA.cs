@@ -163,8 +163,14 @@ namespace Telbelor.DA
                 m_sqlcommand.Parameters.AddWithValue("@IsPercent", Adjustment_Data.IsPercent);
                 m_sqlcommand.Parameters.AddWithValue("@BaseValue", Adjustment_Data.BaseValue);
                 m_sqlconn.Open();
-                NewId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
-                m_sqlconn.Close();
+                try
+                {
+                    NewId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
+                }
+                finally
+                {
+                    m_sqlconn.Close();
+                }
            
 
 
@@ -176,7 +182,7 @@ namespace Telbelor.DA
 
             
             AdjustmentDATA Old_Data = GetById(Adjustment_Data.AdjustmentId);
-            if (Old_Data == null)
+            if (Old_Data == null || Old_Data.MyTimeStamp == null)
             {
                 NetWorkCode = -1;
                 return;
@@ -212,8 +218,14 @@ namespace Telbelor.DA
             m_sqlcommand.Parameters.AddWithValue("@BaseValue", Adjustment_Data.BaseValue);
                 
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
         }
         public bool Delete(int Adjustment_Id)
