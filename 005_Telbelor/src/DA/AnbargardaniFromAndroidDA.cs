@@ -131,6 +131,7 @@ namespace Telbelor.DA
                                 if (!_DR.IsDBNull(iAnbargadaniDate)) { theAnbargardaniFromAndroidDTO.AnbargadaniDate = Convert.ToDateTime(_DR[iAnbargadaniDate]); }
                                 if (!_DR.IsDBNull(iAnbargardaniTime)) { theAnbargardaniFromAndroidDTO.AnbargardaniTime = Convert.ToString(_DR[iAnbargardaniTime]); }
                                 if (!_DR.IsDBNull(iUserName)) { theAnbargardaniFromAndroidDTO.UserName = Convert.ToString(_DR[iUserName]); }
+                                if (!_DR.IsDBNull(iShenaseh)) { theAnbargardaniFromAndroidDTO.Shenaseh = Convert.ToInt32(_DR[iShenaseh]); }
                                 if (!_DR.IsDBNull(iFewRadif)) { theAnbargardaniFromAndroidDTO.FewRadif = Convert.ToInt32(_DR[iFewRadif]); }
                                 if (!_DR.IsDBNull(iSabtShodeh)) { theAnbargardaniFromAndroidDTO.SabtShodeh = Convert.ToString(_DR[iSabtShodeh]); }
                                 if (!_DR.IsDBNull(iSabtDate)) { theAnbargardaniFromAndroidDTO.SabtDate = Convert.ToDateTime(_DR[iSabtDate]); }
