@@ -192,6 +192,8 @@ namespace Telbelor.DA
         public IList<AnbargardaniItemFromAndroidDATA> GetByListId(IList<int> AnbargardaniFromAndroidIdList)
         {
             IList<AnbargardaniItemFromAndroidDATA> MyList = new List<AnbargardaniItemFromAndroidDATA>();
+            if (AnbargardaniFromAndroidIdList.Count == 0)
+                return MyList;
 
             string AnbargardaniFromAndroidIdConditionString = "(";
             for (int i = 0; i < AnbargardaniFromAndroidIdList.Count; i++)
