@@ -181,10 +181,10 @@ public class AndroidMasirDA
                                    " where MasirId=@MasirId ";
                 cmd.Parameters.Clear();
 
-                cmd.Parameters.AddWithValue("@MasirCode", My_VisitorMasir.MasirCode);
-                cmd.Parameters.AddWithValue("@MasirName", My_VisitorMasir.MasirName);
-                cmd.Parameters.AddWithValue("@MasirAliasName", My_VisitorMasir.MasirAliasName);
-                cmd.Parameters.AddWithValue("@Description", My_VisitorMasir.Description);
+                cmd.Parameters.AddWithValue("@MasirCode", (object)My_VisitorMasir.MasirCode ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@MasirName", (object)My_VisitorMasir.MasirName ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@MasirAliasName", (object)My_VisitorMasir.MasirAliasName ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Description", (object)My_VisitorMasir.Description ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@IsActive", My_VisitorMasir.IsActive);
                 cmd.Parameters.AddWithValue("@MasirId", My_VisitorMasir.MasirId);
                 try
@@ -351,13 +351,13 @@ public class AndroidMasirDA
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.CommandText = "InsertToAndroidMasir";
                 cmd.Parameters.Clear();
-                cmd.Parameters.AddWithValue("@MasirCode", My_VisitorMasir.MasirCode);
+                cmd.Parameters.AddWithValue("@MasirCode", (object)My_VisitorMasir.MasirCode ?? DBNull.Value);
                 
-                cmd.Parameters.AddWithValue("@MasirName", My_VisitorMasir.MasirName);
+                cmd.Parameters.AddWithValue("@MasirName", (object)My_VisitorMasir.MasirName ?? DBNull.Value);
                 
-                cmd.Parameters.AddWithValue("@MasirAliasName", My_VisitorMasir.MasirAliasName);
+                cmd.Parameters.AddWithValue("@MasirAliasName", (object)My_VisitorMasir.MasirAliasName ?? DBNull.Value);
                 
-                cmd.Parameters.AddWithValue("@Description", My_VisitorMasir.Description);
+                cmd.Parameters.AddWithValue("@Description", (object)My_VisitorMasir.Description ?? DBNull.Value);
                 
                 cmd.Parameters.AddWithValue("@IsActive", My_VisitorMasir.IsActive);
                 
