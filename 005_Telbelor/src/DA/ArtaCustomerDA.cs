@@ -40,9 +40,10 @@ namespace Telbelor.DA
 
             #region ارسال دستور سی کوئل و پر کردن لیست
             m_sqlconn.Open();
-            SqlDataReader dr = m_sqlcommand.ExecuteReader();
+            SqlDataReader dr = null;
             try
             {
+                dr = m_sqlcommand.ExecuteReader();
                 while (dr.Read())
                 {
                     int indexOfcod1 = dr.GetOrdinal("cod1");
@@ -79,7 +80,8 @@ namespace Telbelor.DA
             {
                 MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error,
                           MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
             }
             finally
             {
