@@ -33,7 +33,16 @@ namespace Telbelor.DA
                                      + "  WHERE     (cod1 LIKE '170%') ";
             m_sqlcommand.CommandText += Criteria;
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (reader.Read())
@@ -88,7 +97,16 @@ namespace Telbelor.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@cod1", cod1);
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                
