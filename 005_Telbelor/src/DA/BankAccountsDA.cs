@@ -923,6 +923,7 @@ FROM         dbo.BankAccounts INNER JOIN
                                 }
                                 catch (Exception ex2)
                                 {
+                                    RetVaue = 0;
                                     MyTrn.Rollback();
                                     MsgBox.ShowMessage(0, ex2.Message,
                                                      "خطا  ",
@@ -1029,6 +1030,10 @@ FROM         dbo.BankAccounts INNER JOIN
 
             bool RetValue = false;
             BankAccountsDATA theBankAccounts = GetById(AccountId);
+            if (theBankAccounts == null)
+            {
+                return RetValue;
+            }
 
             IList<SanadDetailDTO> theSanadDetailDTO = theSanadDetailDA.FindDTO("where dbo.SanadDetail.Col_Code='"
                                                                               + (theBankAccounts.Col_Code ?? "").Replace("'", "''") + "' AND dbo.SanadDetail.Moien_Code='"
