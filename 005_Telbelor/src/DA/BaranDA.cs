@@ -29,7 +29,16 @@ namespace Telbelor.DA
             m_sqlcommand.CommandText += Criteria;
 
             m_sqlconn.Open();
-            SqlDataReader rdr = m_sqlcommand.ExecuteReader();
+            SqlDataReader rdr;
+            try
+            {
+                rdr = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (rdr.Read())
