@@ -34,7 +34,16 @@ namespace Telbelor.DA
             m_sqlcommand.CommandText += Criteria;
             
             m_sqlconn.Open();
-            SqlDataReader dr = m_sqlcommand.ExecuteReader();
+            SqlDataReader dr;
+            try
+            {
+                dr = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (dr.Read())
