@@ -76,7 +76,7 @@ namespace Telbelor.DA
                         conn.Open();
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read()) return TheBranchInvoiceDATA;
 
                             int BranchId = dr.GetOrdinal("BranchSerial");
 
