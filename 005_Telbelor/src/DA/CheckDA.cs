@@ -362,6 +362,7 @@ namespace Telbelor.DA
             {
                 CheckId = 0;
                 MsgBox.ShowMessage(0, err.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                throw;
             }
             return CheckId;
         }
@@ -1890,9 +1891,9 @@ namespace Telbelor.DA
                                     SanadNumber = Sanad_Data.SanadNumber1.ToString();
                                 else
                                     SanadNumber = Sanad_Data.SanadNumber1.ToString() + "/" + Sanad_Data.SanadNumber2.ToString();
+                                myTransaction.Commit();
                                 SabtSanadForm mySabtSanadForm = new SabtSanadForm(NewSanadId,SanadNumber);
                                 mySabtSanadForm.ShowDialog();
-                                myTransaction.Commit();
                             }
                             catch (Exception)
                             {
@@ -2063,9 +2064,9 @@ namespace Telbelor.DA
                                     SanadNumber = Sanad_Data.SanadNumber1.ToString();
                                 else
                                     SanadNumber = Sanad_Data.SanadNumber1.ToString() + "/" + Sanad_Data.SanadNumber2.ToString();
+                                myTransaction.Commit();
                                 SabtSanadForm mySabtSanadForm = new SabtSanadForm(_NewSanadId, SanadNumber);
                                 mySabtSanadForm.ShowDialog();
-                                myTransaction.Commit();
                             }
                             catch (Exception)
                             {
@@ -2886,7 +2887,7 @@ namespace Telbelor.DA
                                              " dbo.Sanad ON dbo.SanadIndex.SanadId = dbo.Sanad.SanadId INNER JOIN " +
                                              " dbo.Sanad AS Sanad_1 ON dbo.[Check].BargashtSanadId = Sanad_1.SanadId " +
                                              " WHERE     (dbo.[Check].DaryaftSanadId  > 0) AND " +
-                                             " (dbo.[Check].VosoolSanadId > 0) AND " +
+                                             " (dbo.[Check].BargashtSanadId > 0) AND " +
                                              " (dbo.[Check].BargashtDate > @EndDate) AND " +
                                              " (dbo.Sanad.SanadDate <=@EndDate)";
                     theCommand.Parameters.Clear();
@@ -2932,7 +2933,7 @@ namespace Telbelor.DA
                                              " dbo.Sanad ON dbo.SanadIndex.SanadId = dbo.Sanad.SanadId INNER JOIN " +
                                              " dbo.Sanad AS Sanad_1 ON dbo.[Check].KharjSanadId = Sanad_1.SanadId " +
                                              " WHERE     (dbo.[Check].DaryaftSanadId  > 0) AND " +
-                                             " (dbo.[Check].VosoolSanadId > 0) AND " +
+                                             " (dbo.[Check].KharjSanadId > 0) AND " +
                                              " (dbo.[Check].KharjiDate > @EndDate) AND " +
                                              " (dbo.Sanad.SanadDate <=@EndDate)";
                     theCommand.Parameters.Clear();
