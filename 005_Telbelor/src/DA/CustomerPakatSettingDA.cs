@@ -39,7 +39,7 @@ namespace Telbelor.DA
                         theConnection.Open();
                         using (SqlDataReader TheReader = theCommand.ExecuteReader())
                         {
-                            TheReader.Read();
+                            if (!TheReader.Read()) { theReturn.ReportName = _ReportName; return theReturn; }
 
                             #region MyfieldParameters
                             int CustomerPakatSettingId = TheReader.GetOrdinal("CustomerPakatSettingId");
@@ -276,7 +276,7 @@ namespace Telbelor.DA
 
 
                                             SqlParameter BackBackImage = new SqlParameter("@BackImage", SqlDbType.Image);
-                                            BackBackImage.Value = CustomerPakatSetting_DATA.BackImage;
+                                            BackBackImage.Value = (object)CustomerPakatSetting_DATA.BackImage ?? DBNull.Value;
                                             theCommand2.Parameters.Add(BackBackImage);
 
 
