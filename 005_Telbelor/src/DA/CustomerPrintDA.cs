@@ -55,27 +55,45 @@ namespace Telbelor.DA
         {
             IList<CustomerDTO> custList= new List<CustomerDTO>();
             m_sqlcommand.CommandType = CommandType.Text;
-            // The shared command is reused, so each call replaces the previous CommandText. The
-            // query must return all six columns read below, or the reader lookup by name throws.
+            // The shared command is reused, so each call replaces the previous CommandText. A
+            // column read below that the query does not return is read as an empty string.
             m_sqlcommand.CommandText = Criteria;
             // The connection is opened and closed within each call, so the instance holds no open
             // connection between calls.
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
-            while (reader.Read())
+            SqlDataReader reader = null;
+            try
             {
-                CustomerDTO cust = new CustomerDTO();
-                cust.FirstName= reader["FirstName"].ToString();
-                cust.LastName = reader["LastName"].ToString();
-                cust.OfficeTel = reader["OfficeTel"].ToString();
-                cust.OfficeMobile = reader["OfficeMobile"].ToString();
-                cust.Address= reader["Address"].ToString();
-                cust.Description= reader["Description"].ToString();
-                custList.Add(cust);
+                reader = m_sqlcommand.ExecuteReader();
+                while (reader.Read())
+                {
+                    CustomerDTO cust = new CustomerDTO();
+                    cust.FirstName= ReadColumn(reader, "FirstName");
+                    cust.LastName = ReadColumn(reader, "LastName");
+                    cust.OfficeTel = ReadColumn(reader, "OfficeTel");
+                    cust.OfficeMobile = ReadColumn(reader, "OfficeMobile");
+                    cust.Address= ReadColumn(reader, "Address");
+                    cust.Description= ReadColumn(reader, "Description");
+                    custList.Add(cust);
+                }
             }
-            reader.Close();
-            m_sqlconn.Close();
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
+                m_sqlconn.Close();
+            }
             return custList;
+        }
+
+        private static string ReadColumn(SqlDataReader reader, string name)
+        {
+            for (int i = 0; i < reader.FieldCount; i++)
+            {
+                if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase))
+                    return reader[i].ToString();
+            }
+            return "";
         }
 
         public IList<CustomerDTO> CustomerForPrint(AdvancedPrintDATA cust_PrintDATA)
