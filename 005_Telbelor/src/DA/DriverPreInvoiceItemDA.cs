@@ -291,9 +291,9 @@ namespace Telbelor.DA
                       con.Open();
                       using (SqlDataReader reader = command.ExecuteReader())
                       {
-                          reader.Read();
+                          bool hasRow = reader.Read();
                          int  DriverPreInvoiceIdIndex = reader.GetOrdinal("DriverPreInvoiceId");
-                          if (!reader.IsDBNull(DriverPreInvoiceIdIndex))
+                          if (hasRow && !reader.IsDBNull(DriverPreInvoiceIdIndex))
                           {
                               DriverPreInvoiceId = Convert.ToInt32(reader[DriverPreInvoiceIdIndex]);
                           }
