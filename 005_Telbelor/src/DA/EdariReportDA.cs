@@ -226,7 +226,7 @@ namespace Telbelor.DA
                                         {
                                             trans.Rollback();
                                             MsgBox.ShowMessage(0, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-
+                                            return false;
                                         }
                                     }
                                     b = true;
@@ -316,6 +316,7 @@ namespace Telbelor.DA
                             catch (Exception exp)
                             {
                                 trans.Rollback();
+                                NetWorkCode = -1;
                                 MsgBox.ShowMessage(0, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                             }
