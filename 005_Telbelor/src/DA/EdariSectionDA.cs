@@ -314,7 +314,7 @@ namespace Telbelor.DA
             {
                 theCommand.Connection = theConnection;
                 theCommand.CommandType = CommandType.Text;
-                theCommand.CommandText = " SELECT     EdariSectionId, 0 AS EdariSubSectionId, " +
+                theCommand.CommandText = " SELECT * FROM ( SELECT     EdariSectionId, 0 AS EdariSubSectionId, " +
                                          " EdariSectionName, '' AS EdariSubSectionName" +
                                          "    FROM         dbo.EdariSection" +
                                          "    union all" +
@@ -322,8 +322,9 @@ namespace Telbelor.DA
                                          "                          dbo.EdariSubSection.EdariSubSectionName" +
                                          "    FROM         dbo.EdariSubSection INNER JOIN" +
                                          "                          dbo.EdariSection ON dbo.EdariSubSection.EdariSectionId = dbo.EdariSection.EdariSectionId" +
-                                         "    order by EdariSectionId,EdariSubSectionId ";
+                                         "    ) AS T ";
                 theCommand.CommandText += Criteria;
+                theCommand.CommandText += "    order by EdariSectionId,EdariSubSectionId ";
                 theCommand.Parameters.Clear();
                 try
                 {
