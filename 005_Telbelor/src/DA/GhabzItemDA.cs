@@ -177,6 +177,7 @@ namespace Telbelor.DA
                     catch (System.Exception exc)
                     {
                         MessageBox.Show(exc.Message);
+                        throw;
                     }
                 }
             }
