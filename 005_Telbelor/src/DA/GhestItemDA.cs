@@ -323,8 +323,8 @@ namespace Telbelor.DA
 
 
             m_sqlcommand.CommandType = CommandType.Text;
-            // Writes the collected Price passed in. The fee and both vouchers below still use
-            // myGhestItemData.Price, the amount loaded earlier.
+            // Writes the collected Price passed in. The fee and both vouchers below use the same
+            // amount.
             m_sqlcommand.CommandText = "Update GhestItem Set Price=@Price ,Vosool=1, VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId ";
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@Price", Price);
@@ -351,7 +351,7 @@ namespace Telbelor.DA
                     // The Price_LateGhest setting is applied per 30 days and pro-rated by day. For
                     // example, Price 1,000,000, setting 2 and 45 days late give 1,000,000 * 2 / 30
                     // * 45 = 3,000,000.
-                    Price_Tafavot = (myGhestItemData.Price * mySettingDa.GetDecimalByName("Price_LateGhest") / 30) * DayDiference;
+                    Price_Tafavot = (Price * mySettingDa.GetDecimalByName("Price_LateGhest") / 30) * DayDiference;
                 }
                 // IsOut decides the direction. When true, the customer pays the fee to the
                 // Sarfasl_JarimehDaramad account and the installment is received into the cash
@@ -363,7 +363,7 @@ namespace Telbelor.DA
                     {
                         // The dialog is modal and opens while the transaction is still open, so
                         // the updated row stays locked until the user closes it.
-                        GhestDirkardForm myForm = new GhestDirkardForm(myGhestItemData.Price, DayDiference, mySettingDa.GetDecimalByName("Price_LateGhest"), myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName, Price_Tafavot);
+                        GhestDirkardForm myForm = new GhestDirkardForm(Price, DayDiference, mySettingDa.GetDecimalByName("Price_LateGhest"), myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName, Price_Tafavot);
                         if (myForm.ShowDialog() == DialogResult.OK)
                         {
                             // The user may edit the suggested fee. Zero or less posts no fee
@@ -446,7 +446,7 @@ namespace Telbelor.DA
                     SanadDetailData.Col_Code = SandoghSarfaslData.Col_Code;
                     SanadDetailData.Moien_Code = SandoghSarfaslData.Moien_Code;
                     SanadDetailData.Tafzili_Code = SandoghSarfaslData.Tafzili_Code;
-                    SanadDetailData.Bed = myGhestItemData.Price;
+                    SanadDetailData.Bed = Price;
                     SanadDetailData.Bes = 0;
                     SanadDetailData.CommentLine = "دريافت قسط  " + myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName;
                     SanadData.SanadDetails.Add(SanadDetailData);
@@ -466,7 +466,7 @@ namespace Telbelor.DA
                         SanadDetailData.Tafzili_Code = myGhestData.TheCustomer.Tafzili_Code_Bed;
                     }
                     SanadDetailData.Bed = 0;
-                    SanadDetailData.Bes = myGhestItemData.Price;
+                    SanadDetailData.Bes = Price;
                     SanadDetailData.CommentLine = "دريافت قسط  " + myGhestItemData.GhestNO.ToString();
                     SanadData.SanadDetails.Add(SanadDetailData);
                     DaryaftSanadId = mySanadDa.Insert(SanadData, m_sqlcommand);
@@ -477,7 +477,7 @@ namespace Telbelor.DA
                     // account is debited and the customer is credited.
                     if (LateGhest == true && Price_Tafavot > 0)
                     {
-                        GhestDirkardForm myForm = new GhestDirkardForm(myGhestItemData.Price, DayDiference, mySettingDa.GetDecimalByName("Price_LateGhest"), myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName, Price_Tafavot);
+                        GhestDirkardForm myForm = new GhestDirkardForm(Price, DayDiference, mySettingDa.GetDecimalByName("Price_LateGhest"), myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName, Price_Tafavot);
                         if (myForm.ShowDialog() == DialogResult.OK)
                         {
                             Price_Tafavot = myForm.LatePrice;
@@ -562,7 +562,7 @@ namespace Telbelor.DA
                         SanadDetailData.Moien_Code = myGhestData.TheCustomer.Moien_Code_Bes;
                         SanadDetailData.Tafzili_Code = myGhestData.TheCustomer.Tafzili_Code_Bes;
                     }
-                    SanadDetailData.Bed = myGhestItemData.Price;
+                    SanadDetailData.Bed = Price;
                     SanadDetailData.Bes = 0;
                     SanadDetailData.CommentLine = "پرداخت قسط  " + myGhestItemData.GhestNO.ToString();
                     SanadData.SanadDetails.Add(SanadDetailData);
@@ -571,7 +571,7 @@ namespace Telbelor.DA
                     SanadDetailData.Moien_Code = SandoghSarfaslData.Moien_Code;
                     SanadDetailData.Tafzili_Code = SandoghSarfaslData.Tafzili_Code;
                     SanadDetailData.Bed = 0;
-                    SanadDetailData.Bes = myGhestItemData.Price;
+                    SanadDetailData.Bes = Price;
                     SanadDetailData.CommentLine = "پرداخت قسط  " + myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName;
                     SanadData.SanadDetails.Add(SanadDetailData);
                     DaryaftSanadId = mySanadDa.Insert(SanadData, m_sqlcommand);
