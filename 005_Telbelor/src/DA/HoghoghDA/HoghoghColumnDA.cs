@@ -41,9 +41,14 @@ namespace Telbelor.DA.HoghoghDA
             TheSqlDataAdapter.SelectCommand = m_sqlcommand;
             TheSqlDataAdapter.SelectCommand.CommandTimeout = 0;
             m_sqlconn.Open();
-
-            TheSqlDataAdapter.Fill(TheDataset, "HoghoghColumn");
-            m_sqlconn.Close();
+            try
+            {
+                TheSqlDataAdapter.Fill(TheDataset, "HoghoghColumn");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
             return TheDataset;
         }
@@ -184,11 +189,14 @@ namespace Telbelor.DA.HoghoghDA
             m_sqlcommand.Parameters.AddWithValue("@TitleInHoghoghFish", HoghoghColumnData.TitleInHoghoghFish);
             m_sqlcommand.Parameters.AddWithValue("@IsActive", HoghoghColumnData.IsActive);
             m_sqlconn.Open();
-
-            Result = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
-
-
-            m_sqlconn.Close();
+            try
+            {
+                Result = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return Result;
         }
         #endregion
@@ -236,10 +244,14 @@ namespace Telbelor.DA.HoghoghDA
             m_sqlcommand.Parameters.AddWithValue("@IsActive", HoghoghColumnData.IsActive);
             m_sqlcommand.Parameters.AddWithValue("@HoghoghColumnId", HoghoghColumnData.HoghoghColumnId);
             m_sqlconn.Open();
-
-            m_sqlcommand.ExecuteNonQuery();
-
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
         #endregion
 
