@@ -237,6 +237,7 @@ namespace Telbelor.DA
             {
                 InvoiceTahvilNumber = 0;
                  MessageBox.Show(exc.Message);
+                 throw;
             }
             return InvoiceTahvilNumber;
 
@@ -283,7 +284,7 @@ namespace Telbelor.DA
                     command.CommandText = CommandStr;
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@ProductId", ProductId );
-                    command.Parameters.AddWithValue("@StartDate", System.Convert.ToString(StartDate).Substring(0, 10));
+                    command.Parameters.AddWithValue("@StartDate", StartDate.Date);
 
                     try
                     {
