@@ -212,7 +212,8 @@ namespace Telbelor.DA
                         theConnection.Open();
                         using (SqlDataReader theReader = theCommand.ExecuteReader())
                         {
-                            theReader.Read();
+                            if (!theReader.Read())
+                                return null;
 
                             #region Set Theedit.All Field Value
                             int ColumnIndex_InvoiceVasetehId = theReader.GetOrdinal("InvoiceVasetehId");
