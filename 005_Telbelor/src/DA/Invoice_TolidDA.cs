@@ -541,7 +541,10 @@ namespace Telbelor.DA
                             if (OldInvoiceTolidItem.TheInvoice_TolidInnerFormul.Count > 0)
                             {
                                 Invoice_TolidInnerFormulItemDA myInvoice_TolidInnerFormulItemDA = new Invoice_TolidInnerFormulItemDA();
-                                myInvoice_TolidInnerFormulItemDA.Delete(OldInvoiceTolidItem.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, TheCommand);
+                                for (int fi = 0; fi < OldInvoiceTolidItem.TheInvoice_TolidInnerFormul.Count; fi++)
+                                {
+                                    myInvoice_TolidInnerFormulItemDA.Delete(OldInvoiceTolidItem.TheInvoice_TolidInnerFormul[fi].Invoice_TolidInnerFormulId, TheCommand);
+                                }
                             }
 
                             myInvoice_TolidHazinehSarfaslDA.Delete(InvoiceTolid_Data.Invoice_TolidId, TheCommand);
@@ -991,7 +994,10 @@ namespace Telbelor.DA
                             if (MyInvoice_TolidData.TheInvoice_TolidInnerFormul.Count > 0)
                             {
                                 Invoice_TolidInnerFormulItemDA myInvoice_TolidInnerFormulItemDA = new Invoice_TolidInnerFormulItemDA();
-                                myInvoice_TolidInnerFormulItemDA.Delete(MyInvoice_TolidData.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, TheCommand);
+                                for (int fi = 0; fi < MyInvoice_TolidData.TheInvoice_TolidInnerFormul.Count; fi++)
+                                {
+                                    myInvoice_TolidInnerFormulItemDA.Delete(MyInvoice_TolidData.TheInvoice_TolidInnerFormul[fi].Invoice_TolidInnerFormulId, TheCommand);
+                                }
 
                             }
 
