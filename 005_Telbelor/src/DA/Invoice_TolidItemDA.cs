@@ -266,7 +266,7 @@ namespace Telbelor.DA
                             }
                         }
                     }
-                    catch (Exception ee) { MessageBox.Show(ee.Message); }
+                    catch (Exception ee) { MessageBox.Show(ee.Message); throw; }
                 }
 
             return Few;
@@ -308,7 +308,7 @@ namespace Telbelor.DA
                             }
                         }
                     }
-                    catch (Exception ee) { MessageBox.Show(ee.Message); }
+                    catch (Exception ee) { MessageBox.Show(ee.Message); throw; }
                 }
 
             return Few;
