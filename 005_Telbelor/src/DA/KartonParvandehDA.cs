@@ -335,6 +335,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "",
                      MessageBoxButtons.OK, MessageBoxIcon.Error,
                      MessageBoxDefaultButton.Button1,
