@@ -396,10 +396,11 @@ namespace Telbelor.DA
             int KitchenIdOfCustomerPaper;
             
             KitchenIdOfCustomerPaper = da.GetIdByName("KitchenIdOfCustomerPaper");
-            if (KitchenId == KitchenIdOfCustomerPaper)
+            if (result && KitchenId == KitchenIdOfCustomerPaper)
             {
+                da.UpdateBool("DoPrintOfCustomerPaper", false);
+                da.UpdateId("KitchenIdOfCustomerPaper", 0);
                 MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nدر تنظیمات نرم افزار آشپزخانه مربوط به چاپ کاغذ حذف شده است ", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                result = false;
             }
             return result;
         }
