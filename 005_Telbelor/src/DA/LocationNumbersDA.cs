@@ -166,7 +166,8 @@ namespace Telbelor.DA
                     MyConnection.Open();
                     using (var DataReader = theCommand.ExecuteReader())
                     {
-                        DataReader.Read();
+                        if (!DataReader.Read())
+                            return MyuserData;
                         int ExeNo0 = DataReader.GetOrdinal("LocationId");
                         int ExeNo1 = DataReader.GetOrdinal("LocationNumber");
                         int ExeNo2 = DataReader.GetOrdinal("Status");
