@@ -73,7 +73,7 @@ namespace Telbelor.DA
                         TheSqlConnection.Open();
                         using (SqlDataReader TheSqlDataReader = TheSqlCommand.ExecuteReader())
                         {
-                            TheSqlDataReader.Read();
+                            if (!TheSqlDataReader.Read()) return null;
                             int _LotteryId = TheSqlDataReader.GetOrdinal("LotteryId");
                             int _StartDate = TheSqlDataReader.GetOrdinal("StartDate");
                             int _StartTime = TheSqlDataReader.GetOrdinal("StartTime");
@@ -178,7 +178,7 @@ namespace Telbelor.DA
                 {
                     TheSqlCommand.Connection = TheSqlConnection;
                     TheSqlCommand.CommandType = CommandType.Text;
-                    TheSqlCommand.CommandText = "SELECT  LotteryId,SpeedInvoiceId,StartDate,StartTime, CASE WHEN IsActive = 0 THEN 'فعال' ELSE 'غیر فعال' END AS IsActive  FROM   dbo.LotteryNumbers ";
+                    TheSqlCommand.CommandText = "SELECT  LotteryId,SpeedInvoiceId,StartDate,StartTime, CASE WHEN IsActive = 1 THEN 'فعال' ELSE 'غیر فعال' END AS IsActive  FROM   dbo.LotteryNumbers ";
                     TheSqlCommand.CommandText += Criteria;
                     TheSqlCommand.Parameters.Clear();
                     try
