@@ -115,6 +115,11 @@ namespace Telbelor.DA
             ProductSubGroupDA s1 = new ProductSubGroupDA();
      
             DataSet ds = FindAllProductMainSub();
+            DataSet ds1 = FindAllProduct();
+            if (!ds1.Tables.Contains("Goods"))
+            {
+                return;
+            }
             int i;
             for (i = 0; i < ds.Tables["Cat"].Rows.Count; i++)
             {
@@ -165,7 +170,6 @@ namespace Telbelor.DA
             int SarfaslIdForBarKharid = tt.SarfaslId;
             tt = theSarfaslDA.GetSarfaslByCode("6010006");
             int SarfaslIdForHazinehZayeat = tt.SarfaslId;
-            DataSet ds1 = FindAllProduct();
             for (i = 0; i < ds1.Tables["Goods"].Rows.Count; i++)
             {
                 Product_AnbarDATA theProduct_AnbarData = new Product_AnbarDATA();
