@@ -12,6 +12,7 @@ namespace Telbelor.DA
     public class MizanNetShopnameDA
     {
         private string _ConSTR;
+        private object _storeCode;
         public MizanNetShopnameDA()
         {
             _ConSTR = SplashForm.ConStr;
@@ -19,6 +20,7 @@ namespace Telbelor.DA
 
         public void InsertToMizanNetShopname(MizanNetShopnameDATA MizanNetShopnameData)
         {
+            _storeCode = MizanNetShopnameData.StoreCode;
             if (!HasStore())
             {
                 Insert(MizanNetShopnameData);
@@ -135,9 +137,10 @@ namespace Telbelor.DA
                 {
                     cmd.Connection = cn;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "SELECT  *   FROM   dbo.MizanNetShopname ";
+                    cmd.CommandText = "SELECT  *   FROM   dbo.MizanNetShopname Where StoreCode=@StoreCode";
              
                     cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue("@StoreCode", _storeCode);
                     try
                     {
                         cn.Open();
