@@ -131,8 +131,8 @@ namespace Telbelor.DA
                             using (SqlDataReader Detailreader = theDetDetCommand.ExecuteReader())
                             {
                                 // A failure partway through, such as a null cast to int, empties
-                                // the whole detail list. The header is still returned, so a
-                                // receipt may come back with no lines.
+                                // the whole detail list. The error is then passed on, so the
+                                // outer catch shows it and the caller gets null.
                                 try
                                 {
                                     while (Detailreader.Read())
@@ -157,6 +157,7 @@ namespace Telbelor.DA
                                 catch (Exception)
                                 {
                                     Result.TheMizanNetDetail.Clear();
+                                    throw;
                                 }
                             }
                         }
