@@ -130,6 +130,7 @@ namespace Telbelor.DA.MyClient
                         catch (Exception ex)
                         {
                             MyClient_ProductCodesDATA = null;
+                            _ERR = "OriginalProductCode=" + MyMain_ProductCodesDATA.OriginalProductCode + "  " + ex.Message;
                             System.Windows.Forms.MessageBox.Show(ex.Message);
 
                         }
