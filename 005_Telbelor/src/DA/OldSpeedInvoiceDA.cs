@@ -697,8 +697,10 @@ namespace Telbelor.DA
                     myCommand.Connection = myConnection;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT   ISNULL(SUM(TotalPrice), 0) AS mySum  FROM         dbo.OldSpeedInvoice  "
-                   + " WHERE    (StartTime >= '" + TimeStart + "') AND (StartTime < '" + TimeEnd + "')   AND (StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "')   AND (StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') ";
+                   + " WHERE    (StartTime >= '" + TimeStart + "') AND (StartTime < '" + TimeEnd + "')   AND (StartDate >= @StartDate)   AND (StartDate <= @EndDate) ";
                     myCommand.Parameters.Clear();
+                    myCommand.Parameters.AddWithValue("@StartDate", _StartDate.Date);
+                    myCommand.Parameters.AddWithValue("@EndDate", _EndDate.Date);
 
                     try
                     {
@@ -750,8 +752,10 @@ namespace Telbelor.DA
                     myCommand.Connection = myConnection;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT   ISNULL(SUM(TotalPrice), 0) AS mySum  FROM         dbo.OldSpeedInvoice  "
-                   + " WHERE    (StartTime >= '" + TimeStart + "') AND (StartTime < '" + TimeEnd + "')   AND (StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "')   AND (StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')   AND (UserId = @UserId)";
+                   + " WHERE    (StartTime >= '" + TimeStart + "') AND (StartTime < '" + TimeEnd + "')   AND (StartDate >= @StartDate)   AND (StartDate <= @EndDate)   AND (UserId = @UserId)";
                     myCommand.Parameters.Clear();
+                    myCommand.Parameters.AddWithValue("@StartDate", _StartDate.Date);
+                    myCommand.Parameters.AddWithValue("@EndDate", _EndDate.Date);
                     myCommand.Parameters.AddWithValue("@UserId", _UserId);
                     try
                     {
