@@ -40,7 +40,10 @@ namespace Telbelor.DA
 
                         using (SqlDataReader theDataReader = theCommand.ExecuteReader())
                         {
-                            theDataReader.Read();
+                            if (!theDataReader.Read())
+                            {
+                                return null;
+                            }
                             int SpeedInvoiceVasetehIdIndex = theDataReader.GetOrdinal("SpeedInvoiceVasetehId");
                             int SanadIdIndex = theDataReader.GetOrdinal("SanadId");
                             int VasetehIdIndex = theDataReader.GetOrdinal("VasetehId");
@@ -109,7 +112,10 @@ namespace Telbelor.DA
                 {
                     try
                     {
-                        theDataReader.Read();
+                        if (!theDataReader.Read())
+                        {
+                            return null;
+                        }
                         int SpeedInvoiceVasetehIdIndex = theDataReader.GetOrdinal("SpeedInvoiceVasetehId");
                         int SanadIdIndex = theDataReader.GetOrdinal("SanadId");
                         int VasetehIdIndex = theDataReader.GetOrdinal("VasetehId");
