@@ -203,6 +203,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "",
                                 System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Hand,
