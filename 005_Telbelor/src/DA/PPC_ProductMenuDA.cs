@@ -163,6 +163,7 @@ namespace Telbelor.DA
                             }
                             catch (Exception ex)
                             {
+                                Rowscount = 0;
                                 tran.Rollback();
                                 MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
