@@ -446,7 +446,10 @@ namespace Telbelor.DA
 
                         using (SqlDataReader r = command.ExecuteReader())
                         {
-                            r.Read();
+                            if (!r.Read())
+                            {
+                                return null;
+                            }
 
                             int PPC_ProductMenuItemIdIndex = r.GetOrdinal("PPC_ProductMenuItemId");
                             int Product_AnbarIDrIndex = r.GetOrdinal("Product_AnbarID");
