@@ -34,7 +34,16 @@ namespace Telbelor.DA
 
             m_sqlcommand.CommandText += Criteria;
             m_sqlconn.Open();
-            System.Data.SqlClient.SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            System.Data.SqlClient.SqlDataReader reader;
+            try
+            {
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (reader.Read())
