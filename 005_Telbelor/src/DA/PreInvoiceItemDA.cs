@@ -371,7 +371,7 @@ namespace Telbelor.DA
 
 
            theCommand.CommandType = CommandType.Text;
-           theCommand.CommandText = "Delete From InvoiceItemGroup ";
+           theCommand.CommandText = "Delete From PreInvoiceItemGroup ";
            theCommand.Connection = theConnectoin;
            
 
@@ -408,7 +408,7 @@ namespace Telbelor.DA
            + " SUM(Few * Price) / SUM(Few)* SUM(DiscountPercent) AS DiscountValue, " 
            + " SUM(Few * Price) AS SubtotalPrice, SUM(Few * Price) - SUM(Few * Price) / SUM(Few)  " 
            + "  * SUM(DiscountPercent) AS TotalPrice, Description " 
-           + " FROM         dbo.InvoiceItemGroup " 
+           + " FROM         dbo.PreInvoiceItemGroup " 
            + " GROUP BY AnbarId,ProductId, UOMId, Description";
 
            theCommand.Parameters.Clear();
