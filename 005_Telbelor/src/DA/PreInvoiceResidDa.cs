@@ -110,6 +110,7 @@ namespace Telbelor.DA
         public void Delete(int PreInvoiceResidId, char ResidType)
         {
             var PreInvoiceItemObj = new PreInvoiceItemDA();
+            var ProductObj = new Product_AnbarDA();
 
             var PreInvoiceResidData = this.GetById(PreInvoiceResidId);
 
@@ -132,7 +133,24 @@ namespace Telbelor.DA
                             cmd.Transaction = MyTransaction;
                             try
                             {
+                                var myPreInvoiceItem = PreInvoiceItemObj.GetById(PreInvoiceResidData.PreInvoiceItemId);
+
                                 cmd.ExecuteNonQuery();
+
+                                if (myPreInvoiceItem.theProduct.Model != "#*Not_Article*#")
+                                {
+                                    switch (ResidType)
+                                    {
+                                        case 'f':
+                                        case 'y':
+                                            ProductObj.UpdateExistMinus(myPreInvoiceItem.AnbarId, myPreInvoiceItem.ProductId, PreInvoiceResidData.Few * myPreInvoiceItem.FewInUOM, cmd);
+                                            break;
+                                        case 'k':
+                                        case 'x':
+                                            ProductObj.UpdateExistPlus(myPreInvoiceItem.AnbarId, myPreInvoiceItem.ProductId, PreInvoiceResidData.Few * myPreInvoiceItem.FewInUOM, cmd);
+                                            break;
+                                    }
+                                }
 
                                 //--------------افزایش مقدار موجودی در انبار پیش فاکتور
                                 PreInvoiceItemObj.UpdateFewPlus(PreInvoiceResidData.PreInvoiceItemId, PreInvoiceResidData.Few, cmd);
@@ -221,6 +239,7 @@ namespace Telbelor.DA
                             catch (Exception ex)
                             {
                                 MyTransaction.Rollback();
+                                result = 0;
                                 MsgBox.ShowMessage(0,ex.Message, "خطا  ", "تائید", "", "",
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error,
