@@ -205,6 +205,7 @@ namespace Telbelor.DA
                                         }
                                 catch (Exception myException)
                                 {
+                                    theScopeIdentity = 0;
                                     theTransaction.Rollback();
 
 
@@ -574,6 +575,7 @@ namespace Telbelor.DA
                                     catch (Exception myException)
                                     {
                                     theTransaction.Rollback();
+                                    NetWorkCode = -1;
                                         MsgBox.ShowMessage(0, myException.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                                     }
@@ -586,6 +588,7 @@ namespace Telbelor.DA
                             }
                         catch (Exception myException)
                             {
+                            NetWorkCode = -1;
                             MessageBox.Show(myException.Message);
                             }
 
