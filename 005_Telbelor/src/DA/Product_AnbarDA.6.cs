@@ -303,7 +303,7 @@ namespace Telbelor.DA
                             cmd.CommandText = cmd.CommandText + " FROM         dbo.ProductKardexAll ";
                         }
                         cmd.CommandText = cmd.CommandText + " Where ( ExpenseCenterId = 0 )  AND   ( AnbarId= @AnbarId) AND ( ProductId=@ProductId)";
-                        cmd.CommandText = cmd.CommandText + " AND InvoiceDate<('" + Convert.ToString(_BeforDate).Substring(0, 10) + "') ";
+                        cmd.CommandText = cmd.CommandText + " AND InvoiceDate<('" + _BeforDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         cmd.CommandText = cmd.CommandText + " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                     }
                     else
@@ -317,7 +317,7 @@ namespace Telbelor.DA
                             cmd.CommandText = cmd.CommandText + " FROM         dbo.KardexWithoutAmani ";
                         }
                         cmd.CommandText = cmd.CommandText + " Where ( ExpenseCenterId = 0 )   AND   ( AnbarId= @AnbarId) AND ( ProductId=@ProductId)";
-                        cmd.CommandText = cmd.CommandText + " AND InvoiceDate<('" + Convert.ToString(_BeforDate).Substring(0, 10) + "') ";
+                        cmd.CommandText = cmd.CommandText + " AND InvoiceDate<('" + _BeforDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         cmd.CommandText = cmd.CommandText + " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                     }
                     cmd.Parameters.Clear();
@@ -389,7 +389,7 @@ namespace Telbelor.DA
                             cmd.CommandText = cmd.CommandText + " FROM         dbo.ProductKardexAll ";
                         }
                         cmd.CommandText = cmd.CommandText + " Where ( ExpenseCenterId = 0 )  AND   ( AnbarId= @AnbarId) AND ( ProductId=@ProductId)";
-                        cmd.CommandText = cmd.CommandText + " AND InvoiceDate<=('" + Convert.ToString(_BeforDate).Substring(0, 10) + "') ";
+                        cmd.CommandText = cmd.CommandText + " AND InvoiceDate<=('" + _BeforDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         cmd.CommandText = cmd.CommandText + " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                     }
                     else
@@ -403,7 +403,7 @@ namespace Telbelor.DA
                             cmd.CommandText = cmd.CommandText + " FROM         dbo.KardexWithoutAmani ";
                         }
                         cmd.CommandText = cmd.CommandText + " Where ( ExpenseCenterId = 0 )   AND   ( AnbarId= @AnbarId) AND ( ProductId=@ProductId)";
-                        cmd.CommandText = cmd.CommandText + " AND InvoiceDate<=('" + Convert.ToString(_BeforDate).Substring(0, 10) + "') ";
+                        cmd.CommandText = cmd.CommandText + " AND InvoiceDate<=('" + _BeforDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         cmd.CommandText = cmd.CommandText + " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                     }
                     cmd.Parameters.Clear();
