@@ -161,7 +161,7 @@ namespace Telbelor.DA
                     dbo.Users.UserName  
 FROM           dbo.Product_Serial INNER JOIN
                          dbo.Product_Serial_Invoice ON dbo.Product_Serial.Product_SerialId = dbo.Product_Serial_Invoice.Product_SerialId INNER JOIN
-                         dbo.InvoiceItem ON dbo.Product_Serial_Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId INNER JOIN
+                         dbo.InvoiceItem ON dbo.Product_Serial_Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId AND dbo.InvoiceItem.ProductId = dbo.Product_Serial.ProductId INNER JOIN
                          dbo.Invoice ON dbo.InvoiceItem.InvoiceId = dbo.Invoice.InvoiceId INNER JOIN
                          dbo.Product ON dbo.Product_Serial.ProductId = dbo.Product.ProductId INNER JOIN
                          dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN
