@@ -395,6 +395,7 @@ namespace Telbelor.DA
                             }
                             catch (Exception ex)
                             {
+                                RFIDSharjId = 0;
                                 _trans.Rollback();
                                 MsgBox.ShowMessage( 0,ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
