@@ -270,6 +270,16 @@ namespace Telbelor.DA
                     return;
                 }
             }
+            bool NewMKIIScale = My_RadinScale.Model == 1 && MyRadinScaleDATA.RadinMKII_Id == 0;
+            if (NewMKIIScale)
+            {
+                My_RadinScale.RadinMKII_Id = MaxScaleId();
+                if (My_RadinScale.RadinMKII_Id == 0)
+                {
+                    NetWorkCode = -1;
+                    return;
+                }
+            }
             bool UpdateRadinScales_State = false;
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
@@ -277,7 +287,7 @@ namespace Telbelor.DA
                 {
                     cmd.Connection = cn;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "update RadinScale  set RadinScalIp=@RadinScalIp, RdinScalePort=@RdinScalePort, Workstation_number=@Workstation_number , Model=@Model  where RadinId=@RadinId ";
+                    cmd.CommandText = "update RadinScale  set RadinScalIp=@RadinScalIp, RdinScalePort=@RdinScalePort, Workstation_number=@Workstation_number , Model=@Model , RadinMKII_Id=@RadinMKII_Id  where RadinId=@RadinId ";
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@RadinScalIp", My_RadinScale.RadinScalIp);
@@ -285,6 +295,7 @@ namespace Telbelor.DA
                     cmd.Parameters.AddWithValue("@Workstation_number", My_RadinScale.Workstation_number);
                     cmd.Parameters.AddWithValue("@Model", My_RadinScale.Model);
                     cmd.Parameters.AddWithValue("@RadinId", My_RadinScale.RadinId);
+                    cmd.Parameters.AddWithValue("@RadinMKII_Id", NewMKIIScale ? My_RadinScale.RadinMKII_Id : MyRadinScaleDATA.RadinMKII_Id);
 
                     try
                     {
@@ -294,6 +305,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         MsgBox.ShowMessage(0, Ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                 }
@@ -308,7 +320,7 @@ namespace Telbelor.DA
                     {
                         cmd.Connection = cn;
                         cmd.CommandType = CommandType.Text;
-                        cmd.CommandText = "update mkii.Scale  set IP=@IP, Description=@Description  where ScaleId=@ScaleId ";
+                        cmd.CommandText = NewMKIIScale ? "Insert Into mkii.Scale  (ScaleId,IP,Description) values   (@ScaleId,@IP,@Description)      " : "update mkii.Scale  set IP=@IP, Description=@Description  where ScaleId=@ScaleId ";
 
                         cmd.Parameters.Clear();
                         cmd.Parameters.AddWithValue("@IP", My_RadinScale.RadinScalIp);
