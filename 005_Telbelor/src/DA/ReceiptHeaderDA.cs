@@ -86,7 +86,7 @@ namespace Telbelor.DA
                                         rhd.TheReceiptDetail.Add(rd);
                                     }
                                 }
-                                catch (Exception) { rhd.TheReceiptDetail.Clear(); }
+                                catch (Exception) { rhd.TheReceiptDetail.Clear(); throw; }
                             }
                         }
                     }
@@ -206,7 +206,7 @@ namespace Telbelor.DA
                                         xHeadeInvoice.TheMKIIInvoiceDetailList.Add(xDetailInvoice);
                                     }
                                 }
-                                catch (Exception) { xHeadeInvoice.TheMKIIInvoiceDetailList.Clear(); }
+                                catch (Exception) { xHeadeInvoice.TheMKIIInvoiceDetailList.Clear(); throw; }
                             }
                         }
                     }
