@@ -369,7 +369,10 @@ namespace Telbelor.DA
                         cnn.Open();
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                            {
+                                return null;
+                            }
                             int istrRestInvoiceCommentMenuItemId = dr.GetOrdinal("RestInvoiceCommentMenuItemId");
                             int istrRestInvoiceCommentId = dr.GetOrdinal("RestInvoiceCommentId");
                             int istrCommentMinName = dr.GetOrdinal("CommentMinName");
