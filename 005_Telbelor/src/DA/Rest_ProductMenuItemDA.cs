@@ -108,9 +108,10 @@ namespace Telbelor.DA
                 {
                     DataCommand.Connection = DataConnection;
                     DataCommand.CommandType = CommandType.Text;
-                    DataCommand.CommandText = " SELECT     TOP (100) PERCENT dbo.Rest_ProductMenuItem.ProductId, dbo.Product.ProductName "
+                    DataCommand.CommandText = " SELECT     TOP (100) PERCENT dbo.Product_Anbar.ProductId, dbo.Product.ProductName "
                                             + " FROM         dbo.Rest_ProductMenuItem INNER JOIN "
-                                            + "       dbo.Product ON dbo.Rest_ProductMenuItem.ProductId = dbo.Product.ProductId "
+                                            + "       dbo.Product_Anbar ON dbo.Rest_ProductMenuItem.Product_AnbarID = dbo.Product_Anbar.Product_AnbarID INNER JOIN "
+                                            + "       dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId "
                                             + " WHERE     (dbo.Rest_ProductMenuItem.Rest_ProductMenuId = @Rest_ProductMenuId) "
                                              + " ORDER BY dbo.Rest_ProductMenuItem.Rest_ProductMenuItemId "
                                             ;
@@ -566,7 +567,10 @@ namespace Telbelor.DA
                         myConnection.Open();
                         using (SqlDataReader myDataReader = myCommand.ExecuteReader())
                         {
-                            myDataReader.Read();
+                            if (!myDataReader.Read())
+                            {
+                                return null;
+                            }
                             int Rest_ProductMenuItemIdIndex = myDataReader.GetOrdinal("Rest_ProductMenuItemId");
                             int Product_AnbarIDIndex = myDataReader.GetOrdinal("Product_AnbarID");
                             int ProductCodeIndex = myDataReader.GetOrdinal("ProductCode");
