@@ -36,10 +36,12 @@ namespace Telbelor.DA
                     Conn.Open();
                     using (SqlDataReader Dr = Cmd.ExecuteReader())
                     {
-                        Dr.Read();
-                        int Ord_RoomPazireshTypeName = Dr.GetOrdinal("RoomPazireshTypeName");
-                        RoomPazireshType_Data.RoomPazireshTypeId = RoomPazireshTypeId;
-                        if (!Dr.IsDBNull(Ord_RoomPazireshTypeName)) RoomPazireshType_Data.RoomPazireshTypeName = Dr.GetString(Ord_RoomPazireshTypeName);
+                        if (Dr.Read())
+                        {
+                            int Ord_RoomPazireshTypeName = Dr.GetOrdinal("RoomPazireshTypeName");
+                            RoomPazireshType_Data.RoomPazireshTypeId = RoomPazireshTypeId;
+                            if (!Dr.IsDBNull(Ord_RoomPazireshTypeName)) RoomPazireshType_Data.RoomPazireshTypeName = Dr.GetString(Ord_RoomPazireshTypeName);
+                        }
                         
                     }
                 }
