@@ -103,9 +103,9 @@ namespace Telbelor.DA
                     myCommand.Parameters.AddWithValue("@UnitPrice", ItemsData.UnitPrice);
                     myCommand.Parameters.AddWithValue("@BarFormat", ItemsData.BarFormat);
                     myCommand.Parameters.AddWithValue("@BarFlags", ItemsData.BarFlags);
-                    myCommand.Parameters.AddWithValue("@ItemCode", ItemsData.ItemCode);
-                    myCommand.Parameters.AddWithValue("@IndexBarcode", ItemsData.IndexBarcode);
-                    myCommand.Parameters.AddWithValue("@PluName", ItemsData.PluName);
+                    myCommand.Parameters.AddWithValue("@ItemCode", (object)ItemsData.ItemCode ?? DBNull.Value);
+                    myCommand.Parameters.AddWithValue("@IndexBarcode", (object)ItemsData.IndexBarcode ?? DBNull.Value);
+                    myCommand.Parameters.AddWithValue("@PluName", (object)ItemsData.PluName ?? DBNull.Value);
                     try
                     {
                         myConnection.Open();
@@ -133,9 +133,9 @@ namespace Telbelor.DA
                     myCommand.Parameters.AddWithValue("@UnitPrice", ItemsData.UnitPrice);
                     myCommand.Parameters.AddWithValue("@BarFormat", ItemsData.BarFormat);
                     myCommand.Parameters.AddWithValue("@BarFlags", ItemsData.BarFlags);
-                    myCommand.Parameters.AddWithValue("@ItemCode", ItemsData.ItemCode);
-                    myCommand.Parameters.AddWithValue("@IndexBarcode", ItemsData.IndexBarcode);
-                    myCommand.Parameters.AddWithValue("@PluName", ItemsData.PluName);
+                    myCommand.Parameters.AddWithValue("@ItemCode", (object)ItemsData.ItemCode ?? DBNull.Value);
+                    myCommand.Parameters.AddWithValue("@IndexBarcode", (object)ItemsData.IndexBarcode ?? DBNull.Value);
+                    myCommand.Parameters.AddWithValue("@PluName", (object)ItemsData.PluName ?? DBNull.Value);
                     myCommand.Parameters.AddWithValue("@PluNo", ItemsData.PluNo);
                     try
                     {
