@@ -30,7 +30,16 @@ namespace Telbelor.DA.SalarayDA
             this.m_sqlcommand.Parameters.Clear();
             this.m_sqlcommand.Parameters.AddWithValue("@Per_ID", Per_ID);
             m_sqlconn.Open();
-            SqlDataReader reader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 reader.Read();
@@ -107,8 +116,14 @@ namespace Telbelor.DA.SalarayDA
             this.m_sqlcommand.Parameters.AddWithValue("@Per_Nat", Bim_SpecData.Per_Nat);
             this.m_sqlcommand.Parameters.AddWithValue("@Job_Id", Bim_SpecData.Job_Id);
             m_sqlconn.Open();
-            ReturnID = Convert.ToInt64(this.m_sqlcommand.ExecuteScalar());
-            m_sqlconn.Close();
+            try
+            {
+                ReturnID = Convert.ToInt64(this.m_sqlcommand.ExecuteScalar());
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return ReturnID;
         }
 
@@ -156,8 +171,14 @@ namespace Telbelor.DA.SalarayDA
             this.m_sqlcommand.Parameters.AddWithValue("@Job_Id", Bim_SpecData.Job_Id);
             this.m_sqlcommand.Parameters.AddWithValue("@Per_ID", Bim_SpecData.Per_ID);
             m_sqlconn.Open();
-            this.m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                this.m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
 
         public Boolean Delete(Int64 Per_ID)
@@ -228,7 +249,16 @@ namespace Telbelor.DA.SalarayDA
                     "       dbo.Tab_Job ON dbo.Bim_Spec.Job_Id = dbo.Tab_Job.Job_Id ";
             this.m_sqlcommand.CommandText += Criteria;
             m_sqlconn.Open();
-            SqlDataReader reader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (reader.Read())
@@ -268,7 +298,16 @@ namespace Telbelor.DA.SalarayDA
                     " INNER JOIN     dbo.Customer ON dbo.Bim_Spec.CustomerId = dbo.Customer.CustomerId ";
             this.m_sqlcommand.CommandText += Criteria;
             m_sqlconn.Open();
-            SqlDataReader reader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (reader.Read())
