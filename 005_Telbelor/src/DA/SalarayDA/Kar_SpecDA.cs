@@ -102,8 +102,14 @@ namespace Telbelor.DA.SalarayDA
 
 
             m_sqlconn.Open();
-            Kar_ID = Convert.ToInt64(m_sqlcommand.ExecuteScalar());
-            m_sqlconn.Close();
+            try
+            {
+                Kar_ID = Convert.ToInt64(m_sqlcommand.ExecuteScalar());
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
       
             return Kar_ID;
 
@@ -145,8 +151,14 @@ namespace Telbelor.DA.SalarayDA
             m_sqlcommand.Parameters.AddWithValue("@Kar_ID", KargahData.Kar_ID);
 
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
 
         public bool Delete(long Kar_ID)
@@ -208,7 +220,16 @@ namespace Telbelor.DA.SalarayDA
             m_sqlcommand.CommandText += Criteria;
 
             m_sqlconn.Open();
-            SqlDataReader Reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader Reader;
+            try
+            {
+                Reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (Reader.Read())
