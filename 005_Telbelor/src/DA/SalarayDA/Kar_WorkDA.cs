@@ -330,6 +330,7 @@ namespace Telbelor.DA.SalarayDA
             {
                 tr.Rollback();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
+                throw;
             }
             finally
             {
