@@ -31,7 +31,16 @@ namespace Telbelor.DA.SalarayDA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@Job_Id", Job_Id);
             m_sqlconn.Open();
-            SqlDataReader m_reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader m_reader;
+            try
+            {
+                m_reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try 
             {
                 m_reader.Read();
@@ -78,7 +87,16 @@ namespace Telbelor.DA.SalarayDA
             m_sqlcommand.CommandText = @"SELECT  Job_Id,Job_Code,Job_Desc  FROM   dbo.Tab_Job";
             m_sqlcommand.CommandText += Criteria;
             m_sqlconn.Open();
-            SqlDataReader m_reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader m_reader;
+            try
+            {
+                m_reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try 
             {
                 while (m_reader.Read())
