@@ -91,7 +91,8 @@ namespace Telbelor.DA
                                                 if (mycheckIdList[i] != checkId)
                                                 {
 
-                                                    theBank = theBankAccountsDA.GetById(myCheckData.AccountIdSource);
+                                                    CheckDATA theOtherCheck = myCheckDA.GetById(mycheckIdList[i]);
+                                                    theBank = theBankAccountsDA.GetById(theOtherCheck.AccountIdSource);
                                                     IList<CheckVosoolDTO> theCheck = myCheckDA.FindPardakhtiForVosoolDTO(" where dbo.[Check].CheckId='" + mycheckIdList[i] + "'", "");
 
                                                     // -------اضافه کردن تفصیل جدید وبدهکار کردن آن
@@ -102,12 +103,12 @@ namespace Telbelor.DA
                                                     theBankDetalis.Moien_Code = theBank.Moien_Code;
                                                     theBankDetalis.Tafzili_Code = theBank.Tafzili_Code;
                                                     theBankDetalis.Bed = 0;
-                                                    theBankDetalis.Bes = myCheckData.Price;
-                                                    theBankDetalis.CommentLine = "پرداخت چک " + myCheckData.CheckNumber + " " + theCheck[0].CustomerName;
+                                                    theBankDetalis.Bes = theOtherCheck.Price;
+                                                    theBankDetalis.CommentLine = "پرداخت چک " + theOtherCheck.CheckNumber + " " + theCheck[0].CustomerName;
 
                                                     Sanad_Data.SanadDetails.Add(theBankDetalis);
-                                                    Sanad_Data.SanadDetails[0].Bed = Sanad_Data.SanadDetails[0].Bed + myCheckData.Price;
-                                                    Sanad_Data.SanadDetails[0].CommentLine = Sanad_Data.SanadDetails[0].CommentLine + myCheckData.CheckNumber + " _ " + myCheckData.Price + " - ";
+                                                    Sanad_Data.SanadDetails[0].Bed = Sanad_Data.SanadDetails[0].Bed + theOtherCheck.Price;
+                                                    Sanad_Data.SanadDetails[0].CommentLine = Sanad_Data.SanadDetails[0].CommentLine + theOtherCheck.CheckNumber + " _ " + theOtherCheck.Price + " - ";
 
                                                 }
                                             }
@@ -2608,7 +2609,7 @@ namespace Telbelor.DA
             }
             catch (Exception)
             {
-
+                throw;
             }
 
         }
@@ -3152,7 +3153,7 @@ namespace Telbelor.DA
             SanadIndexDATA mySanadIndex = new SanadIndexDATA();
             SanadIndexDA myCheckIndex = new SanadIndexDA();
             CheckNumbersDA theCheckNumbersDA = new CheckNumbersDA();
-            int SanadId = 1;
+            int SanadId = 0;
             //---------------------------------/
             using (SqlConnection Mycon = new SqlConnection(_ConSTR))
             {
@@ -3369,6 +3370,7 @@ namespace Telbelor.DA
                             catch (Exception err)
                             {
                                 theTransaction.Rollback();
+                                SanadId = 0;
                                 MsgBox.ShowMessage(0, "لغو عمليات \n\n" + err.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
@@ -3571,7 +3573,7 @@ namespace Telbelor.DA
                     }
                 }
             }
-            Sanad_Data = this.GetById(MySanad_Coll[MySanad_Coll.Count - 1]);
+            Sanad_Data = MySanad_Coll.Count > 0 ? this.GetById(MySanad_Coll[MySanad_Coll.Count - 1]) : null;
             return Sanad_Data;
         }
         #endregion
