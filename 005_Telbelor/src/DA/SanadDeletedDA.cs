@@ -119,6 +119,8 @@ namespace Telbelor.DA
                             }
                             catch (Exception)
                             {
+                                oSanadDeletedDTOList.Clear();
+                                throw;
                                 
 
                             }
@@ -189,6 +191,8 @@ namespace Telbelor.DA
                             }
                             catch (Exception)
                             {
+                                oSanadListDTOList.Clear();
+                                throw;
 
 
                             }
