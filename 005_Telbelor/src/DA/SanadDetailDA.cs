@@ -51,6 +51,7 @@ namespace Telbelor.DA
                         using (SqlDataReader reader = com.ExecuteReader())
                         {
                             reader.Read();
+                            int SanadIdIndex = reader.GetOrdinal("SanadId");
                             int Col_CodeIndex = reader.GetOrdinal("Col_Code");
 
                             int Moien_CodeIndex = reader.GetOrdinal("Moien_Code");
@@ -70,6 +71,9 @@ namespace Telbelor.DA
 
 
                             SanadDetail_Data.SanadDetailId = SanadDetail_Id;
+
+                            if (!reader.IsDBNull(SanadIdIndex))
+                                SanadDetail_Data.SanadId = Convert.ToInt32(reader[SanadIdIndex]);
 
                             if (!reader.IsDBNull(Col_CodeIndex))
                                 SanadDetail_Data.Col_Code = reader[Col_CodeIndex].ToString();
