@@ -178,7 +178,10 @@ namespace Telbelor.DA
                         myConnection.Open();
                         using (SqlDataReader myDataReader = theCommand.ExecuteReader())
                         {
-                            myDataReader.Read();
+                            if (!myDataReader.Read())
+                            {
+                                return SanadIndex;
+                            }
                             int _SanadIndexIdIndex = myDataReader.GetOrdinal("SanadIndexId");
                             int _SanadIdIndex = myDataReader.GetOrdinal("SanadId");
                             int _InvoiceIdIndex = myDataReader.GetOrdinal("InvoiceId");                            
