@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Data;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
@@ -694,12 +695,12 @@ namespace Telbelor.DA
                 _Table[i, 2] = _item.Tafzili_Code;
                 if (IsBedBes)
                 {
-                    _Table[i, 3] = Convert.ToString(this.SumBedBesOfSafasl(" AND (dbo.Sarfasl.Col_Code='" + QuoteLiteral(_item.Col_Code) + "') AND (dbo.Sarfasl.Moien_Code='" + QuoteLiteral(_item.Moien_Code) + "') AND (dbo.Sarfasl.Tafzili_Code='" + QuoteLiteral(_item.Tafzili_Code) + "') AND ( dbo.Sanad.SanadDate<='" + Convert.ToString(_EndDate).Substring(0, 10) + "') "));
+                    _Table[i, 3] = Convert.ToString(this.SumBedBesOfSafasl(" AND (dbo.Sarfasl.Col_Code='" + QuoteLiteral(_item.Col_Code) + "') AND (dbo.Sarfasl.Moien_Code='" + QuoteLiteral(_item.Moien_Code) + "') AND (dbo.Sarfasl.Tafzili_Code='" + QuoteLiteral(_item.Tafzili_Code) + "') AND ( dbo.Sanad.SanadDate<='" + _EndDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') "));
 
                 }
                 else
                 {
-                    _Table[i, 3] = Convert.ToString(this.SumBesBedOfSafasl(" AND (dbo.Sarfasl.Col_Code='" + QuoteLiteral(_item.Col_Code) + "') AND (dbo.Sarfasl.Moien_Code='" + QuoteLiteral(_item.Moien_Code) + "') AND (dbo.Sarfasl.Tafzili_Code='" + QuoteLiteral(_item.Tafzili_Code) + "') AND ( dbo.Sanad.SanadDate<='" + Convert.ToString(_EndDate).Substring(0, 10) + "') "));
+                    _Table[i, 3] = Convert.ToString(this.SumBesBedOfSafasl(" AND (dbo.Sarfasl.Col_Code='" + QuoteLiteral(_item.Col_Code) + "') AND (dbo.Sarfasl.Moien_Code='" + QuoteLiteral(_item.Moien_Code) + "') AND (dbo.Sarfasl.Tafzili_Code='" + QuoteLiteral(_item.Tafzili_Code) + "') AND ( dbo.Sanad.SanadDate<='" + _EndDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') "));
                 }
             }
             return _Table;
