@@ -27,9 +27,9 @@ namespace Telbelor.DA
                     command.CommandText =
                      "SELECT     SarfaslId, SarfaslName,SarfaslCode " +
                     " FROM         dbo.Sarfasl " +
-                    " WHERE     (Col_Code <> '') AND (Moien_Code <> '') AND (Col_Code = '601') " +
-             "   AND (Tafzili_Code = '') OR " +
-          " (Col_Code <> '') AND (Moien_Code <> '') AND (Col_Code = '103') AND  (Tafzili_Code = '')";
+                    " WHERE     (((Col_Code <> '') AND (Moien_Code <> '') AND (Col_Code = '601') " +
+             "   AND (Tafzili_Code = '')) OR " +
+          " ((Col_Code <> '') AND (Moien_Code <> '') AND (Col_Code = '103') AND  (Tafzili_Code = '')))";
 
 
                     command.CommandText += Criteria;
