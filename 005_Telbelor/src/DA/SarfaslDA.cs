@@ -693,6 +693,8 @@ namespace Telbelor.DA
         {
             bool Result = false;
             SarfaslDATA theSarfaslDATA = this.GetSarfaslByCode(Sarfasl_Code);
+            if (theSarfaslDATA == null)
+                return false;
 
             //چک کن که این حساب با تعریف رابط بانکی استفاده نشده باشد
 
