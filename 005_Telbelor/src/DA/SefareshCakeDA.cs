@@ -259,6 +259,7 @@ namespace Telbelor.DA
                             }
                             catch (Exception e)
                             {
+                                SefareshCakeId = 0;
                                 TheSqlTransAction.Rollback();
                                 MsgBox.ShowMessage(0, e.Message, "خطا  ", "تائید", "", "",
                                                                     MessageBoxButtons.OK,
@@ -1442,6 +1443,11 @@ namespace Telbelor.DA
                     }
                 }
 
+            }
+
+            if (NetWorkCode != 0)
+            {
+                return;
             }
 
             if (SefareshCake_DATA.AmaniNaghd > 0 || SefareshCake_DATA.AmaniCart > 0)
