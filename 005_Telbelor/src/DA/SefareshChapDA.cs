@@ -583,9 +583,9 @@ namespace Telbelor.DA
 
 
                                             SanadDATA theSanad = new SanadDATA();
-                                            if (OldInvoice_TolidDATA.SanadId > 0)
+                                            if (OldMyDATA.TolidHazinehaSanadId > 0)
                                             {
-                                                theSanad = SefareshChapData.My_Invoice_TolidDATA.TheSanad;
+                                                theSanad = OldMyDATA.TheTolidHazinehaSanad;
                                                 theSanad.SanadDate = SefareshChapData.My_Invoice_TolidDATA.InvoiceDate;
                                                 theSanad.SanadTime = SefareshChapData.My_Invoice_TolidDATA.InvoiceTime;
                                                 theSanad.UserId = SefareshChapData.My_Invoice_TolidDATA.UserId;
@@ -630,7 +630,7 @@ namespace Telbelor.DA
                                                 theSanadDetail.TypeLine = "";
                                                 theSanad.SanadDetails.Add(theSanadDetail);
                                             }
-                                            if (OldInvoice_TolidDATA.SanadId > 0)
+                                            if (OldMyDATA.TolidHazinehaSanadId > 0)
                                             {
                                                 theSanadDA.Update(theSanad, com1);
                                             }
