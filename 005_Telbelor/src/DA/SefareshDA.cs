@@ -203,6 +203,7 @@ namespace Telbelor.DA
                             catch (Exception ex)
                             {
                                 myTransaction.Rollback();
+                                _SefareshId = 0;
                                 MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
@@ -891,6 +892,10 @@ namespace Telbelor.DA
                                                 if (mySoftwareSettingDA.GetBoolByName("HasDefaultOfSefareshCustomer") == true)
                                                 {
                                                     int D2_ID = mySoftwareSettingDA.GetIdByName("DefaultCustomerIdOfSefaresh");
+                                                    if (mySefaresh.CustomerId > 0)
+                                                    {
+                                                        D2_ID = mySefaresh.CustomerId;
+                                                    }
                                                     try
                                                     {
                                                         myCU_DATA = myCustomerDA.GetById(D2_ID);
