@@ -75,7 +75,7 @@ namespace Telbelor.DA
                             "       dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId INNER JOIN " +
                             "       dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId " + Criteria1;
                         else
-                            theCommand.CommandText = "SELECT     dbo.Invoice.InvoiceId, dbo.Invoice.InvoiceNumber, " +
+                            theCommand.CommandText = "SELECT DISTINCT    dbo.Invoice.InvoiceId, dbo.Invoice.InvoiceNumber, " +
                             " dbo.Invoice.InvoiceDate, dbo.Invoice.TotalPrice, dbo.Customer.FullName AS CustomerName, " +
                             " dbo.Customer.OfficeTel, dbo.Customer.OfficeMobile, dbo.Customer.Address " +
                             " FROM         dbo.Invoice INNER JOIN " +
