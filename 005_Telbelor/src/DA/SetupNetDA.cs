@@ -327,8 +327,7 @@ namespace Telbelor.DA
             }
         }
         /// <summary>
-        /// Update only, with no insert fallback. If the (UserId, Name) row does not exist, this
-        /// affects zero rows and reports nothing.
+        /// Updates DateValue, and inserts a new row when the (UserId, Name) row does not exist.
         /// </summary>
         public void UpdateDate(int UserId, string Name, DateTime myDate)
         {
@@ -339,7 +338,7 @@ namespace Telbelor.DA
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
                     theCommand.CommandText =
-@"update SetupNet set DateValue=@DateValue  where  UserId=@UserId  AND Name=@Name";
+@"update SetupNet set DateValue=@DateValue  where  UserId=@UserId  AND Name=@Name; if @@ROWCOUNT = 0 Insert Into SetupNet  (UserId,Name,DateValue ) Values  (@UserId,@Name,@DateValue)";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@UserId", UserId);
                     theCommand.Parameters.AddWithValue("@Name", Name);
