@@ -320,6 +320,7 @@ namespace Telbelor.DA
                      }
                      catch (Exception exp)
                      {
+                         NetWorkCode = -1;
                          MsgBox.ShowMessage(0, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                      }
 
