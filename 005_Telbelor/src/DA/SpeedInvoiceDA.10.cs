@@ -423,6 +423,7 @@ namespace Telbelor.DA
                     catch (Exception exx)
                     {
                         MsgBox.ShowMessage(0, exx.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        return;
 
                     }
                 }
