@@ -44,12 +44,14 @@ namespace Telbelor.DA
                     _SqlCommand.CommandText = " SELECT   ISNULL(SUM(TotalPrice), 0) +  ISNULL(SUM(GerdShodeh), 0) AS mySum " +
                                               " FROM         dbo.SpeedInvoice " +
                                               " WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType ) AND (StartTime >= '" + _StartTimeStr + "') AND (StartTime < '" + _EndTimeStr + "') " +
-                                              "  AND (StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "')  " +
-                                              "  AND (StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')" +
+                                              "  AND (StartDate >= @StartDate)  " +
+                                              "  AND (StartDate <= @EndDate)" +
                                               " AND (UserId = @UserId)";
                     _SqlCommand.Parameters.Clear();
                     _SqlCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
                     _SqlCommand.Parameters.AddWithValue("@UserId", _UserId);
+                    _SqlCommand.Parameters.AddWithValue("@StartDate", _StartDate.Date);
+                    _SqlCommand.Parameters.AddWithValue("@EndDate", _EndDate.Date);
                     try
                     {
                         _SqlConnection.Open();
@@ -106,12 +108,14 @@ namespace Telbelor.DA
                     _SqlCommand.CommandText = " SELECT   ISNULL(SUM(TotalPrice), 0) AS mySum " +
                                               " FROM         dbo.SpeedInvoice " +
                                               " WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType ) AND (StartTime >= '" + _StartTimeStr + "') AND (StartTime < '" + _EndTimeStr + "') " +
-                                              "  AND (StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "')  " +
-                                              "  AND (StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')" +
+                                              "  AND (StartDate >= @StartDate)  " +
+                                              "  AND (StartDate <= @EndDate)" +
                                               " AND (UserId = @UserId)";
                     _SqlCommand.Parameters.Clear();
                     _SqlCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
                     _SqlCommand.Parameters.AddWithValue("@UserId", _UserId);                    
+                    _SqlCommand.Parameters.AddWithValue("@StartDate", _StartDate.Date);
+                    _SqlCommand.Parameters.AddWithValue("@EndDate", _EndDate.Date);
                     try
                     {
                         _SqlConnection.Open();
