@@ -155,10 +155,10 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        // Errors are only shown to the user and execution continues. A failure
-                        // here leaves the table without rows, so the indexed writes further down
-                        // would then throw.
+                        // Errors are shown to the user. A failure here leaves the table without
+                        // rows, so the dataset is returned as it is and the later steps are skipped.
                         MessageBox.Show(ex.Message);
+                        return dt;
                     }
                 }
             }
