@@ -452,7 +452,7 @@ namespace Telbelor.DA
         public int Insert(SpeedInvoiceDATA myData)
         {
              // This value is returned if the procedure never runs.
-             int mySpeedInvoiceId = 1;
+             int mySpeedInvoiceId = 0;
             //------------------ قرارداد ویزیتور ------------
             decimal vaz = 0;
             if (myData.SpeedInvoiceVasetehId > 0)
@@ -628,6 +628,7 @@ namespace Telbelor.DA
                             {
                                 // Every row written above is undone, and the error is only shown,
                                 // not rethrown.
+                                mySpeedInvoiceId = 0;
                                 mySqlTransaction.Rollback();
                                 MsgBox.ShowMessage(0, exp.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                                                                                        MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
