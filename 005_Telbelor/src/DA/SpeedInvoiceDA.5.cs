@@ -136,7 +136,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-
+                        _ReturnValue = false;
                         MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                 }
@@ -260,6 +260,10 @@ namespace Telbelor.DA
                                 Int32 x = Convert.ToInt32(dr["SpeedInvoiceId"]);
                                 _Temp.Add(x);
                             }
+                        }
+                        for (int i = 0; i < _Temp.Count; i++)
+                        {
+                            Delete(_Temp[i], com);
                         }
                     }
                     catch (Exception ex)
