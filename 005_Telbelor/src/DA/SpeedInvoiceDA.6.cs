@@ -30,9 +30,9 @@ namespace Telbelor.DA
 
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@CustomerId", CustomerId);
-                    // A char passed to AddWithValue is bound by ADO.NET as a one-character string,
+                    // The char is passed to AddWithValue as a one-character string,
                     // so it compares against InvoiceType as text.
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
                     try
                     {
@@ -197,7 +197,7 @@ namespace Telbelor.DA
                     command.Parameters.AddWithValue("@UserId", User_Id);
                     command.Parameters.AddWithValue("@CustomerId", Cust_Id);
                     command.Parameters.AddWithValue("@BankAccountIdForCart", BankAccountId);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     // This check must stay in step with the one above that appends the StartDate
                     // clause; if one adds @StartDate and the other does not, the command fails for
                     // an undeclared parameter or carries a parameter it never uses.
@@ -304,7 +304,7 @@ namespace Telbelor.DA
 
                     command.Parameters.AddWithValue("@CustomerId", Cust_Id);
                     command.Parameters.AddWithValue("@BankAccountIdForCart", BankAccountId);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         conn.Open();
@@ -401,7 +401,7 @@ namespace Telbelor.DA
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@UserId", User_Id);
                     command.Parameters.AddWithValue("@CustomerId", Cust_Id);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         command.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -499,7 +499,7 @@ namespace Telbelor.DA
                     command.Parameters.Clear();
 
                     command.Parameters.AddWithValue("@CustomerId", Cust_Id);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         conn.Open();
@@ -593,7 +593,7 @@ namespace Telbelor.DA
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@UserId", User_Id);
                     command.Parameters.AddWithValue("@CustomerId", Cust_Id);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         command.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -690,7 +690,7 @@ namespace Telbelor.DA
 
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@UserId", user_Id);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         command.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -746,7 +746,7 @@ namespace Telbelor.DA
                     }
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@UserId", user_Id);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         command.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -802,7 +802,7 @@ namespace Telbelor.DA
             theCommand.Parameters.Clear();
             theCommand.Parameters.AddWithValue("@CustomerId", CustId);
             theCommand.Parameters.AddWithValue("@UserId", User_Id);
-            theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+            theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
             theCommand.Parameters.AddWithValue("@BankAccountIdForCart", _BankAccountIdForCart);
             if (_MiladiFromDate != "")
             {
@@ -838,7 +838,7 @@ namespace Telbelor.DA
             }
             theCommand.Parameters.Clear();
             theCommand.Parameters.AddWithValue("@CustomerId", CustId);
-            theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+            theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
             theCommand.Parameters.AddWithValue("@BankAccountIdForCart", _BankAccountIdForCart);
             if (_MiladiFromDate != "")
             {
@@ -880,7 +880,7 @@ namespace Telbelor.DA
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@CustomerId", CustId);
                     command.Parameters.AddWithValue("@UserId", User_Id);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     command.Parameters.AddWithValue("@BankAccountIdForCart", _BankAccountIdForCart);
                     if (_MiladiFromDate != "")
                     {
@@ -932,7 +932,7 @@ namespace Telbelor.DA
 
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@CustomerId", CustId);
-                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    command.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     command.Parameters.AddWithValue("@BankAccountIdForCart", _BankAccountIdForCart);
 
                     try
