@@ -241,11 +241,16 @@ namespace Telbelor.DA
                                                     // culture. For example, 1234.6 becomes "1,235" and
                                                     // then 1235.
                                                     _InvoiceItem.DiscountValue = Convert.ToDecimal(String.Format("{0:N0}", _InvoiceItem.DiscountValue));
-                                                    // Here Maliat and Avarez are converted without a
-                                                    // null check. A NULL value throws, the catch below
-                                                    // shows the message, and the flag is set.
-                                                    _InvoiceItem.Maliat = Convert.ToDecimal(dr["Maliat"]);
-                                                    _InvoiceItem.Avarez = Convert.ToDecimal(dr["Avarez"]);
+                                                    // Here Maliat and Avarez are read through IsDBNull.
+                                                    // A NULL leaves the field at its default.
+                                                    if (!dr.IsDBNull(dr.GetOrdinal("Maliat")))
+                                                    {
+                                                        _InvoiceItem.Maliat = Convert.ToDecimal(dr["Maliat"]);
+                                                    }
+                                                    if (!dr.IsDBNull(dr.GetOrdinal("Avarez")))
+                                                    {
+                                                        _InvoiceItem.Avarez = Convert.ToDecimal(dr["Avarez"]);
+                                                    }
                                                     // The line total is net of the line discount. Maliat
                                                     // and Avarez are not added, even though the SQL
                                                     // TotalPrice column includes them.
