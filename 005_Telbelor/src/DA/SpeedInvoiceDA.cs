@@ -385,7 +385,7 @@ namespace Telbelor.DA
 
                     cmd.Connection = con;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = " SELECT  SUM(Bon) AS mySum " +
+                    cmd.CommandText = " SELECT  SUM(Bon- BonBes) AS mySum " +
                         " FROM         SpeedInvoice " +
                         " WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
 
