@@ -46,7 +46,7 @@ namespace Telbelor.DA
 
                         using (SqlDataReader dr = _SqlCommand.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read()) { return null; }
                             Int32 _VasetehIdOrdinal = dr.GetOrdinal("VasetehId");
                             Int32 _Darsad_PorsantOrdinal = dr.GetOrdinal("Darsad_Porsant");
                             Int32 _PriceOrdinal = dr.GetOrdinal("Price");
