@@ -281,6 +281,8 @@ namespace Telbelor.DA
                             int SaveFlagIndex = theReader.GetOrdinal("SaveFlag");
                             int InvoiceTypeindex = theReader.GetOrdinal("InvoiceType");
                             int ShiftIdindex = theReader.GetOrdinal("ShiftId");
+                            int BonIndex = theReader.GetOrdinal("Bon");
+                            int SarfaslIdForBonIndex = theReader.GetOrdinal("SarfaslIdForBon");
                             int FcartIndex=theReader.GetOrdinal("Fcart");
                             int BankAccountIdForCartIndex=theReader.GetOrdinal("BankAccountIdForCart");
 
@@ -390,6 +392,16 @@ namespace Telbelor.DA
                             if (!theReader.IsDBNull(BankAccountIdForCartIndex))
                             {
                                 returnedData.BankAccountIdForCart = Convert.ToInt32(theReader[BankAccountIdForCartIndex]);
+                            }
+
+                            if (!theReader.IsDBNull(BonIndex))
+                            {
+                                returnedData.Bon = Convert.ToDecimal(theReader[BonIndex]);
+                            }
+
+                            if (!theReader.IsDBNull(SarfaslIdForBonIndex))
+                            {
+                                returnedData.SarfaslIdForBon = Convert.ToInt32(theReader[SarfaslIdForBonIndex]);
                             }
                         }
 
