@@ -41,6 +41,8 @@ namespace Telbelor.DA
 							int LastNameIndex = reader.GetOrdinal("LastName");
 							int MyTimeStampIndex = reader.GetOrdinal("myTimeStamp");
 							mySpeedInvoiceMobile.SpeedInvoiceMobileId = SpeedInvoiceMobileId;
+							if (!reader.IsDBNull(SpeedInvoiceIdIndex))
+								mySpeedInvoiceMobile.SpeedInvoiceId = Convert.ToInt32(reader[SpeedInvoiceIdIndex]);
 							if (!reader.IsDBNull(MobileIndex))
 								mySpeedInvoiceMobile.Mobile = Convert.ToString(reader[MobileIndex]);
 							if (!reader.IsDBNull(FirstNameIndex))
@@ -87,6 +89,8 @@ namespace Telbelor.DA
 							mySpeedInvoiceMobile.Mobile = Mobile;
 							if (!reader.IsDBNull(SpeedInvoiceMobileIdIndex))
 								mySpeedInvoiceMobile.SpeedInvoiceMobileId = Convert.ToInt32(reader[SpeedInvoiceMobileIdIndex]);
+							if (!reader.IsDBNull(SpeedInvoiceIdIndex))
+								mySpeedInvoiceMobile.SpeedInvoiceId = Convert.ToInt32(reader[SpeedInvoiceIdIndex]);
 							
 							if (!reader.IsDBNull(FirstNameIndex))
 								mySpeedInvoiceMobile.FirstName = Convert.ToString(reader[FirstNameIndex]);
