@@ -213,7 +213,10 @@ namespace Telbelor.DA
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
 
-                            reader.Read();
+                            if (!reader.Read())
+                            {
+                                return Varesekh;
+                            }
                             int ordSpeedInvoiceVasetehId = reader.GetOrdinal("SpeedInvoiceVasetehId");
                             int ordSanadId = reader.GetOrdinal("SanadId");
                             int ordVasetehId = reader.GetOrdinal("VasetehId");
