@@ -45,6 +45,7 @@ namespace Telbelor.DA
 					catch (Exception ex)
 					{
 						MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+						return;
 					}
 				}
 			}
@@ -111,6 +112,7 @@ namespace Telbelor.DA
 					catch (Exception ex)
 					{
 						MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+						return;
 					}
 				}
 			}
@@ -202,6 +204,7 @@ namespace Telbelor.DA
 					catch (Exception ex)
 					{
 						MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+						return;
 					}
 				}
 			}
@@ -530,6 +533,7 @@ namespace Telbelor.DA
 					catch (Exception ex)
 					{
 						MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+						return;
 					}
 				}
 			}
