@@ -177,6 +177,10 @@ namespace Telbelor.DA
                             {
                                 MyRetData.TotalPrice = Convert.ToDecimal(Dr[TotalPrice]);
                             }
+                            if (!Dr.IsDBNull(Bargashti))
+                            {
+                                MyRetData.Bargashti = Convert.ToDecimal(Dr[Bargashti]);
+                            }
                             if (!Dr.IsDBNull(FNaghd))
                             {
                                 MyRetData.FNaghd = Convert.ToDecimal(Dr[FNaghd]);
@@ -279,6 +283,10 @@ namespace Telbelor.DA
                                 if (!Dr.IsDBNull(TotalPrice))
                                 {
                                     dto.TotalPrice = Convert.ToDecimal(Dr[TotalPrice]);
+                                }
+                                if (!Dr.IsDBNull(Bargashti))
+                                {
+                                    dto.Bargashti = Convert.ToDecimal(Dr[Bargashti]);
                                 }
                                 if (!Dr.IsDBNull(FNaghd))
                                 {
