@@ -498,6 +498,7 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
+                        res = false;
                         MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                             MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
