@@ -176,12 +176,12 @@ namespace Telbelor.DA
                     if (TazminCheck_Data.SarresidDate.Year != 1)
                     {
                         _SqlCommand.CommandText = "Insert InTo CheckTazmini (CustomerId,BackNumber,CheckNumber,BankId,AccountNumber,SarresidDate ,SodoorDate,Price,In_Out,Description,Amani_Bargashti ) "
-                                            + "Values  (@CustomerId,@BackNumber,@CheckNumber,@BankId,@AccountNumber,@SarresidDate ,@SodoorDate,@Price,@In_Out,@Description,@Amani_Bargashti ) ";
+                                            + "Values  (@CustomerId,@BackNumber,@CheckNumber,@BankId,@AccountNumber,@SarresidDate ,@SodoorDate,@Price,@In_Out,@Description,@Amani_Bargashti ); SELECT SCOPE_IDENTITY() ";
                     }
                     else
                     {
                         _SqlCommand.CommandText = "Insert InTo CheckTazmini (CustomerId,BackNumber,CheckNumber,BankId,AccountNumber ,SodoorDate,Price,In_Out,Description,Amani_Bargashti ) "
-                                            + "Values  (@CustomerId,@BackNumber,@CheckNumber,@BankId,@AccountNumber ,@SodoorDate,@Price,@In_Out,@Description,@Amani_Bargashti ) ";
+                                            + "Values  (@CustomerId,@BackNumber,@CheckNumber,@BankId,@AccountNumber ,@SodoorDate,@Price,@In_Out,@Description,@Amani_Bargashti ); SELECT SCOPE_IDENTITY() ";
                     }
                     _SqlCommand.Parameters.Clear();
                     _SqlCommand.Parameters.AddWithValue("@CustomerId", TazminCheck_Data.CustomerId);
