@@ -78,6 +78,7 @@ namespace Telbelor.DA
                             catch (Exception ex)
                             {
                                 theTransaction.Rollback();
+                                AutoGenerateCode = 0;
                                 MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                                    MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
