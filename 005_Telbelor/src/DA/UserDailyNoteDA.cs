@@ -416,6 +416,7 @@ namespace Telbelor.DA
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 theTran.Rollback();
                                 MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                                     MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
