@@ -298,7 +298,7 @@ namespace Telbelor.DA
             IList<int> list = new List<int>();
             int temp = GetParentNode(VasetehId);
 
-            while (temp != VasetehId)
+            while (temp != VasetehId && temp != 0)
             {
                 list.Add(temp);
                 VasetehId = temp;
