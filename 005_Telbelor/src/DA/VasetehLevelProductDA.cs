@@ -166,6 +166,7 @@ namespace Telbelor.DA
 					}
 					catch (Exception ex)
 					{
+						NetWorkCode = -1;
 						MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					}
 				}
