@@ -21,6 +21,7 @@ namespace Telbelor
                 MessageBox.Show("* خطای ورود به نرم افزار *");
                 Application.Exit();
                 Close();
+                return;
             }
 
             if (retLockERR)
