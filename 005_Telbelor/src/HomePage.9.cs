@@ -1005,16 +1005,15 @@ namespace Telbelor
 
                     if (toDayDate >= finalDate)
                     {
-                        // DifDate counts the days elapsed since the window opened, not the days
-                        // left before expiry, although the message text uses it as the days
-                        // remaining. With the example above, on day 27 it is 2.
-                        double DifDate = (toDayDate - finalDate).TotalDays;
+                        // DifDate counts the days left before expiry, which the message text uses
+                        // as the days remaining. With the example above, on day 27 it is 3.
+                        double DifDate = (RFIDSharj.SharjDate.AddDays(RFIDSharj.ExpireDayAfterSharjDate) - toDayDate).TotalDays;
 
                         string Message = "";
 
                         int toNumber = (int)DifDate;
-                        // A zero difference, meaning today is exactly the day the window opens,
-                        // gets the "only today" wording. Any later day gets the numeric wording.
+                        // A zero difference, meaning today is exactly the expiry day, gets the
+                        // "only today" wording. Any earlier day gets the numeric wording.
                         if (toNumber > 0)
                         {
                             Message = RFIDSharj.FullName + " جهت یادآوری " + DifDate + " روز فرصت دارید که از " + m_CommonDA.FixedMyNumber(RFIDSharj.SharjValue.ToString()) + " ریال هدیه خود نزد ما خرید نمایید ";
