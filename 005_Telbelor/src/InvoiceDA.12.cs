@@ -159,7 +159,7 @@ namespace Telbelor
                     {
                         cm.CommandText = "SELECT     ISNULL(SUM(" + myField1 + "), 0) AS myValue "
                         + " FROM         dbo.Invoice "
-                        + " WHERE   (1=1)";
+                        + " WHERE   (1=1)" + m1;
                     }
                     else// For Vasateh
                     {
@@ -173,7 +173,7 @@ namespace Telbelor
                                             "                        FROM         dbo.Invoice LEFT OUTER JOIN " +
                                             "                                              dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             "                       WHERE     (1 = 1) AND (dbo.Invoice.InvoiceType IN ('F','R','K')) " + m1 +
-                                            "                        UNION " +
+                                            "                        UNION ALL " +
                                             "                        SELECT     ISNULL(SUM(dbo.InvoiceItem.Porsant), 0) AS myValue " +
                                             "                        FROM         dbo.Invoice AS Invoice_1 INNER JOIN " +
                                             "                                              dbo.InvoiceItem ON Invoice_1.InvoiceId = dbo.InvoiceItem.InvoiceId " +
@@ -185,15 +185,15 @@ namespace Telbelor
                                             "                        FROM         dbo.Invoice AS Invoice_2 LEFT OUTER JOIN " +
                                             "                                              dbo.InvoiceVaseteh AS InvoiceVaseteh_1 ON Invoice_2.InvoiceId = InvoiceVaseteh_1.InvoiceId " +
                                             "                        WHERE     (1 = 1) AND (Invoice_2.InvoiceType IN ('Y', 'X')) " + m3 +
-                                            "                        UNION " +
+                                            "                        UNION ALL " +
                                             "                        SELECT     ISNULL(SUM(InvoiceItem_1.Porsant), 0) AS myValue " +
                                             "                        FROM         dbo.Invoice AS Invoice_1 INNER JOIN " +
                                             "                                              dbo.InvoiceItem AS InvoiceItem_1 ON Invoice_1.InvoiceId = InvoiceItem_1.InvoiceId " +
                                             "                        WHERE     (1 = 1) AND (Invoice_1.InvoiceType IN ('Y', 'X')) " + m2 +
                                             ") AS VasetehValue_1) AS myTable";
                     }
-                    // An empty InvoiceType adds no type filter and no date filter to the SQL text.
-                    if (InvoiceType != "")
+                    // An empty InvoiceType, or broker mode, adds no type filter to the SQL text.
+                    if (IsForVaseteh == false && InvoiceType != "")
                     {
                         // F is widened to cover both F and R invoices. Any other non-empty type is
                         // matched exactly through a parameter.
@@ -205,14 +205,13 @@ namespace Telbelor
                         {
                             cm.CommandText += " AND (dbo.Invoice.InvoiceType = @InvoiceType)";
                         }
-                        cm.CommandText += m1;
                     }
 
                     cm.Parameters.Clear();
                     // This condition must stay the same as the one that writes @InvoiceType at
                     // line 190. If the SQL names the parameter and it is not added here, the
                     // command fails when it runs.
-                    if (InvoiceType != "" && InvoiceType != "F")
+                    if (IsForVaseteh == false && InvoiceType != "" && InvoiceType != "F")
                         cm.Parameters.AddWithValue("@InvoiceType", (object)InvoiceType ?? DBNull.Value);
                     try
                     {

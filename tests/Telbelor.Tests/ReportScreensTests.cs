@@ -410,7 +410,10 @@ namespace Telbelor.Tests
         public void MonthlySalesOfYear()
         {
             DateTime day = new CommonDA().ShamsiToMiladi("1393/03/10");
-            int[] invoices = { Invoice('F', 1, day, 2, 30000), Invoice('Y', 1, day, 1, 5000) };
+            int[] invoices = { Invoice('F', 1, day, 2, 30000, vaseteh: Customer("ويزيتور", true)), Invoice('Y', 1, day, 1, 5000) };
+            // The visitor's commission of the sale: 1000 on the invoice and 1000 on its line, both taken off the net.
+            db.Scalar("UPDATE InvoiceVaseteh SET Value_Porsant = 1000 WHERE InvoiceId = @p0", invoices[0]);
+            db.Scalar("UPDATE InvoiceItem SET Porsant = 1000 WHERE InvoiceId = @p0", invoices[0]);
             try
             {
                 using (var f = new AmariReportForm())
@@ -422,7 +425,7 @@ namespace Telbelor.Tests
                     Get<IntegerUpDown>(f, "integerUpDown_YearAmar").Value = 1393;
                     var months = Get<DataGridView>(f, "dataGridView_Ayyam").Rows.Cast<DataGridViewRow>()
                         .Select(r => string.Join(" ", new[] { "SubForosh", "BargashtazForosh", "ForoshKhales" }.Select(c => Convert.ToDecimal(r.Cells[c].Value).ToString("0")))).ToArray();
-                    Assert.Equal(Enumerable.Repeat("0 0 0", 2).Concat(new[] { "60000 5000 55000" }).Concat(Enumerable.Repeat("0 0 0", 9)), months);
+                    Assert.Equal(Enumerable.Repeat("0 0 0", 2).Concat(new[] { "60000 5000 53000" }).Concat(Enumerable.Repeat("0 0 0", 9)), months);
                     Assert.Equal("خرداد", Get<Label>(f, "label_PorForoshtarinMah").Text);
                 }
             }
