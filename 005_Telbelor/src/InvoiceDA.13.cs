@@ -149,7 +149,7 @@ namespace Telbelor
                                                     "                                FROM         dbo.Invoice LEFT OUTER JOIN " +
                                                     "                                                      dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                                     "                                 WHERE     (1 = 1) AND (dbo.Invoice.InvoiceType IN ('F','R','K')) " + myWhereStr +
-                                                    "                                UNION " +
+                                                    "                                UNION ALL " +
                                                     "                                SELECT     ISNULL(SUM(dbo.InvoiceItem.Porsant), 0) AS myValue " +
                                                     "                                FROM         dbo.Invoice AS Invoice_1 INNER JOIN " +
                                                     "                                                      dbo.InvoiceItem ON Invoice_1.InvoiceId = dbo.InvoiceItem.InvoiceId " +
@@ -160,16 +160,17 @@ namespace Telbelor
                                                     "                 FROM         dbo.Invoice AS Invoice_2 LEFT OUTER JOIN " +
                                                     "                                       dbo.InvoiceVaseteh AS InvoiceVaseteh_1 ON Invoice_2.InvoiceId = InvoiceVaseteh_1.InvoiceId " +
                                                     "                 WHERE     (1 = 1) AND (Invoice_2.InvoiceType IN ('Y', 'X')) " + myWhereStrVaseteh2 +
-                                                    "                UNION " +
+                                                    "                UNION ALL " +
                                                     "                SELECT     ISNULL(SUM(InvoiceItem_1.Porsant), 0) AS myValue " +
                                                     "                FROM         dbo.Invoice AS Invoice_1 INNER JOIN " +
                                                     "                                      dbo.InvoiceItem AS InvoiceItem_1 ON Invoice_1.InvoiceId = InvoiceItem_1.InvoiceId " +
                                                     "                WHERE     (1 = 1) AND (Invoice_1.InvoiceType IN ('Y', 'X')) " + myWhereStrVaseteh + ") AS VasetehValue_1) AS myTable";
                         }
 
-                        if (InvoiceType != "")
+                        if (!IsForVaseteh)
                         {
-                            myCommand.CommandText += " AND (dbo.Invoice.InvoiceType = @InvoiceType)";
+                            if (InvoiceType != "")
+                                myCommand.CommandText += " AND (dbo.Invoice.InvoiceType = @InvoiceType)";
                             myCommand.CommandText += myWhereStr;
                         }
 
