@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Telbelor
@@ -28,12 +29,11 @@ namespace Telbelor
                 // filter.
                 if (_VasetehId == 0)
                 {
-                    // Dates are passed as the first 10 characters of the current culture's
-                    // DateTime string, so the literal's format and SQL Server's parsing of it both
-                    // depend on machine and server settings.
+                    // Dates are passed as yyyyMMdd literals, which SQL Server reads the same way
+                    // under any machine culture or server date setting.
                     myCommand.CommandText = @" SELECT   ISNULL(SUM(dbo.Invoice.TotalPrice), 0)+ISNULL(SUM(dbo.Invoice.SumMaliat), 0)+ISNULL(SUM(dbo.Invoice.SumAvarez), 0)+ ISNULL(SUM(dbo.Invoice.GerdShodeh), 0) AS mySum " +
                                             " FROM         dbo.Invoice " +
-                                            " WHERE   ( InvoiceType = 'Y' )  AND (dbo.Invoice.InvoiceDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') AND (dbo.Invoice.InvoiceDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')";
+                                            " WHERE   ( InvoiceType = 'Y' )  AND (dbo.Invoice.InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                 }
                 else
                 {
@@ -42,7 +42,7 @@ namespace Telbelor
                     myCommand.CommandText = @" SELECT   ISNULL(SUM(dbo.Invoice.TotalPrice), 0)+ISNULL(SUM(dbo.Invoice.SumMaliat), 0)+ISNULL(SUM(dbo.Invoice.SumAvarez), 0)+ ISNULL(SUM(dbo.Invoice.GerdShodeh), 0) AS mySum " +
                                            " FROM         dbo.Invoice INNER JOIN " +
                                                             " dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
-                                           " WHERE     ( InvoiceType = 'Y' )  AND (dbo.Invoice.InvoiceDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') AND (dbo.Invoice.InvoiceDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')";
+                                           " WHERE     ( InvoiceType = 'Y' )  AND (dbo.Invoice.InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                 }
                 myCommand.CommandText += _CustomerIdCriteria;
                 // Zero or a negative user id means all users.
