@@ -72,7 +72,7 @@ namespace Telbelor
                         @" dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
                         @" WHERE     (dbo.Invoice.InvoiceType = 'F' OR " +
                         @" dbo.Invoice.InvoiceType = 'R') " +
-                        @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere +
+                        @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere +
                         @" union all " +
                         @" SELECT     'برگشت از فروش' AS ColType, " +
                         @" 0 AS SumFew, " +
@@ -83,7 +83,7 @@ namespace Telbelor
                         @" FROM         dbo.Invoice INNER JOIN " +
                         @" dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
                         @" WHERE     (dbo.Invoice.InvoiceType = 'Y' ) " +
-                        @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                        @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
                 else
                 {
