@@ -36,8 +36,8 @@ namespace   Telbelor
                                 " (InvoiceDate >= @FromDate) AND (InvoiceDate <= @ToDate)";
 
                    Cmd.Parameters.Clear();
-                   Cmd.Parameters.AddWithValue("@FromDate", Convert.ToString(FromMiladiDate).Substring(0, 10));
-                   Cmd.Parameters.AddWithValue("@ToDate", Convert.ToString(ToMiladiDate).Substring(0, 10));
+                   Cmd.Parameters.AddWithValue("@FromDate", FromMiladiDate.Date);
+                   Cmd.Parameters.AddWithValue("@ToDate", ToMiladiDate.Date);
 
                     try
                     {
@@ -97,8 +97,8 @@ namespace   Telbelor
                                 " (InvoiceDate >= @FromDate) AND (InvoiceDate <= @ToDate)";
 
                    Cmd.Parameters.Clear();
-                   Cmd.Parameters.AddWithValue("@FromDate", Convert.ToString(FromMiladiDate).Substring(0, 10));
-                   Cmd.Parameters.AddWithValue("@ToDate", Convert.ToString(ToMiladiDate).Substring(0, 10));
+                   Cmd.Parameters.AddWithValue("@FromDate", FromMiladiDate.Date);
+                   Cmd.Parameters.AddWithValue("@ToDate", ToMiladiDate.Date);
 
                     try
                     {
@@ -158,7 +158,7 @@ namespace   Telbelor
                                 "                 AND (dbo.Invoice.InvoiceDate >= @FromDate) " +
                                 "               AND (dbo.Invoice.InvoiceDate <= @ToDate) " +
                                 "        GROUP BY dbo.Customer.FullName, dbo.Customer.Address, dbo.Invoice.InvoiceDate, dbo.Invoice.TotalPrice, dbo.Invoice.InvoiceType, dbo.Invoice.SumMaliat, " +
-                                "                                 dbo.Invoice.SumAvarez, dbo.Customer.CustomerId " +
+                                "                                 dbo.Invoice.SumAvarez, dbo.Customer.CustomerId, dbo.Invoice.InvoiceId " +
                                 "          ORDER BY dbo.Invoice.InvoiceDate";
                    
 
@@ -749,10 +749,10 @@ namespace   Telbelor
 
                     Cmd.CommandText = " SELECT     dbo.Customer.FullName, SUM(dbo.Invoice.TotalProduct) AS SumTotalProduct, COUNT(DISTINCT dbo.Invoice.InvoiceId) AS CountOfInvoice, " +
                                     " SUM(dbo.Invoice.FNaghd) AS SumFNaghd, SUM(dbo.Invoice.Fcart) AS SumFcart, SUM(dbo.Invoice.FCheck) AS SumFCheck, SUM(dbo.Invoice.FNesieh) " +
-                                    "  AS SumFNesieh, SUM(dbo.InvoiceItem.DiscountValue) + SUM(dbo.Invoice.TotalDiscount) AS SumTotalDiscount " +
+                                    "  AS SumFNesieh, SUM(ItemSum.DiscountValue) + SUM(dbo.Invoice.TotalDiscount) AS SumTotalDiscount " +
                                     "  FROM         dbo.Invoice INNER JOIN " +
                                     " dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN " +
-                                    " dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                    " (SELECT InvoiceId, SUM(DiscountValue) AS DiscountValue FROM dbo.InvoiceItem GROUP BY InvoiceId) AS ItemSum ON dbo.Invoice.InvoiceId = ItemSum.InvoiceId " +
                                       "  WHERE     (dbo.Invoice.InvoiceType = 'F') AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate <= @ToDate) " +
                                         " GROUP BY dbo.Customer.FullName" ;
 
