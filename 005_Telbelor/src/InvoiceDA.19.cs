@@ -17,11 +17,8 @@ namespace Telbelor
         public InvoiceTajmieeDATA FindAllInvoiceTajmiee(string WhereInvoiceType, DateTime InvoiceDate, bool _DontShowZeroRow)
         {
             DA.CommonDA _CommonDA = new DA.CommonDA();
-            // Takes the first ten characters of the current-culture date string as the day key.
-            // The result matches stored dates only if that culture prints a ten-character date
-            // first, such as 2024/01/05. A culture that prints 1/5/2024 gives fewer characters, so
-            // Substring takes part of the time.
-            string _DateKhorooj = InvoiceDate.ToString().Substring(0, 10);
+            // Takes the date part of InvoiceDate, without the time, as the day key.
+            DateTime _DateKhorooj = InvoiceDate.Date;
             InvoiceTajmieeDATA theInvoiceTajmieeDATA = new InvoiceTajmieeDATA();
             // Each call opens and disposes its own connection. Nothing is shared between calls.
             using (SqlConnection connection = new SqlConnection(_ConSTR))
@@ -236,9 +233,8 @@ namespace Telbelor
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@AnbarId", AnbarId);
                     command.Parameters.AddWithValue("@ProductId", ProductId);
-                    // Uses the same ten-character culture-dependent date trim as
-                    // FindAllInvoiceTajmiee, so the same culture caveat applies.
-                    command.Parameters.AddWithValue("@StartDate", Convert.ToString(StartDate).Substring(0, 10));
+                    // Uses the same date part, without the time, as FindAllInvoiceTajmiee.
+                    command.Parameters.AddWithValue("@StartDate", StartDate.Date);
 
                     try
                     {                        
@@ -286,9 +282,9 @@ namespace Telbelor
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@AnbarId", AnbarId);
                     command.Parameters.AddWithValue("@ProductId", ProductId);
-                    // The same ten-character date trim as the After method. Changing one of them
+                    // The same date part as the After method. Changing one of them
                     // without the other breaks the split at StartDate.
-                    command.Parameters.AddWithValue("@StartDate", Convert.ToString(StartDate).Substring(0, 10));
+                    command.Parameters.AddWithValue("@StartDate", StartDate.Date);
 
                     try
                     {                        
