@@ -409,10 +409,9 @@ namespace Telbelor
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@ProductId", ProductId);
-                    // Only the first 10 characters of the culture-formatted DateTime are sent, so
-                    // the time part is dropped and the whole ToDate day is included. This assumes
-                    // the current culture puts the full date in those 10 characters.
-                    cmd.Parameters.AddWithValue("@ToDate", Convert.ToString(ToDate).Substring(0, 10));
+                    // Only the date part of ToDate is sent, so the time part is dropped and the
+                    // whole ToDate day is included.
+                    cmd.Parameters.AddWithValue("@ToDate", ToDate.Date);
 
                     try
                     {
