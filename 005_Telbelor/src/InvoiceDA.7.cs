@@ -126,7 +126,7 @@ namespace Telbelor
                     mysqlcommand3.CommandType = CommandType.StoredProcedure;
                     mysqlcommand3.CommandText = "RETURN_MAX_InvoiceNumber";
                     mysqlcommand3.Parameters.Clear();
-                    mysqlcommand3.Parameters.AddWithValue("@InvoiceType", Invoice_Type);
+                    mysqlcommand3.Parameters.AddWithValue("@InvoiceType", Invoice_Type.ToString());
                     try
                     {
                         sqlconnection3.Open();
