@@ -233,7 +233,7 @@ namespace Telbelor
                 itemData.TheBaseUOM = theUOMDA.GetById(itemData.TheProduct.UOMId);
 
                 Pro_UOMDA ItemProduct_UOMDA = new Pro_UOMDA();
-                if (itemData.UOMId == itemData.theUOM.UOMId)
+                if (itemData.UOMId == itemData.TheProduct.UOMId)
                 {
                     itemData.FewInUOM = 1;
                 }
