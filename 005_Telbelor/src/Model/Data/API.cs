@@ -16,7 +16,7 @@ namespace Telbelor.Model.Data
         [DllImport("MF_API.dll", EntryPoint = "MF_ExitComm")]
         public static extern int MF_ExitComm();
 
-        [DllImport(@"d:\dll\MF_API.dll", EntryPoint = "MF_GetDLL_Ver")]
+        [DllImport("MF_API.dll", EntryPoint = "MF_GetDLL_Ver")]
         public static extern short MF_GetDLL_Ver(ref byte rVER);
 
         [DllImport("MF_API.dll", EntryPoint = "MF_InitComm")]
@@ -25,7 +25,7 @@ namespace Telbelor.Model.Data
         [DllImport("MF_API.dll", EntryPoint = "MF_LoadKey")]
         public static extern int MF_LoadKey(short DeviceAddr, ref byte key);
 
-        [DllImport(@"d:\dll\MF_API.dll", EntryPoint = "MF_LoadKeyFromEE")]
+        [DllImport("MF_API.dll", EntryPoint = "MF_LoadKeyFromEE")]
         public static extern int MF_LoadKeyFromEE(short DeviceAddr, short KeyType, short KeyNum);
 
         [DllImport("MF_API.dll", EntryPoint = "MF_Read")]
@@ -40,10 +40,10 @@ namespace Telbelor.Model.Data
         [DllImport("MF_API.dll", EntryPoint = "MF_Select")]
         public static extern int MF_Select(short DeviceAddr, ref byte snr);
 
-        [DllImport(@"d:\dll\MF_API.dll", EntryPoint = "MF_transfer")]
+        [DllImport("MF_API.dll", EntryPoint = "MF_transfer")]
         public static extern int MF_transfer(short DeviceAddr, short block);
 
-        [DllImport(@"d:\dll\MF_API.dll", EntryPoint = "MF_Value")]
+        [DllImport("MF_API.dll", EntryPoint = "MF_Value")]
         public static extern int MF_Value(short DeviceAddr, short valoption, ref byte value);
 
         [DllImport("MF_API.dll", EntryPoint = "MF_Write")]
