@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Net;
+using System.Collections.Specialized;
 
 namespace Telbelor.Model.Data.KFCQRBarcode
 {
@@ -23,8 +24,9 @@ namespace Telbelor.Model.Data.KFCQRBarcode
             {
               using (WebClient client = new WebClient())
               {
-                client.QueryString.Add("data", p_json);
-                byte[] response = client.UploadValues(url, "POST", client.QueryString);
+                NameValueCollection form = new NameValueCollection();
+                form.Add("data", p_json);
+                byte[] response = client.UploadValues(url, "POST", form);
                 _value = System.Text.Encoding.UTF8.GetString(response);
               }
 
