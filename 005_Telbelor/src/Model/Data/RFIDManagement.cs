@@ -61,7 +61,7 @@ namespace Telbelor.Model.Data
         }
 
         /// <summary>
-        /// Returns true even when a write fails. Failures are only passed to ErrorParser.
+        /// Returns false as soon as a write fails. Failures are also passed to ErrorParser.
         /// </summary>
         public bool WriteToCard(string data, int StartblockNO, int EndBlockNo)
         {
@@ -69,6 +69,10 @@ namespace Telbelor.Model.Data
             foreach (var item in writeInfo)
             {
                 Write(item.value, Convert.ToInt16(item.BeginBlockNo), Convert.ToInt16(item.BlockCount));
+                if (result != 0)
+                {
+                    return false;
+                }
             }
             return true;
         }
