@@ -49,6 +49,7 @@ namespace Telbelor
                     catch (Exception ex)
                     {
                         MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        return RetDec;
 
                     }
                 }
@@ -111,19 +112,16 @@ namespace Telbelor
                         Cmd.Connection = MyCon;
                         Cmd.CommandType = CommandType.Text;
                         // ISNULL keeps each branch numeric even when the invoice has no
-                        // adjustments of that type. The join to InvoiceItem repeats each
-                        // adjustment once per invoice line before SUM, so the amount is multiplied
-                        // by the number of lines.
+                        // adjustments of that type. Adjustments are joined to the invoice only,
+                        // so each amount is summed once.
                         Cmd.CommandText = " SELECT DISTINCT ISNULL(SUM(dbo.InvoiceAdjustment.Amount), 0) AS SumAfzayandeh,0 as SumKahandeh "
                                         + "     FROM         dbo.Invoice INNER JOIN "
-                                        + "                           dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId INNER JOIN "
                                         + "                           dbo.InvoiceAdjustment ON dbo.Invoice.InvoiceId = dbo.InvoiceAdjustment.InvoiceId INNER JOIN "
                                         + "                           dbo.Adjustment ON dbo.InvoiceAdjustment.AdjustmentId = dbo.Adjustment.AdjustmentId "
                                         + "     WHERE     (dbo.Invoice.InvoiceId = @InvoiceId) AND (dbo.Adjustment.AdjustmentTypeId = 1) "
                                         + "     union all "
                                         + "      SELECT DISTINCT  0 as SumAfzayandeh,ISNULL(SUM(dbo.InvoiceAdjustment.Amount), 0) AS SumKahandeh "
                                         + "     FROM         dbo.Invoice INNER JOIN "
-                                        + "                           dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId INNER JOIN "
                                         + "                           dbo.InvoiceAdjustment ON dbo.Invoice.InvoiceId = dbo.InvoiceAdjustment.InvoiceId INNER JOIN "
                                         + "                           dbo.Adjustment ON dbo.InvoiceAdjustment.AdjustmentId = dbo.Adjustment.AdjustmentId "
                                         + "     WHERE     (dbo.Invoice.InvoiceId = @InvoiceId) AND (dbo.Adjustment.AdjustmentTypeId = 2)";
@@ -152,9 +150,9 @@ namespace Telbelor
                 // exactly two rows when it succeeds: row 0 carries the increasing total
                 // (AdjustmentTypeId 1) and row 1 the decreasing total (AdjustmentTypeId 2).
                 // Reordering the two SELECTs would swap the sign of every adjustment. If the query
-                // failed and the error was only shown, the table holds no rows and this indexing
-                // throws.
-                decimal SumAdjustment = Convert.ToDecimal(dsAdjustment.Tables["Invoice"].Rows[0]["SumAfzayandeh"]) - Convert.ToDecimal(dsAdjustment.Tables["Invoice"].Rows[1]["SumKahandeh"]);
+                // failed and the error was only shown, no table exists and the adjustment counts
+                // as zero.
+                decimal SumAdjustment = dsAdjustment.Tables.Contains("Invoice") ? Convert.ToDecimal(dsAdjustment.Tables["Invoice"].Rows[0]["SumAfzayandeh"]) - Convert.ToDecimal(dsAdjustment.Tables["Invoice"].Rows[1]["SumKahandeh"]) : 0;
 
                 decimal SumFewKolli = new decimal();
                 using (SqlConnection MyCon = new SqlConnection(_ConSTR))
