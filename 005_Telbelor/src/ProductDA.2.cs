@@ -573,7 +573,7 @@ namespace Telbelor
                                 catch (Exception)
                                 {
                                     transaction.Rollback();
-
+                                    throw;
                                 }
 
                             }
@@ -655,6 +655,7 @@ namespace Telbelor
                                 catch (Exception)
                                 {
                                     transaction.Rollback();
+                                    throw;
                                 }
                             }
                         }
