@@ -624,7 +624,8 @@ namespace Telbelor
                     break;
                 case (2): Criteria = " WHERE (1=1) ";
                     break;
-                case (0): break;
+                case (0): Criteria = " WHERE dbo.Product.ProductSubGroupId IN (SELECT ProductSubGroupId FROM dbo.ProductSubGroup WHERE ProductMainGroupId = @MainId) ";
+                    break;
             }
             string _EA = "+";
             if (!_Afzayesh) { _EA = "-"; };
@@ -664,6 +665,7 @@ namespace Telbelor
                     cmd.CommandText = "update Product  set  " + UpdateSet + Criteria;
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@SubId", _SubId);
+                    cmd.Parameters.AddWithValue("@MainId", _MainId);
                     cmd.Parameters.AddWithValue("@Sabet", _Sabet);
                     cmd.Parameters.AddWithValue("@Percent", _Percent);
                     try
