@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Lists;
@@ -106,7 +107,7 @@ namespace Telbelor
                                     {
                                         string ShShamsi = commonDA.MiladiToShamsi(DateTime.Now);
                                         string Condition = " AND (dbo.Invoice.InvoiceType = 'F')   AND (dbo.Invoice.TasviehDate <= '" +
-                                            commonDA.ShamsiToMiladi(ShShamsi).ToString().Substring(0, 10) + "')";
+                                            commonDA.ShamsiToMiladi(ShShamsi).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
 
                                         IList<InvoicesTasviehListDTO> List = InvoicesDA.FindInvoicesTasviehListDTO(Condition, "");
                                         InvoicesTasviehListForm ff = new Telbelor.WinUI.Forms.InvoicesTasviehListForm(Condition, List);
@@ -206,7 +207,7 @@ namespace Telbelor
                     DateTime dd = DateTime.Now;
                     DateTime ddAdd = dd.AddDays(AutoSMSCheckOutToModiranDay);
                     string ShShamsiAdd = commonDA.MiladiToShamsi(ddAdd);
-                    string ConditionAdd = " AND (dbo.[Check].SarresidDate='" + commonDA.ShamsiToMiladi(ShShamsiAdd).ToString().Substring(0, 10) + "')";
+                    string ConditionAdd = " AND (dbo.[Check].SarresidDate='" + commonDA.ShamsiToMiladi(ShShamsiAdd).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
                     IList<CheckVosoolDTO> CheckVosoolDTO = CheckDA.FindPardakhtiForVosoolDTO(" where PardakhtSanadId>0  AND VosoolSanadId=0   " +
                         "AND BargashtSanadId=0 AND ISNULL(SendSMSToModir,0)=0 "
                         + ConditionAdd, "");
@@ -240,7 +241,7 @@ namespace Telbelor
                     DateTime dd = DateTime.Now;
                     DateTime ddAdd = dd.AddDays(AutoSMSCheckInToModiranDay);
                     string ShShamsiAdd = commonDA.MiladiToShamsi(ddAdd);
-                    string ConditionAdd = " AND (dbo.[Check].SarresidDate='" + commonDA.ShamsiToMiladi(ShShamsiAdd).ToString().Substring(0, 10) + "')";
+                    string ConditionAdd = " AND (dbo.[Check].SarresidDate='" + commonDA.ShamsiToMiladi(ShShamsiAdd).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
 
                     IList<CheckVosoolDTO> CheckVosoolDTO = CheckDA.FindDaryaftiForVosoolDTO(" where DaryaftSanadId>0  AND VosoolSanadId=0  " +
                         "AND KharjSanadId=0 AND BargashtSanadId=0 AND AccountIdDest=0 AND ISNULL(SendSMSToModir,0)=0 "
