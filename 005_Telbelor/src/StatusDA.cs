@@ -93,7 +93,7 @@ namespace Telbelor
                            theSQLConnection.Open();
                            using (SqlDataReader dataReader = theCommand.ExecuteReader())
                            {
-                               dataReader.Read();
+                               if (!dataReader.Read()) return tempAccount;
                                int indexOfStatusName = dataReader.GetOrdinal("StatusName");
                               
                                tempAccount.StatusId = statusId;
@@ -123,7 +123,7 @@ namespace Telbelor
                 {
                     theCommand.Connection = theSQLConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update Status set StatusName=@StatusName,Description=@Description  where StatusId=@StatusId";
+                    theCommand.CommandText = "update Status set StatusName=@StatusName  where StatusId=@StatusId";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@StatusId", StatusData.StatusId);
                     theCommand.Parameters.AddWithValue("@StatusName", StatusData.StatusName);
