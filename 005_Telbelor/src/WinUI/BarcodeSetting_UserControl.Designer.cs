@@ -307,11 +307,12 @@ namespace Telbelor.WinUI
                     if (frmSaveAS._ReportName.Trim().Replace('ي', 'ی') != ("پیش فرض"))
                     {
                         this.BarcodeSetting_DATA.ReportName = frmSaveAS._ReportName;
-                        m_BarcodeSettingDA.UpdateNameOfReport(tabControl1.SelectedTab.Name, frmSaveAS._ReportName);
+                        m_BarcodeSettingDA.UpdateNameOfReport(tabControl1.SelectedTab.Text, frmSaveAS._ReportName);
 
                         m_SoftwareSettingDA.UpdateString("BarcodeSettingRepDefaultName", frmSaveAS._ReportName);
 
-                        tabControl1.TabPages[tabControl1.SelectedTab.Name].Name = frmSaveAS._ReportName;
+                        if (tabControl1.SelectedTab.Name != "tabPage_Default")
+                            tabControl1.TabPages[tabControl1.SelectedTab.Name].Name = frmSaveAS._ReportName;
                         tabControl1.TabPages[tabControl1.SelectedTab.Name].Text = frmSaveAS._ReportName;
                         RefreshComboboxTarh();
                     }
