@@ -95,7 +95,7 @@ namespace Telbelor.WinUI
             {
                 // Only this comparison trims. The key lookup below and the combo text use the
                 // untrimmed value, so stray spaces in the stored name make the lookup miss.
-                if (SelectedTab.Trim() == "پیش فرض")
+                if (SelectedTab.Trim() == SafeFarsiStr("پیش فرض"))
                 {
                     tabControl1.SelectedTab = tabControl1.TabPages["tabPage_Default"];
                 }
