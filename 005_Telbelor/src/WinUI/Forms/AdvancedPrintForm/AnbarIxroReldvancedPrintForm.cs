@@ -270,8 +270,12 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 _TozihateTitrFontName1 = "Tahoma";
             }
-            // A stored 0 gives ARGB 0, which has alpha 0.
+            // A stored 0 gives ARGB 0, which has alpha 0, so it counts as unset and becomes black.
             int _TozihateTitrColorCode1 = m_InvoicePrintSettingDA.GetIdByName("TozihateTitrColorCode");
+            if (_TozihateTitrColorCode1 == 0)
+            {
+                _TozihateTitrColorCode1 = Color.Black.ToArgb();
+            }
 
    
 
