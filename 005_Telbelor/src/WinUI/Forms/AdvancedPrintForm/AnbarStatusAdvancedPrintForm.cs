@@ -454,7 +454,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             @"نام انتخابی ، تکراری می باشد . لطفا از نام دیگری استفاده نمایید");
                     return;
                 }
-                if (MyDlg._ReportName.Trim().Replace('ي', 'ی') != "آخرین نمایش" && MyDlg._ReportName.Trim().Replace('ي', 'ی') != "پیش فرض")
+                if (tabControl1.SelectedTab.Name.Trim() != "tabPage_Default" && tabControl1.SelectedTab.Name.Trim() != "LastShow" &&
+                    MyDlg._ReportName.Trim().Replace('ي', 'ی') != "آخرین نمایش" && MyDlg._ReportName.Trim().Replace('ي', 'ی') != "پیش فرض")
                 {
                     // After this line SelectedTab.Name already holds the new name, so the lookup
                     // on the next line still finds the same page. The stored layout is renamed by
