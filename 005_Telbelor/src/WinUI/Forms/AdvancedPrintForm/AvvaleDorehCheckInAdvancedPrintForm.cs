@@ -503,6 +503,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         /// </summary>
         private void gridEX_Where_CellValueChanged(object sender, Janus.Windows.GridEX.ColumnActionEventArgs e)
         {
+            myWhereChanged = true;
             // Entries are added here without clearing; EditingCell clears and rebuilds this list
             // before a FieldName or Condition cell is edited.
             if (e.Column.Key == "FieldName")
@@ -1235,11 +1236,18 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
              
 
         /// <summary>
-        /// Needs TitrFontName and TitrFontStyle to be set; Load sets them to Tahoma 8 Bold. Style
+        /// Unset TitrFontName or TitrFontStyle fall back to Tahoma 8 Bold, as in Load. Style
         /// parsing follows the same rules as in Load.
         /// </summary>
         private void editBox_TitrColorFont_Click(object sender, EventArgs e)
         {
+            if ((myAdvancedPrintData.TitrFontName == null) || (myAdvancedPrintData.TitrFontStyle == null))
+            {
+                myAdvancedPrintData.TitrFontName = "Tahoma";
+                myAdvancedPrintData.TitrFontSize = 8;
+                myAdvancedPrintData.TitrFontStyle = "Bold";
+                myAdvancedPrintData.TitrColorCode = System.Drawing.Color.Black.ToArgb();
+            }
 
             System.Drawing.FontStyle f = System.Drawing.FontStyle.Regular;
 
@@ -2435,6 +2443,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void editBox_TitrColorFont_ButtonClick(object sender, EventArgs e)
         {
+            if ((myAdvancedPrintData.TitrFontName == null) || (myAdvancedPrintData.TitrFontStyle == null))
+            {
+                myAdvancedPrintData.TitrFontName = "Tahoma";
+                myAdvancedPrintData.TitrFontSize = 8;
+                myAdvancedPrintData.TitrFontStyle = "Bold";
+                myAdvancedPrintData.TitrColorCode = System.Drawing.Color.Black.ToArgb();
+            }
             System.Drawing.FontStyle f = System.Drawing.FontStyle.Regular;
 
             if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("bold") >= 0)
