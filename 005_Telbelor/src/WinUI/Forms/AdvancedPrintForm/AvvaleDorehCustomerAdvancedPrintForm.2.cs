@@ -221,11 +221,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             FillListSort("ContactDate", "تاریخ تماس", false, j++, 1);
             FillListSort("ConnectCustTel", "تلف طرف تماس", false, j++, 1);
             FillListSort("ConnectCustMobile", "تلفن همراه طرف تماس", false, j++, 1);
-            FillListSort("FirstName", "نام واسطه", false, j++, 1);
+            FillListSort("VasetehName", "نام واسطه", false, j++, 1);
             FillListSort("LastName", "نام خانوادگی واسطه", false, j++, 1);
-            FillListSort("CustomerCode", "کد واسطه", false, j++, 1);
-            FillListSort("OfficeTel", "تلفن واسطه", false, j++, 1);
-            FillListSort("Description", "توضیح واسطه", false, j++, 1);
+            FillListSort("VasetehCodeN", "کد واسطه", false, j++, 1);
+            FillListSort("VasetehTel", "تلفن واسطه", false, j++, 1);
+            FillListSort("VasetehComment", "توضیح واسطه", false, j++, 1);
             FillListSort("VasetehMandeh", "مانده واسطه", false, j++, 1);
             FillListSort("RegionName", "نام منطقه", false, j++, 1);
             if (SplashForm._Kit.IndexOf("PakhsheSard") > 0)
