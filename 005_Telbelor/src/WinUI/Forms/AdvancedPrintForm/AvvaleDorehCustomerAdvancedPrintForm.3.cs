@@ -70,6 +70,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
       myWhereChanged = true;
       if( e.Column.Key == "FieldName" )
       {
+        gridEX_Where.RootTable.Columns["Condition"].ValueList.Clear();
         switch( Convert.ToString(gridEX_Where.GetValue("FieldName")) )
         {
           case "c.FirstName":
@@ -276,6 +277,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
     {
       if( e.Column.Key == "FieldName" )
       {
+        gridEX_Color.RootTable.Columns["Condition"].ValueList.Clear();
         switch( Convert.ToString(gridEX_Color.GetValue("FieldName")) )
         {
           case "c.FirstName":
