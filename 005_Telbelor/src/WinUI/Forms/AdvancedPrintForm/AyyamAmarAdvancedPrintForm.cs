@@ -985,7 +985,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
 
             myForm.ShowDialog();
 
-            ds = null;
+            myForm.Dispose();
         }
 
         private void gridEX_Table_CellValueChanged(object sender, Janus.Windows.GridEX.ColumnActionEventArgs e)
