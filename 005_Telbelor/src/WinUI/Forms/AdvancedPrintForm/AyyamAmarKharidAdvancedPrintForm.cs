@@ -821,7 +821,6 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 frm.ShowDialog();
             
             
-            ds = null;
         }
 
         private void gridEX_Table_CellValueChanged(object sender, ColumnActionEventArgs e)
@@ -870,6 +869,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     e.Cancel = true;
                 }
+            }
+            if (!e.Cancel)
+            {
+                ds = null;
             }
         }
 
