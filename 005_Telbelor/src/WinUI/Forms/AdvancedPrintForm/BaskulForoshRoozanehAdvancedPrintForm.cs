@@ -412,7 +412,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         tabControl1.SelectedTab = tabControl1.TabPages["LastShow"];
                     }
                     else
-                    { tabControl1.SelectedTab = tabControl1.TabPages[ss.Trim()]; }
+                    { if (tabControl1.TabPages[ss.Trim()] != null) tabControl1.SelectedTab = tabControl1.TabPages[ss.Trim()]; }
 
                 comboBox_TarhPrint.Text = ss;
             }
@@ -662,9 +662,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     System.Windows.Forms.MessageBox.Show("لطفا از نام دیگری استفاده نمائید ");
                 }
-                // The settings page is reselected, which rebuilds the layout list in
-                // comboBox_TarhPrint.
+                // The settings page is reselected and the layout list in comboBox_TarhPrint is
+                // rebuilt.
                 tabControl2.SelectedTab = tabControl2.TabPages["tabPage_Setting"];
+                tabControl2_Selected(tabControl2, null);
             }
         }
 
@@ -713,6 +714,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     System.Windows.Forms.MessageBox.Show("لطفا از نام دیگری استفاده نمائید ");
                 }
                 tabControl2.SelectedTab = tabControl2.TabPages["tabPage_Setting"];
+                tabControl2_Selected(tabControl2, null);
             }
         }
 
@@ -728,6 +730,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 m_AdvancedPrintSetupDA.Delete(HomePage.CurrentUser_Data.UserId, "BaskulForoshRoozanehSetting", tabControl1.SelectedTab.Name);
                 tabControl1.TabPages.Remove(tabControl1.SelectedTab);
                 tabControl2.SelectedTab = tabControl2.TabPages["tabPage_Setting"];
+                tabControl2_Selected(tabControl2, null);
 
             }
         }
