@@ -743,6 +743,25 @@ namespace Telbelor.Tests
                 rows.Select(r => (Convert.ToInt32(r["CustomerId"]), Convert.ToDecimal(r["SumBed"]), Convert.ToDecimal(r["SumBes"]), Convert.ToDecimal(r["SumMandeh"]))).OrderBy(r => r.Item1));
         }
 
+        // The same report with no condition given and the balance-before-date option off: the party's lines of every
+        // date count, none is left out by the unused cutoff date.
+        [Fact]
+        public void PartiesAccountsOfAllDates()
+        {
+            string ta = new Random().Next(10000000, 99999999).ToString();
+            int a = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p0, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", ta, Unique("طرف حساب")));
+            int old = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, StatusId) VALUES (@p0, 993, 0, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 1)));
+            db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 70000, 0, ''), (@p0, '103', '0001', @p1, 0, 20000, '')", old, ta);
+            List<DataTable> shown = null;
+            using (var list = ListAt(a))
+            {
+                Answer<BedehkaranAdvancedPrintForm>(f => shown = Preview(f));
+                Call(list, "Bedehkaran_Click", null, EventArgs.Empty);
+            }
+            var rows = shown.Single(t => t.TableName == "BedehkaranDT").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["CustomerId"]) == a);
+            Assert.Equal(new[] { (70000m, 20000m, 50000m) }, rows.Select(r => (Convert.ToDecimal(r["SumBed"]), Convert.ToDecimal(r["SumBes"]), Convert.ToDecimal(r["SumMandeh"]))));
+        }
+
         // CustomersList's keypad: searching by code, its delete key empties what was typed; the customer's code typed
         // on it finds him alone.
         [Fact]

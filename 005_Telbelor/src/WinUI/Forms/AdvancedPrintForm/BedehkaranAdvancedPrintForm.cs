@@ -860,6 +860,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     || gridEX_Where.CurrentRow.Cells["ConditionText"].Text == "")
                 {
                     this.gridEX_Where.CurrentRow.Delete();
+                    i--;
                 }
             }
 
@@ -1645,9 +1646,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void maskedEditBox_BeforeDate_TextChanged(object sender, EventArgs e)
         {
-            // Any valid date in the box, including text set from code, rebuilds the filter grid
-            // this way and replaces all existing conditions.
-            if (m_CommonDA.ShamsiDateIsTrue(maskedEditBox_BeforeDate.Text))
+            // While the prior-balance option is on, any valid date in the box, including text set
+            // from code, rebuilds the filter grid this way and replaces all existing conditions.
+            if (checkBox_ShowMandehAzGhabl.Checked && m_CommonDA.ShamsiDateIsTrue(maskedEditBox_BeforeDate.Text))
             {
                 gridEX_Where.ClearItems();
                 gridEX_Where.AddItem();
