@@ -207,17 +207,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintColor += "((( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintColor += "((( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
                                 }
                             }
                         }
@@ -397,17 +397,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
                                 }
                             }
                         }
@@ -847,17 +847,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
                                 }
                             }
                         }
