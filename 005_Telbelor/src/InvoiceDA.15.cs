@@ -192,8 +192,8 @@ namespace Telbelor
                     _Com.Parameters.Clear();
                     _Com.Parameters.AddWithValue("@StartTime", _myStartTime);
                     _Com.Parameters.AddWithValue("@EndTime", _myEndTime);
-                    _Com.Parameters.AddWithValue("@StartDate", Convert.ToString(_StartDate).Substring(0, 10));
-                    _Com.Parameters.AddWithValue("@EndDate", Convert.ToString(_EndDate).Substring(0, 10));
+                    _Com.Parameters.AddWithValue("@StartDate", _StartDate.Date);
+                    _Com.Parameters.AddWithValue("@EndDate", _EndDate.Date);
                     try
                     {
                         _Con.Open();
@@ -244,8 +244,8 @@ namespace Telbelor
                     _Com.Parameters.Clear();
                     _Com.Parameters.AddWithValue("@StartTime", _myStartTime);
                     _Com.Parameters.AddWithValue("@EndTime", _myEndTime);
-                    _Com.Parameters.AddWithValue("@StartDate", Convert.ToString(_StartDate).Substring(0, 10));
-                    _Com.Parameters.AddWithValue("@EndDate", Convert.ToString(_EndDate).Substring(0, 10));
+                    _Com.Parameters.AddWithValue("@StartDate", _StartDate.Date);
+                    _Com.Parameters.AddWithValue("@EndDate", _EndDate.Date);
                     _Com.Parameters.AddWithValue("@UserId", _UserId);
                     try
                     {
