@@ -721,14 +721,16 @@ namespace Telbelor.Tests
             Assert.Equal("500000", new string(shown.Substring(shown.IndexOf('=')).Where(char.IsDigit).ToArray()));
         }
 
+        // A party whose debit account is 103-0001-tafzili, and a confirmed voucher of the date (the parties' accounts tests).
+        int Party(string tafzili) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p0, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", tafzili, Unique("طرف حساب")));
+        int Voucher(DateTime date) => Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, StatusId) VALUES (@p0, 993, 0, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", date));
+
         // CustomersList's overall accounts of the parties (BedehkaranAdvancedPrintForm): from 1403/01/01 on, a row a party with
         // its debit, credit and balance; the first party's line of the year before is left out.
         [Fact]
         public void PartiesAccountsFromADate()
         {
             string ta = new Random().Next(10000000, 99999999).ToString(), tb = ta + "2";
-            int Party(string tafzili) => Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p0, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", tafzili, Unique("طرف حساب")));
-            int Voucher(DateTime date) => Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, StatusId) VALUES (@p0, 993, 0, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", date));
             int a = Party(ta), b = Party(tb), old = Voucher(new DateTime(2024, 3, 1)), now = Voucher(new DateTime(2024, 5, 1));
             db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p2, 70000, 0, ''), " +
                 "(@p1, '103', '0001', @p2, 900000, 0, ''), (@p1, '103', '0001', @p2, 0, 250000, ''), (@p1, '103', '0001', @p3, 0, 40000, '')", old, now, ta, tb);
@@ -749,8 +751,7 @@ namespace Telbelor.Tests
         public void PartiesAccountsOfAllDates()
         {
             string ta = new Random().Next(10000000, 99999999).ToString();
-            int a = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'', @p1, @p1, 1, '103', '0001', @p0, '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", ta, Unique("طرف حساب")));
-            int old = Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId, StatusId) VALUES (@p0, 993, 0, 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 3, 1)));
+            int a = Party(ta), old = Voucher(new DateTime(2024, 3, 1));
             db.Scalar("INSERT INTO SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) VALUES (@p0, '103', '0001', @p1, 70000, 0, ''), (@p0, '103', '0001', @p1, 0, 20000, '')", old, ta);
             List<DataTable> shown = null;
             using (var list = ListAt(a))

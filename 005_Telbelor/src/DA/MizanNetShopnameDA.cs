@@ -12,7 +12,6 @@ namespace Telbelor.DA
     public class MizanNetShopnameDA
     {
         private string _ConSTR;
-        private object _storeCode;
         public MizanNetShopnameDA()
         {
             _ConSTR = SplashForm.ConStr;
@@ -20,8 +19,7 @@ namespace Telbelor.DA
 
         public void InsertToMizanNetShopname(MizanNetShopnameDATA MizanNetShopnameData)
         {
-            _storeCode = MizanNetShopnameData.StoreCode;
-            if (!HasStore())
+            if (!HasStore(MizanNetShopnameData.StoreCode))
             {
                 Insert(MizanNetShopnameData);
             }
@@ -128,7 +126,7 @@ namespace Telbelor.DA
             cmdMizanNetCommand.UpdateShopnameCommand("0");
         }
 
-        private bool HasStore()
+        private bool HasStore(string StoreCode)
         {
             bool hasStore = false;
             using (SqlConnection cn = new SqlConnection(_ConSTR))
@@ -140,7 +138,7 @@ namespace Telbelor.DA
                     cmd.CommandText = "SELECT  *   FROM   dbo.MizanNetShopname Where StoreCode=@StoreCode";
              
                     cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("@StoreCode", _storeCode);
+                    cmd.Parameters.AddWithValue("@StoreCode", StoreCode);
                     try
                     {
                         cn.Open();
