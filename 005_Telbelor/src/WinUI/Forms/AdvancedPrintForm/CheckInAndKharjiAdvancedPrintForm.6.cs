@@ -48,6 +48,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 if (e.Column.Key == "FieldName")
                 {
                     Convert.ToString(gridEX_Where.GetValue("FieldName"));
+                    this.gridEX_Where.RootTable.Columns["Condition"].ValueList.Clear();
                     switch (Convert.ToString(gridEX_Where.GetValue("FieldName")))
                     {
                         case "CheckNumber":
@@ -168,6 +169,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 if (e.Column.Key == "FieldName")
                 {
                     Convert.ToString(gridEX_Where.GetValue("FieldName"));
+                    this.gridEX_Where.RootTable.Columns["Condition"].ValueList.Clear();
                     switch (Convert.ToString(gridEX_Where.GetValue("FieldName")))
                     {
                         case "CheckNumber":
