@@ -194,10 +194,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             if (myCheckIn_Out == true)
             {
-                // This ValueList is not cleared before adding, so choices from earlier FieldName
-                // changes stay in the list alongside the new ones.
+                // This ValueList is cleared before adding, so choices from earlier FieldName
+                // changes do not stay in the list alongside the new ones.
                 if (e.Column.Key == "FieldName")
                 {
+                    gridEX_Color.RootTable.Columns["Condition"].ValueList.Clear();
                     string fieldname = Convert.ToString(gridEX_Color.GetValue("FieldName"));
                     switch (fieldname)
                     {
@@ -332,6 +333,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 // Same as above, for the field set of the other cheque direction.
                 if (e.Column.Key == "FieldName")
                 {
+                    gridEX_Color.RootTable.Columns["Condition"].ValueList.Clear();
                     string fieldname = Convert.ToString(gridEX_Color.GetValue("FieldName"));
                     switch (fieldname)
                     {
