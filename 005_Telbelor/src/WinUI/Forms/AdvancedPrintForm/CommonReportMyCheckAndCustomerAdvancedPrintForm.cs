@@ -403,12 +403,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // row, each followed by AddItem. The Condition list is refilled for each row before
             // its value is set, so the saved operator is one of the list's entries.
             int i2;
+            int whereStart = HasSarresidDate ? 2 : 0;
             if (Customer_MyCheck)
             {
                 IList<AdvancedPrintSetupSaveDetailDATA> te = m_AdvancedPrintSetupSaveDetailDA.FindDTO(HomePage.CurrentUser_Data.UserId, "CustomerCheckSetting");
                 for (i2 = 0; i2 < te.Count; i2++)
                 {
-                    gridEX_Where.Row = i2;
+                    gridEX_Where.Row = whereStart + i2;
                     gridEX_Where.RootTable.Columns["Condition"].ValueList.Clear();
                     switch (te[i2].FieldName)
                     {
@@ -427,14 +428,14 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     gridEX_Where.AddItem();
                 }
                 // Leaves the current row on the one after the last restored condition.
-                gridEX_Where.Row = i2;
+                gridEX_Where.Row = whereStart + i2;
             }
             else
             {
                 IList<AdvancedPrintSetupSaveDetailDATA> te = m_AdvancedPrintSetupSaveDetailDA.FindDTO(HomePage.CurrentUser_Data.UserId, "MyCheckSetting");
                 for (i2 = 0; i2 < te.Count; i2++)
                 {
-                    gridEX_Where.Row = i2;
+                    gridEX_Where.Row = whereStart + i2;
                     gridEX_Where.RootTable.Columns["Condition"].ValueList.Clear();
                     switch (te[i2].FieldName)
                     {
@@ -452,7 +453,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     gridEX_Where.SetValue("IdValue", te[i2].IdValue);
                     gridEX_Where.AddItem();
                 }
-                gridEX_Where.Row = i2;
+                gridEX_Where.Row = whereStart + i2;
             }
             // Puts the focus on the first row and third column of the table grid.
             gridEX_Table.Select();
