@@ -213,7 +213,7 @@ namespace Telbelor.Tests
         }
 
         // CommonReportForm (the general reports): the debtors of the Moien account chosen in its list (the selection
-        // kept when the list is opened again), not the other debtors; its bank ledger button opens the ledger of the
+        // kept when the list is opened again), not the other debtors, and so the list of all parties; its bank ledger button opens the ledger of the
         // bank accounts (102), whose preview shows the bank account's lines between two dates; its cash ledger button
         // the ledger of the cash accounts (101).
         [Fact]
@@ -239,9 +239,18 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { moien }, ticked.Select(i => { list.Row = i; return (string)list.GetValue("SarfaslCode"); }).ToList());
                 Answer<CustomerBedBesAdvancedPrintForm>(p => shown = Printed(p));
                 WithPrinter(() => Click(f, "button11"));
+                var debtors = shown.Single(t => t.TableName == "CustomerBedBesDT").Rows.Cast<DataRow>();
+                Assert.Equal(new[] { (ours, 400m) }, debtors.Select(r => ((string)r["CustomerCode"], (decimal)r["sum_mandeh"])));
+
+                // The list of all parties (zero balances shown) of the same Moien account.
+                shown = null;
+                Get<ComboBox>(f, "comboBox_ReportType").SelectedIndex = 2;
+                Call(f, "comboBox_ReportType_SelectionChangeCommitted", Get<ComboBox>(f, "comboBox_ReportType"), EventArgs.Empty);
+                Answer<CustomerBedBesAdvancedPrintForm>(p => shown = Printed(p));
+                WithPrinter(() => Click(f, "button11"));
             }
-            var debtors = shown.Single(t => t.TableName == "CustomerBedBesDT").Rows.Cast<DataRow>();
-            Assert.Equal(new[] { (ours, 400m) }, debtors.Select(r => ((string)r["CustomerCode"], (decimal)r["sum_mandeh"])));
+            var all = shown.Single(t => t.TableName == "CustomerBedBesDT").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { (ours, 400m) }, all.Select(r => ((string)r["CustomerCode"], Convert.ToDecimal(r["sum_mandeh"]))));
 
             string bank = NewMoien("102");
             NewVoucher(Unique("بانك"), new DateTime(2005, 2, 1), (bank, 900m, 0m), ("1010001", 0m, 900m));

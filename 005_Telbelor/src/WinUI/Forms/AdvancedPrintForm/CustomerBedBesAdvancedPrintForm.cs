@@ -1047,6 +1047,7 @@ LEFT OUTER JOIN
  dbo.VasetehGroup ON Customer_3.VasetehGroupId = dbo.VasetehGroup.VasetehGroupId ";
 
                     ReportName = "";
+                    int unionPos = -1;
                     switch (CustomerType)
                     {
                         case 0:
@@ -1068,6 +1069,7 @@ LEFT OUTER JOIN
                                 }
                                 else
                                 {
+                                    unionPos = cmd.CommandText.Length;
                                     cmd.CommandText += " UNION "
 + " SELECT     dbo.ViewCustomer.Col_Code + dbo.ViewCustomer.Moien_Code + dbo.ViewCustomer.Tafzili_Code AS SarfaslCode, " + Environment.NewLine
 
@@ -1100,7 +1102,15 @@ LEFT OUTER JOIN
                         {
                             sarfaslMoienConditionStr2 = sarfaslMoienConditionStr2.Substring(0, sarfaslMoienConditionStr2.Length - 4);
                             sarfaslMoienConditionStr2 += ")";
-                            cmd.CommandText = cmd.CommandText + sarfaslMoienConditionStr1 + sarfaslMoienConditionStr2;
+                            if (unionPos >= 0)
+                            {
+                                cmd.CommandText = cmd.CommandText.Insert(unionPos, " WHERE (1 = 1) " + sarfaslMoienConditionStr1 + sarfaslMoienConditionStr2)
+                                    + (sarfaslMoienConditionStr1 + sarfaslMoienConditionStr2).Replace("MandehOfSarfasl.SarfaslCode", "(dbo.ViewCustomer.Col_Code + dbo.ViewCustomer.Moien_Code + dbo.ViewCustomer.Tafzili_Code)");
+                            }
+                            else
+                            {
+                                cmd.CommandText = cmd.CommandText + sarfaslMoienConditionStr1 + sarfaslMoienConditionStr2;
+                            }
                         }
                     }
                     if (WhereVaseteh != "")
