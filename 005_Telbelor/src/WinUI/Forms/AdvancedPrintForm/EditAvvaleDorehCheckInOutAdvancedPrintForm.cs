@@ -1651,9 +1651,16 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         //----------
         private void editBox_TitrColorFont_Click(object sender, EventArgs e)
         {
+            if (myAdvancedPrintData.TitrFontName == null || myAdvancedPrintData.TitrFontStyle == null)
+            {
+                myAdvancedPrintData.TitrFontName = "Tahoma";
+                myAdvancedPrintData.TitrFontSize = 8;
+                myAdvancedPrintData.TitrFontStyle = "Bold";
+                myAdvancedPrintData.TitrColorCode = Color.Black.ToArgb();
+            }
             FontStyle MyStyle = System.Drawing.FontStyle.Regular;
-            // TitrFontStyle and TitrFontName must be set before this runs. Load gives them Tahoma
-            // 8 Bold.
+            // When TitrFontStyle or TitrFontName is unset, Tahoma 8 Bold is put back above, as
+            // Load gives them.
             if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("bold") >= 0)
                 MyStyle = System.Drawing.FontStyle.Bold;
             if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("regular") >= 0)
