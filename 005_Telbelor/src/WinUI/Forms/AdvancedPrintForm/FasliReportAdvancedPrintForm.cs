@@ -1066,8 +1066,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // steps back after RemoveAt because the next row shifts into the removed slot.
             for (int iii = 0; iii < MyDataSet.Tables["FasliDT"].Rows.Count; iii++)
             {
-                if (Convert.ToDecimal(MyDataSet.Tables["FasliDT"].Rows[iii]["TotalPrice"]) == 0 &&
-                    Convert.ToDecimal(MyDataSet.Tables["FasliDT"].Rows[iii]["TotalBarPrice"]) == 0)
+                if ((MyDataSet.Tables["FasliDT"].Rows[iii]["TotalPrice"] == DBNull.Value || Convert.ToDecimal(MyDataSet.Tables["FasliDT"].Rows[iii]["TotalPrice"]) == 0) &&
+                    (MyDataSet.Tables["FasliDT"].Rows[iii]["TotalBarPrice"] == DBNull.Value || Convert.ToDecimal(MyDataSet.Tables["FasliDT"].Rows[iii]["TotalBarPrice"]) == 0))
                 {
                     MyDataSet.Tables["FasliDT"].Rows.RemoveAt(iii);
                     iii--;
