@@ -963,6 +963,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                           "خطا  ", "تائید", "", "", MessageBoxButtons.OK,
                     MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        return;
                     }
 
                 }
