@@ -597,6 +597,19 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             myAdvancedPrintData.Cust_Print.Add(myAdvancedPrintTableDTO);
         }
 
+        private static string SqlFieldExpr(string _FieldName)
+        {
+            switch (_FieldName)
+            {
+                case "DaryaftSanadNumber":
+                    return "CAST((CASE WHEN Sanad_1.sanadnumber2 = 0 THEN CAST(Sanad_1.sanadnumber1 AS varchar(10)) ELSE CAST(Sanad_1.sanadnumber1 AS varchar(10)) + '/' + CAST(Sanad_1.sanadnumber2 AS varchar(5)) END) AS varchar(15))";
+                case "TakhirSanadNumber":
+                    return "CAST((CASE WHEN dbo.Sanad.sanadnumber2 = 0 THEN CAST(dbo.Sanad.sanadnumber1 AS varchar(10)) ELSE CAST(dbo.Sanad.sanadnumber1 AS varchar(10)) + '/' + CAST(dbo.Sanad.sanadnumber2 AS varchar(5)) END) AS varchar(15))";
+                default:
+                    return _FieldName;
+            }
+        }
+
         private void comboBox_PrinterName_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
@@ -796,7 +809,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else
                                 {
-                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + (gridEX_Where.GetValue("FieldName")).ToString() + ",'') " +
+                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + SqlFieldExpr((gridEX_Where.GetValue("FieldName")).ToString()) + ",'') " +
                                         (gridEX_Where.GetValue("Condition")).ToString() + " '" + (gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
                                 }
                             }
@@ -1830,7 +1843,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else
                                 {
-                                    gridEX_Color.SetValue("ConditionText", " ISNULL(" + (gridEX_Color.GetValue("FieldName")).ToString() + ",'') " +
+                                    gridEX_Color.SetValue("ConditionText", " ISNULL(" + SqlFieldExpr((gridEX_Color.GetValue("FieldName")).ToString()) + ",'') " +
                                         (gridEX_Color.GetValue("Condition")).ToString() + " '" + (gridEX_Color.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
                                 }
                             }
