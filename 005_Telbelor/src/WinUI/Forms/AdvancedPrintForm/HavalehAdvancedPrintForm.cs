@@ -697,6 +697,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     _HavalehIdCmdStr = _HavalehIdCmdStr.Substring(0, _HavalehIdCmdStr.Length - 3);
                     SqlCom.CommandText = SqlCom.CommandText + " Where dbo.Invoice.InvoiceType='G' AND " + _HavalehIdCmdStr;
                 }
+                else
+                {
+                    SqlCom.CommandText = SqlCom.CommandText + " Where 1=0";
+                }
 
                 SqlCom.CommandText = SqlCom.CommandText + " Order By dbo.InvoiceItem.InvoiceItemId ";
 
