@@ -263,7 +263,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 else
                 {
-                    this.tabControl1.SelectedTab = (TabPage)tabControl1.TabPages[tarhname.Trim()];
+                    TabPage savedTab = (TabPage)tabControl1.TabPages[tarhname.Trim()];
+                    if (savedTab != null)
+                    {
+                        this.tabControl1.SelectedTab = savedTab;
+                    }
                 }
                 this.comboBox_TarhPrint.Text = tarhname;
 
