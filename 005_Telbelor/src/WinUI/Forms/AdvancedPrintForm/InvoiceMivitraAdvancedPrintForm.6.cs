@@ -69,6 +69,12 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         case "dbo.InvoiceItemDT.Avarez":
                         case "dbo.InvoiceItemDT.TotalPrice":
                         case "dbo.InvoiceDT.SanadNumber":
+                        case "dbo.InvoiceDT.Fcart":
+                        case "dbo.InvoiceDT.FCheck":
+                        case "dbo.InvoiceDT.FNesieh":
+                        case "dbo.InvoiceDT.TotalProduct":
+                        case "dbo.InvoiceDT.TotalTax":
+                        case "dbo.InvoiceDT.TotalAvarez":
                             // Plain values get equality and range comparisons only, since no Like
                             // patterns are offered for them.
                             this.gridEX_Color.RootTable.Columns["Condition"].ValueList.Add("=", "مساوی");
@@ -148,6 +154,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         case "dbo.InvoiceMivitraTitr.SumAvarez":
                         case "dbo.InvoiceMivitraTitr.TotalPrice":
                         case "dbo.InvoiceMivitraTitr.SanadNumber":
+                        case "dbo.InvoiceMivitraTitr.Fcart":
+                        case "dbo.InvoiceMivitraTitr.FCheck":
+                        case "dbo.InvoiceMivitraTitr.FNesieh":
+                        case "dbo.InvoiceMivitraTitr.TotalProduct":
+                        case "dbo.InvoiceMivitraTitr.TotalVazn":
                             this.gridEX_Color.RootTable.Columns["Condition"].ValueList.Add("=", "مساوی");
                             this.gridEX_Color.RootTable.Columns["Condition"].ValueList.Add("<>", "مخالف");
                             this.gridEX_Color.RootTable.Columns["Condition"].ValueList.Add(">=", "بزرگتر مساوی");
