@@ -178,7 +178,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     tabControl1.SelectedTab = tabControl1.TabPages["tabPage_Default"];
                 else if (DefaultReport.Trim().Replace('ي', 'ی') == "آخرین نمایش")
                     tabControl1.SelectedTab = tabControl1.TabPages["LastShow"];
-                else
+                else if (tabControl1.TabPages[DefaultReport.Trim()] != null)
                     tabControl1.SelectedTab = tabControl1.TabPages[DefaultReport.Trim()];
                 comboBox_TarhPrint.Text = DefaultReport;
             }
