@@ -925,7 +925,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                    "dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN "+
                    "dbo.UOM ON dbo.Invoice_TolidItem.BaseUOMId = dbo.UOM.UOMId INNER JOIN "+
                    "dbo.UOM AS UOM_1 ON dbo.Invoice_TolidItem.UOMId = UOM_1.UOMId ";
-                        myCmd.CommandText = myCmd.CommandText + WhereStr;
+                        myCmd.CommandText = myCmd.CommandText + WhereStr + " AND " + WhereStr2.Substring(7);
                         myCmd.Parameters.Clear();
                         try
                         {
