@@ -407,22 +407,23 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     if (gridEX_Where.GetValue("FieldName").ToString() == "SarfaslType")
                     {
                         string _TypeCondition = gridEX_Where.GetValue("Condition").ToString();
+                        string _TypeExpr = "CASE WHEN len(dbo.SarfaslMandeh.SarfaslCode) = 3 THEN 1 WHEN len(dbo.SarfaslMandeh.SarfaslCode) = 7 THEN 2 WHEN len(dbo.SarfaslMandeh.SarfaslCode) = 11 THEN 3 END";
                         if (_TypeCondition == "=" || _TypeCondition == "<>")
                         {
                             if (gridEX_Where.GetValue("ConditionText").ToString().IndexOf("حساب کل") >= 0)
                             {
                                 myAdvancedPrintData.CustPrintWhere +=
-                                    "( SarfaslType " + _TypeCondition + "1 ) AND ";
+                                    "( " + _TypeExpr + " " + _TypeCondition + "1 ) AND ";
                             }
                             else if (gridEX_Where.GetValue("ConditionText").ToString().IndexOf("حساب معین") >= 0)
                             {
                                 myAdvancedPrintData.CustPrintWhere +=
-                                    "( SarfaslType " + _TypeCondition + "2 ) AND ";
+                                    "( " + _TypeExpr + " " + _TypeCondition + "2 ) AND ";
                             }
                             else if (gridEX_Where.GetValue("ConditionText").ToString().IndexOf("حساب تفضیلی") >= 0)
                             {
                                 myAdvancedPrintData.CustPrintWhere +=
-                                    "( SarfaslType " + _TypeCondition + "3 ) AND ";
+                                    "( " + _TypeExpr + " " + _TypeCondition + "3 ) AND ";
                             }
                         }
                     }
@@ -434,6 +435,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         if (_WhereField == "dbo.SarfaslMandeh.SarfaslCode" || _WhereField == "SumMandeh")
                         {
                             string _ParamName = "@WhereValue" + _WhereParameters.Count;
+                            string _WhereExpr = _WhereField == "SumMandeh"
+                                ? " CAST(CASE WHEN isnull(dbo.SarfaslMandeh.sum_mandeh, 0) < 0 THEN (- 1) * isnull(dbo.SarfaslMandeh.sum_mandeh, 0) ELSE isnull(dbo.SarfaslMandeh.sum_mandeh, 0) END AS decimal) "
+                                : " ISNULL(" + _WhereField + ",'') ";
                             string _Clause = null;
                             switch (_WhereCondition)
                             {
@@ -441,7 +445,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 case "<>":
                                 case ">=":
                                 case "<=":
-                                    _Clause = " ISNULL(" + _WhereField + ",'') " + _WhereCondition + " " + _ParamName;
+                                    _Clause = _WhereExpr + _WhereCondition + " " + _ParamName;
                                     break;
                                 case "شامل":
                                     // For the LIKE variants the '%' wildcards are joined to the
