@@ -886,7 +886,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     gridEX_Table.ClearItems();
 
-                    myAdvancedPrintData = new AdvancedPrintDATA();
+                    myAdvancedPrintData.Cust_Print.Clear();
 
                     int index = 1;
                     this.FillList("ColType", "عنوان", "عنوان", true, index++,
@@ -994,7 +994,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     {
                         gridEX_Table.ClearItems();
 
-                        myAdvancedPrintData = new AdvancedPrintDATA();
+                        myAdvancedPrintData.Cust_Print.Clear();
 
                         int index = 1;
                         this.FillList("ColType", "عنوان", "عنوان", true, index++,
