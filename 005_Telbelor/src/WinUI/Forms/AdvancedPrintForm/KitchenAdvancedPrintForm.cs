@@ -227,7 +227,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 else
                 {
-                    tabControl1.SelectedTab = tabControl1.TabPages[myStr.Trim()];
+                    TabPage myDefaultPage = tabControl1.TabPages[myStr.Trim()];
+                    if (myDefaultPage != null)
+                        tabControl1.SelectedTab = myDefaultPage;
                 }
                 comboBox_TarhPrint.Text = myStr;
             }
