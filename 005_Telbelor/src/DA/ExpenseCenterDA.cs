@@ -181,7 +181,7 @@ namespace Telbelor.DA
         #endregion
 
         #region Mandeh Movood
-        public decimal SumBedOfMHazineh(bool end_Save, string Criteria)
+        public decimal SumBedOfMHazineh(bool end_Save, string Criteria, int ExpenseCenterId)
         {
            
             decimal Result = 0;
@@ -192,7 +192,7 @@ namespace Telbelor.DA
                                         "    dbo.Sarfasl ON dbo.SanadDetail.Col_Code = dbo.Sarfasl.Col_Code AND dbo.SanadDetail.Moien_Code = dbo.Sarfasl.Moien_Code AND " +
                                         "      dbo.SanadDetail.Tafzili_Code = dbo.Sarfasl.Tafzili_Code LEFT OUTER JOIN " +
                                         "     dbo.ExpenseCenter ON dbo.SanadDetail.ExpenseCenterId = dbo.ExpenseCenter.ExpenseCenterId " +
-                                        "  WHERE     (dbo.SanadDetail.ExpenseCenterId = 1) ";
+                                        "  WHERE     (dbo.SanadDetail.ExpenseCenterId = @ExpenseCenterId) ";
             if (end_Save)
             {
                 m_sqlcommand.CommandText += "  AND (Sanad.End_Save = 1) ";
@@ -200,6 +200,7 @@ namespace Telbelor.DA
 
             m_sqlcommand.CommandText += Criteria;
             m_sqlcommand.Parameters.Clear();
+            m_sqlcommand.Parameters.AddWithValue("@ExpenseCenterId", ExpenseCenterId);
             m_sqlconn.Open();
             System.Data.SqlClient.SqlDataReader m_reader = m_sqlcommand.ExecuteReader();
             if (m_reader.Read())
@@ -219,7 +220,7 @@ namespace Telbelor.DA
             return Result;
 
         }
-        public decimal SumBesOfMHazineh(bool end_Save, string Criteria)
+        public decimal SumBesOfMHazineh(bool end_Save, string Criteria, int ExpenseCenterId)
         {
             
             decimal Result = 0;
@@ -230,7 +231,7 @@ namespace Telbelor.DA
                                         "    dbo.Sarfasl ON dbo.SanadDetail.Col_Code = dbo.Sarfasl.Col_Code AND dbo.SanadDetail.Moien_Code = dbo.Sarfasl.Moien_Code AND " +
                                         "      dbo.SanadDetail.Tafzili_Code = dbo.Sarfasl.Tafzili_Code LEFT OUTER JOIN " +
                                         "     dbo.ExpenseCenter ON dbo.SanadDetail.ExpenseCenterId = dbo.ExpenseCenter.ExpenseCenterId " +
-                                        "  WHERE     (dbo.SanadDetail.ExpenseCenterId = 1) ";
+                                        "  WHERE     (dbo.SanadDetail.ExpenseCenterId = @ExpenseCenterId) ";
             if (end_Save)
             {
                 m_sqlcommand.CommandText += "  AND (Sanad.End_Save = 1) ";
@@ -238,6 +239,7 @@ namespace Telbelor.DA
 
             m_sqlcommand.CommandText += Criteria;
             m_sqlcommand.Parameters.Clear();
+            m_sqlcommand.Parameters.AddWithValue("@ExpenseCenterId", ExpenseCenterId);
             m_sqlconn.Open();
             System.Data.SqlClient.SqlDataReader m_reader = m_sqlcommand.ExecuteReader();
             if (m_reader.Read())
