@@ -424,6 +424,30 @@ namespace Telbelor.Tests
                 Click(list, "ToolStripMenuItem_Sayer2");
                 Assert.Equal(new[] { ("101", 1000m) }, costs.Select(r => ((string)r["SarfaslCode"], Convert.ToDecimal(r["Bed"]))));
 
+                // Another centre's running report from 1386 on carries the 1000 charged to it in 2006 as its opening debit.
+                string otherName = Unique("مركز");
+                new ExpenseCenterDA().Insert(new ExpenseCenterDATA { ExpenseCenterName = otherName, LastDate = DateTime.Now });
+                int other = (int)db.Scalar("SELECT ExpenseCenterId FROM ExpenseCenter WHERE ExpenseCenterName = @p0", otherName);
+                int earlier = Voucher("101", "", "", other), later = Voucher("101", "", "", other);
+                db.Scalar("UPDATE Sanad SET SanadDate = @p1 WHERE SanadId = @p0", earlier, new DateTime(2006, 5, 1));
+                object opening = null;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.MHazinehAdvancedPrintForm>(f =>
+                {
+                    Get<ComboBox>(f, "comboBox_Customer").SelectedValue = other;
+                    Get<RadioButton>(f, "radioButton_ShowTwoDate").Checked = true;
+                    Get<Control>(f, "maskedEditBox_TwoDate1").Text = "1386/01/01";
+                    Get<Control>(f, "maskedEditBox_TwoDate2").Text = "1450/01/01";
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    Get<TextBox>(f, "textBox_PaperName").Text = "A4";
+                    Answer<Telbelor.WinUI.Forms.CrystalForm.MHazinehPreviewForm>(p => opening = Get<CrystalDecisions.CrystalReports.Engine.ReportDocument>(p, "rpt")
+                        .DataDefinition.ParameterFields["ManghoolBed"].CurrentValues.OfType<CrystalDecisions.Shared.ParameterDiscreteValue>().Single().Value);
+                    Click(f, "button1");
+                });
+                Click(list, "Print_toolStripButton");
+                db.Scalar("DELETE FROM SanadDetail WHERE SanadId IN (@p0, @p1)", earlier, later);
+                db.Scalar("DELETE FROM ExpenseCenter WHERE ExpenseCenterId = @p0", other);
+                Assert.Equal(1000m, Convert.ToDecimal(opening));
+
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
                 Assert.Contains(Messages, m => m.Contains("اسناد"));

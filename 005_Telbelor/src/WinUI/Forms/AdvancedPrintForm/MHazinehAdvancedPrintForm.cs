@@ -681,20 +681,20 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             else
                 if (radioButton_ShowOnDate.Checked)
                 {
-                    _Bed = m_ExpenseCenterDA.SumBedOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_OneDate.Text).ToString().Substring(0, 10) + "')");
-                    _Bes = m_ExpenseCenterDA.SumBesOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_OneDate.Text).ToString().Substring(0, 10) + "')");
+                    _Bed = m_ExpenseCenterDA.SumBedOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_OneDate.Text).ToString().Substring(0, 10) + "')", Convert.ToInt32(comboBox_Customer.SelectedValue));
+                    _Bes = m_ExpenseCenterDA.SumBesOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_OneDate.Text).ToString().Substring(0, 10) + "')", Convert.ToInt32(comboBox_Customer.SelectedValue));
                 }
                 else
                     if (radioButton_ShowTwoDate.Checked)
                     {
-                        _Bed = m_ExpenseCenterDA.SumBedOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_TwoDate1.Text).ToString().Substring(0, 10) + "') ");
-                        _Bes = m_ExpenseCenterDA.SumBesOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_TwoDate1.Text).ToString().Substring(0, 10) + "') ");
+                        _Bed = m_ExpenseCenterDA.SumBedOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_TwoDate1.Text).ToString().Substring(0, 10) + "') ", Convert.ToInt32(comboBox_Customer.SelectedValue));
+                        _Bes = m_ExpenseCenterDA.SumBesOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_TwoDate1.Text).ToString().Substring(0, 10) + "') ", Convert.ToInt32(comboBox_Customer.SelectedValue));
                     }
                     else
                         if (radioButton_ShowTwoSanadNumber.Checked)
                         {
-                            _Bed = m_ExpenseCenterDA.SumBedOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (dbo.Sanad.SanadNumber1 < '" + numericEditBox_SanadNumber1.Value.ToString() + "')");
-                            _Bes = m_ExpenseCenterDA.SumBesOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (dbo.Sanad.SanadNumber1 < '" + numericEditBox_SanadNumber1.Value.ToString() + "')");
+                            _Bed = m_ExpenseCenterDA.SumBedOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (dbo.Sanad.SanadNumber1 < '" + numericEditBox_SanadNumber1.Value.ToString() + "')", Convert.ToInt32(comboBox_Customer.SelectedValue));
+                            _Bes = m_ExpenseCenterDA.SumBesOfMHazineh(checkBox_WithoutMovaghat.Checked, " AND  (dbo.Sanad.SanadNumber1 < '" + numericEditBox_SanadNumber1.Value.ToString() + "')", Convert.ToInt32(comboBox_Customer.SelectedValue));
                         }
 
             // Rewrites Sharh as "Col name - Moien name - account name". The Moien part is added
@@ -868,6 +868,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         /// </summary>
         private void button_DeleteTitle_Click(object sender, System.EventArgs e)
         {
+            if ((tabControl1.SelectedTab == null) || (tabControl1.SelectedTab.Name.Trim() == "tabPage_Default") || (tabControl1.SelectedTab.Name.Trim() == "LastShow"))
+                return;
             if (MessageBox.Show("آیا از حذف عنوان گزارش مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                     MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
