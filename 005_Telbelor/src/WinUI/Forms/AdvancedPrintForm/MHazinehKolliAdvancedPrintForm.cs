@@ -503,8 +503,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 else
                 {
-                    // If no tab has this key, the indexer yields null.
-                    tabControl1.SelectedTab = tabControl1.TabPages[NameOfDefaultRep.Trim()];
+                    // If no tab has this key, the indexer yields null and LastShow is kept instead.
+                    tabControl1.SelectedTab = tabControl1.TabPages[NameOfDefaultRep.Trim()] ?? tabControl1.TabPages["LastShow"];
                 }
                 comboBox_TarhPrint.Text = NameOfDefaultRep;
             }
