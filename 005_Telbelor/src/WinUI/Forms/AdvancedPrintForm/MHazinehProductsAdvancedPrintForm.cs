@@ -1094,7 +1094,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
             // Rows missing a field, condition, value or text are deleted, so they add nothing to
             // the filter.
-            for (int i = 0; i < gridEX_Where.RowCount; i++)
+            for (int i = gridEX_Where.RowCount - 1; i >= 0; i--)
             {
                 gridEX_Where.Row = i;
                 if (gridEX_Where.CurrentRow.Cells["FieldName"].Text == "" || gridEX_Where.CurrentRow.Cells["Condition"].Text == "" || gridEX_Where.CurrentRow.Cells["ConditionValue"].Text == "" || gridEX_Where.CurrentRow.Cells["ConditionText"].Text == "")
