@@ -246,7 +246,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     // Any other saved default selects the tab keyed by that name. The TabPages
                     // string indexer returns null when no tab has that key.
-                    tabControl1.SelectedTab = tabControl1.TabPages[mydefaultReportName.Trim()];
+                    TabPage myDefaultTab = tabControl1.TabPages[mydefaultReportName.Trim()];
+                    if (myDefaultTab != null)
+                    {
+                        tabControl1.SelectedTab = myDefaultTab;
+                    }
                 }
                 comboBox_TarhPrint.Text = mydefaultReportName;
             }
