@@ -405,6 +405,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void button_DeleteTitle_Click(object sender, System.EventArgs e)
         {
+            if (tabControl1.SelectedTab.Name.Trim() == "tabPage_Default" || tabControl1.SelectedTab.Name.Trim() == "LastShow")
+            { return; }
             if (MessageBox.Show("آیا از حذف عنوان گزارش مطمئن هستید ؟", "",
                                           MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                           MessageBoxDefaultButton.Button1) == DialogResult.Yes)
