@@ -1572,8 +1572,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             cmd.Connection = cn;
                             cmd.CommandType = CommandType.Text;
                             // This query does not join Invoice, so grouped rows have no
-                            // InvoiceDescription. It also has no Vaseteh or customer filter, yet
-                            // the VasetehId chosen above is still passed to the opening-balance
+                            // InvoiceDescription. It also has no customer filter, and the
+                            // VasetehId chosen above is used both here and in the opening-balance
                             // sums.
                             cmd.CommandText = "SELECT     TOP (100) PERCENT dbo.Sanad.SanadId, sd.SanadDetailId, CAST((CASE WHEN sanadnumber2 = 0 THEN " +
                                               " CAST(sanadnumber1 AS varchar(10)) ELSE CAST(sanadnumber1 AS varchar(10)) + '/' + CAST(sanadnumber2 AS varchar(5)) END) AS varchar(15)) AS SanadNumber, dbo.Sanad.SanadDate, " +
@@ -1583,6 +1583,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                               " dbo.Sanad ON sd.SanadId = dbo.Sanad.SanadId  INNER JOIN " +
                                               " dbo.Customer ON vc.CustomerId = dbo.Customer.CustomerId ";
                             sql = " WHERE  (dbo.Sanad.StatusId = 1) ";
+
+                            if (VasetehId > 0)
+                            {
+                                sql = sql + "  AND (dbo.Sanad.VasetehId = @VasetehId) ";
+                            }
 
                             if (radioButton_ShowOnDate.Checked)
                             {
@@ -1603,6 +1608,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             cmd.CommandText = cmd.CommandText + " ORDER BY dbo.Customer.CustomerCode desc, vc.CustomerId, dbo.Sanad.SanadDate, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2," +
                                               " sd.SanadDetailId, sd.TypeLine ";
                             cmd.Parameters.Clear();
+                            if (VasetehId > 0)
+                            {
+                                cmd.Parameters.AddWithValue("@VasetehId", VasetehId);
+                            }
                             if (radioButton_ShowOnDate.Checked)
                             {
                                 cmd.Parameters.AddWithValue("@SanadDate", m_CommonDA.ShamsiToMiladi(maskedEditBox_OneDate.Text).ToString().Substring(0, 10));
