@@ -537,9 +537,19 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         PrintSetupList.Add(myPrintSetup);
                     }
 
+                    TabPage OldTab = tabControl1.SelectedTab;
                     if (m_AdvancedPrintSetupDA.Insert(HomePage.CurrentUser_Data.UserId, "NoRakedCustomerSetting", myfrm._ReportName, PrintSetupList))
                     {
-                        tabControl1.TabPages.Add(myfrm._ReportName, myfrm._ReportName);
+                        if (OldTab.Name.Trim() == "tabPage_Default" || OldTab.Name.Trim() == "LastShow")
+                        {
+                            tabControl1.TabPages.Add(myfrm._ReportName, myfrm._ReportName);
+                        }
+                        else
+                        {
+                            m_AdvancedPrintSetupDA.Delete(HomePage.CurrentUser_Data.UserId, "NoRakedCustomerSetting", OldTab.Name);
+                            OldTab.Name = myfrm._ReportName;
+                            OldTab.Text = myfrm._ReportName;
+                        }
                     }
                     else
                     {
