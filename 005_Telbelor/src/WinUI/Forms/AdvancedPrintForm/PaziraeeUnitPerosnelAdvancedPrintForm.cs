@@ -550,7 +550,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     tabControl1.SelectedTab = tabControl1.TabPages["LastShow"];
                 }
-                else
+                else if (tabControl1.TabPages[defaultTarhPrint.Trim()] != null)
                 {
                     tabControl1.SelectedTab = tabControl1.TabPages[defaultTarhPrint.Trim()];
                 }
