@@ -636,7 +636,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             string myWhereIn = "";
             IList<int> myIdOfPreInvoice = new List<int>();
             PreInvoiceItemDA myPreInvoiceItemDA = new PreInvoiceItemDA();
-            if (PreinvoiceNumberCond == 1 && myPreInvoiceData != null)
+            if (PreinvoiceNumberCond == 1 && myPreInvoiceData != null && myPrintWhereCondition2 == " Where (1=1)"
+                && myPreInvoiceDataSet.Tables["PreInvoiceDT"].Rows.Count == 1
+                && Convert.ToInt32(myPreInvoiceDataSet.Tables["PreInvoiceDT"].Rows[0]["PreInvoiceId"]) == myPreInvoiceData.PreInvoiceId)
             {
                 myWhereIn += " (dbo.PreInvoiceItem.PreInvoiceId=" + myPreInvoiceData.PreInvoiceId + ") OR ";
                 myIdOfPreInvoice.Add(myPreInvoiceData.PreInvoiceId);
