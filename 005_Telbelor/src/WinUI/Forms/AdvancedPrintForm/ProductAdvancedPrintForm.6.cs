@@ -201,17 +201,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     if (gridEX_Where.GetValue("FieldName").ToString() == "IsActive")
                     {
                         if (gridEX_Where.GetValue("ConditionText").ToString().IndexOf("غیر") >= 0)
-                            myAdvancedPrintData.CustPrintWhere += "( IsActive " + gridEX_Where.GetValue("Condition").ToString() + "0 ) AND ";
+                            myAdvancedPrintData.CustPrintWhere += "( IsActive " + gridEX_Where.GetValue("Condition").ToString() + "0 ) " + s_And;
                         else
-                            myAdvancedPrintData.CustPrintWhere += "( IsActive " + gridEX_Where.GetValue("Condition").ToString() + "1 ) AND ";
+                            myAdvancedPrintData.CustPrintWhere += "( IsActive " + gridEX_Where.GetValue("Condition").ToString() + "1 ) " + s_And;
                     }
                     else if (gridEX_Where.GetValue("FieldName").ToString() == "Kasri")
                     {
-                        myAdvancedPrintData.CustPrintWhere += " (dbo.Product_Anbar.MinValue > 0 ) AND (dbo.Product_Anbar.MinValue - dbo.Product_Anbar.Exist > 0) AND ";
+                        myAdvancedPrintData.CustPrintWhere += " ((dbo.Product_Anbar.MinValue > 0 ) AND (dbo.Product_Anbar.MinValue - dbo.Product_Anbar.Exist > 0)) " + s_And;
                     }
                     else if (gridEX_Where.GetValue("FieldName").ToString() == "Mazad")
                     {
-                        myAdvancedPrintData.CustPrintWhere += " (dbo.Product_Anbar.MaxValue > 0 ) AND (dbo.Product_Anbar.Exist - dbo.Product_Anbar.MaxValue > 0) AND ";
+                        myAdvancedPrintData.CustPrintWhere += " ((dbo.Product_Anbar.MaxValue > 0 ) AND (dbo.Product_Anbar.Exist - dbo.Product_Anbar.MaxValue > 0)) " + s_And;
                     }
                     else
                         myAdvancedPrintData.CustPrintWhere += "( " + gridEX_Where.CurrentRow.Cells["ConditionText"].Text + ") " + s_And;
