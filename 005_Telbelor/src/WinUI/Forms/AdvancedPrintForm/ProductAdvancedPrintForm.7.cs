@@ -90,7 +90,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     // else-if chain below.
                     if (gridEX_Color.CurrentRow.Cells["Condition"].Text.IndexOf("شامل") < 0)
                     {
-                        if (gridEX_Color.GetValue("FieldName").ToString().IndexOf("Date") < 0)
+                        if (gridEX_Color.GetValue("FieldName") != null)
                         {
                             if (gridEX_Color.GetValue("FieldName").ToString().IndexOf("Date") < 0)
                             {
