@@ -183,7 +183,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 else
                 {
-                    tabControl1.SelectedTab = tabControl1.TabPages[myReportInputData.Trim()];
+                    TabPage myDefaultTab = tabControl1.TabPages[myReportInputData.Trim()];
+                    if (myDefaultTab != null) { tabControl1.SelectedTab = myDefaultTab; }
 
                 }
                 // Setting Text selects the matching combo entry.
