@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Net;
 using System.Windows.Forms;
 using Telbelor.DA;
@@ -602,8 +603,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         MyCommand.CommandText += " Where ( ExpenseCenterId = 0 ) " + AnbarCondition;
                         if (_ReportAll == false)
-                            MyCommand.CommandText += " AND InvoiceDate>=('" + Convert.ToString(_DateFrom).Substring(0, 10) +
-                                                     "')  AND InvoiceDate<=('" + Convert.ToString(_DateTo).Substring(0, 10) +
+                            MyCommand.CommandText += " AND InvoiceDate>=('" + _DateFrom.ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
+                                                     "')  AND InvoiceDate<=('" + _DateTo.ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                                      "')";
                         MyCommand.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                     }
@@ -624,8 +625,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         }
                         MyCommand.CommandText += " Where ( ExpenseCenterId = 0 ) " + AnbarCondition;
                         if (_ReportAll == false)
-                            MyCommand.CommandText += " AND InvoiceDate>=('" + Convert.ToString(_DateFrom).Substring(0, 10) +
-                                                     "')  AND InvoiceDate<=('" + Convert.ToString(_DateTo).Substring(0, 10) +
+                            MyCommand.CommandText += " AND InvoiceDate>=('" + _DateFrom.ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
+                                                     "')  AND InvoiceDate<=('" + _DateTo.ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                                      "')";
                         MyCommand.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                     }
@@ -753,7 +754,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                                           ") AND (ProductId=" + ProductId + ") ";
 
                                 MyCommand1.CommandText += " AND  ( InvoiceDate <'" +
-                                                          Convert.ToString(_DateFrom).Substring(0, 10) + "') ";
+                                                          _DateFrom.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                                 MyCommand1.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                                 MyCommand1.Parameters.Clear();
                                 try
@@ -1131,8 +1132,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         MyCommand3.CommandText += " Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + AnbarId +
                                                                   ") AND (ProductId=" + ProductId + ") ";
                                         if (_ReportAll == false)
-                                            MyCommand3.CommandText += " AND InvoiceDate>=('" + Convert.ToString(_DateFrom).Substring(0, 10) +
-                                                                      "')  AND InvoiceDate<=('" + Convert.ToString(_DateTo).Substring(0, 10) +
+                                            MyCommand3.CommandText += " AND InvoiceDate>=('" + _DateFrom.ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
+                                                                      "')  AND InvoiceDate<=('" + _DateTo.ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                                                       "')";
                                         MyCommand3.Parameters.Clear();
                                         try
@@ -1243,7 +1244,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 {
                                     MyDs.Tables["ProductGroupKardexDT"].Rows.InsertAt(MyRow, ii1);
                                 }
-                                ii1 -= 2;
+                                ii1 -= 1;
 
                                 if (_NoeKardex == 0 || _RavesheMohasebeh != 0)
                                 {
@@ -1331,7 +1332,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     {
                                         MyDs.Tables["ProductGroupKardexDT"].Rows[ii1]["PhiMandeh"] = "0";
                                     }
-                                    ii1 += 2;
+                                    ii1 += 1;
                                 }
                                 else
                                 {
@@ -1353,7 +1354,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                         (Convert.ToDecimal(MyDs.Tables["ProductGroupKardexDT"].Rows[ii1]["PhiVaredeh"]) +
                                          Convert.ToDecimal(MyDs.Tables["ProductGroupKardexDT"].Rows[ii1]["PhiSadereh"])).ToString();
                                     MyDs.Tables["ProductGroupKardexDT"].Rows[ii1]["PhiKolMandeh"] = (Convert.ToDecimal(MyDs.Tables["ProductGroupKardexDT"].Rows[ii1 - 1]["PhiKolMandeh"]) + Convert.ToDecimal(MyDs.Tables["ProductGroupKardexDT"].Rows[ii1]["PhiKolVaredeh"]) - Convert.ToDecimal(MyDs.Tables["ProductGroupKardexDT"].Rows[ii1]["PhiKolSadereh"]));
-                                    ii1 += 2;
+                                    ii1 += 1;
                                 }
                             }
                             ternumber++;
@@ -1388,8 +1389,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         MyCommand2.CommandText += " Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + AnbarId +
                                                   ") AND (ProductId=" + ProductId + ") ";
                         if (_ReportAll == false)
-                            MyCommand2.CommandText += " AND InvoiceDate>=('" + Convert.ToString(_DateFrom).Substring(0, 10) +
-                                                      "')  AND InvoiceDate<=('" + Convert.ToString(_DateTo).Substring(0, 10) +
+                            MyCommand2.CommandText += " AND InvoiceDate>=('" + _DateFrom.ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
+                                                      "')  AND InvoiceDate<=('" + _DateTo.ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                                       "')";
                         MyCommand2.Parameters.Clear();
                         try
@@ -1735,7 +1736,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                                           ") AND (ProductId=" + Product_MD + ") ";
 
                                 MyCommand1.CommandText += " AND  ( InvoiceDate <'" +
-                                                          Convert.ToString(_DateFrom).Substring(0, 10) + "') ";
+                                                          _DateFrom.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                                 MyCommand1.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                                 MyCommand1.Parameters.Clear();
                                 try
