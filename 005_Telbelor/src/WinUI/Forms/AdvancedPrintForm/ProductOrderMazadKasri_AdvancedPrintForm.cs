@@ -651,6 +651,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void button_DeleteTitle_Click(object sender, EventArgs e)
         {
+            if (this.tabControl1.SelectedTab.Name.Trim() == "LastShow" || this.tabControl1.SelectedTab.Name.Trim() == "tabPage_Default")
+            {
+                return;
+            }
             if (MessageBox.Show("آیا از حذف عنوان گزارش مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 // The layout is deleted by tab key. The key equals the name for tabs added from
@@ -714,9 +718,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     gridEX_Table.ClearItems();
                     int perioty = 1;
-                    // A fresh AdvancedPrintDATA drops the heading fonts that Load set. The preview
-                    // then falls back to Tahoma 8 Bold through the null checks in button1_Click.
-                    this.myAdvancedPrintData = new AdvancedPrintDATA();
+                    // Only the column list is rebuilt, so the heading fonts that Load or the font
+                    // dialog set are kept for the preview.
+                    this.myAdvancedPrintData.Cust_Print.Clear();
                     this.FillList("Radif", "ردیف", "ردیف", true, perioty++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 0x8, Color.White.ToArgb());
                     this.FillList("InvoiceDate", "تاریخ فاکتور", "تاریخ فاکتور", true, perioty++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 30, Color.White.ToArgb());
                     this.FillList("TimeUser", "ساعت فاکتور", "ساعت فاکتور", true, perioty++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20, Color.White.ToArgb());
@@ -739,7 +743,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     {
                         gridEX_Table.ClearItems();
                         int j = 1;
-                        this.myAdvancedPrintData = new AdvancedPrintDATA();
+                        this.myAdvancedPrintData.Cust_Print.Clear();
                         this.FillList("Radif", "ردیف", "ردیف", true, j++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 0x8, Color.White.ToArgb());
                         this.FillList("InvoiceDate", "تاریخ فاکتور", "تاریخ فاکتور", true, j++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 30, Color.White.ToArgb());
                         this.FillList("TimeUser", "ساعت فاکتور", "ساعت فاکتور", true, j++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20, Color.White.ToArgb());
