@@ -730,6 +730,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                    )
                 {
                     gridEX_Where.CurrentRow.Delete();
+                    i--;
                 }
             }
             List<SqlParameter> whereParameters = new List<SqlParameter>();
