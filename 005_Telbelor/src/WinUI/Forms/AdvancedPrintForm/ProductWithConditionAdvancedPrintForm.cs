@@ -285,6 +285,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
         /// rules as in Load.
         /// </summary>
         private void editBox_TitrColorFont_ButtonClick(object sender, EventArgs e) {
+            if (myAdvancedPrintData.TitrFontName == null ||
+                myAdvancedPrintData.TitrFontStyle == null) {
+                myAdvancedPrintData.TitrFontName = "Tahoma";
+                myAdvancedPrintData.TitrFontSize = 8;
+                myAdvancedPrintData.TitrFontStyle = "Bold";
+                myAdvancedPrintData.TitrColorCode = Color.Black.ToArgb();
+            }
             FontStyle mS = FontStyle.Regular;
             if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("bold") >= 0)
                 mS = FontStyle.Bold;
@@ -296,8 +303,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
                 mS |= FontStyle.Strikeout;
             if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("underline") >= 0)
                 mS |= FontStyle.Underline;
-            // TitrFontName and TitrFontStyle must be set. Load sets them, and so does
-            // button1_Click when they are null.
+            // TitrFontName and TitrFontStyle must be set. Load sets them, and so do
+            // button1_Click and the check above when they are null.
             fontDialog1.Font = new Font(myAdvancedPrintData.TitrFontName, myAdvancedPrintData.TitrFontSize, mS);
             fontDialog1.ShowColor = true;
             // The color is seeded from editBox_TitrBackColor.ForeColor. The pick is written back
@@ -320,6 +327,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
         /// Clicking the box opens the same dialog as its button.
         /// </summary>
         private void editBox_TitrColorFont_Click(object sender, EventArgs e) {
+            if (myAdvancedPrintData.TitrFontName == null ||
+                myAdvancedPrintData.TitrFontStyle == null) {
+                myAdvancedPrintData.TitrFontName = "Tahoma";
+                myAdvancedPrintData.TitrFontSize = 8;
+                myAdvancedPrintData.TitrFontStyle = "Bold";
+                myAdvancedPrintData.TitrColorCode = Color.Black.ToArgb();
+            }
             FontStyle mS = FontStyle.Regular;
             if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("bold") >= 0)
                 mS = FontStyle.Bold;
@@ -1048,7 +1062,6 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
             Telbelor.WinUI.Forms.CrystalForm.ProductWithConditionPreviewForm mfrm = new ProductWithConditionPreviewForm(DsRun, myAdvancedPrintData, _TitleText);
             mfrm.ShowDialog();
             DsRun = null;
-            ds2 = null;
         }
 
         private void button_Save_Click(object sender, EventArgs e) {
