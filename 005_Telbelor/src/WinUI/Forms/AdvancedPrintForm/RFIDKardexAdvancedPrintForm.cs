@@ -96,7 +96,6 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                  m_SoftwareSettingDA.UpdateId("ReportTitrHeight", varValue);
              }
              integerUpDown_ReportTitrHeight.Value = varValue;
-             integerUpDown_ReportTitrHeight.Value = 5;
              varValue = m_SoftwareSettingDA.GetIdByName("RowHeight");
              if (varValue < 7)
              {
@@ -373,11 +372,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             }
             if (Array.IndexOf(m_WhereOperators, _Condition) < 0) { return ""; }
             // InvoiceDate and DefineDate are entered as Shamsi dates and compared as the converted
-            // Gregorian date. Only the first ten characters of the converted value's text are
-            // sent, as a string parameter.
+            // Gregorian date. Only the date part of the converted value is sent, as a date
+            // parameter.
             if (_FieldName.IndexOf("Date") >= 0)
             {
-                string myDate = m_CommonDA.ShamsiToMiladi(_Value).ToString().Substring(0, 10);
+                DateTime myDate = m_CommonDA.ShamsiToMiladi(_Value).Date;
                 _Parameters.Add(new SqlParameter(myParamName, (object)myDate));
                 return _FieldName + " " + _Condition + " " + myParamName;
             }
