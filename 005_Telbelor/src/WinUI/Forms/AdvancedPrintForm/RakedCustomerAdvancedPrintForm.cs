@@ -292,8 +292,8 @@ WHERE     (dbo.Customer.CustomerId NOT IN
       WHERE (Invoice_1.InvoiceDate >= @FromDate) AND (Invoice_1.InvoiceDate <= @ToDate))) " + myAdvancedPrintData.CustPrintWhere;
                 myCmd.CommandText += myAdvancedPrintData.CustPrintSortStr;
                 myCmd.Parameters.Clear();
-                myCmd.Parameters.AddWithValue("@FromDate", Convert.ToString(_FromDate).Substring(0, 10));
-                myCmd.Parameters.AddWithValue("@ToDate", Convert.ToString(_ToDate).Substring(0, 10));
+                myCmd.Parameters.AddWithValue("@FromDate", _FromDate.Date);
+                myCmd.Parameters.AddWithValue("@ToDate", _ToDate.Date);
                 try
                 {
                     m_con.Open();
@@ -490,7 +490,9 @@ WHERE     (dbo.Customer.CustomerId NOT IN
                         }
                         if (m_AdvancedPrintSetupDA.Insert(HomePage.CurrentUser_Data.UserId, "RakedCustomerSetting", Savefrm._ReportName, myAdvancedPrintSetupData_List) == true)
                         {
-                            tabControl1.TabPages.Add(Savefrm._ReportName, Savefrm._ReportName);
+                            m_AdvancedPrintSetupDA.Delete(HomePage.CurrentUser_Data.UserId, "RakedCustomerSetting", tabControl1.SelectedTab.Name);
+                            tabControl1.SelectedTab.Name = Savefrm._ReportName;
+                            tabControl1.SelectedTab.Text = Savefrm._ReportName;
                         }
                         else
                         {
