@@ -22,6 +22,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 	{
 		private void comboBox_Sarfasl_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
+			LastSilmilarSarfaslCodeList = null;
 			if (comboBox_Sarfasl.SelectedValue != null)
 			{
 				SarfaslDATA DATA = m_SarfaslDA.GetById(Convert.ToInt32(comboBox_Sarfasl.SelectedValue));
