@@ -953,7 +953,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     }
                                     else
                                     {
-                                        MSql = " where (Col_Code='" + EscapeSqlText(this.myAdvancedPrintData.SarfaslCode.Substring(0, 3)) + "') AND (Moien_Code='" + EscapeSqlText(this.myAdvancedPrintData.SarfaslCode.Substring(3, 4)) + "') AND (Tafzili_Code='" + EscapeSqlText(this.myAdvancedPrintData.SarfaslCode.Substring(7, 4)) + "') ";
+                                        MSql = " where ((Col_Code='" + EscapeSqlText(this.myAdvancedPrintData.SarfaslCode.Substring(0, 3)) + "') AND (Moien_Code='" + EscapeSqlText(this.myAdvancedPrintData.SarfaslCode.Substring(3, 4)) + "') AND (Tafzili_Code='" + EscapeSqlText(this.myAdvancedPrintData.SarfaslCode.Substring(7, 4)) + "') ";
                                         myAdvancedPrintData.SarfaslName = this.m_SarfaslDA.GetSarfaslByCode(this.myAdvancedPrintData.SarfaslCode.Substring(0, 3)).SarfaslName + " - " + this.m_SarfaslDA.GetSarfaslByCode(this.myAdvancedPrintData.SarfaslCode.Substring(0, 7)).SarfaslName + " - " + this.m_SarfaslDA.GetSarfaslByCode(this.myAdvancedPrintData.SarfaslCode.Substring(0, 11)).SarfaslName;
                                         // Every code in the similar-codes list must be at least 11
                                         // characters long, or Substring throws. Each one adds an
@@ -971,9 +971,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                                 myAdvancedPrintData.SarfaslName += " - " + this.m_SarfaslDA.GetSarfaslByCode(SSCode).SarfaslName;
                                             }
                                         }
-                                        // The cost-center condition is added after the last OR
-                                        // group, following all the similar codes.
-                                        MSql += _MHazinehSTR;
+                                        // The OR groups are closed in one bracket and the
+                                        // cost-center condition follows it, covering all codes.
+                                        MSql += ") " + _MHazinehSTR;
                                     }
                                     break;
                             }
@@ -1679,8 +1679,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             sTafzili_Code = EscapeSqlText(this.textBox_SarfaslCode.Text.Substring(7, 4));
                         }
 
-                        // These opening sums always filter on all three code parts. For a 3- or
-                        // 7-character code, the parts not given are compared with an empty string.
+                        // These opening sums filter only on the code parts given, like the
+                        // detail filter above.
+                        string sCodeFilter = "  AND  (dbo.SanadDetail.Col_Code ='" + sCol_Code + "') ";
+                        if (this.textBox_SarfaslCode.Text.Length == 7 || this.textBox_SarfaslCode.Text.Length == 11)
+                            sCodeFilter += " AND  (dbo.SanadDetail.Moien_Code ='" + sMoien_Code + "') ";
+                        if (this.textBox_SarfaslCode.Text.Length == 11)
+                            sCodeFilter += " AND  (dbo.SanadDetail.Tafzili_Code ='" + sTafzili_Code + "' )";
                         if (radioButton_ShowAll.Checked)
                         {
                             TBed = 0;
@@ -1689,29 +1694,23 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         else if (radioButton_ShowOnDate.Checked)
                         {
                             TBed = this.m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" +
-                                                                   this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_OneDate.Text).ToString().Substring(0, 10) + "')  AND  (dbo.SanadDetail.Col_Code ='" + sCol_Code +
-                                                                   "') AND  (dbo.SanadDetail.Moien_Code ='" + sMoien_Code + "') AND  (dbo.SanadDetail.Tafzili_Code ='" + sTafzili_Code + "' )" + _MHazinehSTR);
+                                                                   this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_OneDate.Text).ToString().Substring(0, 10) + "') " + sCodeFilter + _MHazinehSTR);
                             TBes = this.m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" +
-                                                                   this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_OneDate.Text).ToString().Substring(0, 10) + "') AND  (dbo.SanadDetail.Col_Code ='" + sCol_Code +
-                                                                   "') AND  (dbo.SanadDetail.Moien_Code ='" + sMoien_Code + "') AND  (dbo.SanadDetail.Tafzili_Code ='" + sTafzili_Code + "' )" + _MHazinehSTR);
+                                                                   this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_OneDate.Text).ToString().Substring(0, 10) + "') " + sCodeFilter + _MHazinehSTR);
                         }
                         else if (radioButton_ShowTwoDate.Checked)
                         {
                             TBed = this.m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" +
-                                                                   this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_TwoDate1.Text).ToString().Substring(0, 10) + "')  AND  (dbo.SanadDetail.Col_Code ='" + sCol_Code +
-                                                                   "') AND  (dbo.SanadDetail.Moien_Code ='" + sMoien_Code + "') AND  (dbo.SanadDetail.Tafzili_Code ='" + sTafzili_Code + "' )" + _MHazinehSTR);
+                                                                   this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_TwoDate1.Text).ToString().Substring(0, 10) + "') " + sCodeFilter + _MHazinehSTR);
                             TBes = this.m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" +
-                                                                   this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_TwoDate1.Text).ToString().Substring(0, 10) + "') AND  (dbo.SanadDetail.Col_Code ='" + sCol_Code +
-                                                                   "') AND  (dbo.SanadDetail.Moien_Code ='" + sMoien_Code + "') AND  (dbo.SanadDetail.Tafzili_Code ='" + sTafzili_Code + "' )" + _MHazinehSTR);
+                                                                   this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_TwoDate1.Text).ToString().Substring(0, 10) + "') " + sCodeFilter + _MHazinehSTR);
                         }
                         else if (radioButton_ShowTwoSanadNumber.Checked)
                         {
                             TBed = this.m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadNumber1 < '" +
-                                                                   this.numericEditBox_SanadNumber1.Value + "') AND  (dbo.SanadDetail.Col_Code ='" + sCol_Code +
-                                                                   "') AND  (dbo.SanadDetail.Moien_Code ='" + sMoien_Code + "') AND  (dbo.SanadDetail.Tafzili_Code ='" + sTafzili_Code + "' )" + _MHazinehSTR);
+                                                                   this.numericEditBox_SanadNumber1.Value + "') " + sCodeFilter + _MHazinehSTR);
                             TBes = this.m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadNumber1 < '" +
-                                                                   this.numericEditBox_SanadNumber1.Value + "') AND  (dbo.SanadDetail.Col_Code ='" + sCol_Code +
-                                                                   "') AND  (dbo.SanadDetail.Moien_Code ='" + sMoien_Code + "') AND  (dbo.SanadDetail.Tafzili_Code ='" + sTafzili_Code + "' )" + _MHazinehSTR);
+                                                                   this.numericEditBox_SanadNumber1.Value + "') " + sCodeFilter + _MHazinehSTR);
                         }
 
                         string _MHazinehName = "";
