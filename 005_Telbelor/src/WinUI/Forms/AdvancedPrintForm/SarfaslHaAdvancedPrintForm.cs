@@ -1043,6 +1043,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     gridEX_Table.ClearItems();
                     myAdvancedPrintData = new AdvancedPrintDATA();
+                    myAdvancedPrintData.TitrFontName = "Tahoma";
+                    myAdvancedPrintData.TitrFontSize = 8;
+                    myAdvancedPrintData.TitrFontStyle = "Bold";
+                    myAdvancedPrintData.TitrColorCode = Color.Black.ToArgb();
                     int myId1 = 1;
                     FillList("Radif", "ردیف", "ردیف", true, myId1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15);
                     FillList("Col_Code", "کد کل", "کد کل", true, myId1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 20);
@@ -1073,6 +1077,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         gridEX_Table.ClearItems();
 
                         myAdvancedPrintData = new AdvancedPrintDATA();
+                        myAdvancedPrintData.TitrFontName = "Tahoma";
+                        myAdvancedPrintData.TitrFontSize = 8;
+                        myAdvancedPrintData.TitrFontStyle = "Bold";
+                        myAdvancedPrintData.TitrColorCode = Color.Black.ToArgb();
 
                         int myId1 = 1;
                         FillList("Radif", "ردیف", "ردیف", true, myId1++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", "نمونه قلم", 2, 15);
