@@ -1464,6 +1464,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         string _ParamName = "@WhereValue" + _WhereParameters.Count.ToString();
                         string _WhereValue = Convert.ToString(gridEX_Where.GetValue("ConditionValue"));
                         string _Expression = null;
+                        // The text-matching operators on the customer field match the customer's
+                        // name, not its numeric key.
+                        if (_WhereFieldName == "dbo.SefareshChap.CustomerId" && _WhereCondition.IndexOf("شامل") >= 0)
+                        { _WhereFieldName = "dbo.Customer.FullName"; }
 
                         switch (_WhereCondition)
                         {
