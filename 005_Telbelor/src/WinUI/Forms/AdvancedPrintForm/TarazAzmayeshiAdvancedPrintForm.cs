@@ -2316,7 +2316,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 // Edits on the default tab are never prompted for, because SavemyTable would store
                 // them under that tab's text.
-                if (myTableChenged == true && tabControl1.SelectedTab.Name.Trim() != "tabPage_Default")
+                if (myTableChenged == true && (tabControl1.SelectedTab == null || tabControl1.SelectedTab.Name.Trim() != "tabPage_Default"))
                 {
                     if (MsgBox.ShowMessage(0, "آیا میخواهید از این فرم خارج شوید ؟", " ",
                                             "بله", "خیر", "",
