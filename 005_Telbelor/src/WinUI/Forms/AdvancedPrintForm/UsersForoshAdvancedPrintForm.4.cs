@@ -1010,8 +1010,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     for (int i = 0; i < dsGrouped.Tables["UsersForoshMaliDT"].Rows.Count; i++)
                     {
-                        dsGrouped.Tables["UsersForoshMaliDT"].Rows[i]["TotalDiscountValue"] = Convert.ToDecimal(dsGrouped.Tables["UsersForoshMaliDT"].Rows[i + 1]["TotalDiscountValue"]);
-                        dsGrouped.Tables["UsersForoshMaliDT"].Rows.RemoveAt(i + 1);
+                        if ((i + 1 < dsGrouped.Tables["UsersForoshMaliDT"].Rows.Count) &&
+                            dsGrouped.Tables["UsersForoshMaliDT"].Rows[i + 1]["UserId"].Equals(dsGrouped.Tables["UsersForoshMaliDT"].Rows[i]["UserId"]) &&
+                            dsGrouped.Tables["UsersForoshMaliDT"].Rows[i + 1]["CustomerId"].Equals(dsGrouped.Tables["UsersForoshMaliDT"].Rows[i]["CustomerId"]))
+                        {
+                            dsGrouped.Tables["UsersForoshMaliDT"].Rows[i]["TotalDiscountValue"] = Convert.ToDecimal(dsGrouped.Tables["UsersForoshMaliDT"].Rows[i + 1]["TotalDiscountValue"]);
+                            dsGrouped.Tables["UsersForoshMaliDT"].Rows.RemoveAt(i + 1);
+                        }
                     }
 
                     using (SqlConnection SQLCon2 = new SqlConnection(ConStr))
@@ -1054,8 +1059,12 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     for (int i = 0; i < dsGrouped.Tables["UserForoshMaliDT"].Rows.Count; i++)
                     {
-                        dsGrouped.Tables["UserForoshMaliDT"].Rows[i]["TotalDiscountValue"] = Convert.ToDecimal(dsGrouped.Tables["UserForoshMaliDT"].Rows[i + 1]["TotalDiscountValue"]);
-                        dsGrouped.Tables["UserForoshMaliDT"].Rows.RemoveAt(i + 1);
+                        if ((i + 1 < dsGrouped.Tables["UserForoshMaliDT"].Rows.Count) &&
+                            dsGrouped.Tables["UserForoshMaliDT"].Rows[i + 1]["UserId"].Equals(dsGrouped.Tables["UserForoshMaliDT"].Rows[i]["UserId"]))
+                        {
+                            dsGrouped.Tables["UserForoshMaliDT"].Rows[i]["TotalDiscountValue"] = Convert.ToDecimal(dsGrouped.Tables["UserForoshMaliDT"].Rows[i + 1]["TotalDiscountValue"]);
+                            dsGrouped.Tables["UserForoshMaliDT"].Rows.RemoveAt(i + 1);
+                        }
                     }
 
                     using (SqlConnection SQLCon2 = new SqlConnection(ConStr))
@@ -1550,7 +1559,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             SQLCom2.CommandText += "  GROUP BY dbo.OldSpeedInvoice.UserId, dbo.OldSpeedInvoice.CustomerId ";
                             SQLCom2.CommandText += @" union all " +
                                                    @"   SELECT     dbo.OldSpeedInvoice.UserId, dbo.OldSpeedInvoice.CustomerId, 0 AS SubTotalPrice, 0 AS TotalDiscount, 0 AS TotalCharge, 0 AS TotalPrice, 0 AS FNaghd,              0 AS Fcart, 0 AS FCheck, 0 AS FNesieh, SUM(dbo.OldSpeedInvoiceItem.DiscountValue) AS TotalDiscountValue ,  0 as TotalGerdShodeh " +
-                                                   @"   FROM         dbo.OldSpeedInvoice INNER JOIN                         dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceItem.SpeedInvoiceId INNER JOIN                         dbo.Customer ON dbo.OldSpeedInvoice.CustomerId = dbo.Customer.CustomerId INNER JOIN                         dbo.Users ON dbo.OldSpeedInvoice.UserId = dbo.Users.UserId  ";
+                                                   @"   FROM         dbo.OldSpeedInvoice INNER JOIN                         dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceItem.SpeedInvoiceId AND dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceItem.StartDate AND dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceItem.StartTime INNER JOIN                         dbo.Customer ON dbo.OldSpeedInvoice.CustomerId = dbo.Customer.CustomerId INNER JOIN                         dbo.Users ON dbo.OldSpeedInvoice.UserId = dbo.Users.UserId  ";
                             SQLCom2.CommandText += this.myAdvancedPrintData.CustPrintWhere + " AND (dbo.OldSpeedInvoice.InvoiceType='" + this._OldSpeedInvoiceType + "')";
                             SQLCom2.CommandText += "  GROUP BY dbo.OldSpeedInvoice.UserId, dbo.OldSpeedInvoice.CustomerId   " +
                                                    " ORDER BY dbo.OldSpeedInvoice.UserId, dbo.OldSpeedInvoice.CustomerId,  SubTotalPrice " +
@@ -1577,8 +1586,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     for (int i = 0; i < dsGrouped.Tables["UsersForoshMaliDT"].Rows.Count; i++)
                     {
-                        dsGrouped.Tables["UsersForoshMaliDT"].Rows[i]["TotalDiscountValue"] = Convert.ToDecimal(dsGrouped.Tables["UsersForoshMaliDT"].Rows[i + 1]["TotalDiscountValue"]);
-                        dsGrouped.Tables["UsersForoshMaliDT"].Rows.RemoveAt(i + 1);
+                        if ((i + 1 < dsGrouped.Tables["UsersForoshMaliDT"].Rows.Count) &&
+                            dsGrouped.Tables["UsersForoshMaliDT"].Rows[i + 1]["UserId"].Equals(dsGrouped.Tables["UsersForoshMaliDT"].Rows[i]["UserId"]) &&
+                            dsGrouped.Tables["UsersForoshMaliDT"].Rows[i + 1]["CustomerId"].Equals(dsGrouped.Tables["UsersForoshMaliDT"].Rows[i]["CustomerId"]))
+                        {
+                            dsGrouped.Tables["UsersForoshMaliDT"].Rows[i]["TotalDiscountValue"] = Convert.ToDecimal(dsGrouped.Tables["UsersForoshMaliDT"].Rows[i + 1]["TotalDiscountValue"]);
+                            dsGrouped.Tables["UsersForoshMaliDT"].Rows.RemoveAt(i + 1);
+                        }
                     }
 
                     using (SqlConnection SQLCon2 = new SqlConnection(ConStr))
@@ -1595,7 +1609,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             SQLCom2.CommandText += "  GROUP BY  dbo.OldSpeedInvoice.UserId ";
                             SQLCom2.CommandText += @" union all " +
                                                    @"   SELECT     dbo.OldSpeedInvoice.UserId, 0 AS SubTotalPrice, 0 AS TotalDiscount, 0 AS TotalCharge, 0 AS TotalPrice, 0 AS FNaghd,                         0 AS Fcart, 0 AS FCheck, 0 AS FNesieh, SUM(dbo.OldSpeedInvoiceItem.DiscountValue) AS TotalDiscountValue,  0 as TotalGerdShodeh " +
-                                                   @"   FROM         dbo.OldSpeedInvoice INNER JOIN                         dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceItem.SpeedInvoiceId INNER JOIN                         dbo.Customer ON dbo.OldSpeedInvoice.CustomerId = dbo.Customer.CustomerId INNER JOIN                         dbo.Users ON dbo.OldSpeedInvoice.UserId = dbo.Users.UserId  ";
+                                                   @"   FROM         dbo.OldSpeedInvoice INNER JOIN                         dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceItem.SpeedInvoiceId AND dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceItem.StartDate AND dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceItem.StartTime INNER JOIN                         dbo.Customer ON dbo.OldSpeedInvoice.CustomerId = dbo.Customer.CustomerId INNER JOIN                         dbo.Users ON dbo.OldSpeedInvoice.UserId = dbo.Users.UserId  ";
                             SQLCom2.CommandText += this.myAdvancedPrintData.CustPrintWhere + " AND (dbo.OldSpeedInvoice.InvoiceType='" + this._OldSpeedInvoiceType + "')";
                             SQLCom2.CommandText += "  GROUP BY dbo.OldSpeedInvoice.UserId   " +
                                                    " ORDER BY dbo.OldSpeedInvoice.UserId ,  SubTotalPrice " +
@@ -1621,8 +1635,12 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     for (int i = 0; i < dsGrouped.Tables["UserForoshMaliDT"].Rows.Count; i++)
                     {
-                        dsGrouped.Tables["UserForoshMaliDT"].Rows[i]["TotalDiscountValue"] = Convert.ToDecimal(dsGrouped.Tables["UserForoshMaliDT"].Rows[i + 1]["TotalDiscountValue"]);
-                        dsGrouped.Tables["UserForoshMaliDT"].Rows.RemoveAt(i + 1);
+                        if ((i + 1 < dsGrouped.Tables["UserForoshMaliDT"].Rows.Count) &&
+                            dsGrouped.Tables["UserForoshMaliDT"].Rows[i + 1]["UserId"].Equals(dsGrouped.Tables["UserForoshMaliDT"].Rows[i]["UserId"]))
+                        {
+                            dsGrouped.Tables["UserForoshMaliDT"].Rows[i]["TotalDiscountValue"] = Convert.ToDecimal(dsGrouped.Tables["UserForoshMaliDT"].Rows[i + 1]["TotalDiscountValue"]);
+                            dsGrouped.Tables["UserForoshMaliDT"].Rows.RemoveAt(i + 1);
+                        }
                     }
 
                     using (SqlConnection SQLCon2 = new SqlConnection(ConStr))
@@ -1638,7 +1656,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             SQLCom2.CommandText += this.myAdvancedPrintData.CustPrintWhere + " AND (dbo.OldSpeedInvoice.InvoiceType='" + this._OldSpeedInvoiceType + "')";
                             SQLCom2.CommandText += @" union all " +
                                                    @"   SELECT      0 AS SubTotalPrice, 0 AS TotalDiscount, 0 AS TotalCharge, 0 AS TotalPrice, 0 AS FNaghd,                         0 AS Fcart, 0 AS FCheck, 0 AS FNesieh, SUM(dbo.OldSpeedInvoiceItem.DiscountValue) AS TotalDiscountValue,  0 as TotalGerdShodeh " +
-                                                   @"   FROM         dbo.OldSpeedInvoice INNER JOIN                         dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceItem.SpeedInvoiceId INNER JOIN                         dbo.Customer ON dbo.OldSpeedInvoice.CustomerId = dbo.Customer.CustomerId INNER JOIN                         dbo.Users ON dbo.OldSpeedInvoice.UserId = dbo.Users.UserId  ";
+                                                   @"   FROM         dbo.OldSpeedInvoice INNER JOIN                         dbo.OldSpeedInvoiceItem ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceItem.SpeedInvoiceId AND dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceItem.StartDate AND dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceItem.StartTime INNER JOIN                         dbo.Customer ON dbo.OldSpeedInvoice.CustomerId = dbo.Customer.CustomerId INNER JOIN                         dbo.Users ON dbo.OldSpeedInvoice.UserId = dbo.Users.UserId  ";
                             SQLCom2.CommandText += this.myAdvancedPrintData.CustPrintWhere + " AND (dbo.OldSpeedInvoice.InvoiceType='" + this._OldSpeedInvoiceType + "')";
                             SQLCom2.CommandText += "  ORDER BY   SubTotalPrice " +
                                                    " DESC    ";
