@@ -811,13 +811,12 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     #region ForoshFaktor
 
                     // InvoiceType 'F' selects sales and 'Y' selects returns. Both date bounds are
-                    // inclusive. Each bound is the first 10 characters of the DateTime formatted
-                    // with the current culture, so the comparison depends on that format putting
-                    // the date first.
+                    // inclusive. Each bound is the date alone, written as yyyyMMdd so that SQL
+                    // Server reads it the same way whatever the culture.
                     xWhere = (" WHERE     (dbo.Invoice.InvoiceType = 'F')  " +
                               " AND (dbo.InvoiceItem.VasetehId = " + _VasetehId.ToString() + ")" +
-                              " AND (InvoiceDate >= '" + Convert.ToString(_FromDate).Substring(0, 10) + "') " +
-                              " AND (InvoiceDate <= '" + Convert.ToString(_ToDate).Substring(0, 10) + "') ");
+                              " AND (InvoiceDate >= '" + _FromDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
+                              " AND (InvoiceDate <= '" + _ToDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
                     xSumTotalPriceF = m_CustomerDA.SumTotalPriceFYOfVasetehSatri(xWhere);
                     xSumDiscountSatriF = m_CustomerDA.SumDiscountSatriFYOfVasetehSatri(xWhere);
@@ -844,8 +843,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     xWhere = (" WHERE     (dbo.Invoice.InvoiceType = 'Y')  " +
                               " AND (dbo.InvoiceItem.VasetehId = " + _VasetehId.ToString() + ")" +
-                              " AND (InvoiceDate >= '" + Convert.ToString(_FromDate).Substring(0, 10) + "') " +
-                              " AND (InvoiceDate <= '" + Convert.ToString(_ToDate).Substring(0, 10) + "') ");
+                              " AND (InvoiceDate >= '" + _FromDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
+                              " AND (InvoiceDate <= '" + _ToDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
                     xSumTotalPriceY = m_CustomerDA.SumTotalPriceFYOfVasetehSatri(xWhere);
                     xSumDiscountSatriY = m_CustomerDA.SumDiscountSatriFYOfVasetehSatri(xWhere);
@@ -876,8 +875,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     #region Faktor Forosh
                     xWhere = (" WHERE     (dbo.Invoice.InvoiceType = 'F')  " +
                               " AND (dbo.InvoiceItem.VasetehId = " + _VasetehId.ToString() + ")" +
-                              " AND (InvoiceDate >= '" + Convert.ToString(_FromDate).Substring(0, 10) + "') " +
-                              " AND (InvoiceDate <= '" + Convert.ToString(_ToDate).Substring(0, 10) + "') ");
+                              " AND (InvoiceDate >= '" + _FromDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
+                              " AND (InvoiceDate <= '" + _ToDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
                     m_CustomerDA.SumTaviyehFOfVasetehSatri(xWhere,
                           out xSumNaghdF,
@@ -891,8 +890,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     xWhere = (" WHERE     (dbo.Invoice.InvoiceType = 'Y')  " +
                               " AND (dbo.InvoiceItem.VasetehId = " + _VasetehId.ToString() + ")" +
-                              " AND (InvoiceDate >= '" + Convert.ToString(_FromDate).Substring(0, 10) + "') " +
-                              " AND (InvoiceDate <= '" + Convert.ToString(_ToDate).Substring(0, 10) + "') ");
+                              " AND (InvoiceDate >= '" + _FromDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
+                              " AND (InvoiceDate <= '" + _ToDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
                     m_CustomerDA.SumTaviyehYOfVasetehSatri(xWhere,
                           out xSumNaghdY,
@@ -921,8 +920,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     xWhere = (" WHERE     (dbo.Invoice.InvoiceType = 'F')  " +
                               " AND (dbo.InvoiceVaseteh.VasetehId = " + _VasetehId.ToString() + ")" +
-                      " AND (InvoiceDate >= '" + Convert.ToString(_FromDate).Substring(0, 10) + "') " +
-                      " AND (InvoiceDate <= '" + Convert.ToString(_ToDate).Substring(0, 10) + "') ");
+                      " AND (InvoiceDate >= '" + _FromDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
+                      " AND (InvoiceDate <= '" + _ToDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
                     xSumTotalPriceF = m_CustomerDA.SumTotalPriceFYOfVasetehKolli(xWhere);
                     xSumDiscountSatriF = m_CustomerDA.SumDiscountSatriFYOfVasetehKolli(xWhere);
@@ -948,8 +947,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     xWhere = (" WHERE     (dbo.Invoice.InvoiceType = 'Y')  " +
                              " AND (dbo.InvoiceVaseteh.VasetehId = " + _VasetehId.ToString() + ")" +
-                      " AND (InvoiceDate >= '" + Convert.ToString(_FromDate).Substring(0, 10) + "') " +
-                      " AND (InvoiceDate <= '" + Convert.ToString(_ToDate).Substring(0, 10) + "') ");
+                      " AND (InvoiceDate >= '" + _FromDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
+                      " AND (InvoiceDate <= '" + _ToDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
                     xSumTotalPriceY = m_CustomerDA.SumTotalPriceFYOfVasetehKolli(xWhere);
                     xSumDiscountSatriY = m_CustomerDA.SumDiscountSatriFYOfVasetehKolli(xWhere);
@@ -973,8 +972,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     #region Faktor Forosh
                     xWhere = (" WHERE     (dbo.Invoice.InvoiceType = 'F')  " +
                               " AND (dbo.InvoiceVaseteh.VasetehId = " + _VasetehId.ToString() + ")" +
-                              " AND (InvoiceDate >= '" + Convert.ToString(_FromDate).Substring(0, 10) + "') " +
-                              " AND (InvoiceDate <= '" + Convert.ToString(_ToDate).Substring(0, 10) + "') ");
+                              " AND (InvoiceDate >= '" + _FromDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
+                              " AND (InvoiceDate <= '" + _ToDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
                     m_CustomerDA.SumTaviyehFOfVasetehKolli(xWhere,
                           out xSumNaghdF,
@@ -988,8 +987,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     xWhere = (" WHERE     (dbo.Invoice.InvoiceType = 'Y')  " +
                               " AND (dbo.InvoiceVaseteh.VasetehId = " + _VasetehId.ToString() + ")" +
-                              " AND (InvoiceDate >= '" + Convert.ToString(_FromDate).Substring(0, 10) + "') " +
-                              " AND (InvoiceDate <= '" + Convert.ToString(_ToDate).Substring(0, 10) + "') ");
+                              " AND (InvoiceDate >= '" + _FromDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
+                              " AND (InvoiceDate <= '" + _ToDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
                     m_CustomerDA.SumTaviyehYOfVasetehKolli(xWhere,
                           out xSumNaghdY,
