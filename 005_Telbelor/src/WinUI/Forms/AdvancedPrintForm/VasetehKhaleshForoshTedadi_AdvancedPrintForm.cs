@@ -300,9 +300,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 else
                 {
-                    // If no tab has this name, the indexer returns null and no tab is left
-                    // selected.
-                    tabControl1.SelectedTab = tabControl1.TabPages[PrinterFormDefault.Trim()];
+                    // If no tab has this name, the indexer returns null and the tab selected
+                    // earlier stays selected.
+                    TabPage DefaultPage = tabControl1.TabPages[PrinterFormDefault.Trim()];
+                    if (DefaultPage != null)
+                    {
+                        tabControl1.SelectedTab = DefaultPage;
+                    }
                 }
 
                 // Assigning Text selects the matching combo item if one exists.
