@@ -282,7 +282,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 else if (_DefaultName.Trim().Replace('ي', 'ی') == "آخرین نمایش")
                     tabControl1.SelectedTab = tabControl1.TabPages["LastShow"];
                 else
-                    tabControl1.SelectedTab = tabControl1.TabPages[_DefaultName.Trim()];
+                {
+                    var _DefaultTab = tabControl1.TabPages[_DefaultName.Trim()];
+                    if (_DefaultTab != null)
+                        tabControl1.SelectedTab = _DefaultTab;
+                }
                 comboBox_TarhPrint.Text = _DefaultName;
             }
 
