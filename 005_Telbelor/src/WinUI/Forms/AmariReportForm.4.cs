@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
@@ -300,10 +301,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                // Each Shamsi date is converted and only the first ten characters of its string
-                // form are kept. The result depends on the current culture putting the date in
-                // those characters. Both bounds are inclusive.
-                _AmarProductDateLimit = " AND  (dbo.Invoice.InvoiceDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_AmarProductDateFrom.Text).ToString().Substring(0, 10) + "') AND (dbo.Invoice.InvoiceDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_AmarProductDateTo.Text).ToString().Substring(0, 10) + "')";
+                // Each Shamsi date is converted to an invariant yyyyMMdd date, which the server
+                // reads the same under any date format. Both bounds are inclusive.
+                _AmarProductDateLimit = " AND  (dbo.Invoice.InvoiceDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_AmarProductDateFrom.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_AmarProductDateTo.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
             }
             // This handler runs on every check change, not only when the button is selected. The
             // grid is therefore requeried in both directions with the current type and sort order.
