@@ -344,7 +344,12 @@ namespace Telbelor.Tests
             Answer<MohasebehMaliatAfzoodehForm>(f => Dates(f, "1392/01/01", "1392/01/31"));
             Click(list, "NewMaliatBarArzesheAfzoodeh");
             long id = Convert.ToInt64(db.Scalar("SELECT TaxAdvantageId FROM TaxAdvantage WHERE FromDate = @p0", new DateTime(2013, 3, 21)));
-            void Select() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["TaxAdvantageId"].Value) == id).Cells["TaxAdvantageId"];
+            // A lock refusal while AutoMaliForm loads ends the program (Application.Exit), which closes the list: it is opened again.
+            void Select()
+            {
+                if (list.IsDisposed) { list = Open(new CalcMaliatBarAvarezAfzoodehList()); grid = Get<DataGridView>(list, "dataGridView1"); }
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells["TaxAdvantageId"].Value) == id).Cells["TaxAdvantageId"];
+            }
             Select();
             Answer<MohasebehMaliatAfzoodehForm>(f => Dates(f, "1392/01/01", "1392/03/31"));
             Click(list, "EditMaliatBarArzesheAfzoodeh");
@@ -374,6 +379,32 @@ namespace Telbelor.Tests
                 tax = new TaxAdvantageDA().GetById(id);
                 Assert.Equal(DateTime.Today.AddDays(1), new SanadDA().GetById(tax.TahatorSanadId).SanadDate);
 
+                // With no offset customer set, settling the period says so and its form closes before it is seen
+                // (opened again when its lock check refused it while loading).
+                settings.UpdateId("DefaultCustomerIdForTahator", 0);
+                bool stayed = false;
+                AutoMaliForm._NoSagmali = true;
+                for (int i = 0; i < 5 && AutoMaliForm._NoSagmali; i++)
+                {
+                    AutoMaliForm._NoSagmali = false;
+                    stayed = false;
+                    using (var t = new Timer { Interval = 50 })
+                    {
+                        t.Tick += delegate
+                        {
+                            var f = Application.OpenForms.OfType<AutoMaliForm>().FirstOrDefault(x => x.Visible);
+                            if (f != null) { stayed = true; f.Dispose(); }
+                        };
+                        t.Start();
+                        Select();
+                        try { Click(list, "NewTasviyehMaliatAvarez"); }
+                        catch (ObjectDisposedException) when (AutoMaliForm._NoSagmali) { }
+                    }
+                    TakeQuit();
+                }
+                Assert.Contains("مشتري پيش فرض تهاتر يافت نشد", Messages);
+                Assert.False(stayed);
+                settings.UpdateId("DefaultCustomerIdForTahator", tahatorCustomer);
                 // The period settled (AutoMaliForm): its amount paid to the tax office's customer in cash, confirmed.
                 OnAutoMaliForm(() => { Select(); Click(list, "NewTasviyehMaliatAvarez"); }, f =>
                 {

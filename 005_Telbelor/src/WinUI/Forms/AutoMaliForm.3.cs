@@ -617,12 +617,14 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    this.Close();
+                    MessageBox.Show("مشتري پيش فرض تهاتر يافت نشد");
+                    this.Load += delegate { this._Closing = true; this.Close(); };
                 }
             }
             else
             {
-                this.Close();
+                MessageBox.Show("مشتري پيش فرض تهاتر يافت نشد");
+                this.Load += delegate { this._Closing = true; this.Close(); };
             }
             dsSarfasl = null; dsBankPos = null;
         }
