@@ -80,9 +80,9 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 MessageBox.Show("بانك اطلاعاتي ، دچار مشكل شده است ");
-                // Close is called inside the constructor, so the caller's Show or ShowDialog still
-                // follows.
-                this.Close();
+                // Close is deferred to Load, so the caller's Show or ShowDialog still works and
+                // the form is then dismissed.
+                this.Load += (s, e) => { this._Closing = true; this.Close(); };
             }
 
 
