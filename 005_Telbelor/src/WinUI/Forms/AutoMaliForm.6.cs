@@ -433,23 +433,13 @@ namespace Telbelor.WinUI.Forms
             textBox_Description.Select();
         }
         /// <summary>
-        /// Any key opens the endorsed-cheque dialog. The stored amount is updated through this
-        /// box's ValueChanged handler rather than here.
+        /// Any key opens the endorsed-cheque dialog. The stored amount is also kept in step
+        /// through this box's ValueChanged handler.
         /// </summary>
         private void numericEditBox4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // This path opens the dialog without setting the document date first and without the
-            // receipt-date check.
-            CheckKharjiList f = new CheckKharjiList(AutoMaliData, NeweMode);
-            if (f.ShowDialog() == DialogResult.OK)
-            {
-                decimal CheckKharji = 0;
-                for (int j = 0; j < AutoMaliData.theCheckKharji.Count; j++)
-                {
-                    CheckKharji += AutoMaliData.theCheckKharji[j].Price;
-                }
-                numericEditBox_KharjCheck.Value = CheckKharji;
-            }
+            // This path sets the document date and runs the receipt-date check, as the button does.
+            CkeckKharjClick();
             if (numericEditBox_Takhfif.Visible == true)
             {
                 numericEditBox_Takhfif.Select();
