@@ -439,9 +439,11 @@ namespace Telbelor.WinUI.Forms
                     this.textBox_CustomerCode.Text = "";
                 }
                 this.label4.Visible = false;
-                // The check amount is reset below, but the discount amount is not reset here, so
-                // it keeps any value it already had.
+                // The check amount is reset below, and the discount and cheque-spend amounts are
+                // reset here, so neither keeps a value it already had.
                 this.numericEditBox_Naghd.Value = 0;
+                this.numericEditBox_KharjCheck.Value = 0;
+                this.numericEditBox_Takhfif.Value = 0;
                 this.numericEditBox_KharjCheck.Visible = false;
                 this.label_KharjCheck.Visible = false;
                 this.label_Check.Visible = true;
