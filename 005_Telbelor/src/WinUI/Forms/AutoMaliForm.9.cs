@@ -886,10 +886,10 @@ namespace Telbelor.WinUI.Forms
                         {
                             AutoMaliData.CustomerId = Convert.ToInt32(this.comboBox_FromSarfasl.SelectedValue);
                             AutoMaliData.theCustomer = this.m_CustomerDA.GetById(this.AutoMaliData.CustomerId);
-                            // The id-based lookup is overwritten by the picker's customer, which
-                            // after a cancelled picker may differ from the combo selection or be
-                            // null.
-                            AutoMaliData.theCustomer = theCustomerForm.myCustomerData;
+                            // The picker's customer replaces the id-based lookup only when it is
+                            // the same customer as the combo selection.
+                            if (theCustomerForm.myCustomerData != null && theCustomerForm.myCustomerData.CustomerId == AutoMaliData.CustomerId)
+                                AutoMaliData.theCustomer = theCustomerForm.myCustomerData;
                             if (AutoMaliData.theCustomer.Col_Code_Bes != "")
                             {
                                 this.label_FromSarfaslCode.Text = AutoMaliData.theCustomer.Col_Code_Bes + " "
