@@ -1050,17 +1050,17 @@ namespace Telbelor.WinUI.Forms
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The caption is re-read from storage rather than from the in-memory data. Assigning
+            // The caption is read from the in-memory data rather than from storage. Assigning
             // textBox4.Text also fires textBox4_TextChanged, which writes the same text to the
             // field for the new index.
             if (comboBox1.SelectedIndex == 0)
             {
-                textBox4.Text = m_InvoicePrintSettingDA.GetStringLowByName("TitleOfKharidEmza");
+                textBox4.Text = BottomSettingInvoicePrint_Data.TitleOfKharidEmza;
                 BottomSettingInvoicePrint_Data.TitleOfKharidEmza = textBox4.Text;
             }
             else
             {
-                textBox4.Text = m_InvoicePrintSettingDA.GetStringLowByName("TitleOfForoshEmza");
+                textBox4.Text = BottomSettingInvoicePrint_Data.TitleOfForoshEmza;
                 BottomSettingInvoicePrint_Data.TitleOfForoshEmza = textBox4.Text;
             }
         }
