@@ -108,6 +108,7 @@ namespace Telbelor.WinUI.Forms
         private void FilForm(BranchesDATA Branch)
         {
             textBox_BranchSerial.Text=Branch.BranchSerial;
+            textBox_BranchSerial.Enabled = false ;
             textBox_BranchName.Text=Branch.BranchName;
             textBox_BranchAddress.Text=Branch.BranchAddress;
             textBox_BranchTel1.Text=Branch.BranchTel1;
