@@ -464,8 +464,8 @@ namespace Telbelor.WinUI.Forms
                                 this.textBox_AvarezDarsad.Text = m_CommonDA.FixedMyNumber(Avarez.ToString());
 
                                 // Checked raises CheckedChanged only when its value actually
-                                // changes. A courier order loaded while the box is already ticked
-                                // does not reload the courier list or recompute the fee.
+                                // changes, so when a courier order is loaded while the box is
+                                // already ticked the handler is called directly.
                                 if (my_SefareshCakeData.TahvilType == 0)
                                 {
                                     checkBox_Peik.Checked = false;
@@ -474,6 +474,10 @@ namespace Telbelor.WinUI.Forms
                                 }
                                 else
                                 {
+                                    if (checkBox_Peik.Checked)
+                                    {
+                                        checkBox_Peik_CheckedChanged(checkBox_Peik, EventArgs.Empty);
+                                    }
                                     checkBox_Peik.Checked = true;
                                     checkBox_Peik.Visible = true;
                                     comboBox_Peik.Visible = true;
@@ -582,6 +586,10 @@ namespace Telbelor.WinUI.Forms
                             }
                             else
                             {
+                                if (checkBox_Peik.Checked)
+                                {
+                                    checkBox_Peik_CheckedChanged(checkBox_Peik, EventArgs.Empty);
+                                }
                                 checkBox_Peik.Checked = true;
                                 checkBox_Peik.Visible = true;
                                 comboBox_Peik.Visible = true;
@@ -643,7 +651,11 @@ namespace Telbelor.WinUI.Forms
                         break;
                     case 1://mantaghei
                         // The regional fee is looked up from the loaded order's customer, so this
-                        // case needs my_SefareshCakeData to be set.
+                        // case is skipped when no order is loaded.
+                        if (my_SefareshCakeData == null)
+                        {
+                            break;
+                        }
                         HazinehPeik = m_CustomerDA.GetHazinehPeikInRegionByCustomerId(my_SefareshCakeData.CustomerId);
                         numericEditBox_Kerayeh.Value = HazinehPeik;
                         break;
