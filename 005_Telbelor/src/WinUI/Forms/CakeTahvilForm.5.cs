@@ -133,9 +133,15 @@ namespace Telbelor.WinUI.Forms
             if (m_InvoicePrintSettingDA.GetStringLowByName("SarTitrOneFontStyle").ToLower().IndexOf("underline") >= 0)
                 Sarbarg1FontStyle = Sarbarg1FontStyle | FontStyle.Underline;
 
-            // Unlike the description, comment-three and stamp fonts further down, this font has no
-            // fallback when the stored name is empty or the size is 0.
-            Font f = new Font(m_InvoicePrintSettingDA.GetStringLowByName("SarTitrOneFontName"), m_InvoicePrintSettingDA.GetFloatByName("SarTitrOneFontSize"), Sarbarg1FontStyle);
+            // As with the description, comment-three and stamp fonts further down, this font falls
+            // back to the default when the stored name is empty or the size is 0.
+            string SarTitrOneFontName = m_InvoicePrintSettingDA.GetStringLowByName("SarTitrOneFontName");
+            float SarTitrOneFontSize = m_InvoicePrintSettingDA.GetFloatByName("SarTitrOneFontSize");
+            Font f;
+            if (SarTitrOneFontName == "" || SarTitrOneFontSize == 0)
+                f = new Font("B Tehran", 12, FontStyle.Bold);
+            else
+                f = new Font(SarTitrOneFontName, SarTitrOneFontSize, Sarbarg1FontStyle);
             Sarbarg1.ApplyFont(f);
 
 
@@ -847,7 +853,12 @@ namespace Telbelor.WinUI.Forms
             if (m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentOneFontStyle").ToLower().IndexOf("underline") >= 0)
                 InvoiceCommentOneFontStyle = InvoiceCommentOneFontStyle | FontStyle.Underline;
 
-            f = new Font(m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentOneFontName"), m_InvoicePrintSettingDA.GetFloatByName("InvoiceCommentOneFontSize"), InvoiceCommentOneFontStyle);
+            string InvoiceCommentOneFontName = m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentOneFontName");
+            float InvoiceCommentOneFontSize = m_InvoicePrintSettingDA.GetFloatByName("InvoiceCommentOneFontSize");
+            if (InvoiceCommentOneFontName == "" || InvoiceCommentOneFontSize == 0)
+                f = new Font("B Tehran", 12, FontStyle.Bold);
+            else
+                f = new Font(InvoiceCommentOneFontName, InvoiceCommentOneFontSize, InvoiceCommentOneFontStyle);
             CrystalDecisions.CrystalReports.Engine.FieldObject Tozihate1 = Section3.ReportObjects["Tozihate1"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
             Tozihate1.ApplyFont(f);
             Tozihate1.Color = Color.FromArgb(m_InvoicePrintSettingDA.GetIdByName("InvoiceCommentOneForeColor"));
@@ -867,7 +878,12 @@ namespace Telbelor.WinUI.Forms
             if (m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentTwoFontStyle").ToLower().IndexOf("underline") >= 0)
                 InvoiceCommentTwoFontStyle = InvoiceCommentTwoFontStyle | FontStyle.Underline;
 
-            f = new Font(m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentTwoFontName"), m_InvoicePrintSettingDA.GetFloatByName("InvoiceCommentTwoFontSize"), InvoiceCommentTwoFontStyle);
+            string InvoiceCommentTwoFontName = m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentTwoFontName");
+            float InvoiceCommentTwoFontSize = m_InvoicePrintSettingDA.GetFloatByName("InvoiceCommentTwoFontSize");
+            if (InvoiceCommentTwoFontName == "" || InvoiceCommentTwoFontSize == 0)
+                f = new Font("B Tehran", 12, FontStyle.Bold);
+            else
+                f = new Font(InvoiceCommentTwoFontName, InvoiceCommentTwoFontSize, InvoiceCommentTwoFontStyle);
 
             CrystalDecisions.CrystalReports.Engine.LineObject Line_Tozih = Section3.ReportObjects["Line_Tozih"] as CrystalDecisions.CrystalReports.Engine.LineObject;
             Line_Tozih.Left = 0;
@@ -1451,8 +1467,8 @@ namespace Telbelor.WinUI.Forms
             // example, 12 and 3 give "12/3", and 12 and 0 give "12". TotalPrice includes tax and
             // duty, with NULL treated as 0. UnitPriceAfterDiscount spreads the line discount over
             // the quantity. For example, a price of 1000, a discount value of 300 and Few = 3 give
-            // 900. JozPrice divides the price by FewInUOM, so a row with Few or FewInUOM of 0
-            // makes the query fail.
+            // 900. JozPrice divides the price by FewInUOM. A Few or FewInUOM of 0 gives NULL for
+            // the quotient instead of failing the query.
             MyCommand.CommandText = @"SELECT     dbo.Invoice.InvoiceId, dbo.Invoice.CustomerId, 
                       CAST((CASE WHEN dbo.Sanad.sanadnumber2 = 0 THEN CAST(dbo.Sanad.sanadnumber1 AS varchar(10)) 
                       ELSE CAST(dbo.Sanad.sanadnumber1 AS varchar(10)) + '/' + CAST(dbo.Sanad.sanadnumber2 AS varchar(5)) END) AS varchar(15)) AS SanadNumber, 
@@ -1464,7 +1480,7 @@ namespace Telbelor.WinUI.Forms
                       ISNULL(dbo.Invoice.SumAvarez, 0) AS SumAvarez, dbo.InvoiceItem.InvoiceItemId, dbo.Anbar.AnbarName, dbo.Product.ProductName, dbo.Product.ProductFanniCode,
                       dbo.InvoiceItem.ProductCode, UOM_1.UOMName AS BaseUOMName, dbo.UOM.UOMName, CONVERT(decimal(18, 6),dbo.InvoiceItem.FewInUOM ) AS FewInUOM,  
                       CONVERT(decimal(18, 6),dbo.InvoiceItem.Few ) AS Few, CONVERT(decimal(18, 6),dbo.InvoiceItem.ProductArea ) AS ProductArea, CONVERT(decimal(18, 6),dbo.InvoiceItem.Price) AS Price, 
-                   CONVERT(decimal(18, 6), dbo.InvoiceItem.Price / dbo.InvoiceItem.FewInUOM) AS JozPrice, dbo.InvoiceItem.Vazn, dbo.InvoiceItem.DiscountPercent, dbo.InvoiceItem.DiscountValue, CONVERT(decimal(18, 6),dbo.InvoiceItem.Price - (dbo.InvoiceItem.DiscountValue / dbo.InvoiceItem.Few) ) AS 
+                   CONVERT(decimal(18, 6), dbo.InvoiceItem.Price / NULLIF(dbo.InvoiceItem.FewInUOM, 0)) AS JozPrice, dbo.InvoiceItem.Vazn, dbo.InvoiceItem.DiscountPercent, dbo.InvoiceItem.DiscountValue, CONVERT(decimal(18, 6),dbo.InvoiceItem.Price - (dbo.InvoiceItem.DiscountValue / NULLIF(dbo.InvoiceItem.Few, 0)) ) AS 
                       UnitPriceAfterDiscount, dbo.InvoiceItem.SubTotalPrice AS ItemSubTotalPrice, 
                       (  dbo.InvoiceItem.TotalPrice  + ISNULL(dbo.InvoiceItem.Maliat, 0) + ISNULL(dbo.InvoiceItem.Avarez, 0)) AS ItemTotalPrice, 
                       dbo.InvoiceItem.Description AS ItemDescription, dbo.ProductMainGroup.ProductMainGroupName, dbo.ProductSubGroup.ProductSubGroupName, 
