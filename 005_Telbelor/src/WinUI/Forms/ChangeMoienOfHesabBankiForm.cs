@@ -67,11 +67,12 @@ namespace Telbelor.WinUI.Forms
             
         }
         /// <summary>
-        /// uiButton1 has DialogResult.OK, so a modal dialog closes once this handler returns, even
-        /// after a warning or a "No" answer.
+        /// uiButton1 has DialogResult.OK; this handler resets it so a modal dialog closes only
+        /// after the change succeeds, not after a warning or a "No" answer.
         /// </summary>
         private void uiButton1_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.None;
 
             if (comboBox_Moien.SelectedValue != null)
             {
@@ -101,6 +102,7 @@ namespace Telbelor.WinUI.Forms
                             // As the confirmation text warns, this also moves the account's
                             // vouchers.
                             m_BankAccountDA.ChangeMoienOfHesab(OldBankAccounts, NewSarfasl);
+                            this.DialogResult = DialogResult.OK;
 
                         }
                         else
