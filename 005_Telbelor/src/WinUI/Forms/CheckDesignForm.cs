@@ -766,10 +766,10 @@ namespace Telbelor.WinUI.Forms
                 comboBox_TarhPrint.SelectedIndex = 0;
 
                 var newDefaultTitle = m_SoftwareSettingDA.GetStringByName("CheckPrintTarhRepDefaultName");
-                // Only the stored name is normalised in this comparison; deleteTitleText is the
-                // raw tab text. When the deleted layout was the stored default, the view falls
+                // Both the stored name and deleteTitleText are normalised in this comparison.
+                // When the deleted layout was the stored default, the view falls
                 // back to the default tab, and the stored default name is left unchanged.
-                if (newDefaultTitle.Trim().Replace('ي', 'ی') == deleteTitleText)
+                if (newDefaultTitle.Trim().Replace('ي', 'ی') == deleteTitleText.Trim().Replace('ي', 'ی'))
                 {
                     tabControl1.SelectedTab = tabControl1.TabPages["tabPage_Default"];
                 }
