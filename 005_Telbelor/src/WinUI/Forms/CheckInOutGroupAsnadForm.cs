@@ -514,9 +514,12 @@ namespace Telbelor.WinUI.Forms
 				mySanad_Data.End_Save = false;
 				mySanad_Data.SanadType = 30;
 				CheckDATA checkDATA = new CheckDATA();
+				LastCheckList.Clear();
 				// An existing cheque is reloaded and keeps its kind of destination. If it had a
 				// customer destination, the grid's CustomerId becomes the new customer. Otherwise
-				// that id goes to SarfaslDestId. New cheques always get a customer destination.
+				// that id goes to SarfaslDestId, unless the row now shows a party picked from the
+				// customer list, which becomes a customer destination. New cheques always get a
+				// customer destination.
 				for (int l = 0; l < gridEX1.RowCount - 1; l++)
 				{
 					checkDATA = new CheckDATA();
@@ -527,8 +530,9 @@ namespace Telbelor.WinUI.Forms
 					{
 						CheckDATA byId = m_CheckDA.GetById(checkDATA.CheckId);
 						checkDATA = byId;
-						if (byId.CustomerDestId > 0)
+						if (byId.CustomerDestId > 0 || Convert.ToInt32(gridEX1.GetValue("CustomerId")) != byId.SarfaslDestId || byId.theSarfaslDest == null || Convert.ToString(gridEX1.GetValue("CustomerName")) != byId.theSarfaslDest.SarfaslName)
 						{
+							checkDATA.SarfaslDestId = 0;
 							checkDATA.CustomerDestId = Convert.ToInt32(gridEX1.GetValue("CustomerId"));
 							checkDATA.theCustomerDest = m_CustomerDA.GetById(checkDATA.CustomerDestId);
 						}
