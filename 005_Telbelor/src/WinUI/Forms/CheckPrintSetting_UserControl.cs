@@ -558,6 +558,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     // ReportName is set on the current object before Insert so the stored row
                     // carries the new name.
+                    string PreviousReportName = CheckPrintTarhSetting_DATA.ReportName;
                     CheckPrintTarhSetting_DATA.ReportName = frm._ReportName;
                     if (this.m_CheckPrintTarhSettingDA.Insert(CheckPrintTarhSetting_DATA))
                     {
@@ -569,9 +570,9 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        // After a failed insert, the in-memory layout is replaced by a new
-                        // CheckPrintTarhSettingDATA.
-                        CheckPrintTarhSetting_DATA = new Model.Data.CheckPrintTarhSettingDATA();
+                        // After a failed insert, the in-memory layout keeps its values and its
+                        // previous report name.
+                        CheckPrintTarhSetting_DATA.ReportName = PreviousReportName;
                         MessageBox.Show("خطا در ذخیره");
                     }
                 }
@@ -651,7 +652,7 @@ namespace Telbelor.WinUI.Forms
                     NameTarhDefault = m_SoftwareSettingDA.GetStringByName("CheckPrintTarhRepDefaultName");
                     // When the deleted layout was the stored default, the built-in tab is selected
                     // instead.
-                    if (NameTarhDefault.Trim().Replace('ي', 'ی') == DefaultReportName)
+                    if (NameTarhDefault.Trim().Replace('ي', 'ی') == DefaultReportName.Trim().Replace('ي', 'ی'))
                     {
                         tabControl1.SelectedTab = tabControl1.TabPages["tabPage_Default"];
                     }
