@@ -134,7 +134,7 @@ namespace Telbelor.WinUI.Forms
             if (this.NewMode)
             {
                 IList<ClientCashDTO> oMatched = this.m_ClientCashDA.FindDTO(" where CashPCIp='" + this.textBox_CashPCIp.Text.Replace("'", "''") + "'");
-                if (oMatched.Count > 0)
+                if (oMatched.Count > 0 && this.textBox_CashPCIp.Text.Trim() != "")
                 {
                     string msg = "آی پی تكراري است . لطفا اصلاح فرمایید";
                     System.Windows.Forms.MessageBox.Show(msg);
@@ -151,7 +151,7 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 IList<ClientCashDTO> oMatched = this.m_ClientCashDA.FindDTO(" where CashId <> " + this.ClientCash_Data.CashId + " AND CashPCIp='" + this.textBox_CashPCIp.Text.Replace("'", "''") + "'");
-                if (oMatched.Count > 0)
+                if (oMatched.Count > 0 && this.textBox_CashPCIp.Text.Trim() != "")
                 {
                     string msg = "آی پی تكراري است . لطفا اصلاح فرمایید";
                     System.Windows.Forms.MessageBox.Show(msg);
@@ -239,7 +239,7 @@ namespace Telbelor.WinUI.Forms
             if (this.NewMode)
             {
                 IList<ClientCashDTO> oMatched = this.m_ClientCashDA.FindDTO(" where CashPCIp='" + this.textBox_CashPCIp.Text.Replace("'", "''") + "'");
-                if (oMatched.Count > 0)
+                if (oMatched.Count > 0 && this.textBox_CashPCIp.Text.Trim() != "")
                 {
                     string msg = "آی پی تكراري است . لطفا اصلاح فرمایید";
                     System.Windows.Forms.MessageBox.Show(msg);
@@ -256,7 +256,7 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 IList<ClientCashDTO> oMatched = this.m_ClientCashDA.FindDTO(" where CashId <> " + this.ClientCash_Data.CashId + " AND CashPCIp='" + this.textBox_CashPCIp.Text.Replace("'", "''") + "'");
-                if (oMatched.Count > 0)
+                if (oMatched.Count > 0 && this.textBox_CashPCIp.Text.Trim() != "")
                 {
                     string msg = "آی پی تكراري است . لطفا اصلاح فرمایید";
                     System.Windows.Forms.MessageBox.Show(msg);
