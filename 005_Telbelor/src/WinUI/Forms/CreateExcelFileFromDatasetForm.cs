@@ -229,6 +229,7 @@ namespace Telbelor.WinUI.Forms
             button_ChangeFilePath.Text = "...";
             button_ChangeFilePath.UseCompatibleTextRendering = true;
             button_ChangeFilePath.UseVisualStyleBackColor = true;
+            button_ChangeFilePath.Click += button_ChangeFilePath_Click;
             // 
             // textBox_FilePath
             // 
@@ -396,6 +397,14 @@ namespace Telbelor.WinUI.Forms
                 checkBox_HasHeader.Visible = true;
                 label_Separator.Visible = false;
                 textBox_Separator.Visible = false;
+            }
+        }
+
+        private void button_ChangeFilePath_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog1.ShowDialog(this) == DialogResult.OK)
+            {
+                textBox_FilePath.Text = folderBrowserDialog1.SelectedPath;
             }
         }
 
