@@ -221,7 +221,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         if (AdvancedPrint_Data.VerticalLine) field.Border.LeftLineStyle = LineStyle.SingleLine;
                     }
                 }
-                else
+                else if (field != null)
                 {
                     field.ObjectFormat.EnableSuppress = true;
                     txtobj.ObjectFormat.EnableSuppress = true;
