@@ -26,6 +26,12 @@ namespace Telbelor.WinUI.Forms.CrystalForm
         {
         }
 
+        private void AnbargardaniTAG_PreviewForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            rpt.Close();
+            rpt.Dispose();
+        }
+
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
@@ -72,6 +78,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             this.Name = "AnbargardaniTAG_PreviewForm";
             this.Text = "AnbargardaniTAG_PreviewForm";
             this.Load += new System.EventHandler(this.AnbargardaniTAG_PreviewForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AnbargardaniTAG_PreviewForm_FormClosed);
             this.ResumeLayout(false);
         }
         #endregion
