@@ -313,7 +313,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (fld != null)
                 {
                     fld.ObjectFormat.EnableSuppress = true;
                     txt.ObjectFormat.EnableSuppress = true;
