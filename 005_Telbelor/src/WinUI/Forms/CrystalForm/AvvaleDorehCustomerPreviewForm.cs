@@ -223,7 +223,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             {
                 Txt_val = rpt_sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName] as FieldObject;
                 // The title object shares the field name with a trailing "1".
-                Txt_Title = rpt_sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName + "1"] as TextObject;
+                Txt_Title = rpt_sectionHeader.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName + "1"] as TextObject;
                 if (AdvancedPrint_Data.Cust_Print[i].Namayesh)
                 {
                     if (Txt_val != null)
@@ -337,7 +337,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // cleared so no vertical line trails past the table. It starts at 0, so Cust_Print
             // must hold at least one entry.
             Txt_val = rpt_sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[CountPrintRel].FieldName] as FieldObject;
-            Txt_Title = rpt_sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[CountPrintRel].FieldName + "1"] as TextObject;
+            Txt_Title = rpt_sectionHeader.ReportObjects[AdvancedPrint_Data.Cust_Print[CountPrintRel].FieldName + "1"] as TextObject;
             Txt_val.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             Txt_Title.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 
@@ -347,7 +347,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             for (j = i; j < AdvancedPrint_Data.Cust_Print.Count; j++)
             {
                 Txt_val = rpt_sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as FieldObject;
-                Txt_Title = rpt_sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as TextObject;
+                Txt_Title = rpt_sectionHeader.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as TextObject;
                 if (Txt_val != null)
                 {
                     Txt_val.ObjectFormat.EnableSuppress = true;
