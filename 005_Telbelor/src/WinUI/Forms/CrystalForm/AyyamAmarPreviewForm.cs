@@ -377,7 +377,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                             CO.Border.LeftLineStyle = LineStyle.SingleLine;
                     }
                 }
-                else
+                else if (CO != null)
                 {
                     CO.ObjectFormat.EnableSuppress = true;
                     TO1.ObjectFormat.EnableSuppress = true;
@@ -385,11 +385,17 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             }
             // TempIndex is the last column placed, so it is the leftmost on the page. Its left
             // border is cleared so no vertical line is drawn on the outer edge.
-            CO = S2.ReportObjects[AdvancedPrint_Data.Cust_Print[TempIndex].FieldName] as FieldObject;
-            TO1 = S2.ReportObjects[AdvancedPrint_Data.Cust_Print[TempIndex].FieldName + "1"] as TextObject;
+            if (AdvancedPrint_Data.Cust_Print.Count > 0)
+            {
+                CO = S2.ReportObjects[AdvancedPrint_Data.Cust_Print[TempIndex].FieldName] as FieldObject;
+                TO1 = S2.ReportObjects[AdvancedPrint_Data.Cust_Print[TempIndex].FieldName + "1"] as TextObject;
 
-            CO.Border.LeftLineStyle = LineStyle.NoLine;
-            TO1.Border.LeftLineStyle = LineStyle.NoLine;
+                if (CO != null)
+                {
+                    CO.Border.LeftLineStyle = LineStyle.NoLine;
+                    TO1.Border.LeftLineStyle = LineStyle.NoLine;
+                }
+            }
            
             // i is only below Count when the layout loop broke on a column that did not fit. Every
             // column from that one on is then suppressed. After a full pass this loop does
