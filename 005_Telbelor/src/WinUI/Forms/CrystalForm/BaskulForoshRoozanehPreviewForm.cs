@@ -395,8 +395,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    Field.ObjectFormat.EnableSuppress = true;
-                    TextObject.ObjectFormat.EnableSuppress = true;
+                    if (Field != null)
+                    {
+                        Field.ObjectFormat.EnableSuppress = true;
+                        TextObject.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // Cust_Print must hold at least one entry here, because the index is 0 when no column
