@@ -277,7 +277,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                             fieldObj.Border.LeftLineStyle = LineStyle.SingleLine;
                     }
                 }
-                else
+                else if (fieldObj != null)
                 {
                     fieldObj.ObjectFormat.EnableSuppress = true;
                     titleText.ObjectFormat.EnableSuppress = true;
