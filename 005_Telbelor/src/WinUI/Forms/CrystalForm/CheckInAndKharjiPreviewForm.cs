@@ -333,8 +333,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    a.ObjectFormat.EnableSuppress = true;
-                    tt.ObjectFormat.EnableSuppress = true;
+                    if (a != null)
+                    {
+                        a.ObjectFormat.EnableSuppress = true;
+                        tt.ObjectFormat.EnableSuppress = true;
+                    }
                     continue;
                 }
             }
