@@ -208,6 +208,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             field_AlphabetDate1.Width = (int)(((int)(myData.TheCheckPrintTarhSettingItems[1].Witdh / 7)) * 55 * _ZaribeChap);
             field_AlphabetDate1.Top = (int)(((int)(myData.TheCheckPrintTarhSettingItems[1].FromTop / 7)) * 55 * _ZaribeChap);
             field_AlphabetDate1.Height = (int)(((int)(myData.TheCheckPrintTarhSettingItems[1].Height / 7)) * 55 * _ZaribeChap);
+            fontEffect = System.Drawing.FontStyle.Regular;
             Tag1 = myData.TheCheckPrintTarhSettingItems[1].GhalamStyle.ToLower();
             if (Tag1.IndexOf("bold") >= 0)
             {
@@ -251,6 +252,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             field_NumericPrice1.Width = (int)(((int)(myData.TheCheckPrintTarhSettingItems[2].Witdh / 7)) * 55);
             field_NumericPrice1.Top = (int)(((int)(myData.TheCheckPrintTarhSettingItems[2].FromTop / 7)) * 55);
             field_NumericPrice1.Height = (int)(((int)(myData.TheCheckPrintTarhSettingItems[2].Height / 7)) * 55);
+            fontEffect = System.Drawing.FontStyle.Regular;
             Tag1 = myData.TheCheckPrintTarhSettingItems[2].GhalamStyle.ToLower();
             if (Tag1.IndexOf("bold") >= 0)
             {
@@ -294,6 +296,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             field_AlphabetPrice1.Width = (int)(((int)(myData.TheCheckPrintTarhSettingItems[3].Witdh / 7)) * 55);
             field_AlphabetPrice1.Top = (int)(((int)(myData.TheCheckPrintTarhSettingItems[3].FromTop / 7)) * 55);
             field_AlphabetPrice1.Height = (int)(((int)(myData.TheCheckPrintTarhSettingItems[3].Height / 7)) * 55);
+            fontEffect = System.Drawing.FontStyle.Regular;
             Tag1 = myData.TheCheckPrintTarhSettingItems[3].GhalamStyle.ToLower();
             if (Tag1.IndexOf("bold") >= 0)
             {
@@ -337,6 +340,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             field_Vajh1.Width = (int)(((int)(myData.TheCheckPrintTarhSettingItems[4].Witdh / 7)) * 55);
             field_Vajh1.Top = (int)(((int)(myData.TheCheckPrintTarhSettingItems[4].FromTop / 7)) * 55);
             field_Vajh1.Height = (int)(((int)(myData.TheCheckPrintTarhSettingItems[4].Height / 7)) * 55);
+            fontEffect = System.Drawing.FontStyle.Regular;
             Tag1 = myData.TheCheckPrintTarhSettingItems[4].GhalamStyle.ToLower();
             if (Tag1.IndexOf("bold") >= 0)
             {
@@ -380,6 +384,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             field_Comment11.Width = (int)(((int)(myData.TheCheckPrintTarhSettingItems[5].Witdh / 7)) * 55);
             field_Comment11.Top = (int)(((int)(myData.TheCheckPrintTarhSettingItems[5].FromTop / 7)) * 55);
             field_Comment11.Height = (int)(((int)(myData.TheCheckPrintTarhSettingItems[5].Height / 7)) * 55);
+            fontEffect = System.Drawing.FontStyle.Regular;
             Tag1 = myData.TheCheckPrintTarhSettingItems[5].GhalamStyle.ToLower();
             if (Tag1.IndexOf("bold") >= 0)
             {
@@ -423,6 +428,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             field_Comment21.Width = (int)(((int)(myData.TheCheckPrintTarhSettingItems[6].Witdh / 7)) * 55);
             field_Comment21.Top = (int)(((int)(myData.TheCheckPrintTarhSettingItems[6].FromTop / 7)) * 55);
             field_Comment21.Height = (int)(((int)(myData.TheCheckPrintTarhSettingItems[6].Height / 7)) * 55);
+            fontEffect = System.Drawing.FontStyle.Regular;
             Tag1 = myData.TheCheckPrintTarhSettingItems[6].GhalamStyle.ToLower();
             if (Tag1.IndexOf("bold") >= 0)
             {
@@ -467,6 +473,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             field_Saderkonandeh1.Width = (int)(((int)(myData.TheCheckPrintTarhSettingItems[7].Witdh / 7)) * 55);
             field_Saderkonandeh1.Top = (int)(((int)(myData.TheCheckPrintTarhSettingItems[7].FromTop / 7)) * 55);
             field_Saderkonandeh1.Height = (int)(((int)(myData.TheCheckPrintTarhSettingItems[7].Height / 7)) * 55);
+            fontEffect = System.Drawing.FontStyle.Regular;
             Tag1 = myData.TheCheckPrintTarhSettingItems[7].GhalamStyle.ToLower();
             if (Tag1.IndexOf("bold") >= 0)
             {
