@@ -223,7 +223,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 FieldObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[a].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
                 // Each column's caption is the text object named after the field with "1"
                 // appended.
-                FieldTitle = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[a].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                FieldTitle = Section2.ReportObjects[AdvancedPrint_Data.Cust_Print[a].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (AdvancedPrint_Data.Cust_Print[a].Namayesh)
                 {
                     if (FieldObject!=null)
@@ -317,7 +317,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         
                     }
                 }
-                else
+                else if (FieldObject != null)
                 {
                     FieldObject.ObjectFormat.EnableSuppress = true;
                     FieldTitle.ObjectFormat.EnableSuppress = true;                    
@@ -326,7 +326,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // Assumes Cust_Print has at least one entry. The leftmost drawn column loses its left
             // border so no line is drawn past the table edge.
             FieldObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[an].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            FieldTitle = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[an].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+            FieldTitle = Section2.ReportObjects[AdvancedPrint_Data.Cust_Print[an].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
             FieldObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             FieldTitle.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             // Starts at the index where the layout loop stopped. When every column fitted, a
@@ -335,7 +335,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             {
 
                 FieldObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[b].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                FieldTitle = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[b].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                FieldTitle = Section2.ReportObjects[AdvancedPrint_Data.Cust_Print[b].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (FieldObject != null)
                 {
                     FieldObject.ObjectFormat.EnableSuppress = true;
