@@ -316,8 +316,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    fieldObject.ObjectFormat.EnableSuppress = true;
-                    textObject.ObjectFormat.EnableSuppress = true;
+                    if (fieldObject != null)
+                    {
+                        fieldObject.ObjectFormat.EnableSuppress = true;
+                        textObject.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
 
