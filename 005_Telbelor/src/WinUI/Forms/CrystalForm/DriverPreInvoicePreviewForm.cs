@@ -323,8 +323,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     // Columns switched off in the settings are hidden along with their header
                     // text.
-                    Fob.ObjectFormat.EnableSuppress = true;
-                    TOb.ObjectFormat.EnableSuppress = true;
+                    if (Fob != null)
+                    {
+                        Fob.ObjectFormat.EnableSuppress = true;
+                        TOb.ObjectFormat.EnableSuppress = true;
+                    }
                     continue;
                 }
             }
