@@ -309,7 +309,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     }
 
                 }
-                else
+                else if (objReportDetail != null)
                 {
                     objReportDetail.ObjectFormat.EnableSuppress = true;
                     objTitrText.ObjectFormat.EnableSuppress = true;
