@@ -422,8 +422,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 else
                 {
                     // Columns marked as not shown are hidden but take no width.
-                    _ReportCol.ObjectFormat.EnableSuppress = true;
-                    _ReportColTitle.ObjectFormat.EnableSuppress = true;
+                    if (_ReportCol != null)
+                    {
+                        _ReportCol.ObjectFormat.EnableSuppress = true;
+                        _ReportColTitle.ObjectFormat.EnableSuppress = true;
+                    }
                 }
 
             }
