@@ -251,8 +251,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     // Columns marked not to show are hidden along with their titles and take no
                     // width.
-                    f_obj2.ObjectFormat.EnableSuppress = true;
-                    t1.ObjectFormat.EnableSuppress = true;
+                    if (f_obj2 != null)
+                    {
+                        f_obj2.ObjectFormat.EnableSuppress = true;
+                        t1.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // The leftmost placed column and its title get no left border. If nothing was placed,
