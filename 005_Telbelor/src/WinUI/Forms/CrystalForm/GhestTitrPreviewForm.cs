@@ -279,8 +279,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 else
 
                 {
-                    Fld.ObjectFormat.EnableSuppress = true;
-                    TextObj.ObjectFormat.EnableSuppress = true;
+                    if (Fld != null)
+                    {
+                        Fld.ObjectFormat.EnableSuppress = true;
+                        TextObj.ObjectFormat.EnableSuppress = true;
+                    }
                 }
 
             }
