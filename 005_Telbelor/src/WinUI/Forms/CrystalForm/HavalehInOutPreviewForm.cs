@@ -496,8 +496,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     #region غير فعال کردن فيلد و کلاً دادن مقدار به آن
                     // با غير فعال کردن فيلد ديگر نيازي به دادن مقدار آن جهت جلوگيري از خطا نيست
-                    reportObject.ObjectFormat.EnableSuppress = true;
-                    reportTitle.ObjectFormat.EnableSuppress = true;
+                    if (reportObject != null)
+                    {
+                        reportObject.ObjectFormat.EnableSuppress = true;
+                        reportTitle.ObjectFormat.EnableSuppress = true;
+                    }
 
                     #endregion
                 }
