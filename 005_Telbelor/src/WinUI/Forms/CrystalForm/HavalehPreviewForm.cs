@@ -515,7 +515,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (txtObj != null)
                 {
                     txtObj.ObjectFormat.EnableSuppress = true;
                     txtObjRPage.ObjectFormat.EnableSuppress = true;
