@@ -1364,8 +1364,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm.Hoghogh
                 {
                     // A column turned off in the settings is hidden together with its label, but
                     // it still takes part in the loop.
-                    fd.ObjectFormat.EnableSuppress = true;
-                    lbl.ObjectFormat.EnableSuppress = true;
+                    if (fd != null)
+                    {
+                        fd.ObjectFormat.EnableSuppress = true;
+                        lbl.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
 
