@@ -1453,7 +1453,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 GhalamStyle = GhalamStyle | System.Drawing.FontStyle.Strikeout;
             if (m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentOneFontStyle").ToLower().IndexOf("underline") >= 0)
                 GhalamStyle = GhalamStyle | System.Drawing.FontStyle.Underline;
-            if (font.Name == "" || font.Size == 0)
+            if (m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentOneFontName") == "" || m_InvoicePrintSettingDA.GetFloatByName("InvoiceCommentOneFontSize") == 0)
             {
                 font = new Font("B Tehran", 12, System.Drawing.FontStyle.Bold);
             }
@@ -1478,7 +1478,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 GhalamStyle = GhalamStyle | System.Drawing.FontStyle.Strikeout;
             if (m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentTwoFontStyle").ToLower().IndexOf("underline") >= 0)
                 GhalamStyle = GhalamStyle | System.Drawing.FontStyle.Underline;
-            if (font.Name == "" || font.Size == 0)
+            if (m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentTwoFontName") == "" || m_InvoicePrintSettingDA.GetFloatByName("InvoiceCommentTwoFontSize") == 0)
             {
                 font = new Font("B Tehran", 12, System.Drawing.FontStyle.Bold);
             }
