@@ -405,8 +405,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 			// least one entry, or index 0 fails.
 			fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num3].FieldName];
 			textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num3].FieldName + "1"];
-			fieldObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
-			textObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+			if (fieldObject != null)
+			{
+				fieldObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+				textObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+			}
 			// num2 continues from where the break left it, so every remaining entry is hidden
 			// whatever its Namayesh flag. If no column overflowed, num2 already equals Count and
 			// this loop does nothing.
