@@ -457,7 +457,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
 
                     }
-                    else
+                    else if (LBLSarbarg != null)
                     {
                         // Entries with Namayesh false are hidden and take no width from pcw.
                         LBLSarbarg.ObjectFormat.EnableSuppress = true;
@@ -1052,7 +1052,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
 
                     }
-                    else
+                    else if (LBLSarbarg != null)
                     {
                         LBLSarbarg.ObjectFormat.EnableSuppress = true;
                         LBLTitr.ObjectFormat.EnableSuppress = true;
