@@ -477,7 +477,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (Sarbarg1 != null)
                 {
                     Sarbarg1.ObjectFormat.EnableSuppress = true;
                     MyText.ObjectFormat.EnableSuppress = true;
