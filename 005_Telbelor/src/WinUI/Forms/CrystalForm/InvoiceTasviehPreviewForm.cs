@@ -306,7 +306,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (fo != null)
                 {
                     fo.ObjectFormat.EnableSuppress = true;
                     to.ObjectFormat.EnableSuppress = true;
