@@ -226,8 +226,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    chdb.ObjectFormat.EnableSuppress = true;
-                    htext.ObjectFormat.EnableSuppress = true;
+                    if (chdb != null)
+                    {
+                        chdb.ObjectFormat.EnableSuppress = true;
+                        htext.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // lastshow is the leftmost column placed, and it loses its left border. Cust_Print
