@@ -409,15 +409,24 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     }
                     else
                     {
-                        field1.ObjectFormat.EnableSuppress = true;
-                        txt.ObjectFormat.EnableSuppress = true;
+                        if (field1 != null)
+                        {
+                            field1.ObjectFormat.EnableSuppress = true;
+                            txt.ObjectFormat.EnableSuppress = true;
+                        }
                     }
                 }
                 //--------------
-                field1 = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[Custom_Last].FieldName] as FieldObject;
-                txt = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[Custom_Last].FieldName + "1"] as TextObject;
-                field1.Border.LeftLineStyle = LineStyle.NoLine;
-                txt.Border.LeftLineStyle = LineStyle.NoLine;
+                if (AdvancedPrint_Data.Cust_Print.Count > 0)
+                {
+                    field1 = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[Custom_Last].FieldName] as FieldObject;
+                    txt = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[Custom_Last].FieldName + "1"] as TextObject;
+                    if (field1 != null)
+                    {
+                        field1.Border.LeftLineStyle = LineStyle.NoLine;
+                        txt.Border.LeftLineStyle = LineStyle.NoLine;
+                    }
+                }
 
                 //-------
                 for (; Custom_Count < AdvancedPrint_Data.Cust_Print.Count; Custom_Count++)
