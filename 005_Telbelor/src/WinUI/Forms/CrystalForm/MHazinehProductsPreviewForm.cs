@@ -287,7 +287,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             for (k = 0; k < AdvancedPrint_Data.Cust_Print.Count; k++)
             {
                 // Each FieldName must name a field in Section3 and a header text object with the
-                // same name plus "1". A hidden entry dereferences both without a null check.
+                // same name plus "1". A hidden entry without a matching field is skipped.
                 field = Detail_Section.ReportObjects[AdvancedPrint_Data.Cust_Print[k].FieldName] as FieldObject;
                 textObject = Detail_Section.ReportObjects[AdvancedPrint_Data.Cust_Print[k].FieldName + "1"] as TextObject;
                 if (AdvancedPrint_Data.Cust_Print[k].Namayesh)
@@ -393,8 +393,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    field.ObjectFormat.EnableSuppress = true;
-                    textObject.ObjectFormat.EnableSuppress = true;
+                    if (field != null)
+                    {
+                        field.ObjectFormat.EnableSuppress = true;
+                        textObject.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // p is the last column placed, which is the leftmost one. Its left border is cleared
