@@ -403,7 +403,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (fo != null)
                 {
                     fo.ObjectFormat.EnableSuppress = true;
                     to.ObjectFormat.EnableSuppress = true;
