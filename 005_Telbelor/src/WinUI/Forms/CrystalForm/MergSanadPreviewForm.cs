@@ -286,8 +286,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     }
                     else
                     {
-                        fieldObject.ObjectFormat.EnableSuppress = true;
-                        txtTitr.ObjectFormat.EnableSuppress = true;
+                        if (fieldObject != null)
+                        {
+                            fieldObject.ObjectFormat.EnableSuppress = true;
+                            txtTitr.ObjectFormat.EnableSuppress = true;
+                        }
                     }
                 }
 
