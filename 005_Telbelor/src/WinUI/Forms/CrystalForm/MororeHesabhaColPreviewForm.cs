@@ -471,8 +471,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     // Entries marked as not shown are hidden, but they stay in Cust_Print and
                     // still receive colour parameters.
-                    Fld.ObjectFormat.EnableSuppress = true;
-                    TxtFld.ObjectFormat.EnableSuppress = true;
+                    if (Fld != null)
+                    {
+                        Fld.ObjectFormat.EnableSuppress = true;
+                        TxtFld.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
 
@@ -874,7 +877,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         //***************************End of Vertical Line Borders
                     }
                 }
-                else
+                else if (Fld != null)
                 {
                     Fld.ObjectFormat.EnableSuppress = true;
                     TxtFld.ObjectFormat.EnableSuppress = true;
@@ -1266,7 +1269,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         //***************************End of Vertical Line Borders
                     }
                 }
-                else
+                else if (Fld != null)
                 {
                     Fld.ObjectFormat.EnableSuppress = true;
                     TxtFld.ObjectFormat.EnableSuppress = true;
