@@ -415,7 +415,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (fd != null)
                 {
                     fd.ObjectFormat.EnableSuppress = true;
                     textObject.ObjectFormat.EnableSuppress = true;
