@@ -663,7 +663,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     }
 
                 }
-                else
+                else if (_FieldObj != null)
                 {
                     _FieldObj.ObjectFormat.EnableSuppress = true;
                     _TextObj.ObjectFormat.EnableSuppress = true;
