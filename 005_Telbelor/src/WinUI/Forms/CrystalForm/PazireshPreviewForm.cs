@@ -274,7 +274,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (PrintArea1FieldObject != null)
                 {
                     PrintArea1FieldObject.ObjectFormat.EnableSuppress = true;
                     myTxt.ObjectFormat.EnableSuppress = true;
