@@ -856,8 +856,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    FieldObjectBody.ObjectFormat.EnableSuppress = true;
-                    TextObjectBody.ObjectFormat.EnableSuppress = true;
+                    if (FieldObjectBody != null)
+                    {
+                        FieldObjectBody.ObjectFormat.EnableSuppress = true;
+                        TextObjectBody.ObjectFormat.EnableSuppress = true;
+                    }
                 }
 
             }
