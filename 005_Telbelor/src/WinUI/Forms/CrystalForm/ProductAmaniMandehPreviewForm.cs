@@ -308,7 +308,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (obj3 != null)
                 {
                     obj3.ObjectFormat.EnableSuppress = true;
                     obj8.ObjectFormat.EnableSuppress = true;
@@ -316,10 +316,17 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             }
             // The leftmost placed column loses its left border, so it does not draw a line beside
             // the box edge.
-            obj3 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num5].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            CrystalDecisions.CrystalReports.Engine.TextObject obj9 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num5].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-            obj3.Border.LeftLineStyle = LineStyle.NoLine;
-            obj9.Border.LeftLineStyle = LineStyle.NoLine;
+            CrystalDecisions.CrystalReports.Engine.TextObject obj9 = null;
+            if (AdvancedPrint_Data.Cust_Print.Count > 0)
+            {
+                obj3 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num5].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                obj9 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num5].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (obj3 != null)
+                {
+                    obj3.Border.LeftLineStyle = LineStyle.NoLine;
+                    obj9.Border.LeftLineStyle = LineStyle.NoLine;
+                }
+            }
             // After a full pass num4 equals Count, so this loop does nothing. It runs only when
             // the layout loop stopped early.
             for (int j = num4; j < AdvancedPrint_Data.Cust_Print.Count; j++)
