@@ -253,8 +253,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    obj.ObjectFormat.EnableSuppress = true;
-                    obj1.ObjectFormat.EnableSuppress = true;
+                    if (obj != null)
+                    {
+                        obj.ObjectFormat.EnableSuppress = true;
+                        obj1.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             
