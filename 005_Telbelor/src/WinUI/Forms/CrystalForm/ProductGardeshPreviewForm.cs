@@ -452,7 +452,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         if (AdvancedPrint_Data.VerticalLine) { TozihateTitr.Border.LeftLineStyle = LineStyle.SingleLine; }
                     }
                 }
-                else
+                else if (TozihateTitr != null)
                 {
                     TozihateTitr.ObjectFormat.EnableSuppress = true;
                     ReportTitle1.ObjectFormat.EnableSuppress = true;
