@@ -296,7 +296,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     AdvancedPrint_Data.Cust_Print[baza].Namayesh = false;
                 }
-                if (AdvancedPrint_Data.Cust_Print[baza].Namayesh)
+                if (AdvancedPrint_Data.Cust_Print[baza].Namayesh && !(_NoeKardex == 0 && IsPriceField(AdvancedPrint_Data.Cust_Print[baza].FieldName)))
                 {
                     // Fields the report does not contain are skipped and take no width.
                     if (myColoumn != null)
@@ -467,8 +467,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 else
                 {
 
-                    myColoumn.ObjectFormat.EnableSuppress = true;
-                    myTitleColumm.ObjectFormat.EnableSuppress = true;
+                    if (myColoumn != null)
+                    {
+                        myColoumn.ObjectFormat.EnableSuppress = true;
+                        myTitleColumm.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
 
@@ -575,6 +578,12 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             crystalReportViewer1.Zoom(100);
             // This clears only the local parameter.
             ds = null;
+        }
+
+        private static bool IsPriceField(string fieldName)
+        {
+            return fieldName == "PhiVaredeh" || fieldName == "PhiSadereh" || fieldName == "PhiMandeh"
+                || fieldName == "PhiKolVaredeh" || fieldName == "PhiKolSadereh" || fieldName == "PhiKolMandeh";
         }
 
         private void InitializeComponent()
