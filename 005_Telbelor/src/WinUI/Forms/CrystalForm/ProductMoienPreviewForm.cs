@@ -342,7 +342,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // The leftmost column loses its left border so no vertical line is drawn on the page
             // edge. If no column was placed, k is still 0 and the first entry is used.
             field = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[k].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            CrystalDecisions.CrystalReports.Engine.TextObject txtView5 = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[k].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+            CrystalDecisions.CrystalReports.Engine.TextObject txtView5 = section5.ReportObjects[AdvancedPrint_Data.Cust_Print[k].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
             field.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             txtView5.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 
@@ -350,7 +350,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             for (int m = e; m < AdvancedPrint_Data.Cust_Print.Count; m++)
             {
                 field = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[m].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                txtView5 = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[m].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                txtView5 = section5.ReportObjects[AdvancedPrint_Data.Cust_Print[m].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (field != null)
                 {
                     field.ObjectFormat.EnableSuppress = true;
