@@ -349,7 +349,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (tempFieldObject != null)
                 {
                     tempFieldObject.ObjectFormat.EnableSuppress = true;
                     Text_Cust.ObjectFormat.EnableSuppress = true;
