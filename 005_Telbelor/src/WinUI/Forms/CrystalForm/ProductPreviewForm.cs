@@ -439,8 +439,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 else
                 {
                     // Columns switched off in the settings are hidden and take no width.
-                    fieldObject.ObjectFormat.EnableSuppress = true;
-                    textObject.ObjectFormat.EnableSuppress = true;
+                    if (fieldObject != null)
+                    {
+                        fieldObject.ObjectFormat.EnableSuppress = true;
+                        textObject.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
 
