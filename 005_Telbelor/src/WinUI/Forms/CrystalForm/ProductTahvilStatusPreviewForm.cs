@@ -260,8 +260,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 else
                 {
                     // Columns the user chose not to show are hidden but take no width.
-                    objField.ObjectFormat.EnableSuppress = true;
-                    theText.ObjectFormat.EnableSuppress = true;
+                    if (objField != null)
+                    {
+                        objField.ObjectFormat.EnableSuppress = true;
+                        theText.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
 
