@@ -224,7 +224,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             while (i < AdvancedPrint_Data.Cust_Print.Count)
             {
                 fieldDaryaft = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                fieldDaryaft1 = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                fieldDaryaft1 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (AdvancedPrint_Data.Cust_Print[i].Namayesh)
                 {
                     // A visible column whose FieldName has no field object in the detail section
@@ -315,17 +315,29 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 else
                 {
                     // Hidden columns are suppressed together with their title text objects.
-                    fieldDaryaft.ObjectFormat.EnableSuppress = true;
-                    fieldDaryaft1.ObjectFormat.EnableSuppress = true;
+                    if (fieldDaryaft != null)
+                    {
+                        fieldDaryaft.ObjectFormat.EnableSuppress = true;
+                        fieldDaryaft1.ObjectFormat.EnableSuppress = true;
+                    }
                 }
                 i = i + 1;
             }
             // LastVisbleIndex is the leftmost column placed (0 if none was placed). Its left
             // border is cleared so no vertical line is drawn against the box edge.
-            fieldDaryaft = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[LastVisbleIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            fieldDaryaft1 = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[LastVisbleIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-            fieldDaryaft.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
-            fieldDaryaft1.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+            if (AdvancedPrint_Data.Cust_Print.Count > 0)
+            {
+                fieldDaryaft = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[LastVisbleIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                fieldDaryaft1 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[LastVisbleIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (fieldDaryaft != null)
+                {
+                    fieldDaryaft.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+                }
+                if (fieldDaryaft1 != null)
+                {
+                    fieldDaryaft1.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
+                }
+            }
 
 
             // This runs only when the layout loop broke early. If every column fitted, j starts at
@@ -334,7 +346,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             while (j < AdvancedPrint_Data.Cust_Print.Count)
             {
                 fieldDaryaft = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                fieldDaryaft1 = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                fieldDaryaft1 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (fieldDaryaft != null)
                 {
                     fieldDaryaft.ObjectFormat.EnableSuppress = true;
