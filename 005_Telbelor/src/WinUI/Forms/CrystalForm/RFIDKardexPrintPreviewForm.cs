@@ -382,8 +382,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm {
                     }
                 } else {
                     // A column marked as not shown is hidden with its heading but takes no width.
-                    fpObject.ObjectFormat.EnableSuppress = true;
-                    fpObject1.ObjectFormat.EnableSuppress = true;
+                    if (fpObject != null) {
+                        fpObject.ObjectFormat.EnableSuppress = true;
+                        fpObject1.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
 
