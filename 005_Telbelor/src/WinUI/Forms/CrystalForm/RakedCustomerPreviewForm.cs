@@ -297,7 +297,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (l_DynamicTextObject != null)
                 {
                     l_DynamicTextObject.ObjectFormat.EnableSuppress = true;
                     l_TextObject.ObjectFormat.EnableSuppress = true;
