@@ -333,19 +333,28 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }//End if Namayesh
                 else
                 {
-                    MyField.ObjectFormat.EnableSuppress=true;
-                    TitrField.ObjectFormat.EnableSuppress=true;
+                    if(MyField!=null)
+                    {
+                        MyField.ObjectFormat.EnableSuppress=true;
+                        TitrField.ObjectFormat.EnableSuppress=true;
+                    }
                 }
                 i++;
             }//End While
 
             // The leftmost printed column loses its left border, so no vertical line is drawn past
             // the last column.
-            MyField=DetailSec.ReportObjects[AdvancedPrint_Data.Cust_Print[sabet].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            TitrField=DetailSec.ReportObjects[AdvancedPrint_Data.Cust_Print[sabet].FieldName+"1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-            
-            MyField.Border.LeftLineStyle=CrystalDecisions.Shared.LineStyle.NoLine;
-            TitrField.Border.LeftLineStyle=CrystalDecisions.Shared.LineStyle.NoLine;
+            if(sabet<AdvancedPrint_Data.Cust_Print.Count)
+            {
+                MyField=DetailSec.ReportObjects[AdvancedPrint_Data.Cust_Print[sabet].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                TitrField=DetailSec.ReportObjects[AdvancedPrint_Data.Cust_Print[sabet].FieldName+"1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                
+                if(MyField!=null)
+                {
+                    MyField.Border.LeftLineStyle=CrystalDecisions.Shared.LineStyle.NoLine;
+                    TitrField.Border.LeftLineStyle=CrystalDecisions.Shared.LineStyle.NoLine;
+                }
+            }
             
             //غیرفعال کردن بقیه کنترلها
             for(j=i;j<AdvancedPrint_Data.Cust_Print.Count;j++)
