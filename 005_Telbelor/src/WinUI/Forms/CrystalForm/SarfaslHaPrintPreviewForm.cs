@@ -332,8 +332,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 else
                 {
                     // A column the user hid uses no width.
-                    ReportTitle_fld.ObjectFormat.EnableSuppress = true;
-                    txz.ObjectFormat.EnableSuppress = true;
+                    if (ReportTitle_fld != null)
+                    {
+                        ReportTitle_fld.ObjectFormat.EnableSuppress = true;
+                        txz.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }//for
 
