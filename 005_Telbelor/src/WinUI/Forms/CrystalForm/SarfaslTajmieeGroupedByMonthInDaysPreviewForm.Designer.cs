@@ -17,6 +17,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm {
             base.Dispose(disposing);
         }
 
+        private void SarfaslTajmieeGroupedByMonthInDaysPreviewForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
+            rpt.Close();
+            rpt.Dispose();
+        }
+
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -48,6 +53,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm {
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "SarfaslTajmieeGroupedByMonthInDaysPreviewForm";
             this.Load += new System.EventHandler(this.SarfaslTajmieeGroupedByMonthInDaysPreviewForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SarfaslTajmieeGroupedByMonthInDaysPreviewForm_FormClosed);
             this.ResumeLayout(false);
 
         }
