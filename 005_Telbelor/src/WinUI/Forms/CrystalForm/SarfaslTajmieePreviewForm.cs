@@ -31,6 +31,12 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             base.Dispose(disposing);
         }
 
+        private void SarfaslTajmieePreviewForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            rpt.Close();
+            rpt.Dispose();
+        }
+
         private void InitializeComponent()
         {
 
@@ -58,6 +64,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "SarfaslTajmieePreviewForm";
             this.Load += new System.EventHandler(this.SarfaslTajmieePreviewForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SarfaslTajmieePreviewForm_FormClosed);
             this.ResumeLayout(false);
 
         }
