@@ -334,8 +334,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    oField.ObjectFormat.EnableSuppress = true;
-                    oText.ObjectFormat.EnableSuppress = true;
+                    if (oField != null)
+                    {
+                        oField.ObjectFormat.EnableSuppress = true;
+                        oText.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // TmpIndexForZeroSize holds the last column that was placed, which is the leftmost
