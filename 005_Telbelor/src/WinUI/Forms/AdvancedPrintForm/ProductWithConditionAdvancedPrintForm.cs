@@ -327,34 +327,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
         /// Clicking the box opens the same dialog as its button.
         /// </summary>
         private void editBox_TitrColorFont_Click(object sender, EventArgs e) {
-            if (myAdvancedPrintData.TitrFontName == null ||
-                myAdvancedPrintData.TitrFontStyle == null) {
-                myAdvancedPrintData.TitrFontName = "Tahoma";
-                myAdvancedPrintData.TitrFontSize = 8;
-                myAdvancedPrintData.TitrFontStyle = "Bold";
-                myAdvancedPrintData.TitrColorCode = Color.Black.ToArgb();
-            }
-            FontStyle mS = FontStyle.Regular;
-            if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("bold") >= 0)
-                mS = FontStyle.Bold;
-            if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("regular") >= 0)
-                mS = FontStyle.Regular;
-            if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("italic") >= 0)
-                mS |= FontStyle.Italic;
-            if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("strikeout") >= 0)
-                mS |= FontStyle.Strikeout;
-            if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("underline") >= 0)
-                mS |= FontStyle.Underline;
-            fontDialog1.Font = new Font(myAdvancedPrintData.TitrFontName, myAdvancedPrintData.TitrFontSize, mS);
-            fontDialog1.ShowColor = true;
-            fontDialog1.Color = this.editBox_TitrBackColor.ForeColor;
-            if (fontDialog1.ShowDialog() == DialogResult.OK) {
-                myAdvancedPrintData.TitrColorCode = fontDialog1.Color.ToArgb();
-                myAdvancedPrintData.TitrFontName = fontDialog1.Font.Name;
-                myAdvancedPrintData.TitrFontSize = (int)Math.Round(fontDialog1.Font.Size);
-                myAdvancedPrintData.TitrFontStyle = Convert.ToString(fontDialog1.Font.Style);
-                editBox_TitrBackColor.ForeColor = fontDialog1.Color;
-            }
+            editBox_TitrColorFont_ButtonClick(sender, e);
         }
 
         /// <summary>
