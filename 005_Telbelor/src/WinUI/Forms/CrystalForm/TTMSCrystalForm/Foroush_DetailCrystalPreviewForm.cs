@@ -67,7 +67,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm.TTMSCrystalForm
                 Foroush_Detailrpt.SetParameterValue("FaslNumber", FaslNumber);
                 Foroush_Detailrpt.SetParameterValue("YearAmalKard", YearAmalKard);
                 Foroush_Detailrpt.SetParameterValue("ForoshandehName", ForoshandehName);
-                Foroush_Detailrpt.SetParameterValue("ForshandehAddress", Address);
+                Foroush_Detailrpt.SetParameterValue("ForshandehAddress", ForshandehAddress);
                 Foroush_Detailrpt.SetParameterValue("EconomicCode", EconomicCode);
                 Foroush_Detailrpt.SetParameterValue("SabtNumber", SabtNumber);
                 Foroush_Detailrpt.SetParameterValue("Tel", Tel);
@@ -108,7 +108,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm.TTMSCrystalForm
                 Kharid_Detailrpt.SetParameterValue("FaslNumber", FaslNumber);
                 Kharid_Detailrpt.SetParameterValue("YearAmalKard", YearAmalKard);
                 Kharid_Detailrpt.SetParameterValue("ForoshandehName", ForoshandehName);
-                Kharid_Detailrpt.SetParameterValue("ForshandehAddress", Address);
+                Kharid_Detailrpt.SetParameterValue("ForshandehAddress", ForshandehAddress);
                 Kharid_Detailrpt.SetParameterValue("EconomicCode", EconomicCode);
                 Kharid_Detailrpt.SetParameterValue("SabtNumber", SabtNumber);
                 Kharid_Detailrpt.SetParameterValue("Tel", Tel);
