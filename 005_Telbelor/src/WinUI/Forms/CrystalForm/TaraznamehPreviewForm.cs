@@ -257,10 +257,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         m_SarfaslDA.RetCol_Moein_TafziliOfSarfaslCode(Convert.ToString(m_DataSet.Tables["DaraeehaDT"].Rows[k]["SarfaslCode"]), out Col_Code, out Moein_Code, out Tafzili_Code);
                         if (Col_Code != "105")
                         {
-                            // The date text is the first 10 characters of the culture-formatted
-                            // DateTime, so its pattern follows the current culture.
+                            // The date text is written as yyyyMMdd with the invariant culture,
+                            // so its pattern does not depend on the current culture.
                             string ljs_Where = " AND (dbo.SanadDetail.Col_Code='" + Col_Code +
-                                "') AND (dbo.Sanad.SanadDate <= '" + _EndMiladiDate.ToString().Substring(0, 10) +
+                                "') AND (dbo.Sanad.SanadDate <= '" + _EndMiladiDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                                 "')";
                             decimal sum_BedBes = m_SarfaslDA.SumBedBesOfSafasl(ljs_Where);
                             m_DataSet.Tables["DaraeehaDT"].Rows[k]["sum_mandeh"] = sum_BedBes;
@@ -276,7 +276,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 
                         m_SarfaslDA.RetCol_Moein_TafziliOfSarfaslCode(Convert.ToString(m_DataSet.Tables["BedehihaDT"].Rows[k]["SarfaslCode"]), out Col_Code, out Moein_Code, out Tafzili_Code);
                         string ljs_Where = " AND (dbo.SanadDetail.Col_Code='" + Col_Code +
-                            "') AND (dbo.Sanad.SanadDate <= '" + _EndMiladiDate.ToString().Substring(0, 10) +
+                            "') AND (dbo.Sanad.SanadDate <= '" + _EndMiladiDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                             "')";
 
                         // Liability rows use SumBesBedOfSafasl while asset rows use
@@ -388,9 +388,26 @@ namespace Telbelor.WinUI.Forms.CrystalForm
         /// </summary>
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (crystalReportViewer1.IsDisposed)
+            {
+                if (rpt != null)
+                {
+                    rpt.Close();
+                    rpt.Dispose();
+                    rpt = null;
+                }
+                return;
+            }
 
             progressBar1.Visible = false;
             progressBar1.Update();
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                backgroundWorker1.Dispose();
+                return;
+            }
 
             crystalReportViewer1.ReportSource = rpt;
             crystalReportViewer1.Zoom(100);
@@ -414,6 +431,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             {
                 rpt.Close();
                 rpt.Dispose();
+                rpt = null;
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
             }
