@@ -377,8 +377,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    oField.ObjectFormat.EnableSuppress = true;
-                    TextTitle1.ObjectFormat.EnableSuppress = true;
+                    if (!(oField == null))
+                    {
+                        oField.ObjectFormat.EnableSuppress = true;
+                        TextTitle1.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             
 
