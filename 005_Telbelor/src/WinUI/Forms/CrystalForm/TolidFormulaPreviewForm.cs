@@ -217,18 +217,24 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    // Hidden entries must name an existing field and title object. The lookup
-                    // results are used unchecked here.
-                    stFieldObj.ObjectFormat.EnableSuppress = true;
-                    txtObj.ObjectFormat.EnableSuppress = true;
+                    // Hidden entries that name an existing field have it and its title object
+                    // suppressed.
+                    if (stFieldObj != null)
+                    {
+                        stFieldObj.ObjectFormat.EnableSuppress = true;
+                        txtObj.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // LCN1 is the last column placed, or 0 if none was, and its left border is cleared.
             // Cust_Print must hold at least one entry or this indexing throws.
             stFieldObj = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[LCN1].FieldName] as FieldObject;
             txtObj = section3.ReportObjects[AdvancedPrint_Data.Cust_Print[LCN1].FieldName + "1"] as TextObject;
-            stFieldObj.Border.LeftLineStyle = LineStyle.NoLine;
-            txtObj.Border.LeftLineStyle = LineStyle.NoLine;
+            if (stFieldObj != null)
+            {
+                stFieldObj.Border.LeftLineStyle = LineStyle.NoLine;
+                txtObj.Border.LeftLineStyle = LineStyle.NoLine;
+            }
 
             for (int k = i; k < AdvancedPrint_Data.Cust_Print.Count; k++)
             {
