@@ -329,17 +329,20 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (GholvSarbarg != null)
                 {
                     GholvSarbarg.ObjectFormat.EnableSuppress = true;
                     r.ObjectFormat.EnableSuppress = true;
                 }
             }
             //'Hide Res Field Here 
-            GholvSarbarg = (sd.ReportObjects[AdvancedPrint_Data.Cust_Print[GhabliTemp].FieldName]) as FieldObject;
-            TextObject rt = (sd.ReportObjects[AdvancedPrint_Data.Cust_Print[GhabliTemp].FieldName + "1"]) as TextObject;
-            GholvSarbarg.Border.LeftLineStyle = LineStyle.NoLine;
-            rt.Border.LeftLineStyle = LineStyle.NoLine;
+            if (AdvancedPrint_Data.Cust_Print.Count > 0 && sd.ReportObjects[AdvancedPrint_Data.Cust_Print[GhabliTemp].FieldName] is FieldObject)
+            {
+                GholvSarbarg = (sd.ReportObjects[AdvancedPrint_Data.Cust_Print[GhabliTemp].FieldName]) as FieldObject;
+                TextObject rt = (sd.ReportObjects[AdvancedPrint_Data.Cust_Print[GhabliTemp].FieldName + "1"]) as TextObject;
+                GholvSarbarg.Border.LeftLineStyle = LineStyle.NoLine;
+                rt.Border.LeftLineStyle = LineStyle.NoLine;
+            }
             // If every column fit, i1 equals Count here and this loop does nothing.
             for (i2 = i1; i2 <= AdvancedPrint_Data.Cust_Print.Count - 1; i2++)
             {
