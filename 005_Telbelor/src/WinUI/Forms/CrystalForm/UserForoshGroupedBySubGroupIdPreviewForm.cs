@@ -526,10 +526,13 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    // Hidden entries are suppressed by name. Each hidden entry must name a field
-                    // present in this section along with its header object.
-                    fieldObject.ObjectFormat.EnableSuppress = true;
-                    textObject_TempCopy.ObjectFormat.EnableSuppress = true;
+                    // Hidden entries are suppressed by name. Entries with no matching field in
+                    // this section are skipped.
+                    if (fieldObject != null)
+                    {
+                        fieldObject.ObjectFormat.EnableSuppress = true;
+                        textObject_TempCopy.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // The last column actually placed is the leftmost one. Its left border is cleared so
@@ -1023,8 +1026,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    fieldObject.ObjectFormat.EnableSuppress = true;
-                    textObject_TempCopy.ObjectFormat.EnableSuppress = true;
+                    if (fieldObject != null)
+                    {
+                        fieldObject.ObjectFormat.EnableSuppress = true;
+                        textObject_TempCopy.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // Clears the left rule of the leftmost placed column and its header. With no column
@@ -1437,8 +1443,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    fieldObject.ObjectFormat.EnableSuppress = true;
-                    textObject_TempCopy.ObjectFormat.EnableSuppress = true;
+                    if (fieldObject != null)
+                    {
+                        fieldObject.ObjectFormat.EnableSuppress = true;
+                        textObject_TempCopy.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // Clears the left rule of the leftmost placed column and its header.
