@@ -173,6 +173,30 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { "2 60000" }, shown.Single(t => t.TableName == "UsersForoshDT").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumPrice"]).ToString("0")));
         }
 
+        // The same report in its A4 layout: the preview passes the caller's shareholder flag to it as to the small one.
+        [Fact]
+        public void UsersSalesOfTodayOnA4()
+        {
+            int user = User();
+            Invoice('F', user, DateTime.Today, 2, 30000);
+            object shown = null;
+            using (var f = new ForooshPreReportForm(false, ' '))
+            {
+                Get<CheckBox>(f, "checkBox_User").Checked = true;
+                Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.UsersForoshAdvancedPrintForm>(a =>
+                {
+                    Get<TextBox>(a, "textBox_PinterName").Text = "PDF";
+                    Get<CheckBox>(a, "checkBox_ShowA4").Checked = true;
+                    Answer<Telbelor.WinUI.Forms.CrystalForm.UsersForoshPreviewForm>(p => shown = Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(p, "crystalReportViewer1").ReportSource);
+                    Click(a, "button1");
+                });
+                Click(f, "uiButton1");
+            }
+            var report = Assert.IsType<Telbelor.WinUI.Forms.ReportsForm.UsersForoshA4_CrystalReport>(shown);
+            Assert.IsType<bool>(Assert.Single(report.DataDefinition.ParameterFields["ISUserOfDaraee"].CurrentValues.OfType<CrystalDecisions.Shared.ParameterDiscreteValue>()).Value);
+        }
+
         // The visitor's debtors: the customers of the visitor's invoices whose balance is over the amount given.
         [Fact]
         public void VisitorsDebtorsOverAnAmount()

@@ -1105,6 +1105,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 rpt1.SetParameterValue("SumFewGuest", _SumFewGuest);
                 rpt1.SetParameterValue("UserId", HomePage.CurrentUser_Data.UserId);
                 rpt1.SetParameterValue("SerialNo", SplashForm._Serial);
+                rpt1.SetParameterValue("ISUserOfDaraee", ISUserOfDaraee);
                 // Every entry, visible or not, needs its FR, FG and FB parameters in the A4 design
                 // as well.
                 for (CountSuppress = 0; CountSuppress < AdvancedPrint_Data.Cust_Print.Count; CountSuppress++)
