@@ -341,7 +341,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         }
                     }
                 }
-                else
+                else if (tempCell != null)
                 {
                     tempCell.ObjectFormat.EnableSuppress = true;
                     tempTitrCell.ObjectFormat.EnableSuppress = true;
