@@ -321,7 +321,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 						}
 					}
 				}
-				else
+				else if (text4 != null)
 				{
 					text4.ObjectFormat.EnableSuppress=true;
 					TextEnd.ObjectFormat.EnableSuppress=true;
