@@ -416,7 +416,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                                 txt.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.SingleLine;
                             }
                         }
-                    } else {
+                    } else if (txt != null) {
                         // A hidden entry is suppressed without consuming width. Its header object
                         // is suppressed together with it.
                         txt.ObjectFormat.EnableSuppress = true;
@@ -772,7 +772,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                                 txt.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.SingleLine;
                             }
                         }
-                    } else {
+                    } else if (txt != null) {
                         txt.ObjectFormat.EnableSuppress = true;
                         txt1.ObjectFormat.EnableSuppress = true;
                     }
