@@ -391,8 +391,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else //حذف ستونهای غیر نمایشی از گزارشعملیات
                 {
-                    oText.ObjectFormat.EnableSuppress = true;
-                    oText2.ObjectFormat.EnableSuppress = true;
+                    if (oText != null)
+                    {
+                        oText.ObjectFormat.EnableSuppress = true;
+                        oText2.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
 
