@@ -232,8 +232,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 else
                 {
-                    f1.ObjectFormat.EnableSuppress = true;
-                    f2.ObjectFormat.EnableSuppress = true;
+                    if (f1 != null)
+                    {
+                        f1.ObjectFormat.EnableSuppress = true;
+                        f2.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // iLast is the leftmost column that was placed, so its left border is removed. If no
