@@ -469,8 +469,8 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     }
                     else
                     {
-                        FO.ObjectFormat.EnableSuppress = true;
-                        TO.ObjectFormat.EnableSuppress = true;
+                        if (FO != null) FO.ObjectFormat.EnableSuppress = true;
+                        if (TO != null) TO.ObjectFormat.EnableSuppress = true;
                     }
                 }
 
@@ -893,8 +893,8 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     }
                     else
                     {
-                        FO.ObjectFormat.EnableSuppress = true;
-                        TO.ObjectFormat.EnableSuppress = true;
+                        if (FO != null) FO.ObjectFormat.EnableSuppress = true;
+                        if (TO != null) TO.ObjectFormat.EnableSuppress = true;
                     }
                 }
 
