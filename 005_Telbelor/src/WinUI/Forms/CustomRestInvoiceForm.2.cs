@@ -105,7 +105,7 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 MessageBox.Show("بانك اطلاعاتي ، دچار مشكل شده است ");
-                this.Close();
+                this.Shown += delegate { this.Close(); };
             }
 
             //CartComboBoxFill
@@ -276,7 +276,7 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 MessageBox.Show("بانك اطلاعاتي ، دچار مشكل شده است ");
-                this.Close();
+                this.Shown += delegate { this.Close(); };
             }
 
             //CartComboBoxFill
