@@ -295,8 +295,8 @@ namespace Telbelor.WinUI.Forms
                 if (ListInvoiceItemData[i].AnbarId == Anbar_Id &&
                     ListInvoiceItemData[i].ProductId == Product_Id)
                 {
-                    // The saved quantity is scaled by FewInUOM, while FewOfCurrentProductInInvoice
-                    // adds Few unscaled. For example, Few 2 with FewInUOM 12 counts as 24 here.
+                    // The saved quantity is counted in base units, Few times FewInUOM, the unit
+                    // of the stock and of FewOfCurrentProductInInvoice.
                     result += ListInvoiceItemData[i].Few * ListInvoiceItemData[i].FewInUOM;
                 }
             }
@@ -315,7 +315,7 @@ namespace Telbelor.WinUI.Forms
                 int a_Id = my_InvoiceDATA.InvoiceItem[i].AnbarId;
                 if (a_Id == Anbar_Id && p_Id == Product_Id)
                 {
-                    result += my_InvoiceDATA.InvoiceItem[i].Few;
+                    result += my_InvoiceDATA.InvoiceItem[i].Few * my_InvoiceDATA.InvoiceItem[i].FewInUOM;
                 }
             }
             return result;
@@ -522,6 +522,8 @@ namespace Telbelor.WinUI.Forms
             // The adjustments are rebuilt from the boxes on every save, so an earlier failed
             // attempt does not leave duplicates behind.
             my_InvoiceDATA.TheInvoiceAdjustment.Clear();
+            my_InvoiceDATA.TotalCharge = 0;
+            my_InvoiceDATA.TotalDiscount = 0;
 
             if (Convert.ToDecimal(numericEditBox_Service.Value) > 0)
             {
