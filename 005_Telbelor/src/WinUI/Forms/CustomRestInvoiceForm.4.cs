@@ -193,7 +193,7 @@ namespace Telbelor.WinUI.Forms
             {
                 myField = sec3.ReportObjects[myList1[_i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
                 // Each column's heading is the text object named after the field with "1" added.
-                myText = sec3.ReportObjects[myList1[_i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                myText = sec2.ReportObjects[myList1[_i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (myList1[_i].Namayesh)
                 {
                     if (myField != null)
@@ -282,13 +282,13 @@ namespace Telbelor.WinUI.Forms
             // _MaxPahna is the last column that was placed, which is the leftmost one, so its left
             // border line is removed to keep it off the ticket edge.
             myField = sec3.ReportObjects[myList1[_MaxPahna].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            myText = sec3.ReportObjects[myList1[_MaxPahna].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+            myText = sec2.ReportObjects[myList1[_MaxPahna].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
             myField.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             myText.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             for (int i1 = _i; i1 < myList1.Count; i1++)
             {
                 myField = sec3.ReportObjects[myList1[i1].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                myText = sec3.ReportObjects[myList1[i1].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                myText = sec2.ReportObjects[myList1[i1].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (myField != null)
                 {
                     myField.ObjectFormat.EnableSuppress = true;
