@@ -317,7 +317,7 @@ namespace Telbelor.WinUI.Forms
                     Box_Change = Section3.ReportObjects[G_AdvancedPrintSetupDATA[jj].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
                     // Each column needs a title text object named after its field plus "1". The
                     // suppress and Left assignments below use it without a null check.
-                    Box_ChangeT = Section3.ReportObjects[G_AdvancedPrintSetupDATA[jj].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                    Box_ChangeT = Section2.ReportObjects[G_AdvancedPrintSetupDATA[jj].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                     // A column that is not shown is hidden and takes no width, so the columns
                     // after it move to the right.
                     if (G_AdvancedPrintSetupDATA[jj].Namayesh)
@@ -404,7 +404,7 @@ namespace Telbelor.WinUI.Forms
                             }
                         }
                     }
-                    else
+                    else if (Box_Change != null)
                     {
                         Box_Change.ObjectFormat.EnableSuppress = true;
                         Box_ChangeT.ObjectFormat.EnableSuppress = true;
@@ -418,7 +418,7 @@ namespace Telbelor.WinUI.Forms
             CrystalDecisions.CrystalReports.Engine.FieldObject Box_ChangeLast;
             CrystalDecisions.CrystalReports.Engine.TextObject Box_ChangeTLast;
             Box_ChangeLast = Section3.ReportObjects[G_AdvancedPrintSetupDATA[LastNamayesh].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            Box_ChangeTLast = Section3.ReportObjects[G_AdvancedPrintSetupDATA[LastNamayesh].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+            Box_ChangeTLast = Section2.ReportObjects[G_AdvancedPrintSetupDATA[LastNamayesh].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
             Box_ChangeLast.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             Box_ChangeTLast.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 
@@ -430,7 +430,7 @@ namespace Telbelor.WinUI.Forms
                 CrystalDecisions.CrystalReports.Engine.FieldObject Box_ChangeW;
                 CrystalDecisions.CrystalReports.Engine.TextObject Box_ChangeTW;
                 Box_ChangeW = Section3.ReportObjects[G_AdvancedPrintSetupDATA[ii].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                Box_ChangeTW = Section3.ReportObjects[G_AdvancedPrintSetupDATA[ii].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                Box_ChangeTW = Section2.ReportObjects[G_AdvancedPrintSetupDATA[ii].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (Box_ChangeW != null)
                 {
                     Box_ChangeW.ObjectFormat.EnableSuppress = true;
@@ -463,7 +463,7 @@ namespace Telbelor.WinUI.Forms
  " dbo.Sanad ON dbo.Invoice.SanadId = dbo.Sanad.SanadId INNER JOIN " +
  " dbo.Users ON dbo.Invoice.UserId = dbo.Users.UserId INNER JOIN " +
  " dbo.Status ON dbo.Invoice.StatusId = dbo.Status.StatusId LEFT OUTER JOIN " +
- " dbo.RestInvoiceLocation ON dbo.SpeedInvoice.LocationId = dbo.RestInvoiceLocation.LocationId " +
+ " dbo.RestInvoiceLocation ON dbo.Invoice.LocationId = dbo.RestInvoiceLocation.LocationId " +
  " Where InvoiceId =  @InvoiceId ";
             myConnection.Open();
             SqlDataAdapter da1 = new SqlDataAdapter(myCommand.CommandText, myConnection);
