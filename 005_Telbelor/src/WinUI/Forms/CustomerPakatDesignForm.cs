@@ -137,53 +137,53 @@ namespace Telbelor.WinUI.Forms
             // alias, 7 economic code, 8 comment, 9 sender. FillForm, PrintPage and every per-field
             // handler use this same order. Positions reach the settings only here and in Save As,
             // by reading the labels as they stand.
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].FromLeft = label_CustomerCode.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].FromTop = label_CustomerCode.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].FromLeft = label_CustomerCode.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].FromTop = label_CustomerCode.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].Witdh = label_CustomerCode.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].Height = label_CustomerCode.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].FromLeft = label_CustomerName.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].FromTop = label_CustomerName.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].FromLeft = label_CustomerName.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].FromTop = label_CustomerName.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].Witdh = label_CustomerName.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].Height = label_CustomerName.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].FromLeft = label_Address.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].FromTop = label_Address.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].FromLeft = label_Address.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].FromTop = label_Address.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].Witdh = label_Address.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].Height = label_Address.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].FromLeft = label_Tel.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].FromTop = label_Tel.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].FromLeft = label_Tel.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].FromTop = label_Tel.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].Witdh = label_Tel.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].Height = label_Tel.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].FromLeft = label_Mobile.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].FromTop = label_Mobile.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].FromLeft = label_Mobile.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].FromTop = label_Mobile.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].Witdh = label_Mobile.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].Height = label_Mobile.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].FromLeft = label_Fax.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].FromTop = label_Fax.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].FromLeft = label_Fax.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].FromTop = label_Fax.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].Witdh = label_Fax.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].Height = label_Fax.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].FromLeft = label_AliasName.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].FromTop = label_AliasName.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].FromLeft = label_AliasName.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].FromTop = label_AliasName.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].Witdh = label_AliasName.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].Height = label_AliasName.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].FromLeft = label_EconomicCode.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].FromTop = label_EconomicCode.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].FromLeft = label_EconomicCode.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].FromTop = label_EconomicCode.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].Witdh = label_EconomicCode.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].Height = label_EconomicCode.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].FromLeft = label_Comment.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].FromTop = label_Comment.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].FromLeft = label_Comment.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].FromTop = label_Comment.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].Witdh = label_Comment.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].Height = label_Comment.Height;
 
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].FromLeft = label_Ferestandeh.Left;
-            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].FromTop = label_Ferestandeh.Top;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].FromLeft = label_Ferestandeh.Left - panel3.AutoScrollPosition.X;
+            CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].FromTop = label_Ferestandeh.Top - panel3.AutoScrollPosition.Y;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].Witdh = label_Ferestandeh.Width;
             CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].Height = label_Ferestandeh.Height;
 
@@ -241,54 +241,54 @@ namespace Telbelor.WinUI.Forms
                 // background image already loaded. Only the name and the positions below are
                 // refreshed here.
                 CustomerPakatSetting_DATA.ReportName = AdvancedPrintSetupSaveasEditForm1._ReportName;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].FromLeft = label_CustomerCode.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].FromTop = label_CustomerCode.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].FromLeft = label_CustomerCode.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].FromTop = label_CustomerCode.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].Witdh = label_CustomerCode.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[0].Height = label_CustomerCode.Height;
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].FromLeft = label_CustomerName.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].FromTop = label_CustomerName.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].FromLeft = label_CustomerName.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].FromTop = label_CustomerName.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].Witdh = label_CustomerName.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].Height = label_CustomerName.Height;
 
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].FromLeft = label_Address.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].FromTop = label_Address.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].FromLeft = label_Address.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].FromTop = label_Address.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].Witdh = label_Address.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].Height = label_Address.Height;
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].FromLeft = label_Tel.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].FromTop = label_Tel.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].FromLeft = label_Tel.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].FromTop = label_Tel.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].Witdh = label_Tel.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].Height = label_Tel.Height;
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].FromLeft = label_Mobile.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].FromTop = label_Mobile.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].FromLeft = label_Mobile.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].FromTop = label_Mobile.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].Witdh = label_Mobile.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].Height = label_Mobile.Height;
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].FromLeft = label_Fax.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].FromTop = label_Fax.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].FromLeft = label_Fax.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].FromTop = label_Fax.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].Witdh = label_Fax.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].Height = label_Fax.Height;
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].FromLeft = label_AliasName.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].FromTop = label_AliasName.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].FromLeft = label_AliasName.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].FromTop = label_AliasName.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].Witdh = label_AliasName.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].Height = label_AliasName.Height;
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].FromLeft = label_EconomicCode.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].FromTop = label_EconomicCode.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].FromLeft = label_EconomicCode.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].FromTop = label_EconomicCode.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].Witdh = label_EconomicCode.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].Height = label_EconomicCode.Height;
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].FromLeft = label_Comment.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].FromTop = label_Comment.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].FromLeft = label_Comment.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].FromTop = label_Comment.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].Witdh = label_Comment.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].Height = label_Comment.Height;
 
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].FromLeft = label_Ferestandeh.Left;
-                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].FromTop = label_Ferestandeh.Top;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].FromLeft = label_Ferestandeh.Left - panel3.AutoScrollPosition.X;
+                CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].FromTop = label_Ferestandeh.Top - panel3.AutoScrollPosition.Y;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].Witdh = label_Ferestandeh.Width;
                 CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].Height = label_Ferestandeh.Height;
 
@@ -482,8 +482,8 @@ namespace Telbelor.WinUI.Forms
 
             label_CustomerCode.Width = mySetting.TheCustomerPakatSettingItems[0].Witdh;
             label_CustomerCode.Height = mySetting.TheCustomerPakatSettingItems[0].Height;
-            label_CustomerCode.Left = mySetting.TheCustomerPakatSettingItems[0].FromLeft;
-            label_CustomerCode.Top = mySetting.TheCustomerPakatSettingItems[0].FromTop;
+            label_CustomerCode.Left = mySetting.TheCustomerPakatSettingItems[0].FromLeft + panel3.AutoScrollPosition.X;
+            label_CustomerCode.Top = mySetting.TheCustomerPakatSettingItems[0].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             FontStyle fs;
             fs = FontStyle.Regular;
@@ -521,8 +521,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_CustomerName.Width = mySetting.TheCustomerPakatSettingItems[1].Witdh;
             label_CustomerName.Height = mySetting.TheCustomerPakatSettingItems[1].Height;
-            label_CustomerName.Left = mySetting.TheCustomerPakatSettingItems[1].FromLeft;
-            label_CustomerName.Top = mySetting.TheCustomerPakatSettingItems[1].FromTop;
+            label_CustomerName.Left = mySetting.TheCustomerPakatSettingItems[1].FromLeft + panel3.AutoScrollPosition.X;
+            label_CustomerName.Top = mySetting.TheCustomerPakatSettingItems[1].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[1].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -551,8 +551,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_Address.Width = mySetting.TheCustomerPakatSettingItems[2].Witdh;
             label_Address.Height = mySetting.TheCustomerPakatSettingItems[2].Height;
-            label_Address.Left = mySetting.TheCustomerPakatSettingItems[2].FromLeft;
-            label_Address.Top = mySetting.TheCustomerPakatSettingItems[2].FromTop;
+            label_Address.Left = mySetting.TheCustomerPakatSettingItems[2].FromLeft + panel3.AutoScrollPosition.X;
+            label_Address.Top = mySetting.TheCustomerPakatSettingItems[2].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[2].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -581,8 +581,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_Tel.Width = mySetting.TheCustomerPakatSettingItems[3].Witdh;
             label_Tel.Height = mySetting.TheCustomerPakatSettingItems[3].Height;
-            label_Tel.Left = mySetting.TheCustomerPakatSettingItems[3].FromLeft;
-            label_Tel.Top = mySetting.TheCustomerPakatSettingItems[3].FromTop;
+            label_Tel.Left = mySetting.TheCustomerPakatSettingItems[3].FromLeft + panel3.AutoScrollPosition.X;
+            label_Tel.Top = mySetting.TheCustomerPakatSettingItems[3].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[3].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -611,8 +611,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_Mobile.Width = mySetting.TheCustomerPakatSettingItems[4].Witdh;
             label_Mobile.Height = mySetting.TheCustomerPakatSettingItems[4].Height;
-            label_Mobile.Left = mySetting.TheCustomerPakatSettingItems[4].FromLeft;
-            label_Mobile.Top = mySetting.TheCustomerPakatSettingItems[4].FromTop;
+            label_Mobile.Left = mySetting.TheCustomerPakatSettingItems[4].FromLeft + panel3.AutoScrollPosition.X;
+            label_Mobile.Top = mySetting.TheCustomerPakatSettingItems[4].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[4].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -641,8 +641,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_Fax.Width = mySetting.TheCustomerPakatSettingItems[5].Witdh;
             label_Fax.Height = mySetting.TheCustomerPakatSettingItems[5].Height;
-            label_Fax.Left = mySetting.TheCustomerPakatSettingItems[5].FromLeft;
-            label_Fax.Top = mySetting.TheCustomerPakatSettingItems[5].FromTop;
+            label_Fax.Left = mySetting.TheCustomerPakatSettingItems[5].FromLeft + panel3.AutoScrollPosition.X;
+            label_Fax.Top = mySetting.TheCustomerPakatSettingItems[5].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[5].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -671,8 +671,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_AliasName.Width = mySetting.TheCustomerPakatSettingItems[6].Witdh;
             label_AliasName.Height = mySetting.TheCustomerPakatSettingItems[6].Height;
-            label_AliasName.Left = mySetting.TheCustomerPakatSettingItems[6].FromLeft;
-            label_AliasName.Top = mySetting.TheCustomerPakatSettingItems[6].FromTop;
+            label_AliasName.Left = mySetting.TheCustomerPakatSettingItems[6].FromLeft + panel3.AutoScrollPosition.X;
+            label_AliasName.Top = mySetting.TheCustomerPakatSettingItems[6].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[6].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -701,8 +701,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_EconomicCode.Width = mySetting.TheCustomerPakatSettingItems[7].Witdh;
             label_EconomicCode.Height = mySetting.TheCustomerPakatSettingItems[7].Height;
-            label_EconomicCode.Left = mySetting.TheCustomerPakatSettingItems[7].FromLeft;
-            label_EconomicCode.Top = mySetting.TheCustomerPakatSettingItems[7].FromTop;
+            label_EconomicCode.Left = mySetting.TheCustomerPakatSettingItems[7].FromLeft + panel3.AutoScrollPosition.X;
+            label_EconomicCode.Top = mySetting.TheCustomerPakatSettingItems[7].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[7].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -731,8 +731,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_Comment.Width = mySetting.TheCustomerPakatSettingItems[8].Witdh;
             label_Comment.Height = mySetting.TheCustomerPakatSettingItems[8].Height;
-            label_Comment.Left = mySetting.TheCustomerPakatSettingItems[8].FromLeft;
-            label_Comment.Top = mySetting.TheCustomerPakatSettingItems[8].FromTop;
+            label_Comment.Left = mySetting.TheCustomerPakatSettingItems[8].FromLeft + panel3.AutoScrollPosition.X;
+            label_Comment.Top = mySetting.TheCustomerPakatSettingItems[8].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[8].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -761,8 +761,8 @@ namespace Telbelor.WinUI.Forms
             }
             label_Ferestandeh.Width = mySetting.TheCustomerPakatSettingItems[9].Witdh;
             label_Ferestandeh.Height = mySetting.TheCustomerPakatSettingItems[9].Height;
-            label_Ferestandeh.Left = mySetting.TheCustomerPakatSettingItems[9].FromLeft;
-            label_Ferestandeh.Top = mySetting.TheCustomerPakatSettingItems[9].FromTop;
+            label_Ferestandeh.Left = mySetting.TheCustomerPakatSettingItems[9].FromLeft + panel3.AutoScrollPosition.X;
+            label_Ferestandeh.Top = mySetting.TheCustomerPakatSettingItems[9].FromTop + panel3.AutoScrollPosition.Y;
             //ChangeFont
             fs = FontStyle.Regular;
             if (CustomerPakatSetting_DATA.TheCustomerPakatSettingItems[9].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = FontStyle.Bold; }
@@ -1534,10 +1534,11 @@ namespace Telbelor.WinUI.Forms
         private void CustomerPakatDesignForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // These are read back in CustomerPakatDesignForm_Load.
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerPakatDesignFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerPakatDesignFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerPakatDesignFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerPakatDesignFormWidth", this.Width);
+            Rectangle formBounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerPakatDesignFormLeft", formBounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerPakatDesignFormTop", formBounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerPakatDesignFormHeight", formBounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerPakatDesignFormWidth", formBounds.Width);
         }
         private void uiButton2_Click(object sender, EventArgs e)
         {
