@@ -480,7 +480,7 @@ namespace Telbelor.WinUI.Forms
         }
         private void textBox_CustomerWorkTypeCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar))
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != '\b')
             {
                 e.Handled = true;
             }
