@@ -578,6 +578,7 @@ namespace Telbelor.WinUI.Forms
 
                     // Bank accounts are appended to CustBankAccount, one per grid row. Every cell
                     // is read with .Value.ToString(), so a row with an empty cell throws.
+                    Cust_Data.CustBankAccount.Clear();
                     for (int i = 0; i < dataGridView1.RowCount; i++)
                     {
                         BankAccountsDATA bankAccounts = new BankAccountsDATA();
