@@ -86,8 +86,11 @@ namespace Telbelor.WinUI.Forms
             int CurrCell = dataGridView1.CurrentRow.Index;
             dataGridView1.DataSource = m_BankAccountsDA.FindDTO(" where CustomerId=" + this.Cust_Data.CustomerId);
             // Reselects the edited row by position; if the list shrank while the dialog was open,
-            // this index can be past the last row and throw.
-            dataGridView1.CurrentCell = dataGridView1.Rows[CurrCell].Cells["AccountNumber"];
+            // the index is limited to the last remaining row.
+            if (CurrCell >= dataGridView1.Rows.Count)
+                CurrCell = dataGridView1.Rows.Count - 1;
+            if (CurrCell >= 0)
+                dataGridView1.CurrentCell = dataGridView1.Rows[CurrCell].Cells["AccountNumber"];
         }
         private void Edit_toolStripButton_Click(object sender, EventArgs e)
         {
