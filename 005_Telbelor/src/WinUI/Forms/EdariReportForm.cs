@@ -318,8 +318,7 @@ namespace Telbelor.WinUI.Forms
                     MessageBox.Show("سطر مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
-                //------------------------------- calc Number1 for edit mode
-                if (newEdariReport1.CreateDate != my_EdariReport.CreateDate)
+                if (newEdariReport1.CreateDate != my_EdariReport.CreateDate || newEdariReport1.DaftarNumber != my_EdariReport.DaftarNumber)
                 {
                     //-- بت دفتر در سال جاری تکراری است یا نه ؟ CRCheck3
                     int t = m_EdariReportDA.RetCountOfDaftarNumberInYear(my_EdariReport.EdariReportBaseId, my_EdariReport.DaftarNumber, s, " AND (EdariReportId <> " + my_EdariReport.EdariReportId + ")");
@@ -328,6 +327,10 @@ namespace Telbelor.WinUI.Forms
                         MessageBox.Show("شماره دفتر ، تکراری است");
                         return;
                     }
+                }
+                //------------------------------- calc Number1 for edit mode
+                if (newEdariReport1.CreateDate != my_EdariReport.CreateDate)
+                {
                     int theNumber1 = my_EdariReport.Number1;
                     int theNumber2 = my_EdariReport.Number2;
                     // The current numbers go in by ref together with both the new and the old
@@ -483,8 +486,7 @@ namespace Telbelor.WinUI.Forms
                     MessageBox.Show("سطر مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
-                //------------------------------- calc Number1 for edit mode
-                if (newEdariReport1.CreateDate != my_EdariReport.CreateDate)
+                if (newEdariReport1.CreateDate != my_EdariReport.CreateDate || newEdariReport1.DaftarNumber != my_EdariReport.DaftarNumber)
                 {
                     //-- بت دفتر در سال جاری تکراری است یا نه ؟ CRCheck3
                     int t = m_EdariReportDA.RetCountOfDaftarNumberInYear(my_EdariReport.EdariReportBaseId, my_EdariReport.DaftarNumber, s, " AND (EdariReportId <> " + my_EdariReport.EdariReportId + ")");
@@ -493,6 +495,10 @@ namespace Telbelor.WinUI.Forms
                         MessageBox.Show("شماره دفتر ، تکراری است");
                         return;
                     }
+                }
+                //------------------------------- calc Number1 for edit mode
+                if (newEdariReport1.CreateDate != my_EdariReport.CreateDate)
+                {
                     int theNumber1 = my_EdariReport.Number1;
                     int theNumber2 = my_EdariReport.Number2;
                     this.m_EdariReportDA.Calc_ReportNumber1_ReportNumber2_ForEdit(my_EdariReport.EdariReportBaseId, my_EdariReport.CreateDate, newEdariReport1.CreateDate, ref theNumber1, ref theNumber2);
