@@ -70,7 +70,7 @@ namespace Telbelor.WinUI.Forms
             dataGridView1.Columns["EdariSubSectionName"].HeaderText = "نام زیربخش اداری";
             dataGridView1.Columns["SubSectionDescription"].HeaderText = "شرح";
             dataGridView1.Columns["UserName"].HeaderText = "نام کاربر";
-            dataGridView1.Columns["EdariSubSectionName"].Visible = false;
+            dataGridView1.Columns["EdariSubSectionName"].Visible = true;
           
         }
 
