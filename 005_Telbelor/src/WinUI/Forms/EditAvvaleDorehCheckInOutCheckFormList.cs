@@ -429,7 +429,7 @@ namespace Telbelor.WinUI.Forms
                         return;
                     }
                     else
-                        if (checkNumber_data.SanadId > 0 && checkNumber_data.SanadId != 2)
+                        if (checkNumber_data.SanadId > 0 && checkNumber_data.SanadId != SanadTwoId)
                         {
                             // The sanad number is shown as its two parts joined by "/". For
                             // example, 15 and 3 give "15/3", while 15 and 0 give "15".
