@@ -46,6 +46,7 @@ namespace Telbelor.WinUI.Forms
             _Subject = Subject;
             _PdfFile = pdfFile;
             Flag = 0;
+            _SecurityEmail = false;
         }
         public EmailMessageForm(string[] EmailTO, string Subject, string Body, string pdfFile)
         {
@@ -55,6 +56,7 @@ namespace Telbelor.WinUI.Forms
             _Body = Body;
             _PdfFile = pdfFile;
             Flag = 1;
+            _SecurityEmail = false;
         }
 
         /// <summary>
@@ -92,6 +94,7 @@ namespace Telbelor.WinUI.Forms
             InitializeComponent();
             mail = _mail;
             Flag = 2;
+            _SecurityEmail = false;
         }
 
 
@@ -168,6 +171,7 @@ namespace Telbelor.WinUI.Forms
                 TaeedSandoghForEmailDA _TaeedSandoghForEmailDA = new TaeedSandoghForEmailDA();
                 _TaeedSandoghForEmailDA.UpdateForSendingEmail(_SecurityEmailTaeedId, true, "");
             }
+            _Myerror = false;
             // Set last, so the timer closes the form only after the outcome has been recorded.
             mailSent = true;
         }
@@ -352,9 +356,9 @@ namespace Telbelor.WinUI.Forms
             else
                 return;
 
-            // Security mode swaps in SplashForm's account after the host has already been chosen
-            // from the sender's domain.
-            if (_SecurityEmail)
+            // Security mode without the check swaps in SplashForm's account after the host has
+            // already been chosen from the sender's domain.
+            if (_SecurityEmail && _CheckForEmail == false)
             {
                 shekan = SplashForm._SecurityEmailId;
                 pass = SplashForm._SecurityEmailPassword;
