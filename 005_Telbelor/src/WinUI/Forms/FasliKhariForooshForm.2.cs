@@ -576,6 +576,10 @@ namespace Telbelor.WinUI.Forms
                 default:
                     break;
             }
+            if (checkBox_Customer.Checked)
+            {
+                checkBox_Customer_CheckedChanged(sender, e);
+            }
         }
 
         /// <summary>
