@@ -656,10 +656,10 @@ namespace Telbelor.WinUI.Forms
 
                 }
 
-                // The filter keeps the first ten characters of each date's text in the current
-                // culture, and the print form receives only this filter. The list built above is
+                // The filter writes each date as yyyyMMdd in the invariant culture, and the print
+                // form receives only this filter. The list built above is
                 // not passed to it.
-                var strDateFilter = " AND (dbo.Invoice.InvoiceDate >= '" + Convert.ToString(fromDate).Substring(0, 10) + "') AND (dbo.Invoice.InvoiceDate <= '" + Convert.ToString(toDate).Substring(0, 10) + "') ";
+                var strDateFilter = " AND (dbo.Invoice.InvoiceDate >= '" + Convert.ToDateTime(fromDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + Convert.ToDateTime(toDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                 var crystalpriview = new Emtenae_DetailAdvancedPrintForm(strMounth, textBox_AmalkardYear.Text, textBox_CompanyNameField.Text.Trim(), textBox_Address.Text.Trim(), textBox_PostalCodeField.Text.Trim(), textBox_OldEconomicNoField.Text.Trim(), textBox_RegistrationNoField.Text.Trim(), textBox_TelNoField.Text.Trim(), strDateFilter);
                 crystalpriview.ShowDialog();
                 foroosh = null;
