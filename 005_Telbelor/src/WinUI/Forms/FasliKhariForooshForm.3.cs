@@ -676,11 +676,12 @@ namespace Telbelor.WinUI.Forms
             // without a trailing file name.
             var cnnString = string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}", "Microsoft.Jet.OLEDB.4.0", textBox_TTMSFilePath.Text.Trim() + @"\TTMS.mdb", 5);
 
-            using (var cn = new OleDbConnection(cnnString))
+            OleDbConnection cn = m_TTMSTransaction != null ? m_TTMSTransaction.Connection : new OleDbConnection(cnnString);
+            using (m_TTMSTransaction != null ? null : cn)
             {
-                cn.Open();
+                if (cn.State != System.Data.ConnectionState.Open) cn.Open();
                 var insertSQL = "INSERT INTO Kharid  ([Code],[HCFaslTypeCode],[HCYearCode] )  VALUES  (@Code,@HCFaslTypeCode,@HCYearCode );";
-                using (var com = new OleDbCommand(insertSQL, cn))
+                using (var com = new OleDbCommand(insertSQL, cn, m_TTMSTransaction))
                 {
                     #region Parmetre
 

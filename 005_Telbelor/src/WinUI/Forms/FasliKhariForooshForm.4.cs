@@ -16,6 +16,9 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class FasliKhariForooshForm : BaseForm1
     {
+        // Shared transaction for one purchase or sales transfer; null outside TransferKharidProc
+        // and TransferForoshProc.
+        private OleDbTransaction m_TTMSTransaction;
         #region "Private Method"
         private void TransferKharidProc()
         {
@@ -172,13 +175,27 @@ namespace Telbelor.WinUI.Forms
                 MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفایل اکسس اداره دارایی در مسیر مشخص شده یافت نشد \nلطفا مسیر فایل مربوطه را مشخص نمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
             }
-            // The header and the details are written on separate connections with no shared
-            // transaction. If a detail insert throws, the header row and any detail rows already
-            // inserted stay in the file.
+            // The header and the details share one connection and transaction. A failure in the
+            // details rolls back the header and earlier detail rows.
             try
             {
-                AddmyKharid(myKharid);
-                AddmyKharid_Detail(myKharid_DetailList);
+                using (var conn = new OleDbConnection(string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
+                            "Microsoft.Jet.OLEDB.4.0", textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb", 5)))
+                {
+                    conn.Open();
+                    m_TTMSTransaction = conn.BeginTransaction();
+                    try
+                    {
+                        AddmyKharid(myKharid);
+                        AddmyKharid_Detail(myKharid_DetailList);
+                        m_TTMSTransaction.Commit();
+                    }
+                    finally
+                    {
+                        m_TTMSTransaction.Dispose();
+                        m_TTMSTransaction = null;
+                    }
+                }
                 MessageBox.Show("عملیات انتقال اطلاعات فاکتورهای خرید و برگشت از خرید با موفقیت ثبت شد");
             }
             catch (Exception ex)
@@ -197,9 +214,10 @@ namespace Telbelor.WinUI.Forms
             string cs = string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
                             "Microsoft.Jet.OLEDB.4.0", path1, 5);
 
-            using (var conn = new OleDbConnection(cs))
+            OleDbConnection conn = m_TTMSTransaction != null ? m_TTMSTransaction.Connection : new OleDbConnection(cs);
+            using (m_TTMSTransaction != null ? null : conn)
             {
-                conn.Open();
+                if (conn.State != ConnectionState.Open) conn.Open();
                 for (int i = 0; i < myKharid_DetailList.Count; i++)
                 {
                     const string query = "INSERT INTO Kharid_Detail " +
@@ -215,7 +233,7 @@ namespace Telbelor.WinUI.Forms
 
                     // OleDb binds parameters by position, not by name. The AddWithValue calls must
                     // follow the same order as the column list in the query.
-                    using (var cmd = new OleDbCommand(query, conn))
+                    using (var cmd = new OleDbCommand(query, conn, m_TTMSTransaction))
                     {
                         cmd.Parameters.AddWithValue("@KalaKhadamatName", myKharid_DetailList[i].KalaKhadamatName);
                         cmd.Parameters.AddWithValue("@KalaCode", myKharid_DetailList[i].KalaCode);
@@ -248,15 +266,16 @@ namespace Telbelor.WinUI.Forms
             string cs = string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
                             "Microsoft.Jet.OLEDB.4.0", path1, 5);
 
-            using (var conn = new OleDbConnection(cs))
+            OleDbConnection conn = m_TTMSTransaction != null ? m_TTMSTransaction.Connection : new OleDbConnection(cs);
+            using (m_TTMSTransaction != null ? null : conn)
             {
-                conn.Open();
+                if (conn.State != ConnectionState.Open) conn.Open();
                 const string query = "INSERT INTO Foroush " +
                                      " ([Code],[HCFaslTypeCode],[HCYearCode] ) " +
                                      " VALUES " +
                                      " (@Code,@HCFaslTypeCode,@HCYearCode );";
 
-                using (var cmd = new OleDbCommand(query, conn))
+                using (var cmd = new OleDbCommand(query, conn, m_TTMSTransaction))
                 {
                     // Each transfer run writes a header row with a freshly generated Guid, so
                     // repeating the transfer adds another header instead of replacing the earlier
@@ -506,12 +525,27 @@ namespace Telbelor.WinUI.Forms
                 MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفایل اکسس اداره دارایی در مسیر مشخص شده یافت نشد \nلطفا مسیر فایل مربوطه را مشخص نمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
             }
-            // The header and the details use separate connections with no shared transaction. A
-            // failure in the details leaves the header and earlier detail rows written.
+            // The header and the details share one connection and transaction. A failure in the
+            // details rolls back the header and earlier detail rows.
             try
             {
-                AddmyForoush(myForoush);
-                AddmyForoush_Detail(myForoush_DetailList);
+                using (var conn = new OleDbConnection(string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
+                            "Microsoft.Jet.OLEDB.4.0", textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb", 5)))
+                {
+                    conn.Open();
+                    m_TTMSTransaction = conn.BeginTransaction();
+                    try
+                    {
+                        AddmyForoush(myForoush);
+                        AddmyForoush_Detail(myForoush_DetailList);
+                        m_TTMSTransaction.Commit();
+                    }
+                    finally
+                    {
+                        m_TTMSTransaction.Dispose();
+                        m_TTMSTransaction = null;
+                    }
+                }
                 MessageBox.Show("عملیات انتقال اطلاعات فروش و برگشت از فروش با موفقیت ثبت شد");
             }
             catch (Exception ex)
@@ -529,9 +563,10 @@ namespace Telbelor.WinUI.Forms
             string cs = string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
                             "Microsoft.Jet.OLEDB.4.0", path1, 5);
 
-            using (var conn = new OleDbConnection(cs))
+            OleDbConnection conn = m_TTMSTransaction != null ? m_TTMSTransaction.Connection : new OleDbConnection(cs);
+            using (m_TTMSTransaction != null ? null : conn)
             {
-                conn.Open();
+                if (conn.State != ConnectionState.Open) conn.Open();
                 for (int i = 0; i < myForoush_DetailList.Count; i++)
                 {
                     const string query = "INSERT INTO Foroush_Detail " +
@@ -547,7 +582,7 @@ namespace Telbelor.WinUI.Forms
 
                     // Parameters bind by position under OleDb, so their order must match the
                     // column list exactly.
-                    using (var cmd = new OleDbCommand(query, conn))
+                    using (var cmd = new OleDbCommand(query, conn, m_TTMSTransaction))
                     {
                         cmd.Parameters.AddWithValue("@KalaKhadamatName", myForoush_DetailList[i].KalaKhadamatName);
                         cmd.Parameters.AddWithValue("@KalaCode", myForoush_DetailList[i].KalaCode);
