@@ -1098,6 +1098,10 @@ namespace Telbelor.WinUI.Forms
             // While unchecked, the whole product-group box is disabled, so its radios and combos
             // cannot change.
             uiGroupBox_MainSubDomain.Enabled = checkBox_GroupDomain.Checked;
+            if (checkBox_GroupDomain.Checked == true && radioButton_MainGroup.Checked == true)
+            {
+                radioButton_MainGroup_CheckedChanged(radioButton_MainGroup, EventArgs.Empty);
+            }
         }
         private void button1_Click(object sender, EventArgs e)
         {
