@@ -26,7 +26,7 @@ public class GetCustomerRamz : BaseForm1
 
 	private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
 	{
-		if (!char.IsNumber(e.KeyChar))
+		if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar))
 		{
 			e.Handled = true;
 		}
