@@ -39,16 +39,9 @@ public class GetSanadMoshabehMakoosNumberForm : BaseForm1
 		if (sanadList.ShowDialog() == DialogResult.OK)
 		{
 			SanadDATA mySanad_Data = sanadList.mySanad_Data;
-			// A zero second number means a one-part voucher; otherwise both show as
-			// "first/second".
-			if (mySanad_Data.SanadNumber2 == 0)
-			{
-				numericEditBox1.Value = mySanad_Data.SanadNumber1;
-			}
-			else
-			{
-				numericEditBox1.Value = Convert.ToString(mySanad_Data.SanadNumber1) + "/" + Convert.ToString(mySanad_Data.SanadNumber2);
-			}
+			// The numeric box takes a number only, so it shows the first number; the voucher
+			// itself is known by its id.
+			numericEditBox1.Value = mySanad_Data.SanadNumber1;
 			// Set only when the list returns OK; cancelling keeps the previous id.
 			mySanadId = mySanad_Data.SanadId;
 		}
