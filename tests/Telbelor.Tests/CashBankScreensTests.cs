@@ -162,9 +162,9 @@ namespace Telbelor.Tests
             Get<ToolStripMenuItem>(list, menu).PerformClick();
         }
 
-        // GhestList: a new contract of three instalments through GhestForm, found by its customer; an instalment
-        // received without a voucher, another deleted; the contract is not deleted while an instalment is received,
-        // and is once the receipt is undone.
+        // GhestList: a new contract of three instalments through GhestForm (after another one saved from the same form),
+        // found by its customer; an instalment received without a voucher, another deleted; the contract is not deleted
+        // while an instalment is received, and is once the receipt is undone.
         [Fact]
         public void InstalmentContractListed()
         {
@@ -182,10 +182,17 @@ namespace Telbelor.Tests
             }
             string name = Unique("اقساطي");
             int customer = Customer(name);
+            int other = Customer(Unique("اقساطي"));
             var list = new GhestList();
             list.Show();
             Answer<GhestForm>(f =>
             {
+                // First another customer's contract of an amount three instalments don't divide evenly, saved the same way.
+                Get<ComboBox>(f, "comboBox_Customer").SelectedValue = other;
+                Get<NumericEditBox>(f, "numericEditBox_Price").Value = 24000050m;
+                Get<NumericEditBox>(f, "numericEditBox_Few").Value = 3;
+                Call(f, "numericEditBox_Few_Validated", Get<Control>(f, "numericEditBox_Few"), EventArgs.Empty);
+                Click(f, "uiButton1");
                 Get<ComboBox>(f, "comboBox_Customer").SelectedValue = customer;
                 Get<NumericEditBox>(f, "numericEditBox_Price").Value = 900000m;
                 Get<NumericEditBox>(f, "numericEditBox_Few").Value = 3;
@@ -202,6 +209,7 @@ namespace Telbelor.Tests
             Click(list, "button_Biyab");
             int ghest = Convert.ToInt32(Select(grid, "CustomerName", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CustomerName"].Value).Single(v => Convert.ToString(v).Trim() == name)).Cells["GhestId"].Value);
             Assert.Equal(3L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM GhestItem WHERE GhestId = @p0", ghest)));
+            Assert.Equal(3L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM GhestItem i INNER JOIN Ghest g ON g.GhestId = i.GhestId WHERE g.CustomerId = @p0", other)));
             Assert.Equal(900000m, Convert.ToDecimal(db.Scalar("SELECT Price FROM Ghest WHERE GhestId = @p0", ghest)));
             Assert.Equal(1L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM SanadDetail d INNER JOIN Ghest g ON g.SanadId = d.SanadId WHERE g.GhestId = @p0 AND d.Col_Code IN ('701', '601') AND d.Moien_Code = '0001'", ghest)));
 

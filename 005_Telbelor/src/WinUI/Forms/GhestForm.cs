@@ -155,7 +155,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 // Each row gets an equal share of the amount plus the per-instalment interest:
                 // 1,200,000 / 12 + 2,000 = 102,000. Division is decimal, so the share may have a
-                // fraction.
+                // fraction; the last row then takes what is left, so the rows add up exactly.
                 GhestPrice = Convert.ToDecimal(numericEditBox_Price.Value) / Convert.ToInt32(numericEditBox_Few.Value) + _DarsadSood;
 
                 // The count is taken before deleting because RowCount shrinks. Row 0 is deleted
@@ -181,7 +181,7 @@ namespace Telbelor.WinUI.Forms
                     // Total interest is the per-instalment interest times the number of rows. The
                     // save check relies on this total.
                     TotalSood += _DarsadSood;
-                    gridEX1.SetValue("Price", GhestPrice);
+                    gridEX1.SetValue("Price", i == Convert.ToInt32(numericEditBox_Few.Value) - 1 ? Convert.ToDecimal(numericEditBox_Price.Value) + TotalSood - GhestPrice * i : GhestPrice);
                     gridEX1.SetValue("GhestNO", i + 1);
                     gridEX1.SetValue("GhestDate", m_CommonDA.MiladiToShamsi(ghestdateForFor));
                     int _CountPayGhest = m_SoftwareSettingDA.GetIdByName("CountPayGhest");
@@ -305,6 +305,7 @@ namespace Telbelor.WinUI.Forms
             // The rate setting is stored as a fraction and saved as a percent: 0.02 becomes 2.
             MyGhestData.Nerkh = m_SoftwareSettingDA.GetDecimalByName("DarsadSoodGhest") * 100;
             GhestItemDATA newItemData;
+            MyGhestData.TheGhestItem.Clear();
             for (int i = 0; i < gridEX1.RowCount; i++)
             {
                 gridEX1.Row = i;
