@@ -401,9 +401,7 @@ namespace Telbelor.WinUI.Forms
 
         private void uiButton2_Click(object sender, EventArgs e)
         {
-            // Cancelling empties the caller's guarantor list instead of restoring its previous
-            // contents.
-            my_GhestData.TheGhestZamen.Clear();
+            // Cancelling leaves the caller's guarantor list as it was; only confirming rebuilds it.
         }
 
        
