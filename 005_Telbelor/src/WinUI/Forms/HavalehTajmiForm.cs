@@ -825,8 +825,8 @@ namespace Telbelor.WinUI.Forms
                                          break;
                                         }
                             }
-                            // A new key appends the line. A known key adds only its Few to the
-                            // existing line. Either way the document totals grow by the line's Few
+                            // A new key appends the line. A known key adds its Few and TotalPrice
+                            // to the existing line. Either way the document totals grow by the line's Few
                             // and TotalPrice. Example: warehouse 2, product 7, unit 1 with Few 3
                             // on the first invoice and Few 5 on a later one gives one line with
                             // Few 8, and TotalProduct grows by 5.
@@ -838,6 +838,7 @@ namespace Telbelor.WinUI.Forms
                             }
                             else
                             { myInvoiceData.InvoiceItem[k].Few += tInvoiceData.InvoiceItem[j].Few;
+                              myInvoiceData.InvoiceItem[k].TotalPrice += tInvoiceData.InvoiceItem[j].TotalPrice;
                               myInvoiceData.TotalProduct += tInvoiceData.InvoiceItem[j].Few;
                               myInvoiceData.TotalPrice += tInvoiceData.InvoiceItem[j].TotalPrice;
                             }
