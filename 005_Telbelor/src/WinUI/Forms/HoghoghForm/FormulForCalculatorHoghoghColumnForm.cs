@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.DA.HoghoghDA;
 using Telbelor.Model.Data.HoghoghData;
@@ -20,6 +21,7 @@ namespace Telbelor.WinUI.Forms.HoghoghForm
 
         HoghoghColumnDATA My_HoghoghColumn;
         bool _NewMode;
+        bool m_FormulError;
 
         public FormulForCalculatorHoghoghColumnForm(HoghoghColumnDATA myHoghoghColumn)
         {
@@ -410,6 +412,7 @@ namespace Telbelor.WinUI.Forms.HoghoghForm
         private decimal retValue(string exp)
         {
             decimal value = 0;
+            m_FormulError = false;
             try
             {
                 DataTable t = new DataTable();
@@ -425,6 +428,7 @@ namespace Telbelor.WinUI.Forms.HoghoghForm
             {
                 MessageBox.Show(Ex.Message);
                 value = 0;
+                m_FormulError = true;
             }
             return value;
         }
@@ -475,7 +479,7 @@ namespace Telbelor.WinUI.Forms.HoghoghForm
                             condstr = condstr + "50";
                             break;
                         case 3:
-                            condstr = condstr + HoghoghFormulList[i].Value;
+                            condstr = condstr + Convert.ToString(HoghoghFormulList[i].Value, CultureInfo.InvariantCulture);
                             break;
                         default:
                             break;
@@ -483,10 +487,10 @@ namespace Telbelor.WinUI.Forms.HoghoghForm
                 }
                 //بررسي صحت فرمول تعريف شده بعدي دفت نميکنم اما صحت يابي رياضي را بررسي ميکنم
                 decimal _retVal = retValue(condstr);
-                // Only a result above zero reaches the save prompt. A formula that evaluates to
-                // zero or below, such as A - B ("50-50" = 0), or one whose evaluation failed,
+                // Any formula that evaluates reaches the save prompt, including one whose result
+                // is zero or below, such as A - B ("50-50" = 0). One whose evaluation failed
                 // saves nothing and leaves the dialog open.
-                if (_retVal > 0)
+                if (!m_FormulError)
                 {
                     if (MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nفرمول شما از نظر ثبت ریاضی صحیح می باشد \n\nآیا فرمول وارد شده ذخیره گردد ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
