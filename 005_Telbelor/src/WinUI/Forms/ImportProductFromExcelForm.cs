@@ -121,9 +121,9 @@ namespace Telbelor.WinUI.Forms
             _InvoiceType = InvoiceType;
             _ProductListWithFewAfterLoadExcellFile =
                 new List<ProductListWithFewAfterLoadExcellFileDTO>();
-            // In invoice mode the confirm button carries DialogResult.OK, so the caller gets OK
-            // back and then reads _ProductListWithFewAfterLoadExcellFile.
-            uiButton1.DialogResult = DialogResult.OK;
+            // In invoice mode the form returns DialogResult.OK once the confirmed run completes,
+            // so the caller gets OK back and then reads _ProductListWithFewAfterLoadExcellFile.
+            uiButton1.DialogResult = DialogResult.None;
 
             // In invoice mode existing products are never updated, so the update option is hidden,
             // and the quantity label reads as a line count instead of opening stock.
@@ -1245,7 +1245,7 @@ namespace Telbelor.WinUI.Forms
 
                                 // In invoice mode an existing product is only looked up; nothing
                                 // on it is updated from the sheet.
-                                ProductData aTmpProduct = new ProductData();
+                                ProductData aTmpProduct = null;
                                 if (productData.ProductCode != "")
                                 {
 
@@ -1254,10 +1254,10 @@ namespace Telbelor.WinUI.Forms
 
                                 if (aTmpProduct == null)//چنانچه بارکد کالا در بانک تعریف نشده باشد
                                 {
-                                    // The product is re-read by code after the insert because the
-                                    // DTO below needs its ProductId.
-                                    m_Product_AnbarDA.Insert1(Product_Anbar_Data);
-                                    aTmpProduct = theproductDa.GetByCode(productData.ProductCode);
+                                    // The product is re-read through the inserted warehouse row
+                                    // because the DTO below needs its ProductId.
+                                    int i = m_Product_AnbarDA.Insert1(Product_Anbar_Data);
+                                    aTmpProduct = m_Product_AnbarDA.GetById(i).TheProduct;
                                 }
 
                                 // One DTO per selected row, in grid order. Rows with the same code
@@ -1279,6 +1279,7 @@ namespace Telbelor.WinUI.Forms
 
                     label_Progress.Text = "";
                     label_Progress.Update();
+                    DialogResult = DialogResult.OK;
                 }
             }
         }
