@@ -404,7 +404,13 @@ namespace Telbelor.WinUI.Forms
 
                 bool bool_Exist = false;
                 // A row is kept only if its product is already defined in the chosen warehouse or
-                // the user agrees to define it there. Declining drops just that row.
+                // the user agrees to define it there. Declining drops just that row. An unknown
+                // barcode (ProductId 0) is passed on as it is, for the caller to define its product.
+                if (_DTO.ProductId == 0)
+                {
+                    myList.Add(_DTO);
+                    continue;
+                }
                 bool _Flag = m_Product_AnbarDA.IsDefineProductIdInAnbarId(_DTO.AnbarId, _DTO.ProductId);
                 if (_Flag == false)
                 {
