@@ -1146,6 +1146,7 @@ namespace Telbelor.WinUI.Forms
                 {
                     e.Handled = true;
                 }
+                e.Handled = true;
                 BankAccountList myForm2 = new BankAccountList(1);
                 if (myForm2.ShowDialog() == DialogResult.OK)
                 {
