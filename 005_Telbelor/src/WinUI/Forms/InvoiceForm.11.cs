@@ -30,9 +30,11 @@ namespace Telbelor.WinUI.Forms
                 if (strMain.ToUpper() == "C")
                 {
                     // The phone number sits between the leading "C" and the first comma; for
-                    // "C02155501234,..." it is "02155501234". A message with no comma gives
-                    // location -1 and makes the next Substring throw.
+                    // "C02155501234,..." it is "02155501234". A message with no comma takes
+                    // everything after the "C" as the number.
                     int location = msg.IndexOf(",");
+                    if (location < 0)
+                        location = msg.Length;
                     string Phone = msg.Substring(1, location - 1);
                     panel_Tel.Visible = true;
                     MySTR = MySTR.Replace("\r", "").Replace("\n", "");
@@ -96,8 +98,8 @@ namespace Telbelor.WinUI.Forms
                     string strPhoneNU = "";
                     PhoneNumber = Phone;
                     // Matching uses only the last seven digits, so "02155501234" is searched as
-                    // "5501234". A number shorter than seven characters throws here.
-                    strPhoneNU = PhoneNumber.Substring(PhoneNumber.Length - 7, 7);
+                    // "5501234". A number shorter than seven characters is searched whole.
+                    strPhoneNU = PhoneNumber.Length >= 7 ? PhoneNumber.Substring(PhoneNumber.Length - 7, 7) : PhoneNumber;
                     // Doubling single quotes keeps the digits inside the quoted LIKE literal
                     // below, because the value is concatenated straight into the SQL text.
                     strPhoneNU = strPhoneNU.Replace("'", "''");
@@ -105,7 +107,7 @@ namespace Telbelor.WinUI.Forms
                     // The leading % with no trailing % makes each LIKE a suffix match on office
                     // phone, mobile and fax, so stored numbers with a different area-code prefix
                     // still match.
-                    IList<CustomerDTO> _CustomerDTO = m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + strPhoneNU +
+                    IList<CustomerDTO> _CustomerDTO = strPhoneNU.Length == 0 ? new List<CustomerDTO>() : m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + strPhoneNU +
                         "' OR OfficeMobile Like '%" + strPhoneNU + "' OR FaxNo Like '%" + strPhoneNU + "'");
 
                     // Several customers can share the same last seven digits; only the first row
