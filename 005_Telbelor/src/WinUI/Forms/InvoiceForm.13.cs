@@ -40,7 +40,7 @@ namespace Telbelor.WinUI.Forms
 
                         // The button's Name and the selected tab's Name must be numeric strings.
                         // Together they identify the preset comment, and a non-numeric name throws
-                        // and is swallowed below.
+                        // and is reported below.
                         int SelectedButtonNo = Convert.ToInt32(((Button)sender).Name);
                         int SelectedTabId = 0;
                         if (tabControl2.SelectedTab != null)
@@ -204,12 +204,12 @@ namespace Telbelor.WinUI.Forms
                         }
 
                         // Moves the cursor back to the row it was on. This is skipped when the
-                        // method returns early or throws, so the cursor can be left one row
-                        // higher.
+                        // method returns early, so the cursor can be left one row higher; on an
+                        // error the catch below moves it back.
                         gridEX1.Row = gridEX1.Row + 1;
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex) { gridEX1.Row = gridEX1.Row + 1; MessageBox.Show(ex.Message); }
             }
         }
         #endregion
