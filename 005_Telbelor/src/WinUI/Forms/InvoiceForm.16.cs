@@ -195,10 +195,10 @@ namespace Telbelor.WinUI.Forms
                                     if (s.Length > 2 && SplashForm._Kit.IndexOf("Ghabz") > 0 && s.Substring(0, 2) == GhabzJamFlagCode) //For TajmiGhabzInvoice
                                     {
                                         GhabzDA nghz = new GhabzDA();
-                                        // Convert.ToInt32 throws a FormatException if the rest of
-                                        // the code is not numeric. Nothing here catches it.
-                                        int gid = Convert.ToInt32(s.Substring(2));
-                                        GhabzDATA gdata = nghz.GetById(gid);
+                                        // If the rest of the code is not numeric, no receipt is
+                                        // found and the code falls through to product lookup.
+                                        int gid;
+                                        GhabzDATA gdata = int.TryParse(s.Substring(2), out gid) ? nghz.GetById(gid) : null;
                                         if (gdata != null)
                                         {
                                             // The whole receipt is written into the grid starting
@@ -386,11 +386,10 @@ namespace Telbelor.WinUI.Forms
                                                         IList<ScaleDTO> _ComangScaleList = _MizanNetScaleDA.FindDTO("");
                                                         for (int i = 0; i < _ComangScaleList.Count; i++)
                                                         {
-                                                            // ScaleID is compared as text. A scale id of 5 only
-                                                            // matches the prefix "5", which a two-character
-                                                            // Substring never produces, so only two-digit ids
-                                                            // can match.
-                                                            if (s.Substring(0, 2) == _ComangScaleList[i].ScaleID.ToString())
+                                                            // ScaleID is compared as two-character text padded
+                                                            // with a leading zero, so a scale id of 5 matches
+                                                            // the prefix "05".
+                                                            if (s.Substring(0, 2) == _ComangScaleList[i].ScaleID.ToString().PadLeft(2, '0'))
                                                             {
                                                                 ScaleHasDefined = true;
                                                                 break;
@@ -1243,6 +1242,8 @@ namespace Telbelor.WinUI.Forms
                                                     MsgBox.ShowMessage(0, "كد يافت نشد", "اخطار", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                                     return;
                                                 }
+                                                MsgBox.ShowMessage(0, "كد يافت نشد", "اخطار", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                                return;
                                             }
                                             else
                                             {
