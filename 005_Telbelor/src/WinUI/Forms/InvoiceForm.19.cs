@@ -906,10 +906,10 @@ namespace Telbelor.WinUI.Forms
                         if (mych == 'K')
                         {
                             decimal PriceTamamShode = 0;
-                            if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0 && Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0)
+                            if (proarea > 0 && Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0)
                             {
                                 decimal fewinuom = Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
-                                PriceTamamShode = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / fewinuom / Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+                                PriceTamamShode = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / proarea / fewinuom;
                             }
                             gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", m_CommonDA.FixedMyNumber(PriceTamamShode.ToString()));
                         }
@@ -1017,7 +1017,7 @@ namespace Telbelor.WinUI.Forms
                                 if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0 && Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0)
                                 {
                                     decimal fewinuom = Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
-                                    PriceTamamShode = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / fewinuom / Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+                                    PriceTamamShode = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / Convert.ToDecimal(gridEX1.GetValue("ProductArea").ToString().Replace('/', '.')) / fewinuom;
                                 }
                                 gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", m_CommonDA.FixedMyNumber(PriceTamamShode.ToString()));
                             }
@@ -1098,6 +1098,19 @@ namespace Telbelor.WinUI.Forms
                             {
                                 MessageBox.Show("کاربر گرامی : \n" + "\n" + "مقدار تخفیف بیشتر از مقدار مجاز می باشد");
                                 gridEX1.SetValue("DiscountValue", 0);
+                                decimal subTotalReset = Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.'));
+                                bool taxedReset = mych != 'Z' && mych != 'Q' && ProData_Current.Include_MaliatAvarez && (SetAvarezMaliatInFori || !(mych == 'S' || mych == 'D' || mych == 'R'));
+                                if (taxedReset)
+                                {
+                                    gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber((ProData_Current.Maliat * subTotalReset / 100).ToString()));
+                                    gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber((ProData_Current.Avarez * subTotalReset / 100).ToString()));
+                                }
+                                else
+                                {
+                                    gridEX1.SetValue("Maliat", 0);
+                                    gridEX1.SetValue("Avarez", 0);
+                                }
+                                gridEX1.SetValue("TotalBeforMaliatAvarez", subTotalReset);
                             }
                             // TotalPrice is computed after the check, so it uses the reset
                             // discount when the entered one was rejected.
