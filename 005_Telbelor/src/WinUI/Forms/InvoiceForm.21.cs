@@ -273,11 +273,10 @@ namespace Telbelor.WinUI.Forms
                                     for (int i2 = gridEX1.RowCount - 1, i = 0; i < i2; i++)
                                     {
                                         gridEX1.Row = i;
-                                        GhabzId = Convert.ToInt64(gridEX1.GetValue("GhabzId"));
-                                        // Every row with a positive GhabzId is removed here,
-                                        // whatever receipt it belongs to. Rows typed in by hand
-                                        // (GhabzId 0) are kept.
-                                        if (GhabzId > 0)
+                                        long RowGhabzId = Convert.ToInt64(gridEX1.GetValue("GhabzId"));
+                                        // Only rows of the receipt named in the message are
+                                        // removed here. Other rows are kept.
+                                        if (RowGhabzId == GhabzId)
                                         {
                                             gridEX1.Col = gridEX1.RootTable.Columns["RowNumber"].Index;
                                             if (mych == 'S' || mych == 'D')
@@ -349,10 +348,17 @@ namespace Telbelor.WinUI.Forms
                                             i--;
                                         }
                                     }
-                                    // This path returns without calling Refresh_NumericTotalPrice
-                                    // or checking the payable total. The other delete paths do
-                                    // both.
+                                    // Totals are recalculated and the payable total is checked,
+                                    // as in the other delete paths.
                                     gridEX1.Refresh();
+                                    if (mych == 'S' || mych == 'D' || mych == 'R')
+                                    {
+                                        Refresh_NumericTotalPrice();
+                                    }
+                                    if (Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) == 0)
+                                    {
+                                        numericEditBox_Pos.Value = 0;
+                                    }
                                     return;
                                 }
                             }
@@ -542,11 +548,10 @@ namespace Telbelor.WinUI.Forms
                                 for (int i2 = gridEX1.RowCount - 1, i = 0; i < i2; i++)
                                 {
                                     gridEX1.Row = i;
-                                    GhabzId = Convert.ToInt64(gridEX1.GetValue("GhabzId"));
-                                    // Every row with a positive GhabzId is removed, not only rows
-                                    // of the receipt named in the message. Rows with GhabzId 0 are
-                                    // kept.
-                                    if (GhabzId > 0)
+                                    long RowGhabzId = Convert.ToInt64(gridEX1.GetValue("GhabzId"));
+                                    // Only rows of the receipt named in the message are removed.
+                                    // Other rows are kept.
+                                    if (RowGhabzId == GhabzId)
                                     {
                                         gridEX1.Col = gridEX1.RootTable.Columns["RowNumber"].Index;
                                         if (mych == 'S' || mych == 'D')
@@ -616,9 +621,17 @@ namespace Telbelor.WinUI.Forms
                                         i--;
                                     }
                                 }
-                                // Returns without recalculating totals or resetting
-                                // numericEditBox_Pos, unlike the single-row paths.
+                                // Recalculates totals and resets numericEditBox_Pos, like the
+                                // single-row paths.
                                 gridEX1.Refresh();
+                                if (mych == 'S' || mych == 'D' || mych == 'R')
+                                {
+                                    Refresh_NumericTotalPrice();
+                                }
+                                if (Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) == 0)
+                                {
+                                    numericEditBox_Pos.Value = 0;
+                                }
                                 return;
                             }
                         }
