@@ -193,7 +193,7 @@ namespace Telbelor.WinUI.Forms {
 			// A positive balance is labelled debtor and a negative one creditor. The box always
 			// shows the absolute value, for example -250 is shown as 250 with the creditor label.
 			if( numericEditBox_MandehHesab.Visible && comboBox_Customer.SelectedValue != null) {
-				int custid=Convert.ToInt32( comboBox_Customer.SelectedValue );
+				int custid=cid;
 				mandehHesab = m_CustomerDA.RetMandehHesabWithForiNesiyeh(custid);
 				numericEditBox_MandehHesab.Value = Math.Abs(mandehHesab);
 				if(mandehHesab == 0) {
