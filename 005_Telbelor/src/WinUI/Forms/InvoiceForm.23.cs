@@ -516,7 +516,7 @@ namespace Telbelor.WinUI.Forms
                         }
                         // When the "get RFID charge" box is ticked and there is a credit amount, a
                         // second charge record is written. Its value is the negative of the
-                        // discount box, not of the credit box.
+                        // credit box.
                         if (checkBox_GetRFIDSharj.Checked && Convert.ToDecimal(numericEditBox_Nesiyeh.Value) > 0)
                         {
                             RFIDSharjDATA m_RFIDSharjDATA = new RFIDSharjDATA();
@@ -525,7 +525,7 @@ namespace Telbelor.WinUI.Forms
                             m_RFIDSharjDATA.SharjDate = my_SpeedInvoiceDATA.StartDate;
                             m_RFIDSharjDATA.SharjTime = my_SpeedInvoiceDATA.StartTime;
                             m_RFIDSharjDATA.TotalKharid = my_SpeedInvoiceDATA.TotalPrice;
-                            m_RFIDSharjDATA.SharjValue = -1 * Convert.ToDecimal(numericEditBox_Discount.Value);
+                            m_RFIDSharjDATA.SharjValue = -1 * Convert.ToDecimal(numericEditBox_Nesiyeh.Value);
                             m_RFIDSharjDATA.Comment = "";
                             m_RFIDSharjDATA.UserId = my_SpeedInvoiceDATA.UserId;
                             m_RFIDSharjDATA.SpeedInvoiceId = Id;
