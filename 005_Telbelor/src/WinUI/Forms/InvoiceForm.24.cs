@@ -314,6 +314,8 @@ namespace Telbelor.WinUI.Forms
 
             // Prints one copy, uncollated. A start and end page of 0 print every page.
             BonPaper_CrystalReport.PrintToPrinter(1, false, 0, 0);
+            BonPaper_CrystalReport.Close();
+            BonPaper_CrystalReport.Dispose();
         }
         #endregion
 
