@@ -441,8 +441,8 @@ namespace Telbelor.WinUI.Forms
             int InvoiceId = 0;
             // A new invoice is inserted and takes the new id. An existing one is updated in place.
             // Status -1 means another user has deleted the invoice. Any other non-zero status
-            // means another user has changed it. In both cases the method goes on and prints and
-            // resets the form anyway.
+            // means another user has changed it. In both cases the method stops and leaves the
+            // form as it was.
             if (NewMode)
             {
                 InvoiceId = m_InvoiceDA.Insert(my_InvoiceDATA,false,"",false);
@@ -455,10 +455,12 @@ namespace Telbelor.WinUI.Forms
                 if (status == -1)
                 {
                     MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
                 }
                 else if (status != 0)
                 {
                    MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید","خطای شبکه ");
+                   return;
                 }
 
             }
