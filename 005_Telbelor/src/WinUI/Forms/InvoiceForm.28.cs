@@ -89,6 +89,8 @@ namespace Telbelor.WinUI.Forms
 
                                 SpeedInvoiceSabt(1);
                             }
+                            else
+                                return;
                         }
                         else
                         {
@@ -109,6 +111,8 @@ namespace Telbelor.WinUI.Forms
                                 SpeedInvoiceSabt(1);
 
                             }
+                            else
+                                return;
                         }
                     }
                     else
@@ -253,8 +257,8 @@ namespace Telbelor.WinUI.Forms
                     my_InvoiceDATA.CustomerId = Convert.ToInt32(comboBox_Customer.SelectedValue);
                     my_InvoiceDATA.theCustomer = m_CustomerDA.GetById(my_InvoiceDATA.CustomerId);
 
-                    // For 'R' invoices marked takeaway no save call is made in this branch, and
-                    // only the form reset below runs.
+                    // For 'R' invoices marked takeaway the table dialog is skipped and the draft
+                    // is saved directly.
                     if (mych == 'R' && !checkBox_BiroonBar.Checked)
                     {
                         if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "UseDesk"))
@@ -286,6 +290,11 @@ namespace Telbelor.WinUI.Forms
                             InvoiceSabt(2);
                             RefreshPanelMovaghat();
                         }
+                    }
+                    else
+                    {
+                        InvoiceSabt(2);
+                        RefreshPanelMovaghat();
                     }
 
 
@@ -534,8 +543,9 @@ namespace Telbelor.WinUI.Forms
 
                     // Service and discount are cleared before the saved adjustments are loaded, so
                     // an invoice without one of them does not keep the previous invoice's value.
-                    // The surcharge box is not cleared here.
+                    // The surcharge box is cleared in the same way.
                     numericEditBox_Service.Value = 0;
+                    numericEditBox_Afzoodeh.Value = 0;
                     numericEditBox_Discount.Value = 0;
 
                     SetEditSpeedInvoiceForm(my_SpeedInvoiceDATA);
