@@ -198,7 +198,7 @@ namespace Telbelor.WinUI.Forms
                 // Each column uses a detail field named after FieldName and a header text object
                 // with the same name plus "1"; both must exist in the report for a shown column.
                 FieldObject _GhalamName = section3.ReportObjects[_List[ju].FieldName] as FieldObject;
-                TextObject _OnvaneTitr = section3.ReportObjects[_List[ju].FieldName + "1"] as TextObject;
+                TextObject _OnvaneTitr = section2.ReportObjects[_List[ju].FieldName + "1"] as TextObject;
 
                 if (_List[ju].Namayesh)
                 {
@@ -274,21 +274,24 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    _GhalamName.ObjectFormat.EnableSuppress = true;
-                    _OnvaneTitr.ObjectFormat.EnableSuppress = true;
+                    if (_GhalamName != null)
+                    {
+                        _GhalamName.ObjectFormat.EnableSuppress = true;
+                        _OnvaneTitr.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // The leftmost placed column loses its left line so no separator sits against the page
             // edge. If nothing was placed, index 0 is used.
             FieldObject _GhalamNameFirst = section3.ReportObjects[_List[firstIndex].FieldName] as FieldObject;
-            TextObject _OnvaneTitrFirst = section3.ReportObjects[_List[firstIndex].FieldName + "1"] as TextObject;
+            TextObject _OnvaneTitrFirst = section2.ReportObjects[_List[firstIndex].FieldName + "1"] as TextObject;
             _GhalamNameFirst.Border.LeftLineStyle = LineStyle.NoLine;
             _OnvaneTitrFirst.Border.LeftLineStyle = LineStyle.NoLine;
 
             for (int ix = ju; ix < _List.Count; ix++)
             {
                 FieldObject _GhalamName = section3.ReportObjects[_List[ix].FieldName] as FieldObject;
-                TextObject _OnvaneTitr = section3.ReportObjects[_List[ix].FieldName + "1"] as TextObject;
+                TextObject _OnvaneTitr = section2.ReportObjects[_List[ix].FieldName + "1"] as TextObject;
                 if (_GhalamName != null)
                 {
                     _GhalamName.ObjectFormat.EnableSuppress = true;
