@@ -189,7 +189,7 @@ namespace Telbelor.WinUI.Forms
                 // Each column has a data field in the detail section and a heading named the field
                 // name plus "1"; both must exist in the report for the column to be set.
                 FieldObject txtobject_Sec3 = sector3.ReportObjects[advancedSetupDATA[index].FieldName] as FieldObject;
-                TextObject txtobject2_Sec2 = sector3.ReportObjects[advancedSetupDATA[index].FieldName + "1"] as TextObject;
+                TextObject txtobject2_Sec2 = sector2.ReportObjects[advancedSetupDATA[index].FieldName + "1"] as TextObject;
 
                 if (advancedSetupDATA[index].Namayesh == true)
                 {
@@ -268,7 +268,7 @@ namespace Telbelor.WinUI.Forms
             // printed column has no trailing vertical line. If no column fitted or all were
             // hidden, this still points at index 0.
             FieldObject lastField = sector3.ReportObjects[advancedSetupDATA[index_for_last_pickable].FieldName] as FieldObject;
-            TextObject lastTextmObject = sector3.ReportObjects[advancedSetupDATA[index_for_last_pickable].FieldName + "1"] as TextObject;
+            TextObject lastTextmObject = sector2.ReportObjects[advancedSetupDATA[index_for_last_pickable].FieldName + "1"] as TextObject;
             lastField.Border.LeftLineStyle = LineStyle.NoLine;
             lastTextmObject.Border.LeftLineStyle = LineStyle.NoLine;
 
@@ -278,7 +278,7 @@ namespace Telbelor.WinUI.Forms
             for (int i = index; i < advancedSetupDATA.Count; i++)
             {
                 FieldObject txtobject_Sec3 = sector3.ReportObjects[advancedSetupDATA[i].FieldName] as FieldObject;
-                TextObject txtobject2_Sec2 = sector3.ReportObjects[advancedSetupDATA[i].FieldName + "1"] as TextObject;
+                TextObject txtobject2_Sec2 = sector2.ReportObjects[advancedSetupDATA[i].FieldName + "1"] as TextObject;
                 if (txtobject_Sec3 != null)
                 {
                     txtobject_Sec3.ObjectFormat.EnableSuppress = true;
