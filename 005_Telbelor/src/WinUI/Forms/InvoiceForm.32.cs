@@ -210,6 +210,7 @@ namespace Telbelor.WinUI.Forms
                     newRowB["TotalPrice"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[boofCntr]["TotalPrice"];
                     newRowB["FNaghd"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[boofCntr]["FNaghd"];
                     newRowB["FNesieh"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[boofCntr]["FNesieh"];
+                    newRowB["FCart"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[boofCntr]["FCart"];
                     newRowB["SubTotalPrice"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[boofCntr]["SubTotalPrice"];
                     newRowB["TotalDiscount"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[boofCntr]["TotalDiscount"];
                     newRowB["TotalCharge"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[boofCntr]["TotalCharge"];
@@ -304,6 +305,7 @@ namespace Telbelor.WinUI.Forms
                     newRowK["TotalPrice"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[founderr]["TotalPrice"];
                     newRowK["FNaghd"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[founderr]["FNaghd"];
                     newRowK["FNesieh"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[founderr]["FNesieh"];
+                    newRowK["FCart"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[founderr]["FCart"];
                     newRowK["SubTotalPrice"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[founderr]["SubTotalPrice"];
                     newRowK["TotalDiscount"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[founderr]["TotalDiscount"];
                     newRowK["TotalCharge"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[founderr]["TotalCharge"];
@@ -429,6 +431,7 @@ namespace Telbelor.WinUI.Forms
                             newRow["TotalPrice"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[finderr]["TotalPrice"];
                             newRow["FNaghd"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[finderr]["FNaghd"];
                             newRow["FNesieh"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[finderr]["FNesieh"];
+                            newRow["FCart"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[finderr]["FCart"];
                             newRow["SubTotalPrice"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[finderr]["SubTotalPrice"];
                             newRow["TotalDiscount"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[finderr]["TotalDiscount"];
                             newRow["TotalCharge"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[finderr]["TotalCharge"];
@@ -620,6 +623,7 @@ namespace Telbelor.WinUI.Forms
                     newRowS["TotalPrice"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[cntrS]["TotalPrice"];
                     newRowS["FNaghd"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[cntrS]["FNaghd"];
                     newRowS["FNesieh"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[cntrS]["FNesieh"];
+                    newRowS["FCart"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[cntrS]["FCart"];
                     newRowS["SubTotalPrice"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[cntrS]["SubTotalPrice"];
                     newRowS["TotalDiscount"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[cntrS]["TotalDiscount"];
                     newRowS["TotalCharge"] = speedInvoiceDataSet.Tables["SpeedInvoiceDT"].Rows[cntrS]["TotalCharge"];
@@ -803,6 +807,7 @@ namespace Telbelor.WinUI.Forms
                     newrow["TotalPrice"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[count]["TotalPrice"];
                     newrow["FNaghd"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[count]["FNaghd"];
                     newrow["FNesieh"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[count]["FNesieh"];
+                    newrow["FCart"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[count]["FCart"];
                     newrow["SubTotalPrice"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[count]["SubTotalPrice"];
                     newrow["TotalDiscount"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[count]["TotalDiscount"];
                     newrow["TotalCharge"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[count]["TotalCharge"];
@@ -841,6 +846,7 @@ namespace Telbelor.WinUI.Forms
                             newrowS["TotalPrice"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[fCount]["TotalPrice"];
                             newrowS["FNaghd"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[fCount]["FNaghd"];
                             newrowS["FNesieh"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[fCount]["FNesieh"];
+                            newrowS["FCart"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[fCount]["FCart"];
                             newrowS["SubTotalPrice"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[fCount]["SubTotalPrice"];
                             newrowS["TotalDiscount"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[fCount]["TotalDiscount"];
                             newrowS["TotalCharge"] = speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows[fCount]["TotalCharge"];
