@@ -99,6 +99,10 @@ namespace Telbelor.WinUI.Forms
 
             // One copy, uncollated, all pages.
             objReport.PrintToPrinter(1, false, 0, 0);
+
+            objReport.Close();
+            objReport.Dispose();
+            objPrintDoc.Dispose();
         }
     }
 }
