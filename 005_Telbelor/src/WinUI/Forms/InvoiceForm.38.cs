@@ -732,10 +732,9 @@ namespace Telbelor.WinUI.Forms
                                     else
                                     {
                                         // On a reprint, an existing coupon is looked up by invoice
-                                        // id and by the first ten characters of
-                                        // StartDate.ToString(). That text depends on the current
-                                        // culture's date format.
-                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "') AND (StartDate='" + byId.StartDate.ToString().Substring(0, 10) + "')");
+                                        // id and by StartDate written as yyyyMMdd, which does not
+                                        // depend on the current culture.
+                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "') AND (StartDate='" + byId.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                         // No coupon exists yet for this reprint, so one is
                                         // created. This is the same as the NewMode branch above.
                                         if (list.Count == 0)
@@ -988,7 +987,7 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     else
                                     {
-                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list3 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "') AND (StartDate='" + byId.StartDate.ToString().Substring(0, 10) + "')");
+                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list3 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "') AND (StartDate='" + byId.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                         if (list3.Count == 0)
                                         {
                                             Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA4 = new Telbelor.Model.Data.LotteryNumbersDATA();
@@ -1199,9 +1198,9 @@ namespace Telbelor.WinUI.Forms
                         if (text == "")
                         {
                             text = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
-                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName", text);
+                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPrinterName", text);
                             text2 = printerSettings.DefaultPageSettings.PaperSize.PaperName;
-                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize", text2);
+                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPaperSize", text2);
                         }
                         printDocument.PrinterSettings.PrinterName = text;
                         rpt.PrintOptions.PrinterName = text;
