@@ -65,9 +65,9 @@ namespace Telbelor.WinUI.Forms
                             // Only the last 7 digits are matched, as a suffix, so the same number
                             // with or without an area or country prefix finds the customer. Single
                             // quotes are doubled because the text is spliced into the SQL string.
-                            // A number shorter than 7 characters throws here.
-                            Find = PhoneNumber.Substring(PhoneNumber.Length - 7, 7).Replace("'", "''");
-                            IList<CustomerDTO> Liscus = m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + Find + "'" +
+                            // A number shorter than 7 characters is searched whole.
+                            Find = (PhoneNumber.Length >= 7 ? PhoneNumber.Substring(PhoneNumber.Length - 7, 7) : PhoneNumber).Replace("'", "''");
+                            IList<CustomerDTO> Liscus = Find.Length == 0 ? new List<CustomerDTO>() : m_CustomerDA.FindDTO(" Where OfficeTel Like '%" + Find + "'" +
                                 " OR OfficeMobile Like '%" + Find + "'" +
                                 " OR FaxNo Like '%" + Find + "'");
 
@@ -139,6 +139,7 @@ namespace Telbelor.WinUI.Forms
             switch (mych)
             {
                 case 'A':
+                case 'B':
                 case 'P':
                     my_PreInvoiceDATA.CustomerId = TelCustomer.CustomerId; my_PreInvoiceDATA.theCustomer = m_CustomerDA.GetById(my_PreInvoiceDATA.CustomerId); break;
 
