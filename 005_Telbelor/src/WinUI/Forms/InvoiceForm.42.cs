@@ -288,13 +288,13 @@ namespace Telbelor.WinUI.Forms
                         break;
                 }
                 // A user with the overall-discount flag cannot type a discount here, and this runs
-                // after the customer discount setup so it has the last word on whether the boxes
-                // are enabled.
+                // after the customer discount setup so it can still lock the boxes, without
+                // unlocking any box locked above.
                 if (mych == 'S' || mych == 'D' || mych == 'R')
                 {
                    bool MytakhfifKolli=HomePage.CurrentUser_Data.TakhfifKolli;
-                    textBox_DiscountDarsad.Enabled = !MytakhfifKolli;
-                    numericEditBox_Discount.Enabled = !MytakhfifKolli;
+                    textBox_DiscountDarsad.Enabled = textBox_DiscountDarsad.Enabled && !MytakhfifKolli;
+                    numericEditBox_Discount.Enabled = numericEditBox_Discount.Enabled && !MytakhfifKolli;
                 }
                 #region Get Invoice With Changing CustomerPrice
 
@@ -508,13 +508,12 @@ namespace Telbelor.WinUI.Forms
                                     {
                                         decimal GoftePersentPeik =
                                             m_CustomerDA.GetPorsantById(Convert.ToInt32(comboBox_Peik.SelectedValue));
-                                        // This multiplies the broker's commission value directly
-                                        // by the net total, with no division by 100, unlike the
-                                        // broker commission above.
+                                        // The courier fee is the courier's commission percent of
+                                        // the net total, like the broker commission above.
                                         decimal HazPeikAsPersent =
                                             GoftePersentPeik *
                                             (Convert.ToDecimal(numericEditBox_TotalPrice.Value) -
-                                             Convert.ToDecimal(numericEditBox_Discount.Value));
+                                             Convert.ToDecimal(numericEditBox_Discount.Value)) / 100;
                                         numericEditBox_Service.Value = HazPeikAsPersent;
                                     }
                                     break;
