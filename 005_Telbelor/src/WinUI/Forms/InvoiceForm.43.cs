@@ -48,10 +48,10 @@ namespace Telbelor.WinUI.Forms
                     {
                         if (my_InvoiceDATA.TheProduct_SerialList[i].Count > 0)
                         {
-                            // A list matches when either its warehouse or its product equals this
+                            // A list matches when both its warehouse and its product equal this
                             // row's. The first list with at least one element that matches ends
                             // the search, so at most one group is copied into retlist.
-                            if ((anbarId == my_InvoiceDATA.TheProduct_SerialList[i][0].AnbarId) ||
+                            if ((anbarId == my_InvoiceDATA.TheProduct_SerialList[i][0].AnbarId) &&
                                 (productId == my_InvoiceDATA.TheProduct_SerialList[i][0].ProductId))
                             {
                                 for (int j = 0; j < my_InvoiceDATA.TheProduct_SerialList[i].Count; j++)
@@ -127,8 +127,16 @@ namespace Telbelor.WinUI.Forms
                         }
                         else
                         {
-                            if (my_InvoiceDATA.TheProduct_SerialList.Count > 0)
-                                my_InvoiceDATA.TheProduct_SerialList.RemoveAt(rowSerial - 1);
+                            for (rowSerial = 0; rowSerial < my_InvoiceDATA.TheProduct_SerialList.Count; rowSerial++)
+                            {
+                                if ((my_InvoiceDATA.TheProduct_SerialList[rowSerial].Count > 0) &&
+                                    (my_InvoiceDATA.TheProduct_SerialList[rowSerial][0].AnbarId == anbarId) &&
+                                    (my_InvoiceDATA.TheProduct_SerialList[rowSerial][0].ProductId == productId))
+                                {
+                                    my_InvoiceDATA.TheProduct_SerialList.RemoveAt(rowSerial);
+                                    break;
+                                }
+                            }
                         }
                         // This rebuilds the ProductSerial cell text from every stored group whose
                         // warehouse and product equal this row's. Each serial becomes "serial , ",
