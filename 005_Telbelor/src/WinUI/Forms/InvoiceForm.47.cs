@@ -29,7 +29,7 @@ namespace Telbelor.WinUI.Forms
             stringDefaultPrinter =
                 m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "1PrinterName");
             stringDefaultSize =
-                m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "1PrinterName");
+                m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "1PaperName");
             // An empty value means nothing is stored yet, so the system default printer is used
             // and saved for later calls.
             if (stringDefaultPrinter == "")
@@ -38,7 +38,7 @@ namespace Telbelor.WinUI.Forms
                 m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "1PrinterName",
                     stringDefaultPrinter);
                 stringDefaultSize = SelectedPrinter.DefaultPageSettings.PaperSize.PaperName;
-                m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "1PrinterName",
+                m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "1PaperName",
                     stringDefaultSize);
             }
 
