@@ -731,9 +731,10 @@ Where ( dbo.Customer.CustomerId = @CustomerId) ";
 						DefaultPaperSize = printerSettings3.DefaultPageSettings.PaperSize.PaperName;
 						m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "DefaultPaperSize", DefaultPaperSize);
 					}
-					// In this case the printer name is set only on the PrintDocument. The report's
-					// PrintOptions keep whatever printer they already have.
+					// The report prints through its own PrintOptions.PrinterName. The
+					// PrintDocument only receives the name.
 					printDocument.PrinterSettings.PrinterName = PrinterName;
+					InvoiceA5_CrystalReport.PrintOptions.PrinterName = PrinterName;
 					UseDefaultRowFont = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SampleInvoiceUseDefaultRowFont");
 					if (UseDefaultRowFont == false)
 					{
