@@ -665,6 +665,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 catch(Exception ex )
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
