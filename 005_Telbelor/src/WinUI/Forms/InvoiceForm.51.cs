@@ -32,11 +32,12 @@ namespace Telbelor.WinUI.Forms
                 case 'Y':
                 case 'Z'://مصرف داخلی
                     {
-                        // Both totals are added to while the rows are read below, so they grow on
-                        // each call from the amounts they already hold; the loop does not reset
-                        // them first.
+                        // Both totals are added to while the rows are read below, so they are
+                        // reset first.
                         IList<InvoiceItemData> ListBackup = my_InvoiceDATA.InvoiceItem;
                         my_InvoiceDATA.InvoiceItem.Clear();
+                        my_InvoiceDATA.TotalProduct = 0;
+                        my_InvoiceDATA.SubTotalPrice = 0;
                         // The last grid row is left out because it is the empty new-row line; only
                         // rows 0 to RowCount-2 are copied into the invoice items.
                         for (int i = 0; i < gridEX1.RowCount - 1; i++)
@@ -233,12 +234,12 @@ namespace Telbelor.WinUI.Forms
                                 gridEX1.SetValue("ProductCode", my_InvoiceDATA.InvoiceItem[i].ProductCode);
                                 gridEX1.SetValue("ProductFanniCode", Pr.ProductFanniCode);
                                 gridEX1.SetValue("ProductName", my_InvoiceDATA.InvoiceItem[i].TheProduct.ProductName);
-                                // Tool, Arz and ProductArea are set back to 1 for every row
-                                // brought in from the list, whatever the source item held.
+                                // Tool and Arz are set back to 1 for every row brought in from
+                                // the list, whatever the source item held, so the area equals Few.
                                 gridEX1.SetValue("Tool", 1);
                                 gridEX1.SetValue("Arz", 1);
                                 gridEX1.SetValue("Few", m_CommonDA.FixedMyNumber(my_InvoiceDATA.InvoiceItem[i].Few.ToString()));
-                                gridEX1.SetValue("ProductArea", 1);
+                                gridEX1.SetValue("ProductArea", m_CommonDA.FixedMyNumber(my_InvoiceDATA.InvoiceItem[i].Few.ToString()));
                                 gridEX1.SetValue("UOMName", my_InvoiceDATA.InvoiceItem[i].theUOM.UOMName);
                                 gridEX1.SetValue("BaseUOMName", my_InvoiceDATA.InvoiceItem[i].TheProduct.theUOM.UOMName);
                                 gridEX1.SetValue("PurcachPrice",
@@ -637,13 +638,16 @@ namespace Telbelor.WinUI.Forms
                             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck"))
                             {
                                 // When the user rejects a quantity above "MaxFewInvoice", Few goes
-                                // back down by one. The area and UnitMoadel already set above keep
-                                // the raised value.
+                                // back down by one. The area and UnitMoadel are set back to match.
                                 if (Convert.ToDecimal(Convert.ToString(gridEX1.GetValue("Few")).Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                                 {
                                     if (MsgBox.ShowMessage(0, "آیا تعداد مورد قبول است ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.No)
                                     {
                                         gridEX1.SetValue("Few", --Num);
+                                        gridEX1.SetValue("ProductArea", m_CommonDA.FixedMyNumber((Num *
+                                            Convert.ToDecimal(Convert.ToString(gridEX1.GetValue("Tool")).Replace('/', '.')) *
+                                            Convert.ToDecimal(Convert.ToString(gridEX1.GetValue("Arz")).Replace('/', '.'))).ToString()));
+                                        gridEX1.SetValue("UnitMoadel", m_CommonDA.FixedMyNumber((Num * FewInUOM).ToString()) + " " + OldBaseName);
                                     }
                                 }
                             }
