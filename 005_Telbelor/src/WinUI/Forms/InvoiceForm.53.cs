@@ -79,6 +79,9 @@ namespace Telbelor.WinUI.Forms
                         // counted per source row, before any merging.
                         my_InvoiceDATA.TotalProduct += TheInvoiceItem_Data.Few;
 
+                        TheInvoiceItem_Data.Tool = Convert.ToDecimal(gridEX1.GetValue("Tool").ToString().Replace('/', '.'));
+                        TheInvoiceItem_Data.Arz = Convert.ToDecimal(gridEX1.GetValue("Arz").ToString().Replace('/', '.'));
+
                         Product_AnbarDATA m_Product_AnbarDATA =
                             m_Product_AnbarDA.GetByAnbarIdProductId(TheInvoiceItem_Data.AnbarId, TheInvoiceItem_Data.ProductId);
                         // A MinValue of zero or less turns this warning off. The warning fires
@@ -254,6 +257,8 @@ namespace Telbelor.WinUI.Forms
                             Sel_InvoiceItmeData.AvePurchasePrice = item.AvePurchasePrice;
                             Sel_InvoiceItmeData.Few = Sel_InvoiceItmeData.Few + item.Few;
                             Sel_InvoiceItmeData.price = item.price;
+                            Sel_InvoiceItmeData.Tool = item.Tool;
+                            Sel_InvoiceItmeData.Arz = item.Arz;
                             // TotalPrice is recomputed as Few times price for each source line, so
                             // a TotalPrice typed or adjusted in the grid is replaced. For example,
                             // lines of 3 and 2 at price 1000 merge into Few 5 and TotalPrice 5000.
@@ -277,6 +282,8 @@ namespace Telbelor.WinUI.Forms
                         InvoiceItem_Sel_Data.FewInUOM = AllUpdatedDetails1[c].FewInUOM;
                         InvoiceItem_Sel_Data.Few = AllUpdatedDetails1[c].Few;
                         InvoiceItem_Sel_Data.price = AllUpdatedDetails1[c].price;
+                        InvoiceItem_Sel_Data.Tool = AllUpdatedDetails1[c].Tool;
+                        InvoiceItem_Sel_Data.Arz = AllUpdatedDetails1[c].Arz;
                         InvoiceItem_Sel_Data.TotalPrice = AllUpdatedDetails1[c].TotalPrice;
                         InvoiceItem_Sel_Data.AvePurchasePrice = AllUpdatedDetails1[c].AvePurchasePrice;
                         InvoiceItem_Sel_Data.Description = AllUpdatedDetails1[c].Description;
