@@ -817,8 +817,8 @@ namespace Telbelor.WinUI.Forms
                                 }
                                 else
                                 {
-                                    if (checkBox_UseBon.Checked == true) numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value) - my_SpeedInvoiceDATA.FNesieh;
-                                    else numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - my_SpeedInvoiceDATA.FNesieh;
+                                    if (checkBox_UseBon.Checked == true) numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value) - my_InvoiceDATA.FNesieh;
+                                    else numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - my_InvoiceDATA.FNesieh;
                                 }
                                 break;
                             case 2:
