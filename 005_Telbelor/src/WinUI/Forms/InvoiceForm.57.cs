@@ -22,7 +22,7 @@ namespace Telbelor.WinUI.Forms
                     // The percent text uses '/' as its decimal mark, so it is swapped for '.'
                     // before parsing. The value is kept as a fraction with two decimals, and the
                     // keypad edits it as whole hundredths.
-                    if (Convert.ToDecimal(textBox_ServiceDarsad.Text.Replace('/', '.')) == 0)
+                    if (ParsePercentText(textBox_ServiceDarsad.Text) == 0)
                     {
                         Amount = Digit;
                     }
@@ -30,7 +30,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         // Scale to hundredths and drop anything after the point, then append the
                         // digit. For example, text "0/05" becomes 5, and pressing 3 gives "53".
-                        Amount = Convert.ToString((Convert.ToDecimal(textBox_ServiceDarsad.Text.Replace('/', '.')) * 100));
+                        Amount = Convert.ToString((ParsePercentText(textBox_ServiceDarsad.Text) * 100));
                         if (Amount.IndexOf('.') > 0)
                         {
                             Amount = Amount.Substring(0, Amount.IndexOf('.'));
@@ -121,13 +121,13 @@ namespace Telbelor.WinUI.Forms
                     numericEditBox_Nesiyeh.Select();
                     break;
                 case 6:
-                    if (Convert.ToDecimal(textBox_DiscountDarsad.Text.Replace('/', '.')) == 0)
+                    if (ParsePercentText(textBox_DiscountDarsad.Text) == 0)
                     {
                         Amount = Digit;
                     }
                     else
                     {
-                        Amount = Convert.ToString((Convert.ToDecimal(textBox_DiscountDarsad.Text.Replace('/', '.')) * 100));
+                        Amount = Convert.ToString((ParsePercentText(textBox_DiscountDarsad.Text) * 100));
                         if (Amount.IndexOf('.') > 0)
                         {
                             Amount = Amount.Substring(0, Amount.IndexOf('.'));
@@ -141,13 +141,13 @@ namespace Telbelor.WinUI.Forms
                     textBox_DiscountDarsad.Select();
                     break;
                 case 7:
-                    if (Convert.ToDecimal(textBox_AfzoodehDarsad.Text.Replace('/', '.')) == 0)
+                    if (ParsePercentText(textBox_AfzoodehDarsad.Text) == 0)
                     {
                         Amount = Digit;
                     }
                     else
                     {
-                        Amount = Convert.ToString((Convert.ToDecimal(textBox_AfzoodehDarsad.Text.Replace('/', '.')) * 100));
+                        Amount = Convert.ToString((ParsePercentText(textBox_AfzoodehDarsad.Text) * 100));
                         if (Amount.IndexOf('.') > 0)
                         {
                             Amount = Amount.Substring(0, Amount.IndexOf('.'));
@@ -243,7 +243,7 @@ namespace Telbelor.WinUI.Forms
                 case 1:
                     // Works on the same hundredths form as SetNumber. For example, 0.53 becomes
                     // "53", then "5", and is written back as 0.05.
-                    Amount = Convert.ToString((Convert.ToDecimal(textBox_ServiceDarsad.Text.Replace('/', '.')) * 100));
+                    Amount = Convert.ToString((ParsePercentText(textBox_ServiceDarsad.Text) * 100));
                     if (Amount.IndexOf('.') > 0)
                     {
                         Amount = Amount.Substring(0, Amount.IndexOf('.'));
@@ -322,7 +322,7 @@ namespace Telbelor.WinUI.Forms
                     numericEditBox_Nesiyeh.Select();
                     break;
                 case 6:
-                    Amount = Convert.ToString((Convert.ToDecimal(textBox_DiscountDarsad.Text.Replace('/', '.')) * 100));
+                    Amount = Convert.ToString((ParsePercentText(textBox_DiscountDarsad.Text) * 100));
                     if (Amount.IndexOf('.') > 0)
                     {
                         Amount = Amount.Substring(0, Amount.IndexOf('.'));
@@ -340,7 +340,7 @@ namespace Telbelor.WinUI.Forms
                     textBox_DiscountDarsad.Select();
                     break;
                 case 7:
-                    Amount = Convert.ToString((Convert.ToDecimal(textBox_AfzoodehDarsad.Text.Replace('/', '.')) * 100));
+                    Amount = Convert.ToString((ParsePercentText(textBox_AfzoodehDarsad.Text) * 100));
                     if (Amount.IndexOf('.') > 0)
                     {
                         Amount = Amount.Substring(0, Amount.IndexOf('.'));
@@ -416,6 +416,15 @@ namespace Telbelor.WinUI.Forms
                 default:
                     break;
             }
+        }
+        private decimal ParsePercentText(string PercentText)
+        {
+            decimal Value;
+            if (!decimal.TryParse(PercentText.Replace('/', '.'), out Value))
+            {
+                Value = 0;
+            }
+            return Value;
         }
         private void button_1_Click(object sender, EventArgs e)
         {
