@@ -272,9 +272,8 @@ namespace Telbelor.WinUI.Forms
           case ('S'):
           case ('D'):
             comboBox_Customer.SelectedValue = my_SpeedInvoiceDATA.CustomerId;
-            // Even on cancel, the quick-sale discount is recomputed from the customer held by the
-            // list form.
-            my_SpeedInvoiceDATA.theCustomer = frmCustomerList.myCustomerData;
+            // Even on cancel, the quick-sale discount is recomputed from the customer already
+            // stored on the quick-sale data.
 
             Telbelor.DA.AdjustmentDA m_AdjustmentDA = new Telbelor.DA.AdjustmentDA();
             Telbelor.Model.Data.AdjustmentDATA theAdjustmentDATA = m_AdjustmentDA.GetById(m_SoftwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId"));
