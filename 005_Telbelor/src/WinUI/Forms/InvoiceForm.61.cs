@@ -47,6 +47,8 @@ namespace Telbelor.WinUI.Forms
                         // The selected line is read before the loop below moves gridEX1.Row. After
                         // that, the current row no longer points at it.
                         var theinvoicedetail = new InvoiceItemData();
+                        theinvoicedetail.InvoiceItemId = Convert.ToInt64(gridEX1.GetValue("InvoiceItemId"));
+                        theinvoicedetail.InvoiceId = Convert.ToInt32(gridEX1.GetValue("InvoiceId"));
                         theinvoicedetail.AnbarId = Convert.ToInt32(gridEX1.GetValue("AnbarId"));
                         theinvoicedetail.TheAnbar = m_AnbarDA.GetById(theinvoicedetail.AnbarId);
                         theinvoicedetail.ProductId = Convert.ToInt32(gridEX1.GetValue("ProductId"));
@@ -140,6 +142,8 @@ namespace Telbelor.WinUI.Forms
                                 // selected row's position is no longer current after this.
                                 gridEX1.Row = i;
                                 theinvoicedetail = new InvoiceItemData();
+                                theinvoicedetail.InvoiceItemId = Convert.ToInt64(gridEX1.GetValue("InvoiceItemId"));
+                                theinvoicedetail.InvoiceId = Convert.ToInt32(gridEX1.GetValue("InvoiceId"));
                                 // Same field mapping as for the selected line above. A change to
                                 // one copy must be made to the other too.
                                 theinvoicedetail.AnbarId = Convert.ToInt32(gridEX1.GetValue("AnbarId"));
