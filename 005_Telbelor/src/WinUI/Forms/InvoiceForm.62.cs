@@ -51,6 +51,8 @@ namespace Telbelor.WinUI.Forms
                                     // the end.
                                     gridEX1.Row = i;
                                     my_InvoiceItem = new InvoiceItemData();
+                                    my_InvoiceItem.InvoiceItemId = Convert.ToInt64(gridEX1.GetValue("InvoiceItemId"));
+                                    my_InvoiceItem.InvoiceId = Convert.ToInt32(gridEX1.GetValue("InvoiceId"));
                                     my_InvoiceItem.AnbarId = Convert.ToInt32(gridEX1.GetValue("AnbarId"));
                                     my_InvoiceItem.TheAnbar=m_AnbarDA.GetById(my_InvoiceItem.AnbarId)  ;
                                     my_InvoiceItem.ProductId = Convert.ToInt32(gridEX1.GetValue("ProductId"));
@@ -113,6 +115,8 @@ namespace Telbelor.WinUI.Forms
                             // would lose data the others keep.
                             gridEX1.Row = ind;
                             my_InvoiceItem = new InvoiceItemData();
+                            my_InvoiceItem.InvoiceItemId = Convert.ToInt64(gridEX1.GetValue("InvoiceItemId"));
+                            my_InvoiceItem.InvoiceId = Convert.ToInt32(gridEX1.GetValue("InvoiceId"));
                             my_InvoiceItem.AnbarId = Convert.ToInt32(gridEX1.GetValue("AnbarId"));
                             my_InvoiceItem.TheAnbar = m_AnbarDA.GetById(my_InvoiceItem.AnbarId);
                             my_InvoiceItem.ProductId = Convert.ToInt32(gridEX1.GetValue("ProductId"));
@@ -180,8 +184,8 @@ namespace Telbelor.WinUI.Forms
                             for (int i = 0; i < my_InvoiceDATA.InvoiceItem.Count; i++)
                             {
                                 gridEX1.Row = i ;
-                                // InvoiceItemId and InvoiceId are never read from the grid above,
-                                // so these write back whatever defaults a new InvoiceItemData has.
+                                // InvoiceItemId and InvoiceId are read from the grid above, so
+                                // each item keeps its own ids.
                                 gridEX1.SetValue("InvoiceItemId", my_InvoiceDATA.InvoiceItem[i].InvoiceItemId);
                                 gridEX1.SetValue("InvoiceId", my_InvoiceDATA.InvoiceItem[i].InvoiceId);
                                 gridEX1.SetValue("AnbarId", my_InvoiceDATA.InvoiceItem[i].AnbarId);
