@@ -125,6 +125,8 @@ namespace Telbelor.WinUI.Forms
                             // computed from whatever Few and Price hold after it.
                             this.CheckMazadKasriColumn();
                             this.gridEX1.SetValue("SubTotalPrice", Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.')));
+                            if (Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) > new decimal(0))
+                                this.gridEX1.SetValue("DiscountValue", Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / new decimal(100));
                             // TotalBeforMaliatAvarez and TotalPrice both become SubTotalPrice
                             // minus DiscountValue. For example, 3 × 5000 = 15000, minus 1500,
                             // gives 13500.
