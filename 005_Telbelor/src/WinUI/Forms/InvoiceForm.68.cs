@@ -180,9 +180,11 @@ namespace Telbelor.WinUI.Forms
                                 // SubTotalPrice uses the row's existing Price, not a new price
                                 // from the scale.
                                 gridEX1.SetValue("SubTotalPrice", Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')));
-                                // DiscountValue is not recalculated on merge, so the earlier
-                                // discount amount is subtracted from the larger subtotal. Both
-                                // total columns get the same value.
+                                // When the row carries a percent, DiscountValue is recalculated on
+                                // merge from it and the larger subtotal. Otherwise the existing
+                                // amount is kept. Both total columns get the same value.
+                                if (Convert.ToDecimal(gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) > 0)
+                                    gridEX1.SetValue("DiscountValue", (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100));
                                 gridEX1.SetValue("TotalBeforMaliatAvarez", (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
                                 gridEX1.SetValue("TotalPrice", (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
 
