@@ -130,13 +130,19 @@ public partial class InvoiceForm : Form
                         // the row is included in them.
                         CheckMazadKasriColumn();
                         // SubTotalPrice is computed from Few and Price as they are stored now.
-                        // DiscountValue is kept as it is, not recomputed for the new quantity.
+                        // DiscountValue is recomputed from DiscountPercent for the new quantity.
                         gridEX1.SetValue("SubTotalPrice",
                             Convert.ToDecimal(gridEX1.GetValue("Few")
                                 .ToString()
                                 .Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("Price")
                                 .ToString()
                                 .Replace('/', '.')));
+                        gridEX1.SetValue("DiscountValue",
+                            Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice")
+                                .ToString()
+                                .Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("DiscountPercent")
+                                .ToString()
+                                .Replace('/', '.')) / 100m);
                         // TotalBeforMaliatAvarez and TotalPrice get the same value here: subtotal
                         // minus discount.
                         gridEX1.SetValue("TotalBeforMaliatAvarez",
@@ -996,18 +1002,16 @@ public partial class InvoiceForm : Form
                     else if (m_SoftwareSettingDA.GetBoolByName("IsDiscountDate"))
                     {
                         DiscountInSeasonsDA discountInSeasonsDA = new DiscountInSeasonsDA();
-                        // Today's date is turned into a Shamsi string and back. The first 10
-                        // characters of the result's ToString() are compared as a text literal
-                        // with FromDate and ToDate, both ends inclusive.
+                        // Today's date is turned into a Shamsi string and back. The result,
+                        // written as yyyyMMdd in the invariant culture, is compared with FromDate
+                        // and ToDate, both ends inclusive.
                         string today = m_CommonDA.MiladiToShamsi(DateTime.Now);
                         IList<DiscountInSeasonsDTO> discountList =
                             discountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" +
                                 m_CommonDA.ShamsiToMiladi(today)
-                                    .ToString()
-                                    .Substring(0, 10) + "' >= FromDate) AND ('" +
+                                    .ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" +
                                 m_CommonDA.ShamsiToMiladi(today)
-                                    .ToString()
-                                    .Substring(0, 10) + "' <= ToDate ) ");
+                                    .ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                         bool discountApplied = false;
                         // Discounts are tried in the order the query returns them. The first one
                         // that applies wins, and the rest are not looked at.
