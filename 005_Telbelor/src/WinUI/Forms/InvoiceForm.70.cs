@@ -93,6 +93,7 @@ namespace Telbelor.WinUI.Forms
                     // Lookup order is the main product code first, then the alternate code table,
                     // then the per-unit code table. The first hit decides which product and
                     // warehouse row is used.
+                    my_Pro_UOMDATA = new Pro_UOMDATA();
                     my_ProductData = m_ProductDA.GetByCode(x);
 
                     if (my_ProductData == null)
@@ -214,10 +215,14 @@ namespace Telbelor.WinUI.Forms
                                 gridEX1.SetValue("UnitMoadel", m_CommonDA.FixedMyNumber((Few * ConvertionFactor).ToString()) + " " + BaseUOMName);
                                 CheckMazadKasriColumn();
 
-                                // Only the subtotal is recomputed on a merge. DiscountValue keeps
-                                // the row's existing amount, so both totals below are the new
-                                // subtotal minus the old discount value.
+                                // The subtotal is recomputed on a merge. A percentage
+                                // DiscountValue is recalculated from the new SubTotalPrice.
                                 gridEX1.SetValue("SubTotalPrice", System.Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) * System.Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')));
+                                decimal darsadTakhfif1 = System.Convert.ToDecimal(gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.'));
+                                if (darsadTakhfif1 > 0)
+                                {
+                                    gridEX1.SetValue("DiscountValue", System.Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * darsadTakhfif1 / 100);
+                                }
 
                                 // TotalBeforMaliatAvarez and TotalPrice are set to the same value
                                 // here. Both must be recomputed after SubTotalPrice, because they
@@ -1096,11 +1101,10 @@ namespace Telbelor.WinUI.Forms
                                 {
                                     DiscountInSeasonsDA my_DiscountInSeasonsDA = new DiscountInSeasonsDA();
                                     string sDateTime_Shamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                                    // Active discounts are filtered by comparing the first ten
-                                    // characters of today's date string with FromDate and ToDate,
-                                    // so the match depends on how the date prints in the current
-                                    // culture.
-                                    IList<DiscountInSeasonsDTO> my_DiscountInSeasonsDTO_List = my_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(sDateTime_Shamsi).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(sDateTime_Shamsi).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                    // Active discounts are filtered by comparing today's date,
+                                    // written as yyyyMMdd in the invariant culture, with
+                                    // FromDate and ToDate.
+                                    IList<DiscountInSeasonsDTO> my_DiscountInSeasonsDTO_List = my_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(sDateTime_Shamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(sDateTime_Shamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
 
                                     bool FoundDiscount = false;
                                     // The list is walked in the order returned. The first discount
