@@ -155,9 +155,14 @@ namespace Telbelor.WinUI.Forms
 
                             CheckMazadKasriColumn();
 
-                            // The line totals are recalculated from the new Few. DiscountValue is
-                            // read as it already stands on the line.
+                            // The line totals are recalculated from the new Few. A percentage
+                            // DiscountValue is recalculated from the new SubTotalPrice.
                             gridEX1.SetValue("SubTotalPrice", Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')));
+                            decimal darsadTakhfif1 = Convert.ToDecimal(gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.'));
+                            if (darsadTakhfif1 > 0)
+                            {
+                                gridEX1.SetValue("DiscountValue", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * darsadTakhfif1 / 100);
+                            }
                             gridEX1.SetValue("TotalBeforMaliatAvarez", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
 
                             gridEX1.SetValue("TotalPrice", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
@@ -1036,7 +1041,7 @@ namespace Telbelor.WinUI.Forms
                             DiscountInSeasonsDA discountInSeasonsDA = new DiscountInSeasonsDA();
                             string tstr1 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                             IList<DiscountInSeasonsDTO> discountInSeasonsDTOL1 = discountInSeasonsDA.FindDTO(
-                            " Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(tstr1).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(tstr1).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                            " Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(tstr1).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(tstr1).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
 
                             bool yaftshodakh231 = false;
                             // Rules are tried in the order they are returned, and the first one
