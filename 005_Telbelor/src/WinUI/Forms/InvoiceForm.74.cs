@@ -522,11 +522,12 @@ namespace Telbelor.WinUI.Forms
                     else
                         Ratio = pro_UOMDataifi.ConvertionFactor;
 
-                    // Per-line net unit cost in the base unit: the line discount is spread over
-                    // its quantity, then divided by the unit ratio. Example: Few 4, price 100,
-                    // DiscountValue 20 gives 4 * (100 - 20/4) = 380; with Ratio 2 this is 190.
-                    Ammo = Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["Few"])) / Ratio;
-                    Mokhraj = Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["Few"]);
+                    // Per-line net value: the line discount is spread over its quantity. The
+                    // quantity is turned into base units by the unit ratio, like the seed.
+                    // Example: Few 4, price 100, DiscountValue 20 gives 4 * (100 - 20/4) = 380;
+                    // with Ratio 2 the quantity is 8.
+                    Ammo = Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["price"]) - Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["Few"]));
+                    Mokhraj = Convert.ToDecimal(MyInvoiceDtSet.Tables["Invoice"].Rows[i]["Few"]) * Ratio;
 
                     // Rows of type "K" add their value and quantity to the running totals. Every
                     // other row type returns in the query is subtracted.
