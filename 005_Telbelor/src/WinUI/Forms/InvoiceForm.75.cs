@@ -101,9 +101,9 @@ namespace Telbelor.WinUI.Forms
                     gridEX1.SetValue("InvoiceId", 0);
                     gridEX1.SetValue("AnbarId", rem.TheRemoteOrderItem[i].AnbarId);
                     gridEX1.SetValue("ProductId", rem.TheRemoteOrderItem[i].ProductId);
-                    // BaseUOMId and UOMId both take the order item's unit, so the base unit name
-                    // below also comes from the product's own unit, not the ordered one.
-                    gridEX1.SetValue("BaseUOMId", rem.TheRemoteOrderItem[i].UOMId);
+                    // BaseUOMId takes the product's own unit and UOMId the order item's unit; the
+                    // base unit name below also comes from the product's own unit.
+                    gridEX1.SetValue("BaseUOMId", rem.TheRemoteOrderItem[i].TheProduct.UOMId);
                     gridEX1.SetValue("UOMId", rem.TheRemoteOrderItem[i].UOMId);
                     gridEX1.SetValue("RowNumber", i + 1);
                     gridEX1.SetValue("ProductMainGroupName", rem.TheRemoteOrderItem[i].TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
