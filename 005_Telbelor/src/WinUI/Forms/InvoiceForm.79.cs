@@ -429,6 +429,7 @@ public partial class InvoiceForm : System.Windows.Forms.Form
                         numericEditBox_Porsant.Value = theCustomerData2.Porsant * System.Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / 100;
                     }
                 }
+                bool TakhfifMojaz = true;
                 switch (mych)
                 {
                     case Telbelor.DALAction.Forosh:
@@ -485,6 +486,7 @@ public partial class InvoiceForm : System.Windows.Forms.Form
                         }
                         else
                         {
+                            TakhfifMojaz = false;
                             textBox_DiscountDarsad.Enabled = false;
                                 numericEditBox_Discount.Enabled=false;
                             numericEditBox_Discount.Value = 0;
@@ -493,18 +495,20 @@ public partial class InvoiceForm : System.Windows.Forms.Form
                         // adjustment exists.
                         if (!m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "ForiTakhfif"))
                         {
+                            TakhfifMojaz = false;
                             textBox_DiscountDarsad.Enabled = false;
                             numericEditBox_Discount.Enabled = false;
                         }
                         break;
                 }
                 // For the quick-sale modes, this assignment runs last and sets the final enabled
-                // state of both discount fields from the user's TakhfifKolli flag.
+                // state of both discount fields from the user's TakhfifKolli flag. Fields that the
+                // machine switch or a missing adjustment disabled above stay disabled.
                 if ((mych == Telbelor.DALAction.SpeedInvoice_Disabled) || (mych == Telbelor.DALAction.SpeedInvoice_Enabled) || (mych == Telbelor.DALAction.SpeedInvoiceDodoor_Disabled))
                 {
                     bool Status = HomePage.CurrentUser_Data.TakhfifKolli;
-                    textBox_DiscountDarsad.Enabled = !Status;
-                    numericEditBox_Discount.Enabled = !Status;
+                    textBox_DiscountDarsad.Enabled = !Status && TakhfifMojaz;
+                    numericEditBox_Discount.Enabled = !Status && TakhfifMojaz;
                 }
                 // This runs after the customer is set so that item prices follow the new customer.
                 RefreshInvoiceItemPriceByChangeCustomer();
