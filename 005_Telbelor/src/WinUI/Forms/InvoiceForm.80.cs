@@ -165,6 +165,7 @@ namespace Telbelor.WinUI.Forms
                 // Each invoice-type letter writes the customer into the data object for that type,
                 // so only the matching object among invoice, pre-invoice and speed invoice is
                 // updated.
+                bool TakhfifMojaz = true;
                 switch (mych)
                 {
                     case 'F':
@@ -242,8 +243,9 @@ namespace Telbelor.WinUI.Forms
                             numericEditBox_Discount.Value = 0;
                         }
                         //اگر سیستمی که دارد استفاده میکند در تنظیمات کفی سیستم اجازه تخفیف فروش فوق العاده به فاکتور فروش موقت را داشته باشد      
-                        if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "ForiTakhfif") == false)
+                        if (emba == null || m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "ForiTakhfif") == false)
                         {
+                            TakhfifMojaz = false;
                             textBox_DiscountDarsad.Enabled = false;
                             numericEditBox_Discount.Enabled = false;
                         }
@@ -252,14 +254,14 @@ namespace Telbelor.WinUI.Forms
                         break;
 
                 }
-                // This runs after the switch and sets Enabled straight from the user's flag. For
-                // S, D and R it can therefore re-enable boxes that the machine setting or a
-                // missing adjustment had disabled.
+                // This runs after the switch and sets Enabled from the user's flag. For S and D,
+                // boxes that the machine setting or a missing adjustment had disabled stay
+                // disabled.
                 if (mych == 'S' || mych == 'D' || mych == 'R')
                 {
                     Boolean TakhfifKolli = HomePage.CurrentUser_Data.TakhfifKolli;
-                    textBox_DiscountDarsad.Enabled = !TakhfifKolli;
-                    numericEditBox_Discount.Enabled = !TakhfifKolli;
+                    textBox_DiscountDarsad.Enabled = !TakhfifKolli && TakhfifMojaz;
+                    numericEditBox_Discount.Enabled = !TakhfifKolli && TakhfifMojaz;
                 }
                 // The item prices are refreshed only after the customer and the type-specific data
                 // are set, so the refresh sees the new customer.
@@ -445,6 +447,7 @@ namespace Telbelor.WinUI.Forms
                         numericEditBox_Porsant.Value = cd2.Porsant * Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / 100;
                     }
                 }
+                bool TakhfifMojaz = true;
                 switch (mych)
                 {
                     case 'F':
@@ -510,8 +513,9 @@ namespace Telbelor.WinUI.Forms
                             numericEditBox_Discount.Value = 0;
                         }
                         //اگر سیستمی که دارد استفاده میکند در تنظیمات کفی سیستم اجازه تخفیف فروش فوق العاده به فاکتور فروش موقت را داشته باشد      
-                        if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "ForiTakhfif") == false)
+                        if (emba == null || m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "ForiTakhfif") == false)
                         {
+                            TakhfifMojaz = false;
                             textBox_DiscountDarsad.Enabled = false;
                             numericEditBox_Discount.Enabled = false;
                         }
@@ -523,8 +527,8 @@ namespace Telbelor.WinUI.Forms
                 if (mych == 'S' || mych == 'D' || mych == 'R')
                 {
                     Boolean TakhfifKolli = HomePage.CurrentUser_Data.TakhfifKolli;
-                    textBox_DiscountDarsad.Enabled = !TakhfifKolli;
-                    numericEditBox_Discount.Enabled = !TakhfifKolli;
+                    textBox_DiscountDarsad.Enabled = !TakhfifKolli && TakhfifMojaz;
+                    numericEditBox_Discount.Enabled = !TakhfifKolli && TakhfifMojaz;
                 }
                 RefreshInvoiceItemPriceByChangeCustomer();
                 this.gridEX1.Select();
