@@ -281,6 +281,10 @@ namespace Telbelor.WinUI.Forms
                     textBox_ServiceDarsad.Text = m_CommonDA.FixedMyNumber(((my_SpeedInvoiceDATA.TheSpeedInvoiceAdjustment[i].BaseValue) * 100).ToString());
                     numericEditBox_Service.Value = my_SpeedInvoiceDATA.TheSpeedInvoiceAdjustment[i].Amount;
                     ServiceIsByPercent = (bool)my_SpeedInvoiceDATA.TheSpeedInvoiceAdjustment[i].Ispercent;
+                    if (my_SpeedInvoiceDATA.Outer_Order && my_SpeedInvoiceDATA.SpeedInvoiceVasetehId == 0)
+                    {
+                        numericEditBox_Service.Value = 0;
+                    }
                 }
                 if (my_SpeedInvoiceDATA.TheSpeedInvoiceAdjustment[i].AdjustmentId == m_SoftwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId"))
                 {
