@@ -202,7 +202,7 @@ namespace Telbelor.WinUI.Forms
                     // When the customer has both an intermediary code and a commission percent
                     // above zero, that percent is used. Otherwise the intermediary's own Porsant
                     // is used.
-                    if (CustomerData2.VasetehCode > 0 && CustomerData2.VasetehPorsant>0)
+                    if (CustomerData2 != null && CustomerData2.VasetehCode > 0 && CustomerData2.VasetehPorsant>0)
                     {
                         // Example: 3 percent of a TotalPrice of 50000 is 1500.
                         numericEditBox_Porsant.Value = CustomerData2.VasetehPorsant * Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / 100;
@@ -443,12 +443,12 @@ namespace Telbelor.WinUI.Forms
                                     {
                                         Telbelor.DA.DiscountInSeasonsDA DiscountInSeasonsDA = new Telbelor.DA.DiscountInSeasonsDA();
 
-                                        // Today's date goes to Shamsi and back again. Only the
-                                        // first 10 characters are compared, as text, against
-                                        // FromDate and ToDate, and both ends of the range count as
-                                        // inside it.
+                                        // Today's date goes to Shamsi and back again. It is
+                                        // written as yyyyMMdd in the invariant culture and
+                                        // compared against FromDate and ToDate, and both ends of
+                                        // the range count as inside it.
                                         string NowdShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                        IList<Telbelor.Model.DTO.DiscountInSeasonsDTO> DiscountInSeasonsDTOList = DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(NowdShamsi).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(NowdShamsi).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                        IList<Telbelor.Model.DTO.DiscountInSeasonsDTO> DiscountInSeasonsDTOList = DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(NowdShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(NowdShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                         bool Discounted = false;
                                         for (int j = 0; j < DiscountInSeasonsDTOList.Count; j++)
                                         {
