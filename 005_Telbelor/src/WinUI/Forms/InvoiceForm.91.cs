@@ -36,9 +36,9 @@ namespace Telbelor.WinUI.Forms
                     // parsing, since the grid may hold a '/' decimal separator.
                     gridEX1.SetValue("DiscountPercent", m_CommonDA.FixedMyNumber(remdiscountpercent.ToString().Replace('/', '.')));
                     // Discount amount = subtotal × percent / 100. Example: 2000 × 5 / 100 = 100.
-                    // Tax and duty are not recomputed in this handler, so TotalPrice uses the
-                    // values already on the line.
+                    // Tax and duty are rebuilt from the discounted amount before TotalPrice.
                     gridEX1.SetValue("DiscountValue", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100);
+                    SetMaliatAvarezForCurrentRow();
                     {
                         gridEX1.SetValue("TotalBeforMaliatAvarez", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
                         gridEX1.SetValue("TotalPrice", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) + Convert.ToDecimal(gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) + Convert.ToDecimal(gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
@@ -57,9 +57,9 @@ namespace Telbelor.WinUI.Forms
                             {
                                 area = Convert.ToDecimal(gridEX1.GetValue("ProductArea").ToString().Replace('/', '.'));
                                 // Per-area unit cost after tax and duty: total / area / units per
-                                // package. Only Few and FewINUOM are checked above zero, so a zero
-                                // ProductArea still throws.
-                                few = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / area / Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+                                // package. A line with a zero ProductArea keeps a cost of zero.
+                                if (area != 0)
+                                    few = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / area / Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
                             }
                             gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", m_CommonDA.FixedMyNumber(few.ToString()));
                         }
@@ -109,8 +109,12 @@ namespace Telbelor.WinUI.Forms
                     int productid = Convert.ToInt32(gridEX1.GetValue("ProductId"));
                     ProData_Current = m_ProductDA.GetSimpleById(productid);
                     // Every line gets the same fixed discount amount, whatever its subtotal. The
-                    // percent column is left unchanged, so it can drift from the new amount.
+                    // percent column is rebuilt from the new amount when the subtotal is not zero.
                     gridEX1.SetValue("DiscountValue", m_CommonDA.FixedMyNumber(remdiscount.ToString().Replace('/', '.')));
+                    decimal subtotal = Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.'));
+                    if (subtotal != 0)
+                        gridEX1.SetValue("DiscountPercent", m_CommonDA.FixedMyNumber((remdiscount * 100 / subtotal).ToString().Replace('/', '.')));
+                    SetMaliatAvarezForCurrentRow();
                     gridEX1.SetValue("TotalBeforMaliatAvarez", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
                     gridEX1.SetValue("TotalPrice", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) + Convert.ToDecimal(gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) + Convert.ToDecimal(gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
                     if (Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) == 0)//نمونه کالا
@@ -125,10 +129,11 @@ namespace Telbelor.WinUI.Forms
                         if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0 && Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0)
                         {
                             area = Convert.ToDecimal(gridEX1.GetValue("ProductArea").ToString().Replace('/', '.'));
-                            // Divides by ProductArea, which the guard does not check; a line with
-                            // quantity and units above zero but no area set throws here. Example:
-                            // total 1200, area 4, units 3 gives 100 per unit of area.
-                            few = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / area / Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+                            // Divides by ProductArea; a line with a zero ProductArea keeps a cost
+                            // of zero. Example: total 1200, area 4, units 3 gives 100 per unit of
+                            // area.
+                            if (area != 0)
+                                few = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / area / Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
                         }
                         gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", m_CommonDA.FixedMyNumber(few.ToString()));
                     }
@@ -154,6 +159,21 @@ namespace Telbelor.WinUI.Forms
                     }
                     CheckMazadKasriColumn();
                 }
+            }
+        }
+        private void SetMaliatAvarezForCurrentRow()
+        {
+            decimal net = Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'));
+            bool charge = mych != 'Z' && mych != 'Q' && ProData_Current.Include_MaliatAvarez && (!(mych == 'S' || mych == 'D' || mych == 'R') || SetAvarezMaliatInFori);
+            if (charge)
+            {
+                gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber((ProData_Current.Maliat * net / 100).ToString()));
+                gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber((ProData_Current.Avarez * net / 100).ToString()));
+            }
+            else
+            {
+                gridEX1.SetValue("Maliat", 0);
+                gridEX1.SetValue("Avarez", 0);
             }
         }
         /// <summary>
@@ -310,8 +330,9 @@ namespace Telbelor.WinUI.Forms
                         {
                             // Uses the area computed for this line above rather than re-reading
                             // ProductArea, so the value matches what was just stored. If Tool or
-                            // Arz is zero the area is zero and this division throws.
-                            few = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / area / Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+                            // Arz is zero the area is zero and the cost stays zero.
+                            if (area != 0)
+                                few = Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / area / Convert.ToDecimal(gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
                         }
                         gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", m_CommonDA.FixedMyNumber(few.ToString()));
                     }
