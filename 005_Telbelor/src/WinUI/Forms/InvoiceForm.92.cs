@@ -210,7 +210,7 @@ namespace Telbelor.WinUI.Forms
                     }
 
                     // This runs once per row and shows numericEditBox_GhabelePardakht as it is at
-                    // that moment. Nothing in this loop recalculates that total.
+                    // that moment. The total itself is recalculated once, after the loop.
                     this.WritePriceToCustomerDisplay(Convert.ToDecimal(numericEditBox_GhabelePardakht.Value));
 
                     // ImageIndex greater than zero on the Vaseteh cell is the test used here for a
@@ -237,6 +237,8 @@ namespace Telbelor.WinUI.Forms
                     }
                     this.CheckMazadKasriColumn();
                 }
+                // The grand total and the customer display follow the new row totals.
+                this.Refresh_NumericTotalPrice();
             }
         }
 
@@ -255,13 +257,26 @@ namespace Telbelor.WinUI.Forms
                         string TakhfifBarcode = frm.MyTotalBatcode;
                         // The barcode layout is yyyyMMdd, then HHmmss, then the invoice number
                         // from position 14 to the end. The date part is a Shamsi date, converted
-                        // with ShamsiToMiladi. A barcode of 14 characters or fewer throws.
-                        string TakhfifBarcodeDate = TakhfifBarcode.Substring(0, 4) + "/" + TakhfifBarcode.Substring(4, 2) + "/" + TakhfifBarcode.Substring(6, 2);
-                        DateTime TDT = m_CommonDA.ShamsiToMiladi(TakhfifBarcodeDate);
+                        // with ShamsiToMiladi. A barcode of 14 characters or fewer is rejected.
+                        DateTime TDT;
+                        string TakhfifBarcodeTime;
+                        int TInvoiceNumber;
+                        try
+                        {
+                            string TakhfifBarcodeDate = TakhfifBarcode.Substring(0, 4) + "/" + TakhfifBarcode.Substring(4, 2) + "/" + TakhfifBarcode.Substring(6, 2);
+                            TDT = m_CommonDA.ShamsiToMiladi(TakhfifBarcodeDate);
 
-                        string TakhfifBarcodeTime = TakhfifBarcode.Substring(8, 2) + ":" + TakhfifBarcode.Substring(10, 2) + ":" + TakhfifBarcode.Substring(12, 2);
-                        string TakhfifBarcodeInvoiceNumber = TakhfifBarcode.Substring(14);
-                        int TInvoiceNumber = Convert.ToInt32(TakhfifBarcodeInvoiceNumber);
+                            TakhfifBarcodeTime = TakhfifBarcode.Substring(8, 2) + ":" + TakhfifBarcode.Substring(10, 2) + ":" + TakhfifBarcode.Substring(12, 2);
+                            string TakhfifBarcodeInvoiceNumber = TakhfifBarcode.Substring(14);
+                            TInvoiceNumber = Convert.ToInt32(TakhfifBarcodeInvoiceNumber);
+                        }
+                        catch (Exception)
+                        {
+                            MessageBox.Show("فاکتور مورد نظر یافت نشد");
+                            checkBox_UseBon.Checked = false;
+                            numericEditBox_Bon.Value = 0;
+                            return;
+                        }
                         decimal TakhfifBarcodeAmount = 0;
 
                         // The current invoice table is searched first. The date and time from the
@@ -286,8 +301,8 @@ namespace Telbelor.WinUI.Forms
                             {
                                 TakhfifBarcodeAmount = V_OSID.Bon;
                                 // The source invoice's id, date and time are stored on
-                                // my_SpeedInvoiceDATA now. If the grid check below returns early,
-                                // they stay set even though the row discounts are not applied.
+                                // my_SpeedInvoiceDATA now. If the grid check below fails, the
+                                // checkbox is cleared, which resets them.
                                 my_SpeedInvoiceDATA.SourceSpeedInvoiceIdForBonBes = V_OSID.SpeedInvoiceId;
                                 my_SpeedInvoiceDATA.SourceSpeedInvoiceDateForBonBes = V_OSID.StartDate;
                                 my_SpeedInvoiceDATA.SourceSpeedInvoiceTimeForBonBes = V_OSID.StartTime;
@@ -325,14 +340,27 @@ namespace Telbelor.WinUI.Forms
                         // checkbox and amount are then reset.
                         if (TakhfifBarcodeAmount > 0)
                         {
+                            for (int i = 0; i < gridEX1.RowCount - 1; i++)
+                            {
+                                gridEX1.Row = i;
+                                if (Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) < 0
+                                || Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) < 0 ||
+                                Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) <= 0)
+                                {
+                                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nمبلغ در ردیف " + (i + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                    checkBox_UseBon.Checked = false;
+                                    numericEditBox_Bon.Value = 0;
+                                    return;
+                                }
+                            }
                             numericEditBox_Bon.Value = TakhfifBarcodeAmount;
                             for (int i = 0; i < gridEX1.RowCount - 1; i++)
                             {
                                 gridEX1.Row = i;
 
                                 // Any row with a negative TotalPrice or Price, or a Few of zero or
-                                // less, stops the loop. Rows before it have already been rewritten
-                                // by then.
+                                // less, stops the loop. All rows are checked before this loop, so
+                                // none has been rewritten by then.
                                 if (Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) < 0
                                 || Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) < 0 ||
                                 Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) <= 0)
