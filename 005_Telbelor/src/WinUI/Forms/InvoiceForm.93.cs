@@ -280,7 +280,20 @@ namespace Telbelor.WinUI.Forms
             Rows = m_Rest_ProductMenuDA.FindProductMenuByCategoryDTO(" Where (dbo.Rest_ProductMenu.IsActive=1) AND  ( dbo.PcShenaseh.PcName ='" + Dns.GetHostName().Trim().ToLower().Replace("'", "''") + "') AND (dbo.Rest_ProductMenu.PPC_ProductMenuCategoryId=" + categoryId + ")  Order By dbo.Rest_ProductMenu.TabOrder ");
             // All existing tab pages are removed before the new ones are added.
             while (tabControl1.TabPages.Count > 0)
+            {
+                TabPage oldPage = tabControl1.TabPages[0];
                 tabControl1.TabPages.RemoveAt(0);
+                var oldFonts = new List<Font>();
+                foreach (Control c in oldPage.Controls)
+                {
+                    toolTip1.SetToolTip(c, null);
+                    if (c.Font != oldPage.Font)
+                        oldFonts.Add(c.Font);
+                }
+                oldPage.Dispose();
+                foreach (Font f in oldFonts)
+                    f.Dispose();
+            }
 
             // کمترین طول و عرض دکمه سربرگ
             var myWidth = m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SarbargPictureWidth");
