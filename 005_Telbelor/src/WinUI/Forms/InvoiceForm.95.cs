@@ -113,11 +113,11 @@ namespace Telbelor.WinUI.Forms
                 {
                     MandehHesab = Math.Abs(MandehHesab);
                     decimal TotalInvoice = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - (Convert.ToDecimal(numericEditBox_Naghd.Value) + Convert.ToDecimal(numericEditBox_Pos.Value));
-                    // Credit up to the payable amount is applied in full. For example, credit 300
-                    // against payable 1000 sets Nesiyeh to 300. When the credit is larger, only
-                    // the part still unpaid after cash and card is used: payable 1000 with Naghd
+                    // Credit up to the part still unpaid after cash and card is applied in full.
+                    // For example, credit 300 against payable 1000 sets Nesiyeh to 300. When the
+                    // credit is larger, only that unpaid part is used: payable 1000 with Naghd
                     // 200 and Pos 100 sets Nesiyeh to 700.
-                    if (MandehHesab <= GhabelePardaht)
+                    if (MandehHesab <= TotalInvoice)
                     {
                         numericEditBox_Nesiyeh.Value = MandehHesab;
                     }
