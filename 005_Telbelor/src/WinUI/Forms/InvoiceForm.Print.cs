@@ -156,7 +156,7 @@ namespace Telbelor.WinUI.Forms
             for (; maxindex < myAPSDATA.Count; maxindex++)
             {
                 FieldObject mf = sec3.ReportObjects[myAPSDATA[maxindex].FieldName] as FieldObject;
-                TextObject txt = sec3.ReportObjects[myAPSDATA[maxindex].FieldName + "1"] as TextObject;
+                TextObject txt = sec2.ReportObjects[myAPSDATA[maxindex].FieldName + "1"] as TextObject;
 
                 if (myAPSDATA[maxindex].Namayesh == true)
                 {
@@ -248,7 +248,7 @@ namespace Telbelor.WinUI.Forms
             // With the default list, n is at least 0, but if the first configured column is
             // hidden, n stays 0 and that hidden column's border is cleared.
             FieldObject mf0 = sec3.ReportObjects[myAPSDATA[n].FieldName] as FieldObject;
-            TextObject txt0 = sec3.ReportObjects[myAPSDATA[n].FieldName + "1"] as TextObject;
+            TextObject txt0 = sec2.ReportObjects[myAPSDATA[n].FieldName + "1"] as TextObject;
             mf0.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             txt0.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 
@@ -257,7 +257,7 @@ namespace Telbelor.WinUI.Forms
             for (n = maxindex; n < myAPSDATA.Count; n++)
             {
                 FieldObject mf = sec3.ReportObjects[myAPSDATA[n].FieldName] as FieldObject;
-                TextObject txt = sec3.ReportObjects[myAPSDATA[n].FieldName + "1"] as TextObject;
+                TextObject txt = sec2.ReportObjects[myAPSDATA[n].FieldName + "1"] as TextObject;
 
                 if (mf != null)
                 {
