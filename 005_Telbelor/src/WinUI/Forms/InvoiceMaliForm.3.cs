@@ -155,6 +155,11 @@ namespace Telbelor.WinUI.Forms
 
         private void InvoiceMaliForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (!_Closing)
+            {
+                e.Cancel = true;
+                return;
+            }
             if (PasargadPos != null)
             {
                 // Any pending terminal transaction is cancelled before the connection is closed.
@@ -168,7 +173,7 @@ namespace Telbelor.WinUI.Forms
 
             // The form only closes once _Closing has been set. In the shown code that happens
             // through uiButton2 or through a positive discount. The terminal connections above are
-            // still cancelled and released even when the close is refused.
+            // only cancelled and released once the close is allowed.
             e.Cancel = !_Closing;
         }
         private void uiButton2_Click(object sender, EventArgs e)
@@ -228,9 +233,9 @@ namespace Telbelor.WinUI.Forms
                     // every entered payment, discounts and line discounts, plus the rounding
                     // amount. For invoice type 'Y' the bon balance is left out of the sum. For
                     // example, a total of 1,000,000 with card 300,000, discount 50,000, everything
-                    // else 0 and an empty cash field fills cash with 650,000. The sum includes
-                    // this field's current value, so its own amount is counted in what gets
-                    // subtracted.
+                    // else 0 and an empty cash field fills cash with 650,000. This field's
+                    // current value is taken back out of the sum below, so it is replaced
+                    // rather than counted.
                     SumMali = Convert.ToDecimal(numericEditBox_Naghd.Value) + Convert.ToDecimal(numericEditBox_Pos.Value) + Convert.ToDecimal(numericEditBox_Check.Value) + Convert.ToDecimal(numericEditBox_KharjeCheck.Value) + Convert.ToDecimal(numericEditBox_Nesieh.Value) + Convert.ToDecimal(numericEditBox_Discount.Value) + Convert.ToDecimal(numericEditBox_SumTakhfifSatri.Value) - Convert.ToDecimal(numericEditBox_GerdShodeh.Value);
 
                 }
@@ -239,6 +244,7 @@ namespace Telbelor.WinUI.Forms
                     SumMali = Convert.ToDecimal(numericEditBox_Naghd.Value) + Convert.ToDecimal(numericEditBox_Pos.Value) + Convert.ToDecimal(numericEditBox_Check.Value) + Convert.ToDecimal(numericEditBox_KharjeCheck.Value) + Convert.ToDecimal(numericEditBox_Nesieh.Value) + Convert.ToDecimal(numericEditBox_BonBes.Value) + Convert.ToDecimal(numericEditBox_Discount.Value) + Convert.ToDecimal(numericEditBox_SumTakhfifSatri.Value) - Convert.ToDecimal(numericEditBox_GerdShodeh.Value);
 
                 }
+                SumMali -= Convert.ToDecimal(numericEditBox_Naghd.Value);
 
                 // The field is only overwritten when the remainder is zero or positive. If
                 // payments already exceed the total, F2 leaves the value as it is and just moves
@@ -271,6 +277,7 @@ namespace Telbelor.WinUI.Forms
                     SumMali = Convert.ToDecimal(numericEditBox_Naghd.Value) + Convert.ToDecimal(numericEditBox_Pos.Value) + Convert.ToDecimal(numericEditBox_Check.Value) + Convert.ToDecimal(numericEditBox_KharjeCheck.Value) + Convert.ToDecimal(numericEditBox_Nesieh.Value) + Convert.ToDecimal(numericEditBox_BonBes.Value) + Convert.ToDecimal(numericEditBox_Discount.Value) + Convert.ToDecimal(numericEditBox_SumTakhfifSatri.Value) - Convert.ToDecimal(numericEditBox_GerdShodeh.Value);
 
                 }
+                SumMali -= Convert.ToDecimal(numericEditBox_Pos.Value);
                 if (Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali >= 0)
                 {
                     numericEditBox_Pos.Value = Convert.ToDecimal(Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali);
@@ -326,6 +333,7 @@ namespace Telbelor.WinUI.Forms
                     SumMali = Convert.ToDecimal(numericEditBox_Naghd.Value) + Convert.ToDecimal(numericEditBox_Pos.Value) + Convert.ToDecimal(numericEditBox_Check.Value) + Convert.ToDecimal(numericEditBox_KharjeCheck.Value) + Convert.ToDecimal(numericEditBox_Nesieh.Value) + Convert.ToDecimal(numericEditBox_BonBes.Value) + Convert.ToDecimal(numericEditBox_Discount.Value) + Convert.ToDecimal(numericEditBox_SumTakhfifSatri.Value) - Convert.ToDecimal(numericEditBox_GerdShodeh.Value);
 
                 }
+                SumMali -= Convert.ToDecimal(numericEditBox_Nesieh.Value);
                 if (Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali >= 0)
                 {
                     numericEditBox_Nesieh.Value = Convert.ToDecimal(Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali);
@@ -386,6 +394,7 @@ namespace Telbelor.WinUI.Forms
                     SumMali = Convert.ToDecimal(numericEditBox_Naghd.Value) + Convert.ToDecimal(numericEditBox_Pos.Value) + Convert.ToDecimal(numericEditBox_Check.Value) + Convert.ToDecimal(numericEditBox_KharjeCheck.Value) + Convert.ToDecimal(numericEditBox_Nesieh.Value) + Convert.ToDecimal(numericEditBox_BonBes.Value) + Convert.ToDecimal(numericEditBox_Discount.Value) + Convert.ToDecimal(numericEditBox_SumTakhfifSatri.Value) - Convert.ToDecimal(numericEditBox_GerdShodeh.Value);
 
                 }
+                SumMali -= Convert.ToDecimal(numericEditBox_Discount.Value);
                 if (Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali >= 0)
                 {
                     numericEditBox_Discount.Value = Convert.ToDecimal(Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali);
