@@ -875,9 +875,10 @@ namespace Telbelor.WinUI.Forms
                                     Parsian_PCPOS.ComPort = theBankAccountsDATA.TheBankAccount_Pos.ComPort;
                                     try
                                     {
-                                        // The handler is added again on every click on the same
-                                        // Parsian_PCPOS object. Results are delivered later
-                                        // through ResponseReady.
+                                        // Any earlier handler on the same Parsian_PCPOS object is
+                                        // removed first, so only one stays attached. Results are
+                                        // delivered later through ResponseReady.
+                                        Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.send_transaction();
                                         // Request is read straight after the send, and the value
@@ -906,6 +907,7 @@ namespace Telbelor.WinUI.Forms
                                     {
                                         // Results arrive later through ResponseReady, as in the
                                         // serial case.
+                                        Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.send_transaction();
                                         string resu = Parsian_PCPOS.Request;
