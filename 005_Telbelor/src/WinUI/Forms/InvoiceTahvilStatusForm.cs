@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
@@ -633,13 +634,12 @@ namespace Telbelor.WinUI.Forms
             string lCondition = " WHERE     (dbo.Invoice.InvoiceType = 'F') ";
             string lStart = (this.maskedEditBox_Mabayn1).Text;
             string lEnd = (this.maskedEditBox_Mabayn2).Text;
-            // Both dates are converted from Shamsi, and the first 10 characters of each result's
-            // string form are compared. This relies on the date part being exactly 10 characters.
-            // Both bounds are inclusive.
-            string lCondition2 = " AND ( dbo.Invoice.InvoiceDate >='" + Convert.ToString(
-                m_CommonDA.ShamsiToMiladi(lStart)).Substring(0, 10) +
-                "') AND ( dbo.Invoice.InvoiceDate <='" + Convert.ToString(
-                m_CommonDA.ShamsiToMiladi(lEnd)).Substring(0, 10) + "') ";
+            // Both dates are converted from Shamsi and written as culture-independent yyyyMMdd
+            // text. Both bounds are inclusive.
+            string lCondition2 = " AND ( dbo.Invoice.InvoiceDate >='" + Convert.ToDateTime(
+                m_CommonDA.ShamsiToMiladi(lStart)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
+                "') AND ( dbo.Invoice.InvoiceDate <='" + Convert.ToDateTime(
+                m_CommonDA.ShamsiToMiladi(lEnd)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
 
             _Condition += "تاریخ فاکتور مابین " + lStart + " و " + lEnd + " ";
 
@@ -652,7 +652,8 @@ namespace Telbelor.WinUI.Forms
             }
 
             string lCondition4 = "";
-            if (checkBox_UserTahvilDahandeh.Checked && (comboBox_UserTahvilDahandeh.SelectedValue != null))
+            if (checkBox_UserTahvilDahandeh.Checked && (comboBox_UserTahvilDahandeh.SelectedValue != null)
+                && Convert.ToInt32(this.comboBox_UserTahvilDahandeh.SelectedValue) != 0)
             {
                 lCondition4 = " AND ( dbo.Invoice.UserId = " + Convert.ToInt32(this.comboBox_UserTahvilDahandeh.SelectedValue) + " )";
                 _Condition += "و کاربر تحویل دهنده = " + comboBox_UserTahvilDahandeh.Text + " ";
