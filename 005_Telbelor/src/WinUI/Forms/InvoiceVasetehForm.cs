@@ -485,7 +485,7 @@ namespace Telbelor.WinUI.Forms
         {
             // uiButton1 has DialogResult OK, so clicking it always tries to close the form. A true
             // _Error cancels that close so the user can correct the amounts.
-            e.Cancel = _Error;
+            e.Cancel = _Error && this.DialogResult == DialogResult.OK;
         }
 
         private void gridEX1_CellEdited(object sender, ColumnActionEventArgs e)
