@@ -280,6 +280,8 @@ namespace Telbelor.WinUI.Forms
 
                     // Refetches with the filter the form was opened with, so changes made in the
                     // settlement dialog show up in the list.
+                    // Keeps the columns configured in the constructor when the list is rebound.
+                    dataGridView_Invoice.AutoGenerateColumns = false;
                     dataGridView_Invoice.DataSource = m_InvoiceDA.FindInvoicesTasviehListDTO(myWhereSTR, "");
 
                     if (dataGridView_Invoice.CurrentRow==null)
