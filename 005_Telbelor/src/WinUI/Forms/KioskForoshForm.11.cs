@@ -114,8 +114,8 @@ namespace Telbelor.WinUI.Forms
                 }
             }
             // Read from the first row because every row carries the same invoice-level flag. This
-            // reads row 0 before any row-count check, so an invoice with no items fails here.
-            bool theOuterOrder = Convert.ToBoolean(speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[0]["Outer_Order"]);
+            // reads row 0 only when rows exist; an invoice with no items falls through to the row-count checks below.
+            bool theOuterOrder = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows.Count > 0 && Convert.ToBoolean(speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[0]["Outer_Order"]);
             // Optional full copy of the whole order on the buffet printer, printed before any
             // splitting. Its copy count comes from the same "FewPrintBoofeh" setting the buffet
             // section uses below.
