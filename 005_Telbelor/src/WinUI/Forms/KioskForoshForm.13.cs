@@ -155,7 +155,7 @@ namespace Telbelor.WinUI.Forms
             for (NumberFields = 0; NumberFields < Items.Count; NumberFields++)
             {
                 CrystalDecisions.CrystalReports.Engine.FieldObject Filed_Row = s2.ReportObjects[Items[NumberFields].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                CrystalDecisions.CrystalReports.Engine.TextObject Filed_Title = s2.ReportObjects[Items[NumberFields].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                CrystalDecisions.CrystalReports.Engine.TextObject Filed_Title = s1.ReportObjects[Items[NumberFields].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 // Namayesh controls whether a column is shown. A visible column whose field is not
                 // in the report is skipped without taking up any width.
                 if (Items[NumberFields].Namayesh == true)
@@ -228,7 +228,7 @@ namespace Telbelor.WinUI.Forms
             // left border is cleared so the edge of the ticket gets no vertical line. This lookup
             // assumes Items is not empty and that both objects exist in the report.
             CrystalDecisions.CrystalReports.Engine.FieldObject Filed_Row1 = s2.ReportObjects[Items[last].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            CrystalDecisions.CrystalReports.Engine.TextObject Filed_Title1 = s2.ReportObjects[Items[last].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+            CrystalDecisions.CrystalReports.Engine.TextObject Filed_Title1 = s1.ReportObjects[Items[last].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
             Filed_Row1.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             Filed_Title1.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             // NumberFields is the index where the layout loop stopped. After a full pass it equals
@@ -236,7 +236,7 @@ namespace Telbelor.WinUI.Forms
             for (int i = NumberFields; i < Items.Count; i++)
             {
                 Filed_Row1 = s2.ReportObjects[Items[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                Filed_Title1 = s2.ReportObjects[Items[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                Filed_Title1 = s1.ReportObjects[Items[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (Filed_Row1 != null)
                 {
                     Filed_Row1.ObjectFormat.EnableSuppress = true;
