@@ -216,10 +216,9 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                 }
-                else
+                else if (Filed_Row != null)
                 {
-                    // Hidden columns are looked up without a null check, so a FieldName missing
-                    // from the report throws here.
+                    // A hidden column whose field is not in the report is skipped.
                     Filed_Row.ObjectFormat.EnableSuppress = true;
                     Filed_Title.ObjectFormat.EnableSuppress = true;
                 }

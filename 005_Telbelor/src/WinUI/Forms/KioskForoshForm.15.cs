@@ -140,8 +140,8 @@ namespace Telbelor.WinUI.Forms
             Font myFnt;
 
             // Each entry maps to a field named by FieldName and a header text named FieldName +
-            // "1" in Section4. Hidden entries have both suppressed. Shown entries are placed only
-            // if the field exists in the report.
+            // "1" in Section4. Hidden entries have both suppressed, and shown entries are placed,
+            // only if the field exists in the report.
             for (i = 0; i < lst.Count; i++)
             {
                 myField = (CrystalDecisions.CrystalReports.Engine.FieldObject)sec.ReportObjects[lst[i].FieldName];
@@ -216,8 +216,11 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    myField.ObjectFormat.EnableSuppress = true;
-                    myText.ObjectFormat.EnableSuppress = true;
+                    if (myField != null)
+                    {
+                        myField.ObjectFormat.EnableSuppress = true;
+                        myText.ObjectFormat.EnableSuppress = true;
+                    }
                 }
             }
             // LastIndex is the last column that was placed, which is the leftmost one. Its left
