@@ -224,10 +224,10 @@ namespace Telbelor.WinUI.Forms
 				ParsianFinished=true;
 				string txt1="";
 				txt1=txt_resp.Text.Replace(" ","");
-				// Spaces are removed and the text before the first carriage return is taken. It
-				// must contain one, or Substring throws.
+				// Spaces are removed and the text before the first carriage return is taken. A
+				// response without one, or with fewer than three characters before it, counts as failed.
 				int index=txt1.IndexOf("\r");
-				string Str=txt1.Substring(0,index);
+				string Str=index>=3?txt1.Substring(0,index):"";
 				// The first three characters are skipped; the rest must be exactly "00" for the
 				// payment to count as approved and the invoice to be saved.
 				Str=Str.Substring(3);
