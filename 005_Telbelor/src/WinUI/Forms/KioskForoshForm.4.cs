@@ -408,13 +408,17 @@ namespace Telbelor.WinUI.Forms
                         if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                         {
                             DialogResult res;
-                            // The prompt repeats until the user answers Yes, so "No" cannot refuse
-                            // the value; the only way on is to accept it.
-                            do
+                            // The user is asked once; answering No clears the row totals and the
+                            // quantity instead of accepting the value.
+                            res = MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            if (res != DialogResult.Yes)
                             {
-                                res = MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                gridEX1.SetValue("TotalBeforMaliatAvarez", 0);
+                                gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", 0);
+                                gridEX1.SetValue("TotalPrice", 0);
+                                gridEX1.SetValue("Few", null);
+                                return;
                             }
-                            while (res != DialogResult.Yes);
                         }
                         // Area = Few * Tool * Arz, e.g. 2 * 3 * 1.5 = 9. For non-time-based kits
                         // this area, not the quantity, multiplies the price, so Tool and Arz must
@@ -625,12 +629,16 @@ namespace Telbelor.WinUI.Forms
                         {
                             DialogResult res;
                             // As with quantity, the user must confirm with Yes before the price
-                            // above the limit is accepted.
-                            do
+                            // above the limit is accepted; No clears the row totals and the price.
+                            res = MsgBox.ShowMessage(0, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                            if (res != DialogResult.Yes)
                             {
-                                res = MsgBox.ShowMessage(0, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                gridEX1.SetValue("TotalBeforMaliatAvarez", 0);
+                                gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", 0);
+                                gridEX1.SetValue("TotalPrice", 0);
+                                gridEX1.SetValue("Price", null);
+                                return;
                             }
-                            while (res != DialogResult.Yes);
                         }
                         decimal _ZarrayebTedadMeters_In_Arz_Tool = (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.'))) *
                             (Convert.ToDecimal(gridEX1.GetValue("Tool").ToString().Replace('/', '.'))) * (Convert.ToDecimal(gridEX1.GetValue("Arz").ToString().Replace('/', '.')));
