@@ -119,7 +119,11 @@ namespace Telbelor.WinUI.Forms
                             {
                                 if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                                 {
-                                    while (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes) ;
+                                    if (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
+                                    {
+                                        gridEX1.SetValue("Few", --tf1);
+                                        return;
+                                    }
                                 }
                             }
                             // Area is quantity times length times width. Example: Few 3, Tool 2,
@@ -362,7 +366,11 @@ namespace Telbelor.WinUI.Forms
                             {
                                 if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                                 {
-                                    while (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes) ;
+                                    if (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
+                                    {
+                                        gridEX1.SetValue("Few", ++tf);
+                                        return;
+                                    }
                                 }
                             }
                             decimal proArea = Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) *
@@ -639,7 +647,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // Only record rows are deleted. New-row and group rows without a product are left
                 // as they are.
-                if (gridEX1.CurrentRow.RowType == Janus.Windows.GridEX.RowType.Record)
+                if (gridEX1.CurrentRow != null && gridEX1.CurrentRow.RowType == Janus.Windows.GridEX.RowType.Record)
                 {
                     gridEX1.CurrentRow.Delete();
                     gridEX1.Row = gridEX1.RowCount - 1;
