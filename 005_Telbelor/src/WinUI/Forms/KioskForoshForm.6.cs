@@ -25,6 +25,8 @@ namespace Telbelor.WinUI.Forms
         {
             my_SpeedInvoiceDATA.TotalProduct = 0;
             my_SpeedInvoiceDATA.SubTotalPrice = 0;
+            my_SpeedInvoiceDATA.SumMaliat = 0;
+            my_SpeedInvoiceDATA.SumAvarez = 0;
             my_SpeedInvoiceDATA.Outer_Order = false;
             my_SpeedInvoiceDATA.InvoiceType = _InvoiceType;
             string currentDateSt = DateTime.Now.ToString();
@@ -149,8 +151,8 @@ namespace Telbelor.WinUI.Forms
                 // The rounded line discount is the value that gets summed.
                 SumDiscount += dr.DiscountValue;
                 dr.Maliat = Convert.ToDecimal(this.gridEX1.GetValue("Maliat").ToString().Replace('/', '.'));
-                // SumMaliat and SumAvarez are never reset at the top of this method, so they keep
-                // adding onto whatever values the reused object already holds.
+                // SumMaliat and SumAvarez are reset at the top of this method and add up the
+                // line values here.
                 my_SpeedInvoiceDATA.SumMaliat += dr.Maliat;
                 dr.Avarez = Convert.ToDecimal(this.gridEX1.GetValue("Avarez").ToString().Replace('/', '.'));
                 my_SpeedInvoiceDATA.SumAvarez += dr.Avarez;
@@ -282,15 +284,17 @@ namespace Telbelor.WinUI.Forms
                 int Rowchange = 0;
                 m_SpeedInvoiceDA.Update(my_SpeedInvoiceDATA, out Rowchange);
                 // A Rowchange of -1 means the invoice was deleted, and any other non-zero value
-                // means someone else changed it. Both cases only show a message, and printing
-                // below still continues.
+                // means someone else changed it. Both cases show a message and return before
+                // printing, so the entered lines stay on screen.
                 if (Rowchange == -1)
                 {
                     System.Windows.Forms.MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
                 }
                 else if (Rowchange != 0)
                 {
                     System.Windows.Forms.MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return;
                 }
             }
             WriteTotalToCustomerDisplay(my_SpeedInvoiceDATA.TotalPrice);
