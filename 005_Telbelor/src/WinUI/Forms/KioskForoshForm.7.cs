@@ -89,20 +89,21 @@ namespace Telbelor.WinUI.Forms
             }
             textBox_AfzoodehDarsad.Enabled = false;
             numericEditBox_Afzoodeh.Enabled = false;
-            // The default discount has no per-machine setting around it and is applied on every
-            // reset.
-            rAdjustDATA = rAdjustDA.GetById(m_SoftwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId"));
+            // The default discount is applied only when this machine's "ForiTakhfif" setting is
+            // true.
+            rAdjustDATA = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "ForiTakhfif") ? rAdjustDA.GetById(m_SoftwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId")) : null;
             if (rAdjustDATA != null)
             {
                 DiscountIsByPercent = rAdjustDATA.IsPercent;
                 if (DiscountIsByPercent)
                 {
                     // A positive customer discount percent takes precedence over the adjustment's
-                    // base value. This still reads the customer from the invoice that was just
-                    // saved, because the new invoice is only created further down.
-                    if (my_SpeedInvoiceDATA.theCustomer.TakhfifPersent > 0)
+                    // base value. The default customer of the new invoice is read here, because
+                    // the new invoice is only created further down.
+                    var rDefaultCustomer = m_CustomerDA.GetById(_DefaultCustIdForFac);
+                    if (rDefaultCustomer.TakhfifPersent > 0)
                     {
-                        textBox_DiscountDarsad.Text = m_CommonDA.FixedMyNumber(my_SpeedInvoiceDATA.theCustomer.TakhfifPersent.ToString());
+                        textBox_DiscountDarsad.Text = m_CommonDA.FixedMyNumber(rDefaultCustomer.TakhfifPersent.ToString());
                     }
                     else
                     {
@@ -114,7 +115,6 @@ namespace Telbelor.WinUI.Forms
                     numericEditBox_Discount.Value = rAdjustDATA.BaseValue;
                 }
             }
-            m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "ForiTakhfif");
             textBox_DiscountDarsad.Enabled = false;
             numericEditBox_Discount.Enabled = false;
             
