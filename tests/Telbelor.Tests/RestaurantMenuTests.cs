@@ -216,6 +216,9 @@ namespace Telbelor.Tests
                 var kiosk = new KioskForoshForm('S');
                 Show(kiosk, () =>
                 {
+                    // No tiles-per-row set on this machine: its tab, tapped again, still shows its tiles.
+                    pcs.UpdateId(Pc, "KioskProductItemsTedadSoton", 0);
+                    Get<Panel>(kiosk, "panel_Sarbarg").Controls.OfType<Button>().First().PerformClick();
                     var tiles = Get<Janus.Windows.UI.Tab.UITab>(kiosk, "uiTab_Products").TabPages[0].Controls.OfType<KioskForoshItem_UserControl>().ToArray();
                     Assert.Equal(new[] { "1", "2" }, tiles.Select(t => t.label_ProductName.Name));
                     foreach (var t in tiles) Call(t.label_ProductName, "OnClick", EventArgs.Empty);

@@ -436,6 +436,8 @@ namespace Telbelor.WinUI.Forms
 
             // The previous category's tabs and product tiles are removed before the new ones are
             // added.
+            DisposeChildControls(panel_Sarbarg);
+            DisposeChildControls(uiTab_Products.TabPages[0]);
             panel_Sarbarg.Controls.Clear();
             uiTab_Products.TabPages[0].Controls.Clear();
 
@@ -653,11 +655,16 @@ namespace Telbelor.WinUI.Forms
             {
                 KioskProductItemHeight = 280;
             }
-            // This is the number of tiles per row. A value of 0 makes Math.DivRem below throw
-            // DivideByZeroException on the first tile.
+            // This is the number of tiles per row. A value of 0 falls back to as many tiles as fit
+            // the page width, and at least one.
             int KioskProductItemsTedadSoton = m_MyPcDefaultDA.GetIdByName(Dns.GetHostName().Trim().ToLower(), "KioskProductItemsTedadSoton");
+            if (KioskProductItemsTedadSoton == 0)
+            {
+                KioskProductItemsTedadSoton = Math.Max(1, (uiTab_Products.TabPages[0].Width - 20) / (KioskProductItemWitdh + 10));
+            }
             
             
+            DisposeChildControls(uiTab_Products.TabPages[0]);
             uiTab_Products.TabPages[0].Controls.Clear();
             uiTab_Products.TabPages[0].Selected = true;
 
@@ -779,6 +786,27 @@ namespace Telbelor.WinUI.Forms
                 uiTab_Products.TabPages[0].Controls.Add(myNewKioskForoshItemPanel);
             }
 
+        }
+
+        private static void DisposeChildControls(Control parent)
+        {
+            for (int i = parent.Controls.Count - 1; i >= 0; i--)
+            {
+                Control child = parent.Controls[i];
+                DisposeChildControls(child);
+                PictureBox pictureBox = child as PictureBox;
+                if (pictureBox != null && pictureBox.Image != null)
+                {
+                    Image image = pictureBox.Image;
+                    pictureBox.Image = null;
+                    image.Dispose();
+                }
+                if (!ReferenceEquals(child.Font, parent.Font))
+                {
+                    child.Font.Dispose();
+                }
+                child.Dispose();
+            }
         }
     }
 }
