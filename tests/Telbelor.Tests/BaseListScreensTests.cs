@@ -664,6 +664,20 @@ namespace Telbelor.Tests
             var da = new MyPcDefaultDA();
             Assert.Equal(new[] { 140, 5 }, new[] { da.GetIdByName(pc, "ButtonWitdhInRestLocationMenu"), da.GetIdByName(pc, "FewColInRestLocationMenu") });
         }
+            // A computer with no button settings yet, confirmed at once: the font the form offers (B Nazanin 12) is saved.
+        [Fact]
+        public void HallButtonsFirstSavedWithTheOfferedFont()
+        {
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            db.Scalar("DELETE FROM MyPcDefault WHERE PcName = @p0 AND Name LIKE @p1", pc, "%InRestLocationMenu");
+            using (var list = Open(new RestInvoiceLocationList()))
+            {
+                Answer<LocationButtonsSettingForm>(f => Click(f, "uiButton1"));
+                Click(list, "Print_toolStripButton");
+            }
+            var da = new MyPcDefaultDA();
+            Assert.Equal(("B Nazanin", 12), (da.GetStringByName(pc, "FontNameInRestLocationMenu"), da.GetIdByName(pc, "FontSizeInRestLocationMenu")));
+        }
             // ClientCashList's update of the tills (its other item): the centre's banks copied into the company database of
         // an active till (here an empty company attached beside the test's, reached by its address and SQL login).
         [Fact]

@@ -66,6 +66,10 @@ namespace Telbelor.WinUI.Forms
 				this.m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "FontStyleInRestLocationMenu", "Regular");
 				this.m_MyPcDefaultDA.UpdateId(System.Net.Dns.GetHostName().Trim().ToLower(), "FontSizeInRestLocationMenu", 12);
 				this.m_MyPcDefaultDA.UpdateId(System.Net.Dns.GetHostName().Trim().ToLower(), "FontColorInRestLocationMenu", Color.Black.ToArgb());
+				this.MyButtonFontName = "B Nazanin";
+				this.MyButtonFontStyle = "Regular";
+				this.MyButtonFontSize = 12;
+				this.MyButtonFontColor = Color.Black.ToArgb();
 			}
 			// These are read after seeding, so a first run shows the seeded sizes.
 			this.numericEditBox_ButtonWitdh.Value = this.m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().Trim().ToLower(), "ButtonWitdhInRestLocationMenu");
