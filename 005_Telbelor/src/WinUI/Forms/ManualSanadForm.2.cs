@@ -182,6 +182,7 @@ namespace Telbelor.WinUI.Forms
                                         else
                                         {
                                             System.Windows.Forms.MessageBox.Show("بعلت اينكه ، اين حساب كل ، حساب معين دارد ، \n نميتوانيد مستقيما از حساب كل استفاده كنيد");
+                                            return;
                                         }
 
 
@@ -208,6 +209,7 @@ namespace Telbelor.WinUI.Forms
                                         else
                                         {
                                             System.Windows.Forms.MessageBox.Show("بعلت اينكه ، اين حساب معين ، حساب تفضيلي دارد ، \n نميتوانيد مستقيما از حساب معين استفاده كنيد");
+                                            return;
                                         }
                              
                                         break;
