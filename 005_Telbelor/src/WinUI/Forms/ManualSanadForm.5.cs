@@ -423,6 +423,7 @@ namespace Telbelor.WinUI.Forms
                         else
                         {
                             MessageBox.Show("ثبت سند با اشكال مواجه شد ");
+                            return;
                         }
                     }
                     else
@@ -449,10 +450,12 @@ namespace Telbelor.WinUI.Forms
                         if (Errors != 0)
                         {
                             MessageBox.Show("سند مورد نظر توسط کاربر دیگری تغییر داده شده است " + "\n" + "لطفا فرم را بسته و جهت اصلاح سند ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                            return;
                         }
                         else if (Errors == -1)
                         {
                             MessageBox.Show("سند مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                            return;
                         }
                     }
                     // The grid is emptied fully here (RowCount rather than RowCount-1), and then a
