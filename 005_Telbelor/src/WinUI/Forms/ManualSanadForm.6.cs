@@ -263,12 +263,6 @@ namespace Telbelor.WinUI.Forms
                 {
                     CustomerData myData = m_CustomerDA.GetById(myMalekGroup.TheMalekGroupItems[j].MalekId);
 
-                    gridEX1.AddItem();
-                    // AddItem appends a row just above the grid's trailing new-row line, so the
-                    // row just added sits at RowCount - 2. The SetValue calls below write into
-                    // that row.
-                    gridEX1.Row = gridEX1.RowCount - 2;
-
                     string SarfaslCode = "";
                     // The account code joins the three code parts of the owner's debit account.
                     // The credit account's parts are used only when the debit column code is
@@ -279,6 +273,14 @@ namespace Telbelor.WinUI.Forms
                         SarfaslCode = myData.Col_Code_Bes + myData.Moien_Code_Bes + myData.Tafzili_Code_Bes;
 
                     SarfaslDATA mySarfasl = m_SarfaslDA.GetSarfaslByCode(SarfaslCode);
+                    if (mySarfasl == null)
+                        continue;
+
+                    gridEX1.AddItem();
+                    // AddItem appends a row just above the grid's trailing new-row line, so the
+                    // row just added sits at RowCount - 2. The SetValue calls below write into
+                    // that row.
+                    gridEX1.Row = gridEX1.RowCount - 2;
 
                     gridEX1.SetValue("SarfaslId", mySarfasl.SarfaslId);
                     gridEX1.SetValue("SarfaslCode", SarfaslCode);
