@@ -123,14 +123,14 @@ namespace Telbelor.WinUI.Forms
             this.maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(mySanad_Data.SanadDate);
             this.textBox1.Text = mySanad_Data.Comment;
             numericEditBox_AtfNumber.Value = mySanad_Data.AtfNumber;
-            for (int i = 0; i < mySanad_Data.SanadDetails.Count; i++)
+            for (int i = 0, gridRow = 0; i < mySanad_Data.SanadDetails.Count; i++)
             {
-                // Lines of type "N" are not shown in the grid. The grid row index is taken from i,
-                // so a skipped "N" line leaves the loop index ahead of the number of rows added.
+                // Lines of type "N" are not shown in the grid. The grid row index is counted
+                // separately from i, so a skipped "N" line does not shift the rows added.
                 if (mySanad_Data.SanadDetails[i].TypeLine != "N")
                 {
                     this.gridEX1.AddItem();
-                    gridEX1.Row = i;
+                    gridEX1.Row = gridRow++;
                     // The account code is the group, ledger and sub-ledger codes joined as
                     // strings. For example, "1" + "02" + "003" gives "102003", which is looked up
                     // as one account.
@@ -277,12 +277,12 @@ namespace Telbelor.WinUI.Forms
             this.maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
             this.textBox1.Text = mySanad_Data.Comment;
             numericEditBox_AtfNumber.Value = mySanad_Data.AtfNumber;
-            for (int i = 0; i < mySanad_Data.SanadDetails.Count; i++)
+            for (int i = 0, gridRow = 0; i < mySanad_Data.SanadDetails.Count; i++)
             {
                 if (mySanad_Data.SanadDetails[i].TypeLine != "N")
                 {
                     this.gridEX1.AddItem();
-                    gridEX1.Row = i;
+                    gridEX1.Row = gridRow++;
                     string sarfasl = mySanad_Data.SanadDetails[i].Col_Code + mySanad_Data.SanadDetails[i].Moien_Code + mySanad_Data.SanadDetails[i].Tafzili_Code;
                     SarfaslDATA _sarfasl = m_SarfaslDA.GetSarfaslByCode(sarfasl);
                     this.gridEX1.SetValue("SarfaslId", _sarfasl.SarfaslId);
