@@ -333,11 +333,11 @@ namespace Telbelor.WinUI.Forms
             if (UseBarcodeReader)
             {
                 // This check runs before the length test below, so a combined receipt code can be
-                // any length above 2. The remainder after the two-character flag must parse as an
-                // int, or Convert.ToInt32 throws.
+                // any length above 2. A remainder after the two-character flag that does not parse
+                // as an int leaves the flag false.
                 if (_BarCode.Length > 2 && SplashForm._Kit.IndexOf("Ghabz") > 0 && _BarCode.Substring(0, 2) == GhabzJamFlagCode)
                 {
-                    var theGhabzDA = new GhabzDA(); var theGhabzId = Convert.ToInt32(_BarCode.Substring(2)); var theGhabzDATA = theGhabzDA.GetById(theGhabzId);
+                    var theGhabzDA = new GhabzDA(); int theGhabzId; var theGhabzDATA = int.TryParse(_BarCode.Substring(2), out theGhabzId) ? theGhabzDA.GetById(theGhabzId) : null;
                     if (theGhabzDATA != null) _HazGhabzJamFlagCode = true;
                     else _HazGhabzJamFlagCode = false;
                 }
@@ -517,17 +517,17 @@ namespace Telbelor.WinUI.Forms
                                         // Receipt number is chars 11-14 and scale number is chars
                                         // 15-17, so this branch needs a barcode of at least 18
                                         // characters. A shorter one makes Substring throw
-                                        // ArgumentOutOfRangeException, which is not inside the try
-                                        // below.
-                                        var _RecieptNo = Convert.ToInt32(_BarCode.Substring(11, 4));
-                                        var _ScaleNo = Convert.ToInt32(_BarCode.Substring(15, 3));
-                                        // The sale is looked up under today's date with its first
-                                        // two characters dropped. A scale receipt stored under any
-                                        // other day is never matched.
-                                        var _ShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
-
+                                        // ArgumentOutOfRangeException, which the catch below shows
+                                        // as a message.
                                         try
                                         {
+                                            var _RecieptNo = Convert.ToInt32(_BarCode.Substring(11, 4));
+                                            var _ScaleNo = Convert.ToInt32(_BarCode.Substring(15, 3));
+                                            // The sale is looked up under today's date with its first
+                                            // two characters dropped. A scale receipt stored under any
+                                            // other day is never matched.
+                                            var _ShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(2);
+
                                             var theDibalScaleSalesDATA = DibalScaleSalesDA.GetByScalNoANDRecieptNo(_ScaleNo, _RecieptNo, _ShamsiDate);
                                             // Any exception from the sales lookup is shown as a
                                             // plain message box and ends the scan.
@@ -893,7 +893,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         l.Items.Add(theUOMs[kj].UOMName);
                     }
-                    ((DataGridViewComboBoxColumn)dataGridView1.Columns["UOMName"]).DataSource = l.Items;
+                    ((DataGridViewComboBoxCell)dataGridView1.Rows[NewInsLocation].Cells["UOMName"]).DataSource = l.Items;
                     dataGridView1.Rows[NewInsLocation].Cells["BaseUOMId"].Value = theProductAnbarDATA.TheProduct.UOMId;
                     dataGridView1.Rows[NewInsLocation].Cells["BaseUOMName"].Value = theProductAnbarDATA.TheProduct.theUOM.UOMName;
                     dataGridView1.Rows[NewInsLocation].Cells["UOMId"].Value = theProductAnbarDATA.TheProduct.UOMId;
