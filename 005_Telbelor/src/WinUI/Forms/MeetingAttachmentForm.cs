@@ -199,10 +199,11 @@ namespace Telbelor.WinUI.Forms
         private void MeetingAttachmentForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // These four keys must match the ones read in the Load handler.
-            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingAttachmentFormLeft", this.Location.X);
-            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingAttachmentFormTop", this.Location.Y);
-            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingAttachmentFormHeight", this.Height);
-            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingAttachmentFormWidth", this.Width);
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingAttachmentFormLeft", bounds.X);
+            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingAttachmentFormTop", bounds.Y);
+            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingAttachmentFormHeight", bounds.Height);
+            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingAttachmentFormWidth", bounds.Width);
         }
 
         #endregion

@@ -1372,10 +1372,11 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void MeetingForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingFormWidth", this.Width);
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingFormWidth", bounds.Width);
         }
 
         #endregion
