@@ -1099,6 +1099,10 @@ namespace Telbelor.WinUI.Forms
             if (NewActivityTypeList.ShowDialog() == DialogResult.OK)
             {
                 theCustomer = m_CustomerDA.FindAllCustomer("WHERE ( Personel = 1 ) AND (IsActive=1) ");
+                DataRow NewCustomerRow = theCustomer.Tables["Customer"].NewRow();
+                NewCustomerRow["CustomerName"] = "نامشخص";
+                NewCustomerRow["CustomerId"] = 0;
+                theCustomer.Tables["Customer"].Rows.InsertAt(NewCustomerRow, 0);
                 comboBox_MeetingBoss.DataSource = theCustomer.Tables["Customer"];
                 comboBox_MeetingBoss.DisplayMember = "CustomerName";
                 comboBox_MeetingBoss.ValueMember = "CustomerId";
@@ -1113,6 +1117,10 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 theCustomer = m_CustomerDA.FindAllCustomer("WHERE ( Personel = 1 ) AND (IsActive=1) ");
+                DataRow NewCustomerRow = theCustomer.Tables["Customer"].NewRow();
+                NewCustomerRow["CustomerName"] = "نامشخص";
+                NewCustomerRow["CustomerId"] = 0;
+                theCustomer.Tables["Customer"].Rows.InsertAt(NewCustomerRow, 0);
                 comboBox_MeetingBoss.DataSource = theCustomer.Tables["Customer"];
                 comboBox_MeetingBoss.DisplayMember = "CustomerName";
                 comboBox_MeetingBoss.ValueMember = "CustomerId";
@@ -1133,6 +1141,10 @@ namespace Telbelor.WinUI.Forms
             if (NewActivityTypeList.ShowDialog() == DialogResult.OK)
             {
                 theCustomer = m_CustomerDA.FindAllCustomer("WHERE ( Personel = 1 ) AND (IsActive=1) ");
+                DataRow NewCustomerRow = theCustomer.Tables["Customer"].NewRow();
+                NewCustomerRow["CustomerName"] = "نامشخص";
+                NewCustomerRow["CustomerId"] = 0;
+                theCustomer.Tables["Customer"].Rows.InsertAt(NewCustomerRow, 0);
                 comboBox_MeetingMonshi.DataSource = theCustomer.Tables["Customer"];
                 comboBox_MeetingMonshi.DisplayMember = "CustomerName";
                 comboBox_MeetingMonshi.ValueMember = "CustomerId";
@@ -1145,6 +1157,10 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 theCustomer = m_CustomerDA.FindAllCustomer("WHERE ( Personel = 1 ) AND (IsActive=1) ");
+                DataRow NewCustomerRow = theCustomer.Tables["Customer"].NewRow();
+                NewCustomerRow["CustomerName"] = "نامشخص";
+                NewCustomerRow["CustomerId"] = 0;
+                theCustomer.Tables["Customer"].Rows.InsertAt(NewCustomerRow, 0);
                 comboBox_MeetingMonshi.DataSource = theCustomer.Tables["Customer"];
                 comboBox_MeetingMonshi.DisplayMember = "CustomerName";
                 comboBox_MeetingMonshi.ValueMember = "CustomerId";
