@@ -389,7 +389,7 @@ namespace Telbelor.WinUI.Forms
             // left this is skipped, since Rows[-1] would throw.
             if (dataGridView_Down.RowCount > 0)
             {
-                this.dataGridView_Down.CurrentCell = this.dataGridView_Down.Rows[this.dataGridView_Down.RowCount - 1].Cells["CustomerCode"];
+                this.dataGridView_Down.CurrentCell = FirstShownCell(this.dataGridView_Down.Rows[this.dataGridView_Down.RowCount - 1], "CustomerCode");
                 this.dataGridView_Down.FirstDisplayedScrollingRowIndex = this.dataGridView_Down.RowCount - 1;
             }
 
@@ -485,14 +485,14 @@ namespace Telbelor.WinUI.Forms
                                 // consecutive employees. On the last row the selection stays put.
                                 if (dataGridView_Up.CurrentRow.Index < dataGridView_Up.RowCount - 1)
                                 {
-                                    this.dataGridView_Up.CurrentCell = this.dataGridView_Up.Rows[this.dataGridView_Up.CurrentRow.Index + 1].Cells["CustomerCode"];
+                                    this.dataGridView_Up.CurrentCell = FirstShownCell(this.dataGridView_Up.Rows[this.dataGridView_Up.CurrentRow.Index + 1], "CustomerCode");
                                 }
 
 
                                 this.dataGridView_Up.FirstDisplayedScrollingRowIndex = this.dataGridView_Up.CurrentRow.Index;
 
 
-                                this.dataGridView_Down.CurrentCell = this.dataGridView_Down.Rows[this.dataGridView_Down.RowCount - 1].Cells["CustomerCode"];
+                                this.dataGridView_Down.CurrentCell = FirstShownCell(this.dataGridView_Down.Rows[this.dataGridView_Down.RowCount - 1], "CustomerCode");
                                 this.dataGridView_Down.FirstDisplayedScrollingRowIndex = this.dataGridView_Down.RowCount - 1;
 
                                 return;
@@ -521,14 +521,14 @@ namespace Telbelor.WinUI.Forms
 
                             if (dataGridView_Up.CurrentRow.Index < dataGridView_Up.RowCount - 1)
                             {
-                                this.dataGridView_Up.CurrentCell = this.dataGridView_Up.Rows[this.dataGridView_Up.CurrentRow.Index + 1].Cells["CustomerCode"];
+                                this.dataGridView_Up.CurrentCell = FirstShownCell(this.dataGridView_Up.Rows[this.dataGridView_Up.CurrentRow.Index + 1], "CustomerCode");
                             }
 
 
                             this.dataGridView_Up.FirstDisplayedScrollingRowIndex = this.dataGridView_Up.CurrentRow.Index;
 
 
-                            this.dataGridView_Down.CurrentCell = this.dataGridView_Down.Rows[this.dataGridView_Down.RowCount - 1].Cells["CustomerCode"];
+                            this.dataGridView_Down.CurrentCell = FirstShownCell(this.dataGridView_Down.Rows[this.dataGridView_Down.RowCount - 1], "CustomerCode");
                             this.dataGridView_Down.FirstDisplayedScrollingRowIndex = this.dataGridView_Down.RowCount - 1;
 
                             return;
@@ -750,6 +750,18 @@ namespace Telbelor.WinUI.Forms
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "MeetingHazerinFormDown" + e.ClickedItem.Name, dataGridView_Down.Columns[e.ClickedItem.Name].Width);
         }
 
+
+        private DataGridViewCell FirstShownCell(DataGridViewRow row, string name)
+        {
+            if (row.Cells[name].Visible)
+                return row.Cells[name];
+            foreach (DataGridViewCell c in row.Cells)
+            {
+                if (c.Visible)
+                    return c;
+            }
+            return row.Cells[name];
+        }
 
         private ToolStripMenuItem t1;
     }
