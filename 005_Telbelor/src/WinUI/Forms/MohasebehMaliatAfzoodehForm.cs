@@ -352,6 +352,8 @@ namespace Telbelor.WinUI.Forms
                     {
                         _NumberDoreh = m_TaxAdvantageDA.GetLastNumberDoreh(Convert.ToInt32(textBox_YearAmalkard.Text));
                     }
+                    else
+                        _NumberDoreh = My_TaxAdvantageDATA.NumberDoreh;
 
                 textBox_NumberDoreh.Text = _NumberDoreh.ToString();
                 RefreshGrid();
