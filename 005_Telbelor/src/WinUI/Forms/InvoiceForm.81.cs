@@ -330,7 +330,7 @@ namespace Telbelor.WinUI.Forms
         private void checkBox_Peik_MouseHover(object sender, EventArgs e)
         {
             // Setting 0 shows one fixed fee. Setting 1 shows the fee for the customer's region.
-            // Setting 2 multiplies the courier's rate by total minus discount; e.g. 0.05 ×
+            // Setting 2 takes the courier's percent of total minus discount; e.g. 5 percent of
             // 2,000,000 = 100,000. Any other value leaves the tooltip unchanged.
             int HazinehPeikType = m_SoftwareSettingDA.GetIdByName("HazinehPeikType");
             string strTooltip;
@@ -358,7 +358,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         strTooltip = "هزینه پیک = ";
                         decimal PeikPorsant = m_CustomerDA.GetPorsantById(Convert.ToInt32(comboBox_Peik.SelectedValue));
-                        Hazineh = PeikPorsant * (Convert.ToDecimal(numericEditBox_TotalPrice.Value) - Convert.ToDecimal(numericEditBox_Discount.Value));
+                        Hazineh = PeikPorsant * (Convert.ToDecimal(numericEditBox_TotalPrice.Value) - Convert.ToDecimal(numericEditBox_Discount.Value)) / 100;
                         strTooltip += string.Format("{0:N0}", Hazineh);
                         toolTip1.SetToolTip(checkBox_Peik, strTooltip);
                     }
