@@ -215,7 +215,7 @@ namespace Telbelor.WinUI.Forms
             for (i = 0; i < apsData.Count; i++)
             {
                 field = ReportDetail.ReportObjects[apsData[i].FieldName] as FieldObject;
-                txt = ReportDetail.ReportObjects[apsData[i].FieldName + "1"] as TextObject;
+                txt = ReportHeader.ReportObjects[apsData[i].FieldName + "1"] as TextObject;
                 if (apsData[i].Namayesh)
                 {
                     // A visible column whose field is missing from the report is skipped and takes
@@ -290,10 +290,9 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                 }
-                else
+                else if (field != null)
                 {
-                    // A hidden column is suppressed without checking for null, so the report must
-                    // contain a field object and a "1" header text for every configured FieldName.
+                    // A hidden column whose field is not in the report is skipped.
                     field.ObjectFormat.EnableSuppress = true;
                     txt.ObjectFormat.EnableSuppress = true;
                 }
@@ -301,7 +300,7 @@ namespace Telbelor.WinUI.Forms
             // sh holds the index of the last column that was placed, and starts at 0. If the first
             // column was hidden or never placed, this clears the border of column 0 instead.
             field = ReportDetail.ReportObjects[apsData[sh].FieldName] as FieldObject;
-            txt = ReportDetail.ReportObjects[apsData[sh].FieldName + "1"] as TextObject;
+            txt = ReportHeader.ReportObjects[apsData[sh].FieldName + "1"] as TextObject;
 
             //Remove Last Line
             field.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
@@ -314,7 +313,7 @@ namespace Telbelor.WinUI.Forms
             for (j = i; j < apsData.Count; j++)
             {
                 field = ReportDetail.ReportObjects[apsData[j].FieldName] as FieldObject;
-                txt = ReportDetail.ReportObjects[apsData[j].FieldName + "1"] as TextObject;
+                txt = ReportHeader.ReportObjects[apsData[j].FieldName + "1"] as TextObject;
                 if (field != null)
                 {
                     field.ObjectFormat.EnableSuppress = true;
