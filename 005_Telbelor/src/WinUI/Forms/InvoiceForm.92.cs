@@ -343,6 +343,8 @@ namespace Telbelor.WinUI.Forms
                             for (int i = 0; i < gridEX1.RowCount - 1; i++)
                             {
                                 gridEX1.Row = i;
+                                // Any row with a negative TotalPrice or Price, or a Few of zero or
+                                // less, refuses the voucher before any row is rewritten.
                                 if (Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) < 0
                                 || Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) < 0 ||
                                 Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) <= 0)
@@ -357,17 +359,6 @@ namespace Telbelor.WinUI.Forms
                             for (int i = 0; i < gridEX1.RowCount - 1; i++)
                             {
                                 gridEX1.Row = i;
-
-                                // Any row with a negative TotalPrice or Price, or a Few of zero or
-                                // less, stops the loop. All rows are checked before this loop, so
-                                // none has been rewritten by then.
-                                if (Convert.ToDecimal(gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) < 0
-                                || Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) < 0 ||
-                                Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) <= 0)
-                                {
-                                    MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nمبلغ در ردیف " + (i + 1).ToString() + " منفی شده است ، لطفا اصلاح فرمایید", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                                    return;
-                                }
 
                                 int ProductId = Convert.ToInt32(gridEX1.GetValue("ProductId"));
 
