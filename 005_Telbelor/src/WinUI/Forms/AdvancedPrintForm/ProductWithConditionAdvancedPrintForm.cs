@@ -281,10 +281,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
             myAdvancedPrintData.Cust_Print.Add(item);
         }
         /// <summary>
-        /// Opens the font dialog on the current title font. The style text is parsed with the same
-        /// rules as in Load.
+        /// Gives an unset title font (a rebuilt default or LastShow tab) Tahoma 8 bold, black.
         /// </summary>
-        private void editBox_TitrColorFont_ButtonClick(object sender, EventArgs e) {
+        private void FillUnsetTitrFont() {
             if (myAdvancedPrintData.TitrFontName == null ||
                 myAdvancedPrintData.TitrFontStyle == null) {
                 myAdvancedPrintData.TitrFontName = "Tahoma";
@@ -292,6 +291,14 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
                 myAdvancedPrintData.TitrFontStyle = "Bold";
                 myAdvancedPrintData.TitrColorCode = Color.Black.ToArgb();
             }
+        }
+
+        /// <summary>
+        /// Opens the font dialog on the current title font. The style text is parsed with the same
+        /// rules as in Load.
+        /// </summary>
+        private void editBox_TitrColorFont_ButtonClick(object sender, EventArgs e) {
+            FillUnsetTitrFont();
             FontStyle mS = FontStyle.Regular;
             if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("bold") >= 0)
                 mS = FontStyle.Bold;
@@ -304,7 +311,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
             if (myAdvancedPrintData.TitrFontStyle.ToLower().IndexOf("underline") >= 0)
                 mS |= FontStyle.Underline;
             // TitrFontName and TitrFontStyle must be set. Load sets them, and so do
-            // button1_Click and the check above when they are null.
+            // button1_Click and this handler when they are null (FillUnsetTitrFont).
             fontDialog1.Font = new Font(myAdvancedPrintData.TitrFontName, myAdvancedPrintData.TitrFontSize, mS);
             fontDialog1.ShowColor = true;
             // The color is seeded from editBox_TitrBackColor.ForeColor. The pick is written back
@@ -935,13 +942,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
                 myAdvancedPrintData.TozihateTitrColorCode = Color.Black.ToArgb();
             }
 
-            if (myAdvancedPrintData.TitrFontName == null ||
-                myAdvancedPrintData.TitrFontStyle == null) {
-                myAdvancedPrintData.TitrFontName = "Tahoma";
-                myAdvancedPrintData.TitrFontSize = 8;
-                myAdvancedPrintData.TitrFontStyle = "Bold";
-                myAdvancedPrintData.TitrColorCode = Color.Black.ToArgb();
-            }
+            FillUnsetTitrFont();
             // The report date is taken as typed in the masked box.
             myAdvancedPrintData.ReportDate = maskedEditBox1.Text;
 
