@@ -121,6 +121,25 @@ namespace Telbelor.Tests
             }
         }
 
+        // PhoneBookGroupList's edit: the users' list opened and the dialog cancelled keeps the group's user links.
+        [Fact]
+        public void PhoneBookGroupUsersKeptWhenCancelled()
+        {
+            string name = Unique("گروه");
+            int id = new PhoneBookGroupDA().Insert(new PhoneBookGroupDATA { PhoneBookGroupName = name });
+            new PhoneBookGroupUserDA().Insert(new PhoneBookGroupUserDATA { PhoneBookGroupId = id, UserId = 1 });
+            using (var list = Show(new PhoneBookGroupList()))
+            {
+                Select(list, "PhoneBookGroupName", name);
+                Answer<PhoneBookGroupForm>(() => Click(list, "Edit_toolStripButton"), f =>
+                {
+                    typeof(PhoneBookGroupForm).GetMethod("checkedComboBox_User_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    Get<Button>(f, "uiButton2").PerformClick();
+                });
+            }
+            Assert.Equal(1, (int)db.Scalar("SELECT COUNT(*) FROM PhoneBookGroupUser WHERE PhoneBookGroupId = @p0", id));
+        }
+
         static void SaveAndClose(Form f) => Get<Button>(f, "uiButton2").PerformClick();
 
         // The main group through its list, then a sub group under it through the sub group list: the code is

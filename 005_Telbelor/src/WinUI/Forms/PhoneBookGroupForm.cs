@@ -73,7 +73,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void PhoneBookGroupForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = _Error;
+            e.Cancel = _Error && this.DialogResult == DialogResult.OK;
         }
 
         /// <summary>
@@ -92,14 +92,13 @@ namespace Telbelor.WinUI.Forms
 
         }
         /// <summary>
-        /// Opening the list deletes every existing user link of this group first. The links are
-        /// written again only by the checked-values handler, so all checked rows are re-inserted on
+        /// Opening the list leaves the existing user links of this group as they are. The links are
+        /// written only by the checked-values handler, which replaces them with the checked rows on
         /// each change.
         /// </summary>
         private void checkedComboBox_User_Click(object sender, EventArgs e)
         {
             checkedComboBox_User.DropDownList.ClearItems();
-            m_PhoneBookGroupUserDA.DeleteAllUserByPhoneBookGroupId(myPhoneBookGroup.PhoneBookGroupId);
             checkedComboBox_User.Text = "";
             System.Data.DataSet dst_User = m_UserDA.FindAllUser("");
             for (int i = 0; i < dst_User.Tables["Users"].Rows.Count; i++)
@@ -118,12 +117,13 @@ namespace Telbelor.WinUI.Forms
             
         }
         /// <summary>
-        /// Rebuilds the shown text from the checked rows. Each checked user gets one link row for
-        /// this group per change, and the text ends with a trailing ", ".
+        /// Rebuilds the shown text from the checked rows. On each change the links of this group are
+        /// replaced by one link row per checked user, and the text ends with a trailing ", ".
         /// </summary>
         private void checkedComboBox_User_CheckedValuesChanged(object sender, EventArgs e)
         {
             checkedComboBox_User.Text = "";
+            m_PhoneBookGroupUserDA.DeleteAllUserByPhoneBookGroupId(myPhoneBookGroup.PhoneBookGroupId);
             for (int i = 0; i < checkedComboBox_User.DropDownList.RowCount; i++)
             {
                 // GetValue reads from the current row, so each row must be made current first.
