@@ -329,6 +329,7 @@ namespace Telbelor.WinUI.Forms
             }
 
             IList<PreInvoiceToInvoiceDTO> PreInvoice = m_PreInvoiceDA.FindPreInvoiceList(myCustomerId);
+            this.multiColumnCombo1.DropDownList.ClearItems();
             for (int i = 0; i < PreInvoice.Count; i++)
             {
                 this.multiColumnCombo1.DropDownList.AddItem();
@@ -511,7 +512,7 @@ namespace Telbelor.WinUI.Forms
         void dataGridView_Up_SelectionChanged(object sender, EventArgs e)
         {
             if (this.dataGridView_Up.CurrentRow != null)
-                this.label_Comment.Text = this.dataGridView_Up.CurrentRow.Cells["Description"].Value.ToString();
+                this.label_Comment.Text = Convert.ToString(this.dataGridView_Up.CurrentRow.Cells["Description"].Value);
             else
                 this.label_Comment.Text = "";
         }
@@ -670,6 +671,7 @@ namespace Telbelor.WinUI.Forms
                 this.dataGridView_Up.DataSource = m_PreInvoiceDA.FindPreInvoiceItemDTO(" WHERE  (dbo.PreInvoice.PreInvoiceId = -1 ) ");
 
             }
+            ApplyItemColumns();
         }
 
         /// <summary>
@@ -724,6 +726,39 @@ namespace Telbelor.WinUI.Forms
                 this.maskedEditBox1.Visible = false;
                 this.label_Comment.Text = "";
                 this.dataGridView_Up.DataSource = m_PreInvoiceDA.FindPreInvoiceItemDTO(" WHERE  (dbo.PreInvoice.PreInvoiceId = -1 ) ");
+            }
+            ApplyItemColumns();
+        }
+
+        private void ApplyItemColumns()
+        {
+            this.dataGridView_Up.Columns["PreInvoiceItemId"].Visible = false;
+            this.dataGridView_Up.Columns["AnbarId"].Visible = false;
+            this.dataGridView_Up.Columns["ProductId"].Visible = false;
+            this.dataGridView_Up.Columns["UOMId"].Visible = false;
+            this.dataGridView_Up.Columns["Description"].Visible = false;
+
+            this.dataGridView_Up.Columns["ProductMainGroupName"].HeaderText = "گروه اصلی";
+            this.dataGridView_Up.Columns["ProductSubGroupName"].HeaderText = "گروه فرعی";
+            this.dataGridView_Up.Columns["ProductName"].HeaderText = "نام كالا";
+            this.dataGridView_Up.Columns["ProductCode"].HeaderText = "كد كالا";
+            this.dataGridView_Up.Columns["Few"].HeaderText = "تعداد";
+            this.dataGridView_Up.Columns["Price"].HeaderText = "فی";
+            this.dataGridView_Up.Columns["UOMName"].HeaderText = "واحد سنجش";
+
+            IList<ListColumnDTO> PreInvoiceItemFind = m_SetupNetDA.FindDTO(HomePage.CurrentUser_Data.UserId, "PreInvoiceItemFind");
+            foreach (ToolStripItem item in contextMenuStrip1.Items)
+            {
+                dataGridView_Up.Columns[item.Name].Visible = false;
+                for (int j = 0; j < PreInvoiceItemFind.Count; j++)
+                {
+                    if ("PreInvoiceItemFind" + item.Name == PreInvoiceItemFind[j].Name)
+                    {
+                        dataGridView_Up.Columns[item.Name].Visible = PreInvoiceItemFind[j].HasShow;
+                        dataGridView_Up.Columns[item.Name].Width = PreInvoiceItemFind[j].ColWidth;
+                        break;
+                    }
+                }
             }
         }
 
