@@ -151,11 +151,9 @@ namespace Telbelor.WinUI.Forms
             // second point ends up at 0 rather than keeping an older value.
             numericEditBox_ChapHazinehPrice.Value = 0;
 
-            // The base-tier test uses this product, while the line formula below uses FewBasteh ×
-            // FewBargInEachBasteh. Example: 10 bundles of 150 sheets with 3 copies gives
-            // FewShomarehMofid 500, so Tirage is 500×3×10 = 15000.
-            int Tirage = Convert.ToInt32(numericEditBox_FewShomarehMofid.Value)
-                * Convert.ToInt32(integerUpDown_FewNoskheh.Value)
+            // The base-tier test uses the same quantity as the line formula below, FewBasteh ×
+            // FewBargInEachBasteh. Example: 10 bundles of 150 sheets gives Tirage 1500.
+            int Tirage = Convert.ToInt32(numericEditBox_FewBargInEachBasteh.Value)
                 * Convert.ToInt32(integerUpDown_FewBasteh.Value);
             // Below the base quantity the flat base price applies, whatever the second point
             // holds.
@@ -205,8 +203,7 @@ namespace Telbelor.WinUI.Forms
         {
             numericEditBox_NumberingHazinehPrice.Value = 0;
 
-            int Tirage = Convert.ToInt32(numericEditBox_FewShomarehMofid.Value)
-          * Convert.ToInt32(integerUpDown_FewNoskheh.Value)
+            int Tirage = Convert.ToInt32(numericEditBox_FewBargInEachBasteh.Value)
           * Convert.ToInt32(integerUpDown_FewBasteh.Value);
             if (Tirage < Convert.ToInt32(numericEditBox_NumberingTirazhPayehFew.Value))
             {
@@ -240,8 +237,7 @@ namespace Telbelor.WinUI.Forms
         {
             numericEditBox_PerferazhHazinehPrice.Value = 0;
 
-            int Tirage = Convert.ToInt32(numericEditBox_FewShomarehMofid.Value)
-         * Convert.ToInt32(integerUpDown_FewNoskheh.Value)
+            int Tirage = Convert.ToInt32(numericEditBox_FewBargInEachBasteh.Value)
          * Convert.ToInt32(integerUpDown_FewBasteh.Value);
             if (Tirage < Convert.ToInt32(numericEditBox_PerferazhPayehFew.Value))
             {
