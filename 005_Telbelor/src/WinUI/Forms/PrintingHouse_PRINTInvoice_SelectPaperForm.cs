@@ -183,7 +183,6 @@ namespace Telbelor.WinUI.Forms
             // division uses it rather than the designer default of 0.
             numericEditBox_FewInSheet.Value = mySelectPaper.FewInSheet;
 
-            checkBox_Jeld.Checked = mySelectPaper.IsJeld;
             label_ProductCode.Text = "";
             if (comboBox_Product.SelectedValue != null)
             {
@@ -224,6 +223,7 @@ namespace Telbelor.WinUI.Forms
                     }
                 }
             }
+            checkBox_Jeld.Checked = mySelectPaper.IsJeld;
         }
 
         /// <summary>
@@ -275,14 +275,16 @@ namespace Telbelor.WinUI.Forms
 
         /// <summary>
         /// Recomputes the whole chain from the bundle price. Any failure, such as a zero band
-        /// count, shows all three derived values as 0.
+        /// count, shows the derived values as 0, but a per-paper price already worked out is kept.
         /// </summary>
         private void numericEditBox_BandiPrice_ValueChanged(object sender, EventArgs e)
         {
+            bool bandiDone = false;
             try
             {
                 decimal BPaperBandi = Convert.ToDecimal(numericEditBox_BandiPrice.Value) / Convert.ToDecimal(numericEditBox_FewPaperInBand.Value);
                 textBox_OnePaperBandiPrice.Text = m_CommonDA.FixedMyNumber(BPaperBandi.ToString());
+                bandiDone = true;
 
                 decimal Pbarg = Convert.ToDecimal(textBox_OnePaperBandiPrice.Text.Replace('/','.')) / Convert.ToDecimal(numericEditBox_FewInSheet.Value);
                 textBox_BargPrice.Text = m_CommonDA.FixedMyNumber(Pbarg.ToString());
@@ -290,7 +292,7 @@ namespace Telbelor.WinUI.Forms
                 numericEditBox_PaperNeedPrice.Value = Pbarg * Convert.ToDecimal(numericEditBox_FewNeedBarg.Value);
             }
             catch (Exception) {
-                textBox_OnePaperBandiPrice.Text = "0";
+                if (!bandiDone) textBox_OnePaperBandiPrice.Text = "0";
                 textBox_BargPrice.Text = "0";
                 numericEditBox_PaperNeedPrice.Value = 0;
             }
@@ -313,7 +315,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         try
                         {
-                            numericEditBox_FewNeedBarg.Value = _FewNeedBarg;
+                            numericEditBox_FewNeedBarg.Value = checkBox_Jeld.Checked ? _FewBasteh * 2 : _FewNeedBarg;
                             textBox_Arz.Text = m_CommonDA.FixedMyNumber(m_ProductData.Arz.ToString());
                             textBox_Tool.Text = m_CommonDA.FixedMyNumber(m_ProductData.Tool.ToString());
                             textBox_Jens.Text = m_ProductData.Jens;
@@ -401,7 +403,7 @@ namespace Telbelor.WinUI.Forms
                         {
                             try
                             {
-                                numericEditBox_FewNeedBarg.Value = _FewNeedBarg;
+                                numericEditBox_FewNeedBarg.Value = checkBox_Jeld.Checked ? _FewBasteh * 2 : _FewNeedBarg;
                                 textBox_Arz.Text = m_CommonDA.FixedMyNumber(m_ProductData.Arz.ToString());
                                 textBox_Tool.Text = m_CommonDA.FixedMyNumber(m_ProductData.Tool.ToString());
                                 textBox_Jens.Text = m_ProductData.Jens;
@@ -440,6 +442,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Displayed numbers may use '/' as the decimal mark, so it is turned into '.' before
             // parsing.
+            if (string.IsNullOrEmpty(textBox_Tool.Text) || string.IsNullOrEmpty(textBox_Arz.Text)) return;
             decimal Tool = Convert.ToDecimal(textBox_Tool.Text.Replace("/","."));
             decimal Eragh = Convert.ToDecimal(textBox_Arz.Text.Replace("/", "."));
             decimal BT = _Tool;
