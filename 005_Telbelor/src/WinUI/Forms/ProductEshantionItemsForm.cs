@@ -60,7 +60,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Only digits and backspace (char 8) get through. Together with MaxLength 4, typed
             // quantities stay at most 9999.
-            if(!Char.IsNumber(e.KeyChar) && e.KeyChar!=8)
+            if((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar!=8)
             {
                 e.Handled = true;
             }
@@ -73,10 +73,12 @@ namespace Telbelor.WinUI.Forms
                 if (textBox_ProductCode.Text.Trim()=="")
                     return;
 
-                myCurrentProduct = m_ProductDA.GetByCode(textBox_ProductCode.Text.Trim());
+                ProductData foundProduct = m_ProductDA.GetByCode(textBox_ProductCode.Text.Trim());
+                DataTable productTable = comboBox_Product.DataSource as DataTable;
 
-                if (myCurrentProduct != null)
+                if (foundProduct != null && productTable != null && productTable.Select("ProductId = " + foundProduct.ProductId).Length > 0)
                 {
+                    myCurrentProduct = foundProduct;
                     // Setting SelectedValue in code does not raise SelectionChangeCommitted, so
                     // the unit label is updated here.
                     comboBox_Product.SelectedValue = myCurrentProduct.ProductId;
