@@ -245,7 +245,7 @@ namespace Telbelor.WinUI.Forms
                             // Scans the other products that carry this code and stops at the first
                             // one that is missing or has a different name. The product found at
                             // the stopping index is the one shown in the repeat dialog.
-                            for (_Row = 0; _Row < alreadyCode.Count; _Row++)
+                            for (_Row = 0; _Row < alreadyCode.Count - 1; _Row++)
                             {
                                 ProductData pdd = m_ProductDA.GetById(alreadyCode[_Row].ProductId);
                                 if (pdd == null || pdd.ProductName != textBox_ProductName.Text)
@@ -282,7 +282,7 @@ namespace Telbelor.WinUI.Forms
                             // The same scan as for the extra codes, run over the products whose
                             // sub-unit rows carry this code. Whichever product the loop stops on
                             // is the one reported or cleaned up.
-                            for (_Row = 0; _Row < alreadyUOM.Count; _Row++)
+                            for (_Row = 0; _Row < alreadyUOM.Count - 1; _Row++)
                             {
                                 ProductData pdd = m_ProductDA.GetById(alreadyUOM[_Row].ProductId);
                                 if (pdd == null || pdd.ProductName != textBox_ProductName.Text)
