@@ -275,11 +275,11 @@ namespace Telbelor.WinUI.Forms
                             int i = 0;
                             // Looks for the first matching entry whose product name differs from
                             // the typed name, so that owner is the one named in the prompt.
-                            for (; i < _ProductCodeList.Count; i++)
+                            for (; i < _ProductCodeList.Count - 1; i++)
                             {
 
                                 ProductData TempProduct = m_ProductDA.GetById(_ProductCodeList[i].ProductId);
-                                if (TempProduct.ProductName != textBox_ProductName.Text)
+                                if (TempProduct == null || TempProduct.ProductName != textBox_ProductName.Text)
                                 {
                                     break;
                                 }
@@ -313,11 +313,11 @@ namespace Telbelor.WinUI.Forms
                         if (_IsOk == true)
                         {
                             int i = 0;
-                            for (; i < _Pro_UOMList.Count; i++)
+                            for (; i < _Pro_UOMList.Count - 1; i++)
                             {
 
                                 ProductData TempProduct = m_ProductDA.GetById(_Pro_UOMList[i].ProductId);
-                                if (TempProduct.ProductName != textBox_ProductName.Text)
+                                if (TempProduct == null || TempProduct.ProductName != textBox_ProductName.Text)
                                 {
                                     break;
                                 }
