@@ -103,10 +103,15 @@ namespace Telbelor.WinUI.Forms
 
                                         // '/' is accepted as the decimal separator in price
                                         // fields, so it is turned into '.' before parsing.
-                                        decimal price_decim = Convert.ToDecimal(textBox_LastPurcachsePrice.Text.Replace('/', '.'));
+                                        decimal price_decim;
+                                        if (!decimal.TryParse(textBox_LastPurcachsePrice.Text.Replace('/', '.'), out price_decim))
+                                        {
+                                            MessageBox.Show("برای کد اتوماتیک ، کدی تولید نشد");
+                                            return;
+                                        }
                                         // The price is rounded to a whole number before its digits
                                         // are taken, so fractions never reach the code.
-                                        string price = Convert.ToString(Convert.ToInt32(price_decim));
+                                        string price = Convert.ToString(decimal.Round(price_decim));
                                         // Digits are dropped only when more remain than are
                                         // removed. With NoOfDigit 3, "125000" becomes "125", and
                                         // Length 5 then pads it to "00125". A price of "500" keeps
@@ -833,12 +838,27 @@ namespace Telbelor.WinUI.Forms
 
         #region ************ سهم ویسنه و مالیات و عوارض ************
         /// <summary>
-        /// Values above 100 are clamped to 100. There is no lower bound here, and unparseable text
-        /// is not caught.
+        /// Values above 100 are clamped to 100. There is no lower bound here. A blank entry becomes
+        /// "0", and unparseable text shows an error and keeps focus.
         /// </summary>
         private void numericEditBox_SahmVaseteh_Validating(object sender, CancelEventArgs e)
         {
-            if (Convert.ToDecimal(textBox_SahmVaseteh.Text.Replace('/', '.')) > 100) { textBox_SahmVaseteh.Text = "100"; }
+            if (textBox_SahmVaseteh.Text.Trim() != "")
+            {
+                try
+                {
+                    if (Convert.ToDecimal(textBox_SahmVaseteh.Text.Replace('/', '.')) > 100) { textBox_SahmVaseteh.Text = "100"; }
+                }
+                catch (Exception ee)
+                {
+                    MessageBox.Show(ee.Message);
+                    e.Cancel = true;
+                }
+            }
+            else
+            {
+                textBox_SahmVaseteh.Text = "0";
+            }
         }
 
         private void textBox_Maliat_Validating(object sender, CancelEventArgs e)
