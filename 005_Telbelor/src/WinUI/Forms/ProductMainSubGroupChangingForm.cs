@@ -14,6 +14,7 @@ namespace Telbelor.WinUI.Forms
         private ProductMainGroupDA m_MainDA;
         private ProductSubGroupDA m_SubDA;
         private bool _Error;
+        private bool _MultiProduct;
         /// <summary>
         /// Meaningful only after the dialog closes with OK.
         /// </summary>
@@ -24,6 +25,7 @@ namespace Telbelor.WinUI.Forms
             InitializeComponent();
             m_MainDA = new ProductMainGroupDA();
             m_SubDA = new ProductSubGroupDA();
+            _MultiProduct = true;
             label_ProductName.Visible = false;
             label3.Visible = false;
             this.uiGroupBox3.Visible = false;
@@ -90,7 +92,7 @@ namespace Telbelor.WinUI.Forms
             // The base toolstrip is hidden, so its height is removed from the form.
             this.Height -= (base.toolStrip1.Height);
 
-            if (!label_ProductName.Visible)
+            if (_MultiProduct)
             {
                 // In multi-product mode the space of the hidden label and old group box is also
                 // removed: 27 + 100 = 127 in designer units.
