@@ -535,7 +535,7 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                 }
-                else
+                else if (myFieldObject != null)
                 {
                     myFieldObject.ObjectFormat.EnableSuppress = true;
                     myTextObject.ObjectFormat.EnableSuppress = true;
@@ -610,6 +610,8 @@ namespace Telbelor.WinUI.Forms
             if (dataSet.Tables["ProductOrderDT"].Rows.Count == 0)
             {
                 MessageBox.Show("هیچ داده ای برای نمایش یافت نشد");
+                crptProductOrder.Close();
+                crptProductOrder.Dispose();
                 return;
             }
 
