@@ -425,7 +425,7 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                 }
-                else
+                else if (MyField != null)
                 {
                     MyField.ObjectFormat.EnableSuppress = true;
                     TempText.ObjectFormat.EnableSuppress = true;
@@ -517,6 +517,8 @@ namespace Telbelor.WinUI.Forms
             if (ProductOrderDataSet.Tables["ProductOrderDT"].Rows.Count == 0)
             {
                 MessageBox.Show("هیچ داده ای برای نمایش یافت نشد");
+                ReportDoc.Close();
+                ReportDoc.Dispose();
                 return;
             }
 
@@ -688,6 +690,8 @@ namespace Telbelor.WinUI.Forms
             }
             finally
             {
+                ReportDoc.Close();
+                ReportDoc.Dispose();
                 ReportDoc = null;
                 ProductOrderDataSet = null;
             }
