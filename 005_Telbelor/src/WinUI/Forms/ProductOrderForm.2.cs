@@ -488,10 +488,12 @@ namespace Telbelor.WinUI.Forms
                 // MaxFewInvoice setting.
                 if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                 {
-                    while (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n " +
+                    if (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n " +
                   "تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\n" +
                   "آیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
-                    { }
+                    {
+                        gridEX1.SetValue("Few", m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"));
+                    }
                 }
                 gridEX1.SetValue("SubTotalPrice", Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')));
                 gridEX1.SetValue("DiscountValue", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100);
