@@ -255,6 +255,21 @@ namespace Telbelor.Tests
                 Call(list, "PrintSefaresh_Click", null, EventArgs.Empty);
                 var line = shown.Single(t => t.TableName == "ProductOrderDT").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { code, product, "6" }, new[] { line["ProductCode"], line["ProductName"], Convert.ToDecimal(line["Few"]).ToString("G0") });
+
+                // a discount above the taxed line's total refused: the taxes stay on the undiscounted 15000
+                db.Scalar("UPDATE Product SET Include_MaliatAvarez = 1, Maliat = 9, Avarez = 3 WHERE ProductId = @p0", p.ProductId);
+                Choose(dv, "ProductOrderId", order);
+                decimal total = 0;
+                Answer<ProductOrderForm>(f =>
+                {
+                    var grid = Get<GridEX>(f, "gridEX1");
+                    grid.Row = 0;
+                    grid.SetValue("DiscountValue", 20000m);
+                    Call(f, "gridEX1_CellValueChanged", grid, new ColumnActionEventArgs(grid.RootTable.Columns["DiscountValue"]));
+                    total = Convert.ToDecimal(grid.GetValue("TotalPrice"));
+                });
+                Call(list, "EditSefaresh_Click", null, EventArgs.Empty);
+                Assert.Equal(16800m, total);
                 new ProductOrderDA().Delete(order);
             }
         }

@@ -219,17 +219,22 @@ namespace Telbelor.WinUI.Forms
 
                             // A discount that would make the line total zero or negative is
                             // rejected with a message and reset to 0. Maliat, Avarez and
-                            // TotalBeforMaliatAvarez are not recalculated after the reset, so they
-                            // still hold the values for the rejected discount. Only TotalPrice
-                            // below is rebuilt.
+                            // TotalBeforMaliatAvarez are then recalculated for the zero discount,
+                            // and TotalPrice below is rebuilt from them.
                             if ((Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) + Convert.ToDecimal(gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) + Convert.ToDecimal(gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) <= 0)
                             {
                                 MessageBox.Show("کاربر گرامی : \n\nمقدار تخفیف بیشتر از مقدار مجاز می باشد");
                                 gridEX1.SetValue("DiscountValue", 0);
+                                if (ProData_Current.Include_MaliatAvarez)
+                                {
+                                    gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber((ProData_Current.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100).ToString()));
+                                    gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber((ProData_Current.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100).ToString()));
+                                }
+                                gridEX1.SetValue("TotalBeforMaliatAvarez", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
 
                             }
                             // After a rejected discount this gives SubTotalPrice plus the taxes
-                            // that were worked out on the rejected net.
+                            // worked out on the undiscounted amount.
                             gridEX1.SetValue("TotalPrice", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) + Convert.ToDecimal(gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) + Convert.ToDecimal(gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
 
 
