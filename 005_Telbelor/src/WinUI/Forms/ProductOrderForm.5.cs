@@ -291,7 +291,8 @@ namespace Telbelor.WinUI.Forms
                                             gridEX1.SetValue("Price", m_CommonDA.FixedMyNumber(Form.MyProSelect_UOM.SalePrice.ToString()));
 
                                         }
-                                        gridEX1.SetValue("SubTotalPrice", Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')));
+                                        string FewText = Convert.ToString(gridEX1.GetValue("Few")).Replace('/', '.');
+                                        gridEX1.SetValue("SubTotalPrice", (FewText.Trim() == "" ? 0 : Convert.ToDecimal(FewText)) * Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')));
                                         if (_OrderType == 'F')
                                         {
 
