@@ -439,8 +439,9 @@ namespace Telbelor.WinUI.Forms
                 #region خطای شبکه در صورت وجود
                 if (updateRes != 0)
                 {
-                    // After this warning the code still goes on to print and email.
+                    // After this warning nothing is printed or emailed and the form stays open.
                     MessageBox.Show("سفارش مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح سفارش ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return;
                 }
                 #endregion
 
