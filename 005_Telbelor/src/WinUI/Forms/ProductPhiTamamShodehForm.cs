@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Telbelor.WinUI.Forms
@@ -281,12 +282,12 @@ namespace Telbelor.WinUI.Forms
                     return;
                 }
 
-                // The string form of a DateTime follows the current culture. Only its first 10
-                // characters are passed on.
-                string dStart1 = Convert.ToString(dStart);
+                // The string form of a DateTime uses the invariant culture (MM/dd/yyyy HH:mm:ss).
+                // Only its first 10 characters are passed on.
+                string dStart1 = Convert.ToString(dStart, CultureInfo.InvariantCulture);
                 dStart1 = dStart1.Substring(0, 10);
 
-                string dEnd1 = Convert.ToString(dEnd);
+                string dEnd1 = Convert.ToString(dEnd, CultureInfo.InvariantCulture);
                 dEnd1 = dEnd1.Substring(0, 10);
 
 
