@@ -198,14 +198,15 @@ namespace Telbelor.WinUI.Forms
             , FormClosedEventArgs e)
         {
             // Position and size are stored on every close and read back in Load.
+            Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId
-                , "ProductUpdateForDijiFormLeft", Location.X);
+                , "ProductUpdateForDijiFormLeft", bounds.X);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId
-                , "ProductUpdateForDijiFormTop", Location.Y);
+                , "ProductUpdateForDijiFormTop", bounds.Y);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId
-                , "ProductUpdateForDijiFormHeight", this.Height);
+                , "ProductUpdateForDijiFormHeight", bounds.Height);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId
-                , "ProductUpdateForDijiFormWidth", this.Width);
+                , "ProductUpdateForDijiFormWidth", bounds.Width);
         }
 
         private void dataGridView1_ColumnWidthChanged(object sender
@@ -646,7 +647,7 @@ namespace Telbelor.WinUI.Forms
             {
                 if (MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است" + "\n" + "\nآیا می خواهید خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     this.Close();
-
+                return;
             }
 
 
