@@ -396,10 +396,11 @@ namespace Telbelor.WinUI.Forms
         private void ProductUpdateForRadinForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             //save frm size
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForRadinFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForRadinFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForRadinFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForRadinFormWidth", this.Width);
+            Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForRadinFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForRadinFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForRadinFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForRadinFormWidth", bounds.Width);
         }
 
         private void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
@@ -644,7 +645,7 @@ namespace Telbelor.WinUI.Forms
                                     // Field order is PLUKey, PluNo, name, code, price, four zeros,
                                     // TRUE, unit letter, e.g.
                                     // 12,3,Apple,01234,12500,0,0,0,0,TRUE,W.
-                                    string strPlu = product.PLUKey + "," + product.PluNo + "," + productName + "," + product.ProductCode + "," + _SalePrice
+                                    string strPlu = product.PLUKey + "," + product.PluNo + "," + productName.Replace(',', ' ') + "," + product.ProductCode + "," + _SalePrice
                                     + ",0,0,0,0,TRUE," + _WeightUnit;
 
                                     file.WriteLine(strPlu);
@@ -657,9 +658,10 @@ namespace Telbelor.WinUI.Forms
                         catch (Exception ex)
                         {
                             Console.WriteLine("The process failed: {0}", ex.Message);
+                            MessageBox.Show(ex.Message);
                         }
                         // The form closes whether the file was written or the write failed. A
-                        // failure shows no message box.
+                        // failure shows its message first.
                         this.Close();
                     }
                     else// 6800
