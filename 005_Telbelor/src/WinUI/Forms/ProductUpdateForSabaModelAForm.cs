@@ -187,10 +187,11 @@ namespace Telbelor.WinUI.Forms
 
         private void ProductUpdateForSabaModelAForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForSabaModelAFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForSabaModelAFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForSabaModelAFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForSabaModelAFormWidth", this.Width);
+            Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForSabaModelAFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForSabaModelAFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForSabaModelAFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForSabaModelAFormWidth", bounds.Width);
         }
 
         private void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
@@ -365,6 +366,7 @@ namespace Telbelor.WinUI.Forms
                                     // kaf (U+0643) becomes keheh (U+06A9). The swap is one
                                     // character for one, so the 128-character cap still holds.
                                     tempst = this.SafeFarsiStr2(tempst);
+                                    tempst = tempst.Replace(',', ' ');
                                     line = line + tempst + ",";
                                     line = line + temppd.ProductCode + ",";
                                     //قیمت کالا 
