@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
@@ -238,8 +239,8 @@ namespace Telbelor.WinUI.Forms
             // stay empty and the report is driven by the year value instead.
             if (MahBeMah==false)
             {
-                TarikhWhereAz = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "')";
-                TarikhWhereTa = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "')";
+                TarikhWhereAz = " AND (dbo.Invoice.InvoiceDate >='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
+                TarikhWhereTa = " AND (dbo.Invoice.InvoiceDate <='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
             }
 
             //*********************Begin
