@@ -16,6 +16,14 @@ namespace Telbelor.WinUI.Forms
             integerUpDown_FewPrintKitchen.Value = 1;
             comboBox_PrintTypeInPublicRestPrinter.SelectedIndex = 0;
             myPublicRestPrinter = new Model.Data.PublicRestPrinterDATA();
+            dataGridView_Kitchens.Columns.Add("PublicRestPrinterItemId", "PublicRestPrinterItemId");
+            dataGridView_Kitchens.Columns.Add("PublicRestPrinterId", "PublicRestPrinterId");
+            dataGridView_Kitchens.Columns.Add("KitchenId", "KitchenId ");
+            dataGridView_Kitchens.Columns.Add("KitchenName", "نام آشپزخانه مرتبط");
+            dataGridView_Kitchens.Columns["PublicRestPrinterItemId"].Visible = false;
+            dataGridView_Kitchens.Columns["PublicRestPrinterId"].Visible = false;
+            dataGridView_Kitchens.Columns["KitchenId"].Visible = false;
+            dataGridView_Kitchens.Columns["KitchenName"].SortMode = DataGridViewColumnSortMode.NotSortable;
             if (_NewForMain == true)
             {
                 // A new printer from the main screen hides the kitchen list; the form shrinks by
