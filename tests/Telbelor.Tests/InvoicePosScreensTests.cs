@@ -163,6 +163,10 @@ namespace Telbelor.Tests
                 Click(list, "Edit_toolStripButton");
                 Search(list, "RadinScalIp", ip);
                 Assert.Equal(new[] { "5002" }, Shown(dv, "RdinScalePort"));
+                Select(dv, "RadinScalIp", ip); // the port typed again in Persian digits
+                Answer<RadinScaleForm>(f => { Get<TextBox>(f, "textBox_RdinScalePort").Text = "۵۰۰۳"; Click(f, "uiButton1"); });
+                Click(list, "Edit_toolStripButton");
+                Assert.Equal(5003, Convert.ToInt32(Row(dv, "RadinScalIp", ip).Cells["RdinScalePort"].Value));
                 Select(dv, "RadinScalIp", ip);
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");

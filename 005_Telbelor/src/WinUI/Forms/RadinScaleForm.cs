@@ -138,6 +138,42 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
+        /// Reads a whole number from typed text, accepting decimal digits of any script.
+        /// </summary>
+        private bool TryReadNumber(string text, out int value)
+        {
+            char[] chars = text.Trim().ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (char.IsDigit(chars[i]))
+                {
+                    chars[i] = (char)('0' + (int)char.GetNumericValue(chars[i]));
+                }
+            }
+            return int.TryParse(new string(chars), out value);
+        }
+
+        /// <summary>
+        /// Reads the port and the scale number for both save buttons. A box whose text is not a
+        /// whole number is marked and sets _Error; an empty box gives 0.
+        /// </summary>
+        private void ReadNumbers(out int port, out int workstation)
+        {
+            port = 0;
+            workstation = 0;
+            if (this.textBox_RdinScalePort.Text.Trim() != "" && !this.TryReadNumber(this.textBox_RdinScalePort.Text, out port))
+            {
+                this._Error = true;
+                this.errorProvider1.SetError(this.textBox_RdinScalePort, "لطفا شماره پورت ترازو را وارد کنید");
+            }
+            if (this.textBox_Workstation_number.Text.Trim() != "" && !this.TryReadNumber(this.textBox_Workstation_number.Text, out workstation))
+            {
+                this._Error = true;
+                this.errorProvider1.SetError(this.textBox_Workstation_number, "لطفا شماره دستگاه ترازو را وارد کنید");
+            }
+        }
+
+        /// <summary>
         /// The navigation handlers move the shared list's current cell and then reload the record
         /// by its RadinId through the data access object, not from the grid cells. Each one sets
         /// edit mode so the next save updates the shown record.
@@ -300,6 +336,8 @@ namespace Telbelor.WinUI.Forms
                 this._Error = true;
                 this.errorProvider1.SetError(this.textBox_Workstation_number, "لطفا شماره دستگاه ترازو را وارد کنید");
             }
+            int port, workstation;
+            this.ReadNumbers(out port, out workstation);
             bool SaveChange = true;
             // The duplicate-address check runs only in new mode. Edits never ask, so an existing
             // record keeps its own address without a prompt. Single quotes are doubled because the
@@ -324,8 +362,8 @@ namespace Telbelor.WinUI.Forms
                 // list.
                 int Id = this.RadinScale_Data.RadinId;
                 this.RadinScale_Data.RadinScalIp = base.SafeFarsiStr(this.textBox_RadinScalIp.Text);
-                this.RadinScale_Data.RdinScalePort = Convert.ToInt32(this.textBox_RdinScalePort.Text);
-                this.RadinScale_Data.Workstation_number = Convert.ToInt32(this.textBox_Workstation_number.Text);
+                this.RadinScale_Data.RdinScalePort = port;
+                this.RadinScale_Data.Workstation_number = workstation;
                 this.RadinScale_Data.Model = this.comboBox_Model.SelectedIndex;
                 if (this.NewMode)
                 {
@@ -388,6 +426,8 @@ namespace Telbelor.WinUI.Forms
                 this._Error = true;
                 this.errorProvider1.SetError(this.textBox_Workstation_number, "لطفا شماره دستگاه ترازو را وارد کنید");
             }
+            int port, workstation;
+            this.ReadNumbers(out port, out workstation);
             bool SaveChange = true;
             if ((this.m_RadinScaleDA.FindDTO(" where RadinScalIp='" + this.textBox_RadinScalIp.Text.Replace("'", "''") + "'").Count > 0) && this.NewMode)
             {
@@ -404,8 +444,8 @@ namespace Telbelor.WinUI.Forms
             {
                 int Id = this.RadinScale_Data.RadinId;
                 this.RadinScale_Data.RadinScalIp = base.SafeFarsiStr(this.textBox_RadinScalIp.Text);
-                this.RadinScale_Data.RdinScalePort = Convert.ToInt32(this.textBox_RdinScalePort.Text);
-                this.RadinScale_Data.Workstation_number = Convert.ToInt32(this.textBox_Workstation_number.Text);
+                this.RadinScale_Data.RdinScalePort = port;
+                this.RadinScale_Data.Workstation_number = workstation;
                 this.RadinScale_Data.Model = this.comboBox_Model.SelectedIndex;
                 if (this.NewMode)
                 {
