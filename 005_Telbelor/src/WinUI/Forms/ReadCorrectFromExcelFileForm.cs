@@ -112,8 +112,8 @@ namespace Telbelor.WinUI.Forms
         private void button_ExcelPath_Click(object sender, EventArgs e)
         {
             // Create an instance of the open file dialog box.
-            filePath = string.Empty;
-            fileExt = string.Empty;
+            string pickedPath = string.Empty;
+            string pickedExt = string.Empty;
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             // Set filter options and filter index.
             openFileDialog1.Filter = "EXCEL(97-2003) FILE (*.xls)|*.xls|EXCEL(+2007) FILE (*.xlsx)|*.xlsx";
@@ -121,14 +121,16 @@ namespace Telbelor.WinUI.Forms
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                filePath = openFileDialog1.FileName;
-                fileExt = Path.GetExtension(filePath);
+                pickedPath = openFileDialog1.FileName;
+                pickedExt = Path.GetExtension(pickedPath);
                 // CompareTo is case-sensitive, so '.XLS' is rejected. On rejection the text box
                 // keeps its previous path.
-                if (((fileExt.CompareTo(".xls") == 0) ||
-                    (fileExt.CompareTo(".xlsx") == 0))
+                if (((pickedExt.CompareTo(".xls") == 0) ||
+                    (pickedExt.CompareTo(".xlsx") == 0))
                     )
                 {
+                    filePath = pickedPath;
+                    fileExt = pickedExt;
                     textBox_ExcelPath.Text = filePath;
                 }
                 else
