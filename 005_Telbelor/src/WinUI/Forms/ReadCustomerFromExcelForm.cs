@@ -52,6 +52,11 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void uiButton1_Click(object sender, EventArgs e)
         {
+            if ((textBox_ColCode.Text == "103" || textBox_ColCode.Text == "401") && textBox_MoienCode.Text.Length < 3)
+            {
+                MessageBox.Show("کد معین معتبر نیست");
+                return;
+            }
             // The loop condition includes the new-row placeholder. Its Selected value is null,
             // which converts to false, so that row is skipped.
             for (int i = 0; i < dataGridView1.RowCount; i++)
@@ -253,8 +258,8 @@ namespace Telbelor.WinUI.Forms
                         {
                             row.Col_Code_Bed = "103";
                             // Only the characters after the third are kept, so "1030001" gives
-                            // "0001". The Moien text must be at least 3 characters long, or
-                            // Substring throws and the rest of the batch is not processed.
+                            // "0001". The Moien text must be at least 3 characters long, which
+                            // is checked before the loop starts.
                             row.Moien_Code_Bed = textBox_MoienCode.Text.Substring(3);
                             row.Tafzili_Code_Bed = Tafziliecode;
                             row.Col_Code_Bes = "";
