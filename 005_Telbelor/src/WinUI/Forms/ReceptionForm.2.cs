@@ -136,15 +136,22 @@ namespace Telbelor.WinUI.Forms
         /// Check-out is the check-in date plus the number of nights, converted through the
         /// Gregorian calendar and back to Shamsi text. Example: 3 nights from a check-in date give
         /// the date 3 days later. The total is nights × nightly price, truncated to int, for
-        /// example 3 × 250000 = 750000. There is no try/catch here, unlike the Validated handler,
-        /// so an unreadable check-in date throws.
+        /// example 3 × 250000 = 750000. As in the Validated handler, date conversion errors are
+        /// shown to the user, and the total is still updated.
         /// </summary>
         private void integerUpDown_FewEghamat_ValueChanged(object sender, EventArgs e)
         {
             //محاسبه تاریخ خروج و محاسبه قیمت اتاق
-            DateTime DateChkIn = m_CommonDA.ShamsiToMiladi(maskedEditBox_CheckInDate.Text);
-            DateTime DateChkOut = DateChkIn.AddDays(Convert.ToDouble(integerUpDown_FewEghamat.Value));
-            maskedEditBox_CheckOutDate.Text = m_CommonDA.MiladiToShamsi(DateChkOut);
+            try
+            {
+                DateTime DateChkIn = m_CommonDA.ShamsiToMiladi(maskedEditBox_CheckInDate.Text);
+                DateTime DateChkOut = DateChkIn.AddDays(Convert.ToDouble(integerUpDown_FewEghamat.Value));
+                maskedEditBox_CheckOutDate.Text = m_CommonDA.MiladiToShamsi(DateChkOut);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             // This is the same formula as the nightly-price handler. Change both together, or the
             // total will depend on which field was edited last.
             numericEditBox_TotalPrice.Value = Convert.ToInt32(integerUpDown_FewEghamat.Value) * Convert.ToInt32(numericEditBox_RoomPriceInOneDay.Value);
