@@ -317,7 +317,7 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 MessageBox.Show("بانك اطلاعاتي ، دچار مشكل شده است ");
-                Close();
+                this.Load += delegate { Close(); };
                 return;
             }
 
@@ -514,6 +514,10 @@ namespace Telbelor.WinUI.Forms
             if (Room_CustomerData.AccountId > 0)
             {
                 comboBox_CartBank.SelectedValue = Room_CustomerData.AccountId;
+                if (comboBox_CartBank.SelectedIndex < 0 && comboBox_CartBank.Items.Count > 0)
+                {
+                    comboBox_CartBank.SelectedIndex = 0;
+                }
             }
             if (comboBox_CartBank.SelectedValue != null)
             {
