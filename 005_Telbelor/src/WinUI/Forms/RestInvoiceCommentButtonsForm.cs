@@ -151,8 +151,8 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
-        /// Stores the chosen comment in myData, then focuses uiButton1 and sends Enter. uiButton1's
-        /// DialogResult is OK, so the dialog closes with OK.
+        /// Stores the chosen comment in myData, then sets the form's DialogResult to OK, so the
+        /// dialog closes with OK.
         /// </summary>
         private void b_Click(object sender, EventArgs e)
         {
@@ -166,8 +166,7 @@ namespace Telbelor.WinUI.Forms
             }
             Telbelor.Model.Data.RestInvoiceCommentMenuItemDATA LLL = m_RestInvoiceCommentMenuItemDA.GetByRestInvoiceCommentMenuIdANDButtonNo(RestInvoiceCommentMenuId, ButtonNo);
             myData = m_RestInvoiceCommentDA.GetById(LLL.RestInvoiceCommentId);
-            this.uiButton1.Select();
-            System.Windows.Forms.SendKeys.Send("{ENTER}");
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -176,10 +175,11 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void RestInvoiceCommentButtonsForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentButtonsFormFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentButtonsFormFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentButtonsFormFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentButtonsFormFormWidth", this.Width);
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentButtonsFormFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentButtonsFormFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentButtonsFormFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentButtonsFormFormWidth", bounds.Width);
         }
 
         private void uiButton1_Click(object sender, EventArgs e)
