@@ -261,9 +261,9 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 // Setting SelectedIndex in code does not raise SelectionChangeCommitted, so
-                // HazinehPeikSarfaslId keeps the loaded value, possibly 0, while the combo shows
-                // the first row. This line needs at least one row; on an empty list it throws.
-                comboBox_SarfaslHazinehPeik.SelectedIndex = 0;
+                // HazinehPeikSarfaslId is taken here from the first row, or 0 on an empty list.
+                if (comboBox_SarfaslHazinehPeik.Items.Count > 0) { comboBox_SarfaslHazinehPeik.SelectedIndex = 0; }
+                RestSett_Data.HazinehPeikSarfaslId = Convert.ToInt32(comboBox_SarfaslHazinehPeik.SelectedValue);
 
                 if (Convert.ToInt32(comboBox_SarfaslHazinehPeik.SelectedValue) > 0)
                 {
@@ -280,9 +280,8 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                // Same first-row fallback as the delivery combo, with the same need for at least
-                // one row.
-                comboBox_SarfaslIdForPersonel.SelectedIndex = 0;
+                // Same first-row fallback as the delivery combo, skipped on an empty list.
+                if (comboBox_SarfaslIdForPersonel.Items.Count > 0) { comboBox_SarfaslIdForPersonel.SelectedIndex = 0; }
 
                 if (Convert.ToInt32(comboBox_SarfaslIdForPersonel.SelectedValue) > 0)
                 {
