@@ -188,13 +188,14 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void FillGrid(int SpeedInvoiceId)
         {
-             my_SpeedInvoiceDATA = m_SpeedInvoiceDA.GetById(SpeedInvoiceId);
+             var _LoadedSpeedInvoice = m_SpeedInvoiceDA.GetById(SpeedInvoiceId);
 
-            if (my_SpeedInvoiceDATA == null)
+            if (_LoadedSpeedInvoice == null)
             {
                 MessageBox.Show("اين فاكتور موجود نيست ");
                 return;
             }
+            my_SpeedInvoiceDATA = _LoadedSpeedInvoice;
 
             // NewMode is cleared only after the invoice is found, so a failed load keeps the
             // previous mode.
@@ -203,9 +204,10 @@ namespace Telbelor.WinUI.Forms
             gridEX1.Select();
             gridEX1.Row = 0;
 
-            // Service and discount are zeroed before the invoice is applied, so an adjustment the
+            // Service, surcharge and discount are zeroed before the invoice is applied, so an adjustment the
             // invoice lacks does not keep an earlier value.
             numericEditBox_Service.Value = 0;
+            numericEditBox_Afzoodeh.Value = 0;
             numericEditBox_Discount.Value = 0;
 
             SetEditSpeedInvoiceForm(my_SpeedInvoiceDATA);
