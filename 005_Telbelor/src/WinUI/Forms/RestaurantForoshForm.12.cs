@@ -527,13 +527,9 @@ namespace Telbelor.WinUI.Forms
                         if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") == true
                             && Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                         {
-                            // The prompt repeats until the user answers Yes. The value over the
-                            // limit is kept either way.
-                            do
-                            {
-
-                            }
-                            while (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes) ;
+                            // Any answer other than Yes clears the quantity over the limit.
+                            if (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
+                                gridEX1.SetValue("Few", 0);
                         }
                         //--------------------------
                         gridEX1.SetValue("SubTotalPrice", (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
