@@ -123,12 +123,18 @@ namespace Telbelor.WinUI.Forms
                         pa_Data = m_Product_AnbarDA.GetByAnbarIdProductId(pc_Data.AnbarId, pc_Data.ProductId);
                         // The row shows the code that was typed rather than the product's main
                         // code, so a scanned alternate barcode stays visible on the invoice.
-                        pa_Data.TheProduct.ProductCode = INPUT;
+                        if (pa_Data != null)
+                            pa_Data.TheProduct.ProductCode = INPUT;
                     }
                 }
                 else
                 {
                     pa_Data = m_Product_AnbarDA.GetByAnbarIdProductId(p_Data.AnbarId, p_Data.ProductId);
+                }
+                if (pa_Data == null)
+                {
+                    MessageBox.Show("کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
                 }
                 // When the station setting forbids negative sale, the item is refused if stock is
                 // zero or below. Zero counts too, so the last unit in stock cannot push the count
