@@ -34,7 +34,7 @@ namespace Telbelor.WinUI.Forms
                         if (StartIndex >= 0)
                         {
                             panel_Tel.Visible = true;
-                            int LineNumber = Convert.ToInt32(MySTR.Substring(1, 1));
+                            int LineNumber = Convert.ToInt32(MySTR.Substring(StartIndex + 1, 1));
 
                             #region SaveLog
                             CallerIdLogDATA _CallerIdLog = new CallerIdLogDATA();
@@ -87,7 +87,7 @@ namespace Telbelor.WinUI.Forms
                             }
 
                             string MyPhone = string.Empty;
-                            PhoneNumber = MySTR.Substring(2, MySTR.Length - 3);
+                            PhoneNumber = MySTR.Substring(StartIndex + 2, MySTR.Length - StartIndex - 3);
 
                             MyPhone = PhoneNumber.Substring(PhoneNumber.Length - 7, 7);
                             MyPhone = MyPhone.Replace("'", "''");
@@ -184,7 +184,7 @@ namespace Telbelor.WinUI.Forms
                                 _CallerIdLog.TelConnect = PhoneNumber;
                                 _CallerIdLog.TheUser = HomePage.CurrentUser_Data;
                                 _CallerIdLog.PcName = System.Net.Dns.GetHostName().Trim().ToLower();
-                                m_CallerIdLogDA.Insert(_CallerIdLog);
+                                _ActiveCallerIdLodId = m_CallerIdLogDA.Insert(_CallerIdLog);
 
 
                                 #endregion SaveToCallerIdLogNotExistsCustomer
