@@ -819,12 +819,12 @@ namespace Telbelor.WinUI.Forms
 
                             decimal dfew = Convert.ToDecimal(few.ToString().Replace('/', '.'));
 
-                            // The limit check applies only when MaxFewInvoiceCheck is on. The
-                            // prompt repeats until the user answers Yes, so the quantity is never
-                            // rolled back.
+                            // The limit check applies only when MaxFewInvoiceCheck is on. Any
+                            // answer other than Yes restores the previous quantity.
                             if (this.m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck") && Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) > this.m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                             {
-                                while (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes) ;
+                                if (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
+                                    this.gridEX1.SetValue("Few", m_CommonDA.FixedMyNumber(Convert.ToString(oldFew)));
                             }
 
 
