@@ -148,19 +148,21 @@ namespace Telbelor.WinUI.Forms
                     return;
                 }
             }
-            my_SpeedInvoiceDATA = m_SpeedInvoiceDA.GetById(_SpeedId);
+            var _LoadedSpeedInvoice = m_SpeedInvoiceDA.GetById(_SpeedId);
 
-            if (my_SpeedInvoiceDATA == null)
+            if (_LoadedSpeedInvoice == null)
             {
                 MessageBox.Show("اين فاكتور موجود نيست "); RefreshPanelMovaghat(); return;
             }
+            my_SpeedInvoiceDATA = _LoadedSpeedInvoice;
             NewMode = false;
             gridEX1.ClearItems();
             gridEX1.Select();
             gridEX1.Row = 0;
-            // Service and discount are cleared before the adjustments are read. An invoice that
+            // Service, surcharge and discount are cleared before the adjustments are read. An invoice that
             // has no such adjustment therefore does not keep the previous invoice's amounts.
             numericEditBox_Service.Value = 0;
+            numericEditBox_Afzoodeh.Value = 0;
             numericEditBox_Discount.Value = 0;
             SetEditSpeedInvoiceForm(my_SpeedInvoiceDATA);
             numericEditBox_TotalPrice.Value = my_SpeedInvoiceDATA.SubTotalPrice;
@@ -661,16 +663,15 @@ namespace Telbelor.WinUI.Forms
                 txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response);
                 txt_resp = txt_resp.Replace(" ", "");
                 // The parsed reply has its spaces stripped, and its first line runs up to the
-                // first carriage return. If there is no carriage return, IndexOf gives -1 and
-                // Substring throws. The same happens if that line is shorter than three
-                // characters.
+                // first carriage return, or is the whole reply if there is none. A line shorter
+                // than three characters gives an empty result code.
                 int pos1 = txt_resp.IndexOf("\r");
-                string tmp = txt_resp.Substring(0, pos1);
+                string tmp = pos1 >= 0 ? txt_resp.Substring(0, pos1) : txt_resp;
                 // After the first three characters are dropped, the rest of the first line is the
                 // result code. Only an exact "00" counts as success. For example, a first line of
                 // "abc00" gives "00" and reports success, while "abc05" or "abc000" reports
                 // failure.
-                tmp = tmp.Substring(3);
+                tmp = tmp.Length >= 3 ? tmp.Substring(3) : "";
                 if (tmp == "00")
                 {
                     MessageBox.Show("تراکنش با موفقیت انجام شد");
