@@ -311,17 +311,19 @@ namespace Telbelor.WinUI.Forms
                 my_SpeedInvoice_Old = m_SpeedInvoiceDA.GetById(returnInt);
                 int rowOfId = 0;
                 // rowOfId reports a concurrency result: -1 means the row was deleted by another
-                // user, and any other non-zero value means another user changed it. Both only show
-                // a message, and the steps below still run.
+                // user, and any other non-zero value means another user changed it. Both show
+                // a message and stop here, so nothing is printed and the form is not reset.
                 m_SpeedInvoiceDA.Update(my_SpeedInvoiceDATA, out rowOfId);
 
                 if (rowOfId == -1)
                 {
                     MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return 0;
                 }
                 else if (rowOfId != 0)
                 {
                     MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است " + "\n" + "لطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return 0;
                 }
             }
 
