@@ -1261,10 +1261,10 @@ namespace Telbelor.WinUI.Forms
                                     {
                                         // On a reprint, an existing ticket for this invoice and
                                         // date is reused instead of inserting a new one. The date
-                                        // is compared using the first 10 characters of the date's
-                                        // default string, so the match depends on the current
-                                        // culture's date format.
-                                        IList<LotteryNumbersDTO> mLotteryNumbersDTOList = mLotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + mSpeedInvoiceDATA.SpeedInvoiceId + "') AND (StartDate='" + mSpeedInvoiceDATA.StartDate.ToString().Substring(0, 10) + "')");
+                                        // is compared as "yyyyMMdd" text written with the
+                                        // invariant culture, so the match does not depend on the
+                                        // current culture's date format.
+                                        IList<LotteryNumbersDTO> mLotteryNumbersDTOList = mLotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + mSpeedInvoiceDATA.SpeedInvoiceId + "') AND (StartDate='" + mSpeedInvoiceDATA.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                         if (mLotteryNumbersDTOList.Count == 0)
                                         {
                                             LotteryNumbersDATA mLotteryNumbersDATA = new LotteryNumbersDATA();
