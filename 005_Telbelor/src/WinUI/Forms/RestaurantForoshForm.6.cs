@@ -108,6 +108,9 @@ namespace Telbelor.WinUI.Forms
             // One copy, not collated. Start and end page 0 print all pages.
             CRD.PrintToPrinter(1, false, 0, 0);
 
+            CRD.Close();
+            CRD.Dispose();
+
 
         }
 
