@@ -145,7 +145,7 @@ namespace Telbelor.WinUI.Forms
 			for (_k = 0; _k < AdvancedPrintSetupDATAList.Count; _k++)
 			{
 				CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject = section3.ReportObjects[AdvancedPrintSetupDATAList[_k].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-				CrystalDecisions.CrystalReports.Engine.TextObject TextObject = section3.ReportObjects[AdvancedPrintSetupDATAList[_k].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+				CrystalDecisions.CrystalReports.Engine.TextObject TextObject = section2.ReportObjects[AdvancedPrintSetupDATAList[_k].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
 
 				if (AdvancedPrintSetupDATAList[_k].Namayesh)
 				{
@@ -251,7 +251,7 @@ namespace Telbelor.WinUI.Forms
 			// _ss stays 0 if no column was placed, so the first entry's border is cleared in that
 			// case.
 			CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject3 = section3.ReportObjects[AdvancedPrintSetupDATAList[_ss].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-			CrystalDecisions.CrystalReports.Engine.TextObject TextObject3 = section3.ReportObjects[AdvancedPrintSetupDATAList[_ss].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+			CrystalDecisions.CrystalReports.Engine.TextObject TextObject3 = section2.ReportObjects[AdvancedPrintSetupDATAList[_ss].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
 
 			fieldObject3.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 			TextObject3.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
@@ -262,7 +262,7 @@ namespace Telbelor.WinUI.Forms
 			for (int _i2 = _k; _i2 < AdvancedPrintSetupDATAList.Count; _i2++)
 			{
 				CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject = section3.ReportObjects[AdvancedPrintSetupDATAList[_i2].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-				CrystalDecisions.CrystalReports.Engine.TextObject TextObject = section3.ReportObjects[AdvancedPrintSetupDATAList[_i2].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+				CrystalDecisions.CrystalReports.Engine.TextObject TextObject = section2.ReportObjects[AdvancedPrintSetupDATAList[_i2].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
 
 				if (fieldObject != null)
 				{
