@@ -112,6 +112,7 @@ namespace Telbelor.WinUI.Forms
             {
                 // A room loaded from the list is edited, not inserted.
                 NewMode = false;
+                textBox_RoomNumber.Enabled = false;
                 // The last index is RowCount - 1. For example, 10 rows give index 9.
                 RoomList.dv.CurrentCell = RoomList.dv.Rows[RoomList.dv.RowCount - 1].Cells["RoomNumber"];
                 // CurrentCell must be set first, because the room number is read from the row it
@@ -144,6 +145,7 @@ namespace Telbelor.WinUI.Forms
                 if (CurrentRow < RoomList.dv.RowCount - 1)
                 {
                     NewMode = false;
+                    textBox_RoomNumber.Enabled = false;
                     RoomList.dv.CurrentCell = RoomList.dv.Rows[CurrentRow + 1].Cells["RoomNumber"];
                     string RoomNumber = Convert.ToString(RoomList.dv.CurrentRow.Cells["RoomNumber"].Value);
                     Room_Data = m_RoomDA.GetByRoomNumber(RoomNumber);
@@ -172,6 +174,7 @@ namespace Telbelor.WinUI.Forms
                 if (CurrentRow > 0)
                 {
                     NewMode = false;
+                    textBox_RoomNumber.Enabled = false;
                     RoomList.dv.CurrentCell = RoomList.dv.Rows[CurrentRow - 1].Cells["RoomNumber"];
                     string RoomNumber = Convert.ToString(RoomList.dv.CurrentRow.Cells["RoomNumber"].Value);
                     Room_Data = m_RoomDA.GetByRoomNumber(RoomNumber);
@@ -197,6 +200,7 @@ namespace Telbelor.WinUI.Forms
             {
 
                 NewMode = false;
+                textBox_RoomNumber.Enabled = false;
                 RoomList.dv.CurrentCell = RoomList.dv.Rows[0].Cells["RoomNumber"];
                 string RoomNumber = Convert.ToString(RoomList.dv.CurrentRow.Cells["RoomNumber"].Value);
                 Room_Data = m_RoomDA.GetByRoomNumber(RoomNumber);
