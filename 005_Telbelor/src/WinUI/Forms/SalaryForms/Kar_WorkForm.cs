@@ -292,7 +292,11 @@ namespace Telbelor.WinUI.Forms.SalaryForms
         {
             // Only digits and backspace (8) reach the box. If the box is emptied, TextChanged
             // writes "0" back into it.
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            if (char.IsDigit(e.KeyChar))
+            {
+                e.KeyChar = (char)('0' + (int)char.GetNumericValue(e.KeyChar));
+            }
+            else if (e.KeyChar != 8)
             {
                 e.Handled = true;
             }
