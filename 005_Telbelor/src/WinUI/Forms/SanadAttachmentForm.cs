@@ -93,13 +93,13 @@ namespace Telbelor.WinUI.Forms
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                pictureBox1.Image = Image.FromFile(openFileDialog1.FileName);
-
-                pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
-
                 MemoryStream myStream = new MemoryStream();
                 try
                 {
+                    pictureBox1.Image = Image.FromFile(openFileDialog1.FileName);
+
+                    pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+
                     // Re-encoding the image in its own format checks that it can be stored later.
                     // On failure the preview is cleared, so "Add to list" does nothing until
                     // another image is loaded.
@@ -137,7 +137,7 @@ namespace Telbelor.WinUI.Forms
                 try
                 {
                     pictureBox1.Image.Save(myStream, pictureBox1.Image.RawFormat);
-                    mySanadAttachmentData.Attachment = myStream.GetBuffer();
+                    mySanadAttachmentData.Attachment = myStream.ToArray();
                     myStream.Close();
 
                     mySanadAttachmentList.Add(mySanadAttachmentData);
