@@ -195,7 +195,7 @@ namespace Telbelor.WinUI.Forms
                     this.Sarfasl_Data.SarfaslCode = this.textBox_MoienCode.Text;
                     int RowCountAffecteds;
                     this.m_SarfaslDA.Update(this.Sarfasl_Data, out RowCountAffecteds);
-                    if (RowCountAffecteds != 0)
+                    if (RowCountAffecteds > 0)
                         MessageBox.Show("سرفصل مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح سرفصل ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     else if (-1 == RowCountAffecteds)
                         MessageBox.Show("سرفصل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
