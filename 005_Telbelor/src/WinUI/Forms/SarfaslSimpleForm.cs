@@ -358,6 +358,11 @@ namespace Telbelor.WinUI.Forms
             if (comboBox_HesabName.SelectedValue != null)
             {
                 SarfaslDATA mysarfaslDATA = m_SarfaslDA.GetById(Convert.ToInt32(comboBox_HesabName.SelectedValue));
+                if (mysarfaslDATA == null)
+                {
+                    MessageBox.Show("سرفصل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    return;
+                }
                 label_HesabCode.Text = mysarfaslDATA.SarfaslCode;
             }
         }
