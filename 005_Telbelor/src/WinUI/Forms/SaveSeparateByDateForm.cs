@@ -129,10 +129,9 @@ namespace Telbelor.WinUI.Forms
                 gridEX1.SetValue("StartDate", m_CommonDA.MiladiToShamsi(mylist[i].StartDate));
                 gridEX1.SetValue("DayOfInvoice", m_CommonDA.RetDayOfWeak(mylist[i].StartDate));
                 gridEX1.SetValue("FewSpeedInvoice", mylist[i].FewSpeedInvoice);
-                // Takes the first ten characters of the date's string form. This is the date part
-                // only when the current culture formats dates in ten characters. The save handler
+                // Takes the short date form of the date in the current culture. The save handler
                 // builds its date the same way, so counts and saves use one key.
-                int FewMovaghatSeparateByDate = m_SpeedInvoiceDA.FindFewMovaghatSeparateByDate(_InvoiceType, mylist[i].UserId, Convert.ToString(mylist[i].StartDate).Substring(0,10));
+                int FewMovaghatSeparateByDate = m_SpeedInvoiceDA.FindFewMovaghatSeparateByDate(_InvoiceType, mylist[i].UserId, Convert.ToDateTime(mylist[i].StartDate).ToShortDateString());
                 gridEX1.SetValue("FewMovaghatInvoice", FewMovaghatSeparateByDate);
                 gridEX1.SetValue("Saved", "ذخیره نشده");
             }
@@ -164,9 +163,9 @@ namespace Telbelor.WinUI.Forms
                     int UserId = Convert.ToInt32(gridEX1.GetValue("UserId"));
                     string ShamsiDate = Convert.ToString(gridEX1.GetValue("StartDate"));
                     DateTime MiladiDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
-                    // Same ten-character form as the count query, so the save hits the day the row
+                    // Same short date form as the count query, so the save hits the day the row
                     // counted.
-                    string myDate = Convert.ToString(MiladiDate).Substring(0, 10);
+                    string myDate = MiladiDate.ToShortDateString();
 
                     string IsSaved = Convert.ToString(gridEX1.GetValue("Saved"));
                     // Save state lives only in this grid cell. Reopening the form shows every row
