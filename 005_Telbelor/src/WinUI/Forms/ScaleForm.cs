@@ -175,9 +175,8 @@ namespace Telbelor.WinUI.Forms
         {
             // check dup
             IList<ScaleDTO> SCALE1 = this.m_MizanNetScaleDA.FindDTO(" where ScaleID='" + this.integerUpDown_ScaleId.Value + "'");
-            // In edit mode a match is the record itself, so duplicates are rejected only for new
-            // entries.
-            if ((SCALE1.Count > 0) && this.NewMode)
+            // In edit mode a match is the record itself unless the scale number was changed.
+            if ((SCALE1.Count > 0) && (this.NewMode || this.integerUpDown_ScaleId.Value != this._OldScaleID))
             {
                 string m = "شماره ترازو تكراري است . شماره دیگری انتخاب نمائید";
                 MsgBox.ShowMessage(0, m, " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -263,7 +262,7 @@ namespace Telbelor.WinUI.Forms
         {
             // check dup
             IList<ScaleDTO> SCALE1 = this.m_MizanNetScaleDA.FindDTO(" where ScaleID='" + this.integerUpDown_ScaleId.Value + "'");
-            if ((SCALE1.Count > 0) && this.NewMode)
+            if ((SCALE1.Count > 0) && (this.NewMode || this.integerUpDown_ScaleId.Value != this._OldScaleID))
             {
                 string m = "شماره ترازو تكراري است . شماره دیگری انتخاب نمائید";
                 MsgBox.ShowMessage(0, m, " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
