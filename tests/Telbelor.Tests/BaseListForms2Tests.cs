@@ -291,6 +291,12 @@ namespace Telbelor.Tests
                 });
                 int id = (int)grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Description"].Value == note).Cells["MobileNumberId"].Value;
                 Assert.Equal("09141112244", new MobileNumberDA().GetById(id).MobileNumber);
+
+                // A click on the SMS users' list only opens it: the users chosen before stay chosen.
+                new SMSOfUsersDA().Insert(new SMSOfUsersDATA { UserId = 1 });
+                int chosen = new SMSOfUsersDA().FindDTO("").Count;
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(page, "checkedComboBox1"), new object[] { EventArgs.Empty });
+                Assert.Equal(chosen, new SMSOfUsersDA().FindDTO("").Count);
             }
         }
 

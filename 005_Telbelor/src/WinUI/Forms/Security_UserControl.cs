@@ -507,7 +507,6 @@ namespace Telbelor.WinUI.Forms
         private void checkedComboBox1_Click(object sender, EventArgs e)
         {
             checkedComboBox1.DropDownList.ClearItems();
-            m_SMSOfUsersDA.DeleteAll();
             checkedComboBox1.Text = "";
 
             IList<SMSOfUsersDTO> _SMSOfUsersDTO;
@@ -528,6 +527,7 @@ namespace Telbelor.WinUI.Forms
         private void checkedComboBox1_CheckedValuesChanged(object sender, EventArgs e)
         {
             checkedComboBox1.Text = "";
+            m_SMSOfUsersDA.DeleteAll();
             for (int i = 0; i <= checkedComboBox1.DropDownList.RowCount - 1; i++)
             {
                 checkedComboBox1.DropDownList.Row = i;
@@ -986,12 +986,12 @@ namespace Telbelor.WinUI.Forms
 
         private void textBox_EmailPassword_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.E)
+            if (e.Control == true && e.KeyCode == Keys.E)
             {
                 this.textBox_EmailPassword.PasswordChar = (char)0;
                 this.textBox_EmailPassword.PasswordChar = (char)0;
             }
-            if (e.KeyCode == Keys.H)
+            if (e.Control == true && e.KeyCode == Keys.H)
             {
                 this.textBox_EmailPassword.PasswordChar = Convert.ToChar("*");
                 this.textBox_EmailPassword.PasswordChar = Convert.ToChar("*");
