@@ -140,8 +140,19 @@ namespace Telbelor.WinUI.Forms
             // The Id is captured before saving, so an edit can still report and reselect the same
             // order after the update.
             int myId = _mySefareshChapData.SefareshChapId;
-            // Convert.ToInt32 throws on empty or non-numeric text. The KeyPress handlers keep
-            // these boxes digit-only, but they do not keep them from being empty.
+            // The KeyPress handlers keep these boxes digit-only, but they do not keep them from
+            // being empty, so text that does not parse is refused here before Convert.ToInt32.
+            int myNumber;
+            if (!int.TryParse(textBox_ShomarehKol.Text, out myNumber))
+            {
+                errorProvider1.SetError(textBox_ShomarehKol, "لطفا شماره کل را وارد نمایید");
+                return;
+            }
+            if (!int.TryParse(textBox_SefareshNumber.Text, out myNumber))
+            {
+                errorProvider1.SetError(textBox_SefareshNumber, "لطفا شماره سفارش را وارد نمایید");
+                return;
+            }
             _mySefareshChapData.ShomarehKol = Convert.ToInt32(textBox_ShomarehKol.Text);
             _mySefareshChapData.SefareshNumber = Convert.ToInt32(textBox_SefareshNumber.Text);
             _mySefareshChapData.DaftarRabetNumber = textBox_DaftarRabetNumber.Text;
