@@ -16,7 +16,7 @@ namespace Telbelor.WinUI.Forms
         /// <summary>
         /// Shows or hides the whole production section and reloads its lookups. The section is
         /// shown when production is checked and hidden when it is unchecked. When it is shown, the
-        /// grid is made editable for manual entry.
+        /// grid is made editable for manual entry, or set up for the formula if that is checked.
         /// </summary>
         private void checkBox_HasProductTolidi_CheckedChanged(object sender, EventArgs e)
         {
@@ -157,6 +157,11 @@ namespace Telbelor.WinUI.Forms
                 label_AnbarNameValue.Visible = false;
                 label_MainGroupValue.Visible = false;
                 label_SubGroupValue.Visible = false;
+
+                if (checkBox_HasTolidFormula.Checked)
+                {
+                    checkBox_HasTolidFormula_CheckedChanged(sender, e);
+                }
             }
 
             // The NewFew column and the Few caption follow the formula checkbox here as well,
@@ -459,6 +464,16 @@ namespace Telbelor.WinUI.Forms
                 {
                     TolidFormulaDATA TolidFormulaDATA_temp = m_TolidFormulaDA.GetByProductId(Convert.ToInt32(comboBox_Product.SelectedValue),'T');
 
+                    _mySefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidHazinehSarfasl.Clear();
+                    for (int i = 0; i < TolidFormulaDATA_temp.TheTolidFormula_HazinehSarfasl.Count; i++)
+                    {
+                        Invoice_TolidHazinehSarfaslDATA Invoice_TolidHazinehSarfaslDATA_temp = new Invoice_TolidHazinehSarfaslDATA();
+                        Invoice_TolidHazinehSarfaslDATA_temp.HazinehSarfaslId = TolidFormulaDATA_temp.TheTolidFormula_HazinehSarfasl[i].HazinehSarfaslId;
+                        Invoice_TolidHazinehSarfaslDATA_temp.HazinehValue = TolidFormulaDATA_temp.TheTolidFormula_HazinehSarfasl[i].HazinehValue;
+                        Invoice_TolidHazinehSarfaslDATA_temp.TheSarfasl = TolidFormulaDATA_temp.TheTolidFormula_HazinehSarfasl[i].TheSarfasl;
+                        _mySefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidHazinehSarfasl.Add(Invoice_TolidHazinehSarfaslDATA_temp);
+                    }
+
                     ProductData Product_Temp = m_ProductDA.GetById(TolidFormulaDATA_temp.ProductId);
                     // As when the formula is first loaded, the warehouse comes from the formula
                     // rather than from the hidden combo box.
@@ -481,6 +496,7 @@ namespace Telbelor.WinUI.Forms
                         gridEX1.SetValue("ProductCode", TolidFormulaDATA_temp.TheTolidFormulaItem[i].ProductCode);
                         gridEX1.SetValue("ProductName", TolidFormulaDATA_temp.TheTolidFormulaItem[i].TheProduct.ProductName);
                         gridEX1.SetValue("Few", m_CommonDA.FixedMyNumber(TolidFormulaDATA_temp.TheTolidFormulaItem[i].Few.ToString()));
+                        gridEX1.SetValue("NewFew", m_CommonDA.FixedMyNumber(TolidFormulaDATA_temp.TheTolidFormulaItem[i].Few.ToString()));
                         gridEX1.SetValue("UOMName", TolidFormulaDATA_temp.TheTolidFormulaItem[i].TheUOM.UOMName);
                         gridEX1.SetValue("FewInUOM", m_CommonDA.FixedMyNumber(TolidFormulaDATA_temp.TheTolidFormulaItem[i].FewInUOM.ToString()));
                         gridEX1.SetValue("BaseUOMName", TolidFormulaDATA_temp.TheTolidFormulaItem[i].TheBaseUOM.UOMName);
@@ -503,6 +519,8 @@ namespace Telbelor.WinUI.Forms
                         gridEX1.SetValue("AnbarName", TolidFormulaDATA_temp.TheTolidFormulaItem[i].TheAnbar.AnbarName);
                     }
                     gridEX1.Row = 0;
+                    // As on the first load, NewFew and the totals follow the production count.
+                    textBox_TedadTolidi_TextChanged(sender, e);
                 }
                 else
                 {
