@@ -473,6 +473,7 @@ namespace Telbelor.WinUI.Forms
 				comboBox_Customer.DataSource = _DataSet.Tables["Customer"];
 				comboBox_Customer.DisplayMember = "CustomerName";
 				comboBox_Customer.ValueMember = "CustomerId";
+				comboBox_Customer.SelectedValue = _mySefareshChapData.TheCustomer.CustomerId;
 				_DataSet = null;
 			}
 
