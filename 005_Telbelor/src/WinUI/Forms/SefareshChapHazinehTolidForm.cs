@@ -56,10 +56,9 @@ namespace Telbelor.WinUI.Forms
             dataGridView_Hazineh.Columns["HazinehValue"].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             myInvoice_TolidHazinehSarfaslList = new List<Invoice_TolidHazinehSarfaslDTO>();
-            // A saved order (id above zero) is always reloaded from the database, even if items
-            // are in memory. In-memory items are shown only when the order has no id yet and
-            // already holds items.
-            if (_my_Invoice_TolidDATA.TheInvoice_TolidHazinehSarfasl.Count == 0 || my_Invoice_TolidDATA.Invoice_TolidId > 0)
+            // Items are loaded from the database only when the order holds none in memory.
+            // Otherwise the in-memory items are shown, whether or not the order has an id.
+            if (_my_Invoice_TolidDATA.TheInvoice_TolidHazinehSarfasl.Count == 0)
             {
                 myInvoice_TolidHazinehSarfaslList = m_Invoice_TolidHazinehSarfaslDA.FindDTO(" WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = " + my_Invoice_TolidDATA.Invoice_TolidId
                     + ") ");
