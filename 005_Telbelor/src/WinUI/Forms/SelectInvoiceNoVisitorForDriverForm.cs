@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Telbelor.WinUI.Forms
@@ -114,12 +115,10 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
 
-            // ShamsiToMiladi returns a DateTime, whose culture-dependent ToString is cut at the
-            // first space to keep only the date part. With a pattern like "M/d/yyyy h:mm:ss tt"
-            // this leaves "M/d/yyyy". Two things must hold: the current culture must put a space
-            // between date and time, and the database must read that text as a date, since it is
-            // placed in the SQL as a quoted literal.
-            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            // ShamsiToMiladi returns a DateTime, written in the fixed invariant form
+            // "yyyyMMdd HH:mm:ss" and cut at the first space to keep only the date part. The
+            // database reads that yyyyMMdd literal the same way whatever the current culture.
+            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateNow = DateTimeNowSTR.Substring(0, DateTimeNowSTR.IndexOf(' '));
             // New mode starts by listing only invoices dated today.
             WhereInvoiceDateSqlDataGrid = " AND ( dbo.Invoice.InvoiceDate='" + DateNow + "') ";
@@ -471,7 +470,9 @@ namespace Telbelor.WinUI.Forms
 
             #region Driver
             System.Data.DataSet DS_Driver = new System.Data.DataSet();
-            DS_Driver = m_CustomerDA.FindAllCustomer(" Where (Personel=1) AND (IsActive=1) ");
+            // As for distributors below, IsActive is not filtered here, so a saved driver who is
+            // no longer active still appears and stays selected.
+            DS_Driver = m_CustomerDA.FindAllCustomer(" Where (Personel=1)  ");
             comboBox_Driver.DataSource = DS_Driver.Tables["Customer"];
             comboBox_Driver.DisplayMember = "CustomerName";
             comboBox_Driver.ValueMember = "CustomerId";
@@ -506,7 +507,7 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
 
 
-            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateNow = DateTimeNowSTR.Substring(0, DateTimeNowSTR.IndexOf(' '));
 
             // Edit mode starts with no date restriction, so all unlinked 'F' invoices are listed
@@ -825,6 +826,8 @@ namespace Telbelor.WinUI.Forms
                 PeymanhaDTOItem.InvoiceDate = P.InvoiceDate;
                 PeymanhaDTOItem.TotalPrice = P.TotalPrice;
                 PeymanhaDTOItem.TotalProduct = P.TotalProduct;
+                // Shown in kilograms, as HavalehTajmiFindDTO gives it for the other rows.
+                PeymanhaDTOItem.TotalVazn = P.TotalVazn / 1000;
                 PeymanhaDTOItem.FirstName = P.theCustomer.FirstName;
                 PeymanhaDTOItem.LastName = P.theCustomer.LastName;
                 // The document number is shown as SanadNumber1 alone when SanadNumber2 is 0,
@@ -978,7 +981,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateNow = DateTimeNowSTR.Substring(0, DateTimeNowSTR.IndexOf(' '));
             WhereInvoiceDateSqlDataGrid = " AND ( dbo.Invoice.InvoiceDate='" + DateNow + "') ";
             WhereSqlDataGrid = " where (1=1) " + WhereInvoiceTypeSqlDataGrid + WhereInvoiceDateSqlDataGrid + WhereOldInvoiceSelected + WhereVisitorSqlDataGrid;
@@ -1003,7 +1006,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateNow = DateTimeNowSTR.Substring(0, DateTimeNowSTR.IndexOf(' '));
             // A strict "<" leaves out invoices dated on the chosen day itself.
             WhereInvoiceDateSqlDataGrid = " AND ( dbo.Invoice.InvoiceDate<'" + DateNow + "') ";
@@ -1028,7 +1031,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string DateTimeNowSTR = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateNow = DateTimeNowSTR.Substring(0, DateTimeNowSTR.IndexOf(' '));
             // A strict ">" leaves out invoices dated on the chosen day itself.
             WhereInvoiceDateSqlDataGrid = " AND ( dbo.Invoice.InvoiceDate>'" + DateNow + "') ";
@@ -1053,9 +1056,9 @@ namespace Telbelor.WinUI.Forms
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            string DateTimeNowSTR1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString();
+            string DateTimeNowSTR1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateNow1 = DateTimeNowSTR1.Substring(0, DateTimeNowSTR1.IndexOf(' '));
-            string DateTimeNowSTR2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString();
+            string DateTimeNowSTR2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateNow2 = DateTimeNowSTR2.Substring(0, DateTimeNowSTR2.IndexOf(' '));
             // Both ends are inclusive. If the first date is later than the second, the condition
             // matches no rows.
@@ -1471,6 +1474,31 @@ namespace Telbelor.WinUI.Forms
             // not keep blocking the close.
             _Error = false;
 
+            List<DriverInvoiceItemDATA> selectedItems = new List<DriverInvoiceItemDATA>();
+            for (int j = 0; j < dataGridView_Invoice.RowCount; j++)
+            {
+                // Convert.ToBoolean turns a null cell into false, so a row whose checkbox was
+                // never touched counts as not selected.
+                if (Convert.ToBoolean(dataGridView_Invoice.Rows[j].Cells["IsSelect"].Value) == true)
+                {
+                    DriverInvoiceItemDATA DriverInvoiceItem_Data = new DriverInvoiceItemDATA();
+                    // Only the invoice id is kept for each ticked row; the other row values are
+                    // not copied into the item.
+                    DriverInvoiceItem_Data.InvoiceId = Convert.ToInt32(dataGridView_Invoice.Rows[j].Cells["InvoiceId"].Value);
+                    selectedItems.Add(DriverInvoiceItem_Data);
+                }
+            }
+
+            // An empty selection is reported and _Error is raised, and FormClosing then keeps the
+            // dialog open. my_DriverInvoiceDATA is left as it was.
+            if (selectedItems.Count == 0)
+            {
+                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nهیچ فاکتوری انتخاب نشده است ", " ", "تایید", "", ""
+                                         , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                _Error = true;
+                return;
+            }
+
             // The box starts as a valid date and its Validating handler refuses to let focus leave
             // on a bad entry, so ShamsiToMiladi receives a checked date here.
             my_DriverInvoiceDATA.SabtDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_SabtDate.Text);
@@ -1491,28 +1519,9 @@ namespace Telbelor.WinUI.Forms
             // replaces the items the form was opened with, so unticking a saved invoice drops it
             // from the record.
             my_DriverInvoiceDATA.TheDriverInvoiceItem.Clear();
-            for (int j = 0; j < dataGridView_Invoice.RowCount; j++)
+            for (int j = 0; j < selectedItems.Count; j++)
             {
-                // Convert.ToBoolean turns a null cell into false, so a row whose checkbox was
-                // never touched counts as not selected.
-                if (Convert.ToBoolean(dataGridView_Invoice.Rows[j].Cells["IsSelect"].Value) == true)
-                {
-                    DriverInvoiceItemDATA DriverInvoiceItem_Data = new DriverInvoiceItemDATA();
-                    // Only the invoice id is kept for each ticked row; the other row values are
-                    // not copied into the item.
-                    DriverInvoiceItem_Data.InvoiceId = Convert.ToInt32(dataGridView_Invoice.Rows[j].Cells["InvoiceId"].Value);
-                    my_DriverInvoiceDATA.TheDriverInvoiceItem.Add(DriverInvoiceItem_Data);
-                }
-            }
-
-            // An empty selection is reported and _Error is raised, and FormClosing then keeps the
-            // dialog open. The header fields above have already been written into
-            // my_DriverInvoiceDATA by this point, so a retry simply overwrites them.
-            if (my_DriverInvoiceDATA.TheDriverInvoiceItem.Count == 0)
-            {
-                MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nهیچ فاکتوری انتخاب نشده است ", " ", "تایید", "", ""
-                                         , MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                _Error = true;
+                my_DriverInvoiceDATA.TheDriverInvoiceItem.Add(selectedItems[j]);
             }
         }
 
