@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.Model.DTO;
 
@@ -67,12 +68,11 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            // ShamsiToMiladi's result is turned into text with the current culture and cut at the
-            // first space. This keeps the date part and drops the time. The text must contain a
-            // space: with none, IndexOf gives -1 and Substring throws. The SQL then compares
-            // PreInvoiceDate with a date literal in that culture's format, so the database has to
-            // read that format.
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            // ShamsiToMiladi's result is turned into text in the fixed invariant form
+            // "yyyyMMdd HH:mm:ss" and cut at the first space. This keeps the date part and drops
+            // the time. The SQL then compares PreInvoiceDate with a yyyyMMdd date literal, which
+            // the database reads the same way whatever the current culture.
+            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string str = mstr.Substring(0, mstr.IndexOf(' '));
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate='" + str + "') ";
 
@@ -433,7 +433,9 @@ namespace Telbelor.WinUI.Forms
             // changes in its own instance.
             my_DriverPreInvoiceDATA = DriverPreInvoice_Data;
             System.Data.DataSet ds = new System.Data.DataSet();
-            ds = m_CustomerDA.FindAllCustomer(" Where (Personel=1) AND (IsActive=1) ");
+            // Unlike the new-mode list, IsActive is not filtered here, so a saved driver who is no
+            // longer active still appears and stays selected.
+            ds = m_CustomerDA.FindAllCustomer(" Where (Personel=1)  ");
 
             comboBox_Driver.DataSource = ds.Tables["Customer"];
             comboBox_Driver.DisplayMember = "CustomerName";
@@ -449,7 +451,7 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             mstr.Substring(0, mstr.IndexOf(' '));
 
             // Blank date filter: unassigned pre-invoices of every date are listed, matching the
@@ -939,7 +941,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string str = mstr.Substring(0, mstr.IndexOf(' '));
 
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate='" + str + "') ";
@@ -972,7 +974,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string str = mstr.Substring(0, mstr.IndexOf(' '));
 
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate<'" + str + "') ";
@@ -1005,7 +1007,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string str = mstr.Substring(0, mstr.IndexOf(' '));
 
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate>'" + str + "') ";
@@ -1039,9 +1041,9 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            string mstr1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString();
+            string mstr1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string str1 = mstr1.Substring(0, mstr1.IndexOf(' '));
-            string mstr2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString();
+            string mstr2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string str2 = mstr2.Substring(0, mstr2.IndexOf(' '));
 
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate>='" + str1 +
@@ -1378,6 +1380,34 @@ namespace Telbelor.WinUI.Forms
             // Reset first so that an earlier refused attempt does not keep blocking this one.
             _Error = false;
 
+            List<Telbelor.Model.Data.DriverPreInvoiceItemDATA> selectedItems = new List<Telbelor.Model.Data.DriverPreInvoiceItemDATA>();
+            for (int ii = 0; ii < dataGridView_PreInvoice.RowCount; ii++)
+            {
+                // Convert.ToBoolean returns false for a null cell, so a row whose box was never
+                // touched counts as unticked.
+                if (Convert.ToBoolean(dataGridView_PreInvoice.Rows[ii].Cells["IsSelect"].Value))
+                {
+                    Telbelor.Model.Data.DriverPreInvoiceItemDATA driverPreInvoiceItemDATA = new Telbelor.Model.Data.DriverPreInvoiceItemDATA();
+                    driverPreInvoiceItemDATA.PreInvoiceId = Convert.ToInt32(dataGridView_PreInvoice.Rows[ii].Cells["PreInvoiceId"].Value);
+                    selectedItems.Add(driverPreInvoiceItemDATA);
+                }
+            }
+
+            if (selectedItems.Count == 0)
+            {
+                MsgBox.ShowMessageFarsi(0,
+                                      "کاربر گرامی : " + "\n\n" + "هیچ پیش فاکتوری انتخاب نشده است ",
+                                      " ",
+                                      "تایید",
+                                      "",
+                                      "",
+                                      MessageBoxButtons.OK,
+                                      MessageBoxIcon.Warning,
+                                      MessageBoxDefaultButton.Button1);
+                _Error = true;
+                return;
+            }
+
             my_DriverPreInvoiceDATA.SabtDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_SabtDate.Text);
             my_DriverPreInvoiceDATA.UserId = HomePage.CurrentUser_Data.UserId;
             my_DriverPreInvoiceDATA.SabtTime = m_CommonDA.CurrentTimeLong();
@@ -1390,30 +1420,9 @@ namespace Telbelor.WinUI.Forms
             // Cleared before refilling, so items from the loaded assignment or from an earlier
             // click are not kept twice.
             my_DriverPreInvoiceDATA.TheDriverPreInvoiceItem.Clear();
-            for (int ii = 0; ii < dataGridView_PreInvoice.RowCount; ii++)
+            for (int ii = 0; ii < selectedItems.Count; ii++)
             {
-                // Convert.ToBoolean returns false for a null cell, so a row whose box was never
-                // touched counts as unticked.
-                if (Convert.ToBoolean(dataGridView_PreInvoice.Rows[ii].Cells["IsSelect"].Value))
-                {
-                    Telbelor.Model.Data.DriverPreInvoiceItemDATA driverPreInvoiceItemDATA = new Telbelor.Model.Data.DriverPreInvoiceItemDATA();
-                    driverPreInvoiceItemDATA.PreInvoiceId = Convert.ToInt32(dataGridView_PreInvoice.Rows[ii].Cells["PreInvoiceId"].Value);
-                    my_DriverPreInvoiceDATA.TheDriverPreInvoiceItem.Add(driverPreInvoiceItemDATA);
-                }
-            }
-
-            if (my_DriverPreInvoiceDATA.TheDriverPreInvoiceItem.Count == 0)
-            {
-                MsgBox.ShowMessageFarsi(0,
-                                      "کاربر گرامی : " + "\n\n" + "هیچ پیش فاکتوری انتخاب نشده است ",
-                                      " ",
-                                      "تایید",
-                                      "",
-                                      "",
-                                      MessageBoxButtons.OK,
-                                      MessageBoxIcon.Warning,
-                                      MessageBoxDefaultButton.Button1);
-                _Error = true;
+                my_DriverPreInvoiceDATA.TheDriverPreInvoiceItem.Add(selectedItems[ii]);
             }
         }
 
