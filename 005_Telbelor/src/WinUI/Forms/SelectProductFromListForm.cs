@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using Telbelor;
 using Telbelor.DA;
 using Telbelor.Model.Data;
@@ -1310,6 +1311,9 @@ namespace Telbelor.WinUI.Forms
                         myInvoiceItemDTO.UOMName = Convert.ToString(dataGridView_Down.Rows[i].Cells["UOMName"].Value);
 
                         myInvoiceItemDTO.price = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["Price"].Value);
+                        myInvoiceItemDTO.PercentFromKharid = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["PercentFromKharid"].Value);
+                        if (myInvoiceData.InvoiceType == 'F')
+                            myInvoiceItemDTO.LastPhiForosh = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["LastPhiForosh"].Value);
                         myInvoiceItemDTO.DiscountPercent = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["DiscountPercent"].Value);
                         myInvoiceItemDTO.DiscountValue = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["DiscountValue"].Value);
 
@@ -1790,12 +1794,11 @@ namespace Telbelor.WinUI.Forms
             decimal myPrice = 0;
             if (m_InvoiceDA == null)
                 m_InvoiceDA = new InvoiceDA();
-            // The date arrives as MiladiToShamsi text and is turned back with ShamsiToMiladi. Only
-            // the first ten characters of that value's ToString go into the SQL text. The current
-            // culture must therefore print the whole date within those ten characters, or part of
-            // the time text ends up in the filter. Only lines of type 'K' invoices dated on or
+            // The date arrives as MiladiToShamsi text and is turned back with ShamsiToMiladi. The
+            // date part of that value goes into the SQL text as yyyyMMdd, whatever the current
+            // culture. Only lines of type 'K' invoices dated on or
             // before that day are considered.
-            IList<LastProductPriceDTO> LastProductPriceDTOList = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString().Substring(0, 10) + "')");
+            IList<LastProductPriceDTO> LastProductPriceDTOList = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')");
             if (LastProductPriceDTOList.Count > 0)
             {
                 myPrice = LastProductPriceDTOList[0].Price;
@@ -1883,7 +1886,7 @@ namespace Telbelor.WinUI.Forms
                     myInvoiceItemData.SarfaslIdForHazinehZayeat = myInvoiceItemData.TheProduct.SarfaslIdForHazinehZayeat;
                     myInvoiceItemData.TheSarfaslForHazinehZayeat = myInvoiceItemData.TheProduct.TheSarfaslForHazinehZayeat;
                 }
-                else if (myInvoiceData.InvoiceType == 'Q')
+                if (myInvoiceData.InvoiceType == 'Q')
                 {
                     myInvoiceItemData.SarfaslIdForMasrafi = myInvoiceItemData.TheProduct.SarfaslIdForMasrafi;
                     myInvoiceItemData.TheSarfaslForMasrafi = myInvoiceItemData.TheProduct.TheSarfaslForMasrafi;
