@@ -692,6 +692,11 @@ namespace Telbelor.WinUI.Forms
                         InvoiceItem.Few = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["Few"].Value);
                         InvoiceItem.UOMName = Convert.ToString(dataGridView_Down.Rows[i].Cells["UOMName"].Value);
                         InvoiceItem.price = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["Price"].Value);
+                        InvoiceItem.PercentFromKharid = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["PercentFromKharid"].Value);
+                        if (myInvoiceData.InvoiceType == 'F')
+                        {
+                            InvoiceItem.LastPhiForosh = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["LastPhiForosh"].Value);
+                        }
                         InvoiceItem.DiscountPercent = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["DiscountPercent"].Value);
                         InvoiceItem.DiscountValue = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["DiscountValue"].Value);
                         // CommentProductAtInvoice is a per-machine setting keyed by the
@@ -1124,11 +1129,9 @@ namespace Telbelor.WinUI.Forms
             }
             // Only invoices of type 'K' count as purchases here, whatever the type of the invoice
             // being edited. The comparison is <=, so purchases on the cutoff day itself are
-            // included. The Shamsi date is converted back with ShamsiToMiladi. The first ten
-            // characters of that value's string form are then pasted into the SQL text, so the
-            // culture's date part must be exactly ten characters wide, as in yyyy/MM/dd. A shorter
-            // pattern would let part of the time into the literal.
-            IList<LastProductPriceDTO> Last = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString().Substring(0, 10) + "')");
+            // included. The Shamsi date is converted back with ShamsiToMiladi, and its date part
+            // goes into the SQL text as yyyyMMdd, whatever the current culture.
+            IList<LastProductPriceDTO> Last = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
             if (Last.Count > 0)
             {
                 // Last[0] is taken as "the last price", so the row order of FindLastPrice's result
