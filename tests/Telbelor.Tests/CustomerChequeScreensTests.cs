@@ -578,8 +578,8 @@ namespace Telbelor.Tests
             Assert.Equal((name, 150000m), (Convert.ToString(row["CustomerName"]), Convert.ToDecimal(row["Naghd"])));
         }
 
-        // CustomersList's charge of a customer's card: refused before a card is read; the card read, a charge of 200000
-        // posts a voucher: the expense account chosen owes it, the card's customer is credited with it.
+        // CustomersList's charge of a customer's card: refused before a card is read and after an unknown card; the card
+        // read, a charge of 200000 posts a voucher: the expense account chosen owes it, the card's customer is credited with it.
         [Fact]
         public void CustomersCardCharged()
         {
@@ -598,6 +598,13 @@ namespace Telbelor.Tests
                     var rfid = Get<TextBox>(f, "textBox_RFID");
                     rfid.Text = card;
                     Call(f, "textBox_RFID_KeyDown", rfid, new KeyEventArgs(Keys.Enter));
+                    // A card not on file read after it: the charge is refused, not posted to the customer read before.
+                    rfid.Text = "9" + card;
+                    Call(f, "textBox_RFID_KeyDown", rfid, new KeyEventArgs(Keys.Enter));
+                    Answer<SabtSanadForm>(v => { });
+                    Click(f, "uiButton1");
+                    rfid.Text = card;
+                    Call(f, "textBox_RFID_KeyDown", rfid, new KeyEventArgs(Keys.Enter));
                     Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Sharj").Value = 200000m;
                     Answer<SabtSanadForm>(v => { });
                     Click(f, "uiButton1");
@@ -605,6 +612,7 @@ namespace Telbelor.Tests
                 Call(list, "mSharj_Click", null, EventArgs.Empty);
             }
             Assert.Contains("طرف حساب نامشخص است", Messages);
+            Assert.Equal(2, Messages.Count(m => m == "طرف حساب نامشخص است"));
             int sanad = Convert.ToInt32(db.Scalar("SELECT SanadId FROM SanadDetail WHERE Col_Code = '103' AND Moien_Code = '0001' AND Tafzili_Code = @p0 AND Bes = 200000", tafzili));
             Assert.Equal(200000m, db.Scalar("SELECT Bed FROM SanadDetail WHERE SanadId = @p0 AND Col_Code = @p1 AND Moien_Code = @p2 AND Tafzili_Code = @p3", sanad, expense.Col_Code, expense.Moien_Code, expense.Tafzili_Code));
         }

@@ -78,6 +78,8 @@ namespace Telbelor.WinUI.Forms
                     textBox_RFID.Text = "";
                     return;
                 }
+                _CustomerId = 0;
+                textBox_FullName.Text = "";
                 CustomerRFIDDATA tmp_CustomerRFIDDATA = tmp_CustomerRFIDDA.GetById(textBox_RFID.Text.Trim());
                 if (tmp_CustomerRFIDDATA != null)
                 {
