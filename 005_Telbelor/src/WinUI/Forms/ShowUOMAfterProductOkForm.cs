@@ -124,11 +124,11 @@ namespace Telbelor.WinUI.Forms {
             // to 0 would make the division below throw.
             if (_my_ProUOM != null && Convert.ToInt32(_my_ProUOM.ConvertionFactor) > 0) {
                 decimal FewOfMyUOM = Convert.ToDecimal(textBox_FewInBaseUOM.Text.Replace('/', '.'));
-                // Both quantities are rounded to whole numbers by Convert.ToInt32 before the
-                // carry. With factor 12 and 30 base units, 2 secondary units are carried and 6
+                // The carry is computed on the exact decimal quantities. With factor 12 and 30
+                // base units, 2 secondary units are carried and 6
                 // base units remain.
-                int DivideUOM = Convert.ToInt32(FewOfMyUOM) / Convert.ToInt32(_my_ProUOM.ConvertionFactor);
-                int ModUOM = Convert.ToInt32(FewOfMyUOM) % Convert.ToInt32(_my_ProUOM.ConvertionFactor);
+                int DivideUOM = Convert.ToInt32(Math.Truncate(FewOfMyUOM / Convert.ToDecimal(_my_ProUOM.ConvertionFactor)));
+                decimal ModUOM = FewOfMyUOM - DivideUOM * Convert.ToDecimal(_my_ProUOM.ConvertionFactor);
                 // Nothing is carried while the base quantity is below one secondary unit. The
                 // typed value is then left as it is.
                 if (DivideUOM > 0) {
