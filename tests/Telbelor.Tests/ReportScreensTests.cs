@@ -345,11 +345,23 @@ namespace Telbelor.Tests
         // in the profit preview (on this computer's printer). The worker's progress and completion are posted back to
         // this thread, as the program's own message loop runs them (xUnit's context would run them on another, and
         // Mono's message boxes put in a context whose posts no loop here runs).
-        [Fact]
-        public void ProfitOfOneProduct()
+        // Also of one subgroup (its product moved there): its own sales, not those of the main group of the same id;
+        // and FIFO, where a product of -2 opening and no movement adds nothing to the stock values (3 at 1000 before it).
+        [Theory]
+        [InlineData(false, 0)]
+        [InlineData(true, 0)]
+        [InlineData(true, 2)]
+        public void ProfitOfOneProduct(bool subGroup, int soodType)
         {
             int inv = Invoice('F', 1, DateTime.Today, 2, 30000);
             int product = Convert.ToInt32(db.Scalar("SELECT ProductId FROM InvoiceItem WHERE InvoiceId = @p0", inv));
+            int sub = subGroup ? Convert.ToInt32(db.Scalar("INSERT INTO ProductSubGroup (ProductMainGroupId, ProductSubGroupName) VALUES (1, @p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("گروه"))) : 0;
+            if (subGroup) db.Scalar("UPDATE Product SET ProductSubGroupId = @p0 WHERE ProductId = @p1", sub, product);
+            int anbar = soodType == 2 ? new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار"), AnbarAddress = "", Description = "" }) : 0;
+            if (soodType == 2)
+                foreach (var (exist, cost) in new[] { (3m, 1000m), (-2m, 500m) })
+                    new Product_AnbarDA().Insert1(new Product_AnbarDATA { AnbarId = anbar, FirstDate = DateTime.Today, FirstExist = exist, TheProduct = MyClientDATests.Row(new ProductData { ProductCode = "8" + Code(),
+                        ProductName = Unique("كالا"), IsActive = true, AnbarId = anbar, UOMId = 1, FirstPurchasePrice = cost, theProductSubGroup = new ProductSubGroupDATA { ProductSubGroupId = sub } }) });
             string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = new MyPcDefaultDA().GetStringByName(pc, "DefaultPrinterName");
             var context = SynchronizationContext.Current;
             bool install = WindowsFormsSynchronizationContext.AutoInstall;
@@ -370,8 +382,9 @@ namespace Telbelor.Tests
                 {
                     new MyPcDefaultDA().UpdateString(pc, "DefaultPrinterName", "PDF");
                     f.Show();
-                    Get<RadioButton>(f, "radioButton_OneProduct").Checked = true;
-                    Get<ComboBox>(f, "comboBox_OneProduct").SelectedValue = product;
+                    Get<RadioButton>(f, subGroup ? "radioButton_ProductSubGroup" : "radioButton_OneProduct").Checked = true;
+                    Get<ComboBox>(f, subGroup ? "comboBox_ProductSubGroup" : "comboBox_OneProduct").SelectedValue = subGroup ? sub : product;
+                    Get<ComboBox>(f, "comboBox1_SoodType").SelectedIndex = soodType;
                     Get<RadioButton>(f, "radioButton_SoodForTwoDate").Checked = true;
                     Get<MaskedEditBox>(f, "maskedEditBox_StartDate").Text = Today;
                     Get<MaskedEditBox>(f, "maskedEditBox_EndDate").Text = Today;
@@ -383,6 +396,7 @@ namespace Telbelor.Tests
                     // The form closes itself once its preview is closed.
                     for (var until = DateTime.Now.AddSeconds(20); !f.IsDisposed && DateTime.Now < until; Thread.Sleep(20)) { posted.Run(); Application.DoEvents(); }
                     Assert.Equal(new[] { 60000m, 0m }, new[] { Get<decimal>(f, "KoleForosh"), Get<decimal>(f, "KoleKharid") });
+                    if (soodType == 2) Assert.Equal(new[] { 3000m, 3000m }, new[] { Get<decimal>(f, "FirstDoreh"), Get<decimal>(f, "FirstDorehEnd") });
                     Assert.Equal(60000m, Convert.ToDecimal(sold));
                 }
                 finally

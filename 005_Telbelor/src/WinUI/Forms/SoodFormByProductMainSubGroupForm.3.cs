@@ -97,15 +97,15 @@ namespace Telbelor.WinUI.Forms
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
                                 break;
                             case 1:
-                                KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
+                                KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
                                 KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
-                                KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
+                                KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
                                 break;
                             case 2:
@@ -192,15 +192,15 @@ namespace Telbelor.WinUI.Forms
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
                                 break;
                             case 1:
-                                KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
+                                KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
                                 KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
-                                KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
-                                PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductSubGroupId + ")");
+                                KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
+                                PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = " + _ProductSubGroupId + ")");
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
 
                                 break;
@@ -366,7 +366,7 @@ namespace Telbelor.WinUI.Forms
                                         // on the start day are left out of opening stock. The
                                         // closing query uses "<= EndDate", so a movement on
                                         // EndDate counts in closing stock.
-                                        SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <'" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.StartDate)).Substring(0, 10) + "') ";
+                                        SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <'" + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -588,7 +588,7 @@ namespace Telbelor.WinUI.Forms
 
                                         // "<= EndDate" keeps movements dated on the last day of
                                         // the range in the closing quantity.
-                                        SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <='" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.EndDate)).Substring(0, 10) + "') ";
+                                        SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -747,42 +747,42 @@ namespace Telbelor.WinUI.Forms
                                 // Gregorian.
                                 KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId(
                                     "WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
                                 PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 // Net sales for the period are the F total less the Y total and
                                 // both discount sums.
                                 KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
                                 
                                 KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 // Net purchases for the period are the K total less the X total
                                 // and both discount sums.
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
@@ -790,42 +790,42 @@ namespace Telbelor.WinUI.Forms
 
                                 break;
                             case 1:
-                                KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
-                                PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
                                 
-                                KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
 
                                 break;
@@ -835,40 +835,40 @@ namespace Telbelor.WinUI.Forms
                                 KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductId
                                     ("WHERE  (dbo.Invoice.InvoiceType = 'F') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                     + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND (dbo.InvoiceItem.ProductId = "
                                     + _OneProductId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
                                 PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
                                 
                                 KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND (dbo.InvoiceItem.ProductId = "
                                     + _OneProductId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
                                 break;
 
@@ -992,7 +992,7 @@ namespace Telbelor.WinUI.Forms
 
                                         // The strict "<" leaves StartDate's own movements out of
                                         // the opening quantity.
-                                        SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <'" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.StartDate)).Substring(0, 10) + "') ";
+                                        SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <'" + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -1176,7 +1176,7 @@ namespace Telbelor.WinUI.Forms
                                         }
 
                                         // The closing cut-off includes EndDate itself.
-                                        SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <='" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.EndDate)).Substring(0, 10) + "') ";
+                                        SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -1309,42 +1309,42 @@ namespace Telbelor.WinUI.Forms
                                 // range as the average-price branch.
                                 KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId(
                                     "WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
                                 PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 // Net sales are the F total less the Y total and both discounts.
                                 // Example: 2000 − 150 − 60 − 5 = 1785.
                                 KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
                                 
                                 KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                                     + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 // Net purchases are the K total less the X total and both
                                 // discounts. Example: 1200 − 100 − 30 − 10 = 1060.
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
@@ -1352,42 +1352,42 @@ namespace Telbelor.WinUI.Forms
 
                                 break;
                             case 1:
-                                KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
-                                PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
                                 
-                                KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                                PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                                PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                                     + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
 
                                 break;
@@ -1397,40 +1397,40 @@ namespace Telbelor.WinUI.Forms
                                 KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductId
                                     ("WHERE  (dbo.Invoice.InvoiceType = 'F') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                     + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND (dbo.InvoiceItem.ProductId = "
                                     + _OneProductId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
                                 PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
                                 
                                 KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND (dbo.InvoiceItem.ProductId = "
                                     + _OneProductId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                                      + ") AND (dbo.Invoice.InvoiceDate >= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                                    + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                                    + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                                 KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
                                 break;
 
@@ -1561,7 +1561,7 @@ namespace Telbelor.WinUI.Forms
                                 // The opening quantity for FIFO uses the same strict cut-off as
                                 // the FIFO purchase rows below, so quantity and layers cover the
                                 // same dates.
-                                SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <'" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.StartDate)).Substring(0, 10) + "') ";
+                                SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <'" + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -1613,6 +1613,7 @@ namespace Telbelor.WinUI.Forms
 
                         // Unlike the other paths, these cases only set the quantity. Pricing
                         // happens once, in the FIFO step further down.
+                        FirstMojodi = (decimal)0.0;
                         if (Rowcount == 0 && Product_AnbarDATA1.FirstExist == (decimal)0.0)
                         {
                             FirstMojodi = (decimal)0.0;
@@ -1680,11 +1681,11 @@ namespace Telbelor.WinUI.Forms
                             // StartDate" cut-off as the kardex query. Opening stock is therefore
                             // priced only from purchases that precede the period, within the
                             // report's scope.
-                            case 0: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <'" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.StartDate)).Substring(0, 10) + "')  AND (dbo.ProductSubGroup.ProductMainGroupId  = " + _ProductMainGroupId + ")");
+                            case 0: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <'" + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.ProductSubGroup.ProductMainGroupId  = " + _ProductMainGroupId + ")");
                                 break;
-                            case 1: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <'" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.StartDate)).Substring(0, 10) + "')  AND (dbo.ProductSubGroup.ProductSubGroupId  = " + _ProductSubGroupId + ")");
+                            case 1: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <'" + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.ProductSubGroup.ProductSubGroupId  = " + _ProductSubGroupId + ")");
                                 break;
-                            case 2: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <'" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.StartDate)).Substring(0, 10) + "')  AND (dbo.InvoiceItem.ProductId  = " + _OneProductId + ")");
+                            case 2: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <'" + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.InvoiceItem.ProductId  = " + _OneProductId + ")");
                                 break;
 
                         }
@@ -1833,7 +1834,7 @@ namespace Telbelor.WinUI.Forms
 
                                 // The closing quantity and the FIFO purchase layers below both use
                                 // "<= EndDate".
-                                SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <='" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.EndDate)).Substring(0, 10) + "') ";
+                                SqlCommand1.CommandText += " where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= " + Anbar + ") AND ( ProductId=" + Product + ") AND( InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -1883,6 +1884,7 @@ namespace Telbelor.WinUI.Forms
 
                         // Here the closing quantity is only chosen, not priced. Pricing is left to
                         // the FIFO step below.
+                        EndMojodi = (decimal)0.0;
                         if (Rowcount == 0 && Product_AnbarDATA1.FirstExist == (decimal)0.0)
                         {
                             EndMojodi = (decimal)0.0;
@@ -1944,11 +1946,11 @@ namespace Telbelor.WinUI.Forms
                         {
                             // The purchase rows use "<= EndDate", matching the closing kardex
                             // query, so a purchase dated EndDate is part of the layers.
-                            case 0: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <='" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.EndDate)).Substring(0, 10) + "')  AND (dbo.ProductSubGroup.ProductMainGroupId  = " + _ProductMainGroupId + ")");
+                            case 0: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.ProductSubGroup.ProductMainGroupId  = " + _ProductMainGroupId + ")");
                                 break;
-                            case 1: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <='" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.EndDate)).Substring(0, 10) + "')  AND (dbo.ProductSubGroup.ProductSubGroupId  = " + _ProductSubGroupId + ")");
+                            case 1: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.ProductSubGroup.ProductSubGroupId  = " + _ProductSubGroupId + ")");
                                 break;
-                            case 2: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <='" + System.Convert.ToString(m_CommonDA.ShamsiToMiladi(this.EndDate)).Substring(0, 10) + "')  AND (dbo.InvoiceItem.ProductId  = " + _OneProductId + ")");
+                            case 2: ProductKardex_DataSet2 = m_Product_AnbarDA.LastInvoiceKForFIFOProductGrouped(Anbar, Product, " AND( dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.InvoiceItem.ProductId  = " + _OneProductId + ")");
                                 break;
 
                         }
@@ -2042,41 +2044,41 @@ namespace Telbelor.WinUI.Forms
                         // the other limited paths; only the stock values differ.
                         KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId(
                             "WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = " + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                             + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
                         PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                             + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                             + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         // Net sales are the F total less the Y total and the discounts on both.
                         KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
 
                         KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                             + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                             + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                             + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
                             + _ProductMainGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         // Net purchases are the K total less the X total and the discounts on
                         // both.
                         KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
@@ -2085,42 +2087,42 @@ namespace Telbelor.WinUI.Forms
 
                         break;
                     case 1:
-                        KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                        KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                             + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                        PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                        PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                             + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
-                        PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                        PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                             + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                        PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                        PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                             + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
 
-                        KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                        KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                             + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                        PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                        PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                             + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                        PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                        PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                             + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
-                        PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductMainGroupId = "
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+                        PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductMainGroupId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND(dbo.ProductSubGroup.ProductSubGroupId = "
                             + _ProductSubGroupId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
 
                         
@@ -2132,40 +2134,40 @@ namespace Telbelor.WinUI.Forms
                         KoleForosh = m_InvoiceDA.RETSumTotalPriceSoodByProductId
                             ("WHERE  (dbo.Invoice.InvoiceType = 'F') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                             + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodF = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND (dbo.InvoiceItem.ProductId = "
                             + _OneProductId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
 
                         PriceSoodF_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'F') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                              + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodY_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'Y') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                              + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         KoleForosh = KoleForosh - PriceSoodF - PriceSoodF_Temp - PriceSoodY_Temp;
 
                         KoleKharid = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                              + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodK = m_InvoiceDA.RETSumTotalPriceSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                              + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodK_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'K') AND (dbo.InvoiceItem.ProductId = "
                             + _OneProductId + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         PriceSoodX_Temp = m_InvoiceDA.RETSumDiscountValueSoodByProductId("WHERE  (dbo.Invoice.InvoiceType = 'X') AND (dbo.InvoiceItem.ProductId = " + _OneProductId
                              + ") AND (dbo.Invoice.InvoiceDate >= '"
-                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString().Substring(0, 10) + "')  AND (dbo.Invoice.InvoiceDate <= '"
-                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString().Substring(0, 10) + "') ");
+                            + m_CommonDA.ShamsiToMiladi(this.StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (dbo.Invoice.InvoiceDate <= '"
+                            + m_CommonDA.ShamsiToMiladi(this.EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                         KoleKharid = KoleKharid - PriceSoodK - PriceSoodK_Temp - PriceSoodX_Temp;
                         break;
 
