@@ -126,7 +126,7 @@ namespace Telbelor.WinUI.Forms
         /// <summary>
         /// Builds a today's invoice from an earlier-day invoice by copying each field, including
         /// adjustments, items and the fields under TheSpeedInvoiceVaseteh. Any exception during the
-        /// copy discards the partial result and returns null.
+        /// copy discards the partial result and is passed on to the caller.
         /// </summary>
         private Telbelor.Model.Data.SpeedInvoiceDATA ConvertOldSpeedInvoiceToSpeedInvoice(Telbelor.Model.Data.OldSpeedInvoiceDATA _myOld)
         {
@@ -227,6 +227,7 @@ namespace Telbelor.WinUI.Forms
             catch (Exception)
             {
                 m_SpeedInvoiceDATA = null;
+                throw;
             }
 
             return m_SpeedInvoiceDATA;
