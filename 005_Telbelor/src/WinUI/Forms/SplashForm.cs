@@ -337,6 +337,7 @@ namespace Telbelor.WinUI.Forms
             if (!d.InitTrue)
             {
                 _Error = true;
+                Close();
                 return;
             }
             // When a branch was picked from RemoteConfig.bin, its company count replaces the local
