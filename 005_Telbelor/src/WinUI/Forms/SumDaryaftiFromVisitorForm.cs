@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.WinUI.Forms.CrystalForm;
 using Telbelor.DA;
@@ -165,11 +166,10 @@ namespace Telbelor.WinUI.Forms
             if (checkBox_GroupBySanad.Checked == false)
             {
                 // Only vouchers whose index rows carry no invoice (InvoiceId 0 or NULL) are
-                // picked, for the chosen agent, with both date bounds inclusive. Substring(0, 10)
-                // relies on the current culture writing the date part first in ten characters. For
-                // example, "yyyy/MM/dd hh:mm:ss" is cut to "yyyy/MM/dd".
-                string filter = " WHERE   (dbo.SanadIndex.InvoiceId = 0 OR dbo.SanadIndex.InvoiceId IS NULL)  AND (dbo.Sanad.VasetehId = " + VasetehId.ToString() + ")  AND (dbo.Sanad.SanadDate >= '" + Convert.ToString(FromDate).Substring(0, 10) + "') AND "
-                   + " (dbo.Sanad.SanadDate <= '" + Convert.ToString(ToDate).Substring(0, 10) + "')";
+                // picked, for the chosen agent, with both date bounds inclusive. Both bounds are
+                // written as "yyyyMMdd" with the invariant culture, whatever the machine's culture.
+                string filter = " WHERE   (dbo.SanadIndex.InvoiceId = 0 OR dbo.SanadIndex.InvoiceId IS NULL)  AND (dbo.Sanad.VasetehId = " + VasetehId.ToString() + ")  AND (dbo.Sanad.SanadDate >= '" + FromDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND "
+                   + " (dbo.Sanad.SanadDate <= '" + ToDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
 
                 // The result is read from its "Sanad" table, one SanadId per row. Each row is
                 // processed as it comes, with no check for repeats.
@@ -405,8 +405,8 @@ namespace Telbelor.WinUI.Forms
             else
             {
                 // The filter and row building match the other branch.
-                string filter = " WHERE  (dbo.SanadIndex.InvoiceId = 0 OR dbo.SanadIndex.InvoiceId IS NULL) AND  (dbo.Sanad.VasetehId = " + VasetehId.ToString() + ")  AND (dbo.Sanad.SanadDate >= '" + Convert.ToString(FromDate).Substring(0, 10) + "') AND "
-                   + " (dbo.Sanad.SanadDate <= '" + Convert.ToString(ToDate).Substring(0, 10) + "')";
+                string filter = " WHERE  (dbo.SanadIndex.InvoiceId = 0 OR dbo.SanadIndex.InvoiceId IS NULL) AND  (dbo.Sanad.VasetehId = " + VasetehId.ToString() + ")  AND (dbo.Sanad.SanadDate >= '" + FromDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND "
+                   + " (dbo.Sanad.SanadDate <= '" + ToDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
 
                 System.Data.DataSet ds_SanadIdList = m_SanadDA.FindSanadIdListOfPakhshVasetehDaryafti(filter);
 
