@@ -88,6 +88,7 @@ namespace Telbelor.WinUI.Forms
             // computer, looked up by its host name trimmed and lowercased.
             checkedComboBox1.DropDownList.ClearItems();
             checkedComboBox1.Text = "";
+            MyShenasehList = new List<int>();
 
             System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_Rest_ProductMenuDA.FindAllShenaseh(" ");
@@ -106,6 +107,7 @@ namespace Telbelor.WinUI.Forms
                     {   
                         checkedComboBox1.DropDownList.SetValue("IsSelected",true);
                         checkedComboBox1.Text += Convert.ToInt32(ds1.Tables["PCShenaseh"].Rows[j]["Shenaseh"]) + ", ";
+                        MyShenasehList.Add(Convert.ToInt32(ds1.Tables["PCShenaseh"].Rows[j]["Shenaseh"]));
 
                         // Stop at the first match so an identifier stored twice for this computer
                         // is not appended to the text twice.
