@@ -362,13 +362,19 @@ namespace Telbelor.Tests
             try
             {
                 Select();
+                // Saved first on the period's last day, with a voucher after it, its number refused; then on today.
+                NewVoucher(Unique("ماليات"), new DateTime(2013, 7, 1), ("1010001", 1m, 0m), ("1010001", 0m, 1m));
                 Answer<TahatorSabtSanadForm>(f =>
                 {
+                    Answer<ChangeSanadNumberForm>(n => n.Close());
+                    Click(f, "uiButton1");
                     Get<Control>(f, "maskedEditBox_TahatorSanadDate").Text = new CommonDA().MiladiToShamsi(DateTime.Today);
                     Answer<SabtSanadForm>(n => n.Close());
                     Click(f, "uiButton1");
                 });
                 Click(list, "NewHesabdariTahator");
+                int offset = new TaxAdvantageDA().GetById(id).TahatorSanadId;
+                Assert.Equal(Convert.ToInt32(db.Scalar("SELECT COUNT(DISTINCT CommentLine) FROM SanadDetail WHERE SanadId = @p0", offset)), Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM SanadDetail WHERE SanadId = @p0", offset)));
                 Select();
                 Answer<TahatorSabtSanadForm>(f =>
                 {

@@ -136,6 +136,7 @@ namespace Telbelor.WinUI.Forms
 
             decimal SumBed = 0;
             decimal SumBes = 0;
+            TahatorSanad.SanadDetails.Clear();
 
             // مالیات ارزش افزوده فروش
             SanadDetailDATA sd2 = new SanadDetailDATA();
