@@ -971,16 +971,16 @@ namespace Telbelor.WinUI.Forms
                     }
 
                     if (radioButton_UpDate.Checked) {
-                        // The first ten characters of the converted value's string form become the
-                        // SQL date literal, which drops any time part.
-                        strWhere_Movaghat += "AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text).ToString().Substring(0, 10) + "')";
-                        StrWhere_Movaghat2 += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text).ToString().Substring(0, 10) + "')";
-                        strWhere_Movaghat3 += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text).ToString().Substring(0, 10) + "')";
+                        // The converted value is written as yyyyMMdd for the SQL date literal,
+                        // which drops any time part.
+                        strWhere_Movaghat += "AND (dbo.Sanad.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text)) + "')";
+                        StrWhere_Movaghat2 += "AND (Sanad_1.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text)) + "')";
+                        strWhere_Movaghat3 += "AND (Sanad_1.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text)) + "')";
                     } else if (radioButton_TwoDate.Checked) {
                         // Both bounds are inclusive.
-                        strWhere_Movaghat += "AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "')";
-                        StrWhere_Movaghat2 += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "')";
-                        strWhere_Movaghat3 += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "')";
+                        strWhere_Movaghat += "AND (dbo.Sanad.SanadDate >= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "') AND (dbo.Sanad.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text)) + "')";
+                        StrWhere_Movaghat2 += "AND (Sanad_1.SanadDate >= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "') AND (Sanad_1.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text)) + "')";
+                        strWhere_Movaghat3 += "AND (Sanad_1.SanadDate >= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "') AND (Sanad_1.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text)) + "')";
                     }
 
 
@@ -1142,24 +1142,24 @@ namespace Telbelor.WinUI.Forms
                         // In the as-of-date mode, the opening columns take only vouchers dated on
                         // the same day as voucher 1. The period columns take vouchers after that
                         // day through the chosen date, so no voucher counts in both.
-                        strFirst_Sanad_Movaghat += "AND (dbo.Sanad.SanadDate = '" + sanadData.SanadDate.ToString().Substring(0, 10) + "')";
-                        strFirst_Sanad_Movaghat_2 += "AND (Sanad_1.SanadDate = '" + sanadData.SanadDate.ToString().Substring(0, 10) + "')";
-                        strFirst_Sanad_Movaghat_3 += "AND (Sanad_1.SanadDate = '" + sanadData.SanadDate.ToString().Substring(0, 10) + "')";
+                        strFirst_Sanad_Movaghat += "AND (dbo.Sanad.SanadDate = '" + ToSqlDate(sanadData.SanadDate) + "')";
+                        strFirst_Sanad_Movaghat_2 += "AND (Sanad_1.SanadDate = '" + ToSqlDate(sanadData.SanadDate) + "')";
+                        strFirst_Sanad_Movaghat_3 += "AND (Sanad_1.SanadDate = '" + ToSqlDate(sanadData.SanadDate) + "')";
 
-                        strEnd_Sanad_Movaghat_2 += "AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text).ToString().Substring(0, 10) + "') AND (Sanad_2.SanadDate > '" + sanadData.SanadDate.ToString().Substring(0, 10) + "')";
-                        strEnd_Sanad_Movaghat_2_2 += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text).ToString().Substring(0, 10) + "') AND (Sanad_1.SanadDate > '" + sanadData.SanadDate.ToString().Substring(0, 10) + "')";
-                        strEnd_Sanad_Movaghat_2_3 += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text).ToString().Substring(0, 10) + "') AND (Sanad_1.SanadDate > '" + sanadData.SanadDate.ToString().Substring(0, 10) + "')";
+                        strEnd_Sanad_Movaghat_2 += "AND (Sanad_2.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text)) + "') AND (Sanad_2.SanadDate > '" + ToSqlDate(sanadData.SanadDate) + "')";
+                        strEnd_Sanad_Movaghat_2_2 += "AND (Sanad_1.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text)) + "') AND (Sanad_1.SanadDate > '" + ToSqlDate(sanadData.SanadDate) + "')";
+                        strEnd_Sanad_Movaghat_2_3 += "AND (Sanad_1.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_UpDate.Text)) + "') AND (Sanad_1.SanadDate > '" + ToSqlDate(sanadData.SanadDate) + "')";
                     } else if (radioButton_TwoDate.Checked) {
                         // In the two-date mode, the opening columns take everything before
                         // FromDate. The period columns take FromDate through ToDate inclusive, so
                         // the two sets never overlap.
-                        strFirst_Sanad_Movaghat += "AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "')";
-                        strFirst_Sanad_Movaghat_2 += "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "')";
-                        strFirst_Sanad_Movaghat_3 += "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "')";
+                        strFirst_Sanad_Movaghat += "AND (dbo.Sanad.SanadDate < '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "')";
+                        strFirst_Sanad_Movaghat_2 += "AND (Sanad_1.SanadDate < '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "')";
+                        strFirst_Sanad_Movaghat_3 += "AND (Sanad_1.SanadDate < '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "')";
 
-                        strEnd_Sanad_Movaghat_2 += "AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "')";
-                        strEnd_Sanad_Movaghat_2_2 += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "')";
-                        strEnd_Sanad_Movaghat_2_3 += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "')";
+                        strEnd_Sanad_Movaghat_2 += "AND (Sanad_2.SanadDate >= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "') AND (Sanad_2.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text)) + "')";
+                        strEnd_Sanad_Movaghat_2_2 += "AND (Sanad_1.SanadDate >= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "') AND (Sanad_1.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text)) + "')";
+                        strEnd_Sanad_Movaghat_2_3 += "AND (Sanad_1.SanadDate >= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)) + "') AND (Sanad_1.SanadDate <= '" + ToSqlDate(m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text)) + "')";
                     }
 
 
@@ -1323,6 +1323,11 @@ namespace Telbelor.WinUI.Forms
                     #endregion
                     break;
             }
+        }
+
+        private static string ToSqlDate(object value)
+        {
+            return Convert.ToDateTime(value).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private void radioButton_Moien_CheckedChanged(object sender, System.EventArgs e)
