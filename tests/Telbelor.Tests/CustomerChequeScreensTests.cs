@@ -383,11 +383,14 @@ namespace Telbelor.Tests
                 Answer<DefineCodeHesabdariInMarkazForm>(f =>
                 {
                     Get<TextBox>(f, "textBox_Moien_Code_BesInMarkaz").Text = "0002";
+                    // Confirmed first with the second code still empty: refused, the dialog stays.
+                    Get<Button>(f, "uiButton1").PerformClick();
                     Get<TextBox>(f, "textBox_Tafzili_Code_BesInMarkaz").Text = "0345";
                     AnswerMessage(DialogResult.Yes);
                     Get<Button>(f, "uiButton1").PerformClick();
                 });
                 Call(list, "DefineCodeHesabdariInMarkaz_Click", null, EventArgs.Empty);
+                Assert.Contains("لطفا کد چهار رقمی تفضیلی را بطور صحیح وارد کنید", Messages);
                 c = new CustomerDA().GetById(both);
                 Assert.Equal(("401", "0002", "0345"), (c.Col_Code_BesInMarkaz, c.Moien_Code_BesInMarkaz, c.Tafzili_Code_BesInMarkaz));
             }
