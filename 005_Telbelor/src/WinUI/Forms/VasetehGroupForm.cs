@@ -413,12 +413,12 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
-        /// Typed characters that are not numeric are discarded. char.IsNumber also accepts digits
+        /// Typed characters that are neither numeric nor control keys are discarded. char.IsNumber also accepts digits
         /// from other scripts, such as Persian digits.
         /// </summary>
         private void textBox_VasetehGroupCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar))
+            if (!char.IsNumber(e.KeyChar) && !char.IsControl(e.KeyChar))
             {
                 e.Handled = true;
             }
