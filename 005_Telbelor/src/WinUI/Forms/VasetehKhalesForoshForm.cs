@@ -427,8 +427,8 @@ namespace Telbelor.WinUI.Forms
                                 decimal BarForoshKarton = new decimal(0);
                                 if ((int)Taraz > 0)
                                 {
-                                    BarForoshKarton = (int)(SumFewForosh / Taraz);
-                                    BarForoshBaghimandeF = SumFewForosh - (BarForoshKarton * Taraz);
+                                    BarForoshKarton = (int)(SumFewBarForosh / Taraz);
+                                    BarForoshBaghimandeF = SumFewBarForosh - (BarForoshKarton * Taraz);
                                     if (BarForoshKarton > 0)
                                     {
                                         BarForoshFewSecondUOM = BarForoshKarton;
