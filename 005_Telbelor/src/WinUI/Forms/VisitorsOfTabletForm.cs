@@ -102,6 +102,13 @@ namespace Telbelor.WinUI.Forms
             //بدست آوردن واسطه ها
             System.Data.DataSet DS = new System.Data.DataSet();
             DS = m_CustomerDA.FindAllCustomer(" Where ( Vaseteh=1 )  AND (IsActive=1)");
+            // The edited visitor stays in the list even when it is no longer an active intermediary.
+            if (DS.Tables["Customer"] != null && DS.Tables["Customer"].Select("CustomerId=" + My_VisitorsOfTablet.VisitorId).Length == 0)
+            {
+                CustomerData _Visitor = m_CustomerDA.GetById(My_VisitorsOfTablet.VisitorId);
+                if (_Visitor != null)
+                    DS.Tables["Customer"].Rows.Add(_Visitor.CustomerId, _Visitor.FullName);
+            }
             comboBox_Vaseteh.DataSource = DS.Tables["Customer"];
             comboBox_Vaseteh.DisplayMember = "CustomerName";
             comboBox_Vaseteh.ValueMember = "CustomerId";
