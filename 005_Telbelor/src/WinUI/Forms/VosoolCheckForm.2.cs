@@ -46,7 +46,7 @@ namespace Telbelor.WinUI.Forms
 
                 // When the customer box is unchecked, CustomerRange is not reset here and keeps
                 // whatever value it already had.
-                if (checkBox_Customer.Checked == true)
+                if (checkBox_Customer.Checked == true && myCustomer != null)
                 {
                     // Type 1 filters the customer on CustomerDestId, while the other types use
                     // CustomerSourceId.
@@ -113,7 +113,7 @@ namespace Telbelor.WinUI.Forms
                     MessageBox.Show("لطفا، ابتدا حساب بانكي را تعريف نمائيد ");
                 }
 
-                if (checkBox_Customer.Checked == true)
+                if (checkBox_Customer.Checked == true && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
                 }
@@ -156,12 +156,12 @@ namespace Telbelor.WinUI.Forms
 
                 checkBox_SelectBankOrSandogh.Text = "انتخاب نام بانك ";
 
-                // Unlike types 1 and 3, this handler does not reset myBankAccount, so it keeps the
-                // account chosen earlier.
+                // Like types 1 and 3, this handler resets myBankAccount to the first account.
                 IList<BankAccountsDTO> myBankDTO;
                 myBankDTO = m_BankAccountsDA.FindDTO("");
                 if (myBankDTO.Count > 0)
                 {
+                    myBankAccount = m_BankAccountsDA.GetById(myBankDTO[0].AccountId);
                     textBox1.Text = "بانك " + myBankDTO[0].BankName + " ";
                     textBox1.Text += myBankDTO[0].Jari_Hasaneh + " ";
                     textBox1.Text += myBankDTO[0].AccountNumber;
@@ -172,7 +172,7 @@ namespace Telbelor.WinUI.Forms
                     MessageBox.Show("لطفا، ابتدا حساب بانكي را تعريف نمائيد ");
                 }
 
-                if (checkBox_Customer.Checked == true)
+                if (checkBox_Customer.Checked == true && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
                 }
@@ -215,7 +215,7 @@ namespace Telbelor.WinUI.Forms
                 button1.Visible = false;
                 button_MandehOfSarfasl.Visible = false;
 
-                if (checkBox_Customer.Checked == true)
+                if (checkBox_Customer.Checked == true && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
                 }
@@ -256,7 +256,7 @@ namespace Telbelor.WinUI.Forms
                     MessageBox.Show("برنامه دچار مشكل اساسي شده است ");
                 }
 
-                if (checkBox_Customer.Checked == true)
+                if (checkBox_Customer.Checked == true && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
                 }
