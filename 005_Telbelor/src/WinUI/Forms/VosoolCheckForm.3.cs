@@ -585,8 +585,9 @@ namespace Telbelor.WinUI.Forms
                 GC.WaitForPendingFinalizers();
 
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
             }
             finally
             {
