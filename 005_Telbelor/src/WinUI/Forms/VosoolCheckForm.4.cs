@@ -198,7 +198,7 @@ namespace Telbelor.WinUI.Forms
                         return;
                     }
                     if (checkBox_SelectBankOrSandogh.Checked)
-                        if (myBankAccount != null || textBox1.Text.Trim() != "")
+                        if (myBankAccount != null)
                         {
                             for (int j = 0; j < dataGridView1.RowCount; j++)
                             {
