@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
@@ -24,9 +25,9 @@ namespace Telbelor.WinUI.Forms
                 if (checkBox_SelectCkeckTwoDate.Checked)
                 {
                     // Rebuilt from both boxes whichever one changed, so the range always pairs the
-                    // current From and To values. Only the first ten characters of the converted
-                    // date's text are kept, which drops the time part.
-                    DateRange = " AND (dbo.[Check].SarresidDate>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "') AND (dbo.[Check].SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Todate.Text).ToString().Substring(0, 10) + "') ";
+                    // current From and To values. The converted date is written as yyyyMMdd,
+                    // which drops the time part.
+                    DateRange = " AND (dbo.[Check].SarresidDate>='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.[Check].SarresidDate<='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_Todate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                 }
                 else
                 {
@@ -42,7 +43,7 @@ namespace Telbelor.WinUI.Forms
             {
                 if (checkBox_SelectCkeckTwoDate.Checked)
                 {
-                    DateRange = " AND (dbo.[Check].SarresidDate>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "') AND (dbo.[Check].SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Todate.Text).ToString().Substring(0, 10) + "') ";
+                    DateRange = " AND (dbo.[Check].SarresidDate>='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.[Check].SarresidDate<='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_Todate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                 }
                 else
                 {
@@ -60,6 +61,10 @@ namespace Telbelor.WinUI.Forms
                 textBox1.Visible = false;
                 button1.Visible = false;
                 button_MandehOfSarfasl.Visible = false;
+                if (checkBox_Customer.Checked && myCustomer != null)
+                {
+                    CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
+                }
                 FlagSelection = 10 ;
                 FillGridByType(FlagSelection);
                 numericEditBox3.Value = 0;
@@ -93,9 +98,9 @@ namespace Telbelor.WinUI.Forms
                     textBox1.Text = "";
                     MessageBox.Show("لطفا، ابتدا حساب بانكي را تعريف نمائيد ");
                 }
-                // The customer condition is only replaced when the box is checked. Otherwise
-                // CustomerRange is left as the previous mode set it.
-                if (checkBox_Customer.Checked)
+                // The customer condition is only replaced when the box is checked and a customer
+                // is chosen. Otherwise CustomerRange is left as the previous mode set it.
+                if (checkBox_Customer.Checked && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerDestId='" + myCustomer.CustomerId + "' ";
                 }
@@ -132,7 +137,7 @@ namespace Telbelor.WinUI.Forms
                 textBox1.Visible = false;
                 button1.Visible = false;
                 button_MandehOfSarfasl.Visible = false;
-                if (checkBox_Customer.Checked)
+                if (checkBox_Customer.Checked && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
                 }
@@ -152,7 +157,7 @@ namespace Telbelor.WinUI.Forms
                 textBox1.Visible = true;
                 button1.Visible = true;
                 button_MandehOfSarfasl.Visible = true;
-                if (checkBox_Customer.Checked)
+                if (checkBox_Customer.Checked && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
                 }
@@ -187,7 +192,7 @@ namespace Telbelor.WinUI.Forms
                 textBox1.Visible = false;
                 button1.Visible = false;
                 button_MandehOfSarfasl.Visible = false;
-                if (checkBox_Customer.Checked)
+                if (checkBox_Customer.Checked && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
                 }
@@ -272,8 +277,7 @@ namespace Telbelor.WinUI.Forms
                 m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "VosoolCheckCustomerId", FM.myCustomerData.CustomerId);
                 myCustomer =  FM.myCustomerData;
                 textBox_CustomerName.Text = myCustomer.FirstName + " " + myCustomer.LastName;
-                // Mode 10 is not listed here, unlike in checkBox4_CheckedChanged, so for that mode
-                // CustomerRange stays as it was before the pick.
+                // Modes not listed here keep CustomerRange as it was before the pick.
                 switch (FlagSelection)
                 {
                     case 1:
@@ -287,6 +291,7 @@ namespace Telbelor.WinUI.Forms
                     case 7:
                     case 8:
                     case 9:
+                    case 10:
                         CustomerRange = " AND dbo.[Check].CustomerSourceId='" + myCustomer.CustomerId + "' ";
                         break;
                     case 12:
@@ -426,7 +431,7 @@ namespace Telbelor.WinUI.Forms
                     textBox1.Text = "";
                     MessageBox.Show("لطفا، ابتدا حساب بانكي را تعريف نمائيد ");
                 }
-                if (checkBox_Customer.Checked)
+                if (checkBox_Customer.Checked && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerDestId='" + myCustomer.CustomerId + "' ";
                 }
@@ -477,7 +482,7 @@ namespace Telbelor.WinUI.Forms
                     textBox1.Text = "";
                     MessageBox.Show("لطفا، ابتدا حساب بانكي را تعريف نمائيد ");
                 }
-                if (checkBox_Customer.Checked)
+                if (checkBox_Customer.Checked && myCustomer != null)
                 {
                     CustomerRange = " AND dbo.[Check].CustomerDestId='" + myCustomer.CustomerId + "' ";
                 }
