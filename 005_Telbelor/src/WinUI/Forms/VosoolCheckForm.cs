@@ -334,7 +334,7 @@ namespace Telbelor.WinUI.Forms
                 case 4://Sandogh
                     if (checkBox_SelectBankOrSandogh.Checked)
                     {
-                        if (myBankAccount != null || textBox1.Text.Trim() != "")
+                        if (myBankAccount != null)
                             myCheckList = m_CheckDA.FindDaryaftiForVosoolDTO(" where DaryaftSanadId>0 " +
                                                                           " AND VosoolSanadId=0 " +
                                                                           " AND AccountIdDest>0" +
@@ -376,7 +376,7 @@ namespace Telbelor.WinUI.Forms
                 case 6://PardakhtVosool
                     if (checkBox_SelectBankOrSandogh.Checked)
                     {
-                        if (myBankAccount != null || textBox1.Text.Trim() != "")
+                        if (myBankAccount != null)
                             myCheckList = m_CheckDA.FindPardakhtiForVosoolDTO(" where PardakhtSanadId>0 " +
                                                                           " AND VosoolSanadId>0 " +
                                                                           string.Format(" AND dbo.[Check].AccountIdSource={0}", myBankAccount.AccountId) + CustomerRange + CheckNumberRange + DateRange + CheckPriceRange, " order by " + ColumnSearch);
@@ -408,7 +408,7 @@ namespace Telbelor.WinUI.Forms
                 case 8://SandoghVosool
                     if (checkBox_SelectBankOrSandogh.Checked)
                     {
-                        if (myBankAccount != null || textBox1.Text.Trim() != "")
+                        if (myBankAccount != null)
                             myCheckList = m_CheckDA.FindDaryaftiForVosoolDTO(" where DaryaftSanadId>0 " +
                                                                           " AND VosoolSanadId=0 " +
                                                                           " AND AccountIdDest>0" +
