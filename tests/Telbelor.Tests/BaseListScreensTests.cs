@@ -234,6 +234,9 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "AdjustmentName"));
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Adjustment WHERE AdjustmentId = @p0", id));
+                // Opened again while its search stands: the new list, its boxes empty, shows every addition.
+                using (var again = Open(new AdjustmentList()))
+                    Assert.Equal(new AdjustmentDA().FindDTO(" Where (1=1) ").Count, Grid(again).RowCount);
                 ShowAll(list);
             }
         }

@@ -143,6 +143,7 @@ Telbelor.DA.SetupNetDA m_SetupNetDA;
 public AdjustmentList()
 {
     InitializeComponent();
+    myWhereStr = " Where (1=1) ";
     m_SetupNetDA = new Telbelor.DA.SetupNetDA();
     m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
     DoubleClickIsForEdit = true;
@@ -187,6 +188,7 @@ Telbelor.DA.MyPcDefaultDA m_MyPcDefaultDA;
 public AdjustmentList(char InputChar)
 {
     InitializeComponent();
+    myWhereStr = " Where (1=1) ";
     m_SetupNetDA = new Telbelor.DA.SetupNetDA();
     m_MyPcDefaultDA = new Telbelor.DA.MyPcDefaultDA();
     DoubleClickIsForEdit = true;
@@ -552,6 +554,7 @@ protected override void dataGridView1_ColumnHeaderMouseClick(object sender, Data
 #region private void textBox_StartWith_TextChanged(object sender, EventArgs e)
 private void textBox_StartWith_TextChanged(object sender, EventArgs e)
 {
+    dv = dataGridView1;
     for (int i = 0; i < dv.RowCount; i++)
     {
         if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())) == true)
@@ -568,6 +571,7 @@ private void textBox_StartWith_TextChanged(object sender, EventArgs e)
 #region private void textBox_StartWith_KeyDown(object sender, KeyEventArgs e)
 private void textBox_StartWith_KeyDown(object sender, KeyEventArgs e)
 {
+    dv = dataGridView1;
     e.Handled = true;
     if (e.KeyCode == System.Windows.Forms.Keys.Down)
     {
@@ -608,6 +612,7 @@ private void uiButton1_Click(object sender, EventArgs e)
 #region private void radioButton_StartWith_CheckedChanged(object sender, EventArgs e)
 private void radioButton_StartWith_CheckedChanged(object sender, EventArgs e)
 {
+    dv = dataGridView1;
     if (radioButton_StartWith.Checked == true)
     {
         myWhereStr = " Where (1=1) ";
@@ -677,6 +682,7 @@ private void button_BiyabEqual_Click(object sender, EventArgs e)
 #region private void textBox_EqualTo_KeyDown(object sender, KeyEventArgs e)
 private void textBox_EqualTo_KeyDown(object sender, KeyEventArgs e)
 {
+    dv = dataGridView1;
     if (dv.CurrentRow != null)
     {
         if (e.KeyCode == System.Windows.Forms.Keys.Down)
@@ -711,6 +717,7 @@ private void textBox_EqualTo_KeyDown(object sender, KeyEventArgs e)
 #region private void textBox_Contain_KeyDown(object sender, KeyEventArgs e)
 private void textBox_Contain_KeyDown(object sender, KeyEventArgs e)
 {
+    dv = dataGridView1;
     if (dv.CurrentRow != null)
     {
         if (e.KeyCode == System.Windows.Forms.Keys.Down)
