@@ -23,8 +23,8 @@ namespace Telbelor.WinUI.Lists
         private AnbarDA m_AnbarDA;
         private CommonDA m_CommonDA;
         /// <summary>
-        /// Points to the grid of the form being shown. Every constructor sets it, FormClosed clears
-        /// it, and the search and arrow-key handlers use it.
+        /// Points to the grid of the form being shown. Every constructor and activation sets it,
+        /// FormClosed clears it when it is this form's grid, and the search and arrow-key handlers use it.
         /// </summary>
         public static DataGridView dv;
         /// <summary>
@@ -157,6 +157,7 @@ namespace Telbelor.WinUI.Lists
             this.Text = "AnbarList";
             this.Load += new System.EventHandler(this.AnbarList_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AnbarList_FormClosed);
+            this.Activated += new System.EventHandler(this.AnbarList_Activated);
             this.Resize += new System.EventHandler(this.AnbarList_Resize);
             this.panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
@@ -789,9 +790,17 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "AnbarListFormTop", this.Location.Y);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "AnbarListFormHeight", this.Height);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "AnbarListFormWidth", this.Width);
-            // Clears the static grid reference once this form closes.
-            dv = null;
+            // Clears the static grid reference once this form closes, if it still points here.
+            if (dv == this.dataGridView1)
+            {
+                dv = null;
+            }
 
+        }
+
+        private void AnbarList_Activated(object sender, EventArgs e)
+        {
+            AnbarList.dv = this.dataGridView1;
         }
 
         private void button_BiyabEqual_Click(object sender, EventArgs e)
