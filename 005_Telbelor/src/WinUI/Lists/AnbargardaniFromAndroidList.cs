@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
@@ -48,7 +49,7 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn1.Text = this.m_CommonDA.MiladiToShamsi(System.DateTime.Now);
             maskedEditBox_Mabayn2.Text = this.m_CommonDA.MiladiToShamsi(System.DateTime.Now);
 
-            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string justDateShamsi = shamsiDate.Substring(0, shamsiDate.IndexOf(' '));
             this.WhereAnbargadaniDateSqlDataGrid = " AND ( dbo.AnbargardaniFromAndroid.AnbargadaniDate='" + justDateShamsi + "') ";
             this.WhereSqlDataGrid = " where (1=1)" + WhereAnbargadaniDateSqlDataGrid+this.WhereUserName;
@@ -551,10 +552,10 @@ namespace Telbelor.WinUI.Lists
                 {
                     for (int i = 0; i < dataGridView1.RowCount; i++)
                     {
-                        if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        if (dataGridView1.Rows[i].Cells[GridColumnSearch()].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
 
-                            dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[GridColumnSearch()];
                             dataGridView1.FirstDisplayedScrollingRowIndex = i;
                             break;
                         }
@@ -564,13 +565,26 @@ namespace Telbelor.WinUI.Lists
             }
         }
 
+        private string GridColumnSearch()
+        {
+            if (ColumnSearch == "dbo.Users.UserName")
+            {
+                return "UserName";
+            }
+            if (ColumnSearch == "Users_1.UserName")
+            {
+                return "SabtkonandehUserName";
+            }
+            return ColumnSearch;
+        }
+
         private void textBox_StartWith_TextChanged(object sender, EventArgs e)
         {
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (dataGridView1.Rows[i].Cells[GridColumnSearch()].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
-                    dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
+                    dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[GridColumnSearch()];
                     dataGridView1.FirstDisplayedScrollingRowIndex = i;
                     break;
                 }
@@ -615,10 +629,11 @@ namespace Telbelor.WinUI.Lists
                 {
                     WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(this.textBox_Contain.Text).Replace("'", "''") + "%') ";                    
                 }
+                WhereSqlDataGrid = WhereSqlDataGrid + WhereAnbargadaniDateSqlDataGrid;
             }
             else
             {
-                WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(this.textBox_Contain.Text).Replace("'", "''") + "%') ";                
+                WhereSqlDataGrid = " Where (1=1)" + WhereAnbargadaniDateSqlDataGrid;
             }
             dataGridView1.DataSource = m_AnbargardaniFromAndroidDA.FindDTO(WhereSqlDataGrid + WhereUserName + " Order by " + ColumnSearch + _SortMode);
             if (dataGridView1.RowCount > 0)
@@ -680,7 +695,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mosavi_Click(object sender, EventArgs e)
         {            
-            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string justDateShamsi = shamsiDate.Substring(0, shamsiDate.IndexOf(' '));
             if (comboBox_DateType.SelectedIndex == 0)
             {
@@ -709,7 +724,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Kamtar_Click(object sender, EventArgs e)
         {            
-            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string justDateShamsi = shamsiDate.Substring(0, shamsiDate.IndexOf(' '));
             if (comboBox_DateType.SelectedIndex == 0)
             {
@@ -737,7 +752,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {            
-            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string justDateShamsi = shamsiDate.Substring(0, shamsiDate.IndexOf(' '));
             if (comboBox_DateType.SelectedIndex == 0)
             {
@@ -765,9 +780,9 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString();
+            string shamsiDate=this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string justDateShamsi1 = shamsiDate.Substring(0, shamsiDate.IndexOf(' '));
-            string shamsiDate1 = this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString();
+            string shamsiDate1 = this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string justDateShamsi2 = shamsiDate1.Substring(0, shamsiDate1.IndexOf(' '));
             if (comboBox_DateType.SelectedIndex == 0)
             {
@@ -964,6 +979,10 @@ namespace Telbelor.WinUI.Lists
         #region selecte all and nothing and reverse
         private void radioButton_SelectAll_CheckedChanged(object sender, EventArgs e)
         {
+            if (!radioButton_SelectAll.Checked)
+            {
+                return;
+            }
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
                 dataGridView1.Rows[i].Cells["Selected"].Value= true;
@@ -972,6 +991,10 @@ namespace Telbelor.WinUI.Lists
 
         private void radioButton_Nothing_CheckedChanged(object sender, EventArgs e)
         {
+            if (!radioButton_Nothing.Checked)
+            {
+                return;
+            }
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
                 dataGridView1.Rows[i].Cells["Selected"].Value = false;
