@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
@@ -149,7 +150,7 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn1.Text              =   m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_Mabayn2.Text              =   m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            string DateTimeTahavol1                 =   m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string DateTimeTahavol1                 =   m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateTime1                        =   DateTimeTahavol1.Substring(0, DateTimeTahavol1.IndexOf(' '));
             WhereGetFromCustomerDateSqlDataGrid     =   " AND ( dbo.AndroidGetFromCustomer.GetFromCustomerDate='" + DateTime1 + "') ";
 
@@ -961,7 +962,7 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string DateTimeTahavol1                                         = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string DateTimeTahavol1                                         = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateTime1                                                = DateTimeTahavol1.Substring(0, DateTimeTahavol1.IndexOf(' '));
             WhereGetFromCustomerDateSqlDataGrid                             = " AND ( dbo.AndroidGetFromCustomer.GetFromCustomerDate='" + DateTime1 + "') ";
 
@@ -989,7 +990,7 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string DateTimeTahavol1                                         = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string DateTimeTahavol1                                         = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateTime1                                                = DateTimeTahavol1.Substring(0, DateTimeTahavol1.IndexOf(' '));
             WhereGetFromCustomerDateSqlDataGrid                             = " AND ( dbo.AndroidGetFromCustomer.GetFromCustomerDate<'" + DateTime1 + "') ";
 
@@ -1017,7 +1018,7 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string DateTimeTahavol1                                         = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string DateTimeTahavol1                                         = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string DateTime1                                                = DateTimeTahavol1.Substring(0, DateTimeTahavol1.IndexOf(' '));
             WhereGetFromCustomerDateSqlDataGrid                             = " AND  ( dbo.AndroidGetFromCustomer.GetFromCustomerDate>'" + DateTime1 + "') ";
 
@@ -1047,10 +1048,10 @@ namespace Telbelor.WinUI.Lists
         {
             string DateTime1, DateTime2, DateTimeTahavol1, DateTimeTahavol2;
             DateTime MiladiDate1                                            = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            DateTimeTahavol1                                                = MiladiDate1.ToString();
+            DateTimeTahavol1                                                = MiladiDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             DateTime1                                                       = DateTimeTahavol1.Substring(0, DateTimeTahavol1.IndexOf(' '));
             DateTime MiladiDate2                                            = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            DateTimeTahavol2                                                = MiladiDate2.ToString();
+            DateTimeTahavol2                                                = MiladiDate2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             DateTime2                                                       = DateTimeTahavol2.Substring(0, DateTimeTahavol2.IndexOf(' '));
             WhereGetFromCustomerDateSqlDataGrid                             = " AND ( dbo.AndroidGetFromCustomer.GetFromCustomerDate>='" + DateTime1 + "')  AND (dbo.AndroidGetFromCustomer.GetFromCustomerDate<='" + DateTime2 + "') ";
 
@@ -1325,6 +1326,7 @@ namespace Telbelor.WinUI.Lists
                 }
                 WhereSqlDataGrid += WhereGetFromCustomerDateSqlDataGrid;
                 WhereSqlDataGrid += WhereCustomerSqlDataGrid;
+                WhereSqlDataGrid += WhereVasetehSqlDataGrid;
                 dataGridView1.DataSource = m_AndroidGetFromCustomerDA.FindDTO(WhereSqlDataGrid + " Order by " + ColumnSearch + _SortMode);
 
                 if (!_JustShow)
