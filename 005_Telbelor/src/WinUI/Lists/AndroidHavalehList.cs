@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Net;
 using System.Windows.Forms;
 using Telbelor.DA;
@@ -112,10 +113,10 @@ namespace Telbelor.WinUI.Lists
 
 
             // This converts the Shamsi text to a Miladi DateTime and keeps the part before the
-            // first space of ToString(). For example, under an en-US culture "3/21/2014 12:00:00
-            // AM" gives "3/21/2014". If ToString() has no space, IndexOf returns -1 and Substring
+            // first space of ToString(). For example, the invariant format "yyyyMMdd HH:mm:ss"
+            // gives "20140321". If ToString() has no space, IndexOf returns -1 and Substring
             // throws.
-            string Datetimestr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string Datetimestr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string datestr = Datetimestr.Substring(0, Datetimestr.IndexOf(' '));
             // The starting filter matches the Mosavi mode, which is checked below: orders dated
             // today.
@@ -612,7 +613,7 @@ namespace Telbelor.WinUI.Lists
         }
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string Datetimestr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string Datetimestr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string datestr = Datetimestr.Substring(0, Datetimestr.IndexOf(' '));
             WhereHavalehDateSqlDataGrid = " AND ( dbo.AndroidHavaleh.HavalehDate='" + datestr + "') ";
             //***grid
@@ -638,7 +639,7 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string Datetimestr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string Datetimestr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string datestr = Datetimestr.Substring(0, Datetimestr.IndexOf(' '));
             WhereHavalehDateSqlDataGrid = " AND ( dbo.AndroidHavaleh.HavalehDate<'" + datestr + "') ";
             //***grid
@@ -664,7 +665,7 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string Datetimestr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string Datetimestr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string datestr = Datetimestr.Substring(0, Datetimestr.IndexOf(' '));
             WhereHavalehDateSqlDataGrid = " AND ( dbo.AndroidHavaleh.HavalehDate>'" + datestr + "') ";
             //***grid
@@ -691,11 +692,11 @@ namespace Telbelor.WinUI.Lists
         {
             string DatetimestrMabayn1, DatetimestrMabayn2, datestrMabayn1, datestrMabayn2;
             DateTime tarikhMoghyasMabayn1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            DatetimestrMabayn1 = tarikhMoghyasMabayn1.ToString();
+            DatetimestrMabayn1 = tarikhMoghyasMabayn1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             datestrMabayn1 = DatetimestrMabayn1.Substring(0, DatetimestrMabayn1.IndexOf(' '));
 
             DateTime tarikhMoghyasMabayn2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            DatetimestrMabayn2 = tarikhMoghyasMabayn2.ToString();
+            DatetimestrMabayn2 = tarikhMoghyasMabayn2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             datestrMabayn2 = DatetimestrMabayn2.Substring(0, DatetimestrMabayn2.IndexOf(' '));
             WhereHavalehDateSqlDataGrid = " AND ( dbo.AndroidHavaleh.HavalehDate>='" + datestrMabayn1 + "')  AND ( dbo.AndroidHavaleh.HavalehDate<='" + datestrMabayn2 + "') ";
             //***grid
