@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Net;
 using System.Windows.Forms;
 using Telbelor.DA;
@@ -110,10 +111,10 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
 
-            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             // Keeps the text before the first space, the date part of the converted value's text.
-            // For example "2024/03/20 00:00:00" becomes "2024/03/20". The format follows the
-            // current culture. If the text has no space, IndexOf returns -1 and Substring throws.
+            // For example "20240320 00:00:00" becomes "20240320", whatever the current culture.
+            // If the text has no space, IndexOf returns -1 and Substring throws.
             string j = k.Substring(0, k.IndexOf(' '));
 
             WhereInvoiceDateSqlDataGrid = " ( dbo.AndroidInvoice.InvoiceDate='" + j + "') ";
@@ -805,7 +806,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string j = k.Substring(0, k.IndexOf(' '));
 
             // Exact match against the converted date text.
@@ -833,7 +834,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string j = k.Substring(0, k.IndexOf(' '));
 
             // Strictly before the date; invoices on that day are excluded.
@@ -861,7 +862,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string j = k.Substring(0, k.IndexOf(' '));
 
             // Strictly after the date; invoices on that day are excluded.
@@ -889,10 +890,10 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString();
+            string k = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string j = k.Substring(0, k.IndexOf(' '));
 
-            string k1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString();
+            string k1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string j1 = k1.Substring(0, k1.IndexOf(' '));
 
             // Both ends are inclusive. A start date after the end date matches nothing.
@@ -1236,8 +1237,8 @@ namespace Telbelor.WinUI.Lists
 
                 if (WhereInvoiceTypeSqlDataGrid != "")
                 {
-                    // WhereSqlDataGrid is replaced by the text search plus the type, date and
-                    // customer fragments. Later refreshes that reuse it (sort, delete, print,
+                    // WhereSqlDataGrid is replaced by the text search plus the type, date,
+                    // customer and seller fragments. Later refreshes that reuse it (sort, delete, print,
                     // radioButton_StartWith) keep this text filter until a filter control rebuilds
                     // the clause.
                     WhereSqlDataGrid = WhereSqlDataGrid + " AND " + WhereInvoiceTypeSqlDataGrid;
@@ -1246,7 +1247,7 @@ namespace Telbelor.WinUI.Lists
                 {
                     WhereSqlDataGrid = WhereSqlDataGrid + " AND " + WhereInvoiceDateSqlDataGrid;
                 }
-                WhereSqlDataGrid += WhereCustomerSqlDataGrid;
+                WhereSqlDataGrid += WhereCustomerSqlDataGrid + WhereVasetehSqlDataGrid;
 
                 dataGridView1.DataSource = m_AndroidInvoiceDA.FindDTO(WhereSqlDataGrid + " Order by " + ColumnSearch + _SortMode);
                 if (!_Standalone)
