@@ -161,6 +161,13 @@ namespace Telbelor.Tests
                 AnswerMessage(DialogResult.OK);
                 Call(list, "Delete_toolStripButton_Click", null, EventArgs.Empty);
                 Assert.Empty(Shown(grid, "CheckNumber"));
+                // A cheque of the customer's that was not received stays out of the customer-name search.
+                string other = Unique("N");
+                company.Scalar("INSERT INTO [Check] (CheckNumber, BankId, CustomerSourceId, DaryaftSanadId, PardakhtSanadId) VALUES (@p0, @p1, @p2, 0, 0)", other, bank, customer);
+                Get<TextBox>(list, "textBox_Contain").Text = (string)company.Scalar("SELECT LastName FROM Customer WHERE CustomerId = @p0", customer);
+                Call(list, "dataGridView1_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns["CustomerName"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                company.Scalar("DELETE FROM [Check] WHERE CheckNumber = @p0", other);
+                Assert.DoesNotContain(other, Shown(grid, "CheckNumber"));
             }
             finally
             {

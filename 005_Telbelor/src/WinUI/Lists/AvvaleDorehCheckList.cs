@@ -198,7 +198,7 @@ namespace Telbelor.WinUI.Lists
                         // CustomerName is not a Check column, so it is matched through the
                         // customer's first or last name. Received cheques link through
                         // CustomerSourceId, and paid cheques (below) through CustomerDestId.
-                        myWhereStr = " AND (Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%')))";
+                        myWhereStr = " AND ((Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))))";
                     }
                     dataGridView1.DataSource = m_CheckDA.FindDTODaryaft(" WHERE (dbo.[Check].DaryaftSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
                 }
@@ -210,7 +210,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        myWhereStr = " AND (Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerDestId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerDestId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%')))";
+                        myWhereStr = " AND ((Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerDestId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerDestId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))))";
                     }
                     dataGridView1.DataSource = m_CheckDA.FindDTOPardakht(" WHERE (dbo.[Check].PardakhtSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
                 }
@@ -464,11 +464,11 @@ namespace Telbelor.WinUI.Lists
             e.Handled = true;
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index < dv.RowCount - 1) dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1) dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
             }
             if (e.KeyCode == Keys.Up)
             {
-                if ((dv.CurrentRow.Index > 0))
+                if (dv.CurrentRow != null && (dv.CurrentRow.Index > 0))
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[AvvaleDorehCheckList.ColumnSearch];
                 }
@@ -489,7 +489,7 @@ namespace Telbelor.WinUI.Lists
                 // This selects and scrolls to the first row whose raw cell value starts with the
                 // trimmed text. Date cells are compared as the underlying DateTime string, not the
                 // Shamsi text shown after formatting.
-                if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (dv.Rows[i].Cells[ColumnSearch].Value != null && dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
                     dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
                     dv.FirstDisplayedScrollingRowIndex = i;
@@ -520,7 +520,7 @@ namespace Telbelor.WinUI.Lists
                 // so the selection follows it.
                 for (int i = 0; i < dv.RowCount; i++)
                 {
-                    if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                    if (dv.Rows[i].Cells[ColumnSearch].Value != null && dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                     {
                         dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
                         dv.FirstDisplayedScrollingRowIndex = i;
@@ -544,7 +544,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        myWhereStr = " AND (Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%')))";
+                        myWhereStr = " AND ((Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))))";
                     }
                     dataGridView1.DataSource = m_CheckDA.FindDTODaryaft(" WHERE (dbo.[Check].DaryaftSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
                 }
@@ -556,7 +556,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        myWhereStr = " AND (Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerDestId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerDestId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%')))";
+                        myWhereStr = " AND ((Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerDestId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerDestId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))))";
                     }
                     dataGridView1.DataSource = m_CheckDA.FindDTOPardakht(" WHERE (dbo.[Check].PardakhtSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
                 }
@@ -583,7 +583,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        myWhereStr = " AND (Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%')))";
+                        myWhereStr = " AND ((Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerSourceId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))))";
                     }
                     dataGridView1.DataSource = m_CheckDA.FindDTODaryaft(" WHERE (dbo.[Check].DaryaftSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
                 }
@@ -595,7 +595,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        myWhereStr = " AND (Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerDestId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerDestId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%')))";
+                        myWhereStr = " AND ((Customer.FirstName =  (SELECT     FirstName    FROM         Customer AS Customer_1     WHERE     ([Check].CustomerDestId = CustomerId) AND  (FirstName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))) OR  (Customer.LastName =  (SELECT     LastName    FROM         Customer AS Customer_2     WHERE     ([Check].CustomerDestId = CustomerId) AND  (LastName LIKE '%" + SafeSqlText(textBox_Contain.Text) + "%'))))";
                     }
                     dataGridView1.DataSource = m_CheckDA.FindDTOPardakht(" WHERE (dbo.[Check].PardakhtSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
                 }
