@@ -42,8 +42,9 @@ namespace Telbelor.WinUI.Lists
             BankAccount_Data = new BankAccountsDATA();
             // Setting Checked fires radioButton_IsActive_CheckedChanged, which sets
             // WhereSqlIsActive and already queries the grid, so m_BankAccountDA must exist before
-            // this line. InputA is not assigned in this constructor, so that handler picks its
-            // query from whatever value the static field holds; it starts at 1.
+            // this line. InputA is reset to 1 here, so that handler uses the query without the
+            // Pos_Connected condition.
+            InputA = 1;
             radioButton_IsActive.Checked = true;
            
 
@@ -719,7 +720,8 @@ namespace Telbelor.WinUI.Lists
                     {
                         // Captured before the rebind, which resets the current row.
                         int _index = this.dataGridView1.CurrentRow.Index;
-                        this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode);
+                        if (InputA == 1) { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode); }
+                        else { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 AND  Pos_Connected=1 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode); }
 
                         if (_SortMode == " ASC ") { this.label_NoeSortValue.Text = "صعودی"; }
                         else { this.label_NoeSortValue.Text = "نزولی"; }
@@ -781,7 +783,7 @@ namespace Telbelor.WinUI.Lists
                     e.Handled = true;
                     if (dv.CurrentRow.Index < dv.RowCount - 1)
                     {
-                        dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
+                        dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[dv.Columns[ColumnSearch].Visible ? dv.Columns[ColumnSearch].Index : dv.CurrentCell.ColumnIndex];
                     }
                 }
                 if (e.KeyCode == Keys.Up)
@@ -820,7 +822,8 @@ namespace Telbelor.WinUI.Lists
                 // Switching back to starts-with search drops the contains filter, reloads, and
                 // re-applies the typed prefix.
                 myWhereStr = " ";
-                this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode);
+                if (InputA == 1) { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode); }
+                else { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 AND  Pos_Connected=1 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode); }
 
 
                 if (this.textBox_StartWith.Text.Length > 0)
@@ -845,7 +848,8 @@ namespace Telbelor.WinUI.Lists
             if (this.textBox_Contain.Text.Length > 0)
             {
                 myWhereStr = " AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(this.textBox_Contain.Text).Replace("'", "''") + "%') ";
-                this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode);
+                if (InputA == 1) { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode); }
+                else { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 AND  Pos_Connected=1 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode); }
             }
         }
 
@@ -918,7 +922,8 @@ namespace Telbelor.WinUI.Lists
             if (e.KeyCode == Keys.Return && this.textBox_Contain.Text.Length > 0)
             {
                 myWhereStr = " AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(this.textBox_Contain.Text).Replace("'", "''") + "%') ";
-                this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode);
+                if (InputA == 1) { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode); }
+                else { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where CustomerId=0 AND  Pos_Connected=1 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + " order by " + ColumnSearch + _SortMode); }
                 this.textBox_StartWith.Select();
             }
         }
@@ -1024,7 +1029,8 @@ namespace Telbelor.WinUI.Lists
                 }
             }
 
-            this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where (CustomerId=0) " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + "order by " + ColumnSearch + _SortMode);
+            if (InputA == 1) { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where (CustomerId=0) " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + "order by " + ColumnSearch + _SortMode); }
+            else { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where (CustomerId=0) AND  Pos_Connected=1 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + "order by " + ColumnSearch + _SortMode); }
         }
 
         private void comboBox_Moien_SelectionChangeCommitted(object sender, EventArgs e)
@@ -1047,7 +1053,8 @@ namespace Telbelor.WinUI.Lists
                 }
             }
             else { myWhereMoienStr = ""; }
-            this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where (CustomerId=0) " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + "order by " + ColumnSearch + _SortMode);
+            if (InputA == 1) { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where (CustomerId=0) " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + "order by " + ColumnSearch + _SortMode); }
+            else { this.dataGridView1.DataSource = m_BankAccountDA.FindDTO(" where (CustomerId=0) AND  Pos_Connected=1 " + myWhereStr + WhereSqlIsActive + myWhereMoienStr + "order by " + ColumnSearch + _SortMode); }
         }
     }
 }
