@@ -242,6 +242,10 @@ namespace Telbelor.WinUI.Lists
         } 
         private void uiButton1_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
             Bank_Data.BankId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["BankId"].Value);
             Bank_Data.BankName = dataGridView1.CurrentRow.Cells["BankName"].Value.ToString();
         }        
@@ -260,11 +264,11 @@ namespace Telbelor.WinUI.Lists
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
             e.Handled = true;
-            if (e.KeyCode == Keys.Down && dv.CurrentRow.Index < (dv.RowCount - 1))
+            if (e.KeyCode == Keys.Down && dv.CurrentRow != null && dv.CurrentRow.Index < (dv.RowCount - 1))
             {
                 dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];             
             }
-            if (e.KeyCode == Keys.Up && dv.CurrentRow.Index > 0)
+            if (e.KeyCode == Keys.Up && dv.CurrentRow != null && dv.CurrentRow.Index > 0)
             {
                 dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];        
             }
@@ -307,6 +311,10 @@ namespace Telbelor.WinUI.Lists
         }
         private void BankList_FormClosed(object sender, FormClosedEventArgs e)
         {
+            if (this.WindowState == FormWindowState.Minimized)
+            {
+                return;
+            }
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "BankListFormLeft", this.Location.X);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "BankListFormTop", this.Location.Y);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "BankListFormHeight", this.Height);
