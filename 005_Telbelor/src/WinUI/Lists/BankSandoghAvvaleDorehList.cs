@@ -329,11 +329,13 @@ namespace Telbelor.WinUI.Lists
 
             SarfaslDATA mySarfaslDATA = m_SarfaslDA.GetById(SarfaslId);
 
-            // A null result means the heading is gone. The list is reloaded from the 101/102
-            // top-level query and the edit is dropped.
+            // A null result means the heading is gone and the edit is dropped. In AvvaleDoreh mode
+            // the list is reloaded from the 101/102 top-level query; otherwise the grid is kept.
             if (mySarfaslDATA == null)
             {
                 System.Windows.Forms.MessageBox.Show("سرفصل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                if (!AvvaleDoreh)
+                    return;
                 DataSet myDataSet;
 
                 myDataSet = m_SarfaslDA.FindSarfasl(" Where (Col_Code = '101' OR Col_Code = '102') AND (Moien_Code = '') AND (Tafzili_Code = '')");
