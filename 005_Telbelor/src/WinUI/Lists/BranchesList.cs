@@ -617,9 +617,9 @@ namespace Telbelor.WinUI.Lists
         {
             for (int i = 0; i < dv.RowCount; i++)
             {
-                if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (Convert.ToString(dv.Rows[i].Cells[ColumnSearch].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
-                    dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
+                    dv.CurrentCell = dv.Rows[i].Cells[dv.Columns[ColumnSearch].Visible ? ColumnSearch : "BranchSerial"];
                     dv.FirstDisplayedScrollingRowIndex = i;
                     break;
                 }
@@ -640,7 +640,7 @@ namespace Telbelor.WinUI.Lists
                     e.Handled = true;
                     if (dv.CurrentRow.Index < dv.RowCount - 1)
                     {
-                        dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
+                        dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[dv.Columns[ColumnSearch].Visible ? ColumnSearch : "BranchSerial"];
                     }
                 }
                 if (e.KeyCode == Keys.Up)
@@ -648,7 +648,7 @@ namespace Telbelor.WinUI.Lists
                     e.Handled = true;
                     if (dv.CurrentRow.Index > 0)
                     {
-                        dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
+                        dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[dv.Columns[ColumnSearch].Visible ? ColumnSearch : "BranchSerial"];
                     }
                 }
             }
@@ -671,9 +671,9 @@ namespace Telbelor.WinUI.Lists
                 {
                     for (int i = 0; i < dv.RowCount; i++)
                     {
-                        if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        if (Convert.ToString(dv.Rows[i].Cells[ColumnSearch].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
-                            dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
+                            dv.CurrentCell = dv.Rows[i].Cells[dv.Columns[ColumnSearch].Visible ? ColumnSearch : "BranchSerial"];
                             dv.FirstDisplayedScrollingRowIndex = i;
                             break;
                         }
