@@ -27,6 +27,7 @@ namespace Telbelor.WinUI.Lists
         public BrandList()
         {
             InitializeComponent();
+            myWhereStr = " Where (1=1) ";
             this.Text = "برندها";
             tabControl1.TabPages[0].Text = "ليست برندها";
             m_BrandDA = new BrandDA();
@@ -51,6 +52,7 @@ namespace Telbelor.WinUI.Lists
         public BrandList(char InputChar)
         {
             InitializeComponent();
+            myWhereStr = " Where (1=1) ";
             this.Text = "برندها";
             tabControl1.TabPages[0].Text = "ليست برندها";
             m_BrandDA = new BrandDA();
