@@ -25,8 +25,8 @@ namespace Telbelor.WinUI.Lists
 
         /// <summary>
         /// These fields are static, so every open instance of this list shares them. They also keep
-        /// their values from one opening to the next. ColumnSearch is reset in Load, but the sort
-        /// direction and filter carry over.
+        /// their values from one opening to the next. ColumnSearch and the filter are reset in the
+        /// constructor, but the sort direction carries over.
         /// </summary>
         public static DataGridView dv;
         public static string ColumnSearch = "CakeKhamehTypeName";
@@ -40,6 +40,8 @@ namespace Telbelor.WinUI.Lists
         public CakeKhamehTypeList()
         {
             InitializeComponent();
+            ColumnSearch = "CakeKhamehTypeName";
+            myWhereStr = " Where (1=1) ";
             this.DoubleClickIsForEdit = true;
             this.Text = "انواع خامه";
             this.tabControl1.TabPages[0].Text = "ليست انواع خامه";
@@ -308,6 +310,7 @@ namespace Telbelor.WinUI.Lists
 
         private void textBox_StartWith_TextChanged(object sender, EventArgs e)
         {
+            dv = dataGridView1;
             // This search never queries again. It moves to the first loaded row whose value starts
             // with the text. With no match the selection stays as it was. Empty text matches the
             // first row.
@@ -324,6 +327,7 @@ namespace Telbelor.WinUI.Lists
 
         private void textBox_StartWith_KeyDown(object sender, KeyEventArgs e)
         {
+            dv = dataGridView1;
             e.Handled = true;
             if (e.KeyCode == Keys.Down && dv.CurrentRow != null)
                 if (dv.CurrentRow.Index < dv.RowCount - 1)
@@ -356,6 +360,7 @@ namespace Telbelor.WinUI.Lists
 
         private void radioButton_StartWith_CheckedChanged(object sender, EventArgs e)
         {
+            dv = dataGridView1;
             if (radioButton_StartWith.Checked)
             {
                 // Switching back to prefix search drops any contain or equal filter and reloads
@@ -404,13 +409,17 @@ namespace Telbelor.WinUI.Lists
         {
             // These keys must match the ones read in Load, which restores the bounds only when the
             // saved height and width are positive.
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeKhamehTypeListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeKhamehTypeListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeKhamehTypeListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeKhamehTypeListFormWidth", this.Width);
+            if (WindowState != FormWindowState.Minimized)
+            {
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeKhamehTypeListFormLeft", this.Location.X);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeKhamehTypeListFormTop", this.Location.Y);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeKhamehTypeListFormHeight", this.Height);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeKhamehTypeListFormWidth", this.Width);
+            }
             // The static grid reference is cleared so it no longer points at this closed form's
             // grid.
-            CakeKhamehTypeList.dv = null;
+            if (CakeKhamehTypeList.dv == this.dataGridView1)
+                CakeKhamehTypeList.dv = null;
         }
 
         private void button_BiyabEqual_Click(object sender, EventArgs e)
@@ -425,6 +434,7 @@ namespace Telbelor.WinUI.Lists
 
         private void textBox_Contain_KeyDown(object sender, KeyEventArgs e)
         {
+            dv = dataGridView1;
             if (dv.CurrentRow != null)
             {
                 if (e.KeyCode == Keys.Down)
@@ -456,6 +466,7 @@ namespace Telbelor.WinUI.Lists
 
         private void textBox_EqualTo_KeyDown(object sender, KeyEventArgs e)
         {
+            dv = dataGridView1;
             if (dv.CurrentRow != null)
             {
                 if (e.KeyCode == Keys.Down)
