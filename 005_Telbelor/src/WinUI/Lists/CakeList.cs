@@ -249,6 +249,10 @@ namespace Telbelor.WinUI.Lists
                     {
                         int Selected_Index = dataGridView1.CurrentRow.Index;
                         RefreshGrid();
+                        if (ColumnSearch.IndexOf("CakeCode") > 0)
+                        {
+                            ColumnSearch = "CakeCode";
+                        }
 
                         if (_SortMode == " ASC ")
                         {
@@ -370,14 +374,14 @@ namespace Telbelor.WinUI.Lists
             e.Handled = true;
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index < dv.RowCount - 1)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
                 }
             }
             if (e.KeyCode == Keys.Up)
             {
-                if (dv.CurrentRow.Index > 0)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
                 }
@@ -416,6 +420,10 @@ namespace Telbelor.WinUI.Lists
             {
                 myWhereStr = " Where (1=1) ";
                 RefreshGrid();
+                if (ColumnSearch.IndexOf("CakeCode") > 0)
+                {
+                    ColumnSearch = "CakeCode";
+                }
                 if (textBox_StartWith.Text.Length > 0)
                 {
                     for (int p = 0; p < dv.RowCount; p++)
