@@ -23,6 +23,8 @@ namespace Telbelor.WinUI.Lists
         public CakeSponchTypeList()
         {
             InitializeComponent();
+            ColumnSearch = "CakeSponchTypeName";
+            myWhereStr = " Where (1=1) ";
             DoubleClickIsForEdit = true;
             Text = "انواع اسپونچ";
             tabControl1.TabPages[0].Text = "ليست انواع اسپونچ";
@@ -312,10 +314,13 @@ namespace Telbelor.WinUI.Lists
 
         private void CakeSponchTypeList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeSponchTypeListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeSponchTypeListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeSponchTypeListFormHeight", Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeSponchTypeListFormWidth", Width);
+            if (WindowState != FormWindowState.Minimized)
+            {
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeSponchTypeListFormLeft", Location.X);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeSponchTypeListFormTop", Location.Y);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeSponchTypeListFormHeight", Height);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeSponchTypeListFormWidth", Width);
+            }
             dv = null;
         }
 
