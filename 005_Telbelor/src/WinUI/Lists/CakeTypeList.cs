@@ -25,6 +25,8 @@ namespace Telbelor.WinUI.Lists
         public CakeTypeList()
         {
             InitializeComponent();
+            ColumnSearch = "CakeTypeName";
+            myWhereStr = " Where (1=1) ";
             DoubleClickIsForEdit = true;
             this.Text = "انواع کیک";
             tabControl1.TabPages[0].Text = "ليست انواع کیک";
@@ -364,10 +366,13 @@ namespace Telbelor.WinUI.Lists
 
         private void CakeTypeList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeTypeListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeTypeListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeTypeListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeTypeListFormWidth", this.Width);
+            if (WindowState != FormWindowState.Minimized)
+            {
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeTypeListFormLeft", Location.X);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeTypeListFormTop", Location.Y);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeTypeListFormHeight", this.Height);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeTypeListFormWidth", this.Width);
+            }
             dv = null;
         }
 
