@@ -303,6 +303,7 @@ namespace Telbelor.WinUI.Lists
                 ColumnSearch = "dbo.TaxAdvantage.FinalSum";
             }
             //
+            myWhereStr = " Where (1=1) " + WhereNumberDoreh + WhereYearAmalkard + WhereIsTahator + WhereIsTasviyeh + WhereIsEzharNameh;
             if (radioButton_Contain.Checked)
             {
                 myWhereStr += "  AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text) + "%') ";
