@@ -435,7 +435,7 @@ namespace Telbelor.WinUI.Lists
             if (textBox_Contain.Text.Length > 0)
             {
                 WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
-                if (WhereCallDate != "") { WhereSqlDataGrid = WhereSqlDataGrid + " AND " + WhereCallDate; }
+                if (WhereCallDate != "") { WhereSqlDataGrid = WhereSqlDataGrid + WhereCallDate; }
                 dataGridView1.DataSource = m_CallerIdLogDA.FindDTO(WhereSqlDataGrid + " Order by " + ColumnSearch + _SortMode);
                 textBox_StartWith.Select();
             }
@@ -480,7 +480,7 @@ namespace Telbelor.WinUI.Lists
             if (e.KeyCode == Keys.Return && textBox_Contain.Text.Length > 0)
             {
                 WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
-                if (WhereCallDate != "") { WhereSqlDataGrid = WhereSqlDataGrid + " AND " + WhereCallDate; }
+                if (WhereCallDate != "") { WhereSqlDataGrid = WhereSqlDataGrid + WhereCallDate; }
                 dataGridView1.DataSource = m_CallerIdLogDA.FindDTO(WhereSqlDataGrid + " Order by " + ColumnSearch + _SortMode);
                 textBox_StartWith.Select();
             }
