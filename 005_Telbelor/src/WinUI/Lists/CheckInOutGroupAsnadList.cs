@@ -68,10 +68,11 @@ namespace Telbelor.WinUI.Lists
         private void CheckInOutGroupAsnadList_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Runs on every close. The next Load restores exactly these four values.
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadListFormHeight", Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadListFormWidth", Width);
+            var b = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadListFormLeft", b.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadListFormTop", b.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadListFormHeight", b.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadListFormWidth", b.Width);
         }
 
         protected override void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
