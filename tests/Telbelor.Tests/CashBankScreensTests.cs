@@ -284,6 +284,8 @@ namespace Telbelor.Tests
             list.Close();
             CheckDATA c = list.AutoMali_Data.theCheck.Single();
             Assert.Equal((leaf, accountId, customer, 2600000m), (c.CheckNumber, c.AccountIdSource, c.CustomerDestId, c.Price));
+            // The second confirm's total counts the remaining cheque once, not the refused first try's too.
+            Assert.Equal(2600000m, list.SumMCheck);
         }
     
         // CheckDesignForm and PrintCheckForm (as HomePage opens it: today, no amount): a layout saved under a new

@@ -739,6 +739,7 @@ namespace Telbelor.WinUI.Lists
                             {
                                 _check_DRLM.CheckId =Convert.ToInt32(dataGridView1.CurrentRow.Cells["CheckId"].Value);
                                 _check_DRLM.SodoorDate =  m_CommonDA.ShamsiToMiladi(dataGridView1.CurrentRow.Cells["SodoorDate"].Value.ToString());
+                                _check_DRLM.AccountIdSource = Convert.ToInt32(dataGridView1.CurrentRow.Cells["AccountId"].Value);
                                 _check_DRLM.BankId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["BankId"].Value);
                                 _check_DRLM.theBank.BankId=_check_DRLM.BankId;
                                 _check_DRLM.theBank = m_BankDA.GetById(_check_DRLM.BankId);
@@ -1231,6 +1232,7 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void uiButton1_Click(object sender, EventArgs e)
         {
+            SumMCheck = 0;
             if (AutoMali_Data!=null)
             {
                 switch (AutoMali_Data.SanadType)
