@@ -211,6 +211,8 @@ namespace Telbelor.Tests
             int account = 700000 + DateTime.Now.Millisecond * 100 + DateTime.Now.Second;
             string number = "AC" + Unique;
             db.Scalar("INSERT INTO BankAccounts (AccountId, BankId, AccountNumber, BranchName, BranchNumber, CustomerId, IsActive) VALUES (@p0, @p1, @p2, N'', N'', 0, 1)", account, bank, number);
+            // A leaf of the book already stored and unused stays a single number.
+            db.Scalar("INSERT INTO CheckNumbers (AccountId, CheckNumber, Description, SanadId, UserId, VosoolSanadId, BargashtSanadId) VALUES (@p0, N'000121', N'', 0, 1, 0, 0)", account);
             var list = new CheckNumbersList();
             On<CheckNumbersForm>(f =>
             {
@@ -229,6 +231,7 @@ namespace Telbelor.Tests
             list.ShowDialog();
             var da = new CheckNumbersDA();
             Assert.Equal(new[] { "000120", "000121", "000122" }, new[] { "000120", "000121", "000122", "000123" }.Where(n => da.GetByAccountIdAndCheckNumber(account, n) != null));
+            Assert.Equal(3, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM CheckNumbers WHERE AccountId = @p0", account)));
         }
 
         // A received guarantee cheque brought in through TazminCheckList's menu: TazminCheckForm takes the customer

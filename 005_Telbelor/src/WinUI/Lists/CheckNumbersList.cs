@@ -533,8 +533,8 @@ namespace Telbelor.WinUI.Lists
 
         /// <summary>
         /// Each number from the dialog is looked up by account and number. A number already used in
-        /// a voucher is not inserted; a message shows the voucher number. All other numbers are
-        /// inserted.
+        /// a voucher is not inserted; a message shows the voucher number. A number already stored
+        /// but unused is left as it is, and all other numbers are inserted.
         /// </summary>
         protected override void New_toolStripButton_Click(object sender, EventArgs e)
         {
@@ -554,10 +554,6 @@ namespace Telbelor.WinUI.Lists
                             if (mNumbersDATA.TheSanad.SanadNumber2 > 0)
                                 TheNumber = TheNumber + "/" + mNumbersDATA.TheSanad.SanadNumber2.ToString();
                             MsgBox.ShowMessageFarsi(0, "کابر گرامی : \n\nاین شماره چک در یک سند ثبت شده است لذا نمی  توانید آنرا وارد نمایید  \nشماره سند = " + TheNumber, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1);
-                        }
-                        else
-                        {
-                            m_CheckNumbersDA.Insert(MyForm.my_CheckNumbersDATA[i]);
                         }
                     }
                     else
