@@ -141,6 +141,8 @@ namespace Telbelor.WinUI.Lists
         public CakeMaghzTypeList()
         {
             InitializeComponent();
+            ColumnSearch = "CakeMaghzTypeName";
+            myWhereStr = " Where (1=1) ";
 
             DoubleClickIsForEdit = true;
             Text ="انواع مغز / میوه";
@@ -150,9 +152,8 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA = new SetupNetDA();
             m_MyPcDefaultDA = new MyPcDefaultDA();
             m_CommonDA = new CommonDA();
-            // The filter, sort column and sort direction are static, so this first load reuses
-            // what the previous instance of this window left behind; ColumnSearch is only reset to
-            // the name column later, in Load.
+            // The sort direction is static, so this first load reuses the one the previous
+            // instance of this window left behind; the filter and sort column are reset above.
             dataGridView1.DataSource = m_CakeMaghzTypeDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["CakeMaghzTypeId"].Visible = false;
             dataGridView1.Columns["CakeMaghzTypeName"].HeaderText = "نوع مغز / میوه";
@@ -199,8 +200,8 @@ namespace Telbelor.WinUI.Lists
             dataGridView2.Visible = false;
             Print_toolStripButton.Visible = false;
             label_SearchValue.Text = "نوع مغز / میوه";
-            // Resets the search column each time the window loads, but the sort direction and
-            // filter keep their static values.
+            // Resets the search column each time the window loads, but the sort direction keeps
+            // its static value.
             ColumnSearch = "CakeMaghzTypeName";
             this.textBox_StartWith.Select();
             Sayer_toolStripButton.Visible = false;
@@ -540,10 +541,13 @@ namespace Telbelor.WinUI.Lists
         private void CakeMaghzTypeList_FormClosed(object sender, FormClosedEventArgs e)
         {
             // These four keys must match the ones read in Load.
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormWidth", this.Width);
+            if (WindowState != FormWindowState.Minimized)
+            {
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormLeft", Location.X);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormTop", Location.Y);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormHeight", this.Height);
+                m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CakeMaghzTypeListFormWidth", this.Width);
+            }
             // Drops the static grid reference so no handler reaches this closed window's grid.
             dv = null;
         }
