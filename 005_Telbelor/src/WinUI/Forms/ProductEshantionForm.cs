@@ -114,7 +114,7 @@ namespace Telbelor.WinUI.Forms
         {
             // Only numeric characters and Backspace (char 8) are accepted; with MaxLength 4 from
             // the designer, a typed value stays within 0 to 9999.
-            if (!char.IsNumber(e.KeyChar) && (e.KeyChar != (char)8))
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != (char)8))
                 e.Handled = true;
         }
 
