@@ -71,8 +71,8 @@ namespace Telbelor.WinUI.Forms
                     int UserId = Convert.ToInt32(gridEX1.GetValue("UserId"));
                     string ShamsiDate = Convert.ToString(gridEX1.GetValue("StartDate"));
                     DateTime MiladiDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
-                    // The same ten-character form of the day as SaveSeparateByDateForm passes on.
-                    string myDate = Convert.ToString(MiladiDate).Substring(0, 10);
+                    // The same short date form of the day as SaveSeparateByDateForm passes on.
+                    string myDate = MiladiDate.ToShortDateString();
 
                     string IsTaeed = Convert.ToString(gridEX1.GetValue("Taeed"));
                     if (IsTaeed != "تایید شد")
