@@ -89,14 +89,14 @@ namespace Telbelor.WinUI.Forms
             openFileDialog1.FilterIndex = 1;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                pictureBox1.Image = Image.FromFile(openFileDialog1.FileName);
-
-                pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
-
                 //اگر عكس يافت نشده باشد مجداد به حالت اول باز مي گرديم
                 MemoryStream ms = new MemoryStream();
                 try
                 {
+                    pictureBox1.Image = Image.FromFile(openFileDialog1.FileName);
+
+                    pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+
                     // Re-encoding in the image's own format is the same step Add to list performs.
                     // If it fails here, the picture is cleared so Add to list finds nothing to
                     // add.
