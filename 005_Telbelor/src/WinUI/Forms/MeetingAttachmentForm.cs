@@ -83,11 +83,11 @@ namespace Telbelor.WinUI.Forms
             this.openFileDialog1.FilterIndex = 1;
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                this.pictureBox1.Image = Image.FromFile(this.openFileDialog1.FileName);
-                this.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
                 MemoryStream MyMemoryStream = new MemoryStream();
                 try
                 {
+                    this.pictureBox1.Image = Image.FromFile(this.openFileDialog1.FileName);
+                    this.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
                     // Re-encoding in the image's own format checks that the file can be handled.
                     // On failure the preview is cleared. The stream is only used for this check.
                     pictureBox1.Image.Save(MyMemoryStream, pictureBox1.Image.RawFormat);
