@@ -36,11 +36,12 @@ namespace Telbelor.WinUI.Forms
                         int MyChar = MySTR.IndexOf("@"); if (MyChar >= 0)
                         {
                             panel_Tel.Visible = true;
-                            // The device message is read positionally after CR/LF are stripped:
-                            // index 0 is the marker, index 1 is the line digit, and the phone
-                            // number runs from index 2 up to but not including the last character.
+                            // The device message is read positionally after CR/LF and any bytes
+                            // before the marker are stripped: index 0 is the marker, index 1 is
+                            // the line digit, and the phone number runs from index 2 up to but
+                            // not including the last character.
                             // A non-digit at index 1 throws and ends in the catch below.
-                            MySTR = MySTR.Replace("\r", "").Replace("\n", ""); int ShomarehKhat = Convert.ToInt32(MySTR.Substring(1, 1));
+                            MySTR = MySTR.Replace("\r", "").Replace("\n", ""); MySTR = MySTR.Substring(MySTR.IndexOf("@")); int ShomarehKhat = Convert.ToInt32(MySTR.Substring(1, 1));
                             CallerIdLogDATA myCallerIdLogDATA = new CallerIdLogDATA();
                             DateTime miladi = DateTime.Now; string shamsi = m_CommonDA.MiladiToShamsi(miladi);
                             // Lights the button for the ringing line; digits outside 1 to 8 light
