@@ -730,8 +730,8 @@ namespace Telbelor.WinUI.Forms
                     this.txt_resp = this.Parsian_PCPOS.Response.GetParsedResp(raw_response);
                     this.txt_resp = this.txt_resp.Replace(" ", "");
                     int Index = this.txt_resp.IndexOf("\r");
-                    string Res = this.txt_resp.Substring(0, Index);
-                    Res = Res.Substring(3);
+                    string Res = Index >= 0 ? this.txt_resp.Substring(0, Index) : this.txt_resp;
+                    Res = Res.Length >= 3 ? Res.Substring(3) : "";
                     if (Res == "00")
                         MessageBox.Show("تراکنش با موفقیت انجام شد");
                     else
