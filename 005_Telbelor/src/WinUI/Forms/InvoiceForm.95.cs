@@ -41,16 +41,15 @@ namespace Telbelor.WinUI.Forms
                 ParsianFinished = true;
                 String stra = "";
                 // Spaces are removed before parsing, so the status digits are read from fixed
-                // positions in the compacted text; the reply must contain a "\r", otherwise
-                // IndexOf returns -1 and Substring throws.
+                // positions in the compacted text; a reply without a "\r" is taken whole.
                 stra = txt_resp.Text.Replace(" ", "");
                 int kjyh = stra.IndexOf("\r");
-                string s1 = stra.Substring(0, kjyh);
+                string s1 = kjyh >= 0 ? stra.Substring(0, kjyh) : stra;
 
                 // The first three characters of the line before "\r" are skipped and the rest is
                 // taken as the status code; only an exact "00" counts as success, and anything
                 // longer or different is treated as failure.
-                s1 = s1.Substring(3);
+                s1 = s1.Length >= 3 ? s1.Substring(3) : "";
                 if (s1 == "00")
                 {
                     // Automatic saving happens only when mych is 'S' or 'D' and the
