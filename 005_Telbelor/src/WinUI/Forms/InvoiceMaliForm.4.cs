@@ -30,9 +30,9 @@ namespace Telbelor.WinUI.Forms
                 txt_resp = txt_resp.Replace(" ", "");
 
                 int lineEnd = txt_resp.IndexOf("\r");
-                string responseCode = txt_resp.Substring(0, lineEnd);
+                string responseCode = lineEnd >= 0 ? txt_resp.Substring(0, lineEnd) : txt_resp;
                 // Drops the first three characters, leaving the code itself; "00" means success.
-                responseCode = responseCode.Substring(3);
+                responseCode = responseCode.Length >= 3 ? responseCode.Substring(3) : "";
 
                 if (responseCode == "00")
                 {
