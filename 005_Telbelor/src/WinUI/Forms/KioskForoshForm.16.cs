@@ -230,7 +230,7 @@ namespace Telbelor.WinUI.Forms
 				string Str=index>=3?txt1.Substring(0,index):"";
 				// The first three characters are skipped; the rest must be exactly "00" for the
 				// payment to count as approved and the invoice to be saved.
-				Str=Str.Substring(3);
+				Str=Str.Length>=3?Str.Substring(3):"";
 				
 				if (Str=="00")
 				{
