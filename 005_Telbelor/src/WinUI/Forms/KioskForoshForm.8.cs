@@ -910,7 +910,9 @@ namespace Telbelor.WinUI.Forms
             {
                 txt_raw_resp.Text = raw_response;
                 txt_resp.Text = Parsian_PCPOS.Response.GetParsedResp(raw_response).Replace(" ", "");
-                string responseCode = txt_resp.Text.Substring(0, txt_resp.Text.IndexOf("\r")).Substring(3);
+                int pos1 = txt_resp.Text.IndexOf("\r");
+                string responseCode = pos1 >= 0 ? txt_resp.Text.Substring(0, pos1) : txt_resp.Text;
+                responseCode = responseCode.Length >= 3 ? responseCode.Substring(3) : "";
                 if (responseCode == "00")
                     MessageBox.Show("تراکنش با موفقیت انجام شد");
                 else
