@@ -893,7 +893,9 @@ namespace Telbelor.WinUI.Forms
             {
                 txt_raw_resp.Text = raw_response;
                 txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response).Replace(" ", "");
-                string responseCode = txt_resp.Substring(0, txt_resp.IndexOf("\r")).Substring(3);
+                int pos1 = txt_resp.IndexOf("\r");
+                string responseCode = pos1 >= 0 ? txt_resp.Substring(0, pos1) : txt_resp;
+                responseCode = responseCode.Length >= 3 ? responseCode.Substring(3) : "";
                 if (responseCode == "00")
                     MessageBox.Show("تراکنش با موفقیت انجام شد");
                 else
