@@ -177,10 +177,11 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void ProductUpdateForDibalForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForDibalFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForDibalFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForDibalFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForDibalFormWidth", this.Width);
+            Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForDibalFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForDibalFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForDibalFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ProductUpdateForDibalFormWidth", bounds.Width);
         }
         private void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
