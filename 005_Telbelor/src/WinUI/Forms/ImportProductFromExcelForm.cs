@@ -210,21 +210,21 @@ namespace Telbelor.WinUI.Forms
 
         private void button_ExcelPath_Click(object sender, EventArgs e)
         {
-            // Cleared first so a cancelled or rejected choice leaves no previous path behind for
-            // ReadExcel.
-            filePath = string.Empty;
-            fileExt = string.Empty;
+            string pickedPath = string.Empty;
+            string pickedExt = string.Empty;
             OpenFileDialog theDialog = new OpenFileDialog();
             theDialog.Filter = "EXCEL(97-2003) FILE (*.xls)|*.xls" + "|EXCEL(+2007) FILE (*.xlsx)|*.xlsx";
             theDialog.InitialDirectory = @"c:\";
 
             if (theDialog.ShowDialog() == DialogResult.OK)
             {
-                filePath = theDialog.FileName;
-                fileExt = Path.GetExtension(filePath);
+                pickedPath = theDialog.FileName;
+                pickedExt = Path.GetExtension(pickedPath);
                 // The match is case-sensitive, so only lower-case .xls and .xlsx pass.
-                if (fileExt.CompareTo(".xls") == 0 || fileExt.CompareTo(".xlsx") == 0)
+                if (pickedExt.CompareTo(".xls") == 0 || pickedExt.CompareTo(".xlsx") == 0)
                 {
+                    filePath = pickedPath;
+                    fileExt = pickedExt;
                     textBox_ExcelPath.Text = filePath;
                 }
                 else
