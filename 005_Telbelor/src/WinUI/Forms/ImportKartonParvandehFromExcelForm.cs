@@ -27,16 +27,18 @@ namespace Telbelor.WinUI.Forms
 
         private void button_ExcelPath_Click(object sender, EventArgs e)
         {
-            filePath = string.Empty;
-            fileExt = string.Empty;
+            string pickedPath = string.Empty;
+            string pickedExt = string.Empty;
             OpenFileDialog theDialog = new OpenFileDialog();
             theDialog.Filter = "EXCEL(97-2003) FILE (*.xls)|*.xls" + "|EXCEL(+2007) FILE (*.xlsx)|*.xlsx";
             if (theDialog.ShowDialog() == DialogResult.OK)
             {
-                filePath = theDialog.FileName;
-                fileExt = Path.GetExtension(filePath);
-                if (fileExt.CompareTo(".xls") == 0 || fileExt.CompareTo(".xlsx") == 0)
+                pickedPath = theDialog.FileName;
+                pickedExt = Path.GetExtension(pickedPath);
+                if (pickedExt.CompareTo(".xls") == 0 || pickedExt.CompareTo(".xlsx") == 0)
                 {
+                    filePath = pickedPath;
+                    fileExt = pickedExt;
                     textBox_ExcelPath.Text = filePath;
                 }
                 else
