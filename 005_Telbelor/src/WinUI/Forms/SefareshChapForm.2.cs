@@ -121,6 +121,17 @@ namespace Telbelor.WinUI.Forms
             // The id is captured before the data object is replaced. For an existing order, this
             // value is used to find and reselect the row in the list after the save.
             int sefareshChapId = this._mySefareshChapData.SefareshChapId;
+            int myNumber;
+            if (!int.TryParse(this.textBox_ShomarehKol.Text, out myNumber))
+            {
+                this.errorProvider1.SetError(this.textBox_ShomarehKol, "لطفا شماره کل را وارد نمایید");
+                return;
+            }
+            if (!int.TryParse(this.textBox_SefareshNumber.Text, out myNumber))
+            {
+                this.errorProvider1.SetError(this.textBox_SefareshNumber, "لطفا شماره سفارش را وارد نمایید");
+                return;
+            }
             this._mySefareshChapData.ShomarehKol = Convert.ToInt32(this.textBox_ShomarehKol.Text);
             this._mySefareshChapData.SefareshNumber = Convert.ToInt32(this.textBox_SefareshNumber.Text);
             this._mySefareshChapData.DaftarRabetNumber = this.textBox_DaftarRabetNumber.Text;
