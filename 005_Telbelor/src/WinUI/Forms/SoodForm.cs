@@ -1169,24 +1169,22 @@ namespace Telbelor.WinUI.Forms
                 KoleForosh = new decimal(0);
                 decimal temp1 = new decimal(0);
                 decimal temp2 = new decimal(0);
-                // These date literals also take the first ten characters of the culture-formatted
-                // DateTime, with the same requirement on the short date format.
                 KoleForosh =
                           m_SarfaslDA.SumBesBedOfSafasl(@" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" +
-                                                        m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10)
+                                                        m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)
                                                         + @"')  AND (dbo.Sanad.SanadDate <= '" +
-                                                        m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                                                        m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
 
 
                     temp1 = m_SarfaslDA.SumBedBesOfSafasl
                              (@" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" +
-                              m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                              m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                               @"')  AND (dbo.Sanad.SanadDate <= '" +
-                              m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                              m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     temp2 = m_SarfaslDA.SumBedBesOfSafasl(
                         @" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" +
-                        m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) + @"')  AND (dbo.Sanad.SanadDate <= '" +
-                        m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                        m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" +
+                        m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     // KoleForosh is the group 9 / Eccense_GroupId 2 sum from SumBesBedOfSafasl,
                     // less temp1 (group 11, Eccense_GroupId 1) and temp2 (group 9, Eccense_GroupId
                     // 1). Example: 1000 − 50 − 30 = 920.
@@ -1196,19 +1194,19 @@ namespace Telbelor.WinUI.Forms
                 decimal temp4 = new decimal(0);
                 KoleKharid =
                          m_SarfaslDA.SumBedBesOfSafasl(@" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate >= '" +
-                                                       m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                                                       m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                                                        @"')  AND (dbo.Sanad.SanadDate <= '" +
-                                                       m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                                                       m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
 
 
                     temp3 = m_SarfaslDA.SumBesBedOfSafasl(@" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate >= '" +
-                                                  m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                                                  m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                                                   @"')  AND (dbo.Sanad.SanadDate <= '" +
-                                                  m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                                                  m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     temp4 = m_SarfaslDA.SumBesBedOfSafasl(
                         @" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" +
-                        m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) + @"')  AND (dbo.Sanad.SanadDate <= '" +
-                        m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                        m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" +
+                        m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     // KoleKharid is the group 8 / Eccense_GroupId 1 sum, less temp3 (group 10,
                     // Eccense_GroupId 2) and temp4 (group 8, Eccense_GroupId 2). Example: 700 − 20
                     // − 10 = 670.
@@ -1218,15 +1216,15 @@ namespace Telbelor.WinUI.Forms
                 Daramad =
                           m_SarfaslDA.SumBesBedOfSafasl
                           (@" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate >= '" +
-                           m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                           m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                            @"')  AND (dbo.Sanad.SanadDate <= '" +
-                           m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                           m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                 Hazineh =
                           m_SarfaslDA.SumBedBesOfSafasl
                           (@" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate >= '" +
-                           m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                           m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                            @"')  AND (dbo.Sanad.SanadDate <= '" +
-                           m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                           m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                 int _IdMHazinehSarfaslVasetehId =
                           m_SoftwareSettingDA.GetIdByName("MHazinehSarfaslVasetehId");
                 // A setting id of zero or less skips this adjustment. Otherwise the account is
@@ -1241,9 +1239,9 @@ namespace Telbelor.WinUI.Forms
                          @"') AND (dbo.SanadDetail.Moien_Code = '" + m_Sarfasl_DATA.Moien_Code +
                          @"') AND (dbo.SanadDetail.Tafzili_Code = '" +
                          m_Sarfasl_DATA.Tafzili_Code + @"') AND (dbo.Sanad.SanadDate >= '" +
-                         m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                         m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                          @"')  AND (dbo.Sanad.SanadDate <= '" +
-                         m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                         m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
 
                     // Because of Math.Abs, the total on that account always lowers Hazineh
                     // whatever its sign. Example: Hazineh 500 with a sum of −40 gives 460.
@@ -1358,6 +1356,7 @@ namespace Telbelor.WinUI.Forms
                     // In FIFO mode this part only finds the opening quantity. The value is priced
                     // afterwards from purchase rows, so these branches set FirstMojodi rather than
                     // adding to FirstDoreh.
+                    FirstMojodi = new decimal(0);
                     if (_TempRowCount == 0 && mtemp.FirstExist == 0)
                     {
                         FirstMojodi = new decimal(0);
@@ -1420,11 +1419,8 @@ namespace Telbelor.WinUI.Forms
                     // 20 with discount 2 adds 180 and leaves 5. A second row of 8 units at 25 then
                     // adds 125 and the loop stops, so this product adds 305.
                     decimal _CountOfMandeh = FirstMojodi;
-                    // The date literal is the first ten characters of DateTime.ToString(), which
-                    // follows the current culture. The culture's short date must therefore fill
-                    // exactly those ten characters for the filter to compare one whole date.
                     System.Data.DataSet _LastInvoiceKRowsForFIFO = m_Product_AnbarDA.LastInvoiceKForFIFO(tempint1, tempint2,
-                                                                                @" AND( dbo.Invoice.InvoiceDate <'" + Convert.ToString(m_CommonDA.ShamsiToMiladi(StartDate)).Substring(0, 10) + @"') "
+                                                                                @" AND( dbo.Invoice.InvoiceDate <'" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') "
                                                     );
                     // With no matching purchase rows, the whole quantity is valued at the
                     // product's FirstPurchasePrice. For example, 6 units at 40 add 240.
@@ -1570,6 +1566,7 @@ namespace Telbelor.WinUI.Forms
                     int _TempRowCount = productKardex_DataSet.Tables["ProductKardexDT"].Rows.Count;
                     // The quantity rules match the opening pass, but they run over kardex rows up
                     // to and including EndDate, and the result goes to EndMojodi.
+                    EndMojodi = new decimal(0);
                     if (_TempRowCount == 0 && mtemp.FirstExist == 0)
                     {
                         EndMojodi = new decimal(0);
@@ -1635,7 +1632,7 @@ namespace Telbelor.WinUI.Forms
                     // the opening pass used rows strictly before StartDate. The consumption below
                     // otherwise mirrors the opening one and adds to FirstDorehEnd.
                     System.Data.DataSet _LastInvoiceKRowsForFIFO = m_Product_AnbarDA.LastInvoiceKForFIFO(tempint1, tempint2,
-                                                                                @" AND( dbo.Invoice.InvoiceDate <='" + Convert.ToString(m_CommonDA.ShamsiToMiladi(EndDate)).Substring(0, 10) + @"') "
+                                                                                @" AND( dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') "
                                                     );
                     if (_LastInvoiceKRowsForFIFO.Tables["Product"].Rows.Count == 0)
                     {
@@ -1689,51 +1686,51 @@ namespace Telbelor.WinUI.Forms
                 decimal temp2 = new decimal(0);
                 KoleForosh =
                           m_SarfaslDA.SumBesBedOfSafasl(@" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" +
-                                                        m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10)
+                                                        m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)
                                                         + @"')  AND (dbo.Sanad.SanadDate <= '" +
-                                                        m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                                                        m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
 
                     temp1 = m_SarfaslDA.SumBedBesOfSafasl
                              (@" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" +
-                              m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                              m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                               @"')  AND (dbo.Sanad.SanadDate <= '" +
-                              m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                              m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     temp2 = m_SarfaslDA.SumBedBesOfSafasl(
                         @" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" +
-                        m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) + @"')  AND (dbo.Sanad.SanadDate <= '" +
-                        m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                        m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" +
+                        m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     KoleForosh = KoleForosh - temp1 - temp2;
                 KoleKharid = new decimal(0);
                 decimal temp3 = new decimal(0);
                 decimal temp4 = new decimal(0);
                 KoleKharid =
                          m_SarfaslDA.SumBedBesOfSafasl(@" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate >= '" +
-                                                       m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                                                       m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                                                        @"')  AND (dbo.Sanad.SanadDate <= '" +
-                                                       m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                                                       m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     temp3 = m_SarfaslDA.SumBesBedOfSafasl(@" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" +
-                                                  m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                                                  m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                                                   @"')  AND (dbo.Sanad.SanadDate <= '" +
-                                                  m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                                                  m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     temp4 = m_SarfaslDA.SumBesBedOfSafasl(
                         @" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" +
-                        m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) + @"')  AND (dbo.Sanad.SanadDate <= '" +
-                        m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                        m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" +
+                        m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     KoleKharid = KoleKharid - temp3 - temp4;
 
 
                 Daramad =
                           m_SarfaslDA.SumBesBedOfSafasl
                           (@" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate >= '" +
-                           m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                           m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                            @"')  AND (dbo.Sanad.SanadDate <= '" +
-                           m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                           m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                 Hazineh =
                           m_SarfaslDA.SumBedBesOfSafasl
                           (@" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate >= '" +
-                           m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                           m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                            @"')  AND (dbo.Sanad.SanadDate <= '" +
-                           m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                           m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                 int _IdMHazinehSarfaslVasetehId =
                           m_SoftwareSettingDA.GetIdByName("MHazinehSarfaslVasetehId");
                 if (_IdMHazinehSarfaslVasetehId > 0)
@@ -1746,9 +1743,9 @@ namespace Telbelor.WinUI.Forms
                          @"') AND (dbo.SanadDetail.Moien_Code = '" + m_Sarfasl_DATA.Moien_Code +
                          @"') AND (dbo.SanadDetail.Tafzili_Code = '" +
                          m_Sarfasl_DATA.Tafzili_Code + @"') AND (dbo.Sanad.SanadDate >= '" +
-                         m_CommonDA.ShamsiToMiladi(StartDate).ToString().Substring(0, 10) +
+                         m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                          @"')  AND (dbo.Sanad.SanadDate <= '" +
-                         m_CommonDA.ShamsiToMiladi(EndDate).ToString().Substring(0, 10) + @"') ");
+                         m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
 
                     Hazineh = Hazineh - Math.Abs(_TempVaseteh);
                 }
@@ -1833,7 +1830,7 @@ namespace Telbelor.WinUI.Forms
         /// <summary>
         /// This returns the price of the first row FindLastPrice gives among type 'K' invoice items
         /// of this product dated on or before _Date. With no such row it returns the product's
-        /// FirstPurchasePrice. The date literal uses the same ten-character culture format.
+        /// FirstPurchasePrice.
         /// </summary>
         decimal RetLastPurchasePriceForSoodLIFO(int ProductId, string _Date)
         {
@@ -1849,7 +1846,7 @@ namespace Telbelor.WinUI.Forms
                                               (
                                               @" Where (dbo.InvoiceItem.ProductId = " + ProductId +
                                               ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" +
-                                              m_CommonDA.ShamsiToMiladi(_Date).ToString().Substring(0, 10) + "')");
+                                              m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
             if (_LastPriceList.Count > 0)
             {
 
