@@ -16,9 +16,32 @@ namespace Telbelor.WinUI.Forms
 {
     public partial class FasliKhariForooshForm : BaseForm1
     {
-        // Shared transaction for one purchase or sales transfer; null outside TransferKharidProc
-        // and TransferForoshProc.
+        // Shared transaction for one purchase or sales transfer; null outside InTTMSTransaction.
         private OleDbTransaction m_TTMSTransaction;
+
+        /// <summary>
+        /// Runs a transfer's header and detail writes on one connection to the TTMS file, in one
+        /// transaction that is committed only when both succeed.
+        /// </summary>
+        private void InTTMSTransaction(Action write)
+        {
+            using (var conn = new OleDbConnection(string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
+                        "Microsoft.Jet.OLEDB.4.0", textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb", 5)))
+            {
+                conn.Open();
+                m_TTMSTransaction = conn.BeginTransaction();
+                try
+                {
+                    write();
+                    m_TTMSTransaction.Commit();
+                }
+                finally
+                {
+                    m_TTMSTransaction.Dispose();
+                    m_TTMSTransaction = null;
+                }
+            }
+        }
         #region "Private Method"
         private void TransferKharidProc()
         {
@@ -179,23 +202,7 @@ namespace Telbelor.WinUI.Forms
             // details rolls back the header and earlier detail rows.
             try
             {
-                using (var conn = new OleDbConnection(string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
-                            "Microsoft.Jet.OLEDB.4.0", textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb", 5)))
-                {
-                    conn.Open();
-                    m_TTMSTransaction = conn.BeginTransaction();
-                    try
-                    {
-                        AddmyKharid(myKharid);
-                        AddmyKharid_Detail(myKharid_DetailList);
-                        m_TTMSTransaction.Commit();
-                    }
-                    finally
-                    {
-                        m_TTMSTransaction.Dispose();
-                        m_TTMSTransaction = null;
-                    }
-                }
+                InTTMSTransaction(() => { AddmyKharid(myKharid); AddmyKharid_Detail(myKharid_DetailList); });
                 MessageBox.Show("عملیات انتقال اطلاعات فاکتورهای خرید و برگشت از خرید با موفقیت ثبت شد");
             }
             catch (Exception ex)
@@ -529,23 +536,7 @@ namespace Telbelor.WinUI.Forms
             // details rolls back the header and earlier detail rows.
             try
             {
-                using (var conn = new OleDbConnection(string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
-                            "Microsoft.Jet.OLEDB.4.0", textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb", 5)))
-                {
-                    conn.Open();
-                    m_TTMSTransaction = conn.BeginTransaction();
-                    try
-                    {
-                        AddmyForoush(myForoush);
-                        AddmyForoush_Detail(myForoush_DetailList);
-                        m_TTMSTransaction.Commit();
-                    }
-                    finally
-                    {
-                        m_TTMSTransaction.Dispose();
-                        m_TTMSTransaction = null;
-                    }
-                }
+                InTTMSTransaction(() => { AddmyForoush(myForoush); AddmyForoush_Detail(myForoush_DetailList); });
                 MessageBox.Show("عملیات انتقال اطلاعات فروش و برگشت از فروش با موفقیت ثبت شد");
             }
             catch (Exception ex)
