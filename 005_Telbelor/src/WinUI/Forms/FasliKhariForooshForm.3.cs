@@ -659,7 +659,7 @@ namespace Telbelor.WinUI.Forms
                 // The filter writes each date as yyyyMMdd in the invariant culture, and the print
                 // form receives only this filter. The list built above is
                 // not passed to it.
-                var strDateFilter = " AND (dbo.Invoice.InvoiceDate >= '" + Convert.ToDateTime(fromDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + Convert.ToDateTime(toDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
+                var strDateFilter = " AND (dbo.Invoice.InvoiceDate >= '" + fromDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + toDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                 var crystalpriview = new Emtenae_DetailAdvancedPrintForm(strMounth, textBox_AmalkardYear.Text, textBox_CompanyNameField.Text.Trim(), textBox_Address.Text.Trim(), textBox_PostalCodeField.Text.Trim(), textBox_OldEconomicNoField.Text.Trim(), textBox_RegistrationNoField.Text.Trim(), textBox_TelNoField.Text.Trim(), strDateFilter);
                 crystalpriview.ShowDialog();
                 foroosh = null;
@@ -672,14 +672,8 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void AddmyKharid(KharidDATA myKharid)
         {
-            // The file name is appended with a backslash, so the text box must hold a folder path
-            // without a trailing file name.
-            var cnnString = string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}", "Microsoft.Jet.OLEDB.4.0", textBox_TTMSFilePath.Text.Trim() + @"\TTMS.mdb", 5);
-
-            OleDbConnection cn = m_TTMSTransaction != null ? m_TTMSTransaction.Connection : new OleDbConnection(cnnString);
-            using (m_TTMSTransaction != null ? null : cn)
+            OleDbConnection cn = m_TTMSTransaction.Connection;
             {
-                if (cn.State != System.Data.ConnectionState.Open) cn.Open();
                 var insertSQL = "INSERT INTO Kharid  ([Code],[HCFaslTypeCode],[HCYearCode] )  VALUES  (@Code,@HCFaslTypeCode,@HCYearCode );";
                 using (var com = new OleDbCommand(insertSQL, cn, m_TTMSTransaction))
                 {

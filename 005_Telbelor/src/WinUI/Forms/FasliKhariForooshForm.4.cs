@@ -25,6 +25,8 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void InTTMSTransaction(Action write)
         {
+            // Jet 4.0 with Engine Type 5 opens the Jet 4 (.mdb) format. The file name is appended with a
+            // backslash, so the text box must hold a folder path without a trailing file name.
             using (var conn = new OleDbConnection(string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
                         "Microsoft.Jet.OLEDB.4.0", textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb", 5)))
             {
@@ -216,15 +218,8 @@ namespace Telbelor.WinUI.Forms
         }
         private void AddmyKharid_Detail(IList<Kharid_DetailDATA> myKharid_DetailList)
         {
-            string path1 = textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb";
-            // Jet 4.0 with Engine Type 5 opens the Jet 4 (.mdb) format.
-            string cs = string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
-                            "Microsoft.Jet.OLEDB.4.0", path1, 5);
-
-            OleDbConnection conn = m_TTMSTransaction != null ? m_TTMSTransaction.Connection : new OleDbConnection(cs);
-            using (m_TTMSTransaction != null ? null : conn)
+            OleDbConnection conn = m_TTMSTransaction.Connection;
             {
-                if (conn.State != ConnectionState.Open) conn.Open();
                 for (int i = 0; i < myKharid_DetailList.Count; i++)
                 {
                     const string query = "INSERT INTO Kharid_Detail " +
@@ -269,14 +264,8 @@ namespace Telbelor.WinUI.Forms
         }
         private void AddmyForoush(ForoushDATA myForoush)
         {
-            string path1 = textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb";
-            string cs = string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
-                            "Microsoft.Jet.OLEDB.4.0", path1, 5);
-
-            OleDbConnection conn = m_TTMSTransaction != null ? m_TTMSTransaction.Connection : new OleDbConnection(cs);
-            using (m_TTMSTransaction != null ? null : conn)
+            OleDbConnection conn = m_TTMSTransaction.Connection;
             {
-                if (conn.State != ConnectionState.Open) conn.Open();
                 const string query = "INSERT INTO Foroush " +
                                      " ([Code],[HCFaslTypeCode],[HCYearCode] ) " +
                                      " VALUES " +
@@ -550,14 +539,8 @@ namespace Telbelor.WinUI.Forms
         }
         private void AddmyForoush_Detail(IList<Foroush_DetailDATA> myForoush_DetailList)
         {
-            string path1 = textBox_TTMSFilePath.Text.Trim() + "\\TTMS.mdb";
-            string cs = string.Format("Provider={0}; Data Source={1}; Jet OLEDB:Engine Type={2}",
-                            "Microsoft.Jet.OLEDB.4.0", path1, 5);
-
-            OleDbConnection conn = m_TTMSTransaction != null ? m_TTMSTransaction.Connection : new OleDbConnection(cs);
-            using (m_TTMSTransaction != null ? null : conn)
+            OleDbConnection conn = m_TTMSTransaction.Connection;
             {
-                if (conn.State != ConnectionState.Open) conn.Open();
                 for (int i = 0; i < myForoush_DetailList.Count; i++)
                 {
                     const string query = "INSERT INTO Foroush_Detail " +

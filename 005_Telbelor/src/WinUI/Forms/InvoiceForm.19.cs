@@ -1098,19 +1098,8 @@ namespace Telbelor.WinUI.Forms
                             {
                                 MessageBox.Show("کاربر گرامی : \n" + "\n" + "مقدار تخفیف بیشتر از مقدار مجاز می باشد");
                                 gridEX1.SetValue("DiscountValue", 0);
-                                decimal subTotalReset = Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.'));
-                                bool taxedReset = mych != 'Z' && mych != 'Q' && ProData_Current.Include_MaliatAvarez && (SetAvarezMaliatInFori || !(mych == 'S' || mych == 'D' || mych == 'R'));
-                                if (taxedReset)
-                                {
-                                    gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber((ProData_Current.Maliat * subTotalReset / 100).ToString()));
-                                    gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber((ProData_Current.Avarez * subTotalReset / 100).ToString()));
-                                }
-                                else
-                                {
-                                    gridEX1.SetValue("Maliat", 0);
-                                    gridEX1.SetValue("Avarez", 0);
-                                }
-                                gridEX1.SetValue("TotalBeforMaliatAvarez", subTotalReset);
+                                SetMaliatAvarezForCurrentRow();
+                                gridEX1.SetValue("TotalBeforMaliatAvarez", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')));
                             }
                             // TotalPrice is computed after the check, so it uses the reset
                             // discount when the entered one was rejected.

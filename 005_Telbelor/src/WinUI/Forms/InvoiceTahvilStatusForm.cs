@@ -636,10 +636,10 @@ namespace Telbelor.WinUI.Forms
             string lEnd = (this.maskedEditBox_Mabayn2).Text;
             // Both dates are converted from Shamsi and written as culture-independent yyyyMMdd
             // text. Both bounds are inclusive.
-            string lCondition2 = " AND ( dbo.Invoice.InvoiceDate >='" + Convert.ToDateTime(
-                m_CommonDA.ShamsiToMiladi(lStart)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
-                "') AND ( dbo.Invoice.InvoiceDate <='" + Convert.ToDateTime(
-                m_CommonDA.ShamsiToMiladi(lEnd)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
+            string lCondition2 = " AND ( dbo.Invoice.InvoiceDate >='" +
+                m_CommonDA.ShamsiToMiladi(lStart).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
+                "') AND ( dbo.Invoice.InvoiceDate <='" +
+                m_CommonDA.ShamsiToMiladi(lEnd).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
 
             _Condition += "تاریخ فاکتور مابین " + lStart + " و " + lEnd + " ";
 

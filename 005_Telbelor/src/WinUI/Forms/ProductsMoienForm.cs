@@ -239,8 +239,8 @@ namespace Telbelor.WinUI.Forms
             // stay empty and the report is driven by the year value instead.
             if (MahBeMah==false)
             {
-                TarikhWhereAz = " AND (dbo.Invoice.InvoiceDate >='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
-                TarikhWhereTa = " AND (dbo.Invoice.InvoiceDate <='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
+                TarikhWhereAz = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
+                TarikhWhereTa = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
             }
 
             //*********************Begin

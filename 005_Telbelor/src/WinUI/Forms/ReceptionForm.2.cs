@@ -136,22 +136,13 @@ namespace Telbelor.WinUI.Forms
         /// Check-out is the check-in date plus the number of nights, converted through the
         /// Gregorian calendar and back to Shamsi text. Example: 3 nights from a check-in date give
         /// the date 3 days later. The total is nights × nightly price, truncated to int, for
-        /// example 3 × 250000 = 750000. As in the Validated handler, date conversion errors are
-        /// shown to the user, and the total is still updated.
+        /// example 3 × 250000 = 750000. The check-out date is worked out by the Validated handler,
+        /// which shows date conversion errors to the user; the total is still updated.
         /// </summary>
         private void integerUpDown_FewEghamat_ValueChanged(object sender, EventArgs e)
         {
             //محاسبه تاریخ خروج و محاسبه قیمت اتاق
-            try
-            {
-                DateTime DateChkIn = m_CommonDA.ShamsiToMiladi(maskedEditBox_CheckInDate.Text);
-                DateTime DateChkOut = DateChkIn.AddDays(Convert.ToDouble(integerUpDown_FewEghamat.Value));
-                maskedEditBox_CheckOutDate.Text = m_CommonDA.MiladiToShamsi(DateChkOut);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
+            maskedEditBox_CheckInDate_Validated(sender, e);
             // This is the same formula as the nightly-price handler. Change both together, or the
             // total will depend on which field was edited last.
             numericEditBox_TotalPrice.Value = Convert.ToInt32(integerUpDown_FewEghamat.Value) * Convert.ToInt32(numericEditBox_RoomPriceInOneDay.Value);

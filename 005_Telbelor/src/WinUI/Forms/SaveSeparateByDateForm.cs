@@ -131,7 +131,7 @@ namespace Telbelor.WinUI.Forms
                 gridEX1.SetValue("FewSpeedInvoice", mylist[i].FewSpeedInvoice);
                 // Takes the short date form of the date in the current culture. The save handler
                 // builds its date the same way, so counts and saves use one key.
-                int FewMovaghatSeparateByDate = m_SpeedInvoiceDA.FindFewMovaghatSeparateByDate(_InvoiceType, mylist[i].UserId, Convert.ToDateTime(mylist[i].StartDate).ToShortDateString());
+                int FewMovaghatSeparateByDate = m_SpeedInvoiceDA.FindFewMovaghatSeparateByDate(_InvoiceType, mylist[i].UserId, mylist[i].StartDate.ToShortDateString());
                 gridEX1.SetValue("FewMovaghatInvoice", FewMovaghatSeparateByDate);
                 gridEX1.SetValue("Saved", "ذخیره نشده");
             }

@@ -1325,9 +1325,9 @@ namespace Telbelor.WinUI.Forms
             }
         }
 
-        private static string ToSqlDate(object value)
+        private static string ToSqlDate(DateTime value)
         {
-            return Convert.ToDateTime(value).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+            return value.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private void radioButton_Moien_CheckedChanged(object sender, System.EventArgs e)

@@ -27,7 +27,7 @@ namespace Telbelor.WinUI.Forms
                     // Rebuilt from both boxes whichever one changed, so the range always pairs the
                     // current From and To values. The converted date is written as yyyyMMdd,
                     // which drops the time part.
-                    DateRange = " AND (dbo.[Check].SarresidDate>='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.[Check].SarresidDate<='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_Todate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
+                    DateRange = " AND (dbo.[Check].SarresidDate>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.[Check].SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Todate.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                 }
                 else
                 {
@@ -43,7 +43,7 @@ namespace Telbelor.WinUI.Forms
             {
                 if (checkBox_SelectCkeckTwoDate.Checked)
                 {
-                    DateRange = " AND (dbo.[Check].SarresidDate>='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.[Check].SarresidDate<='" + Convert.ToDateTime(m_CommonDA.ShamsiToMiladi(maskedEditBox_Todate.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
+                    DateRange = " AND (dbo.[Check].SarresidDate>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') AND (dbo.[Check].SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Todate.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                 }
                 else
                 {
