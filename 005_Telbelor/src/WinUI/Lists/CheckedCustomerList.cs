@@ -203,17 +203,18 @@ namespace Telbelor.WinUI.Lists
         {
             if (textBox_Contain.Text.Length > 0)
             {
+                string SqlColumn = ColumnSearch;
                 if (ColumnSearch == "SarfaslCodeBed")
                 {
-                    ColumnSearch = "Col_Code_Bed + Moien_Code_Bed + Tafzili_Code_Bed";
+                    SqlColumn = "Col_Code_Bed + Moien_Code_Bed + Tafzili_Code_Bed";
                 }
                 else if (ColumnSearch == "SarfaslCodeBes")
                 {
-                    ColumnSearch = "Col_Code_Bes + Moien_Code_Bes + Tafzili_Code_Bes";
+                    SqlColumn = "Col_Code_Bes + Moien_Code_Bes + Tafzili_Code_Bes";
                 }
-                WhereSqlGrid = WhereSqlGrid + "  AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                WhereSqlGrid = " where (IsActive = 1) AND (Kharid = 1) AND (InBlackList = 0)  " + _Criteria + "  AND (" + SqlColumn + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
 
-                IList<CheckedCustomerDTO> Dt = m_CustomerDA.FindCheckedCustomerDTO(WhereSqlGrid + " Order by " + ColumnSearch + _SortMode);
+                IList<CheckedCustomerDTO> Dt = m_CustomerDA.FindCheckedCustomerDTO(WhereSqlGrid + " Order by " + SqlColumn + _SortMode);
                 dataGridView3.DataSource = Dt;
             }
         }
@@ -237,20 +238,21 @@ namespace Telbelor.WinUI.Lists
 
             WhereSqlGrid = " where (IsActive = 1) AND (Kharid = 1) AND (InBlackList = 0)  " + _Criteria;
 
+            string SqlColumn = ColumnSearch;
             if (radioButton_Contain.Checked)
             {
                 if (ColumnSearch == "SarfaslCodeBed")
                 {
-                    ColumnSearch = "Col_Code_Bed + Moien_Code_Bed + Tafzili_Code_Bed";
+                    SqlColumn = "Col_Code_Bed + Moien_Code_Bed + Tafzili_Code_Bed";
                 }
                 else if (ColumnSearch == "SarfaslCodeBes")
                 {
-                    ColumnSearch = "Col_Code_Bes + Moien_Code_Bes + Tafzili_Code_Bes";
+                    SqlColumn = "Col_Code_Bes + Moien_Code_Bes + Tafzili_Code_Bes";
                 }
-                WhereSqlGrid = WhereSqlGrid + " AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                WhereSqlGrid = WhereSqlGrid + " AND (" + SqlColumn + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
             }
 
-            IList<CheckedCustomerDTO> Dt = m_CustomerDA.FindCheckedCustomerDTO(WhereSqlGrid + " Order by " + ColumnSearch + _SortMode);
+            IList<CheckedCustomerDTO> Dt = m_CustomerDA.FindCheckedCustomerDTO(WhereSqlGrid + " Order by " + SqlColumn + _SortMode);
             dataGridView3.DataSource = Dt;
 
             if (_SortMode == " ASC ")
@@ -287,20 +289,21 @@ namespace Telbelor.WinUI.Lists
             }
             if (e.KeyCode == Keys.Return && textBox_Contain.Text.Length > 0)
             {
+                string SqlColumn = ColumnSearch;
                 if (radioButton_Contain.Checked)
                 {
                     if (ColumnSearch == "SarfaslCodeBed")
                     {
-                        ColumnSearch = "Col_Code_Bed + Moien_Code_Bed + Tafzili_Code_Bed";
+                        SqlColumn = "Col_Code_Bed + Moien_Code_Bed + Tafzili_Code_Bed";
                     }
                     else if (ColumnSearch == "SarfaslCodeBes")
                     {
-                        ColumnSearch = "Col_Code_Bes + Moien_Code_Bes + Tafzili_Code_Bes";
+                        SqlColumn = "Col_Code_Bes + Moien_Code_Bes + Tafzili_Code_Bes";
                     }
-                    WhereSqlGrid = WhereSqlGrid + " AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                    WhereSqlGrid = " where (IsActive = 1) AND (Kharid = 1) AND (InBlackList = 0)  " + _Criteria + " AND (" + SqlColumn + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                 }
 
-                IList<CheckedCustomerDTO> Dt = m_CustomerDA.FindCheckedCustomerDTO(WhereSqlGrid + " Order by " + ColumnSearch + _SortMode);
+                IList<CheckedCustomerDTO> Dt = m_CustomerDA.FindCheckedCustomerDTO(WhereSqlGrid + " Order by " + SqlColumn + _SortMode);
                 dataGridView3.DataSource = Dt;
 
                 textBox_StartWith.Select();
