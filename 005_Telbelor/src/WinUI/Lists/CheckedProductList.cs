@@ -904,12 +904,12 @@ namespace Telbelor.WinUI.Lists
                                     {
                                         // After the requery, products moved out of the current
                                         // group filter drop out of the list, so the old index can
-                                        // equal the new row count. In that case the code steps
-                                        // back one: with rowIndex 10 and 10 rows left, row 9
+                                        // reach or pass the new row count. In that case the last
+                                        // row becomes current: with rowIndex 10 and 10 rows left, row 9
                                         // becomes current.
-                                        if (rowIndex == last)
+                                        if (rowIndex >= last)
                                         {
-                                            dataGridView3.CurrentCell = dataGridView3.Rows[rowIndex - 1].Cells[ColumnSearch];
+                                            dataGridView3.CurrentCell = dataGridView3.Rows[last - 1].Cells[ColumnSearch];
                                         }
                                         else
                                         {
@@ -1081,7 +1081,7 @@ namespace Telbelor.WinUI.Lists
                 // Single quotes are doubled after SafeFarsiStr so the text stays one SQL string
                 // literal; a'b becomes a''b. The % signs on both sides match the text anywhere in
                 // the column.
-                WhereSqlGrid = WhereSqlGrid + "  AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                WhereSqlGrid = " where (1=1) " + WhereSqlAnbar + WhereSqlMain + WhereSqlSub + WhereSqlIsActive + "  AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
 
                 IList<Telbelor.Model.DTO.CheckedProductDTO> a_List = m_ProductDA.FindCheckedProductDTO(WhereSqlGrid + " Order by " + ColumnSearch + _SortMode);
                 dataGridView3.DataSource = a_List;
@@ -1161,13 +1161,13 @@ namespace Telbelor.WinUI.Lists
                 }
             }
 
-            // Enter adds a Like clause only while the Contain option is checked. Otherwise it just
-            // requeries with the current filters.
+            // Enter rebuilds the where clause with one Like clause only while the Contain option is
+            // checked. Otherwise it just requeries with the current filters.
             if (e.KeyCode == Keys.Return && textBox_Contain.Text.Length > 0)
             {
                 if (radioButton_Contain.Checked)
                 {
-                    WhereSqlGrid = WhereSqlGrid + " AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                    WhereSqlGrid = " where (1=1) " + WhereSqlAnbar + WhereSqlMain + WhereSqlSub + WhereSqlIsActive + " AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                 }
                 IList<Telbelor.Model.DTO.CheckedProductDTO> a_List = m_ProductDA.FindCheckedProductDTO(WhereSqlGrid + " Order by " + ColumnSearch + _SortMode);
                 dataGridView3.DataSource = a_List;
