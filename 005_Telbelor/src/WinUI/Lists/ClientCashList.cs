@@ -828,7 +828,7 @@ namespace Telbelor.WinUI.Lists
         {
             for (int i = 0; i < dv.RowCount; i++)
             {
-                if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (Convert.ToString(dv.Rows[i].Cells[ColumnSearch].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
                     dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
                     dv.FirstDisplayedScrollingRowIndex = i;
@@ -885,7 +885,7 @@ namespace Telbelor.WinUI.Lists
                 {
                     for (int i = 0; i < dv.RowCount; i++)
                     {
-                        if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        if (Convert.ToString(dv.Rows[i].Cells[ColumnSearch].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
                             dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
                             dv.FirstDisplayedScrollingRowIndex = i;
