@@ -139,6 +139,7 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA = new SetupNetDA();
             m_MyPcDefaultDA=new MyPcDefaultDA();
 
+            myWhereStr = " Where (1=1) ";
             dataGridView1.DataSource = m_CommonStatusDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["CommonStatusId"].Visible = false;
             dataGridView1.Columns["CommonStatusName"].HeaderText = "نام وضعیت عمومی";
