@@ -26,6 +26,8 @@ namespace Telbelor.WinUI.Lists
         public CountryList()
         {
             InitializeComponent();
+            ColumnSearch = "CountryName";
+            myWhereStr = " Where (1=1) ";
 
             
             this.Text = "کشورها";
@@ -57,6 +59,8 @@ namespace Telbelor.WinUI.Lists
         public CountryList(char InputChar)
         {
             InitializeComponent();
+            ColumnSearch = "CountryName";
+            myWhereStr = " Where (1=1) ";
 
             
             this.Text = "کشورها";
@@ -333,6 +337,11 @@ namespace Telbelor.WinUI.Lists
         }
         private void uiButton1_Click(object sender, EventArgs e)
         {
+            if (this.dataGridView1.CurrentRow == null)
+            {
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             this.Country_Data.CountryId = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["CountryId"].Value);
             this.Country_Data.CountryName = this.dataGridView1.CurrentRow.Cells["CountryName"].Value.ToString();
             this.Country_Data.CountryCode = this.dataGridView1.CurrentRow.Cells["CountryCode"].Value.ToString();
