@@ -481,10 +481,11 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void CustomerGroupList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerGroupListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerGroupListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerGroupListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerGroupListFormWidth", this.Width);
+            System.Drawing.Rectangle b = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerGroupListFormLeft", b.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerGroupListFormTop", b.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerGroupListFormHeight", b.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerGroupListFormWidth", b.Width);
         }
 
         private void CustomerGroupList_Resize(object sender, EventArgs e)
