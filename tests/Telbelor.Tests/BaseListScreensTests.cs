@@ -627,7 +627,8 @@ namespace Telbelor.Tests
                 Assert.Equal(0, (int)db.Scalar("SELECT count(*) FROM Customer WHERE CustomerId = @p0", id));
             }
         }
-            // CustomersList's broker filter: the broker ticked and chosen, only his customers are shown; unticked, all again.
+            // CustomersList's broker filter: the broker ticked and chosen, only his customers are shown, also by a contains
+        // search that both customers' names match; unticked, all again.
         [Fact]
         public void CustomersFilteredByTheirBroker()
         {
@@ -636,13 +637,17 @@ namespace Telbelor.Tests
                 CustomerCode = new Random().Next(100000, 999999).ToString(), FirstName = "", LastName = name, FullName = name,
                 ContactDate = DateTime.Today, IsActive = true, Vaseteh = broker, VasetehCode = of
             }));
-            int broker = Customer(Unique("ويزيتور"), true, 0), mine = Customer(Unique("مشتري"), false, broker), other = Customer(Unique("مشتري"), false, 0);
+            string alike = Unique("مشتري");
+            int broker = Customer(Unique("ويزيتور"), true, 0), mine = Customer(alike + " 1", false, broker), other = Customer(alike + " 2", false, 0);
             new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
             using (var list = Open(new CustomersList()))
             {
                 Get<CheckBox>(list, "checkBox_Vaseteh").Checked = true;
                 Get<ComboBox>(list, "comboBox_Vaseteh").SelectedValue = broker;
                 Call(list, "comboBox_Vaseteh_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_Vaseteh"), EventArgs.Empty);
+                Assert.Equal(new[] { mine.ToString() }, Shown(Grid(list), "CustomerId"));
+                Get<TextBox>(list, "textBox_Contain").Text = alike.Split(' ').Last();
+                Click(list, "button_Biyab");
                 Assert.Equal(new[] { mine.ToString() }, Shown(Grid(list), "CustomerId"));
                 Get<CheckBox>(list, "checkBox_Vaseteh").Checked = false;
                 Assert.Contains(other.ToString(), Shown(Grid(list), "CustomerId"));

@@ -715,6 +715,7 @@ namespace Telbelor.WinUI.Lists
         {
 
             uiGroupBox_CodeHesabdari.Visible = false;
+            this.Activated += delegate { dv = dataGridView1; };
 
             textBox_Contain.Text = _ContainText;
 
@@ -2190,7 +2191,7 @@ namespace Telbelor.WinUI.Lists
             if (radioButton_StartWith.Checked)
             {
                
-                dataGridView1.DataSource = m_CustomerDA.FindDTO(myWhereStr + WhereSqlIsActive + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = m_CustomerDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlMalek + WhereSqlSaken + WhereSqlVaseteh + " Order by " + ColumnSearch + _SortMode);
               
                 if (textBox_StartWith.Text.Length > 0)
                 {
@@ -2310,7 +2311,10 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerListFormTop", this.Location.Y);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerListFormHeight", this.Height);
             m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "CustomerListFormWidth", this.Width);
-            dv = null;
+            if (dv == dataGridView1)
+            {
+                dv = null;
+            }
         }
         private void SetNumber(string Digit)
         {
@@ -2485,7 +2489,7 @@ namespace Telbelor.WinUI.Lists
                     myWhereStr += " AND (Vaseteh=1) ";
                 }
 
-                dataGridView1.DataSource = m_CustomerDA.FindDTO(myWhereStr + WhereSqlIsActive + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = m_CustomerDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlMalek + WhereSqlSaken + WhereSqlVaseteh + " Order by " + ColumnSearch + _SortMode);
                 textBox_StartWith.Select();
             }
         }
@@ -2575,7 +2579,7 @@ namespace Telbelor.WinUI.Lists
                 {
                     myWhereStr += " AND (Vaseteh=1) ";
                 }
-                dataGridView1.DataSource = m_CustomerDA.FindDTO(myWhereStr + WhereSqlIsActive + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = m_CustomerDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlMalek + WhereSqlSaken + WhereSqlVaseteh + " Order by " + ColumnSearch + _SortMode);
                 textBox_StartWith.Select();
             }
         }
@@ -2609,7 +2613,7 @@ namespace Telbelor.WinUI.Lists
                 {
                     myWhereStr += " AND (Vaseteh=1) ";
                 }
-                dataGridView1.DataSource = m_CustomerDA.FindDTO(myWhereStr + WhereSqlIsActive + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = m_CustomerDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlMalek + WhereSqlSaken + WhereSqlVaseteh + " Order by " + ColumnSearch + _SortMode);
                 textBox_StartWith.Select();
             }
         }
