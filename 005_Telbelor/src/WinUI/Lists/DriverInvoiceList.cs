@@ -319,15 +319,24 @@ namespace Telbelor.WinUI.Lists
 
         }
 
+        private string GridSearchColumn()
+        {
+            // Maps the SQL names used for Visitor and Driver back to their grid column names.
+            if (ColumnSearch == "Customer_1.FullName") return "Visitor";
+            if (ColumnSearch == "dbo.Customer.FullName") return "Driver";
+            return ColumnSearch;
+        }
+
         private void textBox_StartWith_TextChanged(object sender, EventArgs e)
         {
+            string col = GridSearchColumn();
             for (Int32 i = 0; i < dataGridView1.RowCount; i++)
             {
                 // The first row whose value in the search column starts with the text becomes
                 // current and is scrolled to the top. An empty text matches the first row.
-                if ((dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString()).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (Convert.ToString(dataGridView1.Rows[i].Cells[col].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
-                    dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
+                    dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[col];
                     dataGridView1.FirstDisplayedScrollingRowIndex = i;
                     break;
                 }
@@ -339,13 +348,13 @@ namespace Telbelor.WinUI.Lists
             // Every key is marked handled. Only Up and Down move the current row, and they keep
             // the search column selected.
             e.Handled = true;
-            if (e.KeyCode == Keys.Down && dataGridView1.CurrentRow.Index < dataGridView1.RowCount - 1)
+            if (e.KeyCode == Keys.Down && dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index < dataGridView1.RowCount - 1)
             {
-                dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index + 1].Cells[ColumnSearch];
+                dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index + 1].Cells[GridSearchColumn()];
             }
-            if (e.KeyCode == Keys.Up && dataGridView1.CurrentRow.Index > 0)
+            if (e.KeyCode == Keys.Up && dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index > 0)
             {
-                dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index - 1].Cells[ColumnSearch];
+                dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index - 1].Cells[GridSearchColumn()];
             }
         }
 
@@ -373,11 +382,12 @@ namespace Telbelor.WinUI.Lists
                 // An empty prefix leaves the current row where the reload put it.
                 if (textBox_StartWith.Text.Length > 0)
                 {
+                    string col = GridSearchColumn();
                     for (Int32 i = 0; i < dataGridView1.RowCount; i++)
                     {
-                        if ((dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString()).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        if (Convert.ToString(dataGridView1.Rows[i].Cells[col].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[col];
                             dataGridView1.FirstDisplayedScrollingRowIndex = i;
                             break;
                         }
