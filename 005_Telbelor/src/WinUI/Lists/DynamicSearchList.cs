@@ -379,6 +379,13 @@ namespace Telbelor.WinUI.Lists
             this.textBox_StartWith.Select();
         }
 
+        private void ApplyColumnLayout()
+        {
+            this.dataGridView1.Columns[this._Id].Visible = false;
+            if (this._code != "") this.dataGridView1.Columns[this._code].HeaderText = this._CodeText;
+            this.dataGridView1.Columns[this._Name].HeaderText = this._NameText;
+        }
+
         private void DynamicSearchList_Load(object sender, EventArgs e)
         {
 
@@ -566,6 +573,7 @@ namespace Telbelor.WinUI.Lists
                     }
                 }
                 this.dataGridView1.DataSource = myDataset.Tables[this._Table];
+                this.ApplyColumnLayout();
                 myDataset = null;
                 this.textBox_StartWith.Select();
             }
@@ -597,6 +605,7 @@ namespace Telbelor.WinUI.Lists
                     }
                 }
                 this.dataGridView1.DataSource = myDataset.Tables[this._Table];
+                this.ApplyColumnLayout();
                 myDataset = null;
                 this.textBox_StartWith.Select();
             }
