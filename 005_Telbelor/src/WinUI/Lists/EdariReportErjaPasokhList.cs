@@ -48,7 +48,7 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             DateTime dt = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);//تبديل تاريخ شمسي به میلادی
-            string dt2 = dt.ToString();
+            string dt2 = dt.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             string myDt = dt2.Substring(0, dt2.IndexOf(' '));
             myWhereDate = " AND (  dbo.EdariReportErjaPasokh.PasokhDate='" + myDt + "') ";
             radioButton_Mosavi.Checked = true;
@@ -617,7 +617,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
             DateTime dt = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);//تبديل تاريخ شمسي به میلادی
-            string dt2 = dt.ToString();
+            string dt2 = dt.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             string myDt = dt2.Substring(0, dt2.IndexOf(' '));
             myWhereStr = " where (dbo.EdariReportErjaPasokh.EdariReportErjaToKarmandId=" + _EdariReportErjaToKarmand_Data.EdariReportErjaToKarmandId + ")";
             if (comboBox_DateType.SelectedIndex == 0)
@@ -629,7 +629,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
             DateTime dt = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text);//تبديل تاريخ شمسي به میلادی
-            string dt2 = dt.ToString();
+            string dt2 = dt.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             string myDt = dt2.Substring(0, dt2.IndexOf(' '));
             myWhereStr = " where (dbo.EdariReportErjaPasokh.EdariReportErjaToKarmandId=" + _EdariReportErjaToKarmand_Data.EdariReportErjaToKarmandId + ")";
             if (comboBox_DateType.SelectedIndex == 0)
@@ -641,7 +641,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
             DateTime dt = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text);//تبديل تاريخ شمسي به میلادی
-            string dt2 = dt.ToString();
+            string dt2 = dt.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             string myDt = dt2.Substring(0, dt2.IndexOf(' '));
             myWhereStr = " where (dbo.EdariReportErjaPasokh.EdariReportErjaToKarmandId=" + _EdariReportErjaToKarmand_Data.EdariReportErjaToKarmandId + ")";
             if (comboBox_DateType.SelectedIndex == 0)
@@ -653,10 +653,10 @@ namespace Telbelor.WinUI.Lists
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
             DateTime dt = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);//تبديل تاريخ شمسي به میلادی
-            string dt2 = dt.ToString();
+            string dt2 = dt.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             string dt1 = dt2.Substring(0, dt2.IndexOf(' '));
             DateTime dt3 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);//تبديل تاريخ شمسي به میلادی
-            string dt4 = dt3.ToString();
+            string dt4 = dt3.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             string dt5 = dt4.Substring(0, dt4.IndexOf(' '));
             myWhereStr = " where (dbo.EdariReportErjaPasokh.EdariReportErjaToKarmandId=" + _EdariReportErjaToKarmand_Data.EdariReportErjaToKarmandId + ")";
             if (comboBox_DateType.SelectedIndex == 0)
