@@ -11,6 +11,7 @@ using Telbelor.Model.DTO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Globalization;
 
 namespace Telbelor.WinUI.Lists
 {
@@ -535,7 +536,7 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string str1 = newDate.ToString();
+            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             String str2 = str1.Substring(0, str1.IndexOf(' '));
             myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + str2 + "') ";
 
@@ -720,7 +721,7 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string str1 = newDate.ToString();
+            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             String str2 = str1.Substring(0, str1.IndexOf(' '));
             myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + str2 + "') ";
 
@@ -1801,7 +1802,7 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string str1 = newDate.ToString();
+            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             String str2 = str1.Substring(0, str1.IndexOf(' '));
 
             if (_EdariReport_Data != null)
@@ -1838,7 +1839,7 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text);
-            string str1 = newDate.ToString();
+            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             String str2 = str1.Substring(0, str1.IndexOf(' '));
 
             
@@ -1877,7 +1878,7 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text);
-            string str1 = newDate.ToString();
+            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             String str2 = str1.Substring(0, str1.IndexOf(' '));
 
             if (_EdariReport_Data != null)
@@ -1914,11 +1915,11 @@ namespace Telbelor.WinUI.Lists
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
             DateTime newDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            string str1 = newDate1.ToString();
+            string str1 = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             String str2 = str1.Substring(0, str1.IndexOf(' '));
 
             DateTime newDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            string str3 = newDate2.ToString();
+            string str3 = newDate2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             String str4 = str3.Substring(0, str3.IndexOf(' '));
 
 
