@@ -133,7 +133,7 @@ namespace Telbelor.WinUI.Lists
             // The grid must be bound before the captions are set, because the columns only exist
             // once the DTO list is bound. Each name below must match a DTO property, or the
             // indexer returns null.
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
             #region Column Caption
             dataGridView1.Columns["EdariReportId"].HeaderText = "شماره ثابت";
             dataGridView1.Columns["EdariReportBaseName"].HeaderText = "نام فرم";
@@ -320,7 +320,7 @@ namespace Telbelor.WinUI.Lists
             if (editingEdariReport == null)
             {
                 MessageBox.Show("سطر مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
                 if (dataGridView1.Rows.Count == 0)
                 {
                     uiButton1.Enabled = false;
@@ -473,7 +473,7 @@ namespace Telbelor.WinUI.Lists
                 if (editingEdariReport == null)
                 {
                     MessageBox.Show("سطر مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+                    dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
                     if (dataGridView1.Rows.Count == 0)
                     {
                         uiButton1.Enabled = false;
@@ -614,6 +614,19 @@ namespace Telbelor.WinUI.Lists
             return safe == null ? null : safe.Replace("'", "''");
         }
 
+        private string OrderByClause()
+        {
+            if (ColumnSearch == "Description")
+            {
+                return " order by  dbo.EdariReport.Description " + _SortMode;
+            }
+            if (ColumnSearch == "Number")
+            {
+                return " order by  Number1 " + _SortMode + " , Number2 " + _SortMode;
+            }
+            return " order by " + ColumnSearch + _SortMode;
+        }
+
         private void button_Biyab_Click(object sender, EventArgs e)
         {
             // An empty box does nothing, so the previous text filter and the grid stay as they
@@ -669,7 +682,7 @@ namespace Telbelor.WinUI.Lists
                 if (dataEdariReport == null)
                 {
                     MessageBox.Show("سطر مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+                    dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
                    
                     return;
                 }
@@ -689,7 +702,7 @@ namespace Telbelor.WinUI.Lists
                     if (m_EdariReportDA.Delete(Id))
                     {
                         int CurrentRow = dataGridView1.CurrentRow.Index;
-                        dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+                        dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
 
                         int TypeCount = dataGridView1.RowCount;
                         if (TypeCount != 0)
@@ -747,7 +760,7 @@ namespace Telbelor.WinUI.Lists
                 whereEdariReportBaseId = " AND (" + whereEdariReportBaseId + ")";
 
             }
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
 
         }
 
@@ -799,7 +812,7 @@ namespace Telbelor.WinUI.Lists
                 comboBox_Creator.DataSource = null;
                 WhereCreator = "";
             }
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
 
         }
 
@@ -813,7 +826,7 @@ namespace Telbelor.WinUI.Lists
                 WhereCreator = " AND (CreatorId=" + Convert.ToInt32(comboBox_Creator.SelectedValue) + ") ";
 
             }
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
         }
 
         private void maskedEditBox_Mosavi_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -968,7 +981,7 @@ namespace Telbelor.WinUI.Lists
                 myWhereDate = " AND (  dbo.EdariReport.CreateDate='" + stMiladiMosavi + "') ";
             }
             else { myWhereDate = " AND (  dbo.EdariReport.SabtDate='" + stMiladiMosavi + "') "; }
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
         }
 
         private void button_Kamtar_Click(object sender, EventArgs e)
@@ -984,7 +997,7 @@ namespace Telbelor.WinUI.Lists
                 myWhereDate = " AND (  dbo.EdariReport.CreateDate<'" + stMiladiKamtar + "') ";
             }
             else { myWhereDate = " AND (  dbo.EdariReport.SabtDate<'" + stMiladiKamtar + "') "; }
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
         }
 
         private void button_Bishtar_Click(object sender, EventArgs e)
@@ -1000,7 +1013,7 @@ namespace Telbelor.WinUI.Lists
                 myWhereDate = " AND (  dbo.EdariReport.CreateDate>'" + stMiladiBishtar + "') ";
             }
             else { myWhereDate = " AND (  dbo.EdariReport.SabtDate>'" + stMiladiBishtar + "') "; }
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
         }
 
         private void button_Mabayn_Click(object sender, EventArgs e)
@@ -1020,14 +1033,14 @@ namespace Telbelor.WinUI.Lists
                 myWhereDate = " AND (  dbo.EdariReport.CreateDate>='" + stMiladiMabayn1 + "')  AND (  dbo.EdariReport.CreateDate<='" + stMiladiMabayn2 + "') ";
             }
             else { myWhereDate = " AND (  dbo.EdariReport.SabtDate>='" + stMiladiMabayn1 + "')  AND (  dbo.EdariReport.SabtDate<='" + stMiladiMabayn2 + "') "; }
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
         }
 
         private void button_Hame_Click(object sender, EventArgs e)
         {
             // Clears only the date filter. The text, type and creator filters remain.
             myWhereDate = "";
-            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
         }
 
         #region 'DESIGNER'
