@@ -253,7 +253,10 @@ namespace Telbelor.WinUI.Lists
             }
             else
             {
-                dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
+                if (dataGridView1.Columns[ColumnSearch].Visible)
+                {
+                    dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
+                }
                 dataGridView1.Select();
 
                 this.uiButton1.Enabled = true;
@@ -381,7 +384,10 @@ namespace Telbelor.WinUI.Lists
             }
             else
             {
-                dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
+                if (dataGridView1.Columns[ColumnSearch].Visible)
+                {
+                    dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
+                }
                 dataGridView1.Select();
 
                 this.uiButton1.Enabled = true;
@@ -422,10 +428,11 @@ namespace Telbelor.WinUI.Lists
 
         private void EdariSectionList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EdariSectionListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EdariSectionListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EdariSectionListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EdariSectionListFormWidth", this.Width);
+            Rectangle _Bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EdariSectionListFormLeft", _Bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EdariSectionListFormTop", _Bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EdariSectionListFormHeight", _Bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EdariSectionListFormWidth", _Bounds.Width);
         }
 
         protected override void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
