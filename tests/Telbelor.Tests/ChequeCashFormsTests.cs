@@ -321,6 +321,50 @@ namespace Telbelor.Tests
             Assert.Equal("Z" + Unique, Get<DataGridView>(list, "dataGridView1").Rows[0].Cells["CheckNumber"].Value);
         }
 
+        // A gathered cheque opened again by the list's Edit: EditAvvaleDorehCheckInOutForm shows the issue and due
+        // dates the cheque was given.
+        [Fact]
+        public void LastYearChequeEditedKeepsItsDates()
+        {
+            int customer = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) VALUES (@p0, N'سارا', N'احمدي', N'سارا احمدي', 1, '', '', '', '', '', '') SELECT CAST(SCOPE_IDENTITY() AS int)", "73" + Unique));
+            new BanksDA().Insert(new BanksDATA { BankName = "سپه" });
+            new SetupNetDA().UpdateBool(HomePage.CurrentUser_Data.UserId, "FullNameUpdated", true);
+            var list = new EditAvvaledorehCheckList('F');
+            string sodoor = null, sarresid = null;
+            On<EditAvvaleDorehCheckInOutForm>(f =>
+            {
+                On<CustomersList>(l =>
+                {
+                    var grid = Get<DataGridView>(l, "dataGridView1");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["CustomerId"].Value) == customer).Cells["FullName"];
+                    Click(l, "uiButton1");
+                });
+                Click(f, "button_Customer");
+                Get<TextBox>(f, "textBox_CheckNumber").Text = "E" + Unique;
+                Get<TextBox>(f, "textBox_AccountNumber").Text = "4040";
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_Price").Value = 300000m;
+                Get<Control>(f, "maskedEditBox_SodoorDate").Text = "1402/11/20";
+                Get<Control>(f, "maskedEditBox_SarresidDate").Text = "1403/05/10";
+                Click(f, "uiButton1");
+            });
+            list.Shown += delegate
+            {
+                ClickTool(list, "New_toolStripButton");
+                On<EditAvvaleDorehCheckInOutForm>(f =>
+                {
+                    sodoor = Get<Control>(f, "maskedEditBox_SodoorDate").Text;
+                    sarresid = Get<Control>(f, "maskedEditBox_SarresidDate").Text;
+                    f.Close();
+                });
+                var rows = Get<DataGridView>(list, "dataGridView1");
+                rows.CurrentCell = rows.Rows[0].Cells["CheckNumber"];
+                ClickTool(list, "Edit_toolStripButton");
+                list.Close();
+            };
+            list.ShowDialog();
+            Assert.Equal(("1402/11/20", "1403/05/10"), (sodoor, sarresid));
+        }
+
         // The seeded cash and bank accounts (Col 101, 102) given a group: SarfaslDA.FindSarfasl, which the cash box
         // lists read them through, joins the accounts' group.
         void CashAccountsGrouped()

@@ -88,7 +88,7 @@ namespace Telbelor.WinUI.Lists
             {
                 EditAvvaledorehCheckDTO editAvvaledorehCheckDTO = new EditAvvaledorehCheckDTO();
                 editAvvaledorehCheckDTO.BackNumber = Convert.ToInt32(dataGridView1.CurrentRow.Cells["BackNumber"].Value);
-                editAvvaledorehCheckDTO.SodoorDate = m_CommonDA.ShamsiToMiladi(Convert.ToString(dataGridView1.CurrentRow.Cells["SodoorDate"].Value)); 
+                editAvvaledorehCheckDTO.SodoorDate = Convert.ToDateTime(dataGridView1.CurrentRow.Cells["SodoorDate"].Value); 
                 editAvvaledorehCheckDTO.CustomerId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["CustomerId"].Value);
                 editAvvaledorehCheckDTO.CustomerName = Convert.ToString(dataGridView1.CurrentRow.Cells["CustomerName"].Value); 
                 editAvvaledorehCheckDTO.BankId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["BankId"].Value);
@@ -96,7 +96,7 @@ namespace Telbelor.WinUI.Lists
                 editAvvaledorehCheckDTO.BranchName = Convert.ToString(dataGridView1.CurrentRow.Cells["BranchName"].Value); 
                 editAvvaledorehCheckDTO.BranchNumber = Convert.ToString(dataGridView1.CurrentRow.Cells["BranchNumber"].Value);
                 editAvvaledorehCheckDTO.AccountNumber = Convert.ToString(dataGridView1.CurrentRow.Cells["AccountNumber"].Value);
-                editAvvaledorehCheckDTO.SarresidDate = m_CommonDA.ShamsiToMiladi(Convert.ToString(dataGridView1.CurrentRow.Cells["SarresidDate"].Value));
+                editAvvaledorehCheckDTO.SarresidDate = Convert.ToDateTime(dataGridView1.CurrentRow.Cells["SarresidDate"].Value);
                 editAvvaledorehCheckDTO.Price = Convert.ToDecimal(dataGridView1.CurrentRow.Cells["Price"].Value);
                 editAvvaledorehCheckDTO.Comment = Convert.ToString(dataGridView1.CurrentRow.Cells["Comment"].Value); 
 
@@ -111,7 +111,7 @@ namespace Telbelor.WinUI.Lists
             {
                 EditAvvaledorehCheckDTO editAvvaledorehCheckDTO = new EditAvvaledorehCheckDTO();
                 editAvvaledorehCheckDTO.BackNumber = Convert.ToInt32(dataGridView1.CurrentRow.Cells["BackNumber"].Value);
-                editAvvaledorehCheckDTO.SodoorDate = m_CommonDA.ShamsiToMiladi(Convert.ToString(dataGridView1.CurrentRow.Cells["SodoorDate"].Value));
+                editAvvaledorehCheckDTO.SodoorDate = Convert.ToDateTime(dataGridView1.CurrentRow.Cells["SodoorDate"].Value);
                 editAvvaledorehCheckDTO.CustomerId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["CustomerId"].Value);
                 editAvvaledorehCheckDTO.CustomerName = Convert.ToString(dataGridView1.CurrentRow.Cells["CustomerName"].Value);
                 editAvvaledorehCheckDTO.BankId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["BankId"].Value);
@@ -119,7 +119,7 @@ namespace Telbelor.WinUI.Lists
                 editAvvaledorehCheckDTO.BranchName = Convert.ToString(dataGridView1.CurrentRow.Cells["BranchName"].Value);
                 editAvvaledorehCheckDTO.BranchNumber = Convert.ToString(dataGridView1.CurrentRow.Cells["BranchNumber"].Value);
                 editAvvaledorehCheckDTO.AccountNumber = Convert.ToString(dataGridView1.CurrentRow.Cells["AccountNumber"].Value);
-                editAvvaledorehCheckDTO.SarresidDate = m_CommonDA.ShamsiToMiladi(Convert.ToString(dataGridView1.CurrentRow.Cells["SarresidDate"].Value));
+                editAvvaledorehCheckDTO.SarresidDate = Convert.ToDateTime(dataGridView1.CurrentRow.Cells["SarresidDate"].Value);
                 editAvvaledorehCheckDTO.Price = Convert.ToDecimal(dataGridView1.CurrentRow.Cells["Price"].Value);
                 editAvvaledorehCheckDTO.Comment = Convert.ToString(dataGridView1.CurrentRow.Cells["Comment"].Value);                                  
 
