@@ -578,10 +578,11 @@ namespace Telbelor.WinUI.Lists
         }
         private void EditCheck_In_OutList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId,  "EditCheck_In_OutListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EditCheck_In_OutListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EditCheck_In_OutListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EditCheck_In_OutListFormWidth", this.Width);
+            Rectangle FormBounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId,  "EditCheck_In_OutListFormLeft", FormBounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EditCheck_In_OutListFormTop", FormBounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EditCheck_In_OutListFormHeight", FormBounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "EditCheck_In_OutListFormWidth", FormBounds.Width);
         }
         private void EditCheck_In_OutList_Resize(object sender, EventArgs e)
         {
