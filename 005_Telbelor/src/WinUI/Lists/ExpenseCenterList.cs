@@ -183,7 +183,10 @@ namespace Telbelor.WinUI.Lists
                     m_ExpenseCenterDA.Update(ExpenseCenterSelectedData);
                     int CurrentRowIndex = dataGridView1.CurrentRow.Index;
                     dataGridView1.DataSource = m_ExpenseCenterDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
-                    dataGridView1.CurrentCell = dataGridView1.Rows[CurrentRowIndex].Cells[ColumnSearch];
+                    if (CurrentRowIndex < dataGridView1.RowCount)
+                    {
+                        dataGridView1.CurrentCell = dataGridView1.Rows[CurrentRowIndex].Cells[ColumnSearch];
+                    }
                 }
             }
         }
@@ -254,7 +257,10 @@ namespace Telbelor.WinUI.Lists
                     m_ExpenseCenterDA.Update(ExpenseCenterSelectedData);
                     int CurrentRowIndex = dataGridView1.CurrentRow.Index;
                     dataGridView1.DataSource = m_ExpenseCenterDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
-                    dataGridView1.CurrentCell = dataGridView1.Rows[CurrentRowIndex].Cells[ColumnSearch];
+                    if (CurrentRowIndex < dataGridView1.RowCount)
+                    {
+                        dataGridView1.CurrentCell = dataGridView1.Rows[CurrentRowIndex].Cells[ColumnSearch];
+                    }
                 }
             }
         }
@@ -321,6 +327,10 @@ namespace Telbelor.WinUI.Lists
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
             ExpenseCenter_Data.ExpenseCenterId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["ExpenseCenterId"].Value);
             ExpenseCenter_Data.ExpenseCenterName = dataGridView1.CurrentRow.Cells["ExpenseCenterName"].Value.ToString();
         }
