@@ -445,7 +445,7 @@ namespace Telbelor.WinUI.Lists
             label_SearchValue.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
             ColumnSearch = dataGridView1.Columns[e.ColumnIndex].Name;
 
-            if (radioButton_Contain.Checked == true)
+            if (radioButton_Contain.Checked == true && ColumnSearch != "SumFew" && ColumnSearch != "SumPrice")
                 myWhereStr = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
             else
                 myWhereStr = " Where (1=1) ";
