@@ -185,7 +185,8 @@ namespace Telbelor.WinUI.Lists
                     // moved the edited group, so this restores the position rather than the group.
                     int RowIndex = dataGridView1.CurrentRow.Index;
                     dataGridView1.DataSource = m_GroupsDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
-                    dataGridView1.CurrentCell = dataGridView1.Rows[RowIndex].Cells[ColumnSearch];
+                    if (dataGridView1.RowCount != 0)
+                        dataGridView1.CurrentCell = dataGridView1.Rows[Math.Min(RowIndex, dataGridView1.RowCount - 1)].Cells[ColumnSearch];
 
                 }
             }
@@ -357,7 +358,8 @@ namespace Telbelor.WinUI.Lists
 
                     int RowIndex = dataGridView1.CurrentRow.Index;
                     dataGridView1.DataSource = m_GroupsDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
-                    dataGridView1.CurrentCell = dataGridView1.Rows[RowIndex].Cells[ColumnSearch];
+                    if (dataGridView1.RowCount != 0)
+                        dataGridView1.CurrentCell = dataGridView1.Rows[Math.Min(RowIndex, dataGridView1.RowCount - 1)].Cells[ColumnSearch];
 
                 }
             }
@@ -368,6 +370,8 @@ namespace Telbelor.WinUI.Lists
         {
             // This copies the current row into Groups_Data. uiButton1 is the form's AcceptButton,
             // so pressing Enter runs this too.
+            if (this.dataGridView1.CurrentRow == null)
+                return;
             Groups_Data.Eccense_GroupId = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["Eccense_GroupId"].Value);
             Groups_Data.GroupsId = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["GroupsId"].Value);
             Groups_Data.GroupupsideId = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["GroupupsideId"].Value);
@@ -397,11 +401,11 @@ namespace Telbelor.WinUI.Lists
             // Every key is marked handled. Up and Down move the grid selection and do nothing at
             // the first or last row.
             e.Handled = true;
-            if (e.KeyCode == Keys.Down && dataGridView1.CurrentRow.Index < dataGridView1.RowCount - 1)
+            if (e.KeyCode == Keys.Down && dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index < dataGridView1.RowCount - 1)
             {
                 dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index + 1].Cells[ColumnSearch];
             }
-            if (e.KeyCode == Keys.Up && dataGridView1.CurrentRow.Index > 0)
+            if (e.KeyCode == Keys.Up && dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index > 0)
             {
                 dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index - 1].Cells[ColumnSearch];
             }
