@@ -1016,6 +1016,11 @@ namespace Telbelor.WinUI.Lists
 
         private void چاپحوالهToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (!HomePage.CurrentUser_Data.PrintHavaleh && !HomePage.CurrentUser_Data.SuperVisor)
+            {
+                return;
+            }
+
             if (dataGridView1.CurrentRow != null)
             {
                 int MyId = 0;
