@@ -440,6 +440,7 @@ namespace Telbelor.WinUI.Lists.HoghoghList
         #region StartWith()
         private void textBox_StartWith_TextChanged(object sender, EventArgs e)
         {
+            dv = dataGridView1;
             for (int i = 0; i < dv.RowCount; i++)
             {
                 if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
@@ -454,6 +455,7 @@ namespace Telbelor.WinUI.Lists.HoghoghList
         private void textBox_StartWith_KeyDown(object sender, KeyEventArgs e)
         {
             e.Handled = true;
+            dv = dataGridView1;
 
             if (e.KeyCode == Keys.Down)
             {
@@ -504,6 +506,7 @@ namespace Telbelor.WinUI.Lists.HoghoghList
                 //نحوه مرتب نمودن اطلاعات
                 dataGridView1.DataSource = m_HoghoghDastmozdDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
 
+                dv = dataGridView1;
                 if (textBox_StartWith.Text.Length > 0)
                 {
                     for (int i = 0; i < dv.RowCount; i++)
@@ -1202,7 +1205,7 @@ namespace Telbelor.WinUI.Lists.HoghoghList
                             //جدول فرعی
                             row["HoghoghDastmozdId"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdId;
                             row["TitleInHoghoghFish"] = theHoghoghColumnDATAList[j].TitleInHoghoghFish;
-                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr1;
+                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr4;
                             //ستون 
                             row["Number"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdItemId;
                             dataSet.Tables["KosoratDT"].Rows.Add(row);
@@ -1262,7 +1265,7 @@ namespace Telbelor.WinUI.Lists.HoghoghList
                             //جدول فرعی
                             row["HoghoghDastmozdId"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdId;
                             row["TitleInHoghoghFish"] = theHoghoghColumnDATAList[j].TitleInHoghoghFish;
-                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr1;
+                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr8;
                             //ستون 
                             row["Number"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdItemId;
                             dataSet.Tables["KosoratDT"].Rows.Add(row);
@@ -1277,7 +1280,7 @@ namespace Telbelor.WinUI.Lists.HoghoghList
                             //جدول فرعی
                             row["HoghoghDastmozdId"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdId;
                             row["TitleInHoghoghFish"] = theHoghoghColumnDATAList[j].TitleInHoghoghFish;
-                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr1;
+                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr9;
                             //ستون 
                             row["Number"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdItemId;
                             dataSet.Tables["KosoratDT"].Rows.Add(row);
@@ -1322,7 +1325,7 @@ namespace Telbelor.WinUI.Lists.HoghoghList
                             //جدول فرعی
                             row["HoghoghDastmozdId"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdId;
                             row["TitleInHoghoghFish"] = theHoghoghColumnDATAList[j].TitleInHoghoghFish;
-                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr1;
+                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr12;
                             //ستون 
                             row["Number"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdItemId;
                             dataSet.Tables["KosoratDT"].Rows.Add(row);
@@ -1427,7 +1430,7 @@ namespace Telbelor.WinUI.Lists.HoghoghList
                             //جدول فرعی
                             row["HoghoghDastmozdId"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdId;
                             row["TitleInHoghoghFish"] = theHoghoghColumnDATAList[j].TitleInHoghoghFish;
-                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr1;
+                            row["Price"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].Kasr19;
                             //ستون 
                             row["Number"] = tmpHoghoghDastmozdDATA.TheHoghoghDastmozdItem[i].HoghoghDastmozdItemId;
                             dataSet.Tables["KosoratDT"].Rows.Add(row);
