@@ -113,5 +113,38 @@ namespace Telbelor.Tests
             Assert.Equal(name, line["FullName"]);
             Assert.Equal(32550000m, Convert.ToDecimal(line["KhalesePardakhti"]));
         }
+
+        // An employee paid in one month is offered again in the next month's payroll (HoghoghDastmozdRizList's New
+        // and HoghoghDastmozdForm's employee list leave out only those already in that month) and paid there.
+        [Fact]
+        public void EmployeePaidAgainTheNextMonth()
+        {
+            string name = Unique("كارمند");
+            int karmand = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7729", FirstName = "رضا", LastName = name, FullName = name, ContactDate = DateTime.Today, IsActive = true, Personel = true, NationCode = "0012345679" }));
+            int year = 1500 + new Random().Next(100);
+            var months = new Telbelor.DA.HoghoghDA.HoghoghDastmozdDA();
+            int mehr = months.Insert(new Telbelor.Model.Data.HoghoghData.HoghoghDastmozdDATA { Year = year, Month = 7, TanzimDate = DateTime.Today, UserId = 1, Description = "" });
+            int aban = months.Insert(new Telbelor.Model.Data.HoghoghData.HoghoghDastmozdDATA { Year = year, Month = 8, TanzimDate = DateTime.Today, UserId = 1, Description = "" });
+            new Telbelor.DA.HoghoghDA.HoghoghDastmozdItemDA().Insert(new Telbelor.Model.Data.HoghoghData.HoghoghDastmozdItemDATA { HoghoghDastmozdId = mehr, CustomerId = karmand, RoozKar = 30, SumMaz = 30000000, KhalesePardakhti = 30000000 });
+            bool offered = false;
+            var riz = new HoghoghDastmozdRizList(aban);
+            Show(riz, () =>
+            {
+                Answered<HoghoghDastmozdForm>(f =>
+                {
+                    var combo = Get<ComboBox>(f, "comboBox_Karmand");
+                    offered = ((DataTable)combo.DataSource).Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["CustomerId"]) == karmand);
+                    combo.SelectedValue = karmand;
+                    var b = Get<Control>(f, "numericEditBox_RoozKar");
+                    b.Text = "30";
+                    Call(f, "numericEditBox_Leave", b, EventArgs.Empty);
+                    Click(f, "uiButton1");
+                });
+                Click(riz, "New_toolStripButton");
+                Assert.NotNull(Row(Get<DataGridView>(riz, "dataGridView1"), "FullName", name));
+            });
+            Assert.True(offered);
+            Assert.Equal(1, (int)db.Scalar("SELECT count(*) FROM HoghoghDastmozdItem WHERE HoghoghDastmozdId = @p0 AND CustomerId = @p1", aban, karmand));
+        }
     }
 }

@@ -313,7 +313,11 @@ namespace Telbelor.WinUI.Lists.HoghoghList
         protected override void New_toolStripButton_Click(object sender, EventArgs e)
         {
             DataSet ds = new DataSet();
-            ds = m_CustomerDA.FindAllCustomer(" WHERE     (Personel = 1) AND (IsActive = 1) AND (CustomerId NOT IN    (SELECT     CustomerId      FROM         dbo.HoghoghDastmozdItem)) ");
+            ds = m_CustomerDA.FindAllCustomer(" WHERE     (Personel = 1) AND (IsActive = 1) ");
+            IList<HoghoghDastmozdItemDATA> paidItems = m_HaghoghDastmozdItemDA.FillHoghoghDastmozdItemList(HoghoghDastmozdId);
+            foreach (DataRow karmandRow in ds.Tables["Customer"].Select())
+                if (paidItems.Any(x => x.CustomerId == Convert.ToInt32(karmandRow["CustomerId"])))
+                    ds.Tables["Customer"].Rows.Remove(karmandRow);
             if (ds.Tables["Customer"].Rows.Count > 0)
             {
                 String str = " Where (Year=" + myHoghoghDastmozdData.Year + ") AND (Month=" + myHoghoghDastmozdData.Month + ")";
@@ -460,12 +464,12 @@ namespace Telbelor.WinUI.Lists.HoghoghList
             e.Handled = true;
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index < dv.RowCount - 1)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[this.ColumnSearch];
             }
             if (e.KeyCode == Keys.Up)
             {
-                if (dv.CurrentRow.Index > 0)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[this.ColumnSearch];
             }
 
