@@ -104,6 +104,7 @@ namespace Telbelor.WinUI.Lists
                 myFacType = 'Y';
             }
 
+            WhereExist = "";
             switch (myFacType)
             {
                 case 'A': //فاکتور فروش YBargashti
