@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Telbelor.DA;
@@ -260,6 +261,7 @@ namespace Telbelor.WinUI.Lists
             // myCheckKharjiData is the same list object the caller passed in, so clearing and
             // refilling it is how the selection reaches the caller.
             myCheckKharjiData.Clear();
+            SumFCheckKharji = 0;
 
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
@@ -289,9 +291,8 @@ namespace Telbelor.WinUI.Lists
             {
                 if (NewMode)
                 {
-                    // Only the first 10 characters of the converted DateTime's string are used as
-                    // the date bound.
-                    dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) + "') ", " Order By " + this.ColumnSearch);
+                    // Only the date part of the converted DateTime is used as the date bound.
+                    dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ", " Order By " + this.ColumnSearch);
                 }
                 else
                 {
@@ -350,9 +351,16 @@ namespace Telbelor.WinUI.Lists
 
             if (NewMode)
             {
-                // This uses whatever is in maskedEditBox1 at the time, whether or not it is a
-                // valid date.
-                dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) + "') ", " Order By " + this.ColumnSearch);
+                // This uses whatever is in maskedEditBox1 at the time; an invalid date shows an
+                // empty list.
+                if (m_CommonDA.ShamsiDateIsTrue(maskedEditBox1.Text))
+                {
+                    dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ", " Order By " + this.ColumnSearch);
+                }
+                else
+                {
+                    dataGridView1.DataSource = new List<CheckKharjiDTO>();
+                }
             }
             else
             {
