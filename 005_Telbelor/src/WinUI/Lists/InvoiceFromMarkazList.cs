@@ -597,10 +597,11 @@ namespace Telbelor.WinUI.Lists
         private void InvoiceFromMarkazList_FormClosed(object sender, FormClosedEventArgs e)
         {
             //############# ذخیره ابعاد پنجره در جدول تنظیمات سیستم
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceFromMarkazListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceFromMarkazListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceFromMarkazListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceFromMarkazListFormWidth", this.Width);
+            var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceFromMarkazListFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceFromMarkazListFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceFromMarkazListFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceFromMarkazListFormWidth", bounds.Width);
             //#####################
         }
 
@@ -749,8 +750,9 @@ namespace Telbelor.WinUI.Lists
                     for (int i = 0; i < dataGridView1.RowCount; i++)
                     {
                         // This is a client-side jump to the first displayed row whose value starts
-                        // with the text, in the current sort order. A null cell value would throw.
-                        if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        // with the text, in the current sort order. A null cell value counts as
+                        // empty text.
+                        if (Convert.ToString(dataGridView1.Rows[i].Cells[ColumnSearch].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
                             dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                             dataGridView1.FirstDisplayedScrollingRowIndex = i;
@@ -766,7 +768,7 @@ namespace Telbelor.WinUI.Lists
             {
                 // Empty text matches the first row, because every string starts with the empty
                 // string.
-                if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (Convert.ToString(dataGridView1.Rows[i].Cells[ColumnSearch].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
                     dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                     dataGridView1.FirstDisplayedScrollingRowIndex = i;
