@@ -386,6 +386,16 @@ namespace Telbelor.WinUI.Lists
                 Int32 id = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["InvoiceId"].Value);
 
                 InvoiceData invoicedata = m_InvoiceDA.GetById(id);
+                if (invoicedata == null)
+                {
+                    MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    dataGridView1.DataSource = m_InvoiceDA.FindInvoiceListDTO(WhereSqlDataGrid + " Order by " + ColumnSearch + _SortMode);
+                    if (dataGridView1.Rows.Count <= 0)
+                    {
+                        ClearDataGridViewDown();
+                    }
+                    return;
+                }
                 SanadAttachmentForm frm = new SanadAttachmentForm(invoicedata.TheSanadAttachment);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
