@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 using Telbelor.WinUI.Forms;
 using Telbelor.WinUI.Forms.DataSet;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
@@ -478,7 +479,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
             DateTime aTime = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Mosavi.Text);
-            string aSt = aTime.ToString();
+            string aSt = aTime.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string aStyy = aSt.Substring(0, aSt.IndexOf(' '));
 
             WhereInvoiceDateSqlDataGrid = " ( dbo.Invoice.InvoiceDate='" + aStyy + "') ";
@@ -494,7 +495,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
             DateTime aTime = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Kamtar.Text);
-            string aSt = aTime.ToString();
+            string aSt = aTime.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string aStyy = aSt.Substring(0, aSt.IndexOf(' '));
 
             WhereInvoiceDateSqlDataGrid = " ( dbo.Invoice.InvoiceDate<'" + aStyy + "') ";
@@ -511,7 +512,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
             DateTime aTime = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Bishtar.Text);
-            string aSt = aTime.ToString();
+            string aSt = aTime.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string aStyy = aSt.Substring(0, aSt.IndexOf(' '));
 
             WhereInvoiceDateSqlDataGrid = " ( dbo.Invoice.InvoiceDate>'" + aStyy + "') ";
@@ -528,11 +529,11 @@ namespace Telbelor.WinUI.Lists
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
             DateTime aTime1 = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Mabayn1.Text);
-            string aSt1 = aTime1.ToString();
+            string aSt1 = aTime1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string aSt1y = aSt1.Substring(0, aSt1.IndexOf(' '));
 
             DateTime aTime2 = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Mabayn2.Text);
-            string aSt2 = aTime2.ToString();
+            string aSt2 = aTime2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string aSt2y = aSt2.Substring(0, aSt2.IndexOf(' '));
             
             WhereInvoiceDateSqlDataGrid = " ( dbo.Invoice.InvoiceDate>='" + aSt1y + "')  AND ( dbo.Invoice.InvoiceDate<='" + aSt2y + "') ";
