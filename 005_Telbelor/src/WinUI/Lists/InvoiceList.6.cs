@@ -321,7 +321,10 @@ namespace Telbelor.WinUI.Lists
                         {
                             ClearDataGridViewDown();
                         }
-                        dataGridView1.CurrentCell = dataGridView1.Rows[rowIndex].Cells[ColumnSearch];
+                        if (rowIndex < dataGridView1.Rows.Count)
+                        {
+                            dataGridView1.CurrentCell = dataGridView1.Rows[rowIndex].Cells[ColumnSearch];
+                        }
                     }
                 }
             }
@@ -367,7 +370,10 @@ namespace Telbelor.WinUI.Lists
                         {
                             ClearDataGridViewDown();
                         }
-                        dataGridView1.CurrentCell = dataGridView1.Rows[rowIndex].Cells[ColumnSearch];
+                        if (rowIndex < dataGridView1.Rows.Count)
+                        {
+                            dataGridView1.CurrentCell = dataGridView1.Rows[rowIndex].Cells[ColumnSearch];
+                        }
                     }
                 }
             }
