@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Net;
@@ -139,10 +140,9 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            d = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
-            // ShamsiToMiladi(...).ToString() gives a date followed by a time, so only the text
-            // before the first space is kept for the SQL date literal. If the text has no space,
-            // IndexOf returns -1 and Substring throws.
+            d = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            // The invariant "yyyyMMdd HH:mm:ss" text always has a space; only the yyyyMMdd part
+            // before it is kept for the SQL date literal.
             d = d.Substring(0, d.IndexOf(' '));
             WhereInvoiceDateSqlDataGrid = " ( dbo.Invoice.InvoiceDate='" + d + "') ";
             WhereInvoiceTypeSqlDataGrid = " ( dbo.Invoice.InvoiceType='" + _InvoiceType + "') ";
@@ -358,11 +358,8 @@ namespace Telbelor.WinUI.Lists
                     // When both are present, every item is added.
                     if (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("mhaz") < 0 || Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("PakhsheSard") < 0)
                     {
-                        if (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("mhaz") < 0 && t1.Name != "ExpenseCenterName")
-                        {
-                            contextMenuStrip1.Items.Add(t1);
-                        }
-                        if (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("PakhsheSard") < 0 && t1.Name != "DriverInvoiceId")
+                        if ((Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("mhaz") >= 0 || t1.Name != "ExpenseCenterName")
+                            && (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("PakhsheSard") >= 0 || t1.Name != "DriverInvoiceId"))
                         {
                             contextMenuStrip1.Items.Add(t1);
                         }
@@ -455,7 +452,7 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            d = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            d = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             d = d.Substring(0, d.IndexOf(' '));
             WhereInvoiceDateSqlDataGrid = " ( dbo.Invoice.InvoiceDate='" + d + "') ";
             // The type filter is kept consistent with the combo index chosen above.
@@ -609,11 +606,8 @@ namespace Telbelor.WinUI.Lists
                     }
                     if (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("mhaz") < 0 || Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("PakhsheSard") < 0)
                     {
-                        if (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("mhaz") < 0 && t1.Name != "ExpenseCenterName")
-                        {
-                            contextMenuStrip1.Items.Add(t1);
-                        }
-                        if (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("PakhsheSard") < 0 && t1.Name != "DriverInvoiceId")
+                        if ((Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("mhaz") >= 0 || t1.Name != "ExpenseCenterName")
+                            && (Telbelor.WinUI.Forms.SplashForm._Kit.IndexOf("PakhsheSard") >= 0 || t1.Name != "DriverInvoiceId"))
                         {
                             contextMenuStrip1.Items.Add(t1);
                         }
