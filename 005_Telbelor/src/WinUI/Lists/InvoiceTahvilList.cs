@@ -1399,7 +1399,7 @@ namespace Telbelor.WinUI.Lists
             }
             else if (radioButton_EqualTo.Checked == true)
             {
-                WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " = '" + EscapeSqlText(SafeFarsiStr(textBox_Contain.Text)) + "') ";
+                WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " = '" + EscapeSqlText(SafeFarsiStr(textBox_EqualTo.Text)) + "') ";
                 WhereSqlDataGrid += WhereTahvilDate + WhereUserTahvilDahandeh;
             }
             else
@@ -1556,7 +1556,7 @@ namespace Telbelor.WinUI.Lists
                     {
                         // StartsWith(string) compares with the current culture and is
                         // case-sensitive.
-                        if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        if (Convert.ToString(dataGridView1.Rows[i].Cells[ColumnSearch].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
                             dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                             dataGridView1.FirstDisplayedScrollingRowIndex = i;
@@ -1576,7 +1576,7 @@ namespace Telbelor.WinUI.Lists
         {
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (Convert.ToString(dataGridView1.Rows[i].Cells[ColumnSearch].Value).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
                     dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                     dataGridView1.FirstDisplayedScrollingRowIndex = i;
@@ -1613,9 +1613,9 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void button_BiyabEqual_Click(object sender, EventArgs e)
         {
-            if (textBox_Contain.Text.Length > 0)
+            if (textBox_EqualTo.Text.Length > 0)
             {
-                WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " = '" + EscapeSqlText(SafeFarsiStr(textBox_Contain.Text)) + "') ";
+                WhereSqlDataGrid = " Where (1=1) AND (" + ColumnSearch + " = '" + EscapeSqlText(SafeFarsiStr(textBox_EqualTo.Text)) + "') ";
                 WhereSqlDataGrid += WhereTahvilDate + WhereUserTahvilDahandeh;
 
                 dataGridView1.DataSource = m_InvoiceTahvilDA.FindDTO(WhereSqlDataGrid + " Order by " + ColumnSearch + _SortMode);
