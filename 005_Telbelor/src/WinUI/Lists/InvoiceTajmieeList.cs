@@ -78,10 +78,11 @@ namespace Telbelor.WinUI.Lists
 
         private void InvoiceTajmieeList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceTajmieeListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceTajmieeListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceTajmieeListFormHeight", Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceTajmieeListFormWidth", Width);
+            var bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceTajmieeListFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceTajmieeListFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceTajmieeListFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "InvoiceTajmieeListFormWidth", bounds.Width);
         }
 
         protected override void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
