@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor;
 using Janus.Windows.GridEX;
@@ -1067,10 +1068,11 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void Invoice_TolidList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "Invoice_TolidListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "Invoice_TolidListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "Invoice_TolidListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "Invoice_TolidListFormWidth", this.Width);
+            var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "Invoice_TolidListFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "Invoice_TolidListFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "Invoice_TolidListFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "Invoice_TolidListFormWidth", bounds.Width);
 
         }
 
@@ -1309,10 +1311,9 @@ namespace Telbelor.WinUI.Lists
             if (this.radioButton_Mosavi.Checked)
             {
                 DateTime date1 = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Mosavi.Text);
-                // Takes the first 10 characters of the DateTime text, while the grid filters cut
-                // at the first space. Both must yield the same date text for the report and the
-                // list to cover the same invoices.
-                s = date1.ToString().Substring(0, 10);
+                // The date alone, in the invariant yyyyMMdd form, so the report's date text does
+                // not depend on the current culture.
+                s = date1.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 sHidden = sHidden + " AND ( dbo.Invoice_Tolid.InvoiceDate='" + s + "') ";
                 whereStr = "تاریخ " + sTolid + sTajziyeh +" = " + maskedEditBox_Mosavi.Text;
 
@@ -1320,7 +1321,7 @@ namespace Telbelor.WinUI.Lists
             else if (this.radioButton_Kamtar.Checked)
             {
                 DateTime date1 = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Kamtar.Text);
-                s = date1.ToString().Substring(0, 10);
+                s = date1.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 sHidden = sHidden + " AND ( dbo.Invoice_Tolid.InvoiceDate<'" + s + "') ";
                 whereStr = "تاریخ " + sTolid + sTajziyeh +" کمتر از " + maskedEditBox_Kamtar.Text;
 
@@ -1328,17 +1329,17 @@ namespace Telbelor.WinUI.Lists
             else if (this.radioButton_Bishtar.Checked)
             {
                 DateTime date1 = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Bishtar.Text);
-                s = date1.ToString().Substring(0, 10);
+                s = date1.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 sHidden = sHidden + " AND ( dbo.Invoice_Tolid.InvoiceDate>'" + s + "') ";
                 whereStr = "تاریخ " + sTolid + sTajziyeh + " بیشتر از " + maskedEditBox_Bishtar.Text;
             }
             else if (this.radioButton_Mabayn.Checked)
             {
                 DateTime date1 = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Mabayn1.Text);
-                string s1d = date1.ToString().Substring(0, 10);
+                string s1d = date1.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
 
                 DateTime date2 = m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Mabayn2.Text);
-                string s2d = date2.ToString().Substring(0, 10);
+                string s2d = date2.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
 
                 sHidden = sHidden + " AND  ( dbo.Invoice_Tolid.InvoiceDate>='" + s1d + "')  AND ( dbo.Invoice_Tolid.InvoiceDate<='" + s2d + "') ";
                 whereStr = "تاریخ " + sTolid + sTajziyeh + " مابین "+ maskedEditBox_Mabayn1.Text +" و " + maskedEditBox_Mabayn2.Text;
