@@ -429,6 +429,7 @@ namespace Telbelor.WinUI.Lists
         public KartonParvandehList()
         {
             InitializeComponent();
+            myWhereStr = " Where (1=1) ";
             m_KartonParvandehDA = new KartonParvandehDA();
             KartonParvandeh_Data = new Model.Data.KartonParvandehDATA();
             m_SetupNetDA = new SetupNetDA();
@@ -543,7 +544,7 @@ namespace Telbelor.WinUI.Lists
             { uiButton1.Enabled = false; }
             else
             {
-                dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
+                if (dataGridView1.Columns[ColumnSearch].Visible) { dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch]; }
                 dataGridView1.Select();
                 uiButton1.Enabled = true;
             }
@@ -565,6 +566,7 @@ namespace Telbelor.WinUI.Lists
         public KartonParvandehList(string myChar)
         {
             InitializeComponent();
+            myWhereStr = " Where (1=1) ";
             tabControl1.TabPages[0].Text = "ليست کارتن و پوشه";
             this.Text = "کارتن و پوشه";
 
@@ -680,7 +682,7 @@ namespace Telbelor.WinUI.Lists
             { uiButton1.Enabled = false; }
             else
             {
-                dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
+                if (dataGridView1.Columns[ColumnSearch].Visible) { dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch]; }
                 dataGridView1.Select();
                 uiButton1.Enabled = true;
             }
@@ -1129,11 +1131,11 @@ namespace Telbelor.WinUI.Lists
             {
                 if (ColumnSearch != "KartonNumber")
                 {
-                    myWhereStr = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeSqlText(textBox_Contain.Text) + "%') ";
+                    myWhereStr = " Where (1=1) " + DateRangeWhere() + " AND (" + ColumnSearch + " Like '%" + SafeSqlText(textBox_Contain.Text) + "%') ";
                 }
                 else
                 {
-                    myWhereStr = " Where (1=1) AND ( KartonNumber1 Like '%" + SafeSqlText(textBox_Contain.Text) + "%' OR  KartonNumber2 Like '%" + SafeSqlText(textBox_Contain.Text) + "%')";
+                    myWhereStr = " Where (1=1) " + DateRangeWhere() + " AND ( KartonNumber1 Like '%" + SafeSqlText(textBox_Contain.Text) + "%' OR  KartonNumber2 Like '%" + SafeSqlText(textBox_Contain.Text) + "%')";
                 }
 
                 if (ColumnSearch != "KartonNumber")
@@ -1418,6 +1420,32 @@ namespace Telbelor.WinUI.Lists
                     m_KartonParvandehDA.Insert(KartonParvandehData);
                 }
             }
+        }
+
+        private string DateRangeWhere()
+        {
+            if (radioButton_Mosavi.Checked)
+            {
+                string d = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+                return " AND (  dbo.KartonParvandeh.SabtDate='" + d.Substring(0, d.IndexOf(' ')) + "') ";
+            }
+            if (radioButton_Kamtar.Checked)
+            {
+                string d = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+                return " AND (  dbo.KartonParvandeh.SabtDate<'" + d.Substring(0, d.IndexOf(' ')) + "') ";
+            }
+            if (radioButton_Bishtar.Checked)
+            {
+                string d = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+                return " AND (  dbo.KartonParvandeh.SabtDate>'" + d.Substring(0, d.IndexOf(' ')) + "') ";
+            }
+            if (radioButton_Mabayn.Checked)
+            {
+                string d1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString();
+                string d2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString();
+                return " AND (  dbo.KartonParvandeh.SabtDate>='" + d1.Substring(0, d1.IndexOf(' ')) + "')  AND (  dbo.KartonParvandeh.SabtDate<='" + d2.Substring(0, d2.IndexOf(' ')) + "') ";
+            }
+            return "";
         }
 
         private string SafeSqlText(string text)
