@@ -27,6 +27,7 @@ namespace Telbelor.WinUI.Lists
             this.InitializeComponent();
 
             this.DoubleClickIsForEdit = true;
+            myWhereStr = " Where (1=1) ";
             this.Text = "آشپزخانه ها";
             this.tabControl1.TabPages[0].Text = "ليست آشپزخانه ها";
 
@@ -62,6 +63,7 @@ namespace Telbelor.WinUI.Lists
             : base()
         {
             this.InitializeComponent();
+            myWhereStr = " Where (1=1) ";
             this.Text = "آشپزخانه ها";
             this.tabControl1.TabPages[0].Text = "ليست آشپزخانه ها";
 
@@ -102,6 +104,7 @@ namespace Telbelor.WinUI.Lists
             m_KitchenDA = new KitchenDA();
             m_SetupNetDA = new SetupNetDA();
             Kitchen_Data = new KitchenDATA();
+            myWhereStr = " Where (1=1) ";
 
             this.dataGridView1.DataSource = m_KitchenDA.FindDTO(KitchenList.myWhereStr + " order by " + ColumnSearch + _SortMode);
             this.dataGridView1.Columns["KitchenId"].Visible = false;
