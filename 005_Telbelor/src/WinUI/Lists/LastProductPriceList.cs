@@ -136,10 +136,11 @@ namespace Telbelor.WinUI.Lists
         {
             // Saved under the same keys that Load reads, so the next opening restores this
             // position and size.
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "LastProductPriceListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "LastProductPriceListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "LastProductPriceListFormHeight", Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "LastProductPriceListFormWidth", Width);
+            var bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "LastProductPriceListFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "LastProductPriceListFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "LastProductPriceListFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "LastProductPriceListFormWidth", bounds.Width);
         }
 
         protected override void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
