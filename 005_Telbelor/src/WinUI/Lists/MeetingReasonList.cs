@@ -148,6 +148,7 @@ public MeetingReasonList()
     this.Text = "علتها";
     tabControl1.TabPages[0].Text = "ليست علتها";
     MeetingReason_Data = new MeetingReasonDATA();
+    myWhereStr = " Where (1=1) ";
 
     dataGridView1.DataSource = m_MeetingReasonDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
 
