@@ -109,6 +109,11 @@ namespace Telbelor.WinUI.Lists
 
         private void Edit()
         {
+            if (Telbelor.WinUI.Forms.SplashForm.myDataBase.IndexOf("_") > 0)
+            {
+                return;
+            }
+
             if (!HomePage.CurrentUser_Data.EditMessages &&
                 !HomePage.CurrentUser_Data.SuperVisor)
             {
@@ -248,7 +253,7 @@ namespace Telbelor.WinUI.Lists
 
             if (e.KeyCode == Keys.Down)
             {
-                if (dataGridView1.CurrentRow.Index < dataGridView1.RowCount - 1)
+                if (dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index < dataGridView1.RowCount - 1)
                 {
                     dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index + 1].Cells[ColumnSearch];
                 }
@@ -256,7 +261,7 @@ namespace Telbelor.WinUI.Lists
 
             if (e.KeyCode == Keys.Up)
             {
-                if (dataGridView1.CurrentRow.Index > 0)
+                if (dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index > 0)
                 {
                     dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index - 1].Cells[ColumnSearch];
                 }
