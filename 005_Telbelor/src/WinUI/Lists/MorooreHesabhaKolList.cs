@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 using Janus.Windows.GridEX;
@@ -36,15 +37,12 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
             string FromDateMiladi, ToDateMiladi;
-            // Only the first ten characters of the converted DateTime's ToString() are kept. This
-            // assumes the current culture prints the date part as exactly ten characters: a
-            // four-digit year and a two-digit month and day. Every date clause on this screen is
-            // cut the same way.
-            FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0,10);
-            ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10);
-            // The date goes into the SQL text as a quoted literal, so the server must parse that
-            // culture's date format. These clauses start with AND and must follow the WHERE built
-            // from sarfaslType.
+            // The converted DateTime is written as yyyyMMdd with the invariant culture, so the
+            // date text does not depend on the machine culture.
+            FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+            ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+            // The date goes into the SQL text as a quoted yyyyMMdd literal. These clauses start
+            // with AND and must follow the WHERE built from sarfaslType.
             _FromDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + FromDateMiladi + "') ";
             _ToDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + ToDateMiladi + "') ";
 
@@ -197,8 +195,8 @@ namespace Telbelor.WinUI.Lists
                 }
 
                 string FromDateMiladi, ToDateMiladi;
-                FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0, 10);
-                ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10);
+                FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 _FromDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + FromDateMiladi + "') ";
                 _ToDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + ToDateMiladi + "') ";
           
@@ -287,8 +285,8 @@ namespace Telbelor.WinUI.Lists
                 int OldIndex;
                 OldIndex = dataGridView1.CurrentRow.Index;
                 string FromDate, ToDate;
-                FromDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0,10);
-                ToDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10);
+                FromDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                ToDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 _FromDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + FromDate + "') ";
                 _ToDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + ToDate + "') ";
 
@@ -354,8 +352,8 @@ namespace Telbelor.WinUI.Lists
                     int OldIndex;
                     OldIndex = dataGridView1.CurrentRow.Index;
                     string FromDate, ToDate;
-                    FromDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0,10);
-                    ToDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0,10);
+                    FromDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                    ToDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                     _FromDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + FromDate + "') ";
                     _ToDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + ToDate + "') ";
                     
@@ -477,8 +475,8 @@ namespace Telbelor.WinUI.Lists
                 if (textBox_Contain.Text.Length > 0)
                 {
                     string FromDateMiladi, uPTODateMiladi;
-                    FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0,10);
-                    uPTODateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0,10);
+                    FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                    uPTODateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                     #region code
                     _FromDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + FromDateMiladi + "') ";
                     _ToDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + uPTODateMiladi + "') ";
@@ -580,8 +578,8 @@ namespace Telbelor.WinUI.Lists
             if (textBox_Contain.Text.Length > 0)
             {
                 string FromDateMiladi, uPTODateMiladi;
-                FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0,10);
-                uPTODateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0,10);
+                FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                uPTODateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 #region code
                 string FromDate, ToDate;
                 FromDate = FromDateMiladi;
@@ -657,8 +655,8 @@ namespace Telbelor.WinUI.Lists
                 maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             }
             string FromDateMiladi, ToDateMiladi;
-            FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0,10);
-            ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0,10);
+            FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+            ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
             _FromDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + FromDateMiladi + "') ";
             _ToDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + ToDateMiladi + "') ";
             
@@ -680,8 +678,8 @@ namespace Telbelor.WinUI.Lists
             if (m_CommonDA.ShamsiDateIsTrue(maskedEditBox_Mabayn1.Text))
             {
                 string FromDateMiladi, ToDateMiladi;
-                FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0,10);
-                ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0,10);
+                FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 _FromDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + FromDateMiladi + "') ";
                 _ToDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + ToDateMiladi + "') ";
                 
@@ -702,8 +700,8 @@ namespace Telbelor.WinUI.Lists
             if (m_CommonDA.ShamsiDateIsTrue(maskedEditBox_Mabayn2.Text))
             {
                 string FromDateMiladi, ToDateMiladi;
-                FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0,10);
-                ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0,10);
+                FromDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+                ToDateMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
                 _FromDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + FromDateMiladi + "') ";
                 _ToDate = " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + ToDateMiladi + "') ";
                 
