@@ -541,8 +541,8 @@ namespace Telbelor.WinUI.Lists
             // reloads.
             if (radioButton_StartWith.Checked)
             {
-                // The reload uses the current myWhereStr, so a contains clause built by the last
-                // search stays in effect.
+                // The filter is rebuilt without the contains clause of the last search.
+                myWhereStr = " WHERE  (sarfaslType = 1) " + _FromDate + _ToDate;
                 dataGridView1.DataSource = m_SarfaslDA.MororeHesabHaColList(myWhereStr, " ORDER BY " + ColumnSearch + _SortMode);
                 if (textBox_StartWith.Text.Length > 0)
                 {

@@ -406,6 +406,7 @@ namespace Telbelor.WinUI.Lists
         {
             if (radioButton_StartWith.Checked == true)
             {
+                myWhereStr = " WHERE   (Col_Code = '" + myColCode + " ') AND ( Moien_Code = '" + myMoienCode + "') AND (sarfaslType = 3) " + _FromDate + _ToDate;
                 dataGridView1.DataSource = m_SarfaslDA.MororeHesabHaColList(myWhereStr, " ORDER BY " + ColumnSearch + _SortMode);
                 if (textBox_StartWith.Text.Length > 0)
                 {
