@@ -144,7 +144,8 @@ namespace Telbelor.WinUI.Lists
             }
             else
             {
-                dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
+                if (dataGridView1.Columns[ColumnSearch].Visible)
+                    dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
                 dataGridView1.Select();
                 uiButton1.Enabled = true;
             }
@@ -273,7 +274,8 @@ namespace Telbelor.WinUI.Lists
             }
             else
             {
-                dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
+                if (dataGridView1.Columns[ColumnSearch].Visible)
+                    dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[ColumnSearch];
                 dataGridView1.Select();
                 uiButton1.Enabled = true;
             }
@@ -515,14 +517,14 @@ namespace Telbelor.WinUI.Lists
 
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index < dv.RowCount - 1)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
                 }
             }
             if (e.KeyCode == Keys.Up)
             {
-                if (dv.CurrentRow.Index > 0)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
                 }
