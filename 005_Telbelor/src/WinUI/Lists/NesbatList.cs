@@ -37,6 +37,7 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA = new Telbelor.DA.SetupNetDA();
 
             Nesbat_Data = new Telbelor.Model.Data.NesbatDATA();
+            myWhereStr = " Where (1=1) ";
 
             dataGridView1.DataSource = m_NesbatDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["NesbatId"].Visible = false;
@@ -73,6 +74,7 @@ namespace Telbelor.WinUI.Lists
             m_SetupNetDA = new Telbelor.DA.SetupNetDA();
 
             Nesbat_Data = new Telbelor.Model.Data.NesbatDATA();
+            myWhereStr = " Where (1=1) ";
 
             dataGridView1.DataSource = m_NesbatDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["NesbatId"].Visible = false;
