@@ -408,10 +408,11 @@ namespace Telbelor.WinUI.Lists
         {
             // Position and size are saved per user on every close and read back in
             // NoteMozoList_Load.
-            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormLeft", base.Location.X);
-            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormTop", base.Location.Y);
-            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormHeight", base.Height);
-            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormWidth", base.Width);
+            Rectangle bounds = (base.WindowState == FormWindowState.Minimized) ? base.RestoreBounds : base.Bounds;
+            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormLeft", bounds.X);
+            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormTop", bounds.Y);
+            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormHeight", bounds.Height);
+            this.m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormWidth", bounds.Width);
         }
 
         private void NoteMozoList_Load(object sender, EventArgs e)
