@@ -797,8 +797,8 @@ namespace Telbelor.WinUI.Lists
                         my_Ds.Tables["SpeedInvoiceDT"].Rows.Add(dr_2);
                     }
 
-                    SpeedInvoiceAdjustmentDA SpeedInvoiceAdjustmentDA = new SpeedInvoiceAdjustmentDA();
-                    IList<SpeedInvoiceAdjustmentDATA> mylist = SpeedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId);
+                    OldSpeedInvoiceAdjustmentDA SpeedInvoiceAdjustmentDA = new OldSpeedInvoiceAdjustmentDA();
+                    IList<OldSpeedInvoiceAdjustmentDATA> mylist = SpeedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId, dt22.StartDate, _StartTime);
                     decimal Service = 0;
                     decimal Afzoodeh = 0;
                     decimal Discount = 0;
@@ -1563,8 +1563,8 @@ namespace Telbelor.WinUI.Lists
                         my_Ds.Tables["SpeedInvoiceDT"].Rows.Add(dr_2);
                     }
 
-                    SpeedInvoiceAdjustmentDA SpeedInvoiceAdjustmentDA = new SpeedInvoiceAdjustmentDA();
-                    IList<SpeedInvoiceAdjustmentDATA> mylist = SpeedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId);
+                    OldSpeedInvoiceAdjustmentDA SpeedInvoiceAdjustmentDA = new OldSpeedInvoiceAdjustmentDA();
+                    IList<OldSpeedInvoiceAdjustmentDATA> mylist = SpeedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId, dt22.StartDate, _StartTime);
                     decimal Service = 0;
                     decimal Afzoodeh = 0;
                     decimal Discount = 0;
@@ -2105,7 +2105,7 @@ namespace Telbelor.WinUI.Lists
                 }
                 OldSpeedInvoiceAdjustmentDA SpeedInvoiceAdjustmentDA = new OldSpeedInvoiceAdjustmentDA();
                 // Formal adjustments are read from the stored-invoice tables keyed by id, date and
-                // time. The slip layouts key them by id only.
+                // time. The slip layouts read them the same way.
                 IList<OldSpeedInvoiceAdjustmentDATA> mylist = SpeedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId, dt22.StartDate, _StartTime);
                 decimal Service = 0;
                 decimal Afzoodeh = 0;
