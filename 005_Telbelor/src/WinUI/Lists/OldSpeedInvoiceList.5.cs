@@ -683,10 +683,10 @@ namespace Telbelor.WinUI.Lists
                     }
                     m_DataSet.Tables["SpeedInvoiceDT"].Rows.Add(row);
                 }
-                SpeedInvoiceAdjustmentDA m_SpeedInvoiceAdjustmentDA = new SpeedInvoiceAdjustmentDA();
-                // This branch reads adjustments by invoice id only, without the date and time that
-                // the formal branch also passes.
-                IList<SpeedInvoiceAdjustmentDATA> AdjustmentList = m_SpeedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId);
+                OldSpeedInvoiceAdjustmentDA m_OldSpeedInvoiceAdjustmentDA = new OldSpeedInvoiceAdjustmentDA();
+                // Adjustments come from the older adjustment table and are matched by id, stored
+                // date and start time, as in the formal branch.
+                IList<OldSpeedInvoiceAdjustmentDATA> AdjustmentList = m_OldSpeedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId, m_OldSpeedInvoiceDATA.StartDate, _StartTime);
                 decimal Service = 0;
                 decimal Afzoodeh = 0;
                 decimal Discount = 0;
