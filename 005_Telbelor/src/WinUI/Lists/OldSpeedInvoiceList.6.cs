@@ -118,10 +118,9 @@ namespace Telbelor.WinUI.Lists
 
 
                     DateTime TarikhMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-                    // The date text is cut to its first 10 characters of DateTime.ToString(), so
-                    // the SQL literal depends on the current culture's short date format producing
-                    // exactly a 10-character date part.
-                    AddRemoveWhere1 = " (dbo.OldSpeedInvoice.StartDate = '" + TarikhMosavi.ToString().Substring(0, 10) + "') ";
+                    // The date is written as yyyyMMdd with the invariant culture, so the SQL
+                    // literal does not depend on the current culture's short date format.
+                    AddRemoveWhere1 = " (dbo.OldSpeedInvoice.StartDate = '" + TarikhMosavi.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -134,7 +133,7 @@ namespace Telbelor.WinUI.Lists
 
 
                     DateTime TarikhMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text);
-                    AddRemoveWhere1 = " (dbo.OldSpeedInvoice.StartDate >= '" + TarikhMosavi.ToString().Substring(0, 10) + "') ";
+                    AddRemoveWhere1 = " (dbo.OldSpeedInvoice.StartDate >= '" + TarikhMosavi.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -146,7 +145,7 @@ namespace Telbelor.WinUI.Lists
 
 
                     DateTime TarikhMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text);
-                    AddRemoveWhere1 = " (dbo.OldSpeedInvoice.StartDate <= '" + TarikhMosavi.ToString().Substring(0, 10) + "') ";
+                    AddRemoveWhere1 = " (dbo.OldSpeedInvoice.StartDate <= '" + TarikhMosavi.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
@@ -159,8 +158,8 @@ namespace Telbelor.WinUI.Lists
                     // rows match.
                     DateTime TarikhMabayn1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
                     DateTime TarikhMabayn2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-                    AddRemoveWhere1 = " (dbo.OldSpeedInvoice.StartDate >= '" + TarikhMabayn1.ToString().Substring(0, 10) + "') AND "
-                        + " (dbo.OldSpeedInvoice.StartDate <= '" + TarikhMabayn2.ToString().Substring(0, 10) + "') ";
+                    AddRemoveWhere1 = " (dbo.OldSpeedInvoice.StartDate >= '" + TarikhMabayn1.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') AND "
+                        + " (dbo.OldSpeedInvoice.StartDate <= '" + TarikhMabayn2.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
 
