@@ -33,6 +33,8 @@ namespace Telbelor.WinUI.Lists
 
             this.MyPakhshZone = new PakhshZoneDATA();
 
+            PakhshZoneList.myWhereStr = " Where (1=1) ";
+
             this.dataGridView1.DataSource = m_PakhshZoneDA.FindDTO(myWhereStr + " Order by " + PakhshZoneList.ColumnSearch + PakhshZoneList._SortMode);
 
             //---------------------------------
