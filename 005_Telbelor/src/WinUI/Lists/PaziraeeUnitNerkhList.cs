@@ -447,11 +447,11 @@ namespace Telbelor.WinUI.Lists
                     {
                         if (ind == count)
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[ind - 1].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[ind - 1].Cells[VisibleSearchColumnIndex()];
                         }
                         else
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[ind].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[ind].Cells[VisibleSearchColumnIndex()];
                         }
                     }
 
@@ -540,10 +540,11 @@ namespace Telbelor.WinUI.Lists
         private void PaziraeeUnitList_FormClosed(object sender, FormClosedEventArgs e)
         {
             #region " Save Form Location AND Size "
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PaziraeeUnitNerkhListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PaziraeeUnitNerkhListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PaziraeeUnitNerkhListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PaziraeeUnitNerkhListFormWidth", this.Width);
+            var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PaziraeeUnitNerkhListFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PaziraeeUnitNerkhListFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PaziraeeUnitNerkhListFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PaziraeeUnitNerkhListFormWidth", bounds.Width);
             #endregion
         }
 
@@ -609,6 +610,16 @@ namespace Telbelor.WinUI.Lists
 
         #region " Searching "
 
+        private int VisibleSearchColumnIndex()
+        {
+            DataGridViewColumn col = dataGridView1.Columns[ColumnSearch];
+            if (col.Visible)
+            {
+                return col.Index;
+            }
+            return dataGridView1.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+        }
+
         /// <summary>
         /// This only moves the current cell to the first row whose value starts with the text, and
         /// it scrolls that row to the top. The grid is not filtered. Empty text matches the first
@@ -620,7 +631,7 @@ namespace Telbelor.WinUI.Lists
             {
                 if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
-                    dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
+                    dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[VisibleSearchColumnIndex()];
                     dataGridView1.FirstDisplayedScrollingRowIndex = i;
                     return;
                 }
@@ -644,7 +655,7 @@ namespace Telbelor.WinUI.Lists
                     {
                         if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[VisibleSearchColumnIndex()];
                             dataGridView1.FirstDisplayedScrollingRowIndex = i;
                             return;
                         }
