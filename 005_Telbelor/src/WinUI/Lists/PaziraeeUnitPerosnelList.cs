@@ -190,6 +190,7 @@ namespace Telbelor.WinUI.Lists
             {
                 Telbelor.WinUI.Forms.PaziraeeUnitPerosnelForm theForm = new Forms.PaziraeeUnitPerosnelForm(theData);
                 theForm.ShowDialog();
+                dataGridView1.DataSource = m_PaziraeeUnitPerosnelDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             }
             else
             {
