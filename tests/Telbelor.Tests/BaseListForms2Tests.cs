@@ -121,6 +121,24 @@ namespace Telbelor.Tests
             }
         }
 
+        // PhoneBookList, which opens on the active people: of a group linked to the user, an active person is listed
+        // and an inactive one is not.
+        [Fact]
+        public void PhoneBookInactiveOfUsersGroupNotListed()
+        {
+            string active = Unique("فعال"), inactive = Unique("غيرفعال");
+            int group = new PhoneBookGroupDA().Insert(new PhoneBookGroupDATA { PhoneBookGroupName = Unique("گروه") });
+            new PhoneBookGroupUserDA().Insert(new PhoneBookGroupUserDATA { PhoneBookGroupId = group, UserId = 1 });
+            var da = new PhoneBookDA();
+            da.Insert(MyClientDATests.Row(new PhoneBookDATA { FirstName = "رضا", LastName = active, FullName = "رضا " + active, PhoneBookGroupId = group, IsActive = true, ContactDate = DateTime.Today, BirthDate = DateTime.Today }));
+            da.Insert(MyClientDATests.Row(new PhoneBookDATA { FirstName = "رضا", LastName = inactive, FullName = "رضا " + inactive, PhoneBookGroupId = group, IsActive = false, ContactDate = DateTime.Today, BirthDate = DateTime.Today }));
+            using (var list = Show(new PhoneBookList()))
+            {
+                Assert.True(InGrid(list, "FullName", "رضا " + active));
+                Assert.False(InGrid(list, "FullName", "رضا " + inactive));
+            }
+        }
+
         // PhoneBookGroupList's edit: the users' list opened and the dialog cancelled keeps the group's user links.
         [Fact]
         public void PhoneBookGroupUsersKeptWhenCancelled()

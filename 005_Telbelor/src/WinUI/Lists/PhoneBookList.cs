@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.WinUI.Forms;
@@ -45,12 +46,7 @@ namespace Telbelor.WinUI.Lists
 
             ColumnSearch = "FullName";
 
-            myWhereStr = " WHERE     (dbo.PhoneBook.PhoneBookGroupId IN " +
-                          " (SELECT     PhoneBookGroup_1.PhoneBookGroupId " +
-                             "    FROM         dbo.PhoneBookGroup AS PhoneBookGroup_1 INNER JOIN " +
-                        "                           dbo.PhoneBookGroupUser ON PhoneBookGroup_1.PhoneBookGroupId = dbo.PhoneBookGroupUser.PhoneBookGroupId " +
-                          "   WHERE     (dbo.PhoneBookGroupUser.UserId = 1))) OR " +
-                          " (dbo.PhoneBook.PhoneBookGroupId = 0) ";
+            myWhereStr = " WHERE (1=1) ";
 
             // Matches radioButton_IsActive being checked in the designer, so the first load agrees
             // with the selected radio button.
@@ -60,7 +56,7 @@ namespace Telbelor.WinUI.Lists
             comboBox_PhoneBookGroup.Enabled = false;
 
             //---------------------------------------------------------
-            dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
 
             // The id column stays in the grid although hidden, because edit and delete read the
             // key from the current row's PhoneBookId cell.
@@ -143,7 +139,12 @@ namespace Telbelor.WinUI.Lists
                     }
                     else
                     {
-                        t1.Checked = false;
+                        t1.Checked = dataGridView1.Columns[i].Visible;
+                        if (t1.Checked)
+                        {
+                            m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "PhoneBookList" + t1.Name, true);
+                            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookList" + t1.Name, dataGridView1.Columns[i].Width);
+                        }
                     }
 
                     contextMenuStrip1.Items.Add(t1);
@@ -219,6 +220,43 @@ namespace Telbelor.WinUI.Lists
             return value == null ? value : value.Replace("'", "''");
         }
 
+        /// <summary>
+        /// The rows that FindDTO gives for the criteria, kept only for people in a group linked to
+        /// the current user in PhoneBookGroupUser, or in group 0.
+        /// </summary>
+        private IList<PhoneBookDTO> FindPhoneBookDTO(string Criteria)
+        {
+            HashSet<int> myIds = new HashSet<int>();
+            using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
+            using (SqlCommand cm = new SqlCommand(" SELECT dbo.PhoneBook.PhoneBookId FROM dbo.PhoneBook " +
+                " WHERE     (dbo.PhoneBook.PhoneBookGroupId IN " +
+                " (SELECT     PhoneBookGroup_1.PhoneBookGroupId " +
+                "    FROM         dbo.PhoneBookGroup AS PhoneBookGroup_1 INNER JOIN " +
+                "                           dbo.PhoneBookGroupUser ON PhoneBookGroup_1.PhoneBookGroupId = dbo.PhoneBookGroupUser.PhoneBookGroupId " +
+                "   WHERE     (dbo.PhoneBookGroupUser.UserId = @UserId))) OR " +
+                " (dbo.PhoneBook.PhoneBookGroupId = 0) ", cn))
+            {
+                cm.Parameters.AddWithValue("@UserId", HomePage.CurrentUser_Data.UserId);
+                cn.Open();
+                using (SqlDataReader dr = cm.ExecuteReader())
+                {
+                    while (dr.Read())
+                    {
+                        myIds.Add(Convert.ToInt32(dr["PhoneBookId"]));
+                    }
+                }
+            }
+            List<PhoneBookDTO> myList = new List<PhoneBookDTO>();
+            foreach (PhoneBookDTO myRow in m_PhoneBookDA.FindDTO(Criteria))
+            {
+                if (myIds.Contains(myRow.PhoneBookId))
+                {
+                    myList.Add(myRow);
+                }
+            }
+            return myList;
+        }
+
         private void PhoneBookList_Load(object sender, EventArgs e)
         {
             dataGridView2.Visible = false;
@@ -268,10 +306,11 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void PhoneBookList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookListFormWidth", this.Width);
+            var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookListFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookListFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookListFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "PhoneBookListFormWidth", bounds.Width);
 
         }
 
@@ -394,7 +433,7 @@ namespace Telbelor.WinUI.Lists
                 m_PhoneBookDA.Insert(F.myPhoneBook);
                 // Reloads with the current filters, search condition and sort, so the new row
                 // appears where those place it.
-                dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
             }
         }
 
@@ -413,7 +452,7 @@ namespace Telbelor.WinUI.Lists
                 if (F1 == null)
                 {
                     MessageBox.Show("ردیف مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                    dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
                     return;
                 }
 
@@ -433,7 +472,7 @@ namespace Telbelor.WinUI.Lists
                         MessageBox.Show("شخص مورد نظر توسط کاربر دیگری تغییر داده شده است" + " \n" + "لطفا فرم را بسته و جهت اصلاح شخص ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
 
-                    dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                    dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
 
                     // Restores the selection by position: the same index, or the previous row when
                     // the old index now equals RowCount. Example: row 9 of 10 selected, 9 rows
@@ -464,7 +503,7 @@ namespace Telbelor.WinUI.Lists
                 if (F1 == null)
                 {
                     MessageBox.Show("ردیف مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                    dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
                     return;
                 }
 
@@ -484,7 +523,7 @@ namespace Telbelor.WinUI.Lists
                     if (F1 == null)
                     {
                         MessageBox.Show("ردیف مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                        dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                        dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
                         return;
                     }
 
@@ -493,7 +532,7 @@ namespace Telbelor.WinUI.Lists
                     // that still holds the deleted row. Example: deleting row 4 of 5 leaves 4
                     // rows, and row 3 becomes current.
                     Int32 I1 = this.dataGridView1.CurrentRow.Index;
-                    dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                    dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
 
                     if (_SortMode == " ASC ")
                     {
@@ -560,7 +599,7 @@ namespace Telbelor.WinUI.Lists
                 comboBox_PhoneBookGroup.DataSource = null;
             }
 
-            dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
         }
 
         /// <summary>
@@ -572,7 +611,7 @@ namespace Telbelor.WinUI.Lists
             if (comboBox_PhoneBookGroup.SelectedValue != null)
             {
                 WhereSqlPhoneBookGroup = "AND (dbo.PhoneBook.PhoneBookGroupId=" + Convert.ToInt32(comboBox_PhoneBookGroup.SelectedValue) + ")";
-                dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
             }
         }
 
@@ -587,7 +626,7 @@ namespace Telbelor.WinUI.Lists
             if (radioButton_IsActive.Checked)
             {
                 WhereSqlIsActive = " AND (IsActive = 1 )";
-                dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
             }
         }
         private void radioButton_NotActive_CheckedChanged(object sender, EventArgs e)
@@ -595,7 +634,7 @@ namespace Telbelor.WinUI.Lists
             if (radioButton_NotActive.Checked)
             {
                 WhereSqlIsActive = " AND (IsActive = 0 )";
-                dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
             }
         }
         private void radioButton_AllUser_CheckedChanged(object sender, EventArgs e)
@@ -603,7 +642,7 @@ namespace Telbelor.WinUI.Lists
             if (radioButton_AllUser.Checked)
             {
                 WhereSqlIsActive = " ";
-                dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
             }
         }
 
@@ -635,14 +674,9 @@ namespace Telbelor.WinUI.Lists
             if (radioButton_StartWith.Checked)
             {
 
-                myWhereStr = " WHERE     (dbo.PhoneBook.PhoneBookGroupId IN " +
-               " (SELECT     PhoneBookGroup_1.PhoneBookGroupId " +
-                  "    FROM         dbo.PhoneBookGroup AS PhoneBookGroup_1 INNER JOIN " +
-            "                           dbo.PhoneBookGroupUser ON PhoneBookGroup_1.PhoneBookGroupId = dbo.PhoneBookGroupUser.PhoneBookGroupId " +
-               "   WHERE     (dbo.PhoneBookGroupUser.UserId = 1))) OR " +
-               " (dbo.PhoneBook.PhoneBookGroupId = 0) ";
+                myWhereStr = " WHERE (1=1) ";
 
-                dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
 
                 if (textBox_StartWith.Text.Length > 0)
                 {
@@ -664,18 +698,13 @@ namespace Telbelor.WinUI.Lists
             // Does nothing while the box is empty. The previous condition stays in effect.
             if (textBox_Contain.Text.Length > 0)
             {
-                myWhereStr = " WHERE     (dbo.PhoneBook.PhoneBookGroupId IN " +
-                              " (SELECT     PhoneBookGroup_1.PhoneBookGroupId " +
-                                 "    FROM         dbo.PhoneBookGroup AS PhoneBookGroup_1 INNER JOIN " +
-                            "                           dbo.PhoneBookGroupUser ON PhoneBookGroup_1.PhoneBookGroupId = dbo.PhoneBookGroupUser.PhoneBookGroupId " +
-                              "   WHERE     (dbo.PhoneBookGroupUser.UserId = 1))) OR " +
-                              " (dbo.PhoneBook.PhoneBookGroupId = 0) ";
+                myWhereStr = " WHERE (1=1) ";
 
                 // The condition is kept in myWhereStr, so later reloads from the filters, edit or
                 // delete keep it. It lasts until another search mode or a header click rebuilds
                 // the base WHERE.
                 myWhereStr += " AND (" + ColumnSearch + " Like '%" + SqlQuote(SafeFarsiStr(textBox_Contain.Text)) + "%') ";
-                dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
             }
         }
 
@@ -683,16 +712,11 @@ namespace Telbelor.WinUI.Lists
         {
             if (textBox_EqualTo.Text.Length > 0)
             {
-                myWhereStr = " WHERE     (dbo.PhoneBook.PhoneBookGroupId IN " +
-                             " (SELECT     PhoneBookGroup_1.PhoneBookGroupId " +
-                                "    FROM         dbo.PhoneBookGroup AS PhoneBookGroup_1 INNER JOIN " +
-                           "                           dbo.PhoneBookGroupUser ON PhoneBookGroup_1.PhoneBookGroupId = dbo.PhoneBookGroupUser.PhoneBookGroupId " +
-                             "   WHERE     (dbo.PhoneBookGroupUser.UserId = 1))) OR " +
-                             " (dbo.PhoneBook.PhoneBookGroupId = 0) ";
+                myWhereStr = " WHERE (1=1) ";
 
                 // An exact match on the search column, compared as a quoted string literal.
                 myWhereStr += "  AND (" + ColumnSearch + " = '" + SqlQuote(SafeFarsiStr(textBox_EqualTo.Text)) + "') ";
-                dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+                dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
             }
         }
 
@@ -721,19 +745,14 @@ namespace Telbelor.WinUI.Lists
             // Rebuilding the base WHERE drops any equal-match condition. The contain condition is
             // applied again only in Contain mode, using the current box text. An empty box gives
             // LIKE '%%', which matches every non-null value.
-            myWhereStr = " WHERE     (dbo.PhoneBook.PhoneBookGroupId IN " +
-               " (SELECT     PhoneBookGroup_1.PhoneBookGroupId " +
-                  "    FROM         dbo.PhoneBookGroup AS PhoneBookGroup_1 INNER JOIN " +
-            "                           dbo.PhoneBookGroupUser ON PhoneBookGroup_1.PhoneBookGroupId = dbo.PhoneBookGroupUser.PhoneBookGroupId " +
-               "   WHERE     (dbo.PhoneBookGroupUser.UserId = 1))) OR " +
-               " (dbo.PhoneBook.PhoneBookGroupId = 0) ";
+            myWhereStr = " WHERE (1=1) ";
 
             if (radioButton_Contain.Checked)
             {
                 myWhereStr += " AND (" + ColumnSearch + " Like '%" + SqlQuote(SafeFarsiStr(textBox_Contain.Text)) + "%') ";
             }
 
-            dataGridView1.DataSource = m_PhoneBookDA.FindDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
+            dataGridView1.DataSource = FindPhoneBookDTO(myWhereStr + WhereSqlIsActive + WhereSqlPhoneBookGroup + " Order by " + ColumnSearch + _SortMode);
 
             if (_SortMode == " ASC ")
             {
