@@ -2138,9 +2138,13 @@ namespace Telbelor.WinUI.Lists
                 // Each id adds " (...PreInvoiceId=n) OR ", so cutting the last three characters
                 // removes the final "OR " and leaves a trailing space. For ids 7 and 9 the result
                 // is " (dbo.PreInvoiceItem.PreInvoiceId=7) OR  (dbo.PreInvoiceItem.PreInvoiceId=9)
-                // ". With an empty list no WHERE is appended.
+                // ". With an empty list the query loads no item.
                 mywhere = mywhere.Substring(0, mywhere.Length - 3);
                 mySqlCom.CommandText += " Where " + mywhere;
+            }
+            else
+            {
+                mySqlCom.CommandText += " Where (1=0) ";
             }
             mySqlCom.CommandText += " Order By dbo.PreInvoiceItem.PreInvoiceItemId ";
 
@@ -2190,6 +2194,7 @@ namespace Telbelor.WinUI.Lists
                 || barcodeIdList.Count == 0)
             {
                 MessageBox.Show("هیچ داده ای برای نمایش یافت نشد");
+                return;
             }
             else
             {
