@@ -22,6 +22,8 @@ namespace Telbelor.WinUI.Lists
         public ProductColorList()
         {
             InitializeComponent();
+            ColumnSearch = "ProductColorName";
+            myWhereStr = " Where (1=1) ";
             tabControl1.TabPages[0].Text = "ليست رنگ";
             this.Text = "رنگ";
             m_ProductColorDA = new ProductColorDA();
@@ -53,6 +55,8 @@ namespace Telbelor.WinUI.Lists
         public ProductColorList(string myChar)
         {
             InitializeComponent();
+            ColumnSearch = "ProductColorName";
+            myWhereStr = " Where (1=1) ";
             tabControl1.TabPages[0].Text = "ليست رنگ";
             this.Text = "رنگ";
             m_ProductColorDA = new ProductColorDA();
