@@ -294,12 +294,13 @@ namespace Telbelor.WinUI.Lists
         private void ProductKardexGroupPreviewGridList_FormClosed(object sender, FormClosedEventArgs e)
         {
 
-            // These keys must match the ones read in ProductKardexGroupPreviewGridList_Load. The
-            // location and size are stored whatever the window state is.
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "KardexGroupGridFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "KardexGroupGridFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "KardexGroupGridFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "KardexGroupGridFormWidth", this.Width);
+            // These keys must match the ones read in ProductKardexGroupPreviewGridList_Load. A
+            // minimized form stores its normal-state location and size.
+            System.Drawing.Rectangle _Bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "KardexGroupGridFormLeft", _Bounds.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "KardexGroupGridFormTop", _Bounds.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "KardexGroupGridFormHeight", _Bounds.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "KardexGroupGridFormWidth", _Bounds.Width);
         }
 
         protected override void dataGridView1_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
