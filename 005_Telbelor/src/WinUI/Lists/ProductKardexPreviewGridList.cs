@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.WinUI.Forms.AdvancedPrintForm;
 using Telbelor.WinUI.Forms;
@@ -523,9 +524,9 @@ namespace Telbelor.WinUI.Lists
 				// sanadId does.
 				if (editAfterTahator == 0)
 				{
-					// The date text is the first 10 characters of DateTime.ToString(), so its
-					// format follows the current culture and must compare correctly with ToDate.
-					IList<TaxAdvantageDTO> taxAdvantageDTOs = taxAdvantageDA.FindDTO(" WHERE   ('" + invoiceDate.ToString().Substring(0, 10) + "' <= ToDate )");
+					// The date text is the invoice date alone in the fixed yyyyMMdd form, so it
+					// does not depend on the current culture and compares correctly with ToDate.
+					IList<TaxAdvantageDTO> taxAdvantageDTOs = taxAdvantageDA.FindDTO(" WHERE   ('" + invoiceDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' <= ToDate )");
 					if (taxAdvantageDTOs.Count > 0)
 					{
 						long taxAdvantageId = taxAdvantageDTOs[0].TaxAdvantageId;
