@@ -903,6 +903,12 @@ namespace Telbelor.WinUI.Lists
                 case "Description":
                     dataGridView2.Columns["Description"].Visible = !(dataGridView2.Columns["Description"].Visible);
                     break;
+                case "UOM2Value":
+                    dataGridView2.Columns["UOM2Value"].Visible = !(dataGridView2.Columns["UOM2Value"].Visible);
+                    break;
+                case "UOMName2":
+                    dataGridView2.Columns["UOMName2"].Visible = !(dataGridView2.Columns["UOMName2"].Visible);
+                    break;
             }
             //نمان سر قیمت و جمع کل برای خودمان
             if (comboBox1.SelectedIndex != 0)
