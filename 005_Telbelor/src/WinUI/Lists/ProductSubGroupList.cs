@@ -26,6 +26,7 @@ namespace Telbelor.WinUI.Lists
             this.ProSub_Data = new ProductSubGroupDATA();
             this.m_SetupNetDA = new SetupNetDA();
             this.m_CommonDA = new CommonDA();
+            myWhereStr = " ";
             this.ProSub_Data.ProductMainGroupId = Main_Data.ProductMainGroupId;
             this.ProSub_Data.TheProductMainGroup = this.m_MainGroupDA.GetById(this.ProSub_Data.ProductMainGroupId);
             base.dataGridView1.DataSource = this.m_SubGroupDA.FindDTO(" where dbo.ProductSubGroup.ProductMainGroupId=" + this.ProSub_Data.ProductMainGroupId + myWhereStr + " Order by " + ColumnSearch + _SortMode);
@@ -68,6 +69,7 @@ namespace Telbelor.WinUI.Lists
             this.m_MainGroupDA = new ProductMainGroupDA();
             this.ProSub_Data = new ProductSubGroupDATA();
             this.m_SetupNetDA = new SetupNetDA();
+            myWhereStr = " ";
             this.ProSub_Data.ProductMainGroupId = Main_Data.ProductMainGroupId;
             this.ProSub_Data.TheProductMainGroup = this.m_MainGroupDA.GetById(this.ProSub_Data.ProductMainGroupId);
             base.dataGridView1.DataSource = this.m_SubGroupDA.FindDTO(" where dbo.ProductSubGroup.ProductMainGroupId=" + this.ProSub_Data.ProductMainGroupId + myWhereStr + " Order by " + ColumnSearch + _SortMode);
