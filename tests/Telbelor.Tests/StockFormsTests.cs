@@ -192,6 +192,43 @@ namespace Telbelor.Tests
             var s = new Product_SerialDA().FindAllSerialOfProductId(anbar, p.ProductId, "").Single();
             Assert.Equal(("SN-" + p.ProductCode, true), (s.ProductSerial, s.IsActive));
         }
+        // Product_SerialList for a purchase line ('K'): a serial of another product, on a returned-purchase invoice
+        // ('X'), is not offered.
+        [Fact]
+        public void ProductSerialOfOtherProductNotOffered()
+        {
+            var (anbar, p) = Product("رادیو");
+            var (anbar2, other) = Product("ضبط");
+            string serial = "SX-" + other.ProductCode;
+            new Product_SerialDA().Insert(new Product_SerialDATA { AnbarId = anbar2, ProductId = other.ProductId, ProductSerial = serial, Description = "", IsActive = true }, out int sid);
+            int inv = (int)db.Scalar("INSERT INTO Invoice (InvoiceType, InvoiceNumber, InvoiceDate, UserId, TimeUser, CustomerId) VALUES ('X', 78, @p0, 1, '10:00', 0) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO Product_Serial_Invoice (Product_SerialId, InvoiceId, CustomerId) VALUES (@p0, @p1, 0)", sid, inv);
+            var list = new Product_SerialList(0, 0, 'K', anbar, p.ProductId, true, new System.Collections.Generic.List<Product_SerialDATA>());
+            Show(list, () =>
+                Assert.DoesNotContain(C<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ProductSerial"].Value == serial));
+        }
+        // Product_SerialList (a sale line's serials): two serials ticked, then a search that shows only the first,
+        // then OK: both serials are returned to the line.
+        [Fact]
+        public void ProductSerialTickedThenSearched()
+        {
+            var (anbar, p) = Product("تبلت");
+            var da = new Product_SerialDA();
+            foreach (var sn in new[] { "SA-" + p.ProductCode, "SB-" + p.ProductCode })
+                da.Insert(new Product_SerialDATA { AnbarId = anbar, ProductId = p.ProductId, ProductSerial = sn, Description = "", IsActive = true }, out int _);
+            var list = new Product_SerialList(0, 0, 'F', anbar, p.ProductId, true, new System.Collections.Generic.List<Product_SerialDATA>());
+            Show(list, () =>
+            {
+                var grid = C<DataGridView>(list, "dataGridView1");
+                Assert.Equal(2, grid.RowCount);
+                foreach (DataGridViewRow r in grid.Rows) r.Cells["IsSelect"].Value = true;
+                ((TextBox)typeof(BaseList1).GetField("textBox_Contain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).Text = "SA-";
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(typeof(BaseList1).GetField("button_Biyab", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list), new object[] { EventArgs.Empty });
+                Assert.Equal(1, grid.RowCount);
+                Click(list, "uiButton1");
+            });
+            Assert.Equal(new[] { "SA-" + p.ProductCode, "SB-" + p.ProductCode }, list.Product_Serial_Data.Select(x => x.ProductSerial).OrderBy(x => x));
+        }
         // TolidFormulaList's New production formula: the product made of 2 of another is saved with its line and listed.
         [Fact]
         public void ProductionFormula()

@@ -51,7 +51,7 @@ namespace Telbelor.WinUI.Lists
                         myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )";
                         break;
                     case 'K':
-                        myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X') ";
+                        myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND (( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X')) ";
                         break;
                     case 'X':
                         myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )  AND ( ISNULL(dbo.Product_Serial_Invoice.CustomerId, 0) = " + myCustomerId + " )  AND (ISNULL(dbo.Invoice.InvoiceType, '') = 'K') ";
@@ -102,7 +102,22 @@ namespace Telbelor.WinUI.Lists
         }
         private void GetAllSelected()
         {
+            IList<Telbelor.Model.Data.Product_SerialDATA> _PrevSerialList = _OldSerialList;
             _OldSerialList = new List<Telbelor.Model.Data.Product_SerialDATA>();
+            for (int k = 0; k < _PrevSerialList.Count; k++)
+            {
+                bool _Shown = false;
+                for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                {
+                    if (Convert.ToString(dataGridView1.Rows[i].Cells["ProductSerial"].Value) == Convert.ToString(_PrevSerialList[k].ProductSerial))
+                    {
+                        _Shown = true;
+                        break;
+                    }
+                }
+                if (!_Shown)
+                    _OldSerialList.Add(_PrevSerialList[k]);
+            }
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
                 if (Convert.ToBoolean(dataGridView1.Rows[i].Cells["IsSelect"].Value) == true)
@@ -238,14 +253,10 @@ namespace Telbelor.WinUI.Lists
         {
             if (dataGridView1.CurrentRow != null)
             {
-                for (int i = 0; i < dataGridView1.RowCount; i++)
+                GetAllSelected();
+                for (int i = 0; i < _OldSerialList.Count; i++)
                 {
-                    if (Convert.ToBoolean(dataGridView1.Rows[i].Cells["IsSelect"].Value) == true)
-                    {
-                        int _Product_SerialId = Convert.ToInt32(dataGridView1.Rows[i].Cells["Product_SerialId"].Value);
-                        Telbelor.Model.Data.Product_SerialDATA _Product_Serial = m_Product_SerialDA.GetById(_Product_SerialId);
-                        Product_Serial_Data.Add(_Product_Serial);
-                    }
+                    Product_Serial_Data.Add(_OldSerialList[i]);
                 }
             }
         }
@@ -280,7 +291,7 @@ namespace Telbelor.WinUI.Lists
                             myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )";
                             break;
                         case 'K':
-                            myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X') ";
+                            myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND (( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X')) ";
                             break;
                         case 'X':
                             myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )  AND ( ISNULL(dbo.Product_Serial_Invoice.CustomerId, 0) = " + myCustomerId + " )  AND (ISNULL(dbo.Invoice.InvoiceType, '') = 'K') ";
@@ -336,7 +347,7 @@ namespace Telbelor.WinUI.Lists
                             myWhereStr += "  AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                             break;
                         case 'K':
-                            myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X') AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                            myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND (( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X') AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%')) ";
                             break;
                         case 'X':
                             myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )  AND ( ISNULL(dbo.Product_Serial_Invoice.CustomerId, 0) = " + myCustomerId + " )  AND (ISNULL(dbo.Invoice.InvoiceType, '') = 'K') ";
@@ -366,10 +377,10 @@ namespace Telbelor.WinUI.Lists
         }
         protected override void dataGridView1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (dataGridView1.Columns[e.ColumnIndex].Name == "IsSelect")
+                return;
             label_SearchValue.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
             ColumnSearch = dataGridView1.Columns[e.ColumnIndex].Name;
-            if (ColumnSearch == "IsSelect")
-                return;
             if (_SortMode == " ASC ")
                 _SortMode = " DESC ";
             else
@@ -388,7 +399,7 @@ namespace Telbelor.WinUI.Lists
                             myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )";
                             break;
                         case 'K':
-                            myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X') ";
+                            myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND (( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X')) ";
                             break;
                         case 'X':
                             myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )  AND ( ISNULL(dbo.Product_Serial_Invoice.CustomerId, 0) = " + myCustomerId + " )  AND (ISNULL(dbo.Invoice.InvoiceType, '') = 'K') ";
@@ -421,7 +432,7 @@ namespace Telbelor.WinUI.Lists
                             myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )";
                             break;
                         case 'K':
-                            myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X') ";
+                            myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND (( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 ) OR (ISNULL(dbo.Invoice.InvoiceType, '') = 'X')) ";
                             break;
                         case 'X':
                             myWhereStr += " AND (dbo.Product_Serial.AnbarId=" + myAnbarId + ")  AND (dbo.Product_Serial.ProductId=" + myProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )  AND ( ISNULL(dbo.Product_Serial_Invoice.CustomerId, 0) = " + myCustomerId + " )  AND (ISNULL(dbo.Invoice.InvoiceType, '') = 'K') ";
