@@ -225,6 +225,14 @@ namespace Telbelor.WinUI.Lists
                 {
                     ColumnSearch = "Description";
                 }
+                if (ColumnSearch.IndexOf("ProductSizeName") >= 0)
+                {
+                    ColumnSearch = "ProductSizeName";
+                }
+                if (ColumnSearch.IndexOf("ProductColorName") >= 0)
+                {
+                    ColumnSearch = "ProductColorName";
+                }
                 if (e.KeyCode == Keys.Down)
                 {
                     e.Handled = true;
