@@ -59,13 +59,18 @@ namespace Telbelor.WinUI.Lists
                         {
                             ColumnSearch = ColumnSearch.Substring(12);
                         }
+                        string cellName = ColumnSearch;
+                        if (cellName.ToLower().IndexOf("dbo.uom.") >= 0)
+                        {
+                            cellName = cellName.Substring(8);
+                        }
                         if (mySel == aa)
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel - 1].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel - 1].Cells[cellName];
                         }
                         else
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel].Cells[cellName];
                         }
 
                     }
@@ -197,13 +202,18 @@ namespace Telbelor.WinUI.Lists
                         {
                             ColumnSearch = ColumnSearch.Substring(12);
                         }
+                        string cellName = ColumnSearch;
+                        if (cellName.ToLower().IndexOf("dbo.uom.") >= 0)
+                        {
+                            cellName = cellName.Substring(8);
+                        }
                         if (mySel == aa)
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel - 1].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel - 1].Cells[cellName];
                         }
                         else
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel].Cells[cellName];
                         }
 
                     }
@@ -290,13 +300,18 @@ namespace Telbelor.WinUI.Lists
                         {
                             ColumnSearch = ColumnSearch.Substring(12);
                         }
+                        string cellName = ColumnSearch;
+                        if (cellName.ToLower().IndexOf("dbo.uom.") >= 0)
+                        {
+                            cellName = cellName.Substring(8);
+                        }
                         if (mySel == aa)
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel - 1].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel - 1].Cells[cellName];
                         }
                         else
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[mySel].Cells[cellName];
                         }
 
                     }
@@ -559,6 +574,11 @@ namespace Telbelor.WinUI.Lists
 
                         int _AnbarId = Convert.ToInt32(dataGridView1.Rows[e.RowIndex].Cells["AnbarId"].Value);
                         Product_AnbarDATA tempOp = m_Product_AnbarDA.GetByAnbarIdProductId(_AnbarId, ProductId2);
+                        if (tempOp == null)
+                        {
+                            pictureBox1.Image = null;
+                            break;
+                        }
 
 
                         if (tempOp.TheProduct.Picture == null)
