@@ -653,9 +653,9 @@ namespace Telbelor.WinUI.Lists
                                        GetByAnbarIdProductId(tmpProductCodeDATA.AnbarId, tmpProductCodeDATA.ProductId);
                                         // The returned product carries the typed text as its
                                         // ProductCode, so the caller sees the code that was
-                                        // actually entered. The result of GetByAnbarIdProductId is
-                                        // dereferenced without a null check.
-                                        myProductAnbar_Data.TheProduct.ProductCode = textBox_StartWith.Text;
+                                        // actually entered.
+                                        if (myProductAnbar_Data != null)
+                                            myProductAnbar_Data.TheProduct.ProductCode = textBox_StartWith.Text;
                                     }
                                     else
                                         myProductAnbar_Data = null;
@@ -698,7 +698,8 @@ namespace Telbelor.WinUI.Lists
                                     myProductAnbar_Data = m_Product_AnbarDA.GetByAnbarIdProductId(
                                         tmpProductCodeDATA.AnbarId,
                                     tmpProductCodeDATA.ProductId);
-                                    myProductAnbar_Data.TheProduct.ProductCode = textBox_StartWith.Text;
+                                    if (myProductAnbar_Data != null)
+                                        myProductAnbar_Data.TheProduct.ProductCode = textBox_StartWith.Text;
                                 }
                                 else
                                     myProductAnbar_Data = null;
@@ -736,7 +737,8 @@ namespace Telbelor.WinUI.Lists
                             {
                                 myProductAnbar_Data = m_Product_AnbarDA.
                                     GetByAnbarIdProductId(tmpProductCodeDATA.AnbarId, tmpProductCodeDATA.ProductId);
-                                myProductAnbar_Data.TheProduct.ProductCode = textBox_StartWith.Text;
+                                if (myProductAnbar_Data != null)
+                                    myProductAnbar_Data.TheProduct.ProductCode = textBox_StartWith.Text;
                             }
                             else
                                 myProductAnbar_Data = null;
@@ -772,7 +774,8 @@ namespace Telbelor.WinUI.Lists
                         {
                             myProductAnbar_Data = m_Product_AnbarDA.GetByAnbarIdProductId(
                                 tmpProductCodeDATA.AnbarId, tmpProductCodeDATA.ProductId);
-                            myProductAnbar_Data.TheProduct.ProductCode = textBox_StartWith.Text;
+                            if (myProductAnbar_Data != null)
+                                myProductAnbar_Data.TheProduct.ProductCode = textBox_StartWith.Text;
                         }
                         else
                             myProductAnbar_Data = null;
