@@ -562,6 +562,7 @@ namespace Telbelor.WinUI.Lists
                 {
                     ColumnSearch = "Description";
                 }
+                ColumnSearch = GridColumnName(ColumnSearch);
 
                 if (textBox_StartWith.Text.Length > 0)
                 {
@@ -581,6 +582,15 @@ namespace Telbelor.WinUI.Lists
             }
         }
 
+
+        /// <summary>
+        /// Returns the grid column name for a possibly qualified SQL column name.
+        /// </summary>
+        private static string GridColumnName(string name)
+        {
+            int dot = name.LastIndexOf('.');
+            return dot >= 0 ? name.Substring(dot + 1) : name;
+        }
 
         private void button_Biyab_Click(object sender, EventArgs e)
         {
@@ -674,7 +684,7 @@ namespace Telbelor.WinUI.Lists
                     // are never chosen. The loop only ends once it lands on a visible column at
                     // index 2 or above. Example: with 6 columns and the current column at 5, it
                     // goes to 2, or to 3 if 2 is hidden.
-                    int index = dataGridView1.Columns[ColumnSearch].Index;
+                    int index = dataGridView1.Columns[GridColumnName(ColumnSearch)].Index;
                     int temp = 2;
                     bool ok = false;
                     while (ok == false)
@@ -716,7 +726,7 @@ namespace Telbelor.WinUI.Lists
                     }
                     // Ctrl+Right walks left. Below index 2 it wraps to the last column. Example:
                     // with the current column at 2 in a 6-column grid, it goes to 5.
-                    int index = dataGridView1.Columns[ColumnSearch].Index;
+                    int index = dataGridView1.Columns[GridColumnName(ColumnSearch)].Index;
                     int temp = 2;
                     bool ok = false;
                     while (ok == false)
