@@ -431,10 +431,11 @@ namespace Telbelor.WinUI.Lists
 
         private void RegionList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RegionListFormLeft", this.Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RegionListFormTop", this.Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RegionListFormHeight", this.Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RegionListFormWidth", this.Width);
+            Rectangle b = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RegionListFormLeft", b.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RegionListFormTop", b.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RegionListFormHeight", b.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RegionListFormWidth", b.Width);
         }
 
         private void button_BiyabEqual_Click(object sender, EventArgs e)
