@@ -344,7 +344,7 @@ namespace Telbelor.WinUI.Lists
 
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index >= dv.RowCount - 1)
+                if (dv.CurrentRow == null || dv.CurrentRow.Index >= dv.RowCount - 1)
                 {
                     return;
                 }
@@ -355,7 +355,7 @@ namespace Telbelor.WinUI.Lists
             }
             else if (e.KeyCode == Keys.Up)
             {
-                if (dv.CurrentRow.Index <= 0)
+                if (dv.CurrentRow == null || dv.CurrentRow.Index <= 0)
                 {
                     return;
                 }
