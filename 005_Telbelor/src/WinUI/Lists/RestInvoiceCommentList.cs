@@ -36,6 +36,7 @@ namespace Telbelor.WinUI.Lists
              tabControl1.TabPages[0].Text = "ليست توضیحات";
             m_RestInvoiceCommentDA = new RestInvoiceCommentDA();
             RestInvoiceComment_Data = new RestInvoiceCommentDATA();
+            myWhereStr = " Where (1=1) ";
             dataGridView1.DataSource = m_RestInvoiceCommentDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["RestInvoiceCommentId"].Visible = false;
             dataGridView1.Columns["RestInvoiceComment"].HeaderText = "توضیح";
@@ -69,6 +70,7 @@ namespace Telbelor.WinUI.Lists
             tabControl1.TabPages[0].Text = "ليست توضیحات";
             m_RestInvoiceCommentDA = new RestInvoiceCommentDA();
             RestInvoiceComment_Data = new RestInvoiceCommentDATA();
+            myWhereStr = " Where (1=1) ";
             dataGridView1.DataSource = m_RestInvoiceCommentDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["RestInvoiceCommentId"].Visible = false;
             dataGridView1.Columns["RestInvoiceComment"].HeaderText = "توضیح";
@@ -99,6 +101,7 @@ namespace Telbelor.WinUI.Lists
             tabControl1.TabPages[0].Text = "ليست توضیحات";
             m_RestInvoiceCommentDA = new RestInvoiceCommentDA();
             RestInvoiceComment_Data = new RestInvoiceCommentDATA();
+            myWhereStr = " Where (1=1) ";
             dataGridView1.DataSource = m_RestInvoiceCommentDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["RestInvoiceCommentId"].Visible = false;
             dataGridView1.Columns["RestInvoiceComment"].HeaderText = "توضیح";
@@ -362,7 +365,7 @@ namespace Telbelor.WinUI.Lists
             e.Handled = true;
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index < dv.RowCount - 1)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
                 }
@@ -370,7 +373,7 @@ namespace Telbelor.WinUI.Lists
 
             if (e.KeyCode == Keys.Up)
             {
-                if (dv.CurrentRow.Index > 0)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
                 }
@@ -433,10 +436,11 @@ namespace Telbelor.WinUI.Lists
 
         private void RestInvoiceCommentList_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentListFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentListFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentListFormHeight", Height);
-            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentListFormWidth", Width);
+            Rectangle b = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentListFormLeft", b.X);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentListFormTop", b.Y);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentListFormHeight", b.Height);
+            m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "RestInvoiceCommentListFormWidth", b.Width);
         }
 
         #region Designer
