@@ -1106,6 +1106,7 @@ namespace Telbelor.WinUI.Lists
                 comboBox_Shift.ValueMember = "ShiftId";
                 ds = null;
                 comboBox_Shift.SelectedValue = m_RestShiftList.RestShift_Data.ShiftId;
+                comboBox_Shift_SelectionChangeCommitted(comboBox_Shift, EventArgs.Empty);
             }
             else
             {
