@@ -653,6 +653,27 @@ namespace Telbelor.Tests
                 Assert.Contains(other.ToString(), Shown(Grid(list), "CustomerId"));
             }
         }
+        // RestInvoiceLocationList in another year's company (a name with "_"): its Edit is hidden, and a double click
+        // on a hall opens no edit form either.
+        [Fact]
+        public void HallNotEditedByDoubleClickInAnotherYear()
+        {
+            int hallId = new RestInvoiceLocationDA().Insert(MyClientDATests.Row(new RestInvoiceLocationDATA { LocationName = Unique("سالن"), FewButton = 4 }));
+            string company = SplashForm.myDataBase;
+            SplashForm.myDataBase = company + "_1404";
+            try
+            {
+                using (var list = Open(new RestInvoiceLocationList()))
+                {
+                    bool opened = false;
+                    Answer<RestInvoiceLocationForm>(f => opened = true);
+                    Assert.True(Select(list, "LocationId", hallId));
+                    Call(list, "dataGridView1_CellDoubleClick", Grid(list), new DataGridViewCellEventArgs(Grid(list).CurrentCell.ColumnIndex, Grid(list).CurrentCell.RowIndex));
+                    Assert.False(opened);
+                }
+            }
+            finally { SplashForm.myDataBase = company; }
+        }
             // RestInvoiceLocationList's button settings (its print button's place): the halls' menu buttons' size and
         // columns saved for this computer.
         [Fact]

@@ -289,6 +289,10 @@ namespace Telbelor.WinUI.Lists
             {
                 if (DoubleClickIsForEdit)
                 {
+                    if (SplashForm.myDataBase.IndexOf("_") > 0 || !(HomePage.CurrentUser_Data.EditLocation || HomePage.CurrentUser_Data.SuperVisor))
+                    {
+                        return;
+                    }
                     int myId = 0;
                     myId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["LocationId"].Value);
                     RestInvoiceLocationDATA locationData = m_RestInvoiceLocationDA.GetById(myId);
@@ -370,11 +374,11 @@ namespace Telbelor.WinUI.Lists
             e.Handled = true;
             // Up and Down move the grid cursor within its bounds while focus stays in the box.
             // Enter picks the row only when uiButton1 is visible.
-            if (e.KeyCode == Keys.Down && dv.CurrentRow.Index < dv.RowCount - 1)
+            if (e.KeyCode == Keys.Down && dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
             {
                 dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
             }
-            if (e.KeyCode == Keys.Up && dv.CurrentRow.Index > 0)
+            if (e.KeyCode == Keys.Up && dv.CurrentRow != null && dv.CurrentRow.Index > 0)
             {
                 dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
             }
