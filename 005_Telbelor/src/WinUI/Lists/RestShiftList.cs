@@ -221,6 +221,7 @@ namespace Telbelor.WinUI.Lists
 
 
             dataGridView1.DataSource = this.m_RestShiftDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
+            uiButton1.Enabled = dataGridView1.RowCount > 0;
 
             if (_SortMode == " ASC ")
             {
@@ -365,7 +366,7 @@ namespace Telbelor.WinUI.Lists
             e.Handled = true;
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index >= dv.RowCount - 1)
+                if (dv.CurrentRow == null || dv.CurrentRow.Index >= dv.RowCount - 1)
                 {
                     return;
                 }
@@ -376,7 +377,7 @@ namespace Telbelor.WinUI.Lists
             }
             else if (e.KeyCode == Keys.Up)
             {
-                if (dv.CurrentRow.Index <= 0)
+                if (dv.CurrentRow == null || dv.CurrentRow.Index <= 0)
                 {
                     return;
                 }
@@ -397,6 +398,7 @@ namespace Telbelor.WinUI.Lists
             {
                 myWhereStr = " Where (1=1) ";
                 dataGridView1.DataSource = this.m_RestShiftDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
+                uiButton1.Enabled = dataGridView1.RowCount > 0;
                 if (textBox_StartWith.Text.Length > 0)
                 {
                     for (int Irow = 0; Irow < dv.RowCount; Irow++)
@@ -418,6 +420,7 @@ namespace Telbelor.WinUI.Lists
             {
                 myWhereStr = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                 dataGridView1.DataSource = this.m_RestShiftDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
+                uiButton1.Enabled = dataGridView1.RowCount > 0;
             }
         }
         private void RestShiftList_Resize(object sender, EventArgs e)
