@@ -251,7 +251,7 @@ namespace Telbelor.WinUI.Lists
             e.Handled = true;
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index < dv.RowCount - 1)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
                 }
@@ -259,7 +259,7 @@ namespace Telbelor.WinUI.Lists
 
             if (e.KeyCode == Keys.Up)
             {
-                if (dv.CurrentRow.Index > 0)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
                 }
