@@ -227,7 +227,7 @@ namespace Telbelor.WinUI.Lists
                     IList<RoomPazireshTypeDTO>
                         result = m_RoomPazireshTypeDA.FindDTO(" where RoomPazireshTypeName='" +
                                                               (roomPazireshTypeData.RoomPazireshTypeName ?? "").Replace("'", "''") + "'");
-                    if (result.Count == 0)
+                    if (result.Count == 0 || (result.Count == 1 && result[0].RoomPazireshTypeId == roomPazireshTypeData.RoomPazireshTypeId))
                     {
                         // The id from the form's data is used to reselect the row after the
                         // reload.
