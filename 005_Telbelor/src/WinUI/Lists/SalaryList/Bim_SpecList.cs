@@ -123,6 +123,7 @@ namespace Telbelor.WinUI.Lists.SalaryList
             ColumnSearch = "Per_Bim";
             this.Text = "مشخصات کارکنان";
             tabControl1.TabPages[0].Text = "ليست مشخصات کارکنان";
+            myWhereStr = " Where (1=1) ";
             dataGridView1.DataSource = m_Bim_SpecDA.FindDTO(myWhereStr +" order by " + ColumnSearch + _SortMode); ;
 
             dataGridView1.Columns["Per_ID"].Visible = false;
@@ -188,6 +189,7 @@ namespace Telbelor.WinUI.Lists.SalaryList
             m_CommonDA = new CommonDA();
             DoubleClickIsForEdit = false;
             ColumnSearch = ColName;
+            myWhereStr = " Where (1=1) ";
             this.Text = "مشخصات کارکنان";
             tabControl1.TabPages[0].Text = "ليست مشخصات کارکنان";
             dataGridView1.DataSource = m_Bim_SpecDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode); ;
@@ -541,12 +543,12 @@ namespace Telbelor.WinUI.Lists.SalaryList
         {
             e.Handled = true;
             if (e.KeyCode == Keys.Down)
-                if (dv.CurrentRow.Index < dv.RowCount - 1)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
                 }
             if (e.KeyCode == Keys.Up)
-                if (dv.CurrentRow.Index > 0)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
                 }
