@@ -122,6 +122,7 @@ namespace Telbelor.WinUI.Lists.SalaryList
         public Bim_WageList(long _Per_ID)
         {
             this.InitializeComponent();
+            dv = dataGridView1;
             Text = "دستمزد و مزایای مستمر";
             tabControl1.TabPages[0].Text = "ليست دستمزد و مزایای مستمر";
             ColumnSearch = "Per_YY";
