@@ -518,10 +518,10 @@ namespace Telbelor.WinUI.Lists.SalaryList
         private void textBox_StartWith_KeyDown(object sender, KeyEventArgs e)
         {
             e.Handled = true;
-            if ((e.KeyCode == Keys.Down) &&
+            if ((e.KeyCode == Keys.Down) && (dv.CurrentRow != null) &&
                 (dv.CurrentRow.Index < dv.RowCount - 1))
                 dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
-            if ((e.KeyCode == Keys.Up) &&
+            if ((e.KeyCode == Keys.Up) && (dv.CurrentRow != null) &&
                 (dv.CurrentRow.Index > 0))
                 dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
             if ((e.KeyCode == Keys.Enter) &&
