@@ -426,14 +426,14 @@ namespace Telbelor.WinUI.Lists.SalaryList
             e.Handled = true;
             if (e.KeyCode == System.Windows.Forms.Keys.Down)
             {
-                if (dv.CurrentRow.Index < dv.RowCount - 1)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
                 }
             }
             if (e.KeyCode== System.Windows.Forms.Keys.Up )
             {
-                if (dv.CurrentRow.Index > 0)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
                 {
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
                 }
