@@ -155,7 +155,7 @@ namespace Telbelor.WinUI.Lists.SalaryList
 
             if (e.KeyCode == Keys.Down)
             {
-                if (dataGridView1.CurrentRow.Index < dataGridView1.RowCount - 1)
+                if (dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index < dataGridView1.RowCount - 1)
                 {
                     dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index + 1].Cells[ColumnSearch];
                 }
@@ -163,7 +163,7 @@ namespace Telbelor.WinUI.Lists.SalaryList
 
             if (e.KeyCode == Keys.Up)
             {
-                if (dataGridView1.CurrentRow.Index > 0)
+                if (dataGridView1.CurrentRow != null && dataGridView1.CurrentRow.Index > 0)
                 {
                     dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.CurrentRow.Index - 1].Cells[ColumnSearch];
                 }
