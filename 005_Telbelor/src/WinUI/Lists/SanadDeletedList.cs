@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Net;
 using Telbelor.Model.DTO;
@@ -66,7 +67,7 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn1.Text = maskedEditBox_Mosavi.Text;
             maskedEditBox_Mabayn2.Text = maskedEditBox_Mosavi.Text;
 
-            WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
 
             this.radioButton_Mosavi.Checked = true;
@@ -280,6 +281,8 @@ namespace Telbelor.WinUI.Lists
             int RowCount = dataGridView1.RowCount;
             if (RowCount != 0)
             {
+                if (SelectedRow > RowCount)
+                    SelectedRow = RowCount;
                 if (SelectedRow == RowCount)
                 {
                     dataGridView1.CurrentCell = dataGridView1.Rows[SelectedRow - 1].Cells[ColumnSearch];
@@ -426,11 +429,11 @@ namespace Telbelor.WinUI.Lists
         {
             if (radioButton_SanadDate.Checked)
             {
-                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10) + "') ";
+                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             }
             else
             {
-                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.DeletedDate='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10) + "') ";
+                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.DeletedDate='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             }
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
 
@@ -452,11 +455,11 @@ namespace Telbelor.WinUI.Lists
         {
             if (radioButton_SanadDate.Checked)
             {
-                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate<'" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString().Substring(0, 10) + "') ";
+                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate<'" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             }
             else
             {
-                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.DeletedDate<'" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString().Substring(0, 10) + "') ";
+                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.DeletedDate<'" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             }
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
 
@@ -478,11 +481,11 @@ namespace Telbelor.WinUI.Lists
         {
             if (radioButton_SanadDate.Checked)
             {
-                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate>'" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString().Substring(0, 10) + "') ";
+                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate>'" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             }
             else
             {
-                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.DeletedDate>'" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString().Substring(0, 10) + "') ";
+                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.DeletedDate>'" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             }
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
 
@@ -504,11 +507,11 @@ namespace Telbelor.WinUI.Lists
         {
             if (radioButton_SanadDate.Checked)
             {
-                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate>='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0, 10) + "')  AND ( dbo.SanadDeleted.SanadDate<='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10) + "') ";
+                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.SanadDate>='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')  AND ( dbo.SanadDeleted.SanadDate<='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             }
             else
             {
-                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.DeletedDate>='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0, 10) + "')  AND ( dbo.SanadDeleted.DeletedDate<='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10) + "') ";
+                WhereSanadDateSqlDataGrid = " ( dbo.SanadDeleted.DeletedDate>='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')  AND ( dbo.SanadDeleted.DeletedDate<='" + this.m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             }
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
 
@@ -591,7 +594,7 @@ namespace Telbelor.WinUI.Lists
         {
             for (int i = 0; i < this.dataGridView1.RowCount; i++)
             {
-                if (this.dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (Convert.ToString(this.dataGridView1.Rows[i].Cells[ColumnSearch].FormattedValue).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
                     this.dataGridView1.CurrentCell = this.dataGridView1.Rows[i].Cells[ColumnSearch];
                     this.dataGridView1.FirstDisplayedScrollingRowIndex = i;
