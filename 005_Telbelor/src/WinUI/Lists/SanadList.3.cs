@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
@@ -25,13 +26,13 @@ namespace Telbelor.WinUI.Lists
                 var f = new Forms.EditSanadEftetahiyehDateForm(SanadData.SanadDate);
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    IList<SanadDTO> FirstSanadList = m_SanadDA.FindDTO(" where (Sanad.SanadNumber1 =2) AND (Sanad.SanadNumber2 <> 0 ) AND (Sanad.SanadDate < '" + Convert.ToString(f.NewFirstDate).Substring(0, 10) + "') ");
+                    IList<SanadDTO> FirstSanadList = m_SanadDA.FindDTO(" where (Sanad.SanadNumber1 =2) AND (Sanad.SanadNumber2 <> 0 ) AND (Sanad.SanadDate < '" + f.NewFirstDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ");
                     if (FirstSanadList.Count > 0)
                     {
                         MessageBox.Show("قبل از تاریخ سند افتتاحیه ، نباید سندی زده شده باشد . \n سند " + FirstSanadList[0].SanadNumber + " را ببینید", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    IList<SanadDTO> LastSanadList = m_SanadDA.FindDTO(" where (Sanad.SanadNumber1<>1) AND (Sanad.SanadNumber1 <> 2 ) AND  (Sanad.SanadDate < '" + Convert.ToString(f.NewFirstDate).Substring(0, 10) + "') ");
+                    IList<SanadDTO> LastSanadList = m_SanadDA.FindDTO(" where (Sanad.SanadNumber1<>1) AND (Sanad.SanadNumber1 <> 2 ) AND  (Sanad.SanadDate < '" + f.NewFirstDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ");
                     if (LastSanadList.Count > 0)
                     {
                         MessageBox.Show("قبل از تاریخ سند افتتاحیه ، نباید سندی زده شده باشد . \n سند " + LastSanadList[0].SanadNumber + " را ببینید", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -177,6 +178,7 @@ namespace Telbelor.WinUI.Lists
                     m_SanadDA.FindDTO(WhereSqlDataGrid + " Order By " + ColumnSearch + _SortMode);
             }
             var xxx = dataGridView1.RowCount;
+            if (RowIndex > xxx) RowIndex = xxx;
             if (xxx != 0)
             {
                 if (RowIndex == xxx)
