@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
@@ -162,10 +163,10 @@ namespace Telbelor.WinUI.Lists
                     string ms = "";
                     if (setting_ins == 0)
                     {
-                        // The invoice date is cut to its first 10 characters of the default
-                        // ToString output, so the text placed in the filter depends on the current
-                        // culture's date format.
-                        var dt2 = taxda.FindDTO(" WHERE   ('" + Convert.ToDateTime(invda.InvoiceDate).ToString().Substring(0, 10) + @"' <= ToDate )");
+                        // The invoice date is written as yyyyMMdd in the invariant culture, so
+                        // the text placed in the filter does not depend on the current culture's
+                        // date format.
+                        var dt2 = taxda.FindDTO(" WHERE   ('" + Convert.ToDateTime(invda.InvoiceDate).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + @"' <= ToDate )");
 
                         // Only the first returned period is used for the message. Any match at all
                         // is enough to block the edit.
