@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
@@ -153,10 +154,9 @@ namespace Telbelor.WinUI.Lists
                         string MyMessage = "";
                         if (InvInsEditInvoiceAfterTahator == 0)
                         {
-                            // The first 10 characters of the invoice date's ToString are compared
-                            // as text against ToDate. That yields a plain date only when the
-                            // current culture prints the date first in exactly 10 characters.
-                            IList<TaxAdvantageDTO> myTaxAdvantageDAList = myTaxAdvantageDA.FindDTO(" WHERE   ('" + theInvoiceData.InvoiceDate.ToString().Substring(0, 10) + "' <= ToDate )");
+                            // The invoice date is written as a culture-independent yyyyMMdd
+                            // literal and compared against ToDate.
+                            IList<TaxAdvantageDTO> myTaxAdvantageDAList = myTaxAdvantageDA.FindDTO(" WHERE   ('" + theInvoiceData.InvoiceDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "' <= ToDate )");
                             if (myTaxAdvantageDAList.Count > 0)
                             {
                                 long tempTaxAdvantageId = myTaxAdvantageDAList[0].TaxAdvantageId;
@@ -385,11 +385,10 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-                // The Shamsi text is converted to a Gregorian date and cut to its first 10
-                // characters, the same culture-dependent form used for the tax date. This filter
-                // replaces any earlier date filter, and it runs only after the box has passed
-                // validation.
-                WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Mosavi.Text).ToString().Substring(0, 10) + "') ";
+                // The Shamsi text is converted to a Gregorian date written as an invariant yyyyMMdd
+                // literal. This filter replaces any earlier date filter, and it runs only after the
+                // box has passed validation.
+                WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(this.maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
                 WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
                 if (ColumnSearch == "UserName")
                 {
