@@ -136,6 +136,23 @@ namespace Telbelor.Tests
             list.Close();
         }
 
+        // The chart's Delete on an account that another user deleted after the chart was filled: told so, and the
+        // chart reloaded without it.
+        [Fact]
+        public void ChartAccountDeletedElsewhere()
+        {
+            string col = NewCol();
+            var list = Open(new SarfaslList());
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            Select(grid, "SarfaslCode", col);
+            db.Scalar("DELETE FROM Sarfasl WHERE SarfaslCode = @p0", col);
+            AnswerMessage(DialogResult.OK);
+            Click(list, "Delete_toolStripButton");
+            Assert.Equal("سرفصل مورد نظر توسط کاربر دیگری حذف شده است ", Messages.Last());
+            Assert.DoesNotContain(col, Shown(grid, "SarfaslCode"));
+            list.Close();
+        }
+
         // ManualSanadForm (a new voucher by hand, as HomePage opens it): each line's account picked from the chart
         // the typed key opens, its amount entered, Enter at the credit column adding the next line; saved (its
         // totals read from the grid's total row), its number shown (SabtSanadForm), the form cleared for the next.

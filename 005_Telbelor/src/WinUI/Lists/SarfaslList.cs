@@ -20,7 +20,8 @@ namespace Telbelor.WinUI.Lists
     {
         /// <summary>
         /// This field is static, so all open instances share one filter, and every constructor
-        /// overwrites it. The text always starts with a WHERE keyword, and " Order by " plus the
+        /// overwrites it; a list puts its own filter back when it is activated again. The text
+        /// always starts with a WHERE keyword, and " Order by " plus the
         /// column and direction is appended after it.
         /// </summary>
         public static string myWhereStr=" Where (1=1) ";
@@ -57,8 +58,8 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private int _Flag;
         /// <summary>
-        /// This field is static and points at the grid of the most recently constructed list. The
-        /// search and key handlers work through it.
+        /// This field is static and points at the grid of the most recently constructed or
+        /// activated list. The search and key handlers work through it.
         /// </summary>
         public static DataGridView dv;
         /// <summary>
@@ -1217,6 +1218,16 @@ namespace Telbelor.WinUI.Lists
 
                 int SarfaslId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["SarfaslId"].Value);
                 SarfaslDATA Sarfasl_Data = m_SarfaslDA.GetById(SarfaslId);
+                if (Sarfasl_Data == null)
+                {
+                    MessageBox.Show("سرفصل مورد نظر توسط کاربر دیگری حذف شده است " , "خطای شبکه ");
+                    dataGridView1.DataSource = m_SarfaslDA.FindDTO(myWhereStr + " Order by " + ColumnSearch + _SortMode);
+                    if (dataGridView1.RowCount > 0)
+                        uiButton1.Enabled = true;
+                    else
+                        uiButton1.Enabled = false;
+                    return;
+                }
                 if ( MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                 {
                     // DeleteBySarfaslCode is called before the redirect checks below. When it
@@ -1620,6 +1631,23 @@ namespace Telbelor.WinUI.Lists
             // The left pane is pinned at 291 pixels on every resize, which undoes any drag by the
             // user.
             splitContainer1.SplitterDistance = 291;
+        }
+
+        private string m_OwnWhereStr;
+
+        protected override void OnActivated(EventArgs e)
+        {
+            // The shared grid reference and filter follow whichever list is active.
+            dv = dataGridView1;
+            if (m_OwnWhereStr != null)
+                myWhereStr = m_OwnWhereStr;
+            base.OnActivated(e);
+        }
+
+        protected override void OnDeactivate(EventArgs e)
+        {
+            m_OwnWhereStr = myWhereStr;
+            base.OnDeactivate(e);
         }
 
         private void SarfaslList_FormClosed(object sender, FormClosedEventArgs e)
