@@ -37,6 +37,9 @@ namespace Telbelor.WinUI.Lists
             SabaScale_DATA = new Model.Data.SabaScaleDATA();
             m_SabaScaleDA = new Telbelor.DA.SabaScaleDA();
 
+            ColumnSearch = "SabaScaleModel";
+            myWhereStr = " Where (1=1) ";
+
             dataGridView1.DataSource = m_SabaScaleDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["SabaScaleId"].Visible = false;
 
