@@ -447,9 +447,9 @@ namespace Telbelor.WinUI.Lists
                     string PrintStr = "";
                     if (EditInv == 0)
                     {
-                        // The invoice date is compared as the first ten characters of its string
-                        // form, so the same culture dependence as the date filter applies.
-                        System.Collections.Generic.IList<TaxAdvantageDTO> T_TaxAdvantageDTO = T_TaxAdvantageDA.FindDTO(" WHERE   ('" + TempInvoiceData.InvoiceDate.ToString().Substring(0, 10) + "' <= ToDate )");
+                        // The invoice date is written as a culture-independent yyyyMMdd
+                        // literal and compared against ToDate.
+                        System.Collections.Generic.IList<TaxAdvantageDTO> T_TaxAdvantageDTO = T_TaxAdvantageDA.FindDTO(" WHERE   ('" + TempInvoiceData.InvoiceDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate )");
                         if (T_TaxAdvantageDTO.Count > 0)
                         {
                             Int64 TaxAdvantageId = T_TaxAdvantageDTO[0].TaxAdvantageId;
