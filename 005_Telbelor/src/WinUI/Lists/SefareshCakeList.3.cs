@@ -424,7 +424,7 @@ namespace Telbelor.WinUI.Lists
             // With 10000 wide, a width of 30 gives 1650, so the cursor moves to 8310. The first
             // column that would cross the left edge is hidden along with its heading, and the loop
             // stops there.
-            for (i = 0; i < theList.Count - 2; i++) //کنترل نام کالا که باید در پایین ترین سطر در سمت راست ترین جدول چاپ شود 
+            for (i = 0; i < theList.Count; i++) //کنترل نام کالا که باید در پایین ترین سطر در سمت راست ترین جدول چاپ شود 
             {
              
                 CrystalDecisions.CrystalReports.Engine.FieldObject temp0 = mreport.Section3.ReportObjects[theList[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -523,7 +523,7 @@ namespace Telbelor.WinUI.Lists
             // The leftmost placed column gets no left line, so the table does not end in a
             // separator at the page edge.
             CrystalDecisions.CrystalReports.Engine.FieldObject temp = mreport.Section3.ReportObjects[theList[lastindex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            CrystalDecisions.CrystalReports.Engine.TextObject temp1_ = mreport.Section3.ReportObjects[theList[lastindex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+            CrystalDecisions.CrystalReports.Engine.TextObject temp1_ = mreport.Section2.ReportObjects[theList[lastindex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
             temp.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             temp1_.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 
@@ -532,7 +532,7 @@ namespace Telbelor.WinUI.Lists
             for (int j = i; j < theList.Count; j++)
             {
                 temp = mreport.Section3.ReportObjects[theList[j].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                temp1_ = mreport.Section3.ReportObjects[theList[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                temp1_ = mreport.Section2.ReportObjects[theList[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
 
                 if (temp != null)
                 {
