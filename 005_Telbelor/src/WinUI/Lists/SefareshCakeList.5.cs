@@ -1823,7 +1823,7 @@ namespace Telbelor.WinUI.Lists
                         }
                     }
                 }
-                else
+                else if (myField != null)
                 {
                     myField.ObjectFormat.EnableSuppress = true;
                     myText.ObjectFormat.EnableSuppress = true;
