@@ -69,6 +69,7 @@ namespace Telbelor.WinUI.Lists
             comboBox_DateType.SelectedIndex = 0;
             _Standalone = Standalone;
             _SefareshType = "";
+            myWhereStr = " Where (1=1) ";
             if (!_Standalone)
             {
                 myWhereStr = " where (ISNULL(dbo.SefareshChap.InvoiceId,0) = 0 ) ";
