@@ -1096,7 +1096,7 @@ namespace Telbelor.WinUI.Lists
 
             int _PomItem = x;
 
-            for (x = 0; x < AdvancedPrintSetupData.Count - 2; x++)
+            for (x = 0; x < AdvancedPrintSetupData.Count; x++)
             {
                 _TabItemObject = SectionBody.ReportObjects[AdvancedPrintSetupData[x].FieldName] as FieldObject;
                 _TabItemText = SectionDetail.ReportObjects[AdvancedPrintSetupData[x].FieldName + "1"] as TextObject;
@@ -1181,7 +1181,7 @@ namespace Telbelor.WinUI.Lists
 
 
             _TabItemObject = SectionBody.ReportObjects[AdvancedPrintSetupData[_PomItem].FieldName] as FieldObject;
-            _TabItemText = SectionBody.ReportObjects[AdvancedPrintSetupData[_PomItem].FieldName + "1"] as TextObject;
+            _TabItemText = SectionDetail.ReportObjects[AdvancedPrintSetupData[_PomItem].FieldName + "1"] as TextObject;
             _TabItemObject.Border.LeftLineStyle = LineStyle.NoLine;
             _TabItemText.Border.LeftLineStyle = LineStyle.NoLine;
 
@@ -1195,7 +1195,7 @@ namespace Telbelor.WinUI.Lists
             for (int _k = e; _k < AdvancedPrintSetupData.Count; _k++)
             {
                 _TabItemObject = SectionBody.ReportObjects[AdvancedPrintSetupData[_k].FieldName] as FieldObject;
-                _TabItemText = SectionBody.ReportObjects[AdvancedPrintSetupData[_k].FieldName + "1"] as TextObject;
+                _TabItemText = SectionDetail.ReportObjects[AdvancedPrintSetupData[_k].FieldName + "1"] as TextObject;
                 if (_TabItemObject != null)
                 {
                     _TabItemObject.ObjectFormat.EnableSuppress = true;
