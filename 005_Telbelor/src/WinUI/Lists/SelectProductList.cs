@@ -372,7 +372,7 @@ namespace Telbelor.WinUI.Lists
         {
             if (textBox_Contain.Text.Length > 0)
             {
-                this.WhereSqlGrid += "  AND (" + ColumnSearch + " Like '%" + this.SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                this.WhereSqlGrid = " where (1=1) " + WhereSqlAnbar + WhereSqlMain + WhereSqlSub + WhereSqlIsActive + "  AND (" + ColumnSearch + " Like '%" + this.SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                 IList<CheckedProductDTO> IProducts = m_ProductDA.FindCheckedProductDTO(WhereSqlGrid + " Order by " + ColumnSearch + this._SortMode);
                 dataGridView3.DataSource = IProducts;
             }
@@ -446,7 +446,7 @@ namespace Telbelor.WinUI.Lists
             {
                 if (radioButton_Contain.Checked)
                 {
-                    this.WhereSqlGrid += " AND (" + ColumnSearch + " Like '%" + this.SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
+                    this.WhereSqlGrid = " where (1=1) " + WhereSqlAnbar + WhereSqlMain + WhereSqlSub + WhereSqlIsActive + " AND (" + ColumnSearch + " Like '%" + this.SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
                 }
                 IList<CheckedProductDTO> IProducts = m_ProductDA.FindCheckedProductDTO(WhereSqlGrid + " Order by " + ColumnSearch + this._SortMode);
                 dataGridView3.DataSource = IProducts;
