@@ -6,6 +6,7 @@ using Telbelor.WinUI.Forms;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Telbelor.WinUI.Lists
@@ -243,9 +244,9 @@ namespace Telbelor.WinUI.Lists
                     myDataStock = mySellTypeForm.mySellType_Data;
 
                     // The same duplicate-name rule as for new entries applies to renaming. The
-                    // lookup does not exclude the row being edited.
+                    // row being edited is left out of the match.
                     IList<SellTypeDTO> dtoList = m_SellTypeDA.FindDTO(" where SellTypeName='" + SqlEscape(myDataStock.SellTypeName) + "'");
-                    if (dtoList.Count == 0)
+                    if (!dtoList.Any(d => d.SellTypeId != SellTypeId))
                     {
                         int SellTypeId2 = myDataStock.SellTypeId;
                         m_SellTypeDA.Update(myDataStock);
@@ -289,7 +290,7 @@ namespace Telbelor.WinUI.Lists
                         myDataStock = mySellTypeForm.mySellType_Data;
 
                         IList<SellTypeDTO> dtoList = m_SellTypeDA.FindDTO(" where SellTypeName='" + SqlEscape(myDataStock.SellTypeName) + "'");
-                        if (dtoList.Count == 0)
+                        if (!dtoList.Any(d => d.SellTypeId != SellTypeId))
                         {
                             int SellTypeId2 = myDataStock.SellTypeId;
                             m_SellTypeDA.Update(myDataStock);
