@@ -44,8 +44,13 @@ namespace Telbelor.WinUI.Forms.HoghoghForm
                 ((Label)_Boxes[c.ColumnCode - 1].Tag).Text = c.TilteName;
             if (_NewMode)
             {
-                // The same personnel the list offers: active, not yet in a payroll.
-                comboBox_Karmand.DataSource = m_CustomerDA.FindAllCustomer(" WHERE     (Personel = 1) AND (IsActive = 1) AND (CustomerId NOT IN    (SELECT     CustomerId      FROM         dbo.HoghoghDastmozdItem)) ").Tables["Customer"];
+                // The same personnel the list offers: active, not yet in this month's payroll.
+                DataTable karmandTable = m_CustomerDA.FindAllCustomer(" WHERE     (Personel = 1) AND (IsActive = 1) ").Tables["Customer"];
+                IList<HoghoghDastmozdItemDATA> paidItems = m_HoghoghDastmozdItemDA.FillHoghoghDastmozdItemList(my_HoghoghDastmozd.HoghoghDastmozdId);
+                foreach (DataRow karmandRow in karmandTable.Select())
+                    if (paidItems.Any(x => x.CustomerId == Convert.ToInt32(karmandRow["CustomerId"])))
+                        karmandTable.Rows.Remove(karmandRow);
+                comboBox_Karmand.DataSource = karmandTable;
                 comboBox_Karmand.DisplayMember = "CustomerName";
                 comboBox_Karmand.ValueMember = "CustomerId";
             }
