@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.Data;
@@ -398,12 +399,11 @@ namespace Telbelor.WinUI.Lists
                         {
                             if (NewMode)
                             {
-                                // The date literal is the first 10 characters of the converted
-                                // DateTime's culture-dependent string. The filter relies on that
-                                // format starting with a 10-character date. FindKharjiDTO takes
-                                // the condition and the ORDER BY as separate arguments.
+                                // The date literal is the converted DateTime's date in the
+                                // invariant yyyyMMdd form. FindKharjiDTO takes the condition and
+                                // the ORDER BY as separate arguments.
                                 dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" +
-                                    m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                                    m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                    "')", "  Order By " + ColumnSearch);
                             }
                             else
@@ -413,7 +413,7 @@ namespace Telbelor.WinUI.Lists
                                 dataGridView1.DataSource =
                                     m_CheckDA.FindKharjiDTOForEdit(
                                         AutoMaliData.SanadId, " AND (SarresidDate<='" +
-                                     m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                                     m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                     "') Order By " + ColumnSearch);
                             }
 
@@ -434,7 +434,7 @@ namespace Telbelor.WinUI.Lists
                             if (NewMode)
                             {
                                 dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" +
-                                    m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                                    m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                    "')", "  Order By " + ColumnSearch);
                             }
                             else
@@ -442,7 +442,7 @@ namespace Telbelor.WinUI.Lists
                                 dataGridView1.DataSource =
                                     m_CheckDA.FindKharjiDTOForEdit(
                                         MySanad_Data.SanadId, " AND (SarresidDate<='" +
-                                        m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                                        m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                         "') Order By " + ColumnSearch);
                             }
 
@@ -542,7 +542,7 @@ namespace Telbelor.WinUI.Lists
                     if (NewMode)
                     {
                         dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" +
-                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                          "')", "  Order By " + ColumnSearch);
                     }
                     else
@@ -550,7 +550,7 @@ namespace Telbelor.WinUI.Lists
                         dataGridView1.DataSource =
                             m_CheckDA.FindKharjiDTOForEdit(AutoMaliData.SanadId,
                                         " AND (SarresidDate<='" +
-                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                          "') Order By " + ColumnSearch);
                     }
 
@@ -570,7 +570,7 @@ namespace Telbelor.WinUI.Lists
                     if (NewMode)
                     {
                         dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" +
-                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                          "')", "  Order By " + ColumnSearch);
                     }
                     else
@@ -578,7 +578,7 @@ namespace Telbelor.WinUI.Lists
                         dataGridView1.DataSource =
                             m_CheckDA.FindKharjiDTOForEdit(MySanad_Data.SanadId,
                                         " AND (SarresidDate<='" +
-                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                          "') Order By " + ColumnSearch);
                     }
 
@@ -748,7 +748,7 @@ namespace Telbelor.WinUI.Lists
                     if (NewMode)
                     {
                         dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" +
-                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                          "')", "  Order By " + ColumnSearch);
                     }
                     else
@@ -756,7 +756,7 @@ namespace Telbelor.WinUI.Lists
                         dataGridView1.DataSource =
                             m_CheckDA.FindKharjiDTOForEdit(AutoMaliData.SanadId,
                                 " AND (SarresidDate<='" +
-                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                          "') Order By " + ColumnSearch);
                     }
 
@@ -777,7 +777,7 @@ namespace Telbelor.WinUI.Lists
                     if (NewMode)
                     {
                         dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" +
-                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                          "')", "  Order By " + ColumnSearch);
                     }
                     else
@@ -785,7 +785,7 @@ namespace Telbelor.WinUI.Lists
                         dataGridView1.DataSource =
                             m_CheckDA.FindKharjiDTOForEdit(MySanad_Data.SanadId,
                                 " AND (SarresidDate<='" +
-                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString().Substring(0, 10) +
+                          m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                          "') Order By " + ColumnSearch);
                     }
 
@@ -896,9 +896,8 @@ namespace Telbelor.WinUI.Lists
             {
                 for (int i = 0; i < dataGridView1.RowCount; i++)
                 {
-                    // The Shamsi input is converted and cut to 10 characters the same way as the
-                    // SQL date filter. It is then compared with the start of the cell's DateTime
-                    // string.
+                    // The Shamsi input is converted and cut to 10 characters. It is then compared
+                    // with the start of the cell's DateTime string.
                     if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(
                         m_CommonDA.ShamsiToMiladi(maskedEditBox2.Text).ToString().Substring(0, 10)))
                     {
