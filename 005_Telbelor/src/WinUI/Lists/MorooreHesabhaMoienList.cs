@@ -710,6 +710,7 @@ namespace Telbelor.WinUI.Lists
         {
             if (radioButton_StartWith.Checked)
             {
+                myWhereStr = " WHERE   (Col_Code = '" + myColCode + " ') AND (sarfaslType = 2) " + _FromDate + _ToDate;
                 dataGridView1.DataSource = m_SarfaslDA.MororeHesabHaColList(myWhereStr, " ORDER BY " + ColumnSearch + _SortMode);
 
                 if (textBox_StartWith.Text.Length > 0)
