@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Linq;
 using Janus.Windows.GridEX;
@@ -41,7 +42,7 @@ namespace Telbelor.WinUI.Lists
         #region دکمه های نمایش متوسط لیست سند
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate<'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Kamtar.Text)).ToString().Substring(0, 10) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate<'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Kamtar.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
             if (ColumnSearch == "UserName")
             {
@@ -67,7 +68,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate>'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Bishtar.Text)).ToString().Substring(0, 10) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate>'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Bishtar.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
             if (ColumnSearch == "UserName")
             {
@@ -93,7 +94,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Mabayn1.Text)).ToString().Substring(0, 10) + "')  AND ( dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Mabayn2.Text)).ToString().Substring(0, 10) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Mabayn1.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')  AND ( dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Mabayn2.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
             if (ColumnSearch == "UserName")
             {
