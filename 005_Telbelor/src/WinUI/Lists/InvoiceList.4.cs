@@ -160,11 +160,10 @@ namespace Telbelor.WinUI.Lists
                     if (InsEditInvoiceAfterTahator == 0)
                     {
 
-                        // The first ten characters of the invoice date's default ToString are
-                        // compared as text with ToDate in the query. The result depends on the
-                        // current culture's date format. Only the first matching period is used
-                        // for the message.
-                        IList<TaxAdvantageDTO> TempDTOList = m_TaxAdvantageDA.FindDTO(" WHERE   ('" + m_IDate.ToString().Substring(0, 10) + "' <= ToDate )");
+                        // The invoice date is written as a culture-independent yyyyMMdd literal
+                        // and compared with ToDate in the query. Only the first matching period
+                        // is used for the message.
+                        IList<TaxAdvantageDTO> TempDTOList = m_TaxAdvantageDA.FindDTO(" WHERE   ('" + m_IDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate )");
                         if (TempDTOList.Count > 0)
                         {
                             long TaxAdvantageId = TempDTOList[0].TaxAdvantageId;
@@ -605,7 +604,7 @@ namespace Telbelor.WinUI.Lists
                 if (InsEditInvoiceAfterTahator == 0)
                 {
 
-                    IList<TaxAdvantageDTO> TempDTOList = m_TaxAdvantageDA.FindDTO(" WHERE   ('" + m_dt_Date.ToString().Substring(0, 10) + "' <= ToDate )");
+                    IList<TaxAdvantageDTO> TempDTOList = m_TaxAdvantageDA.FindDTO(" WHERE   ('" + m_dt_Date.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate )");
                     if (TempDTOList.Count > 0)
                     {
                         long TaxAdvantageId = TempDTOList[0].TaxAdvantageId;
