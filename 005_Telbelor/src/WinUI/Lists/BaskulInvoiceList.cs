@@ -441,7 +441,7 @@ namespace Telbelor.WinUI.Lists
             // an offset document. The invoice date is compared with ToDate as text inside the SQL.
             if (insEditInvoiceAfterTahator == 0)
             {
-                IList<TaxAdvantageDTO> taxAdvantageDTO = m_TaxAdvantageDA.FindDTO(" WHERE   ('" + invoiceData.InvoiceDate.ToString().Substring(0, 10) + "' <= ToDate )");
+                IList<TaxAdvantageDTO> taxAdvantageDTO = m_TaxAdvantageDA.FindDTO(" WHERE   ('" + invoiceData.InvoiceDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate )");
                 if (taxAdvantageDTO.Count > 0)
                 {
                     // Only the first matching period is reported, even when several cover the
@@ -573,7 +573,7 @@ namespace Telbelor.WinUI.Lists
 
                     if (insEditInvoiceAfterTahator == 0)
                     {
-                        IList<TaxAdvantageDTO> taxAdvantageDTO = taxAdvantageDA.FindDTO(" WHERE   ('" + invoiceData.InvoiceDate.ToString().Substring(0, 10) + "' <= ToDate )");
+                        IList<TaxAdvantageDTO> taxAdvantageDTO = taxAdvantageDA.FindDTO(" WHERE   ('" + invoiceData.InvoiceDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate )");
                         if (taxAdvantageDTO.Count > 0)
                         {
                             long myId = taxAdvantageDTO[0].TaxAdvantageId;
