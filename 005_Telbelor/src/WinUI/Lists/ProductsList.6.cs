@@ -229,14 +229,19 @@ namespace Telbelor.WinUI.Lists
                         {
                             ColumnSearch = ColumnSearch.Substring(12);  //--برایع درست شدن نام ستون بدون مرجع جدول برای ست کردن افکوس
                         }
+                        string cellName = ColumnSearch;
+                        if (cellName.ToLower().IndexOf("dbo.uom.") >= 0)
+                        {
+                            cellName = cellName.Substring(8);
+                        }
                         //--برای بودن بر روی سطری در گرید
                         if (SelectedRowIndex == _RowCount)
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[SelectedRowIndex - 1].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[SelectedRowIndex - 1].Cells[cellName];
                         }
                         else
                         {
-                            dataGridView1.CurrentCell = dataGridView1.Rows[SelectedRowIndex].Cells[ColumnSearch];
+                            dataGridView1.CurrentCell = dataGridView1.Rows[SelectedRowIndex].Cells[cellName];
                         }
                     }
                 }
