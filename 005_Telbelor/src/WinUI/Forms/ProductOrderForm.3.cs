@@ -225,12 +225,13 @@ namespace Telbelor.WinUI.Forms
                             {
                                 MessageBox.Show("کاربر گرامی : \n\nمقدار تخفیف بیشتر از مقدار مجاز می باشد");
                                 gridEX1.SetValue("DiscountValue", 0);
+                                decimal subTotal = Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.'));
                                 if (ProData_Current.Include_MaliatAvarez)
                                 {
-                                    gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber((ProData_Current.Maliat * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100).ToString()));
-                                    gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber((ProData_Current.Avarez * (Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100).ToString()));
+                                    gridEX1.SetValue("Maliat", m_CommonDA.FixedMyNumber((ProData_Current.Maliat * subTotal / 100).ToString()));
+                                    gridEX1.SetValue("Avarez", m_CommonDA.FixedMyNumber((ProData_Current.Avarez * subTotal / 100).ToString()));
                                 }
-                                gridEX1.SetValue("TotalBeforMaliatAvarez", Convert.ToDecimal(gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.')));
+                                gridEX1.SetValue("TotalBeforMaliatAvarez", subTotal);
 
                             }
                             // After a rejected discount this gives SubTotalPrice plus the taxes

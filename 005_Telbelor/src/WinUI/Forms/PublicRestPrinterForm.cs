@@ -16,14 +16,7 @@ namespace Telbelor.WinUI.Forms
             integerUpDown_FewPrintKitchen.Value = 1;
             comboBox_PrintTypeInPublicRestPrinter.SelectedIndex = 0;
             myPublicRestPrinter = new Model.Data.PublicRestPrinterDATA();
-            dataGridView_Kitchens.Columns.Add("PublicRestPrinterItemId", "PublicRestPrinterItemId");
-            dataGridView_Kitchens.Columns.Add("PublicRestPrinterId", "PublicRestPrinterId");
-            dataGridView_Kitchens.Columns.Add("KitchenId", "KitchenId ");
-            dataGridView_Kitchens.Columns.Add("KitchenName", "نام آشپزخانه مرتبط");
-            dataGridView_Kitchens.Columns["PublicRestPrinterItemId"].Visible = false;
-            dataGridView_Kitchens.Columns["PublicRestPrinterId"].Visible = false;
-            dataGridView_Kitchens.Columns["KitchenId"].Visible = false;
-            dataGridView_Kitchens.Columns["KitchenName"].SortMode = DataGridViewColumnSortMode.NotSortable;
+            AddKitchenColumns();
             if (_NewForMain == true)
             {
                 // A new printer from the main screen hides the kitchen list; the form shrinks by
@@ -57,14 +50,7 @@ namespace Telbelor.WinUI.Forms
                     comboBox_PrintTypeInPublicRestPrinter.SelectedIndex = 0;
                     break;
             }
-            dataGridView_Kitchens.Columns.Add("PublicRestPrinterItemId", "PublicRestPrinterItemId");
-            dataGridView_Kitchens.Columns.Add("PublicRestPrinterId", "PublicRestPrinterId");
-            dataGridView_Kitchens.Columns.Add("KitchenId", "KitchenId ");
-            dataGridView_Kitchens.Columns.Add("KitchenName", "نام آشپزخانه مرتبط");
-            dataGridView_Kitchens.Columns["PublicRestPrinterItemId"].Visible = false;
-            dataGridView_Kitchens.Columns["PublicRestPrinterId"].Visible = false;
-            dataGridView_Kitchens.Columns["KitchenId"].Visible = false;
-            dataGridView_Kitchens.Columns["KitchenName"].SortMode = DataGridViewColumnSortMode.NotSortable;
+            AddKitchenColumns();
             for (int i = 0; i < myPublicRestPrinter.ThePublicRestPrinterItems.Count; i++)
             {
                 dataGridView_Kitchens.Rows.Add();
@@ -83,6 +69,18 @@ namespace Telbelor.WinUI.Forms
         #endregion Public Constructors
 
         #region Private Methods
+
+        private void AddKitchenColumns()
+        {
+            dataGridView_Kitchens.Columns.Add("PublicRestPrinterItemId", "PublicRestPrinterItemId");
+            dataGridView_Kitchens.Columns.Add("PublicRestPrinterId", "PublicRestPrinterId");
+            dataGridView_Kitchens.Columns.Add("KitchenId", "KitchenId ");
+            dataGridView_Kitchens.Columns.Add("KitchenName", "نام آشپزخانه مرتبط");
+            dataGridView_Kitchens.Columns["PublicRestPrinterItemId"].Visible = false;
+            dataGridView_Kitchens.Columns["PublicRestPrinterId"].Visible = false;
+            dataGridView_Kitchens.Columns["KitchenId"].Visible = false;
+            dataGridView_Kitchens.Columns["KitchenName"].SortMode = DataGridViewColumnSortMode.NotSortable;
+        }
 
         private void PublicRestPrinterForm_Load(object sender, EventArgs e)
         {

@@ -127,8 +127,8 @@ namespace Telbelor.WinUI.Forms {
                 // The carry is computed on the exact decimal quantities. With factor 12 and 30
                 // base units, 2 secondary units are carried and 6
                 // base units remain.
-                int DivideUOM = Convert.ToInt32(Math.Truncate(FewOfMyUOM / Convert.ToDecimal(_my_ProUOM.ConvertionFactor)));
-                decimal ModUOM = FewOfMyUOM - DivideUOM * Convert.ToDecimal(_my_ProUOM.ConvertionFactor);
+                int DivideUOM = (int)(FewOfMyUOM / _my_ProUOM.ConvertionFactor);
+                decimal ModUOM = FewOfMyUOM - DivideUOM * _my_ProUOM.ConvertionFactor;
                 // Nothing is carried while the base quantity is below one secondary unit. The
                 // typed value is then left as it is.
                 if (DivideUOM > 0) {

@@ -412,18 +412,12 @@ namespace Telbelor.WinUI.Forms
             // Starts as true so that answering No cancels the close that DialogResult.OK would
             // otherwise cause. Only a Yes answer copies the codes out and lets the form close.
             _Error = true;
-            if (textBox_Moien_Code_BesInMarkaz.Text.Trim().Length != 4)
-            {
-                MessageBox.Show("لطفا کد چهار رقمی معین را بطور صحیح وارد کنید");
-                textBox_Moien_Code_BesInMarkaz.Select();
+            System.ComponentModel.CancelEventArgs check = new System.ComponentModel.CancelEventArgs();
+            textBox_Moien_Code_BesInMarkaz_Validating(textBox_Moien_Code_BesInMarkaz, check);
+            if (!check.Cancel)
+                textBox_Tafzili_Code_BesInMarkaz_Validating(textBox_Tafzili_Code_BesInMarkaz, check);
+            if (check.Cancel)
                 return;
-            }
-            if (textBox_Tafzili_Code_BesInMarkaz.Text.Trim().Length != 4)
-            {
-                MessageBox.Show("لطفا کد چهار رقمی تفضیلی را بطور صحیح وارد کنید");
-                textBox_Tafzili_Code_BesInMarkaz.Select();
-                return;
-            }
             if (_NewMode)
             {
                 if (MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nآیا از صحت کد حسابداری وارد شده اطمینان دارید ؟ ", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)

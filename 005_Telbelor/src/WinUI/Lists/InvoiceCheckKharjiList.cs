@@ -351,16 +351,10 @@ namespace Telbelor.WinUI.Lists
 
             if (NewMode)
             {
-                // This uses whatever is in maskedEditBox1 at the time; an invalid date shows an
-                // empty list.
-                if (m_CommonDA.ShamsiDateIsTrue(maskedEditBox1.Text))
-                {
-                    dataGridView1.DataSource = m_CheckDA.FindKharjiDTO(" AND (SarresidDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ", " Order By " + this.ColumnSearch);
-                }
-                else
-                {
-                    dataGridView1.DataSource = new List<CheckKharjiDTO>();
-                }
+                // The same load as typing a date: whatever is in maskedEditBox1 at the time; an
+                // invalid date shows an empty list.
+                maskedEditBox1_TextChanged(sender, e);
+                return;
             }
             else
             {
