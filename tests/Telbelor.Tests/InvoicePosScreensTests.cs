@@ -131,6 +131,8 @@ namespace Telbelor.Tests
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(dv, "MahakScalIp"));
+                // The search now shows no row: Down in the search box does nothing.
+                Call(list, "textBox_StartWith_KeyDown", Get<TextBox>(list, "textBox_StartWith"), new KeyEventArgs(Keys.Down));
                 Get<RadioButton>(list, "radioButton_StartWith").Checked = true;
             });
         }

@@ -48,8 +48,8 @@ namespace Telbelor.WinUI.Lists
         bool isNewProtocol;
         bool DoubleClickIsForEdit;
         /// <summary>
-        /// This is static and shared. It is replaced on every send and disposed when the form
-        /// closes.
+        /// This is static and shared. The one from an earlier send is disposed before it is replaced,
+        /// and the last one is disposed when the form closes.
         /// </summary>
         public static NewDLL.NewSolriVel solriVel;
         SetupNetDA m_SetupNetDA;
@@ -500,12 +500,12 @@ namespace Telbelor.WinUI.Lists
             e.Handled = true;
             if (e.KeyCode == Keys.Down)
             {
-                if (dv.CurrentRow.Index < dv.RowCount - 1)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
             }
             if (e.KeyCode == Keys.Up)
             {
-                if (dv.CurrentRow.Index > 0)
+                if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
 
                     dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
             }
@@ -601,6 +601,16 @@ namespace Telbelor.WinUI.Lists
                 }
                 else
                 {
+                    if (solriVel != null)
+                    {
+                        try
+                        {
+                            solriVel.Dispose();
+                        }
+                        catch (Exception)
+                        { }
+                        solriVel = null;
+                    }
                     // Per the existing tag, 1 means a TCP link. Every other value is handled as a
                     // serial link.
                     if (p.ConnectionType == 1)//TCP
@@ -612,6 +622,7 @@ namespace Telbelor.WinUI.Lists
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
+                            return;
                         }
 
                     }
@@ -709,10 +720,12 @@ namespace Telbelor.WinUI.Lists
         {
 
             // This exits only when no ack is pending, activation is not busy, and the scale has
-            // answered. Each pass of the empty body re-reads these flags.
-            while (solriVel.solriVels[scaleID].WaitingAck || solriVel.solriVels[scaleID].ActivationBusy || !solriVel.solriVels[scaleID].SAnswered)
+            // answered, or when the scale was disposed meanwhile (a later send or closing the form).
+            // Each pass of the empty body re-reads these flags.
+            while (solriVel != null && solriVel.solriVels[scaleID] != null && (solriVel.solriVels[scaleID].WaitingAck || solriVel.solriVels[scaleID].ActivationBusy || !solriVel.solriVels[scaleID].SAnswered))
             {
             }
+            if (solriVel == null || solriVel.solriVels[scaleID] == null) return;
             // When the reply arrived in time, the message joins the error comment, the validity
             // flag and the answer comment with " . ".
             bool timeOut = solriVel.solriVels[scaleID].STimedOut;
