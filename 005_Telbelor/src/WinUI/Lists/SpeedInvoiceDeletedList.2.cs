@@ -128,7 +128,7 @@ namespace Telbelor.WinUI.Lists
             myWhereStr = " Where (1=1) ";
 
             DateTime myselectedDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string myselectedDateStr = myselectedDate.ToString().Substring(0, 10);
+            string myselectedDateStr = myselectedDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + "='" + myselectedDateStr + "') ";
 
             //SiId for User
