@@ -62,6 +62,8 @@ namespace Telbelor.WinUI.Lists
             Lottery_CrystalReport crystalRpt = new Lottery_CrystalReport();
             PrinterSettings prnSettings = new PrinterSettings();
             PrintDocument PrintDox = new PrintDocument();
+            try
+            {
             string MyDefaultPrinter = "";
             string MyDefaultPaper = "";
             MyDefaultPrinter = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PrinterName");
@@ -118,6 +120,13 @@ namespace Telbelor.WinUI.Lists
 
             crystalRpt.SetParameterValue("OfficeMobile", OfficeMobile);
             crystalRpt.PrintToPrinter(1, false, 0, 0);
+            }
+            finally
+            {
+                crystalRpt.Close();
+                crystalRpt.Dispose();
+                PrintDox.Dispose();
+            }
         }
 
         internal static void PrintQRBarcodeinPrint(long MyTotalPrice, out string _QR1, out string _QR2)
