@@ -1052,9 +1052,8 @@ namespace Telbelor.WinUI.Lists
                                 {
                                     // Reprinting an edited invoice reuses an existing entry for
                                     // the same invoice id and start date instead of inserting a
-                                    // duplicate. Only the first 10 characters of StartDate's
-                                    // string form are matched.
-                                    IList<LotteryNumbersDTO> lotteryNumbersDATAList = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + myInvoice.SpeedInvoiceId + "') AND (StartDate='" + myInvoice.StartDate.ToString().Substring(0, 10) + "')");
+                                    // duplicate. Only the date part of StartDate is matched.
+                                    IList<LotteryNumbersDTO> lotteryNumbersDATAList = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + myInvoice.SpeedInvoiceId + "') AND (StartDate='" + myInvoice.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                     if (lotteryNumbersDATAList.Count == 0)
                                     {
                                         LotteryNumbersDATA lotteryNumbersDATA = new LotteryNumbersDATA();
@@ -1338,7 +1337,7 @@ namespace Telbelor.WinUI.Lists
                                 }
                                 else
                                 {
-                                    IList<LotteryNumbersDTO> lotteryNumbersDATAList = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + myInvoice.SpeedInvoiceId + "') AND (StartDate='" + myInvoice.StartDate.ToString().Substring(0, 10) + "')");
+                                    IList<LotteryNumbersDTO> lotteryNumbersDATAList = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + myInvoice.SpeedInvoiceId + "') AND (StartDate='" + myInvoice.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                     if (lotteryNumbersDATAList.Count == 0)
                                     {
                                         LotteryNumbersDATA lotteryNumbersDATA = new LotteryNumbersDATA();
