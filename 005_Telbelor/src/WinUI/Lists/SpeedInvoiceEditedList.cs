@@ -90,10 +90,9 @@ namespace Telbelor.WinUI.Lists
 
             myWhereStr = " Where (1=1) ";
 
-            // Converts today's Shamsi date back to a DateTime and keeps the first 10 characters of
-            // its string form. This relies on the date part of ToString being exactly 10
-            // characters at the start for the current culture.
-            string m_TodayDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10);
+            // Converts today's Shamsi date back to a DateTime and writes its date part as a
+            // culture-independent yyyyMMdd literal.
+            string m_TodayDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
             // The initial filter matches the "equal to" date option, which is the only date option
             // enabled at startup.
