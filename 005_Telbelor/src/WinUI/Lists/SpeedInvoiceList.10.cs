@@ -173,11 +173,11 @@ namespace Telbelor.WinUI.Lists
                 switch (this.comboBox_SpeedInvoiceType.SelectedIndex)
                 {
                     case 0:
-                        this.myWhereStr = " where (dbo.SpeedInvoice.UserId=" + HomePage.CurrentUser_Data.UserId + ") And (dbo.SpeedInvoice.InvoiceType='" + MyInvoiceType.ToString() + "') " + myStatusSTR;
+                        this.myWhereStr = " where (dbo.SpeedInvoice.UserId=" + Convert.ToInt32(this.comboBox_User.SelectedValue) + ") And (dbo.SpeedInvoice.InvoiceType='" + MyInvoiceType.ToString() + "') " + myStatusSTR;
                         break;
 
                     case 1:
-                        this.myWhereStr = " where (dbo.SpeedInvoice.UserId=" + HomePage.CurrentUser_Data.UserId + ") And (dbo.SpeedInvoice.InvoiceType='W') " + myStatusSTR;
+                        this.myWhereStr = " where (dbo.SpeedInvoice.UserId=" + Convert.ToInt32(this.comboBox_User.SelectedValue) + ") And (dbo.SpeedInvoice.InvoiceType='W') " + myStatusSTR;
                         break;
                 }
             }
@@ -462,11 +462,11 @@ namespace Telbelor.WinUI.Lists
                 switch (this.comboBox_SpeedInvoiceType.SelectedIndex)
                 {
                     case 0:
-                        this.myWhereStr = " where (dbo.SpeedInvoice.UserId=" + HomePage.CurrentUser_Data.UserId + ") And (dbo.SpeedInvoice.InvoiceType='" + MyInvoiceType.ToString() + "') " + myStatusSTR;
+                        this.myWhereStr = " where (dbo.SpeedInvoice.UserId=" + Convert.ToInt32(this.comboBox_User.SelectedValue) + ") And (dbo.SpeedInvoice.InvoiceType='" + MyInvoiceType.ToString() + "') " + myStatusSTR;
                         break;
 
                     case 1:
-                        this.myWhereStr = " where (dbo.SpeedInvoice.UserId=" + HomePage.CurrentUser_Data.UserId + ") And (dbo.SpeedInvoice.InvoiceType='W') " + myStatusSTR;
+                        this.myWhereStr = " where (dbo.SpeedInvoice.UserId=" + Convert.ToInt32(this.comboBox_User.SelectedValue) + ") And (dbo.SpeedInvoice.InvoiceType='W') " + myStatusSTR;
                         break;
                 }
             }
