@@ -12,6 +12,9 @@ namespace Telbelor.WinUI.Lists
 
         #region Timers
 
+        // Set while the Dibal tick handler is running, so a tick raised during a modal box is ignored.
+        private bool m_DibalTickBusy = false;
+
         /// <summary>
         /// Builds one quick sales invoice per receipt recorded by a Dibal scale. The whole tick
         /// stops before reading any scale data when the default customer setting is 0 or names no
@@ -20,6 +23,10 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void timer_AutoSabtSpeedInvoiceInDibal_Tick(object sender, EventArgs e)
         {
+            if (m_DibalTickBusy) return;
+            m_DibalTickBusy = true;
+            try
+            {
             Telbelor.DA.DibalScaleSalesDA dibalScaleSalesDA = new Telbelor.DA.DibalScaleSalesDA();
             ProductDA productDA = new ProductDA();
             Telbelor.DA.ProductCodeDA productCodeDA = new Telbelor.DA.ProductCodeDA();
@@ -340,7 +347,11 @@ namespace Telbelor.WinUI.Lists
 
             }
 
-
+            }
+            finally
+            {
+                m_DibalTickBusy = false;
+            }
         }
 
 
