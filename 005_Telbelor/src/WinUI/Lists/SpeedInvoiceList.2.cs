@@ -120,7 +120,7 @@ namespace Telbelor.WinUI.Lists
 
             // The outer-order flag is the same on every row, so it is taken from the first row. It
             // is passed along to every ticket.
-            bool IsOuterOrder = Convert.ToBoolean(theData.Tables["SpeedInvoiceDT"].Rows[0]["Outer_Order"]);
+            bool IsOuterOrder = theData.Tables["SpeedInvoiceDT"].Rows.Count > 0 && Convert.ToBoolean(theData.Tables["SpeedInvoiceDT"].Rows[0]["Outer_Order"]);
 
             // Workstation settings are keyed by the trimmed, lower-cased host name, so every
             // lookup must build the key the same way. This copy of the whole order is printed
@@ -188,6 +188,7 @@ namespace Telbelor.WinUI.Lists
                     myRow["TotalPrice"] = theData.Tables["SpeedInvoiceDT"].Rows[k]["TotalPrice"];
                     myRow["FNaghd"] = theData.Tables["SpeedInvoiceDT"].Rows[k]["FNaghd"];
                     myRow["FNesieh"] = theData.Tables["SpeedInvoiceDT"].Rows[k]["FNesieh"];
+                    myRow["FCart"] = theData.Tables["SpeedInvoiceDT"].Rows[k]["FCart"];
                     myRow["SubTotalPrice"] = theData.Tables["SpeedInvoiceDT"].Rows[k]["SubTotalPrice"];
                     myRow["TotalDiscount"] = theData.Tables["SpeedInvoiceDT"].Rows[k]["TotalDiscount"];
                     myRow["TotalCharge"] = theData.Tables["SpeedInvoiceDT"].Rows[k]["TotalCharge"];
@@ -272,6 +273,7 @@ namespace Telbelor.WinUI.Lists
                     myRow1["TotalPrice"] = theData.Tables["SpeedInvoiceDT"].Rows[Index1]["TotalPrice"];
                     myRow1["FNaghd"] = theData.Tables["SpeedInvoiceDT"].Rows[Index1]["FNaghd"];
                     myRow1["FNesieh"] = theData.Tables["SpeedInvoiceDT"].Rows[Index1]["FNesieh"];
+                    myRow1["FCart"] = theData.Tables["SpeedInvoiceDT"].Rows[Index1]["FCart"];
                     myRow1["SubTotalPrice"] = theData.Tables["SpeedInvoiceDT"].Rows[Index1]["SubTotalPrice"];
                     myRow1["TotalDiscount"] = theData.Tables["SpeedInvoiceDT"].Rows[Index1]["TotalDiscount"];
                     myRow1["TotalCharge"] = theData.Tables["SpeedInvoiceDT"].Rows[Index1]["TotalCharge"];
@@ -387,6 +389,7 @@ namespace Telbelor.WinUI.Lists
                                 myRow3["TotalPrice"] = theData.Tables["SpeedInvoiceDT"].Rows[Index2]["TotalPrice"];
                                 myRow3["FNaghd"] = theData.Tables["SpeedInvoiceDT"].Rows[Index2]["FNaghd"];
                                 myRow3["FNesieh"] = theData.Tables["SpeedInvoiceDT"].Rows[Index2]["FNesieh"];
+                                myRow3["FCart"] = theData.Tables["SpeedInvoiceDT"].Rows[Index2]["FCart"];
                                 myRow3["SubTotalPrice"] = theData.Tables["SpeedInvoiceDT"].Rows[Index2]["SubTotalPrice"];
                                 myRow3["TotalDiscount"] = theData.Tables["SpeedInvoiceDT"].Rows[Index2]["TotalDiscount"];
                                 myRow3["TotalCharge"] = theData.Tables["SpeedInvoiceDT"].Rows[Index2]["TotalCharge"];
@@ -561,6 +564,7 @@ namespace Telbelor.WinUI.Lists
                     myRow2["TotalPrice"] = theData.Tables["SpeedInvoiceDT"].Rows[Index]["TotalPrice"];
                     myRow2["FNaghd"] = theData.Tables["SpeedInvoiceDT"].Rows[Index]["FNaghd"];
                     myRow2["FNesieh"] = theData.Tables["SpeedInvoiceDT"].Rows[Index]["FNesieh"];
+                    myRow2["FCart"] = theData.Tables["SpeedInvoiceDT"].Rows[Index]["FCart"];
                     myRow2["SubTotalPrice"] = theData.Tables["SpeedInvoiceDT"].Rows[Index]["SubTotalPrice"];
                     myRow2["TotalDiscount"] = theData.Tables["SpeedInvoiceDT"].Rows[Index]["TotalDiscount"];
                     myRow2["TotalCharge"] = theData.Tables["SpeedInvoiceDT"].Rows[Index]["TotalCharge"];
