@@ -207,7 +207,7 @@ namespace Telbelor.WinUI.Lists
                 bool SeparateByDate = m_SoftwareSettingDA.GetBoolByName("TaeedSeparateByDate");
                 if (SeparateByDate == true)
                 {
-                    string myDate = Convert.ToString(DateTime.Now).Substring(0, 10);
+                    string myDate = DateTime.Now.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                     bool XXXX = m_SpeedInvoiceDA.IsSavedSpeedInvoiceByUserId(HomePage.CurrentUser_Data.UserId, MyInvoiceType, myDate);
                     if (XXXX == false)
                     {
