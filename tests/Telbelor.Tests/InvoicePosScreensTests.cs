@@ -711,5 +711,25 @@ namespace Telbelor.Tests
             });
             Assert.True((bool)db.Scalar("SELECT SaveFlag FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", speed));
         }
+
+        // The same, the "another user's sales" question answered Cancel: nothing is saved.
+        [Fact]
+        public void QuickSalesOfAnotherUserNotSavedOnCancel()
+        {
+            string name = Unique("صندوقدار");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
+            int user = new UserDA().FindDTO("").Single(u => u.UserName == name).UserId;
+            var (anbar, p) = Product(Unique("شير"), 3000);
+            int speed = SpeedInvoice('S', p, anbar, 1, 3000, user);
+            var list = new SpeedInvoiceList('S', false);
+            Show(list, () =>
+            {
+                Get<ComboBox>(list, "comboBox_User").SelectedValue = user;
+                Call(list, "comboBox1_SelectionChangeCommitted", Get<ComboBox>(list, "comboBox_User"), EventArgs.Empty);
+                AnswerMessage(DialogResult.Cancel, DialogResult.OK);
+                Call(list, "SaveInvoice_Click", null, EventArgs.Empty);
+            });
+            Assert.False((bool)db.Scalar("SELECT SaveFlag FROM SpeedInvoice WHERE SpeedInvoiceId = @p0", speed));
+        }
     }
 }

@@ -58,14 +58,14 @@ namespace Telbelor.WinUI.Lists
                     return;
                 }
 
-                // Saving another user's sales is allowed after confirmation. The dialog is tested
-                // for No, while the later confirmation below is tested for OK.
+                // Saving another user's sales is allowed after confirmation. Both this dialog and
+                // the later confirmation below are tested for OK.
                 if (myUser.UserId != HomePage.CurrentUser_Data.UserId)
                 {
                     string tempstring1 = "کاربر گرامی : این فروشها مربوط به کاربر دیگری میباشد . \n آیا میخواهید عملیات ذخیره را انجام دهید ؟";
 
                     if (MsgBox.ShowMessage(0, tempstring1, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
-                        MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.No)
+                        MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                     {
                         return;
                     }
@@ -190,10 +190,9 @@ namespace Telbelor.WinUI.Lists
                
                 if (TaeedSeparateByDate)
                 {                    
-                    // The first 10 characters of the start date's string form are used as the day
-                    // key for the saved-till check. The result depends on the current culture's
-                    // date format producing a 10-character date first.
-                    string tempDate = Convert.ToString(speedInvoice.StartDate).Substring(0, 10);
+                    // The start date, written as a culture-independent yyyyMMdd literal, is used as
+                    // the day key for the saved-till check.
+                    string tempDate = speedInvoice.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
                     // With TaeedSeparateByDate on, editing is blocked only if the current user's
                     // till was saved on that invoice's date. Other days stay editable.
