@@ -173,7 +173,7 @@ namespace Telbelor.WinUI.Lists
             for (i2 = 0; i2 < MyListPrint.Count; i2++)
             {
                 MyObj = Section2.ReportObjects[MyListPrint[i2].FieldName] as FieldObject;
-                MyObj1 = Section2.ReportObjects[MyListPrint[i2].FieldName + "1"] as TextObject;
+                MyObj1 = Section1.ReportObjects[MyListPrint[i2].FieldName + "1"] as TextObject;
                 if (MyListPrint[i2].Namayesh == true)
                 {
                     if (MyObj != null)
@@ -231,14 +231,14 @@ namespace Telbelor.WinUI.Lists
             }
 
             MyObj = Section2.ReportObjects[MyListPrint[i2Max].FieldName] as FieldObject;
-            MyObj1 = Section2.ReportObjects[MyListPrint[i2Max].FieldName + "1"] as TextObject;
+            MyObj1 = Section1.ReportObjects[MyListPrint[i2Max].FieldName + "1"] as TextObject;
             MyObj.Border.LeftLineStyle = LineStyle.NoLine;
             MyObj1.Border.LeftLineStyle = LineStyle.NoLine;
             int i43;
             for (i43 = i2; i43 < MyListPrint.Count; i43++)
             {
                 MyObj = Section2.ReportObjects[MyListPrint[i43].FieldName] as FieldObject;
-                MyObj1 = Section2.ReportObjects[MyListPrint[i43].FieldName + "1"] as TextObject;
+                MyObj1 = Section1.ReportObjects[MyListPrint[i43].FieldName + "1"] as TextObject;
                 if (MyObj != null)
                 {
                     MyObj.ObjectFormat.EnableSuppress = true;
