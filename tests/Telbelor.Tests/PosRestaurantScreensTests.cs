@@ -181,6 +181,28 @@ namespace Telbelor.Tests
             });
         }
 
+        // SpeedInvoice_RowDeletedList sorted by another column keeps that column shown (its item in the column menu is
+        // disabled), so typing in the starts-with box then goes to the line found.
+        [Fact]
+        public void DeletedLinesSortColumnKeptShown()
+        {
+            string code = "9" + DateTime.Now.ToString("HHmmssfff");
+            long action = (long)db.Scalar("SELECT ISNULL(MAX(TableActionId), 0) + 1 FROM TableAction_SpeedInvoice");
+            db.Scalar("INSERT INTO TableAction_SpeedInvoice (TableActionId, ActionId, DateUser, TimeUser, UserName, OldUserName, CustomerName, Description, Comment, TableNumber, TotalPrice, TotalProduct, OrdinalTableActionId) VALUES (@p0, 3, @p1, N'10:00:00', N'مدير', N'مدير', N'مشتري فوري', N'', N'حذف یک سطر در فاکتور جدید ', 0, 0, 0, 0)", action, DateTime.Today);
+            db.Scalar("INSERT INTO TableActionItems_SpeedInvoice (TableActionId, AnbarName, ProductName, ProductCode, UOMName, Few, Price, TotalPrice, Description) VALUES (@p0, N'انبار', N'نوشابه', @p1, N'عدد', 1, 3000, 3000, N'')", action, code);
+            var list = new SpeedInvoice_RowDeletedList();
+            Show(list, () =>
+            {
+                var dv = Get<DataGridView>(list, "dataGridView1");
+                Call(list, "dataGridView1_ColumnHeaderMouseClick", dv, new DataGridViewCellMouseEventArgs(dv.Columns["ProductCode"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                // The column's item in the column menu clicked (a menu takes no click on a disabled item).
+                var menu = Get<ContextMenuStrip>(list, "contextMenuStrip1");
+                if (menu.Items["ProductCode"].Enabled) Call(list, "contextMenuStrip1_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items["ProductCode"]));
+                Get<TextBox>(list, "textBox_StartWith").Text = code;
+                Assert.Equal(code, Convert.ToString(dv.CurrentCell.Value));
+            });
+        }
+
         // SpeedInvoiceList's courier settlement (VasetehTasviehOuterForm): a courier's delivered invoice on credit,
         // once ticked (not before: nothing chosen is refused), is settled in cash and leaves the courier's list.
         [Fact]

@@ -80,7 +80,11 @@ namespace Telbelor.WinUI.Lists
                         m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColSpeedInvoice_RowDeletedList" + t1.Name, 100);
                     }
                     else
+                    {
                         t1.Checked = true;
+                        m_SetupNetDA.UpdateBool(HomePage.CurrentUser_Data.UserId, "ColSpeedInvoice_RowDeletedList" + t1.Name, true);
+                        m_SetupNetDA.UpdateId(HomePage.CurrentUser_Data.UserId, "ColSpeedInvoice_RowDeletedList" + t1.Name, dataGridView1.Columns[i].Width);
+                    }
                     contextMenuStrip1.Items.Add(t1);
                 }
             }
@@ -303,7 +307,9 @@ namespace Telbelor.WinUI.Lists
                 _SortMode = " ASC ";
             label_SearchValue.Text = dataGridView1.Columns[e.ColumnIndex].HeaderText;
 
+            contextMenuStrip1.Items[ColumnSearch].Enabled = true;
             ColumnSearch = dataGridView1.Columns[e.ColumnIndex].Name;
+            contextMenuStrip1.Items[ColumnSearch].Enabled = false;
             dataGridView1.DataSource = m_TableAction_SpeedInvoiceDA.FindDTO(WhereSTR + " Order by " + ColumnSearch + _SortMode);
             if (_SortMode == " ASC ")
                 label_NoeSortValue.Text = "صعودی";
