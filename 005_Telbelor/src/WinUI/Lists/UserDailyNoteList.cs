@@ -5,6 +5,7 @@ using Telbelor.DA;
 using Telbelor.Model.Data;
 using Telbelor.Model.DTO;
 using System.Net;
+using System.Globalization;
 using Telbelor.WinUI.Forms;
 
 
@@ -74,7 +75,7 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
             DateTime newDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string strDate1 = newDate1.ToString();
+            string strDate1 = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string newDate11 = strDate1.Substring(0, strDate1.IndexOf(' '));
             myWhereDate = " AND (" +
                              "  dbo.UserDailyNote.NoteDate='" + newDate11 + "') ";
@@ -635,9 +636,18 @@ namespace Telbelor.WinUI.Lists
 
             if (e.KeyCode == Keys.Return && textBox_Contain.Text.Length > 0)
             {
+                if (ColumnSearch == "NoteType")
+                {
+                    ColumnSearch = "PublicNote";
+                }
+
                  myWhereStr = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
 
                 dataGridView1.DataSource = m_UserDailyNoteDA.FindDTO(myWhereStr + myWhereDate + myWhereKarmand + myWhereMozo + myWhereNote + " order by " + ColumnSearch + _SortMode);
+                if (ColumnSearch == "PublicNote")
+                {
+                    ColumnSearch = "NoteType";
+                }
             }
 
         }
@@ -793,7 +803,7 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string strDate1 = newDate1.ToString();
+            string strDate1 = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string newDate11 = strDate1.Substring(0, strDate1.IndexOf(' '));
             myWhereStr = " WHERE (1=1) ";
             if (comboBox_DateType.SelectedIndex == 0)
@@ -813,7 +823,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
             DateTime newDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text);
-            string strDate1 = newDate1.ToString();
+            string strDate1 = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string newDate11 = strDate1.Substring(0, strDate1.IndexOf(' '));
             myWhereStr = " WHERE (1=1) ";
             if (comboBox_DateType.SelectedIndex == 0)
@@ -833,7 +843,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
             DateTime newDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text);
-            string strDate1 = newDate1.ToString();
+            string strDate1 = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string newDate11 = strDate1.Substring(0, strDate1.IndexOf(' '));
             myWhereStr = " WHERE (1=1) ";
             if (comboBox_DateType.SelectedIndex == 0)
@@ -853,11 +863,11 @@ namespace Telbelor.WinUI.Lists
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
             DateTime newDatetm1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            string strDate1 = newDatetm1.ToString();
+            string strDate1 = newDatetm1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string newDate1 = strDate1.Substring(0, strDate1.IndexOf(' '));
 
             DateTime newDatetm2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            string strDate2 = newDatetm2.ToString();
+            string strDate2 = newDatetm2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
             string newDate2 = strDate2.Substring(0, strDate2.IndexOf(' '));
 
             myWhereStr = " WHERE (1=1) ";
