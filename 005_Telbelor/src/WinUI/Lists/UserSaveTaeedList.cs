@@ -846,7 +846,7 @@ namespace Telbelor.WinUI.Lists
 
                 if (WhereSaveDateSqlDataGrid != "")
                 {
-                    myWhereStr = myWhereStr + " AND " + WhereSaveDateSqlDataGrid;
+                    myWhereStr = myWhereStr + " AND (" + WhereSaveDateSqlDataGrid.Trim().Substring(5) + ") ";
                 }
 
                 dataGridView1.DataSource = m_UserSaveTaeedDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
