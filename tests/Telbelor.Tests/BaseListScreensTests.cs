@@ -511,7 +511,7 @@ namespace Telbelor.Tests
         }
             // UserList (as the managers' menu opens it): a user added (not a supervisor, as a manager adds him); the first
         // user's delete refused; the new user found and deleted.
-        // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level renamed and found.
+        // PhoneBookList: a person found and deleted. VasetehLevelList: a broker's level renamed and found, also by its name's start.
         [Fact]
         public void UsersPhoneBookAndBrokerLevelsFound()
         {
@@ -552,6 +552,8 @@ namespace Telbelor.Tests
                 Search(list, level2);
                 Assert.Equal(new[] { level2 }, Shown(Grid(list), "LevelName"));
                 ShowAll(list);
+                Get<TextBox>(list, "textBox_StartWith").Text = level2;
+                Assert.Equal(level2, Grid(list).CurrentRow.Cells["LevelName"].Value);
             }
             Assert.Equal(0, (int)db.Scalar("SELECT (SELECT count(*) FROM Users WHERE UserName = @p0) + (SELECT count(*) FROM PhoneBook WHERE LastName = @p1)", user, person));
         }

@@ -255,9 +255,9 @@ namespace Telbelor.WinUI.Lists
 			{
 				// The starts-with search runs over rows already in the grid, not in SQL. The first
 				// match is selected and scrolled to the top.
-				if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+				if (dv.Rows[i].Cells["LevelName"].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
 				{
-					dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
+					dv.CurrentCell = dv.Rows[i].Cells["LevelName"];
 					dv.FirstDisplayedScrollingRowIndex = i;
 					break;
 				}
@@ -271,16 +271,16 @@ namespace Telbelor.WinUI.Lists
 			e.Handled = true;
 			if (e.KeyCode == Keys.Down)
 			{
-				if (dv.CurrentRow.Index < dv.RowCount - 1)
+				if (dv.CurrentRow != null && dv.CurrentRow.Index < dv.RowCount - 1)
 				{
-					dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
+					dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells["LevelName"];
 				}
 			}
 			else if (e.KeyCode == Keys.Up)
 			{
-				if (dv.CurrentRow.Index > 0)
+				if (dv.CurrentRow != null && dv.CurrentRow.Index > 0)
 				{
-					dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
+					dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells["LevelName"];
 				}
 			}
 			else if (e.KeyCode == Keys.Return && uiButton1.Visible)
@@ -307,9 +307,9 @@ namespace Telbelor.WinUI.Lists
 				{
 					for (int i = 0; i < dv.RowCount; i++)
 					{
-						if (dv.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+						if (dv.Rows[i].Cells["LevelName"].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
 						{
-							dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
+							dv.CurrentCell = dv.Rows[i].Cells["LevelName"];
 							dv.FirstDisplayedScrollingRowIndex = i;
 							break;
 						}
@@ -362,7 +362,7 @@ namespace Telbelor.WinUI.Lists
 					e.Handled = true;
 					if (dv.CurrentRow.Index < dv.RowCount - 1)
 					{
-						dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
+						dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells["LevelName"];
 					}
 				}
 				else if (e.KeyCode == Keys.Up)
@@ -370,7 +370,7 @@ namespace Telbelor.WinUI.Lists
 					e.Handled = true;
 					if (dv.CurrentRow.Index > 0)
 					{
-						dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
+						dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells["LevelName"];
 					}
 				}
 			}
@@ -390,7 +390,7 @@ namespace Telbelor.WinUI.Lists
 					e.Handled = true;
 					if (dv.CurrentRow.Index < dv.RowCount - 1)
 					{
-						dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells[ColumnSearch];
+						dv.CurrentCell = dv.Rows[dv.CurrentRow.Index + 1].Cells["LevelName"];
 					}
 				}
 				else if (e.KeyCode == Keys.Up)
@@ -398,7 +398,7 @@ namespace Telbelor.WinUI.Lists
 					e.Handled = true;
 					if (dv.CurrentRow.Index > 0)
 					{
-						dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells[ColumnSearch];
+						dv.CurrentCell = dv.Rows[dv.CurrentRow.Index - 1].Cells["LevelName"];
 					}
 				}
 			}
