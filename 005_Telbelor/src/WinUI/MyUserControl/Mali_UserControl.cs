@@ -85,15 +85,15 @@ namespace Telbelor.WinUI.MyUserControl
         {
             try
             {
-                // Load runs after the constructor, so nodes removed above are already gone. The
-                // string indexer then returns null and Remove throws. The empty catch ends that
-                // case there, and every removal after it in the same case is skipped.
+                // Load runs after the constructor, so nodes removed above are already gone.
+                // RemoveByKey does nothing for a node that is no longer there, so the
+                // removals after it in the same case still run.
                 switch (HomePage.TAG_CODE)
                 {
                     case "11":
                     case "21":
                     case "22":
-                        treeView1.Nodes["SodorSanad"].Remove();
+                        treeView1.Nodes.RemoveByKey("SodorSanad");
                         treeView1.Nodes["Checkes"].Nodes["AmaniCheck"].Remove();
                         treeView1.Nodes["Aghsat"].Remove();
                         treeView1.Nodes["Checkes"].Nodes["GroupCheck"].Remove();
@@ -109,7 +109,7 @@ namespace Telbelor.WinUI.MyUserControl
                         treeView1.Nodes["Checkes"].Nodes["GroupCheck"].Remove();
                         break;
                     case "10":
-                        treeView1.Nodes["SodorSanad"].Remove();
+                        treeView1.Nodes.RemoveByKey("SodorSanad");
                         treeView1.Nodes["Checkes"].Nodes["AmaniCheck"].Remove();
                         treeView1.Nodes["Aghsat"].Remove();
                         treeView1.Nodes["Checkes"].Nodes["GroupCheck"].Remove();
@@ -240,6 +240,8 @@ namespace Telbelor.WinUI.MyUserControl
                     }
                     break;
                 case "GroupCheck":
+                    if (!HomePage.CurrentUser_Data.Checkes && !HomePage.CurrentUser_Data.SuperVisor)
+                        break;
                     try
                     {
                         SanadDA objSanadDA = new SanadDA();
