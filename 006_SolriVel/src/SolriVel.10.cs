@@ -394,10 +394,10 @@ namespace SolriVel
         {
             bool result = false;
 
-            // The date fields are only checked against Month2Day and the year range 1386 to 1401
-            // in the branch where CurrentMin == 0.
+            // The date fields are only checked against Month2Day and the year range from 1386 to
+            // the end of the current century in the branch where CurrentMin == 0.
             if (((CurrentMin > 0 && CurrentMin < 60) && (CurrentHour >= 0 && CurrentHour < 24))
-                || ((CurrentMin == 0) && ((CurrentHour > 0 || CurrentHour <= 24) && (CurrentDay <= Month2Day(CurrentMonth, CurrentYear) && (CurrentMonth < 13 && CurrentYear < 1402) && (CurrentYear >= 1386)))))
+                || ((CurrentMin == 0) && ((CurrentHour < 24) && (CurrentDay <= Month2Day(CurrentMonth, CurrentYear) && (CurrentMonth < 13 && CurrentYear < GetCenturyValue() + 100) && (CurrentYear >= 1386)))))
             {
 
                 if (isReadyForSendCommand())
@@ -1175,11 +1175,12 @@ namespace SolriVel
 
             for (int i = 0; i < list.Length; i++)
             {
+                j = 32;
                 // Searches the whole table, so when several entries share a code the last matching
                 // index wins. For example, 35 decodes to 223, not 152.
                 for (byte b = 0; b < 255; b++)
                 {
-                    if (list[i] == codelist[b])
+                    if (list[i] == codelist[b] && (codelist[b] != codelist[32] || b == 32))
                         j = b;
                 }
                 list[i] = j;

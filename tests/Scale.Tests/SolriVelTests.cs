@@ -166,6 +166,14 @@ namespace Scale.Tests
         }
 
         [Fact]
+        public void TheOldScaleClockIsSetOnTheHour()
+        {
+            var s = OldOverTcp();
+            Assert.True(s.WriteClockDate(0, 10, 20, 5, 1404));
+            s.Dispose();
+        }
+
+        [Fact]
         public void AWrongCrcInAnOldAnswerIsAnInvalidAnswer()
         {
             var s = OldOverTcp();
