@@ -600,12 +600,11 @@ namespace SolriVel
                 // This flag uses 170 for active and 0 for inactive, while product records use 170
                 // and 255.
                 par[5] = System.Convert.ToByte(Activity ? 170 : 0);
-                // There is no try here, unlike the other text senders: a name longer than 22 bytes
-                // writes past the 28-byte array and the IndexOutOfRangeException reaches the
-                // caller, so no frame is sent.
+                // There is no try here, unlike the other text senders: the guard stops the name
+                // at 22 bytes, the room left in the 28-byte array.
                 for (int i = 0; i < st.Length; i++)
                 {
-                    if (i > 24)
+                    if (i > 21)
                     {
                         break;
                     }

@@ -81,6 +81,14 @@ namespace Scale.Tests
         }
 
         [Fact]
+        public void ALongGroupNameIsCutToItsField()
+        {
+            var s = OverTcp();
+            Assert.True(s._SetKalaGroup(3, true, "میوه و سبزیجات تازه و خشکبار"));
+            s.Dispose();
+        }
+
+        [Fact]
         public void AWrongChecksumIsAnInvalidAnswer()
         {
             var s = OverTcp();
