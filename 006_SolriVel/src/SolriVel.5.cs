@@ -129,6 +129,11 @@ namespace SolriVel
         {
             SaveLog("Start _SetKalaFiForoshInGroup");
             bool result = false;
+            if (Qty * 6 + 5 > 255)
+            {
+                SaveLog("_SetKalaFiForoshInGroup : too many items for one frame");
+                return result;
+            }
 
             // The batch price command is built only for the new protocol or the new version.
             // Otherwise only a log line is written, and false is returned.
@@ -148,9 +153,9 @@ namespace SolriVel
                     if ((this.isNewProtocol))
                     {
                         // Each item takes 6 bytes after a 5-byte header (unit code, checksum,
-                        // length, command, count), so Qty 3 gives 23 bytes. The cast to byte wraps
-                        // when Qty is 42 or more (42*6+5 = 257 becomes 1), which makes the buffer
-                        // shorter than the loop writes and raises an index exception.
+                        // length, command, count), so Qty 3 gives 23 bytes. A Qty of 42 or more
+                        // would not fit the one-byte length (42*6+5 = 257), so such batches are
+                        // refused at the start of the method.
                         lenCommand = (byte)(Qty * 6 + 5);
                         commandSend = new Byte[lenCommand];
 
