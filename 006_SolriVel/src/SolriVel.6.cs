@@ -2168,13 +2168,13 @@ namespace SolriVel
                         {
                             if (Code1 == string.Empty)
                             {
-                                Code1 = "16";
-                                Code2 = "16";
+                                Code1 = "15";
+                                Code2 = "15";
                             }
                             else
                             {
-                                Code1 = "16," + Code1;
-                                Code2 = Code2 + ",16";
+                                Code1 = "15," + Code1;
+                                Code2 = Code2 + ",15";
                             }
                             break;
                         }

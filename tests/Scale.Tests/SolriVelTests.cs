@@ -65,6 +65,16 @@ namespace Scale.Tests
         }
 
         [Fact]
+        public void AProductNameWithASlashReadsBackWithTheSlash()
+        {
+            var s = OverTcp();
+            Assert.True(s._SetKala(14, true, "A/B", 13, "6260000000024", 0, 120000, 3, 1403, 5, 20, 1404, 5, 20, 0, ""));
+            Assert.True(s._GetKala(14));
+            Assert.Equal("A/B", s.Answer[2]);
+            s.Dispose();
+        }
+
+        [Fact]
         public void ReadsAQueuedSale()
         {
             var s = OverTcp();
