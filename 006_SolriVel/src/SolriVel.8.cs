@@ -1106,16 +1106,16 @@ namespace SolriVel
             i = (byte)0;
             while (i < (byte)48)
             {
-                chrstr = st[i].ToString();
+                chrstr = st[i];
                 if (chrstr == " " || chrstr == null
                     || chrstr == string.Empty)
                 {
                     break;
                 }
-                else if (int.Parse(st[i]) >= 0 && int.Parse(st[i]) <= 9)
+                else if (st[i][0] >= '0' && st[i][0] <= '9')
                 {
                     SPos = i;
-                    while (int.Parse(st[i]) >= 0 && int.Parse(st[i]) <= 9 && i < (byte)47)
+                    while (st[i][0] >= '0' && st[i][0] <= '9' && i < (byte)47)
                     {
                         EPos = i;
                         i++;
@@ -1137,7 +1137,7 @@ namespace SolriVel
                             Math.Floor((double)((EPos - SPos + 1) / 2)) == 1)
                             j = (byte)(Math.Floor(((double)(EPos - SPos + 1) / 2)) - 1);
                         else
-                            j = (byte)Math.Floor((double)((EPos - SPos + 1) / 2));
+                            j = (byte)(Math.Floor((double)((EPos - SPos + 1) / 2)) - 1);
                         TmpIndex = 0;
                         for (; TmpIndex <= j; TmpIndex++)
                         {
@@ -1171,7 +1171,7 @@ namespace SolriVel
             s2 = "";
             s1 = "";
 
-            if (int.Parse(str1.Substring(0, 1)) >= 0 && int.Parse(str1.Substring(0, 1)) <= 9)
+            if (str1[0] >= '0' && str1[0] <= '9')
             {
                 while (str1.Length > 0)
                 {
@@ -1233,7 +1233,7 @@ namespace SolriVel
                 {
                     s1 = _Words[n];
 
-                    if (int.Parse(_Words[n]) != -1)
+                    if (_Words[n] != "-1")
                     {
                         // At the ends the neighbour is clamped to the slot itself: slot 48 uses 48
                         // as TP, and slot 1 uses 1 as BP.
