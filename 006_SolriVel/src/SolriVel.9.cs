@@ -28,25 +28,24 @@ namespace SolriVel
             // Codes 211, 216 and 219 are the characters of the "Ó", "Ø" and "Û" case labels below.
             // If the next character is a space or character 220, these letters skip every table
             // and keep their raw code. For example, "Ó" before a space gives 211 rather than a
-            // table code. Convert.ToChar runs on ch2 on every call, and it throws unless ch2 holds
-            // exactly one character. ch3 is converted here only when ch2 is one of these three.
-            if (Convert.ToChar(ch2) == 216 || Convert.ToChar(ch2) == 219 || Convert.ToChar(ch2) == 211)
+            // table code. ch2 is compared as a string here, so a two-character ch2 matches none
+            // of them. ch3 is converted here only when ch2 is one of these three.
+            if (ch2 == "\u00D8" || ch2 == "\u00DB" || ch2 == "\u00D3")
                 if (Convert.ToChar(ch3) == ' ' || Convert.ToChar(ch3) == 220)
                     b1 = false;
             // This is the same test on the other side. "Ô", "Ù" and "Ú" (codes 212, 217 and 218)
-            // keep their raw code when ch1 is a space or character 220. ch1 is converted only in
-            // this test and the next one, so it must be a single character when ch2 is one of
-            // these letters or "Ò".
-            if (Convert.ToChar(ch2) == 212 || Convert.ToChar(ch2) == 217 || Convert.ToChar(ch2) == 218)
-                if (Convert.ToChar(ch1) == ' ' || Convert.ToChar(ch1) == 220)
+            // keep their raw code when ch1 is a space or character 220. ch1 is compared as a
+            // string in this test and the next one, so the two-character ligature matches neither.
+            if (ch2 == "\u00D4" || ch2 == "\u00D9" || ch2 == "\u00DA")
+                if (ch1 == " " || ch1 == "\u00DC")
                     b1 = false;
             // "Ò" (code 210) is tested on both sides. A space or character 220 before or after it
             // keeps the raw code 210. Otherwise it gets 165 from whichever table runs.
-            if (Convert.ToChar(ch2) == 210)
+            if (ch2 == "\u00D2")
             {
-                if (Convert.ToChar(ch1) == ' ' || Convert.ToChar(ch1) == 220)
+                if (ch1 == " " || ch1 == "\u00DC")
                     b1 = false;
-                if (Convert.ToChar(ch3) == ' ' || Convert.ToChar(ch3) == 220)
+                if (ch3 == " " || ch3 == "\u00DC")
                     b1 = false;
             }
 
@@ -61,10 +60,10 @@ namespace SolriVel
                 // a character equal on both sides always uses this branch.
                 if (p1 == p2)
                 {
-                    // In this branch only a space counts as a following break, and Convert.ToChar
-                    // makes ch3 a required single character. The branch at line 1000 also treats
-                    // ":" as a break and compares ch3 as a string.
-                    if (Convert.ToChar(ch3) == ' ')
+                    // In this branch only a space counts as a following break, and ch3 is
+                    // compared as a string. The branch at line 1000 also treats
+                    // ":" as a break.
+                    if (ch3 == " ")
                     {
                         // These are the lower codes of each letter pair, used when ch2 is followed
                         // by a space. "Ç" 144, "Â" 141, "Ï" 162 to "Ž" 166, "Ø" 175, "Ù" 176, "æ"
@@ -1070,10 +1069,9 @@ namespace SolriVel
                             case "Ç":
                                 // Only this copy of the preceding-character list also accepts
                                 // character 248 before "Ç". For example, "Ç" after "æ" gives 144
-                                // and after "È" gives 145. Convert.ToChar(ch1) runs once the
-                                // string tests before it have failed, so ch1 must then be exactly
-                                // one character.
-                                if (ch1 == " " || ch1 == "Ç" || ch1 == "Â" || ch1 == "Ï" || ch1 == "Ð" || ch1 == "Ñ" || ch1 == "Ò" || ch1 == "Ž" || ch1 == "æ" || Convert.ToChar(ch1) == 248 || ch1 == "áÇ")
+                                // and after "È" gives 145. Character 248 is compared as a
+                                // string like the rest, so ch1 may be of any length here.
+                                if (ch1 == " " || ch1 == "Ç" || ch1 == "Â" || ch1 == "Ï" || ch1 == "Ð" || ch1 == "Ñ" || ch1 == "Ò" || ch1 == "Ž" || ch1 == "æ" || ch1 == "\u00F8" || ch1 == "áÇ")
                                     iCode2 = 144;
                                 else
                                     iCode2 = 145;
