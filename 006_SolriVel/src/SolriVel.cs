@@ -810,7 +810,7 @@ namespace SolriVel
                                 {
                                     netWorkStream = this.tcpClient.GetStream();
                                     // Read blocks until data arrives or the socket closes. A
-                                    // return of 0 skips processing, and the loop tries again.
+                                    // return of 0 means the peer closed, and listening stops.
                                     bytesRead = tcpClient.GetStream().Read(receivedList, 0, receivedList.Length);
                                     netWorkStream = tcpClient.GetStream();
                                     // addressIP must be a literal IPv4 address and addressIPport
@@ -824,6 +824,10 @@ namespace SolriVel
                                         WriteToLogFile("ListenForPackets  bytesRead=" + bytesRead.ToString(), "");
                                         ImportDataToDLL("", receivedList, bytesRead, SendToCustomerID);
                                         receivedList = new Byte[2048];
+                                    }
+                                    else
+                                    {
+                                        started = false;
                                     }
                                 }
                                 catch (Exception)
