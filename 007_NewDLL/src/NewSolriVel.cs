@@ -31,6 +31,7 @@ namespace NewDLL
         public string[] IPs;
         public bool isActiveEventIP;
         Thread threadOnlineSale;
+        Thread threadRestartOnlineSale;
         /// <summary>
         /// Only the last value assigned counts, so this returns desc and ver as they stand after
         /// the final block.
@@ -349,8 +350,12 @@ namespace NewDLL
                     threadOnlineSale = new Thread(() => getSaleResponseForAllScales());
                     threadOnlineSale.Start();
                 }
-                Thread thre = new Thread(() => RestartGetSaleResponseForAllScales());
-                thre.Start();
+                if (threadRestartOnlineSale == null || !threadRestartOnlineSale.IsAlive)
+                {
+                    threadRestartOnlineSale = new Thread(() => RestartGetSaleResponseForAllScales());
+                    threadRestartOnlineSale.IsBackground = true;
+                    threadRestartOnlineSale.Start();
+                }
             }
 
         }
@@ -502,6 +507,11 @@ namespace NewDLL
                 {
                     try
                     {
+                        if (threadRestartOnlineSale != null)
+                        {
+                            threadRestartOnlineSale.Abort();
+                            threadRestartOnlineSale = null;
+                        }
                         threadOnlineSale.Abort();
                         threadOnlineSale = null;
                     }
@@ -886,6 +896,7 @@ namespace NewDLL
             else
             {
                 solriVels[_selectedScaleID].Dispose();
+                result = false;
             }
 
             return result;
@@ -901,7 +912,12 @@ namespace NewDLL
 
             WriteToLogFile("FoundScales Start", "");
             string ClientIP = "";
-            IPAddress localAddr = IPAddress.Parse(serverIP);
+            IPAddress localAddr;
+            if (!IPAddress.TryParse(serverIP, out localAddr))
+            {
+                WriteToLogFile("FoundScales Error :  invalid serverIP=" + serverIP, "");
+                return;
+            }
             tcpListener = new TcpListener(localAddr, PortNumber);
             WriteToLogFile("serverIP=" + serverIP, "");
             WriteToLogFile("PortNumber=" + PortNumber.ToString(), "");
@@ -1860,6 +1876,7 @@ namespace NewDLL
                 {
                     da.Dispose();
                 }
+                ConClose();
             }
             return ds;
         }
