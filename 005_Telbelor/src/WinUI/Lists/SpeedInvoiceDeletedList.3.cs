@@ -131,7 +131,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
             myWhereStr = " Where (1=1) ";
-            string strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10);
+            string strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + "='" + strDateMosavi + "') ";
 
             myWhereStr = myWhereStr + WhereDateSqlDataGrid + WhereUserId + myStatusSTR;
@@ -152,7 +152,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
             myWhereStr = " Where (1=1) ";
-            string strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString().Substring(0, 10);
+            string strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + "<'" + strDateMosavi + "') ";
 
             myWhereStr = myWhereStr + WhereDateSqlDataGrid + WhereUserId + myStatusSTR;
@@ -173,7 +173,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
             myWhereStr = " Where (1=1) ";
-            string strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString().Substring(0, 10);
+            string strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + ">'" + strDateMosavi + "') ";
 
             myWhereStr = myWhereStr + WhereDateSqlDataGrid + WhereUserId + myStatusSTR;
@@ -197,8 +197,8 @@ namespace Telbelor.WinUI.Lists
 
             string strDate1, strDate2;
 
-            strDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0, 10);
-            strDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10);
+            strDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+            strDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
 
             WhereDateSqlDataGrid = " AND (  dbo.SpeedInvoiceDeleted." + _DateType + ">='" + strDate1 + "')  AND ( dbo.SpeedInvoiceDeleted." + _DateType + "<='" + strDate2 + "') ";
@@ -432,27 +432,27 @@ namespace Telbelor.WinUI.Lists
 
                 if (radioButton_Mosavi.Checked)
                 {
-                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10);
+                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                     WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + "='" + strDateMosavi + "') ";
                 }
 
                 else if (radioButton_Kamtar.Checked)
                 {
-                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString().Substring(0, 10);
+                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                     WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + "<'" + strDateMosavi + "') ";
                 }
 
                 else if (radioButton_Bishtar.Checked)
                 {
-                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString().Substring(0, 10);
+                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                     WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + ">'" + strDateMosavi + "') ";
                 }
 
                 else if (radioButton_Mabayn.Checked)
                 {
                     string strDate1, strDate2;
-                    strDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0, 10);
-                    strDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10);
+                    strDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                    strDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
                     WhereDateSqlDataGrid = " AND (  dbo.SpeedInvoiceDeleted." + _DateType + ">='" + strDate1 + "')  AND ( dbo.SpeedInvoiceDeleted." + _DateType + "<='" + strDate2 + "') ";
                 }
@@ -486,19 +486,19 @@ namespace Telbelor.WinUI.Lists
 
                 if (radioButton_Mosavi.Checked)
                 {
-                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10);
+                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                     WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + "='" + strDateMosavi + "') ";
                 }
 
                 else if (radioButton_Kamtar.Checked)
                 {
-                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString().Substring(0, 10);
+                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                     WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + "<'" + strDateMosavi + "') ";
                 }
 
                 else if (radioButton_Bishtar.Checked)
                 {
-                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString().Substring(0, 10);
+                    strDateMosavi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                     WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceDeleted." + _DateType + ">'" + strDateMosavi + "') ";
                 }
 
@@ -506,8 +506,8 @@ namespace Telbelor.WinUI.Lists
                 {
                     string strDate1, strDate2;
 
-                    strDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0, 10);
-                    strDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10);
+                    strDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                    strDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
 
                     WhereDateSqlDataGrid = " AND (  dbo.SpeedInvoiceDeleted." + _DateType + ">='" + strDate1 + "')  AND ( dbo.SpeedInvoiceDeleted." + _DateType + "<='" + strDate2 + "') ";
