@@ -1077,7 +1077,7 @@ namespace Telbelor.WinUI.Lists
                             decimal PriceInLottery = _SoftwareSettingDA.GetDecimalByName("PriceInLottery");
                             if (myInvoice.TotalPrice >= PriceInLottery)
                             {
-                                IList<LotteryNumbersDTO> _listLottery = _LotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + myInvoice.SpeedInvoiceId + "') AND (StartDate='" + myInvoice.StartDate.ToString().Substring(0, 10) + "')");
+                                IList<LotteryNumbersDTO> _listLottery = _LotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + myInvoice.SpeedInvoiceId + "') AND (StartDate='" + myInvoice.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                 if (_listLottery.Count == 0)
                                 {
                                     LotteryNumbersDATA _LotteryNumbersDATA = new LotteryNumbersDATA();
@@ -1133,7 +1133,7 @@ namespace Telbelor.WinUI.Lists
                             int TedadEmtiaz = (int)(myInvoice.TotalPrice / PriceChandEmtiaze);
                             if (TedadEmtiaz > 0)
                             {
-                                IList<LotteryNumbersDTO> _listLottery = _LotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + myInvoice.SpeedInvoiceId + "') AND (StartDate='" + myInvoice.StartDate.ToString().Substring(0, 10) + "')");
+                                IList<LotteryNumbersDTO> _listLottery = _LotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + myInvoice.SpeedInvoiceId + "') AND (StartDate='" + myInvoice.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                 if (_listLottery.Count == 0)
                                 {
                                     LotteryNumbersDATA _LotteryNumbersDATA = new LotteryNumbersDATA();
