@@ -519,7 +519,7 @@ namespace Telbelor.WinUI.Lists
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
             myWhereStr = " Where (1=1) ";
-            string date1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10);
+            string date1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceEditedSource.StartDate='" + date1 + "') ";
             myWhereStr += WhereDateSqlDataGrid + WhereUserId;
             dataGridView_Source.DataSource = m_SpeedInvoiceEditedSourceDA.FindDTO(myWhereStr + " order by  dbo.SpeedInvoiceEditedSource.SpeedInvoiceId, dbo.SpeedInvoiceEditedSource.StartDate, dbo.SpeedInvoiceEditedSource.StartTime ");
