@@ -17,11 +17,10 @@ namespace Telbelor.WinUI.Lists
             // AND, whether or not another filter is set.
             myWhereStr = " Where (1=1) ";
 
-            // The Shamsi text is converted to a Gregorian date, and its first 10 characters are
-            // taken as the date part for the SQL literal. This assumes the date prints as exactly
-            // ten characters, for example 2014/03/21, under the current culture. The comparison is
-            // strict, so the given day itself is excluded.
-            string myDat1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString().Substring(0, 10);
+            // The Shamsi text is converted to a Gregorian date, written as a culture-independent
+            // yyyyMMdd literal for the SQL. The comparison is strict, so the given day itself is
+            // excluded.
+            string myDat1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceEditedSource.StartDate<'" + myDat1 + "') ";
 
             myWhereStr = myWhereStr + WhereDateSqlDataGrid + WhereUserId;
@@ -52,7 +51,7 @@ namespace Telbelor.WinUI.Lists
 
             // Strictly after the given day, so that day itself is excluded, unlike the between
             // filter.
-            string myDat1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString().Substring(0, 10);
+            string myDat1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             WhereDateSqlDataGrid = " AND ( dbo.SpeedInvoiceEditedSource.StartDate>'" + myDat1 + "') ";
 
             myWhereStr = myWhereStr + WhereDateSqlDataGrid + WhereUserId;
@@ -79,10 +78,10 @@ namespace Telbelor.WinUI.Lists
             myWhereStr = " Where (1=1) ";
 
             DateTime myMydate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            string myDat1 = myMydate1.ToString().Substring(0, 10);
+            string myDat1 = myMydate1.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
             DateTime myMydate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            string myDat2 = myMydate2.ToString().Substring(0, 10);
+            string myDat2 = myMydate2.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
             // Both bounds are inclusive, so one day is selected by entering the same date twice.
             // If the first date is later than the second, no rows match.
