@@ -251,7 +251,7 @@ namespace Telbelor.WinUI.Lists
                     ShowInvoiceDeletedAndReload();
                     return;
                 }
-                string startDate = Convert.ToString(speedInvoice.StartDate).Substring(0, 10);
+                string startDate = speedInvoice.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                 if (!m_SpeedInvoiceDA.IsSavedSpeedInvoiceByUserId(HomePage.CurrentUser_Data.UserId, MyInvoiceType, startDate))
                 {
                     EditMyRow();
