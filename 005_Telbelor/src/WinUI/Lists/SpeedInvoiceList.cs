@@ -407,11 +407,8 @@ namespace Telbelor.WinUI.Lists
 
             if (_TaeedSeparateByDate == true)
             {
-                // The date comes from the first 10 characters of DateTime.Now in the current
-                // culture's format, for example "2/3/2024 1" in a culture without zero padding.
-                // The string therefore depends on that culture and must match how approval dates
-                // are stored. A result shorter than 10 characters would make Substring throw.
-                string approveDate = Convert.ToString(DateTime.Now).Substring(0, 10);
+                // Today's date, written as a culture-independent yyyyMMdd literal.
+                string approveDate = DateTime.Now.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 
                 // This runs after the permission checks and can only disable buttons. Supervisors
                 // are never locked out by it.
