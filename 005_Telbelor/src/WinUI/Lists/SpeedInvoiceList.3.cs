@@ -112,7 +112,7 @@ namespace Telbelor.WinUI.Lists
             while (jj < myAps.Count)
             {
                 CrystalDecisions.CrystalReports.Engine.FieldObject txt = (CrystalDecisions.CrystalReports.Engine.FieldObject)DetailReportSection.ReportObjects[myAps[jj].FieldName];
-                CrystalDecisions.CrystalReports.Engine.TextObject txt2 = (CrystalDecisions.CrystalReports.Engine.TextObject)DetailReportSection.ReportObjects[myAps[jj].FieldName + "1"];
+                CrystalDecisions.CrystalReports.Engine.TextObject txt2 = (CrystalDecisions.CrystalReports.Engine.TextObject)ReportHeaderSection.ReportObjects[myAps[jj].FieldName + "1"];
                 if (myAps[jj].Namayesh == true)
                 {
                     if (txt != null)
@@ -190,14 +190,14 @@ namespace Telbelor.WinUI.Lists
 
 
             CrystalDecisions.CrystalReports.Engine.FieldObject txt3 = (CrystalDecisions.CrystalReports.Engine.FieldObject)DetailReportSection.ReportObjects[myAps[X].FieldName];
-            CrystalDecisions.CrystalReports.Engine.TextObject txt4 = (CrystalDecisions.CrystalReports.Engine.TextObject)DetailReportSection.ReportObjects[myAps[X].FieldName + "1"];
+            CrystalDecisions.CrystalReports.Engine.TextObject txt4 = (CrystalDecisions.CrystalReports.Engine.TextObject)ReportHeaderSection.ReportObjects[myAps[X].FieldName + "1"];
             txt3.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             txt4.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 
             for (int jj2 = jj; jj2 < myAps.Count; jj2++)
             {
                 CrystalDecisions.CrystalReports.Engine.FieldObject txt = (CrystalDecisions.CrystalReports.Engine.FieldObject)DetailReportSection.ReportObjects[myAps[jj2].FieldName];
-                CrystalDecisions.CrystalReports.Engine.TextObject txt2 = (CrystalDecisions.CrystalReports.Engine.TextObject)DetailReportSection.ReportObjects[myAps[jj2].FieldName + "1"];
+                CrystalDecisions.CrystalReports.Engine.TextObject txt2 = (CrystalDecisions.CrystalReports.Engine.TextObject)ReportHeaderSection.ReportObjects[myAps[jj2].FieldName + "1"];
                 if (txt != null)
                 {
                     txt.ObjectFormat.EnableSuppress = true;
