@@ -1647,7 +1647,7 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     else
                                     {
-                                        IList<LotteryNumbersDTO> mLotteryNumbersDTOList = mLotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + mSpeedInvoiceDATA.SpeedInvoiceId + "') AND (StartDate='" + mSpeedInvoiceDATA.StartDate.ToString().Substring(0, 10) + "')");
+                                        IList<LotteryNumbersDTO> mLotteryNumbersDTOList = mLotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + mSpeedInvoiceDATA.SpeedInvoiceId + "') AND (StartDate='" + mSpeedInvoiceDATA.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                         if (mLotteryNumbersDTOList.Count == 0)
                                         {
                                             LotteryNumbersDATA mLotteryNumbersDATA = new LotteryNumbersDATA();
