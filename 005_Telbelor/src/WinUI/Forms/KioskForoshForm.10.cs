@@ -1258,7 +1258,7 @@ theSectionHeader.ReportObjects["EndComment5"];
                                         //یافتن شماره های قرعه کشی موجود که شماره پیش فاکتور آنها مانند پیش فاکتور فعلی است
                                         IList<Telbelor.Model.DTO.LotteryNumbersDTO> theLotteryNumbersDTOList = theLotteryNumbersDA.FindDTO(
                                             " WHERE (SpeedInvoiceId='" + theSpeedInvoiceDATA.SpeedInvoiceId +
-                                            "') AND (StartDate='" + theSpeedInvoiceDATA.StartDate.ToString().Substring(0, 10) + "')");
+                                            "') AND (StartDate='" + theSpeedInvoiceDATA.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                         if (theLotteryNumbersDTOList.Count == 0)
                                         {
                                             #region درج شماره قرعه کشی جدید
@@ -1653,7 +1653,7 @@ theSectionHeader.ReportObjects["EndComment5"];
                                         #region دائمی
                                         IList<Telbelor.Model.DTO.LotteryNumbersDTO> theLotteryNumbersDTOList = theLotteryNumbersDA.FindDTO(
                                             " WHERE (SpeedInvoiceId='" + theSpeedInvoiceDATA.SpeedInvoiceId +
-                                            "') AND (StartDate='" + theSpeedInvoiceDATA.StartDate.ToString().Substring(0, 10) + "')");
+                                            "') AND (StartDate='" + theSpeedInvoiceDATA.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                         if (theLotteryNumbersDTOList.Count == 0)
                                         {
                                             #region درج یک شماره قرعه کشی جدید
