@@ -173,6 +173,7 @@ namespace Telbelor.WinUI.Forms
                     boofehDataRow["TotalPrice"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[mmm]["TotalPrice"];
                     boofehDataRow["FNaghd"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[mmm]["FNaghd"];
                     boofehDataRow["FNesieh"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[mmm]["FNesieh"];
+                    boofehDataRow["FCart"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[mmm]["FCart"];
                     boofehDataRow["SubTotalPrice"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[mmm]["SubTotalPrice"];
                     boofehDataRow["TotalDiscount"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[mmm]["TotalDiscount"];
                     boofehDataRow["TotalCharge"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[mmm]["TotalCharge"];
@@ -254,6 +255,7 @@ namespace Telbelor.WinUI.Forms
                     theDataRow["TotalPrice"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[i]["TotalPrice"];
                     theDataRow["FNaghd"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[i]["FNaghd"];
                     theDataRow["FNesieh"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[i]["FNesieh"];
+                    theDataRow["FCart"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[i]["FCart"];
                     theDataRow["SubTotalPrice"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[i]["SubTotalPrice"];
                     theDataRow["TotalDiscount"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[i]["TotalDiscount"];
                     theDataRow["TotalCharge"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[i]["TotalCharge"];
@@ -295,6 +297,7 @@ namespace Telbelor.WinUI.Forms
                                 theDataRow["TotalPrice"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["TotalPrice"];
                                 theDataRow["FNaghd"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["FNaghd"];
                                 theDataRow["FNesieh"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["FNesieh"];
+                                theDataRow["FCart"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["FCart"];
                                 theDataRow["SubTotalPrice"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["SubTotalPrice"];
                                 theDataRow["TotalDiscount"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["TotalDiscount"];
                                 theDataRow["TotalCharge"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["TotalCharge"];
@@ -506,6 +509,7 @@ namespace Telbelor.WinUI.Forms
                     boofehDataRow["TotalPrice"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[kj]["TotalPrice"];
                     boofehDataRow["FNaghd"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[kj]["FNaghd"];
                     boofehDataRow["FNesieh"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[kj]["FNesieh"];
+                    boofehDataRow["FCart"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[kj]["FCart"];
                     boofehDataRow["SubTotalPrice"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[kj]["SubTotalPrice"];
                     boofehDataRow["TotalDiscount"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[kj]["TotalDiscount"];
                     boofehDataRow["TotalCharge"] = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[kj]["TotalCharge"];
