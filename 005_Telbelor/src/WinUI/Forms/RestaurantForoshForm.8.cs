@@ -175,6 +175,7 @@ namespace Telbelor.WinUI.Forms
                         dr["TotalPrice"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["TotalPrice"];
                         dr["FNaghd"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["FNaghd"];
                         dr["FNesieh"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["FNesieh"];
+                        dr["FCart"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["FCart"];
                         dr["SubTotalPrice"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["SubTotalPrice"];
                         dr["TotalDiscount"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["TotalDiscount"];
                         dr["TotalCharge"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["TotalCharge"];
@@ -262,6 +263,7 @@ namespace Telbelor.WinUI.Forms
                         dr["TotalPrice"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["TotalPrice"];
                         dr["FNaghd"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["FNaghd"];
                         dr["FNesieh"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["FNesieh"];
+                        dr["FCart"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["FCart"];
                         dr["SubTotalPrice"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["SubTotalPrice"];
                         dr["TotalDiscount"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["TotalDiscount"];
                         dr["TotalCharge"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[j]["TotalCharge"];
@@ -306,6 +308,7 @@ namespace Telbelor.WinUI.Forms
                                     dr["TotalPrice"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[n]["TotalPrice"];
                                     dr["FNaghd"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[n]["FNaghd"];
                                     dr["FNesieh"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[n]["FNesieh"];
+                                    dr["FCart"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[n]["FCart"];
                                     dr["SubTotalPrice"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[n]["SubTotalPrice"];
                                     dr["TotalDiscount"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[n]["TotalDiscount"];
                                     dr["TotalCharge"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[n]["TotalCharge"];
@@ -478,6 +481,7 @@ namespace Telbelor.WinUI.Forms
                         dr["TotalPrice"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["TotalPrice"];
                         dr["FNaghd"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["FNaghd"];
                         dr["FNesieh"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["FNesieh"];
+                        dr["FCart"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["FCart"];
                         dr["SubTotalPrice"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["SubTotalPrice"];
                         dr["TotalDiscount"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["TotalDiscount"];
                         dr["TotalCharge"] = m_SpeedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows[yy]["TotalCharge"];
