@@ -218,7 +218,7 @@ namespace Telbelor.WinUI.Forms
                 // The header caption for each column is a text object named after the field with
                 // "1" appended. The report must contain both objects.
                 t_item =
-                    section3.ReportObjects[AdvancedPrintSetup_DATAs[i2].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                    section6.ReportObjects[AdvancedPrintSetup_DATAs[i2].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
 
                 if (AdvancedPrintSetup_DATAs[i2].Namayesh == true)
                 {
@@ -306,13 +306,13 @@ namespace Telbelor.WinUI.Forms
                     // The leftmost placed column has its left border removed, so the vertical
                     // separator lines never draw past the table edge.
                     f_item = section3.ReportObjects[AdvancedPrintSetup_DATAs[LastPos].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                    t_item = section3.ReportObjects[AdvancedPrintSetup_DATAs[LastPos].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                    t_item = section6.ReportObjects[AdvancedPrintSetup_DATAs[LastPos].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                     f_item.Border.LeftLineStyle = LineStyle.NoLine;
                     t_item.Border.LeftLineStyle = LineStyle.NoLine;
             for (int i3 = i2; i3 < AdvancedPrintSetup_DATAs.Count; i3++)
             {
                 f_item = section3.ReportObjects[AdvancedPrintSetup_DATAs[i3].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                t_item = section3.ReportObjects[AdvancedPrintSetup_DATAs[i3].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                t_item = section6.ReportObjects[AdvancedPrintSetup_DATAs[i3].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (f_item != null)
                 {
                     f_item.ObjectFormat.EnableSuppress = true;
