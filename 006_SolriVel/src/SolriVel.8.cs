@@ -1133,11 +1133,7 @@ namespace SolriVel
                         // j is the last offset swapped from each end. A run of 3 gives j = 0 (swap
                         // the ends), e.g. "123" becomes "321". A run of 4 gives j = 1, e.g. "1234"
                         // becomes "4321".
-                        if (Math.Floor((double)((EPos - SPos + 1) / 2) % (double)2) == 0 ||
-                            Math.Floor((double)((EPos - SPos + 1) / 2)) == 1)
-                            j = (byte)(Math.Floor(((double)(EPos - SPos + 1) / 2)) - 1);
-                        else
-                            j = (byte)(Math.Floor((double)((EPos - SPos + 1) / 2)) - 1);
+                        j = (byte)(Math.Floor((double)((EPos - SPos + 1) / 2)) - 1);
                         TmpIndex = 0;
                         for (; TmpIndex <= j; TmpIndex++)
                         {

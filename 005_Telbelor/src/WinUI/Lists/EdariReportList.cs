@@ -439,19 +439,7 @@ namespace Telbelor.WinUI.Lists
             {
                 myWhereStr = " Where (1=1 ) ";
             }
-            if (ColumnSearch != "Number" && ColumnSearch != "Description")
-            {
-                dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
-            }
-            else
-                if (ColumnSearch == "Description")
-                {
-                    dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by  dbo.EdariReport.Description " + _SortMode);
-                }
-                else
-                {
-                    dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by  Number1 " + _SortMode + " , Number2 " + _SortMode);
-                }
+            dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
             ColumnSearch = dataGridView1.Columns[e.ColumnIndex].Name;
             if (_SortMode == " ASC ")
             {
@@ -649,22 +637,7 @@ namespace Telbelor.WinUI.Lists
                 {
                     myWhereStr = " Where (1=1 ) ";
                 }
-                if (ColumnSearch != "Number" && ColumnSearch != "Description")
-                {
-                    dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by " + ColumnSearch + _SortMode);
-
-                }
-                else
-                    if (ColumnSearch == "Description")
-                    {
-                        dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by  dbo.EdariReport.Description " + _SortMode);
-
-                    }
-                    else
-                    {
-                        dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + " order by  Number1 " + _SortMode + " , Number2 " + _SortMode);
-
-                    }
+                dataGridView1.DataSource = m_EdariReportDA.FindDTO(myWhereStr + myWhereDate + whereEdariReportBaseId + WhereCreator + OrderByClause());
 
             }
 

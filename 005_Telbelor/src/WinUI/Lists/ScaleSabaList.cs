@@ -97,7 +97,6 @@ namespace Telbelor.WinUI.Lists
             Print_toolStripButton.Visible = false;
 
             label_SearchValue.Text = "مدل ترازو";
-            ColumnSearch = "SabaScaleModel";
             textBox_StartWith.Select();
             Sayer_toolStripButton.Visible = false;
             toolStripSeparator4.Visible = false;

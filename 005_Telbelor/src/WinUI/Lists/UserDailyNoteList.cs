@@ -634,20 +634,9 @@ namespace Telbelor.WinUI.Lists
                 }
             }
 
-            if (e.KeyCode == Keys.Return && textBox_Contain.Text.Length > 0)
+            if (e.KeyCode == Keys.Return)
             {
-                if (ColumnSearch == "NoteType")
-                {
-                    ColumnSearch = "PublicNote";
-                }
-
-                 myWhereStr = " Where (1=1) AND (" + ColumnSearch + " Like '%" + SafeFarsiStr(textBox_Contain.Text).Replace("'", "''") + "%') ";
-
-                dataGridView1.DataSource = m_UserDailyNoteDA.FindDTO(myWhereStr + myWhereDate + myWhereKarmand + myWhereMozo + myWhereNote + " order by " + ColumnSearch + _SortMode);
-                if (ColumnSearch == "PublicNote")
-                {
-                    ColumnSearch = "NoteType";
-                }
+                button_Biyab_Click(sender, e);
             }
 
         }
