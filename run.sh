@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the program (005_Telbelor/Telbelor.exe) under Mono with the SQL Server stand-in and PostgreSQL,
+# Starts the program (Telbelor/Telbelor.exe) under Mono with the SQL Server stand-in and PostgreSQL,
 # under Xvfb unless $DISPLAY is set. Closing the program stops what this script started.
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -19,8 +19,8 @@ export LANG=C.UTF-8 MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 # Integrated Security logins of Mono's SqlClient go through gss-ntlmssp with this user file.
 export NTLM_USER_FILE=$root/stubs/SqlServer/ntlm_user
 
-dotnet build 005_Telbelor -nologo -v:q
-bin=$root/005_Telbelor/bin/Debug/net48
+dotnet build Telbelor -nologo -v:q
+bin=$root/Telbelor/bin/Debug/net48
 # The build copies InitPrg.txt (servername=127.0.0.1) and the empty company database (DataSql.NULL) next to the exe.
 grep -q '^servername=127.0.0.1' "$bin/InitPrg.txt"
 

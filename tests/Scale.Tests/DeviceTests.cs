@@ -37,7 +37,7 @@ namespace Scale.Tests
             form.Close();
         }
 
-        // Without a database (as 005's SolriVelList makes it) repeats are told by NewDLL's own list (Repeted).
+        // Without a database (as Telbelor's SolriVelList makes it) repeats are told by NewDLL's own list (Repeted).
         [Fact]
         public void NewDllPassesAReceivedSaleOn()
         {
@@ -77,7 +77,7 @@ namespace Scale.Tests
             NewDLL.NewSolriVel dll = null;
             try
             {
-                // mSale is NewDLL's own table (nothing in 005 reads or makes it): the columns SelectSale compares.
+                // mSale is NewDLL's own table (nothing in Telbelor reads or makes it): the columns SelectSale compares.
                 Sql("NewDllSales", "CREATE TABLE mSale (scaleID int, sMemoryNumber int, sDate nvarchar(10), sFactorNumber int, sUnitPrice int, sCount int, sWeight int, sTime nvarchar(50), sVazni int, sItemNumber int)");
                 Sql("NewDllSales", "INSERT INTO mSale VALUES (0, 12, '1403/05/20', 8, 250000, 0, 1500, @p0, 0, 1)", "10:30:5");
                 dll = new NewDLL.NewSolriVel(false, "", 0, "COM5", 9600, true, true, false, true);

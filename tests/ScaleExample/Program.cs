@@ -8,7 +8,7 @@ static class Program
 {
     static void Main(string[] args)
     {
-        // 006 SolriVel over TCP: the weight, then a product written and read back.
+        // SolriVel over TCP: the weight, then a product written and read back.
         TcpClient client = new TcpClient("127.0.0.1", int.Parse(args[0]));
         var scale = new SolriVel.SolriVel();
         scale.SolriVelFunction(true, "", "127.0.0.1", ref client, 0, true, false);
@@ -16,18 +16,18 @@ static class Program
         scale._GetWeight();
         scale._SetKala(12, true, "سیب", 13, "6260000000017", 0, 250000, 3, 1403, 5, 20, 1404, 5, 20, 0, "");
         scale._GetKala(12);
-        Console.WriteLine("006: weight " + scale.Weight + ", product " + scale.Answer[0] + " " + scale.Answer[2] + " " + scale.Answer[6]);
+        Console.WriteLine("SolriVel: weight " + scale.Weight + ", product " + scale.Answer[0] + " " + scale.Answer[2] + " " + scale.Answer[6]);
         scale.Dispose();
 
-        // 007 NewDLL over the pty COM5: the scale it finds, its weight and the product.
+        // NewDLL over the pty COM5: the scale it finds, its weight and the product.
         var dll = new NewDLL.NewSolriVel(false, "", 0, "COM5", 9600, true, true, true, false);
         var found = dll.solriVels[5];
         found._GetWeight();
         found._GetKala(12);
-        Console.WriteLine("007: " + found.ModelName + " weight " + found.Weight + ", product " + found.Answer[2]);
+        Console.WriteLine("NewDLL: " + found.ModelName + " weight " + found.Weight + ", product " + found.Answer[2]);
         dll.Dispose();
 
-        // 004 FarasooCOMPort on the pty COM4: the weight display's reading.
+        // COMPort's FarasooCOMPort on the pty COM4: the weight display's reading.
         var display = new COMPort.FarasooCOMPort { PortName = "COM4" };
         var form = new Form();
         form.Controls.Add(display);
@@ -37,7 +37,7 @@ static class Program
             Application.DoEvents();
             System.Threading.Thread.Sleep(20);
         }
-        Console.WriteLine("004: weight " + display.Weight + (display.Stable ? " (stable)" : ""));
+        Console.WriteLine("COMPort: weight " + display.Weight + (display.Stable ? " (stable)" : ""));
         Environment.Exit(0);
     }
 }

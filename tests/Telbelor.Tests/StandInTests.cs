@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Telbelor.Tests
 {
-    // 005's forms over the outside libraries' stand-ins (Janus grid, Crystal viewer, bank terminal, hardware lock),
+    // Telbelor's forms over the outside libraries' stand-ins (Janus grid, Crystal viewer, bank terminal, hardware lock),
     // created and shown under Xvfb against a company database.
     [Collection("db")]
     public class StandInTests

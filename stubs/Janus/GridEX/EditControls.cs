@@ -1,5 +1,5 @@
 // Stand-in for the Janus GridEX edit controls (not served by any registry), built on Windows Forms'
-// TextBox, MaskedTextBox, NumericUpDown and ComboBox, with the members 005 calls.
+// TextBox, MaskedTextBox, NumericUpDown and ComboBox, with the members Telbelor calls.
 using System;
 using System.Drawing;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Stand-in for the Janus GridEX library (not served by any registry): the enums 005's designer files and code set.
+// Stand-in for the Janus GridEX library (not served by any registry): the enums Telbelor's designer files and code set.
 namespace Janus.Windows.GridEX
 {
     public enum InheritableBoolean { Default, True, False }

@@ -10,7 +10,7 @@ namespace Telbelor.WinUI.Forms
 {
     /// <summary>
     /// Sends the chosen scale products (Tarazoee, active: ProductDA.FindProductForDibalDTO) to every SolriVel
-    /// scale of SolriVelList (the "Mahak" kit) through the 006 SolriVel driver: over the network (ConnectionType 1,
+    /// scale of SolriVelList (the "Mahak" kit) through the SolriVel driver: over the network (ConnectionType 1,
     /// address and port) or a serial port (ComPort, BaudRate); each product goes to the scale's memory under its
     /// PLU number with its name, barcode, kind and sale price.
     /// </summary>
