@@ -1,235 +1,88 @@
-using System;
-
 namespace Telbelor.Model.DTO.SalaryDTO
 {
-	/// <summary>
-	/// Carries one Kar_Spec record. Only Kar_Rate enforces a rule; every other property stores its
-	/// value as given.
-	/// </summary>
-	public class Kar_SpecDTO
-	{
-		#region _Kar_ID
-		private long _Kar_ID;
-		public long Kar_ID
-		{
-			get
-			{
-				return _Kar_ID;
-			}
-			set
-			{
-				_Kar_ID = value;
-			}
-		}
-		#endregion
-
-		#region _Kar_Code
-		private string _Kar_Code;
-		public string Kar_Code
-		{
-			get
-			{
-				return _Kar_Code;
-			}
-			set
-			{
-				_Kar_Code = value;
-			}
-		}
-		#endregion
-
-		#region _Kar_Name
-		private string _Kar_Name;
-		public string Kar_Name
-		{
-			get
-			{
-				return _Kar_Name;
-			}
-			set
-			{
-				_Kar_Name = value;
-			}
-		}
-		#endregion
-
-		#region _Kar_Mang
-		private string _Kar_Mang;
-		public string Kar_Mang
-		{
-			get
-			{
-				return _Kar_Mang;
-			}
-			set
-			{
-				_Kar_Mang = value;
-			}
-		}
-		#endregion
-
-		#region _Kar_Adrs
-		private string _Kar_Adrs;
-		public string Kar_Adrs
-		{
-			get
-			{
-				return _Kar_Adrs;
-			}
-			set
-			{
-				_Kar_Adrs = value;
-			}
-		}
-		#endregion
-
-		#region _Kar_Rate
-		/// <summary>
-		/// The setter accepts any int. The getter keeps the value inside 0..100.
-		/// </summary>
-		private int _Kar_Rate;
-		public int Kar_Rate
-		{
-			get
-			{
-                // Clamping happens on read and writes the result back to the field. A stored 150
-                // becomes 100 at the first read and stays 100, and -5 becomes 0. Code that
-                // compares the raw stored value after a read will therefore see the clamped
-                // number.
-                if (_Kar_Rate < 0)
-                {
-                    _Kar_Rate = 0;
-                }
-                else if (_Kar_Rate > 100)
-                {
-                    _Kar_Rate = 100;
-                }
-				return _Kar_Rate;
-			}
-			set
-			{
-				_Kar_Rate = value;
-			}
-		}
-		#endregion
-        
-		
-	}
-
     /// <summary>
-    /// Carries person details for Bim_Spec output. The strings may be null, and nothing here
-    /// validates or formats them.
+    /// Work record keyed by ID and Per_ID; the name, code and amount fields are stored
+    /// independently of each other.
     /// </summary>
-    public class Bim_SpecDownDTO
+    public class Kar_WorkDTO
     {
-        #region _Per_DName
-        private string _Per_DName;
-        public string Per_DName
-        {
-            get
-            {
-                return _Per_DName;
-            }
-            set
-            {
-                _Per_DName = value;
-            }
-        }
-        #endregion
-
-        #region _Per_IdNo
-        private string _Per_IdNo;
-        public string Per_IdNo
-        {
-            get
-            {
-                return _Per_IdNo;
-            }
-            set
-            {
-                _Per_IdNo = value;
-            }
-        }
-        #endregion
-
-        #region _Per_BDate
+        long _ID;
+        long _Per_ID;
+        string _Per_Bim;
+        string _Per_LName;
+        string _Per_FName;
+        int _Wor_Days;
+        decimal _Wor_Wage;
         /// <summary>
-        /// DateTime cannot be null, so an unset birth date reads as DateTime.MinValue. Callers must
-        /// treat that value as "no date".
+        /// Not computed here; a caller expecting Wor_Days times Wor_Wage, such as 20 times 500
+        /// giving 10000, must set it.
         /// </summary>
-        private DateTime _Per_BDate;
-        public DateTime Per_BDate
-        {
-            get
-            {
-                return _Per_BDate;
-            }
-            set
-            {
-                _Per_BDate = value;
-            }
-        }
-        #endregion
+        decimal _Wor_TotW;
+        string _Job_Code;
 
-        #region _Per_IdPl1
-        private string _Per_IdPl1;
-        public string Per_IdPl1
-        {
-            get
-            {
-                return _Per_IdPl1;
-            }
-            set
-            {
-                _Per_IdPl1 = value;
-            }
-        }
-        #endregion
+        string _Job_Desc;
 
-        #region _Per_NatCod
-        private string _Per_NatCod;
-        public string Per_NatCod
+        public string Job_Desc
         {
-            get
-            {
-                return _Per_NatCod;
-            }
-            set
-            {
-                _Per_NatCod = value;
-            }
+            get { return _Job_Desc; }
+            set { _Job_Desc = value; }
         }
-        #endregion
 
-        #region _Per_Sex
-        private string _Per_Sex;
-        public string Per_Sex
+        public string Job_Code
         {
-            get
-            {
-                return _Per_Sex;
-            }
-            set
-            {
-                _Per_Sex = value;
-            }
+            get { return _Job_Code; }
+            set { _Job_Code = value; }
         }
-        #endregion
+        public long ID
+        {
+            get { return _ID; }
+            set { _ID = value; }
+        }
 
-        #region _Per_Nat
-        private string _Per_Nat;
-        public string Per_Nat
+        public long Per_ID
         {
-            get
-            {
-                return _Per_Nat;
-            }
-            set
-            {
-                _Per_Nat = value;
-            }
+            get { return _Per_ID; }
+            set { _Per_ID = value; }
         }
-        #endregion
-        
+
+        public string Per_Bim
+        {
+            get { return _Per_Bim; }
+            set { _Per_Bim = value; }
+        }
+
+        public string Per_LName
+        {
+            get { return _Per_LName; }
+            set { _Per_LName = value; }
+        }
+
+        public string Per_FName
+        {
+            get { return _Per_FName; }
+            set { _Per_FName = value; }
+        }
+
+        /// <summary>
+        /// Int day count with no range check, so negative values are accepted.
+        /// </summary>
+        public int Wor_Days
+        {
+            get { return _Wor_Days; }
+            set { _Wor_Days = value; }
+        }
+
+        public decimal Wor_Wage
+        {
+            get { return _Wor_Wage; }
+            set { _Wor_Wage = value; }
+        }
+
+        public decimal Wor_TotW
+        {
+            get { return _Wor_TotW; }
+            set { _Wor_TotW = value; }
+        }
+
     }
 }
