@@ -6,7 +6,7 @@ using System.Text;
 namespace SolriVel
 {
     /// <summary>
-    /// Written from their callers, which the first commit holds without them: WriteToLogFile (the
+    /// WriteToLogFile (the
     /// driver's and NewDLL's log calls) and BufferProcessing (ImportDataToDLL and
     /// DataReceivedHandler hand it what the scale sent). A new-protocol frame is
     /// UniqueCodeScale, BSD checksum, length, command number, data; the answer to a command

@@ -87,7 +87,7 @@ namespace Telbelor.Tests
                 Assert.Equal(new[] { customer + ":3000-2000=1000", customer2 + ":2000-0=2000" }, rows.OrderBy(r => Convert.ToInt32(r["CustomerId"])).Select(r => r["CustomerId"] + ":" +
                     string.Join("", new[] { "SumTotalPriceF", "-", "SumTotalPriceY", "=", "Mandeh" }.Select(c => r.Table.Columns.Contains(c) ? Convert.ToDecimal(r[c]).ToString("0") : c))));
 
-                // and the broker's total money report (the first commit's print form) agrees with it.
+                // and the broker's total money report (the program's print form) agrees with it.
                 Get<CheckBox>(f, "checkBox_GroupByCustomer").Checked = false;
                 Answer<VasetehForoshAndBargashtiRialiAdvancedPrintForm>(g => { Get<TextBox>(g, "textBox_PinterName").Text = "PDF"; Get<TextBox>(g, "textBox_PaperName").Text = "A4"; Click(g, "button1"); });
                 rows = Previewed(() => Call(f, "uiButton1_Click", null, EventArgs.Empty)).Single().Rows.Cast<DataRow>().ToList();

@@ -151,7 +151,7 @@ namespace Telbelor.Tests
             SplashForm._Network = network;
             using (var f = new ApplicationCloseForm())
             {
-                // The lock control its designer (not in the first commit) would have made.
+                // The lock control its designer would have made.
                 var lockField = typeof(ApplicationCloseForm).GetField("myBook", BindingFlags.Instance | BindingFlags.NonPublic);
                 lockField.SetValue(f, Activator.CreateInstance(lockField.FieldType));
                 f.Show();

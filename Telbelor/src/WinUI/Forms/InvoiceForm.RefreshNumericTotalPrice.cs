@@ -351,7 +351,7 @@ namespace Telbelor.WinUI.Forms {
 
         #endregion Functions
 
-        // Members the other pieces call or the designer wires that no piece of the first commit holds, written from their callers, this form's own code and the sibling forms' same-named members.
+        // Members the other pieces call or the designer wires.
         /// <summary>Each receipt is linked to the invoice once, however many of its rows the grid holds.</summary>
         private void InsertToGhabzIdList(long GhabzId)
         {

@@ -832,7 +832,7 @@ namespace Telbelor.WinUI.Forms
 
         
 
-        // Members the other pieces call or the designer wires that no piece of the first commit holds, written from their callers and the same form's handlers of the other amount boxes.
+        // Members the other pieces call or the designer wires.
         /// <summary>
         /// Total is the sum the F2 keys use (bon balance left out for 'Y'); the remainder is the
         /// first total minus that sum.

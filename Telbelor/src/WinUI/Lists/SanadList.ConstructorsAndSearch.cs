@@ -24,7 +24,7 @@ namespace Telbelor.WinUI.Lists
         #endregion       
         public static string myWhereStr = " Where (1=1) "; 
 
-        // The constructors are missing from the first commit; written from the callers, which open
+        // The callers open
         // the list to browse it or, with an int, to pick a voucher (mySanad_Data after OK).
         public SanadList()
         {

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Telbelor.WinUI.Forms.DataSet
 {
-    // The parts of the generated data set that the first commit lacks: its constructor, the
+    // The rest of the generated data set: its constructor, the
     // column fields and constructor of InvoiceDT, the row constructors and the other tables.
     public partial class Invoice_DataSet
     {
