@@ -147,7 +147,7 @@ namespace Telbelor.DA
                         +" WHERE    (cod1=@Cod1) AND  (sh_sanad = 5)  "
                         + "GROUP BY cod1 ";
                     theCommand.Parameters.Clear();
-                    theCommand.Parameters.AddWithValue("Cod1", (object)Cod1);
+                    theCommand.Parameters.AddWithValue("Cod1", Cod1);
                    
                     try
                     {
@@ -192,7 +192,7 @@ namespace Telbelor.DA
                                               +"  FROM   dbo.mab_forosh "
                                               +"  Where Cod1=@Cod1 ";
                     theCommand.Parameters.Clear();
-                    theCommand.Parameters.AddWithValue("Cod1", (object)Cod1);
+                    theCommand.Parameters.AddWithValue("Cod1", Cod1);
                     try
                     {
                         theSQLConnection.Open();

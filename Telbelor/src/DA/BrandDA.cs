@@ -303,7 +303,7 @@ namespace Telbelor.DA
                     try
                     {
                         mySqlConnection.Open();
-                        object d = (object)mySqlCommand.ExecuteScalar();
+                        object d = mySqlCommand.ExecuteScalar();
                         Myvalue = d.ToString();
                     }
                     catch (Exception ex)

@@ -1368,7 +1368,7 @@ namespace Telbelor.DA
                     try
                     {
                         Mycon.Open();
-                        object f = (object)myCommand.ExecuteScalar();
+                        object f = myCommand.ExecuteScalar();
                         if (f != null)
                         {
 
@@ -1722,7 +1722,7 @@ namespace Telbelor.DA
                             myCommand.Transaction = theTransaction;
                             try
                             {
-                                object ID = (object)myCommand.ExecuteScalar();
+                                object ID = myCommand.ExecuteScalar();
                                 if (ID != null)
                                 {
                                     Sanad_Id = Convert.ToInt32(ID);
@@ -1836,7 +1836,7 @@ namespace Telbelor.DA
                             myCommand.Transaction = theTransaction;
                             try
                             {
-                                object ID = (object)myCommand.ExecuteScalar();
+                                object ID = myCommand.ExecuteScalar();
                                 if (ID != null)
                                 {
                                     Sanad_Id = Convert.ToInt32(ID);
@@ -1943,7 +1943,7 @@ namespace Telbelor.DA
                             myCommand.Transaction = theTransaction;
                             try
                             {
-                                object ID = (object)myCommand.ExecuteScalar();
+                                object ID = myCommand.ExecuteScalar();
                                 if (ID != null)
                                 {
                                     SanadId = Convert.ToInt32(ID);
@@ -2055,7 +2055,7 @@ namespace Telbelor.DA
                             myCommand.Transaction = theTransaction;
                             try
                             {
-                                object ID = (object)myCommand.ExecuteScalar();
+                                object ID = myCommand.ExecuteScalar();
                                 if (ID != null)
                                 {
                                     SanadId = Convert.ToInt32(ID);
@@ -2171,7 +2171,7 @@ namespace Telbelor.DA
                             myCommand.Transaction = theTransaction;
                             try
                             {
-                                object ID = (object)myCommand.ExecuteScalar();
+                                object ID = myCommand.ExecuteScalar();
                                 if (ID != null)
                                 {
                                     SanadId = Convert.ToInt32(ID);

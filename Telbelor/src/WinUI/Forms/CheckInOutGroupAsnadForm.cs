@@ -93,12 +93,12 @@ namespace Telbelor.WinUI.Forms
 			m_SanadDA = new SanadDA();
 			m_BankAccountsDA = new BankAccountsDA();
 			LastCheckList = new List<CheckDATA>();
-			((Control)maskedEditBox1).Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
-			((Control)label_SanadNumber).Visible = false;
-			((Control)textBox_SanadNumber).Visible = false;
+			maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
+			label_SanadNumber.Visible = false;
+			textBox_SanadNumber.Visible = false;
 			mySanad_Data = new SanadDATA();
 			Text = "صدور چک بصورت گروهی";
-			((Control)gridEX1).Select();
+			gridEX1.Select();
 			// Setting Row to RowCount lands on the trailing new row, so typing starts a fresh
 			// cheque at its issue date.
 			gridEX1.Row = gridEX1.RowCount;
@@ -128,7 +128,7 @@ namespace Telbelor.WinUI.Forms
 			m_BankAccountsDA = new BankAccountsDA();
 			LastCheckList = new List<CheckDATA>();
 			mySanad_Data = _Sanad;
-			((Control)maskedEditBox1).Text = m_CommonDA.MiladiToShamsi(mySanad_Data.SanadDate);
+			maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(mySanad_Data.SanadDate);
 			// The voucher number shows as "N", or as "N/M" when SanadNumber2 is non-zero. For
 			// example, 125 and 2 give "125/2".
 			textBox_SanadNumber.Text = mySanad_Data.SanadNumber1.ToString();
@@ -175,7 +175,7 @@ namespace Telbelor.WinUI.Forms
 				gridEX1.SetValue("SarresidDate", m_CommonDA.MiladiToShamsi(myCheck_Data.SarresidDate));
 				gridEX1.SetValue("Price", myCheck_Data.Price);
 			}
-			((Control)gridEX1).Select();
+			gridEX1.Select();
 			gridEX1.Row = gridEX1.RowCount;
 			gridEX1.CurrentColumn = gridEX1.RootTable.Columns["SodoorDate"];
 			gridEX1.SelectCurrentCellText();
@@ -185,10 +185,10 @@ namespace Telbelor.WinUI.Forms
 
 		private void CheckInOutGroupAsnadForm_Load(object sender, EventArgs e)
 		{
-			((Control)toolStrip1).Visible = false;
+			toolStrip1.Visible = false;
 			// The form loses the toolbar's height along with the toolbar.
-			Height -= ((Control)toolStrip1).Height;
-			((Control)checkBox_CheckDetail).Visible = false;
+			Height -= toolStrip1.Height;
+			checkBox_CheckDetail.Visible = false;
 			int num = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormLeft");
 			int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormTop");
 			int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormHeight");
@@ -295,7 +295,7 @@ namespace Telbelor.WinUI.Forms
 					}
 				}
 				gridEX1.CurrentRow.Delete();
-				((Control)gridEX1).Refresh();
+				gridEX1.Refresh();
 			}
 		}
 
@@ -332,7 +332,7 @@ namespace Telbelor.WinUI.Forms
 						gridEX1.CurrentRow.Delete();
 					}
 				}
-				((Control)gridEX1).Refresh();
+				gridEX1.Refresh();
 			}
 		}
 
@@ -404,7 +404,7 @@ namespace Telbelor.WinUI.Forms
 				if (!m_CommonDA.ShamsiDateIsTrue(Convert.ToString(gridEX1.GetValue("SodoorDate"))))
 				{
 					MessageBox.Show("تاریخ را تصحیح نمائید .", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					((Control)gridEX1).Select();
+					gridEX1.Select();
 					gridEX1.Row = i;
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["SodoorDate"];
 					gridEX1.SelectCurrentCellText();
@@ -413,7 +413,7 @@ namespace Telbelor.WinUI.Forms
 				if (!m_CommonDA.ShamsiDateIsTrue(Convert.ToString(gridEX1.GetValue("SarresidDate"))))
 				{
 					MessageBox.Show("تاریخ را تصحیح نمائید .", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					((Control)gridEX1).Select();
+					gridEX1.Select();
 					gridEX1.Row = i;
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["SarresidDate"];
 					gridEX1.SelectCurrentCellText();
@@ -422,7 +422,7 @@ namespace Telbelor.WinUI.Forms
 				if (Convert.ToString(gridEX1.GetValue("CustomerName")) == "")
 				{
 					MessageBox.Show("نام طرف حساب را وارد کنید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					((Control)gridEX1).Select();
+					gridEX1.Select();
 					gridEX1.Row = i;
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["CustomerName"];
 					gridEX1.SelectCurrentCellText();
@@ -431,7 +431,7 @@ namespace Telbelor.WinUI.Forms
 				if (Convert.ToString(gridEX1.GetValue("BankName")) == "")
 				{
 					MessageBox.Show("نام بانک  را وارد کنید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					((Control)gridEX1).Select();
+					gridEX1.Select();
 					gridEX1.Row = i;
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["BankName"];
 					gridEX1.SelectCurrentCellText();
@@ -440,7 +440,7 @@ namespace Telbelor.WinUI.Forms
 				if (Convert.ToString(gridEX1.GetValue("CheckNumber")) == "")
 				{
 					MessageBox.Show("شماره چک را وارد کنید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					((Control)gridEX1).Select();
+					gridEX1.Select();
 					gridEX1.Row = i;
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["CheckNumber"];
 					gridEX1.SelectCurrentCellText();
@@ -449,7 +449,7 @@ namespace Telbelor.WinUI.Forms
 				if (Convert.ToString(gridEX1.GetValue("AccountNumber")) == "")
 				{
 					MessageBox.Show("شماره حساب را وارد کنید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					((Control)gridEX1).Select();
+					gridEX1.Select();
 					gridEX1.Row = i;
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["AccountNumber"];
 					gridEX1.SelectCurrentCellText();
@@ -458,7 +458,7 @@ namespace Telbelor.WinUI.Forms
 				if (Convert.ToDecimal(gridEX1.GetValue("Price")) == 0m)
 				{
 					MessageBox.Show("مبلغ چک را وارد کنید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-					((Control)gridEX1).Select();
+					gridEX1.Select();
 					gridEX1.Row = i;
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["Price"];
 					gridEX1.SelectCurrentCellText();
@@ -499,7 +499,7 @@ namespace Telbelor.WinUI.Forms
 				// The voucher header is filled before the date and numbering checks below. A later
 				// return leaves the form open with these fields already changed.
 				mySanad_Data.StatusId = 1;
-				mySanad_Data.SanadDate = m_CommonDA.ShamsiToMiladi(((Control)maskedEditBox1).Text);
+				mySanad_Data.SanadDate = m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text);
 				mySanad_Data.SanadTime = m_CommonDA.CurrentTimeLong();
 				if (NewMode)
 				{
@@ -619,7 +619,7 @@ namespace Telbelor.WinUI.Forms
 						{
 							return;
 						}
-						mySanad_Data.SanadDate = m_CommonDA.ShamsiToMiladi(((Control)maskedEditBox1).Text);
+						mySanad_Data.SanadDate = m_CommonDA.ShamsiToMiladi(maskedEditBox1.Text);
 						mySanad_Data.SanadTime = m_CommonDA.CurrentTimeLong();
 						int SanadNumber = mySanad_Data.SanadNumber1;
 						int Comming = mySanad_Data.SanadNumber2;
@@ -670,7 +670,7 @@ namespace Telbelor.WinUI.Forms
 			Telbelor.WinUI.Lists.SanadCommentsList sanadCommentsList = new Telbelor.WinUI.Lists.SanadCommentsList();
 			if (sanadCommentsList.ShowDialog() == DialogResult.OK)
 			{
-				((Control)textBox_Description).Text = sanadCommentsList.mySanadCommentData.SanadComment;
+				textBox_Description.Text = sanadCommentsList.mySanadCommentData.SanadComment;
 			}
 		}
 
@@ -1195,7 +1195,7 @@ namespace Telbelor.WinUI.Forms
 		/// </summary>
 		private void checkBox_Print_CheckedChanged(object sender, EventArgs e)
 		{
-			((Control)checkBox_CheckDetail).Visible = checkBox_Print.Checked;
+			checkBox_CheckDetail.Visible = checkBox_Print.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

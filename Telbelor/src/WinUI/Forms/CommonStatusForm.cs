@@ -44,8 +44,8 @@ namespace Telbelor.WinUI.Forms
       this.uiGroupBox2.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)this.errorProvider1).BeginInit();
       this.SuspendLayout();
-      this.uiGroupBox1.Controls.Add((Control) this.label1);
-      this.uiGroupBox1.Controls.Add((Control) this.textBox1);
+      this.uiGroupBox1.Controls.Add(this.label1);
+      this.uiGroupBox1.Controls.Add(this.textBox1);
       this.uiGroupBox1.Location = new Point(0, 59);
       this.uiGroupBox1.Size = new Size(505, 104);
       this.uiGroupBox2.Location = new Point(0, 163);
@@ -180,7 +180,7 @@ namespace Telbelor.WinUI.Forms
       if (!(this.textBox1.Text.Trim() != ""))
         return;
       this._Error = false;
-      this.errorProvider1.SetError((Control) this.textBox1, "");
+      this.errorProvider1.SetError(this.textBox1, "");
     }
 
     private void uiButton1_Click(object sender, EventArgs e)
@@ -192,7 +192,7 @@ namespace Telbelor.WinUI.Forms
       else
       {
         this._Error = true;
-        this.errorProvider1.SetError((Control) this.textBox1, "لطفا نام وضعیت عمومی را وارد کنید");
+        this.errorProvider1.SetError(this.textBox1, "لطفا نام وضعیت عمومی را وارد کنید");
       }
       bool flag = true;
       string strMsg = "نام وضعیت عمومی تكراري است . آيا ثبت شود ؟";
@@ -239,7 +239,7 @@ namespace Telbelor.WinUI.Forms
       else
       {
         this._Error = true;
-        this.errorProvider1.SetError((Control) this.textBox1, "لطفا نام وضعیت عمومی را وارد کنید");
+        this.errorProvider1.SetError(this.textBox1, "لطفا نام وضعیت عمومی را وارد کنید");
       }
       bool flag = true;
       string strMsg = "نام وضعیت عمومی تكراري است . آيا ثبت شود ؟";

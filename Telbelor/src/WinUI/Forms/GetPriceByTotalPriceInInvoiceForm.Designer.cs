@@ -15,7 +15,7 @@ namespace Telbelor.WinUI.Forms
             this.m_CommonDA = new Telbelor.DA.CommonDA();
             this.m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
             this.label_TotalTextFarsi.Text = "صفر  " + this.m_InvoicePrintSettingDA.GetStringLowByName("UnitMali");
-            ((Control)this.numericEditBox_TotalPrice).Select();
+            this.numericEditBox_TotalPrice.Select();
         }
 
         private void GetPriceByTotalPriceInInvoiceForm_Load(object sender, EventArgs e)

@@ -26,7 +26,7 @@ public class GetSanadMoshabehMakoosNumberForm : BaseForm1
 		base.Height -= toolStrip1.Height;
 		// Confirm stays off until a picked voucher gives a positive value.
 		uiButton1.Enabled = false;
-		((Control)(object)numericEditBox1).Text = "";
+		numericEditBox1.Text = "";
 	}
 
 	private void uiButton1_Click(object sender, EventArgs e)
@@ -49,7 +49,7 @@ public class GetSanadMoshabehMakoosNumberForm : BaseForm1
 
 	private void numericEditBox1_ValueChanged(object sender, EventArgs e)
 	{
-		if (Convert.ToDecimal((object)numericEditBox1.Value) > 0m)
+		if (Convert.ToDecimal(numericEditBox1.Value) > 0m)
 		{
 			uiButton1.Enabled = true;
 		}

@@ -42,8 +42,8 @@ namespace Telbelor.WinUI.Forms
                     if (gridEX1.CurrentRow.RowType == RowType.Record)
                         gridEX1.CurrentRow.Delete();
                 }
-                ((Control)gridEX1).Refresh();
-                ((Control)gridEX1).Select();
+                gridEX1.Refresh();
+                gridEX1.Select();
                 // Selecting the first row again is what puts the cursor on the empty new row that
                 // the item loop below fills.
                 gridEX1.Row = 0;
@@ -403,20 +403,20 @@ namespace Telbelor.WinUI.Forms
                         // Types 'Z' and 'Q' need no customer, so they stay open.
                         if (comboBox_Customer.Text.Trim() == "" && mych != 'Z' && mych != 'Q')
                         {
-                            ((Control)gridEX1).Enabled = false;
-                            ((Control)maskedEditBox_InvoiceDate).Enabled = false;
+                            gridEX1.Enabled = false;
+                            maskedEditBox_InvoiceDate.Enabled = false;
                             textBox_InvoiceDescription.Enabled = false;
                         }
                         else
                         {
-                            ((Control)gridEX1).Enabled = true;
-                            ((Control)maskedEditBox_InvoiceDate).Enabled = true;
+                            gridEX1.Enabled = true;
+                            maskedEditBox_InvoiceDate.Enabled = true;
                             textBox_InvoiceDescription.Enabled = true;
                         }
                         // Approved invoices stay read-only whatever customer is picked.
                         if (myeditType == 3)
                         {
-                            ((Control)gridEX1).Enabled = false;
+                            gridEX1.Enabled = false;
                             toolStripTextBox1.ReadOnly = true;
                             ((EditBase)maskedEditBox_InvoiceDate).ReadOnly = true;
                             textBox_InvoiceDescription.ReadOnly = true;
@@ -522,19 +522,19 @@ namespace Telbelor.WinUI.Forms
 
                     if (comboBox_Customer.Text.Trim() == "" && mych != 'Z' && mych != 'Q')
                     {
-                        ((Control)gridEX1).Enabled = false;
-                        ((Control)maskedEditBox_InvoiceDate).Enabled = false;
+                        gridEX1.Enabled = false;
+                        maskedEditBox_InvoiceDate.Enabled = false;
                         textBox_InvoiceDescription.Enabled = false;
                     }
                     else
                     {
-                        ((Control)gridEX1).Enabled = true;
-                        ((Control)maskedEditBox_InvoiceDate).Enabled = true;
+                        gridEX1.Enabled = true;
+                        maskedEditBox_InvoiceDate.Enabled = true;
                         textBox_InvoiceDescription.Enabled = true;
                     }
                     if (myeditType == 3)
                     {
-                        ((Control)gridEX1).Enabled = false;
+                        gridEX1.Enabled = false;
                         toolStripTextBox1.ReadOnly = true;
                         ((EditBase)maskedEditBox_InvoiceDate).ReadOnly = true;
                         textBox_InvoiceDescription.ReadOnly = true;

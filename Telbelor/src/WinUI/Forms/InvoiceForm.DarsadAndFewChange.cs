@@ -194,13 +194,13 @@ namespace Telbelor.WinUI.Forms
         // 9.6 becomes 9; other weighed products keep the fraction.
         if (!HasWeightUnit || HasWeightUnit && WeightUnitEntegerORFloat == 1)
           d1 = Math.Truncate(d1);
-        this.gridEX1.SetValue("Few", (object) this.m_CommonDA.FixedMyNumber(d1.ToString()));
+        this.gridEX1.SetValue("Few", this.m_CommonDA.FixedMyNumber(d1.ToString()));
         // Line measure is quantity times Tool times Arz; it feeds SubTotalPrice on the
         // non-ShahreBazi path and the per-unit price for mych 'K', so it must be computed after
         // Few is written back.
         Decimal num2 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Tool").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Arz").ToString().Replace('/', '.'));
-        this.gridEX1.SetValue("ProductArea", (object) this.m_CommonDA.FixedMyNumber(num2.ToString()));
-        this.gridEX1.SetValue("UOM2Value", (object) this.m_CommonDA.FixedMyNumber((Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * this.ProData_Current.UOM2Value).ToString()));
+        this.gridEX1.SetValue("ProductArea", this.m_CommonDA.FixedMyNumber(num2.ToString()));
+        this.gridEX1.SetValue("UOM2Value", this.m_CommonDA.FixedMyNumber((Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * this.ProData_Current.UOM2Value).ToString()));
         // IndexOf must be greater than zero, so a kit string that begins with "ShahreBazi" does
         // not take this branch.
         if (SplashForm._Kit.IndexOf("ShahreBazi") > 0)
@@ -219,12 +219,12 @@ namespace Telbelor.WinUI.Forms
             if (Decimal1 > 23M)
             {
               String1 = "00:00";
-              this.gridEX1.SetValue("FirstTime", (object) String1);
+              this.gridEX1.SetValue("FirstTime", String1);
             }
             if (Decimal2_1 > 59M)
             {
               String1 = String1.Substring(0, 2) + ":00";
-              this.gridEX1.SetValue("FirstTime", (object) String1);
+              this.gridEX1.SetValue("FirstTime", String1);
             }
             string String2 = Convert.ToString(this.gridEX1.GetValue("EndTime"));
             decimal Decimal2_2 = Convert.ToDecimal(String2.Substring(0, 2));
@@ -232,12 +232,12 @@ namespace Telbelor.WinUI.Forms
             if (Decimal2_2 > 23M)
             {
               String2 = "00:00";
-              this.gridEX1.SetValue("EndTime", (object) String2);
+              this.gridEX1.SetValue("EndTime", String2);
             }
             if (Decimal2_3 > 59M)
             {
               String2 = String2.Substring(0, 2) + ":00";
-              this.gridEX1.SetValue("EndTime", (object) String2);
+              this.gridEX1.SetValue("EndTime", String2);
             }
             TimeSpan timeSpan1 = TimeSpan.Parse(String1);
             TimeSpan timeSpan2 = TimeSpan.Parse(String2);
@@ -280,8 +280,8 @@ namespace Telbelor.WinUI.Forms
               {
                 // Tax and levy are taken on the amount after discount: with 180000 and a 9 percent
                 // rate, tax is 16200.
-                this.gridEX1.SetValue("Maliat", (object) this.m_CommonDA.FixedMyNumber((this.ProData_Current.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
-                this.gridEX1.SetValue("Avarez", (object) this.m_CommonDA.FixedMyNumber((this.ProData_Current.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+                this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber((this.ProData_Current.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+                this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber((this.ProData_Current.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
               }
               else
               {
@@ -291,8 +291,8 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-              this.gridEX1.SetValue("Maliat", (object) this.m_CommonDA.FixedMyNumber((this.ProData_Current.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
-              this.gridEX1.SetValue("Avarez", (object) this.m_CommonDA.FixedMyNumber((this.ProData_Current.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+              this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber((this.ProData_Current.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+              this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber((this.ProData_Current.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
             }
           }
           else
@@ -313,9 +313,9 @@ namespace Telbelor.WinUI.Forms
         // A zero price marks the line as a free item and puts the free-item text into Description;
         // a priced line whose Description still holds that text has it cleared.
         if (Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.')) == 0M)
-          this.gridEX1.SetValue("Description", (object) this.SafeFarsiStr(this._EshantionText));
+          this.gridEX1.SetValue("Description", this.SafeFarsiStr(this._EshantionText));
         else if (Convert.ToString(this.gridEX1.GetValue("Description")).IndexOf(this.SafeFarsiStr(this._EshantionText)) >= 0)
-          this.gridEX1.SetValue("Description", (object) "");
+          this.gridEX1.SetValue("Description", "");
         if (this.mych == 'K')
         {
           Decimal num3 = 0M;
@@ -323,7 +323,7 @@ namespace Telbelor.WinUI.Forms
           // and by FewINUOM; it stays 0 unless both Few and FewINUOM are positive.
           if (Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0M && Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0M)
             num3 = Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / num2 / Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
-          this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", (object) this.m_CommonDA.FixedMyNumber(num3.ToString()));
+          this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", this.m_CommonDA.FixedMyNumber(num3.ToString()));
         }
         // The customer display receives the payable field's value as it stands at this row, once
         // per row.
@@ -334,7 +334,7 @@ namespace Telbelor.WinUI.Forms
         // gives 9810.
         if (ImageIndex > 0)
         {
-          this.gridEX1.SetValue("SahmVaseteh", (object) this.m_CommonDA.FixedMyNumber(this.ProData_Current.VasetehPercent.ToString()));
+          this.gridEX1.SetValue("SahmVaseteh", this.m_CommonDA.FixedMyNumber(this.ProData_Current.VasetehPercent.ToString()));
           this.gridEX1.SetValue("Porsant", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SahmVaseteh").ToString().Replace('/', '.')) / 100M * Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.'))));
         }
         else
@@ -349,7 +349,7 @@ namespace Telbelor.WinUI.Forms
           Decimal num3 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
           Decimal num4 = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
           Decimal num5 = num3 * num4 * this.ProData_Current.Vazn;
-          this.gridEX1.SetValue("Vazn", (object) num5);
+          this.gridEX1.SetValue("Vazn", num5);
         }
         Decimal Decimal3 = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
         Decimal Decimal4 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
@@ -378,10 +378,10 @@ namespace Telbelor.WinUI.Forms
         this.ProData_Current = this.m_ProductDA.GetSimpleById(int32_1);
         // The dialog's percentage field is used here as the new absolute quantity, not as a
         // percentage.
-        this.gridEX1.SetValue("Few", (object) this.m_CommonDA.FixedMyNumber(percentDiscount.ToString()));
+        this.gridEX1.SetValue("Few", this.m_CommonDA.FixedMyNumber(percentDiscount.ToString()));
         Decimal num1 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Tool").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Arz").ToString().Replace('/', '.'));
-        this.gridEX1.SetValue("ProductArea", (object) this.m_CommonDA.FixedMyNumber(num1.ToString()));
-        this.gridEX1.SetValue("UOM2Value", (object) this.m_CommonDA.FixedMyNumber((Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * this.ProData_Current.UOM2Value).ToString()));
+        this.gridEX1.SetValue("ProductArea", this.m_CommonDA.FixedMyNumber(num1.ToString()));
+        this.gridEX1.SetValue("UOM2Value", this.m_CommonDA.FixedMyNumber((Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * this.ProData_Current.UOM2Value).ToString()));
         // Same ShahreBazi hour pricing as in the reduction: the multiplier stays 1 if the times
         // cannot be parsed.
         if (SplashForm._Kit.IndexOf("ShahreBazi") > 0)
@@ -395,12 +395,12 @@ namespace Telbelor.WinUI.Forms
             if (Decimal1 > 23M)
             {
               String1 = "00:00";
-              this.gridEX1.SetValue("FirstTime", (object) String1);
+              this.gridEX1.SetValue("FirstTime", String1);
             }
             if (Decimal2_1 > 59M)
             {
               String1 = String1.Substring(0, 2) + ":00";
-              this.gridEX1.SetValue("FirstTime", (object) String1);
+              this.gridEX1.SetValue("FirstTime", String1);
             }
             string String2 = Convert.ToString(this.gridEX1.GetValue("EndTime"));
             decimal Decimal2_2 = Convert.ToDecimal(String2.Substring(0, 2));
@@ -408,12 +408,12 @@ namespace Telbelor.WinUI.Forms
             if (Decimal2_2 > 23M)
             {
               String2 = "00:00";
-              this.gridEX1.SetValue("EndTime", (object) String2);
+              this.gridEX1.SetValue("EndTime", String2);
             }
             if (Decimal2_3 > 59M)
             {
               String2 = String2.Substring(0, 2) + ":00";
-              this.gridEX1.SetValue("EndTime", (object) String2);
+              this.gridEX1.SetValue("EndTime", String2);
             }
             TimeSpan timeSpan1 = TimeSpan.Parse(String1);
             TimeSpan timeSpan2 = TimeSpan.Parse(String2);
@@ -449,8 +449,8 @@ namespace Telbelor.WinUI.Forms
             {
               if (this.SetAvarezMaliatInFori)
               {
-                this.gridEX1.SetValue("Maliat", (object) this.m_CommonDA.FixedMyNumber((this.ProData_Current.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
-                this.gridEX1.SetValue("Avarez", (object) this.m_CommonDA.FixedMyNumber((this.ProData_Current.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+                this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber((this.ProData_Current.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+                this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber((this.ProData_Current.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
               }
               else
               {
@@ -460,8 +460,8 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-              this.gridEX1.SetValue("Maliat", (object) this.m_CommonDA.FixedMyNumber((this.ProData_Current.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
-              this.gridEX1.SetValue("Avarez", (object) this.m_CommonDA.FixedMyNumber((this.ProData_Current.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+              this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber((this.ProData_Current.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+              this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber((this.ProData_Current.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
             }
           }
           else
@@ -478,9 +478,9 @@ namespace Telbelor.WinUI.Forms
         this.gridEX1.SetValue("TotalBeforMaliatAvarez", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
         this.gridEX1.SetValue("TotalPrice", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) + Convert.ToDecimal(this.gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) + Convert.ToDecimal(this.gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
         if (Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.')) == 0M)
-          this.gridEX1.SetValue("Description", (object) this.SafeFarsiStr(this._EshantionText));
+          this.gridEX1.SetValue("Description", this.SafeFarsiStr(this._EshantionText));
         else if (Convert.ToString(this.gridEX1.GetValue("Description")).IndexOf(this.SafeFarsiStr(this._EshantionText)) >= 0)
-          this.gridEX1.SetValue("Description", (object) "");
+          this.gridEX1.SetValue("Description", "");
         if (this.mych == 'K')
         {
           Decimal num2 = 0M;
@@ -488,13 +488,13 @@ namespace Telbelor.WinUI.Forms
           // from Tool or Arz would still make this division throw.
           if (Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0M && Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0M)
             num2 = Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / num1 / Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
-          this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", (object) this.m_CommonDA.FixedMyNumber(num2.ToString()));
+          this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", this.m_CommonDA.FixedMyNumber(num2.ToString()));
         }
         this.WritePriceToCustomerDisplay(Convert.ToDecimal(this.numericEditBox_GhabelePardakht.Value));
         int ImageIndex = this.gridEX1.CurrentRow.Cells["Vaseteh"].ImageIndex;
         if (ImageIndex > 0)
         {
-          this.gridEX1.SetValue("SahmVaseteh", (object) this.m_CommonDA.FixedMyNumber(this.ProData_Current.VasetehPercent.ToString()));
+          this.gridEX1.SetValue("SahmVaseteh", this.m_CommonDA.FixedMyNumber(this.ProData_Current.VasetehPercent.ToString()));
           this.gridEX1.SetValue("Porsant", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SahmVaseteh").ToString().Replace('/', '.')) / 100M * Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.'))));
         }
         else
@@ -507,7 +507,7 @@ namespace Telbelor.WinUI.Forms
           Decimal num2 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
           Decimal num3 = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
           Decimal num4 = num2 * num3 * this.ProData_Current.Vazn;
-          this.gridEX1.SetValue("Vazn", (object) num4);
+          this.gridEX1.SetValue("Vazn", num4);
         }
         Decimal Decimal3 = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
         Decimal Decimal4 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));

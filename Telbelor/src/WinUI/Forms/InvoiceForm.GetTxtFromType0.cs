@@ -45,37 +45,37 @@ public partial class InvoiceForm : Form
             this.gridEX1.Row = this.gridEX1.RowCount - 1;
             this.gridEX1.SetValue("InvoiceItemId", (object) 0);
             this.gridEX1.SetValue("InvoiceId", (object) 0);
-            this.gridEX1.SetValue("AnbarId", (object) anbarId);
-            this.gridEX1.SetValue("ProductId", (object) productId);
-            this.gridEX1.SetValue("BaseUOMId", (object) byAnbarIdProductId.TheProduct.UOMId);
-            this.gridEX1.SetValue("UOMId", (object) uomId);
+            this.gridEX1.SetValue("AnbarId", anbarId);
+            this.gridEX1.SetValue("ProductId", productId);
+            this.gridEX1.SetValue("BaseUOMId", byAnbarIdProductId.TheProduct.UOMId);
+            this.gridEX1.SetValue("UOMId", uomId);
             // RowNumber is one-based, one more than the grid's zero-based row index.
             this.gridEX1.SetValue("RowNumber", (object) (this.gridEX1.Row + 1));
-            this.gridEX1.SetValue("ProductMainGroupName", (object) byAnbarIdProductId.TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
-            this.gridEX1.SetValue("ProductSubGroupName", (object) byAnbarIdProductId.TheProduct.theProductSubGroup.ProductSubGroupName);
-            this.gridEX1.SetValue("ProductCode", (object) formtoInvoiceForm.myList[index].ProductCode);
-            this.gridEX1.SetValue("ProductFanniCode", (object) byAnbarIdProductId.TheProduct.ProductFanniCode);
-            this.gridEX1.SetValue("ProductName", (object) byAnbarIdProductId.TheProduct.ProductName);
-            this.gridEX1.SetValue("Few", (object) this.m_CommonDA.FixedMyNumber(few.ToString()));
+            this.gridEX1.SetValue("ProductMainGroupName", byAnbarIdProductId.TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
+            this.gridEX1.SetValue("ProductSubGroupName", byAnbarIdProductId.TheProduct.theProductSubGroup.ProductSubGroupName);
+            this.gridEX1.SetValue("ProductCode", formtoInvoiceForm.myList[index].ProductCode);
+            this.gridEX1.SetValue("ProductFanniCode", byAnbarIdProductId.TheProduct.ProductFanniCode);
+            this.gridEX1.SetValue("ProductName", byAnbarIdProductId.TheProduct.ProductName);
+            this.gridEX1.SetValue("Few", this.m_CommonDA.FixedMyNumber(few.ToString()));
             // In the base unit, FewINUOM is 1 and the product's own consumer price is used.
             // Another unit takes FewInUOM from the file and its price from the product-unit
             // record, or 0 when there is no such record.
             if (byAnbarIdProductId.TheProduct.UOMId == uomId)
             {
-              this.gridEX1.SetValue("UOMName", (object) byAnbarIdProductId.TheProduct.theUOM.UOMName);
+              this.gridEX1.SetValue("UOMName", byAnbarIdProductId.TheProduct.theUOM.UOMName);
               this.gridEX1.SetValue("FewINUOM", (object) 1);
-              this.gridEX1.SetValue("MasrafkonandehPrice", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.MasrafkonandehPrice.ToString()));
+              this.gridEX1.SetValue("MasrafkonandehPrice", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.MasrafkonandehPrice.ToString()));
             }
             else
             {
               UOMData uom = uomda.GetById(uomId);
               if (uom != null)
               {
-                this.gridEX1.SetValue("UOMName", (object) uom.UOMName);
-                this.gridEX1.SetValue("FewINUOM", (object) this.m_CommonDA.FixedMyNumber(formtoInvoiceForm.myList[index].FewInUOM.ToString()));
+                this.gridEX1.SetValue("UOMName", uom.UOMName);
+                this.gridEX1.SetValue("FewINUOM", this.m_CommonDA.FixedMyNumber(formtoInvoiceForm.myList[index].FewInUOM.ToString()));
                 Pro_UOMDATA productUom = this.m_ProUOMDA.GetByProductId_UOMId(productId, uomId);
                 if (productUom != null)
-                  this.gridEX1.SetValue("MasrafkonandehPrice", (object) this.m_CommonDA.FixedMyNumber(productUom.MasrafkonandehPrice.ToString()));
+                  this.gridEX1.SetValue("MasrafkonandehPrice", this.m_CommonDA.FixedMyNumber(productUom.MasrafkonandehPrice.ToString()));
                 else
                   this.gridEX1.SetValue("MasrafkonandehPrice", (object) 0);
               }
@@ -89,42 +89,42 @@ public partial class InvoiceForm : Form
                 if (this.gridEX1.CurrentRow.RowType == 0)
                 {
                   this.gridEX1.CurrentRow.Delete();
-                  ((Control) this.gridEX1).Select();
+                  this.gridEX1.Select();
                   SendKeys.Send("{ENTER}");
                 }
                 continue;
               }
             }
-            this.gridEX1.SetValue("BaseUOMName", (object) byAnbarIdProductId.TheProduct.theUOM.UOMName);
-            this.gridEX1.SetValue("PurcachPrice", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PurchasePrice.ToString()));
+            this.gridEX1.SetValue("BaseUOMName", byAnbarIdProductId.TheProduct.theUOM.UOMName);
+            this.gridEX1.SetValue("PurcachPrice", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PurchasePrice.ToString()));
             this.gridEX1.SetValue("PercentFromKharid", (object) 0);
-            this.gridEX1.SetValue("FewBox", (object) fewBox);
+            this.gridEX1.SetValue("FewBox", fewBox);
             this.gridEX1.SetValue("Tool", (object) 1);
             this.gridEX1.SetValue("Arz", (object) 1);
             this.gridEX1.SetValue("ProductArea", (object) 1);
             // Grid values are read back as text, and any '/' is turned into '.' before parsing, so
             // a number shown with '/' as its decimal mark still converts. Every later read of a
             // grid value in this method follows the same pattern.
-            decimal fewInUom = Convert.ToDecimal(((object) this.gridEX1.GetValue("FewInUOM")).ToString().Replace('/', '.'));
-            decimal fewValue = Convert.ToDecimal(((object) this.gridEX1.GetValue("Few")).ToString().Replace('/', '.'));
+            decimal fewInUom = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
+            decimal fewValue = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
             string baseUomName = Convert.ToString(this.gridEX1.GetValue("BaseUOMName"));
             // UnitMoadel is the quantity in base units, followed by the base unit name. For
             // example, Few 3 and FewInUOM 12 give "36" plus the base unit name.
             this.gridEX1.SetValue("UnitMoadel", (object) (this.m_CommonDA.FixedMyNumber((fewValue * fewInUom).ToString()) + " " + baseUomName));
             this.CheckMazadKasriColumn();
             // Price is the one from the text file, not a price stored on the product.
-            this.gridEX1.SetValue("Price", (object) this.m_CommonDA.FixedMyNumber(price.ToString()));
-            this.gridEX1.SetValue("PurcachPrice", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PurchasePrice.ToString()));
+            this.gridEX1.SetValue("Price", this.m_CommonDA.FixedMyNumber(price.ToString()));
+            this.gridEX1.SetValue("PurcachPrice", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PurchasePrice.ToString()));
             // The last sale price to this customer is filled only on F invoices, and only while
             // its column is visible. The customer is taken from the customer combo box.
             if (this.mych == 'F' && this.gridEX1.RootTable.Columns["LastPhiForosh"].Visible)
-              this.gridEX1.SetValue("LastPhiForosh", (object) this.m_CommonDA.FixedMyNumber(this.m_InvoiceDA.FindLastPhiForoshForCustomer(byAnbarIdProductId.AnbarId, byAnbarIdProductId.ProductId, Convert.ToInt32(this.comboBox_Customer.SelectedValue)).ToString()));
+              this.gridEX1.SetValue("LastPhiForosh", this.m_CommonDA.FixedMyNumber(this.m_InvoiceDA.FindLastPhiForoshForCustomer(byAnbarIdProductId.AnbarId, byAnbarIdProductId.ProductId, Convert.ToInt32(this.comboBox_Customer.SelectedValue)).ToString()));
             // On purchase invoices the product's sale price is shown next to the purchase line.
             if (this.mych == 'K')
-              this.gridEX1.SetValue("PhiForoshInKharidInvoice", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.SalePrice.ToString()));
+              this.gridEX1.SetValue("PhiForoshInKharidInvoice", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.SalePrice.ToString()));
             // SubTotalPrice is quantity times unit price as read back from the grid. For example,
             // 3 at 25000 gives 75000.
-            this.gridEX1.SetValue("SubTotalPrice", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("Few")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("Price")).ToString().Replace('/', '.'))));
+            this.gridEX1.SetValue("SubTotalPrice", (object) (Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
             // Line discounts apply only to invoice kinds F, R, Y, S and D. Every other kind gets
             // zero percent and zero value.
             if (this.mych == 'F' || this.mych == 'R' || this.mych == 'Y' || this.mych == 'S' || this.mych == 'D')
@@ -143,7 +143,7 @@ public partial class InvoiceForm : Form
                   int selectedUomId = Convert.ToInt32(this.gridEX1.GetValue("UOMId"));
                   if (byAnbarIdProductId.TheProduct.UOMId == selectedUomId)
                   {
-                    this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
+                    this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
                   }
                   else
                   {
@@ -151,13 +151,13 @@ public partial class InvoiceForm : Form
                     // The record is used only when its UOMId equals the unit selected on the line.
                     // Otherwise the discount is 0.
                     if (productUom != null && productUom.UOMId == selectedUomId)
-                      this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
+                      this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
                     else
                       this.gridEX1.SetValue("DiscountPercent", (object) 0);
                   }
                   // DiscountValue is SubTotalPrice times the percent over 100. For example, 75000
                   // at 10 percent gives 7500.
-                  this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                  this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                 }
                 else if (this.m_SoftwareSettingDA.GetBoolByName("IsDiscountDate"))
                 {
@@ -185,8 +185,8 @@ public partial class InvoiceForm : Form
                             break;
                           if (!discount.DiscountBySalePrice)
                           {
-                            this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                            this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                             discountFound = true;
                             break;
                           }
@@ -196,8 +196,8 @@ public partial class InvoiceForm : Form
                           // not a value read back from the grid.
                           if (price >= (decimal) discount.SalePriceLowerChecker && price < (decimal) discount.SalePriceUpperChecker)
                           {
-                            this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                            this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                             discountFound = true;
                           }
                           break;
@@ -206,15 +206,15 @@ public partial class InvoiceForm : Form
                             break;
                           if (!discount.DiscountBySalePrice)
                           {
-                            this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                            this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                             discountFound = true;
                             break;
                           }
                           if (price >= (decimal) discount.SalePriceLowerChecker && price < (decimal) discount.SalePriceUpperChecker)
                           {
-                            this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                            this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                             discountFound = true;
                           }
                           break;
@@ -223,30 +223,30 @@ public partial class InvoiceForm : Form
                             break;
                           if (!discount.DiscountBySalePrice)
                           {
-                            this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                            this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                             discountFound = true;
                             break;
                           }
                           if (price >= (decimal) discount.SalePriceLowerChecker && price < (decimal) discount.SalePriceUpperChecker)
                           {
-                            this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                            this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                             discountFound = true;
                           }
                           break;
                         case 3:
                           if (!discount.DiscountBySalePrice)
                           {
-                            this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                            this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                             discountFound = true;
                             break;
                           }
                           if (price >= (decimal) discount.SalePriceLowerChecker && price < (decimal) discount.SalePriceUpperChecker)
                           {
-                            this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                            this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                            this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                             discountFound = true;
                           }
                           break;
@@ -265,17 +265,17 @@ public partial class InvoiceForm : Form
                     int selectedUomId = Convert.ToInt32(this.gridEX1.GetValue("UOMId"));
                     if (byAnbarIdProductId.TheProduct.UOMId == selectedUomId)
                     {
-                      this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
+                      this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
                     }
                     else
                     {
                       Pro_UOMDATA productUom = this.m_ProUOMDA.GetByProductId_UOMId(byAnbarIdProductId.TheProduct.ProductId, selectedUomId);
                       if (productUom != null && productUom.UOMId == selectedUomId)
-                        this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
+                        this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
                       else
                         this.gridEX1.SetValue("DiscountPercent", (object) 0);
                     }
-                    this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                    this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                   }
                 }
                 else
@@ -283,17 +283,17 @@ public partial class InvoiceForm : Form
                   int selectedUomId = Convert.ToInt32(this.gridEX1.GetValue("UOMId"));
                   if (byAnbarIdProductId.TheProduct.UOMId == selectedUomId)
                   {
-                    this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
+                    this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
                   }
                   else
                   {
                     Pro_UOMDATA productUom = this.m_ProUOMDA.GetByProductId_UOMId(byAnbarIdProductId.TheProduct.ProductId, selectedUomId);
                     if (productUom != null && productUom.UOMId == selectedUomId)
-                      this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
+                      this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
                     else
                       this.gridEX1.SetValue("DiscountPercent", (object) 0);
                   }
-                  this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                  this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                 }
               }
               else
@@ -327,8 +327,8 @@ public partial class InvoiceForm : Form
                   // Tax and duty are percentages of the amount after discount. With a subtotal of
                   // 75000, a discount of 7500, Maliat 9 and Avarez 3, they come to 67500*9/100 =
                   // 6075 and 67500*3/100 = 2025.
-                  this.gridEX1.SetValue("Maliat", (object) this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Maliat * (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))) / 100M).ToString()));
-                  this.gridEX1.SetValue("Avarez", (object) this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Avarez * (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))) / 100M).ToString()));
+                  this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+                  this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
                 }
                 else
                 {
@@ -338,8 +338,8 @@ public partial class InvoiceForm : Form
               }
               else
               {
-                this.gridEX1.SetValue("Maliat", (object) this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Maliat * (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))) / 100M).ToString()));
-                this.gridEX1.SetValue("Avarez", (object) this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Avarez * (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))) / 100M).ToString()));
+                this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+                this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
               }
             }
             else
@@ -349,18 +349,18 @@ public partial class InvoiceForm : Form
             }
             // This is the amount after discount and before tax and duty, 67500 in the example
             // above.
-            this.gridEX1.SetValue("TotalBeforMaliatAvarez", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))));
+            this.gridEX1.SetValue("TotalBeforMaliatAvarez", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
             // With the example above, TotalPrice is 75000 + 6075 + 2025 - 7500 = 75600.
-            this.gridEX1.SetValue("TotalPrice", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) + Convert.ToDecimal(((object) this.gridEX1.GetValue("Maliat")).ToString().Replace('/', '.')) + Convert.ToDecimal(((object) this.gridEX1.GetValue("Avarez")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))));
+            this.gridEX1.SetValue("TotalPrice", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) + Convert.ToDecimal(this.gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) + Convert.ToDecimal(this.gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
             // Only purchase invoices (K) record the final cost per base unit.
             if (this.mych == 'K')
             {
               decimal unitCost = 0M;
               // The division runs only when both Few and FewINUOM are positive; otherwise the unit
               // cost stays 0. For example, 75600 / 3 / 12 = 2100 per base unit.
-              if (Convert.ToDecimal(((object) this.gridEX1.GetValue("Few")).ToString().Replace('/', '.')) > 0M && Convert.ToDecimal(((object) this.gridEX1.GetValue("FewINUOM")).ToString().Replace('/', '.')) > 0M)
-                unitCost = Convert.ToDecimal(((object) this.gridEX1.GetValue("TotalPrice")).ToString().Replace('/', '.')) / Convert.ToDecimal(((object) this.gridEX1.GetValue("Few")).ToString().Replace('/', '.')) / Convert.ToDecimal(((object) this.gridEX1.GetValue("FewINUOM")).ToString().Replace('/', '.'));
-              this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", (object) this.m_CommonDA.FixedMyNumber(unitCost.ToString()));
+              if (Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0M && Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0M)
+                unitCost = Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) / Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+              this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", this.m_CommonDA.FixedMyNumber(unitCost.ToString()));
             }
             // With the checkbox on, Z and Q lines all take the account chosen in the combo box.
             // With it off, each line uses the product's own account, or the account with code
@@ -373,13 +373,13 @@ public partial class InvoiceForm : Form
                 if (byAnbarIdProductId.TheProduct.SarfaslIdForHazinehZayeat == 0)
                 {
                   SarfaslDATA defaultSarfasl = sarfaslDa.GetSarfaslByCode("6010006");
-                  this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", (object) defaultSarfasl.SarfaslId);
-                  this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", (object) defaultSarfasl.SarfaslName);
+                  this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", defaultSarfasl.SarfaslId);
+                  this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", defaultSarfasl.SarfaslName);
                 }
                 else
                 {
-                  this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", (object) byAnbarIdProductId.TheProduct.SarfaslIdForHazinehZayeat);
-                  this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", (object) byAnbarIdProductId.TheProduct.TheSarfaslForHazinehZayeat.SarfaslName);
+                  this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", byAnbarIdProductId.TheProduct.SarfaslIdForHazinehZayeat);
+                  this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", byAnbarIdProductId.TheProduct.TheSarfaslForHazinehZayeat.SarfaslName);
                 }
               }
               else if (this.mych == 'Q')
@@ -388,13 +388,13 @@ public partial class InvoiceForm : Form
                 if (byAnbarIdProductId.TheProduct.SarfaslIdForMasrafi == 0)
                 {
                   SarfaslDATA defaultSarfasl = sarfaslDa.GetSarfaslByCode("6010006");
-                  this.gridEX1.SetValue("SarfaslIdForMasrafi", (object) defaultSarfasl.SarfaslId);
-                  this.gridEX1.SetValue("SarfaslNameForMasrafi", (object) defaultSarfasl.SarfaslName);
+                  this.gridEX1.SetValue("SarfaslIdForMasrafi", defaultSarfasl.SarfaslId);
+                  this.gridEX1.SetValue("SarfaslNameForMasrafi", defaultSarfasl.SarfaslName);
                 }
                 else
                 {
-                  this.gridEX1.SetValue("SarfaslIdForMasrafi", (object) byAnbarIdProductId.TheProduct.SarfaslIdForMasrafi);
-                  this.gridEX1.SetValue("SarfaslNameForMasrafi", (object) byAnbarIdProductId.TheProduct.TheSarfaslForMasrafi.SarfaslName);
+                  this.gridEX1.SetValue("SarfaslIdForMasrafi", byAnbarIdProductId.TheProduct.SarfaslIdForMasrafi);
+                  this.gridEX1.SetValue("SarfaslNameForMasrafi", byAnbarIdProductId.TheProduct.TheSarfaslForMasrafi.SarfaslName);
                 }
               }
             }
@@ -402,45 +402,45 @@ public partial class InvoiceForm : Form
             {
               SarfaslDA sarfaslDa = new SarfaslDA();
               SarfaslDATA sarfasl = sarfaslDa.GetById(Convert.ToInt32(this.comboBox_SarfaslForZayeatMasrafi.SelectedValue));
-              this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", (object) sarfasl.SarfaslId);
-              this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", (object) sarfasl.SarfaslName);
+              this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", sarfasl.SarfaslId);
+              this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", sarfasl.SarfaslName);
             }
             else if (this.mych == 'Q')
             {
               SarfaslDA sarfaslDa = new SarfaslDA();
               SarfaslDATA sarfasl = sarfaslDa.GetById(Convert.ToInt32(this.comboBox_SarfaslForZayeatMasrafi.SelectedValue));
-              this.gridEX1.SetValue("SarfaslIdForMasrafi", (object) sarfasl.SarfaslId);
-              this.gridEX1.SetValue("SarfaslNameForMasrafi", (object) sarfasl.SarfaslName);
+              this.gridEX1.SetValue("SarfaslIdForMasrafi", sarfasl.SarfaslId);
+              this.gridEX1.SetValue("SarfaslNameForMasrafi", sarfasl.SarfaslName);
             }
             // The invoice totals are refreshed per row only for kinds S, D and R.
             if (this.mych == 'S' || this.mych == 'D' || this.mych == 'R')
               this.Refresh_NumericTotalPrice();
             // The customer display shows the current payable amount after each imported row.
-            this.WritePriceToCustomerDisplay(Convert.ToDecimal((object) this.numericEditBox_GhabelePardakht.Value));
+            this.WritePriceToCustomerDisplay(Convert.ToDecimal(this.numericEditBox_GhabelePardakht.Value));
             // This setting is looked up per machine, keyed by the lowercased, trimmed host name.
             if (this.m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "CommentProductAtInvoice"))
-              this.gridEX1.SetValue("Description", (object) byAnbarIdProductId.TheProduct.Description);
+              this.gridEX1.SetValue("Description", byAnbarIdProductId.TheProduct.Description);
             else
-              this.gridEX1.SetValue("Description", (object) "");
+              this.gridEX1.SetValue("Description", "");
             // The intermediary list is rebuilt for every imported row. Its first entry always
             // means "no intermediary" with id 0, and the row defaults to that entry with zero
             // share and commission.
             System.Data.DataSet vasetehCustomers = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
             this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
-            this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add((object) "واسطه ندارد", "واسطه ندارد", 0);
+            this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
             for (int customerIndex = 0; customerIndex < vasetehCustomers.Tables["Customer"].Rows.Count; ++customerIndex)
-              this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add((object) Convert.ToString(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerName"]), Convert.ToString(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerName"]), Convert.ToInt32(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerId"]));
+              this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add(Convert.ToString(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerName"]), Convert.ToString(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerName"]), Convert.ToInt32(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerId"]));
             vasetehCustomers.Dispose();
             this.gridEX1.SetValue("VasetehId", (object) 0);
-            this.gridEX1.SetValue("Vaseteh", (object) this.gridEX1.RootTable.Columns["Vaseteh"].ValueList[0].Text);
+            this.gridEX1.SetValue("Vaseteh", this.gridEX1.RootTable.Columns["Vaseteh"].ValueList[0].Text);
             this.gridEX1.SetValue("SahmVaseteh", (object) 0);
             this.gridEX1.SetValue("Porsant", (object) 0);
             // The share and commission columns are given edit type 0 while no intermediary is
             // chosen.
             this.gridEX1.RootTable.Columns["SahmVaseteh"].EditType = (EditType) 0;
             this.gridEX1.RootTable.Columns["Porsant"].EditType = (EditType) 0;
-            this.gridEX1.SetValue("AvePurchasePrice", (object) byAnbarIdProductId.TheProduct.AvePurchasePrice);
-            this.gridEX1.SetValue("AnbarName", (object) byAnbarIdProductId.TheAnbar.AnbarName);
+            this.gridEX1.SetValue("AvePurchasePrice", byAnbarIdProductId.TheProduct.AvePurchasePrice);
+            this.gridEX1.SetValue("AnbarName", byAnbarIdProductId.TheAnbar.AnbarName);
           }
           else if (SplashForm._Kit.IndexOf("SubServer") <= 0)
           {
@@ -456,41 +456,41 @@ public partial class InvoiceForm : Form
               this.gridEX1.Row = this.gridEX1.RowCount - 1;
               this.gridEX1.SetValue("InvoiceItemId", (object) 0);
               this.gridEX1.SetValue("InvoiceId", (object) 0);
-              this.gridEX1.SetValue("AnbarId", (object) anbarIdForTextFile);
-              this.gridEX1.SetValue("ProductId", (object) productIdForTextFile);
-              this.gridEX1.SetValue("BaseUOMId", (object) byAnbarIdProductId.TheProduct.UOMId);
+              this.gridEX1.SetValue("AnbarId", anbarIdForTextFile);
+              this.gridEX1.SetValue("ProductId", productIdForTextFile);
+              this.gridEX1.SetValue("BaseUOMId", byAnbarIdProductId.TheProduct.UOMId);
               // Here the line always uses the product's base unit. The file's UOMId is not used,
               // so FewINUOM is 1 and the base consumer price applies.
-              this.gridEX1.SetValue("UOMId", (object) byAnbarIdProductId.TheProduct.UOMId);
+              this.gridEX1.SetValue("UOMId", byAnbarIdProductId.TheProduct.UOMId);
               this.gridEX1.SetValue("RowNumber", (object) (this.gridEX1.Row + 1));
-              this.gridEX1.SetValue("ProductMainGroupName", (object) byAnbarIdProductId.TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
-              this.gridEX1.SetValue("ProductSubGroupName", (object) byAnbarIdProductId.TheProduct.theProductSubGroup.ProductSubGroupName);
-              this.gridEX1.SetValue("ProductCode", (object) formtoInvoiceForm.myList[index].ProductCode);
-              this.gridEX1.SetValue("ProductFanniCode", (object) byAnbarIdProductId.TheProduct.ProductFanniCode);
-              this.gridEX1.SetValue("ProductName", (object) byAnbarIdProductId.TheProduct.ProductName);
-              this.gridEX1.SetValue("Few", (object) this.m_CommonDA.FixedMyNumber(few.ToString()));
-              this.gridEX1.SetValue("UOMName", (object) byAnbarIdProductId.TheProduct.theUOM.UOMName);
-              this.gridEX1.SetValue("BaseUOMName", (object) byAnbarIdProductId.TheProduct.theUOM.UOMName);
-              this.gridEX1.SetValue("PurcachPrice", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PurchasePrice.ToString()));
+              this.gridEX1.SetValue("ProductMainGroupName", byAnbarIdProductId.TheProduct.theProductSubGroup.TheProductMainGroup.ProductMainGroupName);
+              this.gridEX1.SetValue("ProductSubGroupName", byAnbarIdProductId.TheProduct.theProductSubGroup.ProductSubGroupName);
+              this.gridEX1.SetValue("ProductCode", formtoInvoiceForm.myList[index].ProductCode);
+              this.gridEX1.SetValue("ProductFanniCode", byAnbarIdProductId.TheProduct.ProductFanniCode);
+              this.gridEX1.SetValue("ProductName", byAnbarIdProductId.TheProduct.ProductName);
+              this.gridEX1.SetValue("Few", this.m_CommonDA.FixedMyNumber(few.ToString()));
+              this.gridEX1.SetValue("UOMName", byAnbarIdProductId.TheProduct.theUOM.UOMName);
+              this.gridEX1.SetValue("BaseUOMName", byAnbarIdProductId.TheProduct.theUOM.UOMName);
+              this.gridEX1.SetValue("PurcachPrice", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PurchasePrice.ToString()));
               this.gridEX1.SetValue("PercentFromKharid", (object) 0);
               this.gridEX1.SetValue("FewINUOM", (object) 1);
-              this.gridEX1.SetValue("FewBox", (object) fewBox);
+              this.gridEX1.SetValue("FewBox", fewBox);
               this.gridEX1.SetValue("Tool", (object) 1);
               this.gridEX1.SetValue("Arz", (object) 1);
               this.gridEX1.SetValue("ProductArea", (object) 1);
-              this.gridEX1.SetValue("MasrafkonandehPrice", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.MasrafkonandehPrice.ToString()));
-              decimal fewInUom = Convert.ToDecimal(((object) this.gridEX1.GetValue("FewInUOM")).ToString().Replace('/', '.'));
-              decimal fewValue = Convert.ToDecimal(((object) this.gridEX1.GetValue("Few")).ToString().Replace('/', '.'));
+              this.gridEX1.SetValue("MasrafkonandehPrice", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.MasrafkonandehPrice.ToString()));
+              decimal fewInUom = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
+              decimal fewValue = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
               string baseUomName = Convert.ToString(this.gridEX1.GetValue("BaseUOMName"));
               this.gridEX1.SetValue("UnitMoadel", (object) (this.m_CommonDA.FixedMyNumber((fewValue * fewInUom).ToString()) + " " + baseUomName));
               this.CheckMazadKasriColumn();
-              this.gridEX1.SetValue("Price", (object) this.m_CommonDA.FixedMyNumber(price.ToString()));
-              this.gridEX1.SetValue("PurcachPrice", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PurchasePrice.ToString()));
+              this.gridEX1.SetValue("Price", this.m_CommonDA.FixedMyNumber(price.ToString()));
+              this.gridEX1.SetValue("PurcachPrice", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PurchasePrice.ToString()));
               if (this.mych == 'F' && this.gridEX1.RootTable.Columns["LastPhiForosh"].Visible)
-                this.gridEX1.SetValue("LastPhiForosh", (object) this.m_CommonDA.FixedMyNumber(this.m_InvoiceDA.FindLastPhiForoshForCustomer(byAnbarIdProductId.AnbarId, byAnbarIdProductId.ProductId, Convert.ToInt32(this.comboBox_Customer.SelectedValue)).ToString()));
+                this.gridEX1.SetValue("LastPhiForosh", this.m_CommonDA.FixedMyNumber(this.m_InvoiceDA.FindLastPhiForoshForCustomer(byAnbarIdProductId.AnbarId, byAnbarIdProductId.ProductId, Convert.ToInt32(this.comboBox_Customer.SelectedValue)).ToString()));
               if (this.mych == 'K')
-                this.gridEX1.SetValue("PhiForoshInKharidInvoice", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.SalePrice.ToString()));
-              this.gridEX1.SetValue("SubTotalPrice", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("Few")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("Price")).ToString().Replace('/', '.'))));
+                this.gridEX1.SetValue("PhiForoshInKharidInvoice", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.SalePrice.ToString()));
+              this.gridEX1.SetValue("SubTotalPrice", (object) (Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
               if (this.mych == 'F' || this.mych == 'R' || this.mych == 'Y' || this.mych == 'S' || this.mych == 'D')
               {
                 if (!this.m_SoftwareSettingDA.GetBoolByName("DeactiveSatriTakhfif"))
@@ -500,17 +500,17 @@ public partial class InvoiceForm : Form
                     int selectedUomId = Convert.ToInt32(this.gridEX1.GetValue("UOMId"));
                     if (byAnbarIdProductId.TheProduct.UOMId == selectedUomId)
                     {
-                      this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
+                      this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
                     }
                     else
                     {
                       Pro_UOMDATA productUom = this.m_ProUOMDA.GetByProductId_UOMId(byAnbarIdProductId.TheProduct.ProductId, selectedUomId);
                       if (productUom.UOMId == selectedUomId)
-                        this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
+                        this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
                       else
                         this.gridEX1.SetValue("DiscountPercent", (object) 0);
                     }
-                    this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                    this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                   }
                   else if (this.m_SoftwareSettingDA.GetBoolByName("IsDiscountDate"))
                   {
@@ -529,15 +529,15 @@ public partial class InvoiceForm : Form
                               break;
                             if (!discount.DiscountBySalePrice)
                             {
-                              this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                              this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                               discountFound = true;
                               break;
                             }
                             if (price >= (decimal) discount.SalePriceLowerChecker && price < (decimal) discount.SalePriceUpperChecker)
                             {
-                              this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                              this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                               discountFound = true;
                             }
                             break;
@@ -546,15 +546,15 @@ public partial class InvoiceForm : Form
                               break;
                             if (!discount.DiscountBySalePrice)
                             {
-                              this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                              this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                               discountFound = true;
                               break;
                             }
                             if (price >= (decimal) discount.SalePriceLowerChecker && price < (decimal) discount.SalePriceUpperChecker)
                             {
-                              this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                              this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                               discountFound = true;
                             }
                             break;
@@ -563,30 +563,30 @@ public partial class InvoiceForm : Form
                               break;
                             if (!discount.DiscountBySalePrice)
                             {
-                              this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                              this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                               discountFound = true;
                               break;
                             }
                             if (price >= (decimal) discount.SalePriceLowerChecker && price < (decimal) discount.SalePriceUpperChecker)
                             {
-                              this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                              this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                               discountFound = true;
                             }
                             break;
                           case 3:
                             if (!discount.DiscountBySalePrice)
                             {
-                              this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                              this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                               discountFound = true;
                               break;
                             }
                             if (price >= (decimal) discount.SalePriceLowerChecker && price < (decimal) discount.SalePriceUpperChecker)
                             {
-                              this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
-                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                              this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(discount.DiscountPercent.ToString()));
+                              this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                               discountFound = true;
                             }
                             break;
@@ -602,17 +602,17 @@ public partial class InvoiceForm : Form
                       int selectedUomId = Convert.ToInt32(this.gridEX1.GetValue("UOMId"));
                       if (byAnbarIdProductId.TheProduct.UOMId == selectedUomId)
                       {
-                        this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
+                        this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
                       }
                       else
                       {
                         Pro_UOMDATA productUom = this.m_ProUOMDA.GetByProductId_UOMId(byAnbarIdProductId.TheProduct.ProductId, selectedUomId);
                         if (productUom.UOMId == selectedUomId)
-                          this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
+                          this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
                         else
                           this.gridEX1.SetValue("DiscountPercent", (object) 0);
                       }
-                      this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                      this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                     }
                   }
                   else
@@ -620,17 +620,17 @@ public partial class InvoiceForm : Form
                     int selectedUomId = Convert.ToInt32(this.gridEX1.GetValue("UOMId"));
                     if (byAnbarIdProductId.TheProduct.UOMId == selectedUomId)
                     {
-                      this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
+                      this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(byAnbarIdProductId.TheProduct.PercentDiscount.ToString()));
                     }
                     else
                     {
                       Pro_UOMDATA productUom = this.m_ProUOMDA.GetByProductId_UOMId(byAnbarIdProductId.TheProduct.ProductId, selectedUomId);
                       if (productUom.UOMId == selectedUomId)
-                        this.gridEX1.SetValue("DiscountPercent", (object) this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
+                        this.gridEX1.SetValue("DiscountPercent", this.m_CommonDA.FixedMyNumber(productUom.PercentDiscount.ToString()));
                       else
                         this.gridEX1.SetValue("DiscountPercent", (object) 0);
                     }
-                    this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) * Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountPercent")).ToString().Replace('/', '.')) / 100M));
+                    this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
                   }
                 }
                 else
@@ -657,8 +657,8 @@ public partial class InvoiceForm : Form
                 {
                   if (this.SetAvarezMaliatInFori)
                   {
-                    this.gridEX1.SetValue("Maliat", (object) this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Maliat * (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))) / 100M).ToString()));
-                    this.gridEX1.SetValue("Avarez", (object) this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Avarez * (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))) / 100M).ToString()));
+                    this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+                    this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
                   }
                   else
                   {
@@ -668,8 +668,8 @@ public partial class InvoiceForm : Form
                 }
                 else
                 {
-                  this.gridEX1.SetValue("Maliat", (object) this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Maliat * (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))) / 100M).ToString()));
-                  this.gridEX1.SetValue("Avarez", (object) this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Avarez * (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))) / 100M).ToString()));
+                  this.gridEX1.SetValue("Maliat", this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Maliat * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
+                  this.gridEX1.SetValue("Avarez", this.m_CommonDA.FixedMyNumber((byAnbarIdProductId.TheProduct.Avarez * (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))) / 100M).ToString()));
                 }
               }
               else
@@ -677,14 +677,14 @@ public partial class InvoiceForm : Form
                 this.gridEX1.SetValue("Maliat", (object) 0);
                 this.gridEX1.SetValue("Avarez", (object) 0);
               }
-              this.gridEX1.SetValue("TotalBeforMaliatAvarez", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))));
-              this.gridEX1.SetValue("TotalPrice", (object) (Convert.ToDecimal(((object) this.gridEX1.GetValue("SubTotalPrice")).ToString().Replace('/', '.')) + Convert.ToDecimal(((object) this.gridEX1.GetValue("Maliat")).ToString().Replace('/', '.')) + Convert.ToDecimal(((object) this.gridEX1.GetValue("Avarez")).ToString().Replace('/', '.')) - Convert.ToDecimal(((object) this.gridEX1.GetValue("DiscountValue")).ToString().Replace('/', '.'))));
+              this.gridEX1.SetValue("TotalBeforMaliatAvarez", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
+              this.gridEX1.SetValue("TotalPrice", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) + Convert.ToDecimal(this.gridEX1.GetValue("Maliat").ToString().Replace('/', '.')) + Convert.ToDecimal(this.gridEX1.GetValue("Avarez").ToString().Replace('/', '.')) - Convert.ToDecimal(this.gridEX1.GetValue("DiscountValue").ToString().Replace('/', '.'))));
               if (this.mych == 'K')
               {
                 decimal unitCost = 0M;
-                if (Convert.ToDecimal(((object) this.gridEX1.GetValue("Few")).ToString().Replace('/', '.')) > 0M && Convert.ToDecimal(((object) this.gridEX1.GetValue("FewINUOM")).ToString().Replace('/', '.')) > 0M)
-                  unitCost = Convert.ToDecimal(((object) this.gridEX1.GetValue("TotalPrice")).ToString().Replace('/', '.')) / Convert.ToDecimal(((object) this.gridEX1.GetValue("Few")).ToString().Replace('/', '.')) / Convert.ToDecimal(((object) this.gridEX1.GetValue("FewINUOM")).ToString().Replace('/', '.'));
-                this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", (object) this.m_CommonDA.FixedMyNumber(unitCost.ToString()));
+                if (Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0M && Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0M)
+                  unitCost = Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) / Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+                this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", this.m_CommonDA.FixedMyNumber(unitCost.ToString()));
               }
               if (!this.checkBox_SarfaslZayeatMasrafi.Checked)
               {
@@ -694,13 +694,13 @@ public partial class InvoiceForm : Form
                   if (byAnbarIdProductId.TheProduct.SarfaslIdForHazinehZayeat == 0)
                   {
                     SarfaslDATA defaultSarfasl = sarfaslDa.GetSarfaslByCode("6010006");
-                    this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", (object) defaultSarfasl.SarfaslId);
-                    this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", (object) defaultSarfasl.SarfaslName);
+                    this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", defaultSarfasl.SarfaslId);
+                    this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", defaultSarfasl.SarfaslName);
                   }
                   else
                   {
-                    this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", (object) byAnbarIdProductId.TheProduct.SarfaslIdForHazinehZayeat);
-                    this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", (object) byAnbarIdProductId.TheProduct.TheSarfaslForHazinehZayeat.SarfaslName);
+                    this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", byAnbarIdProductId.TheProduct.SarfaslIdForHazinehZayeat);
+                    this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", byAnbarIdProductId.TheProduct.TheSarfaslForHazinehZayeat.SarfaslName);
                   }
                 }
                 else if (this.mych == 'Q')
@@ -709,13 +709,13 @@ public partial class InvoiceForm : Form
                   if (byAnbarIdProductId.TheProduct.SarfaslIdForMasrafi == 0)
                   {
                     SarfaslDATA defaultSarfasl = sarfaslDa.GetSarfaslByCode("6010006");
-                    this.gridEX1.SetValue("SarfaslIdForMasrafi", (object) defaultSarfasl.SarfaslId);
-                    this.gridEX1.SetValue("SarfaslNameForMasrafi", (object) defaultSarfasl.SarfaslName);
+                    this.gridEX1.SetValue("SarfaslIdForMasrafi", defaultSarfasl.SarfaslId);
+                    this.gridEX1.SetValue("SarfaslNameForMasrafi", defaultSarfasl.SarfaslName);
                   }
                   else
                   {
-                    this.gridEX1.SetValue("SarfaslIdForMasrafi", (object) byAnbarIdProductId.TheProduct.SarfaslIdForMasrafi);
-                    this.gridEX1.SetValue("SarfaslNameForMasrafi", (object) byAnbarIdProductId.TheProduct.TheSarfaslForMasrafi.SarfaslName);
+                    this.gridEX1.SetValue("SarfaslIdForMasrafi", byAnbarIdProductId.TheProduct.SarfaslIdForMasrafi);
+                    this.gridEX1.SetValue("SarfaslNameForMasrafi", byAnbarIdProductId.TheProduct.TheSarfaslForMasrafi.SarfaslName);
                   }
                 }
               }
@@ -723,37 +723,37 @@ public partial class InvoiceForm : Form
               {
                 SarfaslDA sarfaslDa = new SarfaslDA();
                 SarfaslDATA sarfasl = sarfaslDa.GetById(Convert.ToInt32(this.comboBox_SarfaslForZayeatMasrafi.SelectedValue));
-                this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", (object) sarfasl.SarfaslId);
-                this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", (object) sarfasl.SarfaslName);
+                this.gridEX1.SetValue("SarfaslIdForHazinehZayeat", sarfasl.SarfaslId);
+                this.gridEX1.SetValue("SarfaslNameForHazinehZayeat", sarfasl.SarfaslName);
               }
               else if (this.mych == 'Q')
               {
                 SarfaslDA sarfaslDa = new SarfaslDA();
                 SarfaslDATA sarfasl = sarfaslDa.GetById(Convert.ToInt32(this.comboBox_SarfaslForZayeatMasrafi.SelectedValue));
-                this.gridEX1.SetValue("SarfaslIdForMasrafi", (object) sarfasl.SarfaslId);
-                this.gridEX1.SetValue("SarfaslNameForMasrafi", (object) sarfasl.SarfaslName);
+                this.gridEX1.SetValue("SarfaslIdForMasrafi", sarfasl.SarfaslId);
+                this.gridEX1.SetValue("SarfaslNameForMasrafi", sarfasl.SarfaslName);
               }
               if (this.mych == 'S' || this.mych == 'D' || this.mych == 'R')
                 this.Refresh_NumericTotalPrice();
-              this.WritePriceToCustomerDisplay(Convert.ToDecimal((object) this.numericEditBox_GhabelePardakht.Value));
+              this.WritePriceToCustomerDisplay(Convert.ToDecimal(this.numericEditBox_GhabelePardakht.Value));
               if (this.m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "CommentProductAtInvoice"))
-                this.gridEX1.SetValue("Description", (object) byAnbarIdProductId.TheProduct.Description);
+                this.gridEX1.SetValue("Description", byAnbarIdProductId.TheProduct.Description);
               else
-                this.gridEX1.SetValue("Description", (object) "");
+                this.gridEX1.SetValue("Description", "");
               System.Data.DataSet vasetehCustomers = this.m_CustomerDA.FindAllCustomer(" WHERE     ( Vaseteh = 1 ) AND (IsActive=1) ");
               this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Clear();
-              this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add((object) "واسطه ندارد", "واسطه ندارد", 0);
+              this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add("واسطه ندارد", "واسطه ندارد", 0);
               for (int customerIndex = 0; customerIndex < vasetehCustomers.Tables["Customer"].Rows.Count; ++customerIndex)
-                this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add((object) Convert.ToString(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerName"]), Convert.ToString(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerName"]), Convert.ToInt32(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerId"]));
+                this.gridEX1.RootTable.Columns["Vaseteh"].ValueList.Add(Convert.ToString(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerName"]), Convert.ToString(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerName"]), Convert.ToInt32(vasetehCustomers.Tables["Customer"].Rows[customerIndex]["CustomerId"]));
               vasetehCustomers.Dispose();
               this.gridEX1.SetValue("VasetehId", (object) 0);
-              this.gridEX1.SetValue("Vaseteh", (object) this.gridEX1.RootTable.Columns["Vaseteh"].ValueList[0].Text);
+              this.gridEX1.SetValue("Vaseteh", this.gridEX1.RootTable.Columns["Vaseteh"].ValueList[0].Text);
               this.gridEX1.SetValue("SahmVaseteh", (object) 0);
               this.gridEX1.SetValue("Porsant", (object) 0);
               this.gridEX1.RootTable.Columns["SahmVaseteh"].EditType = (EditType) 0;
               this.gridEX1.RootTable.Columns["Porsant"].EditType = (EditType) 0;
-              this.gridEX1.SetValue("AvePurchasePrice", (object) byAnbarIdProductId.TheProduct.AvePurchasePrice);
-              this.gridEX1.SetValue("AnbarName", (object) byAnbarIdProductId.TheAnbar.AnbarName);
+              this.gridEX1.SetValue("AvePurchasePrice", byAnbarIdProductId.TheProduct.AvePurchasePrice);
+              this.gridEX1.SetValue("AnbarName", byAnbarIdProductId.TheAnbar.AnbarName);
             }
           }
         }

@@ -251,7 +251,7 @@ namespace Telbelor.WinUI.Forms
                 // focus to the confirm button.
                 if (Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali >= 0)
                 {
-                    numericEditBox_Naghd.Value = Convert.ToDecimal(Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali);
+                    numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali;
                 }
                 uiButton1.Select();
             }
@@ -280,7 +280,7 @@ namespace Telbelor.WinUI.Forms
                 SumMali -= Convert.ToDecimal(numericEditBox_Pos.Value);
                 if (Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali >= 0)
                 {
-                    numericEditBox_Pos.Value = Convert.ToDecimal(Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali);
+                    numericEditBox_Pos.Value = Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali;
                 }
 
                 uiButton1.Select();
@@ -336,7 +336,7 @@ namespace Telbelor.WinUI.Forms
                 SumMali -= Convert.ToDecimal(numericEditBox_Nesieh.Value);
                 if (Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali >= 0)
                 {
-                    numericEditBox_Nesieh.Value = Convert.ToDecimal(Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali);
+                    numericEditBox_Nesieh.Value = Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali;
                 }
 
                 uiButton1.Select();
@@ -397,7 +397,7 @@ namespace Telbelor.WinUI.Forms
                 SumMali -= Convert.ToDecimal(numericEditBox_Discount.Value);
                 if (Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali >= 0)
                 {
-                    numericEditBox_Discount.Value = Convert.ToDecimal(Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali);
+                    numericEditBox_Discount.Value = Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali;
                 }
 
                 uiButton1.Select();
@@ -695,7 +695,7 @@ namespace Telbelor.WinUI.Forms
                 }
                 if (Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali >= 0)
                 {
-                    numericEditBox_Bon.Value = Convert.ToDecimal(Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali);
+                    numericEditBox_Bon.Value = Convert.ToDecimal(numericEditBox_FirstTotal.Value) - SumMali;
                 }
 
                 uiButton1.Select();

@@ -65,20 +65,20 @@ namespace Telbelor.WinUI.Forms
             this.uiGroupBox2.SuspendLayout();
             ((ISupportInitialize)this.errorProvider1).BeginInit();
             this.SuspendLayout();
-            this.uiGroupBox1.Controls.Add((Control)this.label5);
-            this.uiGroupBox1.Controls.Add((Control)this.integerUpDown_CreateTimeMinute);
-            this.uiGroupBox1.Controls.Add((Control)this.integerUpDown_CreateTimeHour);
-            this.uiGroupBox1.Controls.Add((Control)this.label_DayName);
-            this.uiGroupBox1.Controls.Add((Control)this.textBox_Description);
-            this.uiGroupBox1.Controls.Add((Control)this.label4);
-            this.uiGroupBox1.Controls.Add((Control)this.comboBox_Creator);
-            this.uiGroupBox1.Controls.Add((Control)this.label2);
-            this.uiGroupBox1.Controls.Add((Control)this.maskedEditBox_CreateDate);
-            this.uiGroupBox1.Controls.Add((Control)this.label6);
-            this.uiGroupBox1.Controls.Add((Control)this.textBox_MozoName);
-            this.uiGroupBox1.Controls.Add((Control)this.textBox_MozoCode);
-            this.uiGroupBox1.Controls.Add((Control)this.label3);
-            this.uiGroupBox1.Controls.Add((Control)this.label1);
+            this.uiGroupBox1.Controls.Add(this.label5);
+            this.uiGroupBox1.Controls.Add(this.integerUpDown_CreateTimeMinute);
+            this.uiGroupBox1.Controls.Add(this.integerUpDown_CreateTimeHour);
+            this.uiGroupBox1.Controls.Add(this.label_DayName);
+            this.uiGroupBox1.Controls.Add(this.textBox_Description);
+            this.uiGroupBox1.Controls.Add(this.label4);
+            this.uiGroupBox1.Controls.Add(this.comboBox_Creator);
+            this.uiGroupBox1.Controls.Add(this.label2);
+            this.uiGroupBox1.Controls.Add(this.maskedEditBox_CreateDate);
+            this.uiGroupBox1.Controls.Add(this.label6);
+            this.uiGroupBox1.Controls.Add(this.textBox_MozoName);
+            this.uiGroupBox1.Controls.Add(this.textBox_MozoCode);
+            this.uiGroupBox1.Controls.Add(this.label3);
+            this.uiGroupBox1.Controls.Add(this.label1);
             this.uiGroupBox1.Location = new System.Drawing.Point(0, 59);
             this.uiGroupBox1.Size = new System.Drawing.Size(607, 215);
             this.uiGroupBox2.Location = new System.Drawing.Point(0, 274);
@@ -394,17 +394,17 @@ namespace Telbelor.WinUI.Forms
             if (this.textBox_MozoName.Text.Trim() == "")
             {
                 this._Error = true;
-                this.errorProvider1.SetError((Control)this.textBox_MozoName, "لطفا نام کارتن را وارد کنید");
+                this.errorProvider1.SetError(this.textBox_MozoName, "لطفا نام کارتن را وارد کنید");
             }
             else if (this.textBox_MozoCode.Text.Trim() == "")
             {
                 this._Error = true;
-                this.errorProvider1.SetError((Control)this.textBox_MozoCode, "لطفا شماره کارتن را وارد کنید");
+                this.errorProvider1.SetError(this.textBox_MozoCode, "لطفا شماره کارتن را وارد کنید");
             }
             else if (this.comboBox_Creator.SelectedValue == null)
             {
                 this._Error = true;
-                this.errorProvider1.SetError((Control)this.comboBox_Creator, "لطفا دستور دهنده را مشخص نمایید");
+                this.errorProvider1.SetError(this.comboBox_Creator, "لطفا دستور دهنده را مشخص نمایید");
             }
             else
             {
@@ -502,17 +502,17 @@ namespace Telbelor.WinUI.Forms
             if (this.textBox_MozoName.Text.Trim() == "")
             {
                 this._Error = true;
-                this.errorProvider1.SetError((Control)this.textBox_MozoName, "لطفا نام کارتن را وارد کنید");
+                this.errorProvider1.SetError(this.textBox_MozoName, "لطفا نام کارتن را وارد کنید");
             }
             else if (this.textBox_MozoCode.Text.Trim() == "")
             {
                 this._Error = true;
-                this.errorProvider1.SetError((Control)this.textBox_MozoCode, "لطفا شماره کارتن را وارد کنید");
+                this.errorProvider1.SetError(this.textBox_MozoCode, "لطفا شماره کارتن را وارد کنید");
             }
             else if (this.comboBox_Creator.SelectedValue == null)
             {
                 this._Error = true;
-                this.errorProvider1.SetError((Control)this.comboBox_Creator, "لطفا دستور دهنده را مشخص نمایید");
+                this.errorProvider1.SetError(this.comboBox_Creator, "لطفا دستور دهنده را مشخص نمایید");
             }
             else
             {
@@ -671,7 +671,7 @@ namespace Telbelor.WinUI.Forms
             if (this.comboBox_Creator.SelectedValue == null)
                 return;
             // Clears the creator error icon once the user commits a selection.
-            this.errorProvider1.SetError((Control)this.comboBox_Creator, "");
+            this.errorProvider1.SetError(this.comboBox_Creator, "");
         }
 
         private void maskedEditBox_CreateDate_Validated(object sender, EventArgs e)
@@ -694,7 +694,7 @@ namespace Telbelor.WinUI.Forms
             // again does not restore the icon.
             if (this.textBox_MozoName.Text.Trim() == "")
                 return;
-            this.errorProvider1.SetError((Control)this.textBox_MozoName, "");
+            this.errorProvider1.SetError(this.textBox_MozoName, "");
         }
     }
 }

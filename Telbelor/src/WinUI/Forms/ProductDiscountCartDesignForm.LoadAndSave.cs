@@ -183,22 +183,22 @@ namespace Telbelor.WinUI.Forms
 		{
 			// The margins are only copied into the design object here. Save and Preview read them
 			// from that object, not from the edit boxes.
-			this.ProductDiscountCartDesign_DATA.TopMargin = Convert.ToInt32((object)this.numericEditBox_TopMargin.Value);
+			this.ProductDiscountCartDesign_DATA.TopMargin = Convert.ToInt32(this.numericEditBox_TopMargin.Value);
 		}
 
 		private void numericEditBox_LeftMargin_ValueChanged(object sender, System.EventArgs e)
 		{
-			this.ProductDiscountCartDesign_DATA.LeftMargin = Convert.ToInt32((object)this.numericEditBox_LeftMargin.Value);
+			this.ProductDiscountCartDesign_DATA.LeftMargin = Convert.ToInt32(this.numericEditBox_LeftMargin.Value);
 		}
 
 		private void numericEditBox_BottomMargin_ValueChanged(object sender, System.EventArgs e)
 		{
-			this.ProductDiscountCartDesign_DATA.BottomMargin = Convert.ToInt32((object)this.numericEditBox_BottomMargin.Value);
+			this.ProductDiscountCartDesign_DATA.BottomMargin = Convert.ToInt32(this.numericEditBox_BottomMargin.Value);
 		}
 
 		private void numericEditBox_RightMargin_ValueChanged(object sender, System.EventArgs e)
 		{
-			this.ProductDiscountCartDesign_DATA.RightMargin = Convert.ToInt32((object)this.numericEditBox_RightMargin.Value);
+			this.ProductDiscountCartDesign_DATA.RightMargin = Convert.ToInt32(this.numericEditBox_RightMargin.Value);
 		}
 
 		private void button_PrinterSetting_Click(object sender, System.EventArgs e)
@@ -305,8 +305,8 @@ namespace Telbelor.WinUI.Forms
 
 			this.ProductDiscountCartDesign_DATA.FewRow = Convert.ToInt32(this.integerUpDown_FewRow.Value);
 			this.ProductDiscountCartDesign_DATA.FewCol = Convert.ToInt32(this.integerUpDown_FewCol.Value);
-			this.ProductDiscountCartDesign_DATA.HorizontalGap = Convert.ToInt32((object)this.numericEditBox_HorizontalGap.Value);
-			this.ProductDiscountCartDesign_DATA.VerticalGap = Convert.ToInt32((object)this.numericEditBox_VerticalGap.Value);
+			this.ProductDiscountCartDesign_DATA.HorizontalGap = Convert.ToInt32(this.numericEditBox_HorizontalGap.Value);
+			this.ProductDiscountCartDesign_DATA.VerticalGap = Convert.ToInt32(this.numericEditBox_VerticalGap.Value);
 			// The arrangement is stored as the combo index, so the order of its items must not
 			// change.
 			this.ProductDiscountCartDesign_DATA.Chideman = this.comboBox_Chideman.SelectedIndex;
@@ -413,8 +413,8 @@ namespace Telbelor.WinUI.Forms
 
 					this.ProductDiscountCartDesign_DATA.FewRow = Convert.ToInt32(this.integerUpDown_FewRow.Value);
 					this.ProductDiscountCartDesign_DATA.FewCol = Convert.ToInt32(this.integerUpDown_FewCol.Value);
-					this.ProductDiscountCartDesign_DATA.HorizontalGap = Convert.ToInt32((object)this.numericEditBox_HorizontalGap.Value);
-					this.ProductDiscountCartDesign_DATA.VerticalGap = Convert.ToInt32((object)this.numericEditBox_VerticalGap.Value);
+					this.ProductDiscountCartDesign_DATA.HorizontalGap = Convert.ToInt32(this.numericEditBox_HorizontalGap.Value);
+					this.ProductDiscountCartDesign_DATA.VerticalGap = Convert.ToInt32(this.numericEditBox_VerticalGap.Value);
 					this.ProductDiscountCartDesign_DATA.Chideman = this.comboBox_Chideman.SelectedIndex;
 					this.ProductDiscountCartDesign_DATA.ShowBox = this.checkBox_ShowBox.Checked;
 

@@ -99,7 +99,7 @@ namespace Telbelor.WinUI.Forms
         {
             if (!(this.textBox_MoienName.Text.Trim() != ""))
                 return;
-            this.errorProvider1.SetError((Control)this.textBox_MoienName, "");
+            this.errorProvider1.SetError(this.textBox_MoienName, "");
         }
 
         private void uiButton1_Click(object sender, EventArgs e)
@@ -108,7 +108,7 @@ namespace Telbelor.WinUI.Forms
             // confirm, and answering No falls into an empty branch, so nothing is saved and the
             // form stays open.
             if (this.textBox_MoienName.Text.Trim() == "")
-                this.errorProvider1.SetError((Control)this.textBox_MoienName, "لطفا نام حساب معين را وارد كنيد ");
+                this.errorProvider1.SetError(this.textBox_MoienName, "لطفا نام حساب معين را وارد كنيد ");
             else if (this.textBox_ColCode.Text.Trim() == "103" && MessageBox.Show("در صورتیکه میخواهید از سرفصل تعریف شده بعنوان طرف حساب \n استفاده نمائید ، باید حتما آنرا از قسمت - معرفی طرف حساب -  \nوارد نمائید . \n\nآیا سرفصل جدید را تائید می نمایید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign) == DialogResult.No)
             {
             }
@@ -261,14 +261,14 @@ namespace Telbelor.WinUI.Forms
         {
             if (e.KeyCode != Keys.Return)
                 return;
-            ((Control)this.uiButton1).Select();
+            this.uiButton1.Select();
         }
 
         private void textBox3_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Return)
                 return;
-            ((Control)this.uiButton1).Select();
+            this.uiButton1.Select();
         }
 
         private void uiButton2_Click(object sender, EventArgs e)
@@ -384,8 +384,8 @@ namespace Telbelor.WinUI.Forms
             ((Control)this.uiGroupBox4).SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.errorProvider1).BeginInit();
             this.SuspendLayout();
-            ((Control)this.uiGroupBox1).Controls.Add((Control)this.uiGroupBox4);
-            ((Control)this.uiGroupBox1).Controls.Add((Control)this.uiGroupBox3);
+            this.uiGroupBox1.Controls.Add(this.uiGroupBox4);
+            this.uiGroupBox1.Controls.Add(this.uiGroupBox3);
             ((Control)this.uiGroupBox1).Location = new Point(0, 59);
             ((Control)this.uiGroupBox1).Size = new Size(330, 302);
             ((Control)this.uiGroupBox2).Location = new Point(0, 361);
@@ -393,11 +393,11 @@ namespace Telbelor.WinUI.Forms
             this.uiButton2.DialogResult = DialogResult.Cancel;
             ((Control)this.uiButton2).Location = new Point(113, 12);
             ((Control)this.uiButton2).Size = new Size(100, 42);
-            ((Control)this.uiButton2).Text = "انصراف  Esc";
+            this.uiButton2.Text = "انصراف  Esc";
             ((Control)this.uiButton2).Click += new EventHandler(this.uiButton2_Click);
             ((Control)this.uiButton1).Location = new Point(8, 12);
             ((Control)this.uiButton1).Size = new Size(100, 42);
-            ((Control)this.uiButton1).Text = "تائید F3";
+            this.uiButton1.Text = "تائید F3";
             ((Control)this.uiButton1).Click += new EventHandler(this.uiButton1_Click);
             this.label1.AutoSize = true;
             this.label1.Location = new Point(219, 35);
@@ -452,28 +452,28 @@ namespace Telbelor.WinUI.Forms
             this.textBox_ColCode.Size = new Size(71, 23);
             this.textBox_ColCode.TabIndex = 7;
             this.textBox_ColCode.KeyDown += new KeyEventHandler(this.textBox4_KeyDown);
-            ((Control)this.uiGroupBox3).Controls.Add((Control)this.textBox_ColCode);
-            ((Control)this.uiGroupBox3).Controls.Add((Control)this.label1);
-            ((Control)this.uiGroupBox3).Controls.Add((Control)this.label4);
-            ((Control)this.uiGroupBox3).Controls.Add((Control)this.textBox_ColName);
+            this.uiGroupBox3.Controls.Add(this.textBox_ColCode);
+            this.uiGroupBox3.Controls.Add(this.label1);
+            this.uiGroupBox3.Controls.Add(this.label4);
+            this.uiGroupBox3.Controls.Add(this.textBox_ColName);
             this.uiGroupBox3.FrameStyle = Janus.Windows.EditControls.FrameStyle.Top;
             ((Control)this.uiGroupBox3).Location = new Point(8, 19);
             ((Control)this.uiGroupBox3).Name = "uiGroupBox3";
             ((Control)this.uiGroupBox3).Size = new Size(310, 88);
             ((Control)this.uiGroupBox3).TabIndex = 8;
-            ((Control)this.uiGroupBox3).Text = "مشخصات حساب كل   ";
-            ((Control)this.uiGroupBox4).Controls.Add((Control)this.textBox_MoienCode);
-            ((Control)this.uiGroupBox4).Controls.Add((Control)this.label7);
-            ((Control)this.uiGroupBox4).Controls.Add((Control)this.textBox_MoienName);
-            ((Control)this.uiGroupBox4).Controls.Add((Control)this.textBox_MoienJustCode);
-            ((Control)this.uiGroupBox4).Controls.Add((Control)this.label2);
-            ((Control)this.uiGroupBox4).Controls.Add((Control)this.label3);
+            this.uiGroupBox3.Text = "مشخصات حساب كل   ";
+            this.uiGroupBox4.Controls.Add(this.textBox_MoienCode);
+            this.uiGroupBox4.Controls.Add(this.label7);
+            this.uiGroupBox4.Controls.Add(this.textBox_MoienName);
+            this.uiGroupBox4.Controls.Add(this.textBox_MoienJustCode);
+            this.uiGroupBox4.Controls.Add(this.label2);
+            this.uiGroupBox4.Controls.Add(this.label3);
             this.uiGroupBox4.FrameStyle = Janus.Windows.EditControls.FrameStyle.Top;
             ((Control)this.uiGroupBox4).Location = new Point(12, 113);
             ((Control)this.uiGroupBox4).Name = "uiGroupBox4";
             ((Control)this.uiGroupBox4).Size = new Size(306, 135);
             ((Control)this.uiGroupBox4).TabIndex = 9;
-            ((Control)this.uiGroupBox4).Text = "مشخصات حساب معين   ";
+            this.uiGroupBox4.Text = "مشخصات حساب معين   ";
             this.label7.AutoSize = true;
             this.label7.Location = new Point(215, 93);
             this.label7.Name = "label7";

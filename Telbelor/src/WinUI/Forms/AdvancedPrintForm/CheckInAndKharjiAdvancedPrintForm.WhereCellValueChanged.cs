@@ -112,31 +112,31 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     if (gridEX_Where.CurrentRow.Cells["Condition"].Text.IndexOf("شامل") < 0)//معادل علامت های مقایسه ای 
                     {
-                        if (((object)gridEX_Where.GetValue("FieldName")).ToString().IndexOf("Status") < 0)
+                        if (gridEX_Where.GetValue("FieldName").ToString().IndexOf("Status") < 0)
                         {
-                            if (((object)gridEX_Where.GetValue("FieldName")).ToString().IndexOf("Date") < 0)
+                            if (gridEX_Where.GetValue("FieldName").ToString().IndexOf("Date") < 0)
                             {
-                                if (((object)gridEX_Where.GetValue("FieldName")).ToString() == "BackNumber" || ((object)gridEX_Where.GetValue("FieldName")).ToString() == "Price" || ((object)gridEX_Where.GetValue("FieldName")).ToString() == "DaryaftSanadId" ||
-                                    ((object)gridEX_Where.GetValue("FieldName")).ToString() == "KharjSanadId" || ((object)gridEX_Where.GetValue("FieldName")).ToString() == "BargashtSanadId" || ((object)gridEX_Where.GetValue("FieldName")).ToString() == "VosoolSanadId" ||
-                                    ((object)gridEX_Where.GetValue("FieldName")).ToString() == "MandehHesab" || ((object)gridEX_Where.GetValue("FieldName")).ToString() == "GirandehMandeh")
+                                if (gridEX_Where.GetValue("FieldName").ToString() == "BackNumber" || gridEX_Where.GetValue("FieldName").ToString() == "Price" || gridEX_Where.GetValue("FieldName").ToString() == "DaryaftSanadId" ||
+                                    gridEX_Where.GetValue("FieldName").ToString() == "KharjSanadId" || gridEX_Where.GetValue("FieldName").ToString() == "BargashtSanadId" || gridEX_Where.GetValue("FieldName").ToString() == "VosoolSanadId" ||
+                                    gridEX_Where.GetValue("FieldName").ToString() == "MandehHesab" || gridEX_Where.GetValue("FieldName").ToString() == "GirandehMandeh")
                                 {
                                     //این حالت شرایط عمومی تاریخ نمی باشد
-                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + ((object)gridEX_Where.GetValue("FieldName")).ToString() + ",0) " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + gridEX_Where.GetValue("FieldName").ToString() + ",0) " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                                 }
                                 else
                                 {
-                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + ((object)gridEX_Where.GetValue("FieldName")).ToString() + ",'') " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + gridEX_Where.GetValue("FieldName").ToString() + ",'') " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                                 }
                             }
                             //اشىاق تارىخ
                             else
                             {
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + m_CommonDA.ShamsiToMiladi(((object)gridEX_Where.GetValue("ConditionValue")).ToString()).ToString().Substring(0, 10) + "'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + " '" + m_CommonDA.ShamsiToMiladi(gridEX_Where.GetValue("ConditionValue").ToString()).ToString().Substring(0, 10) + "'");
                             }
                         }
                         else
                         {
-                            gridEX_Where.SetValue("ConditionText", " ISNULL(" + ((object)gridEX_Where.GetValue("FieldName")).ToString() + ",'') " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                            gridEX_Where.SetValue("ConditionText", " ISNULL(" + gridEX_Where.GetValue("FieldName").ToString() + ",'') " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                         }
                     }//Condition.indexof(شامل)
                     //این حالت برای فیلدهای متنی استفاده می شود
@@ -145,16 +145,16 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         switch (gridEX_Where.CurrentRow.Cells["Condition"].Text)
                         {
                             case "شامل":
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                 break;
                             case "شامل نباشد":
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " NOT Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " NOT Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                 break;
                             case "از ابتدا شامل":
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                 break;
                             case "از انتها شامل":
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                                 break;
                         }
                     }
@@ -230,30 +230,30 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     if (gridEX_Where.CurrentRow.Cells["Condition"].Text.IndexOf("شامل") < 0)//معادل علامت های مقایسه ای 
                     {
-                        if (((object)gridEX_Where.GetValue("FieldName")).ToString().IndexOf("Status") < 0)
+                        if (gridEX_Where.GetValue("FieldName").ToString().IndexOf("Status") < 0)
                         {
-                            if (((object)gridEX_Where.GetValue("FieldName")).ToString().IndexOf("Date") < 0)
+                            if (gridEX_Where.GetValue("FieldName").ToString().IndexOf("Date") < 0)
                             {
-                                if (((object)gridEX_Where.GetValue("FieldName")).ToString() == "Price" || ((object)gridEX_Where.GetValue("FieldName")).ToString() == "PardakhtSanadId" ||
-                                    ((object)gridEX_Where.GetValue("FieldName")).ToString() == "VosoolSanadId" || ((object)gridEX_Where.GetValue("FieldName")).ToString() == "MandehHesab")
+                                if (gridEX_Where.GetValue("FieldName").ToString() == "Price" || gridEX_Where.GetValue("FieldName").ToString() == "PardakhtSanadId" ||
+                                    gridEX_Where.GetValue("FieldName").ToString() == "VosoolSanadId" || gridEX_Where.GetValue("FieldName").ToString() == "MandehHesab")
                                 {
                                     //این حالت شرایط عمومی تاریخ نمی باشد
-                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + ((object)gridEX_Where.GetValue("FieldName")).ToString() + ",0) " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + gridEX_Where.GetValue("FieldName").ToString() + ",0) " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                                 }
                                 else
                                 {
-                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + ((object)gridEX_Where.GetValue("FieldName")).ToString() + ",'') " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                    gridEX_Where.SetValue("ConditionText", " ISNULL(" + gridEX_Where.GetValue("FieldName").ToString() + ",'') " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                                 }
                             }
                             //اشىاق تارىخ
                             else
                             {
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + m_CommonDA.ShamsiToMiladi(((object)gridEX_Where.GetValue("ConditionValue")).ToString()).ToString().Substring(0, 10) + "'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + " '" + m_CommonDA.ShamsiToMiladi(gridEX_Where.GetValue("ConditionValue").ToString()).ToString().Substring(0, 10) + "'");
                             }
                         }
                         else
                         {
-                            gridEX_Where.SetValue("ConditionText", " ISNULL(" + ((object)gridEX_Where.GetValue("FieldName")).ToString() + ",'') " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                            gridEX_Where.SetValue("ConditionText", " ISNULL(" + gridEX_Where.GetValue("FieldName").ToString() + ",'') " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                         }
                     }//Condition.indexof(شامل)
                     //این حالت برای فیلدهای متنی استفاده می شود
@@ -262,16 +262,16 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         switch (gridEX_Where.CurrentRow.Cells["Condition"].Text)
                         {
                             case "شامل":
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                 break;
                             case "شامل نباشد":
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " NOT Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " NOT Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                 break;
                             case "از ابتدا شامل":
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                 break;
                             case "از انتها شامل":
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                                 break;
                         }
                     }

@@ -702,7 +702,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 gridEX_Where.Row = _x;
             }
 
-            ((Control)gridEX_Table).Select();
+            gridEX_Table.Select();
             // The table grid gets focus with the current cell on the first row, column index 2.
             gridEX_Table.Row = 0;
             gridEX_Table.Col = 2;

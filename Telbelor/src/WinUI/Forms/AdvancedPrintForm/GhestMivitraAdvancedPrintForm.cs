@@ -952,11 +952,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 if (e.Column.Key == "ConditionValue")
                 {
-                    string name = ((object)gridEX_Where.GetValue("FieldName")).ToString();
+                    string name = gridEX_Where.GetValue("FieldName").ToString();
                     switch (name)
                     {
                         case "dbo.Ghest.CustomerId":
-                            if (((object)gridEX_Where.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                            if (gridEX_Where.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                             {
                                 Telbelor.WinUI.Lists.CustomersList myobj = new Telbelor.WinUI.Lists.CustomersList(1);
                                 if (myobj.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -984,7 +984,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             break;
                         case "TakhirSanadId":
                         case "DaryaftSanadId":
-                            if (((object)gridEX_Where.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                            if (gridEX_Where.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                             {
                                 Telbelor.WinUI.Lists.SanadList myobj = new Telbelor.WinUI.Lists.SanadList(1);
                                 if (myobj.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -1035,7 +1035,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             break;
                         case "dbo.Ghest.UserId":
-                            if (((object)gridEX_Where.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                            if (gridEX_Where.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                             {
                                 Telbelor.WinUI.Lists.UserList myobj_User = new Telbelor.WinUI.Lists.UserList("", false);
                                 if (myobj_User.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -1214,27 +1214,27 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 gridEX_Color.Row = i;
                 if (gridEX_Color.CurrentRow.Cells["ConditionText"].Text != "")
                 {
-                    if (((object)gridEX_Color.GetValue("FieldName")).ToString() == "dbo.Ghest.IsOut")
+                    if (gridEX_Color.GetValue("FieldName").ToString() == "dbo.Ghest.IsOut")
                     {
-                        if (((object)gridEX_Color.GetValue("ConditionText")).ToString().IndexOf("پرداختي") >= 0)
+                        if (gridEX_Color.GetValue("ConditionText").ToString().IndexOf("پرداختي") >= 0)
                         {
-                            myAdvancedPrintData.CustPrintColor += "( dbo.Ghest.IsOut " + ((object)gridEX_Color.GetValue("Condition")).ToString() + "1 ) AND ";
+                            myAdvancedPrintData.CustPrintColor += "( dbo.Ghest.IsOut " + gridEX_Color.GetValue("Condition").ToString() + "1 ) AND ";
                         }
                         else
                         {
-                            myAdvancedPrintData.CustPrintColor += "( dbo.Ghest.IsOut " + ((object)gridEX_Color.GetValue("Condition")).ToString() + "0 ) AND ";
+                            myAdvancedPrintData.CustPrintColor += "( dbo.Ghest.IsOut " + gridEX_Color.GetValue("Condition").ToString() + "0 ) AND ";
                         }
                     }
                     else
-                        if (((object)gridEX_Color.GetValue("FieldName")).ToString() == "GhestStatus")
+                        if (gridEX_Color.GetValue("FieldName").ToString() == "GhestStatus")
                         {
-                            if (((object)gridEX_Color.GetValue("ConditionText")).ToString().IndexOf("تسويه شده") >= 0)
+                            if (gridEX_Color.GetValue("ConditionText").ToString().IndexOf("تسويه شده") >= 0)
                             {
-                                myAdvancedPrintData.CustPrintColor += "( GhestItem.Vosool  " + ((object)gridEX_Color.GetValue("Condition")).ToString() + "1 ) AND ";
+                                myAdvancedPrintData.CustPrintColor += "( GhestItem.Vosool  " + gridEX_Color.GetValue("Condition").ToString() + "1 ) AND ";
                             }
                             else
                             {
-                                myAdvancedPrintData.CustPrintColor += "( GhestItem.Vosool  " + ((object)gridEX_Color.GetValue("Condition")).ToString() + "0 ) AND ";
+                                myAdvancedPrintData.CustPrintColor += "( GhestItem.Vosool  " + gridEX_Color.GetValue("Condition").ToString() + "0 ) AND ";
                             }
                         }
                         else
@@ -1299,27 +1299,27 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 gridEX_Where.Row = i;
                 if (gridEX_Where.CurrentRow.Cells["ConditionText"].Text != "")
                 {
-                    if (((object)gridEX_Where.GetValue("FieldName")).ToString() == "dbo.Ghest.IsOut")
+                    if (gridEX_Where.GetValue("FieldName").ToString() == "dbo.Ghest.IsOut")
                     {
-                        if (((object)gridEX_Where.GetValue("ConditionText")).ToString().IndexOf("پرداختي") >= 0)
+                        if (gridEX_Where.GetValue("ConditionText").ToString().IndexOf("پرداختي") >= 0)
                         {
-                            strWhere += "( dbo.Ghest.IsOut " + ((object)gridEX_Where.GetValue("Condition")).ToString() + "1 ) AND ";
+                            strWhere += "( dbo.Ghest.IsOut " + gridEX_Where.GetValue("Condition").ToString() + "1 ) AND ";
                         }
                         else
                         {
-                            strWhere += "( dbo.Ghest.IsOut " + ((object)gridEX_Where.GetValue("Condition")).ToString() + "0 ) AND ";
+                            strWhere += "( dbo.Ghest.IsOut " + gridEX_Where.GetValue("Condition").ToString() + "0 ) AND ";
                         }
                     }
                     else
-                        if (((object)gridEX_Where.GetValue("FieldName")).ToString() == "GhestStatus")
+                        if (gridEX_Where.GetValue("FieldName").ToString() == "GhestStatus")
                         {
-                            if (((object)gridEX_Where.GetValue("ConditionText")).ToString().IndexOf("تسويه شده") >= 0)
+                            if (gridEX_Where.GetValue("ConditionText").ToString().IndexOf("تسويه شده") >= 0)
                             {
-                                strWhere += "( GhestItem.Vosool  " + ((object)gridEX_Where.GetValue("Condition")).ToString() + "1 ) AND ";
+                                strWhere += "( GhestItem.Vosool  " + gridEX_Where.GetValue("Condition").ToString() + "1 ) AND ";
                             }
                             else
                             {
-                                strWhere += "( GhestItem.Vosool  " + ((object)gridEX_Where.GetValue("Condition")).ToString() + "0 ) AND ";
+                                strWhere += "( GhestItem.Vosool  " + gridEX_Where.GetValue("Condition").ToString() + "0 ) AND ";
                             }
                         }
                         else
@@ -1344,11 +1344,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     if (Convert.ToInt32(gridEX_Sort.GetValue("NoeSort")) == 1)
                     {
-                        myAdvancedPrintData.CustPrintSortStr += ((object)gridEX_Sort.GetValue("FieldName")).ToString() + " ASC ,";
+                        myAdvancedPrintData.CustPrintSortStr += gridEX_Sort.GetValue("FieldName").ToString() + " ASC ,";
                     }
                     else
                     {
-                        myAdvancedPrintData.CustPrintSortStr += ((object)gridEX_Sort.GetValue("FieldName")).ToString() + " DESC ,";
+                        myAdvancedPrintData.CustPrintSortStr += gridEX_Sort.GetValue("FieldName").ToString() + " DESC ,";
                     }
                 }
             }
@@ -1986,11 +1986,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 if (e.Column.Key == "ConditionValue")
                 {
-                    string name = ((object)gridEX_Color.GetValue("FieldName")).ToString();
+                    string name = gridEX_Color.GetValue("FieldName").ToString();
                     switch (name)
                     {
                         case "dbo.Ghest.CustomerId":
-                            if (((object)gridEX_Color.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                            if (gridEX_Color.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                             {
                                 Telbelor.WinUI.Lists.CustomersList myobj = new Telbelor.WinUI.Lists.CustomersList(1);
                                 if (myobj.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -2018,7 +2018,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             break;
                         case "TakhirSanadId":
                         case "DaryaftSanadId":
-                            if (((object)gridEX_Color.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                            if (gridEX_Color.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                             {
                                 Telbelor.WinUI.Lists.SanadList myobj = new Telbelor.WinUI.Lists.SanadList(1);
                                 if (myobj.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -2069,7 +2069,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             }
                             break;
                         case "dbo.Ghest.UserId":
-                            if (((object)gridEX_Color.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                            if (gridEX_Color.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                             {
                                 Telbelor.WinUI.Lists.UserList myobj_User = new Telbelor.WinUI.Lists.UserList("", false);
                                 if (myobj_User.ShowDialog() == System.Windows.Forms.DialogResult.OK)

@@ -340,7 +340,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 comboBox_TarhPrint.Text = MyBuffer;
             }
-            ((Control)gridEX_Where).Select();
+            gridEX_Where.Select();
             gridEX_Table.Row = 0; gridEX_Table.Col = 2;
             gridEX_Where.Row = 0;
             myTableChangedByUser= true; 

@@ -34,7 +34,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // Fields not listed fall to default and get no dialog, so a new filterable field needs
             // its own case here. Most fields appear twice, once under the detail table and once
             // under dbo.InvoiceMivitraTitr, and both names must map to the same branch.
-            switch (((object)z.GetValue("FieldName")).ToString())
+            switch (z.GetValue("FieldName").ToString())
             {
                 default:
                     break;
@@ -43,7 +43,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     // When the Condition text holds the marker word, the user types free text
                     // instead of picking a record, so no IdValue is stored. Every lookup branch
                     // below makes the same split.
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         var frmList = new CustomersList(1);
                         if (frmList.ShowDialog() == DialogResult.OK)
@@ -80,7 +80,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     break;
                 case "dbo.InvoiceItemDT.ProductId":
                 case "dbo.InvoiceMivitraTitr.ProductId":
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         // The first argument chooses ProductName as the lookup column. The
                         // ProductCode case uses the same list keyed on ProductCode.
@@ -115,7 +115,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     break;
                 case "dbo.InvoiceItemDT.ProductCode":
                 case "dbo.InvoiceMivitraTitr.ProductCode":
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         var frmList = new ProductsList("ProductCode", ' ', 'K', false, true);
                         if (frmList.ShowDialog() == DialogResult.OK)
@@ -166,7 +166,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     break;
                 case "dbo.InvoiceItemDT.AnbarId":
                 case "dbo.InvoiceMivitraTitr.AnbarId":
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         var frmList = new AnbarList(1);
                         if (frmList.ShowDialog() == DialogResult.OK)
@@ -199,7 +199,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     break;
                 case "dbo.InvoiceItemDT.ProductMainGroupId":
                 case "dbo.InvoiceMivitraTitr.ProductMainGroupId":
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         var frmList = new ProductMainGroupList("");
                         if (frmList.ShowDialog() == DialogResult.OK)
@@ -232,7 +232,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     break;
                 case "dbo.InvoiceItemDT.ProductSubGroupId":
                 case "dbo.InvoiceMivitraTitr.ProductSubGroupId":
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         // Sub-groups have no list form of their own here. They are chosen from an
                         // input form fed with every sub-group joined to its main group. The
@@ -283,7 +283,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     break;
                 case "dbo.InvoiceItemDT.UOMId":
                 case "dbo.InvoiceMivitraTitr.UOMId":
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         var frmList = new UOMList("");
                         if (frmList.ShowDialog() == DialogResult.OK)
@@ -314,7 +314,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 // BaseUOMId exists only on the detail table, so there is no dbo.InvoiceMivitraTitr
                 // pairing for it. It reuses the same unit list as UOMId.
                 case "dbo.InvoiceItemDT.BaseUOMId":
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         var frmList = new UOMList("");
                         if (frmList.ShowDialog() == DialogResult.OK)
@@ -428,7 +428,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 // runs.
                 case "dbo.InvoiceVaseteh.VasetehId":
                 case "dbo.InvoiceMivitraTitr.VasetehId":
-                    if (((object)z.GetValue("Condition")).ToString().IndexOf("شامل") < 0)
+                    if (z.GetValue("Condition").ToString().IndexOf("شامل") < 0)
                     {
                         var frmList = new VasetehList();
                         if (frmList.ShowDialog() == DialogResult.OK)

@@ -488,7 +488,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             }
 
 
-            ((Control)gridEX_Where).Select();
+            gridEX_Where.Select();
             gridEX_Table.Row = 0;
             gridEX_Table.Col = 2;
             gridEX_Where.Row = 0;

@@ -1357,26 +1357,26 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     if (gridEX_Where.CurrentRow.Cells["Condition"].Text.IndexOf("شامل") < 0)
                     {
-                        if (((object)gridEX_Where.GetValue("FieldName")).ToString().IndexOf("Date") < 0)
+                        if (gridEX_Where.GetValue("FieldName").ToString().IndexOf("Date") < 0)
                         {
-                            if (((object)gridEX_Where.GetValue("FieldName")).ToString().EndsWith("Id"))
+                            if (gridEX_Where.GetValue("FieldName").ToString().EndsWith("Id"))
                             {
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("IdValue")).ToString().Replace("'", "''") + "'");   
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("IdValue").ToString().Replace("'", "''") + "'");   
                             }
-                            else if (((object)gridEX_Where.GetValue("FieldName")).ToString() == "dbo.SanadDetail.Bed" || ((object)gridEX_Where.GetValue("FieldName")).ToString() == "dbo.SanadDetail.Bes")
+                            else if (gridEX_Where.GetValue("FieldName").ToString() == "dbo.SanadDetail.Bed" || gridEX_Where.GetValue("FieldName").ToString() == "dbo.SanadDetail.Bes")
                             {
-                                gridEX_Where.SetValue("ConditionText", " ISNULL(" + ((object)gridEX_Where.GetValue("FieldName")).ToString() + ",0) " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                gridEX_Where.SetValue("ConditionText", " ISNULL(" + gridEX_Where.GetValue("FieldName").ToString() + ",0) " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                             }
                             else
                             {
-                                gridEX_Where.SetValue("ConditionText", " ISNULL(" + ((object)gridEX_Where.GetValue("FieldName")).ToString() + ",'') " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                gridEX_Where.SetValue("ConditionText", " ISNULL(" + gridEX_Where.GetValue("FieldName").ToString() + ",'') " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                             }
 
 
                         }
                         else//تاریخ
                         {
-                            gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + m_CommonDA.ShamsiToMiladi(((object)gridEX_Where.GetValue("ConditionValue")).ToString()).ToString().Substring(0, 10) + "'");
+                            gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + " '" + m_CommonDA.ShamsiToMiladi(gridEX_Where.GetValue("ConditionValue").ToString()).ToString().Substring(0, 10) + "'");
 
                         }
                     }
@@ -1386,22 +1386,22 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             case "شامل":
                                 {
-                                    gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                    gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                     break;
                                 }
                             case "شامل نباشد":
                                 {
-                                    gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " NOT Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                    gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " NOT Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                     break;
                                 }
                             case "از ابتدا شامل":
                                 {
-                                    gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'");
+                                    gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'");
                                     break;
                                 }
                             case "از انتها شامل":
                                 {
-                                    gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " Like '%" + ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'");
+                                    gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " Like '%" + gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'");
                                     break;
                                 }
                             default: { break; }
@@ -1424,7 +1424,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 if (e.Column.Key == "ConditionValue")
                 {
-                    string FieldName = ((object)gridEX_Where.GetValue("FieldName")).ToString();
+                    string FieldName = gridEX_Where.GetValue("FieldName").ToString();
                     switch (FieldName)
                     {
                         case "dbo.Sarfasl.SarfaslId":

@@ -339,7 +339,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // takes one row, and AddItem appends the next blank row.
             int countWhere = 0;
 
-            ((Control)gridEX_Where).Select();
+            gridEX_Where.Select();
 
             gridEX_Table.Row = 0;
             gridEX_Table.Col = 2;

@@ -1049,70 +1049,70 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     switch (this.gridEX_Where.CurrentRow.Cells["Condition"].Text)
                     {
                         case "شامل":
-                            if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBed")
+                            if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBed")
                             {
-                                this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                             }
                             else
                             {
-                                if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBes")
+                                if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBes")
                                 {
-                                    this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                    this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                                 }
                                 else
                                 {
-                                    this.gridEX_Where.SetValue("ConditionText", (((object)this.gridEX_Where.GetValue("FieldName")).ToString() + " Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                    this.gridEX_Where.SetValue("ConditionText", (this.gridEX_Where.GetValue("FieldName").ToString() + " Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                                 }
                             }
                             break;
                         case "شامل نباشد":
-                            if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBed")
+                            if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBed")
                             {
-                                this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed NOT Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed NOT Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                             }
                             else
                             {
-                                if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBes")
+                                if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBes")
                                 {
-                                    this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes NOT Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                    this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes NOT Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                                 }
                                 else
                                 {
-                                    this.gridEX_Where.SetValue("ConditionText", (((object)this.gridEX_Where.GetValue("FieldName")).ToString() + " NOT Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                    this.gridEX_Where.SetValue("ConditionText", (this.gridEX_Where.GetValue("FieldName").ToString() + " NOT Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                                 }
                             }
                             break;
                         case "از ابتدا شامل":
-                            if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBed")
+                            if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBed")
                             {
-                                this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed Like '" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed Like '" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                             }
                             else
                             {
-                                if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBes")
+                                if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBes")
                                 {
-                                    this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes Like '" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                    this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes Like '" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                                 }
                                 else
                                 {
-                                    this.gridEX_Where.SetValue("ConditionText", (((object)this.gridEX_Where.GetValue("FieldName")).ToString() + " Like '" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "%'"));
+                                    this.gridEX_Where.SetValue("ConditionText", (this.gridEX_Where.GetValue("FieldName").ToString() + " Like '" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "%'"));
                                 }
                             }
                             break;
                         case "از انتها شامل":
-                            if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBed")
+                            if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBed")
                             {
-                                this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'"));
+                                this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'"));
                             }
                             else
                             {
-                                if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBes")
+                                if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBes")
                                 {
-                                    this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'"));
+                                    this.gridEX_Where.SetValue("ConditionText", ("dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'"));
                                 }
                                 else
                                 {
-                                    this.gridEX_Where.SetValue("ConditionText", (((object)this.gridEX_Where.GetValue("FieldName")).ToString() + " Like '%" + ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString().Replace("'", "''") + "'"));
+                                    this.gridEX_Where.SetValue("ConditionText", (this.gridEX_Where.GetValue("FieldName").ToString() + " Like '%" + this.gridEX_Where.GetValue("ConditionValue").ToString().Replace("'", "''") + "'"));
                                 }
                             }
                             break;
@@ -1123,55 +1123,55 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 else
                 {
-                    if (((object)this.gridEX_Where.GetValue("FieldName")).ToString().IndexOf("Date") >= 0)
+                    if (this.gridEX_Where.GetValue("FieldName").ToString().IndexOf("Date") >= 0)
                     {
                         this.gridEX_Where.SetValue("ConditionText", (
-                            ((object)this.gridEX_Where.GetValue("FieldName")).ToString() + " " +
-                            ((object)this.gridEX_Where.GetValue("Condition")).ToString() + " " +
-                            SafeSqlLiteral(m_CommonDA.ShamsiToMiladi(((object)this.gridEX_Where.GetValue("ConditionValue")).ToString()).ToString().Substring(0, 10))));
+                            this.gridEX_Where.GetValue("FieldName").ToString() + " " +
+                            this.gridEX_Where.GetValue("Condition").ToString() + " " +
+                            SafeSqlLiteral(m_CommonDA.ShamsiToMiladi(this.gridEX_Where.GetValue("ConditionValue").ToString()).ToString().Substring(0, 10))));
                     }
                     else
                     {
-                        if (((object)this.gridEX_Where.GetValue("FieldName")).ToString().EndsWith("Id"))
+                        if (this.gridEX_Where.GetValue("FieldName").ToString().EndsWith("Id"))
                         {
                             this.gridEX_Where.SetValue("ConditionText", (
-                                ((object)this.gridEX_Where.GetValue("FieldName")).ToString() + " " +
-                                ((object)this.gridEX_Where.GetValue("Condition")).ToString() + " " +
-                                SafeSqlLiteral(((object)this.gridEX_Where.GetValue("IdValue")).ToString())));
+                                this.gridEX_Where.GetValue("FieldName").ToString() + " " +
+                                this.gridEX_Where.GetValue("Condition").ToString() + " " +
+                                SafeSqlLiteral(this.gridEX_Where.GetValue("IdValue").ToString())));
                         }
                         else
                         {
-                            if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "TotalPrice" || ((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "FewInvoice")
+                            if (this.gridEX_Where.GetValue("FieldName").ToString() == "TotalPrice" || this.gridEX_Where.GetValue("FieldName").ToString() == "FewInvoice")
                             {
                                 this.gridEX_Where.SetValue("ConditionText", (
-                                    " ISNULL(" + ((object)this.gridEX_Where.GetValue("FieldName")).ToString() + ",0) " +
-                                    ((object)this.gridEX_Where.GetValue("Condition")).ToString() + " " +
-                                    ((object)this.gridEX_Where.GetValue("ConditionValue")).ToString()));
+                                    " ISNULL(" + this.gridEX_Where.GetValue("FieldName").ToString() + ",0) " +
+                                    this.gridEX_Where.GetValue("Condition").ToString() + " " +
+                                    this.gridEX_Where.GetValue("ConditionValue").ToString()));
                             }
                             else
                             {
-                                if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBed")
+                                if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBed")
                                 {
                                     this.gridEX_Where.SetValue("ConditionText", (
                                         "dbo.Customer.Col_Code_Bed + dbo.Customer.Moien_Code_Bed + dbo.Customer.Tafzili_Code_Bed " +
-                                        ((object)this.gridEX_Where.GetValue("Condition")).ToString() + " " +
-                                        SafeSqlLiteral(((object)this.gridEX_Where.GetValue("ConditionValue")).ToString())));
+                                        this.gridEX_Where.GetValue("Condition").ToString() + " " +
+                                        SafeSqlLiteral(this.gridEX_Where.GetValue("ConditionValue").ToString())));
                                 }
                                 else
                                 {
-                                    if (((object)this.gridEX_Where.GetValue("FieldName")).ToString() == "SarfaslCodeBes")
+                                    if (this.gridEX_Where.GetValue("FieldName").ToString() == "SarfaslCodeBes")
                                     {
                                         this.gridEX_Where.SetValue("ConditionText", (
                                             "dbo.Customer.Col_Code_Bes + dbo.Customer.Moien_Code_Bes + dbo.Customer.Tafzili_Code_Bes " +
-                                            ((object)this.gridEX_Where.GetValue("Condition")).ToString() + " " +
-                                            SafeSqlLiteral(((object)this.gridEX_Where.GetValue("ConditionValue")).ToString())));
+                                            this.gridEX_Where.GetValue("Condition").ToString() + " " +
+                                            SafeSqlLiteral(this.gridEX_Where.GetValue("ConditionValue").ToString())));
                                     }
                                     else
                                     {
                                         this.gridEX_Where.SetValue("ConditionText", (
-                                            " ISNULL(" + ((object)this.gridEX_Where.GetValue("FieldName")).ToString() + ",'') " +
-                                            ((object)this.gridEX_Where.GetValue("Condition")).ToString() + " " +
-                                            SafeSqlLiteral(((object)this.gridEX_Where.GetValue("ConditionValue")).ToString())));
+                                            " ISNULL(" + this.gridEX_Where.GetValue("FieldName").ToString() + ",'') " +
+                                            this.gridEX_Where.GetValue("Condition").ToString() + " " +
+                                            SafeSqlLiteral(this.gridEX_Where.GetValue("ConditionValue").ToString())));
                                     }
                                 }
                             }
@@ -1187,7 +1187,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 this.gridEX_Where.CurrentRow.Cells["Condition"].Text != "" &&
                 e.Column.Key == "ConditionValue")
             {
-                string FieldName = ((object)this.gridEX_Where.GetValue("FieldName")).ToString();
+                string FieldName = this.gridEX_Where.GetValue("FieldName").ToString();
                 switch (FieldName)
                 {
                     #region "منطقه"

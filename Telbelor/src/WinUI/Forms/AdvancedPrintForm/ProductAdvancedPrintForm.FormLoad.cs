@@ -447,7 +447,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // new-row position after the restored filters; with no saved filters it is row 0.
             gridEX_Where.Row = j;
 
-            ((Control)gridEX_Table).Select(); gridEX_Table.Row = 0; gridEX_Table.Col = 2;
+            gridEX_Table.Select(); gridEX_Table.Row = 0; gridEX_Table.Col = 2;
             // These flags are set last so that the grid and filter changes made while loading are
             // not counted as user edits.
             myTableChangedByUser = true;

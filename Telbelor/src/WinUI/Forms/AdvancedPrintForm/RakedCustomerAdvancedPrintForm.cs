@@ -874,21 +874,21 @@ WHERE     (dbo.Customer.CustomerId NOT IN
             {
                 if (gridEX_Where.CurrentRow.Cells["FieldName"].Text != "" && gridEX_Where.CurrentRow.Cells["Condition"].Text != "")
                 {
-                    if (((object)gridEX_Where.GetValue("FieldName")).ToString() == "dbo.Customer.IsActive")
+                    if (gridEX_Where.GetValue("FieldName").ToString() == "dbo.Customer.IsActive")
                     {
-                        string strtemp = ((object)gridEX_Where.GetValue("ConditionValue")).ToString().Replace("ی", "ي");
+                        string strtemp = gridEX_Where.GetValue("ConditionValue").ToString().Replace("ی", "ي");
                         if (strtemp.IndexOf("غیر".Replace("ی", "ي")) < 0)
                         {
-                            gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + "  1 ");
+                            gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + "  1 ");
                         }
                         else
                         {
-                            gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + "  0 ");
+                            gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + "  0 ");
                         }
                     }
-                    else if (((object)gridEX_Where.GetValue("FieldName")).ToString().EndsWith("Id"))
+                    else if (gridEX_Where.GetValue("FieldName").ToString().EndsWith("Id"))
                     {
-                        gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("IdValue")).ToString() + "'");
+                        gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("IdValue").ToString() + "'");
                     }
                 }
             }
@@ -898,7 +898,7 @@ WHERE     (dbo.Customer.CustomerId NOT IN
         {
             if (gridEX_Where.CurrentRow.Cells["FieldName"].Text != "" && gridEX_Where.CurrentRow.Cells["Condition"].Text != "" && e.Column.Key == "ConditionValue")
             {
-                string FieldName = ((object)gridEX_Where.GetValue("FieldName")).ToString();
+                string FieldName = gridEX_Where.GetValue("FieldName").ToString();
 
                 switch (FieldName)
                 {

@@ -298,17 +298,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     // Any field name that contains "Date" anywhere takes the date path below.
                     // Every other field only gets a ConditionText when its name ends in "Id".
                     // Other fields leave ConditionText as it was.
-                    if (((object)gridEX_Where.GetValue("FieldName")).ToString().IndexOf("Date") < 0)
+                    if (gridEX_Where.GetValue("FieldName").ToString().IndexOf("Date") < 0)
                     {
-                        if (((object)gridEX_Where.GetValue("FieldName")).ToString().EndsWith("Id"))
+                        if (gridEX_Where.GetValue("FieldName").ToString().EndsWith("Id"))
                         {
-                            if (((object)gridEX_Where.GetValue("FieldName")).ToString().EndsWith("Id"))
+                            if (gridEX_Where.GetValue("FieldName").ToString().EndsWith("Id"))
                             {
                                 // ConditionText is built as "field operator 'id'", using IdValue
                                 // and not the display text in ConditionValue. For example,
                                 // "dbo.Invoice.UserId = '7'". IdValue must already have been set
                                 // by the lookup in gridEX_Where_ColumnButtonClick.
-                                gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + ((object)gridEX_Where.GetValue("IdValue")).ToString() + "'");
+                                gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + " '" + gridEX_Where.GetValue("IdValue").ToString() + "'");
                             }
                           
                         }
@@ -320,7 +320,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         // characters of the converted value are kept, so the converted string must
                         // be at least 10 characters long, or Substring throws. The value is
                         // wrapped in single quotes the same way as Ids.
-                        gridEX_Where.SetValue("ConditionText", ((object)gridEX_Where.GetValue("FieldName")).ToString() + " " + ((object)gridEX_Where.GetValue("Condition")).ToString() + " '" + m_CommonDA.ShamsiToMiladi(((object)gridEX_Where.GetValue("ConditionValue")).ToString()).ToString().Substring(0, 10) + "'");
+                        gridEX_Where.SetValue("ConditionText", gridEX_Where.GetValue("FieldName").ToString() + " " + gridEX_Where.GetValue("Condition").ToString() + " '" + m_CommonDA.ShamsiToMiladi(gridEX_Where.GetValue("ConditionValue").ToString()).ToString().Substring(0, 10) + "'");
                     }
                 }
             }
@@ -398,7 +398,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                      && gridEX_Where.CurrentRow.Cells["Condition"].Text != ""
                      && e.Column.Key == "ConditionValue")
             {
-                string s_FieldName = ((object)gridEX_Where.GetValue("FieldName")).ToString();
+                string s_FieldName = gridEX_Where.GetValue("FieldName").ToString();
                 if (!_IsOldSpeedInvoice)
                 {
 

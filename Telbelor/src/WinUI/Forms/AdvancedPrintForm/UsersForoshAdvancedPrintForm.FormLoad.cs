@@ -347,7 +347,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // myIndex is reused from here as the next row to fill in the filter grid, starting
             // from row 0.
             myIndex = 0;
-            ((Control)gridEX_Where).Select();
+            gridEX_Where.Select();
             // Column 2 is made current in the format grid. This assumes at least three columns and
             // at least one row.
             gridEX_Table.Row = 0;

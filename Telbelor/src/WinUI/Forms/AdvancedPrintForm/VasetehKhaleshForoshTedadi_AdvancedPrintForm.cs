@@ -318,7 +318,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
             #region فیلد ها و شروط صفحه انتخاب پارامترها
 
-            ((Control)this.gridEX_Where).Select();
+            this.gridEX_Where.Select();
             this.gridEX_Table.Row = 0;
             this.gridEX_Table.Col = 2;
             gridEX_Where.Row = 0;

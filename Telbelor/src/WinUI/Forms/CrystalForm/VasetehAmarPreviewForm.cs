@@ -74,7 +74,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 {
                     // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
                     // size.
-                    rawKind = (int)Convert.ToInt32(pd.PrinterSettings.PaperSizes[i].RawKind);
+                    rawKind = pd.PrinterSettings.PaperSizes[i].RawKind;
                     rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }
