@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace COMPort
 {
     /// <summary>
-    /// The COMPort library's weight display, written from its callers in the main program
+    /// The COMPort library's weight display, as the main program uses it
     /// (MachinForm's weighbridge): it opens its serial port when it loads and shows the weight the
     /// scale sends, one reading a line; "ST" at a line's start marks a stable weight. The port is
     /// read on a timer, as Mono raises no DataReceived. Disabling the control closes the port.

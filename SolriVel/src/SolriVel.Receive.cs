@@ -11,7 +11,7 @@ namespace SolriVel
     /// DataReceivedHandler hand it what the scale sent). A new-protocol frame is
     /// UniqueCodeScale, BSD checksum, length, command number, data; the answer to a command
     /// carries the command's own number.
-    /// An old-protocol frame (no parser of it survives; this layout mirrors the old requests and
+    /// An old-protocol frame (no code here parses it; this layout mirrors the old requests and
     /// the welcome frame 0, 0, 46, 4, 21 that IsValidLenghtPacket knows) is a header 0, 0, ack code,
     /// data length, CRC of those four, then the data in groups of four bytes (zero-padded), each
     /// followed by its CRC; numbers high byte first. Acks: 36 weight (4 bytes), 38 version

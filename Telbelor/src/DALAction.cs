@@ -1,7 +1,7 @@
 namespace Telbelor
 {
     /// <summary>
-    /// Invoice-type codes (the InvoiceType char) by name, written from its caller (InvoiceForm):
+    /// Invoice-type codes (the InvoiceType char) by name, as InvoiceForm uses them:
     /// the same letters the rest of the code tests as literals.
     /// </summary>
     public static class DALAction

@@ -7,7 +7,7 @@ using Telbelor.Model.DTO;
 
 namespace Telbelor.DA
 {
-    /// <summary>Lines of an order (table SefareshItem), written from the callers in SefareshDA and SefareshList.</summary>
+    /// <summary>Lines of an order (table SefareshItem), used by SefareshDA and SefareshList.</summary>
     public class SefareshItemsDA
     {
         private string _ConSTR;

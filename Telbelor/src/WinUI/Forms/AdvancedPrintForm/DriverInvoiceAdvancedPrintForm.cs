@@ -7,8 +7,8 @@ using Telbelor.WinUI.Forms.DataSet;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (DriverInvoiceList): the column layout of one driver's invoice
-    /// list, printed from its items (DriverInvoiceItemDA) through DriverInvoicePreviewForm.
+    /// The column layout of one driver's invoice list, which DriverInvoiceList opens, printed
+    /// from its items (DriverInvoiceItemDA) through DriverInvoicePreviewForm.
     /// </summary>
     public class DriverInvoiceAdvancedPrintForm : LayoutAdvancedPrintForm
     {

@@ -14,7 +14,7 @@ using Telbelor.Model.PrintDTO;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from the callers of the print forms derived from it: what every AdvancedPrintForm
+    /// The base of the layout print forms: what every AdvancedPrintForm derived from it
     /// does with its column layout (pages per saved name, Save, Save As, rename, delete, back to
     /// default, default layout name), kept under one report key through AdvancedPrintSetupDA.
     /// Print builds myAdvancedPrintData from the page and calls ShowReport.

@@ -4,7 +4,7 @@ using Telbelor.DA;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (PaziraeeUnitNerkhAdvancedPrintForm), which stores the eight texts
+    /// The print texts of PaziraeeUnitNerkhAdvancedPrintForm, which stores the eight texts
     /// after OK: the titles, end comments and signature texts of the rate-list print.
     /// </summary>
     public class PaziraeeUnitNerkhPrintSettingForm : Form

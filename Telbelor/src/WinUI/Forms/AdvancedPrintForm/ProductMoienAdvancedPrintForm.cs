@@ -8,7 +8,7 @@ using Telbelor.WinUI.Forms.DataSet;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (ProductsMoienForm): the invoice lines of the products under the caller's conditions
+    /// The invoice lines of the products under the conditions of its caller (ProductsMoienForm)
     /// (its Where fragments as passed; the broker's lines when one is given), printed through ProductMoienPreviewForm
     /// line by line, summed per product (KolliShow), or summed per product for each month of the year (MahBeMah).
     /// </summary>

@@ -6,8 +6,8 @@ using Telbelor.WinUI.Forms.DataSet;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (ProductOrderList): the column layout of one product order,
-    /// printed from its items through ProductOrderPreviewForm; follows ProductOrderMazadKasri_AdvancedPrintForm.
+    /// The column layout of one product order, which ProductOrderList opens, printed from its
+    /// items through ProductOrderPreviewForm; built like ProductOrderMazadKasri_AdvancedPrintForm.
     /// </summary>
     public class ProductOrderAdvancedPrintForm : LayoutAdvancedPrintForm
     {

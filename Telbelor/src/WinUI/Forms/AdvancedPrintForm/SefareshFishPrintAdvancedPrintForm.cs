@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (SefareshList) and the order slip prints that read
-    /// "SefareshFishPrintSetting" and the SefareshFishPrint* settings; follows KitchenAdvancedPrintForm.
+    /// The order slip's print layout, which SefareshList opens and the order slip prints read as
+    /// "SefareshFishPrintSetting" and the SefareshFishPrint* settings; built like KitchenAdvancedPrintForm.
     /// </summary>
     public class SefareshFishPrintAdvancedPrintForm : LayoutAdvancedPrintForm
     {

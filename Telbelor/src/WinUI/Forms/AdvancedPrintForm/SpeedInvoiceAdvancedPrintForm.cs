@@ -5,8 +5,8 @@ using Telbelor.DA;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its callers (HomePage, SpeedInvoiceList) and the invoice prints that read
-    /// "SpeedInvoiceSetting" and the SpeedInvoice* settings; follows KitchenAdvancedPrintForm.
+    /// The invoice's print layout, which HomePage and SpeedInvoiceList open and the invoice prints read as
+    /// "SpeedInvoiceSetting" and the SpeedInvoice* settings; built like KitchenAdvancedPrintForm.
     /// </summary>
     public class SpeedInvoiceAdvancedPrintForm : LayoutAdvancedPrintForm
     {

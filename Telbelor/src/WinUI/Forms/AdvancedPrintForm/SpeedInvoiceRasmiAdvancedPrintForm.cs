@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (SpeedInvoiceList) and the invoice prints that read
-    /// "SpeedInvoiceRasmiSetting" and the SpeedInvoiceRasmi* settings; follows KitchenAdvancedPrintForm.
+    /// The official invoice's print layout, which SpeedInvoiceList opens and the invoice prints read as
+    /// "SpeedInvoiceRasmiSetting" and the SpeedInvoiceRasmi* settings; built like KitchenAdvancedPrintForm.
     /// </summary>
     public class SpeedInvoiceRasmiAdvancedPrintForm : LayoutAdvancedPrintForm
     {

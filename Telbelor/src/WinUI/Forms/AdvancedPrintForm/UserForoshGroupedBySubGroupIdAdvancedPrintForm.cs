@@ -4,8 +4,8 @@ using Telbelor.WinUI.Forms.DataSet;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (UserForoshGroupedByProductSubGroupIdForm): the column layout of
-    /// the sales grouped by product group, printed from the caller's filled data set (one of three
+    /// The column layout of the sales grouped by product group, which
+    /// UserForoshGroupedByProductSubGroupIdForm opens, printed from that form's filled data set (one of three
     /// shapes) through UserForoshGroupedBySubGroupIdPreviewForm.
     /// </summary>
     public class UserForoshGroupedBySubGroupIdAdvancedPrintForm : LayoutAdvancedPrintForm

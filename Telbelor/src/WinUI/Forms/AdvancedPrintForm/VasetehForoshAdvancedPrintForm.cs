@@ -8,7 +8,7 @@ using Telbelor.WinUI.Forms.DataSet;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (VasetehForoshForm): one intermediary's sales in a date range, the quantity sold of
+    /// Opened from VasetehForoshForm: one intermediary's sales in a date range, the quantity sold of
     /// each product in each unit (per line through InvoiceItem.VasetehId for type 0, per invoice through
     /// InvoiceVaseteh for type 1), by date when asked, printed through VasetehForoshPreviewForm.
     /// </summary>

@@ -8,7 +8,7 @@ using Telbelor.WinUI.Forms.DataSet;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (VasetehForoshForm): the money sums of VasetehForoshAndBargashtiRialiAdvancedPrintForm
+    /// Opened from VasetehForoshForm: the money sums of VasetehForoshAndBargashtiRialiAdvancedPrintForm
     /// (sales 'F' and returns 'Y' of one intermediary in a date range, per line for type 0 and per invoice for
     /// type 1, figured as that form figures them) one row a customer, printed through
     /// VasetehForoshAndBargashtiRialiGroupedPreviewForm.

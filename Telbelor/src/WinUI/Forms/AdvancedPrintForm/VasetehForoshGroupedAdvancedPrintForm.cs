@@ -6,7 +6,7 @@ using Telbelor.WinUI.Forms.DataSet;
 namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 {
     /// <summary>
-    /// Written from its caller (VasetehForoshForm): the intermediary's sales of VasetehForoshAdvancedPrintForm
+    /// Opened from VasetehForoshForm: the intermediary's sales of VasetehForoshAdvancedPrintForm
     /// per customer (and date when asked), printed through VasetehForoshGroupedPreviewForm.
     /// </summary>
     public class VasetehForoshGroupedAdvancedPrintForm : LayoutAdvancedPrintForm
