@@ -308,9 +308,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int cc = 0;
-                m_AnbarGardaniDA.Update(AnbarGardani_Data, out cc);
-                if (cc != 0)
+                int NetWorkCode = 0;
+                m_AnbarGardaniDA.Update(AnbarGardani_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 {
                     MessageBox.Show("انبارگردانی مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
                                     "لطفا فرم را بسته و جهت اصلاح انبارگردانی ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");

@@ -287,15 +287,15 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int cc = 0;
-                m_InvoiceDA.Update(Invoice_Data, false, out cc, true);
-                if (cc == 1 || cc == -1)
+                int NetWorkCode = 0;
+                m_InvoiceDA.Update(Invoice_Data, false, out NetWorkCode, true);
+                if (NetWorkCode == 1 || NetWorkCode == -1)
                 {
                     MessageBox.Show("فاکتور مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
                                     "لطفا فرم را بسته و جهت اصلاح فاکتور ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     return;
                 }
-                if (cc != 0)
+                if (NetWorkCode != 0)
                 {
                     return;
                 }

@@ -152,10 +152,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     tabControl1.TabPages.Add(n, n);
             comboBox_TarhPrint.Items.Clear();
             foreach (TabPage t in tabControl1.TabPages) comboBox_TarhPrint.Items.Add(t.Text);
-            string myStr = m_SetupNetDA.GetStringByName(UserId, _DefaultNameKey).Trim();
+            string defaultName = m_SetupNetDA.GetStringByName(UserId, _DefaultNameKey).Trim();
             TabPage sel = LastShow;
             foreach (TabPage t in tabControl1.TabPages)
-                if (t.Text.Replace('ي', 'ی') == myStr.Replace('ي', 'ی')) sel = t;
+                if (t.Text.Replace('ي', 'ی') == defaultName.Replace('ي', 'ی')) sel = t;
             comboBox_TarhPrint.Text = sel.Text;
             tabControl1.SelectedTab = null;
             tabControl1.SelectedTab = sel;
