@@ -2587,12 +2587,12 @@ namespace Telbelor.WinUI.Forms
                                                 {
                                                     // Types Q and Z are priced at the last purchase
                                                     // price before the invoice date typed on the form.
-                                                    _Price = m_InvoiceDA.RetLastPurchasePriceForInvoice(addedProduct.ProductId, maskedEditBox_InvoiceDate.Text.ToString());
+                                                    _Price = m_InvoiceDA.RetLastPurchasePriceForInvoice(addedProduct.ProductId, maskedEditBox_InvoiceDate.Text);
                                                     break;
                                                 }
                                             case 'Z':
                                                 {
-                                                    _Price = m_InvoiceDA.RetLastPurchasePriceForInvoice(addedProduct.ProductId, maskedEditBox_InvoiceDate.Text.ToString());
+                                                    _Price = m_InvoiceDA.RetLastPurchasePriceForInvoice(addedProduct.ProductId, maskedEditBox_InvoiceDate.Text);
                                                     break;
                                                 }
                                         }

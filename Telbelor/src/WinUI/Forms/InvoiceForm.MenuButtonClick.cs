@@ -1167,10 +1167,10 @@ namespace Telbelor.WinUI.Forms
                     case 'Q'://مصرفی همان فاکتور خرید
                         // Waste and consumption lines take the last purchase price up to the date
                         // typed on the invoice.
-                        vPhimofid = m_InvoiceDA.RetLastPurchasePriceForInvoice(theProduct_Anbar.ProductId, maskedEditBox_InvoiceDate.Text.ToString());
+                        vPhimofid = m_InvoiceDA.RetLastPurchasePriceForInvoice(theProduct_Anbar.ProductId, maskedEditBox_InvoiceDate.Text);
                         break;
                     case 'Z':
-                        vPhimofid = m_InvoiceDA.RetLastPurchasePriceForInvoice(theProduct_Anbar.ProductId, maskedEditBox_InvoiceDate.Text.ToString());
+                        vPhimofid = m_InvoiceDA.RetLastPurchasePriceForInvoice(theProduct_Anbar.ProductId, maskedEditBox_InvoiceDate.Text);
                         break;
 
                 }

@@ -42,7 +42,7 @@ namespace Telbelor.WinUI.Lists
         #region دکمه های نمایش متوسط لیست سند
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate<'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Kamtar.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate<'" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
             if (ColumnSearch == "UserName")
             {
@@ -68,7 +68,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate>'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Bishtar.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate>'" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
             if (ColumnSearch == "UserName")
             {
@@ -94,7 +94,7 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Mabayn1.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')  AND ( dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(Convert.ToString(maskedEditBox_Mabayn2.Text)).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')  AND ( dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " where " + WhereSanadDateSqlDataGrid;
             if (ColumnSearch == "UserName")
             {

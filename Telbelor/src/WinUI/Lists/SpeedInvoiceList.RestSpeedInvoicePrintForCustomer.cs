@@ -84,7 +84,7 @@ namespace Telbelor.WinUI.Lists
                 // The paper is matched by exact name. If no installed paper size has the stored
                 // name, the loop ends without a match and the report keeps the paper size from its
                 // design.
-                for (int i = 0; i < Convert.ToInt32(myPrintDocument.PrinterSettings.PaperSizes.Count); i++)
+                for (int i = 0; i < myPrintDocument.PrinterSettings.PaperSizes.Count; i++)
                 {
                     short kind;
                     kind = 0;
@@ -1142,7 +1142,7 @@ namespace Telbelor.WinUI.Lists
 
 
 
-                for (int i = 0; i < Convert.ToInt32(myPrintDocument.PrinterSettings.PaperSizes.Count); i++)
+                for (int i = 0; i < myPrintDocument.PrinterSettings.PaperSizes.Count; i++)
                 {
                     short kind;
                     kind = 0;
