@@ -5,8 +5,8 @@ namespace Telbelor.WinUI.Forms
 {
     /// <summary>
     /// The maker's pages of the help menu, read only, opened at the page its caller names: 2 other products,
-    /// 3 the company's introduction, 4 contact, 6 the software's advantages. The code holds no text of these pages
-    /// but the maker's site and e-mail address, so each page points there.
+    /// 3 the company's introduction, 4 contact, 6 the software's advantages. Each page points to the maker's site
+    /// and e-mail address.
     /// </summary>
     public partial class CompanyForm : Form
     {

@@ -7,8 +7,8 @@ using Telbelor.WinUI.Lists;
 namespace Telbelor.WinUI.Forms
 {
     /// <summary>
-    /// Handlers the designer wires that no other piece of the form holds. Each follows a sibling
-    /// handler of this form (or of a form with the same control), named at the handler.
+    /// The designer-wired handlers of the lookup combos, the customer's bank accounts, the picture
+    /// and a few other controls.
     /// </summary>
     public partial class CustomersForm : BaseForm1
     {
@@ -27,7 +27,7 @@ namespace Telbelor.WinUI.Forms
             p_Combo.ValueMember = p_Id;
         }
 
-        #region Lookup combos: a key opens the item's list (as comboBox_Region_KeyPress), a choice shows the item's code (as the constructor)
+        #region Lookup combos: a key opens the item's list, a choice shows the item's code
 
         private void comboBox_VasetehGroup_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -167,7 +167,7 @@ namespace Telbelor.WinUI.Forms
 
         #endregion
 
-        #region Bank accounts of the customer (tab 4, edit mode only), as Edit() and BankAccountList
+        #region Bank accounts of the customer (tab 4, edit mode only)
 
         private void button_NewBankAccount_Click(object sender, EventArgs e)
         {
@@ -217,8 +217,7 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
-        /// Picture: load and remove, as CakeForm's buttons of the same texts; the save encodes
-        /// pictureBox1.Image itself.
+        /// Picture: load and remove; the save encodes pictureBox1.Image itself.
         /// </summary>
         private void button11_Click(object sender, EventArgs e)
         {
@@ -238,8 +237,7 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
-        /// Only read at save (FactOutOfEtebar, IsMalek); no control of the form depends on them,
-        /// like checkBox_PrintTel_CheckedChanged.
+        /// Only read at save (FactOutOfEtebar, IsMalek); no control of the form depends on them.
         /// </summary>
         private void checkBox_NoInvoice_CheckedChanged(object sender, EventArgs e)
         {
@@ -249,8 +247,7 @@ namespace Telbelor.WinUI.Forms
         {
         }
 
-        // The code of the hovered state or city as a tooltip, as FasliKhariForooshForm does for
-        // the same two lists.
+        // The code of the hovered state or city as a tooltip.
         private void comboBox_State_MouseHover(object sender, EventArgs e)
         {
             if (comboBox_State.SelectedValue != null)
@@ -285,7 +282,7 @@ namespace Telbelor.WinUI.Forms
             }
         }
 
-        #region The intermediary's commission percent, as textBox_SahmVaseteh
+        #region The intermediary's commission percent
 
         private void textBox_VasetehPorsant_Validating(object sender, CancelEventArgs e)
         {

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace Telbelor.WinUI.Forms.CrystalForm
 {
     /// <summary>
-    /// Shows the EndTamdid report. Written from Unitesting's preview button, which opens it with
-    /// no data or parameters.
+    /// Shows the EndTamdid report. Unitesting's preview button opens it with no data or
+    /// parameters.
     /// </summary>
     public class EndTamdidPreviewForm : BasePrintPreviewForm
     {

@@ -7,9 +7,9 @@ using Telbelor.WinUI.Forms.ReportsForm;
 namespace Telbelor.WinUI.Forms.CrystalForm
 {
     /// <summary>
-    /// Shows the column-wise instalment report. Written from GhestMivitraAdvancedPrintForm's print
-    /// button, which hands it the filled data set and the print settings; the parameters are bound
-    /// as GhestTitrPreviewForm binds them.
+    /// Shows the column-wise instalment report. GhestMivitraAdvancedPrintForm's print button hands
+    /// it the filled data set and the print settings; the parameters are bound as
+    /// GhestTitrPreviewForm binds them.
     /// </summary>
     public class GhestMivitraPreviewForm : BasePrintPreviewForm
     {

@@ -4,7 +4,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 {
     /// <summary>
     /// Asks where a list is saved as text: the file type (0 .txt, 1 .csv), the folder and the file
-    /// name. Written from UsersForoshPreviewForm's use of it; the caller writes the file.
+    /// name. UsersForoshPreviewForm opens it and writes the file itself.
     /// </summary>
     public class InvoiceItemToTextFileForm : Form
     {

@@ -7,7 +7,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 {
     /// <summary>
     /// Picks the customers (those with an e-mail address) a message goes to, and its body.
-    /// Written from ProductPreviewForm's use of it: EmailList, _Count and _Body are read after OK.
+    /// ProductPreviewForm reads EmailList, _Count and _Body after OK.
     /// </summary>
     public class SelectCustomersForEmailForm : Form
     {

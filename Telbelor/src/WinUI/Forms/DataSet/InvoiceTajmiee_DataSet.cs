@@ -1,6 +1,6 @@
 namespace Telbelor.WinUI.Forms.DataSet
 {
-    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    /// <summary>Report data set: the tables and columns its callers fill and read.</summary>
     public class InvoiceTajmiee_DataSet : ReportDataSet
     {
         public InvoiceTajmiee_DataSet()

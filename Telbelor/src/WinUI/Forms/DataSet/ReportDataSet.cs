@@ -4,7 +4,7 @@ using System.Data;
 namespace Telbelor.WinUI.Forms.DataSet
 {
     /// <summary>
-    /// Base of the report data sets written from their callers. Each table is given as
+    /// Base of the report data sets. Each table is given as
     /// "TableName Column Column:Type ...": a column without a type holds text, as in a
     /// designed data set; a table with no columns gets them from the adapter that fills it.
     /// </summary>

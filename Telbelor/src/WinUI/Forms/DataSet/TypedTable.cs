@@ -4,7 +4,7 @@ using System.Data;
 namespace Telbelor.WinUI.Forms.DataSet
 {
     /// <summary>
-    /// Base of the typed tables whose generated table classes are missing: the table's name,
+    /// Base of the typed tables declared by hand rather than generated: the table's name,
     /// its row maker and its columns as "Column" (text) or "Column:Type".
     /// </summary>
     public class TypedTable<TRow> : TypedTableBase<TRow> where TRow : DataRow

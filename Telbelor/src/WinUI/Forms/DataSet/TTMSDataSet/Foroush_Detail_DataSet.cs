@@ -1,6 +1,6 @@
 namespace Telbelor.WinUI.Forms.DataSet.TTMSDataSet
 {
-    /// <summary>Report data set: tables and columns as its callers fill and read them.</summary>
+    /// <summary>Report data set: the tables and columns its callers fill and read.</summary>
     public class Foroush_Detail_DataSet : Telbelor.WinUI.Forms.DataSet.ReportDataSet
     {
         public Foroush_Detail_DataSet()
