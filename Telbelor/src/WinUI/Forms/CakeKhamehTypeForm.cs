@@ -97,8 +97,7 @@ namespace Telbelor.WinUI.Forms
                 int CakeKhamehTypeId = Convert.ToInt32(CakeKhamehTypeList.dv.CurrentRow.Cells["CakeKhamehTypeId"].Value);
                 // The record is loaded again by id, so the form shows the stored values rather
                 // than the grid cells.
-                CakeKhamehTypeDATA myCakeKhamehType = m_CakeKhamehTypeDA.GetById(CakeKhamehTypeId);
-                CakeKhamehType_Data = myCakeKhamehType;
+                CakeKhamehType_Data = m_CakeKhamehTypeDA.GetById(CakeKhamehTypeId);
                 FillForm(CakeKhamehType_Data);
 
             }
@@ -120,8 +119,7 @@ namespace Telbelor.WinUI.Forms
                     CakeKhamehTypeList.dv.CurrentCell = CakeKhamehTypeList.dv.Rows[CurRowIndex + 1].Cells[CakeKhamehTypeList.ColumnSearch];
 
                     int CakeKhamehTypeId = Convert.ToInt32(CakeKhamehTypeList.dv.CurrentRow.Cells["CakeKhamehTypeId"].Value);
-                    CakeKhamehTypeDATA myCakeKhamehType = m_CakeKhamehTypeDA.GetById(CakeKhamehTypeId);
-                    CakeKhamehType_Data = myCakeKhamehType;
+                    CakeKhamehType_Data = m_CakeKhamehTypeDA.GetById(CakeKhamehTypeId);
                     FillForm(CakeKhamehType_Data);
                 }
             }
@@ -140,8 +138,7 @@ namespace Telbelor.WinUI.Forms
                     CakeKhamehTypeList.dv.CurrentCell = CakeKhamehTypeList.dv.Rows[CurRowIndex - 1].Cells[CakeKhamehTypeList.ColumnSearch];
 
                     int CakeKhamehTypeId = Convert.ToInt32(CakeKhamehTypeList.dv.CurrentRow.Cells["CakeKhamehTypeId"].Value);
-                    CakeKhamehTypeDATA myCakeKhamehType = m_CakeKhamehTypeDA.GetById(CakeKhamehTypeId);
-                    CakeKhamehType_Data = myCakeKhamehType;
+                    CakeKhamehType_Data = m_CakeKhamehTypeDA.GetById(CakeKhamehTypeId);
                     FillForm(CakeKhamehType_Data);
                 }
             }
@@ -156,8 +153,7 @@ namespace Telbelor.WinUI.Forms
                 CakeKhamehTypeList.dv.CurrentCell = CakeKhamehTypeList.dv.Rows[0].Cells[CakeKhamehTypeList.ColumnSearch];
 
                 int CakeKhamehTypeId = Convert.ToInt32(CakeKhamehTypeList.dv.CurrentRow.Cells["CakeKhamehTypeId"].Value);
-                CakeKhamehTypeDATA myCakeKhamehType = m_CakeKhamehTypeDA.GetById(CakeKhamehTypeId);
-                CakeKhamehType_Data = myCakeKhamehType;
+                CakeKhamehType_Data = m_CakeKhamehTypeDA.GetById(CakeKhamehTypeId);
                 FillForm(CakeKhamehType_Data);
 
             }

@@ -82,10 +82,8 @@ namespace Telbelor.WinUI.Forms
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            decimal percent = Convert.ToDecimal(numericEditBox_Percent.Value);
-            decimal value = Convert.ToDecimal(numericEditBox_Value.Value);
-            DiscountPercent = percent;
-            DiscountValue = value;
+            DiscountPercent = Convert.ToDecimal(numericEditBox_Percent.Value);
+            DiscountValue = Convert.ToDecimal(numericEditBox_Value.Value);
             ForceDiscountByValue = radioButton_ByValue.Checked;
             DialogResult = DialogResult.OK;
             Close();
