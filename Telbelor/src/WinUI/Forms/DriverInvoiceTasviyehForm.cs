@@ -45,11 +45,11 @@ namespace Telbelor.WinUI.Forms
             Invoices.Columns.Add("TasviehShodeh", typeof(string));
             for (int i = 0; i < my_DriverInvoiceDATA.TheDriverInvoiceItem.Count; i++)
             {
-                InvoiceData P = m_InvoiceDA.GetById(my_DriverInvoiceDATA.TheDriverInvoiceItem[i].InvoiceId);
-                if (P == null) continue;
-                Invoices.Rows.Add(!P.TasviehShodeh, my_DriverInvoiceDATA.TheDriverInvoiceItem[i].InvoiceId, P.InvoiceNumber,
-                    m_CommonDA.MiladiToShamsi(P.InvoiceDate), P.theCustomer.FirstName + " " + P.theCustomer.LastName,
-                    P.TotalPrice, P.FNesieh, P.TasviehShodeh ? "تسویه شده" : "");
+                InvoiceData invoice = m_InvoiceDA.GetById(my_DriverInvoiceDATA.TheDriverInvoiceItem[i].InvoiceId);
+                if (invoice == null) continue;
+                Invoices.Rows.Add(!invoice.TasviehShodeh, my_DriverInvoiceDATA.TheDriverInvoiceItem[i].InvoiceId, invoice.InvoiceNumber,
+                    m_CommonDA.MiladiToShamsi(invoice.InvoiceDate), invoice.theCustomer.FirstName + " " + invoice.theCustomer.LastName,
+                    invoice.TotalPrice, invoice.FNesieh, invoice.TasviehShodeh ? "تسویه شده" : "");
             }
             dataGridView_Invoice.DataSource = Invoices;
             dataGridView_Invoice.Columns["InvoiceId"].Visible = false;
