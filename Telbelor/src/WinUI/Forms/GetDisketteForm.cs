@@ -17,8 +17,7 @@ namespace Telbelor.WinUI.Forms
     ///     Kar_Work.txt  (a line a person) Kar_Code,Mon_YY,Mon_MM,Per_Bim,FirstName,LastName,Per_DName,Per_IdNo,Per_IdPl1,
     ///                   Per_BDate,Per_Sex,Per_Nat,Job_Code,Job_Desc,Wor_Pym,Wor_Days,Wor_Wage,Wor_TotW,Wor_RMaz,Wor_TotE,
     ///                   Wor_TotM,Wor_TotH,Wor_BimK,Wor_SDate,Wor_EDate
-    /// The fields are those the DATA classes hold. The code names no layout of the insurance office's diskette, so
-    /// this is the plainest file its caller's button needs.
+    /// The fields are those the DATA classes hold; the files follow no layout of the insurance office's diskette.
     /// </summary>
     public partial class GetDisketteForm : BaseForm1
     {

@@ -7,9 +7,9 @@ using Telbelor.Model.Data.HoghoghData;
 namespace Telbelor.WinUI.Forms.HoghoghForm
 {
     /// <summary>
-    /// Written from its caller (HoghoghDastmozdList): the header of one month's payroll (year,
-    /// month, date, tax exemption, tax rate, insurance ceiling, description), inserted when new
-    /// or updated when given, through HoghoghDastmozdDA.
+    /// The header of one month's payroll, which HoghoghDastmozdList opens (year, month, date,
+    /// tax exemption, tax rate, insurance ceiling, description), inserted when new or updated
+    /// when given, through HoghoghDastmozdDA.
     /// </summary>
     public class GetYearMonthForHoghoghDastmozForm : Form
     {

@@ -13,8 +13,8 @@ using Telbelor.Model.Data.HoghoghData;
 namespace Telbelor.WinUI.Forms.HoghoghForm
 {
     /// <summary>
-    /// Written from its caller (HoghoghDastmozdRizList): one employee's pay for the month of
-    /// HoghoghDastmozdData, inserted (new) or updated (edit) through HoghoghDastmozdItemDA. Each
+    /// One employee's pay for the month of HoghoghDastmozdData, which HoghoghDastmozdRizList opens,
+    /// inserted (new) or updated (edit) through HoghoghDastmozdItemDA. Each
     /// box belongs to the column whose ColumnCode is its place in _Boxes; the codes follow
     /// HoghoghDastmozdList's payslip print (1 HoghoghRoozaneh … 55 Kasr20) and the item's own
     /// field order for the totals after them.
