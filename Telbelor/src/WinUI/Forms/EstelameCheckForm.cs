@@ -53,8 +53,8 @@ namespace Telbelor.WinUI.Forms
                 return;
             }
             IList<EstelamCheckDTO> myList = _CheckIn ? m_CheckDA.FindEstelamCheckIn("") : m_CheckDA.FindEstelamCheckOut("");
-            var myFound = myList.Where(c => (myNumber == "" || Convert.ToString(c.CheckNumber).Contains(myNumber))
-                                          && (myAccount == "" || Convert.ToString(c.AccountNumber).Contains(myAccount))
+            var myFound = myList.Where(c => (myNumber == "" || c.CheckNumber.Contains(myNumber))
+                                          && (myAccount == "" || c.AccountNumber.Contains(myAccount))
                                           && (myBack == 0 || c.BackNumber == myBack));
             dataGridView1.Rows.Clear();
             foreach (EstelamCheckDTO c in myFound)

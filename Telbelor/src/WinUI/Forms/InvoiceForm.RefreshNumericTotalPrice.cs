@@ -163,12 +163,10 @@ namespace Telbelor.WinUI.Forms {
                 else {
                     if (!_IsBargashti) {
                         if (!checkBox_BiroonBar.Checked) {
-                            int AfterForoshOk;
-                            AfterForoshOk = m_SoftwareSettingDA.GetIdByName("AfterForoshOk");
                             // The configured default decides which single payment field receives
                             // the remainder after Bon. Values other than 1, 2 and 4 leave every
                             // payment field untouched.
-                            switch (AfterForoshOk) {
+                            switch (m_SoftwareSettingDA.GetIdByName("AfterForoshOk")) {
                                 case 1:
                                     if (my_SpeedInvoiceDATA.FNesieh == 0)
                                         numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value);
@@ -202,9 +200,7 @@ namespace Telbelor.WinUI.Forms {
                         }
                     }
                     else {
-                        int AfterKharidOk;
-                        AfterKharidOk = m_SoftwareSettingDA.GetIdByName("AfterKharidOk");
-                        switch (AfterKharidOk) {
+                        switch (m_SoftwareSettingDA.GetIdByName("AfterKharidOk")) {
                             case 1:
                                 if (my_SpeedInvoiceDATA.FNesieh == 0)
                                     numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value) - Convert.ToDecimal(numericEditBox_Bon.Value);
@@ -295,8 +291,7 @@ namespace Telbelor.WinUI.Forms {
                             // Unlike the sale path, return amounts ignore Bon when they are split.
                             // The 'R' branch also reads my_InvoiceDATA here, while the other cases
                             // read my_SpeedInvoiceDATA.
-                            int AfterForoshOk = m_SoftwareSettingDA.GetIdByName("AfterForoshOk");
-                            switch (AfterForoshOk) {
+                            switch (m_SoftwareSettingDA.GetIdByName("AfterForoshOk")) {
                                 case 1:
                                     if (my_InvoiceDATA.FNesieh == 0)
                                         numericEditBox_Naghd.Value = Convert.ToDecimal(numericEditBox_GhabelePardakht.Value);
