@@ -250,9 +250,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int cc = 0;
-                m_InvoiceDA.UpdateHavaleh(Invoice_Data, Invoice_DataDest, out cc);
-                if (cc != 0)
+                int NetWorkCode = 0;
+                m_InvoiceDA.UpdateHavaleh(Invoice_Data, Invoice_DataDest, out NetWorkCode);
+                if (NetWorkCode != 0)
                 {
                     MessageBox.Show("حواله مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
                                     "لطفا فرم را بسته و جهت اصلاح حواله ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");

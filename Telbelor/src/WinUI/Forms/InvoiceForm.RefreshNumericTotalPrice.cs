@@ -378,10 +378,10 @@ namespace Telbelor.WinUI.Forms {
         private void gridEX1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (gridEX1.CurrentColumn == null) return;
-            string KeyChar = gridEX1.CurrentColumn.Key;
-            if ((KeyChar == "Price" || KeyChar == "Few") && e.KeyChar != '.' && e.KeyChar != '/' && !char.IsNumber(e.KeyChar) && e.KeyChar != '\b')
+            string ColumnKey = gridEX1.CurrentColumn.Key;
+            if ((ColumnKey == "Price" || ColumnKey == "Few") && e.KeyChar != '.' && e.KeyChar != '/' && !char.IsNumber(e.KeyChar) && e.KeyChar != '\b')
                 e.Handled = true;
-            if (KeyChar == "ProductCode" || KeyChar == "ProductName" || KeyChar == "ProductFanniCode")
+            if (ColumnKey == "ProductCode" || ColumnKey == "ProductName" || ColumnKey == "ProductFanniCode")
                 _KeyPressInInvoice = true;
         }
 
