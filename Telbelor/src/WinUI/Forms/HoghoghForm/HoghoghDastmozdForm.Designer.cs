@@ -143,7 +143,7 @@ namespace Telbelor.WinUI.Forms.HoghoghForm
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// Plain layout: year and month on top, the employee under them, and the columns as
+        /// The layout: year and month on top, the employee under them, and the columns as
         /// label/box pairs on two tabs in ColumnCode order (see Pair in HoghoghDastmozdForm.Ctor.cs).
         /// </summary>
         private void InitializeComponent()
