@@ -20,11 +20,9 @@ namespace Telbelor.WinUI.Forms
             m_BankAccountsDA = new Telbelor.DA.BankAccountsDA();
             label_Result.Text = "";
 
-            System.Data.DataSet dataset = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ");
-            comboBox_BankAccount.DataSource = dataset.Tables["BankAccounts"];
+            comboBox_BankAccount.DataSource = m_BankAccountsDA.FindAllPosBank(" where CustomerId=0 AND Pos_Connected=1    And IsActive = 1 ").Tables["BankAccounts"];
             comboBox_BankAccount.DisplayMember = "AccountNumber";
             comboBox_BankAccount.ValueMember = "AccountId";
-            dataset = null;
         }
 
         private void IrankishFrom_Load(object sender, EventArgs e)

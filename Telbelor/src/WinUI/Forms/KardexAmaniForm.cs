@@ -24,8 +24,7 @@ namespace Telbelor.WinUI.Forms
                 this.Text = "كاردكس اماني هاي دريافتي";
 
             m_CustomerDA = new CustomerDA();
-            System.Data.DataSet myDS = m_CustomerDA.FindAllCustomer(" ");
-            comboBox_Customer.DataSource = myDS.Tables["Customer"];
+            comboBox_Customer.DataSource = m_CustomerDA.FindAllCustomer(" ").Tables["Customer"];
             comboBox_Customer.DisplayMember = "CustomerName";
             comboBox_Customer.ValueMember = "CustomerId";
         }

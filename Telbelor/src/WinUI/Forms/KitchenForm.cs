@@ -81,8 +81,7 @@ namespace Telbelor.WinUI.Forms
         {
             NewMode = false;
             KitchenList.dv.CurrentCell = KitchenList.dv.Rows[_GridIndex].Cells[KitchenList.ColumnSearch];
-            int _ID = Convert.ToInt32(KitchenList.dv.CurrentRow.Cells["KitchenId"].Value);
-            Kitchen_Data = m_KitchenDA.GetById(_ID);
+            Kitchen_Data = m_KitchenDA.GetById(Convert.ToInt32(KitchenList.dv.CurrentRow.Cells["KitchenId"].Value));
             FillForm(Kitchen_Data);
         }
 
@@ -242,8 +241,7 @@ namespace Telbelor.WinUI.Forms
             string name = SafeFarsiStr(textBox_KitchenName.Text);
             if (NewMode == true && m_KitchenDA.FindDTO("").Any(s => s.KitchenName == name))
             {
-                string str = "نام آشپزخانه تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "نام آشپزخانه تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                 {
                     return false;
                 }
@@ -253,8 +251,8 @@ namespace Telbelor.WinUI.Forms
             Kitchen_Data.KitchenName = name;
             Kitchen_Data.PrinterName = textBox_PrinterName.Text.Trim();
             Kitchen_Data.PaperName = textBox_PaperName.Text.Trim();
-            Kitchen_Data.FewPrint = Convert.ToInt32(integerUpDown_FewPrint.Value);
-            Kitchen_Data.OrderPrint = Convert.ToInt32(integerUpDown_OrderPrint.Value);
+            Kitchen_Data.FewPrint = integerUpDown_FewPrint.Value;
+            Kitchen_Data.OrderPrint = integerUpDown_OrderPrint.Value;
             Kitchen_Data.PrintOtherOrder = checkBox_PrintOtherOrder.Checked;
             Kitchen_Data.JustPrintInvoiceNumber = checkBox_JustPrintInvoiceNumber.Checked;
             Kitchen_Data.EndComment1 = SafeFarsiStr(textBox_EndComment1.Text);

@@ -57,8 +57,7 @@ namespace Telbelor.WinUI.Forms
         {
             NewMode = false;
             NesbatList.dv.CurrentCell = NesbatList.dv.Rows[rowIndex].Cells[NesbatList.ColumnSearch];
-            int NesbatId = Convert.ToInt32(NesbatList.dv.CurrentRow.Cells["NesbatId"].Value);
-            Nesbat_Data = m_NesbatDA.GetById(NesbatId);
+            Nesbat_Data = m_NesbatDA.GetById(Convert.ToInt32(NesbatList.dv.CurrentRow.Cells["NesbatId"].Value));
             FillForm(Nesbat_Data);
         }
 
@@ -104,8 +103,7 @@ namespace Telbelor.WinUI.Forms
             IList<NesbatDTO> lstNesbat = m_NesbatDA.FindDTO("");
             if (lstNesbat.Any(b => b.NesbatName == name && (NewMode || b.NesbatId != Nesbat_Data.NesbatId)))
             {
-                string message = "نام نسبت تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                if (MsgBox.ShowMessage(0, "نام نسبت تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                     return false;
             }

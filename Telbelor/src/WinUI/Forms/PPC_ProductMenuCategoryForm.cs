@@ -60,8 +60,7 @@ namespace Telbelor.WinUI.Forms
         {
             NewMode = false;
             PPC_ProductMenuCategoryList.dv.CurrentCell = PPC_ProductMenuCategoryList.dv.Rows[_GridIndex].Cells[PPC_ProductMenuCategoryList.ColumnSearch];
-            int _ID = Convert.ToInt32(PPC_ProductMenuCategoryList.dv.CurrentRow.Cells["PPC_ProductMenuCategoryId"].Value);
-            PPC_ProductMenuCategory_Data = m_PPC_ProductMenuCategoryDA.GetById(_ID);
+            PPC_ProductMenuCategory_Data = m_PPC_ProductMenuCategoryDA.GetById(Convert.ToInt32(PPC_ProductMenuCategoryList.dv.CurrentRow.Cells["PPC_ProductMenuCategoryId"].Value));
             FillForm(PPC_ProductMenuCategory_Data);
         }
 
@@ -121,8 +120,7 @@ namespace Telbelor.WinUI.Forms
             string name = SafeFarsiStr(textBox_CategoryName.Text);
             if (NewMode == true && m_PPC_ProductMenuCategoryDA.FindDTO("").Any(s => s.CategoryName == name))
             {
-                string str = "نام دسته تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "نام دسته تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                 {
                     return false;
                 }
@@ -130,7 +128,7 @@ namespace Telbelor.WinUI.Forms
 
             int _ID = PPC_ProductMenuCategory_Data.PPC_ProductMenuCategoryId;
             PPC_ProductMenuCategory_Data.CategoryName = name;
-            PPC_ProductMenuCategory_Data.CategoryOrder = Convert.ToInt32(integerUpDown_CategoryOrder.Value);
+            PPC_ProductMenuCategory_Data.CategoryOrder = integerUpDown_CategoryOrder.Value;
             PPC_ProductMenuCategory_Data.IsActive = checkBox_IsActive.Checked;
             if (NewMode == true)
             {

@@ -61,8 +61,7 @@ namespace Telbelor.WinUI.Forms
         {
             NewMode = false;
             PaperSizeList.dv.CurrentCell = PaperSizeList.dv.Rows[rowIndex].Cells[PaperSizeList.ColumnSearch];
-            int PaperSizeId = Convert.ToInt32(PaperSizeList.dv.CurrentRow.Cells["PaperSizeId"].Value);
-            PaperSize_Data = m_PaperSizeDA.GetById(PaperSizeId);
+            PaperSize_Data = m_PaperSizeDA.GetById(Convert.ToInt32(PaperSizeList.dv.CurrentRow.Cells["PaperSizeId"].Value));
             FillForm(PaperSize_Data);
         }
 
@@ -108,8 +107,7 @@ namespace Telbelor.WinUI.Forms
             IList<PaperSizeDTO> lstPaperSize = m_PaperSizeDA.FindDTO("");
             if (lstPaperSize.Any(b => b.PaperSizeName == name && (NewMode || b.PaperSizeId != PaperSize_Data.PaperSizeId)))
             {
-                string message = "نام سایز کاغذ تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
+                if (MsgBox.ShowMessage(0, "نام سایز کاغذ تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                     return false;
             }

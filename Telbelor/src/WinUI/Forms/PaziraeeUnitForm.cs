@@ -53,8 +53,7 @@ namespace Telbelor.WinUI.Forms
         // chosen yet (the list shows a unit with both).
         private void FillCustomers(ComboBox combo)
         {
-            System.Data.DataSet DS = m_CustomerDA.FindAllCustomer(" WHERE (IsActive=1) ");
-            DataTable table = DS.Tables["Customer"];
+            DataTable table = m_CustomerDA.FindAllCustomer(" WHERE (IsActive=1) ").Tables["Customer"];
             DataRow none = table.NewRow();
             none["CustomerId"] = 0;
             none["CustomerName"] = "";

@@ -115,8 +115,7 @@ namespace Telbelor.WinUI.Forms
             DataTable dt = ds.Tables["PazireshDT"];
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                int id = Convert.ToInt32(dataGridView1.Rows[i].Cells["Room_CustomerId"].Value);
-                Room_CustomerDATA r = m_Room_CustomerDA.GetById(id);
+                Room_CustomerDATA r = m_Room_CustomerDA.GetById(Convert.ToInt32(dataGridView1.Rows[i].Cells["Room_CustomerId"].Value));
                 if (r == null) continue;
                 string Madarek = string.Join(" ، ", new[] {
                     r.GozarNameh ? "گذرنامه" : "", r.Shenasnameh ? "شناسنامه" : "", r.Govahinameh ? "گواهینامه" : "",
