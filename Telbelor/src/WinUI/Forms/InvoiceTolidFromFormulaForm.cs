@@ -27,7 +27,7 @@ namespace Telbelor.WinUI.Forms
         private SarfaslDA m_SarfaslDA;
         private Product_AnbarDA m_Product_AnbarDA;
         private MyPcDefaultDA m_MyPcDefaultDA;
-        private char mych;
+        private char myInvoiceType;
         private bool NewMode;
         private Invoice_TolidDATA my_Invoice_TolidDATA;
         /// <summary>
@@ -77,8 +77,8 @@ namespace Telbelor.WinUI.Forms
             m_SarfaslDA = new SarfaslDA();
             m_Product_AnbarDA = new Product_AnbarDA();
             m_MyPcDefaultDA = new MyPcDefaultDA();
-            mych = _InvoiceType;
-            if (mych == 'T')
+            myInvoiceType = _InvoiceType;
+            if (myInvoiceType == 'T')
             {
                 this.Text = "تولید طبق فرمول";
                 label_Few.Text = "تعداد تولیدی :";
@@ -90,7 +90,7 @@ namespace Telbelor.WinUI.Forms
                 label_TamamShodeh.Visible = false;
                 textBox_TamamShodeh.Visible = false;
             }
-            comboBox_Product.DataSource = m_TolidFormulaDA.FindAllFormulaId(mych).Tables["TolidFormula"];
+            comboBox_Product.DataSource = m_TolidFormulaDA.FindAllFormulaId(myInvoiceType).Tables["TolidFormula"];
             comboBox_Product.DisplayMember = "ProductName";
             comboBox_Product.ValueMember = "ProductId";
             textBox_Few.TextChanged += new EventHandler(this.textBox_Few_TextChanged);
@@ -130,7 +130,7 @@ namespace Telbelor.WinUI.Forms
             {
                 return;
             }
-            my_TolidFormulaDATA = m_TolidFormulaDA.GetByProductId(Convert.ToInt32(comboBox_Product.SelectedValue), mych);
+            my_TolidFormulaDATA = m_TolidFormulaDA.GetByProductId(Convert.ToInt32(comboBox_Product.SelectedValue), myInvoiceType);
             if (my_TolidFormulaDATA == null)
             {
                 return;
@@ -166,7 +166,7 @@ namespace Telbelor.WinUI.Forms
             my_Invoice_TolidDATA.ProductCode = my_Invoice_TolidDATA.TheProduct.ProductCode;
             my_Invoice_TolidDATA.UOMId = my_Invoice_TolidDATA.TheProduct.UOMId;
             my_Invoice_TolidDATA.TheUOM = m_UOMDA.GetById(my_Invoice_TolidDATA.UOMId);
-            my_Invoice_TolidDATA.InvoiceType = mych;
+            my_Invoice_TolidDATA.InvoiceType = myInvoiceType;
             my_Invoice_TolidDATA.Few = Few;
 
             decimal MablaghKolRecipe = 0;
@@ -206,7 +206,7 @@ namespace Telbelor.WinUI.Forms
                 HazinehValue = HazinehValue + Hazineh.HazinehValue;
             }
 
-            if (mych == 'T')
+            if (myInvoiceType == 'T')
             {
                 // The overheads are per unit, as Invoice_TolidDA posts them (quantity × overhead).
                 my_Invoice_TolidDATA.Price = MablaghKolRecipe / Few + HazinehValue;
@@ -219,7 +219,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private bool ControlMojodiKala()
         {
-            if (mych != 'T' || m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "NegativeSale"))
+            if (myInvoiceType != 'T' || m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "NegativeSale"))
             {
                 return true;
             }
@@ -319,15 +319,15 @@ namespace Telbelor.WinUI.Forms
                 return;
             }
 
-            if (mych == 'T' && my_Invoice_TolidDATA.Price <= 0)
+            if (myInvoiceType == 'T' && my_Invoice_TolidDATA.Price <= 0)
             {
                 MessageBox.Show("قيمت تمام شده محصول مثبت نمي باشد ، لطفا بررسي فرمائيد ", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
-            int MaxNumbr = NewMode ? m_Invoice_TolidDA.MaxInvoiceTolidNumber(mych) : my_Invoice_TolidDATA.InvoiceNumber;
+            int MaxNumbr = NewMode ? m_Invoice_TolidDA.MaxInvoiceTolidNumber(myInvoiceType) : my_Invoice_TolidDATA.InvoiceNumber;
             DialogResult Accept;
-            if (mych == 'T')
+            if (myInvoiceType == 'T')
             {
                 Accept = new InvoiceTolidAcceptForm(comboBox_Product.Text, my_Invoice_TolidDATA.Price, Few, MaxNumbr).ShowDialog();
             }

@@ -199,14 +199,14 @@ namespace Telbelor.WinUI.Forms
                 if (F.ShowDialog() == DialogResult.OK)
                 {
                     SetTab(myRest_ProductMenuDATA, F.myPPC_ProductMenuDATA);
-                    int Aff = 0;
-                    m_Rest_ProductMenuDA.Update(myRest_ProductMenuDATA, out Aff);
-                    if (Aff == -1)
+                    int NetWorkCode = 0;
+                    m_Rest_ProductMenuDA.Update(myRest_ProductMenuDATA, out NetWorkCode);
+                    if (NetWorkCode == -1)
                     {
                         MessageBox.Show(" منوی مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     }
                     else
-                        if (Aff != 0)
+                        if (NetWorkCode != 0)
                         {
                             MessageBox.Show(" منوی مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح منو ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                         }

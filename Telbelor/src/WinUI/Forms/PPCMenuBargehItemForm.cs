@@ -113,13 +113,13 @@ namespace Telbelor.WinUI.Forms
                 else
                 {
                     // The existing row is fetched again for its id; null means another user removed it.
-                    PPC_ProductMenuItemDATA k = m_PPC_ProductMenuItemDA.GetByPPC_ProductMenuIdANDButtonNo(PPC_ProductMenu.PPC_ProductMenuId, ButtonNo);
-                    if (k == null)
+                    PPC_ProductMenuItemDATA StoredItem = m_PPC_ProductMenuItemDA.GetByPPC_ProductMenuIdANDButtonNo(PPC_ProductMenu.PPC_ProductMenuId, ButtonNo);
+                    if (StoredItem == null)
                     {
                         MessageBox.Show("کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                         return;
                     }
-                    Item.PPC_ProductMenuItemId = k.PPC_ProductMenuItemId;
+                    Item.PPC_ProductMenuItemId = StoredItem.PPC_ProductMenuItemId;
                     BeroozResani = m_PPC_ProductMenuItemDA.Update(Item);
                 }
                 if (!BeroozResani)

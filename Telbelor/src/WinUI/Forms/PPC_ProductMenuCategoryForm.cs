@@ -136,9 +136,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int _recordDeleted = 0;
-                m_PPC_ProductMenuCategoryDA.Update(PPC_ProductMenuCategory_Data, out _recordDeleted);
-                if (_recordDeleted != 0)
+                int NetWorkCode = 0;
+                m_PPC_ProductMenuCategoryDA.Update(PPC_ProductMenuCategory_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 { System.Windows.Forms.MessageBox.Show("دسته بندی مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح دسته بندی ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه "); }
                 NewMode = true;
             }
