@@ -8,7 +8,7 @@ using Telbelor.WinUI.Lists;
 namespace Telbelor.WinUI.Forms
 {
     /// <summary>
-    /// A main group of the products, opened by ProductSubGroupList. It saves through
+    /// A sub group of the products, opened by ProductSubGroupList. It saves through
     /// ProductSubGroupDA itself and reloads the list's grid, as ProductColorForm does.
     /// </summary>
     public partial class ProductSubGroupForm : BaseForm1

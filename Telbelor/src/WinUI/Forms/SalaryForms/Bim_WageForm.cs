@@ -4,9 +4,9 @@ using Telbelor.Model.Data.SalaryData;
 namespace Telbelor.WinUI.Forms.SalaryForms
 {
     /// <summary>
-    /// Enters or edits one insured wage row of a staff member. Written from Bim_WageList, which
-    /// opens it with the member's Per_ID for a new row or with the stored row, and on OK inserts or
-    /// updates my_Bim_WageDATA.
+    /// Enters or edits one insured wage row of a staff member. Bim_WageList opens it with the
+    /// member's Per_ID for a new row or with the stored row, and on OK inserts or updates
+    /// my_Bim_WageDATA.
     /// </summary>
     public class Bim_WageForm : Form
     {
