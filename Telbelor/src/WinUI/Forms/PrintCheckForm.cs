@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -38,8 +37,7 @@ namespace Telbelor.WinUI.Forms
         {
             // The unsaved default layout comes first, as on the layout form.
             comboBox_Tarh.Items.Add(DefaultTarh);
-            IList<string> myReports = m_CheckPrintTarhSettingDA.GetListOfReportName();
-            foreach (string myName in myReports) comboBox_Tarh.Items.Add(myName);
+            foreach (string myName in m_CheckPrintTarhSettingDA.GetListOfReportName()) comboBox_Tarh.Items.Add(myName);
             string myDefault = m_SoftwareSettingDA.GetStringByName("CheckPrintTarhRepDefaultName").Trim();
             if (comboBox_Tarh.Items.Contains(myDefault)) comboBox_Tarh.SelectedItem = myDefault;
             else comboBox_Tarh.SelectedIndex = 0;
@@ -168,7 +166,7 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private Font ItemFont(CheckPrintTarhSettingItemsDATA theItem)
         {
-            string myStyle = Convert.ToString(theItem.GhalamStyle).ToLower();
+            string myStyle = theItem.GhalamStyle.ToLower();
             FontStyle FoSt = FontStyle.Regular;
             if (myStyle.IndexOf("bold") >= 0) FoSt = FontStyle.Bold;
             if (myStyle.IndexOf("italic") >= 0) FoSt |= FontStyle.Italic;

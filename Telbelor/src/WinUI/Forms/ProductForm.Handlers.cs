@@ -495,8 +495,7 @@ namespace Telbelor.WinUI.Forms
                 // stored product picture.
                 MemoryStream ms=new MemoryStream();
                 pictureBox1.Image.Save(ms, pictureBox1.Image.RawFormat); 
-                byte[] m=ms.GetBuffer();
-                ProductPictureLargerForm frm=new ProductPictureLargerForm(m,ProductAnbar_Data.TheProduct.ProductName);
+                ProductPictureLargerForm frm=new ProductPictureLargerForm(ms.GetBuffer(),ProductAnbar_Data.TheProduct.ProductName);
                 frm.ShowDialog();
                 
             }        
@@ -922,8 +921,7 @@ namespace Telbelor.WinUI.Forms
 
         private void button_CalcAveTamamshodeh_Click(object sender, EventArgs e)
         {
-            decimal aa = m_ProductDA.CalcAveTamamshodehNEW(ProductAnbar_Data.ProductId, "", "");
-            textBox_PhiTamamShodehAfterMaliatAvarez.Text = this.m_CommonDA.FixedMyNumber(aa.ToString());
+            textBox_PhiTamamShodehAfterMaliatAvarez.Text = this.m_CommonDA.FixedMyNumber(m_ProductDA.CalcAveTamamshodehNEW(ProductAnbar_Data.ProductId, "", "").ToString());
         }
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -948,8 +946,7 @@ namespace Telbelor.WinUI.Forms
 
         private void FillVasetehPorsant()
         {
-            VasetehLevelProductDA m_vasetehPorsant = new VasetehLevelProductDA();
-            this.dataGridView_VasetehPorsant.DataSource = m_vasetehPorsant.FindDTO(" WHERE     (ProductId = " + ProductAnbar_Data.TheProduct.ProductId + ") ");
+            this.dataGridView_VasetehPorsant.DataSource = new VasetehLevelProductDA().FindDTO(" WHERE     (ProductId = " + ProductAnbar_Data.TheProduct.ProductId + ") ");
         }
 
         private void button_NewVasetehPorsant_Click(object sender, EventArgs e)

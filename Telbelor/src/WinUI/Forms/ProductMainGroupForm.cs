@@ -130,15 +130,13 @@ namespace Telbelor.WinUI.Forms
             var others = m_ProductMainGroupDA.FindDTO("").Where(g => NewMode || g.ProductMainGroupId != ProductMainGroup_Data.ProductMainGroupId).ToList();
             if (others.Any(g => g.ProductMainGroupName == name))
             {
-                string ms = "نام گروه تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
+                if (MsgBox.ShowMessage(0, "نام گروه تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK) return false;
             }
             if (others.Any(g => g.ProductMainGroupCode == code))
             {
-                string ms = "کد گروه تكراري است . لطفا اصلاح فرمایید";
-                MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
+                MsgBox.ShowMessage(0, "کد گروه تكراري است . لطفا اصلاح فرمایید", " ", "تایید", "", "",
                    MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                    MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 return false;

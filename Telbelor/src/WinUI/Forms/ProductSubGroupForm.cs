@@ -140,15 +140,13 @@ namespace Telbelor.WinUI.Forms
             var others = m_ProductSubGroupDA.FindDTOAll("").Where(g => NewMode || g.ProductSubGroupId != ProductSubGroup_Data.ProductSubGroupId).ToList();
             if (sameMain.Any(r => Convert.ToString(r["ProductSubGroupName"]) == name))
             {
-                string ms = "نام گروه تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
+                if (MsgBox.ShowMessage(0, "نام گروه تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK) return false;
             }
             if (others.Any(g => g.ProductSubGroupCode == code))
             {
-                string ms = "کد گروه تكراري است . لطفا اصلاح فرمایید";
-                MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
+                MsgBox.ShowMessage(0, "کد گروه تكراري است . لطفا اصلاح فرمایید", " ", "تایید", "", "",
                    MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                    MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 return false;

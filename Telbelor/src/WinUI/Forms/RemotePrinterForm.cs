@@ -137,8 +137,7 @@ namespace Telbelor.WinUI.Forms
             string name = SafeFarsiStr(textBox_RemotePrinterName.Text);
             if (NewMode == true && m_RemotePrinterDA.FindDTO("").Any(s => s.RemotePrinterName == name))
             {
-                string str = "نام چاپگر تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "نام چاپگر تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                 {
                     return false;
                 }
@@ -148,7 +147,7 @@ namespace Telbelor.WinUI.Forms
             RemotePrinter_Data.RemotePrinterName = name;
             RemotePrinter_Data.PrinterName = textBox_PrinterName.Text.Trim();
             RemotePrinter_Data.PaperName = textBox_PaperName.Text.Trim();
-            RemotePrinter_Data.FewPrint = Convert.ToInt32(integerUpDown_FewPrint.Value);
+            RemotePrinter_Data.FewPrint = integerUpDown_FewPrint.Value;
             RemotePrinter_Data.Description = SafeFarsiStr(textBox_Description.Text);
             if (NewMode == true)
             {

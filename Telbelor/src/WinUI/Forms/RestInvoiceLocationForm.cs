@@ -119,8 +119,7 @@ namespace Telbelor.WinUI.Forms
             string name = SafeFarsiStr(textBox_LocationName.Text);
             if (NewMode == true && m_RestInvoiceLocationDA.FindDTO("").Any(s => s.LocationName == name))
             {
-                string str = "نام مکان تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "نام مکان تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                 {
                     return false;
                 }
@@ -128,7 +127,7 @@ namespace Telbelor.WinUI.Forms
 
             int _ID = RestInvoiceLocation_Data.LocationId;
             RestInvoiceLocation_Data.LocationName = name;
-            RestInvoiceLocation_Data.FewButton = Convert.ToInt32(integerUpDown_FewButton.Value);
+            RestInvoiceLocation_Data.FewButton = integerUpDown_FewButton.Value;
             if (NewMode == true)
             {
                 _ID = m_RestInvoiceLocationDA.Insert(RestInvoiceLocation_Data);

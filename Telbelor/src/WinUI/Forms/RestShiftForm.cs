@@ -114,8 +114,7 @@ namespace Telbelor.WinUI.Forms
             string name = SafeFarsiStr(textBox_ShiftName.Text);
             if (NewMode == true && m_RestShiftDA.FindDTO("").Any(s => s.ShiftName == name))
             {
-                string str = "نام شیفت تكراري است . آيا ثبت شود ؟";
-                if (MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
+                if (MsgBox.ShowMessage(0, "نام شیفت تكراري است . آيا ثبت شود ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.OK)
                 {
                     return false;
                 }

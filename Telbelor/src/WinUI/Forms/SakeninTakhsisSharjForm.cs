@@ -91,8 +91,7 @@ namespace Telbelor.WinUI.Forms
             bool _Error = false;
             SanadDATA tmp_SanadDATA = new SanadDATA();
             tmp_SanadDATA.StatusId = 1;
-            string s_date = m_CommonDA.MiladiToShamsi(DateTime.Now);
-            tmp_SanadDATA.SanadDate = m_CommonDA.ShamsiToMiladi(s_date);
+            tmp_SanadDATA.SanadDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now));
             tmp_SanadDATA.UserId = HomePage.CurrentUser_Data.UserId;
             tmp_SanadDATA.theUser = HomePage.CurrentUser_Data;
             tmp_SanadDATA.Comment = SafeFarsiStr("تخصیص شارژ به ساکنین") + " " + SafeFarsiStr(textBox_CommentLine.Text);
