@@ -72,12 +72,12 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
-        /// Makes row p of the list current and loads its group from the database for editing.
+        /// Makes the list's row at rowIndex current and loads its group from the database for editing.
         /// </summary>
-        private void ShowRow(int p)
+        private void ShowRow(int rowIndex)
         {
             NewMode = false;
-            ProductMainGroupList.dv.CurrentCell = ProductMainGroupList.dv.Rows[p].Cells[ProductMainGroupList.ColumnSearch];
+            ProductMainGroupList.dv.CurrentCell = ProductMainGroupList.dv.Rows[rowIndex].Cells[ProductMainGroupList.ColumnSearch];
             int id = Convert.ToInt32(ProductMainGroupList.dv.CurrentRow.Cells["ProductMainGroupId"].Value);
             ProductMainGroup_Data = m_ProductMainGroupDA.GetById(id);
             textBox_ProductMainGroupCode.Enabled = false;

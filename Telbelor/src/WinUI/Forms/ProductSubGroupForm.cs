@@ -78,12 +78,12 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
-        /// Makes row p of the list current and loads its group from the database for editing.
+        /// Makes the list's row at rowIndex current and loads its group from the database for editing.
         /// </summary>
-        private void ShowRow(int p)
+        private void ShowRow(int rowIndex)
         {
             NewMode = false;
-            ProductSubGroupList.dv.CurrentCell = ProductSubGroupList.dv.Rows[p].Cells[ProductSubGroupList.ColumnSearch];
+            ProductSubGroupList.dv.CurrentCell = ProductSubGroupList.dv.Rows[rowIndex].Cells[ProductSubGroupList.ColumnSearch];
             int id = Convert.ToInt32(ProductSubGroupList.dv.CurrentRow.Cells["ProductSubGroupId"].Value);
             ProductSubGroup_Data = m_ProductSubGroupDA.GetById(id);
             textBox_ProductSubGroupCode.Enabled = false;

@@ -109,11 +109,11 @@ namespace Telbelor.WinUI.Forms
             {
                 return;
             }
-            int m_SanadNumber1 = 0;
-            int m_SanadNumber2 = 0;
-            m_SanadDA.Calc_Sanad1_Sanad2_ForNew(tmp_SanadDATA.SanadDate, ref m_SanadNumber1, ref m_SanadNumber2);
-            tmp_SanadDATA.SanadNumber1 = m_SanadNumber1;
-            tmp_SanadDATA.SanadNumber2 = m_SanadNumber2;
+            int sanadNumber1 = 0;
+            int sanadNumber2 = 0;
+            m_SanadDA.Calc_Sanad1_Sanad2_ForNew(tmp_SanadDATA.SanadDate, ref sanadNumber1, ref sanadNumber2);
+            tmp_SanadDATA.SanadNumber1 = sanadNumber1;
+            tmp_SanadDATA.SanadNumber2 = sanadNumber2;
             if (tmp_SanadDATA.SanadNumber1 == 0)
             {
                 return;
@@ -164,15 +164,15 @@ namespace Telbelor.WinUI.Forms
             tmp_SharjDetailDATA.ExpenseCenterId = 0;
             tmp_SanadDATA.SanadDetails.Add(tmp_SharjDetailDATA);
 
-            int m_SanadId = m_SanadDA.Insert(tmp_SanadDATA);
-            if (m_SanadId > 0)
+            int sanadId = m_SanadDA.Insert(tmp_SanadDATA);
+            if (sanadId > 0)
             {
                 string s_SanadNumber = "";
                 if (tmp_SanadDATA.SanadNumber2 == 0)
                     s_SanadNumber = tmp_SanadDATA.SanadNumber1.ToString();
                 else
                     s_SanadNumber = tmp_SanadDATA.SanadNumber1.ToString() + '/' + tmp_SanadDATA.SanadNumber2.ToString();
-                SabtSanadForm tmp_SabtSanadForm = new SabtSanadForm(m_SanadId, s_SanadNumber);
+                SabtSanadForm tmp_SabtSanadForm = new SabtSanadForm(sanadId, s_SanadNumber);
                 tmp_SabtSanadForm.ShowDialog();
                 this.Close();
             }
