@@ -15,7 +15,7 @@ namespace Telbelor.WinUI.Forms
     ///     Product.txt   ProductCode,ProductName,SalePrice   (the product code is the barcode the reader scans)
     ///     Customer.txt  CustomerCode,CustomerName,OfficeTel,OfficeMobile,Address
     ///     User.txt      UserId,UserName
-    /// The code names no layout of the device's own, so this is the plainest file its menu entry needs.
+    /// The device has no layout of its own here; these are plain files.
     /// A list with nothing ticked writes no file.
     /// </summary>
     public partial class SendToDataCollectorForm : BaseForm1

@@ -5,8 +5,8 @@ using Telbelor.Model.Data.SalaryData;
 namespace Telbelor.WinUI.Forms.SalaryForms
 {
     /// <summary>
-    /// Enters or edits the payroll record of one staff member. Written from CustomersList, which
-    /// opens it for a customer with no record yet (customer id and name) or with the stored record,
+    /// Enters or edits the payroll record of one staff member. CustomersList opens it
+    /// for a customer with no record yet (customer id and name) or with the stored record,
     /// and on OK inserts or updates my_PersonliData.
     /// </summary>
     public class PerformingPersonelForm : Form
