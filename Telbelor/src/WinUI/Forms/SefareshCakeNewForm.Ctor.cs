@@ -232,7 +232,7 @@ namespace Telbelor.WinUI.Forms
             BindCakes();
             if (Picked)
             {
-                comboBox_Cake.SelectedValue = (myProductsList.myProductAnbar_Data as Product_AnbarDATA).ProductId;
+                comboBox_Cake.SelectedValue = myProductsList.myProductAnbar_Data.ProductId;
                 comboBox_Cake_SelectionChangeCommitted(sender, e);
             }
         }

@@ -130,8 +130,7 @@ namespace Telbelor.WinUI.Forms
             if (_CustomerId > 0 && textBox_FullName.Text.Trim() != "")
             {
                 CustomerData tmp_CustomerData = m_CustomerDA.GetById(_CustomerId);
-                decimal Etebar = tmp_CustomerData.Etebar + Convert.ToDecimal(numericEditBox_Etebar.Value);
-                m_CustomerDA.UpdateEtebarByRFID(_CustomerId, Etebar);
+                m_CustomerDA.UpdateEtebarByRFID(_CustomerId, tmp_CustomerData.Etebar + Convert.ToDecimal(numericEditBox_Etebar.Value));
             }
             else
             {

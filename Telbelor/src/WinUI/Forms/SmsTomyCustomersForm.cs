@@ -159,8 +159,7 @@ namespace Telbelor.WinUI.Forms
                     d.Number = lstNumber[i].Key;
                     d.Message = sms;
                     d.SendSMS = false;
-                    string Shamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                    d.InsertDate = m_CommonDA.ShamsiToMiladi(Shamsi);
+                    d.InsertDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now));
                     d.InsertTime = m_CommonDA.CurrentTimeLong();
                     d.CustomerId = lstNumber[i].Value;
                     m_SMSCenterDA.Insert(d);

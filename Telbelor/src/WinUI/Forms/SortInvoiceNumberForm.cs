@@ -35,8 +35,7 @@ namespace Telbelor.WinUI.Forms
                 return;
             }
 
-            char _InvoiceType = InvoiceTypes[comboBox_InvoiceType.SelectedIndex];
-            System.Data.DataTable _Invoices = m_InvoiceDA.FindInvoiceListForSort(_InvoiceType).Tables["Invoice"];
+            System.Data.DataTable _Invoices = m_InvoiceDA.FindInvoiceListForSort(InvoiceTypes[comboBox_InvoiceType.SelectedIndex]).Tables["Invoice"];
             if (_Invoices != null)
             {
                 uiGroupBox1.Enabled = false;
