@@ -141,9 +141,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int _Sp = 0;
-                m_SabaScaleDA.Update(SabaScale_Data, out _Sp);
-                if (_Sp != 0)
+                int NetWorkCode = 0;
+                m_SabaScaleDA.Update(SabaScale_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 {
                     MessageBox.Show("ترازوی مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح ترازو ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                 }

@@ -47,8 +47,8 @@ namespace Telbelor.WinUI.Forms
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            string Text = SafeFarsiStr(textBox_Search.Text.Trim());
-            if (Text == "")
+            string searchText = SafeFarsiStr(textBox_Search.Text.Trim());
+            if (searchText == "")
             {
                 errorProvider1.SetError(textBox_Search, "لطفا عبارت جستجو را وارد کنید");
                 return;
@@ -58,8 +58,8 @@ namespace Telbelor.WinUI.Forms
                 return;
             for (int i = _LastIndex; i < grid.RowCount; i++)
             {
-                object Value = grid.GetRow(i).Cells[ColName].Value;
-                if (Value != null && Value.ToString().Contains(Text))
+                object cellValue = grid.GetRow(i).Cells[ColName].Value;
+                if (cellValue != null && cellValue.ToString().Contains(searchText))
                 {
                     _LastIndex = i + 1;
                     grid.Row = i;

@@ -173,11 +173,11 @@ namespace Telbelor.WinUI.Forms
         {
             if (comboBox_Customer.SelectedValue != null)
             {
-                CustomerData CuD = m_CustomerDA.GetById(Convert.ToInt32(comboBox_Customer.SelectedValue));
-                textBox_SefareshDahandehName.Text = CuD.FullName;
-                textBox_SefareshDahandehTel.Text = CuD.OfficeMobile;
-                textBox_TahivilGirandehName.Text = CuD.FullName;
-                textBox_TahivilGirandehTel.Text = CuD.OfficeMobile;
+                CustomerData TheCustomer = m_CustomerDA.GetById(Convert.ToInt32(comboBox_Customer.SelectedValue));
+                textBox_SefareshDahandehName.Text = TheCustomer.FullName;
+                textBox_SefareshDahandehTel.Text = TheCustomer.OfficeMobile;
+                textBox_TahivilGirandehName.Text = TheCustomer.FullName;
+                textBox_TahivilGirandehTel.Text = TheCustomer.OfficeMobile;
             }
         }
 

@@ -36,10 +36,10 @@ namespace Telbelor.WinUI.Forms
             m_UserDA = new DA.UserDA();
             m_SoftwareSettingDA = new DA.SoftwareSettingDA();
 
-            string m_Default = m_SoftwareSettingDA.GetStringByName("InvoiceItemDefaultSaveTextFile");
-            if (m_Default == "")
-                m_Default = Application.StartupPath;
-            textBox_FilePath.Text = m_Default;
+            string defaultFolder = m_SoftwareSettingDA.GetStringByName("InvoiceItemDefaultSaveTextFile");
+            if (defaultFolder == "")
+                defaultFolder = Application.StartupPath;
+            textBox_FilePath.Text = defaultFolder;
         }
 
         private void SendToDataCollectorForm_Load(object sender, EventArgs e)
