@@ -1,5 +1,5 @@
 // Stand-in for the Janus GridEX library (not served by any registry): tables, columns, rows, cells,
-// value lists, layouts, format styles and event arguments, written from Telbelor's callers.
+// value lists, layouts, format styles and event arguments.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

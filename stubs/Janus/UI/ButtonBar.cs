@@ -1,5 +1,5 @@
 // Stand-in for the Janus WinForms controls (Janus.Windows.ButtonBar): group headers stacked top down; a click on
-// a header selects its group and shows the group's container control below it. Written from the callers in Telbelor.
+// a header selects its group and shows the group's container control below it.
 using System;
 using System.Windows.Forms;
 using Janus.Windows.Common;

@@ -1,5 +1,5 @@
 // Stand-in for the Janus WinForms controls (Janus.Windows.UI, .CommandBars): a command bar over the framework's
-// ToolStrip, each command a tool strip item that raises CommandClick. Written from the callers in Telbelor.
+// ToolStrip, each command a tool strip item that raises CommandClick.
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,5 +1,5 @@
 // Stand-in for the Janus WinForms controls (Janus.Windows.Common): the keyed entries and their lists that
-// the explorer bar, button bar and command bar hold. Written from the callers in Telbelor.
+// the explorer bar, button bar and command bar hold.
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 // Stand-in for the Janus WinForms controls (Janus.Windows.UI.Dock): a panel that holds its inner container.
-// Written from the callers in Telbelor.
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -1,5 +1,5 @@
 // Stand-in for the Janus WinForms controls (Janus.Windows.EditControls): UIGroupBox over the framework's GroupBox.
-// Written from the callers in Telbelor; frame and colour styles are kept and not drawn.
+// Frame and colour styles are kept and not drawn.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // Stand-in for the Janus WinForms controls (Janus.Windows.ExplorerBar): a list of groups that open and close
-// on a click on their header, and items that raise ItemClick. Written from the callers in Telbelor.
+// on a click on their header, and items that raise ItemClick.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

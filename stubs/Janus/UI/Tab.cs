@@ -1,5 +1,5 @@
 // Stand-in for the Janus WinForms controls (Janus.Windows.UI.Tab): tabs over the framework's TabControl.
-// Written from the callers in Telbelor; text orientation and page colours are kept only.
+// Text orientation and page colours are kept only.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

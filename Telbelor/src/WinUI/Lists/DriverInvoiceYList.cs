@@ -1,6 +1,6 @@
 namespace Telbelor.WinUI.Lists
 {
-    /// <summary>The driver collective havaleh (DriverInvoiceY) list; its callers only open and show it.</summary>
+    /// <summary>The driver collective havaleh (DriverInvoiceY) list.</summary>
     public class DriverInvoiceYList : BaseList1
     {
         public DriverInvoiceYList()

@@ -1,6 +1,6 @@
 namespace Telbelor.WinUI.Lists
 {
-    /// <summary>The driver pre-invoice (DriverPreInvoice) list; its callers only open and show it.</summary>
+    /// <summary>The driver pre-invoice (DriverPreInvoice) list.</summary>
     public class DriverPreInvoiceList : BaseList1
     {
         public DriverPreInvoiceList()

@@ -4,7 +4,7 @@ using Telbelor.DA;
 namespace Telbelor.WinUI.Lists
 {
     /// <summary>
-    /// Written from its caller (HomePage): the issued receipts (Ghabz), newest first.
+    /// The issued receipts (Ghabz), newest first.
     /// </summary>
     public class GhabzList : BaseList1
     {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Telbelor.WinUI.Lists
 {
     /// <summary>
-    /// Written from its caller (HomePage): the transfers ('H' invoices) whose items carry an
+    /// The transfers ('H' invoices) whose items carry an
     /// expense center, the rows HavalehAnbarList leaves out.
     /// </summary>
     public class HavalehAnbarMarkazHazinehList : BaseList1

@@ -4,7 +4,7 @@ using Telbelor.DA;
 namespace Telbelor.WinUI.Lists
 {
     /// <summary>
-    /// Written from its caller (HomePage): the lottery numbers given to quick-sale invoices.
+    /// The lottery numbers given to quick-sale invoices.
     /// </summary>
     public class LotteryReportList : BaseList1
     {

@@ -7,7 +7,7 @@ using Telbelor.WinUI.Forms;
 namespace Telbelor.WinUI.Lists
 {
     /// <summary>
-    /// Written from its caller (HomePage): the recorded meetings (minutes), newest first. MeetingForm hands back the
+    /// The recorded meetings (minutes), newest first. MeetingForm hands back the
     /// meeting it was filled with; the list numbers it by its date and saves it, as EdariReportForm does its forms.
     /// </summary>
     public class MeetingList : BaseList1

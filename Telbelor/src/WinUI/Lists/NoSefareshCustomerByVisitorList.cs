@@ -7,7 +7,7 @@ using Telbelor.WinUI.Forms;
 namespace Telbelor.WinUI.Lists
 {
     /// <summary>
-    /// Written from its caller (HomePage): customers a visitor recorded as not ordering, with the
+    /// Customers a visitor recorded as not ordering, with the
     /// reason; a row is deleted as its sibling NovisitCustomerByVisitorList deletes its rows.
     /// </summary>
     public class NoSefareshCustomerByVisitorList : BaseList1

@@ -7,7 +7,7 @@ using Telbelor.Model.Data;
 namespace Telbelor.WinUI.Lists
 {
     /// <summary>
-    /// Written from its caller (InvoiceForm's search by all product codes): the products of the
+    /// InvoiceForm's search by all product codes: the products of the
     /// given warehouse (every warehouse for -1); OK hands back the chosen row as myProductAnbar_Data
     /// (no sub-unit is offered, so MyProSelect_UOM stays empty).
     /// </summary>

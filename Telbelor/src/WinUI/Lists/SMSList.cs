@@ -4,7 +4,7 @@ using Telbelor.DA;
 namespace Telbelor.WinUI.Lists
 {
     /// <summary>
-    /// Written from its caller (Security_UserControl): the messages queued in SMSCenter, sent or not.
+    /// The messages queued in SMSCenter, sent or not.
     /// </summary>
     public class SMSList : BaseList1
     {

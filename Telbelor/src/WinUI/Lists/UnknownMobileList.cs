@@ -1,6 +1,6 @@
 namespace Telbelor.WinUI.Lists
 {
-    /// <summary>The unknown mobile number (UnknownMobile) list; its callers only open and show it.</summary>
+    /// <summary>The unknown mobile number (UnknownMobile) list.</summary>
     public class UnknownMobileList : BaseList1
     {
         public UnknownMobileList()
