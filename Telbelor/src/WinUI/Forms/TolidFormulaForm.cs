@@ -238,9 +238,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int cc = 0;
-                m_TolidFormulaDA.Update(TolidFormula_Data, out cc);
-                if (cc != 0)
+                int NetWorkCode = 0;
+                m_TolidFormulaDA.Update(TolidFormula_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 {
                     MessageBox.Show("فرمول مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
                                     "لطفا فرم را بسته و جهت اصلاح فرمول ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");

@@ -99,9 +99,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int cc = 0;
-                m_UOMDA.Update(UOM_Data, out cc);
-                if (cc != 0)
+                int NetWorkCode = 0;
+                m_UOMDA.Update(UOM_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 {
                     MessageBox.Show("واحد مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                 }

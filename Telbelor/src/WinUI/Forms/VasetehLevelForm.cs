@@ -132,9 +132,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int cc = 0;
-                m_VasetehLevelDA.Update(VasetehLevel_Data, out cc);
-                if (cc != 0)
+                int NetWorkCode = 0;
+                m_VasetehLevelDA.Update(VasetehLevel_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 {
                     MessageBox.Show("سطح واسطه مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
                                     "لطفا فرم را بسته و جهت اصلاح سطح واسطه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");

@@ -75,9 +75,9 @@ namespace Telbelor.WinUI.Lists
                         my_Meeting.MeetingNumber1 = theNumber1;
                         my_Meeting.MeetingNumber2 = theNumber2;
                     }
-                    int i1 = 0;
-                    m_MeetingDA.Update(my_Meeting, out i1);
-                    if (i1 != 0)
+                    int NetWorkCode = 0;
+                    m_MeetingDA.Update(my_Meeting, out NetWorkCode);
+                    if (NetWorkCode != 0)
                         MessageBox.Show("سطر مورد نظر توسط کاربر دیگری تغییر داده شده است \n" + "لطفا فرم را بسته و جهت اصلاح سطر ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     this.dataGridView1.DataSource = m_MeetingDA.FindDTO(" ORDER BY dbo.Meeting.MeetingDate DESC");
                 }
