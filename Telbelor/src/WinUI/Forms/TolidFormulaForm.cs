@@ -197,8 +197,7 @@ namespace Telbelor.WinUI.Forms
             TolidFormulaDATA other = m_TolidFormulaDA.GetByProductId(product.ProductId, TolidFormula_Data.TypeLine);
             if (other != null && other.TolidFormulaId > 0 && other.TolidFormulaId != TolidFormula_Data.TolidFormulaId)
             {
-                string ms = "برای این کالا قبلا فرمول تعریف شده است . لطفا اصلاح فرمایید";
-                MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
+                MsgBox.ShowMessage(0, "برای این کالا قبلا فرمول تعریف شده است . لطفا اصلاح فرمایید", " ", "تایید", "", "",
                    MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                    MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 textBox_ProductCode.Select();
