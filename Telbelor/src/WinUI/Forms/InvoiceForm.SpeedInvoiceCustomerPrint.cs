@@ -20,24 +20,24 @@ namespace Telbelor.WinUI.Forms
                 Telbelor.WinUI.Forms.ReportsForm.SpeedInvoice1_CrystalReport rpt = new Telbelor.WinUI.Forms.ReportsForm.SpeedInvoice1_CrystalReport();
                 System.Drawing.Printing.PrinterSettings printerSettings = new System.Drawing.Printing.PrinterSettings();
                 System.Drawing.Printing.PrintDocument printDocument = new System.Drawing.Printing.PrintDocument();
-                string text = "";
-                string text2 = "";
+                string printerName = "";
+                string paperName = "";
                 // Workstation settings are keyed by the trimmed, lower-case host name, so every
                 // user on this machine shares the same printer choice.
-                text = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
-                text2 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize");
+                printerName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
+                paperName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize");
                 // First use on a workstation: the system default printer and its default paper are
                 // saved as this workstation's receipt settings, so later prints use them without
                 // asking.
-                if (text == "")
+                if (printerName == "")
                 {
-                    text = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
-                    m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName", text);
-                    text2 = printerSettings.DefaultPageSettings.PaperSize.PaperName;
-                    m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize", text2);
+                    printerName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
+                    m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName", printerName);
+                    paperName = printerSettings.DefaultPageSettings.PaperSize.PaperName;
+                    m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize", paperName);
                 }
-                printDocument.PrinterSettings.PrinterName = text;
-                rpt.PrintOptions.PrinterName = text;
+                printDocument.PrinterSettings.PrinterName = printerName;
+                rpt.PrintOptions.PrinterName = printerName;
                 CrystalDecisions.Shared.PageMargins pageMargins = default(CrystalDecisions.Shared.PageMargins);
                 int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
                 int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
@@ -50,15 +50,15 @@ namespace Telbelor.WinUI.Forms
                 rpt.PrintOptions.ApplyPageMargins(pageMargins);
                 for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
                 {
-                    int num = 0;
-                    if (printDocument.PrinterSettings.PaperSizes[i].PaperName == text2)
+                    int paperKind = 0;
+                    if (printDocument.PrinterSettings.PaperSizes[i].PaperName == paperName)
                     {
                         // The matched paper's raw kind (RawKind) is cast straight to the Crystal
                         // paper size. This relies on both enums using the same numbers. If no
-                        // paper name matches text2, the report keeps the paper size it was
+                        // paper name matches paperName, the report keeps the paper size it was
                         // designed with.
-                        num = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
-                        rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
+                        paperKind = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
+                        rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                         break;
                     }
                 }
@@ -87,136 +87,136 @@ namespace Telbelor.WinUI.Forms
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject3 = (section2.ReportObjects["Sarbarg1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 if (pageContentWidth - fieldObject3.Width >= 0) fieldObject3.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject3.Left = 0;
                 fieldObject3.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                string text3 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontName");
-                string stringByName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontStyle");
+                string sarbarg1FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontName");
+                string sarbarg1FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontStyle");
                 System.Drawing.FontStyle style = System.Drawing.FontStyle.Regular;
                 // The style text is matched by substring, in this order. "bold" sets Bold, but a
                 // later "regular" resets the style to Regular. italic, strikeout and underline are
                 // then OR'd in. So "Bold Italic" gives Bold|Italic, while "Regular Bold" gives
                 // Regular.
-                if (stringByName.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                if (stringByName.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                if (stringByName.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                if (stringByName.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                if (stringByName.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                int idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontSize");
-                int idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1ForeColorCode");
+                if (sarbarg1FontStyle.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (sarbarg1FontStyle.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (sarbarg1FontStyle.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (sarbarg1FontStyle.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (sarbarg1FontStyle.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int sarbarg1FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontSize");
+                int sarbarg1ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1ForeColorCode");
                 // The colour setting is a packed ARGB integer, the same form that Color.ToArgb
                 // produces.
-                fieldObject3.Color = System.Drawing.Color.FromArgb(idByName4);
+                fieldObject3.Color = System.Drawing.Color.FromArgb(sarbarg1ForeColorCode);
                 // If no font name is saved, a fixed bold font is used and the saved size is
                 // ignored. If a name is saved, the saved size is used as it stands. A size of 0
                 // makes the Font constructor throw ArgumentException.
                 System.Drawing.Font font = new System.Drawing.Font("B Tehran", 20f, System.Drawing.FontStyle.Bold);
-                if (text3 != "") font = new System.Drawing.Font(text3, (float)idByName3, style);
+                if (sarbarg1FontName != "") font = new System.Drawing.Font(sarbarg1FontName, (float)sarbarg1FontSize, style);
                 fieldObject3.ApplyFont(font);
 
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject4 = (section2.ReportObjects["Sarbarg2"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 if (pageContentWidth - fieldObject4.Width > 0) fieldObject4.Left = (pageContentWidth - fieldObject4.Width) / 2; else fieldObject4.Left = 0;
                 fieldObject4.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                string text4 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontName");
-                string stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontStyle");
+                string sarbarg2FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontName");
+                string sarbarg2FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontStyle");
                 style = System.Drawing.FontStyle.Regular;
-                if (stringByName2.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                if (stringByName2.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                if (stringByName2.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                if (stringByName2.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                if (stringByName2.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                int idByName5 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontSize");
-                int idByName6 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2ForeColorCode");
-                fieldObject4.Color = System.Drawing.Color.FromArgb(idByName6);
+                if (sarbarg2FontStyle.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (sarbarg2FontStyle.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (sarbarg2FontStyle.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (sarbarg2FontStyle.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (sarbarg2FontStyle.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int sarbarg2FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontSize");
+                int sarbarg2ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2ForeColorCode");
+                fieldObject4.Color = System.Drawing.Color.FromArgb(sarbarg2ForeColorCode);
                 System.Drawing.Font font2 = new System.Drawing.Font("B Tehran", 20f, System.Drawing.FontStyle.Bold);
-                if (text4 != "") font2 = new System.Drawing.Font(text4, (float)idByName5, style);
+                if (sarbarg2FontName != "") font2 = new System.Drawing.Font(sarbarg2FontName, (float)sarbarg2FontSize, style);
                 fieldObject4.ApplyFont(font2);
 
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject5 = (section4.ReportObjects["EndComment1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 if (pageContentWidth - fieldObject5.Width >= 0) fieldObject5.Left = (pageContentWidth - fieldObject5.Width) / 2; else fieldObject5.Left = 0;
                 fieldObject5.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                string text5 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontName");
-                string stringByName3 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontStyle");
+                string endComment1FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontName");
+                string endComment1FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontStyle");
                 style = System.Drawing.FontStyle.Regular;
-                if (stringByName3.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                if (stringByName3.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                if (stringByName3.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                if (stringByName3.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                if (stringByName3.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                int idByName7 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontSize");
-                int idByName8 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1ForeColorCode");
-                fieldObject5.Color = System.Drawing.Color.FromArgb(idByName8);
+                if (endComment1FontStyle.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (endComment1FontStyle.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (endComment1FontStyle.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (endComment1FontStyle.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (endComment1FontStyle.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int endComment1FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontSize");
+                int endComment1ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1ForeColorCode");
+                fieldObject5.Color = System.Drawing.Color.FromArgb(endComment1ForeColorCode);
                 System.Drawing.Font font3 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
-                if (text5 != "") font3 = new System.Drawing.Font(text5, (float)idByName7, style);
+                if (endComment1FontName != "") font3 = new System.Drawing.Font(endComment1FontName, (float)endComment1FontSize, style);
                 fieldObject5.ApplyFont(font3);
 
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject6 = (section2.ReportObjects["EndComment2"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 if (pageContentWidth - fieldObject3.Width >= 0) fieldObject6.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject6.Left = 0;
                 fieldObject6.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                string text6 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontName");
-                string stringByName4 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontStyle");
+                string endComment2FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontName");
+                string endComment2FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontStyle");
                 style = System.Drawing.FontStyle.Regular;
-                if (stringByName4.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                if (stringByName4.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                if (stringByName4.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                if (stringByName4.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                if (stringByName4.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                int idByName9 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontSize");
-                int idByName10 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2ForeColorCode");
-                fieldObject6.Color = System.Drawing.Color.FromArgb(idByName10);
+                if (endComment2FontStyle.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (endComment2FontStyle.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (endComment2FontStyle.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (endComment2FontStyle.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (endComment2FontStyle.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int endComment2FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontSize");
+                int endComment2ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2ForeColorCode");
+                fieldObject6.Color = System.Drawing.Color.FromArgb(endComment2ForeColorCode);
                 System.Drawing.Font font4 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
-                if (text6 != "") font4 = new System.Drawing.Font(text6, (float)idByName9, style);
+                if (endComment2FontName != "") font4 = new System.Drawing.Font(endComment2FontName, (float)endComment2FontSize, style);
                 fieldObject6.ApplyFont(font4);
 
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject7 = (section2.ReportObjects["EndComment3"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 if (pageContentWidth - fieldObject3.Width >= 0) fieldObject7.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject7.Left = 0;
                 fieldObject7.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                string text7 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontName");
-                string stringByName5 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontStyle");
+                string endComment3FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontName");
+                string endComment3FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontStyle");
                 style = System.Drawing.FontStyle.Regular;
-                if (stringByName5.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                if (stringByName5.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                if (stringByName5.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                if (stringByName5.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                if (stringByName5.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                int idByName11 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontSize");
-                int idByName12 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3ForeColorCode");
-                fieldObject7.Color = System.Drawing.Color.FromArgb(idByName12);
+                if (endComment3FontStyle.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (endComment3FontStyle.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (endComment3FontStyle.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (endComment3FontStyle.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (endComment3FontStyle.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int endComment3FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontSize");
+                int endComment3ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3ForeColorCode");
+                fieldObject7.Color = System.Drawing.Color.FromArgb(endComment3ForeColorCode);
                 System.Drawing.Font font5 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
-                if (text7 != "") font5 = new System.Drawing.Font(text7, (float)idByName11, style);
+                if (endComment3FontName != "") font5 = new System.Drawing.Font(endComment3FontName, (float)endComment3FontSize, style);
                 fieldObject7.ApplyFont(font5);
 
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject8 = (section2.ReportObjects["EndComment4"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 if (pageContentWidth - fieldObject3.Width >= 0) fieldObject8.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject8.Left = 0;
                 fieldObject8.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                string text8 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontName");
-                string stringByName6 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontStyle");
+                string endComment4FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontName");
+                string endComment4FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontStyle");
                 style = System.Drawing.FontStyle.Regular;
-                if (stringByName6.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                if (stringByName6.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                if (stringByName6.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                if (stringByName6.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                if (stringByName6.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                int idByName13 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontSize");
-                int idByName14 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4ForeColorCode");
-                fieldObject8.Color = System.Drawing.Color.FromArgb(idByName14);
+                if (endComment4FontStyle.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (endComment4FontStyle.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (endComment4FontStyle.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (endComment4FontStyle.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (endComment4FontStyle.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int endComment4FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontSize");
+                int endComment4ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4ForeColorCode");
+                fieldObject8.Color = System.Drawing.Color.FromArgb(endComment4ForeColorCode);
                 System.Drawing.Font font6 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
-                if (text8 != "") font6 = new System.Drawing.Font(text8, (float)idByName13, style);
+                if (endComment4FontName != "") font6 = new System.Drawing.Font(endComment4FontName, (float)endComment4FontSize, style);
                 fieldObject8.ApplyFont(font6);
 
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject9 = (section2.ReportObjects["EndComment5"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 if (pageContentWidth - fieldObject3.Width >= 0) fieldObject9.Left = (pageContentWidth - fieldObject3.Width) / 2; else fieldObject9.Left = 0;
                 fieldObject9.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                string text9 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontName");
-                string stringByName7 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontStyle");
+                string endComment5FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontName");
+                string endComment5FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontStyle");
                 style = System.Drawing.FontStyle.Regular;
-                if (stringByName7.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                if (stringByName7.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                if (stringByName7.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                if (stringByName7.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                if (stringByName7.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                int idByName15 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontSize");
-                int idByName16 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5ForeColorCode");
-                fieldObject9.Color = System.Drawing.Color.FromArgb(idByName16);
+                if (endComment5FontStyle.ToLower().IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                if (endComment5FontStyle.ToLower().IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                if (endComment5FontStyle.ToLower().IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                if (endComment5FontStyle.ToLower().IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                if (endComment5FontStyle.ToLower().IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                int endComment5FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontSize");
+                int endComment5ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5ForeColorCode");
+                fieldObject9.Color = System.Drawing.Color.FromArgb(endComment5ForeColorCode);
                 System.Drawing.Font font7 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
-                if (text9 != "") font7 = new System.Drawing.Font(text9, (float)idByName15, style);
+                if (endComment5FontName != "") font7 = new System.Drawing.Font(endComment5FontName, (float)endComment5FontSize, style);
                 fieldObject9.ApplyFont(font7);
 
                 CrystalDecisions.CrystalReports.Engine.BoxObject boxObject = (section2.ReportObjects["Box_Top"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
@@ -256,11 +256,11 @@ namespace Telbelor.WinUI.Forms
 
                 // index starts at 0 so it is still a valid list position when no column gets
                 // placed.
-                int num2 = 0;
-                int index = num2;
-                string text10 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepDefaultName");
+                int columnIndex = 0;
+                int index = columnIndex;
+                string repDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepDefaultName");
                 Telbelor.DA.PrintDA.AdvancedPrintSetupDA advancedPrintSetupDA = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
-                System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> byName = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSetting", text10);
+                System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> byName = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSetting", repDefaultName);
                 // No saved layout under this name, so the built-in column set is used. UOMName and
                 // DiscountPercent are listed but have their show flag set to false. The last two
                 // numbers of each entry feed JahateNamayesh (alignment 1 to 3) and Pahna (width in
@@ -276,30 +276,30 @@ namespace Telbelor.WinUI.Forms
                     byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("DiscountPercent", "تخفیف", "تخفیف", false, idInPrint++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
                     byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, idInPrint++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 25));
                 }
-                for (num2 = 0; num2 < byName.Count; num2++)
+                for (columnIndex = 0; columnIndex < byName.Count; columnIndex++)
                 {
-                    CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject11 = (section3.ReportObjects[byName[num2].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                    CrystalDecisions.CrystalReports.Engine.TextObject textObject = (section3.ReportObjects[byName[num2].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
-                    if (byName[num2].Namayesh)
+                    CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject11 = (section3.ReportObjects[byName[columnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                    CrystalDecisions.CrystalReports.Engine.TextObject textObject = (section3.ReportObjects[byName[columnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                    if (byName[columnIndex].Namayesh)
                     {
                         if (fieldObject11 != null)
                         {
                             System.Drawing.FontStyle style2 = System.Drawing.FontStyle.Regular;
-                            if (byName[num2].GhalamStyle.ToLower().IndexOf("bold") >= 0) style2 = System.Drawing.FontStyle.Bold;
-                            if (byName[num2].GhalamStyle.ToLower().IndexOf("regular") >= 0) style2 = System.Drawing.FontStyle.Regular;
-                            if (byName[num2].GhalamStyle.ToLower().IndexOf("italic") >= 0) style2 |= System.Drawing.FontStyle.Italic;
-                            if (byName[num2].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style2 |= System.Drawing.FontStyle.Strikeout;
-                            if (byName[num2].GhalamStyle.ToLower().IndexOf("underline") >= 0) style2 |= System.Drawing.FontStyle.Underline;
-                            System.Drawing.Font columnFont = new System.Drawing.Font(byName[num2].GhalamName, (float)byName[num2].GhalamSize, style2);
+                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0) style2 = System.Drawing.FontStyle.Bold;
+                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0) style2 = System.Drawing.FontStyle.Regular;
+                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0) style2 |= System.Drawing.FontStyle.Italic;
+                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style2 |= System.Drawing.FontStyle.Strikeout;
+                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0) style2 |= System.Drawing.FontStyle.Underline;
+                            System.Drawing.Font columnFont = new System.Drawing.Font(byName[columnIndex].GhalamName, (float)byName[columnIndex].GhalamSize, style2);
                             fieldObject11.ApplyFont(columnFont);
-                            switch (byName[num2].JahateNamayesh)
+                            switch (byName[columnIndex].JahateNamayesh)
                             {
                                 case 1: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign; break;
                                 case 2: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign; break;
                                 case 3: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.RightAlign; break;
                             }
                             fieldObject11.Height = section3.Height;
-                            fieldObject11.Width = byName[num2].Pahna * 55;
+                            fieldObject11.Width = byName[columnIndex].Pahna * 55;
                             // Columns are laid out from the right edge leftwards. Each shown
                             // column uses up its width plus a 40-unit gap from the remaining
                             // width. With 4000 free, ProductName at Pahna 30 is 1650 wide and
@@ -307,23 +307,23 @@ namespace Telbelor.WinUI.Forms
                             // lands at 2310 - 385 - 40 = 1885.
                             pageContentWidth = pageContentWidth - fieldObject11.Width - 40;
                             // A negative remainder means this column does not fit. It is hidden
-                            // and the loop stops. num2 is left on this column, and the loop after
+                            // and the loop stops. columnIndex is left on this column, and the loop after
                             // the next block hides every later entry.
                             if (pageContentWidth >= 0)
                             {
                                 fieldObject11.Left = pageContentWidth; fieldObject11.Top = 0;
                                 textObject.Left = pageContentWidth;
                                 textObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                                textObject.Text = byName[num2].OnvaneTitr;
+                                textObject.Text = byName[columnIndex].OnvaneTitr;
                                 textObject.Width = fieldObject11.Width;
                                 // index ends on the last column that was placed, which is the
                                 // leftmost one. Its left border is cleared below so the receipt
                                 // has no line on its outer left edge.
-                                index = num2;
+                                index = columnIndex;
                                 // StorePrice takes the font of Price or TotalPrice. If both are
                                 // placed, TotalPrice's font wins because it comes later in the
                                 // list.
-                                if (byName[num2].FieldName == "Price" || byName[num2].FieldName == "TotalPrice") fieldObject10.ApplyFont(columnFont);
+                                if (byName[columnIndex].FieldName == "Price" || byName[columnIndex].FieldName == "TotalPrice") fieldObject10.ApplyFont(columnFont);
                             }
                             else
                             {
@@ -346,10 +346,10 @@ namespace Telbelor.WinUI.Forms
                 CrystalDecisions.CrystalReports.Engine.TextObject textObject2 = (section3.ReportObjects[byName[index].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
                 fieldObject12.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
                 textObject2.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
-                // This starts at num2, where the layout loop stopped. After a full pass num2
+                // This starts at columnIndex, where the layout loop stopped. After a full pass columnIndex
                 // equals byName.Count and nothing is hidden. After a break it hides the column
                 // that did not fit and all the entries that follow it.
-                for (int i = num2; i < byName.Count; i++)
+                for (int i = columnIndex; i < byName.Count; i++)
                 {
                     fieldObject12 = (section3.ReportObjects[byName[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                     textObject2 = (section3.ReportObjects[byName[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
@@ -362,11 +362,11 @@ namespace Telbelor.WinUI.Forms
 
                 Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet speedInvoice_DataSet = new Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet();
                 Telbelor.Model.Data.SpeedInvoiceDATA byId = speedInvoiceDA.GetById(_SpeedInvoiceId);
-                decimal num8 = new decimal(0);
+                decimal customerMandeh = new decimal(0);
                 bool boolByName2 = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoicePrintCustomerMandeh");
                 // The customer balance is only queried when the option is on. Otherwise every row
                 // carries 0 and the balance footer is hidden.
-                if (boolByName2) num8 = m_CustomerDA.RetMandehHesabWithForiNesiyeh(byId.theCustomer.CustomerId);
+                if (boolByName2) customerMandeh = m_CustomerDA.RetMandehHesabWithForiNesiyeh(byId.theCustomer.CustomerId);
                 rpt.ReportFooterSection_CustomerMandeh.SectionFormat.EnableSuppress = !boolByName2;
                 for (int j = 0; j < byId.theSpeedInvoiceItem.Count; j++)
                 {
@@ -428,7 +428,7 @@ namespace Telbelor.WinUI.Forms
                     dataRow["DiscountValue"] = byId.theSpeedInvoiceItem[j].DiscountValue;
                     dataRow["TotalProduct"] = byId.TotalProduct;
                     dataRow["RowSubTotalPrice"] = byId.theSpeedInvoiceItem[j].SubTotalPrice;
-                    dataRow["CustomerMandeh"] = num8;
+                    dataRow["CustomerMandeh"] = customerMandeh;
                     string firstTime = byId.theSpeedInvoiceItem[j].FirstTime;
                     string endTime = byId.theSpeedInvoiceItem[j].EndTime;
                     // Items without both a start time and an end time get an empty TimeWork.
@@ -441,7 +441,7 @@ namespace Telbelor.WinUI.Forms
                         // TimeWork is minutes multiplied by quantity: 60 × Few × hours. Running
                         // 10:00 to 11:30 with Few 2 gives 60 × 2 × 1.5 = 180. TimeSpan.Parse
                         // throws on text it cannot read.
-                        string text11 = m_CommonDA.FixedMyNumber((new decimal(60) * byId.theSpeedInvoiceItem[j].Few * (decimal)t3.TotalHours).ToString());
+                        string timeWork = m_CommonDA.FixedMyNumber((new decimal(60) * byId.theSpeedInvoiceItem[j].Few * (decimal)t3.TotalHours).ToString());
                         // An end time earlier than the start is treated as crossing midnight. Both
                         // times are rebuilt on today and tomorrow, so 23:00 to 01:00 counts as 2
                         // hours (120 minutes for Few 1). This rebuild needs the first five
@@ -453,34 +453,34 @@ namespace Telbelor.WinUI.Forms
                             System.DateTime t4 = new System.DateTime(now.Year, now.Month, now.Day, System.Convert.ToInt32(firstTime.Substring(0, 2)), System.Convert.ToInt32(firstTime.Substring(3, 2)), 0);
                             System.DateTime t5 = new System.DateTime(dateTime.Year, dateTime.Month, dateTime.Day, System.Convert.ToInt32(endTime.Substring(0, 2)), System.Convert.ToInt32(endTime.Substring(3, 2)), 0);
                             System.TimeSpan t6 = t5.Subtract(t4);
-                            text11 = m_CommonDA.FixedMyNumber((new decimal(60) * byId.theSpeedInvoiceItem[j].Few * (decimal)t6.TotalHours).ToString());
+                            timeWork = m_CommonDA.FixedMyNumber((new decimal(60) * byId.theSpeedInvoiceItem[j].Few * (decimal)t6.TotalHours).ToString());
                         }
-                        dataRow["TimeWork"] = text11;
+                        dataRow["TimeWork"] = timeWork;
                     }
                     speedInvoice_DataSet.Tables["SpeedInvoiceDT"].Rows.Add(dataRow);
                 }
                 Telbelor.DA.SpeedInvoiceAdjustmentDA speedInvoiceAdjustmentDA = new Telbelor.DA.SpeedInvoiceAdjustmentDA();
                 System.Collections.Generic.IList<Telbelor.Model.Data.SpeedInvoiceAdjustmentDATA> speedInvoiceAdjustmentBySpeedInvoiceId = speedInvoiceAdjustmentDA.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId);
-                decimal num9 = new decimal(0); decimal num10 = new decimal(0); decimal num11 = new decimal(0);
-                int idByName17 = softwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
-                int idByName18 = softwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
-                int idByName19 = softwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
+                decimal serviceAmount = new decimal(0); decimal afzoodehAmount = new decimal(0); decimal discountAmount = new decimal(0);
+                int serviceAdjustmentId = softwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
+                int afzoodehAdjustmentId = softwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
+                int takhfifAdjustmentId = softwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
                 // Adjustments are matched against the three ids configured in software settings.
                 // Any other adjustment id is ignored. If one id appears more than once, the last
                 // amount wins.
                 for (int k = 0; k < speedInvoiceAdjustmentBySpeedInvoiceId.Count; k++)
                 {
-                    if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == idByName19) num11 = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
-                    else if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == idByName17) num9 = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
-                    else if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == idByName18) num10 = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
+                    if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == takhfifAdjustmentId) discountAmount = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
+                    else if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == serviceAdjustmentId) serviceAmount = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
+                    else if (speedInvoiceAdjustmentBySpeedInvoiceId[k].AdjustmentId == afzoodehAdjustmentId) afzoodehAmount = speedInvoiceAdjustmentBySpeedInvoiceId[k].Amount;
                 }
                 // Exactly one adjustment row is always added, even with no adjustments. Its
                 // amounts are then 0.
                 System.Data.DataRow dataRow2 = speedInvoice_DataSet.Tables["SpeedAdjustmentDT"].NewRow();
                 dataRow2["SpeedInvoiceId"] = _SpeedInvoiceId;
-                dataRow2["Service"] = num9;
-                dataRow2["Afzoodeh"] = num10;
-                dataRow2["Discount"] = num11;
+                dataRow2["Service"] = serviceAmount;
+                dataRow2["Afzoodeh"] = afzoodehAmount;
+                dataRow2["Discount"] = discountAmount;
                 speedInvoice_DataSet.Tables["SpeedAdjustmentDT"].Rows.Add(dataRow2);
                 string conStr = Telbelor.WinUI.Forms.SplashForm.ConStr;
                 using (System.Data.SqlClient.SqlConnection sqlConnection = new System.Data.SqlClient.SqlConnection(conStr))
@@ -535,19 +535,19 @@ namespace Telbelor.WinUI.Forms
                 // Payable total = subtotal + service + surcharge − discount. For example, 100000 +
                 // 10000 + 9000 − 5000 = 114000. Convert.ToInt64 rounds any fraction to the nearest
                 // whole number, with halves going to the even side.
-                long num12 = System.Convert.ToInt64(byId.SubTotalPrice + num9 + num10 - num11);
+                long payableTotal = System.Convert.ToInt64(byId.SubTotalPrice + serviceAmount + afzoodehAmount - discountAmount);
                 bool boolByName3 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintQRBarcode");
                 // The QR section prints only when the option is on and PrintQRBarcodeinPrint
                 // returns both images. Otherwise the section is hidden.
                 if (boolByName3)
                 {
-                    string text12 = ""; string text13 = "";
-                    PrintQRBarcodeinPrint(m_CommonDA.Gerdkardan(num12), out text12, out text13);
-                    if (text12 != "" && text13 != "")
+                    string qr1 = ""; string qr2 = "";
+                    PrintQRBarcodeinPrint(m_CommonDA.Gerdkardan(payableTotal), out qr1, out qr2);
+                    if (qr1 != "" && qr2 != "")
                     {
                         System.Data.DataRow dataRow3 = speedInvoice_DataSet.Tables["QRDT"].NewRow();
-                        dataRow3["QR1"] = Telbelor.Model.Data.KFCQRBarcode.Picture_Helper.ConvertBase64ToByte(text12);
-                        dataRow3["QR2"] = Telbelor.Model.Data.KFCQRBarcode.Picture_Helper.ConvertBase64ToByte(text13);
+                        dataRow3["QR1"] = Telbelor.Model.Data.KFCQRBarcode.Picture_Helper.ConvertBase64ToByte(qr1);
+                        dataRow3["QR2"] = Telbelor.Model.Data.KFCQRBarcode.Picture_Helper.ConvertBase64ToByte(qr2);
                         speedInvoice_DataSet.Tables["QRDT"].Rows.Add(dataRow3);
                     }
                     else
@@ -560,12 +560,12 @@ namespace Telbelor.WinUI.Forms
                     rpt.ReportFooterSection_QR.SectionFormat.EnableSuppress = true;
                 }
                 rpt.SetDataSource(speedInvoice_DataSet);
-                rpt.SetParameterValue("JameKoleInvoice", m_CommonDA.Gerdkardan(num12));
+                rpt.SetParameterValue("JameKoleInvoice", m_CommonDA.Gerdkardan(payableTotal));
                 // The surcharge parameter is 8.2569% of the total, made whole and then passed
                 // through Gerdkardan. For 114000 this is 9412.87, which becomes 9413 before
                 // Gerdkardan.
-                long num13 = m_CommonDA.Gerdkardan(System.Convert.ToInt64((double)num12 * 8.2569 / 100.0));
-                rpt.SetParameterValue("AfzoodehSoori", num13);
+                long afzoodehSoori = m_CommonDA.Gerdkardan(System.Convert.ToInt64((double)payableTotal * 8.2569 / 100.0));
+                rpt.SetParameterValue("AfzoodehSoori", afzoodehSoori);
                 string stringByName8 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1");
                 // The first header section is hidden only when there is no border and Sarbarg1 is
                 // blank.
@@ -582,18 +582,18 @@ namespace Telbelor.WinUI.Forms
                 // The barcode joins the Shamsi date digits, the start time digits and the invoice
                 // id: yyyy + MM + dd + HHmmss + id. It relies on fixed positions: date text
                 // "yyyy/MM/dd" and time text "HH:mm:ss". Shorter text makes Substring throw.
-                string text14 = m_CommonDA.MiladiToShamsi(byId.StartDate);
-                string text15 = text14.Substring(0, 4);
-                string text16 = text14.Substring(5, 2);
-                string text17 = text14.Substring(8, 2);
-                int num14 = byId.SpeedInvoiceId;
-                string text18 = num14.ToString();
-                string text19 = byId.StartTime.Substring(0, 2);
-                string text20 = byId.StartTime.Substring(3, 2);
-                string text21 = byId.StartTime.Substring(6, 2);
-                string text22 = text19 + text20 + text21;
+                string dateShamsi = m_CommonDA.MiladiToShamsi(byId.StartDate);
+                string shamsiYear = dateShamsi.Substring(0, 4);
+                string shamsiMonth = dateShamsi.Substring(5, 2);
+                string shamsiDay = dateShamsi.Substring(8, 2);
+                int speedInvoiceId = byId.SpeedInvoiceId;
+                string speedInvoiceIdText = speedInvoiceId.ToString();
+                string hour = byId.StartTime.Substring(0, 2);
+                string minute = byId.StartTime.Substring(3, 2);
+                string second = byId.StartTime.Substring(6, 2);
+                string timeDigits = hour + minute + second;
                 // The same barcode is reused on every lottery coupon row below.
-                string totalBarcode = string.Concat(text15, text16, text17, text22, text18);
+                string totalBarcode = string.Concat(shamsiYear, shamsiMonth, shamsiDay, timeDigits, speedInvoiceIdText);
                 rpt.SetParameterValue("TotalBarcode", totalBarcode);
                 rpt.SetParameterValue("EndComment1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1"));
                 rpt.SetParameterValue("Endcomment2", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2"));
@@ -611,17 +611,17 @@ namespace Telbelor.WinUI.Forms
                 bool boolByName5 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "KalamNoPrint");
                 // When the Kalam section is hidden, a single space is still passed so the Kalam
                 // parameter always has a value.
-                string text23 = " ";
+                string kalam = " ";
                 if (!boolByName5)
                 {
                     Telbelor.DA.KalamDA kalamDA = new Telbelor.DA.KalamDA();
-                    text23 = kalamDA.GetKalam();
+                    kalam = kalamDA.GetKalam();
                 }
                 else
                 {
                     rpt.ReportFooterSection_Kalam.SectionFormat.EnableSuppress = true;
                 }
-                rpt.SetParameterValue("Kalam", text23);
+                rpt.SetParameterValue("Kalam", kalam);
                 bool boolByName6 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "NoPrintWelvevikSite");
                 rpt.ReportFooterSection_PoweredBy.SectionFormat.EnableSuppress = boolByName6;
                 CrystalDecisions.CrystalReports.Engine.TextObject textObject4 = (section4.ReportObjects["Text_Title"] as CrystalDecisions.CrystalReports.Engine.TextObject);
@@ -689,41 +689,41 @@ namespace Telbelor.WinUI.Forms
                                         lotteryNumbersDATA.StartDate = byId.StartDate;
                                         lotteryNumbersDATA.StartTime = byId.StartTime;
                                         lotteryNumbersDATA.IsActive = true;
-                                        int num15 = lotteryNumbersDA.Insert(lotteryNumbersDATA);
+                                        int lotteryId = lotteryNumbersDA.Insert(lotteryNumbersDATA);
                                         System.DateTime dateByName = softwareSettingDA.GetDateByName("LatteryDate");
                                         System.Data.DataRow dataRow4 = lottery_DataSet.Tables["LotteryDT"].NewRow();
                                         dataRow4["SpeedInvoiceId"] = lotteryNumbersDATA.SpeedInvoiceId;
-                                        dataRow4["LotteryId"] = num15;
+                                        dataRow4["LotteryId"] = lotteryId;
                                         dataRow4["LotteryDate"] = dateByName;
                                         dataRow4["TotalBarcode"] = totalBarcode;
                                         lottery_DataSet.Tables["LotteryDT"].Rows.Add(dataRow4);
-                                        rpt.SetParameterValue("NewLotteryId", num15.ToString());
-                                        rpt.SetParameterValue("LotteryId", num15);
+                                        rpt.SetParameterValue("NewLotteryId", lotteryId.ToString());
+                                        rpt.SetParameterValue("LotteryId", lotteryId);
                                         rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
                                         CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject18 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                        string stringByName10 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
-                                        string text24 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                        string lotteryText1FontName = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                        string lotteryFontStyle = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
                                         style = System.Drawing.FontStyle.Regular;
-                                        if (text24.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                        if (text24.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                        if (text24.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                        if (text24.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                        if (text24.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                        int idByName21 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
-                                        font = new System.Drawing.Font(stringByName10, (float)idByName21, style);
+                                        if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                        if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                        if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                        if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                        if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                        int lotteryText1FontSize = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                        font = new System.Drawing.Font(lotteryText1FontName, (float)lotteryText1FontSize, style);
                                         fieldObject18.ApplyFont(font);
                                         rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
                                         CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject19 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                        string stringByName11 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
-                                        text24 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                        string lotteryText2FontName = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                        lotteryFontStyle = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
                                         style = System.Drawing.FontStyle.Regular;
-                                        if (text24.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                        if (text24.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                        if (text24.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                        if (text24.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                        if (text24.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                        int idByName22 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
-                                        font = new System.Drawing.Font(stringByName11, (float)idByName22, style);
+                                        if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                        if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                        if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                        if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                        if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                        int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                        font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                         fieldObject19.ApplyFont(font);
                                         rpt.SetParameterValue("LotteryDate", dateByName);
                                         bool boolByName7 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
@@ -744,41 +744,41 @@ namespace Telbelor.WinUI.Forms
                                             lotteryNumbersDATA2.StartDate = byId.StartDate;
                                             lotteryNumbersDATA2.StartTime = byId.StartTime;
                                             lotteryNumbersDATA2.IsActive = true;
-                                            int num16 = lotteryNumbersDA.Insert(lotteryNumbersDATA2);
+                                            int lotteryId = lotteryNumbersDA.Insert(lotteryNumbersDATA2);
                                             System.DateTime dateByName2 = softwareSettingDA.GetDateByName("LatteryDate");
                                             System.Data.DataRow dataRow5 = lottery_DataSet.Tables["LotteryDT"].NewRow();
                                             dataRow5["SpeedInvoiceId"] = lotteryNumbersDATA2.SpeedInvoiceId;
-                                            dataRow5["LotteryId"] = num16;
+                                            dataRow5["LotteryId"] = lotteryId;
                                             dataRow5["LotteryDate"] = dateByName2;
                                             dataRow5["TotalBarcode"] = totalBarcode;
                                             lottery_DataSet.Tables["LotteryDT"].Rows.Add(dataRow5);
-                                            rpt.SetParameterValue("NewLotteryId", num16.ToString());
-                                            rpt.SetParameterValue("LotteryId", num16);
+                                            rpt.SetParameterValue("NewLotteryId", lotteryId.ToString());
+                                            rpt.SetParameterValue("LotteryId", lotteryId);
                                             rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
                                             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject20 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                            string stringByName12 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
-                                            string text25 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                            string lotteryText1FontName = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                            string lotteryFontStyle = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
                                             style = System.Drawing.FontStyle.Regular;
-                                            if (text25.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                            if (text25.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                            if (text25.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                            if (text25.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                            if (text25.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                            int idByName23 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
-                                            font = new System.Drawing.Font(stringByName12, (float)idByName23, style);
+                                            if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                            if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                            if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                            if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                            if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                            int lotteryText1FontSize = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                            font = new System.Drawing.Font(lotteryText1FontName, (float)lotteryText1FontSize, style);
                                             fieldObject20.ApplyFont(font);
                                             rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
                                             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject21 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                            string stringByName13 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
-                                            text25 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                            string lotteryText2FontName = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                            lotteryFontStyle = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
                                             style = System.Drawing.FontStyle.Regular;
-                                            if (text25.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                            if (text25.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                            if (text25.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                            if (text25.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                            if (text25.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                            int idByName24 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
-                                            font = new System.Drawing.Font(stringByName13, (float)idByName24, style);
+                                            if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                            if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                            if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                            if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                            if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                            int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                            font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                             fieldObject21.ApplyFont(font);
                                             rpt.SetParameterValue("LotteryDate", dateByName2);
                                             bool boolByName8 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
@@ -802,29 +802,29 @@ namespace Telbelor.WinUI.Forms
                                                 rpt.SetParameterValue("LotteryId", byInvoiceIdAndDate.LotteryId);
                                                 rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
                                                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject22 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                                string stringByName14 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
-                                                string text26 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                                string lotteryText1FontName = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                                string lotteryFontStyle = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
                                                 style = System.Drawing.FontStyle.Regular;
-                                                if (text26.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                                if (text26.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                                if (text26.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                                if (text26.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                                if (text26.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                                int idByName25 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
-                                                font = new System.Drawing.Font(stringByName14, (float)idByName25, style);
+                                                if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                                if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                                if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                                if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                                if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                                int lotteryText1FontSize = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                                font = new System.Drawing.Font(lotteryText1FontName, (float)lotteryText1FontSize, style);
                                                 fieldObject22.ApplyFont(font);
                                                 rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
                                                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject23 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                                string stringByName15 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
-                                                text26 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                                string lotteryText2FontName = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                                lotteryFontStyle = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
                                                 style = System.Drawing.FontStyle.Regular;
-                                                if (text26.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                                if (text26.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                                if (text26.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                                if (text26.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                                if (text26.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                                int idByName26 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
-                                                font = new System.Drawing.Font(stringByName15, (float)idByName26, style);
+                                                if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                                if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                                if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                                if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                                if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                                int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                                font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                                 fieldObject23.ApplyFont(font);
                                                 rpt.SetParameterValue("LotteryDate", dateByName3);
                                                 bool boolByName9 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
@@ -838,8 +838,8 @@ namespace Telbelor.WinUI.Forms
                                                 rpt.SetParameterValue("LotteryId", 0);
                                                 rpt.SetParameterValue("Text1Lottery", "");
                                                 rpt.SetParameterValue("Text2Lottery", "");
-                                                string text27 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                                rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text27));
+                                                string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                                rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                                 bool boolByName10 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                                 rpt.SetParameterValue("DontPrintLotteryDate", boolByName10);
                                             }
@@ -854,8 +854,8 @@ namespace Telbelor.WinUI.Forms
                                     rpt.SetParameterValue("LotteryId", 0);
                                     rpt.SetParameterValue("Text1Lottery", "");
                                     rpt.SetParameterValue("Text2Lottery", "");
-                                    string text28 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text28));
+                                    string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                     bool boolByName11 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                     rpt.SetParameterValue("DontPrintLotteryDate", boolByName11);
                                 }
@@ -877,8 +877,8 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("LotteryId", 0);
                                             rpt.SetParameterValue("Text1Lottery", "");
                                             rpt.SetParameterValue("Text2Lottery", "");
-                                            string text29 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text29));
+                                            string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                             bool boolByName12 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                             rpt.SetParameterValue("DontPrintLotteryDate", boolByName12);
                                         }
@@ -890,8 +890,8 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("LotteryId", 0);
                                             rpt.SetParameterValue("Text1Lottery", "");
                                             rpt.SetParameterValue("Text2Lottery", "");
-                                            string text30 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text30));
+                                            string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                             bool boolByName13 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                             rpt.SetParameterValue("DontPrintLotteryDate", boolByName13);
                                         }
@@ -904,8 +904,8 @@ namespace Telbelor.WinUI.Forms
                                         rpt.SetParameterValue("LotteryId", 0);
                                         rpt.SetParameterValue("Text1Lottery", "");
                                         rpt.SetParameterValue("Text2Lottery", "");
-                                        string text31 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                        rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text31));
+                                        string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                        rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                         bool boolByName14 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                         rpt.SetParameterValue("DontPrintLotteryDate", boolByName14);
                                     }
@@ -957,29 +957,29 @@ namespace Telbelor.WinUI.Forms
                                         rpt.SetParameterValue("NewLotteryId", lotteryText);
                                         rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
                                         CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject36 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                        string stringByName24 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
-                                        string text52 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                        string lotteryText1FontName = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                        string lotteryFontStyle = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
                                         style = System.Drawing.FontStyle.Regular;
-                                        if (text52.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                        if (text52.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                        if (text52.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                        if (text52.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                        if (text52.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                        int idByName41 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
-                                        font = new System.Drawing.Font(stringByName24, (float)idByName41, style);
+                                        if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                        if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                        if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                        if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                        if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                        int lotteryText1FontSize = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                        font = new System.Drawing.Font(lotteryText1FontName, (float)lotteryText1FontSize, style);
                                         fieldObject36.ApplyFont(font);
                                         rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
                                         CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject37 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                        string stringByName25 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
-                                        text52 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                        string lotteryText2FontName = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                        lotteryFontStyle = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
                                         style = System.Drawing.FontStyle.Regular;
-                                        if (text52.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                        if (text52.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                        if (text52.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                        if (text52.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                        if (text52.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                        int idByName42 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
-                                        font = new System.Drawing.Font(stringByName25, (float)idByName42, style);
+                                        if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                        if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                        if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                        if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                        if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                        int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                        font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                         fieldObject37.ApplyFont(font);
                                         rpt.SetParameterValue("LotteryDate", dateByName4);
                                         bool boolByName18 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
@@ -1010,29 +1010,29 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("NewLotteryId", lotteryText2);
                                             rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
                                             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject38 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                            string stringByName26 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
-                                            string text53 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                            string lotteryText1FontName = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                            string lotteryFontStyle = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
                                             style = System.Drawing.FontStyle.Regular;
-                                            if (text53.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                            if (text53.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                            if (text53.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                            if (text53.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                            if (text53.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                            int idByName43 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
-                                            font = new System.Drawing.Font(stringByName26, (float)idByName43, style);
+                                            if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                            if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                            if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                            if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                            if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                            int lotteryText1FontSize = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                            font = new System.Drawing.Font(lotteryText1FontName, (float)lotteryText1FontSize, style);
                                             fieldObject38.ApplyFont(font);
                                             rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
                                             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject39 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                            string stringByName27 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
-                                            text53 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                            string lotteryText2FontName = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                            lotteryFontStyle = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
                                             style = System.Drawing.FontStyle.Regular;
-                                            if (text53.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                            if (text53.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                            if (text53.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                            if (text53.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                            if (text53.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                            int idByName44 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
-                                            font = new System.Drawing.Font(stringByName27, (float)idByName44, style);
+                                            if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                            if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                            if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                            if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                            if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                            int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                            font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                             fieldObject39.ApplyFont(font);
                                             System.DateTime dateByName5 = softwareSettingDA.GetDateByName("LatteryDate");
                                             rpt.SetParameterValue("LotteryDate", dateByName5);
@@ -1050,29 +1050,29 @@ namespace Telbelor.WinUI.Forms
                                                 rpt.SetParameterValue("LotteryId", byInvoiceIdAndDate3.LotteryId);
                                                 rpt.SetParameterValue("Text1Lottery", softwareSettingDA.GetStringByName("Text1InLottery").Trim());
                                                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject40 = (section4.ReportObjects["Text1Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                                string stringByName28 = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
-                                                string text54 = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
+                                                string lotteryText1FontName = softwareSettingDA.GetStringByName("Text1FontNameInLottery");
+                                                string lotteryFontStyle = softwareSettingDA.GetStringByName("Text1FontStyleInLottery").ToLower();
                                                 style = System.Drawing.FontStyle.Regular;
-                                                if (text54.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                                if (text54.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                                if (text54.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                                if (text54.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                                if (text54.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                                int idByName45 = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
-                                                font = new System.Drawing.Font(stringByName28, (float)idByName45, style);
+                                                if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                                if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                                if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                                if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                                if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                                int lotteryText1FontSize = softwareSettingDA.GetIdByName("Text1FontSizeInLottery");
+                                                font = new System.Drawing.Font(lotteryText1FontName, (float)lotteryText1FontSize, style);
                                                 fieldObject40.ApplyFont(font);
                                                 rpt.SetParameterValue("Text2Lottery", softwareSettingDA.GetStringByName("Text2InLottery").Trim());
                                                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject41 = (section4.ReportObjects["Text2Lottery"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                                                string stringByName29 = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
-                                                text54 = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
+                                                string lotteryText2FontName = softwareSettingDA.GetStringByName("Text2FontNameInLottery");
+                                                lotteryFontStyle = softwareSettingDA.GetStringByName("Text2FontStyleInLottery").ToLower();
                                                 style = System.Drawing.FontStyle.Regular;
-                                                if (text54.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
-                                                if (text54.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
-                                                if (text54.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
-                                                if (text54.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
-                                                if (text54.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
-                                                int idByName46 = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
-                                                font = new System.Drawing.Font(stringByName29, (float)idByName46, style);
+                                                if (lotteryFontStyle.IndexOf("bold") >= 0) style = System.Drawing.FontStyle.Bold;
+                                                if (lotteryFontStyle.IndexOf("regular") >= 0) style = System.Drawing.FontStyle.Regular;
+                                                if (lotteryFontStyle.IndexOf("italic") >= 0) style |= System.Drawing.FontStyle.Italic;
+                                                if (lotteryFontStyle.IndexOf("strikeout") >= 0) style |= System.Drawing.FontStyle.Strikeout;
+                                                if (lotteryFontStyle.IndexOf("underline") >= 0) style |= System.Drawing.FontStyle.Underline;
+                                                int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
+                                                font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                                 fieldObject41.ApplyFont(font);
                                                 System.DateTime dateByName6 = softwareSettingDA.GetDateByName("LatteryDate");
                                                 rpt.SetParameterValue("LotteryDate", dateByName6);
@@ -1087,8 +1087,8 @@ namespace Telbelor.WinUI.Forms
                                                 rpt.SetParameterValue("LotteryId", 0);
                                                 rpt.SetParameterValue("Text1Lottery", "");
                                                 rpt.SetParameterValue("Text2Lottery", "");
-                                                string text55 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                                rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text55));
+                                                string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                                rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                                 bool boolByName21 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                                 rpt.SetParameterValue("DontPrintLotteryDate", boolByName21);
                                             }
@@ -1103,8 +1103,8 @@ namespace Telbelor.WinUI.Forms
                                     rpt.SetParameterValue("LotteryId", 0);
                                     rpt.SetParameterValue("Text1Lottery", "");
                                     rpt.SetParameterValue("Text2Lottery", "");
-                                    string text56 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text56));
+                                    string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                     bool boolByName22 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                     rpt.SetParameterValue("DontPrintLotteryDate", boolByName22);
                                 }
@@ -1126,8 +1126,8 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("LotteryId", 0);
                                             rpt.SetParameterValue("Text1Lottery", "");
                                             rpt.SetParameterValue("Text2Lottery", "");
-                                            string text57 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text57));
+                                            string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                             bool boolByName23 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                             rpt.SetParameterValue("DontPrintLotteryDate", boolByName23);
                                         }
@@ -1139,8 +1139,8 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("LotteryId", 0);
                                             rpt.SetParameterValue("Text1Lottery", "");
                                             rpt.SetParameterValue("Text2Lottery", "");
-                                            string text58 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text58));
+                                            string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                            rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                             bool boolByName24 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                             rpt.SetParameterValue("DontPrintLotteryDate", boolByName24);
                                         }
@@ -1153,8 +1153,8 @@ namespace Telbelor.WinUI.Forms
                                         rpt.SetParameterValue("LotteryId", 0);
                                         rpt.SetParameterValue("Text1Lottery", "");
                                         rpt.SetParameterValue("Text2Lottery", "");
-                                        string text59 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                        rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text59));
+                                        string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                                        rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                                         bool boolByName25 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                                         rpt.SetParameterValue("DontPrintLotteryDate", boolByName25);
                                     }
@@ -1173,8 +1173,8 @@ namespace Telbelor.WinUI.Forms
                     rpt.SetParameterValue("LotteryId", 0);
                     rpt.SetParameterValue("Text1Lottery", "");
                     rpt.SetParameterValue("Text2Lottery", "");
-                    string text33 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(text33));
+                    string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
+                    rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
                     bool boolByName16 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
                     rpt.SetParameterValue("DontPrintLotteryDate", boolByName16);
                 }
@@ -1193,17 +1193,17 @@ namespace Telbelor.WinUI.Forms
                         string stringByName17 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPaperSize");
                         printerSettings = new System.Drawing.Printing.PrinterSettings();
                         printDocument = new System.Drawing.Printing.PrintDocument();
-                        text = stringByName16;
-                        text2 = stringByName17;
-                        if (text == "")
+                        printerName = stringByName16;
+                        paperName = stringByName17;
+                        if (printerName == "")
                         {
-                            text = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
-                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPrinterName", text);
-                            text2 = printerSettings.DefaultPageSettings.PaperSize.PaperName;
-                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPaperSize", text2);
+                            printerName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
+                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPrinterName", printerName);
+                            paperName = printerSettings.DefaultPageSettings.PaperSize.PaperName;
+                            m_MyPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPaperSize", paperName);
                         }
-                        printDocument.PrinterSettings.PrinterName = text;
-                        rpt.PrintOptions.PrinterName = text;
+                        printDocument.PrinterSettings.PrinterName = printerName;
+                        rpt.PrintOptions.PrinterName = printerName;
                         pageMargins = default(CrystalDecisions.Shared.PageMargins);
                         idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
                         idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
@@ -1212,13 +1212,13 @@ namespace Telbelor.WinUI.Forms
                         pageMargins.leftMargin = idByName2 * 55;
                         pageMargins.bottomMargin = 0;
                         rpt.PrintOptions.ApplyPageMargins(pageMargins);
-                        for (int num17 = 0; num17 < printDocument.PrinterSettings.PaperSizes.Count; num17++)
+                        for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
                         {
-                            int num18 = 0;
-                            if (printDocument.PrinterSettings.PaperSizes[num17].PaperName == text2)
+                            int paperKind = 0;
+                            if (printDocument.PrinterSettings.PaperSizes[i].PaperName == paperName)
                             {
-                                num18 = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[num17].RawKind);
-                                rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num18;
+                                paperKind = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
+                                rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                                 break;
                             }
                         }
@@ -1242,10 +1242,10 @@ namespace Telbelor.WinUI.Forms
                 // coupons were produced this loop does nothing.
                 for (int l = 0; l < lottery_DataSet.Tables["LotteryDT"].Rows.Count; l++)
                 {
-                    string text34 = System.Convert.ToString(lottery_DataSet.Tables["LotteryDT"].Rows[l]["LotteryId"]);
+                    string couponLotteryId = System.Convert.ToString(lottery_DataSet.Tables["LotteryDT"].Rows[l]["LotteryId"]);
                     System.DateTime dateTime2 = System.Convert.ToDateTime(lottery_DataSet.Tables["LotteryDT"].Rows[l]["LotteryDate"]);
-                    string text35 = System.Convert.ToString(lottery_DataSet.Tables["LotteryDT"].Rows[l]["TotalBarcode"]);
-                    PrintLotteryPaper(text34, dateTime2, text35, CustomerMobile);
+                    string couponBarcode = System.Convert.ToString(lottery_DataSet.Tables["LotteryDT"].Rows[l]["TotalBarcode"]);
+                    PrintLotteryPaper(couponLotteryId, dateTime2, couponBarcode, CustomerMobile);
                 }
                 return;
             }
@@ -1257,33 +1257,33 @@ namespace Telbelor.WinUI.Forms
             Telbelor.DA.SpeedInvoiceDA speedInvoiceDA2 = new Telbelor.DA.SpeedInvoiceDA();
             System.Drawing.Printing.PrinterSettings printerSettings2 = new System.Drawing.Printing.PrinterSettings();
             System.Drawing.Printing.PrintDocument printDocument2 = new System.Drawing.Printing.PrintDocument();
-            string text36 = "";
-            string text37 = "";
-            text36 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPrinterName");
-            text37 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPaperSize");
+            string rasmiPrinterName = "";
+            string rasmiPaperName = "";
+            rasmiPrinterName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPrinterName");
+            rasmiPaperName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPaperSize");
             // A missing printer name or paper size on the formal path triggers a warning and a
             // print dialog that starts on the system default. Cancelling ends the method without
             // printing. The choice made here is not saved, so the dialog appears again next time.
-            if (text36 == "" || text37 == "")
+            if (rasmiPrinterName == "" || rasmiPaperName == "")
             {
                 System.Windows.Forms.MessageBox.Show("کاربر گرامی : تنظیمات چاپگر رسمی را انجام نداده اید");
-                text36 = printerSettings2.DefaultPageSettings.PrinterSettings.PrinterName;
-                text37 = printerSettings2.DefaultPageSettings.PaperSize.PaperName;
+                rasmiPrinterName = printerSettings2.DefaultPageSettings.PrinterSettings.PrinterName;
+                rasmiPaperName = printerSettings2.DefaultPageSettings.PaperSize.PaperName;
                 printDialog1.ShowNetwork = true;
                 printDialog1.UseEXDialog = false;
-                printDialog1.PrinterSettings.PrinterName = text36;
+                printDialog1.PrinterSettings.PrinterName = rasmiPrinterName;
                 if (printDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    text36 = printDialog1.PrinterSettings.PrinterName;
-                    text37 = printDialog1.PrinterSettings.DefaultPageSettings.PaperSize.PaperName;
+                    rasmiPrinterName = printDialog1.PrinterSettings.PrinterName;
+                    rasmiPaperName = printDialog1.PrinterSettings.DefaultPageSettings.PaperSize.PaperName;
                 }
                 else
                 {
                     return;
                 }
             }
-            printDocument2.PrinterSettings.PrinterName = text36;
-            speedInvoiceRasmi_CrystalReport.PrintOptions.PrinterName = text36;
+            printDocument2.PrinterSettings.PrinterName = rasmiPrinterName;
+            speedInvoiceRasmi_CrystalReport.PrintOptions.PrinterName = rasmiPrinterName;
             CrystalDecisions.Shared.PageMargins pageMargins2 = default(CrystalDecisions.Shared.PageMargins);
             int idByName28 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRightFori");
             int idByName29 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiLeftFori");
@@ -1292,13 +1292,13 @@ namespace Telbelor.WinUI.Forms
             pageMargins2.leftMargin = idByName29 * 55;
             pageMargins2.bottomMargin = 0;
             speedInvoiceRasmi_CrystalReport.PrintOptions.ApplyPageMargins(pageMargins2);
-            for (int num19 = 0; num19 < printDocument2.PrinterSettings.PaperSizes.Count; num19++)
+            for (int i = 0; i < printDocument2.PrinterSettings.PaperSizes.Count; i++)
             {
-                int num20 = 0;
-                if (printDocument2.PrinterSettings.PaperSizes[num19].PaperName == text37)
+                int paperKind = 0;
+                if (printDocument2.PrinterSettings.PaperSizes[i].PaperName == rasmiPaperName)
                 {
-                    num20 = System.Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[num19].RawKind);
-                    speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num20;
+                    paperKind = System.Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[i].RawKind);
+                    speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }
             }
@@ -1320,73 +1320,73 @@ namespace Telbelor.WinUI.Forms
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject24 = (section6.ReportObjects["Sarbarg1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
             if (pageContentWidth2 - fieldObject24.Width > 0) fieldObject24.Left = (pageContentWidth2 - fieldObject24.Width) / 2; else fieldObject24.Left = 0;
             fieldObject24.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            string text38 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontName");
-            string stringByName18 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontStyle");
+            string rasmiSarbarg1FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontName");
+            string rasmiSarbarg1FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontStyle");
             System.Drawing.FontStyle style3 = System.Drawing.FontStyle.Regular;
-            if (stringByName18.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
-            if (stringByName18.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
-            if (stringByName18.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
-            if (stringByName18.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
-            if (stringByName18.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
-            int idByName30 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontSize");
-            int idByName31 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1ForeColorCode");
-            fieldObject24.Color = System.Drawing.Color.FromArgb(idByName31);
+            if (rasmiSarbarg1FontStyle.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
+            if (rasmiSarbarg1FontStyle.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
+            if (rasmiSarbarg1FontStyle.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
+            if (rasmiSarbarg1FontStyle.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
+            if (rasmiSarbarg1FontStyle.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
+            int rasmiSarbarg1FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontSize");
+            int rasmiSarbarg1ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1ForeColorCode");
+            fieldObject24.Color = System.Drawing.Color.FromArgb(rasmiSarbarg1ForeColorCode);
             System.Drawing.Font font8 = new System.Drawing.Font("B Tehran", 20f, System.Drawing.FontStyle.Bold);
-            if (text38 != "") font8 = new System.Drawing.Font(text38, (float)idByName30, style3);
+            if (rasmiSarbarg1FontName != "") font8 = new System.Drawing.Font(rasmiSarbarg1FontName, (float)rasmiSarbarg1FontSize, style3);
             fieldObject24.ApplyFont(font8);
 
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject25 = (section6.ReportObjects["Sarbarg2"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
             if (pageContentWidth2 - fieldObject25.Width > 0) fieldObject25.Left = (pageContentWidth2 - fieldObject25.Width) / 2; else fieldObject25.Left = 0;
             fieldObject25.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            string text39 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontName");
-            string stringByName19 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontStyle");
+            string rasmiSarbarg2FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontName");
+            string rasmiSarbarg2FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontStyle");
             style3 = System.Drawing.FontStyle.Regular;
-            if (stringByName19.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
-            if (stringByName19.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
-            if (stringByName19.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
-            if (stringByName19.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
-            if (stringByName19.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
-            int idByName32 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontSize");
-            int idByName33 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2ForeColorCode");
-            fieldObject25.Color = System.Drawing.Color.FromArgb(idByName33);
+            if (rasmiSarbarg2FontStyle.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
+            if (rasmiSarbarg2FontStyle.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
+            if (rasmiSarbarg2FontStyle.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
+            if (rasmiSarbarg2FontStyle.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
+            if (rasmiSarbarg2FontStyle.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
+            int rasmiSarbarg2FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontSize");
+            int rasmiSarbarg2ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2ForeColorCode");
+            fieldObject25.Color = System.Drawing.Color.FromArgb(rasmiSarbarg2ForeColorCode);
             System.Drawing.Font font9 = new System.Drawing.Font("B Tehran", 20f, System.Drawing.FontStyle.Bold);
-            if (text39 != "") font9 = new System.Drawing.Font(text39, (float)idByName32, style3);
+            if (rasmiSarbarg2FontName != "") font9 = new System.Drawing.Font(rasmiSarbarg2FontName, (float)rasmiSarbarg2FontSize, style3);
             fieldObject25.ApplyFont(font9);
 
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject26 = (section9.ReportObjects["EndComment1"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
             if (pageContentWidth2 - fieldObject26.Width >= 0) fieldObject26.Left = (pageContentWidth2 - fieldObject26.Width) / 2; else fieldObject26.Left = 0;
             fieldObject26.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            string text40 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontName");
-            string stringByName20 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontStyle");
+            string rasmiEndComment1FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontName");
+            string rasmiEndComment1FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontStyle");
             style3 = System.Drawing.FontStyle.Regular;
-            if (stringByName20.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
-            if (stringByName20.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
-            if (stringByName20.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
-            if (stringByName20.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
-            if (stringByName20.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
-            int idByName34 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontSize");
-            int idByName35 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1ForeColorCode");
-            fieldObject26.Color = System.Drawing.Color.FromArgb(idByName35);
+            if (rasmiEndComment1FontStyle.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
+            if (rasmiEndComment1FontStyle.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
+            if (rasmiEndComment1FontStyle.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
+            if (rasmiEndComment1FontStyle.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
+            if (rasmiEndComment1FontStyle.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
+            int rasmiEndComment1FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontSize");
+            int rasmiEndComment1ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1ForeColorCode");
+            fieldObject26.Color = System.Drawing.Color.FromArgb(rasmiEndComment1ForeColorCode);
             System.Drawing.Font font10 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
-            if (text40 != "") font10 = new System.Drawing.Font(text40, (float)idByName34, style3);
+            if (rasmiEndComment1FontName != "") font10 = new System.Drawing.Font(rasmiEndComment1FontName, (float)rasmiEndComment1FontSize, style3);
             fieldObject26.ApplyFont(font10);
 
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject27 = (section9.ReportObjects["EndComment2"] as CrystalDecisions.CrystalReports.Engine.FieldObject);
             if (pageContentWidth2 - fieldObject27.Width >= 0) fieldObject27.Left = (pageContentWidth2 - fieldObject27.Width) / 2; else fieldObject27.Left = 0;
             fieldObject27.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            string text41 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontName");
-            string stringByName21 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontStyle");
+            string rasmiEndComment2FontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontName");
+            string rasmiEndComment2FontStyle = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontStyle");
             style3 = System.Drawing.FontStyle.Regular;
-            if (stringByName21.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
-            if (stringByName21.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
-            if (stringByName21.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
-            if (stringByName21.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
-            if (stringByName21.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
-            int idByName36 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontSize");
-            int idByName37 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2ForeColorCode");
-            fieldObject27.Color = System.Drawing.Color.FromArgb(idByName37);
+            if (rasmiEndComment2FontStyle.ToLower().IndexOf("bold") >= 0) style3 = System.Drawing.FontStyle.Bold;
+            if (rasmiEndComment2FontStyle.ToLower().IndexOf("regular") >= 0) style3 = System.Drawing.FontStyle.Regular;
+            if (rasmiEndComment2FontStyle.ToLower().IndexOf("italic") >= 0) style3 |= System.Drawing.FontStyle.Italic;
+            if (rasmiEndComment2FontStyle.ToLower().IndexOf("strikeout") >= 0) style3 |= System.Drawing.FontStyle.Strikeout;
+            if (rasmiEndComment2FontStyle.ToLower().IndexOf("underline") >= 0) style3 |= System.Drawing.FontStyle.Underline;
+            int rasmiEndComment2FontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontSize");
+            int rasmiEndComment2ForeColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2ForeColorCode");
+            fieldObject27.Color = System.Drawing.Color.FromArgb(rasmiEndComment2ForeColorCode);
             System.Drawing.Font font11 = new System.Drawing.Font("B Tehran", 11f, System.Drawing.FontStyle.Bold);
-            if (text41 != "") font11 = new System.Drawing.Font(text41, (float)idByName36, style3);
+            if (rasmiEndComment2FontName != "") font11 = new System.Drawing.Font(rasmiEndComment2FontName, (float)rasmiEndComment2FontSize, style3);
             fieldObject27.ApplyFont(font11);
 
             CrystalDecisions.CrystalReports.Engine.BoxObject boxObject5 = (section6.ReportObjects["Box_Top"] as CrystalDecisions.CrystalReports.Engine.BoxObject);
@@ -1414,11 +1414,11 @@ namespace Telbelor.WinUI.Forms
                 lineObject6.ObjectFormat.EnableSuppress = true;
             }
 
-            int num21 = 0;
-            int index3 = num21;
-            string text42 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRepDefaultName");
+            int rasmiColumnIndex = 0;
+            int index3 = rasmiColumnIndex;
+            string rasmiRepDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRepDefaultName");
             Telbelor.DA.PrintDA.AdvancedPrintSetupDA advancedPrintSetupDA2 = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
-            System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> byName2 = advancedPrintSetupDA2.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSetting", text42);
+            System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> byName2 = advancedPrintSetupDA2.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSetting", rasmiRepDefaultName);
             // No saved formal layout, so a default is used. It adds a Row column, shows the unit,
             // and has no discount column.
             if (byName2.Count == 0)
@@ -1432,30 +1432,30 @@ namespace Telbelor.WinUI.Forms
                 byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Price", "قیمت واحد", "فی", true, idInPrint3++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 15));
                 byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, idInPrint3++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 25));
             }
-            for (num21 = 0; num21 < byName2.Count; num21++)
+            for (rasmiColumnIndex = 0; rasmiColumnIndex < byName2.Count; rasmiColumnIndex++)
             {
-                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject28 = (section7.ReportObjects[byName2[num21].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                CrystalDecisions.CrystalReports.Engine.TextObject textObject5 = (section7.ReportObjects[byName2[num21].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
-                if (byName2[num21].Namayesh)
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject28 = (section7.ReportObjects[byName2[rasmiColumnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                CrystalDecisions.CrystalReports.Engine.TextObject textObject5 = (section7.ReportObjects[byName2[rasmiColumnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                if (byName2[rasmiColumnIndex].Namayesh)
                 {
                     if (fieldObject28 != null)
                     {
                         System.Drawing.FontStyle style4 = System.Drawing.FontStyle.Regular;
-                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("bold") >= 0) style4 = System.Drawing.FontStyle.Bold;
-                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("regular") >= 0) style4 = System.Drawing.FontStyle.Regular;
-                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("italic") >= 0) style4 |= System.Drawing.FontStyle.Italic;
-                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style4 |= System.Drawing.FontStyle.Strikeout;
-                        if (byName2[num21].GhalamStyle.ToLower().IndexOf("underline") >= 0) style4 |= System.Drawing.FontStyle.Underline;
-                        System.Drawing.Font columnFont2 = new System.Drawing.Font(byName2[num21].GhalamName, (float)byName2[num21].GhalamSize, style4);
+                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0) style4 = System.Drawing.FontStyle.Bold;
+                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0) style4 = System.Drawing.FontStyle.Regular;
+                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0) style4 |= System.Drawing.FontStyle.Italic;
+                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style4 |= System.Drawing.FontStyle.Strikeout;
+                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0) style4 |= System.Drawing.FontStyle.Underline;
+                        System.Drawing.Font columnFont2 = new System.Drawing.Font(byName2[rasmiColumnIndex].GhalamName, (float)byName2[rasmiColumnIndex].GhalamSize, style4);
                         fieldObject28.ApplyFont(columnFont2);
-                        switch (byName2[num21].JahateNamayesh)
+                        switch (byName2[rasmiColumnIndex].JahateNamayesh)
                         {
                             case 1: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign; break;
                             case 2: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign; break;
                             case 3: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.RightAlign; break;
                         }
                         fieldObject28.Height = section7.Height;
-                        fieldObject28.Width = byName2[num21].Pahna * 55;
+                        fieldObject28.Width = byName2[rasmiColumnIndex].Pahna * 55;
                         // Same right-to-left layout as the receipt: each column takes its width
                         // plus a 40-unit gap from what is left, and the first column that does not
                         // fit stops the loop.
@@ -1465,9 +1465,9 @@ namespace Telbelor.WinUI.Forms
                             fieldObject28.Left = pageContentWidth2; fieldObject28.Top = 0;
                             textObject5.Left = pageContentWidth2;
                             textObject5.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                            textObject5.Text = byName2[num21].OnvaneTitr;
+                            textObject5.Text = byName2[rasmiColumnIndex].OnvaneTitr;
                             textObject5.Width = fieldObject28.Width;
-                            index3 = num21;
+                            index3 = rasmiColumnIndex;
                         }
                         else
                         {
@@ -1488,9 +1488,9 @@ namespace Telbelor.WinUI.Forms
             CrystalDecisions.CrystalReports.Engine.TextObject textObject6 = (section7.ReportObjects[byName2[index3].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
             fieldObject29.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             textObject6.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
-            // Entries from the one that did not fit onwards are hidden. After a full pass num21
+            // Entries from the one that did not fit onwards are hidden. After a full pass rasmiColumnIndex
             // equals the count and nothing is hidden.
-            for (int m = num21; m < byName2.Count; m++)
+            for (int m = rasmiColumnIndex; m < byName2.Count; m++)
             {
                 fieldObject29 = (section7.ReportObjects[byName2[m].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 textObject6 = (section7.ReportObjects[byName2[m].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
@@ -1555,21 +1555,21 @@ namespace Telbelor.WinUI.Forms
             }
             Telbelor.DA.SpeedInvoiceAdjustmentDA speedInvoiceAdjustmentDA2 = new Telbelor.DA.SpeedInvoiceAdjustmentDA();
             System.Collections.Generic.IList<Telbelor.Model.Data.SpeedInvoiceAdjustmentDATA> rasmiAdjustments = speedInvoiceAdjustmentDA2.GetSpeedInvoiceAdjustmentBySpeedInvoiceId(_SpeedInvoiceId);
-            decimal num28 = new decimal(0); decimal num29 = new decimal(0); decimal num30 = new decimal(0);
-            int idByName38 = softwareSettingDA2.GetIdByName("ForiServiceAdjustmentId");
-            int idByName39 = softwareSettingDA2.GetIdByName("ForiAfzoodehAdjustmentId");
-            int idByName40 = softwareSettingDA2.GetIdByName("ForiTakhfifAdjustmentId");
+            decimal rasmiServiceAmount = new decimal(0); decimal rasmiAfzoodehAmount = new decimal(0); decimal rasmiDiscountAmount = new decimal(0);
+            int rasmiServiceAdjustmentId = softwareSettingDA2.GetIdByName("ForiServiceAdjustmentId");
+            int rasmiAfzoodehAdjustmentId = softwareSettingDA2.GetIdByName("ForiAfzoodehAdjustmentId");
+            int rasmiTakhfifAdjustmentId = softwareSettingDA2.GetIdByName("ForiTakhfifAdjustmentId");
             for (int r = 0; r < rasmiAdjustments.Count; r++)
             {
-                if (rasmiAdjustments[r].AdjustmentId == idByName40) num30 = rasmiAdjustments[r].Amount;
-                else if (rasmiAdjustments[r].AdjustmentId == idByName38) num28 = rasmiAdjustments[r].Amount;
-                else if (rasmiAdjustments[r].AdjustmentId == idByName39) num29 = rasmiAdjustments[r].Amount;
+                if (rasmiAdjustments[r].AdjustmentId == rasmiTakhfifAdjustmentId) rasmiDiscountAmount = rasmiAdjustments[r].Amount;
+                else if (rasmiAdjustments[r].AdjustmentId == rasmiServiceAdjustmentId) rasmiServiceAmount = rasmiAdjustments[r].Amount;
+                else if (rasmiAdjustments[r].AdjustmentId == rasmiAfzoodehAdjustmentId) rasmiAfzoodehAmount = rasmiAdjustments[r].Amount;
             }
             System.Data.DataRow rasmiAdjustmentRow = speedInvoice_DataSet2.Tables["SpeedAdjustmentDT"].NewRow();
             rasmiAdjustmentRow["SpeedInvoiceId"] = _SpeedInvoiceId;
-            rasmiAdjustmentRow["Service"] = num28;
-            rasmiAdjustmentRow["Afzoodeh"] = num29;
-            rasmiAdjustmentRow["Discount"] = num30;
+            rasmiAdjustmentRow["Service"] = rasmiServiceAmount;
+            rasmiAdjustmentRow["Afzoodeh"] = rasmiAfzoodehAmount;
+            rasmiAdjustmentRow["Discount"] = rasmiDiscountAmount;
             speedInvoice_DataSet2.Tables["SpeedAdjustmentDT"].Rows.Add(rasmiAdjustmentRow);
             string conStr2 = Telbelor.WinUI.Forms.SplashForm.ConStr;
             using (System.Data.SqlClient.SqlConnection sqlConnection2 = new System.Data.SqlClient.SqlConnection(conStr2))
@@ -1628,19 +1628,19 @@ namespace Telbelor.WinUI.Forms
             m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
             speedInvoiceRasmi_CrystalReport.SetParameterValue("Sarbarg1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1"));
             speedInvoiceRasmi_CrystalReport.SetParameterValue("Sarbarg2", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2"));
-            string text43 = m_CommonDA.MiladiToShamsi(byId3.StartDate);
-            string text44 = text43.Substring(0, 4);
-            string text45 = text43.Substring(5, 2);
-            string text46 = text43.Substring(8, 2);
-            int num27 = byId3.SpeedInvoiceId;
-            string text47 = num27.ToString();
-            string text48 = byId3.StartTime.Substring(0, 2);
-            string text49 = byId3.StartTime.Substring(3, 2);
-            string text50 = byId3.StartTime.Substring(6, 2);
+            string rasmiDateShamsi = m_CommonDA.MiladiToShamsi(byId3.StartDate);
+            string rasmiShamsiYear = rasmiDateShamsi.Substring(0, 4);
+            string rasmiShamsiMonth = rasmiDateShamsi.Substring(5, 2);
+            string rasmiShamsiDay = rasmiDateShamsi.Substring(8, 2);
+            int rasmiSpeedInvoiceId = byId3.SpeedInvoiceId;
+            string rasmiSpeedInvoiceIdText = rasmiSpeedInvoiceId.ToString();
+            string rasmiHour = byId3.StartTime.Substring(0, 2);
+            string rasmiMinute = byId3.StartTime.Substring(3, 2);
+            string rasmiSecond = byId3.StartTime.Substring(6, 2);
             // Same barcode layout as the receipt: yyyy + MM + dd + HHmmss + invoice id. It has the
             // same fixed-position requirements on the date and time text.
-            string text51 = text48 + text49 + text50 + text47;
-            speedInvoiceRasmi_CrystalReport.SetParameterValue("TotalBarcode", text44 + text45 + text46 + text51);
+            string rasmiTimeDigitsAndId = rasmiHour + rasmiMinute + rasmiSecond + rasmiSpeedInvoiceIdText;
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("TotalBarcode", rasmiShamsiYear + rasmiShamsiMonth + rasmiShamsiDay + rasmiTimeDigitsAndId);
             string stringByName22 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment");
             // An empty end comment is passed as a single space, so the parameter always gets a
             // non-empty value.
