@@ -40,40 +40,40 @@ namespace Telbelor.WinUI.Lists
             SpeedInvoice1_CrystalReport speedInvoice1_CrystalReport = new SpeedInvoice1_CrystalReport();
             PrinterSettings printerSettings = new PrinterSettings();
             PrintDocument printDocument = new PrintDocument();
-            string stringByName = "";
-            string text = "";
+            string printerName = "";
+            string paperName = "";
             if (!_WithVasetehNameInRow)
             {
                 // Machine-level settings are keyed by the host name, trimmed and lower-cased. A
                 // change in the machine name starts from empty settings.
-                stringByName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
-                text = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize");
+                printerName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
+                paperName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize");
                 // The first time, with nothing saved, the Windows default printer and paper are
                 // used and saved under this machine's host name. Later prints read them back.
-                if (stringByName == "")
+                if (printerName == "")
                 {
-                    stringByName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
-                    m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName", stringByName);
-                    text = printerSettings.DefaultPageSettings.PaperSize.PaperName;
-                    m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize", text);
+                    printerName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
+                    m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName", printerName);
+                    paperName = printerSettings.DefaultPageSettings.PaperSize.PaperName;
+                    m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPaperSize", paperName);
                 }
             }
             else
             {
-                stringByName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PrinterName");
-                text = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PaperName");
+                printerName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PrinterName");
+                paperName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PaperName");
                 // The per-agent-row variant keeps its own printer and paper pair under separate
                 // keys. When it is empty, it is seeded with the Windows defaults in the same way.
-                if (stringByName == "")
+                if (printerName == "")
                 {
-                    stringByName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
-                    m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "1PrinterName", stringByName);
-                    text = printerSettings.DefaultPageSettings.PaperSize.PaperName;
-                    m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "1PaperName", text);
+                    printerName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
+                    m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "1PrinterName", printerName);
+                    paperName = printerSettings.DefaultPageSettings.PaperSize.PaperName;
+                    m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "1PaperName", paperName);
                 }
             }
-            printDocument.PrinterSettings.PrinterName = stringByName;
-            speedInvoice1_CrystalReport.PrintOptions.PrinterName = stringByName;
+            printDocument.PrinterSettings.PrinterName = printerName;
+            speedInvoice1_CrystalReport.PrintOptions.PrinterName = printerName;
             CrystalDecisions.Shared.PageMargins pageMargins = default(CrystalDecisions.Shared.PageMargins);
             int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
             int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
@@ -87,15 +87,15 @@ namespace Telbelor.WinUI.Lists
             int index;
             for (index = 0; index < printDocument.PrinterSettings.PaperSizes.Count; index++)
             {
-                int num = 0;
-                if (printDocument.PrinterSettings.PaperSizes[index].PaperName == text)
+                int paperKind = 0;
+                if (printDocument.PrinterSettings.PaperSizes[index].PaperName == paperName)
                 {
                     // The matched paper's raw kind (RawKind) is cast straight to the Crystal
                     // paper size. This relies on both sides using the same numeric paper kinds.
                     // If no paper name matches the saved one, the report keeps its designed paper
                     // size.
-                    num = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[index].RawKind);
-                    speedInvoice1_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
+                    paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[index].RawKind);
+                    speedInvoice1_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
                     break;
                 }
             }
@@ -139,44 +139,44 @@ namespace Telbelor.WinUI.Lists
                 fieldObject3.Left = 0;
             }
             fieldObject3.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            string stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontName");
-            string text2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontStyle");
+            string fontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontName");
+            string fontStyleText = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontStyle");
             FontStyle fontStyle = FontStyle.Regular;
             // The style string is matched by substring, without regard to case. "regular" resets
             // the style to Regular even after "bold", while italic, strikeout and underline are
             // added on. For example, "Bold Italic" gives Bold|Italic.
-            if (text2.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleText.ToLower().IndexOf("bold") >= 0)
             {
                 fontStyle = FontStyle.Bold;
             }
-            if (text2.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleText.ToLower().IndexOf("regular") >= 0)
             {
                 fontStyle = FontStyle.Regular;
             }
-            if (text2.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleText.ToLower().IndexOf("italic") >= 0)
             {
                 fontStyle |= FontStyle.Italic;
             }
-            if (text2.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
             {
                 fontStyle |= FontStyle.Strikeout;
             }
-            if (text2.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleText.ToLower().IndexOf("underline") >= 0)
             {
                 fontStyle |= FontStyle.Underline;
             }
-            int idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontSize");
-            int idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1ForeColorCode");
+            int fontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1FontSize");
+            int foreColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1ForeColorCode");
             // The colour is a stored ARGB int. A stored 0 gives alpha 0, which is fully
             // transparent.
-            fieldObject3.Color = Color.FromArgb(idByName4);
+            fieldObject3.Color = Color.FromArgb(foreColorCode);
             // With no saved font name, B Tehran 20 bold is used and the saved size and style are
             // ignored. A saved name uses the saved size, which must be above 0 or the Font
             // constructor throws.
             Font font = new Font("B Tehran", 20f, FontStyle.Bold);
-            if (stringByName2 != "")
+            if (fontName != "")
             {
-                font = new Font(stringByName2, idByName3, fontStyle);
+                font = new Font(fontName, fontSize, fontStyle);
             }
             fieldObject3.ApplyFont(font);
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject4 = section2.ReportObjects["Sarbarg2"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -189,36 +189,36 @@ namespace Telbelor.WinUI.Lists
                 fieldObject4.Left = 0;
             }
             fieldObject4.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontName");
-            text2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontStyle");
+            fontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontName");
+            fontStyleText = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontStyle");
             fontStyle = FontStyle.Regular;
-            if (text2.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleText.ToLower().IndexOf("bold") >= 0)
             {
                 fontStyle = FontStyle.Bold;
             }
-            if (text2.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleText.ToLower().IndexOf("regular") >= 0)
             {
                 fontStyle = FontStyle.Regular;
             }
-            if (text2.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleText.ToLower().IndexOf("italic") >= 0)
             {
                 fontStyle |= FontStyle.Italic;
             }
-            if (text2.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
             {
                 fontStyle |= FontStyle.Strikeout;
             }
-            if (text2.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleText.ToLower().IndexOf("underline") >= 0)
             {
                 fontStyle |= FontStyle.Underline;
             }
-            idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontSize");
-            idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2ForeColorCode");
-            fieldObject4.Color = Color.FromArgb(idByName4);
+            fontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2FontSize");
+            foreColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2ForeColorCode");
+            fieldObject4.Color = Color.FromArgb(foreColorCode);
             font = new Font("B Tehran", 20f, FontStyle.Bold);
-            if (stringByName2 != "")
+            if (fontName != "")
             {
-                font = new Font(stringByName2, idByName3, fontStyle);
+                font = new Font(fontName, fontSize, fontStyle);
             }
             fieldObject4.ApplyFont(font);
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject5 = section4.ReportObjects["EndComment1"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -231,37 +231,37 @@ namespace Telbelor.WinUI.Lists
                 fieldObject5.Left = 0;
             }
             fieldObject5.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontName");
-            text2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontStyle");
+            fontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontName");
+            fontStyleText = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontStyle");
             fontStyle = FontStyle.Regular;
-            if (text2.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleText.ToLower().IndexOf("bold") >= 0)
             {
                 fontStyle = FontStyle.Bold;
             }
-            if (text2.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleText.ToLower().IndexOf("regular") >= 0)
             {
                 fontStyle = FontStyle.Regular;
             }
-            if (text2.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleText.ToLower().IndexOf("italic") >= 0)
             {
                 fontStyle |= FontStyle.Italic;
             }
-            if (text2.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
             {
                 fontStyle |= FontStyle.Strikeout;
             }
-            if (text2.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleText.ToLower().IndexOf("underline") >= 0)
             {
                 fontStyle |= FontStyle.Underline;
             }
-            idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontSize");
-            idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1ForeColorCode");
-            fieldObject5.Color = Color.FromArgb(idByName4);
+            fontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1FontSize");
+            foreColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1ForeColorCode");
+            fieldObject5.Color = Color.FromArgb(foreColorCode);
             // End comments fall back to B Tehran 11 bold when no font name is saved.
             font = new Font("B Tehran", 11f, FontStyle.Bold);
-            if (stringByName2 != "")
+            if (fontName != "")
             {
-                font = new Font(stringByName2, idByName3, fontStyle);
+                font = new Font(fontName, fontSize, fontStyle);
             }
             fieldObject5.ApplyFont(font);
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject6 = section2.ReportObjects["EndComment2"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -274,36 +274,36 @@ namespace Telbelor.WinUI.Lists
                 fieldObject6.Left = 0;
             }
             fieldObject6.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontName");
-            text2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontStyle");
+            fontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontName");
+            fontStyleText = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontStyle");
             fontStyle = FontStyle.Regular;
-            if (text2.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleText.ToLower().IndexOf("bold") >= 0)
             {
                 fontStyle = FontStyle.Bold;
             }
-            if (text2.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleText.ToLower().IndexOf("regular") >= 0)
             {
                 fontStyle = FontStyle.Regular;
             }
-            if (text2.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleText.ToLower().IndexOf("italic") >= 0)
             {
                 fontStyle |= FontStyle.Italic;
             }
-            if (text2.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
             {
                 fontStyle |= FontStyle.Strikeout;
             }
-            if (text2.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleText.ToLower().IndexOf("underline") >= 0)
             {
                 fontStyle |= FontStyle.Underline;
             }
-            idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontSize");
-            idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2ForeColorCode");
-            fieldObject6.Color = Color.FromArgb(idByName4);
+            fontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2FontSize");
+            foreColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2ForeColorCode");
+            fieldObject6.Color = Color.FromArgb(foreColorCode);
             font = new Font("B Tehran", 11f, FontStyle.Bold);
-            if (stringByName2 != "")
+            if (fontName != "")
             {
-                font = new Font(stringByName2, idByName3, fontStyle);
+                font = new Font(fontName, fontSize, fontStyle);
             }
             fieldObject6.ApplyFont(font);
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject7 = section2.ReportObjects["EndComment3"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -316,36 +316,36 @@ namespace Telbelor.WinUI.Lists
                 fieldObject7.Left = 0;
             }
             fieldObject7.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontName");
-            text2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontStyle");
+            fontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontName");
+            fontStyleText = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontStyle");
             fontStyle = FontStyle.Regular;
-            if (text2.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleText.ToLower().IndexOf("bold") >= 0)
             {
                 fontStyle = FontStyle.Bold;
             }
-            if (text2.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleText.ToLower().IndexOf("regular") >= 0)
             {
                 fontStyle = FontStyle.Regular;
             }
-            if (text2.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleText.ToLower().IndexOf("italic") >= 0)
             {
                 fontStyle |= FontStyle.Italic;
             }
-            if (text2.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
             {
                 fontStyle |= FontStyle.Strikeout;
             }
-            if (text2.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleText.ToLower().IndexOf("underline") >= 0)
             {
                 fontStyle |= FontStyle.Underline;
             }
-            idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontSize");
-            idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3ForeColorCode");
-            fieldObject7.Color = Color.FromArgb(idByName4);
+            fontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3FontSize");
+            foreColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3ForeColorCode");
+            fieldObject7.Color = Color.FromArgb(foreColorCode);
             font = new Font("B Tehran", 11f, FontStyle.Bold);
-            if (stringByName2 != "")
+            if (fontName != "")
             {
-                font = new Font(stringByName2, idByName3, fontStyle);
+                font = new Font(fontName, fontSize, fontStyle);
             }
             fieldObject7.ApplyFont(font);
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject8 = section2.ReportObjects["EndComment4"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -358,36 +358,36 @@ namespace Telbelor.WinUI.Lists
                 fieldObject8.Left = 0;
             }
             fieldObject8.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontName");
-            text2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontStyle");
+            fontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontName");
+            fontStyleText = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontStyle");
             fontStyle = FontStyle.Regular;
-            if (text2.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleText.ToLower().IndexOf("bold") >= 0)
             {
                 fontStyle = FontStyle.Bold;
             }
-            if (text2.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleText.ToLower().IndexOf("regular") >= 0)
             {
                 fontStyle = FontStyle.Regular;
             }
-            if (text2.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleText.ToLower().IndexOf("italic") >= 0)
             {
                 fontStyle |= FontStyle.Italic;
             }
-            if (text2.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
             {
                 fontStyle |= FontStyle.Strikeout;
             }
-            if (text2.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleText.ToLower().IndexOf("underline") >= 0)
             {
                 fontStyle |= FontStyle.Underline;
             }
-            idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontSize");
-            idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4ForeColorCode");
-            fieldObject8.Color = Color.FromArgb(idByName4);
+            fontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4FontSize");
+            foreColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4ForeColorCode");
+            fieldObject8.Color = Color.FromArgb(foreColorCode);
             font = new Font("B Tehran", 11f, FontStyle.Bold);
-            if (stringByName2 != "")
+            if (fontName != "")
             {
-                font = new Font(stringByName2, idByName3, fontStyle);
+                font = new Font(fontName, fontSize, fontStyle);
             }
             fieldObject8.ApplyFont(font);
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject9 = section2.ReportObjects["EndComment5"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -400,36 +400,36 @@ namespace Telbelor.WinUI.Lists
                 fieldObject9.Left = 0;
             }
             fieldObject9.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            stringByName2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontName");
-            text2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontStyle");
+            fontName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontName");
+            fontStyleText = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontStyle");
             fontStyle = FontStyle.Regular;
-            if (text2.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleText.ToLower().IndexOf("bold") >= 0)
             {
                 fontStyle = FontStyle.Bold;
             }
-            if (text2.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleText.ToLower().IndexOf("regular") >= 0)
             {
                 fontStyle = FontStyle.Regular;
             }
-            if (text2.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleText.ToLower().IndexOf("italic") >= 0)
             {
                 fontStyle |= FontStyle.Italic;
             }
-            if (text2.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
             {
                 fontStyle |= FontStyle.Strikeout;
             }
-            if (text2.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleText.ToLower().IndexOf("underline") >= 0)
             {
                 fontStyle |= FontStyle.Underline;
             }
-            idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontSize");
-            idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5ForeColorCode");
-            fieldObject9.Color = Color.FromArgb(idByName4);
+            fontSize = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5FontSize");
+            foreColorCode = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5ForeColorCode");
+            fieldObject9.Color = Color.FromArgb(foreColorCode);
             font = new Font("B Tehran", 11f, FontStyle.Bold);
-            if (stringByName2 != "")
+            if (fontName != "")
             {
-                font = new Font(stringByName2, idByName3, fontStyle);
+                font = new Font(fontName, fontSize, fontStyle);
             }
             fieldObject9.ApplyFont(font);
             CrystalDecisions.CrystalReports.Engine.BoxObject boxObject = section2.ReportObjects["Box_Top"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
@@ -483,11 +483,11 @@ namespace Telbelor.WinUI.Lists
             {
                 lineObject3.ObjectFormat.EnableSuppress = true;
             }
-            int num2 = 0;
-            int num3 = num2;
-            string stringByName3 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepDefaultName");
+            int columnIndex = 0;
+            int lastColumnIndex = columnIndex;
+            string repDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepDefaultName");
             AdvancedPrintSetupDA advancedPrintSetupDA = new AdvancedPrintSetupDA();
-            IList<AdvancedPrintSetupDATA> list = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSetting", stringByName3);
+            IList<AdvancedPrintSetupDATA> list = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSetting", repDefaultName);
             // With no saved column layout for this report name, a built-in default is used. The
             // arguments are field name, captions, visibility, order, font, size, colour, style,
             // alignment (2 or 3) and width in units of 55.
@@ -503,44 +503,44 @@ namespace Telbelor.WinUI.Lists
                 list.Add(new AdvancedPrintSetupDATA("DiscountPercent", "تخفیف", "تخفیف", false, rowIndex++, "B Nazanin", 10, Color.Black.ToArgb(), "Bold", 2, 7));
                 list.Add(new AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, rowIndex++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 2, 25));
             }
-            num2 = 0;
+            columnIndex = 0;
             CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject10 = null;
             CrystalDecisions.CrystalReports.Engine.TextObject textObject = null;
-            for (; num2 < list.Count; num2++)
+            for (; columnIndex < list.Count; columnIndex++)
             {
-                fieldObject10 = section3.ReportObjects[list[num2].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                textObject = section3.ReportObjects[list[num2].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-                if (list[num2].Namayesh)
+                fieldObject10 = section3.ReportObjects[list[columnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                textObject = section3.ReportObjects[list[columnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (list[columnIndex].Namayesh)
                 {
                     if (fieldObject10 != null)
                     {
                         FontStyle fontStyle2 = FontStyle.Regular;
-                        if (list[num2].GhalamStyle.ToLower().IndexOf("bold") >= 0)
+                        if (list[columnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0)
                         {
                             fontStyle2 = FontStyle.Bold;
                         }
-                        if (list[num2].GhalamStyle.ToLower().IndexOf("regular") >= 0)
+                        if (list[columnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0)
                         {
                             fontStyle2 = FontStyle.Regular;
                         }
-                        if (list[num2].GhalamStyle.ToLower().IndexOf("italic") >= 0)
+                        if (list[columnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0)
                         {
                             fontStyle2 |= FontStyle.Italic;
                         }
-                        if (list[num2].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
+                        if (list[columnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
                         {
                             fontStyle2 |= FontStyle.Strikeout;
                         }
-                        if (list[num2].GhalamStyle.ToLower().IndexOf("underline") >= 0)
+                        if (list[columnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0)
                         {
                             fontStyle2 |= FontStyle.Underline;
                         }
-                        Font font2 = new Font(list[num2].GhalamName, (float)list[num2].GhalamSize, fontStyle2);
+                        Font font2 = new Font(list[columnIndex].GhalamName, (float)list[columnIndex].GhalamSize, fontStyle2);
                         fieldObject10.ApplyFont(font2);
                         int jahateNamayesh;
                         // Alignment 1 is left, 2 is centre and 3 is right. Any other value keeps
                         // the alignment set in the report design.
-                        switch (jahateNamayesh = list[num2].JahateNamayesh)
+                        switch (jahateNamayesh = list[columnIndex].JahateNamayesh)
                         {
                             case 1:
                                 fieldObject10.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign;
@@ -555,7 +555,7 @@ namespace Telbelor.WinUI.Lists
                         // Each column takes the detail section height, so taller rows set above
                         // also make the text area taller.
                         fieldObject10.Height = section3.Height;
-                        fieldObject10.Width = list[num2].Pahna * 55;
+                        fieldObject10.Width = list[columnIndex].Pahna * 55;
                         // Columns are laid out from the right edge of the page towards the left.
                         // Each visible column takes Pahna * 55 plus a 40 gap, and pageContentWidth
                         // becomes the left edge of that column. For example, with a width of
@@ -570,18 +570,18 @@ namespace Telbelor.WinUI.Lists
                             fieldObject10.Top = 0;
                             textObject.Left = pageContentWidth;
                             textObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                            textObject.Text = list[num2].OnvaneTitr;
+                            textObject.Text = list[columnIndex].OnvaneTitr;
                             textObject.Width = fieldObject10.Width;
-                            num3 = num2;
+                            lastColumnIndex = columnIndex;
                         }
                         else
                         {
                             fieldObject10.ObjectFormat.EnableSuppress = true;
                             textObject.ObjectFormat.EnableSuppress = true;
                             // The first column that does not fit is suppressed and ends the loop,
-                            // so num2 stays on that column. The cleanup loop below then starts at
+                            // so columnIndex stays on that column. The cleanup loop below then starts at
                             // this same index and hides it together with every column after it. If
-                            // every column fits, num2 equals list.Count and the cleanup does
+                            // every column fits, columnIndex equals list.Count and the cleanup does
                             // nothing.
                             break;
                         }
@@ -602,17 +602,17 @@ namespace Telbelor.WinUI.Lists
                     textObject.ObjectFormat.EnableSuppress = true;
                 }
             }
-            // num3 is the last column that was placed, which is the leftmost one on the page. Its
+            // lastColumnIndex is the last column that was placed, which is the leftmost one on the page. Its
             // left border is removed so the row does not end with a vertical line at the page
-            // edge. If no column was placed, num3 keeps 0 and the first entry in the list is used.
-            fieldObject10 = (section3.ReportObjects[list[num3].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-            textObject = (section3.ReportObjects[list[num3].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+            // edge. If no column was placed, lastColumnIndex keeps 0 and the first entry in the list is used.
+            fieldObject10 = (section3.ReportObjects[list[lastColumnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            textObject = (section3.ReportObjects[list[lastColumnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
             fieldObject10.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             textObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             // This suppresses the columns from the first one that did not fit to the end of the
             // list, so no column is printed outside the page. Names with no matching field object
             // are skipped.
-            for (int i = num2; i < list.Count; i++)
+            for (int i = columnIndex; i < list.Count; i++)
             {
                 fieldObject10 = (section3.ReportObjects[list[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                 textObject = (section3.ReportObjects[list[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
@@ -629,22 +629,22 @@ namespace Telbelor.WinUI.Lists
 
             SpeedInvoice_DataSet speedInvoice_DataSet = new SpeedInvoice_DataSet();
             InvoiceData invoiceData = m_InvoiceDA.GetById(_InvoiceId);
-            decimal num4 = new decimal(0);
+            decimal customerMandeh = new decimal(0);
             // The customer's account balance is looked up and printed only when this setting is
             // on. Otherwise 0 is put in every row and its footer is hidden.
-            bool flag = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoicePrintCustomerMandeh");
+            bool printCustomerMandeh = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoicePrintCustomerMandeh");
             
-            if (flag)
+            if (printCustomerMandeh)
             {
-                num4 = m_CustomerDA.RetMandehHesab(invoiceData.theCustomer.CustomerId);
+                customerMandeh = m_CustomerDA.RetMandehHesab(invoiceData.theCustomer.CustomerId);
             }
-            speedInvoice1_CrystalReport.ReportFooterSection_CustomerMandeh.SectionFormat.EnableSuppress = !flag;
+            speedInvoice1_CrystalReport.ReportFooterSection_CustomerMandeh.SectionFormat.EnableSuppress = !printCustomerMandeh;
             for (int i = 0; i < invoiceData.InvoiceItem.Count; i++)
             {
                 DataRow dataRow = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].NewRow();
                 // Invoice-level values are repeated on every item row, because the report reads
                 // them from the detail table.
-                dataRow["CustomerMandeh"] = num4;
+                dataRow["CustomerMandeh"] = customerMandeh;
                 dataRow["SpeedInvoiceId"] = _InvoiceId;
                 dataRow["StartDate"] = invoiceData.InvoiceDate;
                 dataRow["StartTime"] = invoiceData.TimeUser;
@@ -722,35 +722,35 @@ namespace Telbelor.WinUI.Lists
             }
             InvoiceAdjustmentDA invoiceAdjustmentDA = new InvoiceAdjustmentDA();
             IList<InvoiceAdjustmentDATA> invoiceAdjustmentByInvoiceId = invoiceAdjustmentDA.GetInvoiceAdjustmentByInvoiceId(_InvoiceId);
-            decimal num5 = new decimal(0);
-            decimal num6 = new decimal(0);
-            decimal num7 = new decimal(0);
-            int idByName7 = softwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
-            int idByName5 = softwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
-            int idByName6 = softwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
+            decimal serviceAmount = new decimal(0);
+            decimal afzoodehAmount = new decimal(0);
+            decimal discountAmount = new decimal(0);
+            int serviceAdjustmentId = softwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
+            int afzoodehAdjustmentId = softwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
+            int takhfifAdjustmentId = softwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
             // Only the three configured adjustment ids are picked up. If one id appears more than
             // once, the last amount wins. Adjustments not matched stay out of the totals.
             for (int j = 0; j < invoiceAdjustmentByInvoiceId.Count; j++)
             {
-                if (invoiceAdjustmentByInvoiceId[j].AdjustmentId == idByName6)
+                if (invoiceAdjustmentByInvoiceId[j].AdjustmentId == takhfifAdjustmentId)
                 {
-                    num7 = invoiceAdjustmentByInvoiceId[j].Amount;
+                    discountAmount = invoiceAdjustmentByInvoiceId[j].Amount;
                 }
-                else if (invoiceAdjustmentByInvoiceId[j].AdjustmentId == idByName7)
+                else if (invoiceAdjustmentByInvoiceId[j].AdjustmentId == serviceAdjustmentId)
                 {
-                    num5 = invoiceAdjustmentByInvoiceId[j].Amount;
+                    serviceAmount = invoiceAdjustmentByInvoiceId[j].Amount;
                 }
-                else if (invoiceAdjustmentByInvoiceId[j].AdjustmentId == idByName5)
+                else if (invoiceAdjustmentByInvoiceId[j].AdjustmentId == afzoodehAdjustmentId)
                 {
-                    num6 = invoiceAdjustmentByInvoiceId[j].Amount;
+                    afzoodehAmount = invoiceAdjustmentByInvoiceId[j].Amount;
                 }
             }
             // Exactly one adjustment row is always added, with zeros when the invoice has none.
             DataRow dataRow2 = speedInvoice_DataSet.Tables["SpeedAdjustmentDT"].NewRow();
             dataRow2["SpeedInvoiceId"] = _InvoiceId;
-            dataRow2["Service"] = num5;
-            dataRow2["Afzoodeh"] = num6;
-            dataRow2["Discount"] = num7;
+            dataRow2["Service"] = serviceAmount;
+            dataRow2["Afzoodeh"] = afzoodehAmount;
+            dataRow2["Discount"] = discountAmount;
             speedInvoice_DataSet.Tables["SpeedAdjustmentDT"].Rows.Add(dataRow2);
             sqlCommand.CommandText = "SELECT     InvoiceArm As Arm FROM         dbo.InvoiceArm";
             sqlConnection.Open();
@@ -791,20 +791,20 @@ namespace Telbelor.WinUI.Lists
             // This is the payable total. For example, a subtotal of 1,000,000 with service 50,000,
             // added value 90,000 and discount 20,000 gives 1,120,000. Convert.ToInt64 rounds the
             // decimal to the nearest whole number.
-            long num8 = Convert.ToInt64(invoiceData.SubTotalPrice + num5 + num6 - num7);
+            long payableTotal = Convert.ToInt64(invoiceData.SubTotalPrice + serviceAmount + afzoodehAmount - discountAmount);
             bool boolByName2 = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "PrintQRBarcode");
             if (boolByName2)
             {
-                string text3 = "";
-                string text4 = "";
+                string qr1 = "";
+                string qr2 = "";
                 // The QR content is built from the total after Gerdkardan, so it matches the
                 // JameKoleInvoice value set below.
-                this.PrintQRBarcodeinPrint(this.m_CommonDA.Gerdkardan(num8), out text3, out text4);
-                if (text3 != "" && text4 != "")
+                this.PrintQRBarcodeinPrint(this.m_CommonDA.Gerdkardan(payableTotal), out qr1, out qr2);
+                if (qr1 != "" && qr2 != "")
                 {
                     DataRow dataRow3 = speedInvoice_DataSet.Tables["QRDT"].NewRow();
-                    dataRow3["QR1"] = Picture_Helper.ConvertBase64ToByte(text3);
-                    dataRow3["QR2"] = Picture_Helper.ConvertBase64ToByte(text4);
+                    dataRow3["QR1"] = Picture_Helper.ConvertBase64ToByte(qr1);
+                    dataRow3["QR2"] = Picture_Helper.ConvertBase64ToByte(qr2);
                     speedInvoice_DataSet.Tables["QRDT"].Rows.Add(dataRow3);
                 }
                 else
@@ -819,12 +819,12 @@ namespace Telbelor.WinUI.Lists
             // The data source is set before the parameters. Each parameter the report defines must
             // get a value before PrintToPrinter.
             speedInvoice1_CrystalReport.SetDataSource(speedInvoice_DataSet);
-            speedInvoice1_CrystalReport.SetParameterValue("JameKoleInvoice", m_CommonDA.Gerdkardan(num8));
+            speedInvoice1_CrystalReport.SetParameterValue("JameKoleInvoice", m_CommonDA.Gerdkardan(payableTotal));
             // This is 8.2569 percent of the total, calculated in double and then passed through
             // Gerdkardan. For example, 1,120,000 gives 92,477.28, which Convert.ToInt64 makes
             // 92477 before Gerdkardan is applied.
-            long num9 = m_CommonDA.Gerdkardan(Convert.ToInt64((double)num8 * 8.2569 / 100.0));
-            speedInvoice1_CrystalReport.SetParameterValue("AfzoodehSoori", num9);
+            long afzoodehSoori = m_CommonDA.Gerdkardan(Convert.ToInt64((double)payableTotal * 8.2569 / 100.0));
+            speedInvoice1_CrystalReport.SetParameterValue("AfzoodehSoori", afzoodehSoori);
             string stringByName4 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1");
             // Header section 3 is dropped only when there is no border and the first header text
             // is blank. A border with an empty header still prints the box.
@@ -860,19 +860,19 @@ namespace Telbelor.WinUI.Lists
             // The substring positions assume MiladiToShamsi returns "yyyy/mm/dd" and TimeUser is
             // "hh:mm:ss". A shorter string throws ArgumentOutOfRangeException.
             string dateShamsi = this.m_CommonDA.MiladiToShamsi(invoiceData.InvoiceDate);
-            string text5 = dateShamsi.Substring(0, 4);
-            string text6 = dateShamsi.Substring(5, 2);
-            string text7 = dateShamsi.Substring(8, 2);
+            string shamsiYear = dateShamsi.Substring(0, 4);
+            string shamsiMonth = dateShamsi.Substring(5, 2);
+            string shamsiDay = dateShamsi.Substring(8, 2);
             int invoiceNumber = invoiceData.InvoiceNumber;
-            string text8 = invoiceNumber.ToString();
-            string text9 = invoiceData.TimeUser.Substring(0, 2);
-            string text10 = invoiceData.TimeUser.Substring(3, 2);
-            string text11 = invoiceData.TimeUser.Substring(6, 2);
-            string text12 = text9 + text10 + text11;
+            string invoiceNumberText = invoiceNumber.ToString();
+            string hour = invoiceData.TimeUser.Substring(0, 2);
+            string minute = invoiceData.TimeUser.Substring(3, 2);
+            string second = invoiceData.TimeUser.Substring(6, 2);
+            string timeDigits = hour + minute + second;
             // The barcode text is yyyymmdd, then hhmmss, then the invoice number, with no
             // separators. For example, invoice 57 ends in "...57". The number has no fixed width,
             // so the barcode length changes with it.
-            speedInvoice1_CrystalReport.SetParameterValue("TotalBarcode", text5 + text6 + text7 + text12 + text8);
+            speedInvoice1_CrystalReport.SetParameterValue("TotalBarcode", shamsiYear + shamsiMonth + shamsiDay + timeDigits + invoiceNumberText);
             speedInvoice1_CrystalReport.SetParameterValue("EndComment1", this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1"));
             speedInvoice1_CrystalReport.SetParameterValue("Endcomment2", this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2"));
             speedInvoice1_CrystalReport.SetParameterValue("Endcomment3", this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment3"));
@@ -887,19 +887,19 @@ namespace Telbelor.WinUI.Lists
             speedInvoice1_CrystalReport.SetParameterValue("WithProductCode", this.m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SpeedPrintWithProductCode"));
             speedInvoice1_CrystalReport.SetParameterValue("PrintCommentRowInFori", softwareSettingDA.GetBoolByName("PrintCommentRowInFori"));
             bool boolByName3 = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "KalamNoPrint");
-            string text13 = " ";
+            string kalam = " ";
             // The Kalam text is fetched only when printing it is allowed. Otherwise a single space
             // is sent and its footer is hidden.
             if (!boolByName3)
             {
                 KalamDA kalamDA = new KalamDA();
-                text13 = kalamDA.GetKalam();
+                kalam = kalamDA.GetKalam();
             }
             else
             {
                 speedInvoice1_CrystalReport.ReportFooterSection_Kalam.SectionFormat.EnableSuppress = true;
             }
-            speedInvoice1_CrystalReport.SetParameterValue("Kalam", text13);
+            speedInvoice1_CrystalReport.SetParameterValue("Kalam", kalam);
 
             bool boolByName4 = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "NoPrintWelvevikSite");
             speedInvoice1_CrystalReport.ReportFooterSection_PoweredBy.SectionFormat.EnableSuppress = boolByName4;
@@ -1017,23 +1017,23 @@ namespace Telbelor.WinUI.Lists
                 if (separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows.Count > 0)
                 {
                     DataView dataView = new DataView(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"]);
-                    DataTable dataTable = new DataTable("SeparateProductByVasetehSatriDT");
+                    DataTable sortedTable = new DataTable("SeparateProductByVasetehSatriDT");
                     // Rows are sorted by agent and then by product name. The grouping below
                     // depends on all rows of one agent being next to each other. Sorting by name
                     // only would split an agent across several slips.
                     dataView.Sort = " VasetehId  ASC , ProductName ASC ";
-                    dataTable = dataView.ToTable().Copy();
+                    sortedTable = dataView.ToTable().Copy();
                     // The sorted copy replaces the original table under the same name, so the
                     // grouping loop reads the rows in sorted order.
                     separateProductByVasetehSatri.Tables.Remove("SeparateProductByVasetehSatriDT");
-                    separateProductByVasetehSatri.Tables.Add(dataTable);
+                    separateProductByVasetehSatri.Tables.Add(sortedTable);
                     // Each pass starts a new dataset for one agent and prints one slip per agent.
                     for (int j = 0; j < separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows.Count; j++)
                     {
                         SeparateProductByVasetehSatri separateProductByVasetehSatri2 = new SeparateProductByVasetehSatri();
                         DataRow dataRow5 = separateProductByVasetehSatri2.Tables["SeparateProductByVasetehSatriDT"].NewRow();
-                        int num10 = Convert.ToInt32(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[j]["VasetehId"]);
-                        dataRow5["VasetehId"] = num10;
+                        int vasetehId = Convert.ToInt32(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[j]["VasetehId"]);
+                        dataRow5["VasetehId"] = vasetehId;
                         dataRow5["VasetehName"] = Convert.ToString(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[j]["VasetehName"]);
                         dataRow5["CustomerName"] = Convert.ToString(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[j]["CustomerName"]);
                         dataRow5["ProductId"] = Convert.ToInt32(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[j]["ProductId"]);
@@ -1050,11 +1050,11 @@ namespace Telbelor.WinUI.Lists
                         dataRow5["InvoiceId"] = Convert.ToInt32(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[j]["InvoiceId"]);
                         dataRow5["DiscountValue"] = Convert.ToString(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[j]["DiscountValue"]);
                         separateProductByVasetehSatri2.Tables["SeparateProductByVasetehSatriDT"].Rows.Add(dataRow5);
-                        bool flag2 = false;
+                        bool slipPrinted = false;
                         for (int k = j + 1; k < separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows.Count; k++)
                         {
-                            int num11 = Convert.ToInt32(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[k]["VasetehId"]);
-                            if (num10 == num11)
+                            int rowVasetehId = Convert.ToInt32(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[k]["VasetehId"]);
+                            if (vasetehId == rowVasetehId)
                             {
                                 dataRow5 = separateProductByVasetehSatri2.Tables["SeparateProductByVasetehSatriDT"].NewRow();
                                 dataRow5["VasetehId"] = Convert.ToInt32(separateProductByVasetehSatri.Tables["SeparateProductByVasetehSatriDT"].Rows[k]["VasetehId"]);
@@ -1086,14 +1086,14 @@ namespace Telbelor.WinUI.Lists
                                 // printed. j is set to k - 1 so that the outer loop's j++ lands
                                 // exactly on that new agent's first row.
                                 j = k - 1;
-                                flag2 = true;
+                                slipPrinted = true;
                                 break;
                             }
                         }
                         // When the group runs to the end of the table no different row is met, so
                         // the last agent's slip is printed here. A table with a single row also
                         // prints through this path.
-                        if (!flag2 && separateProductByVasetehSatri2.Tables["SeparateProductByVasetehSatriDT"].Rows.Count > 0)
+                        if (!slipPrinted && separateProductByVasetehSatri2.Tables["SeparateProductByVasetehSatriDT"].Rows.Count > 0)
                         {
                             PrintSeparateProductByVasetehSatri(separateProductByVasetehSatri2);
                         }
@@ -1116,34 +1116,34 @@ namespace Telbelor.WinUI.Lists
                 invoiceDA.GetById(_InvoiceId);
                 PrinterSettings printerSettings = new PrinterSettings();
                 PrintDocument printDocument = new PrintDocument();
-                string text = "";
-                string text2 = "";
-                text = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPrinterName");
-                text2 = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPaperSize");
+                string printerName = "";
+                string paperName = "";
+                printerName = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPrinterName");
+                paperName = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRasmiPaperSize");
                 // If either the formal printer or its paper size is unset, the user is warned and
                 // asked to choose a printer. Cancelling returns without printing. The chosen
                 // printer is used for this print only and is not saved, unlike the slip path,
                 // which stores the defaults.
-                if (text == "" || text2 == "")
+                if (printerName == "" || paperName == "")
                 {
                     MessageBox.Show("کاربر گرامی : تنظیمات چاپگر رسمی را انجام نداده اید");
-                    text = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
-                    text2 = printerSettings.DefaultPageSettings.PaperSize.PaperName;
+                    printerName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
+                    paperName = printerSettings.DefaultPageSettings.PaperSize.PaperName;
                     printDialog1.ShowNetwork = true;
                     printDialog1.UseEXDialog = false;
-                    printDialog1.PrinterSettings.PrinterName = text;
+                    printDialog1.PrinterSettings.PrinterName = printerName;
                     if (printDialog1.ShowDialog() == DialogResult.OK)
                     {
-                        text = printDialog1.PrinterSettings.PrinterName;
-                        text2 = printDialog1.PrinterSettings.DefaultPageSettings.PaperSize.PaperName;
+                        printerName = printDialog1.PrinterSettings.PrinterName;
+                        paperName = printDialog1.PrinterSettings.DefaultPageSettings.PaperSize.PaperName;
                     }
                     else
                     {
                         return;
                     }
                 }
-                printDocument.PrinterSettings.PrinterName = text;
-                speedInvoiceRasmi_CrystalReport.PrintOptions.PrinterName = text;
+                printDocument.PrinterSettings.PrinterName = printerName;
+                speedInvoiceRasmi_CrystalReport.PrintOptions.PrinterName = printerName;
                 CrystalDecisions.Shared.PageMargins pageMargins = default(CrystalDecisions.Shared.PageMargins);
                 // The formal invoice has its own margin settings, also multiplied by 55.
                 int idByName = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRightFori");
@@ -1156,7 +1156,7 @@ namespace Telbelor.WinUI.Lists
                 for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
                 {
                     int paperKind = 0;
-                    if (printDocument.PrinterSettings.PaperSizes[i].PaperName == text2)
+                    if (printDocument.PrinterSettings.PaperSizes[i].PaperName == paperName)
                     {
                         // The matched paper's raw kind (RawKind) is cast straight to the Crystal
                         // paper size. If the saved name matches no paper on the printer, the
@@ -1195,36 +1195,36 @@ namespace Telbelor.WinUI.Lists
                     fieldObject.Left = 0;
                 }
                 fieldObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                string stringByName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontName");
-                string text3 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontStyle");
+                string fontName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontName");
+                string fontStyleText = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontStyle");
                 FontStyle fontStyle = FontStyle.Regular;
-                if (text3.ToLower().IndexOf("bold") >= 0)
+                if (fontStyleText.ToLower().IndexOf("bold") >= 0)
                 {
                     fontStyle = FontStyle.Bold;
                 }
-                if (text3.ToLower().IndexOf("regular") >= 0)
+                if (fontStyleText.ToLower().IndexOf("regular") >= 0)
                 {
                     fontStyle = FontStyle.Regular;
                 }
-                if (text3.ToLower().IndexOf("italic") >= 0)
+                if (fontStyleText.ToLower().IndexOf("italic") >= 0)
                 {
                     fontStyle |= FontStyle.Italic;
                 }
-                if (text3.ToLower().IndexOf("strikeout") >= 0)
+                if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
                 {
                     fontStyle |= FontStyle.Strikeout;
                 }
-                if (text3.ToLower().IndexOf("underline") >= 0)
+                if (fontStyleText.ToLower().IndexOf("underline") >= 0)
                 {
                     fontStyle |= FontStyle.Underline;
                 }
-                int idByName3 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontSize");
-                int idByName4 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1ForeColorCode");
-                fieldObject.Color = Color.FromArgb(idByName4);
+                int fontSize = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1FontSize");
+                int foreColorCode = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1ForeColorCode");
+                fieldObject.Color = Color.FromArgb(foreColorCode);
                 Font font = new Font("B Tehran", 20f, FontStyle.Bold);
-                if (stringByName != "")
+                if (fontName != "")
                 {
-                    font = new Font(stringByName, idByName3, fontStyle);
+                    font = new Font(fontName, fontSize, fontStyle);
                 }
                 fieldObject.ApplyFont(font);
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject2 = section2.ReportObjects["Sarbarg2"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -1237,36 +1237,36 @@ namespace Telbelor.WinUI.Lists
                     fieldObject2.Left = 0;
                 }
                 fieldObject2.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                stringByName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontName");
-                text3 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontStyle");
+                fontName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontName");
+                fontStyleText = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontStyle");
                 fontStyle = FontStyle.Regular;
-                if (text3.ToLower().IndexOf("bold") >= 0)
+                if (fontStyleText.ToLower().IndexOf("bold") >= 0)
                 {
                     fontStyle = FontStyle.Bold;
                 }
-                if (text3.ToLower().IndexOf("regular") >= 0)
+                if (fontStyleText.ToLower().IndexOf("regular") >= 0)
                 {
                     fontStyle = FontStyle.Regular;
                 }
-                if (text3.ToLower().IndexOf("italic") >= 0)
+                if (fontStyleText.ToLower().IndexOf("italic") >= 0)
                 {
                     fontStyle |= FontStyle.Italic;
                 }
-                if (text3.ToLower().IndexOf("strikeout") >= 0)
+                if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
                 {
                     fontStyle |= FontStyle.Strikeout;
                 }
-                if (text3.ToLower().IndexOf("underline") >= 0)
+                if (fontStyleText.ToLower().IndexOf("underline") >= 0)
                 {
                     fontStyle |= FontStyle.Underline;
                 }
-                idByName3 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontSize");
-                idByName4 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2ForeColorCode");
-                fieldObject2.Color = Color.FromArgb(idByName4);
+                fontSize = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2FontSize");
+                foreColorCode = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2ForeColorCode");
+                fieldObject2.Color = Color.FromArgb(foreColorCode);
                 font = new Font("B Tehran", 20f, FontStyle.Bold);
-                if (stringByName != "")
+                if (fontName != "")
                 {
-                    font = new Font(stringByName, idByName3, fontStyle);
+                    font = new Font(fontName, fontSize, fontStyle);
                 }
                 fieldObject2.ApplyFont(font);
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject3 = section5.ReportObjects["EndComment1"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -1279,36 +1279,36 @@ namespace Telbelor.WinUI.Lists
                     fieldObject3.Left = 0;
                 }
                 fieldObject3.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                stringByName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontName");
-                text3 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontStyle");
+                fontName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontName");
+                fontStyleText = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontStyle");
                 fontStyle = FontStyle.Regular;
-                if (text3.ToLower().IndexOf("bold") >= 0)
+                if (fontStyleText.ToLower().IndexOf("bold") >= 0)
                 {
                     fontStyle = FontStyle.Bold;
                 }
-                if (text3.ToLower().IndexOf("regular") >= 0)
+                if (fontStyleText.ToLower().IndexOf("regular") >= 0)
                 {
                     fontStyle = FontStyle.Regular;
                 }
-                if (text3.ToLower().IndexOf("italic") >= 0)
+                if (fontStyleText.ToLower().IndexOf("italic") >= 0)
                 {
                     fontStyle |= FontStyle.Italic;
                 }
-                if (text3.ToLower().IndexOf("strikeout") >= 0)
+                if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
                 {
                     fontStyle |= FontStyle.Strikeout;
                 }
-                if (text3.ToLower().IndexOf("underline") >= 0)
+                if (fontStyleText.ToLower().IndexOf("underline") >= 0)
                 {
                     fontStyle |= FontStyle.Underline;
                 }
-                idByName3 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontSize");
-                idByName4 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1ForeColorCode");
-                fieldObject3.Color = Color.FromArgb(idByName4);
+                fontSize = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1FontSize");
+                foreColorCode = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment1ForeColorCode");
+                fieldObject3.Color = Color.FromArgb(foreColorCode);
                 font = new Font("B Tehran", 11f, FontStyle.Bold);
-                if (stringByName != "")
+                if (fontName != "")
                 {
-                    font = new Font(stringByName, idByName3, fontStyle);
+                    font = new Font(fontName, fontSize, fontStyle);
                 }
                 fieldObject3.ApplyFont(font);
                 CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject4 = section5.ReportObjects["EndComment2"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
@@ -1321,36 +1321,36 @@ namespace Telbelor.WinUI.Lists
                     fieldObject4.Left = 0;
                 }
                 fieldObject4.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                stringByName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontName");
-                text3 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontStyle");
+                fontName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontName");
+                fontStyleText = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontStyle");
                 fontStyle = FontStyle.Regular;
-                if (text3.ToLower().IndexOf("bold") >= 0)
+                if (fontStyleText.ToLower().IndexOf("bold") >= 0)
                 {
                     fontStyle = FontStyle.Bold;
                 }
-                if (text3.ToLower().IndexOf("regular") >= 0)
+                if (fontStyleText.ToLower().IndexOf("regular") >= 0)
                 {
                     fontStyle = FontStyle.Regular;
                 }
-                if (text3.ToLower().IndexOf("italic") >= 0)
+                if (fontStyleText.ToLower().IndexOf("italic") >= 0)
                 {
                     fontStyle |= FontStyle.Italic;
                 }
-                if (text3.ToLower().IndexOf("strikeout") >= 0)
+                if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
                 {
                     fontStyle |= FontStyle.Strikeout;
                 }
-                if (text3.ToLower().IndexOf("underline") >= 0)
+                if (fontStyleText.ToLower().IndexOf("underline") >= 0)
                 {
                     fontStyle |= FontStyle.Underline;
                 }
-                idByName3 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontSize");
-                idByName4 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2ForeColorCode");
-                fieldObject4.Color = Color.FromArgb(idByName4);
+                fontSize = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2FontSize");
+                foreColorCode = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2ForeColorCode");
+                fieldObject4.Color = Color.FromArgb(foreColorCode);
                 font = new Font("B Tehran", 11f, FontStyle.Bold);
-                if (stringByName != "")
+                if (fontName != "")
                 {
-                    font = new Font(stringByName, idByName3, fontStyle);
+                    font = new Font(fontName, fontSize, fontStyle);
                 }
                 fieldObject4.ApplyFont(font);
                 CrystalDecisions.CrystalReports.Engine.BoxObject boxObject = section2.ReportObjects["Box_Top"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
@@ -1388,11 +1388,11 @@ namespace Telbelor.WinUI.Lists
                 {
                     lineObject.ObjectFormat.EnableSuppress = true;
                 }
-                int num = 0;
-                int num2 = num;
-                string stringByName2 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRepDefaultName");
+                int columnIndex = 0;
+                int lastColumnIndex = columnIndex;
+                string repDefaultName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRepDefaultName");
                 AdvancedPrintSetupDA advancedPrintSetupDA = new AdvancedPrintSetupDA();
-                IList<AdvancedPrintSetupDATA> list = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSetting", stringByName2);
+                IList<AdvancedPrintSetupDATA> list = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSetting", repDefaultName);
                 // This is the default layout for the formal invoice. Unlike the slip, it includes
                 // a Row column and shows the unit.
                 if (list.Count == 0)
@@ -1406,40 +1406,40 @@ namespace Telbelor.WinUI.Lists
                     list.Add(new AdvancedPrintSetupDATA("Price", "قیمت واحد", "فی", true, rowIndex++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 2, 15));
                     list.Add(new AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, rowIndex++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 2, 25));
                 }
-                num = 0;
-                for (; num < list.Count; num++)
+                columnIndex = 0;
+                for (; columnIndex < list.Count; columnIndex++)
                 {
-                    CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject5 = section3.ReportObjects[list[num].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                    CrystalDecisions.CrystalReports.Engine.TextObject textObject = section3.ReportObjects[list[num].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-                    if (list[num].Namayesh)
+                    CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject5 = section3.ReportObjects[list[columnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                    CrystalDecisions.CrystalReports.Engine.TextObject textObject = section3.ReportObjects[list[columnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                    if (list[columnIndex].Namayesh)
                     {
                         if (fieldObject5 != null)
                         {
                             FontStyle fontStyle2 = FontStyle.Regular;
-                            if (list[num].GhalamStyle.ToLower().IndexOf("bold") >= 0)
+                            if (list[columnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0)
                             {
                                 fontStyle2 = FontStyle.Bold;
                             }
-                            if (list[num].GhalamStyle.ToLower().IndexOf("regular") >= 0)
+                            if (list[columnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0)
                             {
                                 fontStyle2 = FontStyle.Regular;
                             }
-                            if (list[num].GhalamStyle.ToLower().IndexOf("italic") >= 0)
+                            if (list[columnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0)
                             {
                                 fontStyle2 |= FontStyle.Italic;
                             }
-                            if (list[num].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
+                            if (list[columnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
                             {
                                 fontStyle2 |= FontStyle.Strikeout;
                             }
-                            if (list[num].GhalamStyle.ToLower().IndexOf("underline") >= 0)
+                            if (list[columnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0)
                             {
                                 fontStyle2 |= FontStyle.Underline;
                             }
-                            Font font2 = new Font(list[num].GhalamName, (float)list[num].GhalamSize, fontStyle2);
+                            Font font2 = new Font(list[columnIndex].GhalamName, (float)list[columnIndex].GhalamSize, fontStyle2);
                             fieldObject5.ApplyFont(font2);
                             int jahateNamayesh;
-                            switch (jahateNamayesh = list[num].JahateNamayesh)
+                            switch (jahateNamayesh = list[columnIndex].JahateNamayesh)
                             {
                             case 1:
                                 fieldObject5.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign;
@@ -1452,7 +1452,7 @@ namespace Telbelor.WinUI.Lists
                                 break;
                             }
                             fieldObject5.Height = section3.Height;
-                            fieldObject5.Width = list[num].Pahna * 55;
+                            fieldObject5.Width = list[columnIndex].Pahna * 55;
                             // This is the same right-to-left layout as the slip. Each visible
                             // column uses Pahna * 55 + 40 of the remaining width. For example, Row
                             // at Pahna 7 on a width of 15000 is 385 wide and lands at 14575. From
@@ -1465,9 +1465,9 @@ namespace Telbelor.WinUI.Lists
                                 fieldObject5.Top = 0;
                                 textObject.Left = pageContentWidth;
                                 textObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                                textObject.Text = list[num].OnvaneTitr;
+                                textObject.Text = list[columnIndex].OnvaneTitr;
                                 textObject.Width = fieldObject5.Width;
-                                num2 = num;
+                                lastColumnIndex = columnIndex;
                             }
                             else
                             {
@@ -1487,14 +1487,14 @@ namespace Telbelor.WinUI.Lists
                         textObject.ObjectFormat.EnableSuppress = true;
                     }
                 }
-                // num2 is the leftmost column that was placed. Its left border is cleared so the
+                // lastColumnIndex is the leftmost column that was placed. Its left border is cleared so the
                 // row has no trailing vertical line. If nothing was placed, it refers to the first
                 // list entry.
-                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject6 = section3.ReportObjects[list[num2].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                CrystalDecisions.CrystalReports.Engine.TextObject textObject2 = section3.ReportObjects[list[num2].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject6 = section3.ReportObjects[list[lastColumnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                CrystalDecisions.CrystalReports.Engine.TextObject textObject2 = section3.ReportObjects[list[lastColumnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 fieldObject6.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
                 textObject2.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
-                for (int i = num; i < list.Count; i++)
+                for (int i = columnIndex; i < list.Count; i++)
                 {
                     fieldObject6 = (section3.ReportObjects[list[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
                     textObject2 = (section3.ReportObjects[list[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
@@ -1553,32 +1553,32 @@ namespace Telbelor.WinUI.Lists
                 }
                 InvoiceAdjustmentDA invoiceAdjustmentDA = new InvoiceAdjustmentDA();
                 IList<InvoiceAdjustmentDATA> invoiceAdjustmentByInvoiceId = invoiceAdjustmentDA.GetInvoiceAdjustmentByInvoiceId(_InvoiceId);
-                decimal num3 = new decimal(0);
-                decimal num4 = new decimal(0);
-                decimal num5 = new decimal(0);
-                int idByName7 = softwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
-                int idByName5 = softwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
-                int idByName6 = softwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
+                decimal serviceAmount = new decimal(0);
+                decimal afzoodehAmount = new decimal(0);
+                decimal discountAmount = new decimal(0);
+                int serviceAdjustmentId = softwareSettingDA.GetIdByName("ForiServiceAdjustmentId");
+                int afzoodehAdjustmentId = softwareSettingDA.GetIdByName("ForiAfzoodehAdjustmentId");
+                int takhfifAdjustmentId = softwareSettingDA.GetIdByName("ForiTakhfifAdjustmentId");
                 for (int i = 0; i < invoiceAdjustmentByInvoiceId.Count; i++)
                 {
-                    if (invoiceAdjustmentByInvoiceId[i].AdjustmentId == idByName6)
+                    if (invoiceAdjustmentByInvoiceId[i].AdjustmentId == takhfifAdjustmentId)
                     {
-                        num5 = invoiceAdjustmentByInvoiceId[i].Amount;
+                        discountAmount = invoiceAdjustmentByInvoiceId[i].Amount;
                     }
-                    else if (invoiceAdjustmentByInvoiceId[i].AdjustmentId == idByName7)
+                    else if (invoiceAdjustmentByInvoiceId[i].AdjustmentId == serviceAdjustmentId)
                     {
-                        num3 = invoiceAdjustmentByInvoiceId[i].Amount;
+                        serviceAmount = invoiceAdjustmentByInvoiceId[i].Amount;
                     }
-                    else if (invoiceAdjustmentByInvoiceId[i].AdjustmentId == idByName5)
+                    else if (invoiceAdjustmentByInvoiceId[i].AdjustmentId == afzoodehAdjustmentId)
                     {
-                        num4 = invoiceAdjustmentByInvoiceId[i].Amount;
+                        afzoodehAmount = invoiceAdjustmentByInvoiceId[i].Amount;
                     }
                 }
                 DataRow dataRow2 = speedInvoice_DataSet.Tables["SpeedAdjustmentDT"].NewRow();
                 dataRow2["SpeedInvoiceId"] = _InvoiceId;
-                dataRow2["Service"] = num3;
-                dataRow2["Afzoodeh"] = num4;
-                dataRow2["Discount"] = num5;
+                dataRow2["Service"] = serviceAmount;
+                dataRow2["Afzoodeh"] = afzoodehAmount;
+                dataRow2["Discount"] = discountAmount;
                 speedInvoice_DataSet.Tables["SpeedAdjustmentDT"].Rows.Add(dataRow2);
                 sqlCommand.CommandText = "SELECT     InvoiceArm As Arm FROM         dbo.InvoiceArm";
                 sqlConnection.Open();
@@ -1641,16 +1641,16 @@ namespace Telbelor.WinUI.Lists
                 speedInvoiceRasmi_CrystalReport.SetParameterValue("Sarbarg1", this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1"));
                 speedInvoiceRasmi_CrystalReport.SetParameterValue("Sarbarg2", this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2"));
                 string dateShamsi = this.m_CommonDA.MiladiToShamsi(invoiceData.InvoiceDate);
-                string text4 = dateShamsi.Substring(0, 4);
-                string text5 = dateShamsi.Substring(5, 2);
-                string text6 = dateShamsi.Substring(8, 2);
+                string shamsiYear = dateShamsi.Substring(0, 4);
+                string shamsiMonth = dateShamsi.Substring(5, 2);
+                string shamsiDay = dateShamsi.Substring(8, 2);
                 // Here the barcode ends with the invoice id, not InvoiceNumber as on the slip.
-                string text7 = _InvoiceId.ToString();
-                string text8 = invoiceData.TimeUser.Substring(0, 2);
-                string text9 = invoiceData.TimeUser.Substring(3, 2);
-                string text10 = invoiceData.TimeUser.Substring(6, 2);
-                string text11 = text8 + text9 + text10;
-                speedInvoiceRasmi_CrystalReport.SetParameterValue("TotalBarcode", text4 + text5 + text6 + text11 + text7);
+                string invoiceIdText = _InvoiceId.ToString();
+                string hour = invoiceData.TimeUser.Substring(0, 2);
+                string minute = invoiceData.TimeUser.Substring(3, 2);
+                string second = invoiceData.TimeUser.Substring(6, 2);
+                string timeDigits = hour + minute + second;
+                speedInvoiceRasmi_CrystalReport.SetParameterValue("TotalBarcode", shamsiYear + shamsiMonth + shamsiDay + timeDigits + invoiceIdText);
                 string stringByName3 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment");
                 // An empty end comment is sent as a single space, so the parameter always has some
                 // text.
