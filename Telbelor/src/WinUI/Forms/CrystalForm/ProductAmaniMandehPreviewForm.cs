@@ -84,14 +84,14 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             this.rpt.PrintOptions.ApplyPageMargins(margins);
             for (int i = 0; i < document.PrinterSettings.PaperSizes.Count; i++)
             {
-                int num2 = 0;
+                int paperKind = 0;
                 if (document.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
                     // The matched paper's raw kind (RawKind) is cast straight to the Crystal
                     // paper size. Only the first printer paper whose name matches is used. If
                     // none matches, the report keeps its own paper size.
-                    num2 = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
-                    this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) num2;
+                    paperKind = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
+                    this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) paperKind;
                     break;
                 }
             }
@@ -108,29 +108,29 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // width reflects all three. Moving those steps below this line would lay the columns
             // out against the wrong width.
             int pageContentWidth = this.rpt.PrintOptions.PageContentWidth;
-            CrystalDecisions.CrystalReports.Engine.FieldObject obj2 = section.ReportObjects["ReportTitle1"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+            CrystalDecisions.CrystalReports.Engine.FieldObject reportTitleField = section.ReportObjects["ReportTitle1"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
             // The title is centred in the content width. If it is wider than the page, it is
             // pinned to the left edge rather than given a negative offset.
-            if ((pageContentWidth - obj2.Width) >= 0)
+            if ((pageContentWidth - reportTitleField.Width) >= 0)
             {
-                obj2.Left = (pageContentWidth - obj2.Width) / 2;
+                reportTitleField.Left = (pageContentWidth - reportTitleField.Width) / 2;
             }
             else
             {
-                obj2.Left = 0;
+                reportTitleField.Left = 0;
             }
-            obj2.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
-            CrystalDecisions.CrystalReports.Engine.FieldObject obj3 = section.ReportObjects["TozihateTitr"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            if ((pageContentWidth - obj3.Width) >= 0)
+            reportTitleField.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+            CrystalDecisions.CrystalReports.Engine.FieldObject field = section.ReportObjects["TozihateTitr"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+            if ((pageContentWidth - field.Width) >= 0)
             {
-                obj3.Left = (pageContentWidth - obj3.Width) / 2;
+                field.Left = (pageContentWidth - field.Width) / 2;
             }
             else
             {
-                obj3.Left = 0;
+                field.Left = 0;
             }
-            obj3.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
-            obj3.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TozihateTitrColorCode);
+            field.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+            field.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TozihateTitrColorCode);
             System.Drawing.FontStyle regular = System.Drawing.FontStyle.Regular;
             // The checks run in this order, so "regular" anywhere in the string cancels "bold".
             // Italic, strikeout and underline are added on top of either. For example, "Bold,
@@ -156,18 +156,18 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 regular |= System.Drawing.FontStyle.Underline;
             }
             System.Drawing.Font font = new System.Drawing.Font(AdvancedPrint_Data.TozihateTitrFontName, (float) AdvancedPrint_Data.TozihateTitrFontSize, regular);
-            obj3.ApplyFont(font);
-            obj3.Height = AdvancedPrint_Data.ReportTitle_Height * 0x37;
-            CrystalDecisions.CrystalReports.Engine.BoxObject obj4 = section.ReportObjects["TitleBox"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
+            field.ApplyFont(font);
+            field.Height = AdvancedPrint_Data.ReportTitle_Height * 0x37;
+            CrystalDecisions.CrystalReports.Engine.BoxObject titleBox = section.ReportObjects["TitleBox"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
             // The column-title box starts 55 units below the bottom of the description title. Its
             // height comes from ReportColTitleHeight.
-            obj4.Top = (obj3.Top + obj3.Height) + 0x37;
-            obj4.Bottom = obj4.Top + (AdvancedPrint_Data.ReportColTitleHeight * 0x37);
-            obj4.Left = 0;
-            obj4.Right = pageContentWidth;
-            obj4.EnableExtendToBottomOfSection = true;
-            obj4.FillColor = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrBackColor);
-            obj4.LineThickness = 30;
+            titleBox.Top = (field.Top + field.Height) + 0x37;
+            titleBox.Bottom = titleBox.Top + (AdvancedPrint_Data.ReportColTitleHeight * 0x37);
+            titleBox.Left = 0;
+            titleBox.Right = pageContentWidth;
+            titleBox.EnableExtendToBottomOfSection = true;
+            titleBox.FillColor = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrBackColor);
+            titleBox.LineThickness = 30;
             System.Drawing.FontStyle style2 = System.Drawing.FontStyle.Regular;
             if (AdvancedPrint_Data.TitrFontStyle.ToLower().IndexOf("bold") >= 0)
             {
@@ -190,153 +190,153 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 style2 |= System.Drawing.FontStyle.Underline;
             }
             System.Drawing.Font font2 = new System.Drawing.Font(AdvancedPrint_Data.TitrFontName, (float) AdvancedPrint_Data.TitrFontSize, style2);
-            CrystalDecisions.CrystalReports.Engine.BoxObject obj5 = section2.ReportObjects["BoxDetail"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
-            obj5.Left = 0;
-            obj5.Right = pageContentWidth;
-            obj5.Top = 0;
-            obj5.Bottom = 0;
-            obj5.LineThickness = 30;
-            CrystalDecisions.CrystalReports.Engine.LineObject obj6 = section2.ReportObjects["LineHorDetail"] as CrystalDecisions.CrystalReports.Engine.LineObject;
+            CrystalDecisions.CrystalReports.Engine.BoxObject boxDetail = section2.ReportObjects["BoxDetail"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
+            boxDetail.Left = 0;
+            boxDetail.Right = pageContentWidth;
+            boxDetail.Top = 0;
+            boxDetail.Bottom = 0;
+            boxDetail.LineThickness = 30;
+            CrystalDecisions.CrystalReports.Engine.LineObject lineHorDetail = section2.ReportObjects["LineHorDetail"] as CrystalDecisions.CrystalReports.Engine.LineObject;
             if (AdvancedPrint_Data.HorizentalLine)
             {
-                obj6.Left = 0;
-                obj6.Right = this.rpt.PrintOptions.PageContentWidth;
-                obj6.EnableExtendToBottomOfSection = true;
+                lineHorDetail.Left = 0;
+                lineHorDetail.Right = this.rpt.PrintOptions.PageContentWidth;
+                lineHorDetail.EnableExtendToBottomOfSection = true;
             }
             else
             {
-                obj6.ObjectFormat.EnableSuppress = true;
+                lineHorDetail.ObjectFormat.EnableSuppress = true;
             }
-            CrystalDecisions.CrystalReports.Engine.FieldObject obj7 = section2.ReportObjects["TotalFew"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+            CrystalDecisions.CrystalReports.Engine.FieldObject totalFewField = section2.ReportObjects["TotalFew"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
             // The total stays hidden unless the Few column is placed in the loop below.
-            obj7.ObjectFormat.EnableSuppress = true;
-            int num4 = 0;
-            int num5 = num4;
+            totalFewField.ObjectFormat.EnableSuppress = true;
+            int columnIndex = 0;
+            int lastColumnIndex = columnIndex;
             // Visible columns are laid out from the right edge leftwards, each taking its width
             // plus a 40 unit gap. For example, with a content width of 10000 and a column Pahna of
             // 20, the width is 1100 and the column's left edge is 10000 - 1140 = 8860.
-            for (num4 = 0; num4 < AdvancedPrint_Data.Cust_Print.Count; num4++)
+            for (columnIndex = 0; columnIndex < AdvancedPrint_Data.Cust_Print.Count; columnIndex++)
             {
-                obj3 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num4].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                CrystalDecisions.CrystalReports.Engine.TextObject obj8 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num4].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-                if (AdvancedPrint_Data.Cust_Print[num4].Namayesh)
+                field = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                CrystalDecisions.CrystalReports.Engine.TextObject columnTitle = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (AdvancedPrint_Data.Cust_Print[columnIndex].Namayesh)
                 {
-                    if (obj3 != null)
+                    if (field != null)
                     {
                         regular = System.Drawing.FontStyle.Regular;
-                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("bold") >= 0)
+                        if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0)
                         {
                             regular = System.Drawing.FontStyle.Bold;
                         }
-                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("regular") >= 0)
+                        if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0)
                         {
                             regular = System.Drawing.FontStyle.Regular;
                         }
-                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("italic") >= 0)
+                        if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0)
                         {
                             regular |= System.Drawing.FontStyle.Italic;
                         }
-                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
+                        if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
                         {
                             regular |= System.Drawing.FontStyle.Strikeout;
                         }
-                        if (AdvancedPrint_Data.Cust_Print[num4].GhalamStyle.ToLower().IndexOf("underline") >= 0)
+                        if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0)
                         {
                             regular |= System.Drawing.FontStyle.Underline;
                         }
-                        System.Drawing.Font font3 = new System.Drawing.Font(AdvancedPrint_Data.Cust_Print[num4].GhalamName, (float) AdvancedPrint_Data.Cust_Print[num4].GhalamSize, regular);
-                        obj3.ApplyFont(font3);
-                        switch (AdvancedPrint_Data.Cust_Print[num4].JahateNamayesh)
+                        System.Drawing.Font font3 = new System.Drawing.Font(AdvancedPrint_Data.Cust_Print[columnIndex].GhalamName, (float) AdvancedPrint_Data.Cust_Print[columnIndex].GhalamSize, regular);
+                        field.ApplyFont(font3);
+                        switch (AdvancedPrint_Data.Cust_Print[columnIndex].JahateNamayesh)
                         {
                             case 1:
-                                obj3.ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
+                                field.ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
                                 break;
 
                             case 2:
-                                obj3.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+                                field.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
                                 break;
 
                             case 3:
-                                obj3.ObjectFormat.HorizontalAlignment = Alignment.RightAlign;
+                                field.ObjectFormat.HorizontalAlignment = Alignment.RightAlign;
                                 break;
                         }
                         // Each data field fills the full height of the detail section, which was
                         // set from ReportRow_Height above.
-                        obj3.Height = section2.Height;
-                        obj3.Width = AdvancedPrint_Data.Cust_Print[num4].Pahna * 0x37;
-                        pageContentWidth -= obj3.Width + 40;
-                        // The first column that no longer fits is hidden and the loop stops. num4
+                        field.Height = section2.Height;
+                        field.Width = AdvancedPrint_Data.Cust_Print[columnIndex].Pahna * 0x37;
+                        pageContentWidth -= field.Width + 40;
+                        // The first column that no longer fits is hidden and the loop stops. columnIndex
                         // then still holds that column's index, and the loop after this one hides
                         // it and every later column.
                         if (pageContentWidth >= 0)
                         {
-                            obj3.Left = pageContentWidth;
-                            obj3.Top = 0;
-                            obj8.ApplyFont(font2);
-                            obj8.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrColorCode);
-                            obj8.Left = pageContentWidth;
-                            obj8.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
-                            obj8.Text = AdvancedPrint_Data.Cust_Print[num4].OnvaneTitr;
-                            obj8.Width = obj3.Width;
-                            obj8.Height = AdvancedPrint_Data.ReportColTitleHeight * 0x37;
+                            field.Left = pageContentWidth;
+                            field.Top = 0;
+                            columnTitle.ApplyFont(font2);
+                            columnTitle.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrColorCode);
+                            columnTitle.Left = pageContentWidth;
+                            columnTitle.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+                            columnTitle.Text = AdvancedPrint_Data.Cust_Print[columnIndex].OnvaneTitr;
+                            columnTitle.Width = field.Width;
+                            columnTitle.Height = AdvancedPrint_Data.ReportColTitleHeight * 0x37;
                             // The column title's top is placed at the vertical middle of the title
                             // box.
-                            obj8.Top = obj4.Top + ((obj4.Bottom - obj4.Top) / 2);
-                            // num5 tracks the last column that was placed, which is the leftmost
+                            columnTitle.Top = titleBox.Top + ((titleBox.Bottom - titleBox.Top) / 2);
+                            // lastColumnIndex tracks the last column that was placed, which is the leftmost
                             // one. It stays 0 if no column fits.
-                            num5 = num4;
+                            lastColumnIndex = columnIndex;
                             // The total is hidden unless the Few column is placed. When it is, the
                             // total takes that column's font, position, width and alignment.
-                            if (AdvancedPrint_Data.Cust_Print[num4].FieldName == "Few")
+                            if (AdvancedPrint_Data.Cust_Print[columnIndex].FieldName == "Few")
                             {
-                                obj7.ApplyFont(font3);
-                                obj7.Left = obj8.Left;
-                                obj7.Width = obj8.Width;
-                                obj7.ObjectFormat.HorizontalAlignment = obj3.ObjectFormat.HorizontalAlignment;
-                                obj7.ObjectFormat.EnableSuppress = false;
+                                totalFewField.ApplyFont(font3);
+                                totalFewField.Left = columnTitle.Left;
+                                totalFewField.Width = columnTitle.Width;
+                                totalFewField.ObjectFormat.HorizontalAlignment = field.ObjectFormat.HorizontalAlignment;
+                                totalFewField.ObjectFormat.EnableSuppress = false;
                             }
                         }
                         else
                         {
-                            obj3.ObjectFormat.EnableSuppress = true;
-                            obj8.ObjectFormat.EnableSuppress = true;
+                            field.ObjectFormat.EnableSuppress = true;
+                            columnTitle.ObjectFormat.EnableSuppress = true;
                             break;
                         }
                         if (AdvancedPrint_Data.VerticalLine)
                         {
-                            obj3.Border.LeftLineStyle = LineStyle.SingleLine;
+                            field.Border.LeftLineStyle = LineStyle.SingleLine;
                         }
                     }
                 }
-                else if (obj3 != null)
+                else if (field != null)
                 {
-                    obj3.ObjectFormat.EnableSuppress = true;
-                    obj8.ObjectFormat.EnableSuppress = true;
+                    field.ObjectFormat.EnableSuppress = true;
+                    columnTitle.ObjectFormat.EnableSuppress = true;
                 }
             }
             // The leftmost placed column loses its left border, so it does not draw a line beside
             // the box edge.
-            CrystalDecisions.CrystalReports.Engine.TextObject obj9 = null;
+            CrystalDecisions.CrystalReports.Engine.TextObject titleText = null;
             if (AdvancedPrint_Data.Cust_Print.Count > 0)
             {
-                obj3 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num5].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                obj9 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num5].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-                if (obj3 != null)
+                field = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastColumnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                titleText = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastColumnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (field != null)
                 {
-                    obj3.Border.LeftLineStyle = LineStyle.NoLine;
-                    obj9.Border.LeftLineStyle = LineStyle.NoLine;
+                    field.Border.LeftLineStyle = LineStyle.NoLine;
+                    titleText.Border.LeftLineStyle = LineStyle.NoLine;
                 }
             }
-            // After a full pass num4 equals Count, so this loop does nothing. It runs only when
+            // After a full pass columnIndex equals Count, so this loop does nothing. It runs only when
             // the layout loop stopped early.
-            for (int j = num4; j < AdvancedPrint_Data.Cust_Print.Count; j++)
+            for (int j = columnIndex; j < AdvancedPrint_Data.Cust_Print.Count; j++)
             {
-                obj3 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                obj9 = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-                if (obj3 != null)
+                field = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                titleText = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (field != null)
                 {
-                    obj3.ObjectFormat.EnableSuppress = true;
-                    obj9.ObjectFormat.EnableSuppress = true;
+                    field.ObjectFormat.EnableSuppress = true;
+                    titleText.ObjectFormat.EnableSuppress = true;
                 }
             }
             // The data source and parameters are set after all layout changes to the report
@@ -346,13 +346,13 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             this.rpt.SetParameterValue("ReportTitle1", this.Text);
             this.rpt.SetParameterValue("TozihateTitr", AdvancedPrint_Data.TozihateTitr);
             this.rpt.SetParameterValue("ConditionIsForBackOrForeColor", AdvancedPrint_Data.ConditionIsForBackOrForeColor);
-            for (num4 = 0; num4 < AdvancedPrint_Data.Cust_Print.Count; num4++)
+            for (columnIndex = 0; columnIndex < AdvancedPrint_Data.Cust_Print.Count; columnIndex++)
             {
                 // Each column's fore colour is passed as three separate R, G and B parameters
                 // named after the field. The alpha part of the colour code is not passed.
-                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FR", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).R);
-                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FG", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).G);
-                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FB", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).B);
+                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[columnIndex].FieldName + "FR", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[columnIndex].GhalamForeColorCode).R);
+                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[columnIndex].FieldName + "FG", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[columnIndex].GhalamForeColorCode).G);
+                this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[columnIndex].FieldName + "FB", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[columnIndex].GhalamForeColorCode).B);
             }
             this.crystalReportViewer1.ReportSource = this.rpt;
             this.crystalReportViewer1.Zoom(100);
