@@ -105,8 +105,8 @@ namespace Telbelor.WinUI.Forms
             {
                 this.label_Wait.Visible = true;
                 this.label_Wait.Update();
-                int num = this.gridEX1.RowCount;
-                for (int j = 0; j < num; j++)
+                int rowCount = this.gridEX1.RowCount;
+                for (int j = 0; j < rowCount; j++)
                 {
                     // Always select and delete the first row, because each delete shifts the
                     // remaining rows up. The count is taken before the loop since RowCount shrinks
@@ -134,19 +134,19 @@ namespace Telbelor.WinUI.Forms
                     // Prices may hold '/' as the decimal mark, since the price columns accept '/'
                     // as well as '.'. Each value is switched back to '.' before Convert.ToDecimal
                     // reads it.
-                    decimal num3 = Convert.ToDecimal(this.gridEX1.GetValue("PercentDiscount").ToString().Replace('/', '.'));
-                    if (num3 == 0M)
+                    decimal percentDiscount = Convert.ToDecimal(this.gridEX1.GetValue("PercentDiscount").ToString().Replace('/', '.'));
+                    if (percentDiscount == 0M)
                     {
                         this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(data.SalePrice.ToString()));
                     }
                     else
                     {
-                        decimal num4 = Convert.ToDecimal(this.gridEX1.GetValue("SalePrice").ToString().Replace('/', '.'));
-                        decimal num5 = Convert.ToDecimal(num3.ToString().Replace('/', '.'));
+                        decimal salePrice = Convert.ToDecimal(this.gridEX1.GetValue("SalePrice").ToString().Replace('/', '.'));
+                        decimal discountPercent = Convert.ToDecimal(percentDiscount.ToString().Replace('/', '.'));
                         // Net price is sale price minus the discount percent of it, e.g. 200 -
                         // (200 * 15) / 100 = 170.
-                        decimal num6 = num4 - (num4 * num5) / 100M;
-                        this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(num6.ToString()));
+                        decimal afterDiscountSalePrice = salePrice - (salePrice * discountPercent) / 100M;
+                        this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(afterDiscountSalePrice.ToString()));
                     }
                     this.gridEX1.SetValue("Model", data.Model);
                     this.gridEX1.SetValue("PluNo", data.PluNo);
@@ -350,12 +350,12 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void gridEX1_CellValueChanged(object sender, ColumnActionEventArgs e)
         {
-            decimal num;
-            object obj2;
+            decimal salePrice;
+            object editedValue;
             decimal num2;
             decimal num3;
-            decimal num4;
-            object obj3;
+            decimal afterDiscountSalePrice;
+            object salePriceValue;
             string key = e.Column.Key;
             if (key == null)
             {
@@ -363,83 +363,83 @@ namespace Telbelor.WinUI.Forms
             }
             if (key == "AfterDiscountSalePrice")
             {
-                num = Convert.ToDecimal(this.gridEX1.GetValue("SalePrice").ToString().Replace('/', '.'));
-                obj2 = this.gridEX1.GetValue("AfterDiscountSalePrice");
-                if (obj2 == null)
+                salePrice = Convert.ToDecimal(this.gridEX1.GetValue("SalePrice").ToString().Replace('/', '.'));
+                editedValue = this.gridEX1.GetValue("AfterDiscountSalePrice");
+                if (editedValue == null)
                 {
                     return;
                 }
-                if (obj2.ToString() == "")
+                if (editedValue.ToString() == "")
                 {
                     return;
                 }
-                num2 = Convert.ToDecimal(obj2.ToString().Replace('/', '.'));
+                num2 = Convert.ToDecimal(editedValue.ToString().Replace('/', '.'));
                 num3 = 0M;
                 // A sale price of zero or below would divide by zero in the percent formula, so
                 // net price and discount are both forced to 0.
-                if (num <= 0M)
+                if (salePrice <= 0M)
                 {
                     this.gridEX1.SetValue("AfterDiscountSalePrice", 0);
                     this.gridEX1.SetValue("PercentDiscount", 0);
                     return;
                 }
-                if (num2 < num)
+                if (num2 < salePrice)
                 {
                     // Discount is derived back from the typed net price, e.g. sale 200 and net 170
                     // give (30 / 200) * 100 = 15 percent.
-                    num3 = ((num - num2) / num) * 100M;
+                    num3 = ((salePrice - num2) / salePrice) * 100M;
                     this.gridEX1.SetValue("PercentDiscount", this.m_CommonDA.FixedMyNumber(num3.ToString()));
                     return;
                 }
                 // A net price at or above the sale price is not a discount, so it is reset to the
                 // sale price with 0 percent.
-                this.gridEX1.SetValue("AfterDiscountSalePrice", num);
+                this.gridEX1.SetValue("AfterDiscountSalePrice", salePrice);
                 this.gridEX1.SetValue("PercentDiscount", 0);
             }
             else if (key == "PercentDiscount")
             {
-                num = Convert.ToDecimal(this.gridEX1.GetValue("SalePrice").ToString().Replace('/', '.'));
-                obj2 = this.gridEX1.GetValue("PercentDiscount");
-                if (obj2 == null)
+                salePrice = Convert.ToDecimal(this.gridEX1.GetValue("SalePrice").ToString().Replace('/', '.'));
+                editedValue = this.gridEX1.GetValue("PercentDiscount");
+                if (editedValue == null)
                 {
                     return;
                 }
-                if (obj2.ToString() == "")
+                if (editedValue.ToString() == "")
                 {
                     return;
                 }
-                num2 = Convert.ToDecimal(obj2.ToString().Replace('/', '.'));
-                num4 = num - ((num * num2) / 100M);
-                this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(num4.ToString()));
+                num2 = Convert.ToDecimal(editedValue.ToString().Replace('/', '.'));
+                afterDiscountSalePrice = salePrice - ((salePrice * num2) / 100M);
+                this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(afterDiscountSalePrice.ToString()));
             }
             else if (key == "SalePrice")
             {
-                obj3 = this.gridEX1.GetValue("SalePrice");
-                if (obj3 == null)
+                salePriceValue = this.gridEX1.GetValue("SalePrice");
+                if (salePriceValue == null)
                 {
                     return;
                 }
-                if (obj3.ToString() == "")
+                if (salePriceValue.ToString() == "")
                 {
                     return;
                 }
-                num = Convert.ToDecimal(obj3.ToString().Replace('/', '.'));
+                salePrice = Convert.ToDecimal(salePriceValue.ToString().Replace('/', '.'));
                 num2 = Convert.ToDecimal(this.gridEX1.GetValue("PercentDiscount").ToString().Replace('/', '.'));
                 // With a positive discount on the row, the discount is kept and the net price
                 // follows the new sale price.
                 if (num2 > 0M)
                 {
-                    num4 = num - ((num * num2) / 100M);
-                    this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(num4.ToString()));
+                    afterDiscountSalePrice = salePrice - ((salePrice * num2) / 100M);
+                    this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(afterDiscountSalePrice.ToString()));
                 }
-                else if (num > 0M)
+                else if (salePrice > 0M)
                 {
                     // With no discount, the existing net price is kept and the percent is derived
                     // from it instead. A net price of 0 leaves the percent unchanged.
                     num3 = Convert.ToDecimal(this.gridEX1.GetValue("AfterDiscountSalePrice").ToString().Replace('/', '.'));
                     if (num3 > 0M)
                     {
-                        num3 = ((num - num3) / num) * 100M;
+                        num3 = ((salePrice - num3) / salePrice) * 100M;
                         // A net price above the new sale price would give a negative percent, so
                         // it is clamped to 0.
                         if (num3 < 0M)
@@ -462,39 +462,39 @@ namespace Telbelor.WinUI.Forms
 
         private void gridEX1_ColumnHeaderClick(object sender, ColumnActionEventArgs e)
         {
-            string stringByName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontName");
+            string fontName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontName");
             FontStyle regular = FontStyle.Regular;
-            string name = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontStyle");
+            string fontStyleName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontStyle");
             // Font.Style.ToString() yields text such as "Bold, Italic", so flags are matched by
             // substring. "regular" resets an earlier Bold, and the checks after it can only add
             // flags.
-            if (name.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleName.ToLower().IndexOf("bold") >= 0)
             {
                 regular = FontStyle.Bold;
             }
-            if (name.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleName.ToLower().IndexOf("regular") >= 0)
             {
                 regular = FontStyle.Regular;
             }
-            if (name.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleName.ToLower().IndexOf("italic") >= 0)
             {
                 regular |= FontStyle.Italic;
             }
-            if (name.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleName.ToLower().IndexOf("strikeout") >= 0)
             {
                 regular |= FontStyle.Strikeout;
             }
-            if (name.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleName.ToLower().IndexOf("underline") >= 0)
             {
                 regular |= FontStyle.Underline;
             }
-            decimal decimalByName = this.m_SetupNetDA.GetDecimalByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontSize");
+            decimal fontSize = this.m_SetupNetDA.GetDecimalByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontSize");
             Font font = new Font("B Nazanin", 12f, FontStyle.Bold);
             // The stored font is used only when name, style and size were all saved. Otherwise the
             // 12pt bold default applies.
-            if (((stringByName != "") && (name != "")) && (decimalByName != 0M))
+            if (((fontName != "") && (fontStyleName != "")) && (fontSize != 0M))
             {
-                font = new Font(stringByName, (float)decimalByName, regular);
+                font = new Font(fontName, (float)fontSize, regular);
             }
             this.fontDialog1.Font = font;
             this.fontDialog1.ShowColor = false;
@@ -785,11 +785,11 @@ namespace Telbelor.WinUI.Forms
 
         private void numericUpDown_RowHeight_ValueChanged(object sender, EventArgs e)
         {
-            int num = Convert.ToInt32(this.numericUpDown_RowHeight.Value);
+            int rowHeight = Convert.ToInt32(this.numericUpDown_RowHeight.Value);
             // Row height is saved as a software-wide setting with no user id, unlike fonts and
             // window bounds, which are saved per user.
-            this.m_SoftwareSettingDA.UpdateId("ProductListiEditRowHeight", num);
-            this.gridEX1.RootTable.RowHeight = num;
+            this.m_SoftwareSettingDA.UpdateId("ProductListiEditRowHeight", rowHeight);
+            this.gridEX1.RootTable.RowHeight = rowHeight;
         }
 
         private void OnePercentDiscoutForAllInCurrentList_Click(object sender, EventArgs e)
@@ -829,58 +829,58 @@ namespace Telbelor.WinUI.Forms
             // The toolbar is hidden and the form shrunk by its height before any saved size is
             // applied. A saved size therefore overrides this.
             base.Height -= this.toolStrip1.Height;
-            int idByName = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormLeft");
-            int num2 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormTop");
-            int num3 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormHeight");
-            int num4 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormWidth");
+            int formLeft = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormLeft");
+            int formTop = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormTop");
+            int formHeight = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormHeight");
+            int formWidth = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormWidth");
             // Saved bounds are applied only when both height and width are positive, so a user
             // with nothing stored keeps the designer size.
-            if ((num3 > 0) && (num4 > 0))
+            if ((formHeight > 0) && (formWidth > 0))
             {
-                base.Left = idByName;
-                base.Top = num2;
-                base.Height = num3;
-                base.Width = num4;
+                base.Left = formLeft;
+                base.Top = formTop;
+                base.Height = formHeight;
+                base.Width = formWidth;
             }
-            int num5 = this.m_SoftwareSettingDA.GetIdByName("ProductListiEditRowHeight");
+            int rowHeight = this.m_SoftwareSettingDA.GetIdByName("ProductListiEditRowHeight");
             // Stored heights below 30 are raised to 30, the minimum of the row height spinner,
             // whose range is 30 to 50.
-            if (num5 < 30)
+            if (rowHeight < 30)
             {
-                num5 = 30;
+                rowHeight = 30;
             }
-            this.gridEX1.RootTable.RowHeight = num5;
+            this.gridEX1.RootTable.RowHeight = rowHeight;
             for (int i = 0; i < this.gridEX1.RootTable.Columns.Count; i++)
             {
                 string key = this.gridEX1.RootTable.Columns[i].Key;
-                string stringByName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontName");
+                string fontName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontName");
                 FontStyle regular = FontStyle.Regular;
-                string name = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontStyle");
-                if (name.ToLower().IndexOf("bold") >= 0)
+                string fontStyleName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontStyle");
+                if (fontStyleName.ToLower().IndexOf("bold") >= 0)
                 {
                     regular = FontStyle.Bold;
                 }
-                if (name.ToLower().IndexOf("regular") >= 0)
+                if (fontStyleName.ToLower().IndexOf("regular") >= 0)
                 {
                     regular = FontStyle.Regular;
                 }
-                if (name.ToLower().IndexOf("italic") >= 0)
+                if (fontStyleName.ToLower().IndexOf("italic") >= 0)
                 {
                     regular |= FontStyle.Italic;
                 }
-                if (name.ToLower().IndexOf("strikeout") >= 0)
+                if (fontStyleName.ToLower().IndexOf("strikeout") >= 0)
                 {
                     regular |= FontStyle.Strikeout;
                 }
-                if (name.ToLower().IndexOf("underline") >= 0)
+                if (fontStyleName.ToLower().IndexOf("underline") >= 0)
                 {
                     regular |= FontStyle.Underline;
                 }
-                decimal decimalByName = this.m_SetupNetDA.GetDecimalByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontSize");
+                decimal fontSize = this.m_SetupNetDA.GetDecimalByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontSize");
                 Font font = new Font("B Nazanin", 12f, FontStyle.Bold);
-                if (((stringByName != "") && (name != "")) && (decimalByName != 0M))
+                if (((fontName != "") && (fontStyleName != "")) && (fontSize != 0M))
                 {
-                    font = new Font(stringByName, (float)decimalByName, regular);
+                    font = new Font(fontName, (float)fontSize, regular);
                 }
                 this.gridEX1.RootTable.Columns[i].CellStyle.Font = font;
             }
@@ -930,17 +930,17 @@ namespace Telbelor.WinUI.Forms
                     this.gridEX1.SetValue("PurchasePrice", this.m_CommonDA.FixedMyNumber(myINDS.Tables["Product"].Rows[i]["PurchasePrice"].ToString()));
                     this.gridEX1.SetValue("SalePrice", this.m_CommonDA.FixedMyNumber(myINDS.Tables["Product"].Rows[i]["SalePrice"].ToString()));
                     this.gridEX1.SetValue("PercentDiscount", this.m_CommonDA.FixedMyNumber(myINDS.Tables["Product"].Rows[i]["PercentDiscount"].ToString()));
-                    decimal num3 = Convert.ToDecimal(this.gridEX1.GetValue("PercentDiscount").ToString().Replace('/', '.'));
-                    if (num3 == 0M)
+                    decimal percentDiscount = Convert.ToDecimal(this.gridEX1.GetValue("PercentDiscount").ToString().Replace('/', '.'));
+                    if (percentDiscount == 0M)
                     {
                         this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(myINDS.Tables["Product"].Rows[i]["SalePrice"].ToString()));
                     }
                     else
                     {
-                        decimal num4 = Convert.ToDecimal(this.gridEX1.GetValue("SalePrice").ToString().Replace('/', '.'));
-                        decimal num5 = Convert.ToDecimal(num3.ToString().Replace('/', '.'));
-                        decimal num6 = num4 - (num4 * num5) / 100M;
-                        this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(num6.ToString()));
+                        decimal salePrice = Convert.ToDecimal(this.gridEX1.GetValue("SalePrice").ToString().Replace('/', '.'));
+                        decimal discountPercent = Convert.ToDecimal(percentDiscount.ToString().Replace('/', '.'));
+                        decimal afterDiscountSalePrice = salePrice - (salePrice * discountPercent) / 100M;
+                        this.gridEX1.SetValue("AfterDiscountSalePrice", this.m_CommonDA.FixedMyNumber(afterDiscountSalePrice.ToString()));
                     }
                     this.gridEX1.SetValue("Model", Convert.ToString(myINDS.Tables["Product"].Rows[i]["Model"]));
                     this.gridEX1.SetValue("PluNo", Convert.ToInt32(myINDS.Tables["Product"].Rows[i]["PluNo"]));
