@@ -36,17 +36,17 @@ namespace Telbelor.WinUI.Forms
                 myPro_UOMDATA.ProductId = this.ProductAnbar_Data.TheProduct.ProductId;
                 // Any row for this ProductId and UOMId means the unit is already attached, so the
                 // later duplicate-code checks are skipped and only the warning is shown.
-                IList<Pro_UOMDTO> list = this.m_Pro_UOMDA.FindDTO(" where ProductId=" + myPro_UOMDATA.ProductId + " AND dbo.Pro_UOM.UOMId=" + myPro_UOMDATA.UOMId);
-                if (list.Count == 0)
+                IList<Pro_UOMDTO> existingUnits = this.m_Pro_UOMDA.FindDTO(" where ProductId=" + myPro_UOMDATA.ProductId + " AND dbo.Pro_UOM.UOMId=" + myPro_UOMDATA.UOMId);
+                if (existingUnits.Count == 0)
                 {
                     // Each lookup returns the id of a product whose code matches in one of three
                     // places, or 0 when none does. Checks below treat any value above 0 as a hit,
                     // and at most one prompt is shown, in the order main code, other codes, then
                     // sub-units.
                     int productId = this.m_ProductDA.FindProductCodesInProductTable(myPro_UOMDATA.ProductCode, myPro_UOMDATA.ProductId);
-                    int num2 = this.m_ProductCodeDA.FindProductCodesInProductCodesTable(myPro_UOMDATA.ProductCode, myPro_UOMDATA.ProductId);
-                    int num3 = this.m_Pro_UOMDA.FindProductCodesInProUOMTable(myPro_UOMDATA.ProductCode, myPro_UOMDATA.ProductId);
-                    if (((productId == 0) && (num2 == 0)) && (num3 == 0))
+                    int productIdInProductCodes = this.m_ProductCodeDA.FindProductCodesInProductCodesTable(myPro_UOMDATA.ProductCode, myPro_UOMDATA.ProductId);
+                    int productIdInProUOM = this.m_Pro_UOMDA.FindProductCodesInProUOMTable(myPro_UOMDATA.ProductCode, myPro_UOMDATA.ProductId);
+                    if (((productId == 0) && (productIdInProductCodes == 0)) && (productIdInProUOM == 0))
                     {
                         // The database lookups found nothing, so the code is compared again
                         // against the current product's own main code, its other codes and its
@@ -59,25 +59,25 @@ namespace Telbelor.WinUI.Forms
                         }
                         else
                         {
-                            IList<ProductCodeDTO> list2 = this.m_ProductCodeDA.FindDTO(" Where ProductId=" + this.ProductAnbar_Data.ProductId);
-                            for (int i = 0; i < list2.Count; i++)
+                            IList<ProductCodeDTO> productCodes = this.m_ProductCodeDA.FindDTO(" Where ProductId=" + this.ProductAnbar_Data.ProductId);
+                            for (int i = 0; i < productCodes.Count; i++)
                             {
-                                if ((myPro_UOMDATA.ProductCode == list2[i].ProductCode) && (myPro_UOMDATA.ProductCode.Trim() != ""))
+                                if ((myPro_UOMDATA.ProductCode == productCodes[i].ProductCode) && (myPro_UOMDATA.ProductCode.Trim() != ""))
                                 {
-                                    num2 = this.ProductAnbar_Data.ProductId;
+                                    productIdInProductCodes = this.ProductAnbar_Data.ProductId;
                                     break;
                                 }
                             }
                             // The sub-unit list is searched only when the other-codes list gave no
                             // match, so at most one counter becomes nonzero here.
-                            if (num2 == 0)
+                            if (productIdInProductCodes == 0)
                             {
-                                IList<Pro_UOMDTO> list3 = this.m_Pro_UOMDA.FindDTO(" Where ProductId=" + this.ProductAnbar_Data.ProductId);
-                                for (int j = 0; j < list3.Count; j++)
+                                IList<Pro_UOMDTO> subUnits = this.m_Pro_UOMDA.FindDTO(" Where ProductId=" + this.ProductAnbar_Data.ProductId);
+                                for (int j = 0; j < subUnits.Count; j++)
                                 {
-                                    if ((myPro_UOMDATA.ProductCode == list3[j].ProductCode) && (myPro_UOMDATA.ProductCode.Trim() != ""))
+                                    if ((myPro_UOMDATA.ProductCode == subUnits[j].ProductCode) && (myPro_UOMDATA.ProductCode.Trim() != ""))
                                     {
-                                        num3 = this.ProductAnbar_Data.ProductId;
+                                        productIdInProUOM = this.ProductAnbar_Data.ProductId;
                                         break;
                                     }
                                 }
@@ -85,7 +85,7 @@ namespace Telbelor.WinUI.Forms
                         }
                         // Inserts without asking only when all three counters are still 0.
                         // Otherwise exactly one of the branches below asks first.
-                        if (((productId == 0) && (num2 == 0)) && (num3 == 0))
+                        if (((productId == 0) && (productIdInProductCodes == 0)) && (productIdInProUOM == 0))
                         {
                             this.m_Pro_UOMDA.Insert(myPro_UOMDATA);
                             // When the product has any extra units, the base unit combo is locked.
@@ -126,12 +126,12 @@ namespace Telbelor.WinUI.Forms
                             this.dataGridView1.DataSource = this.m_Pro_UOMDA.FindDTO2(" where ProductId=" + this.ProductAnbar_Data.TheProduct.ProductId, this.ProductAnbar_Data.Exist);
                         }
                     }
-                    else if (num2 > 0)
+                    else if (productIdInProductCodes > 0)
                     {
-                        ProductData data2 = this.m_ProductDA.GetById(num2);
-                        string str2 = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
-                        str2 = str2 + "مکان دیده شده قسمت سایر کدها در کالای   " + data2.ProductName;
-                        if (MsgBox.ShowMessage(0, str2, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                        ProductData data2 = this.m_ProductDA.GetById(productIdInProductCodes);
+                        string messageBoxText = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
+                        messageBoxText = messageBoxText + "مکان دیده شده قسمت سایر کدها در کالای   " + data2.ProductName;
+                        if (MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
                             this.m_Pro_UOMDA.Insert(myPro_UOMDATA);
                             if (this.m_Pro_UOMDA.SumFewUOM_IN_ProUOM(this.ProductAnbar_Data.ProductId) > 0.0)
@@ -145,12 +145,12 @@ namespace Telbelor.WinUI.Forms
                             this.dataGridView1.DataSource = this.m_Pro_UOMDA.FindDTO2(" where ProductId=" + this.ProductAnbar_Data.TheProduct.ProductId, this.ProductAnbar_Data.Exist);
                         }
                     }
-                    else if (num3 > 0)
+                    else if (productIdInProUOM > 0)
                     {
-                        ProductData data3 = this.m_ProductDA.GetById(num3);
-                        string str3 = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
-                        str3 = str3 + "مکان دیده شده قسمت واحدهای فرعی در کالای   " + data3.ProductName;
-                        if (MsgBox.ShowMessage(0, str3, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                        ProductData data3 = this.m_ProductDA.GetById(productIdInProUOM);
+                        string messageBoxText = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
+                        messageBoxText = messageBoxText + "مکان دیده شده قسمت واحدهای فرعی در کالای   " + data3.ProductName;
+                        if (MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
                             this.m_Pro_UOMDA.Insert(myPro_UOMDATA);
                             if (this.m_Pro_UOMDA.SumFewUOM_IN_ProUOM(this.ProductAnbar_Data.ProductId) > 0.0)
@@ -185,9 +185,9 @@ namespace Telbelor.WinUI.Forms
                 {
                     ProductCodeDATA productCode_Data = form.ProductCode_Data;
                     int productId = this.m_ProductDA.FindProductCodesInProductTable(productCode_Data.ProductCode, productCode_Data.ProductId);
-                    int num2 = this.m_ProductCodeDA.FindProductCodesInProductCodesTable(productCode_Data.ProductCode, productCode_Data.ProductId);
-                    int num3 = this.m_Pro_UOMDA.FindProductCodesInProUOMTable(productCode_Data.ProductCode, productCode_Data.ProductId);
-                    if (((productId == 0) && (num2 == 0)) && (num3 == 0))
+                    int productIdInProductCodes = this.m_ProductCodeDA.FindProductCodesInProductCodesTable(productCode_Data.ProductCode, productCode_Data.ProductId);
+                    int productIdInProUOM = this.m_Pro_UOMDA.FindProductCodesInProUOMTable(productCode_Data.ProductCode, productCode_Data.ProductId);
+                    if (((productId == 0) && (productIdInProductCodes == 0)) && (productIdInProUOM == 0))
                     {
                         if ((productCode_Data.ProductCode == this.ProductAnbar_Data.TheProduct.ProductCode) && (productCode_Data.ProductCode.Trim() != ""))
                         {
@@ -202,21 +202,21 @@ namespace Telbelor.WinUI.Forms
                             {
                                 // Convert.ToString turns a null or DBNull cell into an empty
                                 // string, so an empty cell never matches a non-blank code.
-                                string str = Convert.ToString(this.dataGridView2.Rows[i].Cells["ProductCode"].Value);
-                                if ((str == productCode_Data.ProductCode) && (productCode_Data.ProductCode.Trim() != ""))
+                                string gridProductCode = Convert.ToString(this.dataGridView2.Rows[i].Cells["ProductCode"].Value);
+                                if ((gridProductCode == productCode_Data.ProductCode) && (productCode_Data.ProductCode.Trim() != ""))
                                 {
-                                    num2 = this.ProductAnbar_Data.ProductId;
+                                    productIdInProductCodes = this.ProductAnbar_Data.ProductId;
                                     break;
                                 }
                             }
-                            if (num2 == 0)
+                            if (productIdInProductCodes == 0)
                             {
-                                IList<Pro_UOMDTO> list = this.m_Pro_UOMDA.FindDTO(" Where ProductId=" + this.ProductAnbar_Data.ProductId);
-                                for (int j = 0; j < list.Count; j++)
+                                IList<Pro_UOMDTO> subUnits = this.m_Pro_UOMDA.FindDTO(" Where ProductId=" + this.ProductAnbar_Data.ProductId);
+                                for (int j = 0; j < subUnits.Count; j++)
                                 {
-                                    if ((list[j].ProductCode == productCode_Data.ProductCode) && (productCode_Data.ProductCode.Trim() != ""))
+                                    if ((subUnits[j].ProductCode == productCode_Data.ProductCode) && (productCode_Data.ProductCode.Trim() != ""))
                                     {
-                                        num3 = this.ProductAnbar_Data.ProductId;
+                                        productIdInProUOM = this.ProductAnbar_Data.ProductId;
                                         break;
                                     }
                                 }
@@ -224,7 +224,7 @@ namespace Telbelor.WinUI.Forms
                         }
                         // As with units, the insert happens silently only when no location
                         // reported a duplicate. Otherwise one confirmation below decides.
-                        if (((productId == 0) && (num2 == 0)) && (num3 == 0))
+                        if (((productId == 0) && (productIdInProductCodes == 0)) && (productIdInProUOM == 0))
                         {
                             this.m_ProductCodeDA.Insert(productCode_Data);
                             this.dataGridView2.DataSource = this.m_ProductCodeDA.FindDTO(" where ProductId=" + this.ProductAnbar_Data.TheProduct.ProductId);
@@ -241,23 +241,23 @@ namespace Telbelor.WinUI.Forms
                             this.dataGridView2.DataSource = this.m_ProductCodeDA.FindDTO(" where ProductId=" + this.ProductAnbar_Data.TheProduct.ProductId);
                         }
                     }
-                    else if (num2 > 0)
+                    else if (productIdInProductCodes > 0)
                     {
-                        ProductData data2 = this.m_ProductDA.GetById(num2);
-                        string str3 = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
-                        str3 = str3 + "مکان دیده شده قسمت سایر کدها در کالای   " + data2.ProductName;
-                        if (MsgBox.ShowMessage(0, str3, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                        ProductData data2 = this.m_ProductDA.GetById(productIdInProductCodes);
+                        string messageBoxText = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
+                        messageBoxText = messageBoxText + "مکان دیده شده قسمت سایر کدها در کالای   " + data2.ProductName;
+                        if (MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
                             this.m_ProductCodeDA.Insert(productCode_Data);
                             this.dataGridView2.DataSource = this.m_ProductCodeDA.FindDTO(" where ProductId=" + this.ProductAnbar_Data.TheProduct.ProductId);
                         }
                     }
-                    else if (num3 > 0)
+                    else if (productIdInProUOM > 0)
                     {
-                        ProductData data3 = this.m_ProductDA.GetById(num3);
-                        string str4 = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
-                        str4 = str4 + "مکان دیده شده قسمت واحدهای فرعی در کالای   " + data3.ProductName;
-                        if (MsgBox.ShowMessage(0, str4, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
+                        ProductData data3 = this.m_ProductDA.GetById(productIdInProUOM);
+                        string messageBoxText = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
+                        messageBoxText = messageBoxText + "مکان دیده شده قسمت واحدهای فرعی در کالای   " + data3.ProductName;
+                        if (MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
                         {
                             this.m_ProductCodeDA.Insert(productCode_Data);
                             this.dataGridView2.DataSource = this.m_ProductCodeDA.FindDTO(" where ProductId=" + this.ProductAnbar_Data.TheProduct.ProductId);
@@ -279,26 +279,26 @@ namespace Telbelor.WinUI.Forms
         {
             if (this.dataGridView1.CurrentRow != null)
             {
-                int num = 0;
+                int uomId = 0;
                 // UOMId and ProductId are read from the selected grid row, not from the form's
                 // product. The delete targets exactly the row the user picked.
-                num = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["UOMId"].Value);
-                int num2 = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["ProductId"].Value);
+                uomId = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["UOMId"].Value);
+                int productId = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["ProductId"].Value);
                 // OKCancel is used here, so only OK proceeds. Cancel or closing the box deletes
                 // nothing.
                 if (MsgBox.ShowMessage(0, "آیا از حذف مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                 {
                     InvoiceItemDA da = new InvoiceItemDA();
-                    IList<InvoiceItemData> list = da.FindDATA(" where ProductId=" + num2 + " AND UOMId=" + num);
+                    IList<InvoiceItemData> invoiceItems = da.FindDATA(" where ProductId=" + productId + " AND UOMId=" + uomId);
                     SpeedInvoiceItemDA da2 = new SpeedInvoiceItemDA();
-                    IList<SpeedInvoiceItemDTO> list2 = da2.FindDTO(" where Product.ProductId=" + num2 + " AND UOM.UOMId=" + num);
+                    IList<SpeedInvoiceItemDTO> speedInvoiceItems = da2.FindDTO(" where Product.ProductId=" + productId + " AND UOM.UOMId=" + uomId);
                     PreInvoiceItemDA da3 = new PreInvoiceItemDA();
-                    IList<PreInvoiceItemDTO> list3 = da3.FindDTO(" where dbo.PreInvoiceItem.ProductId=" + num2 + " AND UOM_1.UOMId=" + num);
+                    IList<PreInvoiceItemDTO> preInvoiceItems = da3.FindDTO(" where dbo.PreInvoiceItem.ProductId=" + productId + " AND UOM_1.UOMId=" + uomId);
                     // A single usage in any of the three invoice tables blocks the delete and
                     // shows a warning instead.
-                    if (((list.Count == 0) && (list2.Count == 0)) && (list3.Count == 0))
+                    if (((invoiceItems.Count == 0) && (speedInvoiceItems.Count == 0)) && (preInvoiceItems.Count == 0))
                     {
-                        this.m_Pro_UOMDA.Delete(num2, num);
+                        this.m_Pro_UOMDA.Delete(productId, uomId);
                         // Removing the last extra unit brings the sum to zero, which unlocks the
                         // base unit combo.
                         if (this.m_Pro_UOMDA.SumFewUOM_IN_ProUOM(this.ProductAnbar_Data.ProductId) > 0.0)
@@ -343,8 +343,8 @@ namespace Telbelor.WinUI.Forms
                 Pro_SellTypeDATA myPro_SellTypaData = form.myPro_SellTypaData;
                 // The duplicate check uses the ProductId carried by the dialog's data, while the
                 // grid refresh uses the form's product id.
-                IList<Pro_SellTypeDTO> list = this.m_Pro_SellTypeDA.FindDTO(" where dbo.Pro_SellType.productId=" + myPro_SellTypaData.ProductId + " AND dbo.Pro_SellType.SellTypeId=" + myPro_SellTypaData.SellTypeId);
-                if (list.Count == 0)
+                IList<Pro_SellTypeDTO> existingSellTypes = this.m_Pro_SellTypeDA.FindDTO(" where dbo.Pro_SellType.productId=" + myPro_SellTypaData.ProductId + " AND dbo.Pro_SellType.SellTypeId=" + myPro_SellTypaData.SellTypeId);
+                if (existingSellTypes.Count == 0)
                 {
                     this.m_Pro_SellTypeDA.Insert(myPro_SellTypaData);
                     this.dataGridView3.DataSource = this.m_Pro_SellTypeDA.FindDTO(" where ProductId=" + this.ProductAnbar_Data.TheProduct.ProductId);
