@@ -85,13 +85,13 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 			// paper size.
 			for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
 			{
-				int num = 0;
+				int rawKind = 0;
 				if (printDocument.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
 				{
 					// The matched paper's raw kind (RawKind) is cast straight to the Crystal
 					// paper size.
-					num = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
-					this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
+					rawKind = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
+					this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
 					break;
 				}
 			}
@@ -224,47 +224,47 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 			fieldObject8.ObjectFormat.EnableSuppress = true;
 			CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject9 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section3.ReportObjects["SumCharge"];
 			fieldObject9.ObjectFormat.EnableSuppress = true;
-			// num3 starts at 0 and stays 0 when no column is placed. Entry 0 then gets its left
+			// lastVisibleFieldIndex starts at 0 and stays 0 when no column is placed. Entry 0 then gets its left
 			// border cleared.
-			int num2 = 0;
-			int num3 = num2;
-			num2 = 0;
-			while (num2 < AdvancedPrint_Data.Cust_Print.Count)
+			int fieldIndex = 0;
+			int lastVisibleFieldIndex = fieldIndex;
+			fieldIndex = 0;
+			while (fieldIndex < AdvancedPrint_Data.Cust_Print.Count)
 			{
-				fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num2].FieldName];
+				fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName];
 				// Each column's header is a text object named after the field plus "1". It is used
 				// wherever the field object is found, so both must exist in the report.
-				textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num2].FieldName + "1"];
-				if (AdvancedPrint_Data.Cust_Print[num2].Namayesh)
+				textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName + "1"];
+				if (AdvancedPrint_Data.Cust_Print[fieldIndex].Namayesh)
 				{
 					if (fieldObject != null)
 					{
 						fontStyle = FontStyle.Regular;
-						if (AdvancedPrint_Data.Cust_Print[num2].GhalamStyle.ToLower().IndexOf("bold") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0)
 						{
 							fontStyle = FontStyle.Bold;
 						}
-						if (AdvancedPrint_Data.Cust_Print[num2].GhalamStyle.ToLower().IndexOf("regular") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0)
 						{
 							fontStyle = FontStyle.Regular;
 						}
-						if (AdvancedPrint_Data.Cust_Print[num2].GhalamStyle.ToLower().IndexOf("italic") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0)
 						{
 							fontStyle |= FontStyle.Italic;
 						}
-						if (AdvancedPrint_Data.Cust_Print[num2].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
 						{
 							fontStyle |= FontStyle.Strikeout;
 						}
-						if (AdvancedPrint_Data.Cust_Print[num2].GhalamStyle.ToLower().IndexOf("underline") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0)
 						{
 							fontStyle |= FontStyle.Underline;
 						}
-						Font font3 = new Font(AdvancedPrint_Data.Cust_Print[num2].GhalamName, (float)AdvancedPrint_Data.Cust_Print[num2].GhalamSize, fontStyle);
+						Font font3 = new Font(AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamName, (float)AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamSize, fontStyle);
 						fieldObject.ApplyFont(font3);
 						// Values other than 1, 2 and 3 leave the alignment as designed in the
 						// report.
-						switch (AdvancedPrint_Data.Cust_Print[num2].JahateNamayesh)
+						switch (AdvancedPrint_Data.Cust_Print[fieldIndex].JahateNamayesh)
 						{
 						case 1:
 							fieldObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign;
@@ -277,7 +277,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 							break;
 						}
 						fieldObject.Height = section2.Height;
-						fieldObject.Width = AdvancedPrint_Data.Cust_Print[num2].Pahna * 55;
+						fieldObject.Width = AdvancedPrint_Data.Cust_Print[fieldIndex].Pahna * 55;
 						// pageContentWidth now serves as a cursor moving right to left. Each
 						// column takes its width plus a 40 gap. Example: cursor 10000 and Pahna 20
 						// give width 1100 and a new cursor of 8860, which becomes the column's
@@ -291,17 +291,17 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 							textObject.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrColorCode);
 							textObject.Left = pageContentWidth;
 							textObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-							textObject.Text = AdvancedPrint_Data.Cust_Print[num2].OnvaneTitr;
+							textObject.Text = AdvancedPrint_Data.Cust_Print[fieldIndex].OnvaneTitr;
 							textObject.Width = fieldObject.Width;
 							textObject.Height = AdvancedPrint_Data.ReportColTitleHeight * 55;
 							// The header top sits at the vertical middle of the title box.
 							// Example: Top 1000 and Bottom 1550 give 1275.
 							textObject.Top = boxObject.Top + (boxObject.Bottom - boxObject.Top) / 2;
-							num3 = num2;
+							lastVisibleFieldIndex = fieldIndex;
 							// A total takes its column header's Left, Width and alignment and the
 							// column's font, so it sits directly under that column. Columns with
 							// no matching name have no total.
-							if (AdvancedPrint_Data.Cust_Print[num2].FieldName == "TotalPrice")
+							if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "TotalPrice")
 							{
 								fieldObject3.Left = textObject.Left;
 								fieldObject3.Width = textObject.Width;
@@ -311,7 +311,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 							}
 							else
 							{
-								if (AdvancedPrint_Data.Cust_Print[num2].FieldName == "FNaghd")
+								if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "FNaghd")
 								{
 									fieldObject4.Left = textObject.Left;
 									fieldObject4.Width = textObject.Width;
@@ -321,7 +321,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 								}
 								else
 								{
-									if (AdvancedPrint_Data.Cust_Print[num2].FieldName == "FCheck")
+									if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "FCheck")
 									{
 										fieldObject5.Left = textObject.Left;
 										fieldObject5.Width = textObject.Width;
@@ -331,7 +331,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 									}
 									else
 									{
-										if (AdvancedPrint_Data.Cust_Print[num2].FieldName == "FCart")
+										if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "FCart")
 										{
 											fieldObject6.Left = textObject.Left;
 											fieldObject6.Width = textObject.Width;
@@ -341,7 +341,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 										}
 										else
 										{
-											if (AdvancedPrint_Data.Cust_Print[num2].FieldName == "FNesieh")
+											if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "FNesieh")
 											{
 												fieldObject7.Left = textObject.Left;
 												fieldObject7.Width = textObject.Width;
@@ -351,7 +351,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 											}
 											else
 											{
-												if (AdvancedPrint_Data.Cust_Print[num2].FieldName == "TotalDiscount")
+												if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "TotalDiscount")
 												{
 													fieldObject8.Left = textObject.Left;
 													fieldObject8.Width = textObject.Width;
@@ -361,7 +361,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 												}
 												else
 												{
-													if (AdvancedPrint_Data.Cust_Print[num2].FieldName == "TotalCharge")
+													if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "TotalCharge")
 													{
 														fieldObject9.Left = textObject.Left;
 														fieldObject9.Width = textObject.Width;
@@ -398,46 +398,46 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 					fieldObject.ObjectFormat.EnableSuppress = true;
 					textObject.ObjectFormat.EnableSuppress = true;
 				}
-				num2++;
+				fieldIndex++;
 			}
-			// num3 names the last column placed, which is the leftmost one. Its left border is
+			// lastVisibleFieldIndex names the last column placed, which is the leftmost one. Its left border is
 			// cleared so no vertical rule is drawn at the outer left edge. Cust_Print must hold at
 			// least one entry, or index 0 fails.
-			fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num3].FieldName];
-			textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num3].FieldName + "1"];
+			fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastVisibleFieldIndex].FieldName];
+			textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastVisibleFieldIndex].FieldName + "1"];
 			if (fieldObject != null)
 			{
 				fieldObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 				textObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 			}
-			// num2 continues from where the break left it, so every remaining entry is hidden
-			// whatever its Namayesh flag. If no column overflowed, num2 already equals Count and
+			// fieldIndex continues from where the break left it, so every remaining entry is hidden
+			// whatever its Namayesh flag. If no column overflowed, fieldIndex already equals Count and
 			// this loop does nothing.
-			while (num2 < AdvancedPrint_Data.Cust_Print.Count)
+			while (fieldIndex < AdvancedPrint_Data.Cust_Print.Count)
 			{
-				fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num2].FieldName];
-				textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[num2].FieldName + "1"];
+				fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName];
+				textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName + "1"];
 				if (fieldObject != null)
 				{
 					fieldObject.ObjectFormat.EnableSuppress = true;
 					textObject.ObjectFormat.EnableSuppress = true;
 				}
-				num2++;
+				fieldIndex++;
 			}
 			this.rpt.SetDataSource(ds);
 			this.rpt.SetParameterValue("ReportDate", AdvancedPrint_Data.ReportDate);
 			this.rpt.SetParameterValue("ReportTitle1", _TitlePrint);
 			this.rpt.SetParameterValue("TozihateTitr", AdvancedPrint_Data.TozihateTitr);
-			int num4 = 0;
-			while (num4 < AdvancedPrint_Data.Cust_Print.Count)
+			int colorFieldIndex = 0;
+			while (colorFieldIndex < AdvancedPrint_Data.Cust_Print.Count)
 			{
 				// Each column's fore colour reaches the report as three parameters, FieldName plus
 				// FR, FG and FB. They are set for every entry, hidden ones included, so the report
 				// must define all of them. Example: 0x336699 gives R 51, G 102, B 153.
-				this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FR", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).R);
-				this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FG", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).G);
-				this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[num4].FieldName + "FB", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[num4].GhalamForeColorCode).B);
-				num4++;
+				this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[colorFieldIndex].FieldName + "FR", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[colorFieldIndex].GhalamForeColorCode).R);
+				this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[colorFieldIndex].FieldName + "FG", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[colorFieldIndex].GhalamForeColorCode).G);
+				this.rpt.SetParameterValue(AdvancedPrint_Data.Cust_Print[colorFieldIndex].FieldName + "FB", System.Drawing.Color.FromArgb(AdvancedPrint_Data.Cust_Print[colorFieldIndex].GhalamForeColorCode).B);
+				colorFieldIndex++;
 			}
 			this.crystalReportViewer1.ReportSource = this.rpt;
 			this.crystalReportViewer1.Zoom(100);
