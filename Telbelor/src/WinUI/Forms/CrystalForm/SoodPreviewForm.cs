@@ -77,8 +77,8 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
                 rpt.PrintOptions.PaperOrientation = (PaperOrientation.Portrait);
                 // The date text is hidden whatever the arguments are.
-                TextObject text3 = rScetion.ReportObjects["TextDate"] as TextObject;
-                text3.ObjectFormat.EnableSuppress = true;
+                TextObject textDate = rScetion.ReportObjects["TextDate"] as TextObject;
+                textDate.ObjectFormat.EnableSuppress = true;
                 rpt.SetParameterValue("FirstDate", FirstDate);
                 rpt.SetParameterValue("EndDate", EndDate);
                 rpt.SetParameterValue("SoodType", SoodType);
@@ -96,24 +96,24 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                     // An object that is missing or of another type gives null from "as", and the
                     // next line throws NullReferenceException. These names must match the report
                     // design.
-                    TextObject text4 = rScetion.ReportObjects["Text_PlusDaramad"] as TextObject;
-                    text4.ObjectFormat.EnableSuppress = true;
-                    TextObject text5 = rScetion.ReportObjects["Text_Daramad"] as TextObject;
-                    text5.ObjectFormat.EnableSuppress = true;
-                    TextObject text6 = rScetion.ReportObjects["Text_MinusHazineh"] as TextObject;
-                    text6.ObjectFormat.EnableSuppress = true;
-                    TextObject text7 = rScetion.ReportObjects["Text_Hazineh"] as TextObject;
-                    text7.ObjectFormat.EnableSuppress = true;
-                    TextObject text8 = rScetion.ReportObjects["Text_SoodKhales"] as TextObject;
-                    text8.ObjectFormat.EnableSuppress = true;
-                    LineObject text9 = rScetion.ReportObjects["Line_Bottom"] as LineObject;
-                    text9.ObjectFormat.EnableSuppress = true;
-                    FieldObject text10 = rScetion.ReportObjects["Daramad1"] as FieldObject;
-                    text10.ObjectFormat.EnableSuppress = true;
-                    FieldObject text11 = rScetion.ReportObjects["Hazineh1"] as FieldObject;
-                    text11.ObjectFormat.EnableSuppress = true;
-                    FieldObject text12 = rScetion.ReportObjects["Khales1"] as FieldObject;
-                    text12.ObjectFormat.EnableSuppress = true;
+                    TextObject textPlusDaramad = rScetion.ReportObjects["Text_PlusDaramad"] as TextObject;
+                    textPlusDaramad.ObjectFormat.EnableSuppress = true;
+                    TextObject textDaramad = rScetion.ReportObjects["Text_Daramad"] as TextObject;
+                    textDaramad.ObjectFormat.EnableSuppress = true;
+                    TextObject textMinusHazineh = rScetion.ReportObjects["Text_MinusHazineh"] as TextObject;
+                    textMinusHazineh.ObjectFormat.EnableSuppress = true;
+                    TextObject textHazineh = rScetion.ReportObjects["Text_Hazineh"] as TextObject;
+                    textHazineh.ObjectFormat.EnableSuppress = true;
+                    TextObject textSoodKhales = rScetion.ReportObjects["Text_SoodKhales"] as TextObject;
+                    textSoodKhales.ObjectFormat.EnableSuppress = true;
+                    LineObject lineBottom = rScetion.ReportObjects["Line_Bottom"] as LineObject;
+                    lineBottom.ObjectFormat.EnableSuppress = true;
+                    FieldObject daramad1 = rScetion.ReportObjects["Daramad1"] as FieldObject;
+                    daramad1.ObjectFormat.EnableSuppress = true;
+                    FieldObject hazineh1 = rScetion.ReportObjects["Hazineh1"] as FieldObject;
+                    hazineh1.ObjectFormat.EnableSuppress = true;
+                    FieldObject khales1 = rScetion.ReportObjects["Khales1"] as FieldObject;
+                    khales1.ObjectFormat.EnableSuppress = true;
                 }
                 // The source is attached only after all parameters and suppressions are set, so
                 // the viewer shows the finished state.
@@ -152,8 +152,8 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 }
                 rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
                 rpt.PrintOptions.PaperOrientation = (PaperOrientation.Portrait);
-                TextObject text3 = rScetion.ReportObjects["TextDate"] as TextObject;
-                text3.ObjectFormat.EnableSuppress = true;
+                TextObject textDate = rScetion.ReportObjects["TextDate"] as TextObject;
+                textDate.ObjectFormat.EnableSuppress = true;
                 rpt.SetParameterValue("FirstDate", FirstDate);
                 rpt.SetParameterValue("EndDate", EndDate);
                 rpt.SetParameterValue("SoodType", SoodType);
@@ -166,24 +166,24 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 rpt.SetParameterValue("Condition", _Condition);
                 if(_Condition !="")
                 {
-                TextObject text4 = rScetion.ReportObjects["Text_PlusDaramad"] as TextObject;
-                text4.ObjectFormat.EnableSuppress = true;
-                TextObject text5 = rScetion.ReportObjects["Text_Daramad"] as TextObject;
-                text5.ObjectFormat.EnableSuppress = true;
-                TextObject text6 = rScetion.ReportObjects["Text_MinusHazineh"] as TextObject;
-                text6.ObjectFormat.EnableSuppress = true;
-                TextObject text7 = rScetion.ReportObjects["Text_Hazineh"] as TextObject;
-                text7.ObjectFormat.EnableSuppress = true;
-                TextObject text8 = rScetion.ReportObjects["Text_SoodKhales"] as TextObject;
-                text8.ObjectFormat.EnableSuppress = true;
-                LineObject text9 = rScetion.ReportObjects["Line_Bottom"] as LineObject;
-                text9.ObjectFormat.EnableSuppress = true;
-                FieldObject text10 = rScetion.ReportObjects["Daramad1"] as FieldObject;
-                text10.ObjectFormat.EnableSuppress = true;
-                FieldObject text11 = rScetion.ReportObjects["Hazineh1"] as FieldObject;
-                text11.ObjectFormat.EnableSuppress = true;
-                FieldObject text12 = rScetion.ReportObjects["Khales1"] as FieldObject;
-                text12.ObjectFormat.EnableSuppress = true;
+                TextObject textPlusDaramad = rScetion.ReportObjects["Text_PlusDaramad"] as TextObject;
+                textPlusDaramad.ObjectFormat.EnableSuppress = true;
+                TextObject textDaramad = rScetion.ReportObjects["Text_Daramad"] as TextObject;
+                textDaramad.ObjectFormat.EnableSuppress = true;
+                TextObject textMinusHazineh = rScetion.ReportObjects["Text_MinusHazineh"] as TextObject;
+                textMinusHazineh.ObjectFormat.EnableSuppress = true;
+                TextObject textHazineh = rScetion.ReportObjects["Text_Hazineh"] as TextObject;
+                textHazineh.ObjectFormat.EnableSuppress = true;
+                TextObject textSoodKhales = rScetion.ReportObjects["Text_SoodKhales"] as TextObject;
+                textSoodKhales.ObjectFormat.EnableSuppress = true;
+                LineObject lineBottom = rScetion.ReportObjects["Line_Bottom"] as LineObject;
+                lineBottom.ObjectFormat.EnableSuppress = true;
+                FieldObject daramad1 = rScetion.ReportObjects["Daramad1"] as FieldObject;
+                daramad1.ObjectFormat.EnableSuppress = true;
+                FieldObject hazineh1 = rScetion.ReportObjects["Hazineh1"] as FieldObject;
+                hazineh1.ObjectFormat.EnableSuppress = true;
+                FieldObject khales1 = rScetion.ReportObjects["Khales1"] as FieldObject;
+                khales1.ObjectFormat.EnableSuppress = true;
                 }
                 this.crystalReportViewer1.ReportSource = this.rpt;
                 crystalReportViewer1.Zoom(100);
