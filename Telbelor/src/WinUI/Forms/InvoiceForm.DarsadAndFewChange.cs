@@ -20,8 +20,8 @@ namespace Telbelor.WinUI.Forms
         try
         {
           // A slash is accepted as the decimal separator, so "2/5" is read as 2.5.
-          decimal num = Convert.ToDecimal(textBox_AfzoodehDarsad.Text.Replace('/', '.'));
-          if (num > 100M)
+          decimal afzoodehDarsad = Convert.ToDecimal(textBox_AfzoodehDarsad.Text.Replace('/', '.'));
+          if (afzoodehDarsad > 100M)
             textBox_AfzoodehDarsad.Text = "100";
         }
         catch (Exception ex)
@@ -96,8 +96,8 @@ namespace Telbelor.WinUI.Forms
       {
         try
         {
-          decimal num = Convert.ToDecimal(this.textBox_DiscountDarsad.Text.Replace('/', '.'));
-          if (num > 100M)
+          decimal discountDarsad = Convert.ToDecimal(this.textBox_DiscountDarsad.Text.Replace('/', '.'));
+          if (discountDarsad > 100M)
             this.textBox_DiscountDarsad.Text = "100";
         }
         catch (Exception ex)
@@ -162,8 +162,8 @@ namespace Telbelor.WinUI.Forms
       // History opens only in modes 'F', 'R', 'D' and 'S', and only when a customer is selected.
       if (this.mych != 'F' && this.mych != 'R' && this.mych != 'D' && this.mych != 'S' || this.comboBox_Customer.SelectedValue == null)
         return;
-      int num = Convert.ToInt32(this.comboBox_Customer.SelectedValue);
-      CustomerData customerById = this.m_CustomerDA.GetById(num);
+      int customerId = Convert.ToInt32(this.comboBox_Customer.SelectedValue);
+      CustomerData customerById = this.m_CustomerDA.GetById(customerId);
       CustomerSabeghehForm customerSabeghehForm = new CustomerSabeghehForm(customerById);
       customerSabeghehForm.ShowDialog();
     }
@@ -181,15 +181,15 @@ namespace Telbelor.WinUI.Forms
       for (int row = 0; row < this.gridEX1.RowCount - 1; ++row)
       {
         this.gridEX1.Row = row;
-        int int32_1 = Convert.ToInt32(this.gridEX1.GetValue("ProductId"));
-        this.ProData_Current = this.m_ProductDA.GetSimpleById(int32_1);
-        decimal num1 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
+        int productId = Convert.ToInt32(this.gridEX1.GetValue("ProductId"));
+        this.ProData_Current = this.m_ProductDA.GetSimpleById(productId);
+        decimal oldFew = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
         bool HasWeightUnit = false;
         int WeightUnitEntegerORFloat = 0;
-        this.m_ProductDA.GetTarazoeeWeightUnitById(int32_1, out HasWeightUnit, out WeightUnitEntegerORFloat);
+        this.m_ProductDA.GetTarazoeeWeightUnitById(productId, out HasWeightUnit, out WeightUnitEntegerORFloat);
         // The dialog's percentage cuts the quantity proportionally: with Few 12 and 25 percent, 12
         // - 12*25/100 gives 9.
-        decimal d1 = num1 - num1 * percentDiscount / 100M;
+        decimal d1 = oldFew - oldFew * percentDiscount / 100M;
         // Products with no scale unit, or with a scale unit flagged 1, keep whole quantities, so
         // 9.6 becomes 9; other weighed products keep the fraction.
         if (!HasWeightUnit || HasWeightUnit && WeightUnitEntegerORFloat == 1)
@@ -198,8 +198,8 @@ namespace Telbelor.WinUI.Forms
         // Line measure is quantity times Tool times Arz; it feeds SubTotalPrice on the
         // non-ShahreBazi path and the per-unit price for mych 'K', so it must be computed after
         // Few is written back.
-        Decimal num2 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Tool").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Arz").ToString().Replace('/', '.'));
-        this.gridEX1.SetValue("ProductArea", this.m_CommonDA.FixedMyNumber(num2.ToString()));
+        Decimal productArea = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Tool").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Arz").ToString().Replace('/', '.'));
+        this.gridEX1.SetValue("ProductArea", this.m_CommonDA.FixedMyNumber(productArea.ToString()));
         this.gridEX1.SetValue("UOM2Value", this.m_CommonDA.FixedMyNumber((Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * this.ProData_Current.UOM2Value).ToString()));
         // IndexOf must be greater than zero, so a kit string that begins with "ShahreBazi" does
         // not take this branch.
@@ -207,7 +207,7 @@ namespace Telbelor.WinUI.Forms
         {
           // The hour multiplier starts at 1, so if the time parsing below throws, the subtotal
           // falls back to quantity times price.
-          decimal num3 = 1M;
+          decimal hours = 1M;
           try
           {
             string String1 = Convert.ToString(this.gridEX1.GetValue("FirstTime"));
@@ -242,29 +242,29 @@ namespace Telbelor.WinUI.Forms
             TimeSpan timeSpan1 = TimeSpan.Parse(String1);
             TimeSpan timeSpan2 = TimeSpan.Parse(String2);
             TimeSpan timeSpan3 = timeSpan2 - timeSpan1;
-            num3 = Convert.ToDecimal(timeSpan3.TotalHours);
+            hours = Convert.ToDecimal(timeSpan3.TotalHours);
             // A negative span means the end time is past midnight: the end is placed on the next
             // day, so 22:30 to 01:00 gives 2.5 hours.
-            if (num3 < 0M)
+            if (hours < 0M)
             {
               DateTime now = DateTime.Now;
-              DateTime dateTime = now.AddDays(1.0);
+              DateTime tomorrow = now.AddDays(1.0);
               DateTime Date1 = new DateTime(now.Year, now.Month, now.Day, Convert.ToInt32(String1.Substring(0, 2)), Convert.ToInt32(String1.Substring(3, 2)), 0);
-              DateTime Date2 = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, Convert.ToInt32(String2.Substring(0, 2)), Convert.ToInt32(String2.Substring(3, 2)), 0);
+              DateTime Date2 = new DateTime(tomorrow.Year, tomorrow.Month, tomorrow.Day, Convert.ToInt32(String2.Substring(0, 2)), Convert.ToInt32(String2.Substring(3, 2)), 0);
               timeSpan3 = Date2.Subtract(Date1);
-              num3 = Convert.ToDecimal(timeSpan3.TotalHours);
+              hours = Convert.ToDecimal(timeSpan3.TotalHours);
             }
             // TimeWork is minutes for all units: 60 times hours times quantity, so 2.5 hours for 2
             // units reads 300.
-            this.gridEX1.SetValue("TimeWork", (object) (this.m_CommonDA.FixedMyNumber((60M * num3 * Convert.ToDecimal(this.gridEX1.GetValue("Few"))).ToString()) + " دقیقه"));
+            this.gridEX1.SetValue("TimeWork", (object) (this.m_CommonDA.FixedMyNumber((60M * hours * Convert.ToDecimal(this.gridEX1.GetValue("Few"))).ToString()) + " دقیقه"));
           }
           catch (Exception ex)
           {
           }
-          this.gridEX1.SetValue("SubTotalPrice", (object) (num3 * Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
+          this.gridEX1.SetValue("SubTotalPrice", (object) (hours * Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
         }
         else
-          this.gridEX1.SetValue("SubTotalPrice", (object) (num2 * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
+          this.gridEX1.SetValue("SubTotalPrice", (object) (productArea * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
         // The line discount is a percentage of the subtotal: 200000 at 10 percent gives 20000.
         this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
         // Modes 'Z' and 'Q' never carry tax or levy; in 'S', 'D' and 'R' they apply only when
@@ -318,12 +318,12 @@ namespace Telbelor.WinUI.Forms
           this.gridEX1.SetValue("Description", "");
         if (this.mych == 'K')
         {
-          Decimal num3 = 0M;
+          Decimal phiTamamShodeh = 0M;
           // For mode 'K' the finished unit price after tax is total divided by the line measure
           // and by FewINUOM; it stays 0 unless both Few and FewINUOM are positive.
           if (Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0M && Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0M)
-            num3 = Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / num2 / Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
-          this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", this.m_CommonDA.FixedMyNumber(num3.ToString()));
+            phiTamamShodeh = Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / productArea / Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+          this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", this.m_CommonDA.FixedMyNumber(phiTamamShodeh.ToString()));
         }
         // The customer display receives the payable field's value as it stands at this row, once
         // per row.
@@ -346,10 +346,10 @@ namespace Telbelor.WinUI.Forms
         // kits naming one of these modules, again only when the name is not at the start.
         if (SplashForm._Kit.IndexOf("PakhsheSard") > 0 || SplashForm._Kit.IndexOf("PakhsheGarm") > 0 || SplashForm._Kit.IndexOf("Vazn") > 0)
         {
-          Decimal num3 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
-          Decimal num4 = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
-          Decimal num5 = num3 * num4 * this.ProData_Current.Vazn;
-          this.gridEX1.SetValue("Vazn", num5);
+          Decimal few = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
+          Decimal fewInUOM = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
+          Decimal vazn = few * fewInUOM * this.ProData_Current.Vazn;
+          this.gridEX1.SetValue("Vazn", vazn);
         }
         Decimal Decimal3 = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
         Decimal Decimal4 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
@@ -374,19 +374,19 @@ namespace Telbelor.WinUI.Forms
       for (int row = 0; row < this.gridEX1.RowCount - 1; ++row)
       {
         this.gridEX1.Row = row;
-        int int32_1 = Convert.ToInt32(this.gridEX1.GetValue("ProductId"));
-        this.ProData_Current = this.m_ProductDA.GetSimpleById(int32_1);
+        int productId = Convert.ToInt32(this.gridEX1.GetValue("ProductId"));
+        this.ProData_Current = this.m_ProductDA.GetSimpleById(productId);
         // The dialog's percentage field is used here as the new absolute quantity, not as a
         // percentage.
         this.gridEX1.SetValue("Few", this.m_CommonDA.FixedMyNumber(percentDiscount.ToString()));
-        Decimal num1 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Tool").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Arz").ToString().Replace('/', '.'));
-        this.gridEX1.SetValue("ProductArea", this.m_CommonDA.FixedMyNumber(num1.ToString()));
+        Decimal productArea = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Tool").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Arz").ToString().Replace('/', '.'));
+        this.gridEX1.SetValue("ProductArea", this.m_CommonDA.FixedMyNumber(productArea.ToString()));
         this.gridEX1.SetValue("UOM2Value", this.m_CommonDA.FixedMyNumber((Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * this.ProData_Current.UOM2Value).ToString()));
         // Same ShahreBazi hour pricing as in the reduction: the multiplier stays 1 if the times
         // cannot be parsed.
         if (SplashForm._Kit.IndexOf("ShahreBazi") > 0)
         {
-          decimal num2 = 1M;
+          decimal hours = 1M;
           try
           {
             string String1 = Convert.ToString(this.gridEX1.GetValue("FirstTime"));
@@ -418,26 +418,26 @@ namespace Telbelor.WinUI.Forms
             TimeSpan timeSpan1 = TimeSpan.Parse(String1);
             TimeSpan timeSpan2 = TimeSpan.Parse(String2);
             TimeSpan timeSpan3 = timeSpan2 - timeSpan1;
-            num2 = Convert.ToDecimal(timeSpan3.TotalHours);
+            hours = Convert.ToDecimal(timeSpan3.TotalHours);
             // An end time earlier than the start is taken to fall on the next day.
-            if (num2 < 0M)
+            if (hours < 0M)
             {
               DateTime now = DateTime.Now;
-              DateTime dateTime = now.AddDays(1.0);
+              DateTime tomorrow = now.AddDays(1.0);
               DateTime Date1 = new DateTime(now.Year, now.Month, now.Day, Convert.ToInt32(String1.Substring(0, 2)), Convert.ToInt32(String1.Substring(3, 2)), 0);
-              DateTime Date2 = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, Convert.ToInt32(String2.Substring(0, 2)), Convert.ToInt32(String2.Substring(3, 2)), 0);
+              DateTime Date2 = new DateTime(tomorrow.Year, tomorrow.Month, tomorrow.Day, Convert.ToInt32(String2.Substring(0, 2)), Convert.ToInt32(String2.Substring(3, 2)), 0);
               timeSpan3 = Date2.Subtract(Date1);
-              num2 = Convert.ToDecimal(timeSpan3.TotalHours);
+              hours = Convert.ToDecimal(timeSpan3.TotalHours);
             }
-            this.gridEX1.SetValue("TimeWork", (object) (this.m_CommonDA.FixedMyNumber((60M * num2 * Convert.ToDecimal(this.gridEX1.GetValue("Few"))).ToString()) + " دقیقه"));
+            this.gridEX1.SetValue("TimeWork", (object) (this.m_CommonDA.FixedMyNumber((60M * hours * Convert.ToDecimal(this.gridEX1.GetValue("Few"))).ToString()) + " دقیقه"));
           }
           catch (Exception ex)
           {
           }
-          this.gridEX1.SetValue("SubTotalPrice", (object) (num2 * Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
+          this.gridEX1.SetValue("SubTotalPrice", (object) (hours * Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
         }
         else
-          this.gridEX1.SetValue("SubTotalPrice", (object) (num1 * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
+          this.gridEX1.SetValue("SubTotalPrice", (object) (productArea * Convert.ToDecimal(this.gridEX1.GetValue("Price").ToString().Replace('/', '.'))));
         this.gridEX1.SetValue("DiscountValue", (object) (Convert.ToDecimal(this.gridEX1.GetValue("SubTotalPrice").ToString().Replace('/', '.')) * Convert.ToDecimal(this.gridEX1.GetValue("DiscountPercent").ToString().Replace('/', '.')) / 100M));
         // Tax and levy follow the same mode and product rules as in the reduction, and must be set
         // before TotalPrice reads them back.
@@ -483,12 +483,12 @@ namespace Telbelor.WinUI.Forms
           this.gridEX1.SetValue("Description", "");
         if (this.mych == 'K')
         {
-          Decimal num2 = 0M;
+          Decimal phiTamamShodeh = 0M;
           // The unit price is only divided when Few and FewINUOM are positive; a zero line measure
           // from Tool or Arz would still make this division throw.
           if (Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.')) > 0M && Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.')) > 0M)
-            num2 = Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / num1 / Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
-          this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", this.m_CommonDA.FixedMyNumber(num2.ToString()));
+            phiTamamShodeh = Convert.ToDecimal(this.gridEX1.GetValue("TotalPrice").ToString().Replace('/', '.')) / productArea / Convert.ToDecimal(this.gridEX1.GetValue("FewINUOM").ToString().Replace('/', '.'));
+          this.gridEX1.SetValue("PhiTamamShodehAfterMaliatAvarez", this.m_CommonDA.FixedMyNumber(phiTamamShodeh.ToString()));
         }
         this.WritePriceToCustomerDisplay(Convert.ToDecimal(this.numericEditBox_GhabelePardakht.Value));
         int ImageIndex = this.gridEX1.CurrentRow.Cells["Vaseteh"].ImageIndex;
@@ -504,10 +504,10 @@ namespace Telbelor.WinUI.Forms
         }
         if (SplashForm._Kit.IndexOf("PakhsheSard") > 0 || SplashForm._Kit.IndexOf("PakhsheGarm") > 0 || SplashForm._Kit.IndexOf("Vazn") > 0)
         {
-          Decimal num2 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
-          Decimal num3 = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
-          Decimal num4 = num2 * num3 * this.ProData_Current.Vazn;
-          this.gridEX1.SetValue("Vazn", num4);
+          Decimal few = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
+          Decimal fewInUOM = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
+          Decimal vazn = few * fewInUOM * this.ProData_Current.Vazn;
+          this.gridEX1.SetValue("Vazn", vazn);
         }
         Decimal Decimal3 = Convert.ToDecimal(this.gridEX1.GetValue("FewInUOM").ToString().Replace('/', '.'));
         Decimal Decimal4 = Convert.ToDecimal(this.gridEX1.GetValue("Few").ToString().Replace('/', '.'));
