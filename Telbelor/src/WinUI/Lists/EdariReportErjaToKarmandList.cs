@@ -536,9 +536,9 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String str2 = str1.Substring(0, str1.IndexOf(' '));
-            myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + str2 + "') ";
+            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
+            myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + dateText + "') ";
 
 
 
@@ -721,9 +721,9 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String str2 = str1.Substring(0, str1.IndexOf(' '));
-            myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + str2 + "') ";
+            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
+            myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + dateText + "') ";
 
 
 
@@ -944,8 +944,8 @@ namespace Telbelor.WinUI.Lists
 
 
                     myEdariReportErjaToKarmandList[i].UserId = HomePage.CurrentUser_Data.UserId;
-                    String str1 = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                    myEdariReportErjaToKarmandList[i].SabtDate = m_CommonDA.ShamsiToMiladi(str1);
+                    String todayShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
+                    myEdariReportErjaToKarmandList[i].SabtDate = m_CommonDA.ShamsiToMiladi(todayShamsi);
                     myEdariReportErjaToKarmandList[i].SabtDay = m_CommonDA.RetDayOfWeak(myEdariReportErjaToKarmandList[i].SabtDate);
                     myEdariReportErjaToKarmandList[i].SabtTime = m_CommonDA.CurrentTimeLong();
 
@@ -1056,8 +1056,8 @@ namespace Telbelor.WinUI.Lists
 
 
                     myEdariReportErjaToKarmand.UserId = HomePage.CurrentUser_Data.UserId;
-                    String str1 = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                    myEdariReportErjaToKarmand.SabtDate = m_CommonDA.ShamsiToMiladi(str1);
+                    String todayShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
+                    myEdariReportErjaToKarmand.SabtDate = m_CommonDA.ShamsiToMiladi(todayShamsi);
                     myEdariReportErjaToKarmand.SabtDay = m_CommonDA.RetDayOfWeak(myEdariReportErjaToKarmand.SabtDate);
                     myEdariReportErjaToKarmand.SabtTime = m_CommonDA.CurrentTimeLong();
 
@@ -1802,8 +1802,8 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String str2 = str1.Substring(0, str1.IndexOf(' '));
+            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
 
             if (_EdariReport_Data != null)
             {
@@ -1819,12 +1819,12 @@ namespace Telbelor.WinUI.Lists
             if (comboBox_DateType.SelectedIndex == 0)
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate="
-                                          + "'" + str2 + "') ";
+                                          + "'" + dateText + "') ";
             }
             else
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate="
-                                          + "'" + str2 + "') ";
+                                          + "'" + dateText + "') ";
             }
 
 
@@ -1839,8 +1839,8 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text);
-            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String str2 = str1.Substring(0, str1.IndexOf(' '));
+            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
 
             
             if (_EdariReport_Data != null)
@@ -1858,12 +1858,12 @@ namespace Telbelor.WinUI.Lists
             if (comboBox_DateType.SelectedIndex == 0)
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate<"
-                                          + "'" + str2 + "') ";
+                                          + "'" + dateText + "') ";
             }
             else
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate<"
-                                          + "'" + str2 + "') ";
+                                          + "'" + dateText + "') ";
             }
 
 
@@ -1878,8 +1878,8 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text);
-            string str1 = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String str2 = str1.Substring(0, str1.IndexOf(' '));
+            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
 
             if (_EdariReport_Data != null)
             {
@@ -1897,12 +1897,12 @@ namespace Telbelor.WinUI.Lists
             if (comboBox_DateType.SelectedIndex == 0)
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate>"
-                                          + "'" + str2 + "') ";
+                                          + "'" + dateText + "') ";
             }
             else
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate>"
-                                          + "'" + str2 + "') ";
+                                          + "'" + dateText + "') ";
             }
 
 
@@ -1915,12 +1915,12 @@ namespace Telbelor.WinUI.Lists
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
             DateTime newDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            string str1 = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String str2 = str1.Substring(0, str1.IndexOf(' '));
+            string firstDateTimeText = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String firstDateText = firstDateTimeText.Substring(0, firstDateTimeText.IndexOf(' '));
 
             DateTime newDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            string str3 = newDate2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String str4 = str3.Substring(0, str3.IndexOf(' '));
+            string endDateTimeText = newDate2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String endDateText = endDateTimeText.Substring(0, endDateTimeText.IndexOf(' '));
 
 
             if (_EdariReport_Data != null)
@@ -1936,13 +1936,13 @@ namespace Telbelor.WinUI.Lists
 
             if (comboBox_DateType.SelectedIndex == 0)
             {
-                myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate>=" + "'" + str2 + "')" +
-                    "  AND (  dbo.EdariReportErjaToKarmand.ErjaDate<=" + "'" + str4 + "') ";
+                myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate>=" + "'" + firstDateText + "')" +
+                    "  AND (  dbo.EdariReportErjaToKarmand.ErjaDate<=" + "'" + endDateText + "') ";
             }
             else
             {
-                myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate>=" + "'" + str2 + "')" +
-                    "  AND (  dbo.EdariReportErjaToKarmand.SabtDate<=" + "'" + str4 + "') ";
+                myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate>=" + "'" + firstDateText + "')" +
+                    "  AND (  dbo.EdariReportErjaToKarmand.SabtDate<=" + "'" + endDateText + "') ";
             }
 
 
