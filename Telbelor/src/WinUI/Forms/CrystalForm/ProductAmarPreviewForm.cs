@@ -37,9 +37,9 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // height of 10 gives 10 * 55 - 20 = 530.
             Section3.Height = AdvancedPrint_Data.ReportRow_Height * 55 - 20;
 
-            FieldObject obj;
+            FieldObject fieldObject;
             LineObject LineHor;
-            TextObject obj1;
+            TextObject textObject;
             BoxObject ReportTitleBox, DetailBox;
             
             // This document is used only to list the chosen printer's paper sizes.
@@ -84,31 +84,31 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // reflects them. It is the starting right edge for the title and column layout below.
             int sectionWidth = rpt.PrintOptions.PageContentWidth;
 
-            obj = Section2.ReportObjects["ReportTitle1"] as FieldObject;
+            fieldObject = Section2.ReportObjects["ReportTitle1"] as FieldObject;
             // The field is centred across the content width, or pinned to the left edge when it is
             // wider than the page. Example: width 10000 and field 4000 give Left 3000.
-            if ((sectionWidth - obj.Width) >= 0)
+            if ((sectionWidth - fieldObject.Width) >= 0)
             {
-                obj.Left = (sectionWidth - obj.Width) / 2;
+                fieldObject.Left = (sectionWidth - fieldObject.Width) / 2;
                 
             }
             else
             {
-                obj.Left = 0;
+                fieldObject.Left = 0;
             }
-            obj.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+            fieldObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
 
-            obj = Section2.ReportObjects["TozihateTitr"] as FieldObject;
-            if ((sectionWidth - obj.Width) >= 0)
+            fieldObject = Section2.ReportObjects["TozihateTitr"] as FieldObject;
+            if ((sectionWidth - fieldObject.Width) >= 0)
             {
-                obj.Left = (sectionWidth - obj.Width) / 2;
+                fieldObject.Left = (sectionWidth - fieldObject.Width) / 2;
             }
             else
             {
-                obj.Left = 0;
+                fieldObject.Left = 0;
             }
-            obj.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-            obj.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TozihateTitrColorCode);
+            fieldObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+            fieldObject.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TozihateTitrColorCode);
             System.Drawing.FontStyle fs = System.Drawing.FontStyle.Regular;
             // The order matters. "bold" replaces the style, "regular" resets it, and italic,
             // strikeout and underline are added on top. A style naming both bold and regular ends
@@ -119,7 +119,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             if (AdvancedPrint_Data.TozihateTitrFontStyle.ToLower().IndexOf("strikeout") >= 0) { fs = fs | System.Drawing.FontStyle.Strikeout; }
             if (AdvancedPrint_Data.TozihateTitrFontStyle.ToLower().IndexOf("underline") >= 0) { fs = fs | System.Drawing.FontStyle.Underline; }
             System.Drawing.Font f = new System.Drawing.Font(AdvancedPrint_Data.TozihateTitrFontName, AdvancedPrint_Data.TozihateTitrFontSize, fs);
-            obj.ApplyFont(f);
+            fieldObject.ApplyFont(f);
 
             ReportTitleBox = Section2.ReportObjects["TitleBox"] as BoxObject;
             ReportTitleBox.Left = 0;
@@ -167,11 +167,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             int i = 0, j  = 0;
             for (i = 0; i < AdvancedPrint_Data.Cust_Print.Count; i++)
             {
-                obj = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName] as FieldObject;
-                obj1 = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName + "1"] as TextObject;
+                fieldObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName] as FieldObject;
+                textObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[i].FieldName + "1"] as TextObject;
                 if (AdvancedPrint_Data.Cust_Print[i].Namayesh == true)
                 {
-                    if (obj != null)
+                    if (fieldObject != null)
                     {
                         fs = System.Drawing.FontStyle.Regular;
                          if (AdvancedPrint_Data.Cust_Print[i].GhalamStyle.ToLower().IndexOf("bold") >= 0) { fs = System.Drawing.FontStyle.Bold; }
@@ -180,65 +180,65 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                          if (AdvancedPrint_Data.Cust_Print[i].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) { fs = fs | System.Drawing.FontStyle.Strikeout; }
                          if (AdvancedPrint_Data.Cust_Print[i].GhalamStyle.ToLower().IndexOf("underline") >= 0) { fs = fs | System.Drawing.FontStyle.Underline; }
                          System.Drawing.Font detailFont = new System.Drawing.Font(AdvancedPrint_Data.Cust_Print[i].GhalamName, AdvancedPrint_Data.Cust_Print[i].GhalamSize, fs);
-                        obj.ApplyFont(detailFont);
+                        fieldObject.ApplyFont(detailFont);
                         switch (AdvancedPrint_Data.Cust_Print[i].JahateNamayesh)
                         {
-                            case 1: obj.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign; break;
-                            case 2: obj.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign; break;
-                            case 3: obj.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.RightAlign; break;
+                            case 1: fieldObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign; break;
+                            case 2: fieldObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign; break;
+                            case 3: fieldObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.RightAlign; break;
                         }
-                        obj.Height = Section3.Height;
-                        obj.Width = AdvancedPrint_Data.Cust_Print[i].Pahna * 55;
+                        fieldObject.Height = Section3.Height;
+                        fieldObject.Width = AdvancedPrint_Data.Cust_Print[i].Pahna * 55;
                         // Columns are laid out right to left. The remaining width drops by each
                         // column's width plus a 40 gap, and the column's left edge is what
                         // remains. Example: content width 10000 and Pahna 20 give width 1100 and a
                         // left edge of 8860.
-                        sectionWidth = sectionWidth - obj.Width-40;
+                        sectionWidth = sectionWidth - fieldObject.Width-40;
                         if (sectionWidth >= 0)
                         {
-                            obj.Left = sectionWidth;
-                            obj.Top = 0;
-                            obj1.ApplyFont(titrFont);
-                            obj1.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrColorCode);
-                            obj1.Left = sectionWidth;
-                            obj1.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                            obj1.Text = AdvancedPrint_Data.Cust_Print[i].OnvaneTitr;
-                            obj1.Width = obj.Width;
-                            obj1.Height = AdvancedPrint_Data.ReportColTitleHeight * 55;
+                            fieldObject.Left = sectionWidth;
+                            fieldObject.Top = 0;
+                            textObject.ApplyFont(titrFont);
+                            textObject.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrColorCode);
+                            textObject.Left = sectionWidth;
+                            textObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
+                            textObject.Text = AdvancedPrint_Data.Cust_Print[i].OnvaneTitr;
+                            textObject.Width = fieldObject.Width;
+                            textObject.Height = AdvancedPrint_Data.ReportColTitleHeight * 55;
                             // Column headers start at the vertical midpoint of the title box.
-                            obj1.Top = ReportTitleBox.Top+((ReportTitleBox.Bottom - ReportTitleBox.Top)/2);
+                            textObject.Top = ReportTitleBox.Top+((ReportTitleBox.Bottom - ReportTitleBox.Top)/2);
                             // j records the last column placed, which is the leftmost one. It
                             // stays 0 if no column was placed.
                             j = i;
                             if (AdvancedPrint_Data.Cust_Print[i].FieldName == "SumTotalPrice")
                             {
-                                TTP.Left = obj1.Left;
-                                TTP.Width = obj1.Width;
+                                TTP.Left = textObject.Left;
+                                TTP.Width = textObject.Width;
                                 TTP.ObjectFormat.EnableSuppress = false;
-                                TTP.ObjectFormat.HorizontalAlignment = obj1.ObjectFormat.HorizontalAlignment;
+                                TTP.ObjectFormat.HorizontalAlignment = textObject.ObjectFormat.HorizontalAlignment;
                                 TTP.ApplyFont(detailFont);
                             }
                             else if (AdvancedPrint_Data.Cust_Print[i].FieldName == "SumDiscount")
                             {
-                                TTD.Left = obj1.Left;
-                                TTD.Width = obj1.Width;
+                                TTD.Left = textObject.Left;
+                                TTD.Width = textObject.Width;
                                 TTD.ObjectFormat.EnableSuppress = false;
-                                TTD.ObjectFormat.HorizontalAlignment = obj1.ObjectFormat.HorizontalAlignment;
+                                TTD.ObjectFormat.HorizontalAlignment = textObject.ObjectFormat.HorizontalAlignment;
                                 TTD.ApplyFont(detailFont);
                             }
                             else if (AdvancedPrint_Data.Cust_Print[i].FieldName == "SumSubTotalPrice")
                             {
-                                TTCTP.Left = obj1.Left;
-                                TTCTP.Width = obj1.Width;
+                                TTCTP.Left = textObject.Left;
+                                TTCTP.Width = textObject.Width;
                                 TTCTP.ObjectFormat.EnableSuppress = false;
-                                TTCTP.ObjectFormat.HorizontalAlignment = obj1.ObjectFormat.HorizontalAlignment;
+                                TTCTP.ObjectFormat.HorizontalAlignment = textObject.ObjectFormat.HorizontalAlignment;
                                 TTCTP.ApplyFont(detailFont);
                             }
                         }
                         else
                         {
-                            obj.ObjectFormat.EnableSuppress = true;
-                            obj1.ObjectFormat.EnableSuppress = true;
+                            fieldObject.ObjectFormat.EnableSuppress = true;
+                            textObject.ObjectFormat.EnableSuppress = true;
                             // A column that no longer fits is hidden, and the loop stops with i at
                             // that entry. The loop below then hides it and every entry after it.
                             // If all columns fit, i equals Count and that loop does nothing.
@@ -247,35 +247,35 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                         // Each shown column draws its own left border as a vertical grid line.
                         if (AdvancedPrint_Data.VerticalLine == true)
                         {
-                            obj.Border.LeftLineStyle = LineStyle.SingleLine;
+                            fieldObject.Border.LeftLineStyle = LineStyle.SingleLine;
                         }
                     }
                 }
                 else
                 {
-                    if (obj != null)
+                    if (fieldObject != null)
                     {
-                        obj.ObjectFormat.EnableSuppress = true;
-                        obj1.ObjectFormat.EnableSuppress = true;
+                        fieldObject.ObjectFormat.EnableSuppress = true;
+                        textObject.ObjectFormat.EnableSuppress = true;
                     }
                 }
             }
             
-            obj = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as FieldObject;
-            obj1 = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as TextObject;
+            fieldObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as FieldObject;
+            textObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as TextObject;
             // The leftmost column loses its left border, so vertical grid lines fall only between
             // columns.
-            obj.Border.LeftLineStyle = LineStyle.NoLine;
-            obj1.Border.LeftLineStyle = LineStyle.NoLine;
+            fieldObject.Border.LeftLineStyle = LineStyle.NoLine;
+            textObject.Border.LeftLineStyle = LineStyle.NoLine;
 
             for (int t = i; t < AdvancedPrint_Data.Cust_Print.Count; t++)
             {
-                obj = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[t].FieldName] as FieldObject;
-                obj1 = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[t].FieldName + "1"] as TextObject;
-                if (obj != null)
+                fieldObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[t].FieldName] as FieldObject;
+                textObject = Section3.ReportObjects[AdvancedPrint_Data.Cust_Print[t].FieldName + "1"] as TextObject;
+                if (fieldObject != null)
                 {
-                    obj.ObjectFormat.EnableSuppress = true;
-                    obj1.ObjectFormat.EnableSuppress = true;
+                    fieldObject.ObjectFormat.EnableSuppress = true;
+                    textObject.ObjectFormat.EnableSuppress = true;
                 }
             }
 
