@@ -44,36 +44,36 @@ namespace Telbelor.WinUI.Forms
 						MsgBox.ShowMessage(0, "کاربر گرامی :\nلطفا در فرم تنظیمات نرم افزار / امنیتی ، شماره فرستنده را وارد نمائید .\nشماره فرستنده را میتوانید از طریق سامانه www.sms-panel.example دریافت نمائید .", "شماره فرستنده", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 						return;
 					}
-					string text = "";
-					string text2 = "";
-					string text3 = _SMSText;
+					string mobileNumber = "";
+					string message = "";
+					string customerMessage = _SMSText;
 					if (_SendMandehTarafAzGhabl)
 					{
 						// Positive balance is reported as debtor, negative as creditor using its
 						// absolute value, zero as a fixed sentence. The figure is formatted with
 						// N0, so 1234567 reads as 1,234,567 in the current culture.
-						decimal num = m_CustomerDA.RetMandehHesabWithForiNesiyeh(theCustomer.CustomerId);
-						if (num > 0m)
+						decimal mandeh = m_CustomerDA.RetMandehHesabWithForiNesiyeh(theCustomer.CustomerId);
+						if (mandeh > 0m)
 						{
-							string text4 = text3;
-							text3 = string.Concat(new string[]
+							string messageSoFar = customerMessage;
+							customerMessage = string.Concat(new string[]
 							{
-								text4,
+								messageSoFar,
 								"بدون احتساب این فاکتور شما مبلغ ",
-								string.Format("{0:N0}", num),
+								string.Format("{0:N0}", mandeh),
 								" ",
 								invoicePrintSettingDA.GetStringLowByName("UnitMali"),
 								" بدهکار می باشید . "
 							});
 						}
-						else if (num < 0m)
+						else if (mandeh < 0m)
 						{
-							string text5 = text3;
-							text3 = string.Concat(new string[]
+							string messageSoFar = customerMessage;
+							customerMessage = string.Concat(new string[]
 							{
-								text5,
+								messageSoFar,
 								"بدون احتساب این فاکتور شما مبلغ ",
-								string.Format("{0:N0}", Math.Abs(num)),
+								string.Format("{0:N0}", Math.Abs(mandeh)),
 								" ",
 								invoicePrintSettingDA.GetStringLowByName("UnitMali"),
 								" بستانکار می باشید . "
@@ -81,27 +81,27 @@ namespace Telbelor.WinUI.Forms
 						}
 						else
 						{
-							text3 += "بدون احتساب این فاکتور مانده حساب شما صفر می باشد ";
+							customerMessage += "بدون احتساب این فاکتور مانده حساب شما صفر می باشد ";
 						}
 					}
 					// The shop name always closes the customer's text, so the copies below carry
 					// it too.
-					text3 = text3 + "\n" + softwareSettingDA.GetStringByName("MyName");
-					text = theCustomer.OfficeMobile;
-					text2 = text3;
+					customerMessage = customerMessage + "\n" + softwareSettingDA.GetStringByName("MyName");
+					mobileNumber = theCustomer.OfficeMobile;
+					message = customerMessage;
 					try
 					{
 						this.m_MyPcDefaultDA = new MyPcDefaultDA();
 						SMSCenterDATA sMSCenterDATA = new SMSCenterDATA();
 						sMSCenterDATA.UserId = HomePage.CurrentUser_Data.UserId;
-						sMSCenterDATA.Number = text;
-						sMSCenterDATA.Message = text2;
+						sMSCenterDATA.Number = mobileNumber;
+						sMSCenterDATA.Message = message;
 						sMSCenterDATA.SendSMS = false;
 						// The current date goes to Shamsi and straight back to Miladi before
 						// storing, so InsertDate comes from this round trip rather than directly
 						// from DateTime.Now.
-						string text6 = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
-						sMSCenterDATA.InsertDate = this.m_CommonDA.ShamsiToMiladi(text6);
+						string todayShamsi = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
+						sMSCenterDATA.InsertDate = this.m_CommonDA.ShamsiToMiladi(todayShamsi);
 						sMSCenterDATA.InsertTime = this.m_CommonDA.CurrentTimeLong();
 						sMSCenterDATA.CustomerId = theCustomer.CustomerId;
 						this.m_SMSCenterDA.Insert(sMSCenterDATA);
@@ -112,34 +112,34 @@ namespace Telbelor.WinUI.Forms
 						// The extra copies need both the setting for this computer, looked up by
 						// the lower-cased host name, and the customer's own SmsToMobileJanebi
 						// flag.
-						bool flag = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SmsToMobileJanebi");
-						if (flag && theCustomer.SmsToMobileJanebi)
+						bool sendToMobileJanebi = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SmsToMobileJanebi");
+						if (sendToMobileJanebi && theCustomer.SmsToMobileJanebi)
 						{
 							// The copies append the user name and the customer's name after the
 							// customer's full text, so the customer's row never contains them.
-							text2 = text2 + " کاربر:" + HomePage.CurrentUser_Data.UserName + " ، ";
-							string text7 = text2;
-							text2 = text7 + "طرف حساب :" + theCustomer.FirstName + " " + theCustomer.LastName;
+							message = message + " کاربر:" + HomePage.CurrentUser_Data.UserName + " ، ";
+							string messageSoFar = message;
+							message = messageSoFar + "طرف حساب :" + theCustomer.FirstName + " " + theCustomer.LastName;
 							MobileNumberDA mobileNumberDA = new MobileNumberDA();
 							// Every stored mobile number gets a copy; with an empty list only the
 							// customer's row is queued.
-							IList<Telbelor.Model.DTO.MobileNumberDTO> list = mobileNumberDA.FindDTO("");
-							bool flag2 = list.Count > 0;
-							if (flag2)
+							IList<Telbelor.Model.DTO.MobileNumberDTO> mobileNumbers = mobileNumberDA.FindDTO("");
+							bool hasMobileNumbers = mobileNumbers.Count > 0;
+							if (hasMobileNumbers)
 							{
-								string[] array = new string[list.Count];
-								string[] array2 = new string[list.Count];
-								for (int i = 0; i < list.Count; i++)
+								string[] numbers = new string[mobileNumbers.Count];
+								string[] messages = new string[mobileNumbers.Count];
+								for (int i = 0; i < mobileNumbers.Count; i++)
 								{
-									array[i] = list[i].MobileNumber;
-									array2[i] = text2;
+									numbers[i] = mobileNumbers[i].MobileNumber;
+									messages[i] = message;
 									sMSCenterDATA = new SMSCenterDATA();
 									sMSCenterDATA.UserId = HomePage.CurrentUser_Data.UserId;
-									sMSCenterDATA.Number = array[i];
-									sMSCenterDATA.Message = array2[i];
+									sMSCenterDATA.Number = numbers[i];
+									sMSCenterDATA.Message = messages[i];
 									sMSCenterDATA.SendSMS = false;
-									text6 = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
-									sMSCenterDATA.InsertDate = this.m_CommonDA.ShamsiToMiladi(text6);
+									todayShamsi = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
+									sMSCenterDATA.InsertDate = this.m_CommonDA.ShamsiToMiladi(todayShamsi);
 									sMSCenterDATA.InsertTime = this.m_CommonDA.CurrentTimeLong();
 									sMSCenterDATA.CustomerId = theCustomer.CustomerId;
 									this.m_SMSCenterDA.Insert(sMSCenterDATA);
