@@ -671,26 +671,26 @@ namespace Telbelor.WinUI.Forms
             lCondition = lCondition + lCondition2 + lCondition3 + lCondition4 + lCondition5;
             // Items are loaded with one query per invoice, and then one query per item for the
             // delivered sum. The cost grows with the size of the date range.
-            IList<int> list = m_InvoiceDA.FindInvoiceList(lCondition);
-            var list2 = new List<InvoiceTahvilStatusDATA>();
-            for (int i = 0; i < list.Count; i++)
+            IList<int> lInvoiceIds = m_InvoiceDA.FindInvoiceList(lCondition);
+            var lInvoices = new List<InvoiceTahvilStatusDATA>();
+            for (int i = 0; i < lInvoiceIds.Count; i++)
             {
                 var d = new InvoiceTahvilStatusDATA();
-                d.InvoiceId = list[i];
+                d.InvoiceId = lInvoiceIds[i];
                 d.MyList = m_InvoiceDA.FindInvoiceItemByInvoiceId(d.InvoiceId);
-                list2.Add(d);
+                lInvoices.Add(d);
             }
-            for (int i = 0; i < list2.Count; i++)
+            for (int i = 0; i < lInvoices.Count; i++)
             {
-                for (int j = 0; j < list2[i].MyList.Count; j++)
+                for (int j = 0; j < lInvoices[i].MyList.Count; j++)
                 {
-                    int lInvoiceId = list2[i].MyList[j].InvoiceId;
-                    int lProductId = list2[i].MyList[j].ProductId;
+                    int lInvoiceId = lInvoices[i].MyList[j].InvoiceId;
+                    int lProductId = lInvoices[i].MyList[j].ProductId;
 
                     decimal lSumFewTahvil = m_InvoiceTahvilDA.
                         FindSumFewTahvilByInvoiceIdProductId(lInvoiceId, lProductId);
 
-                    list2[i].MyList[j].SumFewTahvil = lSumFewTahvil;
+                    lInvoices[i].MyList[j].SumFewTahvil = lSumFewTahvil;
                 }
             }
             var lListInvoive = new List<int>();
@@ -700,14 +700,14 @@ namespace Telbelor.WinUI.Forms
             if (this.radioButton_KamelTahvilShodeh.Checked)
             {
                 _Condition += " و اقلام بصورت کامل تحویل داده شده باشد .";
-                for (int i = 0; i < list2.Count; i++)
+                for (int i = 0; i < lInvoices.Count; i++)
                 {
                     bool lResult = true;
-                    for (int j = 0; j < list2[i].MyList.Count; j++)
+                    for (int j = 0; j < lInvoices[i].MyList.Count; j++)
                     {
-                        if (list2[i].MyList[j].SumFewTahvil > 0)
+                        if (lInvoices[i].MyList[j].SumFewTahvil > 0)
                         {
-                            if (list2[i].MyList[j].SumFew == list2[i].MyList[j].SumFewTahvil)
+                            if (lInvoices[i].MyList[j].SumFew == lInvoices[i].MyList[j].SumFewTahvil)
                             {
                                 continue;
                             }
@@ -725,7 +725,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     if (lResult)
                     {
-                        lListInvoive.Add(list2[i].InvoiceId);
+                        lListInvoive.Add(lInvoices[i].InvoiceId);
                     }
                 }
 
@@ -738,16 +738,16 @@ namespace Telbelor.WinUI.Forms
                 // with more than one item. A single-item invoice with nothing delivered does not
                 // qualify.
                 _Condition += " و اقلام بصورت ناقص تحویل داده شده باشد .";
-                for (int i = 0; i < list2.Count; i++)
+                for (int i = 0; i < lInvoices.Count; i++)
                 {
                     bool lResult = false;
                     bool lSeen = false;
-                    for (int j = 0; j < list2[i].MyList.Count; j++)
+                    for (int j = 0; j < lInvoices[i].MyList.Count; j++)
                     {
-                        if (list2[i].MyList[j].SumFewTahvil > 0)
+                        if (lInvoices[i].MyList[j].SumFewTahvil > 0)
                         {
                             lSeen = true;
-                            if (list2[i].MyList[j].SumFew == list2[i].MyList[j].SumFewTahvil)
+                            if (lInvoices[i].MyList[j].SumFew == lInvoices[i].MyList[j].SumFewTahvil)
                             {
                                 continue;
                             }
@@ -759,8 +759,8 @@ namespace Telbelor.WinUI.Forms
                         }
                         else
                         {
-                            if (lSeen || (list2[i].MyList.Count > 1
-                                && list2[i].MyList[j].SumFewTahvil == 0))
+                            if (lSeen || (lInvoices[i].MyList.Count > 1
+                                && lInvoices[i].MyList[j].SumFewTahvil == 0))
                             {
                                 lResult = true;
                                 break;
@@ -773,7 +773,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     if (lResult)
                     {
-                        lListInvoive.Add(list2[i].InvoiceId);
+                        lListInvoive.Add(lInvoices[i].InvoiceId);
                     }
                 }
             }
@@ -782,12 +782,12 @@ namespace Telbelor.WinUI.Forms
                 // Not delivered means no item has a positive delivered sum. An invoice with no
                 // items passes.
                 _Condition += " و کل اقلام تحویل نداده شده باشد .";
-                for (int i = 0; i < list2.Count; i++)
+                for (int i = 0; i < lInvoices.Count; i++)
                 {
                     bool lResult = true;
-                    for (int j = 0; j < list2[i].MyList.Count; j++)
+                    for (int j = 0; j < lInvoices[i].MyList.Count; j++)
                     {
-                        if (list2[i].MyList[j].SumFewTahvil > 0)
+                        if (lInvoices[i].MyList[j].SumFewTahvil > 0)
                         {
                             lResult = false;
                             break;
@@ -799,7 +799,7 @@ namespace Telbelor.WinUI.Forms
                     }
                     if (lResult)
                     {
-                        lListInvoive.Add(list2[i].InvoiceId);
+                        lListInvoive.Add(lInvoices[i].InvoiceId);
                     }
                 }
             }
@@ -902,14 +902,14 @@ namespace Telbelor.WinUI.Forms
                 {
                     int lProductId = lData.InvoiceItem[i].ProductId;
                     decimal lMandeh = 0;
-                    IList<ProductTahvilStatusDATA> list = m_InvoiceTahvilDA.FindProductTahvilStatus(lData.InvoiceId, lProductId);
+                    IList<ProductTahvilStatusDATA> lTahvils = m_InvoiceTahvilDA.FindProductTahvilStatus(lData.InvoiceId, lProductId);
                     // Remaining starts at the ordered quantity and drops by each delivery in the
                     // order returned. For example, ordered 10 with deliveries of 4 then 3 gives
                     // remaining 6, then 3.
                     lMandeh = lData.InvoiceItem[i].Few;
                     // An item with no deliveries still gets one row, with zero delivered and
                     // remaining equal to ordered, so it appears on the report.
-                    if (list.Count == 0)
+                    if (lTahvils.Count == 0)
                     {
                         DataRow lRow = lPro_DataSet.Tables["ProductTahvilStatusDT"].NewRow();
                         lRow["InvoiceId"] = lData.InvoiceId;
@@ -934,7 +934,7 @@ namespace Telbelor.WinUI.Forms
                         lRow["Mandeh"] = lMandeh;
                         lPro_DataSet.Tables["ProductTahvilStatusDT"].Rows.Add(lRow);
                     }
-                    for (int k = 0; k < list.Count; k++)
+                    for (int k = 0; k < lTahvils.Count; k++)
                     {
                         DataRow lRow = lPro_DataSet.Tables["ProductTahvilStatusDT"].NewRow();
                         lRow["InvoiceId"] = lData.InvoiceId;
@@ -947,16 +947,16 @@ namespace Telbelor.WinUI.Forms
                         lRow["InvoiceDate"] = lData.InvoiceDate;
                         lRow["InvoiceTime"] = lData.TimeUser;
                         lRow["InvoiceNumberDesc"] = "فاکتور فروش " + lData.InvoiceNumber;
-                        lRow["InvoiceTahvilId"] = list[k].InvoiceTahvilId;
-                        lRow["InvoiceTahvilNumber"] = list[k].InvoiceTahvilNumber;
-                        lRow["TahvilDate"] = list[k].TahvilDate;
-                        lRow["TahvilTime"] = list[k].TahvilTime;
-                        lRow["TahvilGirandeh"] = list[k].TahvilGirandeh;
-                        lRow["InvoiceTahvilDescription"] = list[k].InvoiceTahvilDescription;
-                        lRow["FewTahvil"] = list[k].FewTahvil;
-                        lRow["InvoiceTahvilItemDescription"] = list[k].InvoiceTahvilItemDescription;
-                        lRow["UserTahvilDahandeh"] = list[k].UserTahvilDahandeh;
-                        lMandeh = lMandeh - list[k].FewTahvil;
+                        lRow["InvoiceTahvilId"] = lTahvils[k].InvoiceTahvilId;
+                        lRow["InvoiceTahvilNumber"] = lTahvils[k].InvoiceTahvilNumber;
+                        lRow["TahvilDate"] = lTahvils[k].TahvilDate;
+                        lRow["TahvilTime"] = lTahvils[k].TahvilTime;
+                        lRow["TahvilGirandeh"] = lTahvils[k].TahvilGirandeh;
+                        lRow["InvoiceTahvilDescription"] = lTahvils[k].InvoiceTahvilDescription;
+                        lRow["FewTahvil"] = lTahvils[k].FewTahvil;
+                        lRow["InvoiceTahvilItemDescription"] = lTahvils[k].InvoiceTahvilItemDescription;
+                        lRow["UserTahvilDahandeh"] = lTahvils[k].UserTahvilDahandeh;
+                        lMandeh = lMandeh - lTahvils[k].FewTahvil;
                         lRow["Mandeh"] = lMandeh;
                         lPro_DataSet.Tables["ProductTahvilStatusDT"].Rows.Add(lRow);
                     }
