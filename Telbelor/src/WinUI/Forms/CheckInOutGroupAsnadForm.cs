@@ -189,18 +189,18 @@ namespace Telbelor.WinUI.Forms
 			// The form loses the toolbar's height along with the toolbar.
 			Height -= toolStrip1.Height;
 			checkBox_CheckDetail.Visible = false;
-			int num = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormLeft");
-			int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormTop");
-			int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormHeight");
-			int idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormWidth");
+			int formLeft = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormLeft");
+			int formTop = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormTop");
+			int formHeight = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormHeight");
+			int formWidth = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormWidth");
 			// Saved bounds apply only when both height and width are positive. A user with no
 			// saved values keeps the designer size and position.
-			if (idByName2 > 0 && idByName3 > 0)
+			if (formHeight > 0 && formWidth > 0)
 			{
-				Left = num;
-				Top = idByName;
-				Height = idByName2;
-				Width = idByName3;
+				Left = formLeft;
+				Top = formTop;
+				Height = formHeight;
+				Width = formWidth;
 			}
 		}
 
@@ -241,9 +241,9 @@ namespace Telbelor.WinUI.Forms
 				if (bankAccountList.ShowDialog() == DialogResult.OK)
 				{
 					BankAccountsDATA myBankAccount_Data = bankAccountList.BankAccount_Data;
-					BanksDATA byId = m_BankDA.GetById(myBankAccount_Data.BankId);
+					BanksDATA bank = m_BankDA.GetById(myBankAccount_Data.BankId);
 					gridEX1.SetValue("AccountId", myBankAccount_Data.AccountId);
-					gridEX1.SetValue("BankName", byId.BankName);
+					gridEX1.SetValue("BankName", bank.BankName);
 					gridEX1.SetValue("AccountNumber", myBankAccount_Data.AccountNumber);
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["SarresidDate"];
 				}
@@ -255,9 +255,9 @@ namespace Telbelor.WinUI.Forms
 				if (bankAccountList2.ShowDialog() == DialogResult.OK)
 				{
 					BankAccountsDATA myBankAccount_Data2 = bankAccountList2.BankAccount_Data;
-					BanksDATA byId2 = m_BankDA.GetById(myBankAccount_Data2.BankId);
+					BanksDATA bank = m_BankDA.GetById(myBankAccount_Data2.BankId);
 					gridEX1.SetValue("AccountId", myBankAccount_Data2.AccountId);
-					gridEX1.SetValue("BankName", byId2.BankName);
+					gridEX1.SetValue("BankName", bank.BankName);
 					gridEX1.SetValue("AccountNumber", myBankAccount_Data2.AccountNumber);
 					gridEX1.CurrentColumn = gridEX1.RootTable.Columns["SarresidDate"];
 				}
@@ -320,11 +320,11 @@ namespace Telbelor.WinUI.Forms
 						}
 					}
 				}
-				int num = gridEX1.RowCount - 1;
-				// Each delete shifts the remaining rows up, so row 0 is deleted num times. num is
+				int rowCount = gridEX1.RowCount - 1;
+				// Each delete shifts the remaining rows up, so row 0 is deleted rowCount times. rowCount is
 				// fixed before the loop because RowCount shrinks as rows go. The RowType check
 				// keeps the trailing new row.
-				for (int j = 0; j < num; j++)
+				for (int j = 0; j < rowCount; j++)
 				{
 					gridEX1.Row = 0;
 					if (gridEX1.CurrentRow.RowType == Janus.Windows.GridEX.RowType.Record)
@@ -366,9 +366,9 @@ namespace Telbelor.WinUI.Forms
 					if (bankAccountList.ShowDialog() == DialogResult.OK)
 					{
 						BankAccountsDATA myBankAccount_Data = bankAccountList.BankAccount_Data;
-						BanksDATA byId = m_BankDA.GetById(myBankAccount_Data.BankId);
+						BanksDATA bank = m_BankDA.GetById(myBankAccount_Data.BankId);
 						gridEX1.SetValue("AccountId", myBankAccount_Data.AccountId);
-						gridEX1.SetValue("BankName", byId.BankName);
+						gridEX1.SetValue("BankName", bank.BankName);
 						gridEX1.SetValue("AccountNumber", myBankAccount_Data.AccountNumber);
 						gridEX1.CurrentColumn = gridEX1.RootTable.Columns["CheckNumber"];
 					}
@@ -394,11 +394,11 @@ namespace Telbelor.WinUI.Forms
 				return;
 			}
 			SarfaslDA sarfaslDA = new SarfaslDA();
-			int num = gridEX1.RowCount - 1;
+			int rowCount = gridEX1.RowCount - 1;
 			// Validation stops at the first invalid cell, focuses it and selects its text. Checks
 			// run in column order, so a bad date is reported before a missing name. Price must be
 			// non-zero, and negative amounts pass.
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < rowCount; i++)
 			{
 				gridEX1.Row = i;
 				if (!m_CommonDA.ShamsiDateIsTrue(Convert.ToString(gridEX1.GetValue("SodoorDate"))))
@@ -528,9 +528,9 @@ namespace Telbelor.WinUI.Forms
 					checkDATA.CheckId = Convert.ToInt32(gridEX1.GetValue("CheckId"));
 					if (checkDATA.CheckId > 0)
 					{
-						CheckDATA byId = m_CheckDA.GetById(checkDATA.CheckId);
-						checkDATA = byId;
-						if (byId.CustomerDestId > 0 || Convert.ToInt32(gridEX1.GetValue("CustomerId")) != byId.SarfaslDestId || byId.theSarfaslDest == null || Convert.ToString(gridEX1.GetValue("CustomerName")) != byId.theSarfaslDest.SarfaslName)
+						CheckDATA savedCheck = m_CheckDA.GetById(checkDATA.CheckId);
+						checkDATA = savedCheck;
+						if (savedCheck.CustomerDestId > 0 || Convert.ToInt32(gridEX1.GetValue("CustomerId")) != savedCheck.SarfaslDestId || savedCheck.theSarfaslDest == null || Convert.ToString(gridEX1.GetValue("CustomerName")) != savedCheck.theSarfaslDest.SarfaslName)
 						{
 							checkDATA.SarfaslDestId = 0;
 							checkDATA.CustomerDestId = Convert.ToInt32(gridEX1.GetValue("CustomerId"));
@@ -553,13 +553,13 @@ namespace Telbelor.WinUI.Forms
 					// account number are copied from that account record, so the visible BankName
 					// and AccountNumber cells are for display only.
 					checkDATA.AccountIdSource = Convert.ToInt32(gridEX1.GetValue("AccountId"));
-					BankAccountsDATA byId2 = m_BankAccountsDA.GetById(checkDATA.AccountIdSource);
-					checkDATA.BankId = byId2.BankId;
+					BankAccountsDATA sourceAccount = m_BankAccountsDA.GetById(checkDATA.AccountIdSource);
+					checkDATA.BankId = sourceAccount.BankId;
 					checkDATA.theBank = m_BankDA.GetById(checkDATA.BankId);
-					checkDATA.BranchName = byId2.BranchName;
-					checkDATA.BranchNumber = byId2.BranchNumber;
+					checkDATA.BranchName = sourceAccount.BranchName;
+					checkDATA.BranchNumber = sourceAccount.BranchNumber;
 					checkDATA.CheckNumber = Convert.ToString(gridEX1.GetValue("CheckNumber"));
-					checkDATA.AccountNumber = byId2.AccountNumber;
+					checkDATA.AccountNumber = sourceAccount.AccountNumber;
 					checkDATA.SarresidDate = m_CommonDA.ShamsiToMiladi(Convert.ToString(gridEX1.GetValue("SarresidDate")));
 					checkDATA.Price = Convert.ToDecimal(gridEX1.GetValue("Price"));
 					checkDATA.Comment = "";
@@ -571,13 +571,13 @@ namespace Telbelor.WinUI.Forms
 					// DateOfFirstDaemiSanad returns, since the message says vouchers after that
 					// date are final. A true flag from the same call also aborts, with no message
 					// here.
-					bool flag = false;
-					if (mySanad_Data.SanadDate < m_SanadDA.DateOfFirstDaemiSanad(ref flag))
+					bool daemiSanadError = false;
+					if (mySanad_Data.SanadDate < m_SanadDA.DateOfFirstDaemiSanad(ref daemiSanadError))
 					{
 						MessageBox.Show("شما در این تاریخ نمیتوانید سند دیگری وارد کنید ، \n چون اسناد وارده بعد از این تاریخ قطعی شده اند. ");
 						return;
 					}
-					if (flag)
+					if (daemiSanadError)
 					{
 						return;
 					}
@@ -599,23 +599,23 @@ namespace Telbelor.WinUI.Forms
 				{
 					// The voucher is re-read first, so a deletion by another user is reported
 					// before anything is written.
-					SanadDATA byId3 = m_SanadDA.GetById(mySanad_Data.SanadId);
-					if (byId3 == null)
+					SanadDATA savedSanad = m_SanadDA.GetById(mySanad_Data.SanadId);
+					if (savedSanad == null)
 					{
 						MessageBox.Show("سند مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
 						return;
 					}
 					// The number pair is recalculated only when the date has changed. An unchanged
 					// date keeps the existing pair.
-					if (byId3.SanadDate != mySanad_Data.SanadDate)
+					if (savedSanad.SanadDate != mySanad_Data.SanadDate)
 					{
-						bool flag2 = false;
-						if (mySanad_Data.SanadDate < m_SanadDA.DateOfFirstDaemiSanad(ref flag2))
+						bool daemiSanadError = false;
+						if (mySanad_Data.SanadDate < m_SanadDA.DateOfFirstDaemiSanad(ref daemiSanadError))
 						{
 							MessageBox.Show("شما در این تاریخ نمیتوانید سند دیگری وارد کنید ، \n چون اسناد وارده بعد از این تاریخ قطعی شده اند. ");
 							return;
 						}
-						if (flag2)
+						if (daemiSanadError)
 						{
 							return;
 						}
@@ -623,7 +623,7 @@ namespace Telbelor.WinUI.Forms
 						mySanad_Data.SanadTime = m_CommonDA.CurrentTimeLong();
 						int SanadNumber = mySanad_Data.SanadNumber1;
 						int Comming = mySanad_Data.SanadNumber2;
-						m_SanadDA.Calc_Sanad1_Sanad2_ForEdit(mySanad_Data.SanadDate, byId3.SanadDate, ref SanadNumber, ref Comming);
+						m_SanadDA.Calc_Sanad1_Sanad2_ForEdit(mySanad_Data.SanadDate, savedSanad.SanadDate, ref SanadNumber, ref Comming);
 						mySanad_Data.SanadNumber1 = SanadNumber;
 						mySanad_Data.SanadNumber2 = Comming;
 					}
@@ -694,22 +694,22 @@ namespace Telbelor.WinUI.Forms
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs = (CrystalDecisions.CrystalReports.Engine.FieldObject)section.ReportObjects["Sarbarg1"];
 			System.Drawing.Printing.PrinterSettings printerSettings = new System.Drawing.Printing.PrinterSettings();
 			System.Drawing.Printing.PrintDocument printDocument = new System.Drawing.Printing.PrintDocument();
-			string text = "";
-			string text2 = "";
+			string printerName = "";
+			string paperName = "";
 			// Printer and paper are stored per machine, keyed by the lower-cased host name.
-			text = myPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
-			text2 = myPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPaperSize");
+			printerName = myPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
+			paperName = myPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPaperSize");
 			// With no saved printer, the system default printer and its default paper are used and
 			// saved for next time.
-			if (text == "")
+			if (printerName == "")
 			{
-				text = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
-				myPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName", text);
-				text2 = printerSettings.DefaultPageSettings.PaperSize.PaperName;
-				myPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPaperSize", text2);
+				printerName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
+				myPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName", printerName);
+				paperName = printerSettings.DefaultPageSettings.PaperSize.PaperName;
+				myPcDefaultDA.UpdateString(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPaperSize", paperName);
 			}
-			printDocument.PrinterSettings.PrinterName = text;
-			sanadMamooli_Report.PrintOptions.PrinterName = text;
+			printDocument.PrinterSettings.PrinterName = printerName;
+			sanadMamooli_Report.PrintOptions.PrinterName = printerName;
 			PageMargins margins;
 			// Margin settings are counted in units of 55. Left is fixed at 275, and right adds 275
 			// to its setting. For example, TopMargin 2 gives 110 and RightMargin 3 gives 440.
@@ -726,7 +726,7 @@ namespace Telbelor.WinUI.Forms
 			for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
 			{
 				int paperSize = 0;
-				if (printDocument.PrinterSettings.PaperSizes[i].PaperName == text2)
+				if (printDocument.PrinterSettings.PaperSizes[i].PaperName == paperName)
 				{
 					// The matched paper's raw kind (RawKind) is cast straight to the Crystal
 					// paper size.
@@ -780,66 +780,66 @@ namespace Telbelor.WinUI.Forms
 			reportObjectAs.ApplyFont(font);
 			// A zero title height is replaced by 20 and saved, so the height becomes 20 × 55 =
 			// 1100.
-			int idByName = softwareSettingDA.GetIdByName("ReportTitrHeight");
-			if (idByName == 0)
+			int reportTitrHeight = softwareSettingDA.GetIdByName("ReportTitrHeight");
+			if (reportTitrHeight == 0)
 			{
-				idByName = 20;
-				softwareSettingDA.UpdateId("ReportTitrHeight", idByName);
+				reportTitrHeight = 20;
+				softwareSettingDA.UpdateId("ReportTitrHeight", reportTitrHeight);
 			}
 			reportObjectAs.Height = softwareSettingDA.GetIdByName("ReportTitrHeight") * 55;
-			int num = 0;
-			string text3 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SanadRepDefaultName");
+			int columnIndex = 0;
+			string sanadRepDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SanadRepDefaultName");
 			AdvancedPrintSetupDA advancedPrintSetupDA = new AdvancedPrintSetupDA();
 			// Per-user column layout, chosen by SanadRepDefaultName. If none is saved, eight
 			// defaults are built. The code below reads entries 0 to 7 by position, so any saved
 			// list must have at least eight entries in this order: Radif, SanadId, SarfaslCode,
 			// SarfaslName, CommentLine, Joz, Bed, Bes.
-			IList<AdvancedPrintSetupDATA> byName = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SanadSetting", text3);
-			if (byName.Count == 0)
+			IList<AdvancedPrintSetupDATA> columnSettings = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SanadSetting", sanadRepDefaultName);
+			if (columnSettings.Count == 0)
 			{
-				byName = new List<AdvancedPrintSetupDATA>();
-				int num2 = 1;
-				byName.Add(new AdvancedPrintSetupDATA("Radif", "ردیف", "ردیف", isVisible: true, num2++, "B Nazanin", 11, Color.Black.ToArgb(), "Bold", 2, 20));
-				byName.Add(new AdvancedPrintSetupDATA("SanadId", "شماره ثابت سند", "شماره ثابت سند", isVisible: true, num2++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 2, 20));
-				byName.Add(new AdvancedPrintSetupDATA("SarfaslCode", "کد حساب", "کد حساب", isVisible: true, num2++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 2, 15));
-				byName.Add(new AdvancedPrintSetupDATA("SarfaslName", "عنوان حساب", "عنوان حساب", isVisible: true, num2++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", 3, 15));
-				byName.Add(new AdvancedPrintSetupDATA("CommentLine", "شرح", "شرح", isVisible: true, num2++, "B Tehran", 12, Color.Black.ToArgb(), "Bold", 3, 15));
-				byName.Add(new AdvancedPrintSetupDATA("Joz", "جزء", "جزء", isVisible: true, num2++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 3, 20));
-				byName.Add(new AdvancedPrintSetupDATA("Bed", "بدهکار", "بدهکار", isVisible: true, num2++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 3, 20));
-				byName.Add(new AdvancedPrintSetupDATA("Bes", "بستانکار", "بستانکار", isVisible: true, num2++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 3, 15));
+				columnSettings = new List<AdvancedPrintSetupDATA>();
+				int columnOrder = 1;
+				columnSettings.Add(new AdvancedPrintSetupDATA("Radif", "ردیف", "ردیف", isVisible: true, columnOrder++, "B Nazanin", 11, Color.Black.ToArgb(), "Bold", 2, 20));
+				columnSettings.Add(new AdvancedPrintSetupDATA("SanadId", "شماره ثابت سند", "شماره ثابت سند", isVisible: true, columnOrder++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 2, 20));
+				columnSettings.Add(new AdvancedPrintSetupDATA("SarfaslCode", "کد حساب", "کد حساب", isVisible: true, columnOrder++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 2, 15));
+				columnSettings.Add(new AdvancedPrintSetupDATA("SarfaslName", "عنوان حساب", "عنوان حساب", isVisible: true, columnOrder++, "B Tehran", 10, Color.Black.ToArgb(), "Bold", 3, 15));
+				columnSettings.Add(new AdvancedPrintSetupDATA("CommentLine", "شرح", "شرح", isVisible: true, columnOrder++, "B Tehran", 12, Color.Black.ToArgb(), "Bold", 3, 15));
+				columnSettings.Add(new AdvancedPrintSetupDATA("Joz", "جزء", "جزء", isVisible: true, columnOrder++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 3, 20));
+				columnSettings.Add(new AdvancedPrintSetupDATA("Bed", "بدهکار", "بدهکار", isVisible: true, columnOrder++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 3, 20));
+				columnSettings.Add(new AdvancedPrintSetupDATA("Bes", "بستانکار", "بستانکار", isVisible: true, columnOrder++, "B Nazanin", 12, Color.Black.ToArgb(), "Bold", 3, 15));
 			}
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs2 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects["Radif"];
 			fontStyle = FontStyle.Regular;
-			if (byName[0].GhalamStyle.Trim().ToLower()
+			if (columnSettings[0].GhalamStyle.Trim().ToLower()
 				.IndexOf("bold") >= 0)
 			{
 				fontStyle = FontStyle.Bold;
 			}
-			if (byName[0].GhalamStyle.Trim().ToLower()
+			if (columnSettings[0].GhalamStyle.Trim().ToLower()
 				.IndexOf("regular") >= 0)
 			{
 				fontStyle = FontStyle.Regular;
 			}
-			if (byName[0].GhalamStyle.Trim().ToLower()
+			if (columnSettings[0].GhalamStyle.Trim().ToLower()
 				.IndexOf("italic") >= 0)
 			{
 				fontStyle |= FontStyle.Italic;
 			}
-			if (byName[0].GhalamStyle.Trim().ToLower()
+			if (columnSettings[0].GhalamStyle.Trim().ToLower()
 				.IndexOf("strikeout") >= 0)
 			{
 				fontStyle |= FontStyle.Strikeout;
 			}
-			if (byName[0].GhalamStyle.Trim().ToLower()
+			if (columnSettings[0].GhalamStyle.Trim().ToLower()
 				.IndexOf("underline") >= 0)
 			{
 				fontStyle |= FontStyle.Underline;
 			}
-			Font font2 = new Font(byName[0].GhalamName, byName[0].GhalamSize, fontStyle);
+			Font font2 = new Font(columnSettings[0].GhalamName, columnSettings[0].GhalamSize, fontStyle);
 			reportObjectAs2.ApplyFont(font2);
 			// JahateNamayesh values 1, 2 and 3 mean left, centre and right. Any other value keeps
 			// the report's own alignment.
-			switch (byName[0].JahateNamayesh)
+			switch (columnSettings[0].JahateNamayesh)
 			{
 			case 1:
 				((ReportObject)reportObjectAs2).ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
@@ -853,34 +853,34 @@ namespace Telbelor.WinUI.Forms
 			}
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs3 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects["SanadId"];
 			fontStyle = FontStyle.Regular;
-			if (byName[1].GhalamStyle.Trim().ToLower()
+			if (columnSettings[1].GhalamStyle.Trim().ToLower()
 				.IndexOf("bold") >= 0)
 			{
 				fontStyle = FontStyle.Bold;
 			}
-			if (byName[1].GhalamStyle.Trim().ToLower()
+			if (columnSettings[1].GhalamStyle.Trim().ToLower()
 				.IndexOf("regular") >= 0)
 			{
 				fontStyle = FontStyle.Regular;
 			}
-			if (byName[1].GhalamStyle.Trim().ToLower()
+			if (columnSettings[1].GhalamStyle.Trim().ToLower()
 				.IndexOf("italic") >= 0)
 			{
 				fontStyle |= FontStyle.Italic;
 			}
-			if (byName[1].GhalamStyle.Trim().ToLower()
+			if (columnSettings[1].GhalamStyle.Trim().ToLower()
 				.IndexOf("strikeout") >= 0)
 			{
 				fontStyle |= FontStyle.Strikeout;
 			}
-			if (byName[1].GhalamStyle.Trim().ToLower()
+			if (columnSettings[1].GhalamStyle.Trim().ToLower()
 				.IndexOf("underline") >= 0)
 			{
 				fontStyle |= FontStyle.Underline;
 			}
-			font2 = new Font(byName[1].GhalamName, byName[1].GhalamSize, fontStyle);
+			font2 = new Font(columnSettings[1].GhalamName, columnSettings[1].GhalamSize, fontStyle);
 			reportObjectAs3.ApplyFont(font2);
-			switch (byName[1].JahateNamayesh)
+			switch (columnSettings[1].JahateNamayesh)
 			{
 			case 1:
 				((ReportObject)reportObjectAs3).ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
@@ -897,34 +897,34 @@ namespace Telbelor.WinUI.Forms
 			((ReportObject)textObjectAs).ObjectFormat.EnableSuppress = !softwareSettingDA.GetBoolByName("ShomarehSabet");
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs4 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects["SarfaslCode"];
 			fontStyle = FontStyle.Regular;
-			if (byName[2].GhalamStyle.Trim().ToLower()
+			if (columnSettings[2].GhalamStyle.Trim().ToLower()
 				.IndexOf("bold") >= 0)
 			{
 				fontStyle = FontStyle.Bold;
 			}
-			if (byName[2].GhalamStyle.Trim().ToLower()
+			if (columnSettings[2].GhalamStyle.Trim().ToLower()
 				.IndexOf("regular") >= 0)
 			{
 				fontStyle = FontStyle.Regular;
 			}
-			if (byName[2].GhalamStyle.Trim().ToLower()
+			if (columnSettings[2].GhalamStyle.Trim().ToLower()
 				.IndexOf("italic") >= 0)
 			{
 				fontStyle |= FontStyle.Italic;
 			}
-			if (byName[2].GhalamStyle.Trim().ToLower()
+			if (columnSettings[2].GhalamStyle.Trim().ToLower()
 				.IndexOf("strikeout") >= 0)
 			{
 				fontStyle |= FontStyle.Strikeout;
 			}
-			if (byName[2].GhalamStyle.Trim().ToLower()
+			if (columnSettings[2].GhalamStyle.Trim().ToLower()
 				.IndexOf("underline") >= 0)
 			{
 				fontStyle |= FontStyle.Underline;
 			}
-			font2 = new Font(byName[2].GhalamName, byName[2].GhalamSize, fontStyle);
+			font2 = new Font(columnSettings[2].GhalamName, columnSettings[2].GhalamSize, fontStyle);
 			reportObjectAs4.ApplyFont(font2);
-			switch (byName[2].JahateNamayesh)
+			switch (columnSettings[2].JahateNamayesh)
 			{
 			case 1:
 				((ReportObject)reportObjectAs4).ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
@@ -938,34 +938,34 @@ namespace Telbelor.WinUI.Forms
 			}
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs5 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects["SarfaslName"];
 			fontStyle = FontStyle.Regular;
-			if (byName[3].GhalamStyle.Trim().ToLower()
+			if (columnSettings[3].GhalamStyle.Trim().ToLower()
 				.IndexOf("bold") >= 0)
 			{
 				fontStyle = FontStyle.Bold;
 			}
-			if (byName[3].GhalamStyle.Trim().ToLower()
+			if (columnSettings[3].GhalamStyle.Trim().ToLower()
 				.IndexOf("regular") >= 0)
 			{
 				fontStyle = FontStyle.Regular;
 			}
-			if (byName[3].GhalamStyle.Trim().ToLower()
+			if (columnSettings[3].GhalamStyle.Trim().ToLower()
 				.IndexOf("italic") >= 0)
 			{
 				fontStyle |= FontStyle.Italic;
 			}
-			if (byName[3].GhalamStyle.Trim().ToLower()
+			if (columnSettings[3].GhalamStyle.Trim().ToLower()
 				.IndexOf("strikeout") >= 0)
 			{
 				fontStyle |= FontStyle.Strikeout;
 			}
-			if (byName[3].GhalamStyle.Trim().ToLower()
+			if (columnSettings[3].GhalamStyle.Trim().ToLower()
 				.IndexOf("underline") >= 0)
 			{
 				fontStyle |= FontStyle.Underline;
 			}
-			font2 = new Font(byName[3].GhalamName, byName[3].GhalamSize, fontStyle);
+			font2 = new Font(columnSettings[3].GhalamName, columnSettings[3].GhalamSize, fontStyle);
 			reportObjectAs5.ApplyFont(font2);
-			switch (byName[3].JahateNamayesh)
+			switch (columnSettings[3].JahateNamayesh)
 			{
 			case 1:
 				((ReportObject)reportObjectAs5).ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
@@ -979,34 +979,34 @@ namespace Telbelor.WinUI.Forms
 			}
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs6 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects["CommentLine"];
 			fontStyle = FontStyle.Regular;
-			if (byName[4].GhalamStyle.Trim().ToLower()
+			if (columnSettings[4].GhalamStyle.Trim().ToLower()
 				.IndexOf("bold") >= 0)
 			{
 				fontStyle = FontStyle.Bold;
 			}
-			if (byName[4].GhalamStyle.Trim().ToLower()
+			if (columnSettings[4].GhalamStyle.Trim().ToLower()
 				.IndexOf("regular") >= 0)
 			{
 				fontStyle = FontStyle.Regular;
 			}
-			if (byName[4].GhalamStyle.Trim().ToLower()
+			if (columnSettings[4].GhalamStyle.Trim().ToLower()
 				.IndexOf("italic") >= 0)
 			{
 				fontStyle |= FontStyle.Italic;
 			}
-			if (byName[4].GhalamStyle.Trim().ToLower()
+			if (columnSettings[4].GhalamStyle.Trim().ToLower()
 				.IndexOf("strikeout") >= 0)
 			{
 				fontStyle |= FontStyle.Strikeout;
 			}
-			if (byName[4].GhalamStyle.Trim().ToLower()
+			if (columnSettings[4].GhalamStyle.Trim().ToLower()
 				.IndexOf("underline") >= 0)
 			{
 				fontStyle |= FontStyle.Underline;
 			}
-			font2 = new Font(byName[4].GhalamName, byName[4].GhalamSize, fontStyle);
+			font2 = new Font(columnSettings[4].GhalamName, columnSettings[4].GhalamSize, fontStyle);
 			reportObjectAs6.ApplyFont(font2);
-			switch (byName[4].JahateNamayesh)
+			switch (columnSettings[4].JahateNamayesh)
 			{
 			case 1:
 				((ReportObject)reportObjectAs6).ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
@@ -1023,35 +1023,35 @@ namespace Telbelor.WinUI.Forms
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs7 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects["Bed"];
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs8 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section3.ReportObjects["SumBed1"];
 			fontStyle = FontStyle.Regular;
-			if (byName[6].GhalamStyle.Trim().ToLower()
+			if (columnSettings[6].GhalamStyle.Trim().ToLower()
 				.IndexOf("bold") >= 0)
 			{
 				fontStyle = FontStyle.Bold;
 			}
-			if (byName[6].GhalamStyle.Trim().ToLower()
+			if (columnSettings[6].GhalamStyle.Trim().ToLower()
 				.IndexOf("regular") >= 0)
 			{
 				fontStyle = FontStyle.Regular;
 			}
-			if (byName[6].GhalamStyle.Trim().ToLower()
+			if (columnSettings[6].GhalamStyle.Trim().ToLower()
 				.IndexOf("italic") >= 0)
 			{
 				fontStyle |= FontStyle.Italic;
 			}
-			if (byName[6].GhalamStyle.Trim().ToLower()
+			if (columnSettings[6].GhalamStyle.Trim().ToLower()
 				.IndexOf("strikeout") >= 0)
 			{
 				fontStyle |= FontStyle.Strikeout;
 			}
-			if (byName[6].GhalamStyle.Trim().ToLower()
+			if (columnSettings[6].GhalamStyle.Trim().ToLower()
 				.IndexOf("underline") >= 0)
 			{
 				fontStyle |= FontStyle.Underline;
 			}
-			font2 = new Font(byName[6].GhalamName, byName[6].GhalamSize, fontStyle);
+			font2 = new Font(columnSettings[6].GhalamName, columnSettings[6].GhalamSize, fontStyle);
 			reportObjectAs7.ApplyFont(font2);
 			reportObjectAs8.ApplyFont(font2);
-			switch (byName[6].JahateNamayesh)
+			switch (columnSettings[6].JahateNamayesh)
 			{
 			case 1:
 				((ReportObject)reportObjectAs7).ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
@@ -1069,35 +1069,35 @@ namespace Telbelor.WinUI.Forms
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs9 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects["Bes"];
 			CrystalDecisions.CrystalReports.Engine.FieldObject reportObjectAs10 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section3.ReportObjects["SumBes1"];
 			fontStyle = FontStyle.Regular;
-			if (byName[7].GhalamStyle.Trim().ToLower()
+			if (columnSettings[7].GhalamStyle.Trim().ToLower()
 				.IndexOf("bold") >= 0)
 			{
 				fontStyle = FontStyle.Bold;
 			}
-			if (byName[7].GhalamStyle.Trim().ToLower()
+			if (columnSettings[7].GhalamStyle.Trim().ToLower()
 				.IndexOf("regular") >= 0)
 			{
 				fontStyle = FontStyle.Regular;
 			}
-			if (byName[7].GhalamStyle.Trim().ToLower()
+			if (columnSettings[7].GhalamStyle.Trim().ToLower()
 				.IndexOf("italic") >= 0)
 			{
 				fontStyle |= FontStyle.Italic;
 			}
-			if (byName[7].GhalamStyle.Trim().ToLower()
+			if (columnSettings[7].GhalamStyle.Trim().ToLower()
 				.IndexOf("strikeout") >= 0)
 			{
 				fontStyle |= FontStyle.Strikeout;
 			}
-			if (byName[7].GhalamStyle.Trim().ToLower()
+			if (columnSettings[7].GhalamStyle.Trim().ToLower()
 				.IndexOf("underline") >= 0)
 			{
 				fontStyle |= FontStyle.Underline;
 			}
-			font2 = new Font(byName[7].GhalamName, byName[7].GhalamSize, fontStyle);
+			font2 = new Font(columnSettings[7].GhalamName, columnSettings[7].GhalamSize, fontStyle);
 			reportObjectAs9.ApplyFont(font2);
 			reportObjectAs10.ApplyFont(font2);
-			switch (byName[7].JahateNamayesh)
+			switch (columnSettings[7].JahateNamayesh)
 			{
 			case 1:
 				((ReportObject)reportObjectAs9).ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
@@ -1123,13 +1123,13 @@ namespace Telbelor.WinUI.Forms
 				ConnectionString = SplashForm.ConStr
 			};
 			System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand();
-			string text4 = "";
-			text4 = " ORDER BY dbo.Sanad.SanadDate, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2,dbo.SanadDetail.SanadDetailId ";
+			string orderBy = "";
+			orderBy = " ORDER BY dbo.Sanad.SanadDate, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2,dbo.SanadDetail.SanadDetailId ";
 			// SanadDT is filled with every voucher that has StatusId 1, and only SanadDTWhere is
 			// narrowed to mySanad_Id. Sarfasl rows are joined on Col_Code, Moien_Code and
 			// Tafzili_Code concatenated. SanadNumber comes out as "N" or "N/M", the same format as
 			// in the edit constructor.
-			sqlCommand.CommandText = "SELECT     TOP (100) PERCENT dbo.Sanad.SanadId,  dbo.Sarfasl.SarfaslCode, dbo.Sarfasl.SarfaslName, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2, dbo.Sanad.SanadDate, dbo.Sanad.Comment, dbo.SanadDetail.CommentLine, dbo.SanadDetail.Bed, dbo.SanadDetail.Bes ,dbo.Users.UserName , CAST((CASE WHEN dbo.Sanad.sanadnumber2 = 0 THEN CAST(dbo.Sanad.sanadnumber1 AS varchar(10))  ELSE CAST(dbo.Sanad.sanadnumber1 AS varchar(10)) + '/' + CAST(dbo.Sanad.sanadnumber2 AS varchar(5)) END) AS varchar(15))  AS SanadNumber  FROM         dbo.Sanad INNER JOIN  dbo.SanadDetail ON dbo.Sanad.SanadId = dbo.SanadDetail.SanadId INNER JOIN  dbo.Sarfasl ON dbo.SanadDetail.Col_Code + dbo.SanadDetail.Moien_Code +  dbo.SanadDetail.Tafzili_Code = dbo.Sarfasl.SarfaslCode INNER JOIN  dbo.Users ON dbo.Sanad.UserId = dbo.Users.UserId   Where (dbo.Sanad.StatusId = 1)  " + text4;
+			sqlCommand.CommandText = "SELECT     TOP (100) PERCENT dbo.Sanad.SanadId,  dbo.Sarfasl.SarfaslCode, dbo.Sarfasl.SarfaslName, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2, dbo.Sanad.SanadDate, dbo.Sanad.Comment, dbo.SanadDetail.CommentLine, dbo.SanadDetail.Bed, dbo.SanadDetail.Bes ,dbo.Users.UserName , CAST((CASE WHEN dbo.Sanad.sanadnumber2 = 0 THEN CAST(dbo.Sanad.sanadnumber1 AS varchar(10))  ELSE CAST(dbo.Sanad.sanadnumber1 AS varchar(10)) + '/' + CAST(dbo.Sanad.sanadnumber2 AS varchar(5)) END) AS varchar(15))  AS SanadNumber  FROM         dbo.Sanad INNER JOIN  dbo.SanadDetail ON dbo.Sanad.SanadId = dbo.SanadDetail.SanadId INNER JOIN  dbo.Sarfasl ON dbo.SanadDetail.Col_Code + dbo.SanadDetail.Moien_Code +  dbo.SanadDetail.Tafzili_Code = dbo.Sarfasl.SarfaslCode INNER JOIN  dbo.Users ON dbo.Sanad.UserId = dbo.Users.UserId   Where (dbo.Sanad.StatusId = 1)  " + orderBy;
 			sqlConnection.Open();
 			System.Data.SqlClient.SqlDataAdapter sqlDataAdapter = new System.Data.SqlClient.SqlDataAdapter(sqlCommand.CommandText, sqlConnection);
 			Telbelor.WinUI.Forms.DataSet.Sanad_DataSet sanad_DataSet = new Telbelor.WinUI.Forms.DataSet.Sanad_DataSet();
@@ -1157,13 +1157,13 @@ namespace Telbelor.WinUI.Forms
 			sanadMamooli_Report.SetParameterValue("TanzimKonandeText", softwareSettingDA.GetStringByName("TanzimKonandeText"));
 			// Each column's colour is passed as three byte parameters named FieldName plus FR, FG
 			// and FB. A black Bed gives BedFR, BedFG and BedFB all 0. Joz gets none.
-			for (num = 0; num < byName.Count; num++)
+			for (columnIndex = 0; columnIndex < columnSettings.Count; columnIndex++)
 			{
-				if (byName[num].FieldName != "Joz")
+				if (columnSettings[columnIndex].FieldName != "Joz")
 				{
-					sanadMamooli_Report.SetParameterValue(byName[num].FieldName + "FR", Color.FromArgb(byName[num].GhalamForeColorCode).R);
-					sanadMamooli_Report.SetParameterValue(byName[num].FieldName + "FG", Color.FromArgb(byName[num].GhalamForeColorCode).G);
-					sanadMamooli_Report.SetParameterValue(byName[num].FieldName + "FB", Color.FromArgb(byName[num].GhalamForeColorCode).B);
+					sanadMamooli_Report.SetParameterValue(columnSettings[columnIndex].FieldName + "FR", Color.FromArgb(columnSettings[columnIndex].GhalamForeColorCode).R);
+					sanadMamooli_Report.SetParameterValue(columnSettings[columnIndex].FieldName + "FG", Color.FromArgb(columnSettings[columnIndex].GhalamForeColorCode).G);
+					sanadMamooli_Report.SetParameterValue(columnSettings[columnIndex].FieldName + "FB", Color.FromArgb(columnSettings[columnIndex].GhalamForeColorCode).B);
 				}
 			}
 			sanadMamooli_Report.GroupFooterSection5.SectionFormat.EnableNewPageAfter = false;
