@@ -88,22 +88,22 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 			
 			//***************Header Config*************
 			int BodyWidth=this.rpt.PrintOptions.PageContentWidth;
-			TextObject text=(sectionHeader.ReportObjects["Title"] as TextObject);
+			TextObject Title_Obj=(sectionHeader.ReportObjects["Title"] as TextObject);
 			// Centres the title and clamps it at 0 when it is wider than the body. For example,
 			// body 10000 and title 3000 give Left 3500.
-			if ((BodyWidth - text.Width) / 2 >= 0)
+			if ((BodyWidth - Title_Obj.Width) / 2 >= 0)
 			{
-				text.Left=((BodyWidth - text.Width) / 2);
+				Title_Obj.Left=((BodyWidth - Title_Obj.Width) / 2);
 			}
 			else
 			{
-				text.Left = 0;
+				Title_Obj.Left = 0;
 			}
-			text.ObjectFormat.HorizontalAlignment=Alignment.HorizontalCenterAlign;
+			Title_Obj.ObjectFormat.HorizontalAlignment=Alignment.HorizontalCenterAlign;
 			
-			FieldObject text2=(sectionHeader.ReportObjects["VasetehName"] as FieldObject);
+			FieldObject VasetehName_Obj=(sectionHeader.ReportObjects["VasetehName"] as FieldObject);
 			// The name field sits just left of the title, with a 10-unit gap.
-			text2.Left=text.Left-text2.Width-10;
+			VasetehName_Obj.Left=Title_Obj.Left-VasetehName_Obj.Width-10;
             
 			TextObject VasetehTypeText_Obj = (sectionHeader.ReportObjects["VasetehTypeText"] as TextObject);
             VasetehTypeText_Obj.Left = BodyWidth - VasetehTypeText_Obj.Width - 50;
@@ -114,10 +114,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 			BoxObject box=(sectionHeader.ReportObjects["Box_FromToDate"] as BoxObject);
 			box.Right=BodyWidth-50;
 			
-			TextObject text7=(sectionHeader.ReportObjects["FromDateText"] as TextObject);
-			text7.Left=box.Right-text7.Width-200;
+			TextObject FromDateText_Obj=(sectionHeader.ReportObjects["FromDateText"] as TextObject);
+			FromDateText_Obj.Left=box.Right-FromDateText_Obj.Width-200;
 			FieldObject FromDate_obj=(sectionHeader.ReportObjects["FromDate"] as FieldObject);
-			FromDate_obj.Left=text7.Left-FromDate_obj.Width-50;
+			FromDate_obj.Left=FromDateText_Obj.Left-FromDate_obj.Width-50;
             
 			TextObject ToTextObj=(sectionHeader.ReportObjects["ToDateText"] as TextObject);
 			ToTextObj.Left=box.Right-ToTextObj.Width-200;
@@ -237,14 +237,14 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 			for(;i2<AdvancedPrint_Data.Cust_Print.Count;i2++)
 			{
 				
-				FieldObject text4 = (sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[i2].FieldName] as FieldObject);
+				FieldObject fieldObject = (sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[i2].FieldName] as FieldObject);
 				TextEnd=(sectionDetail.ReportObjects[AdvancedPrint_Data.Cust_Print[i2].FieldName+"1"] as TextObject);
 				
 				// Hidden columns use no width. A visible column whose field is missing is skipped
 				// without touching the width.
 				if (AdvancedPrint_Data.Cust_Print[i2].Namayesh)
 				{
-					if (text4 != null)
+					if (fieldObject != null)
 					{
 						style = FontStyle.Regular;
 						if(AdvancedPrint_Data.Cust_Print[i2].GhalamStyle.ToLower().IndexOf("bold") >= 0)
@@ -270,31 +270,31 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 						}
 						Font font = new Font(AdvancedPrint_Data.Cust_Print[i2].GhalamName,AdvancedPrint_Data.Cust_Print[i2].GhalamSize,style);
 						
-						text4.ApplyFont(font);
+						fieldObject.ApplyFont(font);
 						
 						// 1, 2 and 3 mean left, centre and right. Any other value keeps the
 						// alignment the report was designed with.
 						switch(AdvancedPrint_Data.Cust_Print[i2].JahateNamayesh)
 						{
 							case 1:
-								text4.ObjectFormat.HorizontalAlignment=Alignment.LeftAlign;
+								fieldObject.ObjectFormat.HorizontalAlignment=Alignment.LeftAlign;
 								break;
 							case 2:
-								text4.ObjectFormat.HorizontalAlignment=Alignment.HorizontalCenterAlign;
+								fieldObject.ObjectFormat.HorizontalAlignment=Alignment.HorizontalCenterAlign;
 								break;
 							case 3:
-								text4.ObjectFormat.HorizontalAlignment=Alignment.RightAlign;
+								fieldObject.ObjectFormat.HorizontalAlignment=Alignment.RightAlign;
 								break;
 						}
 						// Field height follows the detail section height set from
 						// ReportRow_Height.
-						text4.Height=sectionDetail.Height;
-						text4.Width=AdvancedPrint_Data.Cust_Print[i2].Pahna*55;
-						BodyWidth=BodyWidth-text4.Width-40;
+						fieldObject.Height=sectionDetail.Height;
+						fieldObject.Width=AdvancedPrint_Data.Cust_Print[i2].Pahna*55;
+						BodyWidth=BodyWidth-fieldObject.Width-40;
 						if (BodyWidth >= 0)
 						{
-							text4.Left=BodyWidth;
-							text4.Top=0;
+							fieldObject.Left=BodyWidth;
+							fieldObject.Top=0;
 							TextEnd.ApplyFont(intFont);
 							// TitrColorCode is taken as a packed ARGB value, so a zero alpha byte
 							// gives a transparent heading.
@@ -302,7 +302,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 							TextEnd.Left=BodyWidth;
 							TextEnd.ObjectFormat.HorizontalAlignment=Alignment.HorizontalCenterAlign;
 							TextEnd.Text=AdvancedPrint_Data.Cust_Print[i2].OnvaneTitr;
-							TextEnd.Width=text4.Width;
+							TextEnd.Width=fieldObject.Width;
 							TextEnd.Height=AdvancedPrint_Data.ReportColTitleHeight*55;
 							// Column headings start halfway down the title box.
 							TextEnd.Top=BoxTitle.Top+(BoxTitle.Bottom-BoxTitle.Top)/2;
@@ -310,20 +310,20 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 						}
 						else
 						{
-							text4.ObjectFormat.EnableSuppress=true;
+							fieldObject.ObjectFormat.EnableSuppress=true;
 							TextEnd.ObjectFormat.EnableSuppress=true;
 							break;
 						}
 						// Vertical lines are drawn as the left border of each placed column.
 						if (AdvancedPrint_Data.VerticalLine)
                         {
-							text4.Border.LeftLineStyle = LineStyle.SingleLine;
+							fieldObject.Border.LeftLineStyle = LineStyle.SingleLine;
 						}
 					}
 				}
-				else if (text4 != null)
+				else if (fieldObject != null)
 				{
-					text4.ObjectFormat.EnableSuppress=true;
+					fieldObject.ObjectFormat.EnableSuppress=true;
 					TextEnd.ObjectFormat.EnableSuppress=true;
 				}
 			}
