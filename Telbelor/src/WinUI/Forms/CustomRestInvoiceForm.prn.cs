@@ -21,7 +21,7 @@ namespace Telbelor.WinUI.Forms
         private void RestInvoicePrintForCustomer(int _InvoiceId)
         {
             MyPcDefaultDA MyPcDefaultDA = new MyPcDefaultDA();
-            RestInvoice_CrystalReport obj1 = new RestInvoice_CrystalReport();
+            RestInvoice_CrystalReport restInvoiceReport = new RestInvoice_CrystalReport();
             System.Drawing.Printing.PrinterSettings objSettings = new PrinterSettings();
             System.Drawing.Printing.PrintDocument prn = new PrintDocument();
             string defPrinter = "";
@@ -42,13 +42,13 @@ namespace Telbelor.WinUI.Forms
             }
 
             prn.PrinterSettings.PrinterName = defPrinter;
-            obj1.PrintOptions.PrinterName = defPrinter;
+            restInvoiceReport.PrintOptions.PrinterName = defPrinter;
             CrystalDecisions.Shared.PageMargins myPageMargins = new CrystalDecisions.Shared.PageMargins();
             myPageMargins.topMargin = 0;
             myPageMargins.rightMargin = 0;
             myPageMargins.leftMargin = 0;
             myPageMargins.bottomMargin = 0;
-            obj1.PrintOptions.ApplyPageMargins(myPageMargins);
+            restInvoiceReport.PrintOptions.ApplyPageMargins(myPageMargins);
 
             for (int ff = 0; ff < prn.PrinterSettings.PaperSizes.Count; ff++)
             {
@@ -64,23 +64,23 @@ namespace Telbelor.WinUI.Forms
 
                     // The cast needs the driver's numeric kind to line up with the Crystal enum
                     // values.
-                    obj1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
+                    restInvoiceReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)RawKind;
                     break;
                 }
             }
             // The paper source and portrait orientation are set the same way on every print,
             // whatever the stored settings say.
-            obj1.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
-            obj1.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Portrait;
+            restInvoiceReport.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
+            restInvoiceReport.PrintOptions.PaperOrientation = CrystalDecisions.Shared.PaperOrientation.Portrait;
 
             int pageContentWidth;
-            pageContentWidth = obj1.PrintOptions.PageContentWidth;
+            pageContentWidth = restInvoiceReport.PrintOptions.PageContentWidth;
             CrystalDecisions.CrystalReports.Engine.Section Section2;
             CrystalDecisions.CrystalReports.Engine.Section Section3;
             CrystalDecisions.CrystalReports.Engine.Section Section4;
-            Section2 = obj1.ReportDefinition.Sections["Section2"];
-            Section3 = obj1.ReportDefinition.Sections["Section3"];
-            Section4 = obj1.ReportDefinition.Sections["Section4"];
+            Section2 = restInvoiceReport.ReportDefinition.Sections["Section2"];
+            Section3 = restInvoiceReport.ReportDefinition.Sections["Section3"];
+            Section4 = restInvoiceReport.ReportDefinition.Sections["Section4"];
 
             SoftwareSettingDA MySoftwareSettingDA = new SoftwareSettingDA();
 
@@ -274,14 +274,14 @@ namespace Telbelor.WinUI.Forms
             CrystalDecisions.CrystalReports.Engine.LineObject LineHorDetail;
             LineHorDetail = Section3.ReportObjects["LineHorDetail"] as CrystalDecisions.CrystalReports.Engine.LineObject;
             ((CrystalDecisions.CrystalReports.Engine.ReportObject)(LineHorDetail)).Left = 0;
-            ((CrystalDecisions.CrystalReports.Engine.DrawingObject)(LineHorDetail)).Right = obj1.PrintOptions.PageContentWidth;
+            ((CrystalDecisions.CrystalReports.Engine.DrawingObject)(LineHorDetail)).Right = restInvoiceReport.PrintOptions.PageContentWidth;
             ((CrystalDecisions.CrystalReports.Engine.DrawingObject)(LineHorDetail)).EnableExtendToBottomOfSection = true;
             // When the setting is on, the line is stretched across the full content width again.
             // Otherwise it is hidden.
             if (m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceHorLine"))
             {
                 ((CrystalDecisions.CrystalReports.Engine.ReportObject)(LineHorDetail)).Left = 0;
-                ((CrystalDecisions.CrystalReports.Engine.DrawingObject)(LineHorDetail)).Right = obj1.PrintOptions.PageContentWidth;
+                ((CrystalDecisions.CrystalReports.Engine.DrawingObject)(LineHorDetail)).Right = restInvoiceReport.PrintOptions.PageContentWidth;
                 ((CrystalDecisions.CrystalReports.Engine.DrawingObject)(LineHorDetail)).EnableExtendToBottomOfSection = true;
             }
             else
@@ -605,19 +605,19 @@ namespace Telbelor.WinUI.Forms
 
             // The layout changes must be made before SetDataSource and printing, or they have no
             // effect on this print.
-            obj1.SetDataSource(ds1);
+            restInvoiceReport.SetDataSource(ds1);
             m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
             // The header and end-comment texts are passed as report parameters. "Endcomment2" has
             // to match the parameter name in the report exactly.
-            obj1.SetParameterValue("Sarbarg1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1"));
-            obj1.SetParameterValue("EndComment1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1"));
-            obj1.SetParameterValue("Endcomment2", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2"));
+            restInvoiceReport.SetParameterValue("Sarbarg1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1"));
+            restInvoiceReport.SetParameterValue("EndComment1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment1"));
+            restInvoiceReport.SetParameterValue("Endcomment2", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment2"));
             // Prints one copy of all pages without collation. A start and end page of 0 means
             // every page.
-            obj1.PrintToPrinter(1, false, 0, 0);
+            restInvoiceReport.PrintToPrinter(1, false, 0, 0);
 
-            obj1.Close();
-            obj1.Dispose();
+            restInvoiceReport.Close();
+            restInvoiceReport.Dispose();
 
             // Forces a collection and waits for the finalizers to run, so the released report
             // engine objects are cleaned up before the method returns.
