@@ -66,13 +66,13 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // report keeps its own paper size.
             for (int i = 0; i < document.PrinterSettings.PaperSizes.Count; i++)
             {
-                int num2 = 0;
+                int rawKind = 0;
                 if (document.PrinterSettings.PaperSizes[i].PaperName == defaultPaperSize)
                 {
                     // The size's numeric kind is cast straight to Crystal's PaperSize, so this
                     // depends on that number being a Crystal paper size.
-                    num2 = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
-                    this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) num2;
+                    rawKind = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
+                    this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) rawKind;
                     break;
                 }
             }
@@ -112,11 +112,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 regular |= FontStyle.Underline;
             }
             Font font = new Font(this.m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentOneFontName"), this.m_InvoicePrintSettingDA.GetFloatByName("InvoiceCommentOneFontSize"), regular);
-            FieldObject obj2 = section.ReportObjects["Tozihate1"] as FieldObject;
-            obj2.ApplyFont(font);
+            FieldObject tozihate1 = section.ReportObjects["Tozihate1"] as FieldObject;
+            tozihate1.ApplyFont(font);
             // Each comment field is stretched from the left edge across the full content width.
-            obj2.Left = 0;
-            obj2.Width = pageContentWidth;
+            tozihate1.Left = 0;
+            tozihate1.Width = pageContentWidth;
             regular = FontStyle.Regular;
             if (this.m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentTwoFontStyle").ToLower().IndexOf("bold") >= 0)
             {
@@ -139,10 +139,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 regular |= FontStyle.Underline;
             }
             font = new Font(this.m_InvoicePrintSettingDA.GetStringLowByName("InvoiceCommentTwoFontName"), this.m_InvoicePrintSettingDA.GetFloatByName("InvoiceCommentTwoFontSize"), regular);
-            FieldObject obj3 = section.ReportObjects["Tozihate2"] as FieldObject;
-            obj3.ApplyFont(font);
-            obj3.Left = 0;
-            obj3.Width = pageContentWidth;
+            FieldObject tozihate2 = section.ReportObjects["Tozihate2"] as FieldObject;
+            tozihate2.ApplyFont(font);
+            tozihate2.Left = 0;
+            tozihate2.Width = pageContentWidth;
             regular = FontStyle.Regular;
             if (this.m_InvoicePrintSettingDA.GetStringLowByName("InvoiceComment3FontStyle").ToLower().IndexOf("bold") >= 0)
             {
@@ -176,14 +176,14 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             {
                 font = new Font(fontName, fontSize, regular);
             }
-            FieldObject obj4 = section.ReportObjects["Tozihate3"] as FieldObject;
-            obj4.ApplyFont(font);
-            obj4.Left = 0;
-            obj4.Width = pageContentWidth;
+            FieldObject tozihate3 = section.ReportObjects["Tozihate3"] as FieldObject;
+            tozihate3.ApplyFont(font);
+            tozihate3.Left = 0;
+            tozihate3.Width = pageContentWidth;
             // Only the first row's price is reformatted. This must happen before SetDataSource so
             // the report gets the formatted value.
-            string str3 = myDS.Tables["BaskulInvoiceDT"].Rows[0]["SalePrice"].ToString();
-            myDS.Tables["BaskulInvoiceDT"].Rows[0]["SalePrice"] = this.m_CommonDA.FixedMyNumber(str3);
+            string salePrice = myDS.Tables["BaskulInvoiceDT"].Rows[0]["SalePrice"].ToString();
+            myDS.Tables["BaskulInvoiceDT"].Rows[0]["SalePrice"] = this.m_CommonDA.FixedMyNumber(salePrice);
             this.rpt.SetDataSource(myDS);
             this.rpt.SetParameterValue("Sarbarg1", this.m_InvoicePrintSettingDA.GetStringLowByName("SarTitrOne"));
             this.rpt.SetParameterValue("myTel", this.m_SoftwareSettingDA.GetStringByName("MyTel"));
