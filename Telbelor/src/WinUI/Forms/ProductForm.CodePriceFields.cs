@@ -59,40 +59,40 @@ namespace Telbelor.WinUI.Forms
                                     // "0012" and "123456" becomes "1234".
                                     if (ProductAutoCodeSettingDATA_List[i].Name == "CountryCode" && ProductAutoCodeSettingDATA_List[i].IsSelect)
                                     {
-                                        string str = label_CountryCode.Text;
-                                        if (str.Length < ProductAutoCodeSettingDATA_List[i].Length)
+                                        string partCode = label_CountryCode.Text;
+                                        if (partCode.Length < ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            int no = ProductAutoCodeSettingDATA_List[i].Length - str.Length;
+                                            int no = ProductAutoCodeSettingDATA_List[i].Length - partCode.Length;
                                             string strPlus = new string('0', no);
-                                            m_ProductCode += strPlus + str;
+                                            m_ProductCode += strPlus + partCode;
                                         }
-                                        else if (str.Length > ProductAutoCodeSettingDATA_List[i].Length)
+                                        else if (partCode.Length > ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            string str2 = str.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
-                                            m_ProductCode += str2;
+                                            string trimmedPart = partCode.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
+                                            m_ProductCode += trimmedPart;
                                         }
                                         else
                                         {
-                                            m_ProductCode += str;
+                                            m_ProductCode += partCode;
                                         }
                                     }
                                     else if (ProductAutoCodeSettingDATA_List[i].Name == "TaminkonandehCode" && ProductAutoCodeSettingDATA_List[i].IsSelect)
                                     {
-                                        string str = textBox_TaminKonandeh.Text;
-                                        if (str.Length < ProductAutoCodeSettingDATA_List[i].Length)
+                                        string partCode = textBox_TaminKonandeh.Text;
+                                        if (partCode.Length < ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            int no = ProductAutoCodeSettingDATA_List[i].Length - str.Length;
+                                            int no = ProductAutoCodeSettingDATA_List[i].Length - partCode.Length;
                                             string strPlus = new string('0', no);
-                                            m_ProductCode += strPlus + str;
+                                            m_ProductCode += strPlus + partCode;
                                         }
-                                        else if (str.Length > ProductAutoCodeSettingDATA_List[i].Length)
+                                        else if (partCode.Length > ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            string str2 = str.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
-                                            m_ProductCode += str2;
+                                            string trimmedPart = partCode.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
+                                            m_ProductCode += trimmedPart;
                                         }
                                         else
                                         {
-                                            m_ProductCode += str;
+                                            m_ProductCode += partCode;
                                         }
                                     }
                                     else if (ProductAutoCodeSettingDATA_List[i].Name == "PurchasePrice" && ProductAutoCodeSettingDATA_List[i].IsSelect)
@@ -129,8 +129,8 @@ namespace Telbelor.WinUI.Forms
                                         }
                                         else if (price.Length > ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            string str2 = price.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
-                                            m_ProductCode += str2;
+                                            string trimmedPart = price.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
+                                            m_ProductCode += trimmedPart;
                                         }
                                         else
                                         {
@@ -159,8 +159,8 @@ namespace Telbelor.WinUI.Forms
                                         }
                                         else if (price.Length > ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            string str2 = price.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
-                                            m_ProductCode += str2;
+                                            string trimmedPart = price.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
+                                            m_ProductCode += trimmedPart;
                                         }
                                         else
                                         {
@@ -170,82 +170,82 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     else if (ProductAutoCodeSettingDATA_List[i].Name == "ProductMainGroupCode" && ProductAutoCodeSettingDATA_List[i].IsSelect)
                                     {
-                                        string str = label_ProductMainGroupCode.Text;
-                                        if (str.Length < ProductAutoCodeSettingDATA_List[i].Length)
+                                        string partCode = label_ProductMainGroupCode.Text;
+                                        if (partCode.Length < ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            int no = ProductAutoCodeSettingDATA_List[i].Length - str.Length;
+                                            int no = ProductAutoCodeSettingDATA_List[i].Length - partCode.Length;
                                             string strPlus = new string('0', no);
-                                            m_ProductCode += strPlus + str;
+                                            m_ProductCode += strPlus + partCode;
                                         }
-                                        else if (str.Length > ProductAutoCodeSettingDATA_List[i].Length)
+                                        else if (partCode.Length > ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            string str2 = str.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
-                                            m_ProductCode += str2;
+                                            string trimmedPart = partCode.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
+                                            m_ProductCode += trimmedPart;
                                         }
                                         else
                                         {
-                                            m_ProductCode += str;
+                                            m_ProductCode += partCode;
                                         }
                                     }
                                     else if (ProductAutoCodeSettingDATA_List[i].Name == "ProductSubGroupCode" && ProductAutoCodeSettingDATA_List[i].IsSelect)
                                     {
-                                        string str = label_ProductSubGroupCode.Text;
-                                        if (str.Length < ProductAutoCodeSettingDATA_List[i].Length)
+                                        string partCode = label_ProductSubGroupCode.Text;
+                                        if (partCode.Length < ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            int no = ProductAutoCodeSettingDATA_List[i].Length - str.Length;
+                                            int no = ProductAutoCodeSettingDATA_List[i].Length - partCode.Length;
                                             string strPlus = new string('0', no);
-                                            m_ProductCode += strPlus + str;
+                                            m_ProductCode += strPlus + partCode;
                                         }
-                                        else if (str.Length > ProductAutoCodeSettingDATA_List[i].Length)
+                                        else if (partCode.Length > ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            string str2 = str.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
-                                            m_ProductCode += str2;
+                                            string trimmedPart = partCode.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
+                                            m_ProductCode += trimmedPart;
                                         }
                                         else
                                         {
-                                            m_ProductCode += str;
+                                            m_ProductCode += partCode;
                                         }
                                     }
                                     else if (ProductAutoCodeSettingDATA_List[i].Name == "TaminkonandehBarcode" && ProductAutoCodeSettingDATA_List[i].IsSelect)
                                     {
-                                        string str = textBox_TaminkonandehBarcode.Text;
-                                        if (str.Length < ProductAutoCodeSettingDATA_List[i].Length)
+                                        string partCode = textBox_TaminkonandehBarcode.Text;
+                                        if (partCode.Length < ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            int no = ProductAutoCodeSettingDATA_List[i].Length - str.Length;
+                                            int no = ProductAutoCodeSettingDATA_List[i].Length - partCode.Length;
                                             string strPlus = new string('0', no);
-                                            m_ProductCode += strPlus + str;
+                                            m_ProductCode += strPlus + partCode;
                                         }
-                                        else if (str.Length > ProductAutoCodeSettingDATA_List[i].Length)
+                                        else if (partCode.Length > ProductAutoCodeSettingDATA_List[i].Length)
                                         {
                                             // Unlike the other segments, the supplier barcode
                                             // keeps its rightmost characters when too long. With
                                             // Length 4, "1234567890" becomes "7890". Padding of
                                             // short values stays on the left as elsewhere.
-                                            string str2 = str.Substring(str.Length - ProductAutoCodeSettingDATA_List[i].Length, ProductAutoCodeSettingDATA_List[i].Length);
-                                            m_ProductCode += str2;
+                                            string trimmedPart = partCode.Substring(partCode.Length - ProductAutoCodeSettingDATA_List[i].Length, ProductAutoCodeSettingDATA_List[i].Length);
+                                            m_ProductCode += trimmedPart;
                                         }
                                         else
                                         {
-                                            m_ProductCode += str;
+                                            m_ProductCode += partCode;
                                         }
                                     }
                                     else if (ProductAutoCodeSettingDATA_List[i].Name == "BrandCode" && ProductAutoCodeSettingDATA_List[i].IsSelect)
                                     {
-                                        string str = label_BrandCode.Text;
-                                        if (str.Length < ProductAutoCodeSettingDATA_List[i].Length)
+                                        string partCode = label_BrandCode.Text;
+                                        if (partCode.Length < ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            int no = ProductAutoCodeSettingDATA_List[i].Length - str.Length;
+                                            int no = ProductAutoCodeSettingDATA_List[i].Length - partCode.Length;
                                             string strPlus = new string('0', no);
-                                            m_ProductCode += strPlus + str;
+                                            m_ProductCode += strPlus + partCode;
                                         }
-                                        else if (str.Length > ProductAutoCodeSettingDATA_List[i].Length)
+                                        else if (partCode.Length > ProductAutoCodeSettingDATA_List[i].Length)
                                         {
-                                            string str2 = str.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
-                                            m_ProductCode += str2;
+                                            string trimmedPart = partCode.Substring(0, ProductAutoCodeSettingDATA_List[i].Length);
+                                            m_ProductCode += trimmedPart;
                                         }
                                         else
                                         {
-                                            m_ProductCode += str;
+                                            m_ProductCode += partCode;
                                         }
                                     }
                                     else if (ProductAutoCodeSettingDATA_List[i].Name == "ProductSizeCode" && ProductAutoCodeSettingDATA_List[i].IsSelect)
@@ -534,11 +534,11 @@ namespace Telbelor.WinUI.Forms
                     if (No_Product_Code_In_ProductDA > 0)
                     {
                         ProductData pro_code = m_ProductDA.GetById(No_Product_Code_In_ProductDA);
-                        string str = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
-                        str += "مکان دیده شده قسمت مشخصات اصلی در کالای   " + pro_code.ProductName;
+                        string messageBoxText = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
+                        messageBoxText += "مکان دیده شده قسمت مشخصات اصلی در کالای   " + pro_code.ProductName;
                         // The dialog text is laid out right-aligned and right-to-left. A Yes
                         // answer saves the duplicate.
-                        DialogResult myres = MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        DialogResult myres = MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         if (myres == DialogResult.Yes)
                         {
                             m_Pro_UOMDA.Update(myPro_UOMDATA);
@@ -550,9 +550,9 @@ namespace Telbelor.WinUI.Forms
                     else if (No_Product_Code_In_ProductCodesDA > 0)
                     {
                         ProductData pro_code = m_ProductDA.GetById(No_Product_Code_In_ProductCodesDA);
-                        string str = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
-                        str += "مکان دیده شده قسمت سایر کدها در کالای   " + pro_code.ProductName;
-                        DialogResult myres = MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        string messageBoxText = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
+                        messageBoxText += "مکان دیده شده قسمت سایر کدها در کالای   " + pro_code.ProductName;
+                        DialogResult myres = MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         if (myres == DialogResult.Yes)
                         {
                             m_Pro_UOMDA.Update(myPro_UOMDATA);
@@ -564,9 +564,9 @@ namespace Telbelor.WinUI.Forms
                     else if (No_Product_Code_In_Pro_UOMDA > 0)
                     {
                         ProductData pro_code = m_ProductDA.GetById(No_Product_Code_In_Pro_UOMDA);
-                        string str = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
-                        str += "مکان دیده شده قسمت واحدهای فرعی در کالای   " + pro_code.ProductName;
-                        DialogResult myres = MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        string messageBoxText = "کد کالا تکراری است . آیا میخواهید ثبت شود ?\n";
+                        messageBoxText += "مکان دیده شده قسمت واحدهای فرعی در کالای   " + pro_code.ProductName;
+                        DialogResult myres = MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         if (myres == DialogResult.Yes)
                         {
                             m_Pro_UOMDA.Update(myPro_UOMDATA);
