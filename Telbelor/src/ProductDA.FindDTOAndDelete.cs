@@ -119,8 +119,8 @@ namespace Telbelor
                         {
                             if (dr.Read())
                             {
-                                string str = dr["ProductId"].ToString();
-                                if (str != "")
+                                string productIdText = dr["ProductId"].ToString();
+                                if (productIdText != "")
                                 {
                                     theResult = Convert.ToInt32(dr["ProductId"]);
                                 }
@@ -693,8 +693,8 @@ namespace Telbelor
                         {
                             if (dr.Read())
                             {
-                                string str = dr["FirstPurchasePrice"].ToString();
-                                if (str != "")
+                                string firstPurchasePriceText = dr["FirstPurchasePrice"].ToString();
+                                if (firstPurchasePriceText != "")
                                 {
                                     theResult = Convert.ToDecimal(dr["FirstPurchasePrice"]);
                                 }
@@ -736,8 +736,8 @@ namespace Telbelor
                         {
                             if (dr.Read())
                             {
-                                string str = dr["FirstExist"].ToString();
-                                if (str != "")
+                                string firstExistText = dr["FirstExist"].ToString();
+                                if (firstExistText != "")
                                 {
                                     theResult = Convert.ToDecimal(dr["FirstExist"]);
                                 }
@@ -777,8 +777,8 @@ namespace Telbelor
                         {
                             if (dr.Read())
                             {
-                                string str = dr["AvePurchasePrice"].ToString();
-                                if (str != "")
+                                string avePurchasePriceText = dr["AvePurchasePrice"].ToString();
+                                if (avePurchasePriceText != "")
                                 {
                                     theResult = Convert.ToDecimal(dr["AvePurchasePrice"]);
                                 }
