@@ -55,11 +55,11 @@ namespace Telbelor
 
                 // The configured "MyName" setting is appended on a new line, so every customer
                 // reminder ends with that name.
-                string text = _SMSText;
-                text += "\n" + m_SoftwareSettingDA.GetStringByName("MyName");
+                string message = _SMSText;
+                message += "\n" + m_SoftwareSettingDA.GetStringByName("MyName");
 
                 s = mobile;
-                t = text;
+                t = message;
 
                 try
                 {
@@ -130,20 +130,20 @@ namespace Telbelor
                             {
                                 return;
                             }
-                            string text = "*" + m_SoftwareSettingDA.GetStringByName("MyName") + "*" + "\n";
-                            text += "کاربر" + " : " + CurrentUser_Data.UserName + "\n";
+                            string message = "*" + m_SoftwareSettingDA.GetStringByName("MyName") + "*" + "\n";
+                            message += "کاربر" + " : " + CurrentUser_Data.UserName + "\n";
                             // The date and time are read once for the text, so all recipients see
                             // the same moment even if the queue rows get slightly later InsertTime
                             // values.
-                            text += "در تاریخ " + m_CommonDA.MiladiToShamsi(DateTime.Now) + " و ساعت: " + m_CommonDA.CurrentTimeLong() + "\n";
-                            text += "از کامپیوتر " + " : " + Dns.GetHostName().Trim() + " وارد نرم افزار کهکشان شد ";
+                            message += "در تاریخ " + m_CommonDA.MiladiToShamsi(DateTime.Now) + " و ساعت: " + m_CommonDA.CurrentTimeLong() + "\n";
+                            message += "از کامپیوتر " + " : " + Dns.GetHostName().Trim() + " وارد نرم افزار کهکشان شد ";
 
                             string[] _Number = new string[coll.Count];
                             string[] _Message = new string[coll.Count];
                             for (int i = 0; i < coll.Count; i++)
                             {
                                 _Number[i] = coll[i].MobileNumber;
-                                _Message[i] = text;
+                                _Message[i] = message;
                                 SMSCenterDATA sdata = new SMSCenterDATA();
                                 sdata.UserId = CurrentUser_Data.UserId;
                                 sdata.Number = _Number[i];
@@ -192,19 +192,19 @@ namespace Telbelor
                             {
                                 return;
                             }
-                            string text = "*" + m_SoftwareSettingDA.GetStringByName("MyName") + "*" + "\n";
-                            text += "کاربر" + " : " + CurrentUser_Data.UserName + "\n";
-                            text += "در تاریخ " + m_CommonDA.MiladiToShamsi(DateTime.Now) + " و ساعت: " + m_CommonDA.CurrentTimeLong() + "\n";
+                            string message = "*" + m_SoftwareSettingDA.GetStringByName("MyName") + "*" + "\n";
+                            message += "کاربر" + " : " + CurrentUser_Data.UserName + "\n";
+                            message += "در تاریخ " + m_CommonDA.MiladiToShamsi(DateTime.Now) + " و ساعت: " + m_CommonDA.CurrentTimeLong() + "\n";
                             // Only this closing phrase differs from the entry notice; a change to
                             // the message layout has to be made in both methods.
-                            text += "از کامپیوتر " + " : " + Dns.GetHostName().Trim() + " از نرم افزار کهکشان خارج شد ";
+                            message += "از کامپیوتر " + " : " + Dns.GetHostName().Trim() + " از نرم افزار کهکشان خارج شد ";
 
                             string[] _Number = new string[coll.Count];
                             string[] _Message = new string[coll.Count];
                             for (int i = 0; i < coll.Count; i++)
                             {
                                 _Number[i] = coll[i].MobileNumber;
-                                _Message[i] = text;
+                                _Message[i] = message;
                                 SMSCenterDATA sdata = new SMSCenterDATA();
                                 sdata.UserId = CurrentUser_Data.UserId;
                                 sdata.Number = _Number[i];
