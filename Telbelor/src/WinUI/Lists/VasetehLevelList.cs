@@ -226,9 +226,9 @@ namespace Telbelor.WinUI.Lists
 			{
 				return;
 			}
-			int num = 0;
-			num = Convert.ToInt32(dataGridView1.CurrentRow.Cells["VasetehLevelId"].Value);
-			VasetehLevelDATA byId = m_VasetehLevelDA.GetById(num);
+			int vasetehLevelId = 0;
+			vasetehLevelId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["VasetehLevelId"].Value);
+			VasetehLevelDATA byId = m_VasetehLevelDA.GetById(vasetehLevelId);
 			// A null here means another user deleted the row after the list was loaded. The grid
 			// is reloaded to drop it.
 			if (byId == null)
@@ -412,8 +412,8 @@ namespace Telbelor.WinUI.Lists
 		private void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
 			string name = e.ClickedItem.Name;
-			string text = name;
-			switch (text)
+			string columnName = name;
+			switch (columnName)
 			{
 			case "LevelCode":
 				dv.Columns["LevelCode"].Visible = !dv.Columns["LevelCode"].Visible;
