@@ -2034,8 +2034,8 @@ namespace Telbelor.WinUI.Lists
                     label_SearchValue.Text = "نام";
                     ColumnSearch = "FirstName";
                 }
-                string str = dv.Rows[i].Cells[ColumnSearch].Value.ToString();
-                if (str.StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                string cellText = dv.Rows[i].Cells[ColumnSearch].Value.ToString();
+                if (cellText.StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
                     dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
                     dv.FirstDisplayedScrollingRowIndex = i;
@@ -2202,8 +2202,8 @@ namespace Telbelor.WinUI.Lists
                             label_SearchValue.Text = "نام";
                             ColumnSearch = "FirstName";
                         }
-                        string str = dv.Rows[i].Cells[ColumnSearch].Value.ToString();
-                        if (str.StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        string cellText = dv.Rows[i].Cells[ColumnSearch].Value.ToString();
+                        if (cellText.StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
                             dv.CurrentCell = dv.Rows[i].Cells[ColumnSearch];
                             dv.FirstDisplayedScrollingRowIndex = i;
