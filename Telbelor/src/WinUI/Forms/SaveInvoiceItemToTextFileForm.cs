@@ -196,8 +196,8 @@ namespace Telbelor.WinUI.Forms
                             string TedadBox = _MyInvoice.InvoiceItem[i].FewBox.ToString();
                             // Columns are code, quantity, price, product name, box count. The
                             // stock-take export writes only the first two.
-                            string str = string.Format("{0},{1},{2},{3},{4}", pcode, Tedad, Misl2, UserName, TedadBox);
-                            sw.WriteLine(str);
+                            string line = string.Format("{0},{1},{2},{3},{4}", pcode, Tedad, Misl2, UserName, TedadBox);
+                            sw.WriteLine(line);
                         }
                     }
                 }
@@ -223,8 +223,8 @@ namespace Telbelor.WinUI.Forms
                             string pcode = _myAnbarGardani.TheAnbarGardaniItem[i].ProductCode;
                             string Tedad = m_CommonDA.FixedMyNumber(_myAnbarGardani.TheAnbarGardaniItem[i].Shomaresh.ToString().Replace('/', '.'));
                             Tedad = Tedad.Replace(",", "");
-                            string str = string.Format("{0},{1}", pcode, Tedad);
-                            sw.WriteLine(str);
+                            string line = string.Format("{0},{1}", pcode, Tedad);
+                            sw.WriteLine(line);
                         }
                     }
                 }
