@@ -277,16 +277,16 @@ namespace Telbelor.WinUI.Forms
 
         private void uiButton1_Click(object sender, EventArgs e)//دکمه تایید
         {
-            // hasSend records that at least one item was written. flag stays true until any row is
+            // hasSend records that at least one item was written. noSelect stays true until any row is
             // found ticked.
             bool hasSend = false;
-            bool flag = true;
+            bool noSelect = true;
 
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
                 if (Convert.ToBoolean(dataGridView1.Rows[i].Cells["IsSelect"].Value))
                 {
-                    flag = false;
+                    noSelect = false;
 
                     int ProductId = Convert.ToInt32(dataGridView1.Rows[i].Cells["ProductId"].Value);
                     // Product data is reloaded by id, so the stored record is sent rather than the
@@ -492,7 +492,7 @@ namespace Telbelor.WinUI.Forms
 
             // If rows were ticked but every one failed, neither message appears and the form stays
             // open.
-            if (flag)
+            if (noSelect)
                 if (MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است\n\nآیا می خواهید خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     Close();
@@ -524,20 +524,20 @@ namespace Telbelor.WinUI.Forms
                     ProductData p = m_ProductDA.GetByCode(_ProductCode);
                     if (p != null)
                     {
-                        bool flag = false;
+                        bool found = false;
                         // Linear scan per scale item, so the cost grows as scale items times
                         // synced products.
                         for (int j = 0; j < liOnLineSales.Count; j++)
                         {
                             if (p.ProductId == liOnLineSales[j])
                             {
-                                flag = true;
+                                found = true;
                                 break;
                             }
                         }
                         // A scale item is removed when its product is missing from the sync list
                         // or when no product has its code at all.
-                        if (!flag)
+                        if (!found)
                         {
                             m_DibalScaleItemesDA.Delete(ProductCode);
                         }
