@@ -171,10 +171,10 @@ namespace Telbelor.WinUI.Forms
             // the name matches another record.
             if (_MyDataCheck.Count > 0 && NewMode == true)
             {
-                string str = "نوع مغز / میوه تكراري است . آيا ثبت شود ؟";
+                string messageBoxText = "نوع مغز / میوه تكراري است . آيا ثبت شود ؟";
                 // OK saves the duplicate anyway; Cancel only skips the save, with no further
                 // message.
-                DialogResult dlgResult = MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                DialogResult dlgResult = MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dlgResult == DialogResult.OK)
                 {
                     CheckRecord = true;
@@ -254,8 +254,8 @@ namespace Telbelor.WinUI.Forms
             IList<CakeMaghzTypeDTO> _MyDataCheck = m_CakeMaghzTypeDA.FindDTO(" where CakeMaghzTypeName='" + this.textBox_CakeMaghzTypeName.Text.Replace("'", "''") + "'");
             if (_MyDataCheck.Count > 0 && NewMode == true)
             {
-                string str = "نوع مغز / میوه تكراري است . آيا ثبت شود ؟";
-                DialogResult dlgResult = MsgBox.ShowMessage(0, str, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                string messageBoxText = "نوع مغز / میوه تكراري است . آيا ثبت شود ؟";
+                DialogResult dlgResult = MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dlgResult == DialogResult.OK)
                 {
                     CheckRecord = true;
