@@ -345,9 +345,9 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        int flag = 0;
-                        m_BrandDA.Update(Brand_Data, out flag);
-                        if (flag != 0)
+                        int NetWorkCode = 0;
+                        m_BrandDA.Update(Brand_Data, out NetWorkCode);
+                        if (NetWorkCode != 0)
                         {
                             MessageBox.Show("برند مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح برند ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                         }
@@ -487,9 +487,9 @@ namespace Telbelor.WinUI.Forms
                     }
                     else
                     {
-                        int flag = 0;
-                        m_BrandDA.Update(Brand_Data, out flag);
-                        if (flag != 0)
+                        int NetWorkCode = 0;
+                        m_BrandDA.Update(Brand_Data, out NetWorkCode);
+                        if (NetWorkCode != 0)
                         {
                             MessageBox.Show("برند مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح برند ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                         }
