@@ -244,7 +244,7 @@ namespace Telbelor.DA
         }
         public bool EdittingFirstExist(IList<ProductFromTextfileForAvvaleDorehDTO> myList)
         {
-            bool flag = false;
+            bool saved = false;
 
             SanadDA sanadDa = new SanadDA();
             SanadDetailDA sanadDetailDa = new SanadDetailDA();
@@ -435,12 +435,12 @@ namespace Telbelor.DA
 
                                     }
                                     transactionScope.Commit();
-                                    flag = true;
+                                    saved = true;
 
                                 }
                                 catch (Exception inner3Exp)
                                 {
-                                    flag = false;
+                                    saved = false;
                                     transactionScope.Rollback();
                                     MessageBox.Show("عملیات با موفقیت انجام نشد " + inner3Exp.Message);
                                 }
@@ -449,7 +449,7 @@ namespace Telbelor.DA
                         catch (Exception inner1Exp)
                         {
 
-                            flag = false;
+                            saved = false;
                             MessageBox.Show(inner1Exp.Message);
                         }
                     }
@@ -459,11 +459,11 @@ namespace Telbelor.DA
             {
                 MessageBox.Show("اطلاعات سند 1 یا 2 یافت نشد ");
             }
-            return flag;
+            return saved;
         }
         public bool AddingFirstExist(IList<ProductFromTextfileForAvvaleDorehDTO> myList)
         {
-            bool flag = false;
+            bool saved = false;
 
 
             SanadDA sanadDa = new SanadDA();
@@ -659,13 +659,13 @@ namespace Telbelor.DA
 
                                     }
                                     transactionScope.Commit();
-                                    flag = true;
+                                    saved = true;
 
 
                                 }
                                 catch (Exception inner3Exp)
                                 {
-                                    flag = false;
+                                    saved = false;
                                     transactionScope.Rollback();
                                     MessageBox.Show("عملیات با موفقیت انجام نشد " + inner3Exp.Message);
                                 }
@@ -673,7 +673,7 @@ namespace Telbelor.DA
                         }
                         catch (Exception inner1Exp)
                         {
-                            flag = false;
+                            saved = false;
                             MessageBox.Show(inner1Exp.Message);
                         }
                     }
@@ -683,7 +683,7 @@ namespace Telbelor.DA
             {
                 MessageBox.Show("اطلاعات سند 1 یا 2 یافت نشد ");
             }
-            return flag;
+            return saved;
         }
         private decimal SumAvvaleDroreh(SqlCommand theCommand)
         {
