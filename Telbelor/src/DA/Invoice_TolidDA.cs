@@ -198,14 +198,14 @@ namespace Telbelor.DA
                 try
                 {
                     TheConnection.Open();
-                    object obj = TheCommand.ExecuteScalar();
-                    if (obj.ToString() == "")
+                    object maxInvoiceNumber = TheCommand.ExecuteScalar();
+                    if (maxInvoiceNumber.ToString() == "")
                     {
                         ReturnValue = 1;
                     }
                     else
                     {
-                        ReturnValue = Convert.ToInt32(obj);
+                        ReturnValue = Convert.ToInt32(maxInvoiceNumber);
                     }
                 }
                 catch (Exception ex)
@@ -253,11 +253,11 @@ namespace Telbelor.DA
                         TheCommand.Transaction = TheTransaction;
                         try
                         {
-                            object obj = TheCommand.ExecuteScalar();
+                            object newInvoiceTolidId = TheCommand.ExecuteScalar();
                             ReturnValue = 0;
-                            if (obj != null)
+                            if (newInvoiceTolidId != null)
                             {
-                                ReturnValue = Convert.ToInt32(obj);
+                                ReturnValue = Convert.ToInt32(newInvoiceTolidId);
                             }
                             Invoice_TolidItemDA myInvoice_TolidItemDA = new Invoice_TolidItemDA();
                             ProductDA myProductDA = new ProductDA();
