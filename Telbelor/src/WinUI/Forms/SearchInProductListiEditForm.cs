@@ -49,8 +49,8 @@ namespace Telbelor.WinUI.Forms
 
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            string text = SafeFarsiStr(textBox_Search.Text.Trim());
-            if (text == "")
+            string searchText = SafeFarsiStr(textBox_Search.Text.Trim());
+            if (searchText == "")
             {
                 errorProvider1.SetError(textBox_Search, "لطفا عبارت جستجو را وارد کنید");
                 return;
@@ -64,7 +64,7 @@ namespace Telbelor.WinUI.Forms
             for (int i = _LastIndex; i < grid.RowCount; i++)
             {
                 grid.Row = i;
-                if (SafeFarsiStr(Convert.ToString(grid.GetValue(column))).IndexOf(text) >= 0)
+                if (SafeFarsiStr(Convert.ToString(grid.GetValue(column))).IndexOf(searchText) >= 0)
                 {
                     _LastIndex = i + 1;
                     label_FoundValue.Text = Convert.ToString(grid.GetValue("ProductName"));
