@@ -123,22 +123,22 @@ namespace Telbelor.WinUI.Forms
                         {
                             // The names are joined with a space before the split, so the space
                             // counts toward the 30-character boundary.
-                            string str = FirstName + " " + LastName;
-                            if (str.Length > 30)
+                            string joinedName = FirstName + " " + LastName;
+                            if (joinedName.Length > 30)
                             {
-                                row.FirstName = str.Substring(0, 30);
-                                if (str.Length > 60)
+                                row.FirstName = joinedName.Substring(0, 30);
+                                if (joinedName.Length > 60)
                                 {
-                                    row.LastName = str.Substring(30, 30);
+                                    row.LastName = joinedName.Substring(30, 30);
                                 }
                                 else
                                 {
-                                    row.LastName = str.Substring(30);
+                                    row.LastName = joinedName.Substring(30);
                                 }
                             }
                             else
                             {
-                                row.FirstName = str;
+                                row.FirstName = joinedName;
                                 row.LastName = "";
                             }
                         }
