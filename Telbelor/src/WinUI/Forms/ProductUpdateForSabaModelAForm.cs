@@ -319,7 +319,7 @@ namespace Telbelor.WinUI.Forms
             }
             bool NoSelect = true;
             int I, k = 0;
-            string STR = "";
+            string pluList = "";
             for (I = 0; I < dataGridView1.RowCount; I++)
             {
                 if (Convert.ToBoolean(dataGridView1.Rows[I].Cells["IsSelect"].Value) == true)
@@ -398,8 +398,8 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     // تخفیف روی قیمت کالاها درصد 
                                     line = line + "0";
-                                    STR = STR + line + "\r\n";
-                                    // k counts only lines actually added to STR and is sent as the
+                                    pluList = pluList + line + "\r\n";
+                                    // k counts only lines actually added to pluList and is sent as the
                                     // PLU count. Any new skip path must leave both untouched.
                                     k++;
                                 }
@@ -436,7 +436,7 @@ namespace Telbelor.WinUI.Forms
                     {
                         // The same list goes to every active scale in turn. A status outside 0 to
                         // 3 shows no message.
-                        int onlinestate = ItemsSend2(tempsaba[I].SabaScaleIp, STR, k);
+                        int onlinestate = ItemsSend2(tempsaba[I].SabaScaleIp, pluList, k);
                         switch (onlinestate)
                         {
                             case 0:
