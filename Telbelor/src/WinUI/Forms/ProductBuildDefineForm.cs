@@ -793,8 +793,8 @@ namespace Telbelor.WinUI.Forms
         {
             if (gridEX1.CurrentColumn != null)
             {
-                string str = gridEX1.CurrentColumn.Key;
-                switch (str)
+                string columnKey = gridEX1.CurrentColumn.Key;
+                switch (columnKey)
                 {
                     case "Price":
                     case "Few":
@@ -813,7 +813,7 @@ namespace Telbelor.WinUI.Forms
                             // with that key. Marking the key handled keeps the character out of
                             // the cell.
                             e.Handled = true;
-                            Lists.ProductsList mycList = new Lists.ProductsList(str, e.KeyChar, 'K', false, false);
+                            Lists.ProductsList mycList = new Lists.ProductsList(columnKey, e.KeyChar, 'K', false, false);
                             if (mycList.ShowDialog() == DialogResult.OK)
                             {
                                 Model.Data.Product_AnbarDATA Product_Anbar_Temp = mycList.myProductAnbar_Data;
@@ -984,7 +984,7 @@ namespace Telbelor.WinUI.Forms
                                     if (m_SoftwareSettingDA.GetBoolByName("FewOneAtInvoice"))
                                     {
                                         gridEX1.Row = gridEX1.RowCount - 1;
-                                        gridEX1.Col = gridEX1.RootTable.Columns[str].Index;
+                                        gridEX1.Col = gridEX1.RootTable.Columns[columnKey].Index;
                                     }
                                     else
                                     {
@@ -995,7 +995,7 @@ namespace Telbelor.WinUI.Forms
                                 }
                                 else
                                 {
-                                    if (str == "ProductCode")
+                                    if (columnKey == "ProductCode")
                                     {
                                         MessageBox.Show("كد يافت نشد");
                                     }
