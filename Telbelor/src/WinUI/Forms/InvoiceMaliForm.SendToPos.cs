@@ -704,8 +704,8 @@ namespace Telbelor.WinUI.Forms
                                     // TryParse sets portnumber to 0, not the 1 it started as. A
                                     // port name shorter than three characters makes Substring
                                     // throw.
-                                    string num = theBankAccountsDATA.TheBankAccount_Pos.ComPort.Substring(3);
-                                    int.TryParse(num, out portnumber);
+                                    string strNum = theBankAccountsDATA.TheBankAccount_Pos.ComPort.Substring(3);
+                                    int.TryParse(strNum, out portnumber);
                                     Port.PortNumber = portnumber;
                                     Port.BaundRate = 115200;
                                 }
