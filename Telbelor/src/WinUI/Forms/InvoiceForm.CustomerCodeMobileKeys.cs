@@ -343,8 +343,8 @@ namespace Telbelor.WinUI.Forms
                             // The count is taken for the current invoice type letter, so the same
                             // customer gives different counts on purchase and sale screens.
                             int CustomerId1 = this.m_InvoiceDA.RETFewInvoiceOfCustomer(this.mych, Convert.ToInt32(this.comboBox_Customer.SelectedValue));
-                            string str = CustomerId1.ToString();
-                            this.label_FewInvoiceOfCustomerInInvoiceForm.Text = Name + str;
+                            string fewInvoiceText = CustomerId1.ToString();
+                            this.label_FewInvoiceOfCustomerInInvoiceForm.Text = Name + fewInvoiceText;
                         }
                         else { this.label_FewInvoiceOfCustomerInInvoiceForm.Visible = false; }
                     }
