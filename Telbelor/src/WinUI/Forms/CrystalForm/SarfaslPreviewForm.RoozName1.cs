@@ -49,15 +49,15 @@ public partial class SarfaslPreviewForm : BasePrintPreviewForm
         // empty, the report keeps its designed paper size.
         for (int i = 0; i < defaultPrinter.PrinterSettings.PaperSizes.Count; i++)
         {
-            // num is reset on each pass and only used on the matching one.
-            int num = 0;
+            // rawKind is reset on each pass and only used on the matching one.
+            int rawKind = 0;
             if (defaultPrinter.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
             {
                 // The matched paper's raw kind (RawKind) is cast straight to the Crystal paper
                 // size.
                 object value = defaultPrinter.PrinterSettings.PaperSizes[i].RawKind;
-                num = Convert.ToInt32(value);
-                rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)num;
+                rawKind = Convert.ToInt32(value);
+                rpt1.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                 break;
             }
         }
