@@ -289,20 +289,20 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             // An empty stored default keeps the first design. Otherwise the default is matched
             // against the built-in default and last-shown names after normalising yeh, and any
             // other name is treated as a saved tab key.
-            string text = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "UserForoshRepDefaultName");
-            if (text == "")
+            string repDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "UserForoshRepDefaultName");
+            if (repDefaultName == "")
                 comboBox_TarhPrint.SelectedIndex = 0;
             else
             {
-                if (text.Trim().Replace('ي', 'ی') == "پیش فرض")
+                if (repDefaultName.Trim().Replace('ي', 'ی') == "پیش فرض")
                     tabControl1.SelectedTab = tabControl1.TabPages["tabPage_Default"];
                 else
-                    if (text.Trim().Replace('ي', 'ی') == "آخرین نمایش")
+                    if (repDefaultName.Trim().Replace('ي', 'ی') == "آخرین نمایش")
                         tabControl1.SelectedTab = tabControl1.TabPages["LastShow"];
                     else
-                        tabControl1.SelectedTab = tabControl1.TabPages[text.Trim()];
+                        tabControl1.SelectedTab = tabControl1.TabPages[repDefaultName.Trim()];
                 // The raw stored text is shown, not the normalised one.
-                comboBox_TarhPrint.Text = text;
+                comboBox_TarhPrint.Text = repDefaultName;
             }
             #endregion
 
