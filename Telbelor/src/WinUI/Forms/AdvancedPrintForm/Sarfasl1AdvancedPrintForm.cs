@@ -471,20 +471,20 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
 
 
-            string str = "";
+            string repDefaultName = "";
             if (this.TypeofReport == 0)
             {
                 // The default design name follows the same split as the design list: one key for
                 // the daily journal and one for all ledgers.
-                str = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SarfaslRoozRepDefaultName");
+                repDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SarfaslRoozRepDefaultName");
             }
             else
             {
-                str = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SarfaslRepDefaultName");
+                repDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SarfaslRepDefaultName");
             }
 
             // An empty stored name means no default was saved, so the first design stays selected.
-            if (str == "")
+            if (repDefaultName == "")
             {
                 this.comboBox_TarhPrint.SelectedIndex = 0;
             }
@@ -492,11 +492,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 // The built-in names are compared after yeh normalisation. They map to fixed
                 // designer tab names rather than to the text shown.
-                if (str.Trim().Replace('ي', 'ی') == "پیش فرض")
+                if (repDefaultName.Trim().Replace('ي', 'ی') == "پیش فرض")
                 {
                     this.tabControl1.SelectedTab = this.tabControl1.TabPages["tabPage_Default"];
                 }
-                else if (str.Trim().Replace('ي', 'ی') == "آخرین نمایش")
+                else if (repDefaultName.Trim().Replace('ي', 'ی') == "آخرین نمایش")
                 {
                     this.tabControl1.SelectedTab = this.tabControl1.TabPages["LastShow"];
                 }
@@ -504,9 +504,9 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 {
                     // If no tab has this trimmed name, the indexer returns null and nothing
                     // visible is selected. The combo text is still set to the stored name.
-                    this.tabControl1.SelectedTab = this.tabControl1.TabPages[str.Trim()];
+                    this.tabControl1.SelectedTab = this.tabControl1.TabPages[repDefaultName.Trim()];
                 }
-                this.comboBox_TarhPrint.Text = str;
+                this.comboBox_TarhPrint.Text = repDefaultName;
             }
 
             this.gridEX_Where.Visible = false;
