@@ -17,20 +17,20 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 return;
             }
 
-            bool flag = false;
+            bool hasNamayesh = false;
             checked
             {
                 for (int i = 0; i < gridEX_Table.RowCount; i++)
                 {
                     gridEX_Table.Row = i;
-                    flag = Convert.ToBoolean(gridEX_Table.GetValue("Namayesh"));
-                    if (flag)
+                    hasNamayesh = Convert.ToBoolean(gridEX_Table.GetValue("Namayesh"));
+                    if (hasNamayesh)
                     {
                         break;
                     }
                 }
 
-                if (!flag)
+                if (!hasNamayesh)
                 {
                     MessageBox.Show("هیچ ستونی برای نمایش انتخاب نشده است ");
                     return;
