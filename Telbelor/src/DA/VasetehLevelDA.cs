@@ -243,8 +243,8 @@ namespace Telbelor.DA
                     try
                     {
                         Conn.Open();
-                        object obj = cmd.ExecuteScalar();
-                        S = obj.ToString();
+                        object maxVasetehLevelCode = cmd.ExecuteScalar();
+                        S = maxVasetehLevelCode.ToString();
                     }
                     catch (Exception ex)
                     {
