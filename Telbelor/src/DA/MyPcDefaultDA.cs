@@ -152,7 +152,7 @@ namespace Telbelor.DA
 
         public string GetStringByName(string PcName, string Name)
         {
-            string str = "";
+            string stringValue = "";
             using (SqlConnection myConnection = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand myCommand = new SqlCommand())
@@ -176,7 +176,7 @@ namespace Telbelor.DA
                                 int CategoryOrdinal = myReader.GetOrdinal("StringValue");
                                 if (!myReader.IsDBNull(CategoryOrdinal))
                                 {
-                                    str = myReader[CategoryOrdinal].ToString();
+                                    stringValue = myReader[CategoryOrdinal].ToString();
                                 }
 
                             }
@@ -191,7 +191,7 @@ namespace Telbelor.DA
                     }
                 } // end using 
             } // end using connection
-            return str;
+            return stringValue;
         }
         #endregion
 
