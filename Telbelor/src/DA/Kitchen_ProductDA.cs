@@ -111,10 +111,10 @@ namespace Telbelor.DA
                          
                             while (theSqlDataReader.Read())
                             {
-                                int num=0;
+                                int kitchenIdValue=0;
                               
-                                if (!theSqlDataReader.IsDBNull(KitchenId)) { num = Convert.ToInt32(theSqlDataReader[KitchenId]); }
-                                IntList.Add(num);
+                                if (!theSqlDataReader.IsDBNull(KitchenId)) { kitchenIdValue = Convert.ToInt32(theSqlDataReader[KitchenId]); }
+                                IntList.Add(kitchenIdValue);
                             }
                         }
 
