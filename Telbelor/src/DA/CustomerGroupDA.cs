@@ -234,7 +234,7 @@ namespace Telbelor.DA
 
         public bool Delete(int CustomerGroupId)
         {
-            bool flag=false;
+            bool deleted=false;
             using (SqlConnection con = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand command = new SqlCommand())
@@ -264,7 +264,7 @@ namespace Telbelor.DA
                                     command1.Parameters.Clear();
                                     command1.Parameters.AddWithValue("@CustomerGroupId", CustomerGroupId);
                                     command1.ExecuteNonQuery();
-                                    flag = true;
+                                    deleted = true;
                                   
                                 }
                             }
@@ -274,13 +274,13 @@ namespace Telbelor.DA
                     }
                     catch (Exception ex)
                     {
-                        flag = false;
+                        deleted = false;
                         MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
 
                 }
             }
-            return flag;
+            return deleted;
         }
         public string RetCustomerGroupCode()
         {
