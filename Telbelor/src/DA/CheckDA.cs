@@ -3091,7 +3091,7 @@ namespace Telbelor.DA
 
         public int FewCheckPardakhti(string Criteria)
         {
-            int num = 0;
+            int fewCheck = 0;
             using (SqlConnection theConnection = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand theCommand = new SqlCommand())
@@ -3112,11 +3112,11 @@ namespace Telbelor.DA
                                 try
                                 {
                                     int CountFieldIndex = myReader.GetOrdinal("FewCheck");
-                                    if (!myReader.IsDBNull(CountFieldIndex)) { num = Convert.ToInt32(myReader[CountFieldIndex]); }
+                                    if (!myReader.IsDBNull(CountFieldIndex)) { fewCheck = Convert.ToInt32(myReader[CountFieldIndex]); }
                                 }
                                 catch (Exception)
                                 {
-                                    num = 0;
+                                    fewCheck = 0;
                                 }
                             }
 
@@ -3128,7 +3128,7 @@ namespace Telbelor.DA
                     }
                 }
             }
-            return num;
+            return fewCheck;
         }
 
         public void UpdateSendSMSToModir(int CheckId)
