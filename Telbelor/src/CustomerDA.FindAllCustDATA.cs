@@ -564,8 +564,8 @@ namespace Telbelor
                     try
                     {
                         conn.Open();
-                        object obj = cmd.ExecuteScalar();
-                        RetVal = obj.ToString();
+                        object nextCustomerCode = cmd.ExecuteScalar();
+                        RetVal = nextCustomerCode.ToString();
                     }
                     catch (Exception ex)
                     {
