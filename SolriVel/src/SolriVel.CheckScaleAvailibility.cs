@@ -623,7 +623,7 @@ namespace SolriVel
             public string ConvertScal2ShopDir(byte KeyID)
             {
 
-                string text = "";
+                string decodedText = "";
                 if (KeyID != 46)
                 {
                     byte[] bytes = new byte[1];
@@ -631,7 +631,7 @@ namespace SolriVel
                     // FillScal2ShopDir fills.
                     bytes[0] = this.Scale2ShopDir[KeyID];
                     char[] chArr = System.Text.Encoding.GetEncoding(1256).GetChars(bytes);
-                    text = System.Text.Encoding.GetEncoding(1256).GetString(bytes);
+                    decodedText = System.Text.Encoding.GetEncoding(1256).GetString(bytes);
                 }
                 else
                 {
@@ -639,9 +639,9 @@ namespace SolriVel
                     bytes[0] = 225;
                     bytes[1] = 199;
                     char[] chArr = System.Text.Encoding.GetEncoding(1256).GetChars(bytes);
-                    text = System.Text.Encoding.GetEncoding(1256).GetString(bytes);
+                    decodedText = System.Text.Encoding.GetEncoding(1256).GetString(bytes);
                 }
-                return text;
+                return decodedText;
             }
 
             public void SaveLog(string logMessage)
