@@ -1561,13 +1561,13 @@ namespace NewDLL
                                                 // is attached. That exception is caught by the
                                                 // loop's catch, which ends processing of the rest of
                                                 // the packet.
-                                                bool flag = ReceiveSalePacketEvent(ResultList);
+                                                bool delivered = ReceiveSalePacketEvent(ResultList);
 
                                                 // The handler returning true counts the row as
                                                 // delivered. False takes the row back out of the
                                                 // duplicate cache, so a resend is not treated as a
                                                 // repeat. It stays in ResultList.
-                                                if (flag)
+                                                if (delivered)
                                                 {
                                                     iPlus += iNot;
                                                 }
