@@ -358,13 +358,13 @@ namespace Telbelor.DA
                                 finally
                                 {
 
-                                    ((IDisposable)cmd).Dispose();
+                                    cmd.Dispose();
                                 }
 
                             }
                             finally
                             {
-                                ((IDisposable)_Connection).Dispose();
+                                _Connection.Dispose();
 
                             }
 
@@ -695,13 +695,13 @@ namespace Telbelor.DA
                                 finally
                                 {
 
-                                    ((IDisposable)cmd).Dispose();
+                                    cmd.Dispose();
                                 }
 
                             }
                             finally
                             {
-                                ((IDisposable)_Connection).Dispose();
+                                _Connection.Dispose();
 
                             }
 
@@ -988,13 +988,13 @@ namespace Telbelor.DA
                                 finally
                                 {
 
-                                    ((IDisposable)cmd).Dispose();
+                                    cmd.Dispose();
                                 }
 
                             }
                             finally
                             {
-                                ((IDisposable)_Connection).Dispose();
+                                _Connection.Dispose();
 
                             }
 

@@ -459,7 +459,7 @@ namespace Telbelor.WinUI.Forms
             }
             finally
             {
-                if (rowBrush != null) { ((IDisposable)rowBrush).Dispose(); }
+                if (rowBrush != null) { rowBrush.Dispose(); }
             }
         }
         #endregion

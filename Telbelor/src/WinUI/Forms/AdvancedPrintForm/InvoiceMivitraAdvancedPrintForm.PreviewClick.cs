@@ -269,7 +269,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     {
                                         if (sqlDA != null)
                                         {
-                                            ((IDisposable)sqlDA).Dispose();
+                                            sqlDA.Dispose();
                                         }
                                     }
                                 }
@@ -282,7 +282,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             {
                                 if (com != null)
                                 {
-                                    ((IDisposable)com).Dispose();
+                                    com.Dispose();
                                 }
                             }
                         }
@@ -290,7 +290,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (sqlConn != null)
                             {
-                                ((IDisposable)sqlConn).Dispose();
+                                sqlConn.Dispose();
                             }
                         }
                         if (dsInvoiceList1.Tables["InvoiceDT"].Rows.Count == 0)
@@ -427,7 +427,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     {
                                         if (sqlDA != null)
                                         {
-                                            ((IDisposable)sqlDA).Dispose();
+                                            sqlDA.Dispose();
                                         }
                                     }
                                 }
@@ -440,7 +440,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                             {
                                 if (com1 != null)
                                 {
-                                    ((IDisposable)com1).Dispose();
+                                    com1.Dispose();
                                 }
                             }
                         }
@@ -448,7 +448,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (sqlConn1 != null)
                             {
-                                ((IDisposable)sqlConn1).Dispose();
+                                sqlConn1.Dispose();
                             }
                         }
                         if (dsInvoiceList11.Tables["InvoiceDT"].Rows.Count == 0)

@@ -1949,7 +1949,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     // disconnected, so the blank-filling and pruning below touch only the
                     // in-memory copy, never the database.
                     if (MyConnection != null)
-                        ((IDisposable)MyConnection).Dispose();
+                        MyConnection.Dispose();
                 }
                 // Nothing is previewed when the query returns no rows. Returning here also skips
                 // the pruning loops.
@@ -2142,7 +2142,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 finally
                 {
                     if (MyConnection != null)
-                        ((IDisposable)MyConnection).Dispose();
+                        MyConnection.Dispose();
                 }
                 if (_TarazAzmayeshi_DataSet.Tables["TarazAzmayeshi_6_8_SotoniDT"].Rows.Count == 0)
                 {
