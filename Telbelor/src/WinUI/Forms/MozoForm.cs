@@ -247,10 +247,10 @@ namespace Telbelor.WinUI.Forms
                 this.textBox_MozoCode.Text = "1";
             this.maskedEditBox_CreateDate.Text = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
             this.label_DayName.Text = this.m_CommonDA.RetDayOfWeak(DateTime.Now);
-            string str1 = this.m_CommonDA.CurrentTimeLong();
+            string currentTime = this.m_CommonDA.CurrentTimeLong();
             // Only the first two characters of CurrentTimeLong are read as the hour. The minute
             // always starts at 0.
-            this.integerUpDown_CreateTimeHour.Value = Convert.ToInt32(str1.Substring(0, 2));
+            this.integerUpDown_CreateTimeHour.Value = Convert.ToInt32(currentTime.Substring(0, 2));
             this.integerUpDown_CreateTimeMinute.Value = 0;
             // The creator list holds only active personnel, bound by CustomerId and shown by
             // CustomerName.
@@ -316,8 +316,8 @@ namespace Telbelor.WinUI.Forms
             this.textBox_Description.Text = "";
             this.maskedEditBox_CreateDate.Text = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
             this.label_DayName.Text = this.m_CommonDA.RetDayOfWeak(DateTime.Now);
-            string str = this.m_CommonDA.CurrentTimeLong();
-            this.integerUpDown_CreateTimeHour.Value = Convert.ToInt32(str.Substring(0, 2));
+            string currentTime = this.m_CommonDA.CurrentTimeLong();
+            this.integerUpDown_CreateTimeHour.Value = Convert.ToInt32(currentTime.Substring(0, 2));
             this.integerUpDown_CreateTimeMinute.Value = 0;
             this.textBox_MozoName.Select();
         }
@@ -436,13 +436,13 @@ namespace Telbelor.WinUI.Forms
                 this.Mozo_Data.CreateDate = this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_CreateDate.Text);
                 // The hour box stops at 23 and the minute box at 59, so padding to two digits is
                 // enough. For example, 9 and 5 become "09:05", the form FillForm parses back.
-                string str1 = this.integerUpDown_CreateTimeHour.Value.ToString();
-                if (str1.Length == 1)
-                    str1 = "0" + str1;
-                string str2 = this.integerUpDown_CreateTimeMinute.Value.ToString();
-                if (str2.Length == 1)
-                    str2 = "0" + str2;
-                this.Mozo_Data.CreateTime = str1 + ":" + str2;
+                string hour = this.integerUpDown_CreateTimeHour.Value.ToString();
+                if (hour.Length == 1)
+                    hour = "0" + hour;
+                string minute = this.integerUpDown_CreateTimeMinute.Value.ToString();
+                if (minute.Length == 1)
+                    minute = "0" + minute;
+                this.Mozo_Data.CreateTime = hour + ":" + minute;
                 // The day name comes from the label, which only the date box's Validated handler
                 // and the fill/clear methods update. It is not recomputed from CreateDate here.
                 this.Mozo_Data.CreateDay = this.label_DayName.Text.Trim();
@@ -461,11 +461,11 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int num;
-                    this.m_MozoDA.Update(this.Mozo_Data, out num);
+                    int netWorkCode;
+                    this.m_MozoDA.Update(this.Mozo_Data, out netWorkCode);
                     // A nonzero out value from Update means the row was changed by someone else.
                     // The message is shown, but the flow still continues to refresh and clear.
-                    if (num != 0)
+                    if (netWorkCode != 0)
                         MessageBox.Show("کارتن مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کارتن ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     // After an edit this form goes back to new-record mode, so the next save
                     // inserts.
@@ -535,14 +535,14 @@ namespace Telbelor.WinUI.Forms
                 this.Mozo_Data.MozoCode = this.textBox_MozoCode.Text.Trim();
                 this.Mozo_Data.MozoName = this.textBox_MozoName.Text.Trim();
                 this.Mozo_Data.CreateDate = this.m_CommonDA.ShamsiToMiladi(this.maskedEditBox_CreateDate.Text);
-                string str1 = this.integerUpDown_CreateTimeHour.Value.ToString();
-                if (str1.Length == 1)
-                    str1 = "0" + str1;
-                string str2 = this.integerUpDown_CreateTimeMinute.Value.ToString();
-                if (str2.Length == 1)
-                    str2 = "0" + str2;
+                string hour = this.integerUpDown_CreateTimeHour.Value.ToString();
+                if (hour.Length == 1)
+                    hour = "0" + hour;
+                string minute = this.integerUpDown_CreateTimeMinute.Value.ToString();
+                if (minute.Length == 1)
+                    minute = "0" + minute;
                 this.Mozo_Data.CreateDay = this.label_DayName.Text.Trim();
-                this.Mozo_Data.CreateTime = str1 + ":" + str2;
+                this.Mozo_Data.CreateTime = hour + ":" + minute;
                 this.Mozo_Data.CreatorId = Convert.ToInt32(this.comboBox_Creator.SelectedValue);
                 this.Mozo_Data.Description = this.textBox_Description.Text.Trim();
                 this.Mozo_Data.UserId = HomePage.CurrentUser_Data.UserId;
@@ -556,9 +556,9 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int num;
-                    this.m_MozoDA.Update(this.Mozo_Data, out num);
-                    if (num != 0)
+                    int netWorkCode;
+                    this.m_MozoDA.Update(this.Mozo_Data, out netWorkCode);
+                    if (netWorkCode != 0)
                         MessageBox.Show("کارتن مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کارتن ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     this.NewMode = true;
                 }
