@@ -75,27 +75,27 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 this.m_SoftwareSettingDA.UpdateId("ReportTitrHeight", id);
             }
             this.integerUpDown_ReportTitrHeight.Value = id;
-            int num2 = this.m_SoftwareSettingDA.GetIdByName("RowHeight");
-            if (num2 < 7)
+            int rowHeight = this.m_SoftwareSettingDA.GetIdByName("RowHeight");
+            if (rowHeight < 7)
             {
-                num2 = 7;
-                this.m_SoftwareSettingDA.UpdateId("RowHeight", num2);
+                rowHeight = 7;
+                this.m_SoftwareSettingDA.UpdateId("RowHeight", rowHeight);
             }
-            this.integerUpDown_RowHeight.Value = num2;
-            int num3 = this.m_SoftwareSettingDA.GetIdByName("BottomHeight");
-            if (num3 < 10)
+            this.integerUpDown_RowHeight.Value = rowHeight;
+            int bottomHeight = this.m_SoftwareSettingDA.GetIdByName("BottomHeight");
+            if (bottomHeight < 10)
             {
-                num3 = 10;
-                this.m_SoftwareSettingDA.UpdateId("BottomHeight", num3);
+                bottomHeight = 10;
+                this.m_SoftwareSettingDA.UpdateId("BottomHeight", bottomHeight);
             }
-            this.integerUpDown_BottomHeight.Value = num3;
-            int num4 = this.m_SoftwareSettingDA.GetIdByName("ReportColTitleHeight");
-            if (num4 < 7)
+            this.integerUpDown_BottomHeight.Value = bottomHeight;
+            int reportColTitleHeight = this.m_SoftwareSettingDA.GetIdByName("ReportColTitleHeight");
+            if (reportColTitleHeight < 7)
             {
-                num4 = 7;
-                this.m_SoftwareSettingDA.UpdateId("ReportColTitleHeight", num4);
+                reportColTitleHeight = 7;
+                this.m_SoftwareSettingDA.UpdateId("ReportColTitleHeight", reportColTitleHeight);
             }
-            this.integerUpDown_ReportColTitleHeight.Value = num4;
+            this.integerUpDown_ReportColTitleHeight.Value = reportColTitleHeight;
             // Printer and paper are keyed by the trimmed, lower-cased host name. Each machine
             // keeps its own choice, and "PC1" and "pc1" share one entry.
             this.textBox_PinterName.Text = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
@@ -361,19 +361,19 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             {
                 return;
             }
-            bool flag = false;
+            bool anyColumnShown = false;
             // Setting Row moves the grid's current row. The scan stops at the first row whose
             // Namayesh is true.
             for (int i = 0; i < this.gridEX_Table.RowCount; i++)
             {
                 this.gridEX_Table.Row = i;
-                flag = Convert.ToBoolean(this.gridEX_Table.GetValue("Namayesh"));
-                if (flag)
+                anyColumnShown = Convert.ToBoolean(this.gridEX_Table.GetValue("Namayesh"));
+                if (anyColumnShown)
                 {
                     break;
                 }
             }
-            if (!flag)
+            if (!anyColumnShown)
             {
                 MessageBox.Show("هیچ ستونی برای نمایش انتخاب نشده است ");
             }
@@ -525,7 +525,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void button_SaveAs_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool duplicateName = false;
             AdvancedPrintSetupSaveasEditForm form = new AdvancedPrintSetupSaveasEditForm();
             if (form.ShowDialog() == DialogResult.OK)
             {
@@ -544,11 +544,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     // count as duplicates.
                     if (form._ReportName.Trim().Replace('ي', 'ی') == listOfReportNameForUser[i].Trim().Replace('ي', 'ی'))
                     {
-                        flag = true;
+                        duplicateName = true;
                         break;
                     }
                 }
-                if (flag)
+                if (duplicateName)
                 {
                     MessageBox.Show("نام انتخابی ، تکراری می باشد . لطفا از نام دیگری استفاده نمایید");
                 }
@@ -603,7 +603,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void button_EditTitle_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool duplicateName = false;
             AdvancedPrintSetupSaveasEditForm form = new AdvancedPrintSetupSaveasEditForm(tabControl1.SelectedTab.Text);
             if (form.ShowDialog() == DialogResult.OK)
             {
@@ -621,11 +621,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     // reported as a duplicate.
                     if (form._ReportName.Trim().Replace('ي', 'ی') == listOfReportNameForUser[i].Trim().Replace('ي', 'ی'))
                     {
-                        flag = true;
+                        duplicateName = true;
                         break;
                     }
                 }
-                if (flag)
+                if (duplicateName)
                 {
                     MessageBox.Show("نام انتخابی ، تکراری می باشد . لطفا از نام دیگری استفاده نمایید");
                 }
