@@ -36,9 +36,9 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            string str = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
-            string str1 = str.Substring(0, str.IndexOf(' '));
-            WhereInvoiceDateSqlDataGrid = " AND ( InsertDate='" + str1 + "') ";
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
+            WhereInvoiceDateSqlDataGrid = " AND ( InsertDate='" + dateMiladi + "') ";
 
             radioButton_Mosavi.Checked = true;
             maskedEditBox_Kamtar.Enabled = false;
@@ -490,43 +490,43 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string str = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
-            string str1 = str.Substring(0, str.IndexOf(' '));
-            WhereInvoiceDateSqlDataGrid = " AND ( InsertDate='" + str1 + "') ";
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
+            WhereInvoiceDateSqlDataGrid = " AND ( InsertDate='" + dateMiladi + "') ";
             myWhereStr = WhereInvoiceDateSqlDataGrid;
             dataGridView1.DataSource = m_SpeedInvoiceMobileDA.FindDTO(myWhereStr, " Order by " + ColumnSearch + _SortMode);
         }
 
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string str = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
-            string str1 = str.Substring(0, str.IndexOf(' '));
-            WhereInvoiceDateSqlDataGrid = "AND ( InsertDate<'" + str1 + "') ";
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
+            WhereInvoiceDateSqlDataGrid = "AND ( InsertDate<'" + dateMiladi + "') ";
             myWhereStr = WhereInvoiceDateSqlDataGrid;
             dataGridView1.DataSource = m_SpeedInvoiceMobileDA.FindDTO(myWhereStr, " Order by " + ColumnSearch + _SortMode);
         }
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string str = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
-            string str1 = str.Substring(0, str.IndexOf(' '));
-            WhereInvoiceDateSqlDataGrid = "AND ( InsertDate>'" + str1 + "') ";
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
+            WhereInvoiceDateSqlDataGrid = "AND ( InsertDate>'" + dateMiladi + "') ";
             myWhereStr = WhereInvoiceDateSqlDataGrid;
             dataGridView1.DataSource = m_SpeedInvoiceMobileDA.FindDTO(myWhereStr, " Order by " + ColumnSearch + _SortMode);
         }
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            string str, str1, str2, str3;
+            string dateTimeMiladi1, dateMiladi1, dateTimeMiladi2, dateMiladi2;
             DateTime dt = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            str = dt.ToString();
-            str1 = str.Substring(0, str.IndexOf(' '));
+            dateTimeMiladi1 = dt.ToString();
+            dateMiladi1 = dateTimeMiladi1.Substring(0, dateTimeMiladi1.IndexOf(' '));
 
             DateTime dtST = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            str2 = dtST.ToString();
-            str3 = str2.Substring(0, str2.IndexOf(' '));
+            dateTimeMiladi2 = dtST.ToString();
+            dateMiladi2 = dateTimeMiladi2.Substring(0, dateTimeMiladi2.IndexOf(' '));
 
-            WhereInvoiceDateSqlDataGrid = " AND ( InsertDate>='" + str1 + "')  AND ( InsertDate<='" + str3 + "') ";
+            WhereInvoiceDateSqlDataGrid = " AND ( InsertDate>='" + dateMiladi1 + "')  AND ( InsertDate<='" + dateMiladi2 + "') ";
             myWhereStr = WhereInvoiceDateSqlDataGrid;
             dataGridView1.DataSource = m_SpeedInvoiceMobileDA.FindDTO(myWhereStr, " Order by " + ColumnSearch + _SortMode);
         }
