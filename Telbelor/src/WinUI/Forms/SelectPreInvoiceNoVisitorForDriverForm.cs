@@ -73,8 +73,8 @@ namespace Telbelor.WinUI.Forms
             // the time. The SQL then compares PreInvoiceDate with a yyyyMMdd date literal, which
             // the database reads the same way whatever the current culture.
             string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string str = mstr.Substring(0, mstr.IndexOf(' '));
-            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate='" + str + "') ";
+            string dateMiladi = mstr.Substring(0, mstr.IndexOf(' '));
+            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate='" + dateMiladi + "') ";
 
             // Only rows of type 'P' are listed. This fragment never changes while the form is
             // open.
@@ -942,9 +942,9 @@ namespace Telbelor.WinUI.Forms
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
             string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string str = mstr.Substring(0, mstr.IndexOf(' '));
+            string dateMiladi = mstr.Substring(0, mstr.IndexOf(' '));
 
-            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate='" + str + "') ";
+            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate='" + dateMiladi + "') ";
             WhereSqlDataGrid = " where (1=1) " +
                             WherePreInvoiceTypeSqlDataGrid +
                             WherePreInvoiceDateSqlDataGrid +
@@ -975,9 +975,9 @@ namespace Telbelor.WinUI.Forms
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
             string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string str = mstr.Substring(0, mstr.IndexOf(' '));
+            string dateMiladi = mstr.Substring(0, mstr.IndexOf(' '));
 
-            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate<'" + str + "') ";
+            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate<'" + dateMiladi + "') ";
             WhereSqlDataGrid = " where (1=1) " +
                             WherePreInvoiceTypeSqlDataGrid +
                             WherePreInvoiceDateSqlDataGrid +
@@ -1008,9 +1008,9 @@ namespace Telbelor.WinUI.Forms
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
             string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string str = mstr.Substring(0, mstr.IndexOf(' '));
+            string dateMiladi = mstr.Substring(0, mstr.IndexOf(' '));
 
-            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate>'" + str + "') ";
+            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate>'" + dateMiladi + "') ";
             WhereSqlDataGrid = " where (1=1) " +
                             WherePreInvoiceTypeSqlDataGrid +
                             WherePreInvoiceDateSqlDataGrid +
@@ -1042,12 +1042,12 @@ namespace Telbelor.WinUI.Forms
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
             string mstr1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string str1 = mstr1.Substring(0, mstr1.IndexOf(' '));
+            string dateMiladi1 = mstr1.Substring(0, mstr1.IndexOf(' '));
             string mstr2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string str2 = mstr2.Substring(0, mstr2.IndexOf(' '));
+            string dateMiladi2 = mstr2.Substring(0, mstr2.IndexOf(' '));
 
-            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate>='" + str1 +
-                                            "')  AND ( dbo.PreInvoice.PreInvoiceDate<='" + str2 + "') ";
+            WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate>='" + dateMiladi1 +
+                                            "')  AND ( dbo.PreInvoice.PreInvoiceDate<='" + dateMiladi2 + "') ";
             WhereSqlDataGrid = " where (1=1) " +
                             WherePreInvoiceTypeSqlDataGrid +
                             WherePreInvoiceDateSqlDataGrid +
