@@ -871,8 +871,8 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string str = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
-            string DateMiladi = str.Substring(0, str.IndexOf(' '));
+            string DateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string DateMiladi = DateTimeMiladi.Substring(0, DateTimeMiladi.IndexOf(' '));
             // The clause is stored and applied by RefreshGrid. Later buttons replace it rather
             // than combine with it.
             this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate='" + DateMiladi + "') ";
@@ -881,8 +881,8 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string str = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
-            string DateMiladi = str.Substring(0, str.IndexOf(' '));
+            string DateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string DateMiladi = DateTimeMiladi.Substring(0, DateTimeMiladi.IndexOf(' '));
             // Strictly before the date, so orders delivered on that day are excluded.
             this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate<'" + DateMiladi + "') ";
             RefreshGrid();
@@ -890,8 +890,8 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string str = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
-            string DateMiladi = str.Substring(0, str.IndexOf(' '));
+            string DateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string DateMiladi = DateTimeMiladi.Substring(0, DateTimeMiladi.IndexOf(' '));
             // Strictly after the date, so orders delivered on that day are excluded.
             this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate>'" + DateMiladi + "') ";
             RefreshGrid();
@@ -899,14 +899,14 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            string str1, DateMiladi1, str2, DateMiladi2;
+            string DateTimeMiladi1, DateMiladi1, DateTimeMiladi2, DateMiladi2;
             DateTime dt1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            str1 = dt1.ToString();
-            DateMiladi1 = str1.Substring(0, str1.IndexOf(' '));
+            DateTimeMiladi1 = dt1.ToString();
+            DateMiladi1 = DateTimeMiladi1.Substring(0, DateTimeMiladi1.IndexOf(' '));
 
             DateTime dt2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            str2 = dt2.ToString();
-            DateMiladi2 = str2.Substring(0, str2.IndexOf(' '));
+            DateTimeMiladi2 = dt2.ToString();
+            DateMiladi2 = DateTimeMiladi2.Substring(0, DateTimeMiladi2.IndexOf(' '));
             // Both ends are inclusive. With dates entered in reverse order, the range matches
             // nothing.
             this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate>='" + DateMiladi1 + "')" +
