@@ -183,8 +183,8 @@ namespace Telbelor.WinUI.Forms
                 this.NewMode = false;
                 int index = CustomerWorkTypeList.dv.CurrentRow.Index;
                 CustomerWorkTypeList.dv.CurrentCell = CustomerWorkTypeList.dv.Rows[CustomerWorkTypeList.dv.RowCount - 1].Cells[CustomerWorkTypeList.ColumnSearch];
-                int num = Convert.ToInt32(CustomerWorkTypeList.dv.CurrentRow.Cells["CustomerWorkTypeId"].Value);
-                this.MyCustomerWorkType = this.m_CustomerWorkTypeDA.GetById(num);
+                int customerWorkTypeId = Convert.ToInt32(CustomerWorkTypeList.dv.CurrentRow.Cells["CustomerWorkTypeId"].Value);
+                this.MyCustomerWorkType = this.m_CustomerWorkTypeDA.GetById(customerWorkTypeId);
                 this.FillForm(this.MyCustomerWorkType);
             }
         }
@@ -197,8 +197,8 @@ namespace Telbelor.WinUI.Forms
                 {
                     this.NewMode = false;
                     CustomerWorkTypeList.dv.CurrentCell = CustomerWorkTypeList.dv.Rows[index + 1].Cells[CustomerWorkTypeList.ColumnSearch];
-                    int num = Convert.ToInt32(CustomerWorkTypeList.dv.CurrentRow.Cells["CustomerWorkTypeId"].Value);
-                    this.MyCustomerWorkType = this.m_CustomerWorkTypeDA.GetById(num);
+                    int customerWorkTypeId = Convert.ToInt32(CustomerWorkTypeList.dv.CurrentRow.Cells["CustomerWorkTypeId"].Value);
+                    this.MyCustomerWorkType = this.m_CustomerWorkTypeDA.GetById(customerWorkTypeId);
                     this.FillForm(this.MyCustomerWorkType);
                 }
             }
@@ -212,8 +212,8 @@ namespace Telbelor.WinUI.Forms
                 {
                     this.NewMode = false;
                     CustomerWorkTypeList.dv.CurrentCell = CustomerWorkTypeList.dv.Rows[index - 1].Cells[CustomerWorkTypeList.ColumnSearch];
-                    int num = Convert.ToInt32(CustomerWorkTypeList.dv.CurrentRow.Cells["CustomerWorkTypeId"].Value);
-                    this.MyCustomerWorkType = this.m_CustomerWorkTypeDA.GetById(num);
+                    int customerWorkTypeId = Convert.ToInt32(CustomerWorkTypeList.dv.CurrentRow.Cells["CustomerWorkTypeId"].Value);
+                    this.MyCustomerWorkType = this.m_CustomerWorkTypeDA.GetById(customerWorkTypeId);
                     this.FillForm(this.MyCustomerWorkType);
                 }
             }
@@ -225,8 +225,8 @@ namespace Telbelor.WinUI.Forms
                 this.NewMode = false;
                 int index = CustomerWorkTypeList.dv.CurrentRow.Index;
                 CustomerWorkTypeList.dv.CurrentCell = CustomerWorkTypeList.dv.Rows[0].Cells[CustomerWorkTypeList.ColumnSearch];
-                int num = Convert.ToInt32(CustomerWorkTypeList.dv.CurrentRow.Cells["CustomerWorkTypeId"].Value);
-                this.MyCustomerWorkType = this.m_CustomerWorkTypeDA.GetById(num);
+                int customerWorkTypeId = Convert.ToInt32(CustomerWorkTypeList.dv.CurrentRow.Cells["CustomerWorkTypeId"].Value);
+                this.MyCustomerWorkType = this.m_CustomerWorkTypeDA.GetById(customerWorkTypeId);
                 this.FillForm(this.MyCustomerWorkType);
             }
         }
@@ -245,37 +245,37 @@ namespace Telbelor.WinUI.Forms
                 this.errorProvider1.SetError(this.textBox_CustomerWorkTypeCode, "لطفا کد گروه را وارد کنید");
                 return;
             }
-            bool flag = true;
+            bool canSave = true;
             if (this.NewMode)
             {
-                IList<CustomerWorkTypeDTO> list = this.m_CustomerWorkTypeDA.FindDTO(" where CustomerWorkTypeName='" + this.textBox_CustomerWorkTypeName.Text.Replace("'", "''") + "'");
-                if (list.Count > 0)
+                IList<CustomerWorkTypeDTO> sameNameTypes = this.m_CustomerWorkTypeDA.FindDTO(" where CustomerWorkTypeName='" + this.textBox_CustomerWorkTypeName.Text.Replace("'", "''") + "'");
+                if (sameNameTypes.Count > 0)
                 {
-                    string text = "نام گروه مشتری تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, text, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                    string message = "نام گروه مشتری تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                     {
-                        flag = true;
+                        canSave = true;
                     }
                     else
                     {
-                        flag = false;
+                        canSave = false;
                     }
                 }
-                if (flag)
+                if (canSave)
                 {
-                    IList<CustomerWorkTypeDTO> list2 = this.m_CustomerWorkTypeDA.FindDTO(" where CustomerWorkTypeCode='" + this.textBox_CustomerWorkTypeCode.Text.Replace("'", "''") + "'");
-                    if (list2.Count > 0)
+                    IList<CustomerWorkTypeDTO> sameCodeTypes = this.m_CustomerWorkTypeDA.FindDTO(" where CustomerWorkTypeCode='" + this.textBox_CustomerWorkTypeCode.Text.Replace("'", "''") + "'");
+                    if (sameCodeTypes.Count > 0)
                     {
-                        string text = "کد گروه مشتری تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, text, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        flag = false;
+                        string message = "کد گروه مشتری تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        canSave = false;
                         return;
                     }
                 }
             }
             else
             {
-                IList<CustomerWorkTypeDTO> list3 = this.m_CustomerWorkTypeDA.FindDTO(string.Concat(new object[]
+                IList<CustomerWorkTypeDTO> sameNameTypes = this.m_CustomerWorkTypeDA.FindDTO(string.Concat(new object[]
 				{
 					" where CustomerWorkTypeId <> ",
 					this.MyCustomerWorkType.CustomerWorkTypeId,
@@ -283,21 +283,21 @@ namespace Telbelor.WinUI.Forms
 					this.textBox_CustomerWorkTypeName.Text.Replace("'", "''"),
 					"'"
 				}));
-                if (list3.Count > 0)
+                if (sameNameTypes.Count > 0)
                 {
-                    string text = "نام گروه مشتری تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, text, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                    string message = "نام گروه مشتری تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                     {
-                        flag = true;
+                        canSave = true;
                     }
                     else
                     {
-                        flag = false;
+                        canSave = false;
                     }
                 }
-                if (flag)
+                if (canSave)
                 {
-                    IList<CustomerWorkTypeDTO> list4 = this.m_CustomerWorkTypeDA.FindDTO(string.Concat(new object[]
+                    IList<CustomerWorkTypeDTO> sameCodeTypes = this.m_CustomerWorkTypeDA.FindDTO(string.Concat(new object[]
 					{
 						" where CustomerWorkTypeId <> ",
 						this.MyCustomerWorkType.CustomerWorkTypeId,
@@ -305,16 +305,16 @@ namespace Telbelor.WinUI.Forms
 						this.textBox_CustomerWorkTypeCode.Text.Replace("'", "''"),
 						"'"
 					}));
-                    if (list4.Count > 0)
+                    if (sameCodeTypes.Count > 0)
                     {
-                        string text = "کد گروه مشتری تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, text, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        flag = false;
+                        string message = "کد گروه مشتری تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        canSave = false;
                         return;
                     }
                 }
             }
-            if (flag)
+            if (canSave)
             {
                 int customerWorkTypeId = this.MyCustomerWorkType.CustomerWorkTypeId;
                 this.MyCustomerWorkType.CustomerWorkTypeName = this.SafeFarsiStr(this.textBox_CustomerWorkTypeName.Text);
@@ -325,9 +325,9 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int num = 0;
-                    this.m_CustomerWorkTypeDA.Update(this.MyCustomerWorkType, out num);
-                    if (num != 0)
+                    int netWorkCode = 0;
+                    this.m_CustomerWorkTypeDA.Update(this.MyCustomerWorkType, out netWorkCode);
+                    if (netWorkCode != 0)
                     {
                         MessageBox.Show("گروه مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح گروه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
@@ -363,37 +363,37 @@ namespace Telbelor.WinUI.Forms
                 this.errorProvider1.SetError(this.textBox_CustomerWorkTypeCode, "لطفا کد گروه را وارد کنید");
                 return;
             }
-            bool flag = true;
+            bool canSave = true;
             if (this.NewMode)
             {
-                IList<CustomerWorkTypeDTO> list = this.m_CustomerWorkTypeDA.FindDTO(" where CustomerWorkTypeName='" + this.textBox_CustomerWorkTypeName.Text.Replace("'", "''") + "'");
-                if (list.Count > 0)
+                IList<CustomerWorkTypeDTO> sameNameTypes = this.m_CustomerWorkTypeDA.FindDTO(" where CustomerWorkTypeName='" + this.textBox_CustomerWorkTypeName.Text.Replace("'", "''") + "'");
+                if (sameNameTypes.Count > 0)
                 {
-                    string text = "نام گروه مشتری تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, text, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                    string message = "نام گروه مشتری تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                     {
-                        flag = true;
+                        canSave = true;
                     }
                     else
                     {
-                        flag = false;
+                        canSave = false;
                     }
                 }
-                if (flag)
+                if (canSave)
                 {
-                    IList<CustomerWorkTypeDTO> list2 = this.m_CustomerWorkTypeDA.FindDTO(" where CustomerWorkTypeCode='" + this.textBox_CustomerWorkTypeCode.Text.Replace("'", "''") + "'");
-                    if (list2.Count > 0)
+                    IList<CustomerWorkTypeDTO> sameCodeTypes = this.m_CustomerWorkTypeDA.FindDTO(" where CustomerWorkTypeCode='" + this.textBox_CustomerWorkTypeCode.Text.Replace("'", "''") + "'");
+                    if (sameCodeTypes.Count > 0)
                     {
-                        string text = "کد گروه مشتری تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, text, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        flag = false;
+                        string message = "کد گروه مشتری تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        canSave = false;
                         return;
                     }
                 }
             }
             else
             {
-                IList<CustomerWorkTypeDTO> list3 = this.m_CustomerWorkTypeDA.FindDTO(string.Concat(new object[]
+                IList<CustomerWorkTypeDTO> sameNameTypes = this.m_CustomerWorkTypeDA.FindDTO(string.Concat(new object[]
 				{
 					" where CustomerWorkTypeId <> ",
 					this.MyCustomerWorkType.CustomerWorkTypeId,
@@ -401,21 +401,21 @@ namespace Telbelor.WinUI.Forms
 					this.textBox_CustomerWorkTypeName.Text.Replace("'", "''"),
 					"'"
 				}));
-                if (list3.Count > 0)
+                if (sameNameTypes.Count > 0)
                 {
-                    string text = "نام گروه مشتری تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, text, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
+                    string message = "نام گروه مشتری تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                     {
-                        flag = true;
+                        canSave = true;
                     }
                     else
                     {
-                        flag = false;
+                        canSave = false;
                     }
                 }
-                if (flag)
+                if (canSave)
                 {
-                    IList<CustomerWorkTypeDTO> list4 = this.m_CustomerWorkTypeDA.FindDTO(string.Concat(new object[]
+                    IList<CustomerWorkTypeDTO> sameCodeTypes = this.m_CustomerWorkTypeDA.FindDTO(string.Concat(new object[]
 					{
 						" where CustomerWorkTypeId <> ",
 						this.MyCustomerWorkType.CustomerWorkTypeId,
@@ -423,16 +423,16 @@ namespace Telbelor.WinUI.Forms
 						this.textBox_CustomerWorkTypeCode.Text.Replace("'", "''"),
 						"'"
 					}));
-                    if (list4.Count > 0)
+                    if (sameCodeTypes.Count > 0)
                     {
-                        string text = "کد گروه مشتری تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, text, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        flag = false;
+                        string message = "کد گروه مشتری تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        canSave = false;
                         return;
                     }
                 }
             }
-            if (flag)
+            if (canSave)
             {
                 int customerWorkTypeId = this.MyCustomerWorkType.CustomerWorkTypeId;
                 this.MyCustomerWorkType.CustomerWorkTypeName = this.SafeFarsiStr(this.textBox_CustomerWorkTypeName.Text);
@@ -443,9 +443,9 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int num = 0;
-                    this.m_CustomerWorkTypeDA.Update(this.MyCustomerWorkType, out num);
-                    if (num != 0)
+                    int netWorkCode = 0;
+                    this.m_CustomerWorkTypeDA.Update(this.MyCustomerWorkType, out netWorkCode);
+                    if (netWorkCode != 0)
                     {
                         MessageBox.Show("گروه مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح گروه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
