@@ -190,8 +190,8 @@ namespace Telbelor.WinUI.Forms
                 IList<PakhshZoneDTO> liste = m_PakhshZoneDA.FindDTO(" where PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
                 if (liste.Count > 0)
                 {
-                    string str1 = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, str1, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
+                    string message = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                         result = true;
                     else
@@ -205,8 +205,8 @@ namespace Telbelor.WinUI.Forms
                     IList<PakhshZoneDTO> liste2 = m_PakhshZoneDA.FindDTO(" where PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
                     if (liste2.Count > 0)
                     {
-                        string str = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, str, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
+                        string message = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         result = false;
                         return;
@@ -221,8 +221,8 @@ namespace Telbelor.WinUI.Forms
                 IList<PakhshZoneDTO> liste = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
                 if (liste.Count > 0)
                 {
-                    string str1 = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, str1, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
+                    string message = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                         result = true;
                     else
@@ -234,8 +234,8 @@ namespace Telbelor.WinUI.Forms
                     IList<PakhshZoneDTO> liste2 = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
                     if (liste2.Count > 0)
                     {
-                        string str = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, str, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
+                        string message = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         result = false;
                         return;
@@ -323,8 +323,8 @@ namespace Telbelor.WinUI.Forms
                  IList<PakhshZoneDTO> liste = m_PakhshZoneDA.FindDTO(" where PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
                  if (liste.Count > 0)
                  {
-                     string str1 = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
-                     if (MsgBox.ShowMessage(0, str1, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
+                     string message = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
+                     if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                          result = true;
                      else
@@ -336,8 +336,8 @@ namespace Telbelor.WinUI.Forms
                      IList<PakhshZoneDTO> liste2 = m_PakhshZoneDA.FindDTO(" where PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
                      if (liste2.Count > 0)
                      {
-                         string str = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
-                         MsgBox.ShowMessage(0, str, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
+                         string message = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
+                         MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                          MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                          result = false;
                          return;
@@ -349,8 +349,8 @@ namespace Telbelor.WinUI.Forms
                  IList<PakhshZoneDTO> liste = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
                  if (liste.Count > 0)
                  {
-                     string str1 = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
-                     if (MsgBox.ShowMessage(0, str1, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
+                     string message = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
+                     if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
                          result = true;
                      else
@@ -362,8 +362,8 @@ namespace Telbelor.WinUI.Forms
                      IList<PakhshZoneDTO> liste2 = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
                      if (liste2.Count > 0)
                      {
-                         string str = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
-                         MsgBox.ShowMessage(0, str, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
+                         string message = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
+                         MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                          MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                          result = false;
                          return;
