@@ -194,18 +194,18 @@ namespace Telbelor.WinUI.Forms
         this._Error = true;
         this.errorProvider1.SetError(this.textBox1, "لطفا نام وضعیت عمومی را وارد کنید");
       }
-      bool flag = true;
+      bool canSave = true;
       string strMsg = "نام وضعیت عمومی تكراري است . آيا ثبت شود ؟";
       IList<CommonStatusDTO> commonStatusDtoList = this.m_CommonStatusDA.FindDTO(" where CommonStatusName='" + this.textBox1.Text.Replace("'", "''") + "'");
       if (commonStatusDtoList.Count > 0 && this.NewMode)
-        flag = MsgBox.ShowMessage(0, strMsg, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK;
-      if (this._Error || !flag)
+        canSave = MsgBox.ShowMessage(0, strMsg, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK;
+      if (this._Error || !canSave)
         return;
-      int num1 = this.CommonStatus_Data.CommonStatusId;
+      int commonStatusId = this.CommonStatus_Data.CommonStatusId;
       this.CommonStatus_Data.CommonStatusName = SafeFarsiStr(this.textBox1.Text);
       if (this.NewMode)
       {
-        num1 = this.m_CommonStatusDA.Insert(this.CommonStatus_Data);
+        commonStatusId = this.m_CommonStatusDA.Insert(this.CommonStatus_Data);
       }
       else
       {
@@ -218,7 +218,7 @@ namespace Telbelor.WinUI.Forms
       CommonStatusList.dv.DataSource = (object) this.m_CommonStatusDA.FindDTO(CommonStatusList.myWhereStr + " Order by " + CommonStatusList.ColumnSearch + CommonStatusList._SortMode);
       for (int index = 0; index < CommonStatusList.dv.RowCount; ++index)
       {
-        if (Convert.ToInt32(CommonStatusList.dv.Rows[index].Cells["CommonStatusId"].Value) == num1)
+        if (Convert.ToInt32(CommonStatusList.dv.Rows[index].Cells["CommonStatusId"].Value) == commonStatusId)
         {
           CommonStatusList.dv.CurrentCell = CommonStatusList.dv.Rows[index].Cells[CommonStatusList.ColumnSearch];
           CommonStatusList.dv.FirstDisplayedScrollingRowIndex = index;
@@ -241,18 +241,18 @@ namespace Telbelor.WinUI.Forms
         this._Error = true;
         this.errorProvider1.SetError(this.textBox1, "لطفا نام وضعیت عمومی را وارد کنید");
       }
-      bool flag = true;
+      bool canSave = true;
       string strMsg = "نام وضعیت عمومی تكراري است . آيا ثبت شود ؟";
       IList<CommonStatusDTO> commonStatusDtoList = this.m_CommonStatusDA.FindDTO(" where CommonStatusName='" + this.textBox1.Text.Replace("'", "''") + "'");
       if (commonStatusDtoList.Count > 0 && this.NewMode)
-        flag = MsgBox.ShowMessage(0, strMsg, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK;
-      if (this._Error || !flag)
+        canSave = MsgBox.ShowMessage(0, strMsg, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK;
+      if (this._Error || !canSave)
         return;
-      int num1 = this.CommonStatus_Data.CommonStatusId;
+      int commonStatusId = this.CommonStatus_Data.CommonStatusId;
       this.CommonStatus_Data.CommonStatusName = SafeFarsiStr(this.textBox1.Text);
       if (this.NewMode)
       {
-        num1 = this.m_CommonStatusDA.Insert(this.CommonStatus_Data);
+        commonStatusId = this.m_CommonStatusDA.Insert(this.CommonStatus_Data);
         int rowCount = CommonStatusList.dv.RowCount;
       }
       else
@@ -267,7 +267,7 @@ namespace Telbelor.WinUI.Forms
       CommonStatusList.dv.DataSource = (object) this.m_CommonStatusDA.FindDTO(CommonStatusList.myWhereStr + " Order by " + CommonStatusList.ColumnSearch + CommonStatusList._SortMode);
       for (int index = 0; index < CommonStatusList.dv.RowCount; ++index)
       {
-        if (Convert.ToInt32(CommonStatusList.dv.Rows[index].Cells["CommonStatusId"].Value) == num1)
+        if (Convert.ToInt32(CommonStatusList.dv.Rows[index].Cells["CommonStatusId"].Value) == commonStatusId)
         {
           CommonStatusList.dv.CurrentCell = CommonStatusList.dv.Rows[index].Cells[CommonStatusList.ColumnSearch];
           CommonStatusList.dv.FirstDisplayedScrollingRowIndex = index;
