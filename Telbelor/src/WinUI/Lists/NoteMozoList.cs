@@ -276,12 +276,12 @@ namespace Telbelor.WinUI.Lists
                     NoteMozoForm form = new NoteMozoForm(getById);
                     if (form.ShowDialog() == DialogResult.OK)
                     {
-                        int num2;
-                        this.m_NoteMozoDA.Update(form.My_NoteMozo, out num2);
+                        int netWorkCode;
+                        this.m_NoteMozoDA.Update(form.My_NoteMozo, out netWorkCode);
                         this.dataGridView1.DataSource = this.m_NoteMozoDA.FindDTO(this.myWhereStr + " order by " + this.ColumnSearch + this._SortMode);
-                        // A non-zero num2 is reported as a change made by another user. The list
+                        // A non-zero netWorkCode is reported as a change made by another user. The list
                         // has already been reloaded by then.
-                        if (num2 != 0)
+                        if (netWorkCode != 0)
                         {
                             MessageBox.Show("سطر مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح سطر ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                         }
@@ -421,18 +421,18 @@ namespace Telbelor.WinUI.Lists
             this.Sayer_toolStripButton.Visible = false;
             this.toolStripSeparator4.Visible = false;
             this.toolStripSeparator5.Visible = false;
-            int idByName = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormLeft");
-            int num2 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormTop");
-            int num3 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormHeight");
-            int num4 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormWidth");
+            int left = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormLeft");
+            int top = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormTop");
+            int height = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormHeight");
+            int width = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "NoteMozoListFormWidth");
             // A stored height or width of zero or less leaves the designer position and size
             // untouched. Left and Top are applied only together with them.
-            if ((num3 > 0) && (num4 > 0))
+            if ((height > 0) && (width > 0))
             {
-                base.Left = idByName;
-                base.Top = num2;
-                base.Height = num3;
-                base.Width = num4;
+                base.Left = left;
+                base.Top = top;
+                base.Height = height;
+                base.Width = width;
             }
         }
 
@@ -450,10 +450,10 @@ namespace Telbelor.WinUI.Lists
                 // UserId and the Sabt fields are set here, not in the form, so a new subject
                 // always carries the current user and time.
                 form.My_NoteMozo.UserId = HomePage.CurrentUser_Data.UserId;
-                string str = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
+                string shamsiDate = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
                 // Today's date is converted to a Shamsi string and back, so SabtDate holds the
                 // result of that round trip rather than DateTime.Now itself.
-                form.My_NoteMozo.SabtDate = this.m_CommonDA.ShamsiToMiladi(str);
+                form.My_NoteMozo.SabtDate = this.m_CommonDA.ShamsiToMiladi(shamsiDate);
                 form.My_NoteMozo.SabtTime = this.m_CommonDA.CurrentTimeLong();
                 // SabtDay is computed from SabtDate, so it must come after that assignment.
                 form.My_NoteMozo.SabtDay = this.m_CommonDA.RetDayOfWeak(form.My_NoteMozo.SabtDate);
