@@ -388,7 +388,7 @@ namespace Telbelor.WinUI.Lists
                 return;
             }
 
-            string str1 = SafeFarsiStr(textBox_StartWith.Text);
+            string startWith = SafeFarsiStr(textBox_StartWith.Text);
 
             if (ColumnSearch.IndexOf("ProductCode") > 0)
             {
@@ -398,18 +398,18 @@ namespace Telbelor.WinUI.Lists
             {
                 if (ColumnSearch == "ProductCode")
                 {
-                    if (str1.Trim().Length > 0)
+                    if (startWith.Trim().Length > 0)
                     {
                         if (UseBarCodeReader && UseDijiBarCode)
                         {
-                            if (str1.Trim().Substring(0, 1) == VaznFlagCode.Substring(0, 1) ||
-                                 str1.Trim().Substring(0, 1) == FewFlagCode.Substring(0, 1)) 
+                            if (startWith.Trim().Substring(0, 1) == VaznFlagCode.Substring(0, 1) ||
+                                 startWith.Trim().Substring(0, 1) == FewFlagCode.Substring(0, 1)) 
                             {
-                                if (str1.Trim().Length > 2)
+                                if (startWith.Trim().Length > 2)
                                 {
-                                    if ((str1.Trim().Substring(0, 2) == VaznFlagCode ||
-                                          str1.Trim().Substring(0, 2) == FewFlagCode) &&
-                                          dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(str1.Trim().Substring(2)))
+                                    if ((startWith.Trim().Substring(0, 2) == VaznFlagCode ||
+                                          startWith.Trim().Substring(0, 2) == FewFlagCode) &&
+                                          dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(startWith.Trim().Substring(2)))
                                     {
                                         dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                                         dataGridView1.FirstDisplayedScrollingRowIndex = i;
@@ -418,7 +418,7 @@ namespace Telbelor.WinUI.Lists
                                 }
                                 else
                                 {
-                                    if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(str1.Trim()))
+                                    if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(startWith.Trim()))
                                     {
                                         dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                                         dataGridView1.FirstDisplayedScrollingRowIndex = i;
@@ -428,7 +428,7 @@ namespace Telbelor.WinUI.Lists
                             }
                             else
                             {
-                                if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(str1.Trim()))
+                                if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(startWith.Trim()))
                                 {
                                     dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                                     dataGridView1.FirstDisplayedScrollingRowIndex = i;
@@ -438,7 +438,7 @@ namespace Telbelor.WinUI.Lists
                         }
                         else
                         {
-                            if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(str1.Trim()))
+                            if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(startWith.Trim()))
                             {
                                 dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                                 dataGridView1.FirstDisplayedScrollingRowIndex = i;
@@ -449,7 +449,7 @@ namespace Telbelor.WinUI.Lists
                 }
                 else
                 {
-                    if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(str1.Trim()))
+                    if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().Trim().StartsWith(startWith.Trim()))
                     {
                         dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                         dataGridView1.FirstDisplayedScrollingRowIndex = i;
