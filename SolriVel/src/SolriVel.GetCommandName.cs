@@ -901,10 +901,10 @@ namespace SolriVel
                         l = MyString.Length;
                     }
                 }
-                char[] array = MyString.ToCharArray();
+                char[] chars = MyString.ToCharArray();
                 // Code page 1256 gives one byte per character, so l also counts the bytes. Input
                 // longer than 48 bytes overruns chAddr.
-                byte[] t = System.Text.Encoding.GetEncoding(1256).GetBytes(array);
+                byte[] t = System.Text.Encoding.GetEncoding(1256).GetBytes(chars);
 
                 for (int t2 = 0; t2 < t.Length; t2++) chAddr[t2] = t[t2];
                 FillShopAndDirectKeyToIndex();
