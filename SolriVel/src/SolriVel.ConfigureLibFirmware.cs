@@ -330,16 +330,16 @@ namespace SolriVel
                 KalaBytes[i + 1] = KalaBytes[i];
             }
             KalaBytes[0] = 20;
-            int num = KalaBytes.Length;
-            if (num > 20)
+            int length = KalaBytes.Length;
+            if (length > 20)
             {
-                num = 20;
+                length = 20;
             }
             // BSD covers at most the first 20 bytes, so anything beyond index 19 is ignored.
-            int num2 = BSD(KalaBytes, 0, num);
-            num2 = num2 << 1;
+            int bsd = BSD(KalaBytes, 0, length);
+            bsd = bsd << 1;
             // The left shift and the 0xfe mask always give an even number from 0 to 254.
-            return (num2 & 0xfe);
+            return (bsd & 0xfe);
         }
 
         private FirmwareUpdateResponse analayseResponse(byte[] response)
