@@ -56,8 +56,8 @@ namespace Telbelor.WinUI.Forms
             this.textBox_ColCode.Text = this.Sarfasl_Data.Col_Code;
             this.textBox_MoienJustCode.Text = this.m_SarfaslDA.RetMaxMoienCode(this.Sarfasl_Data.Col_Code);
             TextBox textBoxMoienCode = this.textBox_MoienCode;
-            string text = this.Sarfasl_Data.Col_Code + this.textBox_MoienJustCode.Text;
-            textBoxMoienCode.Text = text;
+            string fullMoienCode = this.Sarfasl_Data.Col_Code + this.textBox_MoienJustCode.Text;
+            textBoxMoienCode.Text = fullMoienCode;
             this.textBox_MoienName.Select();
         }
 
@@ -178,8 +178,8 @@ namespace Telbelor.WinUI.Forms
                         TextBox textBoxMoienCode = this.textBox_MoienCode;
                         string sarfaslCode = this.Sarfasl_Data.Col_Code;
                         string moienCode = this.m_SarfaslDA.RetMaxMoienCode(this.Sarfasl_Data.Col_Code);
-                        string str = sarfaslCode + moienCode;
-                        textBoxMoienCode.Text = str;
+                        string fullMoienCode = sarfaslCode + moienCode;
+                        textBoxMoienCode.Text = fullMoienCode;
                         this.textBox_MoienName.Select();
                         this.Close();
                     }
@@ -211,8 +211,8 @@ namespace Telbelor.WinUI.Forms
                     TextBox textBoxMoienCode = this.textBox_MoienCode;
                     string sarfaslCode = this.Sarfasl_Data.Col_Code;
                     string moienCode = this.m_SarfaslDA.RetMaxMoienCode(this.Sarfasl_Data.Col_Code);
-                    string str = sarfaslCode + moienCode;
-                    textBoxMoienCode.Text = str;
+                    string fullMoienCode = sarfaslCode + moienCode;
+                    textBoxMoienCode.Text = fullMoienCode;
                     this.textBox_MoienName.Select();
                     this.Close();
                 }
@@ -232,8 +232,8 @@ namespace Telbelor.WinUI.Forms
             this.textBox_ColName.Text = this.m_SarfaslDA.GetColNameByCode(this.Sarfasl_Data.Col_Code);
             this.textBox_ColCode.Text = this.Sarfasl_Data.Col_Code;
             TextBox textBoxMoienCode = this.textBox_MoienCode;
-            string text = this.Sarfasl_Data.Col_Code + this.m_SarfaslDA.RetMaxMoienCode(this.Sarfasl_Data.Col_Code);
-            textBoxMoienCode.Text = text;
+            string fullMoienCode = this.Sarfasl_Data.Col_Code + this.m_SarfaslDA.RetMaxMoienCode(this.Sarfasl_Data.Col_Code);
+            textBoxMoienCode.Text = fullMoienCode;
             this.textBox_MoienName.Select();
         }
 
@@ -300,29 +300,29 @@ namespace Telbelor.WinUI.Forms
                     TextBox textBoxMoienCode1 = this.textBox_MoienCode;
                     string textBoxColCode1 = this.textBox_ColCode.Text;
                     string moienJustCode1 = this.textBox_MoienJustCode.Text;
-                    string str1 = textBoxColCode1 + "000" + moienJustCode1;
-                    textBoxMoienCode1.Text = str1;
+                    string fullMoienCode1 = textBoxColCode1 + "000" + moienJustCode1;
+                    textBoxMoienCode1.Text = fullMoienCode1;
                     break;
                 case 2:
                     TextBox textBoxMoienCode2 = this.textBox_MoienCode;
                     string textBoxColCode2 = this.textBox_ColCode.Text;
                     string moienJustCode2 = this.textBox_MoienJustCode.Text;
-                    string str2 = textBoxColCode2 + "00" + moienJustCode2;
-                    textBoxMoienCode2.Text = str2;
+                    string fullMoienCode2 = textBoxColCode2 + "00" + moienJustCode2;
+                    textBoxMoienCode2.Text = fullMoienCode2;
                     break;
                 case 3:
                     TextBox textBoxMoienCode3 = this.textBox_MoienCode;
                     string textBoxColCode3 = this.textBox_ColCode.Text;
                     string moienJustCode3 = this.textBox_MoienJustCode.Text;
-                    string str3 = textBoxColCode3 + "0" + moienJustCode3;
-                    textBoxMoienCode3.Text = str3;
+                    string fullMoienCode3 = textBoxColCode3 + "0" + moienJustCode3;
+                    textBoxMoienCode3.Text = fullMoienCode3;
                     break;
                 case 4:
                     TextBox textBoxMoienCode4 = this.textBox_MoienCode;
                     string textBoxColCode4 = this.textBox_ColCode.Text;
                     string moienJustCode4 = this.textBox_MoienJustCode.Text;
-                    string str4 = textBoxColCode4 + moienJustCode4;
-                    textBoxMoienCode4.Text = str4;
+                    string fullMoienCode4 = textBoxColCode4 + moienJustCode4;
+                    textBoxMoienCode4.Text = fullMoienCode4;
                     break;
             }
         }
