@@ -118,9 +118,9 @@ namespace Telbelor.DA.SalarayDA
             int theArrayLen = theBim_WageData.MyTimeStamp.GetLength(0);
             for (int i = 0; i < theArrayLen; i++)
             {
-                string str1 = Bim_WageData.MyTimeStamp.GetValue(i).ToString();
-                string str2 = theBim_WageData.MyTimeStamp.GetValue(i).ToString();
-                if (str1 != str2)
+                string sourceVersion = Bim_WageData.MyTimeStamp.GetValue(i).ToString();
+                string currentVersion = theBim_WageData.MyTimeStamp.GetValue(i).ToString();
+                if (sourceVersion != currentVersion)
                 {
                     NetWorkCode = 1;
                     return;
