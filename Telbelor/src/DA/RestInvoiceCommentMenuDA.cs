@@ -141,9 +141,9 @@ namespace Telbelor.DA
             int length = myRestInvoiceCommentMenuDATA.MyTimeStamp.GetLength(0);//length is 8
             for (int i = 0; i < length; i++)
             {
-                string str1 = RestInvoiceCommentMenuData.MyTimeStamp.GetValue(i).ToString();
-                string str2 = myRestInvoiceCommentMenuDATA.MyTimeStamp.GetValue(i).ToString();
-                if (str1 != str2)
+                string sourceVersion = RestInvoiceCommentMenuData.MyTimeStamp.GetValue(i).ToString();
+                string currentVersion = myRestInvoiceCommentMenuDATA.MyTimeStamp.GetValue(i).ToString();
+                if (sourceVersion != currentVersion)
                 {
                     NetWorkCode = 1; // تغییر یافته است نمی توان رکورد را ذخیره کرد
                     return;
