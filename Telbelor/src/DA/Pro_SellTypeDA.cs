@@ -71,9 +71,9 @@ namespace Telbelor.DA
             int len = Obj_DB.MyTimeStamp.GetLength(0);
             for (int i = 0; i < len; i++)
             {
-                string str1 = Pro_SellType_Data.MyTimeStamp.GetValue(i).ToString();
-                string str2 = Obj_DB.MyTimeStamp.GetValue(i).ToString();
-                if (str1 != str2)
+                string sourceVersion = Pro_SellType_Data.MyTimeStamp.GetValue(i).ToString();
+                string currentVersion = Obj_DB.MyTimeStamp.GetValue(i).ToString();
+                if (sourceVersion != currentVersion)
                 {
                     NetWorkCode = 1;
                     return;
