@@ -126,11 +126,11 @@ namespace Telbelor.DA
                                         com1.Parameters.AddWithValue("@Comment", SefareshChapData.My_Invoice_TolidDATA.Comment);
                                         com1.Parameters.AddWithValue("@UserId", SefareshChapData.My_Invoice_TolidDATA.UserId);
                                         com1.Parameters.AddWithValue("@TolidFormulaId", SefareshChapData.My_Invoice_TolidDATA.TolidFormulaId);
-                                        object obj = com1.ExecuteScalar();
+                                        object result = com1.ExecuteScalar();
                                         int Invoice_TolidId = 0;
-                                        if (obj != null)
+                                        if (result != null)
                                         {
-                                            Invoice_TolidId = Convert.ToInt32(obj);
+                                            Invoice_TolidId = Convert.ToInt32(result);
                                         }
                                         UpdateInvoice_TolidId(SefareshChapData.SefareshChapId, Invoice_TolidId, com1);
                                         decimal ConvertionFactor = 0;
@@ -440,9 +440,9 @@ namespace Telbelor.DA
                 int MyTimeStampLength = OldMyDATA.MyTimeStamp.GetLength(0);
                 for (int i = 0; i < MyTimeStampLength; i++)
                 {
-                    string str1 = SefareshChapData.MyTimeStamp.GetValue(i).ToString();
-                    string str2 = OldMyDATA.MyTimeStamp.GetValue(i).ToString();
-                    if (str1 != str2)
+                    string sourceVersion = SefareshChapData.MyTimeStamp.GetValue(i).ToString();
+                    string currentVersion = OldMyDATA.MyTimeStamp.GetValue(i).ToString();
+                    if (sourceVersion != currentVersion)
                     {
                         NetWorkCode = 1;
                         return;
@@ -799,11 +799,11 @@ namespace Telbelor.DA
                                             com1.Parameters.AddWithValue("@Comment", SefareshChapData.My_Invoice_TolidDATA.Comment);
                                             com1.Parameters.AddWithValue("@UserId", SefareshChapData.My_Invoice_TolidDATA.UserId);
                                             com1.Parameters.AddWithValue("@TolidFormulaId", SefareshChapData.My_Invoice_TolidDATA.TolidFormulaId);
-                                            object obj = com1.ExecuteScalar();
+                                            object result = com1.ExecuteScalar();
                                             int Invoice_TolidId = 0;
-                                            if (obj != null)
+                                            if (result != null)
                                             {
-                                                Invoice_TolidId = Convert.ToInt32(obj);
+                                                Invoice_TolidId = Convert.ToInt32(result);
                                             }
 
                                             decimal ConvertionFactor = 0;
@@ -1218,8 +1218,8 @@ namespace Telbelor.DA
                     try
                     {
                         con.Open();
-                        object obj1 = com.ExecuteScalar();
-                        MaxSefareshNumber = Convert.ToInt32(obj1);
+                        object result = com.ExecuteScalar();
+                        MaxSefareshNumber = Convert.ToInt32(result);
                     }
                     catch (Exception EX)
                     {
@@ -1259,8 +1259,8 @@ namespace Telbelor.DA
                     try
                     {
                         con.Open();
-                        object obj1 = com.ExecuteScalar();
-                        TotalRecord = Convert.ToInt32(obj1);
+                        object result = com.ExecuteScalar();
+                        TotalRecord = Convert.ToInt32(result);
                     }
                     catch (Exception EX)
                     {
