@@ -29,10 +29,10 @@ namespace Telbelor.DA
             int LengthIn = mySD.MyTimeStamp.GetLength(0);
             for (int i = 0; i < LengthIn;i++ )
             {
-                String obj1 = myData.MyTimeStamp.GetValue(i).ToString();
-                String obj2 = mySD.MyTimeStamp.GetValue(i).ToString();
+                String sourceVersion = myData.MyTimeStamp.GetValue(i).ToString();
+                String currentVersion = mySD.MyTimeStamp.GetValue(i).ToString();
 
-                if (obj1 != obj2)
+                if (sourceVersion != currentVersion)
                 {
                     NetWorkCode = 1;
                     return;
