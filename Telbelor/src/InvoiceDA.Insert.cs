@@ -146,13 +146,13 @@ namespace Telbelor
                             try
                             {
                                 //ایجاد فاکتور
-                                object obj = _OldInvoice == null ? mycommand.ExecuteScalar() : UpdateHeader(Invoice_Data, _OldInvoice, _BaskulInvoice, mycommand);
+                                object result = _OldInvoice == null ? mycommand.ExecuteScalar() : UpdateHeader(Invoice_Data, _OldInvoice, _BaskulInvoice, mycommand);
                                 // If the stored procedure returns no value, the id stays 0. Child
                                 // rows below would then be written with InvoiceId 0.
                                 InsertedInvoiceId = 0;
-                                if (obj != null)
+                                if (result != null)
                                 {
-                                    InsertedInvoiceId = System.Convert.ToInt32(obj);
+                                    InsertedInvoiceId = System.Convert.ToInt32(result);
                                 }
                                 // The id is written back onto the caller's object, so later code
                                 // such as the branch voucher record can read it from Invoice_Data.
@@ -3908,15 +3908,15 @@ namespace Telbelor
                         bool sendnewsavesms = softwaresettingda.GetBoolByName("SendSMSAfterSharjRFID");
                         if (sendnewsavesms == true)
                         {
-                            string str1 = Invoice_Data.theCustomer.FullName + " ضمن تشکر از خرید شما مبلغ " + commonda.FixedMyNumber(Invoice_Data.SharjRFID.ToString())
+                            string smsText = Invoice_Data.theCustomer.FullName + " ضمن تشکر از خرید شما مبلغ " + commonda.FixedMyNumber(Invoice_Data.SharjRFID.ToString())
                                 + " ریال بابت خرید امروز به حسابتان شارژ شد ";
                             // The expiry sentence is added only for a positive number of days.
                             if (expireday > 0)
                             {
-                                str1 = str1 + "\nو " + expireday.ToString() + " روز فرصت دارید تا از آن استفاده نمایید ";
+                                smsText = smsText + "\nو " + expireday.ToString() + " روز فرصت دارید تا از آن استفاده نمایید ";
                             }
-                            str1 = str1 + "\nمورخه : " + commonda.MiladiToShamsi(DateTime.Now);
-                            SendSMSToOneCustomerFromSpeed(Invoice_Data.theCustomer, str1, true);
+                            smsText = smsText + "\nمورخه : " + commonda.MiladiToShamsi(DateTime.Now);
+                            SendSMSToOneCustomerFromSpeed(Invoice_Data.theCustomer, smsText, true);
                         }
                     }
                     else
