@@ -125,8 +125,8 @@ namespace Telbelor
                         {
                             if (myReader.Read())
                             {
-                                string str1 = myReader["TotalPrice"].ToString();
-                                if (str1 != "")
+                                string totalPriceText = myReader["TotalPrice"].ToString();
+                                if (totalPriceText != "")
                                 {
                                     TotalPrice = Convert.ToDecimal(myReader["TotalPrice"]);
                                 }
@@ -168,8 +168,8 @@ namespace Telbelor
                         {
                             if (myReader.Read())
                             {
-                                string str1 = myReader["SumBesBed"].ToString();
-                                if (str1 != "")
+                                string sumBesBedText = myReader["SumBesBed"].ToString();
+                                if (sumBesBedText != "")
                                 {
                                     TotalPrice = Convert.ToDecimal(myReader["SumBesBed"]);
                                 }
@@ -208,8 +208,8 @@ namespace Telbelor
                         {
                             if (myReader.Read())
                             {
-                                string str1 = myReader["TotalDiscount"].ToString();
-                                if (str1 != "")
+                                string totalDiscountText = myReader["TotalDiscount"].ToString();
+                                if (totalDiscountText != "")
                                 {
                                     TotalDiscount = Convert.ToDecimal(myReader["TotalDiscount"]);
                                 }
