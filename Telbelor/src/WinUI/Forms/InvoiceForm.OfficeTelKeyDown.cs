@@ -300,25 +300,25 @@ public partial class InvoiceForm : System.Windows.Forms.Form
                         if (comboBox_Customer.SelectedValue != null)
                         {
                             label_FewInvoiceOfCustomerInInvoiceForm.Visible = true;
-                            string text1 = "";
+                            string fewInvoiceCaption = "";
                             switch (mych)
                             {
                                 case Telbelor.DALAction.Forosh:
-                                    text1 = "تعداد فاکتور فروش طرف حساب : ";
+                                    fewInvoiceCaption = "تعداد فاکتور فروش طرف حساب : ";
                                     break;
                                 case Telbelor.DALAction.BargashtAzForosh:
-                                    text1 = "تعداد فاکتور برگشت از فروش طرف حساب : ";
+                                    fewInvoiceCaption = "تعداد فاکتور برگشت از فروش طرف حساب : ";
                                     break;
                                 case Telbelor.DALAction.Kharid:
-                                    text1 = "تعداد فاکتور خرید طرف حساب : ";
+                                    fewInvoiceCaption = "تعداد فاکتور خرید طرف حساب : ";
                                     break;
                                 case Telbelor.DALAction.BargashtAzKharid:
-                                    text1 = "تعداد فاکتور برگشت از خرید طرف حساب : ";
+                                    fewInvoiceCaption = "تعداد فاکتور برگشت از خرید طرف حساب : ";
                                     break;
                             }
                             int FewInvoiceOfCustomer = m_InvoiceDA.RETFewInvoiceOfCustomer(mych, System.Convert.ToInt32(comboBox_Customer.SelectedValue));
-                            string text2 = FewInvoiceOfCustomer.ToString();
-                            label_FewInvoiceOfCustomerInInvoiceForm.Text = text1 + text2;
+                            string fewInvoiceText = FewInvoiceOfCustomer.ToString();
+                            label_FewInvoiceOfCustomerInInvoiceForm.Text = fewInvoiceCaption + fewInvoiceText;
                         }
                         else
                         {
