@@ -541,8 +541,8 @@ namespace Telbelor
                         // date. Ordinary users see only their own invoices. Supervisors and
                         // UserMiani users pass 0, which is used here as the all-users value. An
                         // empty result shows a message instead of an empty form.
-                        bool flag = m_SoftwareSettingDA.GetBoolByName("TaeedSeparateByDate");
-                        if (flag == true)
+                        bool taeedSeparateByDate = m_SoftwareSettingDA.GetBoolByName("TaeedSeparateByDate");
+                        if (taeedSeparateByDate == true)
                         {
                             SpeedInvoiceDA spda = new SpeedInvoiceDA();
                             IList<Telbelor.Model.DTO.TaeedSeparateByDateDTO> TaeedSeparateByDateDTO_list = new List<Telbelor.Model.DTO.TaeedSeparateByDateDTO>();
@@ -596,8 +596,8 @@ namespace Telbelor
                         }
                         // Same date-grouped flow as above for kind 'D'. The not-found message
                         // shown here is the same text as the 'S' branch.
-                        bool flag = m_SoftwareSettingDA.GetBoolByName("TaeedSeparateByDate");
-                        if (flag == true)
+                        bool taeedSeparateByDate = m_SoftwareSettingDA.GetBoolByName("TaeedSeparateByDate");
+                        if (taeedSeparateByDate == true)
                         {
                             SpeedInvoiceDA spda = new SpeedInvoiceDA();
                             IList<Telbelor.Model.DTO.TaeedSeparateByDateDTO> TaeedSeparateByDateDTO_list = new List<Telbelor.Model.DTO.TaeedSeparateByDateDTO>();
@@ -849,17 +849,17 @@ namespace Telbelor
                     m_SanadDATA.End_Save = false;
                     m_SanadDATA.SanadType = 30;
 
-                    bool flag3 = false;
+                    bool daemiSanadError = false;
                     // A document may not be dated before the date returned by
                     // DateOfFirstDaemiSanad. Its message says documents after that date are
                     // already final. The flag set by reference makes the method stop silently,
                     // even when the date itself passes the check.
-                    if (m_SanadDATA.SanadDate < m_SanadDA.DateOfFirstDaemiSanad(ref flag3))
+                    if (m_SanadDATA.SanadDate < m_SanadDA.DateOfFirstDaemiSanad(ref daemiSanadError))
                     {
                         MessageBox.Show("شما در این تاریخ نمیتوانید سند دیگری وارد کنید ، \n چون اسناد وارده بعد از این تاریخ قطعی شده اند. ");
                         return;
                     }
-                    if (flag3 == true)
+                    if (daemiSanadError == true)
                     {
                         return;
                     }
