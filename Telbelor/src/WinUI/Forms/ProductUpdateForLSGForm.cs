@@ -272,16 +272,16 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void uiButton1_Click(object sender, EventArgs e)
         {
-            bool flag = false;
-            // Stays true only when no row is ticked; it and flag are never both true.
-            bool flag2 = true; //برای حالتی که هیچ سطری انتخاب نشده  
+            bool productAdded = false;
+            // Stays true only when no row is ticked; it and productAdded are never both true.
+            bool noneSelected = true; //برای حالتی که هیچ سطری انتخاب نشده  
 
             IList<ProductData> DataTemp = new List<ProductData>();
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
                 if (Convert.ToBoolean(dataGridView1.Rows[i].Cells["IsSelect"].Value))
                 {
-                    flag2 = false; 
+                    noneSelected = false; 
 
                     // This is why ProductId is kept as a hidden column rather than removed.
                     int ProductId = Convert.ToInt32(dataGridView1.Rows[i].Cells["ProductId"].Value);
@@ -302,7 +302,7 @@ namespace Telbelor.WinUI.Forms
                                         #endregion
 
                                         DataTemp.Add(product);
-                                        flag = true;
+                                        productAdded = true;
                                     }
                                     catch (Exception ex)
                                     {
@@ -336,9 +336,9 @@ namespace Telbelor.WinUI.Forms
                 }
             }
 
-            // Any failing row has already returned, so reaching here with flag set means every
+            // Any failing row has already returned, so reaching here with productAdded set means every
             // ticked row passed.
-            if (flag)
+            if (productAdded)
             {
                 MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nکالاهایی که برای آنها پیغام خطایی صادر نشد ، در حافظه ترازو تعریف شد" + "\n\n", " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 
@@ -406,7 +406,7 @@ namespace Telbelor.WinUI.Forms
                 this.Close();
             }
 
-            if (flag2)
+            if (noneSelected)
             {
                 if (MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است" + "\n\n" + "آیا می خواهید خارج شوید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
