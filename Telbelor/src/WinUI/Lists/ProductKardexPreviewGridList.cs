@@ -299,16 +299,16 @@ namespace Telbelor.WinUI.Lists
 			this.Text = "نام کالا = " + Convert.ToString(this.ds.Tables["ProductKardexDT"].Rows[0]["ProductName"]);
 			int x = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormLeft");
 			int y = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormTop");
-			int idByName = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormHeight");
-			int num = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormWidth");
+			int height = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormHeight");
+			int width = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormWidth");
 			// A saved height or width of zero or less counts as no saved layout, and the designer
 			// size is kept. Left and top are applied only together with a saved size.
-			if (idByName > 0 && num > 0)
+			if (height > 0 && width > 0)
 			{
 				this.Left = x;
 				this.Top = y;
-				this.Height = idByName;
-				this.Width = num;
+				this.Height = height;
+				this.Width = width;
 			}
 			// A database name with "_" after its first character removes the three edit items.
 			// Each edit handler repeats the same check.
@@ -413,10 +413,10 @@ namespace Telbelor.WinUI.Lists
 				{
 					return;
 				}
-				int num = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["SanadId"].Value);
-				if (num > 0)
+				int sanadId = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["SanadId"].Value);
+				if (sanadId > 0)
 				{
-					InvoiceData invoiceData2 = this.m_InvoiceDA.GetBySanadId(num);
+					InvoiceData invoiceData2 = this.m_InvoiceDA.GetBySanadId(sanadId);
 					if (invoiceData2 != null)
 					{
 						// Types H, M, G and N are sent to the cost-center transfer section instead
@@ -491,8 +491,8 @@ namespace Telbelor.WinUI.Lists
 			}
 			if (invoiceData.InvoiceType == 'H' || invoiceData.InvoiceType == 'M' || invoiceData.InvoiceType == 'G' || invoiceData.InvoiceType == 'N')
 			{
-				string text = "این سند مربوط به حواله مرکز هزینه می باشد ، لذا از قمست مربوط به حواله مرکز هزینه اقدام به اصلاح نمایید ";
-				MessageBox.Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message = "این سند مربوط به حواله مرکز هزینه می باشد ، لذا از قمست مربوط به حواله مرکز هزینه اقدام به اصلاح نمایید ";
+				MessageBox.Show(message, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
@@ -518,7 +518,7 @@ namespace Telbelor.WinUI.Lists
 				TaxAdvantageDA taxAdvantageDA = new TaxAdvantageDA();
 				SoftwareSettingDA softwareSettingDA = new SoftwareSettingDA();
 				int editAfterTahator = softwareSettingDA.GetIdByName("InsEditInvoiceAfterTahator");
-				string text = "";
+				string message = "";
 				// With the setting at 0, any tax period whose ToDate is on or after the invoice
 				// date locks the edit. Otherwise only an offsetting document recorded for this
 				// sanadId does.
@@ -531,16 +531,16 @@ namespace Telbelor.WinUI.Lists
 					{
 						long taxAdvantageId = taxAdvantageDTOs[0].TaxAdvantageId;
 						TaxAdvantageDATA taxAdvantageData = taxAdvantageDA.GetById(taxAdvantageId);
-						string text2 = this.m_CommonDA.MiladiToShamsi(taxAdvantageData.ToDate);
-						text = "مالیات و عوارض تا تاریخ  " + text2 + " محاسبه و ثبت شده است ، امکان اصلاح فاکتور وجود ندارد ";
-						MsgBox.ShowMessageFarsi(0, "کاربر گرامی :\n\n" + text, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+						string toDateShamsi = this.m_CommonDA.MiladiToShamsi(taxAdvantageData.ToDate);
+						message = "مالیات و عوارض تا تاریخ  " + toDateShamsi + " محاسبه و ثبت شده است ، امکان اصلاح فاکتور وجود ندارد ";
+						MsgBox.ShowMessageFarsi(0, "کاربر گرامی :\n\n" + message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 						return;
 					}
 				}
 				else if (taxAdvantageDA.FindTahatorSanadId(sanadId))
 				{
-					text = "مبلغ مالیات و عوارض تاریخ این فاکتور محاسبه و سند تهاتر ثبت گردیده است ، امکان اصلاح فاکتور وجود ندارد";
-					MsgBox.ShowMessageFarsi(0, "کاربر گرامی :\n\n" + text, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					message = "مبلغ مالیات و عوارض تاریخ این فاکتور محاسبه و سند تهاتر ثبت گردیده است ، امکان اصلاح فاکتور وجود ندارد";
+					MsgBox.ShowMessageFarsi(0, "کاربر گرامی :\n\n" + message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 					return;
 				}
 				SefareshCakeDA sefareshCakeDA = new SefareshCakeDA();
@@ -594,7 +594,7 @@ namespace Telbelor.WinUI.Lists
 				MessageBox.Show("فاکتور ضایعات یا مصرفی ، طرف حسابی ندارد ");
 				return;
 			}
-			bool flag = true;
+			bool canChangeCustomer = true;
 			// Any cheque already collected (VosoolSanadId above 0) blocks the change. Only the
 			// first such cheque's document number is shown, and the window stays open.
 			if (invoiceData.FCheck > 0m)
@@ -603,7 +603,7 @@ namespace Telbelor.WinUI.Lists
 				{
 					if (invoiceData.theFCheck[i].VosoolSanadId > 0)
 					{
-						flag = false;
+						canChangeCustomer = false;
 						MessageBox.Show("در اين فاكتور ، چك وصول شده وجود دارد \n تغيير نام طرف حساب ، مجاز نيست ");
 						SanadDATA sanadData = this.m_SanadDA.GetById(invoiceData.theFCheck[i].VosoolSanadId);
 						string sanadNumber = "";
@@ -622,7 +622,7 @@ namespace Telbelor.WinUI.Lists
 					}
 				}
 			}
-			if (flag)
+			if (canChangeCustomer)
 			{
 				Telbelor.WinUI.Forms.InvoiceForm invoiceForm = new Telbelor.WinUI.Forms.InvoiceForm(invoiceData, 1);
 				invoiceForm.ShowDialog();
@@ -682,10 +682,10 @@ namespace Telbelor.WinUI.Lists
 				{
 					return;
 				}
-				int num = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["SanadId"].Value);
-				if (num > 0)
+				int sanadId = Convert.ToInt32(this.dataGridView1.CurrentRow.Cells["SanadId"].Value);
+				if (sanadId > 0)
 				{
-					SanadDATA sanadData = this.m_SanadDA.GetById(num);
+					SanadDATA sanadData = this.m_SanadDA.GetById(sanadId);
 					if (sanadData != null)
 					{
 						SanadAdvancedForm sanadAdvancedForm = new SanadAdvancedForm(sanadData);
