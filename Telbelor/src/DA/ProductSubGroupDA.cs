@@ -102,13 +102,13 @@ namespace Telbelor.DA
                 return;
             }
             {
-                int num;
-                int num2;
-                num = OldSubGroup.MyTimeStamp.GetLength(0);
-                for (num2 = 0; num2 < num; num2++)
+                int length;
+                int i;
+                length = OldSubGroup.MyTimeStamp.GetLength(0);
+                for (i = 0; i < length; i++)
                 {
 
-                    if ((ProductSub_Data.MyTimeStamp.GetValue(num2).ToString() != OldSubGroup.MyTimeStamp.GetValue(num2).ToString()))
+                    if ((ProductSub_Data.MyTimeStamp.GetValue(i).ToString() != OldSubGroup.MyTimeStamp.GetValue(i).ToString()))
                     {
                         // missmatch
                         NetWorkCode = 1;
