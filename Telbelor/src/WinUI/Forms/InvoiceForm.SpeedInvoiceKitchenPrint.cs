@@ -101,9 +101,9 @@ namespace Telbelor.WinUI.Forms
             // place 2, forms one adjacent run. The scans below stop at the first row that does not
             // match, so rows out of order would be missed.
             DataView dataView1 = new DataView(speedInvoiceDataSet.Tables["SpeedInvoiceDT"]);
-            DataTable dataTable1 = new DataTable("SpeedInvoiceDT");
+            DataTable sortedSpeedInvoiceDT = new DataTable("SpeedInvoiceDT");
             dataView1.Sort = " PlaceId  ASC , KitchenId ASC ";
-            dataTable1 = dataView1.ToTable().Copy(); ;
+            sortedSpeedInvoiceDT = dataView1.ToTable().Copy(); ;
 
             //delete old table
             if (speedInvoiceDataSet.Tables.Contains("SpeedInvoiceDT"))
@@ -112,7 +112,7 @@ namespace Telbelor.WinUI.Forms
             }
             // Replaces the unsorted table with the sorted copy under the same name, because every
             // later lookup goes by the name "SpeedInvoiceDT".
-            speedInvoiceDataSet.Tables.Add(dataTable1);
+            speedInvoiceDataSet.Tables.Add(sortedSpeedInvoiceDT);
 
 
             // Empty values, including DBNull, which gives an empty string, become "---" in string
