@@ -87,10 +87,10 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 rpt.PrintOptions.PaperSource = CrystalDecisions.Shared.PaperSource.Auto;
                 rpt.PrintOptions.PaperOrientation = PaperOrientation.Landscape;
 
-                BlobFieldObject obj3 = section2.ReportObjects["Arm"] as BlobFieldObject;
+                BlobFieldObject armObject = section2.ReportObjects["Arm"] as BlobFieldObject;
                 // The emblem object is hidden when the HasArm setting is false. The cast yields
                 // null if "Arm" is not a blob field.
-                obj3.ObjectFormat.EnableSuppress = !this.m_InvoicePrintSettingDA.GetBoolByName("HasArm");
+                armObject.ObjectFormat.EnableSuppress = !this.m_InvoicePrintSettingDA.GetBoolByName("HasArm");
 
 
                 // Parameters are set after SetDataSource, because setting the data source can
