@@ -546,19 +546,19 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 return;
             }
 
-            bool flag1 = false;
+            bool anyColumnShown = false;
 
             // At least one column must have Namayesh set. The scan moves the grid's current row.
             for (int j = 0; j < gridEX_Table.RowCount; j++)
             {
 
                 gridEX_Table.Row = j;
-                flag1 = Convert.ToBoolean(gridEX_Table.GetValue("Namayesh"));
-                if (flag1)
+                anyColumnShown = Convert.ToBoolean(gridEX_Table.GetValue("Namayesh"));
+                if (anyColumnShown)
                     break;
             }
 
-            if (flag1 == false)
+            if (anyColumnShown == false)
             {
                 MessageBox.Show("هیچ ستونی برای نمایش انتخاب نشده است ");
                 return;
@@ -767,7 +767,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         {
             /*فرض بر این است که بدون تغییر نامگذاری نکرده باشد تب سفارشی خود را */
 
-            bool flag = false;
+            bool duplicateName = false;
 
             AdvancedPrintSetupSaveasEditForm frm = new AdvancedPrintSetupSaveasEditForm();
 
@@ -793,13 +793,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     // so names differing only in letter case count as different.
                     if (frm._ReportName.Trim().Replace('ي', 'ی') == listReportName[i].Trim().Replace('ي', 'ی'))
                     {
-                        flag = true;
+                        duplicateName = true;
                         break;
                     }
                 }
 
 
-                if (flag)
+                if (duplicateName)
                 {
                     MessageBox.Show("نام انتخابی ، تکراری می باشد . لطفا از نام دیگری استفاده نمایید");
                     return;
@@ -855,7 +855,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
         private void button_EditTitle_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool duplicateName = false;
 
             AdvancedPrintSetupSaveasEditForm frm = new AdvancedPrintSetupSaveasEditForm(tabControl1.SelectedTab.Text);
 
@@ -877,13 +877,13 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                     if (frm._ReportName.Trim().Replace('ي', 'ی') == listReportName[i].Trim().Replace('ي', 'ی'))
                     {
-                        flag = true;
+                        duplicateName = true;
                         break;
                     }
                 }
 
 
-                if (flag)
+                if (duplicateName)
                 {
                     MessageBox.Show("نام انتخابی ، تکراری می باشد . لطفا از نام دیگری استفاده نمایید");
                     return;
