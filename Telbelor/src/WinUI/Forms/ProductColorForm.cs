@@ -196,8 +196,8 @@ namespace Telbelor.WinUI.Forms
             {
                 // A duplicate name is only a warning, and the user may save anyway. Single quotes
                 // are doubled so a name containing an apostrophe still forms one SQL literal.
-                IList<ProductColorDTO> list = m_ProductColorDA.FindDTO(" where ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
-                if (list.Count > 0)
+                IList<ProductColorDTO> sameNameColors = m_ProductColorDA.FindDTO(" where ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
+                if (sameNameColors.Count > 0)
                 {
                     string ms = "نام رنگ تكراري است . آيا ثبت شود ؟";
                     if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
@@ -209,8 +209,8 @@ namespace Telbelor.WinUI.Forms
                 {
                     // A duplicate code is a hard stop. return leaves the form open with the
                     // entered values.
-                    IList<ProductColorDTO> list1 = m_ProductColorDA.FindDTO(" where ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
-                    if (list1.Count > 0)
+                    IList<ProductColorDTO> sameCodeColors = m_ProductColorDA.FindDTO(" where ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
+                    if (sameCodeColors.Count > 0)
                     {
                         string ms = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
                         MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
@@ -225,9 +225,9 @@ namespace Telbelor.WinUI.Forms
             {
                 // In edit mode the record's own stored code is excluded, so the record is not
                 // counted as a duplicate of itself.
-                IList<ProductColorDTO> list = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" +
+                IList<ProductColorDTO> sameNameColors = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" +
                     " AND ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
-                if (list.Count > 0)
+                if (sameNameColors.Count > 0)
                 {
                     string ms = "نام رنگ تكراري است . آيا ثبت شود ؟";
                     if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
@@ -237,8 +237,8 @@ namespace Telbelor.WinUI.Forms
                 }
                 if (ok)
                 {
-                    IList<ProductColorDTO> list1 = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" + " AND ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
-                    if (list1.Count > 0)
+                    IList<ProductColorDTO> sameCodeColors = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" + " AND ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
+                    if (sameCodeColors.Count > 0)
                     {
                         string ms = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
                         MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
@@ -382,8 +382,8 @@ namespace Telbelor.WinUI.Forms
             bool ok = true;
             if (NewMode)
             {
-                IList<ProductColorDTO> list = m_ProductColorDA.FindDTO(" where ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
-                if (list.Count > 0)
+                IList<ProductColorDTO> sameNameColors = m_ProductColorDA.FindDTO(" where ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
+                if (sameNameColors.Count > 0)
                 {
                     string ms = "نام رنگ تكراري است . آيا ثبت شود ؟";
                     if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
@@ -393,8 +393,8 @@ namespace Telbelor.WinUI.Forms
                 }
                 if (ok)
                 {
-                    IList<ProductColorDTO> list1 = m_ProductColorDA.FindDTO(" where ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
-                    if (list1.Count > 0)
+                    IList<ProductColorDTO> sameCodeColors = m_ProductColorDA.FindDTO(" where ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
+                    if (sameCodeColors.Count > 0)
                     {
                         string ms = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
                         MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
@@ -407,9 +407,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                IList<ProductColorDTO> list = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" +
+                IList<ProductColorDTO> sameNameColors = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" +
                     " AND ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
-                if (list.Count > 0)
+                if (sameNameColors.Count > 0)
                 {
                     string ms = "نام رنگ تكراري است . آيا ثبت شود ؟";
                     if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
@@ -419,8 +419,8 @@ namespace Telbelor.WinUI.Forms
                 }
                 if (ok)
                 {
-                    IList<ProductColorDTO> list1 = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" + " AND ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
-                    if (list1.Count > 0)
+                    IList<ProductColorDTO> sameCodeColors = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" + " AND ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
+                    if (sameCodeColors.Count > 0)
                     {
                         string ms = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
                         MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
