@@ -343,21 +343,21 @@ namespace Telbelor.WinUI.Lists
                         MessageBox.Show("چک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                         if (myType == 'F')
                         {
-                            IList<CheckDTO> list3 = m_CheckDA.FindDTODaryaft(" WHERE   (dbo.[Check].DaryaftSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
-                            dataGridView1.DataSource = list3;
+                            IList<CheckDTO> checks = m_CheckDA.FindDTODaryaft(" WHERE   (dbo.[Check].DaryaftSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
+                            dataGridView1.DataSource = checks;
                         }
                         else if (myType == 'K')
                         {
-                            IList<CheckDTO> list3 = m_CheckDA.FindDTOPardakht(" WHERE  (dbo.[Check].PardakhtSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
-                            dataGridView1.DataSource = list3;
+                            IList<CheckDTO> checks = m_CheckDA.FindDTOPardakht(" WHERE  (dbo.[Check].PardakhtSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
+                            dataGridView1.DataSource = checks;
                         }
                         return;
                     }
                     m_CheckDA.Delete(Code);
                     if (myType == 'F')
                     {
-                        IList<CheckDTO> list3 = m_CheckDA.FindDTODaryaft(" WHERE   (dbo.[Check].DaryaftSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
-                        dataGridView1.DataSource = list3;
+                        IList<CheckDTO> checks = m_CheckDA.FindDTODaryaft(" WHERE   (dbo.[Check].DaryaftSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
+                        dataGridView1.DataSource = checks;
 
                     }
                     else if (myType == 'K')
@@ -367,8 +367,8 @@ namespace Telbelor.WinUI.Lists
                         // its AccountIdSource and CheckNumber are still available. The SanadId
                         // stored for that cheque number is set back to 0.
                         m_CheckNumbersDA.UpdateSanadId(item.AccountIdSource, item.CheckNumber, 0);
-                        IList<CheckDTO> list3 = m_CheckDA.FindDTOPardakht(" WHERE  (dbo.[Check].PardakhtSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
-                        dataGridView1.DataSource = list3;
+                        IList<CheckDTO> checks = m_CheckDA.FindDTOPardakht(" WHERE  (dbo.[Check].PardakhtSanadId > 0) ", myWhereStr, "Order By " + ColumnSearch + _SortMode);
+                        dataGridView1.DataSource = checks;
                     }
                     if (_SortMode == " ASC ")
                     {
