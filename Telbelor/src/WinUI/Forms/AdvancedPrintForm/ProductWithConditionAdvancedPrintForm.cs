@@ -1213,7 +1213,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
             m_AdvancedPrintSetupDA.Update(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", tabControl1.SelectedTab.Text, list);
 
 
-            IList<AdvancedPrintSetupSaveDetailDATA> list2 = new List<AdvancedPrintSetupSaveDetailDATA>();
+            IList<AdvancedPrintSetupSaveDetailDATA> whereDetails = new List<AdvancedPrintSetupSaveDetailDATA>();
             for (int i = 0; i < gridEX_Where.RowCount; i++) {
                 gridEX_Where.Row = i;
                 AdvancedPrintSetupSaveDetailDATA item = new AdvancedPrintSetupSaveDetailDATA();
@@ -1231,10 +1231,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
                     item.IdValue = Convert.ToString(gridEX_Where.GetValue("IdValue"));
 
 
-                    list2.Add(item);
+                    whereDetails.Add(item);
                 }
             }
-            m_AdvancedPrintSetupSaveDetailDA.Insert(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", list2);
+            m_AdvancedPrintSetupSaveDetailDA.Insert(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", whereDetails);
         }
 
         /// <summary>
@@ -1276,8 +1276,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
                 else
                     if (e.TabPage.Name.Trim() == "LastShow") {
                         // The last-show layout is read by its fixed title.
-                        IList<AdvancedPrintSetupDATA> list3 = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", "آخرين نمايش");
-                        if (list3.Count > 0) {
+                        IList<AdvancedPrintSetupDATA> lastShowSetup = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", "آخرين نمايش");
+                        if (lastShowSetup.Count > 0) {
                             // When ProductFanniCode is enabled, the ProductFanniCode row is
                             // written into every saved layout of this user (column 12, width 20),
                             // so layouts saved without it still show it.
@@ -1305,10 +1305,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
                                 // The layout is re-read only when some layout was updated, so the
                                 // new row is included.
                                 if (Titles.Count > 0) {
-                                    list3 = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", "آخرين نمايش");
+                                    lastShowSetup = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", "آخرين نمايش");
                                 }
                             }
-                            fillmyTableGridData(list3);
+                            fillmyTableGridData(lastShowSetup);
                         }
                         else {
                             gridEX_Table.ClearItems();
@@ -1413,7 +1413,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
             // Where conditions are saved on close whenever they changed. This runs independently
             // of the layout prompt above and of which tab is selected.
             if (myWhereChanged) {
-                IList<AdvancedPrintSetupSaveDetailDATA> list2 = new List<AdvancedPrintSetupSaveDetailDATA>();
+                IList<AdvancedPrintSetupSaveDetailDATA> whereDetails = new List<AdvancedPrintSetupSaveDetailDATA>();
                 for (int i = 0; i < gridEX_Where.RowCount; i++) {
                     gridEX_Where.Row = i;
                     AdvancedPrintSetupSaveDetailDATA item = new AdvancedPrintSetupSaveDetailDATA();
@@ -1426,10 +1426,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm {
                         item.ConditionValue = Convert.ToString(gridEX_Where.GetValue("ConditionValue"));
                         item.ConditionText = Convert.ToString(gridEX_Where.GetValue("ConditionText"));
                         item.IdValue = Convert.ToString(gridEX_Where.GetValue("IdValue"));
-                        list2.Add(item);
+                        whereDetails.Add(item);
                     }
                 }
-                m_AdvancedPrintSetupSaveDetailDA.Insert(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", list2);
+                m_AdvancedPrintSetupSaveDetailDA.Insert(HomePage.CurrentUser_Data.UserId, "ProductWithConditionSetting", whereDetails);
             }
         }
 
