@@ -150,9 +150,9 @@ namespace Telbelor.WinUI.Forms
                 // The base unit is added first, then the extra units defined for the product.
                 gridEX1.RootTable.Columns["UOMName"].ValueList.Add(ProAnbar.TheProduct.theUOM.UOMName, ProAnbar.TheProduct.theUOM.UOMName, ProAnbar.TheProduct.UOMId);
                 gridEX1.SetValue("FewInUOM", 1);
-                IList<Pro_UOMDTO> list21 = this.m_Pro_UOMDA.FindDTO(" where ProductId=" + ProAnbar.TheProduct.ProductId);
-                for (int j = 0; j < list21.Count; j++)
-                    gridEX1.RootTable.Columns["UOMName"].ValueList.Add(list21[j].UOMName, list21[j].UOMName, list21[j].UOMId);
+                IList<Pro_UOMDTO> productUOMs = this.m_Pro_UOMDA.FindDTO(" where ProductId=" + ProAnbar.TheProduct.ProductId);
+                for (int j = 0; j < productUOMs.Count; j++)
+                    gridEX1.RootTable.Columns["UOMName"].ValueList.Add(productUOMs[j].UOMName, productUOMs[j].UOMName, productUOMs[j].UOMId);
                 gridEX1.SetValue("BaseUOMId", ProAnbar.TheProduct.UOMId);
                 gridEX1.SetValue("BaseUOMName", ProAnbar.TheProduct.theUOM.UOMName);
                 gridEX1.SetValue("UOMId", ProAnbar.TheProduct.UOMId);
