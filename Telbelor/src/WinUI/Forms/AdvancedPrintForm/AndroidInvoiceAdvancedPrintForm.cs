@@ -785,8 +785,8 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
 
                 // Layouts the user created are stored under the page Name, which equals its Text
                 // because pages are added with the same key and text.
-                IList<AdvancedPrintSetupDATA> list1 = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "AndroidInvoiceReportSetting", tabControl1.SelectedTab.Name);
-                fillmyTableGridData(list1);
+                IList<AdvancedPrintSetupDATA> selectedTabSetup = m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "AndroidInvoiceReportSetting", tabControl1.SelectedTab.Name);
+                fillmyTableGridData(selectedTabSetup);
             }
         }
         private void button4_Click(object sender, EventArgs e)
