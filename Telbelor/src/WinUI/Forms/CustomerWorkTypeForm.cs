@@ -325,9 +325,9 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int netWorkCode = 0;
-                    this.m_CustomerWorkTypeDA.Update(this.MyCustomerWorkType, out netWorkCode);
-                    if (netWorkCode != 0)
+                    int NetWorkCode = 0;
+                    this.m_CustomerWorkTypeDA.Update(this.MyCustomerWorkType, out NetWorkCode);
+                    if (NetWorkCode != 0)
                     {
                         MessageBox.Show("گروه مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح گروه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
@@ -443,9 +443,9 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int netWorkCode = 0;
-                    this.m_CustomerWorkTypeDA.Update(this.MyCustomerWorkType, out netWorkCode);
-                    if (netWorkCode != 0)
+                    int NetWorkCode = 0;
+                    this.m_CustomerWorkTypeDA.Update(this.MyCustomerWorkType, out NetWorkCode);
+                    if (NetWorkCode != 0)
                     {
                         MessageBox.Show("گروه مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح گروه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }

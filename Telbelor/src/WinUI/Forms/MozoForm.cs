@@ -461,11 +461,11 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int netWorkCode;
-                    this.m_MozoDA.Update(this.Mozo_Data, out netWorkCode);
+                    int NetWorkCode;
+                    this.m_MozoDA.Update(this.Mozo_Data, out NetWorkCode);
                     // A nonzero out value from Update means the row was changed by someone else.
                     // The message is shown, but the flow still continues to refresh and clear.
-                    if (netWorkCode != 0)
+                    if (NetWorkCode != 0)
                         MessageBox.Show("کارتن مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کارتن ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     // After an edit this form goes back to new-record mode, so the next save
                     // inserts.
@@ -556,9 +556,9 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int netWorkCode;
-                    this.m_MozoDA.Update(this.Mozo_Data, out netWorkCode);
-                    if (netWorkCode != 0)
+                    int NetWorkCode;
+                    this.m_MozoDA.Update(this.Mozo_Data, out NetWorkCode);
+                    if (NetWorkCode != 0)
                         MessageBox.Show("کارتن مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کارتن ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     this.NewMode = true;
                 }

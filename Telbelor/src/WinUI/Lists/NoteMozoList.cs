@@ -276,12 +276,12 @@ namespace Telbelor.WinUI.Lists
                     NoteMozoForm form = new NoteMozoForm(getById);
                     if (form.ShowDialog() == DialogResult.OK)
                     {
-                        int netWorkCode;
-                        this.m_NoteMozoDA.Update(form.My_NoteMozo, out netWorkCode);
+                        int NetWorkCode;
+                        this.m_NoteMozoDA.Update(form.My_NoteMozo, out NetWorkCode);
                         this.dataGridView1.DataSource = this.m_NoteMozoDA.FindDTO(this.myWhereStr + " order by " + this.ColumnSearch + this._SortMode);
-                        // A non-zero netWorkCode is reported as a change made by another user. The list
+                        // A non-zero NetWorkCode is reported as a change made by another user. The list
                         // has already been reloaded by then.
-                        if (netWorkCode != 0)
+                        if (NetWorkCode != 0)
                         {
                             MessageBox.Show("سطر مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح سطر ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                         }
