@@ -39,13 +39,13 @@ namespace Telbelor.WinUI.Forms
                 printDocument.PrinterSettings.PrinterName = printerName;
                 rpt.PrintOptions.PrinterName = printerName;
                 CrystalDecisions.Shared.PageMargins pageMargins = default(CrystalDecisions.Shared.PageMargins);
-                int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
-                int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
+                int rightMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
+                int leftMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
                 pageMargins.topMargin = 0;
                 // Margins are stored as whole steps and multiplied by 55. A stored 4 gives a
                 // margin of 220. Top and bottom are always 0.
-                pageMargins.rightMargin = idByName * 55;
-                pageMargins.leftMargin = idByName2 * 55;
+                pageMargins.rightMargin = rightMargin * 55;
+                pageMargins.leftMargin = leftMargin * 55;
                 pageMargins.bottomMargin = 0;
                 rpt.PrintOptions.ApplyPageMargins(pageMargins);
                 for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
@@ -69,8 +69,8 @@ namespace Telbelor.WinUI.Forms
                 CrystalDecisions.CrystalReports.Engine.Section section2 = rpt.ReportDefinition.Sections["Section2"];
                 CrystalDecisions.CrystalReports.Engine.Section section3 = rpt.ReportDefinition.Sections["Section3"];
                 CrystalDecisions.CrystalReports.Engine.Section section4 = rpt.ReportDefinition.Sections["Section4"];
-                bool boolByName = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SpeedInvoiceAfzoodehSoori");
-                rpt.ReportFooterSection_AfzoodehSoori.SectionFormat.EnableSuppress = !boolByName;
+                bool showAfzoodehSoori = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SpeedInvoiceAfzoodehSoori");
+                rpt.ReportFooterSection_AfzoodehSoori.SectionFormat.EnableSuppress = !showAfzoodehSoori;
                 // A stored row height of 0 or 1 falls back to 275. Larger values are steps of 55,
                 // so a stored 6 gives 330.
                 if (m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "FishprintRowHeight") <= 1) section3.Height = 275;
@@ -260,46 +260,46 @@ namespace Telbelor.WinUI.Forms
                 int index = columnIndex;
                 string repDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepDefaultName");
                 Telbelor.DA.PrintDA.AdvancedPrintSetupDA advancedPrintSetupDA = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
-                System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> byName = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSetting", repDefaultName);
+                System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> columnSettings = advancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSetting", repDefaultName);
                 // No saved layout under this name, so the built-in column set is used. UOMName and
                 // DiscountPercent are listed but have their show flag set to false. The last two
                 // numbers of each entry feed JahateNamayesh (alignment 1 to 3) and Pahna (width in
                 // 55-unit steps).
-                if (byName.Count == 0)
+                if (columnSettings.Count == 0)
                 {
-                    byName = new System.Collections.Generic.List<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA>();
+                    columnSettings = new System.Collections.Generic.List<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA>();
                     int idInPrint = 1;
-                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("ProductName", "نام کالا", "نام کالا", true, idInPrint++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 3, 30));
-                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Few", "تعداد", "تعداد", true, idInPrint++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
-                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("UOMName", "نام واحد", "واحد", false, idInPrint++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 8));
-                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Price", "قیمت واحد", "فی", true, idInPrint++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 15));
-                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("DiscountPercent", "تخفیف", "تخفیف", false, idInPrint++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
-                    byName.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, idInPrint++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 25));
+                    columnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("ProductName", "نام کالا", "نام کالا", true, idInPrint++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 3, 30));
+                    columnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Few", "تعداد", "تعداد", true, idInPrint++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
+                    columnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("UOMName", "نام واحد", "واحد", false, idInPrint++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 8));
+                    columnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Price", "قیمت واحد", "فی", true, idInPrint++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 15));
+                    columnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("DiscountPercent", "تخفیف", "تخفیف", false, idInPrint++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
+                    columnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, idInPrint++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 25));
                 }
-                for (columnIndex = 0; columnIndex < byName.Count; columnIndex++)
+                for (columnIndex = 0; columnIndex < columnSettings.Count; columnIndex++)
                 {
-                    CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject11 = (section3.ReportObjects[byName[columnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                    CrystalDecisions.CrystalReports.Engine.TextObject textObject = (section3.ReportObjects[byName[columnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
-                    if (byName[columnIndex].Namayesh)
+                    CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject11 = (section3.ReportObjects[columnSettings[columnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                    CrystalDecisions.CrystalReports.Engine.TextObject textObject = (section3.ReportObjects[columnSettings[columnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                    if (columnSettings[columnIndex].Namayesh)
                     {
                         if (fieldObject11 != null)
                         {
                             System.Drawing.FontStyle style2 = System.Drawing.FontStyle.Regular;
-                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0) style2 = System.Drawing.FontStyle.Bold;
-                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0) style2 = System.Drawing.FontStyle.Regular;
-                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0) style2 |= System.Drawing.FontStyle.Italic;
-                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style2 |= System.Drawing.FontStyle.Strikeout;
-                            if (byName[columnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0) style2 |= System.Drawing.FontStyle.Underline;
-                            System.Drawing.Font columnFont = new System.Drawing.Font(byName[columnIndex].GhalamName, (float)byName[columnIndex].GhalamSize, style2);
+                            if (columnSettings[columnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0) style2 = System.Drawing.FontStyle.Bold;
+                            if (columnSettings[columnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0) style2 = System.Drawing.FontStyle.Regular;
+                            if (columnSettings[columnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0) style2 |= System.Drawing.FontStyle.Italic;
+                            if (columnSettings[columnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style2 |= System.Drawing.FontStyle.Strikeout;
+                            if (columnSettings[columnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0) style2 |= System.Drawing.FontStyle.Underline;
+                            System.Drawing.Font columnFont = new System.Drawing.Font(columnSettings[columnIndex].GhalamName, (float)columnSettings[columnIndex].GhalamSize, style2);
                             fieldObject11.ApplyFont(columnFont);
-                            switch (byName[columnIndex].JahateNamayesh)
+                            switch (columnSettings[columnIndex].JahateNamayesh)
                             {
                                 case 1: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign; break;
                                 case 2: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign; break;
                                 case 3: fieldObject11.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.RightAlign; break;
                             }
                             fieldObject11.Height = section3.Height;
-                            fieldObject11.Width = byName[columnIndex].Pahna * 55;
+                            fieldObject11.Width = columnSettings[columnIndex].Pahna * 55;
                             // Columns are laid out from the right edge leftwards. Each shown
                             // column uses up its width plus a 40-unit gap from the remaining
                             // width. With 4000 free, ProductName at Pahna 30 is 1650 wide and
@@ -314,7 +314,7 @@ namespace Telbelor.WinUI.Forms
                                 fieldObject11.Left = pageContentWidth; fieldObject11.Top = 0;
                                 textObject.Left = pageContentWidth;
                                 textObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                                textObject.Text = byName[columnIndex].OnvaneTitr;
+                                textObject.Text = columnSettings[columnIndex].OnvaneTitr;
                                 textObject.Width = fieldObject11.Width;
                                 // index ends on the last column that was placed, which is the
                                 // leftmost one. Its left border is cleared below so the receipt
@@ -323,7 +323,7 @@ namespace Telbelor.WinUI.Forms
                                 // StorePrice takes the font of Price or TotalPrice. If both are
                                 // placed, TotalPrice's font wins because it comes later in the
                                 // list.
-                                if (byName[columnIndex].FieldName == "Price" || byName[columnIndex].FieldName == "TotalPrice") fieldObject10.ApplyFont(columnFont);
+                                if (columnSettings[columnIndex].FieldName == "Price" || columnSettings[columnIndex].FieldName == "TotalPrice") fieldObject10.ApplyFont(columnFont);
                             }
                             else
                             {
@@ -340,19 +340,19 @@ namespace Telbelor.WinUI.Forms
                         textObject.ObjectFormat.EnableSuppress = true;
                     }
                 }
-                // byName[index] is read even if no column was placed. index then stays 0, so the
+                // columnSettings[index] is read even if no column was placed. index then stays 0, so the
                 // first entry is used.
-                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject12 = (section3.ReportObjects[byName[index].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                CrystalDecisions.CrystalReports.Engine.TextObject textObject2 = (section3.ReportObjects[byName[index].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject12 = (section3.ReportObjects[columnSettings[index].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                CrystalDecisions.CrystalReports.Engine.TextObject textObject2 = (section3.ReportObjects[columnSettings[index].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
                 fieldObject12.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
                 textObject2.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
                 // This starts at columnIndex, where the layout loop stopped. After a full pass columnIndex
-                // equals byName.Count and nothing is hidden. After a break it hides the column
+                // equals columnSettings.Count and nothing is hidden. After a break it hides the column
                 // that did not fit and all the entries that follow it.
-                for (int i = columnIndex; i < byName.Count; i++)
+                for (int i = columnIndex; i < columnSettings.Count; i++)
                 {
-                    fieldObject12 = (section3.ReportObjects[byName[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                    textObject2 = (section3.ReportObjects[byName[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                    fieldObject12 = (section3.ReportObjects[columnSettings[i].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                    textObject2 = (section3.ReportObjects[columnSettings[i].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
                     if (fieldObject12 != null)
                     {
                         fieldObject12.ObjectFormat.EnableSuppress = true;
@@ -361,76 +361,76 @@ namespace Telbelor.WinUI.Forms
                 }
 
                 Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet speedInvoice_DataSet = new Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet();
-                Telbelor.Model.Data.SpeedInvoiceDATA byId = speedInvoiceDA.GetById(_SpeedInvoiceId);
+                Telbelor.Model.Data.SpeedInvoiceDATA speedInvoice = speedInvoiceDA.GetById(_SpeedInvoiceId);
                 decimal customerMandeh = new decimal(0);
-                bool boolByName2 = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoicePrintCustomerMandeh");
+                bool printCustomerMandeh = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoicePrintCustomerMandeh");
                 // The customer balance is only queried when the option is on. Otherwise every row
                 // carries 0 and the balance footer is hidden.
-                if (boolByName2) customerMandeh = m_CustomerDA.RetMandehHesabWithForiNesiyeh(byId.theCustomer.CustomerId);
-                rpt.ReportFooterSection_CustomerMandeh.SectionFormat.EnableSuppress = !boolByName2;
-                for (int j = 0; j < byId.theSpeedInvoiceItem.Count; j++)
+                if (printCustomerMandeh) customerMandeh = m_CustomerDA.RetMandehHesabWithForiNesiyeh(speedInvoice.theCustomer.CustomerId);
+                rpt.ReportFooterSection_CustomerMandeh.SectionFormat.EnableSuppress = !printCustomerMandeh;
+                for (int j = 0; j < speedInvoice.theSpeedInvoiceItem.Count; j++)
                 {
                     System.Data.DataRow dataRow = speedInvoice_DataSet.Tables["SpeedInvoiceDT"].NewRow();
                     dataRow["SpeedInvoiceId"] = _SpeedInvoiceId;
-                    dataRow["StartDate"] = byId.StartDate;
-                    dataRow["StartTime"] = byId.StartTime;
-                    dataRow["CustomerCode"] = byId.theCustomer.CustomerCode;
+                    dataRow["StartDate"] = speedInvoice.StartDate;
+                    dataRow["StartTime"] = speedInvoice.StartTime;
+                    dataRow["CustomerCode"] = speedInvoice.theCustomer.CustomerCode;
                     // Empty text fields are replaced with "---" so the printed cell is never
                     // blank. Whitespace-only values count as empty because of Trim().
                     if (dataRow["CustomerCode"].ToString().Trim() == "") dataRow["CustomerCode"] = "---";
-                    dataRow["CustomerName"] = byId.theCustomer.FirstName + " " + byId.theCustomer.LastName;
+                    dataRow["CustomerName"] = speedInvoice.theCustomer.FirstName + " " + speedInvoice.theCustomer.LastName;
                     if (dataRow["CustomerName"].ToString().Trim() == "") dataRow["CustomerName"] = "---";
-                    dataRow["Address"] = byId.theCustomer.Address;
+                    dataRow["Address"] = speedInvoice.theCustomer.Address;
                     if (dataRow["Address"].ToString().Trim() == "") dataRow["Address"] = "---";
-                    dataRow["UserName"] = byId.theUser.UserName;
+                    dataRow["UserName"] = speedInvoice.theUser.UserName;
                     if (dataRow["UserName"].ToString().Trim() == "") dataRow["UserName"] = "---";
                     // The courier name is taken only when a vaseteh is attached. Otherwise it is
                     // set to empty and then falls through to "---" on the next check.
-                    if (byId.TheSpeedInvoiceVaseteh.Thevaseteh != null)
+                    if (speedInvoice.TheSpeedInvoiceVaseteh.Thevaseteh != null)
                     {
-                        dataRow["PeikName"] = byId.TheSpeedInvoiceVaseteh.Thevaseteh.FirstName + " " + byId.TheSpeedInvoiceVaseteh.Thevaseteh.LastName;
+                        dataRow["PeikName"] = speedInvoice.TheSpeedInvoiceVaseteh.Thevaseteh.FirstName + " " + speedInvoice.TheSpeedInvoiceVaseteh.Thevaseteh.LastName;
                     }
                     else
                     {
                         dataRow["PeikName"] = "";
                     }
                     if (dataRow["PeikName"].ToString().Trim() == "") dataRow["PeikName"] = "---";
-                    dataRow["ProductName"] = byId.theSpeedInvoiceItem[j].TheProduct.ProductName;
-                    dataRow["Few"] = byId.theSpeedInvoiceItem[j].Few;
-                    dataRow["UOMName"] = byId.theSpeedInvoiceItem[j].theUOM.UOMName;
-                    dataRow["Price"] = byId.theSpeedInvoiceItem[j].Price;
-                    dataRow["TotalPrice"] = byId.theSpeedInvoiceItem[j].TotalPrice;
-                    dataRow["FNaghd"] = byId.FNaghd;
-                    dataRow["FNesieh"] = byId.FNesieh;
-                    dataRow["Bon"] = byId.Bon;
-                    dataRow["FCart"] = byId.Fcart;
-                    dataRow["SubTotalPrice"] = byId.SubTotalPrice;
-                    dataRow["TotalDiscount"] = byId.TotalDiscount;
-                    dataRow["TotalCharge"] = byId.TotalCharge;
-                    dataRow["Description"] = byId.Description;
+                    dataRow["ProductName"] = speedInvoice.theSpeedInvoiceItem[j].TheProduct.ProductName;
+                    dataRow["Few"] = speedInvoice.theSpeedInvoiceItem[j].Few;
+                    dataRow["UOMName"] = speedInvoice.theSpeedInvoiceItem[j].theUOM.UOMName;
+                    dataRow["Price"] = speedInvoice.theSpeedInvoiceItem[j].Price;
+                    dataRow["TotalPrice"] = speedInvoice.theSpeedInvoiceItem[j].TotalPrice;
+                    dataRow["FNaghd"] = speedInvoice.FNaghd;
+                    dataRow["FNesieh"] = speedInvoice.FNesieh;
+                    dataRow["Bon"] = speedInvoice.Bon;
+                    dataRow["FCart"] = speedInvoice.Fcart;
+                    dataRow["SubTotalPrice"] = speedInvoice.SubTotalPrice;
+                    dataRow["TotalDiscount"] = speedInvoice.TotalDiscount;
+                    dataRow["TotalCharge"] = speedInvoice.TotalCharge;
+                    dataRow["Description"] = speedInvoice.Description;
                     if (dataRow["Description"].ToString().Trim() == "") dataRow["Description"] = "---";
-                    dataRow["DeskNumber"] = byId.DeskNumber;
-                    dataRow["Outer_Order"] = byId.Outer_Order;
-                    dataRow["PlaceId"] = byId.theSpeedInvoiceItem[j].TheProduct.PlaceId;
-                    dataRow["KitchenId"] = byId.theSpeedInvoiceItem[j].TheProduct.KitchenId;
-                    dataRow["ItemDescription"] = byId.theSpeedInvoiceItem[j].Description;
+                    dataRow["DeskNumber"] = speedInvoice.DeskNumber;
+                    dataRow["Outer_Order"] = speedInvoice.Outer_Order;
+                    dataRow["PlaceId"] = speedInvoice.theSpeedInvoiceItem[j].TheProduct.PlaceId;
+                    dataRow["KitchenId"] = speedInvoice.theSpeedInvoiceItem[j].TheProduct.KitchenId;
+                    dataRow["ItemDescription"] = speedInvoice.theSpeedInvoiceItem[j].Description;
                     if (dataRow["ItemDescription"].ToString().Trim() == "") dataRow["ItemDescription"] = "---";
-                    dataRow["InvoiceType"] = byId.InvoiceType;
-                    dataRow["LocationName"] = byId.TheLocation.LocationName;
+                    dataRow["InvoiceType"] = speedInvoice.InvoiceType;
+                    dataRow["LocationName"] = speedInvoice.TheLocation.LocationName;
                     if (dataRow["LocationName"].ToString().Trim() == "") dataRow["LocationName"] = "---";
-                    dataRow["FewGuest"] = byId.FewGuest.ToString();
-                    dataRow["OfficeTel"] = byId.theCustomer.OfficeTel;
+                    dataRow["FewGuest"] = speedInvoice.FewGuest.ToString();
+                    dataRow["OfficeTel"] = speedInvoice.theCustomer.OfficeTel;
                     if (dataRow["OfficeTel"].ToString().Trim() == "") dataRow["OfficeTel"] = "---";
-                    dataRow["OfficeMobile"] = byId.theCustomer.OfficeMobile;
+                    dataRow["OfficeMobile"] = speedInvoice.theCustomer.OfficeMobile;
                     if (dataRow["OfficeMobile"].ToString().Trim() == "") dataRow["OfficeMobile"] = "---";
-                    dataRow["ProductCode"] = byId.theSpeedInvoiceItem[j].ProductCode;
-                    dataRow["DiscountPercent"] = byId.theSpeedInvoiceItem[j].DiscountPercent;
-                    dataRow["DiscountValue"] = byId.theSpeedInvoiceItem[j].DiscountValue;
-                    dataRow["TotalProduct"] = byId.TotalProduct;
-                    dataRow["RowSubTotalPrice"] = byId.theSpeedInvoiceItem[j].SubTotalPrice;
+                    dataRow["ProductCode"] = speedInvoice.theSpeedInvoiceItem[j].ProductCode;
+                    dataRow["DiscountPercent"] = speedInvoice.theSpeedInvoiceItem[j].DiscountPercent;
+                    dataRow["DiscountValue"] = speedInvoice.theSpeedInvoiceItem[j].DiscountValue;
+                    dataRow["TotalProduct"] = speedInvoice.TotalProduct;
+                    dataRow["RowSubTotalPrice"] = speedInvoice.theSpeedInvoiceItem[j].SubTotalPrice;
                     dataRow["CustomerMandeh"] = customerMandeh;
-                    string firstTime = byId.theSpeedInvoiceItem[j].FirstTime;
-                    string endTime = byId.theSpeedInvoiceItem[j].EndTime;
+                    string firstTime = speedInvoice.theSpeedInvoiceItem[j].FirstTime;
+                    string endTime = speedInvoice.theSpeedInvoiceItem[j].EndTime;
                     // Items without both a start time and an end time get an empty TimeWork.
                     if (firstTime == "" || endTime == "") dataRow["TimeWork"] = "";
                     else
@@ -441,7 +441,7 @@ namespace Telbelor.WinUI.Forms
                         // TimeWork is minutes multiplied by quantity: 60 × Few × hours. Running
                         // 10:00 to 11:30 with Few 2 gives 60 × 2 × 1.5 = 180. TimeSpan.Parse
                         // throws on text it cannot read.
-                        string timeWork = m_CommonDA.FixedMyNumber((new decimal(60) * byId.theSpeedInvoiceItem[j].Few * (decimal)t3.TotalHours).ToString());
+                        string timeWork = m_CommonDA.FixedMyNumber((new decimal(60) * speedInvoice.theSpeedInvoiceItem[j].Few * (decimal)t3.TotalHours).ToString());
                         // An end time earlier than the start is treated as crossing midnight. Both
                         // times are rebuilt on today and tomorrow, so 23:00 to 01:00 counts as 2
                         // hours (120 minutes for Few 1). This rebuild needs the first five
@@ -453,7 +453,7 @@ namespace Telbelor.WinUI.Forms
                             System.DateTime t4 = new System.DateTime(now.Year, now.Month, now.Day, System.Convert.ToInt32(firstTime.Substring(0, 2)), System.Convert.ToInt32(firstTime.Substring(3, 2)), 0);
                             System.DateTime t5 = new System.DateTime(dateTime.Year, dateTime.Month, dateTime.Day, System.Convert.ToInt32(endTime.Substring(0, 2)), System.Convert.ToInt32(endTime.Substring(3, 2)), 0);
                             System.TimeSpan t6 = t5.Subtract(t4);
-                            timeWork = m_CommonDA.FixedMyNumber((new decimal(60) * byId.theSpeedInvoiceItem[j].Few * (decimal)t6.TotalHours).ToString());
+                            timeWork = m_CommonDA.FixedMyNumber((new decimal(60) * speedInvoice.theSpeedInvoiceItem[j].Few * (decimal)t6.TotalHours).ToString());
                         }
                         dataRow["TimeWork"] = timeWork;
                     }
@@ -518,8 +518,8 @@ namespace Telbelor.WinUI.Forms
                 fieldObject13.ObjectFormat.EnableSuppress = true;
                 fieldObject14.ObjectFormat.EnableSuppress = true;
                 textObject3.ObjectFormat.EnableSuppress = true;
-                if (byId.theCustomer.PrintAddress) fieldObject13.ObjectFormat.EnableSuppress = false;
-                if (byId.theCustomer.PrintCode)
+                if (speedInvoice.theCustomer.PrintAddress) fieldObject13.ObjectFormat.EnableSuppress = false;
+                if (speedInvoice.theCustomer.PrintCode)
                 {
                     fieldObject14.ObjectFormat.EnableSuppress = false;
                     textObject3.ObjectFormat.EnableSuppress = false;
@@ -535,11 +535,11 @@ namespace Telbelor.WinUI.Forms
                 // Payable total = subtotal + service + surcharge − discount. For example, 100000 +
                 // 10000 + 9000 − 5000 = 114000. Convert.ToInt64 rounds any fraction to the nearest
                 // whole number, with halves going to the even side.
-                long payableTotal = System.Convert.ToInt64(byId.SubTotalPrice + serviceAmount + afzoodehAmount - discountAmount);
-                bool boolByName3 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintQRBarcode");
+                long payableTotal = System.Convert.ToInt64(speedInvoice.SubTotalPrice + serviceAmount + afzoodehAmount - discountAmount);
+                bool printQRBarcode = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintQRBarcode");
                 // The QR section prints only when the option is on and PrintQRBarcodeinPrint
                 // returns both images. Otherwise the section is hidden.
-                if (boolByName3)
+                if (printQRBarcode)
                 {
                     string qr1 = ""; string qr2 = "";
                     PrintQRBarcodeinPrint(m_CommonDA.Gerdkardan(payableTotal), out qr1, out qr2);
@@ -566,15 +566,15 @@ namespace Telbelor.WinUI.Forms
                 // Gerdkardan.
                 long afzoodehSoori = m_CommonDA.Gerdkardan(System.Convert.ToInt64((double)payableTotal * 8.2569 / 100.0));
                 rpt.SetParameterValue("AfzoodehSoori", afzoodehSoori);
-                string stringByName8 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1");
+                string sarbarg1 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1");
                 // The first header section is hidden only when there is no border and Sarbarg1 is
                 // blank.
-                if (!m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepBorder") && stringByName8.Trim() == "") rpt.ReportHeaderSection3.SectionFormat.EnableSuppress = true;
+                if (!m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepBorder") && sarbarg1.Trim() == "") rpt.ReportHeaderSection3.SectionFormat.EnableSuppress = true;
                 m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
-                rpt.SetParameterValue("Sarbarg1", stringByName8);
-                string stringByName9 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2");
-                if (stringByName9.Trim() == "") rpt.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
-                rpt.SetParameterValue("Sarbarg2", stringByName9);
+                rpt.SetParameterValue("Sarbarg1", sarbarg1);
+                string sarbarg2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2");
+                if (sarbarg2.Trim() == "") rpt.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
+                rpt.SetParameterValue("Sarbarg2", sarbarg2);
                 if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DontShowNakhalesRowInFori")) rpt.ReportFooterSection_Nakhales.SectionFormat.EnableSuppress = true;
                 if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "EndBarcodeNoPrint")) rpt.ReportFooterSection_EndBarcode.SectionFormat.EnableSuppress = true;
                 if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DontShowEzafatKosoratInFori")) rpt.ReportFooterSection_Adjustment.SectionFormat.EnableSuppress = true;
@@ -582,15 +582,15 @@ namespace Telbelor.WinUI.Forms
                 // The barcode joins the Shamsi date digits, the start time digits and the invoice
                 // id: yyyy + MM + dd + HHmmss + id. It relies on fixed positions: date text
                 // "yyyy/MM/dd" and time text "HH:mm:ss". Shorter text makes Substring throw.
-                string dateShamsi = m_CommonDA.MiladiToShamsi(byId.StartDate);
+                string dateShamsi = m_CommonDA.MiladiToShamsi(speedInvoice.StartDate);
                 string shamsiYear = dateShamsi.Substring(0, 4);
                 string shamsiMonth = dateShamsi.Substring(5, 2);
                 string shamsiDay = dateShamsi.Substring(8, 2);
-                int speedInvoiceId = byId.SpeedInvoiceId;
+                int speedInvoiceId = speedInvoice.SpeedInvoiceId;
                 string speedInvoiceIdText = speedInvoiceId.ToString();
-                string hour = byId.StartTime.Substring(0, 2);
-                string minute = byId.StartTime.Substring(3, 2);
-                string second = byId.StartTime.Substring(6, 2);
+                string hour = speedInvoice.StartTime.Substring(0, 2);
+                string minute = speedInvoice.StartTime.Substring(3, 2);
+                string second = speedInvoice.StartTime.Substring(6, 2);
                 string timeDigits = hour + minute + second;
                 // The same barcode is reused on every lottery coupon row below.
                 string totalBarcode = string.Concat(shamsiYear, shamsiMonth, shamsiDay, timeDigits, speedInvoiceIdText);
@@ -601,18 +601,18 @@ namespace Telbelor.WinUI.Forms
                 rpt.SetParameterValue("Endcomment4", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment4"));
                 rpt.SetParameterValue("Endcomment5", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceEndComment5"));
                 CrystalDecisions.CrystalReports.Engine.ReportObject armObject = section.ReportObjects["Arm1"];
-                bool boolByName4 = m_InvoicePrintSettingDA.GetBoolByName("HasArm");
-                rpt.SetParameterValue("HasArm", boolByName4);
+                bool hasArm = m_InvoicePrintSettingDA.GetBoolByName("HasArm");
+                rpt.SetParameterValue("HasArm", hasArm);
                 rpt.SetParameterValue("CurrencyText", m_InvoicePrintSettingDA.GetStringLowByName("UnitMali"));
-                rpt.SetParameterValue("PrintCode", byId.theCustomer.PrintCode);
-                rpt.SetParameterValue("PrintAddress", byId.theCustomer.PrintAddress);
+                rpt.SetParameterValue("PrintCode", speedInvoice.theCustomer.PrintCode);
+                rpt.SetParameterValue("PrintAddress", speedInvoice.theCustomer.PrintAddress);
                 rpt.SetParameterValue("WithProductCode", m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SpeedPrintWithProductCode"));
                 rpt.SetParameterValue("PrintCommentRowInFori", softwareSettingDA.GetBoolByName("PrintCommentRowInFori"));
-                bool boolByName5 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "KalamNoPrint");
+                bool kalamNoPrint = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "KalamNoPrint");
                 // When the Kalam section is hidden, a single space is still passed so the Kalam
                 // parameter always has a value.
                 string kalam = " ";
-                if (!boolByName5)
+                if (!kalamNoPrint)
                 {
                     Telbelor.DA.KalamDA kalamDA = new Telbelor.DA.KalamDA();
                     kalam = kalamDA.GetKalam();
@@ -622,15 +622,15 @@ namespace Telbelor.WinUI.Forms
                     rpt.ReportFooterSection_Kalam.SectionFormat.EnableSuppress = true;
                 }
                 rpt.SetParameterValue("Kalam", kalam);
-                bool boolByName6 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "NoPrintWelvevikSite");
-                rpt.ReportFooterSection_PoweredBy.SectionFormat.EnableSuppress = boolByName6;
+                bool noPrintWelvevikSite = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "NoPrintWelvevikSite");
+                rpt.ReportFooterSection_PoweredBy.SectionFormat.EnableSuppress = noPrintWelvevikSite;
                 CrystalDecisions.CrystalReports.Engine.TextObject textObject4 = (section4.ReportObjects["Text_Title"] as CrystalDecisions.CrystalReports.Engine.TextObject);
                 // For invoice type 'S' the dine-in or take-away title is always hidden. Otherwise
                 // it shows only when the Text_Title setting is on.
-                if (byId.InvoiceType == 'S') textObject4.ObjectFormat.EnableSuppress = true;
+                if (speedInvoice.InvoiceType == 'S') textObject4.ObjectFormat.EnableSuppress = true;
                 else if (softwareSettingDA.GetBoolByName("Text_Title"))
                 {
-                    if (byId.Outer_Order) textObject4.Text = "بیرون بَر";
+                    if (speedInvoice.Outer_Order) textObject4.Text = "بیرون بَر";
                     else textObject4.Text = "حضوری";
                 }
                 else
@@ -639,27 +639,27 @@ namespace Telbelor.WinUI.Forms
                 }
                 // Adjustments 6, 8 and 1 must have alias names. If any is missing, the method
                 // returns here and nothing is printed for this invoice.
-                Telbelor.Model.Data.AdjustmentDATA byId2 = adjustmentDA.GetById(6);
-                if (byId2.AdjustmentAliasName == null)
+                Telbelor.Model.Data.AdjustmentDATA adjustment = adjustmentDA.GetById(6);
+                if (adjustment.AdjustmentAliasName == null)
                 {
                     MsgBox.ShowMessage(0, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                     return;
                 }
-                rpt.SetParameterValue("ServiceText", byId2.AdjustmentAliasName);
-                byId2 = adjustmentDA.GetById(8);
-                if (byId2.AdjustmentAliasName == null)
+                rpt.SetParameterValue("ServiceText", adjustment.AdjustmentAliasName);
+                adjustment = adjustmentDA.GetById(8);
+                if (adjustment.AdjustmentAliasName == null)
                 {
                     MsgBox.ShowMessage(0, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                     return;
                 }
-                rpt.SetParameterValue("AfzoodehText", byId2.AdjustmentAliasName);
-                byId2 = adjustmentDA.GetById(1);
-                if (byId2.AdjustmentAliasName == null)
+                rpt.SetParameterValue("AfzoodehText", adjustment.AdjustmentAliasName);
+                adjustment = adjustmentDA.GetById(1);
+                if (adjustment.AdjustmentAliasName == null)
                 {
                     MsgBox.ShowMessage(0, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                     return;
                 }
-                rpt.SetParameterValue("DiscountText", byId2.AdjustmentAliasName);
+                rpt.SetParameterValue("DiscountText", adjustment.AdjustmentAliasName);
 
                 Telbelor.WinUI.Forms.DataSet.Lottery_DataSet lottery_DataSet = new Telbelor.WinUI.Forms.DataSet.Lottery_DataSet();
                 // Lottery coupons need both the Lottery kit and the ActiveLattery setting. In
@@ -668,16 +668,16 @@ namespace Telbelor.WinUI.Forms
                 if (SplashForm._Kit.IndexOf("Lottery") >= 0 && softwareSettingDA.GetBoolByName("ActiveLattery"))
                 {
                     Telbelor.DA.LotteryNumbersDA lotteryNumbersDA = new Telbelor.DA.LotteryNumbersDA();
-                    int idByName20 = softwareSettingDA.GetIdByName("LottoryType");
+                    int lotteryType = softwareSettingDA.GetIdByName("LottoryType");
                     // LottoryType 0 gives one coupon for a total at or above a threshold. Type 1
                     // gives one coupon per full step of the total. Any other value sets no lottery
                     // parameters at all.
-                    switch (idByName20)
+                    switch (lotteryType)
                     {
                         case 0:
                             {
-                                decimal decimalByName = softwareSettingDA.GetDecimalByName("PriceInLottery");
-                                if (byId.TotalPrice >= decimalByName)
+                                decimal priceInLottery = softwareSettingDA.GetDecimalByName("PriceInLottery");
+                                if (speedInvoice.TotalPrice >= priceInLottery)
                                 {
                                     // In NewMode every print inserts a new lottery record and adds
                                     // a coupon row to lottery_DataSet. Only rows added to
@@ -685,16 +685,16 @@ namespace Telbelor.WinUI.Forms
                                     if (NewMode)
                                     {
                                         Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA = new Telbelor.Model.Data.LotteryNumbersDATA();
-                                        lotteryNumbersDATA.SpeedInvoiceId = byId.SpeedInvoiceId;
-                                        lotteryNumbersDATA.StartDate = byId.StartDate;
-                                        lotteryNumbersDATA.StartTime = byId.StartTime;
+                                        lotteryNumbersDATA.SpeedInvoiceId = speedInvoice.SpeedInvoiceId;
+                                        lotteryNumbersDATA.StartDate = speedInvoice.StartDate;
+                                        lotteryNumbersDATA.StartTime = speedInvoice.StartTime;
                                         lotteryNumbersDATA.IsActive = true;
                                         int lotteryId = lotteryNumbersDA.Insert(lotteryNumbersDATA);
-                                        System.DateTime dateByName = softwareSettingDA.GetDateByName("LatteryDate");
+                                        System.DateTime lotteryDate = softwareSettingDA.GetDateByName("LatteryDate");
                                         System.Data.DataRow dataRow4 = lottery_DataSet.Tables["LotteryDT"].NewRow();
                                         dataRow4["SpeedInvoiceId"] = lotteryNumbersDATA.SpeedInvoiceId;
                                         dataRow4["LotteryId"] = lotteryId;
-                                        dataRow4["LotteryDate"] = dateByName;
+                                        dataRow4["LotteryDate"] = lotteryDate;
                                         dataRow4["TotalBarcode"] = totalBarcode;
                                         lottery_DataSet.Tables["LotteryDT"].Rows.Add(dataRow4);
                                         rpt.SetParameterValue("NewLotteryId", lotteryId.ToString());
@@ -725,31 +725,31 @@ namespace Telbelor.WinUI.Forms
                                         int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
                                         font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                         fieldObject19.ApplyFont(font);
-                                        rpt.SetParameterValue("LotteryDate", dateByName);
-                                        bool boolByName7 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                        rpt.SetParameterValue("DontPrintLotteryDate", boolByName7);
+                                        rpt.SetParameterValue("LotteryDate", lotteryDate);
+                                        bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                        rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                     }
                                     else
                                     {
                                         // On a reprint, an existing coupon is looked up by invoice
                                         // id and by StartDate written as yyyyMMdd, which does not
                                         // depend on the current culture.
-                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "') AND (StartDate='" + byId.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
+                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + speedInvoice.SpeedInvoiceId + "') AND (StartDate='" + speedInvoice.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                         // No coupon exists yet for this reprint, so one is
                                         // created. This is the same as the NewMode branch above.
                                         if (list.Count == 0)
                                         {
                                             Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA2 = new Telbelor.Model.Data.LotteryNumbersDATA();
-                                            lotteryNumbersDATA2.SpeedInvoiceId = byId.SpeedInvoiceId;
-                                            lotteryNumbersDATA2.StartDate = byId.StartDate;
-                                            lotteryNumbersDATA2.StartTime = byId.StartTime;
+                                            lotteryNumbersDATA2.SpeedInvoiceId = speedInvoice.SpeedInvoiceId;
+                                            lotteryNumbersDATA2.StartDate = speedInvoice.StartDate;
+                                            lotteryNumbersDATA2.StartTime = speedInvoice.StartTime;
                                             lotteryNumbersDATA2.IsActive = true;
                                             int lotteryId = lotteryNumbersDA.Insert(lotteryNumbersDATA2);
-                                            System.DateTime dateByName2 = softwareSettingDA.GetDateByName("LatteryDate");
+                                            System.DateTime lotteryDate = softwareSettingDA.GetDateByName("LatteryDate");
                                             System.Data.DataRow dataRow5 = lottery_DataSet.Tables["LotteryDT"].NewRow();
                                             dataRow5["SpeedInvoiceId"] = lotteryNumbersDATA2.SpeedInvoiceId;
                                             dataRow5["LotteryId"] = lotteryId;
-                                            dataRow5["LotteryDate"] = dateByName2;
+                                            dataRow5["LotteryDate"] = lotteryDate;
                                             dataRow5["TotalBarcode"] = totalBarcode;
                                             lottery_DataSet.Tables["LotteryDT"].Rows.Add(dataRow5);
                                             rpt.SetParameterValue("NewLotteryId", lotteryId.ToString());
@@ -780,22 +780,22 @@ namespace Telbelor.WinUI.Forms
                                             int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
                                             font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                             fieldObject21.ApplyFont(font);
-                                            rpt.SetParameterValue("LotteryDate", dateByName2);
-                                            bool boolByName8 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName8);
+                                            rpt.SetParameterValue("LotteryDate", lotteryDate);
+                                            bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                         }
                                         else
                                         {
                                             // A coupon already exists. Its id is reused and shown
                                             // again; no new record is inserted.
-                                            Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate = lotteryNumbersDA.GetBySpeedInvoiceId(byId.SpeedInvoiceId, byId.StartDate);
+                                            Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate = lotteryNumbersDA.GetBySpeedInvoiceId(speedInvoice.SpeedInvoiceId, speedInvoice.StartDate);
                                             if (byInvoiceIdAndDate != null)
                                             {
-                                                System.DateTime dateByName3 = softwareSettingDA.GetDateByName("LatteryDate");
+                                                System.DateTime lotteryDate = softwareSettingDA.GetDateByName("LatteryDate");
                                                 System.Data.DataRow dataRow6 = lottery_DataSet.Tables["LotteryDT"].NewRow();
                                                 dataRow6["SpeedInvoiceId"] = byInvoiceIdAndDate.SpeedInvoiceId;
                                                 dataRow6["LotteryId"] = byInvoiceIdAndDate.LotteryId;
-                                                dataRow6["LotteryDate"] = dateByName3;
+                                                dataRow6["LotteryDate"] = lotteryDate;
                                                 dataRow6["TotalBarcode"] = totalBarcode;
                                                 lottery_DataSet.Tables["LotteryDT"].Rows.Add(dataRow6);
                                                 rpt.SetParameterValue("NewLotteryId", byInvoiceIdAndDate.LotteryId.ToString());
@@ -826,9 +826,9 @@ namespace Telbelor.WinUI.Forms
                                                 int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
                                                 font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                                 fieldObject23.ApplyFont(font);
-                                                rpt.SetParameterValue("LotteryDate", dateByName3);
-                                                bool boolByName9 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                                rpt.SetParameterValue("DontPrintLotteryDate", boolByName9);
+                                                rpt.SetParameterValue("LotteryDate", lotteryDate);
+                                                bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                                rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                             }
                                             else
                                             {
@@ -840,8 +840,8 @@ namespace Telbelor.WinUI.Forms
                                                 rpt.SetParameterValue("Text2Lottery", "");
                                                 string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                                 rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                                bool boolByName10 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                                rpt.SetParameterValue("DontPrintLotteryDate", boolByName10);
+                                                bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                                rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                             }
                                         }
                                     }
@@ -856,18 +856,18 @@ namespace Telbelor.WinUI.Forms
                                     rpt.SetParameterValue("Text2Lottery", "");
                                     string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                     rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                    bool boolByName11 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                    rpt.SetParameterValue("DontPrintLotteryDate", boolByName11);
+                                    bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                    rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                 }
                                 else
                                 {
                                     // A reprinted invoice that is now below the threshold loses
                                     // its earlier coupon. The existing record is deleted and the
                                     // lottery sections are hidden.
-                                    System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list2 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "')");
+                                    System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list2 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + speedInvoice.SpeedInvoiceId + "')");
                                     if (list2.Count > 0)
                                     {
-                                        Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate2 = lotteryNumbersDA.GetBySpeedInvoiceId(byId.SpeedInvoiceId, byId.StartDate);
+                                        Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate2 = lotteryNumbersDA.GetBySpeedInvoiceId(speedInvoice.SpeedInvoiceId, speedInvoice.StartDate);
                                         if (byInvoiceIdAndDate2 != null)
                                         {
                                             lotteryNumbersDA.Delete(byInvoiceIdAndDate2.LotteryId);
@@ -879,8 +879,8 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("Text2Lottery", "");
                                             string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                             rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                            bool boolByName12 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName12);
+                                            bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                         }
                                         else
                                         {
@@ -892,8 +892,8 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("Text2Lottery", "");
                                             string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                             rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                            bool boolByName13 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName13);
+                                            bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                         }
                                     }
                                     else
@@ -906,34 +906,34 @@ namespace Telbelor.WinUI.Forms
                                         rpt.SetParameterValue("Text2Lottery", "");
                                         string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                         rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                        bool boolByName14 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                        rpt.SetParameterValue("DontPrintLotteryDate", boolByName14);
+                                        bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                        rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                     }
                                 }
                                 break;
                             }
                         case 1:
                             {
-                                decimal decimalByName2 = softwareSettingDA.GetDecimalByName("PriceChandEmtiaze");
+                                decimal priceChandEmtiaze = softwareSettingDA.GetDecimalByName("PriceChandEmtiaze");
                                 // Points are the total divided by PriceChandEmtiaze, truncated.
                                 // For example, 250000 / 100000 gives 2 coupons. A setting of 0
                                 // throws DivideByZeroException.
-                                int pointCount = (int)(byId.TotalPrice / decimalByName2);
+                                int pointCount = (int)(speedInvoice.TotalPrice / priceChandEmtiaze);
                                 if (pointCount > 0)
                                 {
                                     if (NewMode)
                                     {
                                         Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA3 = new Telbelor.Model.Data.LotteryNumbersDATA();
-                                        lotteryNumbersDATA3.SpeedInvoiceId = byId.SpeedInvoiceId;
-                                        lotteryNumbersDATA3.StartDate = byId.StartDate;
-                                        lotteryNumbersDATA3.StartTime = byId.StartTime;
+                                        lotteryNumbersDATA3.SpeedInvoiceId = speedInvoice.SpeedInvoiceId;
+                                        lotteryNumbersDATA3.StartDate = speedInvoice.StartDate;
+                                        lotteryNumbersDATA3.StartTime = speedInvoice.StartTime;
                                         lotteryNumbersDATA3.IsActive = true;
                                         int lotteryId = lotteryNumbersDA.Insert(lotteryNumbersDATA3);
-                                        System.DateTime dateByName4 = softwareSettingDA.GetDateByName("LatteryDate");
+                                        System.DateTime lotteryDate = softwareSettingDA.GetDateByName("LatteryDate");
                                         System.Data.DataRow pointRow = lottery_DataSet.Tables["LotteryDT"].NewRow();
                                         pointRow["SpeedInvoiceId"] = lotteryNumbersDATA3.SpeedInvoiceId;
                                         pointRow["LotteryId"] = lotteryId;
-                                        pointRow["LotteryDate"] = dateByName4;
+                                        pointRow["LotteryDate"] = lotteryDate;
                                         pointRow["TotalBarcode"] = totalBarcode;
                                         lottery_DataSet.Tables["LotteryDT"].Rows.Add(pointRow);
                                         string lotteryText = lotteryId.ToString();
@@ -946,7 +946,7 @@ namespace Telbelor.WinUI.Forms
                                             pointRow = lottery_DataSet.Tables["LotteryDT"].NewRow();
                                             pointRow["SpeedInvoiceId"] = lotteryNumbersDATA3.SpeedInvoiceId;
                                             pointRow["LotteryId"] = lotteryId;
-                                            pointRow["LotteryDate"] = dateByName4;
+                                            pointRow["LotteryDate"] = lotteryDate;
                                             pointRow["TotalBarcode"] = totalBarcode;
                                             lottery_DataSet.Tables["LotteryDT"].Rows.Add(pointRow);
                                         }
@@ -981,19 +981,19 @@ namespace Telbelor.WinUI.Forms
                                         int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
                                         font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                         fieldObject37.ApplyFont(font);
-                                        rpt.SetParameterValue("LotteryDate", dateByName4);
-                                        bool boolByName18 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                        rpt.SetParameterValue("DontPrintLotteryDate", boolByName18);
+                                        rpt.SetParameterValue("LotteryDate", lotteryDate);
+                                        bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                        rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                     }
                                     else
                                     {
-                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list3 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "') AND (StartDate='" + byId.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
+                                        System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list3 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + speedInvoice.SpeedInvoiceId + "') AND (StartDate='" + speedInvoice.StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                                         if (list3.Count == 0)
                                         {
                                             Telbelor.Model.Data.LotteryNumbersDATA lotteryNumbersDATA4 = new Telbelor.Model.Data.LotteryNumbersDATA();
-                                            lotteryNumbersDATA4.SpeedInvoiceId = byId.SpeedInvoiceId;
-                                            lotteryNumbersDATA4.StartDate = byId.StartDate;
-                                            lotteryNumbersDATA4.StartTime = byId.StartTime;
+                                            lotteryNumbersDATA4.SpeedInvoiceId = speedInvoice.SpeedInvoiceId;
+                                            lotteryNumbersDATA4.StartDate = speedInvoice.StartDate;
+                                            lotteryNumbersDATA4.StartTime = speedInvoice.StartTime;
                                             lotteryNumbersDATA4.IsActive = true;
                                             // On a reprint with no earlier coupons, records are
                                             // inserted but no rows are added to lottery_DataSet.
@@ -1034,16 +1034,16 @@ namespace Telbelor.WinUI.Forms
                                             int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
                                             font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                             fieldObject39.ApplyFont(font);
-                                            System.DateTime dateByName5 = softwareSettingDA.GetDateByName("LatteryDate");
-                                            rpt.SetParameterValue("LotteryDate", dateByName5);
-                                            bool boolByName19 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName19);
+                                            System.DateTime lotteryDate = softwareSettingDA.GetDateByName("LatteryDate");
+                                            rpt.SetParameterValue("LotteryDate", lotteryDate);
+                                            bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                         }
                                         else
                                         {
                                             // Earlier coupons exist, so NewLotteryId is left empty
                                             // and only LotteryId is shown.
-                                            Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate3 = lotteryNumbersDA.GetBySpeedInvoiceId(byId.SpeedInvoiceId, byId.StartDate);
+                                            Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate3 = lotteryNumbersDA.GetBySpeedInvoiceId(speedInvoice.SpeedInvoiceId, speedInvoice.StartDate);
                                             if (byInvoiceIdAndDate3 != null)
                                             {
                                                 rpt.SetParameterValue("NewLotteryId", "");
@@ -1074,10 +1074,10 @@ namespace Telbelor.WinUI.Forms
                                                 int lotteryText2FontSize = softwareSettingDA.GetIdByName("Text2FontSizeInLottery");
                                                 font = new System.Drawing.Font(lotteryText2FontName, (float)lotteryText2FontSize, style);
                                                 fieldObject41.ApplyFont(font);
-                                                System.DateTime dateByName6 = softwareSettingDA.GetDateByName("LatteryDate");
-                                                rpt.SetParameterValue("LotteryDate", dateByName6);
-                                                bool boolByName20 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                                rpt.SetParameterValue("DontPrintLotteryDate", boolByName20);
+                                                System.DateTime lotteryDate = softwareSettingDA.GetDateByName("LatteryDate");
+                                                rpt.SetParameterValue("LotteryDate", lotteryDate);
+                                                bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                                rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                             }
                                             else
                                             {
@@ -1089,8 +1089,8 @@ namespace Telbelor.WinUI.Forms
                                                 rpt.SetParameterValue("Text2Lottery", "");
                                                 string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                                 rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                                bool boolByName21 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                                rpt.SetParameterValue("DontPrintLotteryDate", boolByName21);
+                                                bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                                rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                             }
                                         }
                                     }
@@ -1105,21 +1105,21 @@ namespace Telbelor.WinUI.Forms
                                     rpt.SetParameterValue("Text2Lottery", "");
                                     string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                     rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                    bool boolByName22 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                    rpt.SetParameterValue("DontPrintLotteryDate", boolByName22);
+                                    bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                    rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                 }
                                 else
                                 {
-                                    System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list4 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + byId.SpeedInvoiceId + "')");
+                                    System.Collections.Generic.IList<Telbelor.Model.DTO.LotteryNumbersDTO> list4 = lotteryNumbersDA.FindDTO(" WHERE (SpeedInvoiceId='" + speedInvoice.SpeedInvoiceId + "')");
                                     if (list4.Count > 0)
                                     {
-                                        Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate4 = lotteryNumbersDA.GetBySpeedInvoiceId(byId.SpeedInvoiceId, byId.StartDate);
+                                        Telbelor.Model.Data.LotteryNumbersDATA byInvoiceIdAndDate4 = lotteryNumbersDA.GetBySpeedInvoiceId(speedInvoice.SpeedInvoiceId, speedInvoice.StartDate);
                                         if (byInvoiceIdAndDate4 != null)
                                         {
                                             // Type 1 can create several records per invoice, so
                                             // all of them are removed by invoice id rather than
                                             // one by LotteryId.
-                                            lotteryNumbersDA.DeleteMutli(byId.SpeedInvoiceId);
+                                            lotteryNumbersDA.DeleteMutli(speedInvoice.SpeedInvoiceId);
                                             rpt.ReportFooterSection_Lottery1.SectionFormat.EnableSuppress = true;
                                             rpt.ReportFooterSection_Text2Lottery.SectionFormat.EnableSuppress = true;
                                             rpt.SetParameterValue("NewLotteryId", "");
@@ -1128,8 +1128,8 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("Text2Lottery", "");
                                             string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                             rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                            bool boolByName23 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName23);
+                                            bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                         }
                                         else
                                         {
@@ -1141,8 +1141,8 @@ namespace Telbelor.WinUI.Forms
                                             rpt.SetParameterValue("Text2Lottery", "");
                                             string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                             rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                            bool boolByName24 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                            rpt.SetParameterValue("DontPrintLotteryDate", boolByName24);
+                                            bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                            rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                         }
                                     }
                                     else
@@ -1155,8 +1155,8 @@ namespace Telbelor.WinUI.Forms
                                         rpt.SetParameterValue("Text2Lottery", "");
                                         string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                         rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                                        bool boolByName25 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                                        rpt.SetParameterValue("DontPrintLotteryDate", boolByName25);
+                                        bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                                        rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                                     }
                                 }
                                 break;
@@ -1175,26 +1175,26 @@ namespace Telbelor.WinUI.Forms
                     rpt.SetParameterValue("Text2Lottery", "");
                     string todayShamsi = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                     rpt.SetParameterValue("LotteryDate", m_CommonDA.ShamsiToMiladi(todayShamsi));
-                    bool boolByName16 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-                    rpt.SetParameterValue("DontPrintLotteryDate", boolByName16);
+                    bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+                    rpt.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
                 }
                 // The customer copy prints first. The manager copy below reuses the same report
                 // and data, with only the printer, margins and paper changed.
                 rpt.PrintToPrinter(1, false, 0, 0);
-                bool boolByName17 = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintInvoiceForModir");
-                if (boolByName17)
+                bool printInvoiceForModir = m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintInvoiceForModir");
+                if (printInvoiceForModir)
                 {
                     // The manager copy prints only when the option is on and FewPrintModir is
                     // above zero.
-                    int idByName27 = m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().Trim().ToLower(), "FewPrintModir");
-                    if (idByName27 > 0)
+                    int fewPrintModir = m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().Trim().ToLower(), "FewPrintModir");
+                    if (fewPrintModir > 0)
                     {
-                        string stringByName16 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPrinterName");
-                        string stringByName17 = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPaperSize");
+                        string modirPrinterName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPrinterName");
+                        string modirPaperName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultRestModirPaperSize");
                         printerSettings = new System.Drawing.Printing.PrinterSettings();
                         printDocument = new System.Drawing.Printing.PrintDocument();
-                        printerName = stringByName16;
-                        paperName = stringByName17;
+                        printerName = modirPrinterName;
+                        paperName = modirPaperName;
                         if (printerName == "")
                         {
                             printerName = printerSettings.DefaultPageSettings.PrinterSettings.PrinterName;
@@ -1205,11 +1205,11 @@ namespace Telbelor.WinUI.Forms
                         printDocument.PrinterSettings.PrinterName = printerName;
                         rpt.PrintOptions.PrinterName = printerName;
                         pageMargins = default(CrystalDecisions.Shared.PageMargins);
-                        idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
-                        idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
+                        rightMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
+                        leftMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
                         pageMargins.topMargin = 0;
-                        pageMargins.rightMargin = idByName * 55;
-                        pageMargins.leftMargin = idByName2 * 55;
+                        pageMargins.rightMargin = rightMargin * 55;
+                        pageMargins.leftMargin = leftMargin * 55;
                         pageMargins.bottomMargin = 0;
                         rpt.PrintOptions.ApplyPageMargins(pageMargins);
                         for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
@@ -1285,11 +1285,11 @@ namespace Telbelor.WinUI.Forms
             printDocument2.PrinterSettings.PrinterName = rasmiPrinterName;
             speedInvoiceRasmi_CrystalReport.PrintOptions.PrinterName = rasmiPrinterName;
             CrystalDecisions.Shared.PageMargins pageMargins2 = default(CrystalDecisions.Shared.PageMargins);
-            int idByName28 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRightFori");
-            int idByName29 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiLeftFori");
+            int rasmiRightMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRightFori");
+            int rasmiLeftMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiLeftFori");
             pageMargins2.topMargin = 0;
-            pageMargins2.rightMargin = idByName28 * 55;
-            pageMargins2.leftMargin = idByName29 * 55;
+            pageMargins2.rightMargin = rasmiRightMargin * 55;
+            pageMargins2.leftMargin = rasmiLeftMargin * 55;
             pageMargins2.bottomMargin = 0;
             speedInvoiceRasmi_CrystalReport.PrintOptions.ApplyPageMargins(pageMargins2);
             for (int i = 0; i < printDocument2.PrinterSettings.PaperSizes.Count; i++)
@@ -1418,44 +1418,44 @@ namespace Telbelor.WinUI.Forms
             int index3 = rasmiColumnIndex;
             string rasmiRepDefaultName = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRepDefaultName");
             Telbelor.DA.PrintDA.AdvancedPrintSetupDA advancedPrintSetupDA2 = new Telbelor.DA.PrintDA.AdvancedPrintSetupDA();
-            System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> byName2 = advancedPrintSetupDA2.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSetting", rasmiRepDefaultName);
+            System.Collections.Generic.IList<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA> rasmiColumnSettings = advancedPrintSetupDA2.GetByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSetting", rasmiRepDefaultName);
             // No saved formal layout, so a default is used. It adds a Row column, shows the unit,
             // and has no discount column.
-            if (byName2.Count == 0)
+            if (rasmiColumnSettings.Count == 0)
             {
-                byName2 = new System.Collections.Generic.List<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA>();
+                rasmiColumnSettings = new System.Collections.Generic.List<Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA>();
                 int idInPrint3 = 1;
-                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Row", "ردیف", "ردیف", true, idInPrint3++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
-                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("ProductName", "نام کالا", "نام کالا", true, idInPrint3++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 3, 30));
-                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Few", "تعداد", "تعداد", true, idInPrint3++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
-                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("UOMName", "نام واحد", "واحد", true, idInPrint3++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 8));
-                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Price", "قیمت واحد", "فی", true, idInPrint3++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 15));
-                byName2.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, idInPrint3++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 25));
+                rasmiColumnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Row", "ردیف", "ردیف", true, idInPrint3++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
+                rasmiColumnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("ProductName", "نام کالا", "نام کالا", true, idInPrint3++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 3, 30));
+                rasmiColumnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Few", "تعداد", "تعداد", true, idInPrint3++, "B Nazanin", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 7));
+                rasmiColumnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("UOMName", "نام واحد", "واحد", true, idInPrint3++, "B Tehran", 10, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 8));
+                rasmiColumnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("Price", "قیمت واحد", "فی", true, idInPrint3++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 15));
+                rasmiColumnSettings.Add(new Telbelor.Model.Data.PrintDATA.AdvancedPrintSetupDATA("TotalPrice", "جمع خالص", "جمع خالص", true, idInPrint3++, "B Nazanin", 12, System.Drawing.Color.Black.ToArgb(), "Bold", 2, 25));
             }
-            for (rasmiColumnIndex = 0; rasmiColumnIndex < byName2.Count; rasmiColumnIndex++)
+            for (rasmiColumnIndex = 0; rasmiColumnIndex < rasmiColumnSettings.Count; rasmiColumnIndex++)
             {
-                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject28 = (section7.ReportObjects[byName2[rasmiColumnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                CrystalDecisions.CrystalReports.Engine.TextObject textObject5 = (section7.ReportObjects[byName2[rasmiColumnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
-                if (byName2[rasmiColumnIndex].Namayesh)
+                CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject28 = (section7.ReportObjects[rasmiColumnSettings[rasmiColumnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                CrystalDecisions.CrystalReports.Engine.TextObject textObject5 = (section7.ReportObjects[rasmiColumnSettings[rasmiColumnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                if (rasmiColumnSettings[rasmiColumnIndex].Namayesh)
                 {
                     if (fieldObject28 != null)
                     {
                         System.Drawing.FontStyle style4 = System.Drawing.FontStyle.Regular;
-                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0) style4 = System.Drawing.FontStyle.Bold;
-                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0) style4 = System.Drawing.FontStyle.Regular;
-                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0) style4 |= System.Drawing.FontStyle.Italic;
-                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style4 |= System.Drawing.FontStyle.Strikeout;
-                        if (byName2[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0) style4 |= System.Drawing.FontStyle.Underline;
-                        System.Drawing.Font columnFont2 = new System.Drawing.Font(byName2[rasmiColumnIndex].GhalamName, (float)byName2[rasmiColumnIndex].GhalamSize, style4);
+                        if (rasmiColumnSettings[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0) style4 = System.Drawing.FontStyle.Bold;
+                        if (rasmiColumnSettings[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0) style4 = System.Drawing.FontStyle.Regular;
+                        if (rasmiColumnSettings[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0) style4 |= System.Drawing.FontStyle.Italic;
+                        if (rasmiColumnSettings[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0) style4 |= System.Drawing.FontStyle.Strikeout;
+                        if (rasmiColumnSettings[rasmiColumnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0) style4 |= System.Drawing.FontStyle.Underline;
+                        System.Drawing.Font columnFont2 = new System.Drawing.Font(rasmiColumnSettings[rasmiColumnIndex].GhalamName, (float)rasmiColumnSettings[rasmiColumnIndex].GhalamSize, style4);
                         fieldObject28.ApplyFont(columnFont2);
-                        switch (byName2[rasmiColumnIndex].JahateNamayesh)
+                        switch (rasmiColumnSettings[rasmiColumnIndex].JahateNamayesh)
                         {
                             case 1: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign; break;
                             case 2: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign; break;
                             case 3: fieldObject28.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.RightAlign; break;
                         }
                         fieldObject28.Height = section7.Height;
-                        fieldObject28.Width = byName2[rasmiColumnIndex].Pahna * 55;
+                        fieldObject28.Width = rasmiColumnSettings[rasmiColumnIndex].Pahna * 55;
                         // Same right-to-left layout as the receipt: each column takes its width
                         // plus a 40-unit gap from what is left, and the first column that does not
                         // fit stops the loop.
@@ -1465,7 +1465,7 @@ namespace Telbelor.WinUI.Forms
                             fieldObject28.Left = pageContentWidth2; fieldObject28.Top = 0;
                             textObject5.Left = pageContentWidth2;
                             textObject5.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-                            textObject5.Text = byName2[rasmiColumnIndex].OnvaneTitr;
+                            textObject5.Text = rasmiColumnSettings[rasmiColumnIndex].OnvaneTitr;
                             textObject5.Width = fieldObject28.Width;
                             index3 = rasmiColumnIndex;
                         }
@@ -1484,16 +1484,16 @@ namespace Telbelor.WinUI.Forms
                     textObject5.ObjectFormat.EnableSuppress = true;
                 }
             }
-            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject29 = (section7.ReportObjects[byName2[index3].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-            CrystalDecisions.CrystalReports.Engine.TextObject textObject6 = (section7.ReportObjects[byName2[index3].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject29 = (section7.ReportObjects[rasmiColumnSettings[index3].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+            CrystalDecisions.CrystalReports.Engine.TextObject textObject6 = (section7.ReportObjects[rasmiColumnSettings[index3].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
             fieldObject29.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             textObject6.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
             // Entries from the one that did not fit onwards are hidden. After a full pass rasmiColumnIndex
             // equals the count and nothing is hidden.
-            for (int m = rasmiColumnIndex; m < byName2.Count; m++)
+            for (int m = rasmiColumnIndex; m < rasmiColumnSettings.Count; m++)
             {
-                fieldObject29 = (section7.ReportObjects[byName2[m].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
-                textObject6 = (section7.ReportObjects[byName2[m].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
+                fieldObject29 = (section7.ReportObjects[rasmiColumnSettings[m].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject);
+                textObject6 = (section7.ReportObjects[rasmiColumnSettings[m].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject);
                 if (fieldObject29 != null)
                 {
                     fieldObject29.ObjectFormat.EnableSuppress = true;
@@ -1502,55 +1502,55 @@ namespace Telbelor.WinUI.Forms
             }
 
             Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet speedInvoice_DataSet2 = new Telbelor.WinUI.Forms.DataSet.SpeedInvoice_DataSet();
-            Telbelor.Model.Data.SpeedInvoiceDATA byId3 = speedInvoiceDA2.GetById(_SpeedInvoiceId);
+            Telbelor.Model.Data.SpeedInvoiceDATA rasmiSpeedInvoice = speedInvoiceDA2.GetById(_SpeedInvoiceId);
             // The formal rows carry fewer columns than the receipt rows, and an empty CustomerName
             // is not replaced with "---".
-            for (int n = 0; n < byId3.theSpeedInvoiceItem.Count; n++)
+            for (int n = 0; n < rasmiSpeedInvoice.theSpeedInvoiceItem.Count; n++)
             {
                 System.Data.DataRow rasmiRow = speedInvoice_DataSet2.Tables["SpeedInvoiceDT"].NewRow();
                 rasmiRow["SpeedInvoiceId"] = _SpeedInvoiceId;
-                rasmiRow["StartDate"] = byId3.StartDate;
-                rasmiRow["StartTime"] = byId3.StartTime;
-                rasmiRow["CustomerCode"] = byId3.theCustomer.CustomerCode;
+                rasmiRow["StartDate"] = rasmiSpeedInvoice.StartDate;
+                rasmiRow["StartTime"] = rasmiSpeedInvoice.StartTime;
+                rasmiRow["CustomerCode"] = rasmiSpeedInvoice.theCustomer.CustomerCode;
                 if (rasmiRow["CustomerCode"].ToString().Trim() == "") rasmiRow["CustomerCode"] = "---";
-                rasmiRow["CustomerName"] = byId3.theCustomer.FirstName + " " + byId3.theCustomer.LastName;
-                rasmiRow["Address"] = byId3.theCustomer.Address;
+                rasmiRow["CustomerName"] = rasmiSpeedInvoice.theCustomer.FirstName + " " + rasmiSpeedInvoice.theCustomer.LastName;
+                rasmiRow["Address"] = rasmiSpeedInvoice.theCustomer.Address;
                 if (rasmiRow["Address"].ToString().Trim() == "") rasmiRow["Address"] = "---";
-                rasmiRow["UserName"] = byId3.theUser.UserName;
+                rasmiRow["UserName"] = rasmiSpeedInvoice.theUser.UserName;
                 if (rasmiRow["UserName"].ToString().Trim() == "") rasmiRow["UserName"] = "---";
-                if (byId3.TheSpeedInvoiceVaseteh.Thevaseteh != null)
+                if (rasmiSpeedInvoice.TheSpeedInvoiceVaseteh.Thevaseteh != null)
                 {
-                    rasmiRow["PeikName"] = byId3.TheSpeedInvoiceVaseteh.Thevaseteh.FirstName + " " + byId3.TheSpeedInvoiceVaseteh.Thevaseteh.LastName;
+                    rasmiRow["PeikName"] = rasmiSpeedInvoice.TheSpeedInvoiceVaseteh.Thevaseteh.FirstName + " " + rasmiSpeedInvoice.TheSpeedInvoiceVaseteh.Thevaseteh.LastName;
                 }
                 else
                 {
                     rasmiRow["PeikName"] = "";
                 }
                 if (rasmiRow["PeikName"].ToString().Trim() == "") rasmiRow["PeikName"] = "---";
-                rasmiRow["ProductName"] = byId3.theSpeedInvoiceItem[n].TheProduct.ProductName;
-                rasmiRow["Few"] = byId3.theSpeedInvoiceItem[n].Few;
-                rasmiRow["UOMName"] = byId3.theSpeedInvoiceItem[n].theUOM.UOMName;
-                rasmiRow["Price"] = byId3.theSpeedInvoiceItem[n].Price;
-                rasmiRow["TotalPrice"] = byId3.theSpeedInvoiceItem[n].TotalPrice;
-                rasmiRow["FNaghd"] = byId3.FNaghd;
-                rasmiRow["FNesieh"] = byId3.FNesieh;
-                rasmiRow["Bon"] = byId3.Bon;
-                rasmiRow["FCart"] = byId3.Fcart;
-                rasmiRow["SubTotalPrice"] = byId3.SubTotalPrice;
-                rasmiRow["TotalDiscount"] = byId3.TotalDiscount;
-                rasmiRow["TotalCharge"] = byId3.TotalCharge;
-                rasmiRow["Description"] = byId3.Description;
+                rasmiRow["ProductName"] = rasmiSpeedInvoice.theSpeedInvoiceItem[n].TheProduct.ProductName;
+                rasmiRow["Few"] = rasmiSpeedInvoice.theSpeedInvoiceItem[n].Few;
+                rasmiRow["UOMName"] = rasmiSpeedInvoice.theSpeedInvoiceItem[n].theUOM.UOMName;
+                rasmiRow["Price"] = rasmiSpeedInvoice.theSpeedInvoiceItem[n].Price;
+                rasmiRow["TotalPrice"] = rasmiSpeedInvoice.theSpeedInvoiceItem[n].TotalPrice;
+                rasmiRow["FNaghd"] = rasmiSpeedInvoice.FNaghd;
+                rasmiRow["FNesieh"] = rasmiSpeedInvoice.FNesieh;
+                rasmiRow["Bon"] = rasmiSpeedInvoice.Bon;
+                rasmiRow["FCart"] = rasmiSpeedInvoice.Fcart;
+                rasmiRow["SubTotalPrice"] = rasmiSpeedInvoice.SubTotalPrice;
+                rasmiRow["TotalDiscount"] = rasmiSpeedInvoice.TotalDiscount;
+                rasmiRow["TotalCharge"] = rasmiSpeedInvoice.TotalCharge;
+                rasmiRow["Description"] = rasmiSpeedInvoice.Description;
                 if (rasmiRow["Description"].ToString().Trim() == "") rasmiRow["Description"] = "---";
-                rasmiRow["DeskNumber"] = byId3.DeskNumber;
-                rasmiRow["Outer_Order"] = byId3.Outer_Order;
-                rasmiRow["PlaceId"] = byId3.theSpeedInvoiceItem[n].TheProduct.PlaceId;
-                rasmiRow["KitchenId"] = byId3.theSpeedInvoiceItem[n].TheProduct.KitchenId;
-                rasmiRow["ItemDescription"] = byId3.theSpeedInvoiceItem[n].Description;
+                rasmiRow["DeskNumber"] = rasmiSpeedInvoice.DeskNumber;
+                rasmiRow["Outer_Order"] = rasmiSpeedInvoice.Outer_Order;
+                rasmiRow["PlaceId"] = rasmiSpeedInvoice.theSpeedInvoiceItem[n].TheProduct.PlaceId;
+                rasmiRow["KitchenId"] = rasmiSpeedInvoice.theSpeedInvoiceItem[n].TheProduct.KitchenId;
+                rasmiRow["ItemDescription"] = rasmiSpeedInvoice.theSpeedInvoiceItem[n].Description;
                 if (rasmiRow["ItemDescription"].ToString().Trim() == "") rasmiRow["ItemDescription"] = "---";
-                rasmiRow["InvoiceType"] = byId3.InvoiceType;
-                rasmiRow["LocationName"] = byId3.TheLocation.LocationName;
+                rasmiRow["InvoiceType"] = rasmiSpeedInvoice.InvoiceType;
+                rasmiRow["LocationName"] = rasmiSpeedInvoice.TheLocation.LocationName;
                 if (rasmiRow["LocationName"].ToString().Trim() == "") rasmiRow["LocationName"] = "---";
-                rasmiRow["FewGuest"] = byId3.FewGuest.ToString();
+                rasmiRow["FewGuest"] = rasmiSpeedInvoice.FewGuest.ToString();
                 speedInvoice_DataSet2.Tables["SpeedInvoiceDT"].Rows.Add(rasmiRow);
             }
             Telbelor.DA.SpeedInvoiceAdjustmentDA speedInvoiceAdjustmentDA2 = new Telbelor.DA.SpeedInvoiceAdjustmentDA();
@@ -1628,51 +1628,51 @@ namespace Telbelor.WinUI.Forms
             m_InvoicePrintSettingDA = new Telbelor.DA.InvoicePrintSettingDA();
             speedInvoiceRasmi_CrystalReport.SetParameterValue("Sarbarg1", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg1"));
             speedInvoiceRasmi_CrystalReport.SetParameterValue("Sarbarg2", m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiSarbarg2"));
-            string rasmiDateShamsi = m_CommonDA.MiladiToShamsi(byId3.StartDate);
+            string rasmiDateShamsi = m_CommonDA.MiladiToShamsi(rasmiSpeedInvoice.StartDate);
             string rasmiShamsiYear = rasmiDateShamsi.Substring(0, 4);
             string rasmiShamsiMonth = rasmiDateShamsi.Substring(5, 2);
             string rasmiShamsiDay = rasmiDateShamsi.Substring(8, 2);
-            int rasmiSpeedInvoiceId = byId3.SpeedInvoiceId;
+            int rasmiSpeedInvoiceId = rasmiSpeedInvoice.SpeedInvoiceId;
             string rasmiSpeedInvoiceIdText = rasmiSpeedInvoiceId.ToString();
-            string rasmiHour = byId3.StartTime.Substring(0, 2);
-            string rasmiMinute = byId3.StartTime.Substring(3, 2);
-            string rasmiSecond = byId3.StartTime.Substring(6, 2);
+            string rasmiHour = rasmiSpeedInvoice.StartTime.Substring(0, 2);
+            string rasmiMinute = rasmiSpeedInvoice.StartTime.Substring(3, 2);
+            string rasmiSecond = rasmiSpeedInvoice.StartTime.Substring(6, 2);
             // Same barcode layout as the receipt: yyyy + MM + dd + HHmmss + invoice id. It has the
             // same fixed-position requirements on the date and time text.
             string rasmiTimeDigitsAndId = rasmiHour + rasmiMinute + rasmiSecond + rasmiSpeedInvoiceIdText;
             speedInvoiceRasmi_CrystalReport.SetParameterValue("TotalBarcode", rasmiShamsiYear + rasmiShamsiMonth + rasmiShamsiDay + rasmiTimeDigitsAndId);
-            string stringByName22 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment");
+            string rasmiEndComment = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment");
             // An empty end comment is passed as a single space, so the parameter always gets a
             // non-empty value.
-            if (stringByName22 == "") stringByName22 = " ";
-            speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment1", stringByName22);
-            string stringByName23 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2");
-            if (stringByName23 == "") stringByName23 = " ";
-            speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment2", stringByName23);
+            if (rasmiEndComment == "") rasmiEndComment = " ";
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment1", rasmiEndComment);
+            string rasmiEndComment2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2");
+            if (rasmiEndComment2 == "") rasmiEndComment2 = " ";
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment2", rasmiEndComment2);
             speedInvoiceRasmi_CrystalReport.SetParameterValue("CurencyText", m_InvoicePrintSettingDA.GetStringLowByName("UnitMali"));
             // Same alias requirement as the receipt: a missing alias for adjustment 6, 8 or 1
             // stops the method before printing.
-            Telbelor.Model.Data.AdjustmentDATA byId4 = adjustmentDA2.GetById(6);
-            if (byId4.AdjustmentAliasName == null)
+            Telbelor.Model.Data.AdjustmentDATA rasmiAdjustment = adjustmentDA2.GetById(6);
+            if (rasmiAdjustment.AdjustmentAliasName == null)
             {
                 MsgBox.ShowMessage(0, "حق سرویس در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                 return;
             }
-            speedInvoiceRasmi_CrystalReport.SetParameterValue("ServiceText", byId4.AdjustmentAliasName);
-            byId4 = adjustmentDA2.GetById(8);
-            if (byId4.AdjustmentAliasName == null)
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("ServiceText", rasmiAdjustment.AdjustmentAliasName);
+            rasmiAdjustment = adjustmentDA2.GetById(8);
+            if (rasmiAdjustment.AdjustmentAliasName == null)
             {
                 MsgBox.ShowMessage(0, "ارزش افزوده در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                 return;
             }
-            speedInvoiceRasmi_CrystalReport.SetParameterValue("AfzoodehText", byId4.AdjustmentAliasName);
-            byId4 = adjustmentDA2.GetById(1);
-            if (byId4.AdjustmentAliasName == null)
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("AfzoodehText", rasmiAdjustment.AdjustmentAliasName);
+            rasmiAdjustment = adjustmentDA2.GetById(1);
+            if (rasmiAdjustment.AdjustmentAliasName == null)
             {
                 MsgBox.ShowMessage(0, "تخفیف فروش در برنامه مشخص نشده است", " ", "تائید", "", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
                 return;
             }
-            speedInvoiceRasmi_CrystalReport.SetParameterValue("DiscountText", byId4.AdjustmentAliasName);
+            speedInvoiceRasmi_CrystalReport.SetParameterValue("DiscountText", rasmiAdjustment.AdjustmentAliasName);
             speedInvoiceRasmi_CrystalReport.PrintToPrinter(1, false, 0, 0);
             speedInvoice_DataSet2 = null;
             speedInvoiceRasmi_CrystalReport.Close();
