@@ -75,13 +75,13 @@ namespace Telbelor.WinUI.Lists
             printDocument.PrinterSettings.PrinterName = printerName;
             speedInvoice1_CrystalReport.PrintOptions.PrinterName = printerName;
             CrystalDecisions.Shared.PageMargins pageMargins = default(CrystalDecisions.Shared.PageMargins);
-            int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
-            int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
+            int rightMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
+            int leftMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
             pageMargins.topMargin = 0;
             // Margins come from saved units multiplied by 55. For example, a stored value of 4
             // gives 220. Top and bottom are always 0.
-            pageMargins.rightMargin = idByName * 55;
-            pageMargins.leftMargin = idByName2 * 55;
+            pageMargins.rightMargin = rightMargin * 55;
+            pageMargins.leftMargin = leftMargin * 55;
             pageMargins.bottomMargin = 0;
             speedInvoice1_CrystalReport.PrintOptions.ApplyPageMargins(pageMargins);
             int index;
@@ -107,8 +107,8 @@ namespace Telbelor.WinUI.Lists
             CrystalDecisions.CrystalReports.Engine.Section section2 = speedInvoice1_CrystalReport.ReportDefinition.Sections["Section2"];
             CrystalDecisions.CrystalReports.Engine.Section section3 = speedInvoice1_CrystalReport.ReportDefinition.Sections["Section3"];
             CrystalDecisions.CrystalReports.Engine.Section section4 = speedInvoice1_CrystalReport.ReportDefinition.Sections["Section4"];
-            bool boolByName = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SpeedInvoiceAfzoodehSoori");
-            speedInvoice1_CrystalReport.ReportFooterSection_AfzoodehSoori.SectionFormat.EnableSuppress = !boolByName;
+            bool showAfzoodehSoori = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SpeedInvoiceAfzoodehSoori");
+            speedInvoice1_CrystalReport.ReportFooterSection_AfzoodehSoori.SectionFormat.EnableSuppress = !showAfzoodehSoori;
             // A row height setting of 1 or less falls back to 275. Otherwise each unit is 55, so a
             // setting of 6 gives 330.
             if (m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "FishprintRowHeight") <= 1)
@@ -792,8 +792,8 @@ namespace Telbelor.WinUI.Lists
             // added value 90,000 and discount 20,000 gives 1,120,000. Convert.ToInt64 rounds the
             // decimal to the nearest whole number.
             long payableTotal = Convert.ToInt64(invoiceData.SubTotalPrice + serviceAmount + afzoodehAmount - discountAmount);
-            bool boolByName2 = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "PrintQRBarcode");
-            if (boolByName2)
+            bool printQRBarcode = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "PrintQRBarcode");
+            if (printQRBarcode)
             {
                 string qr1 = "";
                 string qr2 = "";
@@ -825,22 +825,22 @@ namespace Telbelor.WinUI.Lists
             // 92477 before Gerdkardan is applied.
             long afzoodehSoori = m_CommonDA.Gerdkardan(Convert.ToInt64((double)payableTotal * 8.2569 / 100.0));
             speedInvoice1_CrystalReport.SetParameterValue("AfzoodehSoori", afzoodehSoori);
-            string stringByName4 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1");
+            string sarbarg1 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg1");
             // Header section 3 is dropped only when there is no border and the first header text
             // is blank. A border with an empty header still prints the box.
-            if (!m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepBorder") && stringByName4.Trim() == "")
+            if (!m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRepBorder") && sarbarg1.Trim() == "")
             {
                 speedInvoice1_CrystalReport.ReportHeaderSection3.SectionFormat.EnableSuppress = true;
             }
             m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
-            speedInvoice1_CrystalReport.SetParameterValue("Sarbarg1", stringByName4);
-            string stringByName5 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2");
+            speedInvoice1_CrystalReport.SetParameterValue("Sarbarg1", sarbarg1);
+            string sarbarg2 = m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceSarbarg2");
             // The second header section is hidden when its text is blank.
-            if (stringByName5.Trim() == "")
+            if (sarbarg2.Trim() == "")
             {
                 speedInvoice1_CrystalReport.ReportHeaderSection2.SectionFormat.EnableSuppress = true;
             }
-            speedInvoice1_CrystalReport.SetParameterValue("Sarbarg2", stringByName5);
+            speedInvoice1_CrystalReport.SetParameterValue("Sarbarg2", sarbarg2);
             if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "DontShowNakhalesRowInFori"))
             {
                 speedInvoice1_CrystalReport.ReportFooterSection_Nakhales.SectionFormat.EnableSuppress = true;
@@ -886,11 +886,11 @@ namespace Telbelor.WinUI.Lists
             speedInvoice1_CrystalReport.SetParameterValue("PrintAddress", invoiceData.theCustomer.PrintAddress);
             speedInvoice1_CrystalReport.SetParameterValue("WithProductCode", this.m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "SpeedPrintWithProductCode"));
             speedInvoice1_CrystalReport.SetParameterValue("PrintCommentRowInFori", softwareSettingDA.GetBoolByName("PrintCommentRowInFori"));
-            bool boolByName3 = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "KalamNoPrint");
+            bool kalamNoPrint = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "KalamNoPrint");
             string kalam = " ";
             // The Kalam text is fetched only when printing it is allowed. Otherwise a single space
             // is sent and its footer is hidden.
-            if (!boolByName3)
+            if (!kalamNoPrint)
             {
                 KalamDA kalamDA = new KalamDA();
                 kalam = kalamDA.GetKalam();
@@ -901,8 +901,8 @@ namespace Telbelor.WinUI.Lists
             }
             speedInvoice1_CrystalReport.SetParameterValue("Kalam", kalam);
 
-            bool boolByName4 = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "NoPrintWelvevikSite");
-            speedInvoice1_CrystalReport.ReportFooterSection_PoweredBy.SectionFormat.EnableSuppress = boolByName4;
+            bool noPrintWelvevikSite = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "NoPrintWelvevikSite");
+            speedInvoice1_CrystalReport.ReportFooterSection_PoweredBy.SectionFormat.EnableSuppress = noPrintWelvevikSite;
 
             CrystalDecisions.CrystalReports.Engine.TextObject textObject3 = section4.ReportObjects["Text_Title"] as CrystalDecisions.CrystalReports.Engine.TextObject;
             // Types 'S' and 'F' never show the title. Other types show the dine-in or take-away
@@ -961,8 +961,8 @@ namespace Telbelor.WinUI.Lists
             string dateShamsi2 = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
             // The current date is turned into Shamsi and back before it is passed to the report.
             speedInvoice1_CrystalReport.SetParameterValue("LotteryDate", this.m_CommonDA.ShamsiToMiladi(dateShamsi2));
-            bool boolByName5 = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
-            speedInvoice1_CrystalReport.SetParameterValue("DontPrintLotteryDate", boolByName5);
+            bool dontPrintLotteryDate = softwareSettingDA.GetBoolByName("DontPrintLotteryDate");
+            speedInvoice1_CrystalReport.SetParameterValue("DontPrintLotteryDate", dontPrintLotteryDate);
             // This prints one copy, not collated. Start and end pages of 0 mean all pages.
             speedInvoice1_CrystalReport.PrintToPrinter(1, false, 0, 0);
             speedInvoice_DataSet = null;
@@ -1146,11 +1146,11 @@ namespace Telbelor.WinUI.Lists
                 speedInvoiceRasmi_CrystalReport.PrintOptions.PrinterName = printerName;
                 CrystalDecisions.Shared.PageMargins pageMargins = default(CrystalDecisions.Shared.PageMargins);
                 // The formal invoice has its own margin settings, also multiplied by 55.
-                int idByName = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRightFori");
-                int idByName2 = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiLeftFori");
+                int rasmiRightMargin = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiRightFori");
+                int rasmiLeftMargin = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiLeftFori");
                 pageMargins.topMargin = 0;
-                pageMargins.rightMargin = idByName * 55;
-                pageMargins.leftMargin = idByName2 * 55;
+                pageMargins.rightMargin = rasmiRightMargin * 55;
+                pageMargins.leftMargin = rasmiLeftMargin * 55;
                 pageMargins.bottomMargin = 0;
                 speedInvoiceRasmi_CrystalReport.PrintOptions.ApplyPageMargins(pageMargins);
                 for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
@@ -1651,20 +1651,20 @@ namespace Telbelor.WinUI.Lists
                 string second = invoiceData.TimeUser.Substring(6, 2);
                 string timeDigits = hour + minute + second;
                 speedInvoiceRasmi_CrystalReport.SetParameterValue("TotalBarcode", shamsiYear + shamsiMonth + shamsiDay + timeDigits + invoiceIdText);
-                string stringByName3 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment");
+                string rasmiEndComment = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment");
                 // An empty end comment is sent as a single space, so the parameter always has some
                 // text.
-                if (stringByName3 == "")
+                if (rasmiEndComment == "")
                 {
-                    stringByName3 = " ";
+                    rasmiEndComment = " ";
                 }
-                speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment1", stringByName3);
-                string stringByName4 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2");
-                if (stringByName4 == "")
+                speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment1", rasmiEndComment);
+                string rasmiEndComment2 = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRasmiEndComment2");
+                if (rasmiEndComment2 == "")
                 {
-                    stringByName4 = " ";
+                    rasmiEndComment2 = " ";
                 }
-                speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment2", stringByName4);
+                speedInvoiceRasmi_CrystalReport.SetParameterValue("EndComment2", rasmiEndComment2);
                 speedInvoiceRasmi_CrystalReport.SetParameterValue("CurencyText", this.m_InvoicePrintSettingDA.GetStringLowByName("UnitMali"));
                 // As in the slip, a missing alias for adjustment 6, 8 or 1 stops the method before
                 // anything is printed.
