@@ -198,18 +198,18 @@ namespace Telbelor.WinUI.Lists
 			Sayer_toolStripButton.Visible = false;
 			toolStripSeparator4.Visible = false;
 			toolStripSeparator5.Visible = false;
-			int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "VasetehLevelListFormLeft");
-			int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "VasetehLevelListFormTop");
-			int idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "VasetehLevelListFormHeight");
-			int idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "VasetehLevelListFormWidth");
+			int left = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "VasetehLevelListFormLeft");
+			int top = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "VasetehLevelListFormTop");
+			int height = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "VasetehLevelListFormHeight");
+			int width = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "VasetehLevelListFormWidth");
 			// The saved position is applied only when both height and width are positive.
 			// Otherwise the designer size is kept.
-			if (idByName3 > 0 && idByName4 > 0)
+			if (height > 0 && width > 0)
 			{
-				base.Left = idByName;
-				base.Top = idByName2;
-				base.Height = idByName3;
-				base.Width = idByName4;
+				base.Left = left;
+				base.Top = top;
+				base.Height = height;
+				base.Width = width;
 			}
 		}
 
@@ -228,17 +228,17 @@ namespace Telbelor.WinUI.Lists
 			}
 			int vasetehLevelId = 0;
 			vasetehLevelId = Convert.ToInt32(dataGridView1.CurrentRow.Cells["VasetehLevelId"].Value);
-			VasetehLevelDATA byId = m_VasetehLevelDA.GetById(vasetehLevelId);
+			VasetehLevelDATA vasetehLevel = m_VasetehLevelDA.GetById(vasetehLevelId);
 			// A null here means another user deleted the row after the list was loaded. The grid
 			// is reloaded to drop it.
-			if (byId == null)
+			if (vasetehLevel == null)
 			{
 				MessageBox.Show("انبار مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
 				dataGridView1.DataSource = m_VasetehLevelDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
 			}
 			else
 			{
-				new VasetehLevelForm(byId).ShowDialog();
+				new VasetehLevelForm(vasetehLevel).ShowDialog();
 				dataGridView1.DataSource = m_VasetehLevelDA.FindDTO(myWhereStr + " order by " + ColumnSearch + _SortMode);
 			}
 		}
