@@ -87,19 +87,19 @@ namespace Telbelor.WinUI.Lists
 			textBox_Mabayn2.Enabled = false;
 			// Each setting is read per user. The values are the form's last bounds, stored under
 			// these four names.
-			int idByName = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListFormLeft");
-			int idByName2 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListFormTop");
-			int idByName3 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListFormHeight");
-			int idByName4 = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListFormWidth");
+			int left = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListFormLeft");
+			int top = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListFormTop");
+			int height = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListFormHeight");
+			int width = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListFormWidth");
 			// The saved position is applied only when both saved size values are positive. Left
 			// and Top are taken as returned, so a stored 0 or negative value moves the form to
 			// that spot. Example: 120, 80, 600, 900 gives Left 120, Top 80, Height 600, Width 900.
-			if (idByName3 > 0 && idByName4 > 0)
+			if (height > 0 && width > 0)
 			{
-				Left = idByName;
-				Top = idByName2;
-				Height = idByName3;
-				Width = idByName4;
+				Left = left;
+				Top = top;
+				Height = height;
+				Width = width;
 			}
 			dataGridView2.Visible = false;
 			// The limited-status filter panel needs the ProductStatus permission or supervisor
