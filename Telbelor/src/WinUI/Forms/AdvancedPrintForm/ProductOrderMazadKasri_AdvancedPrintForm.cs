@@ -733,11 +733,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 }
                 else if (e.TabPage.Name.Trim() == "LastShow")
                 {
-                    IList<AdvancedPrintSetupDATA> byName = this.m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "ProductOrderMazadKasriSetting", "آخرين نمايش");
+                    IList<AdvancedPrintSetupDATA> lastShowSetup = this.m_AdvancedPrintSetupDA.GetByName(HomePage.CurrentUser_Data.UserId, "ProductOrderMazadKasriSetting", "آخرين نمايش");
                     // With no saved last-shown rows, the default columns are used instead.
-                    if (byName.Count > 0)
+                    if (lastShowSetup.Count > 0)
                     {
-                        this.fillmyTableGridData(byName);
+                        this.fillmyTableGridData(lastShowSetup);
                     }
                     else
                     {
