@@ -6,7 +6,7 @@ using System.Text;
 namespace SolriVel
 {
     /// <summary>
-    /// WriteToLogFile (the
+    /// The log and receive-buffer members: WriteToLogFile (the
     /// driver's and NewDLL's log calls) and BufferProcessing (ImportDataToDLL and
     /// DataReceivedHandler hand it what the scale sent). A new-protocol frame is
     /// UniqueCodeScale, BSD checksum, length, command number, data; the answer to a command

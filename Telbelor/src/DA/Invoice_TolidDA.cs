@@ -198,14 +198,14 @@ namespace Telbelor.DA
                 try
                 {
                     TheConnection.Open();
-                    object maxInvoiceNumber = TheCommand.ExecuteScalar();
-                    if (maxInvoiceNumber.ToString() == "")
+                    object nextInvoiceNumber = TheCommand.ExecuteScalar();
+                    if (nextInvoiceNumber.ToString() == "")
                     {
                         ReturnValue = 1;
                     }
                     else
                     {
-                        ReturnValue = Convert.ToInt32(maxInvoiceNumber);
+                        ReturnValue = Convert.ToInt32(nextInvoiceNumber);
                     }
                 }
                 catch (Exception ex)

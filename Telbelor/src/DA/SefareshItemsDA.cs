@@ -7,7 +7,7 @@ using Telbelor.Model.DTO;
 
 namespace Telbelor.DA
 {
-    /// <summary>Lines of an order (table SefareshItem), used by SefareshDA and SefareshList.</summary>
+    /// <summary>Lines of an order (table SefareshItem), used by SefareshDA, SefareshList and SefareshCakeForm.</summary>
     public class SefareshItemsDA
     {
         private string _ConSTR;

@@ -243,8 +243,8 @@ namespace Telbelor.DA
                     try
                     {
                         Conn.Open();
-                        object maxVasetehLevelCode = cmd.ExecuteScalar();
-                        S = maxVasetehLevelCode.ToString();
+                        object nextVasetehLevelCode = cmd.ExecuteScalar();
+                        S = nextVasetehLevelCode.ToString();
                     }
                     catch (Exception ex)
                     {

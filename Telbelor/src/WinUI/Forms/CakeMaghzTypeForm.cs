@@ -171,10 +171,10 @@ namespace Telbelor.WinUI.Forms
             // the name matches another record.
             if (_MyDataCheck.Count > 0 && NewMode == true)
             {
-                string messageBoxText = "نوع مغز / میوه تكراري است . آيا ثبت شود ؟";
+                string message = "نوع مغز / میوه تكراري است . آيا ثبت شود ؟";
                 // OK saves the duplicate anyway; Cancel only skips the save, with no further
                 // message.
-                DialogResult dlgResult = MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                DialogResult dlgResult = MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dlgResult == DialogResult.OK)
                 {
                     CheckRecord = true;
@@ -202,11 +202,11 @@ namespace Telbelor.WinUI.Forms
                         }
                         else
                         {
-                            int _recordDeleted = 0;
-                            m_CakeMaghzTypeDA.Update(CakeMaghzType_Data, out _recordDeleted);
-                            // A nonzero _recordDeleted only shows a warning; the list refresh and
+                            int NetWorkCode = 0;
+                            m_CakeMaghzTypeDA.Update(CakeMaghzType_Data, out NetWorkCode);
+                            // A nonzero NetWorkCode only shows a warning; the list refresh and
                             // form reset below still run.
-                            if (_recordDeleted != 0)
+                            if (NetWorkCode != 0)
                             { System.Windows.Forms.MessageBox.Show("نوع مغز / میوه مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح نوع مغز / میوه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه "); }
                             // After an update the form returns to new mode, so the next save
                             // inserts unless navigation sets NewMode back to false.
@@ -254,8 +254,8 @@ namespace Telbelor.WinUI.Forms
             IList<CakeMaghzTypeDTO> _MyDataCheck = m_CakeMaghzTypeDA.FindDTO(" where CakeMaghzTypeName='" + this.textBox_CakeMaghzTypeName.Text.Replace("'", "''") + "'");
             if (_MyDataCheck.Count > 0 && NewMode == true)
             {
-                string messageBoxText = "نوع مغز / میوه تكراري است . آيا ثبت شود ؟";
-                DialogResult dlgResult = MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                string message = "نوع مغز / میوه تكراري است . آيا ثبت شود ؟";
+                DialogResult dlgResult = MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dlgResult == DialogResult.OK)
                 {
                     CheckRecord = true;
@@ -281,9 +281,9 @@ namespace Telbelor.WinUI.Forms
                         }
                         else
                         {
-                            int _recordDeleted = 0;
-                            m_CakeMaghzTypeDA.Update(CakeMaghzType_Data, out _recordDeleted);
-                            if (_recordDeleted != 0)
+                            int NetWorkCode = 0;
+                            m_CakeMaghzTypeDA.Update(CakeMaghzType_Data, out NetWorkCode);
+                            if (NetWorkCode != 0)
                             { System.Windows.Forms.MessageBox.Show("نوع مغز / میوه مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح نوع مغز / میوه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه "); }
                             _RowIndex = CakeMaghzTypeList.dv.CurrentRow.Index;
                             NewMode = true;

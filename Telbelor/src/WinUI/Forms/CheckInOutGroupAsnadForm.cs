@@ -189,18 +189,18 @@ namespace Telbelor.WinUI.Forms
 			// The form loses the toolbar's height along with the toolbar.
 			Height -= toolStrip1.Height;
 			checkBox_CheckDetail.Visible = false;
-			int formLeft = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormLeft");
-			int formTop = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormTop");
-			int formHeight = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormHeight");
-			int formWidth = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormWidth");
+			int left = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormLeft");
+			int top = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormTop");
+			int height = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormHeight");
+			int width = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "CheckInOutGroupAsnadFormFormWidth");
 			// Saved bounds apply only when both height and width are positive. A user with no
 			// saved values keeps the designer size and position.
-			if (formHeight > 0 && formWidth > 0)
+			if (height > 0 && width > 0)
 			{
-				Left = formLeft;
-				Top = formTop;
-				Height = formHeight;
-				Width = formWidth;
+				Left = left;
+				Top = top;
+				Height = height;
+				Width = width;
 			}
 		}
 
@@ -320,11 +320,11 @@ namespace Telbelor.WinUI.Forms
 						}
 					}
 				}
-				int rowCount = gridEX1.RowCount - 1;
-				// Each delete shifts the remaining rows up, so row 0 is deleted rowCount times. rowCount is
+				int recordRowCount = gridEX1.RowCount - 1;
+				// Each delete shifts the remaining rows up, so row 0 is deleted recordRowCount times. recordRowCount is
 				// fixed before the loop because RowCount shrinks as rows go. The RowType check
 				// keeps the trailing new row.
-				for (int j = 0; j < rowCount; j++)
+				for (int j = 0; j < recordRowCount; j++)
 				{
 					gridEX1.Row = 0;
 					if (gridEX1.CurrentRow.RowType == Janus.Windows.GridEX.RowType.Record)
@@ -394,11 +394,11 @@ namespace Telbelor.WinUI.Forms
 				return;
 			}
 			SarfaslDA sarfaslDA = new SarfaslDA();
-			int rowCount = gridEX1.RowCount - 1;
+			int recordRowCount = gridEX1.RowCount - 1;
 			// Validation stops at the first invalid cell, focuses it and selects its text. Checks
 			// run in column order, so a bad date is reported before a missing name. Price must be
 			// non-zero, and negative amounts pass.
-			for (int i = 0; i < rowCount; i++)
+			for (int i = 0; i < recordRowCount; i++)
 			{
 				gridEX1.Row = i;
 				if (!m_CommonDA.ShamsiDateIsTrue(Convert.ToString(gridEX1.GetValue("SodoorDate"))))

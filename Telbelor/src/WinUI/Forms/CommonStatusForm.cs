@@ -209,9 +209,9 @@ namespace Telbelor.WinUI.Forms
       }
       else
       {
-        int concurrency = 0;
-        this.m_CommonStatusDA.Update(this.CommonStatus_Data, out concurrency);
-        if (concurrency != 0)
+        int NetWorkCode = 0;
+        this.m_CommonStatusDA.Update(this.CommonStatus_Data, out NetWorkCode);
+        if (NetWorkCode != 0)
           MessageBox.Show("وضعیت عمومی مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح وضعیت عمومی ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
         this.NewMode = true;
       }
@@ -257,9 +257,9 @@ namespace Telbelor.WinUI.Forms
       }
       else
       {
-        int concurrency = 0;
-        this.m_CommonStatusDA.Update(this.CommonStatus_Data, out concurrency);
-        if (concurrency != 0)
+        int NetWorkCode = 0;
+        this.m_CommonStatusDA.Update(this.CommonStatus_Data, out NetWorkCode);
+        if (NetWorkCode != 0)
           MessageBox.Show("وضعیت عمومی مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح وضعیت عمومی ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
         int index = CommonStatusList.dv.CurrentRow.Index;
         this.NewMode = true;

@@ -346,12 +346,12 @@ namespace Telbelor.WinUI.Forms
                     return;
                 }
 
-                int i1 = 0;
-                // A nonzero i1 means another user changed the row meanwhile. The message is shown,
+                int NetWorkCode = 0;
+                // A nonzero NetWorkCode means another user changed the row meanwhile. The message is shown,
                 // but the flow still goes on to refresh the list and clear the form.
-                m_EdariReportDA.Update(my_EdariReport, out i1);
+                m_EdariReportDA.Update(my_EdariReport, out NetWorkCode);
 
-                if (i1 != 0)
+                if (NetWorkCode != 0)
 					MessageBox.Show("سطر مورد نظر توسط کاربر دیگری تغییر داده شده است \n" + "لطفا فرم را بسته و جهت اصلاح سطر ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
 
                 // After an edit the form goes back to new mode, because it is cleared below for
@@ -511,10 +511,10 @@ namespace Telbelor.WinUI.Forms
                     return;
                 }
 
-                int i1 = 0;
-                m_EdariReportDA.Update(my_EdariReport, out i1);
+                int NetWorkCode = 0;
+                m_EdariReportDA.Update(my_EdariReport, out NetWorkCode);
 
-                if (i1 != 0)
+                if (NetWorkCode != 0)
 					MessageBox.Show("سطر مورد نظر توسط کاربر دیگری تغییر داده شده است \n" + "لطفا فرم را بسته و جهت اصلاح سطر ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
 
                 _NewMode = true;

@@ -188,8 +188,8 @@ namespace Telbelor.WinUI.Forms
                 IList<Telbelor.Model.DTO.EdariSectionDTO> TList = m_EdariSectionDA.FindDTO(" where EdariSectionName='" + textBox_EdariSectionName.Text.Trim().Replace("'", "''") + "'");
                 if (TList.Count > 0)
                 {
-                    string messageBoxText = "نام بخش تكراري است . ";
-                    MsgBox.ShowMessage(0, messageBoxText, " ", "بله",
+                    string message = "نام بخش تكراري است . ";
+                    MsgBox.ShowMessage(0, message, " ", "بله",
                            "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                     _Error = false;
@@ -203,8 +203,8 @@ namespace Telbelor.WinUI.Forms
                 IList<Telbelor.Model.DTO.EdariSectionDTO> list = m_EdariSectionDA.FindDTO(" where EdariSectionId <> " + EdariSection_Data.EdariSectionId + " AND EdariSectionName='" + textBox_EdariSectionName.Text.Trim().Replace("'", "''") + "'");
                 if (list.Count > 0)
                 {
-                    string messageBoxText = "نام بخش تكراري است . ";
-                    MsgBox.ShowMessage(0, messageBoxText, " ", "بله",
+                    string message = "نام بخش تكراري است . ";
+                    MsgBox.ShowMessage(0, message, " ", "بله",
                            "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     _Error = false;
                     return;
@@ -315,8 +315,8 @@ namespace Telbelor.WinUI.Forms
                 IList<Telbelor.Model.DTO.EdariSectionDTO> TList = m_EdariSectionDA.FindDTO(" where EdariSectionName='" + textBox_EdariSectionName.Text.Trim().Replace("'", "''") + "'");
                 if (TList.Count > 0)
                 {
-                    string messageBoxText = "نام بخش تكراري است . ";
-                    MsgBox.ShowMessage(0, messageBoxText, " ", "بله",
+                    string message = "نام بخش تكراري است . ";
+                    MsgBox.ShowMessage(0, message, " ", "بله",
                            "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                     _Error = false;
@@ -328,8 +328,8 @@ namespace Telbelor.WinUI.Forms
                 IList<Telbelor.Model.DTO.EdariSectionDTO> list = m_EdariSectionDA.FindDTO(" where EdariSectionId <> " + EdariSection_Data.EdariSectionId + " AND EdariSectionName='" + textBox_EdariSectionName.Text.Trim().Replace("'", "''") + "'");
                 if (list.Count > 0)
                 {
-                    string messageBoxText = "نام بخش تكراري است . ";
-                    MsgBox.ShowMessage(0, messageBoxText, " ", "بله",
+                    string message = "نام بخش تكراري است . ";
+                    MsgBox.ShowMessage(0, message, " ", "بله",
                            "", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     _Error = false;
                     return;

@@ -342,8 +342,8 @@ namespace Telbelor.WinUI.Forms
                             if (mych == 'X') { Name = "تعداد فاکتور برگشت از خرید طرف حساب : "; }
                             // The count is taken for the current invoice type letter, so the same
                             // customer gives different counts on purchase and sale screens.
-                            int CustomerId1 = this.m_InvoiceDA.RETFewInvoiceOfCustomer(this.mych, Convert.ToInt32(this.comboBox_Customer.SelectedValue));
-                            string fewInvoiceText = CustomerId1.ToString();
+                            int FewInvoiceOfCustomer = this.m_InvoiceDA.RETFewInvoiceOfCustomer(this.mych, Convert.ToInt32(this.comboBox_Customer.SelectedValue));
+                            string fewInvoiceText = FewInvoiceOfCustomer.ToString();
                             this.label_FewInvoiceOfCustomerInInvoiceForm.Text = Name + fewInvoiceText;
                         }
                         else { this.label_FewInvoiceOfCustomerInInvoiceForm.Visible = false; }

@@ -61,11 +61,11 @@ namespace Telbelor.WinUI.Forms
             // The "SpeedInvoiceRightFori" setting becomes the right margin and
             // "SpeedInvoiceLeftFori" the left one. Each is multiplied by 55 twips, so a setting of
             // 4 gives a margin of 220 twips. Top and bottom are always zero.
-            int theLeftFori = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
-            int theRightFori = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
+            int rightMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
+            int leftMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
             myPageMargins.topMargin = 0;
-            myPageMargins.rightMargin = theLeftFori * 55;
-            myPageMargins.leftMargin = theRightFori * 55;
+            myPageMargins.rightMargin = rightMargin * 55;
+            myPageMargins.leftMargin = leftMargin * 55;
             myPageMargins.bottomMargin = 0;
 
             BonPaper_CrystalReport.PrintOptions.ApplyPageMargins(myPageMargins);
@@ -375,11 +375,11 @@ namespace Telbelor.WinUI.Forms
                 CrystalDecisions.Shared.PageMargins myPageMargins;
                 myPageMargins = new CrystalDecisions.Shared.PageMargins();
                 // Same margin mapping as the voucher: each setting is multiplied by 55 twips.
-                int theLeftFori = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
-                int theRightFori = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
+                int rightMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
+                int leftMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
                 myPageMargins.topMargin = 0;
-                myPageMargins.rightMargin = theLeftFori * 55;
-                myPageMargins.leftMargin = theRightFori * 55;
+                myPageMargins.rightMargin = rightMargin * 55;
+                myPageMargins.leftMargin = leftMargin * 55;
                 myPageMargins.bottomMargin = 0;
 
                 Fish_CrystalReport.PrintOptions.ApplyPageMargins(myPageMargins);

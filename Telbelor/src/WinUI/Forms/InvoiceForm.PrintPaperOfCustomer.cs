@@ -62,14 +62,14 @@ namespace Telbelor.WinUI.Forms
             #endregion
 
             PageMargins _margin = new PageMargins();
-            int _rightMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
-            int _leftMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
+            int rightMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceRightFori");
+            int leftMargin = m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "SpeedInvoiceLeftFori");
 
             _margin.topMargin = 0;
             // The per-user margin settings are multiplied by 55 before they are passed to the
             // report. For example, a stored value of 4 gives a margin of 220.
-            _margin.rightMargin = _rightMargin * 55;
-            _margin.leftMargin = _leftMargin * 55;
+            _margin.rightMargin = rightMargin * 55;
+            _margin.leftMargin = leftMargin * 55;
             _margin.bottomMargin = 0;
 
             _report.PrintOptions.ApplyPageMargins(_margin);

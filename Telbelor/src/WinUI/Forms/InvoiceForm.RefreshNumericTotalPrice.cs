@@ -378,10 +378,10 @@ namespace Telbelor.WinUI.Forms {
         private void gridEX1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (gridEX1.CurrentColumn == null) return;
-            string ColumnKey = gridEX1.CurrentColumn.Key;
-            if ((ColumnKey == "Price" || ColumnKey == "Few") && e.KeyChar != '.' && e.KeyChar != '/' && !char.IsNumber(e.KeyChar) && e.KeyChar != '\b')
+            string columnKey = gridEX1.CurrentColumn.Key;
+            if ((columnKey == "Price" || columnKey == "Few") && e.KeyChar != '.' && e.KeyChar != '/' && !char.IsNumber(e.KeyChar) && e.KeyChar != '\b')
                 e.Handled = true;
-            if (ColumnKey == "ProductCode" || ColumnKey == "ProductName" || ColumnKey == "ProductFanniCode")
+            if (columnKey == "ProductCode" || columnKey == "ProductName" || columnKey == "ProductFanniCode")
                 _KeyPressInInvoice = true;
         }
 

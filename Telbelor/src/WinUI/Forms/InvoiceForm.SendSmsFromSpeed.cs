@@ -52,28 +52,28 @@ namespace Telbelor.WinUI.Forms
 						// Positive balance is reported as debtor, negative as creditor using its
 						// absolute value, zero as a fixed sentence. The figure is formatted with
 						// N0, so 1234567 reads as 1,234,567 in the current culture.
-						decimal mandeh = m_CustomerDA.RetMandehHesabWithForiNesiyeh(theCustomer.CustomerId);
-						if (mandeh > 0m)
+						decimal mandehHesab = m_CustomerDA.RetMandehHesabWithForiNesiyeh(theCustomer.CustomerId);
+						if (mandehHesab > 0m)
 						{
 							string messageSoFar = customerMessage;
 							customerMessage = string.Concat(new string[]
 							{
 								messageSoFar,
 								"بدون احتساب این فاکتور شما مبلغ ",
-								string.Format("{0:N0}", mandeh),
+								string.Format("{0:N0}", mandehHesab),
 								" ",
 								invoicePrintSettingDA.GetStringLowByName("UnitMali"),
 								" بدهکار می باشید . "
 							});
 						}
-						else if (mandeh < 0m)
+						else if (mandehHesab < 0m)
 						{
 							string messageSoFar = customerMessage;
 							customerMessage = string.Concat(new string[]
 							{
 								messageSoFar,
 								"بدون احتساب این فاکتور شما مبلغ ",
-								string.Format("{0:N0}", Math.Abs(mandeh)),
+								string.Format("{0:N0}", Math.Abs(mandehHesab)),
 								" ",
 								invoicePrintSettingDA.GetStringLowByName("UnitMali"),
 								" بستانکار می باشید . "

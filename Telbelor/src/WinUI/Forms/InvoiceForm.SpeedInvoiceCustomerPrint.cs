@@ -50,15 +50,15 @@ namespace Telbelor.WinUI.Forms
                 rpt.PrintOptions.ApplyPageMargins(pageMargins);
                 for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
                 {
-                    int paperKind = 0;
+                    int rawKind = 0;
                     if (printDocument.PrinterSettings.PaperSizes[i].PaperName == paperName)
                     {
                         // The matched paper's raw kind (RawKind) is cast straight to the Crystal
                         // paper size. This relies on both enums using the same numbers. If no
                         // paper name matches paperName, the report keeps the paper size it was
                         // designed with.
-                        paperKind = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
-                        rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
+                        rawKind = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
+                        rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
                 }
@@ -1214,11 +1214,11 @@ namespace Telbelor.WinUI.Forms
                         rpt.PrintOptions.ApplyPageMargins(pageMargins);
                         for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
                         {
-                            int paperKind = 0;
+                            int rawKind = 0;
                             if (printDocument.PrinterSettings.PaperSizes[i].PaperName == paperName)
                             {
-                                paperKind = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
-                                rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
+                                rawKind = System.Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
+                                rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                                 break;
                             }
                         }
@@ -1294,11 +1294,11 @@ namespace Telbelor.WinUI.Forms
             speedInvoiceRasmi_CrystalReport.PrintOptions.ApplyPageMargins(pageMargins2);
             for (int i = 0; i < printDocument2.PrinterSettings.PaperSizes.Count; i++)
             {
-                int paperKind = 0;
+                int rawKind = 0;
                 if (printDocument2.PrinterSettings.PaperSizes[i].PaperName == rasmiPaperName)
                 {
-                    paperKind = System.Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[i].RawKind);
-                    speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
+                    rawKind = System.Convert.ToInt32(printDocument2.PrinterSettings.PaperSizes[i].RawKind);
+                    speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }
             }

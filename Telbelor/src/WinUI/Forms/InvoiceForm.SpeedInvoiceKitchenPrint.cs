@@ -762,18 +762,18 @@ namespace Telbelor.WinUI.Forms
             if (speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"].Rows.Count > 0)
             {
                 DataView dataViewB = new DataView(speedInvoiceB8nDataSet.Tables["SpeedInvoiceDT"]);
-                DataTable dataTableB = new DataTable("SpeedInvoiceDT");
+                DataTable sortedSpeedInvoiceBDT = new DataTable("SpeedInvoiceDT");
                 // Sorting by KitchenId groups the rows so that each extra kitchen forms one run
                 // for the loop below.
                 dataViewB.Sort = " KitchenId ASC ";
-                dataTableB = dataViewB.ToTable().Copy(); ;
+                sortedSpeedInvoiceBDT = dataViewB.ToTable().Copy(); ;
 
                 //delete old table
                 if (speedInvoiceB8nDataSet.Tables.Contains("SpeedInvoiceDT"))
                 {
                     speedInvoiceB8nDataSet.Tables.Remove("SpeedInvoiceDT");
                 }
-                speedInvoiceB8nDataSet.Tables.Add(dataTableB);
+                speedInvoiceB8nDataSet.Tables.Add(sortedSpeedInvoiceBDT);
 
                 //Select and PRINT
                 DataSet.SpeedInvoice_DataSet speedInvoiceSelectdBDataSet = new DataSet.SpeedInvoice_DataSet();

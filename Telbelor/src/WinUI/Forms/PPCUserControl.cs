@@ -129,17 +129,17 @@ namespace Telbelor.WinUI.Forms
                 if (F.ShowDialog() == DialogResult.OK)
                 {
                     
-                    int Aff = 0;
-                    m_PPC_ProductMenuDA.Update(F.myPPC_ProductMenuDATA, out Aff);
-                    // Aff meanings, per the messages: 0 success, -1 deleted by another user, any
+                    int NetWorkCode = 0;
+                    m_PPC_ProductMenuDA.Update(F.myPPC_ProductMenuDATA, out NetWorkCode);
+                    // NetWorkCode meanings, per the messages: 0 success, -1 deleted by another user, any
                     // other non-zero value changed by another user. In every case the grid row is
                     // then overwritten with the dialog's values.
-                    if (Aff == -1)
+                    if (NetWorkCode == -1)
                     {
                         MessageBox.Show(" منوی مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     }
                     else
-                        if (Aff != 0)
+                        if (NetWorkCode != 0)
                         {
                             MessageBox.Show(" منوی مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح منو ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                         }

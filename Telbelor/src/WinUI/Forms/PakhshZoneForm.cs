@@ -182,33 +182,33 @@ namespace Telbelor.WinUI.Forms
             }
 
             //********************
-            bool result = true;
+            bool canSave = true;
             if (NewMode == true)
             {
                 // In new mode every stored zone counts. A duplicate name is only a warning the
                 // user may accept, while a duplicate code further down always stops the save.
-                IList<PakhshZoneDTO> liste = m_PakhshZoneDA.FindDTO(" where PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
-                if (liste.Count > 0)
+                IList<PakhshZoneDTO> sameNameZones = m_PakhshZoneDA.FindDTO(" where PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
+                if (sameNameZones.Count > 0)
                 {
                     string message = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
                     if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
-                        result = true;
+                        canSave = true;
                     else
-                        result = false;
+                        canSave = false;
                 }
 
-                // The code check runs only if the name was accepted. If the user declined, result
+                // The code check runs only if the name was accepted. If the user declined, canSave
                 // stays false and nothing is saved, with the form left as it is.
-                if (result)
+                if (canSave)
                 {
-                    IList<PakhshZoneDTO> liste2 = m_PakhshZoneDA.FindDTO(" where PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
-                    if (liste2.Count > 0)
+                    IList<PakhshZoneDTO> sameCodeZones = m_PakhshZoneDA.FindDTO(" where PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
+                    if (sameCodeZones.Count > 0)
                     {
                         string message = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
                         MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        result = false;
+                        canSave = false;
                         return;
                     }
                 }
@@ -218,26 +218,26 @@ namespace Telbelor.WinUI.Forms
             {
                 // In edit mode the record's own id is excluded, so an unchanged name or code is
                 // not counted as a duplicate of itself.
-                IList<PakhshZoneDTO> liste = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
-                if (liste.Count > 0)
+                IList<PakhshZoneDTO> sameNameZones = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
+                if (sameNameZones.Count > 0)
                 {
                     string message = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
                     if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
-                        result = true;
+                        canSave = true;
                     else
-                        result = false;
+                        canSave = false;
                 }
 
-                if (result)
+                if (canSave)
                 {
-                    IList<PakhshZoneDTO> liste2 = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
-                    if (liste2.Count > 0)
+                    IList<PakhshZoneDTO> sameCodeZones = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
+                    if (sameCodeZones.Count > 0)
                     {
                         string message = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
                         MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        result = false;
+                        canSave = false;
                         return;
                     }
                 }
@@ -245,23 +245,23 @@ namespace Telbelor.WinUI.Forms
 
 
 
-            if (result)
+            if (canSave)
             {               
                 // Keeps the current id for an update. On insert it is replaced by the id Insert
                 // returns, so the loop below can find and select the saved row.
-                int MasirId = MyPakhshZone.PakhshZoneId;
+                int pakhshZoneId = MyPakhshZone.PakhshZoneId;
 
                 MyPakhshZone.PakhshZoneName = SafeFarsiStr(textBox_PakhshZoneName.Text);
                 MyPakhshZone.PakhshZoneCode = SafeFarsiStr(textBox_PakhshZoneCode.Text);
                 if (NewMode == true)
-                    MasirId = m_PakhshZoneDA.Insert(MyPakhshZone);
+                    pakhshZoneId = m_PakhshZoneDA.Insert(MyPakhshZone);
                 else
                 {
-                    int changestate;
-                    m_PakhshZoneDA.Update(MyPakhshZone, out changestate);
-                    // A nonzero changestate only shows a message. Execution still goes on to
+                    int NetWorkCode;
+                    m_PakhshZoneDA.Update(MyPakhshZone, out NetWorkCode);
+                    // A nonzero NetWorkCode only shows a message. Execution still goes on to
                     // reload the list and reset the form.
-                    if (changestate != 0)
+                    if (NetWorkCode != 0)
                     {
                         MessageBox.Show("ناحیه مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح ناحیه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
@@ -276,7 +276,7 @@ namespace Telbelor.WinUI.Forms
                 Lists.PakhshZoneList.dv.DataSource = m_PakhshZoneDA.FindDTO(Lists.PakhshZoneList.myWhereStr + " Order by " + Lists.PakhshZoneList.ColumnSearch + Lists.PakhshZoneList._SortMode);
                 for (int i = 0; i < Lists.PakhshZoneList.dv.RowCount; i++)
                 {
-                    if (Convert.ToInt32(Lists.PakhshZoneList.dv.Rows[i].Cells["PakhshZoneId"].Value) == MasirId)
+                    if (Convert.ToInt32(Lists.PakhshZoneList.dv.Rows[i].Cells["PakhshZoneId"].Value) == pakhshZoneId)
                     {
                         Lists.PakhshZoneList.dv.CurrentCell = Lists.PakhshZoneList.dv.Rows[i].Cells[Lists.PakhshZoneList.ColumnSearch];
                         Lists.PakhshZoneList.dv.FirstDisplayedScrollingRowIndex = i;
@@ -317,55 +317,55 @@ namespace Telbelor.WinUI.Forms
 
 
             //********************
-             bool result = true;           
+             bool canSave = true;           
              if (NewMode == true)
              {
-                 IList<PakhshZoneDTO> liste = m_PakhshZoneDA.FindDTO(" where PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
-                 if (liste.Count > 0)
+                 IList<PakhshZoneDTO> sameNameZones = m_PakhshZoneDA.FindDTO(" where PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
+                 if (sameNameZones.Count > 0)
                  {
                      string message = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
                      if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
-                         result = true;
+                         canSave = true;
                      else
-                         result = false;
+                         canSave = false;
                  }
 
-                 if (result)
+                 if (canSave)
                  {
-                     IList<PakhshZoneDTO> liste2 = m_PakhshZoneDA.FindDTO(" where PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
-                     if (liste2.Count > 0)
+                     IList<PakhshZoneDTO> sameCodeZones = m_PakhshZoneDA.FindDTO(" where PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
+                     if (sameCodeZones.Count > 0)
                      {
                          string message = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
                          MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                          MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                         result = false;
+                         canSave = false;
                          return;
                      }
                  }
              }
              else
              {
-                 IList<PakhshZoneDTO> liste = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
-                 if (liste.Count > 0)
+                 IList<PakhshZoneDTO> sameNameZones = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneName='" + SqlText(this.textBox_PakhshZoneName.Text) + "'");
+                 if (sameNameZones.Count > 0)
                  {
                      string message = "نام ناحیه  تكراري است . آيا ثبت شود ؟";
                      if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                      MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK)
-                         result = true;
+                         canSave = true;
                      else
-                         result = false;
+                         canSave = false;
                  }
 
-                 if (result)
+                 if (canSave)
                  {
-                     IList<PakhshZoneDTO> liste2 = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
-                     if (liste2.Count > 0)
+                     IList<PakhshZoneDTO> sameCodeZones = m_PakhshZoneDA.FindDTO(" where PakhshZoneId <> " + MyPakhshZone.PakhshZoneId + " AND PakhshZoneCode='" + SqlText(this.textBox_PakhshZoneCode.Text) + "'");
+                     if (sameCodeZones.Count > 0)
                      {
                          string message = "کد ناحیه  تكراري است . لطفا اصلاح فرمایید";
                          MsgBox.ShowMessage(0, message, " ", "تایید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
                          MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                         result = false;
+                         canSave = false;
                          return;
                      }
                  }
@@ -373,19 +373,19 @@ namespace Telbelor.WinUI.Forms
 
             
              
-            if (result)
+            if (canSave)
             {                
-                int MasirId = MyPakhshZone.PakhshZoneId;
+                int pakhshZoneId = MyPakhshZone.PakhshZoneId;
 
                 MyPakhshZone.PakhshZoneName = SafeFarsiStr(textBox_PakhshZoneName.Text);
                 MyPakhshZone.PakhshZoneCode = SafeFarsiStr(textBox_PakhshZoneCode.Text);
                 if (NewMode == true)
-                    MasirId = m_PakhshZoneDA.Insert(MyPakhshZone);
+                    pakhshZoneId = m_PakhshZoneDA.Insert(MyPakhshZone);
                 else
                 {
-                    int changestate;
-                    m_PakhshZoneDA.Update(MyPakhshZone, out changestate);
-                    if (changestate != 0)
+                    int NetWorkCode;
+                    m_PakhshZoneDA.Update(MyPakhshZone, out NetWorkCode);
+                    if (NetWorkCode != 0)
                     {
                         MessageBox.Show("ناحیه مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح ناحیه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
@@ -395,7 +395,7 @@ namespace Telbelor.WinUI.Forms
                 Lists.PakhshZoneList.dv.DataSource = m_PakhshZoneDA.FindDTO(Lists.PakhshZoneList.myWhereStr + " Order by " + Lists.PakhshZoneList.ColumnSearch + Lists.PakhshZoneList._SortMode);
                 for (int i = 0; i < Lists.PakhshZoneList.dv.RowCount; i++)
                 {
-                    if (Convert.ToInt32(Lists.PakhshZoneList.dv.Rows[i].Cells["PakhshZoneId"].Value) == MasirId)
+                    if (Convert.ToInt32(Lists.PakhshZoneList.dv.Rows[i].Cells["PakhshZoneId"].Value) == pakhshZoneId)
                     {
                         Lists.PakhshZoneList.dv.CurrentCell = Lists.PakhshZoneList.dv.Rows[i].Cells[Lists.PakhshZoneList.ColumnSearch];
                         Lists.PakhshZoneList.dv.FirstDisplayedScrollingRowIndex = i;

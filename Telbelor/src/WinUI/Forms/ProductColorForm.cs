@@ -191,7 +191,7 @@ namespace Telbelor.WinUI.Forms
                 textBox_ProductColorCode.Text = "0" + textBox_ProductColorCode.Text;
             }
 
-            bool ok = true;
+            bool canSave = true;
             if (NewMode)
             {
                 // A duplicate name is only a warning, and the user may save anyway. Single quotes
@@ -199,24 +199,24 @@ namespace Telbelor.WinUI.Forms
                 IList<ProductColorDTO> sameNameColors = m_ProductColorDA.FindDTO(" where ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
                 if (sameNameColors.Count > 0)
                 {
-                    string ms = "نام رنگ تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
+                    string message = "نام رنگ تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "",
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
-                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK) ok = true;
-                    else ok = false;
+                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK) canSave = true;
+                    else canSave = false;
                 }
-                if (ok)
+                if (canSave)
                 {
                     // A duplicate code is a hard stop. return leaves the form open with the
                     // entered values.
                     IList<ProductColorDTO> sameCodeColors = m_ProductColorDA.FindDTO(" where ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
                     if (sameCodeColors.Count > 0)
                     {
-                        string ms = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
+                        string message = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "",
                            MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                            MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        ok = false;
+                        canSave = false;
                         return;
                     }
                 }
@@ -229,27 +229,27 @@ namespace Telbelor.WinUI.Forms
                     " AND ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
                 if (sameNameColors.Count > 0)
                 {
-                    string ms = "نام رنگ تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
+                    string message = "نام رنگ تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "",
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
-                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK) ok = true;
-                    else ok = false;
+                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK) canSave = true;
+                    else canSave = false;
                 }
-                if (ok)
+                if (canSave)
                 {
                     IList<ProductColorDTO> sameCodeColors = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" + " AND ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
                     if (sameCodeColors.Count > 0)
                     {
-                        string ms = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
+                        string message = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "",
                            MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                            MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        ok = false;
+                        canSave = false;
                         return;
                     }
                 }
             }
-            if (ok)
+            if (canSave)
             {
 
                 // Both values pass through SafeFarsiStr before storage. The row lookup below
@@ -263,11 +263,11 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    // A nonzero cc shows the message that another user changed this colour. The
+                    // A nonzero NetWorkCode shows the message that another user changed this colour. The
                     // rest of the save (list refresh, form reset) still runs.
-                    int cc = 0;
-                    m_ProductColorDA.Update(ProductColor_Data,out cc);
-                    if (cc != 0)
+                    int NetWorkCode = 0;
+                    m_ProductColorDA.Update(ProductColor_Data,out NetWorkCode);
+                    if (NetWorkCode != 0)
                     {
                         MessageBox.Show("رنگ مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
                                         "لطفا فرم را بسته و جهت اصلاح رنگ ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
@@ -379,28 +379,28 @@ namespace Telbelor.WinUI.Forms
                 textBox_ProductColorCode.Text = "0" + textBox_ProductColorCode.Text;
             }
 
-            bool ok = true;
+            bool canSave = true;
             if (NewMode)
             {
                 IList<ProductColorDTO> sameNameColors = m_ProductColorDA.FindDTO(" where ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
                 if (sameNameColors.Count > 0)
                 {
-                    string ms = "نام رنگ تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
+                    string message = "نام رنگ تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "",
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
-                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK) ok = true;
-                    else ok = false;
+                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK) canSave = true;
+                    else canSave = false;
                 }
-                if (ok)
+                if (canSave)
                 {
                     IList<ProductColorDTO> sameCodeColors = m_ProductColorDA.FindDTO(" where ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
                     if (sameCodeColors.Count > 0)
                     {
-                        string ms = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
+                        string message = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "",
                            MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                            MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        ok = false;
+                        canSave = false;
                         return;
                     }
                 }
@@ -411,27 +411,27 @@ namespace Telbelor.WinUI.Forms
                     " AND ProductColorName='" + textBox_ProductColorName.Text.Replace("'", "''") + "'");
                 if (sameNameColors.Count > 0)
                 {
-                    string ms = "نام رنگ تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, ms, " ", "بله", "خیر", "",
+                    string message = "نام رنگ تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "",
                         MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
-                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK) ok = true;
-                    else ok = false;
+                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.OK) canSave = true;
+                    else canSave = false;
                 }
-                if (ok)
+                if (canSave)
                 {
                     IList<ProductColorDTO> sameCodeColors = m_ProductColorDA.FindDTO(" where ProductColorCode <> '" + ProductColor_Data.ProductColorCode.Replace("'", "''") + "'" + " AND ProductColorCode='" + textBox_ProductColorCode.Text.Replace("'", "''") + "'");
                     if (sameCodeColors.Count > 0)
                     {
-                        string ms = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, ms, " ", "تایید", "", "",
+                        string message = "کد رنگ تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "",
                            MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                            MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        ok = false;
+                        canSave = false;
                         return;
                     }
                 }
             }
-            if (ok)
+            if (canSave)
             {
 
                 ProductColor_Data.ProductColorName = SafeFarsiStr(textBox_ProductColorName.Text);
@@ -443,9 +443,9 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int cc = 0;
-                    m_ProductColorDA.Update(ProductColor_Data,out cc);
-                    if (cc != 0)
+                    int NetWorkCode = 0;
+                    m_ProductColorDA.Update(ProductColor_Data,out NetWorkCode);
+                    if (NetWorkCode != 0)
                     {
                         MessageBox.Show("رنگ مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
                                         "لطفا فرم را بسته و جهت اصلاح رنگ ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");

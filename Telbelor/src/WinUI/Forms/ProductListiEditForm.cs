@@ -464,27 +464,27 @@ namespace Telbelor.WinUI.Forms
         {
             string fontName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontName");
             FontStyle regular = FontStyle.Regular;
-            string fontStyleName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontStyle");
+            string fontStyleText = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + e.Column.Key + "FontStyle");
             // Font.Style.ToString() yields text such as "Bold, Italic", so flags are matched by
             // substring. "regular" resets an earlier Bold, and the checks after it can only add
             // flags.
-            if (fontStyleName.ToLower().IndexOf("bold") >= 0)
+            if (fontStyleText.ToLower().IndexOf("bold") >= 0)
             {
                 regular = FontStyle.Bold;
             }
-            if (fontStyleName.ToLower().IndexOf("regular") >= 0)
+            if (fontStyleText.ToLower().IndexOf("regular") >= 0)
             {
                 regular = FontStyle.Regular;
             }
-            if (fontStyleName.ToLower().IndexOf("italic") >= 0)
+            if (fontStyleText.ToLower().IndexOf("italic") >= 0)
             {
                 regular |= FontStyle.Italic;
             }
-            if (fontStyleName.ToLower().IndexOf("strikeout") >= 0)
+            if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
             {
                 regular |= FontStyle.Strikeout;
             }
-            if (fontStyleName.ToLower().IndexOf("underline") >= 0)
+            if (fontStyleText.ToLower().IndexOf("underline") >= 0)
             {
                 regular |= FontStyle.Underline;
             }
@@ -492,7 +492,7 @@ namespace Telbelor.WinUI.Forms
             Font font = new Font("B Nazanin", 12f, FontStyle.Bold);
             // The stored font is used only when name, style and size were all saved. Otherwise the
             // 12pt bold default applies.
-            if (((fontName != "") && (fontStyleName != "")) && (fontSize != 0M))
+            if (((fontName != "") && (fontStyleText != "")) && (fontSize != 0M))
             {
                 font = new Font(fontName, (float)fontSize, regular);
             }
@@ -829,18 +829,18 @@ namespace Telbelor.WinUI.Forms
             // The toolbar is hidden and the form shrunk by its height before any saved size is
             // applied. A saved size therefore overrides this.
             base.Height -= this.toolStrip1.Height;
-            int formLeft = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormLeft");
-            int formTop = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormTop");
-            int formHeight = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormHeight");
-            int formWidth = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormWidth");
+            int left = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormLeft");
+            int top = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormTop");
+            int height = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormHeight");
+            int width = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "ProductListiEditFormWidth");
             // Saved bounds are applied only when both height and width are positive, so a user
             // with nothing stored keeps the designer size.
-            if ((formHeight > 0) && (formWidth > 0))
+            if ((height > 0) && (width > 0))
             {
-                base.Left = formLeft;
-                base.Top = formTop;
-                base.Height = formHeight;
-                base.Width = formWidth;
+                base.Left = left;
+                base.Top = top;
+                base.Height = height;
+                base.Width = width;
             }
             int rowHeight = this.m_SoftwareSettingDA.GetIdByName("ProductListiEditRowHeight");
             // Stored heights below 30 are raised to 30, the minimum of the row height spinner,
@@ -855,30 +855,30 @@ namespace Telbelor.WinUI.Forms
                 string key = this.gridEX1.RootTable.Columns[i].Key;
                 string fontName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontName");
                 FontStyle regular = FontStyle.Regular;
-                string fontStyleName = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontStyle");
-                if (fontStyleName.ToLower().IndexOf("bold") >= 0)
+                string fontStyleText = this.m_SetupNetDA.GetStringByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontStyle");
+                if (fontStyleText.ToLower().IndexOf("bold") >= 0)
                 {
                     regular = FontStyle.Bold;
                 }
-                if (fontStyleName.ToLower().IndexOf("regular") >= 0)
+                if (fontStyleText.ToLower().IndexOf("regular") >= 0)
                 {
                     regular = FontStyle.Regular;
                 }
-                if (fontStyleName.ToLower().IndexOf("italic") >= 0)
+                if (fontStyleText.ToLower().IndexOf("italic") >= 0)
                 {
                     regular |= FontStyle.Italic;
                 }
-                if (fontStyleName.ToLower().IndexOf("strikeout") >= 0)
+                if (fontStyleText.ToLower().IndexOf("strikeout") >= 0)
                 {
                     regular |= FontStyle.Strikeout;
                 }
-                if (fontStyleName.ToLower().IndexOf("underline") >= 0)
+                if (fontStyleText.ToLower().IndexOf("underline") >= 0)
                 {
                     regular |= FontStyle.Underline;
                 }
                 decimal fontSize = this.m_SetupNetDA.GetDecimalByName(HomePage.CurrentUser_Data.UserId, "ProductListiEdit" + key + "FontSize");
                 Font font = new Font("B Nazanin", 12f, FontStyle.Bold);
-                if (((fontName != "") && (fontStyleName != "")) && (fontSize != 0M))
+                if (((fontName != "") && (fontStyleText != "")) && (fontSize != 0M))
                 {
                     font = new Font(fontName, (float)fontSize, regular);
                 }

@@ -161,11 +161,11 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                // A nonzero cc means another user changed or deleted this group; the list is
+                // A nonzero NetWorkCode means another user changed or deleted this group; the list is
                 // still reloaded.
-                int cc = 0;
-                m_ProductSubGroupDA.Update(ProductSubGroup_Data, out cc);
-                if (cc != 0)
+                int NetWorkCode = 0;
+                m_ProductSubGroupDA.Update(ProductSubGroup_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 {
                     MessageBox.Show("گروه مورد نظر توسط کاربر دیگری تغییر داده شده است \n" +
                                     "لطفا فرم را بسته و جهت اصلاح گروه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");

@@ -371,11 +371,11 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int _Sp = 0;
-                    this.m_RadinScaleDA.Update(this.RadinScale_Data, out _Sp);
-                    // A non-zero _Sp is shown as the record having been changed by another user.
+                    int NetWorkCode = 0;
+                    this.m_RadinScaleDA.Update(this.RadinScale_Data, out NetWorkCode);
+                    // A non-zero NetWorkCode is shown as the record having been changed by another user.
                     // The list is still refreshed and the form still cleared.
-                    if (_Sp != 0)
+                    if (NetWorkCode != 0)
                     {
                         MessageBox.Show("ترازوی مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح ترازو ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
@@ -453,9 +453,9 @@ namespace Telbelor.WinUI.Forms
                 }
                 else
                 {
-                    int _Sp = 0;
-                    this.m_RadinScaleDA.Update(this.RadinScale_Data, out _Sp);
-                    if (_Sp != 0)
+                    int NetWorkCode = 0;
+                    this.m_RadinScaleDA.Update(this.RadinScale_Data, out NetWorkCode);
+                    if (NetWorkCode != 0)
                     {
                         MessageBox.Show("ترازوی مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح ترازو ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }

@@ -155,9 +155,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int _recordDeleted = 0;
-                m_RemotePrinterDA.Update(RemotePrinter_Data, out _recordDeleted);
-                if (_recordDeleted != 0)
+                int NetWorkCode = 0;
+                m_RemotePrinterDA.Update(RemotePrinter_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 { System.Windows.Forms.MessageBox.Show("چاپگر مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح چاپگر ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه "); }
                 NewMode = true;
             }

@@ -134,9 +134,9 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                int _recordDeleted = 0;
-                m_RestInvoiceLocationDA.Update(RestInvoiceLocation_Data, out _recordDeleted);
-                if (_recordDeleted != 0)
+                int NetWorkCode = 0;
+                m_RestInvoiceLocationDA.Update(RestInvoiceLocation_Data, out NetWorkCode);
+                if (NetWorkCode != 0)
                 { System.Windows.Forms.MessageBox.Show("مکان مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح مکان ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه "); }
                 NewMode = true;
             }

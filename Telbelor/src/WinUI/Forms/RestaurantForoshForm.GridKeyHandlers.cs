@@ -46,13 +46,13 @@ namespace Telbelor.WinUI.Forms
             {
                 return;
             }
-            string KeyChar = gridEX1.CurrentColumn.Key;
-            if (!(KeyChar == "ProductCode"))
+            string columnKey = gridEX1.CurrentColumn.Key;
+            if (!(columnKey == "ProductCode"))
             {
                 return;
             }
 
-            if (e.KeyCode == Keys.Return && gridEX1.GetValue(KeyChar) != null && m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "DontShowSearchProduct") == true)
+            if (e.KeyCode == Keys.Return && gridEX1.GetValue(columnKey) != null && m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "DontShowSearchProduct") == true)
             {
                 e.Handled = true;
 
@@ -61,7 +61,7 @@ namespace Telbelor.WinUI.Forms
                     if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "FewOneAtInvoice") == true)
                     {
                         gridEX1.Row = gridEX1.RowCount - 1;
-                        gridEX1.Col = gridEX1.RootTable.Columns[KeyChar].Index;
+                        gridEX1.Col = gridEX1.RootTable.Columns[columnKey].Index;
                         return;
                     }
                     gridEX1.Col = gridEX1.RootTable.Columns["Few"].Index;
@@ -74,7 +74,7 @@ namespace Telbelor.WinUI.Forms
                 ProductData p_Data = new ProductData();
                 Pro_UOMDATA pu_Data = new Pro_UOMDATA();
                 Pro_UOMDA pu_Da = new Pro_UOMDA();
-                string INPUT = SafeFarsiStr(gridEX1.GetValue(KeyChar).ToString().Trim());
+                string INPUT = SafeFarsiStr(gridEX1.GetValue(columnKey).ToString().Trim());
                 if (INPUT == "")
                 {
                     return;
@@ -258,7 +258,7 @@ namespace Telbelor.WinUI.Forms
                 if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "FewOneAtInvoice") == true)
                 {
                     gridEX1.Row = gridEX1.RowCount - 1;
-                    gridEX1.Col = gridEX1.RootTable.Columns[KeyChar].Index;
+                    gridEX1.Col = gridEX1.RootTable.Columns[columnKey].Index;
                     return;
                 }
                 gridEX1.Col = gridEX1.RootTable.Columns["Few"].Index;
@@ -271,8 +271,8 @@ namespace Telbelor.WinUI.Forms
             {
                 return;
             }
-            string KeyChar = gridEX1.CurrentColumn.Key;
-            if (KeyChar == "Price" || KeyChar == "Few")
+            string columnKey = gridEX1.CurrentColumn.Key;
+            if (columnKey == "Price" || columnKey == "Few")
             {
                 // In Price and Few, only digits, '.', '/' and backspace get through. Sign
                 // characters and space are blocked, so values cannot be typed as negative.
@@ -285,14 +285,14 @@ namespace Telbelor.WinUI.Forms
                     e.Handled = true;
                 }
             }
-            if (!(KeyChar == "ProductCode") && !(KeyChar == "ProductName"))
+            if (!(columnKey == "ProductCode") && !(columnKey == "ProductName"))
             {
                 return;
             }
             // This marks that the user typed in the code or name column, which lets the next Enter
             // in KeyDown perform a lookup.
             _KeyPressInInvoice = true;
-            if (KeyChar == "ProductCode" && gridEX1.GetValue(KeyChar) != null && m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "DontShowSearchProduct") == true)
+            if (columnKey == "ProductCode" && gridEX1.GetValue(columnKey) != null && m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "DontShowSearchProduct") == true)
             {
                 bool yes = true;
                 if (yes)
@@ -312,7 +312,7 @@ namespace Telbelor.WinUI.Forms
                         e.Handled = true;
                         gridEX1.Select();
                         gridEX1.Row = gridEX1.RowCount - 1;
-                        gridEX1.Col = gridEX1.RootTable.Columns[KeyChar].Index;
+                        gridEX1.Col = gridEX1.RootTable.Columns[columnKey].Index;
                         return;
                     }
                 }
@@ -320,13 +320,13 @@ namespace Telbelor.WinUI.Forms
             // The search list opens for every key in the name column, and for the code column when
             // direct code entry is turned off. The typed key is handled here and passed to the
             // list as its first character.
-            if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "DontShowSearchProduct") == false || KeyChar == "ProductName")
+            if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "DontShowSearchProduct") == false || columnKey == "ProductName")
             {
                 e.Handled = true;
                 // With a barcode reader, a digit typed in the name column is taken as a mistaken
                 // scan. The user is told to use the code column, and cannot go on until they
                 // confirm.
-                if (char.IsNumber(e.KeyChar) == true && KeyChar == "ProductName" && m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "UseBarcodeReader") == true)
+                if (char.IsNumber(e.KeyChar) == true && columnKey == "ProductName" && m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "UseBarcodeReader") == true)
                 {
                     DialogResult DR = DialogResult.No;
                     do
@@ -337,14 +337,14 @@ namespace Telbelor.WinUI.Forms
                 }
                 Pro_UOMDATA pu_Data = new Pro_UOMDATA();
                 Pro_UOMDA pu_Da = new Pro_UOMDA();
-                ProductsList myForm = new ProductsList(KeyChar, e.KeyChar, 'F', false, false);
+                ProductsList myForm = new ProductsList(columnKey, e.KeyChar, 'F', false, false);
 
                 if (myForm.ShowDialog() == DialogResult.OK)
                 {
                     Product_AnbarDATA pa_Data = myForm.myProductAnbar_Data;
                     if (pa_Data != null)
                     {
-                        if (KeyChar == "ProductCode" && !pa_Data.TheProduct.IsActive)
+                        if (columnKey == "ProductCode" && !pa_Data.TheProduct.IsActive)
                         {
                             MsgBox.ShowMessage(0, "کالای وارد شده غیر فعال می باشد" + "\n" + pa_Data.TheProduct.ProductName, "اخطار", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;
@@ -454,7 +454,7 @@ namespace Telbelor.WinUI.Forms
                         if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "FewOneAtInvoice") == true)
                         {
                             gridEX1.Row = gridEX1.RowCount - 1;
-                            gridEX1.Col = gridEX1.RootTable.Columns[KeyChar].Index;
+                            gridEX1.Col = gridEX1.RootTable.Columns[columnKey].Index;
                             return;
                         }
                         gridEX1.Col = gridEX1.RootTable.Columns["Few"].Index;
@@ -476,7 +476,7 @@ namespace Telbelor.WinUI.Forms
                             {
                             }
                         }
-                        if (KeyChar == "ProductCode")
+                        if (columnKey == "ProductCode")
                         {
                             MsgBox.ShowMessage(0, "كد يافت نشد", "اخطار", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             return;

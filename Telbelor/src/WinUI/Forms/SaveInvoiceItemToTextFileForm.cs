@@ -23,11 +23,11 @@ namespace Telbelor.WinUI.Forms
 
             comboBox_FileType.SelectedIndex = 0;
 
-            string m_Default = m_SoftwareSettingDA.GetStringByName("InvoiceItemDefaultSaveTextFile");
-            if (m_Default == "")
-                m_Default = Application.StartupPath;
+            string defaultFolder = m_SoftwareSettingDA.GetStringByName("InvoiceItemDefaultSaveTextFile");
+            if (defaultFolder == "")
+                defaultFolder = Application.StartupPath;
 
-            textBox_FilePath.Text = m_Default;
+            textBox_FilePath.Text = defaultFolder;
             // A failed create is only reported. The form still opens, and the write fails later if
             // the folder is still missing.
             if (!Directory.Exists(textBox_FilePath.Text))
@@ -79,11 +79,11 @@ namespace Telbelor.WinUI.Forms
 
             comboBox_FileType.SelectedIndex = 0;
 
-            string m_Default = m_SoftwareSettingDA.GetStringByName("InvoiceItemDefaultSaveTextFile");
-            if (m_Default == "")
-                m_Default = Application.StartupPath;
+            string defaultFolder = m_SoftwareSettingDA.GetStringByName("InvoiceItemDefaultSaveTextFile");
+            if (defaultFolder == "")
+                defaultFolder = Application.StartupPath;
 
-            textBox_FilePath.Text = m_Default;
+            textBox_FilePath.Text = defaultFolder;
             if (!Directory.Exists(textBox_FilePath.Text))
             {
                 try

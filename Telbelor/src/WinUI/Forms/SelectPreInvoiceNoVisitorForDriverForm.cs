@@ -72,8 +72,8 @@ namespace Telbelor.WinUI.Forms
             // "yyyyMMdd HH:mm:ss" and cut at the first space. This keeps the date part and drops
             // the time. The SQL then compares PreInvoiceDate with a yyyyMMdd date literal, which
             // the database reads the same way whatever the current culture.
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string dateMiladi = mstr.Substring(0, mstr.IndexOf(' '));
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate='" + dateMiladi + "') ";
 
             // Only rows of type 'P' are listed. This fragment never changes while the form is
@@ -451,8 +451,8 @@ namespace Telbelor.WinUI.Forms
             maskedEditBox_Mabayn1.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            mstr.Substring(0, mstr.IndexOf(' '));
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
 
             // Blank date filter: unassigned pre-invoices of every date are listed, matching the
             // Hame radio checked below.
@@ -941,8 +941,8 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string dateMiladi = mstr.Substring(0, mstr.IndexOf(' '));
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
 
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate='" + dateMiladi + "') ";
             WhereSqlDataGrid = " where (1=1) " +
@@ -974,8 +974,8 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string dateMiladi = mstr.Substring(0, mstr.IndexOf(' '));
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
 
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate<'" + dateMiladi + "') ";
             WhereSqlDataGrid = " where (1=1) " +
@@ -1007,8 +1007,8 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string mstr = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string dateMiladi = mstr.Substring(0, mstr.IndexOf(' '));
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
 
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate>'" + dateMiladi + "') ";
             WhereSqlDataGrid = " where (1=1) " +
@@ -1041,10 +1041,10 @@ namespace Telbelor.WinUI.Forms
         /// </summary>
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            string mstr1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string dateMiladi1 = mstr1.Substring(0, mstr1.IndexOf(' '));
-            string mstr2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            string dateMiladi2 = mstr2.Substring(0, mstr2.IndexOf(' '));
+            string dateTimeMiladi1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            string dateMiladi1 = dateTimeMiladi1.Substring(0, dateTimeMiladi1.IndexOf(' '));
+            string dateTimeMiladi2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            string dateMiladi2 = dateTimeMiladi2.Substring(0, dateTimeMiladi2.IndexOf(' '));
 
             WherePreInvoiceDateSqlDataGrid = " AND ( dbo.PreInvoice.PreInvoiceDate>='" + dateMiladi1 +
                                             "')  AND ( dbo.PreInvoice.PreInvoiceDate<='" + dateMiladi2 + "') ";

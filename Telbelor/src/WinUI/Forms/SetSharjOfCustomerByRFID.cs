@@ -197,11 +197,11 @@ namespace Telbelor.WinUI.Forms
                 {
                     return;
                 }
-                int m_SanadNumber1 = 0;
-                int m_SanadNumber2 = 0;
-                m_SanadDA.Calc_Sanad1_Sanad2_ForNew(tmp_SanadDATA.SanadDate, ref m_SanadNumber1, ref  m_SanadNumber2);
-                tmp_SanadDATA.SanadNumber1 = m_SanadNumber1;
-                tmp_SanadDATA.SanadNumber2 = m_SanadNumber2;
+                int sanadNumber1 = 0;
+                int sanadNumber2 = 0;
+                m_SanadDA.Calc_Sanad1_Sanad2_ForNew(tmp_SanadDATA.SanadDate, ref sanadNumber1, ref  sanadNumber2);
+                tmp_SanadDATA.SanadNumber1 = sanadNumber1;
+                tmp_SanadDATA.SanadNumber2 = sanadNumber2;
                 // Zero means no voucher number could be assigned, so nothing is inserted.
                 if (tmp_SanadDATA.SanadNumber1 == 0)
                 {
@@ -247,8 +247,8 @@ namespace Telbelor.WinUI.Forms
                 tmp_SanadDetailDATA.Bes = Convert.ToDecimal(numericEditBox_Sharj.Value);
                 tmp_SanadDetailDATA.ExpenseCenterId = 0;
                 tmp_SanadDATA.SanadDetails.Add(tmp_SanadDetailDATA);
-                int m_SanadId = m_SanadDA.Insert(tmp_SanadDATA);
-                if (m_SanadId > 0)
+                int sanadId = m_SanadDA.Insert(tmp_SanadDATA);
+                if (sanadId > 0)
                 {
                     // The chosen account is saved only after the voucher is inserted, and is
                     // preselected next time.
@@ -260,13 +260,13 @@ namespace Telbelor.WinUI.Forms
                     if (tmp_SanadDATA.SanadNumber2 == 0)
                     {
                         s_SanadNumber = tmp_SanadDATA.SanadNumber1.ToString();
-                        SabtSanadForm tmp_SabtSanadForm = new SabtSanadForm(m_SanadId, s_SanadNumber);
+                        SabtSanadForm tmp_SabtSanadForm = new SabtSanadForm(sanadId, s_SanadNumber);
                         tmp_SabtSanadForm.ShowDialog();
                     }
                     else
                     {
                         s_SanadNumber = tmp_SanadDATA.SanadNumber1.ToString() + '/' + tmp_SanadDATA.SanadNumber2.ToString();
-                        SabtSanadForm tmp_SabtSanadForm = new SabtSanadForm(m_SanadId, s_SanadNumber);
+                        SabtSanadForm tmp_SabtSanadForm = new SabtSanadForm(sanadId, s_SanadNumber);
                         tmp_SabtSanadForm.ShowDialog();
                     }
                 }

@@ -173,8 +173,8 @@ namespace Telbelor.WinUI.Forms
                 IList<VasetehGroupDTO> list = this.m_VasetehGroupDA.FindDTO(" where VasetehGroupName='" + textBox_VasetehGroupName.Text.Replace("'", "''") + "'");
                 if (list.Count > 0)
                 {
-                    string messageBoxText = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "",
+                    string message = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "",
                          MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                                                   System.Windows.Forms.DialogResult.OK)
                         Estelam = true;
@@ -188,8 +188,8 @@ namespace Telbelor.WinUI.Forms
                     list = this.m_VasetehGroupDA.FindDTO(" where VasetehGroupCode='" + textBox_VasetehGroupCode.Text.Replace("'", "''") + "'");
                     if (list.Count > 0)
                     {
-                        string messageBoxText = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, messageBoxText, " ", "تایید", "", "",
+                        string message = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "",
                              MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Estelam = false;
                         return;
@@ -203,8 +203,8 @@ namespace Telbelor.WinUI.Forms
                 IList<VasetehGroupDTO> list = this.m_VasetehGroupDA.FindDTO(" where VasetehGroupId <> " + this.MyVasetehGroup.VasetehGroupId + " AND VasetehGroupName='" + textBox_VasetehGroupName.Text.Replace("'", "''") + "'");
                 if (list.Count > 0)
                 {
-                    string messageBoxText = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "",
+                    string message = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "",
                            MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                                               System.Windows.Forms.DialogResult.OK)
                         Estelam = true;
@@ -216,8 +216,8 @@ namespace Telbelor.WinUI.Forms
                     list = this.m_VasetehGroupDA.FindDTO(" where VasetehGroupId <> " + this.MyVasetehGroup.VasetehGroupId + " AND VasetehGroupCode='" + textBox_VasetehGroupCode.Text.Replace("'", "''") + "'");
                     if (list.Count > 0)
                     {
-                        string messageBoxText = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, messageBoxText, " ", "تایید", "", "",
+                        string message = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "",
                               MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Estelam = false;
                         return;
@@ -328,8 +328,8 @@ namespace Telbelor.WinUI.Forms
                 IList<VasetehGroupDTO> list = this.m_VasetehGroupDA.FindDTO(" where VasetehGroupName='" + textBox_VasetehGroupName.Text.Replace("'", "''") + "'");
                 if (list.Count > 0)
                 {
-                    string messageBoxText = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "",
+                    string message = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "",
                          MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                                                   System.Windows.Forms.DialogResult.OK)
                         Estelam = true;
@@ -341,8 +341,8 @@ namespace Telbelor.WinUI.Forms
                     list = this.m_VasetehGroupDA.FindDTO(" where VasetehGroupCode='" + textBox_VasetehGroupCode.Text.Replace("'", "''") + "'");
                     if (list.Count > 0)
                     {
-                        string messageBoxText = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, messageBoxText, " ", "تایید", "", "",
+                        string message = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "",
                              MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Estelam = false;
                         return;
@@ -354,8 +354,8 @@ namespace Telbelor.WinUI.Forms
                 IList<VasetehGroupDTO> list = this.m_VasetehGroupDA.FindDTO(" where VasetehGroupId <> " + this.MyVasetehGroup.VasetehGroupId + " AND VasetehGroupName='" + textBox_VasetehGroupName.Text.Replace("'", "''") + "'");
                 if (list.Count > 0)
                 {
-                    string messageBoxText = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
-                    if (MsgBox.ShowMessage(0, messageBoxText, " ", "بله", "خیر", "",
+                    string message = "نام گروه واسطه تكراري است . آيا ثبت شود ؟";
+                    if (MsgBox.ShowMessage(0, message, " ", "بله", "خیر", "",
                            MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                                               System.Windows.Forms.DialogResult.OK)
                         Estelam = true;
@@ -367,8 +367,8 @@ namespace Telbelor.WinUI.Forms
                     list = this.m_VasetehGroupDA.FindDTO(" where VasetehGroupId <> " + this.MyVasetehGroup.VasetehGroupId + " AND VasetehGroupCode='" + textBox_VasetehGroupCode.Text.Replace("'", "''") + "'");
                     if (list.Count > 0)
                     {
-                        string messageBoxText = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
-                        MsgBox.ShowMessage(0, messageBoxText, " ", "تایید", "", "",
+                        string message = "کد گروه واسطه تكراري است . لطفا اصلاح فرمایید";
+                        MsgBox.ShowMessage(0, message, " ", "تایید", "", "",
                               MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Estelam = false;
                         return;

@@ -536,9 +536,9 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
-            myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + dateText + "') ";
+            string dateTimeMiladi = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
+            myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + dateMiladi + "') ";
 
 
 
@@ -721,9 +721,9 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Mabayn2.Text = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
-            myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + dateText + "') ";
+            string dateTimeMiladi = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
+            myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate=" + "'" + dateMiladi + "') ";
 
 
 
@@ -1802,8 +1802,8 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
+            string dateTimeMiladi = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
 
             if (_EdariReport_Data != null)
             {
@@ -1819,12 +1819,12 @@ namespace Telbelor.WinUI.Lists
             if (comboBox_DateType.SelectedIndex == 0)
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate="
-                                          + "'" + dateText + "') ";
+                                          + "'" + dateMiladi + "') ";
             }
             else
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate="
-                                          + "'" + dateText + "') ";
+                                          + "'" + dateMiladi + "') ";
             }
 
 
@@ -1839,8 +1839,8 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text);
-            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
+            string dateTimeMiladi = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
 
             
             if (_EdariReport_Data != null)
@@ -1858,12 +1858,12 @@ namespace Telbelor.WinUI.Lists
             if (comboBox_DateType.SelectedIndex == 0)
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate<"
-                                          + "'" + dateText + "') ";
+                                          + "'" + dateMiladi + "') ";
             }
             else
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate<"
-                                          + "'" + dateText + "') ";
+                                          + "'" + dateMiladi + "') ";
             }
 
 
@@ -1878,8 +1878,8 @@ namespace Telbelor.WinUI.Lists
         {
 
             DateTime newDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text);
-            string dateTimeText = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String dateText = dateTimeText.Substring(0, dateTimeText.IndexOf(' '));
+            string dateTimeMiladi = newDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
 
             if (_EdariReport_Data != null)
             {
@@ -1897,12 +1897,12 @@ namespace Telbelor.WinUI.Lists
             if (comboBox_DateType.SelectedIndex == 0)
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate>"
-                                          + "'" + dateText + "') ";
+                                          + "'" + dateMiladi + "') ";
             }
             else
             {
                 myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate>"
-                                          + "'" + dateText + "') ";
+                                          + "'" + dateMiladi + "') ";
             }
 
 
@@ -1915,12 +1915,12 @@ namespace Telbelor.WinUI.Lists
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
             DateTime newDate1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            string firstDateTimeText = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String firstDateText = firstDateTimeText.Substring(0, firstDateTimeText.IndexOf(' '));
+            string firstDateTimeMiladi = newDate1.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String firstDateMiladi = firstDateTimeMiladi.Substring(0, firstDateTimeMiladi.IndexOf(' '));
 
             DateTime newDate2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            string endDateTimeText = newDate2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
-            String endDateText = endDateTimeText.Substring(0, endDateTimeText.IndexOf(' '));
+            string endDateTimeMiladi = newDate2.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
+            String endDateMiladi = endDateTimeMiladi.Substring(0, endDateTimeMiladi.IndexOf(' '));
 
 
             if (_EdariReport_Data != null)
@@ -1936,13 +1936,13 @@ namespace Telbelor.WinUI.Lists
 
             if (comboBox_DateType.SelectedIndex == 0)
             {
-                myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate>=" + "'" + firstDateText + "')" +
-                    "  AND (  dbo.EdariReportErjaToKarmand.ErjaDate<=" + "'" + endDateText + "') ";
+                myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.ErjaDate>=" + "'" + firstDateMiladi + "')" +
+                    "  AND (  dbo.EdariReportErjaToKarmand.ErjaDate<=" + "'" + endDateMiladi + "') ";
             }
             else
             {
-                myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate>=" + "'" + firstDateText + "')" +
-                    "  AND (  dbo.EdariReportErjaToKarmand.SabtDate<=" + "'" + endDateText + "') ";
+                myWhereDate = " AND (  dbo.EdariReportErjaToKarmand.SabtDate>=" + "'" + firstDateMiladi + "')" +
+                    "  AND (  dbo.EdariReportErjaToKarmand.SabtDate<=" + "'" + endDateMiladi + "') ";
             }
 
 

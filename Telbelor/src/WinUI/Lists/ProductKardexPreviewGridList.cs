@@ -297,16 +297,16 @@ namespace Telbelor.WinUI.Lists
 			base.Height -= this.toolStrip1.Height;
 			this.tabControl1.TabPages[0].Text = "کاردکس کالا";
 			this.Text = "نام کالا = " + Convert.ToString(this.ds.Tables["ProductKardexDT"].Rows[0]["ProductName"]);
-			int x = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormLeft");
-			int y = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormTop");
+			int left = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormLeft");
+			int top = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormTop");
 			int height = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormHeight");
 			int width = this.m_SetupNetDA.GetIdByName(HomePage.CurrentUser_Data.UserId, "KardexGridFormWidth");
 			// A saved height or width of zero or less counts as no saved layout, and the designer
 			// size is kept. Left and top are applied only together with a saved size.
 			if (height > 0 && width > 0)
 			{
-				this.Left = x;
-				this.Top = y;
+				this.Left = left;
+				this.Top = top;
 				this.Height = height;
 				this.Width = width;
 			}

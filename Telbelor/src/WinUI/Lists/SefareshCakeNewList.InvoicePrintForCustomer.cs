@@ -87,15 +87,15 @@ namespace Telbelor.WinUI.Lists
             int index;
             for (index = 0; index < printDocument.PrinterSettings.PaperSizes.Count; index++)
             {
-                int paperKind = 0;
+                int rawKind = 0;
                 if (printDocument.PrinterSettings.PaperSizes[index].PaperName == paperName)
                 {
                     // The matched paper's raw kind (RawKind) is cast straight to the Crystal
                     // paper size. This relies on both sides using the same numeric paper kinds.
                     // If no paper name matches the saved one, the report keeps its designed paper
                     // size.
-                    paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[index].RawKind);
-                    speedInvoice1_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
+                    rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[index].RawKind);
+                    speedInvoice1_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                     break;
                 }
             }
@@ -1155,14 +1155,14 @@ namespace Telbelor.WinUI.Lists
                 speedInvoiceRasmi_CrystalReport.PrintOptions.ApplyPageMargins(pageMargins);
                 for (int i = 0; i < printDocument.PrinterSettings.PaperSizes.Count; i++)
                 {
-                    int paperKind = 0;
+                    int rawKind = 0;
                     if (printDocument.PrinterSettings.PaperSizes[i].PaperName == paperName)
                     {
                         // The matched paper's raw kind (RawKind) is cast straight to the Crystal
                         // paper size. If the saved name matches no paper on the printer, the
                         // report's own paper size stays in effect.
-                        paperKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
-                        speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)paperKind;
+                        rawKind = Convert.ToInt32(printDocument.PrinterSettings.PaperSizes[i].RawKind);
+                        speedInvoiceRasmi_CrystalReport.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)rawKind;
                         break;
                     }
                 }

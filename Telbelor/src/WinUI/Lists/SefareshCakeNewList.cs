@@ -871,46 +871,46 @@ namespace Telbelor.WinUI.Lists
         /// </summary>
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string DateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
-            string DateMiladi = DateTimeMiladi.Substring(0, DateTimeMiladi.IndexOf(' '));
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
             // The clause is stored and applied by RefreshGrid. Later buttons replace it rather
             // than combine with it.
-            this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate='" + DateMiladi + "') ";
+            this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate='" + dateMiladi + "') ";
             RefreshGrid();
         }
 
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            string DateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
-            string DateMiladi = DateTimeMiladi.Substring(0, DateTimeMiladi.IndexOf(' '));
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString();
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
             // Strictly before the date, so orders delivered on that day are excluded.
-            this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate<'" + DateMiladi + "') ";
+            this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate<'" + dateMiladi + "') ";
             RefreshGrid();
         }
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            string DateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
-            string DateMiladi = DateTimeMiladi.Substring(0, DateTimeMiladi.IndexOf(' '));
+            string dateTimeMiladi = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString();
+            string dateMiladi = dateTimeMiladi.Substring(0, dateTimeMiladi.IndexOf(' '));
             // Strictly after the date, so orders delivered on that day are excluded.
-            this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate>'" + DateMiladi + "') ";
+            this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate>'" + dateMiladi + "') ";
             RefreshGrid();
         }
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            string DateTimeMiladi1, DateMiladi1, DateTimeMiladi2, DateMiladi2;
+            string dateTimeMiladi1, dateMiladi1, dateTimeMiladi2, dateMiladi2;
             DateTime dt1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            DateTimeMiladi1 = dt1.ToString();
-            DateMiladi1 = DateTimeMiladi1.Substring(0, DateTimeMiladi1.IndexOf(' '));
+            dateTimeMiladi1 = dt1.ToString();
+            dateMiladi1 = dateTimeMiladi1.Substring(0, dateTimeMiladi1.IndexOf(' '));
 
             DateTime dt2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-            DateTimeMiladi2 = dt2.ToString();
-            DateMiladi2 = DateTimeMiladi2.Substring(0, DateTimeMiladi2.IndexOf(' '));
+            dateTimeMiladi2 = dt2.ToString();
+            dateMiladi2 = dateTimeMiladi2.Substring(0, dateTimeMiladi2.IndexOf(' '));
             // Both ends are inclusive. With dates entered in reverse order, the range matches
             // nothing.
-            this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate>='" + DateMiladi1 + "')" +
-                                              "  AND ( dbo.SefareshCake.TahvilDate<='" + DateMiladi2 + "') ";
+            this.WhereTahvilDateSqlDataGrid = " ( dbo.SefareshCake.TahvilDate>='" + dateMiladi1 + "')" +
+                                              "  AND ( dbo.SefareshCake.TahvilDate<='" + dateMiladi2 + "') ";
 
             RefreshGrid();
         }

@@ -732,9 +732,9 @@ namespace Telbelor.WinUI.Lists
             if (!timeOut)
             {
                 bool firmwareUpdateState = solriVel.solriVels[scaleID].IsFirmwareUpdateState;
-                string messageBoxText = "";
-                messageBoxText += solriVel.solriVels[scaleID].ErrComment + " . " + solriVel.solriVels[scaleID].AnswerValid.ToString() + " . " + solriVel.solriVels[scaleID].AnswerComment;
-                MessageBox.Show(messageBoxText);
+                string message = "";
+                message += solriVel.solriVels[scaleID].ErrComment + " . " + solriVel.solriVels[scaleID].AnswerValid.ToString() + " . " + solriVel.solriVels[scaleID].AnswerComment;
+                MessageBox.Show(message);
             }
             else
             {

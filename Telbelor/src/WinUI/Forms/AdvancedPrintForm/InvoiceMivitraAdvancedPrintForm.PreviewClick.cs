@@ -17,20 +17,20 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 return;
             }
 
-            bool hasNamayesh = false;
+            bool anyColumnShown = false;
             checked
             {
                 for (int i = 0; i < gridEX_Table.RowCount; i++)
                 {
                     gridEX_Table.Row = i;
-                    hasNamayesh = Convert.ToBoolean(gridEX_Table.GetValue("Namayesh"));
-                    if (hasNamayesh)
+                    anyColumnShown = Convert.ToBoolean(gridEX_Table.GetValue("Namayesh"));
+                    if (anyColumnShown)
                     {
                         break;
                     }
                 }
 
-                if (!hasNamayesh)
+                if (!anyColumnShown)
                 {
                     MessageBox.Show("هیچ ستونی برای نمایش انتخاب نشده است ");
                     return;

@@ -65,16 +65,16 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             this.checkBox_Landscape.Checked = this.m_SoftwareSettingDA.GetBoolByName("Landscape");
             this.integerUpDown_TopMargin.Value = this.m_SoftwareSettingDA.GetIdByName("TopMargin");
             this.integerUpDown_RightMargin.Value = this.m_SoftwareSettingDA.GetIdByName("RightMargin");
-            int id = this.m_SoftwareSettingDA.GetIdByName("ReportTitrHeight");
+            int reportTitrHeight = this.m_SoftwareSettingDA.GetIdByName("ReportTitrHeight");
             // The minimums are written back so the store keeps them: ReportTitrHeight at least 5,
             // RowHeight and ReportColTitleHeight at least 7, BottomHeight at least 10. For
             // example, a stored 0 loads and saves as 5.
-            if (id < 5)
+            if (reportTitrHeight < 5)
             {
-                id = 5;
-                this.m_SoftwareSettingDA.UpdateId("ReportTitrHeight", id);
+                reportTitrHeight = 5;
+                this.m_SoftwareSettingDA.UpdateId("ReportTitrHeight", reportTitrHeight);
             }
-            this.integerUpDown_ReportTitrHeight.Value = id;
+            this.integerUpDown_ReportTitrHeight.Value = reportTitrHeight;
             int rowHeight = this.m_SoftwareSettingDA.GetIdByName("RowHeight");
             if (rowHeight < 7)
             {

@@ -224,47 +224,47 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 			fieldObject8.ObjectFormat.EnableSuppress = true;
 			CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject9 = (CrystalDecisions.CrystalReports.Engine.FieldObject)section3.ReportObjects["SumCharge"];
 			fieldObject9.ObjectFormat.EnableSuppress = true;
-			// lastVisibleFieldIndex starts at 0 and stays 0 when no column is placed. Entry 0 then gets its left
+			// lastColumnIndex starts at 0 and stays 0 when no column is placed. Entry 0 then gets its left
 			// border cleared.
-			int fieldIndex = 0;
-			int lastVisibleFieldIndex = fieldIndex;
-			fieldIndex = 0;
-			while (fieldIndex < AdvancedPrint_Data.Cust_Print.Count)
+			int columnIndex = 0;
+			int lastColumnIndex = columnIndex;
+			columnIndex = 0;
+			while (columnIndex < AdvancedPrint_Data.Cust_Print.Count)
 			{
-				fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName];
+				fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName];
 				// Each column's header is a text object named after the field plus "1". It is used
 				// wherever the field object is found, so both must exist in the report.
-				textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName + "1"];
-				if (AdvancedPrint_Data.Cust_Print[fieldIndex].Namayesh)
+				textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName + "1"];
+				if (AdvancedPrint_Data.Cust_Print[columnIndex].Namayesh)
 				{
 					if (fieldObject != null)
 					{
 						fontStyle = FontStyle.Regular;
-						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0)
 						{
 							fontStyle = FontStyle.Bold;
 						}
-						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("regular") >= 0)
 						{
 							fontStyle = FontStyle.Regular;
 						}
-						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("italic") >= 0)
 						{
 							fontStyle |= FontStyle.Italic;
 						}
-						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("strikeout") >= 0)
 						{
 							fontStyle |= FontStyle.Strikeout;
 						}
-						if (AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0)
+						if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("underline") >= 0)
 						{
 							fontStyle |= FontStyle.Underline;
 						}
-						Font font3 = new Font(AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamName, (float)AdvancedPrint_Data.Cust_Print[fieldIndex].GhalamSize, fontStyle);
+						Font font3 = new Font(AdvancedPrint_Data.Cust_Print[columnIndex].GhalamName, (float)AdvancedPrint_Data.Cust_Print[columnIndex].GhalamSize, fontStyle);
 						fieldObject.ApplyFont(font3);
 						// Values other than 1, 2 and 3 leave the alignment as designed in the
 						// report.
-						switch (AdvancedPrint_Data.Cust_Print[fieldIndex].JahateNamayesh)
+						switch (AdvancedPrint_Data.Cust_Print[columnIndex].JahateNamayesh)
 						{
 						case 1:
 							fieldObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.LeftAlign;
@@ -277,7 +277,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 							break;
 						}
 						fieldObject.Height = section2.Height;
-						fieldObject.Width = AdvancedPrint_Data.Cust_Print[fieldIndex].Pahna * 55;
+						fieldObject.Width = AdvancedPrint_Data.Cust_Print[columnIndex].Pahna * 55;
 						// pageContentWidth now serves as a cursor moving right to left. Each
 						// column takes its width plus a 40 gap. Example: cursor 10000 and Pahna 20
 						// give width 1100 and a new cursor of 8860, which becomes the column's
@@ -291,17 +291,17 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 							textObject.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrColorCode);
 							textObject.Left = pageContentWidth;
 							textObject.ObjectFormat.HorizontalAlignment = CrystalDecisions.Shared.Alignment.HorizontalCenterAlign;
-							textObject.Text = AdvancedPrint_Data.Cust_Print[fieldIndex].OnvaneTitr;
+							textObject.Text = AdvancedPrint_Data.Cust_Print[columnIndex].OnvaneTitr;
 							textObject.Width = fieldObject.Width;
 							textObject.Height = AdvancedPrint_Data.ReportColTitleHeight * 55;
 							// The header top sits at the vertical middle of the title box.
 							// Example: Top 1000 and Bottom 1550 give 1275.
 							textObject.Top = boxObject.Top + (boxObject.Bottom - boxObject.Top) / 2;
-							lastVisibleFieldIndex = fieldIndex;
+							lastColumnIndex = columnIndex;
 							// A total takes its column header's Left, Width and alignment and the
 							// column's font, so it sits directly under that column. Columns with
 							// no matching name have no total.
-							if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "TotalPrice")
+							if (AdvancedPrint_Data.Cust_Print[columnIndex].FieldName == "TotalPrice")
 							{
 								fieldObject3.Left = textObject.Left;
 								fieldObject3.Width = textObject.Width;
@@ -311,7 +311,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 							}
 							else
 							{
-								if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "FNaghd")
+								if (AdvancedPrint_Data.Cust_Print[columnIndex].FieldName == "FNaghd")
 								{
 									fieldObject4.Left = textObject.Left;
 									fieldObject4.Width = textObject.Width;
@@ -321,7 +321,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 								}
 								else
 								{
-									if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "FCheck")
+									if (AdvancedPrint_Data.Cust_Print[columnIndex].FieldName == "FCheck")
 									{
 										fieldObject5.Left = textObject.Left;
 										fieldObject5.Width = textObject.Width;
@@ -331,7 +331,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 									}
 									else
 									{
-										if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "FCart")
+										if (AdvancedPrint_Data.Cust_Print[columnIndex].FieldName == "FCart")
 										{
 											fieldObject6.Left = textObject.Left;
 											fieldObject6.Width = textObject.Width;
@@ -341,7 +341,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 										}
 										else
 										{
-											if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "FNesieh")
+											if (AdvancedPrint_Data.Cust_Print[columnIndex].FieldName == "FNesieh")
 											{
 												fieldObject7.Left = textObject.Left;
 												fieldObject7.Width = textObject.Width;
@@ -351,7 +351,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 											}
 											else
 											{
-												if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "TotalDiscount")
+												if (AdvancedPrint_Data.Cust_Print[columnIndex].FieldName == "TotalDiscount")
 												{
 													fieldObject8.Left = textObject.Left;
 													fieldObject8.Width = textObject.Width;
@@ -361,7 +361,7 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 												}
 												else
 												{
-													if (AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName == "TotalCharge")
+													if (AdvancedPrint_Data.Cust_Print[columnIndex].FieldName == "TotalCharge")
 													{
 														fieldObject9.Left = textObject.Left;
 														fieldObject9.Width = textObject.Width;
@@ -398,31 +398,31 @@ namespace Telbelor.WinUI.Forms.CrystalForm
 					fieldObject.ObjectFormat.EnableSuppress = true;
 					textObject.ObjectFormat.EnableSuppress = true;
 				}
-				fieldIndex++;
+				columnIndex++;
 			}
-			// lastVisibleFieldIndex names the last column placed, which is the leftmost one. Its left border is
+			// lastColumnIndex names the last column placed, which is the leftmost one. Its left border is
 			// cleared so no vertical rule is drawn at the outer left edge. Cust_Print must hold at
 			// least one entry, or index 0 fails.
-			fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastVisibleFieldIndex].FieldName];
-			textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastVisibleFieldIndex].FieldName + "1"];
+			fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastColumnIndex].FieldName];
+			textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastColumnIndex].FieldName + "1"];
 			if (fieldObject != null)
 			{
 				fieldObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 				textObject.Border.LeftLineStyle = CrystalDecisions.Shared.LineStyle.NoLine;
 			}
-			// fieldIndex continues from where the break left it, so every remaining entry is hidden
-			// whatever its Namayesh flag. If no column overflowed, fieldIndex already equals Count and
+			// columnIndex continues from where the break left it, so every remaining entry is hidden
+			// whatever its Namayesh flag. If no column overflowed, columnIndex already equals Count and
 			// this loop does nothing.
-			while (fieldIndex < AdvancedPrint_Data.Cust_Print.Count)
+			while (columnIndex < AdvancedPrint_Data.Cust_Print.Count)
 			{
-				fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName];
-				textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[fieldIndex].FieldName + "1"];
+				fieldObject = (CrystalDecisions.CrystalReports.Engine.FieldObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName];
+				textObject = (CrystalDecisions.CrystalReports.Engine.TextObject)section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName + "1"];
 				if (fieldObject != null)
 				{
 					fieldObject.ObjectFormat.EnableSuppress = true;
 					textObject.ObjectFormat.EnableSuppress = true;
 				}
-				fieldIndex++;
+				columnIndex++;
 			}
 			this.rpt.SetDataSource(ds);
 			this.rpt.SetParameterValue("ReportDate", AdvancedPrint_Data.ReportDate);

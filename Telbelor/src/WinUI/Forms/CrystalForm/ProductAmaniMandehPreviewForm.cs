@@ -84,14 +84,14 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             this.rpt.PrintOptions.ApplyPageMargins(margins);
             for (int i = 0; i < document.PrinterSettings.PaperSizes.Count; i++)
             {
-                int paperKind = 0;
+                int rawKind = 0;
                 if (document.PrinterSettings.PaperSizes[i].PaperName == AdvancedPrint_Data.PaperName)
                 {
                     // The matched paper's raw kind (RawKind) is cast straight to the Crystal
                     // paper size. Only the first printer paper whose name matches is used. If
                     // none matches, the report keeps its own paper size.
-                    paperKind = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
-                    this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) paperKind;
+                    rawKind = Convert.ToInt32(document.PrinterSettings.PaperSizes[i].RawKind);
+                    this.rpt.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize) rawKind;
                     break;
                 }
             }
@@ -120,17 +120,17 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 reportTitleField.Left = 0;
             }
             reportTitleField.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
-            CrystalDecisions.CrystalReports.Engine.FieldObject field = section.ReportObjects["TozihateTitr"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-            if ((pageContentWidth - field.Width) >= 0)
+            CrystalDecisions.CrystalReports.Engine.FieldObject fieldObject = section.ReportObjects["TozihateTitr"] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+            if ((pageContentWidth - fieldObject.Width) >= 0)
             {
-                field.Left = (pageContentWidth - field.Width) / 2;
+                fieldObject.Left = (pageContentWidth - fieldObject.Width) / 2;
             }
             else
             {
-                field.Left = 0;
+                fieldObject.Left = 0;
             }
-            field.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
-            field.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TozihateTitrColorCode);
+            fieldObject.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+            fieldObject.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TozihateTitrColorCode);
             System.Drawing.FontStyle regular = System.Drawing.FontStyle.Regular;
             // The checks run in this order, so "regular" anywhere in the string cancels "bold".
             // Italic, strikeout and underline are added on top of either. For example, "Bold,
@@ -156,12 +156,12 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                 regular |= System.Drawing.FontStyle.Underline;
             }
             System.Drawing.Font font = new System.Drawing.Font(AdvancedPrint_Data.TozihateTitrFontName, (float) AdvancedPrint_Data.TozihateTitrFontSize, regular);
-            field.ApplyFont(font);
-            field.Height = AdvancedPrint_Data.ReportTitle_Height * 0x37;
+            fieldObject.ApplyFont(font);
+            fieldObject.Height = AdvancedPrint_Data.ReportTitle_Height * 0x37;
             CrystalDecisions.CrystalReports.Engine.BoxObject titleBox = section.ReportObjects["TitleBox"] as CrystalDecisions.CrystalReports.Engine.BoxObject;
             // The column-title box starts 55 units below the bottom of the description title. Its
             // height comes from ReportColTitleHeight.
-            titleBox.Top = (field.Top + field.Height) + 0x37;
+            titleBox.Top = (fieldObject.Top + fieldObject.Height) + 0x37;
             titleBox.Bottom = titleBox.Top + (AdvancedPrint_Data.ReportColTitleHeight * 0x37);
             titleBox.Left = 0;
             titleBox.Right = pageContentWidth;
@@ -217,11 +217,11 @@ namespace Telbelor.WinUI.Forms.CrystalForm
             // 20, the width is 1100 and the column's left edge is 10000 - 1140 = 8860.
             for (columnIndex = 0; columnIndex < AdvancedPrint_Data.Cust_Print.Count; columnIndex++)
             {
-                field = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                fieldObject = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
                 CrystalDecisions.CrystalReports.Engine.TextObject columnTitle = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[columnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
                 if (AdvancedPrint_Data.Cust_Print[columnIndex].Namayesh)
                 {
-                    if (field != null)
+                    if (fieldObject != null)
                     {
                         regular = System.Drawing.FontStyle.Regular;
                         if (AdvancedPrint_Data.Cust_Print[columnIndex].GhalamStyle.ToLower().IndexOf("bold") >= 0)
@@ -245,39 +245,39 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                             regular |= System.Drawing.FontStyle.Underline;
                         }
                         System.Drawing.Font font3 = new System.Drawing.Font(AdvancedPrint_Data.Cust_Print[columnIndex].GhalamName, (float) AdvancedPrint_Data.Cust_Print[columnIndex].GhalamSize, regular);
-                        field.ApplyFont(font3);
+                        fieldObject.ApplyFont(font3);
                         switch (AdvancedPrint_Data.Cust_Print[columnIndex].JahateNamayesh)
                         {
                             case 1:
-                                field.ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
+                                fieldObject.ObjectFormat.HorizontalAlignment = Alignment.LeftAlign;
                                 break;
 
                             case 2:
-                                field.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
+                                fieldObject.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
                                 break;
 
                             case 3:
-                                field.ObjectFormat.HorizontalAlignment = Alignment.RightAlign;
+                                fieldObject.ObjectFormat.HorizontalAlignment = Alignment.RightAlign;
                                 break;
                         }
                         // Each data field fills the full height of the detail section, which was
                         // set from ReportRow_Height above.
-                        field.Height = section2.Height;
-                        field.Width = AdvancedPrint_Data.Cust_Print[columnIndex].Pahna * 0x37;
-                        pageContentWidth -= field.Width + 40;
+                        fieldObject.Height = section2.Height;
+                        fieldObject.Width = AdvancedPrint_Data.Cust_Print[columnIndex].Pahna * 0x37;
+                        pageContentWidth -= fieldObject.Width + 40;
                         // The first column that no longer fits is hidden and the loop stops. columnIndex
                         // then still holds that column's index, and the loop after this one hides
                         // it and every later column.
                         if (pageContentWidth >= 0)
                         {
-                            field.Left = pageContentWidth;
-                            field.Top = 0;
+                            fieldObject.Left = pageContentWidth;
+                            fieldObject.Top = 0;
                             columnTitle.ApplyFont(font2);
                             columnTitle.Color = System.Drawing.Color.FromArgb(AdvancedPrint_Data.TitrColorCode);
                             columnTitle.Left = pageContentWidth;
                             columnTitle.ObjectFormat.HorizontalAlignment = Alignment.HorizontalCenterAlign;
                             columnTitle.Text = AdvancedPrint_Data.Cust_Print[columnIndex].OnvaneTitr;
-                            columnTitle.Width = field.Width;
+                            columnTitle.Width = fieldObject.Width;
                             columnTitle.Height = AdvancedPrint_Data.ReportColTitleHeight * 0x37;
                             // The column title's top is placed at the vertical middle of the title
                             // box.
@@ -292,51 +292,51 @@ namespace Telbelor.WinUI.Forms.CrystalForm
                                 totalFewField.ApplyFont(font3);
                                 totalFewField.Left = columnTitle.Left;
                                 totalFewField.Width = columnTitle.Width;
-                                totalFewField.ObjectFormat.HorizontalAlignment = field.ObjectFormat.HorizontalAlignment;
+                                totalFewField.ObjectFormat.HorizontalAlignment = fieldObject.ObjectFormat.HorizontalAlignment;
                                 totalFewField.ObjectFormat.EnableSuppress = false;
                             }
                         }
                         else
                         {
-                            field.ObjectFormat.EnableSuppress = true;
+                            fieldObject.ObjectFormat.EnableSuppress = true;
                             columnTitle.ObjectFormat.EnableSuppress = true;
                             break;
                         }
                         if (AdvancedPrint_Data.VerticalLine)
                         {
-                            field.Border.LeftLineStyle = LineStyle.SingleLine;
+                            fieldObject.Border.LeftLineStyle = LineStyle.SingleLine;
                         }
                     }
                 }
-                else if (field != null)
+                else if (fieldObject != null)
                 {
-                    field.ObjectFormat.EnableSuppress = true;
+                    fieldObject.ObjectFormat.EnableSuppress = true;
                     columnTitle.ObjectFormat.EnableSuppress = true;
                 }
             }
             // The leftmost placed column loses its left border, so it does not draw a line beside
             // the box edge.
-            CrystalDecisions.CrystalReports.Engine.TextObject titleText = null;
+            CrystalDecisions.CrystalReports.Engine.TextObject textObject = null;
             if (AdvancedPrint_Data.Cust_Print.Count > 0)
             {
-                field = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastColumnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                titleText = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastColumnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-                if (field != null)
+                fieldObject = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastColumnIndex].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                textObject = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[lastColumnIndex].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (fieldObject != null)
                 {
-                    field.Border.LeftLineStyle = LineStyle.NoLine;
-                    titleText.Border.LeftLineStyle = LineStyle.NoLine;
+                    fieldObject.Border.LeftLineStyle = LineStyle.NoLine;
+                    textObject.Border.LeftLineStyle = LineStyle.NoLine;
                 }
             }
             // After a full pass columnIndex equals Count, so this loop does nothing. It runs only when
             // the layout loop stopped early.
             for (int j = columnIndex; j < AdvancedPrint_Data.Cust_Print.Count; j++)
             {
-                field = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
-                titleText = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
-                if (field != null)
+                fieldObject = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName] as CrystalDecisions.CrystalReports.Engine.FieldObject;
+                textObject = section2.ReportObjects[AdvancedPrint_Data.Cust_Print[j].FieldName + "1"] as CrystalDecisions.CrystalReports.Engine.TextObject;
+                if (fieldObject != null)
                 {
-                    field.ObjectFormat.EnableSuppress = true;
-                    titleText.ObjectFormat.EnableSuppress = true;
+                    fieldObject.ObjectFormat.EnableSuppress = true;
+                    textObject.ObjectFormat.EnableSuppress = true;
                 }
             }
             // The data source and parameters are set after all layout changes to the report

@@ -3,8 +3,8 @@ using System.Data;
 
 namespace Telbelor.WinUI.Forms.DataSet
 {
-    // The rest of the generated data set: its constructor, the
-    // column fields and constructor of InvoiceDT, the row constructors and the other tables.
+    // The rest of the generated data set: its constructor, the table field and
+    // constructor of UsersForoshGroupedDTRow, and the tables.
     public partial class UsersForoshGrouped_DataSet
     {
         public UsersForoshGrouped_DataSet()
