@@ -61,7 +61,7 @@ namespace SolriVel
                 if (p1 == p2)
                 {
                     // In this branch only a space counts as a following break, and ch3 is
-                    // compared as a string. The branch at line 1000 also treats
+                    // compared as a string. The branch where p1, p2 and p3 all differ also treats
                     // ":" as a break.
                     if (ch3 == " ")
                     {

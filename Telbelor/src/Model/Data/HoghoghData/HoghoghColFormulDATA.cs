@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Telbelor.Model.Data.HoghoghData
 {
     public class HoghoghColFormulDATA
