@@ -81,6 +81,35 @@ namespace Telbelor.Tests
             Assert.Equal(new object[] { id, product, 3m, 21000m }, new[] { line["InvoiceId"], line["ProductName"], line["Few"], line["ItemTotalPrice"] });
         }
 
+        // The same print with a condition added after the invoice's own (Enter on its row gives a new one): the amount
+        // at least 20000, which another sale also meets; the preview keeps to the invoice, both conditions applied.
+        [Fact]
+        public void InvoiceFromInvoiceListWithAnAmountCondition()
+        {
+            int id = Sale(Unique("كالا چاپ"), 3, 7000);
+            Sale(Unique("كالا چاپ"), 1, 30000);
+            List<DataTable> shown = null;
+            using (var list = new InvoiceList('F'))
+            {
+                list.Show();
+                var grid = Get<DataGridView>(list, "dataGridView1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["InvoiceId"].Value, id)).Cells["InvoiceId"];
+                Answer<InvoiceAdvancedPrintForm>(f =>
+                {
+                    var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                    where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
+                    typeof(BaseAdvanced).GetMethod("gridEX_Where_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { where, new KeyEventArgs(Keys.Return) });
+                    where.Rows[1].Cells["FieldName"].Value = "dbo.Invoice.TotalPrice";
+                    where.Rows[1].Cells["Condition"].Value = ">=";
+                    where.Rows[1].Cells["ConditionValue"].Value = "20000";
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "نمایشفاکتورمربوطهToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new object[] { id }, shown.Single(t => t.TableName == "InvoiceDT").Rows.Cast<DataRow>().Select(r => r["InvoiceId"]));
+        }
+
         // A voucher of `amount` from the cash account 1010001 to the debtors' 1030001, its number given.
         int Voucher(string comment, DateTime date, decimal amount, int number = 900)
         {

@@ -1192,6 +1192,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     {
                         switch (Convert.ToString(gridEX_Where.GetValue("FieldName")))
                         {
+                            case "dbo.Invoice.InvoiceId":
                             case "dbo.Invoice.CustomerId":
                             case "dbo.Invoice.InvoiceNumber":
                             case "dbo.Invoice.InvoiceDate":
