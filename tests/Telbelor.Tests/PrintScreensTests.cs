@@ -199,5 +199,35 @@ namespace Telbelor.Tests
             }
             Assert.Equal(new object[] { id }, shown.Single(t => t.TableName == "SanadDTWhere").Rows.Cast<DataRow>().Select(r => r["SanadId"]));
         }
+
+        // CustomersList's print (AvvaleDorehCustomerAdvancedPrintForm) with the condition "last name contains" a name
+        // with an apostrophe: the preview shows that customer, each row's colours (white back, black text) in one
+        // column each.
+        [Fact]
+        public void CustomersFromCustomersListByLastName()
+        {
+            string last = Unique("O'Brien");
+            int id = Convert.ToInt32(db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, IsActive) VALUES (@p0, N'', @p1, @p1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", "8" + DateTime.Now.ToString("mmssfffff"), last));
+            List<DataTable> shown = null;
+            using (var list = CustomerChequeScreensTests.ListAt(id))
+            {
+                Answer<AvvaleDorehCustomerAdvancedPrintForm>(f =>
+                {
+                    var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                    where.Row = 0;
+                    where.Rows[0].Cells["FieldName"].Value = "c.LastName";
+                    where.Rows[0].Cells["Condition"].Value = "شامل";
+                    where.Rows[0].Cells["ConditionValue"].Value = last;
+                    Get<TextBox>(f, "textBox_PinterName").Text = "PDF";
+                    shown = Previewed(() => Click(f, "button1"));
+                });
+                Call(list, "Print_toolStripButton_Click", null, EventArgs.Empty);
+            }
+            var table = shown.Single(t => t.TableName == "AvvaleDorehCustomerDT");
+            var colours = new[] { "BackNumberR", "BackNumberG", "BackNumberB", "ForeColorR", "ForeColorG", "ForeColorB" };
+            Assert.Equal(colours, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => n.StartsWith("BackNumber") || n.StartsWith("ForeColor")));
+            var row = table.Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { id, 255, 255, 255, 0, 0, 0 }, new[] { row["CustomerId"] }.Concat(colours.Select(c => (object)Convert.ToInt32(row[c]))));
+        }
     }
 }
