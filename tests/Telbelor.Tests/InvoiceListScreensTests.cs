@@ -348,5 +348,30 @@ namespace Telbelor.Tests
                 Click(f, "uiButton1");
             }
         }
+
+        // InvoiceList's full edit (its menu's item, disabled for them, and Ctrl+K) for a user with neither the full
+        // edit right nor a supervisor's, whose edit-days setting is 0: today's sale chosen, the invoice form is not
+        // opened.
+        [Fact]
+        public void FullEditRefusedWithoutTheRight()
+        {
+            int id = Sale(Unique("كالا اصلاح"), 1, 4000).id;
+            var user = new UserDA().GetById(1);
+            user.SuperVisor = false;
+            user.FKXYZInvoice = true;
+            user.EditKolliInvoice = false;
+            user.DayForEdittingSanad = 0;
+            HomePage.CurrentUser_Data = user;
+            bool opened = false;
+            using (var list = new InvoiceList('F'))
+            {
+                list.Show();
+                Choose(Get<DataGridView>(list, "dataGridView1"), "InvoiceId", id);
+                Assert.False(Get<ToolStripMenuItem>(list, "EditKolliInvoice").Enabled);
+                Answer<InvoiceForm>(f => opened = true);
+                Call(list, "InvoiceList_KeyDown", list, new KeyEventArgs(Keys.Control | Keys.K));
+            }
+            Assert.False(opened);
+        }
     }
 }

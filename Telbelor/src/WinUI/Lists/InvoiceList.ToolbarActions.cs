@@ -547,10 +547,9 @@ namespace Telbelor.WinUI.Lists
                     return;
                 }
                 int DayForEdittingSanad = HomePage.CurrentUser_Data.DayForEdittingSanad;
-                // & binds tighter than &&, so this reads as (no EditKolliInvoice and not
-                // supervisor) and DayForEdittingSanad < 0. A user without EditKolliInvoice may
-                // still pass when DayForEdittingSanad is 0 or more.
-                if (HomePage.CurrentUser_Data.EditKolliInvoice == false & HomePage.CurrentUser_Data.SuperVisor == false &&  DayForEdittingSanad < 0)
+                // A user with neither EditKolliInvoice nor supervisor rights is refused, as the
+                // menu item is disabled for them; DayForEdittingSanad only limits the days below.
+                if (HomePage.CurrentUser_Data.EditKolliInvoice == false & HomePage.CurrentUser_Data.SuperVisor == false)
                 {
                     return;
                 }
