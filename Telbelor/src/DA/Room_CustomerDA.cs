@@ -225,6 +225,11 @@ namespace Telbelor.DA
                                 }
 
                                 int _SanadId = SanadDA.Insert(theSanad, theCommand);                                
+                                if (_SanadId == 0)
+                                {
+                                    oTransaction.Rollback();
+                                    return 0;
+                                }
                                 UpdatePishPardakhtSanadId(_Room_CustomerId, _SanadId, theCommand);
 
                                 oTransaction.Commit();
@@ -232,6 +237,7 @@ namespace Telbelor.DA
                             catch (Exception ex)
                             {
                                 oTransaction.Rollback();
+                                _Room_CustomerId = 0;
                                 MsgBox.ShowMessage(0, ex.Message, "خطا  ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             }
                         }
