@@ -123,6 +123,27 @@ namespace Telbelor.Tests
             Assert.Equal(45, new BarcodeSettingDA().GetByReportName(settings.GetStringByName("BarcodeSettingRepDefaultName")).LableWidth);
         }
 
+        // The barcode page: a stored layout deleted on another PC while the page shows its tab; that tab chosen keeps the
+        // values shown (the default layout's), and a field then edited changes them.
+        [Fact]
+        public void BarcodeLayoutDeletedElsewhereKeepsShownValues()
+        {
+            string name = new CommonDA().SafeFarsiStr(Unique("برچسب حذفي"));
+            Assert.True(new BarcodeSettingDA().Insert(new BarcodeSettingDATA { ReportName = name }));
+            Saved<BarcodeSetting_UserControl>("Node16", "m_BarcodeSetting_UserControl", page =>
+            {
+                var tabs = Get<TabControl>(page, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages["tabPage_Default"];
+                var shown = page.BarcodeSetting_DATA;
+                new BarcodeSettingDA().Delete(name);
+                tabs.SelectedTab = tabs.TabPages[name];
+                Get<NumericEditBox>(page, "numericEditBox_LableWidth").Value = 33;
+                Assert.Same(shown, page.BarcodeSetting_DATA);
+                Assert.Equal(33, shown.LableWidth);
+            });
+            Assert.Null(new BarcodeSettingDA().GetByReportName(name));
+        }
+
         // The cheque print page: a stored layout chosen on its tabs, its first comment typed and confirmed: PrintCheckForm
         // offers the layout with that comment.
         [Fact]

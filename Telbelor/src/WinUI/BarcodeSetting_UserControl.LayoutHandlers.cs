@@ -375,10 +375,11 @@ namespace Telbelor.WinUI
                     button_Delete.Enabled = true;
                     // Other tabs are named after a saved layout, so the tab's Name is the lookup
                     // key. Renaming a tab page breaks the lookup. When no layout matches, the form
-                    // is not refilled and keeps the previous values.
-                    BarcodeSetting_DATA = m_BarcodeSettingDA.GetByReportName(e.TabPage.Name);
-                    if (BarcodeSetting_DATA != null)
+                    // is not refilled and keeps the previous values and their data object.
+                    BarcodeSettingDATA barcodeSetting = m_BarcodeSettingDA.GetByReportName(e.TabPage.Name);
+                    if (barcodeSetting != null)
                     {
+                        BarcodeSetting_DATA = barcodeSetting;
                         // The layout read from storage is the page's value to save, as the one Load chose.
                         BarcodeSetting_DATA.Entered = true;
                         FillForm(BarcodeSetting_DATA);
