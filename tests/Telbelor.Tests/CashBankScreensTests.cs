@@ -331,6 +331,24 @@ namespace Telbelor.Tests
             Assert.DoesNotContain(name, new CheckPrintTarhSettingDA().GetListOfReportName());
         }
 
+        // CheckDesignForm: a stored layout deleted on another PC while the form shows its tab; that tab chosen shows the
+        // default layout under the tab's name (the one a save stores), with no error.
+        [Fact]
+        public void ChequeLayoutDeletedElsewhereShownAsDefault()
+        {
+            string name = Unique("چك حذفي");
+            Assert.True(new CheckPrintTarhSettingDA().Insert(new CheckPrintTarhSettingDATA { ReportName = name, Comment1 = "بابت اجاره" }));
+            var design = new CheckDesignForm();
+            design.Show();
+            new CheckPrintTarhSettingDA().Delete(name);
+            var tabs = Get<TabControl>(design, "tabControl1");
+            tabs.SelectedTab = tabs.TabPages[name];
+            Assert.Empty(Messages);
+            Assert.Equal(new CheckPrintTarhSettingDATA().Comment1, Get<TextBox>(design, "textBox_Comment1Value").Text);
+            Assert.Equal(name, design.CheckPrintTarhSetting_DATA.ReportName);
+            design.Close();
+        }
+
         // RaaseCheckForm as HomePage opens it (empty): the cheques typed in, a wrong due date refused; 100 due on
         // 1403/01/01 and 200 on 1403/01/31 average to 1403/01/21.
         [Fact]

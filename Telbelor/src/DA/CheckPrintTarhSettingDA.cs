@@ -42,10 +42,13 @@ namespace Telbelor.DA
                         TheConnection.Open();
                         using (SqlDataReader TheReader = TheCommand.ExecuteReader())
                         {
-                            // The result of Read is not checked. When no row matches the name, the
-                            // first IsDBNull call throws. The catch below then turns that into a
-                            // null result and shows an error message.
-                            TheReader.Read();
+                            // When no row matches the name, the default layout is returned under
+                            // that name, with id 0, so no items are loaded and a save inserts it.
+                            if (!TheReader.Read())
+                            {
+                                TheData.ReportName = _ReportName;
+                                return TheData;
+                            }
                             int coldata0 = TheReader.GetOrdinal("CheckPrintTarhSettingId");
                             int coldata1 = TheReader.GetOrdinal("UseFilledChar");
                             int coldata2 = TheReader.GetOrdinal("FilledChar");
