@@ -151,6 +151,37 @@ namespace Telbelor.Tests
                 shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
         }
 
+        // The sales and returns summary of the quick sales, with its detail, where dates are written month first without
+        // leading zeros (en-US): the chosen user's quick sale of 1404/10/15 (2026-01-05) is its sales.
+        [Fact]
+        public void QuickSalesSummaryWithDetailInUsCulture()
+        {
+            int user = User();
+            var (anbar, p) = InvoiceSaveTests.Product(db, Unique("كالا"), 25000);
+            int speed = (int)db.Scalar("INSERT INTO SpeedInvoice (BankAccountIdForCart, Bon, CustomerId, Description, Fcart, FewGuest, FNaghd, FNesieh, GerdShodeh, InvoiceType, Personeli, SaveFlag, SharjRFID, ShiftId, StartDate, StartTime, StatusId, SubTotalPrice, SumAvarez, SumMaliat, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId) " +
+                "VALUES (0, 0, @p0, N'', 0, 0, 50000, 0, 0, N'S', 0, 1, 0, 0, @p1, N'10:00', 1, 50000, 0, 0, 0, 0, 50000, 2, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", Customer("مشتري"), new DateTime(2026, 1, 5), user);
+            db.Scalar("INSERT INTO SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, PurchasePrice, AvePurchasePrice) VALUES (@p0, @p1, @p2, @p3, 1, 1, 2, 2, 25000, 50000, 50000, 0, 0, 0, 0, 0, 0)", speed, anbar, p.ProductId, p.ProductCode);
+            System.Data.DataSet shown = null;
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                using (var f = new KholaseForoshVaBarghastForm())
+                {
+                    Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                    Get<Control>(f, "maskedEditBox_StartDate").Text = "1404/10/15";
+                    Get<Control>(f, "maskedEditBox_EndDate").Text = "1404/10/15";
+                    Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
+                    Get<RadioButton>(f, "radioButton_SpeedInvoice").Checked = true;
+                    Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.KholasehFYWithDetailAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "ds"));
+                    Click(f, "uiButton1");
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(new[] { "فروش 50000", "برگشت از فروش 0", "خالص 50000" },
+                shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
+        }
+
         // The users' sales report: today's sales of the chosen user, item by item, in the layout-and-preview form's
         // preview.
         [Fact]

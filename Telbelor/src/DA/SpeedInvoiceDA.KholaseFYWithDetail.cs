@@ -1154,12 +1154,10 @@ namespace Telbelor.DA
 
         private static void AddKholaseFYFilterParameters(SqlCommand SCom, DateTime _StartDate, DateTime _EndDate, IList<int> _MyCustomerList)
         {
-            // Passes the first ten characters of the date's current-culture string as an nvarchar,
-            // and SQL Server converts it when it is compared with StartDate. The result depends on
-            // the thread culture's date format. If that format yields fewer than ten characters,
-            // Substring throws.
-            SCom.Parameters.AddWithValue("@StartDate", Convert.ToString(_StartDate).Substring(0, 10));
-            SCom.Parameters.AddWithValue("@EndDate", Convert.ToString(_EndDate).Substring(0, 10));
+            // The dates are passed as datetime values, so StartDate is compared with them whatever
+            // the thread culture's date format.
+            SCom.Parameters.AddWithValue("@StartDate", _StartDate);
+            SCom.Parameters.AddWithValue("@EndDate", _EndDate);
             // Parameter i matches the i-th "CustomerId <> @CustomerIdi" condition. Duplicate ids
             // in the list give duplicate but harmless conditions.
             for (int i = 0; i < _MyCustomerList.Count; i++)
