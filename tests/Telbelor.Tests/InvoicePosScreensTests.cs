@@ -653,6 +653,18 @@ namespace Telbelor.Tests
                 });
                 Click(list, "Edit_toolStripButton");
                 Assert.Equal(3010m, Convert.ToDecimal(Row(dv, "InvoiceId", inv).Cells["FullWeight"].Value));
+                // a user with neither the full edit right nor a supervisor's, however many edit days, is not let in
+                var user = new UserDA().GetById(1);
+                user.SuperVisor = false;
+                user.EditKolliInvoice = false;
+                user.DayForEdittingSanad = 100000;
+                HomePage.CurrentUser_Data = user;
+                bool opened = false;
+                Select(dv, "InvoiceId", inv);
+                Answer<BaskulInvoiceForm>(f => opened = true);
+                Click(list, "Edit_toolStripButton");
+                Assert.False(opened);
+                HomePage.CurrentUser_Data = new UserDA().GetById(1);
                 Select(dv, "InvoiceId", inv);
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");

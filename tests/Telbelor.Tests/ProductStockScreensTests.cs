@@ -197,7 +197,7 @@ namespace Telbelor.Tests
         {
             var (anbar, p) = Product(Unique("گردو"));
             Invoice('K', anbar, p, 10, 500);
-            Invoice('F', anbar, p, 4, 900);
+            int sale = Invoice('F', anbar, p, 4, 900);
             var f = Open(new ProductKardexForm());
             // a store with no products: no product to show
             Choose(f, "comboBox_Anbar", new AnbarDA().Insert(new AnbarDATA { AnbarName = Unique("انبار خالي"), AnbarAddress = "", Description = "" }));
@@ -208,13 +208,28 @@ namespace Telbelor.Tests
             Choose(f, "comboBox_SubGroup", 1);
             Choose(f, "comboBox_Product", p.ProductId);
             DataTable kardex = null;
+            bool editOpened = false;
             Answer<ProductKardexAdvancedPrintForm>(a =>
             {
-                Answer<ProductKardexPreviewGridList>(g => kardex = Get<DataGridView>(g, "dataGridView1").DataSource as DataTable);
+                Answer<ProductKardexPreviewGridList>(g =>
+                {
+                    kardex = Get<DataGridView>(g, "dataGridView1").DataSource as DataTable;
+                    // the sale's edit, for a user with neither the full edit right nor a supervisor's, is not opened
+                    var user = new UserDA().GetById(1);
+                    user.SuperVisor = false;
+                    user.EditKolliInvoice = false;
+                    user.DayForEdittingSanad = 0;
+                    HomePage.CurrentUser_Data = user;
+                    Select(Get<DataGridView>(g, "dataGridView1"), "SanadId", db.Scalar("SELECT SanadId FROM Invoice WHERE InvoiceId = @p0", sale));
+                    Answer<InvoiceForm>(i => editOpened = true);
+                    Click(g, "EditSanad");
+                    HomePage.CurrentUser_Data = new UserDA().GetById(1);
+                });
                 Preview(a);
             });
             Click(f, "uiButton1");
             f.Close();
+            Assert.False(editOpened);
             decimal D(object x) => decimal.Parse(Convert.ToString(x), System.Globalization.CultureInfo.InvariantCulture);
             // the opening stock's row, then the purchase and the sale
             Assert.Equal(new[] { (0m, 0m, 0m), (10m, 0m, 10m), (0m, 4m, 6m) }, kardex.Rows.Cast<DataRow>().Select(r => (D(r["Varedeh"]), D(r["Sadereh"]), D(r["Mandeh"]))));

@@ -381,9 +381,9 @@ namespace Telbelor.WinUI.Lists
         private void myEdit()
         {
             int x = HomePage.CurrentUser_Data.DayForEdittingSanad;
-            // Someone with neither whole-invoice edit rights nor supervisor rights, and with a
-            // negative day allowance, is turned away with no message.
-            if (!HomePage.CurrentUser_Data.EditKolliInvoice && !HomePage.CurrentUser_Data.SuperVisor && x < 0)
+            // Someone with neither whole-invoice edit rights nor supervisor rights is turned away
+            // with no message; the day allowance only limits the edit window below.
+            if (!HomePage.CurrentUser_Data.EditKolliInvoice && !HomePage.CurrentUser_Data.SuperVisor)
             {
                 return;
             }

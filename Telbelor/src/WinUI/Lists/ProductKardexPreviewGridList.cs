@@ -471,9 +471,9 @@ namespace Telbelor.WinUI.Lists
 				return;
 			}
 			int dayForEdittingSanad = HomePage.CurrentUser_Data.DayForEdittingSanad;
-			// Passes when the user has EditKolliInvoice, is SuperVisor, or has a day limit of 0 or
-			// more.
-			if (!HomePage.CurrentUser_Data.EditKolliInvoice && !HomePage.CurrentUser_Data.SuperVisor && dayForEdittingSanad < 0)
+			// Passes when the user has EditKolliInvoice or is SuperVisor; the day limit only
+			// limits the edit window below.
+			if (!HomePage.CurrentUser_Data.EditKolliInvoice && !HomePage.CurrentUser_Data.SuperVisor)
 			{
 				return;
 			}
