@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Telbelor.Model.PrintDTO;
@@ -99,6 +100,10 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                 myAdvancedPrintData.Cust_Print.Add(myPrint);
             }
 
+            // The voucher numbers typed in the colour and filter conditions travel as parameters
+            // (@WhereValue0, @WhereValue1, ...), never as SQL text.
+            List<SqlParameter> whereParameters = new List<SqlParameter>();
+
 
             if (myCheckIn_Out == true)
             {
@@ -195,29 +200,29 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (gridEX_Color.GetValue("ConditionValue").ToString().IndexOf('/') < 0)
                             {
-                                myAdvancedPrintData.CustPrintColor += "( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + gridEX_Color.GetValue("ConditionValue").ToString() + " ) AND ";
+                                myAdvancedPrintData.CustPrintColor += "( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, gridEX_Color.GetValue("ConditionValue").ToString()) + " ) AND ";
                             }
                             else
                             {
                                 string Num = gridEX_Color.GetValue("ConditionValue").ToString();
                                 if (gridEX_Color.GetValue("Condition").ToString() == "=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " ) AND ";
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "((( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "((( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( dbo.Sanad.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "((( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "((( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
                             }
                         }
@@ -225,29 +230,29 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (gridEX_Color.GetValue("ConditionValue").ToString().IndexOf('/') < 0)
                             {
-                                myAdvancedPrintData.CustPrintColor += "( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + gridEX_Color.GetValue("ConditionValue").ToString() + " ) AND ";
+                                myAdvancedPrintData.CustPrintColor += "( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, gridEX_Color.GetValue("ConditionValue").ToString()) + " ) AND ";
                             }
                             else
                             {
                                 string Num = gridEX_Color.GetValue("ConditionValue").ToString();
                                 if (gridEX_Color.GetValue("Condition").ToString() == "=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " ) AND ";
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( Sanad_1.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( Sanad_1.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
 
 
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( Sanad_1.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( Sanad_1.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
                                 }
                             }
                         }
@@ -385,29 +390,29 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (gridEX_Where.GetValue("ConditionValue").ToString().IndexOf('/') < 0)
                             {
-                                myAdvancedPrintData.CustPrintWhere += "( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + gridEX_Where.GetValue("ConditionValue").ToString() + " ) AND ";
+                                myAdvancedPrintData.CustPrintWhere += "( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, gridEX_Where.GetValue("ConditionValue").ToString()) + " ) AND ";
                             }
                             else
                             {
                                 string Num = gridEX_Where.GetValue("ConditionValue").ToString();
                                 if (gridEX_Where.GetValue("Condition").ToString() == "=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " ) AND ";
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( dbo.Sanad.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
                             }
                         }
@@ -415,29 +420,29 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (gridEX_Where.GetValue("ConditionValue").ToString().IndexOf('/') < 0)
                             {
-                                myAdvancedPrintData.CustPrintWhere += "( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + gridEX_Where.GetValue("ConditionValue").ToString() + " ) AND ";
+                                myAdvancedPrintData.CustPrintWhere += "( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, gridEX_Where.GetValue("ConditionValue").ToString()) + " ) AND ";
                             }
                             else
                             {
                                 string Num = gridEX_Where.GetValue("ConditionValue").ToString();
                                 if (gridEX_Where.GetValue("Condition").ToString() == "=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " ) AND ";
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( Sanad_1.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( Sanad_1.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
 
 
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( Sanad_1.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( Sanad_1.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
                                 }
                             }
                         }
@@ -566,6 +571,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     Report_CmnD.CommandText += myAdvancedPrintData.CustPrintSortStr;
 
                     Report_CmnD.Parameters.Clear();
+                    Report_CmnD.Parameters.AddRange(whereParameters.ToArray());
 
                     try
                     {
@@ -678,29 +684,29 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (gridEX_Color.GetValue("ConditionValue").ToString().IndexOf('/') < 0)
                             {
-                                myAdvancedPrintData.CustPrintColor += "( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + gridEX_Color.GetValue("ConditionValue").ToString() + " ) AND ";
+                                myAdvancedPrintData.CustPrintColor += "( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, gridEX_Color.GetValue("ConditionValue").ToString()) + " ) AND ";
                             }
                             else
                             {
                                 string Num = gridEX_Color.GetValue("ConditionValue").ToString();
                                 if (gridEX_Color.GetValue("Condition").ToString() == "=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " ) AND ";
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( dbo.Sanad.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
 
 
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
                                 }
                             }
                         }
@@ -708,29 +714,29 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (gridEX_Color.GetValue("ConditionValue").ToString().IndexOf('/') < 0)
                             {
-                                myAdvancedPrintData.CustPrintColor += "( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + gridEX_Color.GetValue("ConditionValue").ToString() + " ) AND ";
+                                myAdvancedPrintData.CustPrintColor += "( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, gridEX_Color.GetValue("ConditionValue").ToString()) + " ) AND ";
                             }
                             else
                             {
                                 string Num = gridEX_Color.GetValue("ConditionValue").ToString();
                                 if (gridEX_Color.GetValue("Condition").ToString() == "=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " ) AND ";
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( Sanad_3.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( Sanad_3.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
 
 
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( Sanad_3.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( Sanad_3.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
                                 }
                             }
                         }
@@ -835,29 +841,29 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (gridEX_Where.GetValue("ConditionValue").ToString().IndexOf('/') < 0)
                             {
-                                myAdvancedPrintData.CustPrintWhere += "( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + gridEX_Where.GetValue("ConditionValue").ToString() + " ) AND ";
+                                myAdvancedPrintData.CustPrintWhere += "( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, gridEX_Where.GetValue("ConditionValue").ToString()) + " ) AND ";
                             }
                             else
                             {
                                 string Num = gridEX_Where.GetValue("ConditionValue").ToString();
                                 if (gridEX_Where.GetValue("Condition").ToString() == "=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " ) AND ";
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( dbo.Sanad.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " )) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "((( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
                             }
                         }
@@ -865,29 +871,29 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                         {
                             if (gridEX_Where.GetValue("ConditionValue").ToString().IndexOf('/') < 0)
                             {
-                                myAdvancedPrintData.CustPrintWhere += "( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + gridEX_Where.GetValue("ConditionValue").ToString() + " ) AND ";
+                                myAdvancedPrintData.CustPrintWhere += "( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, gridEX_Where.GetValue("ConditionValue").ToString()) + " ) AND ";
                             }
                             else
                             {
                                 string Num = gridEX_Where.GetValue("ConditionValue").ToString();
                                 if (gridEX_Where.GetValue("Condition").ToString() == "=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " ) AND ";
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( Sanad_3.SanadNumber1 >" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( Sanad_3.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
 
 
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(0, Num.IndexOf('/')) + " ) AND " +
-                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + Num.Substring(Num.IndexOf('/') + 1) + " )) OR " +
-                                                                " ( Sanad_3.SanadNumber1 <" + Num.Substring(0, Num.IndexOf('/')) + " ) AND ";
+                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
+                                                                " ( Sanad_3.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
                                 }
                             }
                         }
@@ -994,6 +1000,7 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                     Report_CmnD.CommandText += myAdvancedPrintData.CustPrintSortStr;
 
                     Report_CmnD.Parameters.Clear();
+                    Report_CmnD.Parameters.AddRange(whereParameters.ToArray());
 
                     try
                     {
@@ -1048,5 +1055,15 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
         }
 
         #endregion
+
+        /// <summary>
+        /// Adds a typed voucher number (or one side of 12/1) as the next parameter and gives its name.
+        /// </summary>
+        private static string WhereValue(List<SqlParameter> whereParameters, string value)
+        {
+            string paramName = "@WhereValue" + whereParameters.Count;
+            whereParameters.Add(new SqlParameter(paramName, value));
+            return paramName;
+        }
     }
 }
