@@ -470,6 +470,33 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { (number, 410000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
         }
     
+        // The same report with the conditions "cheque number equals" and "spending voucher number at least V/1": the
+        // test's cheque, spent on voucher V/1, is shown alone; a cheque of another number spent on voucher V+1 stays out.
+        [Fact]
+        public void ReceivedChequesReportBySpendingVoucher()
+        {
+            string number = Unique("S").Replace(" ", "");
+            int voucher = 500000 + Convert.ToInt32(DateTime.Now.ToString("mmssf"));
+            int spent = ReceivedCheque(number, 410000), other = ReceivedCheque(number + "9", 520000);
+            foreach (var (cheque, number1, number2) in new[] { (spent, voucher, 1), (other, voucher + 1, 0) })
+                db.Scalar("UPDATE [Check] SET KharjSanadId = @p0 WHERE CheckId = @p1", Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, @p1, @p2, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 4, 1), number1, number2)), cheque);
+            var f = new Telbelor.WinUI.Forms.AdvancedPrintForm.CheckInAndKharjiAdvancedPrintForm(true);
+            f.Show();
+            var where = (DataGridView)Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+            where.Rows[0].Cells["FieldName"].Value = "CheckNumber";
+            where.Rows[0].Cells["Condition"].Value = "=";
+            where.Rows[0].Cells["ConditionValue"].Value = number;
+            // Enter on a whole condition adds a row for the next one.
+            where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
+            typeof(Telbelor.WinUI.Forms.AdvancedPrintForm.BaseAdvanced).GetMethod("gridEX_Where_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { where, new KeyEventArgs(Keys.Return) });
+            where.Rows[1].Cells["FieldName"].Value = "KharjSanadNumber";
+            where.Rows[1].Cells["Condition"].Value = ">=";
+            where.Rows[1].Cells["ConditionValue"].Value = voucher + "/1";
+            var shown = Preview(f);
+            f.Close();
+            Assert.Equal(new[] { (number, 410000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
+        }
+    
         // TazminCheckList's print: its report form run on the guarantee cheques at hand previews the test's cheque.
         [Fact]
         public void GuaranteeChequesReport()

@@ -242,17 +242,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintColor += "((( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( Sanad_1.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( Sanad_1.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintColor += "((( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( Sanad_1.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( Sanad_1.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
                             }
                         }
@@ -432,17 +432,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintWhere += "((( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( Sanad_1.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( Sanad_1.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintWhere += "((( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( Sanad_1.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( Sanad_1.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
                             }
                         }
@@ -696,17 +696,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintColor += "((( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( dbo.Sanad.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintColor += "((( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
                             }
                         }
@@ -726,17 +726,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintColor += "((( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( Sanad_3.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( Sanad_3.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Color.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintColor += "((( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( Sanad_3.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( Sanad_3.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
                             }
                         }
@@ -883,17 +883,17 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == ">=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintWhere += "((( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( Sanad_3.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( Sanad_3.SanadNumber1 >" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
 
 
                                 }
                                 else if (gridEX_Where.GetValue("Condition").ToString() == "<=")
                                 {
-                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
+                                    myAdvancedPrintData.CustPrintWhere += "((( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
-                                                                " ( Sanad_3.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND ";
+                                                                " ( Sanad_3.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
                             }
                         }
