@@ -470,8 +470,9 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { (number, 410000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
         }
     
-        // The same report with the conditions "cheque number equals" and "spending voucher number at least V/1": the
-        // test's cheque, spent on voucher V/1, is shown alone; a cheque of another number spent on voucher V+1 stays out.
+        // The same report with a cheque number condition and a spending voucher number condition (V/1 written as it is
+        // shown): "number equals" and "voucher at least V/1" show the test's cheque (spent on V/1) alone, though another
+        // cheque was spent on V+1; "number contains" and "voucher other than V/1" show that other cheque alone.
         [Fact]
         public void ReceivedChequesReportBySpendingVoucher()
         {
@@ -480,21 +481,26 @@ namespace Telbelor.Tests
             int spent = ReceivedCheque(number, 410000), other = ReceivedCheque(number + "9", 520000);
             foreach (var (cheque, number1, number2) in new[] { (spent, voucher, 1), (other, voucher + 1, 0) })
                 db.Scalar("UPDATE [Check] SET KharjSanadId = @p0 WHERE CheckId = @p1", Convert.ToInt32(db.Scalar("INSERT INTO Sanad (SanadDate, sanadnumber1, sanadnumber2, SanadType, UserId) VALUES (@p0, @p1, @p2, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2024, 4, 1), number1, number2)), cheque);
-            var f = new Telbelor.WinUI.Forms.AdvancedPrintForm.CheckInAndKharjiAdvancedPrintForm(true);
-            f.Show();
-            var where = (DataGridView)Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
-            where.Rows[0].Cells["FieldName"].Value = "CheckNumber";
-            where.Rows[0].Cells["Condition"].Value = "=";
-            where.Rows[0].Cells["ConditionValue"].Value = number;
-            // Enter on a whole condition adds a row for the next one.
-            where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
-            typeof(Telbelor.WinUI.Forms.AdvancedPrintForm.BaseAdvanced).GetMethod("gridEX_Where_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { where, new KeyEventArgs(Keys.Return) });
-            where.Rows[1].Cells["FieldName"].Value = "KharjSanadNumber";
-            where.Rows[1].Cells["Condition"].Value = ">=";
-            where.Rows[1].Cells["ConditionValue"].Value = voucher + "/1";
-            var shown = Preview(f);
-            f.Close();
-            Assert.Equal(new[] { (number, 410000m) }, shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"]))));
+            IEnumerable<(string, decimal)> Shown(string numberCondition, string voucherCondition)
+            {
+                var f = new Telbelor.WinUI.Forms.AdvancedPrintForm.CheckInAndKharjiAdvancedPrintForm(true);
+                f.Show();
+                var where = (DataGridView)Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");
+                where.Rows[0].Cells["FieldName"].Value = "CheckNumber";
+                where.Rows[0].Cells["Condition"].Value = numberCondition;
+                where.Rows[0].Cells["ConditionValue"].Value = number;
+                // Enter on a whole condition adds a row for the next one.
+                where.CurrentCell = where.Rows[0].Cells["ConditionValue"];
+                typeof(Telbelor.WinUI.Forms.AdvancedPrintForm.BaseAdvanced).GetMethod("gridEX_Where_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { where, new KeyEventArgs(Keys.Return) });
+                where.Rows[1].Cells["FieldName"].Value = "KharjSanadNumber";
+                where.Rows[1].Cells["Condition"].Value = voucherCondition;
+                where.Rows[1].Cells["ConditionValue"].Value = voucher + "/1";
+                var shown = Preview(f);
+                f.Close();
+                return shown.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => (Convert.ToString(r["CheckNumber"]), Convert.ToDecimal(r["Price"])));
+            }
+            Assert.Equal(new[] { (number, 410000m) }, Shown("=", ">="));
+            Assert.Equal(new[] { (number + "9", 520000m) }, Shown("شامل", "<>"));
         }
     
         // TazminCheckList's print: its report form run on the guarantee cheques at hand previews the test's cheque.

@@ -224,6 +224,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
                                                                 " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
+                                else if (gridEX_Color.GetValue("Condition").ToString() == "<>")
+                                {
+                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) OR " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) AND ";
+                                }
                             }
                         }
                         else if (gridEX_Color.GetValue("FieldName").ToString() == "KharjSanadNumber")
@@ -253,6 +258,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     myAdvancedPrintData.CustPrintColor += "((( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
                                                                 " ( Sanad_1.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
+                                }
+                                else if (gridEX_Color.GetValue("Condition").ToString() == "<>")
+                                {
+                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_1.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) OR " +
+                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) AND ";
                                 }
                             }
                         }
@@ -414,6 +424,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
                                                                 " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
+                                else if (gridEX_Where.GetValue("Condition").ToString() == "<>")
+                                {
+                                    myAdvancedPrintData.CustPrintWhere += "(( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) OR " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) AND ";
+                                }
                             }
                         }
                         else if (gridEX_Where.GetValue("FieldName").ToString() == "KharjSanadNumber")
@@ -443,6 +458,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     myAdvancedPrintData.CustPrintWhere += "((( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
                                                                 " ( Sanad_1.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
+                                }
+                                else if (gridEX_Where.GetValue("Condition").ToString() == "<>")
+                                {
+                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_1.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) OR " +
+                                                                " ( Sanad_1.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) AND ";
                                 }
                             }
                         }
@@ -708,6 +728,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
                                                                 " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
+                                else if (gridEX_Color.GetValue("Condition").ToString() == "<>")
+                                {
+                                    myAdvancedPrintData.CustPrintColor += "(( dbo.Sanad.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) OR " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) AND ";
+                                }
                             }
                         }
                         else if (gridEX_Color.GetValue("FieldName").ToString() == "VosoolSanadNumber")
@@ -737,6 +762,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     myAdvancedPrintData.CustPrintColor += "((( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
                                                                 " ( Sanad_3.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
+                                }
+                                else if (gridEX_Color.GetValue("Condition").ToString() == "<>")
+                                {
+                                    myAdvancedPrintData.CustPrintColor += "(( Sanad_3.SanadNumber1 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) OR " +
+                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Color.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) AND ";
                                 }
                             }
                         }
@@ -865,6 +895,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                                                 " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
                                                                 " ( dbo.Sanad.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
                                 }
+                                else if (gridEX_Where.GetValue("Condition").ToString() == "<>")
+                                {
+                                    myAdvancedPrintData.CustPrintWhere += "(( dbo.Sanad.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) OR " +
+                                                                " ( dbo.Sanad.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) AND ";
+                                }
                             }
                         }
                         else if (gridEX_Where.GetValue("FieldName").ToString() == "VosoolSanadNumber")
@@ -894,6 +929,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
                                     myAdvancedPrintData.CustPrintWhere += "((( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) AND " +
                                                                 " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) OR " +
                                                                 " ( Sanad_3.SanadNumber1 <" + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " )) AND ";
+                                }
+                                else if (gridEX_Where.GetValue("Condition").ToString() == "<>")
+                                {
+                                    myAdvancedPrintData.CustPrintWhere += "(( Sanad_3.SanadNumber1 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(0, Num.IndexOf('/'))) + " ) OR " +
+                                                                " ( Sanad_3.SanadNumber2 " + gridEX_Where.GetValue("Condition").ToString() + WhereValue(whereParameters, Num.Substring(Num.IndexOf('/') + 1)) + " )) AND ";
                                 }
                             }
                         }
