@@ -302,6 +302,45 @@ namespace Telbelor.Tests
             Assert.Equal(7m, Exist(p.ProductId, anbar));
         }
 
+        // InvoiceForm's "go to row" (its grid's menu) on a sale of two lines: the first line moved to row 2 comes after
+        // the second; a row number past the last line (3, the new-item row's) leaves the lines as they are; F3 saves
+        // both lines.
+        [Fact]
+        public void SaleLineMovedToChosenRow()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("ماش"), 2000);
+            var (anbar2, q) = Product(db, Unique("کشمش"), 1500);
+            int cust = Buyer(db, Unique("خريدار"));
+            var list = new InvoiceList('F');
+            Show(list, () =>
+            {
+                AnswerInvoice(f =>
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    Line(f, anbar, p, 3, 2000);
+                    Line(f, anbar2, q, 2, 1500);
+                    var grid = Get<GridEX>(f, "gridEX1");
+                    string[] lines() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["ProductId"].Value)).ToArray();
+                    foreach (int target in new[] { 2, 3 })
+                    {
+                        grid.Row = 0;
+                        Answer<GotoCustomRow>(g => { Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(g, "numericEditBox1").Value = target; Click(g, "uiButton1"); g.DialogResult = DialogResult.OK; });
+                        Call(f, "GotoCustomRow_Click", Field(f, "GotoCustomRow"), EventArgs.Empty);
+                        Assert.Equal(new[] { q.ProductId.ToString(), p.ProductId.ToString() }, lines());
+                    }
+                    Settle(9000);
+                    Click(f, "button2");
+                });
+                Call(list, "فاكتورفروشToolStripMenuItem_Click", Field(list, "NewFInvoice"), EventArgs.Empty);
+                Assert.Null(failed);
+            });
+            var inv = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust));
+            Assert.Equal(new[] { (p.ProductId, 3m), (q.ProductId, 2m) }, inv.InvoiceItem.Select(i => (i.ProductId, i.Few)).OrderBy(i => i.Item2 == 2m));
+        }
+
         // InvoiceList as HomePage opens it for sales (F), purchases (K), sales returns (Y) and purchase returns (X), each
         // with the heading its voucher names.
         [Theory]

@@ -42,8 +42,9 @@ namespace Telbelor.WinUI.Forms
                 {
                     return;
                 }
-                // A target past the last grid row is ignored, and the grid is left unchanged.
-                if (_GotoCustomRow._RowNumber - 1 > gridEX1.RowCount - 1)
+                // A target past the last line (the new-item row or beyond) is ignored, and the grid
+                // is left unchanged.
+                if (_GotoCustomRow._RowNumber - 1 >= gridEX1.RowCount - 1)
                 {
                     return;
                 }
