@@ -341,6 +341,39 @@ namespace Telbelor.Tests
             Assert.Equal(new[] { (p.ProductId, 3m), (q.ProductId, 2m) }, inv.InvoiceItem.Select(i => (i.ProductId, i.Few)).OrderBy(i => i.Item2 == 2m));
         }
 
+        // A receipt's items read into a sale as InvoiceForm's code cell reads a receipt's barcode (its flag code and the
+        // receipt's id): with the setting "sale price from the invoices' last sale price" on, a product with no
+        // discounted price is priced at its last sale price.
+        [Fact]
+        public void ReceiptReadIntoSaleAtLastSalePrice()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("نبات"), 2000);
+            db.Scalar("UPDATE Product SET LastSalePrice = 2500 WHERE ProductId = @p0", p.ProductId);
+            int cust = Buyer(db, Unique("خريدار"));
+            int ghabz = (int)db.Scalar("INSERT INTO Ghabz (Description, GhabzDate, GhabzNumber, GhabzTime, TotalPrice, TotalProduct, UserId) VALUES (N'', @p0, 78, N'10:00', 6000, 3, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+            db.Scalar("INSERT INTO GhabzItem (GhabzId, AnbarId, ProductId, ProductCode, Few, Price, TotalPrice, UOMId, BaseUOMId, FewInUOM, Description) VALUES (@p0, @p1, @p2, @p3, 3, 2000, 6000, 1, 1, 1, N'')", ghabz, anbar, p.ProductId, p.ProductCode);
+            object setting = db.Scalar("SELECT BooleanValue FROM Setup1 WHERE Name = N'LastPriceForForosh'");
+            db.Scalar(setting == null ? "INSERT INTO Setup1 (Name, BooleanValue) VALUES (N'LastPriceForForosh', 1)" : "UPDATE Setup1 SET BooleanValue = 1 WHERE Name = N'LastPriceForForosh'");
+            try
+            {
+                using (var f = new InvoiceForm('F'))
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    var grid = Get<GridEX>(f, "gridEX1");
+                    grid.Row = grid.RowCount - 1;
+                    Call(f, "InsertProductsInGridXFromGhabzJamFlagCode", grid.Row, new GhabzDA().GetById(ghabz));
+                    Assert.Equal((p.ProductId.ToString(), "2,500"), (Convert.ToString(grid.Rows[0].Cells["ProductId"].Value), Convert.ToString(grid.Rows[0].Cells["Price"].Value)));
+                }
+            }
+            finally
+            {
+                db.Scalar(setting == null ? "DELETE FROM Setup1 WHERE Name = N'LastPriceForForosh'" : "UPDATE Setup1 SET BooleanValue = @p0 WHERE Name = N'LastPriceForForosh'", setting ?? false);
+            }
+        }
+
         // InvoiceList as HomePage opens it for sales (F), purchases (K), sales returns (Y) and purchase returns (X), each
         // with the heading its voucher names.
         [Theory]

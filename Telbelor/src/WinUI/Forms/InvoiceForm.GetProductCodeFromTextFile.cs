@@ -163,7 +163,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                         else
                                         {
-                                            price = TheProduct_AnbarDATA.TheProduct.SalePrice;
+                                            price = TheProduct_AnbarDATA.TheProduct.LastSalePrice;
                                         }
                                     }
                                 }
@@ -830,7 +830,7 @@ namespace Telbelor.WinUI.Forms
                                                 }
                                                 else
                                                 {
-                                                    price = TheProduct_AnbarDATA.TheProduct.SalePrice;
+                                                    price = TheProduct_AnbarDATA.TheProduct.LastSalePrice;
                                                 }
                                             }
                                         }

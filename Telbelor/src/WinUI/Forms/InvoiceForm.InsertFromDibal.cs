@@ -837,7 +837,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                         else
                                         {
-                                            PriceForUser = my_Product_AnbarDATA.TheProduct.SalePrice;
+                                            PriceForUser = my_Product_AnbarDATA.TheProduct.LastSalePrice;
                                         }
 
                                 break;

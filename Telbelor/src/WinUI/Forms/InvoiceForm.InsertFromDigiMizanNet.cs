@@ -800,7 +800,7 @@ namespace Telbelor.WinUI.Forms
                             }
                             else if (!productAnbar.TheProduct.IsSaleWithDiscount || !(productAnbar.TheProduct.SalePriceWithDiscount > new decimal(0)))
                             {
-                                price = productAnbar.TheProduct.SalePrice;
+                                price = productAnbar.TheProduct.LastSalePrice;
                                 break;
                             }
                             else

@@ -798,7 +798,7 @@ public partial class InvoiceForm : Form
                         }
                         else
                         {
-                            price = theP_A.TheProduct.SalePrice;
+                            price = theP_A.TheProduct.LastSalePrice;
                         }
 
                         break;
@@ -851,7 +851,7 @@ public partial class InvoiceForm : Form
                         else
                         {
                             // When LastPriceForForosh is on, A and P fall back to LastSalePrice,
-                            // whereas F, R and Y fall back to SalePrice.
+                            // as F, R and Y do.
                             price = theP_A.TheProduct.LastSalePrice;
                         }
 

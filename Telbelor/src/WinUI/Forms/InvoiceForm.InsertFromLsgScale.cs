@@ -804,7 +804,7 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     else
                                     {
-                                        _SPrice = product_AnbarDATA.TheProduct.SalePrice;
+                                        _SPrice = product_AnbarDATA.TheProduct.LastSalePrice;
                                     }
                                 }
                             }
@@ -858,7 +858,7 @@ namespace Telbelor.WinUI.Forms
                                 else
                                 {
                                     // When LastPriceForForosh is on, types A/P and D/S fall back
-                                    // to LastSalePrice, while F/R/Y fall back to SalePrice.
+                                    // to LastSalePrice, as F/R/Y do.
                                     _SPrice = product_AnbarDATA.TheProduct.LastSalePrice;
                                 }
                             }

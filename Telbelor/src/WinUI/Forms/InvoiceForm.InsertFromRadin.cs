@@ -890,7 +890,8 @@ namespace Telbelor.WinUI.Forms
                                         // Products whose Model is exactly "#*Not_Article*#" skip
                                         // the sell-type price table. For a customer with sell type
                                         // 1, or when LastPriceForForosh is on, the same pricing is
-                                        // used.
+                                        // used (with LastPriceForForosh on, the last sale price in
+                                        // place of the sale price).
                                         if (theProductCode.TheProduct.Model != "#*Not_Article*#")
                                         {
                                             Telbelor.DA.Pro_SellTypeDA _ProductSellTypeDA = new Telbelor.DA.Pro_SellTypeDA();
@@ -949,7 +950,7 @@ namespace Telbelor.WinUI.Forms
                                         if (theProductCode.TheProduct.IsSaleWithDiscount == true && theProductCode.TheProduct.SalePriceWithDiscount > 0)
                                             _Price = theProductCode.TheProduct.SalePriceWithDiscount;
                                         else
-                                            _Price = theProductCode.TheProduct.SalePrice;
+                                            _Price = theProductCode.TheProduct.LastSalePrice;
 
                                     }
 

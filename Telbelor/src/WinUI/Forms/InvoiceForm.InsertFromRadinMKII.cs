@@ -816,7 +816,7 @@ namespace Telbelor.WinUI.Forms
                             // For sale modes F, R and Y with LastPriceForForosh on, a customer
                             // flagged PriceByLastKharid gets the purchase price. Otherwise the
                             // product gets its discounted sale price when that is enabled and
-                            // positive, or else its sale price.
+                            // positive, or else its last sale price.
                             case 'F':
                             case 'R':
                             case 'Y':
@@ -834,7 +834,7 @@ namespace Telbelor.WinUI.Forms
                                         }
                                         else
                                         {
-                                            Price = my_Product_AnbarDATA.TheProduct.SalePrice;
+                                            Price = my_Product_AnbarDATA.TheProduct.LastSalePrice;
                                         }
                                     }
                                 }

@@ -790,7 +790,7 @@ namespace Telbelor.WinUI.Forms
                                     }
                                     else
                                     {
-                                        phicalcform = theProductAnbarData.TheProduct.SalePrice;
+                                        phicalcform = theProductAnbarData.TheProduct.LastSalePrice;
                                     }
                                 }
                             }

@@ -158,7 +158,7 @@ namespace Telbelor.WinUI.Forms
                             }
                             else
                             {
-                                DefultPrice = _ProductData.SalePrice;
+                                DefultPrice = _ProductData.LastSalePrice;
                             }
                         }
 
