@@ -416,9 +416,10 @@ namespace Telbelor.Tests
         // RestInvoiceList's actions on a restaurant invoice: its print (the list's Print, InvoiceAdvancedPrintForm for
         // restaurant invoices, with the test's product code as condition) and its "show the invoice" preview its line;
         // "settle invoices" (InvoicesTasviehForm for restaurant invoices of one customer due by today, then
-        // InvoicesTasviehListForm) settles the ticked credit invoice; "settle the current invoice" settles a credit
-        // invoice (one with a settlement date), and "out of settlement" takes back a settled one (the list offers it
-        // for invoices with no settlement date).
+        // InvoicesTasviehListForm) settles the ticked credit invoice; "settle invoices" of one day lists the credit
+        // invoice due that day on a machine whose dates read 3/4/2015 (en-US); "settle the current invoice" settles a
+        // credit invoice (one with a settlement date), and "out of settlement" takes back a settled one (the list
+        // offers it for invoices with no settlement date).
         [Fact]
         public void RestaurantInvoicePrintedSettledUnsettled()
         {
@@ -430,6 +431,9 @@ namespace Telbelor.Tests
             int due = Invoice('R', day, p, anbar, out _);
             db.Scalar("UPDATE Invoice SET HasTasviehDate = 1, TasviehDate = @p1, FNesieh = 6000, FNaghd = 0 WHERE InvoiceId = @p0", due, day);
             int dueCustomer = new InvoiceDA().GetById(due).CustomerId;
+            var (anbar2, p2) = Product(Unique("کباب"), 2000);
+            int dueOnDay = Invoice('R', day, p2, anbar2, out _);
+            db.Scalar("UPDATE Invoice SET HasTasviehDate = 1, TasviehDate = @p1, FNesieh = 6000, FNaghd = 0 WHERE InvoiceId = @p0", dueOnDay, new DateTime(2015, 3, 4));
             var list = new RestInvoiceList(true);
             Show(list, () =>
             {
@@ -477,6 +481,20 @@ namespace Telbelor.Tests
                         Click(l, "uiButton1");
                     });
                     Click(g, "uiButton1");
+                });
+                Click(list, "ToolStripMenuItem_Sayer3");
+                Answered<InvoicesTasviehForm>(g =>
+                {
+                    Get<ComboBox>(g, "comboBox_InvoiceType").SelectedIndex = 4;
+                    Get<RadioButton>(g, "radioButton_OneCustomer").Checked = true;
+                    Get<ComboBox>(g, "comboBox_Customer").SelectedValue = new InvoiceDA().GetById(dueOnDay).CustomerId;
+                    Get<RadioButton>(g, "radioButton_InDate").Checked = true;
+                    Get<Janus.Windows.GridEX.EditControls.MaskedEditBox>(g, "maskedEditBox_InDate").Text = new CommonDA().MiladiToShamsi(new DateTime(2015, 3, 4));
+                    Answered<InvoicesTasviehListForm>(l => Assert.Equal(new[] { dueOnDay.ToString() }, Shown(Get<DataGridView>(l, "dataGridView_Invoice"), "InvoiceId")));
+                    var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                    try { Click(g, "uiButton1"); }
+                    finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
                 });
                 Click(list, "ToolStripMenuItem_Sayer3");
                 AnswerMessage(DialogResult.Yes, DialogResult.OK);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Telbelor.DA;
 using Telbelor.Model.DTO;
@@ -715,14 +716,13 @@ namespace Telbelor.WinUI.Forms
             // exact day only.
             if (radioButton_UptoDate.Checked == true)
             {
-                // Only the first ten characters of the converted date's string form go into the
-                // query. The condition therefore depends on that string starting with the date
-                // part.
-                where_Date = "  AND (dbo.Invoice.TasviehDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_UptoDate.Text).ToString().Substring(0, 10) + "')";
+                // The converted date goes into the query in the invariant yyyyMMdd form, whatever
+                // the machine's culture.
+                where_Date = "  AND (dbo.Invoice.TasviehDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_UptoDate.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
             }
             else
             {
-                where_Date = "  AND (dbo.Invoice.TasviehDate = '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_InDate.Text).ToString().Substring(0, 10) + "')";
+                where_Date = "  AND (dbo.Invoice.TasviehDate = '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_InDate.Text).ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "')";
             }
 
             where = where_Type + where_Customer + where_Vaseteh + where_Date;
