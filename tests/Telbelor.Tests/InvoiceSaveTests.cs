@@ -374,6 +374,53 @@ namespace Telbelor.Tests
             }
         }
 
+        // The distribution kits' unit dialog after a product is picked (a second unit of 12), with the seasonal discounts
+        // on and the product's 10% discount running from yesterday to tomorrow, on a machine whose dates read 17/12/2569
+        // (th-TH): 2 in the second unit and 3 in the product's own unit write two lines, each with the 10% discount.
+        [Fact]
+        public void UnitDialogLinesGetSeasonalDiscount()
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            var (anbar, p) = Product(db, Unique("نوشابه"), 2000);
+            int uom = (int)db.Scalar("INSERT INTO UOM (UOMName) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("باكس"));
+            db.Scalar("INSERT INTO Pro_UOM (ProductId, UOMId, ConvertionFactor, SalePrice) VALUES (@p0, @p1, 12, 24000)", p.ProductId, uom);
+            long discount = Convert.ToInt64(db.Scalar("SELECT ISNULL(MAX(DiscountId), 0) + 1 FROM DiscountInSeasons"));
+            db.Scalar("INSERT INTO DiscountInSeasons (DiscountId, DiscountType, DiscountTypeValue, DiscountPercent, FromDate, ToDate, isactive, DiscountBySalePrice) VALUES (@p0, 2, @p1, 10, @p2, @p3, 1, 0)", discount, p.ProductId, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
+            int cust = Buyer(db, Unique("خريدار"));
+            object setting = db.Scalar("SELECT BooleanValue FROM Setup1 WHERE Name = N'IsDiscountDate'");
+            db.Scalar(setting == null ? "INSERT INTO Setup1 (Name, BooleanValue) VALUES (N'IsDiscountDate', 1)" : "UPDATE Setup1 SET BooleanValue = 1 WHERE Name = N'IsDiscountDate'");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (var f = new InvoiceForm('F'))
+                {
+                    var customer = Get<ComboBox>(f, "comboBox_Customer");
+                    customer.SelectedValue = cust;
+                    Call(f, "comboBox_Customer_SelectionChangeCommitted", customer, EventArgs.Empty);
+                    var grid = Get<GridEX>(f, "gridEX1");
+                    grid.Row = grid.RowCount - 1;
+                    Answer<ShowUOMAfterProductOkForm>(u =>
+                    {
+                        Get<TextBox>(u, "textBox_FewInOtherUOM").Text = "2";
+                        Get<TextBox>(u, "textBox_FewInBaseUOM").Text = "3";
+                        Click(u, "uiButton1");
+                        u.DialogResult = DialogResult.OK;
+                    });
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+                    Call(f, "ShowUOMAfterProductOkFormInPakhsh", new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), "ProductName");
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                    var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (Convert.ToString(r.Cells["UOMId"].Value), Convert.ToString(r.Cells["Few"].Value), Convert.ToString(r.Cells["DiscountPercent"].Value))).ToArray();
+                    Assert.Equal(new[] { (uom.ToString(), "2", "10"), ("1", "3", "10") }, rows);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                db.Scalar(setting == null ? "DELETE FROM Setup1 WHERE Name = N'IsDiscountDate'" : "UPDATE Setup1 SET BooleanValue = @p0 WHERE Name = N'IsDiscountDate'", setting ?? false);
+                db.Scalar("DELETE FROM DiscountInSeasons WHERE DiscountId = @p0", discount);
+            }
+        }
+
         // InvoiceList as HomePage opens it for sales (F), purchases (K), sales returns (Y) and purchase returns (X), each
         // with the heading its voucher names.
         [Theory]

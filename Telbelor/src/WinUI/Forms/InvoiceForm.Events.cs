@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -909,14 +910,13 @@ namespace Telbelor.WinUI.Forms
 
                                         string ss = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                         // Loads active seasonal rules whose FromDate to ToDate
-                                        // range contains today. Only the first ten characters of
-                                        // the converted date's string are compared with the stored
-                                        // dates.
+                                        // range contains today, given in the invariant yyyyMMdd
+                                        // form.
                                         IList<DiscountInSeasonsDTO> dateDisDTOList =
                                             dis.FindDTO(" Where (IsActive=1) AND ('" +
-                                                        m_CommonDA.ShamsiToMiladi(ss).ToString().Substring(0, 10) +
+                                                        m_CommonDA.ShamsiToMiladi(ss).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                                         "' >= FromDate) AND ('" +
-                                                        m_CommonDA.ShamsiToMiladi(ss).ToString().Substring(0, 10) +
+                                                        m_CommonDA.ShamsiToMiladi(ss).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                                         "' <= ToDate ) ");
 
 
@@ -2234,9 +2234,9 @@ namespace Telbelor.WinUI.Forms
                                     string ss = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     IList<DiscountInSeasonsDTO> dateDisDTOList =
                                         dis.FindDTO(" Where (IsActive=1) AND ('" +
-                                                    m_CommonDA.ShamsiToMiladi(ss).ToString().Substring(0, 10) +
+                                                    m_CommonDA.ShamsiToMiladi(ss).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                                     "' >= FromDate) AND ('" +
-                                                    m_CommonDA.ShamsiToMiladi(ss).ToString().Substring(0, 10) +
+                                                    m_CommonDA.ShamsiToMiladi(ss).ToString("yyyyMMdd", CultureInfo.InvariantCulture) +
                                                     "' <= ToDate ) ");
 
                                     bool _disCountDateTaken = false;
