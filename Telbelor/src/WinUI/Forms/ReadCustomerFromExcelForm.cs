@@ -234,11 +234,11 @@ namespace Telbelor.WinUI.Forms
                         row.CityCode = 1218400;
                         row.KharidarType = 0;
                         row.ForoshandehType = 0;
-                        // The sub-ledger code comes from the row's position in the grid, not from
-                        // the Row column. Skipped, unticked or re-sorted rows still use up or
-                        // shift numbers. Row 7 gives "0007", row 123 gives "0123", and row 10000
-                        // gives "10000" with no padding.
-                        string Tafziliecode = (i + 1).ToString();
+                        // The sub-ledger code is the next free one under the ledger (the largest
+                        // in use plus one), fetched again for every row after the previous row's
+                        // insert. 7 gives "0007", 123 gives "0123", and 10000 gives "10000" with
+                        // no padding.
+                        string Tafziliecode = (textBox_ColCode.Text == "103" || textBox_ColCode.Text == "401") ? new SarfaslDA().RetMaxTafziliCode(textBox_ColCode.Text, textBox_MoienCode.Text.Substring(3)) : "";
                         switch (Tafziliecode.Length)
                         {
                             case 1:
