@@ -213,6 +213,11 @@ namespace Telbelor.Tests
             p = new ProductDA().GetByCode(code);
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (@p0, N'', @p1, @p1, '103', '0001', @p0, '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", code, Unique("سفارش دهنده"));
+            // an own order ('K') numbered past every customer order: the customer order keeps to its own numbering
+            var orders = new ProductOrderDA();
+            int own = (int)db.Scalar("INSERT INTO ProductOrder (ConvertToUserId, CustomerId, Description, InvoiceId, OrderDate, OrderNumber, OrderTime, OrderType, SumAvarez, SumMaliat, UserId) " +
+                "VALUES (0, 0, N'', 0, @p0, @p1, N'10:00', N'K', 0, 0, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", new DateTime(2001, 1, 1), Math.Max(orders.MaxOrderNumber('F'), orders.MaxOrderNumber('K')) + 1000);
+            int number = orders.MaxOrderNumber('F');
             using (var list = new ProductOrderList('F', ""))
             {
                 list.Show();
@@ -234,7 +239,8 @@ namespace Telbelor.Tests
                 Call(list, "CustomerProductOrder_Click", null, EventArgs.Empty);
                 int order = (int)db.Scalar("SELECT MAX(ProductOrderId) FROM ProductOrder WHERE CustomerId = @p0", cust);
                 var saved = new ProductOrderDA().GetById(order);
-                Assert.Equal(new object[] { 'F', p.ProductId, 4m, 2500m, 10000m }, new object[] { saved.OrderType, saved.TheProductOrderItem.Single().ProductId, saved.TheProductOrderItem.Single().Few, saved.TheProductOrderItem.Single().Price, saved.TheProductOrderItem.Single().TotalPrice });
+                Assert.Equal(new object[] { 'F', number, p.ProductId, 4m, 2500m, 10000m }, new object[] { saved.OrderType, saved.OrderNumber, saved.TheProductOrderItem.Single().ProductId, saved.TheProductOrderItem.Single().Few, saved.TheProductOrderItem.Single().Price, saved.TheProductOrderItem.Single().TotalPrice });
+                db.Scalar("DELETE FROM ProductOrder WHERE ProductOrderId = @p0", own);
                 Choose(dv, "ProductOrderId", order);
 
                 Answer<ProductOrderForm>(f =>

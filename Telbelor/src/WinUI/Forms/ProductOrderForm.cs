@@ -22,8 +22,8 @@ namespace Telbelor.WinUI.Forms
         
         /// <summary>
         /// Opens a new, empty order. OrderType selects the title and the customer list: 'F' lists
-        /// customers flagged Kharid and 'K' lists those flagged Foroosh. Both branches then stamp
-        /// the order itself as type 'K' before asking for the next order number.
+        /// customers flagged Kharid and 'K' lists those flagged Foroosh. Each branch stamps the
+        /// order with its own type before asking for that type's next order number.
         /// </summary>
         public ProductOrderForm(char OrderType)
         {
@@ -46,8 +46,7 @@ namespace Telbelor.WinUI.Forms
             m_InvoiceDA = new InvoiceDA();
 
             // _OrderType keeps the type the caller passed. Load uses it later to decide whether
-            // prices are hidden, so it can differ from my_ProductOrderDATA.OrderType, which is
-            // always 'K' after the switch.
+            // prices are hidden, and the save stamps the order with it.
             _OrderType = OrderType;
             _NewMode = true;
 
@@ -69,9 +68,8 @@ namespace Telbelor.WinUI.Forms
                     comboBox_Customer.DisplayMember = "CustomerName";
                     comboBox_Customer.ValueMember = "CustomerId";
 
-                    // The order number is taken from MaxOrderNumber for type 'K' in both branches,
-                    // so 'F' and 'K' orders draw from the same numbering.
-                    my_ProductOrderDATA.OrderType = (char)Keys.K;
+                    // Customer orders ('F') are numbered apart from our own orders ('K').
+                    my_ProductOrderDATA.OrderType = (char)Keys.F;
                     textBox_OrderNumber.Text = m_ProductOrderDA.MaxOrderNumber(my_ProductOrderDATA.OrderType).ToString();
                     break;
 
@@ -157,9 +155,8 @@ namespace Telbelor.WinUI.Forms
                     comboBox_Customer.DisplayMember = "CustomerName";
                     comboBox_Customer.ValueMember = "CustomerId";
 
-                    // As with a new order, the stored type is overwritten with 'K' whatever it was
-                    // before. The order number is kept as it is.
-                    my_ProductOrderDATA.OrderType = (char)Keys.K;
+                    // As with a new order, the type stays 'F'. The order number is kept as it is.
+                    my_ProductOrderDATA.OrderType = (char)Keys.F;
                     textBox_OrderNumber.Text = my_ProductOrderDATA.OrderNumber.ToString();
                     break;
 
