@@ -276,6 +276,23 @@ namespace Telbelor.Tests
                 });
                 Call(list, "EditSefaresh_Click", null, EventArgs.Empty);
                 Assert.Equal(16800m, total);
+
+                // a price over the limit answered No is set back to the limit (once asked)
+                var settings = new SoftwareSettingDA();
+                bool check = settings.GetBoolByName("MaxPriceInvoiceCheck"); decimal max = settings.GetDecimalByName("MaxPriceInvoice");
+                settings.UpdateBool("MaxPriceInvoiceCheck", true); settings.UpdateDecimal("MaxPriceInvoice", 3000);
+                Choose(dv, "ProductOrderId", order);
+                decimal price = 0;
+                Answer<ProductOrderForm>(f =>
+                {
+                    Messages.Clear();
+                    AnswerMessage(DialogResult.No, DialogResult.Yes);
+                    OrderTyped(f, 0, 6, 5000);
+                    price = Convert.ToDecimal(Get<GridEX>(f, "gridEX1").GetValue("Price"));
+                });
+                try { Call(list, "EditSefaresh_Click", null, EventArgs.Empty); }
+                finally { settings.UpdateBool("MaxPriceInvoiceCheck", check); settings.UpdateDecimal("MaxPriceInvoice", max); }
+                Assert.Equal((3000m, 1), (price, Messages.Count(m => m.Contains("قیمت کالا را بیشتر از حد مجاز"))));
                 new ProductOrderDA().Delete(order);
             }
         }

@@ -404,24 +404,24 @@ namespace Telbelor.WinUI.Forms
                             // other cell unchanged.
                             Convert.ToDecimal(few.ToString().Replace('/', '.'));
                             // When the quantity limit setting is on, a quantity above
-                            // MaxFewInvoice asks for confirmation. The loop shows the question
-                            // again after every answer except Yes, so the user cannot go on with
-                            // the edit without accepting it.
+                            // MaxFewInvoice asks for confirmation. Yes keeps the quantity; any
+                            // other answer sets it back to MaxFewInvoice.
                             if (m_SoftwareSettingDA.GetBoolByName("MaxFewInvoiceCheck"))
                             {
                                 if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                                 {
                                     DialogResult dialogResult;
-                                    do
+                                    dialogResult = MsgBox.ShowMessage(0,
+                                        "کاربر گرامی : \n" + "\n" +
+                                        " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n" +
+                                        "\n" + "آیا ادامه می دهید؟",
+                                        " ", "بله", "خیر", "",
+                                        MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
+                                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                    if (dialogResult != DialogResult.Yes)
                                     {
-                                        dialogResult = MsgBox.ShowMessage(0,
-                                            "کاربر گرامی : \n" + "\n" +
-                                            " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n" +
-                                            "\n" + "آیا ادامه می دهید؟",
-                                            " ", "بله", "خیر", "",
-                                            MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
-                                            MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                                    } while (dialogResult != DialogResult.Yes);
+                                        gridEX1.SetValue("Few", m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"));
+                                    }
                                 }
                             }
 
@@ -650,23 +650,24 @@ namespace Telbelor.WinUI.Forms
                             Convert.ToDecimal(price.ToString().Replace('/', '.'));
 
                             // When the price limit setting is on, a price above MaxPriceInvoice
-                            // must be confirmed with Yes before the recalculation goes on. Any
-                            // other answer shows the question again.
+                            // asks for confirmation. Yes keeps the price; any other answer sets it
+                            // back to MaxPriceInvoice before the recalculation goes on.
                             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck"))
                             {
                                 if (Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                                 {
                                     DialogResult dialogResult;
-                                    do
+                                    dialogResult = MsgBox.ShowMessage(0,
+                                        "کاربر گرامی : \n" + "\n" +
+                                        " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n" +
+                                        "\n" + "آیا ادامه می دهید؟",
+                                        " ", "بله", "خیر", "",
+                                        MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
+                                        MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                                    if (dialogResult != DialogResult.Yes)
                                     {
-                                        dialogResult = MsgBox.ShowMessage(0,
-                                            "کاربر گرامی : \n" + "\n" +
-                                            " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n" +
-                                            "\n" + "آیا ادامه می دهید؟",
-                                            " ", "بله", "خیر", "",
-                                            MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
-                                            MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                                    } while (dialogResult != DialogResult.Yes);
+                                        gridEX1.SetValue("Price", m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"));
+                                    }
                                 }
                             }
 

@@ -251,10 +251,12 @@ namespace Telbelor.WinUI.Forms
 
                     return;
                 }
+               // A price above MaxPriceInvoice asks for confirmation; any answer but Yes sets it
+               // back to MaxPriceInvoice.
                if( m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.'))> m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                {
-                   do
-               {} while (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"," ","بله", "خیر", "", MessageBoxButtons.YesNo,MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)!=DialogResult.Yes);
+                   if (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟"," ","بله", "خیر", "", MessageBoxButtons.YesNo,MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)!=DialogResult.Yes)
+                       gridEX1.SetValue("Price", m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"));
 
                }
 

@@ -85,14 +85,15 @@ namespace Telbelor.WinUI.Forms
                             // "12/5" parses as 12.5.
                             decimal y = Convert.ToDecimal(PrcObj.ToString().Replace('/', '.'));
                             // When the MaxPriceInvoiceCheck setting is on, a price above
-                            // MaxPriceInvoice shows a Yes/No question. The price is kept either
-                            // way. The loop only ends once Yes is chosen.
+                            // MaxPriceInvoice shows a Yes/No question. Yes keeps the price; any
+                            // other answer sets it back to MaxPriceInvoice, as the quantity limit
+                            // does for Few.
                             if (m_SoftwareSettingDA.GetBoolByName("MaxPriceInvoiceCheck") && Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                             {
-                                do
+                                if (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
                                 {
-
-                                } while (MsgBox.ShowMessage(0, "کاربر گرامی : \n\n قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n\nآیا ادامه می دهید؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes) ;
+                                    gridEX1.SetValue("Price", m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"));
+                                }
                             }
                             // SubTotalPrice is Few × Price. For example, 3 × 12.5 gives 37.5.
                             gridEX1.SetValue("SubTotalPrice", Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')));
