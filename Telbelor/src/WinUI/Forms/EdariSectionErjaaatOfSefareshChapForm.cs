@@ -75,7 +75,7 @@ namespace Telbelor.WinUI.Forms
                         this.dataGridView1.Rows[i].Cells["EdariSectionErjaaatOfSefareshChapId"].Value = EdariSectionErjaaatOfSefareshChaps[j].EdariSectionErjaaatOfSefareshChapId;
                         this.dataGridView1.Rows[i].Cells["ErjaDescription"].Value = EdariSectionErjaaatOfSefareshChaps[j].ErjaDescription;
                         this.dataGridView1.Rows[i].Cells["IsSelect"].Value = true;
-                        // Any match moves the save off the insert path.
+                        // Any match moves the save onto the edit path.
                         _NewMode = false;
                         break;
                     }
@@ -236,6 +236,39 @@ namespace Telbelor.WinUI.Forms
                                 }
                             }
                         }
+                        // No dropped row has been passed on, so the changes are written: a checked
+                        // row without a referral is inserted, a checked one with a referral gets its
+                        // description, and an unchecked one with a referral is deleted.
+                        if (EdariSectionErjaaatOfSefareshChaps.Count > 0)
+                        {
+                            using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
+                            using (SqlCommand cmd = new SqlCommand(" UPDATE EdariSectionErjaaatOfSefareshChap SET ErjaDescription = @ErjaDescription WHERE EdariSectionErjaaatOfSefareshChapId = @EdariSectionErjaaatOfSefareshChapId ", cn))
+                            {
+                                cn.Open();
+                                for (int i = 0; i < EdariSectionErjaaatOfSefareshChaps.Count; i++)
+                                {
+                                    if (EdariSectionErjaaatOfSefareshChaps[i].EdariSectionErjaaatOfSefareshChapId == 0)
+                                    {
+                                        m_EdariSectionErjaaatOfSefareshChapDA.Insert(EdariSectionErjaaatOfSefareshChaps[i]);
+                                        continue;
+                                    }
+                                    cmd.Parameters.Clear();
+                                    cmd.Parameters.AddWithValue("@ErjaDescription", EdariSectionErjaaatOfSefareshChaps[i].ErjaDescription);
+                                    cmd.Parameters.AddWithValue("@EdariSectionErjaaatOfSefareshChapId", EdariSectionErjaaatOfSefareshChaps[i].EdariSectionErjaaatOfSefareshChapId);
+                                    cmd.ExecuteNonQuery();
+                                }
+                                cmd.CommandText = " DELETE FROM EdariSectionErjaaatOfSefareshChap WHERE EdariSectionErjaaatOfSefareshChapId = @EdariSectionErjaaatOfSefareshChapId ";
+                                for (int i = 0; i < this.dataGridView1.RowCount; i++)
+                                {
+                                    if (!Convert.ToBoolean(dataGridView1.Rows[i].Cells["IsSelect"].Value))
+                                    {
+                                        cmd.Parameters.Clear();
+                                        cmd.Parameters.AddWithValue("@EdariSectionErjaaatOfSefareshChapId", Convert.ToInt32(dataGridView1.Rows[i].Cells["EdariSectionErjaaatOfSefareshChapId"].Value));
+                                        cmd.ExecuteNonQuery();
+                                    }
+                                }
+                            }
+                        }
                     }
                 }
                 else
@@ -250,8 +283,8 @@ namespace Telbelor.WinUI.Forms
                     }
                 }
 
-                // This is tested after the branches. With no rows checked, the loops have nothing
-                // to insert and the form stays open.
+                // This is tested after the branches. With no rows checked, nothing is written and
+                // the form stays open.
                 if (EdariSectionErjaaatOfSefareshChaps.Count == 0)
                 {
                     MessageBox.Show("هيچ بخشی انتخاب نشده است ");
