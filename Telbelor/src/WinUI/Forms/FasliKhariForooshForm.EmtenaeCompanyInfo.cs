@@ -192,9 +192,9 @@ namespace Telbelor.WinUI.Forms
                     myEmtenae_Detail.KharidPrice = Convert.ToString(Ds.Tables["Invoice"].Rows[i]["TotalPrice"]);
 
 
-                    // BargashtType is false only when the buyer name is exactly "F" or "R", and
-                    // true for every other value, including the grouping label set above.
-                    if (Convert.ToString(Ds.Tables["Invoice"].Rows[i]["FullName"]) == "F" || Convert.ToString(Ds.Tables["Invoice"].Rows[i]["FullName"]) == "R")
+                    // BargashtType is false for a sale ('F') or restaurant sale ('R') invoice, and
+                    // true for a return from sale ('Y').
+                    if (Convert.ToString(Ds.Tables["Invoice"].Rows[i]["InvoiceType"]) == "F" || Convert.ToString(Ds.Tables["Invoice"].Rows[i]["InvoiceType"]) == "R")
 
                     {
                         myEmtenae_Detail.BargashtType = false;

@@ -635,7 +635,7 @@ namespace Telbelor.WinUI.Forms
                     var tmpDate = m_CommonDA.MiladiToShamsi(Convert.ToDateTime(foroosh.Tables["Invoice"].Rows[i]["InvoiceDate"]));
                     tmpEntity.KharidDate = tmpDate;
                     tmpEntity.KharidPrice = Convert.ToString(foroosh.Tables["Invoice"].Rows[i]["TotalPrice"]);
-                    if (Convert.ToString(foroosh.Tables["Invoice"].Rows[i]["FullName"]) == "F" || Convert.ToString(foroosh.Tables["Invoice"].Rows[i]["FullName"]) == "R")
+                    if (Convert.ToString(foroosh.Tables["Invoice"].Rows[i]["InvoiceType"]) == "F" || Convert.ToString(foroosh.Tables["Invoice"].Rows[i]["InvoiceType"]) == "R")
                     {
                         tmpEntity.BargashtType = false;
                     }
