@@ -103,11 +103,12 @@ namespace Telbelor.Tests
         }
 
         // The Mellat terminal form: a purchase (serial or TCP/IP) the terminal does not approve ends in "Not Ok"; only when
-        // the test itself sets an approval does the form report "Ok".
+        // the test itself sets an approval does the form report "Ok". The serial purchase goes to the port numbered in its
+        // Port box.
         [Fact]
         public void CardPaymentAnswersUnpaid()
         {
-            Assert.Equal(new[] { "serial: |Not Ok", "tcp/ip: |Not Ok", "approved by the test: |Ok" }, RunOwnProcess("card"));
+            Assert.Equal(new[] { "serial: |Not Ok", "on COM3 at 9600", "tcp/ip: |Not Ok", "approved by the test: |Ok" }, RunOwnProcess("card"));
         }
 
         internal static void CardPayment()
@@ -116,8 +117,10 @@ namespace Telbelor.Tests
             {
                 f.Show();
                 Find<Control>(f, "numericEditBox_Price").Text = "250000";
-                Find<TextBox>(f, "textBox_ComPortNumber").Text = "115200";
+                Find<TextBox>(f, "textBox_ComPortNumber").Text = "3";
                 Console.WriteLine("serial: " + string.Join(" / ", Answer(Find<Button>(f, "button_SerialBuy").PerformClick)));
+                var pos = (POS_PC.Transaction)typeof(MellatBank_PCPOS).GetField("MellatPos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                Console.WriteLine("on " + pos.PC_PORT_Name + " at " + pos.PC_PORT_BaudRate);
                 Find<TextBox>(f, "textBox_TcpipPortNumber").Text = "1024";
                 Console.WriteLine("tcp/ip: " + string.Join(" / ", Answer(Find<Button>(f, "button_TCPIP_Buy").PerformClick)));
                 POS_PC.Transaction.Next = POS_PC.Transaction.return_codes.RC_SUCCESSFUL;

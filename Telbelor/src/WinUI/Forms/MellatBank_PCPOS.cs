@@ -48,10 +48,8 @@ namespace Telbelor.WinUI.Forms
             // message is shown.
             if (POS_PC.Globals.POSPC_CommunicationType.ToUpper() == "SERIAL" && textBox_ComPortNumber.Text != "" && Convert.ToDecimal(numericEditBox_Price.Value) > 0)
             {
-                MellatPos.PC_PORT_Name = "COM9";
-                // Non-numeric text here makes Convert.ToInt32 throw before the terminal is
-                // contacted.
-                MellatPos.PC_PORT_BaudRate = Convert.ToInt32(textBox_ComPortNumber.Text);
+                MellatPos.PC_PORT_Name = "COM" + textBox_ComPortNumber.Text;
+                MellatPos.PC_PORT_BaudRate = 9600;
                 MellatPos.PC_PORT_ReadTimeout = 180000; //3 DAKIGHE
 
                 RetCode = MellatPos.Debits_Goods_And_Service(Convert.ToString(numericEditBox_Price.Value),"","");
@@ -152,7 +150,7 @@ namespace Telbelor.WinUI.Forms
             this.textBox_ComPortNumber.Name = "textBox_ComPortNumber";
             this.textBox_ComPortNumber.Size = new Size(100, 27);
             this.textBox_ComPortNumber.TabIndex = 2;
-            this.textBox_ComPortNumber.Text = "9600";
+            this.textBox_ComPortNumber.Text = "9";
             // label1
             this.label1.AutoSize = true;
             this.label1.Location = new Point(21, 40);
