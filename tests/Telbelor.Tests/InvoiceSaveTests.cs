@@ -253,6 +253,45 @@ namespace Telbelor.Tests
             Assert.Equal(second, new InvoiceDA().GetById(inv).CustomerId);
         }
 
+        // A sale as InvoiceForm's F3 hands it to the settlement, 9000, coming with a service charge of 1000 (an
+        // adjustment it already has).
+        InvoiceMaliForm Settlement(InvoiceData inv)
+        {
+            if (SplashForm._Kit == null) SplashForm._Kit = "";
+            inv.InvoiceType = 'F';
+            inv.InvoiceDate = DateTime.Today;
+            inv.CustomerId = Buyer(db, Unique("خريدار"));
+            inv.theCustomer = new CustomerDA().GetById(inv.CustomerId);
+            inv.SubTotalPrice = inv.TotalPrice = 9000;
+            inv.TotalCharge = 1000;
+            inv.TheInvoiceAdjustment.Add(new InvoiceAdjustmentDATA { AdjustmentId = 6, Amount = 1000, CommentLine = "" });
+            return new InvoiceMaliForm(inv, true, false, false);
+        }
+
+        // InvoiceMaliForm: the settlement paid in cash, its final confirmation cancelled, leaves the invoice's charge
+        // and totals as they came; confirmed again, the total is the subtotal with the charge.
+        [Fact]
+        public void SettlementCancelledKeepsTheCharge()
+        {
+            var inv = new InvoiceData();
+            var m = Settlement(inv);
+            Show(m, () =>
+            {
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, "numericEditBox_Nesieh").Value = 0;
+                Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(m, "numericEditBox_Naghd").Value = 9000m;
+                Answer<InvoiceAcceptForm>(a => a.DialogResult = DialogResult.Cancel);
+                Click(m, "uiButton1");
+                Assert.False(Get<bool>(m, "_Closing"));
+                Assert.Equal(new[] { 6 }, inv.TheInvoiceAdjustment.Select(a => a.AdjustmentId));
+                Assert.Equal((1000m, 0m, 9000m), (inv.TotalCharge, inv.TotalDiscount, inv.TotalPrice));
+                Answer<InvoiceAcceptForm>(a => a.DialogResult = DialogResult.OK);
+                Click(m, "uiButton1");
+                Assert.True(Get<bool>(m, "_Closing"));
+            });
+            Assert.Equal(new[] { 6 }, inv.TheInvoiceAdjustment.Select(a => a.AdjustmentId));
+            Assert.Equal((1000m, 0m, 10000m), (inv.TotalCharge, inv.TotalDiscount, inv.TotalPrice));
+        }
+
         // InvoiceForm's "select from list" (its grid's menu): SelectProductFromListForm lists the products of the chosen
         // store and group; the product added to the chosen lines and the list confirmed writes the sale's line, whose
         // quantity and price are then typed; F3 saves the sale with it.

@@ -6,7 +6,8 @@ namespace Telbelor.WinUI.Forms
     /// <summary>
     /// تایید نهایی فاکتور (InvoiceMaliForm): the invoice's amounts after its charges and discounts, and
     /// how it is paid, shown for a last look. OK closes with DialogResult.OK and the caller saves;
-    /// Cancel brings the user back to the payment screen, which undoes the charges and discounts.
+    /// Cancel brings the user back to the payment screen, which puts back the charges and discounts the
+    /// invoice came with.
     /// </summary>
     public partial class InvoiceAcceptForm : BaseForm1
     {

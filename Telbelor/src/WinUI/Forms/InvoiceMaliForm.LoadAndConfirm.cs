@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using SSP1126.PcPos.BaseClasses;
@@ -551,6 +552,10 @@ namespace Telbelor.WinUI.Forms
                     //اگر اعمال شده باشد ، یک خط مخصوص تقلیل مبلغ فاکتور ، به آن اضافه می شود که در صورت جمع بندی
                     //مبلغ نهایی فاکتور مشخص گردد
                     //حذف می کند 
+                    // The adjustments and totals as they came, put back if the user cancels the
+                    // acceptance below.
+                    IList<InvoiceAdjustmentDATA> tadjustments = new List<InvoiceAdjustmentDATA>(Invoice_Data.TheInvoiceAdjustment);
+                    decimal tdiscount = Invoice_Data.TotalDiscount, tcharge = Invoice_Data.TotalCharge;
                     int i = 0;
                     // Adjustment ids 1 and 2 are the overall discount rows this dialog writes.
                     // Only the first one found is removed, so that confirming a second time
@@ -643,9 +648,9 @@ namespace Telbelor.WinUI.Forms
                     {
                         // در صورت لغو فاکتور این مقدار به مقدار قبلی بر می گردد
                         Invoice_Data.TotalPrice = tmoblagefaktor;
-                        Invoice_Data.TheInvoiceAdjustment.Clear();
-                        Invoice_Data.TotalDiscount = 0;
-                        Invoice_Data.TotalCharge = 0;
+                        Invoice_Data.TheInvoiceAdjustment = tadjustments;
+                        Invoice_Data.TotalDiscount = tdiscount;
+                        Invoice_Data.TotalCharge = tcharge;
                         _Closing = false;
                     }
                 }//اعمال تغییرات
