@@ -292,6 +292,43 @@ namespace Telbelor.Tests
             Assert.Equal((1000m, 0m, 10000m), (inv.TotalCharge, inv.TotalDiscount, inv.TotalPrice));
         }
 
+        // The Parsian card terminal's answer, as its library hands it to the settlement's or sale form's ResponseReady: a
+        // second answer that comes while the first one's result is shown (the message box's loop delivers it) shows
+        // nothing more.
+        [Theory]
+        [InlineData("InvoiceMaliForm")]
+        [InlineData("KioskForoshForm")]
+        [InlineData("RestaurantForoshForm")]
+        [InlineData("ReceptionForm")]
+        [InlineData("AutoMaliForm")]
+        public void TerminalAnswerShownOnce(string form)
+        {
+            Action<Form> answered = f =>
+            {
+                var boxes = Get<Timer>(this, "boxes");
+                boxes.Stop();
+                var second = new Timer { Interval = 50 };
+                second.Tick += delegate { second.Stop(); boxes.Start(); Call(f, "ResponseReady", "RC:00"); };
+                second.Start();
+                Call(f, "ResponseReady", "RC:00");
+                second.Dispose();
+                Assert.Equal(new[] { "تراکنش با موفقیت انجام شد" }, Messages.Where(m => m.StartsWith("تراکنش")));
+            };
+            if (form == "AutoMaliForm")
+            {
+                AutoMaliTests.OnAutoMaliForm(() => new AutoMaliForm().ShowDialog(), f => answered(f));
+                return;
+            }
+            Form screen = form == "InvoiceMaliForm" ? Settlement(new InvoiceData()) : form == "KioskForoshForm" ? new KioskForoshForm('S') :
+                form == "RestaurantForoshForm" ? new RestaurantForoshForm() : (Form)new ReceptionForm();
+            Show(screen, () =>
+            {
+                // The restaurant's sale form asks before it closes.
+                try { answered(screen); }
+                finally { if (screen is RestaurantForoshForm) AnswerMessage(DialogResult.Yes); }
+            });
+        }
+
         // InvoiceForm's "select from list" (its grid's menu): SelectProductFromListForm lists the products of the chosen
         // store and group; the product added to the chosen lines and the list confirmed writes the sale's line, whose
         // quantity and price are then typed; F3 saves the sale with it.

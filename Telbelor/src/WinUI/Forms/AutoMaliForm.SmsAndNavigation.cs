@@ -722,6 +722,9 @@ namespace Telbelor.WinUI.Forms
             {
                 if (!this.ParsianFinished)
                 {
+                    // Set before the message, because MessageBox.Show's loop can deliver another
+                    // answer (another Invoke) while the box is open.
+                    this.ParsianFinished = true;
                     this.txt_raw_resp.Text = raw_response;
                     // The parsed response has its spaces removed, and only the text before the
                     // first carriage return is kept. The first three characters of that line are
@@ -736,10 +739,6 @@ namespace Telbelor.WinUI.Forms
                         MessageBox.Show("تراکنش با موفقیت انجام شد");
                     else
                         MessageBox.Show("تراکنش با شکست مواجهه شد");
-                    // This is set after the message is shown, so a second response that arrives
-                    // while the message box is open is queued behind the Invoke instead of being
-                    // reported twice.
-                    this.ParsianFinished = true;
                   
                 }
              

@@ -24,6 +24,9 @@ namespace Telbelor.WinUI.Forms
             }
             if (!ParsianFinished)
             {
+                // Set before the message, because MessageBox.Show's loop can deliver another answer
+                // while the box is open.
+                ParsianFinished = true;
                 txt_raw_resp.Text = raw_response;
                 //پارس کردن جواب دریافتی دستگاه
                 txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response);
@@ -42,8 +45,6 @@ namespace Telbelor.WinUI.Forms
                 {
                     MessageBox.Show("تراکنش با شکست مواجهه شد");
                 }
-                // Set after the message is dismissed, because MessageBox.Show blocks until then.
-                ParsianFinished = true;
             }
         }
     }

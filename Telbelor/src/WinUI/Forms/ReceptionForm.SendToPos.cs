@@ -891,6 +891,9 @@ namespace Telbelor.WinUI.Forms
             }
             if (!ParsianFinished)
             {
+                // Set before the message, because MessageBox.Show's loop can deliver another answer
+                // while the box is open.
+                ParsianFinished = true;
                 txt_raw_resp.Text = raw_response;
                 txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response).Replace(" ", "");
                 int pos1 = txt_resp.IndexOf("\r");
@@ -900,7 +903,6 @@ namespace Telbelor.WinUI.Forms
                     MessageBox.Show("تراکنش با موفقیت انجام شد");
                 else
                     MessageBox.Show("تراکنش با شکست مواجهه شد");
-                ParsianFinished = true;
             }
         }
 

@@ -658,7 +658,9 @@ namespace Telbelor.WinUI.Forms
             }
             if (ParsianFinished == false)
             {
-
+                // Set before the message, because MessageBox.Show's loop can deliver another answer
+                // while the box is open.
+                ParsianFinished = true;
                 txt_raw_resp.Text = raw_response;
                 txt_resp = Parsian_PCPOS.Response.GetParsedResp(raw_response);
                 txt_resp = txt_resp.Replace(" ", "");
@@ -680,7 +682,6 @@ namespace Telbelor.WinUI.Forms
                 {
                     MessageBox.Show("تراکنش با شکست مواجهه شد");
                 }
-                ParsianFinished = true;
             }
         }
    }
