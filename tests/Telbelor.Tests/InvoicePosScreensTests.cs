@@ -100,7 +100,8 @@ namespace Telbelor.Tests
             Assert.DoesNotContain(ip, new SabaScaleDA().FindDTO("").Select(s => s.SabaScaleIp));
         }
 
-        // SolriVelList: a network scale added, its shop name edited, found by its address and deleted.
+        // SolriVelList: a network scale added, its shop name edited, found by its address, its shop name sent to it
+        // and deleted.
         [Fact]
         public void ShopScaleAddedEditedFoundDeleted()
         {
@@ -128,6 +129,9 @@ namespace Telbelor.Tests
                 Search(list, "MahakScalIp", ip);
                 Assert.Equal(new[] { "فروشگاه مركزي" }, Shown(dv, "ShopName"));
                 Select(dv, "MahakScalIp", ip);
+                // Its shop name sent to the scale, which has not connected: the user is asked to connect it.
+                Click(list, "ToolStripMenuItem_Sayer1");
+                Assert.Contains("لطفا ابتدا با ترازو ارتباط برقرار نمائید.", Messages);
                 AnswerMessage(DialogResult.OK);
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(dv, "MahakScalIp"));

@@ -648,13 +648,15 @@ namespace Telbelor.WinUI.Lists
                     solriVel.isInFoundScaleMode = true;
 
 
-                    // The scale index is read from the serial port name after its first three
-                    // characters. For example, "COM4" gives 4, which then indexes solriVels.
-                    int scaleID = Convert.ToInt32(p.ComPort.Substring(3));
+                    // The scale's index in solriVels, as the library places it: a serial scale by
+                    // the digit after "COM" (for example, "COM4" gives 4), a network scale where its
+                    // address is, -1 while it has not connected.
+                    int scaleID = p.ConnectionType == 1 ? Array.FindIndex(solriVel.solriVels, s => s != null && s.addressIP == p.MahakScalIp) : Convert.ToInt32(p.ComPort.Substring(3, 1));
 
-                    // && binds tighter than ||, so this reads as (no IP and serial port open) or
-                    // (IP set and IP port active). Each link type is checked only by its own flag.
-                    if (solriVel.solriVels[scaleID].addressIP.Length == 0 && solriVel.solriVels[scaleID].isPortOpen || (solriVel.solriVels[scaleID].addressIP.Length > 0 && solriVel.solriVels[scaleID].isActiveIPport))
+                    // && binds tighter than ||, so this reads as a scale found and then (no IP and
+                    // serial port open) or (IP set and IP port active). Each link type is checked
+                    // only by its own flag.
+                    if (scaleID >= 0 && (solriVel.solriVels[scaleID].addressIP.Length == 0 && solriVel.solriVels[scaleID].isPortOpen || (solriVel.solriVels[scaleID].addressIP.Length > 0 && solriVel.solriVels[scaleID].isActiveIPport)))
                     {
                         if (!solriVel.solriVels[scaleID].isActive)
                         { MessageBox.Show("لطفا ابتدا با ترازو ارتباط برقرار نمائید.", "پیام", MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
