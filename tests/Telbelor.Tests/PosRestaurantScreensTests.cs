@@ -556,17 +556,23 @@ namespace Telbelor.Tests
         // CustomRestInvoiceForm; its confirm refuses the empty order and lays out this PC's active menus, whose item's
         // quantity box, given 2, makes the order's line at the product's price; paid in cash (the kitchen's print, which
         // goes to its printer, left unticked), the order is saved as a restaurant invoice of the shift, its stock taken,
-        // and listed for the shift. The list's customer name edit then gives it another customer.
+        // and listed for the shift. The list's customer name edit then gives it another customer, its print ticked: the
+        // order's slips (the kitchen's and the customer's) are printed with its line.
         [Fact]
         public void CustomRestaurantOrderSavedThroughRestInvoiceList()
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var settings = new SoftwareSettingDA();
-            var layout = new[] { ("FewColInRestMenu", 3), ("FontSizeInRestMenu", 9), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25) };
+            var layout = new[] { ("FewColInRestMenu", 3), ("FontSizeInRestMenu", 9), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25), ("FewPrintCustomer", 1) };
             var kept = layout.Select(x => (x.Item1, settings.GetIdByName(x.Item1))).ToArray();
             string font = settings.GetStringByName("FontNameInRestMenu");
             foreach (var (name, value) in layout) settings.UpdateId(name, value);
             settings.UpdateString("FontNameInRestMenu", "Tahoma");
+            // the order's slips go to this computer's cashier printer, a CUPS PDF queue on A4
+            var pcs = new MyPcDefaultDA();
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = pcs.GetStringByName(pc, "DefaultRestCustPrinterName"), paper = pcs.GetStringByName(pc, "DefaultRestCustPaperSize");
+            pcs.UpdateString(pc, "DefaultRestCustPrinterName", "PDF");
+            pcs.UpdateString(pc, "DefaultRestCustPaperSize", "A4");
             var p = Product();
             db.Scalar("UPDATE Product_Anbar SET Exist = 10 WHERE ProductId = @p0 AND AnbarId = 1", p.ProductId);
             // a menu shows on the PCs its identifier is given to
@@ -609,19 +615,26 @@ namespace Telbelor.Tests
                     Assert.Equal(new[] { id.ToString() }, Shown(dv, "InvoiceId"));
 
                     Select(dv, "InvoiceId", id);
+                    var before = CrystalDecisions.CrystalReports.Engine.ReportDocument.Printed;
                     Answered<CustomRestInvoiceForm>(f =>
                     {
                         Get<ComboBox>(f, "comboBox_Customer").SelectedValue = other;
+                        Get<CheckBox>(f, "checkBox_PrintInvoice").Checked = true;
                         Click(f, "uiButton1");
                     });
                     Call(list, "اصلاحنامطرفحسابToolStripMenuItem_Click", null, EventArgs.Empty);
                     Assert.Equal((other, 2000m), (new InvoiceDA().GetById(id).CustomerId, new InvoiceDA().GetById(id).FNaghd));
+                    var printed = CrystalDecisions.CrystalReports.Engine.ReportDocument.Printed;
+                    Assert.NotSame(before, printed);
+                    Assert.Contains(p.ProductName, printed.Tables().Where(t => t.Columns.Contains("ProductName")).SelectMany(t => t.Rows.Cast<System.Data.DataRow>()).Select(r => Convert.ToString(r["ProductName"])));
                 });
             }
             finally
             {
                 foreach (var (name, value) in kept) settings.UpdateId(name, value);
                 settings.UpdateString("FontNameInRestMenu", font);
+                pcs.UpdateString(pc, "DefaultRestCustPrinterName", printer);
+                pcs.UpdateString(pc, "DefaultRestCustPaperSize", paper);
                 db.Scalar("UPDATE Rest_ProductMenu SET IsActive = 0 WHERE Rest_ProductMenuId = @p0", menu);
                 db.Scalar("DELETE FROM PCShenaseh WHERE Shenaseh = @p0", shenaseh);
             }
