@@ -253,7 +253,8 @@ namespace Telbelor.Tests
         }
 
         // A tab made on the page, then edited there (its name, order and whether it is shown changed through
-        // PPC_BargehForm) and deleted (confirmed): the grid and Rest_ProductMenu follow.
+        // PPC_BargehForm) and deleted (confirmed): the grid and Rest_ProductMenu follow. A tab deleted by another user
+        // meanwhile: its buttons' column says so.
         [Fact]
         public void MenuTabEditedAndDeletedOnItsPage()
         {
@@ -276,6 +277,16 @@ namespace Telbelor.Tests
                 Assert.Equal(tab, ChooseTab(page, renamed));
                 var data = new Rest_ProductMenuDA().GetById(tab);
                 Assert.Equal(new object[] { renamed, 5, 77, category, false }, new object[] { data.TabName, data.TabOrder, data.Shenaseh, data.PPC_ProductMenuCategoryId, data.IsActive });
+
+                // a tab that another user deleted meanwhile: its buttons' column says so and opens nothing
+                string gone = Unique("شربت");
+                NewTab(page, gone, 3, 77, category);
+                db.Scalar("DELETE FROM Rest_ProductMenu WHERE Rest_ProductMenuId = @p0", ChooseTab(page, gone));
+                bool opened = false;
+                Answer<RestMenuBargehItemForm>(f => opened = true);
+                Call(page, "gridEX1_ColumnButtonClick", null, new Janus.Windows.GridEX.ColumnActionEventArgs(Tabs(page).RootTable.Columns["Column1"]));
+                Assert.Equal(("منوی مورد نظر توسط کاربر دیگری حذف شده است ", false), (Messages.Last(), opened));
+                ChooseTab(page, renamed);
 
                 AnswerMessage(DialogResult.Yes);
                 Click(page, "button_Delete");

@@ -249,7 +249,9 @@ namespace Telbelor.WinUI.Forms
                     , InvoiceMenuProduct_Data.FontNameInRestMenu
                     , InvoiceMenuProduct_Data.FontColorInRestMenu
                     , InvoiceMenuProduct_Data.FontStyleInRestMenu);
-                F.ShowDialog();
+                // A menu deleted by another user meanwhile closes the form as it is made; it is not shown.
+                if (!F.IsDisposed)
+                    F.ShowDialog();
             }
         }
 

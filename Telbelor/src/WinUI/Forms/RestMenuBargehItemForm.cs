@@ -39,6 +39,7 @@ namespace Telbelor.WinUI.Forms
             {
                 System.Windows.Forms.MessageBox.Show("منوی مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                 this.Close();
+                return;
             }
             int HamOvltLeft = this.panel2.Left;
             // Rows begin one button height above panel2's top. Each later row moves down by
