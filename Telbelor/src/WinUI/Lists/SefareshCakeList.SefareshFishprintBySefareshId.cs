@@ -548,7 +548,7 @@ namespace Telbelor.WinUI.Lists
             System.Data.SqlClient.SqlCommand Command = new System.Data.SqlClient.SqlCommand();
 
 
-            SefareshDATA alldataSefaresh = new SefareshDATA();
+            SefareshDATA alldataSefaresh = new SefareshDA().GetById(_SefareshId);
 
  
 
