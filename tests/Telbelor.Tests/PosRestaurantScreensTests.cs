@@ -557,22 +557,25 @@ namespace Telbelor.Tests
         // quantity box, given 2, makes the order's line at the product's price; paid in cash (the kitchen's print, which
         // goes to its printer, left unticked), the order is saved as a restaurant invoice of the shift, its stock taken,
         // and listed for the shift. The list's customer name edit then gives it another customer, its print ticked: the
-        // order's slips (the kitchen's and the customer's) are printed with its line.
+        // order's slips (the kitchen's and the customer's) are printed with its line; with the food's slips split by
+        // place, each of the buffet's two copies holds the line.
         [Fact]
         public void CustomRestaurantOrderSavedThroughRestInvoiceList()
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var settings = new SoftwareSettingDA();
-            var layout = new[] { ("FewColInRestMenu", 3), ("FontSizeInRestMenu", 9), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25), ("FewPrintCustomer", 1) };
+            var layout = new[] { ("FewColInRestMenu", 3), ("FontSizeInRestMenu", 9), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25), ("FewPrintCustomer", 1), ("FewPrintBoofeh", 2) };
             var kept = layout.Select(x => (x.Item1, settings.GetIdByName(x.Item1))).ToArray();
             string font = settings.GetStringByName("FontNameInRestMenu");
             foreach (var (name, value) in layout) settings.UpdateId(name, value);
             settings.UpdateString("FontNameInRestMenu", "Tahoma");
-            // the order's slips go to this computer's cashier printer, a CUPS PDF queue on A4
+            bool split = settings.GetBoolByName("RestFoodTafkik");
+            // the order's slips go to this computer's cashier and buffet printers, a CUPS PDF queue on A4
             var pcs = new MyPcDefaultDA();
-            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), printer = pcs.GetStringByName(pc, "DefaultRestCustPrinterName"), paper = pcs.GetStringByName(pc, "DefaultRestCustPaperSize");
-            pcs.UpdateString(pc, "DefaultRestCustPrinterName", "PDF");
-            pcs.UpdateString(pc, "DefaultRestCustPaperSize", "A4");
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            var printers = new[] { ("DefaultRestCustPrinterName", "PDF"), ("DefaultRestCustPaperSize", "A4"), ("DefaultRestBoofPrinterName", "PDF"), ("DefaultRestBoofPaperSize", "A4") };
+            var keptPrinters = printers.Select(x => (x.Item1, pcs.GetStringByName(pc, x.Item1))).ToArray();
+            foreach (var (name, value) in printers) pcs.UpdateString(pc, name, value);
             var p = Product();
             db.Scalar("UPDATE Product_Anbar SET Exist = 10 WHERE ProductId = @p0 AND AnbarId = 1", p.ProductId);
             // a menu shows on the PCs its identifier is given to
@@ -627,14 +630,29 @@ namespace Telbelor.Tests
                     var printed = CrystalDecisions.CrystalReports.Engine.ReportDocument.Printed;
                     Assert.NotSame(before, printed);
                     Assert.Contains(p.ProductName, printed.Tables().Where(t => t.Columns.Contains("ProductName")).SelectMany(t => t.Rows.Cast<System.Data.DataRow>()).Select(r => Convert.ToString(r["ProductName"])));
+
+                    // the food's slips split by place, the product served at the buffet, two buffet copies and no
+                    // customer's: the buffet's second copy holds the line as the first does
+                    settings.UpdateBool("RestFoodTafkik", true);
+                    settings.UpdateId("FewPrintCustomer", 0);
+                    db.Scalar("UPDATE Product SET PlaceId = 1 WHERE ProductId = @p0", p.ProductId);
+                    Select(dv, "InvoiceId", id);
+                    Answered<CustomRestInvoiceForm>(f =>
+                    {
+                        Get<CheckBox>(f, "checkBox_PrintInvoice").Checked = true;
+                        Click(f, "uiButton1");
+                    });
+                    Call(list, "اصلاحنامطرفحسابToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.NotSame(printed, CrystalDecisions.CrystalReports.Engine.ReportDocument.Printed);
+                    Assert.Equal(new[] { p.ProductName }, CrystalDecisions.CrystalReports.Engine.ReportDocument.Printed.Tables().Single(t => t.TableName == "SpeedInvoiceDT").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["ProductName"])));
                 });
             }
             finally
             {
                 foreach (var (name, value) in kept) settings.UpdateId(name, value);
                 settings.UpdateString("FontNameInRestMenu", font);
-                pcs.UpdateString(pc, "DefaultRestCustPrinterName", printer);
-                pcs.UpdateString(pc, "DefaultRestCustPaperSize", paper);
+                settings.UpdateBool("RestFoodTafkik", split);
+                foreach (var (name, value) in keptPrinters) pcs.UpdateString(pc, name, value);
                 db.Scalar("UPDATE Rest_ProductMenu SET IsActive = 0 WHERE Rest_ProductMenuId = @p0", menu);
                 db.Scalar("DELETE FROM PCShenaseh WHERE Shenaseh = @p0", shenaseh);
             }

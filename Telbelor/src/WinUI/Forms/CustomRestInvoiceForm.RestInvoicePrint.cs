@@ -131,10 +131,10 @@ namespace Telbelor.WinUI.Forms
                 for (int i = 0; i < x; i++)
                 {
                     SetPrint(ms_DataSet, 1, "DefaultRestBoofPrinterName", "DefaultRestBoofPaperSize", " بوفه", _IsDelivery);
-                    // A fresh set after printing, so the kitchen rows collected next don't carry
-                    // buffet rows with them.
-                    ms_DataSet = new DataSet.SpeedInvoice_DataSet();
                 }
+                // A fresh set after printing every copy, so the kitchen rows collected next don't
+                // carry buffet rows with them.
+                ms_DataSet = new DataSet.SpeedInvoice_DataSet();
             }
 
             KitchenDA ka = new KitchenDA();
@@ -243,8 +243,8 @@ namespace Telbelor.WinUI.Forms
                                 for (int i = 0; i < _KitchenDATA.FewPrint; i++)
                                 {
                                     SetPrint(ms_DataSet, 2, _KitchenDATA.PrinterName, _KitchenDATA.PaperName, _KitchenDATA.KitchenName, _IsDelivery);
-                                    ms_DataSet = new DataSet.SpeedInvoice_DataSet();
                                 }
+                                ms_DataSet = new DataSet.SpeedInvoice_DataSet();
                                 break;
                             }
                         }
@@ -256,8 +256,8 @@ namespace Telbelor.WinUI.Forms
                             for (int i = 0; i < _KitchenDATA.FewPrint; i++)
                             {
                                 SetPrint(ms_DataSet, 2, _KitchenDATA.PrinterName, _KitchenDATA.PaperName, _KitchenDATA.KitchenName, _IsDelivery);
-                                ms_DataSet = new DataSet.SpeedInvoice_DataSet();
                             }
+                            ms_DataSet = new DataSet.SpeedInvoice_DataSet();
                             break;
                         }
                     }
@@ -269,8 +269,8 @@ namespace Telbelor.WinUI.Forms
                     for (int i = 0; i < _KitchenDATA.FewPrint; i++)
                     {
                         SetPrint(ms_DataSet, 2, _KitchenDATA.PrinterName, _KitchenDATA.PaperName, _KitchenDATA.KitchenName, _IsDelivery);
-                        ms_DataSet = new DataSet.SpeedInvoice_DataSet();
                     }
+                    ms_DataSet = new DataSet.SpeedInvoice_DataSet();
                 }
                 // Steps back one so that the outer loop's increment lands on
                 // HamahKhateiPrintIndex2, the first row not yet printed. For example, with place-2
@@ -330,8 +330,8 @@ namespace Telbelor.WinUI.Forms
                 for (int i = 0; i < x; i++)
                 {
                     SetPrint(ms_DataSet, 3, "DefaultRestNoBoofehAndKitchenPrinterName", "DefaultRestNoBoofehAndKitchenPaperSize", " صندوق ", _IsDelivery);
-                    ms_DataSet = new DataSet.SpeedInvoice_DataSet();
                 }
+                ms_DataSet = new DataSet.SpeedInvoice_DataSet();
             }
 
         }
