@@ -234,6 +234,43 @@ namespace Telbelor.Tests
             });
             Click(list, "Edit_toolStripButton");
             Assert.Equal(new[] { 0, 0 }, numbers());
+
+            // Under a day-first culture (en-GB): the merge form's condition of the dates 1404/10/15 (2026-01-05) and of
+            // four new vouchers' fixed numbers, with the type box ticked but no type, lists the three of that day (not
+            // the one of 2026-05-01). Each merged alone on that day, the list's equal date shows the three merges; with
+            // the last one current and two undone meanwhile, a header click keeps the one left current.
+            var day = new[] { 1, 2, 3 }.Select(i => NewVoucher(Unique("ادغام"), new DateTime(2026, 1, 5), (col, 100m * i, 0m), ("1010001", 0m, 100m * i))).ToArray();
+            int other = NewVoucher(Unique("ادغام"), new DateTime(2026, 5, 1), (col, 400m, 0m), ("1010001", 0m, 400m));
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                using (var f = new MergeSanadForm(true))
+                {
+                    Get<CheckBox>(f, "checkBox_WithCondition").Checked = true;
+                    Get<CheckBox>(f, "checkBox_ShowWithDate").Checked = true;
+                    Get<Control>(f, "maskedEditBox_FromDate").Text = "1404/10/15";
+                    Get<Control>(f, "maskedEditBox_ToDate").Text = "1404/10/15";
+                    Get<CheckBox>(f, "checkBox_ShowWithSanadSabetNumber").Checked = true;
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_FromSanadSabetNumber").Value = day[0];
+                    Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(f, "numericEditBox_ToSanadSabetNumber").Value = other;
+                    Get<CheckBox>(f, "checkBox_SanadType").Checked = true;
+                    Click(f, "button_Setting");
+                    Assert.Equal(day, Shown(Get<DataGridView>(f, "dataGridView1"), "SanadId").Select(int.Parse).OrderBy(x => x));
+                }
+                int first = Convert.ToInt32(db.Scalar("SELECT ISNULL(MAX(MergeSanad_Number), 0) + 1 FROM Sanad"));
+                for (int i = 0; i < 3; i++)
+                    db.Scalar("UPDATE Sanad SET MergeSanad_Number = @p0, MergeSanad_Date = @p1 WHERE SanadId = @p2", first + i, new DateTime(2026, 1, 5), day[i]);
+                Get<Control>(list, "maskedEditBox_Mosavi").Text = "1404/10/15";
+                Click(list, "button_Mosavi");
+                Assert.Equal(new[] { first, first + 1, first + 2 }, Shown(merged, "MergeSanad_Number").Select(int.Parse).OrderBy(x => x));
+                merged.CurrentCell = merged.Rows[2].Cells["MergeSanad_Number"];
+                db.Scalar("UPDATE Sanad SET MergeSanad_Number = 0 WHERE SanadId IN (@p0, @p1)", day[1], day[2]);
+                Call(list, "dataGridView1_ColumnHeaderMouseClick", merged, new DataGridViewCellMouseEventArgs(merged.Columns["MergeSanad_Number"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(new[] { first.ToString() }, Shown(merged, "MergeSanad_Number"));
+                Assert.Equal(0, merged.CurrentRow.Index);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
             list.Close();
         }
 

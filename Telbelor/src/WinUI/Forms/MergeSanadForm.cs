@@ -355,16 +355,15 @@ namespace Telbelor.WinUI.Forms
             }
             else
             {
-                // Both date bounds are inclusive. Each Shamsi entry is converted to Miladi and the
-                // first ten characters of its string form are used. Substring throws if that
-                // string is shorter than ten characters.
+                // Both date bounds are inclusive. Each Shamsi entry is converted to Miladi and
+                // written as yyyyMMdd in the invariant culture, whatever the machine's culture.
                 if (checkBox_ShowWithDate.Checked)
-                    _Condition += " AND (dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0,10) + "') AND (dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0,10) + "')";
+                    _Condition += " AND (dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                 if (checkBox_ShowWithSanadNumber.Checked)
                     _Condition += " AND (dbo.Sanad.SanadNumber1>='" + Convert.ToString(numericEditBox_FromSanadNumber.Value) + "') AND (dbo.Sanad.SanadNumber1<='" + Convert.ToString(numericEditBox_ToSanadNumber.Value) + "')";
                 if (checkBox_ShowWithSanadSabetNumber.Checked)
                     _Condition += " AND (dbo.Sanad.SanadId>='" + Convert.ToString(numericEditBox_FromSanadSabetNumber.Value) + "') AND (dbo.Sanad.SanadId<='" + Convert.ToString(numericEditBox_ToSanadSabetNumber.Value) + "')";
-                // When no type box is ticked, condition stays empty and the block adds nothing.
+                // When no type box is ticked, condition stays empty and no type condition is added.
                 if (checkBox_SanadType.Checked)
                 {
                     string condition = "";
@@ -387,8 +386,8 @@ namespace Telbelor.WinUI.Forms
                         // (dbo.Invoice.InvoiceType = 'F')" before it is wrapped in "AND ( ... )".
                         condition = condition.Substring(0, condition.Length - 4);
                         _Condition += " AND ( " + condition + ")";
-                        _Criteria += _Condition;
                     }
+                    _Criteria += _Condition;
                 }
                 else
                 {

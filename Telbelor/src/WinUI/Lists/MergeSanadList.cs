@@ -36,10 +36,9 @@ namespace Telbelor.WinUI.Lists
             maskedEditBox_Bishtar.Text = maskedEditBox_Mosavi.Text;
             maskedEditBox_Mabayn1.Text = maskedEditBox_Mosavi.Text;
             maskedEditBox_Mabayn2.Text = maskedEditBox_Mosavi.Text;
-            // Only the first 10 characters of the converted date's text are kept, so a
-            // 19-character date-and-time text is cut down to its date part before going into the
-            // SQL literal.
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10) + "') ";
+            // The converted date goes into the SQL literal as yyyyMMdd in the invariant culture,
+            // so the server reads it the same whatever the machine's culture.
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             // The date condition is kept on its own so the contains search and header sorting can
             // add to it. The leading AND lets this text follow a condition that the query already
             // has.
@@ -249,28 +248,28 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " AND " + WhereSanadDateSqlDataGrid;
             dataGridView1.DataSource = m_SanadDA.FindMergeSanadDTO(WhereSqlDataGrid + " Order By " + ColumnSearch + _SortMode);
         }
 
         private void button_Kamtar_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date<'" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString().Substring(0, 10) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date<'" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " AND " + WhereSanadDateSqlDataGrid;
             dataGridView1.DataSource = m_SanadDA.FindMergeSanadDTO(WhereSqlDataGrid + " Order By " + ColumnSearch + _SortMode);
         }
 
         private void button_Bishtar_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date>'" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString().Substring(0, 10) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date>'" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " AND " + WhereSanadDateSqlDataGrid;
             dataGridView1.DataSource = m_SanadDA.FindMergeSanadDTO(WhereSqlDataGrid + " Order By " + ColumnSearch + _SortMode);
         }
 
         private void button_Mabayn_Click(object sender, EventArgs e)
         {
-            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0, 10) + "')  AND ( dbo.Sanad.MergeSanad_Date<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10) + "') ";
+            WhereSanadDateSqlDataGrid = " ( dbo.Sanad.MergeSanad_Date>='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND ( dbo.Sanad.MergeSanad_Date<='" + m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             WhereSqlDataGrid = " AND " + WhereSanadDateSqlDataGrid;
             dataGridView1.DataSource = m_SanadDA.FindMergeSanadDTO(WhereSqlDataGrid + " Order By " + ColumnSearch + _SortMode);
         }
@@ -306,13 +305,13 @@ namespace Telbelor.WinUI.Lists
             int ReCount = dataGridView1.RowCount;
             if (ReCount != 0)
             {
-                // An index equal to the new row count is one past the end. For example, index 3
-                // with 3 rows left selects row 2.
-                if (index == ReCount)
+                // An index at or past the new row count is past the end, so the last row is
+                // selected. For example, index 3 or 5 with 3 rows left selects row 2.
+                if (index >= ReCount)
                 {
-                    dataGridView1.CurrentCell = dataGridView1.Rows[index - 1].Cells[ColumnSearch];
-                    dataGridView1.FirstDisplayedScrollingRowIndex = index - 1;
-                    dataGridView1.Rows[index - 1].Selected = true;
+                    dataGridView1.CurrentCell = dataGridView1.Rows[ReCount - 1].Cells[ColumnSearch];
+                    dataGridView1.FirstDisplayedScrollingRowIndex = ReCount - 1;
+                    dataGridView1.Rows[ReCount - 1].Selected = true;
                 }
                 else
                 {
