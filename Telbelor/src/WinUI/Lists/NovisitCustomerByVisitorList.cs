@@ -418,14 +418,14 @@ namespace Telbelor.WinUI.Lists
             {
                 string MiladiDate, MiladiDateOnly;
                 DateTime dateTime = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-                // DateTime.ToString() uses the current culture's date and time pattern. Cutting at
-                // the first space keeps only the date part: "3/14/2015 12:00:00 AM" becomes
-                // "3/14/2015". The SQL literal therefore follows the machine's culture.
-                MiladiDate = dateTime.ToString();
+                // The date is written as yyyyMMdd HH:mm:ss in the invariant culture. Cutting at
+                // the first space keeps only the date part: "20150314 00:00:00" becomes
+                // "20150314", which the server reads the same whatever the machine's culture.
+                MiladiDate = dateTime.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                 MiladiDateOnly = MiladiDate.Substring(0, MiladiDate.IndexOf(' '));
                 string MiladiDate2, MiladiDateOnly2;
                 DateTime dateTime2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
-                MiladiDate2 = dateTime2.ToString();
+                MiladiDate2 = dateTime2.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                 MiladiDateOnly2 = MiladiDate2.Substring(0, MiladiDate2.IndexOf(' '));
                 WhereSqlSabtDate = " AND (dbo.NovisitCustomerByVisitor.SabtDate >='" + MiladiDateOnly + "') " +
                                    " AND (dbo.NovisitCustomerByVisitor.SabtDate <='" + MiladiDateOnly2 + "') ";
