@@ -274,8 +274,15 @@ namespace Telbelor.Tests
             var (_, part) = Product(Unique("به"));
             int formula = (int)db.Scalar("INSERT INTO TolidFormula (AnbarId, Comment, ProductCode, ProductId, TypeLine, UOMId, UserId) VALUES (@p0, N'', @p1, @p2, N'T', 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", anbar, made.ProductCode, made.ProductId);
             db.Scalar("INSERT INTO TolidFormulaItem (AnbarId, BaseUOMId, Description, Few, FewInUOM, ProductCode, ProductId, TolidFormulaId, UOMId) VALUES (@p0, 1, N'', 2, 2, @p1, @p2, @p3, 1)", part.AnbarId, part.ProductCode, part.ProductId, formula);
+            var (anbar2, before) = Product(Unique("آلو"));
+            db.Scalar("INSERT INTO TolidFormula (AnbarId, Comment, ProductCode, ProductId, TypeLine, UOMId, UserId) VALUES (@p0, N'', @p1, @p2, N'T', 1, 1)", anbar2, before.ProductCode, before.ProductId);
             var list = Open(new TolidFormulaList());
             var dv = Get<DataGridView>(list, "dataGridView1");
+            // With a second formula list open at once (the formula print's picker), the start of the product's name
+            // typed in the first list's search finds its row in the first list's own grid.
+            using (new TolidFormulaList(0))
+                Get<TextBox>(list, "textBox_StartWith").Text = made.ProductName;
+            Assert.Equal(formula, Convert.ToInt32(dv.CurrentRow.Cells["TolidFormulaId"].Value));
             Header(list, "ProductName");
             Get<TextBox>(list, "textBox_Contain").Text = made.ProductName;
             Click(list, "button_Biyab");

@@ -249,7 +249,7 @@ namespace Telbelor.Tests
                     Click(f, "uiButton1");
                 });
                 ((ToolStripItem)typeof(TolidFormulaList).GetField("NewTolidFormula", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list)).PerformClick();
-                Assert.Contains(TolidFormulaList.dv.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ProductName"].Value == "كيك");
+                Assert.Contains(list.dv.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ProductName"].Value == "كيك");
             });
             var t = new TolidFormulaDA().GetByProductId(made.ProductId, 'T');
             var item = new TolidFormulaDA().GetById(t.TolidFormulaId).TheTolidFormulaItem.Single();

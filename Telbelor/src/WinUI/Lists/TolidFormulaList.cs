@@ -15,9 +15,9 @@ namespace Telbelor.WinUI.Lists
     {
 
 
-        public static string ColumnSearch = "ProductName";
-        public static string WhereSqlDataGrid = "";
-        public static string _SortMode = " ASC ";
+        public string ColumnSearch = "ProductName";
+        public string WhereSqlDataGrid = "";
+        public string _SortMode = " ASC ";
         private string _TypeFormula = "";
         private IContainer components;
         private ContextMenuStrip contextMenuStrip1;
@@ -34,7 +34,7 @@ namespace Telbelor.WinUI.Lists
         private ToolStripSeparator toolStripMenuItem3;
         private RadioButton radioButton_All;
         private Telbelor.DA.TolidFormulaDA m_TolidFormulaDA;
-        public static DataGridView dv;
+        public DataGridView dv;
         private bool _TitleClick = false;
         ToolStripMenuItem t1;
         Telbelor.DA.SetupNetDA m_SetupNetDA;
