@@ -385,12 +385,26 @@ namespace Telbelor.Tests
 
             string today = Unique("ورود"), earlier = Unique("ورود");
             db.Scalar("INSERT INTO UsersActions (Description, ProcDate, ProcTime, UserId) VALUES (@p0, @p1, N'10:00', 1), (@p2, @p3, N'10:00', 1)", today, DateTime.Today, earlier, DateTime.Today.AddDays(-3));
+            string name = Unique("كاربر"), theirs = Unique("ورود"), mine = Unique("ورود");
+            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
+            int other = new UserDA().FindDTO("").Single(u => u.UserName == name).UserId;
+            db.Scalar("INSERT INTO UsersActions (Description, ProcDate, ProcTime, UserId) VALUES (@p0, @p1, N'10:00', @p2), (@p3, @p1, N'10:00', 1)", theirs, new DateTime(2026, 1, 5), other, mine);
             using (var list = Open(new UsersActionsList()))
             {
                 Click(list, "button_Mosavi");
                 var shown = Shown(Get<DataGridView>(list, "dataGridView1"), "Description");
                 Assert.Contains(today, shown);
                 Assert.DoesNotContain(earlier, shown);
+
+                // Another user chosen in the combo: that user's action of the day the equal-date filter names, under a
+                // day-first culture (en-GB) 1404/10/15 (2026-01-05), not the signed-in user's.
+                Get<ComboBox>(list, "comboBox_User").SelectedValue = other;
+                Get<Control>(list, "maskedEditBox_Mosavi").Text = "1404/10/15";
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                try { Click(list, "button_Mosavi"); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+                Assert.Equal(new[] { theirs }, Shown(Get<DataGridView>(list, "dataGridView1"), "Description"));
             }
         }
 

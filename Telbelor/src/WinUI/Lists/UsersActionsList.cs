@@ -233,14 +233,13 @@ namespace Telbelor.WinUI.Lists
 
         private void button_Mosavi_Click(object sender, EventArgs e)
         {
-            string TebdilTarikh = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString();
+            string TebdilTarikh = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             // Keeps only the text before the first space, which is the date part of the converted
-            // DateTime's ToString(); its format follows the current culture, and a string without
-            // a space would make Substring throw.
+            // DateTime written as yyyyMMdd in the invariant culture, whatever the machine's culture.
             string Tarikh = TebdilTarikh.Substring(0, TebdilTarikh.IndexOf(' '));
             DateSqlDataGrid = " ( dbo.UsersActions.ProcDate='" + Tarikh + "') ";
-            // UserIdDataGrid is built only in the constructor, so this filter uses the user
-            // selected when the form opened, not the current combo choice.
+            // The filter is on the user chosen in the combo when the button is clicked.
+            UserIdDataGrid = "(dbo.UsersActions.UserId =" + Convert.ToInt32(this.comboBox_User.SelectedValue) + " )";
             WhereSqlDataGrid = " where " + UserIdDataGrid + " AND " + DateSqlDataGrid;
             dataGridView1.DataSource = m_UsersActionsDA.FindDTO(WhereSqlDataGrid + " order by " + ColumnSearch + _SortMode);
 
