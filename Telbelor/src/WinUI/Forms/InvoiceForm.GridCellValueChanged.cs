@@ -410,8 +410,7 @@ namespace Telbelor.WinUI.Forms
                             {
                                 if (Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxFewInvoice"))
                                 {
-                                    DialogResult dialogResult;
-                                    dialogResult = MsgBox.ShowMessage(0,
+                                    DialogResult dialogResult = MsgBox.ShowMessage(0,
                                         "کاربر گرامی : \n" + "\n" +
                                         " تعداد کالا را بیشتر از حد مجاز وارد نموده اید.  \n" +
                                         "\n" + "آیا ادامه می دهید؟",
@@ -656,8 +655,7 @@ namespace Telbelor.WinUI.Forms
                             {
                                 if (Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')) > m_SoftwareSettingDA.GetDecimalByName("MaxPriceInvoice"))
                                 {
-                                    DialogResult dialogResult;
-                                    dialogResult = MsgBox.ShowMessage(0,
+                                    DialogResult dialogResult = MsgBox.ShowMessage(0,
                                         "کاربر گرامی : \n" + "\n" +
                                         " قیمت کالا را بیشتر از حد مجاز وارد نموده اید.  \n" +
                                         "\n" + "آیا ادامه می دهید؟",
