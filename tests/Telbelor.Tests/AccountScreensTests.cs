@@ -385,9 +385,8 @@ namespace Telbelor.Tests
 
             string today = Unique("ورود"), earlier = Unique("ورود");
             db.Scalar("INSERT INTO UsersActions (Description, ProcDate, ProcTime, UserId) VALUES (@p0, @p1, N'10:00', 1), (@p2, @p3, N'10:00', 1)", today, DateTime.Today, earlier, DateTime.Today.AddDays(-3));
-            string name = Unique("كاربر"), theirs = Unique("ورود"), mine = Unique("ورود");
-            new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
-            int other = new UserDA().FindDTO("").Single(u => u.UserName == name).UserId;
+            string theirs = Unique("ورود"), mine = Unique("ورود");
+            int other = ReportScreensTests.User();
             db.Scalar("INSERT INTO UsersActions (Description, ProcDate, ProcTime, UserId) VALUES (@p0, @p1, N'10:00', @p2), (@p3, @p1, N'10:00', 1)", theirs, new DateTime(2026, 1, 5), other, mine);
             using (var list = Open(new UsersActionsList()))
             {

@@ -394,6 +394,7 @@ namespace Telbelor.Tests
                 Answer<InvoiceForm>(f => opened = true);
                 Call(list, "InvoiceList_KeyDown", list, new KeyEventArgs(Keys.Control | Keys.K));
             }
+            HomePage.CurrentUser_Data = new UserDA().GetById(1);
             Assert.False(opened);
         }
     }

@@ -92,8 +92,7 @@ namespace Telbelor.Tests
             using (var list = new InvoiceList('F'))
             {
                 list.Show();
-                var grid = Get<DataGridView>(list, "dataGridView1");
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["InvoiceId"].Value, id)).Cells["InvoiceId"];
+                Select(Get<DataGridView>(list, "dataGridView1"), "InvoiceId", id);
                 Answer<InvoiceAdvancedPrintForm>(f =>
                 {
                     var where = Get<Janus.Windows.GridEX.GridEX>(f, "gridEX_Where");

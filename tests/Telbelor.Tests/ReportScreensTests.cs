@@ -24,7 +24,7 @@ namespace Telbelor.Tests
         }
 
         // A new active user (unique name): the condition the reports are run with.
-        static int User()
+        internal static int User()
         {
             string name = Unique("فروشنده");
             new UserDA().Insert(MyClientDATests.Row(new UserDATA { UserName = name, UserPassword = "1", IsActive = true }));
