@@ -349,7 +349,8 @@ namespace Telbelor.WinUI
             // The chosen print layout is stored in the software settings as soon as the user
             // commits a choice, not when Save is pressed. SelectionChangeCommitted fires only for
             // user picks, so setting the combo from code does not overwrite the stored default.
-            m_SoftwareSettingDA.UpdateString("BarcodeSettingRepDefaultName", comboBox_TarhPrint.Text);
+            // The name is the picked item's: while this event runs, Text can still show the old one.
+            m_SoftwareSettingDA.UpdateString("BarcodeSettingRepDefaultName", comboBox_TarhPrint.GetItemText(comboBox_TarhPrint.SelectedItem));
         }
 
         private void tabControl1_Selected(object sender, TabControlEventArgs e)
