@@ -70,7 +70,8 @@ namespace Telbelor.WinUI.Forms
                     }
                 }
             }
-            bool _IsDelivery = Convert.ToBoolean(m_DataSet.Tables["SpeedInvoiceDT"].Rows[0]["Outer_Order"]);
+            // An invoice whose query returns no rows prints nothing below, so it is no delivery.
+            bool _IsDelivery = m_DataSet.Tables["SpeedInvoiceDT"].Rows.Count > 0 && Convert.ToBoolean(m_DataSet.Tables["SpeedInvoiceDT"].Rows[0]["Outer_Order"]);
             // With this setting off, the whole invoice goes to the cashier printer as one slip,
             // and the method returns before any per-place split.
             if (!m_SoftwareSettingDA.GetBoolByName("RestFoodTafkik"))//میز آشپزخانه در یک جا چاپ میشود
