@@ -63,12 +63,11 @@ namespace Telbelor.WinUI.Forms.AdvancedPrintForm
             checkBox_VerticalLine.Checked = m_SoftwareSettingDA.GetBoolByName("VerticalLine");
             checkBox_Landscape.Checked = m_SoftwareSettingDA.GetBoolByName("Landscape");
 
-            // These per-user values are read after the restricted-user block, so they can check
-            // boxes that were just cleared and hidden. Whatever reads these boxes later will see
-            // the saved value even though the user cannot see the box.
-            checkBox_ShowJadvaleEzafat.Checked = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "UserForoshEzafat");
-            checkBox_ShowJadvaleKosorat.Checked = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "UserForoshKosorat");
-            checkBox_ShowForooshNesieh.Checked = m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "UserForoshShowForooshNesieh");
+            // These per-user values are read after the restricted-user block, so for a matched
+            // user they stay cleared whatever is saved, as the boxes are hidden.
+            checkBox_ShowJadvaleEzafat.Checked = !Setup && m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "UserForoshEzafat");
+            checkBox_ShowJadvaleKosorat.Checked = !Setup && m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "UserForoshKosorat");
+            checkBox_ShowForooshNesieh.Checked = !Setup && m_SetupNetDA.GetBoolByName(HomePage.CurrentUser_Data.UserId, "UserForoshShowForooshNesieh");
 
             // Margins are read through the id getter, so they are whole numbers taken straight
             // from the software settings.
