@@ -553,7 +553,8 @@ namespace Telbelor.Tests
         }
 
         // RestInvoiceList(false) (HomePage's custom restaurant invoices): New, for the shift chosen in the list, opens
-        // CustomRestInvoiceForm; its confirm refuses the empty order and lays out this PC's active menus, whose item's
+        // CustomRestInvoiceForm; its confirm refuses the empty order and lays out this PC's active menus (with no column
+        // count saved, 3 a row, as the settings page shows), whose item's
         // quantity box, given 2, makes the order's line at the product's price; paid in cash (the kitchen's print, which
         // goes to its printer, left unticked), the order is saved as a restaurant invoice of the shift, its stock taken,
         // and listed for the shift. The list's customer name edit then gives it another customer, its print ticked: the
@@ -564,7 +565,8 @@ namespace Telbelor.Tests
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var settings = new SoftwareSettingDA();
-            var layout = new[] { ("FewColInRestMenu", 3), ("FontSizeInRestMenu", 9), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25), ("FewPrintCustomer", 1), ("FewPrintBoofeh", 2) };
+            // no column count saved (0), as in a new company
+            var layout = new[] { ("FewColInRestMenu", 0), ("FontSizeInRestMenu", 9), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25), ("FewPrintCustomer", 1), ("FewPrintBoofeh", 2) };
             var kept = layout.Select(x => (x.Item1, settings.GetIdByName(x.Item1))).ToArray();
             string font = settings.GetStringByName("FontNameInRestMenu");
             foreach (var (name, value) in layout) settings.UpdateId(name, value);

@@ -400,6 +400,9 @@ namespace Telbelor.WinUI.Forms
                 int _ButtonWitdh = m_SoftwareSettingDA.GetIdByName("ButtonWitdhInRestMenu");
                 int _ButtonHeight = m_SoftwareSettingDA.GetIdByName("HeightButtonInRestMenu");
                 int _TotalFewCol = m_SoftwareSettingDA.GetIdByName("FewColInRestMenu");
+                // A setting of 0 (none saved) means 3 columns, as the settings page shows it.
+                if (_TotalFewCol == 0)
+                    _TotalFewCol = 3;
 
 
 
@@ -413,8 +416,7 @@ namespace Telbelor.WinUI.Forms
                 //-------- Start BarCharChi
 
                 _X = _X2;
-                // One header set of name, quantity and price labels is drawn for each column. When
-                // _TotalFewCol is 0, no headers are drawn.
+                // One header set of name, quantity and price labels is drawn for each column.
                 for (int myi = 0; myi < _TotalFewCol; myi++)
                 {
                     System.Windows.Forms.Label myNameLable = new System.Windows.Forms.Label();
@@ -666,8 +668,7 @@ namespace Telbelor.WinUI.Forms
 
 
                     // The row wraps after every _TotalFewCol items. For example, with 3 columns
-                    // the wrap comes after items 3, 6, 9 and so on. A setting of 0 makes
-                    // Math.DivRem throw DivideByZeroException as soon as a menu has items.
+                    // the wrap comes after items 3, 6, 9 and so on.
                     int _Remind = 0;
                     Math.DivRem(j + 1, _TotalFewCol, out _Remind);
                     if (_Remind == 0)
