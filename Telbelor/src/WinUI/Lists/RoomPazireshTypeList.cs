@@ -165,22 +165,21 @@ namespace Telbelor.WinUI.Lists
                     Mydia = MsgBox.ShowMessage(0, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     if (Mydia == DialogResult.OK)
                     {
-                        // A type stays while any customer or Pro_SellType row refers to its id
-                        // through SellTypeId. Both checks run and their messages are joined,
+                        // A type stays while any admission or room price refers to its id
+                        // through RoomPazireshTypeId. Both checks run and their messages are joined,
                         // naming only the first match of each.
-                        CustomerDA CustomerDA = new CustomerDA();
-                        IList<CustomerDTO> listt = CustomerDA.FindDTO(" Where SellTypeId=" + myId);
+                        Room_CustomerDA Room_CustomerDA = new Room_CustomerDA();
+                        IList<Room_CustomerDTO> listt = Room_CustomerDA.FindDTO(" Where dbo.Room_Customer.RoomPazireshTypeId=" + myId);
                         if (listt.Count > 0)
                         {
-                            MyMesg = "بدلیل استفاده در طرف حساب  " + listt[0].FirstName + ' ' + listt[0].LastName + "قابل حذف کردن نمی باشد ";
+                            MyMesg = "بدلیل استفاده در پذیرش  " + listt[0].CustomerName + " قابل حذف کردن نمی باشد ";
                         }
-                        Pro_SellTypeDA Pro_SellTypeDA = new Pro_SellTypeDA();
-                        var Pro_SellTypeDTOList =
-                            Pro_SellTypeDA.FindDTO(" Where dbo.Pro_SellType.SellTypeId= " + myId);
-                        if (Pro_SellTypeDTOList.Count > 0)
+                        RoomPazireshPricingDA RoomPazireshPricingDA = new RoomPazireshPricingDA();
+                        var RoomPazireshPricingDTOList =
+                            RoomPazireshPricingDA.FindDTO(" Where dbo.RoomPazireshPricing.RoomPazireshTypeId= " + myId);
+                        if (RoomPazireshPricingDTOList.Count > 0)
                         {
-                            ProductDA ProductDA = new ProductDA();
-                            MyMesg = MyMesg + "بدلیل استفاده در کالای " + ProductDA.GetById(Pro_SellTypeDTOList[0].ProductId).ProductName +
+                            MyMesg = MyMesg + "بدلیل استفاده در نرخ اتاق " + RoomPazireshPricingDTOList[0].RoomNumber +
                                      "  قابل حذف کردن نمی باشد";
 
                         }
