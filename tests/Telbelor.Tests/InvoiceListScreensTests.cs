@@ -372,6 +372,30 @@ namespace Telbelor.Tests
             }
         }
 
+        // The delivery status screen (InvoiceTahvilList's print) searched for partly delivered invoices: today's sale of
+        // two lines, neither delivered, is not listed; once one line is delivered, it is.
+        [Fact]
+        public void InvoiceOfNothingDeliveredNotPartlyDelivered()
+        {
+            int id = Sale(Unique("كالا تحويلي"), 3, 7000).id;
+            int other = (int)db.Scalar("SELECT ProductId FROM InvoiceItem WHERE InvoiceId = @p0", Sale(Unique("كالا تحويلي"), 2, 5000).id);
+            db.Scalar("INSERT INTO InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price) VALUES (@p0, 1, @p1, 2, 1, 5000)", id, other);
+            using (var f = new InvoiceTahvilStatusForm())
+            {
+                f.Show();
+                Get<CheckBox>(f, "checkBox_InvoiceNumber").Checked = true;
+                Get<TextBox>(f, "textBox_InvoiceNumber").Text = Convert.ToString(db.Scalar("SELECT InvoiceNumber FROM Invoice WHERE InvoiceId = @p0", id));
+                Get<RadioButton>(f, "radioButton_NaghesTahvilShodeh").Checked = true;
+                Click(f, "button_Search");
+                Assert.Equal(0, Get<DataGridView>(f, "dataGridView1").RowCount);
+
+                int t = (int)db.Scalar("INSERT INTO InvoiceTahvil (InvoiceTahvilNumber, TahvilDate, TahvilGirandeh, TahvilType) VALUES (1, @p0, N'رضا', 'F') SELECT CAST(SCOPE_IDENTITY() AS int)", DateTime.Today);
+                db.Scalar("INSERT INTO InvoiceTahvilItem (InvoiceTahvilId, InvoiceId, ProductId, FewTahvil) VALUES (@p0, @p1, @p2, 2)", t, id, other);
+                Click(f, "button_Search");
+                Assert.Equal(1, Get<DataGridView>(f, "dataGridView1").RowCount);
+            }
+        }
+
         // InvoiceList's full edit (its menu's item, disabled for them, and Ctrl+K) for a user with neither the full
         // edit right nor a supervisor's, whose edit-days setting is 0: today's sale chosen, the invoice form is not
         // opened.

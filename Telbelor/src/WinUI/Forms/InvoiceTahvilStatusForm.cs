@@ -734,9 +734,8 @@ namespace Telbelor.WinUI.Forms
             {
                 // Partly delivered is decided per invoice. It qualifies when an item has a
                 // positive delivered sum that differs from its ordered sum. It also qualifies when
-                // an item with nothing delivered follows a delivered one, or sits in an invoice
-                // with more than one item. A single-item invoice with nothing delivered does not
-                // qualify.
+                // an item with nothing delivered sits in an invoice where another item has been
+                // delivered. An invoice with nothing delivered does not qualify.
                 _Condition += " و اقلام بصورت ناقص تحویل داده شده باشد .";
                 for (int i = 0; i < lInvoices.Count; i++)
                 {
@@ -759,8 +758,7 @@ namespace Telbelor.WinUI.Forms
                         }
                         else
                         {
-                            if (lSeen || (lInvoices[i].MyList.Count > 1
-                                && lInvoices[i].MyList[j].SumFewTahvil == 0))
+                            if (lSeen || lInvoices[i].MyList.Any(x => x.SumFewTahvil > 0))
                             {
                                 lResult = true;
                                 break;
