@@ -346,6 +346,8 @@ namespace Telbelor.WinUI.Lists
         private void textBox_StartWith_KeyDown(object sender, KeyEventArgs e)
         {
             e.Handled = true;
+            if (dv.CurrentRow == null)
+            { return; }
             if (e.KeyCode == Keys.Down)
             {
                 if (dv.CurrentRow.Index < dv.RowCount - 1)
