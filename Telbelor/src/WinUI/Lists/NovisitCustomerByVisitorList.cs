@@ -574,7 +574,7 @@ namespace Telbelor.WinUI.Lists
             ColumnSearch = dataGridView1.Columns[e.ColumnIndex].Name;
             // This reuses the filter from the last Search, so unsearched filter changes have no
             // effect here.
-            dataGridView1.DataSource = m_NovisitCustomerByVisitorDA.FindDTO(WhereSqlDataGrid + " Order by " + ColumnSearch + _SortMode);
+            RefreshList();
             if (_SortMode == " ASC ")
             {
                 label_NoeSortValue.Text = "صعودی";
