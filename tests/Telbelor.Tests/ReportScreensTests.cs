@@ -251,7 +251,8 @@ namespace Telbelor.Tests
         }
 
         // The visitor groups' sales: the chosen user's sales of the chosen group's visitors, a row a day; a day with no
-        // sales is refused as no data.
+        // sales is refused as no data. Where dates are written month first without leading zeros (en-US), the day
+        // 2025-02-03 shows that day's sale.
         [Fact]
         public void VisitorGroupsSalesOfUser()
         {
@@ -260,6 +261,7 @@ namespace Telbelor.Tests
             db.Scalar("UPDATE Customer SET VasetehGroupId = @p0 WHERE CustomerId = @p1", group, visitor);
             Invoice('F', user, DateTime.Today, 2, 30000, 0, visitor);
             Invoice('F', user, DateTime.Today, 1, 5000);
+            Invoice('F', user, new DateTime(2025, 2, 3), 1, 40000, 0, visitor);
             using (var f = new VasetehGroupForoshForm())
             {
                 Get<CheckBox>(f, "checkBox_User").Checked = true;
@@ -271,6 +273,15 @@ namespace Telbelor.Tests
                 Get<MaskedEditBox>(f, "maskedEditBox_Mosavi").Text = Today;
                 var rows = Previewed(() => Click(f, "uiButton1")).Single(t => t.TableName == "VasetehGroupForoshDT").Rows.Cast<DataRow>();
                 Assert.Equal(new[] { group + " 60000" }, rows.Select(r => r["VasetehGroupId"] + " " + Convert.ToDecimal(r["mySum"]).ToString("0")));
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                try
+                {
+                    Get<MaskedEditBox>(f, "maskedEditBox_Mosavi").Text = Shamsi(new DateTime(2025, 2, 3));
+                    rows = Previewed(() => Click(f, "uiButton1")).Single(t => t.TableName == "VasetehGroupForoshDT").Rows.Cast<DataRow>();
+                }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
+                Assert.Equal(new[] { group + " 40000" }, rows.Select(r => r["VasetehGroupId"] + " " + Convert.ToDecimal(r["mySum"]).ToString("0")));
             }
         }
 

@@ -237,19 +237,19 @@ namespace Telbelor.WinUI.Forms
             if ((radioButton_Mosavi.Checked == true))
             {
                 semat += " AND (InvoiceDate = @Date1) ";
-                // The converted date is cut to its first ten characters to keep only the date
-                // part. This relies on the current culture printing a ten-character date first.
-                prms.Add(new SqlParameter("@Date1", m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString().Substring(0, 10)));
+                // The converted date is written as yyyyMMdd in the invariant culture, so the server
+                // reads the same day whatever the machine's culture.
+                prms.Add(new SqlParameter("@Date1", m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)));
             }
             else if (radioButton_Kamtar.Checked == true)
             {
                 semat += " AND (InvoiceDate <= @Date1) ";
-                prms.Add(new SqlParameter("@Date1", m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString().Substring(0, 10)));
+                prms.Add(new SqlParameter("@Date1", m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)));
             }
             else if (radioButton_Bishtar.Checked == true)
             {
                 semat += " AND (InvoiceDate >= @Date1) ";
-                prms.Add(new SqlParameter("@Date1", m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString().Substring(0, 10)));
+                prms.Add(new SqlParameter("@Date1", m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)));
             }
             else if (radioButton_Mabayn.Checked == true)
             {
@@ -257,8 +257,8 @@ namespace Telbelor.WinUI.Forms
                 // matches and the no-data message is shown.
                 semat += " AND (InvoiceDate >= @Date1) " +
                     " AND (InvoiceDate <= @Date2) ";
-                prms.Add(new SqlParameter("@Date1", m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString().Substring(0, 10)));
-                prms.Add(new SqlParameter("@Date2", m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString().Substring(0, 10)));
+                prms.Add(new SqlParameter("@Date1", m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)));
+                prms.Add(new SqlParameter("@Date2", m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)));
             }
             //..........................
             if (Convert.ToInt32(comboBox_VasetehGroup.SelectedValue) != 0)//همه گروه ها
