@@ -156,12 +156,13 @@ namespace Telbelor.Tests
         }
 
         // BranchesList: a branch of a buying customer added, renamed, found; its delete refused once an invoice was
-        // sent to it, then deleted.
+        // sent to it, then deleted. The list opened again shows every branch, not the last one's search.
         [Fact]
         public void BranchAddedEditedFoundDeleted()
         {
             int customer = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7301", FirstName = "شعبه", LastName = "كرج", FullName = "شعبه كرج", ContactDate = DateTime.Today, IsActive = true, Kharid = true }));
-            string serial = Unique("S").Replace(" ", ""), name = Unique("شعبه"), renamed = Unique("شعبه غرب");
+            string serial = Unique("S").Replace(" ", ""), name = Unique("شعبه"), renamed = Unique("شعبه غرب"), other = Unique("S").Replace(" ", "");
+            db.Scalar("INSERT INTO Branches (BranchSerial, BranchName, BranchAddress, BranchIp, BranchPort, BranchTel1, BranchTel2, BranchFax, SalePercent, IsActive, CustomerId) VALUES (@p0, @p1, N'', N'', N'', N'', N'', N'', 0, 1, @p2)", other, Unique("شعبه"), customer);
             using (var list = Open(new BranchesList()))
             {
                 Answer<BranchesForm>(f =>
@@ -192,8 +193,9 @@ namespace Telbelor.Tests
                 Click(list, "Delete_toolStripButton");
                 Assert.Empty(Shown(Grid(list), "BranchSerial"));
                 Assert.Null(new BranchesDA().GetByBranchSerial(serial));
-                ShowAll(list);
             }
+            using (var list = Open(new BranchesList()))
+                Assert.Contains(other, Shown(Grid(list), "BranchSerial"));
         }
 
         // AdjustmentList: an addition on a ledger account with no subsidiary accounts added, edited, found; its delete

@@ -143,6 +143,9 @@ namespace Telbelor.WinUI.Lists
             Branch_Data = new BranchesDATA();
             m_CommonDA = new CommonDA();
 
+            // The filter is static (BranchesForm reloads the list with it), so a search of an earlier
+            // list is cleared: the list opens with its search box empty.
+            myWhereStr = " Where (1=1) ";
             dataGridView1.DataSource = m_BranchesDA.FindDTO( myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["BranchSerial"].HeaderText = "سریال شعبه";
             dataGridView1.Columns["BranchName"].HeaderText = "نام شعبه";
@@ -277,6 +280,9 @@ namespace Telbelor.WinUI.Lists
             Branch_Data = new BranchesDATA();
             m_CommonDA = new CommonDA();
 
+            // The filter is static (BranchesForm reloads the list with it), so a search of an earlier
+            // list is cleared: the list opens with its search box empty.
+            myWhereStr = " Where (1=1) ";
             dataGridView1.DataSource = m_BranchesDA.FindDTO( myWhereStr + " order by " + ColumnSearch + _SortMode);
             dataGridView1.Columns["BranchSerial"].HeaderText = "سریال شعبه";
             dataGridView1.Columns["BranchName"].HeaderText = "نام شعبه";
