@@ -393,6 +393,27 @@ namespace Telbelor.Tests
             }
         }
 
+        // A finished print-order referral found by its referral date (the date type the list opens with) once the
+        // finished status is chosen.
+        [Fact]
+        public void SefareshChapErjaFinishedFoundByReferralDate()
+        {
+            int customer = new CustomerDA().Insert(MyClientDATests.Row(new CustomerData { CustomerCode = "7402", FirstName = "نادر", LastName = "فرهادي", FullName = "نادر فرهادي", ContactDate = DateTime.Today, IsActive = true }));
+            string section = Unique("صحافي");
+            int sectionId = Convert.ToInt32(db.Scalar("INSERT INTO EdariSection (EdariSectionName) VALUES (@p0) SELECT CAST(SCOPE_IDENTITY() AS int)", section));
+            int number = 80000 + (++n) * 100 + DateTime.Now.Second;
+            int sefaresh = Convert.ToInt32(db.Scalar("INSERT INTO SefareshChap (CustomerId, SefareshType, SefareshNumber, SefareshDate, TahvilDate) VALUES (@p0, 'C', @p1, @p2, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", customer, number, new DateTime(2026, 1, 5)));
+            int erja = Convert.ToInt32(db.Scalar("INSERT INTO EdariSectionErjaaatOfSefareshChap (SefareshChapId, EdariSectionId, ErjaDate, UserId, SefareshChapFinished, SefareshChapFinishedDate) VALUES (@p0, @p1, @p2, 1, 1, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", sefaresh, sectionId, new DateTime(2026, 1, 5)));
+            using (var list = Show(new EdariSectionErjaaatOfSefareshChapList()))
+            {
+                Get<RadioButton>(list, "radioButton_Finished").Checked = true;
+                Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
+                Set(list, "maskedEditBox_Mosavi", "1404/10/15");
+                Handler(list, "button_Mosavi_Click");
+                Assert.Contains(erja, Get<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["EdariSectionErjaaatOfSefareshChapId"].Value)));
+            }
+        }
+
         // An office form dated before the last one saved: its number is chosen among that day's numbers (and the free
         // ones up to the next day's first), and the new form gets the next sub-number under it.
         [Fact]

@@ -757,10 +757,11 @@ namespace Telbelor.WinUI.Lists
             switch (SelectedIndex1)
             {
                 case (0):
-                    // Each date fragment carries its own finished test, on top of the status
-                    // fragments. With "finish date" chosen while "in progress" is selected, both
-                    // =1 and =0 are required at once, and no rows come back.
-                    _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate='" + MiladyDay + "')  AND (ISNULL(dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinished,0)=0 )";
+                    // The referral date leaves the finished test to the status fragments. The
+                    // finish date carries its own, so with "finish date" chosen while "in
+                    // progress" is selected, both =1 and =0 are required at once, and no rows
+                    // come back.
+                    _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate='" + MiladyDay + "')";
                     break;
                 case (1):
                     // With finish date chosen, only finished hand-overs are considered, and they
@@ -790,7 +791,7 @@ namespace Telbelor.WinUI.Lists
             {
                 case (0):
                     // A strict comparison, so the entered day itself is excluded.
-                    _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate<'" + MiladyDay + "')  AND (ISNULL(dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinished,0)=0 )";
+                    _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate<'" + MiladyDay + "')";
                     break;
                 case (1):
                     _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinishedDate<'" + MiladyDay + "') AND (ISNULL(dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinished,0)=1 )";
@@ -818,7 +819,7 @@ namespace Telbelor.WinUI.Lists
             {
                 case (0):
                     // A strict comparison, so the entered day itself is excluded.
-                    _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate>'" + MiladyDay + "')  AND (ISNULL(dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinished,0)=0 )";
+                    _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate>'" + MiladyDay + "')";
                     break;
                 case (1):
                     _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinishedDate>'" + MiladyDay + "') AND (ISNULL(dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinished,0)=1 )";
@@ -853,7 +854,7 @@ namespace Telbelor.WinUI.Lists
                 case (0):
                     // Both ends are inclusive. If the first date is later than the second, no rows
                     // match.
-                    _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate>='" + MiladyDay1 + "')  AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate<='" + MiladyDay2 + "')  AND (ISNULL(dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinished,0)=0 )";
+                    _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate>='" + MiladyDay1 + "')  AND ( dbo.EdariSectionErjaaatOfSefareshChap.ErjaDate<='" + MiladyDay2 + "')";
                     break;
                 case (1):
                     _WhereDate = " AND ( dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinishedDate>='" + MiladyDay1 + "')  AND ( dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinishedDate<='" + MiladyDay2 + "')  AND (ISNULL(dbo.EdariSectionErjaaatOfSefareshChap.SefareshChapFinished,0)=1 )";
