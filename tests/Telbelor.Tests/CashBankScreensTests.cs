@@ -537,8 +537,9 @@ namespace Telbelor.Tests
         }
     
         // EditCheck_In_OutList's paid cheques: a paid cheque found by its number; its number changed through
-        // CheckEditForm to a leaf not in the account's chequebook is refused, to a free leaf is stored, and the
-        // chequebook follows (the old leaf freed, the new taken by the voucher).
+        // CheckEditForm to a leaf not in the account's chequebook is refused, to a free leaf is kept back while the
+        // confirmation is answered No, and stored once it is answered Yes, and the chequebook follows (the old leaf
+        // freed, the new taken by the voucher).
         [Fact]
         public void PaidChequeNumberCorrected()
         {
@@ -554,17 +555,22 @@ namespace Telbelor.Tests
             Get<TextBox>(list, "textBox_CheckNumber").Text = leaf;
             var grid = Get<DataGridView>(list, "dataGridView1");
             Select(grid, "CheckNumber", leaf);
+            string kept = null;
             Answer<CheckEditForm>(f =>
             {
                 Get<TextBox>(f, "textBox_CheckNumber").Text = leaf + "2";
                 Click(f, "uiButton1");
                 Assert.Contains(Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
                 Get<TextBox>(f, "textBox_CheckNumber").Text = free;
+                AnswerMessage(DialogResult.No);
+                Click(f, "uiButton1");
+                kept = new CheckDA().GetById(id).CheckNumber;
+                AnswerMessage(DialogResult.Yes);
                 Click(f, "uiButton1");
             });
-            AnswerMessage(DialogResult.Yes);
             Click(list, "uiButton1");
             list.Close();
+            Assert.Equal(leaf, kept);
             Assert.Equal(free, new CheckDA().GetById(id).CheckNumber);
             var book = new CheckNumbersDA();
             Assert.Equal((0, sanad), (book.GetByAccountIdAndCheckNumber(account, leaf).SanadId, book.GetByAccountIdAndCheckNumber(account, free).SanadId));

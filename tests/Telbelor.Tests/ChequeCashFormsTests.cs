@@ -141,7 +141,7 @@ namespace Telbelor.Tests
         }
 
         // A stored received cheque in the cheque correction list: CheckCommentForm stores its description; CheckEditForm
-        // refuses an empty cheque number, then stores the new number and due date.
+        // refuses an empty cheque number, then stores the new number and due date once its confirmation is answered Yes.
         [Fact]
         public void ReceivedChequeCorrectedAndDescribed()
         {
@@ -156,6 +156,15 @@ namespace Telbelor.Tests
                 refused = f.Visible;
                 Get<TextBox>(f, "textBox_CheckNumber").Text = "F" + Unique;
                 Get<Control>(f, "maskedEditBox_SarresidDate").Text = "1403/02/15";
+                EventHandler yes = null;
+                yes = (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
+                    if (box == null) return;
+                    Application.Idle -= yes;
+                    box.DialogResult = DialogResult.Yes;
+                };
+                Application.Idle += yes;
                 Click(f, "uiButton1");
             });
             On<CheckCommentForm>(f =>

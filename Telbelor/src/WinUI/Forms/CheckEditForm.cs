@@ -132,6 +132,10 @@ namespace Telbelor.WinUI.Forms
                 }
             }
 
+            // The edit is confirmed before it is saved; answered No, nothing is saved and the form
+            // stays open.
+            if (MsgBox.ShowMessage(0, "آیا از اصلاح این چک مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) != DialogResult.Yes)
+                return;
             Check_Data.SodoorDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_SodoorDate.Text);
             Check_Data.SarresidDate = m_CommonDA.ShamsiToMiladi(maskedEditBox_SarresidDate.Text);
             Check_Data.BackNumber = Convert.ToInt32(numericEditBox_BackNumber.Value);

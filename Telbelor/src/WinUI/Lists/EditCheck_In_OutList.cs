@@ -730,12 +730,10 @@ namespace Telbelor.WinUI.Lists
                 // The second argument tells the edit form whether the cheque is from the issued
                 // list.
                 Telbelor.WinUI.Forms.CheckEditForm FrmCheque = new Telbelor.WinUI.Forms.CheckEditForm(objCheck, radioButton_CheckOut.Checked);
+                // The edit form asks for the confirmation and saves before it answers OK.
                 if (FrmCheque.ShowDialog() == DialogResult.OK)
                 {
-                    if (MsgBox.ShowMessage(0, "آیا از اصلاح این چک مطمئن هستید ؟", " ", "بله", "خیر", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading) == DialogResult.Yes)
-                    {
-                        MsgBox.ShowMessage(0, "عملیات اصلاح با موفقیت انجام شد .", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    }
+                    MsgBox.ShowMessage(0, "عملیات اصلاح با موفقیت انجام شد .", " ", "تائید", "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     RefreshGrid();
                 } 
             }
