@@ -394,7 +394,7 @@ namespace Telbelor.Tests
         }
 
         // A finished print-order referral found by its referral date (the date type the list opens with) once the
-        // finished status is chosen.
+        // finished status is chosen, under a day-first culture (en-GB) too.
         [Fact]
         public void SefareshChapErjaFinishedFoundByReferralDate()
         {
@@ -409,7 +409,10 @@ namespace Telbelor.Tests
                 Get<RadioButton>(list, "radioButton_Finished").Checked = true;
                 Get<RadioButton>(list, "radioButton_Mosavi").Checked = true;
                 Set(list, "maskedEditBox_Mosavi", "1404/10/15");
-                Handler(list, "button_Mosavi_Click");
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                try { Handler(list, "button_Mosavi_Click"); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
                 Assert.Contains(erja, Get<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["EdariSectionErjaaatOfSefareshChapId"].Value)));
             }
         }

@@ -746,10 +746,9 @@ namespace Telbelor.WinUI.Lists
             string MiladyDay;
 
             DateTime MyDateTime = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mosavi.Text);
-            MiladyString = MyDateTime.ToString();
-            // Keeps the text before the first space of DateTime.ToString(), which is the date part
-            // in the current culture's format. SQL Server then parses that string as a date
-            // literal, so the machine's culture and the server's date reading must agree.
+            MiladyString = MyDateTime.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            // Keeps the text before the first space, the date part written as yyyyMMdd in the
+            // invariant culture, which the server reads the same whatever the machine's culture.
             MiladyDay = MiladyString.Substring(0, MiladyString.IndexOf(' '));
 
             //بر حسب تاریخ ارجاع
@@ -782,7 +781,7 @@ namespace Telbelor.WinUI.Lists
             string MiladyDay;
 
             DateTime MyDateTime = m_CommonDA.ShamsiToMiladi(maskedEditBox_Kamtar.Text);
-            MiladyString = MyDateTime.ToString();
+            MiladyString = MyDateTime.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             MiladyDay = MiladyString.Substring(0, MiladyString.IndexOf(' '));
 
             //بر حسب تاریخ ارجاع
@@ -810,7 +809,7 @@ namespace Telbelor.WinUI.Lists
             string MiladyDay;
 
             DateTime MyDateTime = m_CommonDA.ShamsiToMiladi(maskedEditBox_Bishtar.Text);
-            MiladyString = MyDateTime.ToString();
+            MiladyString = MyDateTime.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             MiladyDay = MiladyString.Substring(0, MiladyString.IndexOf(' '));
 
             //بر حسب تاریخ ارجاع
@@ -839,12 +838,12 @@ namespace Telbelor.WinUI.Lists
             string MiladyDay2;
 
             DateTime MyDateTime1 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn1.Text);
-            MiladyString1 = MyDateTime1.ToString();
+            MiladyString1 = MyDateTime1.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             MiladyDay1 = MiladyString1.Substring(0, MiladyString1.IndexOf(' '));
 
             DateTime MyDateTime2 = m_CommonDA.ShamsiToMiladi(maskedEditBox_Mabayn2.Text);
             // The second box sets the upper end of the range.
-            MiladyString2 = MyDateTime2.ToString();
+            MiladyString2 = MyDateTime2.ToString("yyyyMMdd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             MiladyDay2 = MiladyString2.Substring(0, MiladyString2.IndexOf(' '));
 
             //بر حسب تاریخ ارجاع
