@@ -379,8 +379,8 @@ namespace Telbelor.Tests
         }
 
         // InvoiceForm's "go to row" (its grid's menu) on a sale of two lines: the first line moved to row 2 comes after
-        // the second; a row number past the last line (3, the new-item row's) leaves the lines as they are; F3 saves
-        // both lines.
+        // the second, each line with its consumer price; a row number past the last line (3, the new-item row's) leaves
+        // the lines as they are; F3 saves both lines.
         [Fact]
         public void SaleLineMovedToChosenRow()
         {
@@ -388,6 +388,8 @@ namespace Telbelor.Tests
             var (anbar, p) = Product(db, Unique("ماش"), 2000);
             var (anbar2, q) = Product(db, Unique("کشمش"), 1500);
             int cust = Buyer(db, Unique("خريدار"));
+            db.Scalar("UPDATE Product SET MasrafkonandehPrice = 2500 WHERE ProductId = @p0", p.ProductId);
+            db.Scalar("UPDATE Product SET MasrafkonandehPrice = 1800 WHERE ProductId = @p0", q.ProductId);
             var list = new InvoiceList('F');
             Show(list, () =>
             {
@@ -407,6 +409,7 @@ namespace Telbelor.Tests
                         Call(f, "GotoCustomRow_Click", Field(f, "GotoCustomRow"), EventArgs.Empty);
                         Assert.Equal(new[] { q.ProductId.ToString(), p.ProductId.ToString() }, lines());
                     }
+                    Assert.Equal(new[] { 1800m, 2500m }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToDecimal(r.Cells["MasrafkonandehPrice"].Value)));
                     Settle(9000);
                     Click(f, "button2");
                 });

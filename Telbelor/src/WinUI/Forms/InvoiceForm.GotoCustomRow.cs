@@ -139,6 +139,7 @@ namespace Telbelor.WinUI.Forms
                         _InvoiceItemDataFirst.VasetehId = Convert.ToInt32(gridEX1.GetValue("VasetehId"));
                         _InvoiceItemDataFirst.SahmVaseteh = Convert.ToDecimal(gridEX1.GetValue("SahmVaseteh").ToString().Replace('/', '.'));
                         _InvoiceItemDataFirst.Porsant = Convert.ToDecimal(gridEX1.GetValue("Porsant").ToString().Replace('/', '.'));
+                        _InvoiceItemDataFirst.MasrafkonandehPrice = Convert.ToDecimal(gridEX1.GetValue("MasrafkonandehPrice").ToString().Replace('/', '.'));
 
                         //Second
                         gridEX1.Row = _GotoCustomRow._RowNumber - 1;
