@@ -182,8 +182,9 @@ namespace Telbelor.Tests
 
         // The menu defined on its page for the kiosk (its category and identifier shown on this computer), the kiosk
         // made as SpeedInvoiceList makes it, its account the Mellat terminal's (the kiosk's settings set directly: their
-        // page's Load fails on its built-in password). Two items tapped on its tiles; «ثبت» sends the amount to the
-        // terminal: "no approval" (-1) saves nothing, approval (100) saves the quick sale and its lines.
+        // page's Load fails on its built-in password). Two items tapped on its tiles; a comment with an added price
+        // chosen on a line raises its total and the payable; «ثبت» sends the amount to the terminal: "no approval" (-1)
+        // saves nothing, approval (100) saves the quick sale and its lines.
         [Fact]
         public void KioskSaleFromTheMenuPaidByCard()
         {
@@ -223,6 +224,13 @@ namespace Telbelor.Tests
                     Assert.Equal(new[] { "1", "2" }, tiles.Select(t => t.label_ProductName.Name));
                     foreach (var t in tiles) Call(t.label_ProductName, "OnClick", EventArgs.Empty);
                     Assert.Equal(17000m, Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(kiosk, "numericEditBox_GhabelePardakht").Value));
+                    // The comment's dialog answered as its button answers it (its buttons need the comment menu's layout
+                    // settings, which a new company has none of).
+                    var grid = Get<Janus.Windows.GridEX.GridEX>(kiosk, "gridEX1");
+                    grid.Row = 0;
+                    Answer<RestInvoiceCommentButtonsForm>(c => { c.myData = new RestInvoiceCommentDATA { RestInvoiceComment = Unique("تند"), PriceAddedValue = 500 }; c.DialogResult = DialogResult.OK; });
+                    Call(kiosk, "gridEX1_ColumnButtonClick", grid, new Janus.Windows.GridEX.ColumnActionEventArgs(grid.RootTable.Columns["Description"]));
+                    Assert.Equal(17500m, Convert.ToDecimal(Get<Janus.Windows.GridEX.EditControls.NumericEditBox>(kiosk, "numericEditBox_GhabelePardakht").Value));
 
                     POS_PC_v3.Transaction.Next = -1;
                     Get<Button>(kiosk, "button_Zakhireh").PerformClick();
@@ -234,7 +242,7 @@ namespace Telbelor.Tests
                 int id = (int)db.Scalar("SELECT ISNULL(MAX(SpeedInvoiceId), 0) FROM SpeedInvoice");
                 Assert.True(id > before);
                 var sale = new SpeedInvoiceDA().GetById(id);
-                Assert.Equal(('S', 17000m, accountId), (sale.InvoiceType, sale.TotalPrice, sale.BankAccountIdForCart));
+                Assert.Equal(('S', 17500m, accountId), (sale.InvoiceType, sale.TotalPrice, sale.BankAccountIdForCart));
                 Assert.Equal(new[] { (p.p.ProductId, 1m), (q.p.ProductId, 1m) }, sale.theSpeedInvoiceItem.Select(i => (i.ProductId, i.Few)).OrderBy(i => i.ProductId != p.p.ProductId));
             }
             finally

@@ -67,14 +67,15 @@ namespace Telbelor.WinUI.Forms
                                 gridEX1.SetValue("Description", frmHC.myData.RestInvoiceComment);
                             }
 
-                            // Only a positive added value changes the price. Here the subtotal is
-                            // only Few * Price, with no area, duration, discount or tax
-                            // recalculation. Example: Few 2, price 10 plus 3 gives a SubTotalPrice
-                            // of 26.
+                            // Only a positive added value changes the price. The line is then
+                            // worked out again as for a typed price (area or duration, discount,
+                            // tax and total), so the invoice total follows. Example: Few 2, price
+                            // 10 plus 3 gives a SubTotalPrice of 26.
                             if (frmHC.myData.PriceAddedValue > 0)
                             {
                                 gridEX1.SetValue("Price", FirstProductPrice + frmHC.myData.PriceAddedValue);
                                 gridEX1.SetValue("SubTotalPrice", Convert.ToDecimal(gridEX1.GetValue("Few").ToString().Replace('/', '.')) * Convert.ToDecimal(gridEX1.GetValue("Price").ToString().Replace('/', '.')));
+                                gridEX1_CellValueChanged(gridEX1, new Janus.Windows.GridEX.ColumnActionEventArgs(gridEX1.RootTable.Columns["Price"]));
                                 Refresh_NumericTotalPrice();
                                 WritePriceToCustomerDisplay(Convert.ToDecimal(numericEditBox_GhabelePardakht.Value));
                             }
