@@ -123,6 +123,28 @@ namespace Telbelor.Tests
             list.Dispose();
         }
 
+        // SanadList's edit of a voucher (ManualSanadForm) saved for later (its button1), its date unchanged: the voucher
+        // keeps its number.
+        [Fact]
+        public void VoucherEditedAndSavedForLaterKeepsItsNumber()
+        {
+            int id = Voucher(Unique("سند موقت"), DateTime.Today, 3000m);
+            var list = new SanadList();
+            var grid = Get<DataGridView>(list, "dataGridView1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
+            Answer<ManualSanadForm>(f =>
+            {
+                AnswerMessage(DialogResult.OK);
+                Click(f, "button1");
+                AnswerMessage(DialogResult.Yes);
+                f.Close();
+            });
+            Call(list, "اصلاحسندToolStripMenuItem_Click", null, EventArgs.Empty);
+            var saved = new Telbelor.DA.SanadDA().GetById(id);
+            Assert.Equal((900, 0, 2), (saved.SanadNumber1, saved.SanadNumber2, saved.StatusId));
+            list.Dispose();
+        }
+
         // SanadList's new automatic voucher (AutoMaliForm): a cash receipt from a customer, confirmed, is listed when the
         // form closes. AutoMaliForm's lock check refuses one open in nineteen (the form closes itself, and the refusal's
         // quit is taken): the list's New is clicked again then.

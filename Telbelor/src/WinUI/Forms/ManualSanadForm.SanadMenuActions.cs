@@ -440,10 +440,14 @@ namespace Telbelor.WinUI.Forms
                             return;
                         }
 
-                        // Editing an existing voucher also takes new numbers from its date, the
-                        // same as a new voucher does.
-                        mySanad_Data.SanadNumber1 = m_SanadDA.RetMaxSanadNumber1(mySanad_Data.SanadDate);
-                        mySanad_Data.SanadNumber2 = m_SanadDA.RetMaxSanadNumber2(mySanad_Data.SanadNumber1);
+                        // An edited voucher keeps its numbers; it takes new ones from its date, as
+                        // a new voucher does, only when its date has been changed.
+                        SanadDATA _SavedSanad = m_SanadDA.GetById(mySanad_Data.SanadId);
+                        if (_SavedSanad != null && _SavedSanad.SanadDate != mySanad_Data.SanadDate)
+                        {
+                            mySanad_Data.SanadNumber1 = m_SanadDA.RetMaxSanadNumber1(mySanad_Data.SanadDate);
+                            mySanad_Data.SanadNumber2 = m_SanadDA.RetMaxSanadNumber2(mySanad_Data.SanadNumber1);
+                        }
                         int Errors = 0;
                         // Any non-zero Errors value is reported as a change made by another user.
                         m_SanadDA.Update(mySanad_Data, out Errors);
