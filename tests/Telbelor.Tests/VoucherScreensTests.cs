@@ -124,16 +124,22 @@ namespace Telbelor.Tests
         }
 
         // SanadList's edit of a voucher (ManualSanadForm) saved for later (its button1), its date unchanged: the voucher
-        // keeps its number.
+        // keeps its number; the form, left empty for a new voucher, saves the next one (made like it) as a new voucher.
         [Fact]
         public void VoucherEditedAndSavedForLaterKeepsItsNumber()
         {
             int id = Voucher(Unique("سند موقت"), DateTime.Today, 3000m);
+            string next = Unique("سند بعدي");
             var list = new SanadList();
             var grid = Get<DataGridView>(list, "dataGridView1");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
             Answer<ManualSanadForm>(f =>
             {
+                AnswerMessage(DialogResult.OK);
+                Click(f, "button1");
+                Pick(id);
+                Click(f, "ساختسندمشابهToolStripMenuItem");
+                Get<TextBox>(f, "textBox1").Text = next;
                 AnswerMessage(DialogResult.OK);
                 Click(f, "button1");
                 AnswerMessage(DialogResult.Yes);
@@ -142,6 +148,7 @@ namespace Telbelor.Tests
             Call(list, "اصلاحسندToolStripMenuItem_Click", null, EventArgs.Empty);
             var saved = new Telbelor.DA.SanadDA().GetById(id);
             Assert.Equal((900, 0, 2), (saved.SanadNumber1, saved.SanadNumber2, saved.StatusId));
+            Assert.Equal(new[] { ("1010001", 0m, 3000m), ("1030001", 3000m, 0m) }, Saved(Convert.ToInt32(db.Scalar("SELECT SanadId FROM Sanad WHERE Comment = @p0", next))));
             list.Dispose();
         }
 

@@ -463,8 +463,8 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                     // The grid is emptied fully here (RowCount rather than RowCount-1), and then a
-                    // single blank row is added below. The form is then reset to today's date with
-                    // a new SanadDATA object, so the next save starts clean.
+                    // single blank row is added below. The form is then reset to a new voucher of
+                    // today's date with a new SanadDATA object, so the next save starts clean.
                     for (int i = this.gridEX1.RowCount, j = 0; j < i; j++)
                     {
                         this.gridEX1.Row = 0;
@@ -474,6 +474,7 @@ namespace Telbelor.WinUI.Forms
                         }
                     }
                     this.button1.Visible = true;
+                    NewMode = true;
                     this.maskedEditBox1.Text = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                     this.textBox1.Text = "";
                     mySanad_Data = new SanadDATA();
