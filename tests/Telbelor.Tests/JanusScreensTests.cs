@@ -151,6 +151,36 @@ namespace Telbelor.Tests
             Assert.Null(stored());
         }
 
+        // The same list: a received cheque whose drawer is a sarfasl (an opening cheque of a sarfasl) given a customer
+        // through the customer picker and saved is the customer's cheque, not a sarfasl's of the customer's number.
+        [Fact]
+        public void OpeningSarfaslChequeGivenACustomer()
+        {
+            string number = Unique("S").Replace(" ", "");
+            int customer = NewCustomer(Unique("صاحب چك")), bank = new BanksDA().Insert(new BanksDATA { BankName = Unique("ملت") });
+            int sarfasl = Convert.ToInt32(db.Scalar("SELECT MAX(SarfaslId) FROM Sarfasl"));
+            var da = new CheckDA();
+            Func<CheckDATA> stored = () => da.FindDTOAll(" Where DaryaftSanadId='1'").Select(id => da.GetById(id)).Single(c => c.CheckNumber == number);
+            SaveCheques('F', (f, grid) =>
+            {
+                grid.Row = grid.RowCount - 1;
+                Picked<CustomersList>(f, grid, "CustomerName", "CustomerId", customer);
+                Picked<BankList>(f, grid, "BankName", "BankId", bank);
+                grid.SetValue("SodoorDate", "1378/09/01");
+                grid.SetValue("SarresidDate", "1379/01/15");
+                grid.SetValue("CheckNumber", number);
+                grid.SetValue("AccountNumber", "4040");
+                grid.SetValue("Price", 650000m);
+            });
+            db.Scalar("UPDATE [Check] SET CustomerSourceId = 0, SarfaslSourceId = @p0 WHERE CheckNumber = @p1", sarfasl, number);
+            SaveCheques('F', (f, grid) =>
+            {
+                grid.Row = Enumerable.Range(0, grid.RowCount - 1).Single(i => { grid.Row = i; return Convert.ToString(grid.GetValue("CheckNumber")) == number; });
+                Picked<CustomersList>(f, grid, "CustomerName", "CustomerId", customer);
+            });
+            Assert.Equal((customer, 0), (stored().CustomerSourceId, stored().SarfaslSourceId));
+        }
+
         // The same list for last year's paid cheques: a leaf of our account's chequebook, paid to a customer (the payee
         // and the account picked as their cells are opened), saved under voucher 2.
         [Fact]

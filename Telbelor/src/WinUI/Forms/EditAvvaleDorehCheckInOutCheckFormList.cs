@@ -527,16 +527,24 @@ namespace Telbelor.WinUI.Forms
                                 cd = d_cd;
                                 // The stored record decides whether CustomerId holds a customer id
                                 // or a sarfasl id. The grid keeps only the number, so the existing
-                                // side is kept and the other side is left as stored.
+                                // side is kept and the other side is left as stored, unless a
+                                // sarfasl cheque's row holds another number: the pickers give
+                                // customers only, so that number is a customer picked for it.
                                 if (d_cd.CustomerSourceId > 0)
                                 {
                                     cd.CustomerSourceId = System.Convert.ToInt32(gridEX1.GetValue("CustomerId"));
                                     cd.theCustomerSource = m_CustomerDA.GetById(cd.CustomerSourceId);
                                 }
-                                else
+                                else if (System.Convert.ToInt32(gridEX1.GetValue("CustomerId")) == d_cd.SarfaslSourceId)
                                 {
                                     cd.SarfaslSourceId = System.Convert.ToInt32(gridEX1.GetValue("CustomerId"));
                                     cd.theSarfaslSource = m_SarfaslDA.GetById(cd.SarfaslSourceId);
+                                }
+                                else
+                                {
+                                    cd.SarfaslSourceId = 0;
+                                    cd.CustomerSourceId = System.Convert.ToInt32(gridEX1.GetValue("CustomerId"));
+                                    cd.theCustomerSource = m_CustomerDA.GetById(cd.CustomerSourceId);
                                 }
                             }
                             else
@@ -582,10 +590,16 @@ namespace Telbelor.WinUI.Forms
                                     cd.CustomerDestId = System.Convert.ToInt32(gridEX1.GetValue("CustomerId"));
                                     cd.theCustomerDest = m_CustomerDA.GetById(cd.CustomerDestId);
                                 }
-                                else
+                                else if (System.Convert.ToInt32(gridEX1.GetValue("CustomerId")) == d_cd.SarfaslDestId)
                                 {
                                     cd.SarfaslDestId = System.Convert.ToInt32(gridEX1.GetValue("CustomerId"));
                                     cd.theSarfaslDest = m_SarfaslDA.GetById(cd.SarfaslDestId);
+                                }
+                                else
+                                {
+                                    cd.SarfaslDestId = 0;
+                                    cd.CustomerDestId = System.Convert.ToInt32(gridEX1.GetValue("CustomerId"));
+                                    cd.theCustomerDest = m_CustomerDA.GetById(cd.CustomerDestId);
                                 }
                             }
                             else
