@@ -14,7 +14,8 @@ namespace Telbelor
     /// Builds the sales and sales-return summary for the date range. The table ends with three rows
     /// in this order: row 0 for sales (types F and R), row 1 for returns (type Y), and row 2 for
     /// the net, which is row 0 minus row 1. _UserId and _VasetehId filter only when they are above
-    /// zero. Every customer id in _MyCustomerList is excluded from every query.
+    /// zero. Every customer id in _MyCustomerList is excluded from every query. A failed query
+    /// shows its message and gives an empty table, so no summary is built from part of them.
     /// </summary>
     public KholasehFYWithDetail_DataSet  KholaseFYWithDetail(System.DateTime _StartDate,
                                                                    System.DateTime _EndDate,
@@ -122,9 +123,8 @@ namespace Telbelor
                 {
                     myCommand.Parameters.AddWithValue("@VasetehId", _VasetehId);
                 }
-                // Each block catches its own exception, shows the message and moves on. A failed
-                // query leaves its variables at their initial zero, and the report is still built
-                // from the rest.
+                // Each block catches its own exception, shows the message and returns an empty
+                // table, so no summary is shown with a failed query's part as zero.
                 try
                 {
                     myConnection.Open();
@@ -142,6 +142,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -201,6 +202,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -255,6 +257,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -262,7 +265,7 @@ namespace Telbelor
         // These lines assume the first fill returned both rows. Each branch of the UNION ALL is an
         // aggregate with no GROUP BY, so each yields exactly one row even when nothing matches.
         // Row 0 is always the sales branch and row 1 the return branch. If the fill threw, the
-        // message was shown and the table is empty, so Rows[0] throws here.
+        // message was shown and the empty table returned.
         myDS.Tables["KholasehFYWithDetailDT"].Rows[0]["SumFew"] = ForoshSumFew;
         myDS.Tables["KholasehFYWithDetailDT"].Rows[1]["SumFew"] = BargashtazForoshSumFew;
 
@@ -323,6 +326,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -377,6 +381,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -429,6 +434,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -481,6 +487,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -546,6 +553,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -608,6 +616,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -672,6 +681,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -730,14 +740,14 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
 
         #endregion
 
-        // Payment splits by method for each side. Each starts at zero, so a failed query reports
-        // zero for that method.
+        // Payment splits by method for each side. Each starts at zero.
         decimal ForoshSumFNaghd = new decimal(0);
         decimal ForoshSumFcart = new decimal(0);
         decimal ForoshSumFCheck = new decimal(0);
@@ -818,6 +828,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -894,6 +905,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -960,6 +972,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
@@ -1017,6 +1030,7 @@ namespace Telbelor
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return new KholasehFYWithDetail_DataSet();
                 }
             }
         }
