@@ -99,7 +99,7 @@ namespace Telbelor
                         @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                         @" WHERE     (dbo.Invoice.InvoiceType = 'F' OR " +
                         @" dbo.Invoice.InvoiceType = 'R') " +
-                        @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere +
+                        @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere +
                         @" union all " +
                         @" SELECT     'برگشت از فروش' AS ColType, " +
                         @" 0 AS SumFew, " +
@@ -111,7 +111,7 @@ namespace Telbelor
                         @" dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId INNER JOIN " +
                         @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                         @" WHERE     (dbo.Invoice.InvoiceType = 'Y' ) " +
-                        @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                        @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
 
                 myCommand.Parameters.Clear();
@@ -162,7 +162,7 @@ namespace Telbelor
                                             @" FROM         dbo.Invoice " +
                                             @" WHERE     (InvoiceType = 'F' OR " +
                                             @" InvoiceType = 'R') " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
                 else
@@ -172,7 +172,7 @@ namespace Telbelor
                                             @" INNER JOIN dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             @" WHERE     (InvoiceType = 'F' OR " +
                                             @" InvoiceType = 'R') " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
 
                 myCommand.Parameters.Clear();
@@ -219,7 +219,7 @@ namespace Telbelor
                     myCommand.CommandText = @"SELECT   COUNT(InvoiceId) AS BargashtazForoshSumFew " +
                                             @" FROM         dbo.Invoice " +
                                             @" WHERE     (InvoiceType = 'Y' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
                 else
                 {
@@ -227,7 +227,7 @@ namespace Telbelor
                                             @" FROM         dbo.Invoice " +
                                             @" INNER JOIN dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             @" WHERE     (InvoiceType = 'Y' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
 
 
@@ -287,7 +287,7 @@ namespace Telbelor
                                             @" FROM         dbo.Invoice " +
                                             @" WHERE     (dbo.Invoice.InvoiceType = 'F' OR " +
                                             @" dbo.Invoice.InvoiceType = 'R') " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
                 else
                 {
@@ -296,7 +296,7 @@ namespace Telbelor
                                             @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             @" WHERE     (dbo.Invoice.InvoiceType = 'F' OR " +
                                             @" dbo.Invoice.InvoiceType = 'R') " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
 
 
@@ -343,7 +343,7 @@ namespace Telbelor
                                             @" FROM         dbo.Invoice " +
                                             @" WHERE     (dbo.Invoice.InvoiceType = 'F' OR " +
                                             @" dbo.Invoice.InvoiceType = 'R') " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
                 else
                 {
@@ -352,7 +352,7 @@ namespace Telbelor
                                             @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             @" WHERE     (dbo.Invoice.InvoiceType = 'F' OR " +
                                             @" dbo.Invoice.InvoiceType = 'R') " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
 
                 myCommand.Parameters.Clear();
@@ -397,7 +397,7 @@ namespace Telbelor
                     myCommand.CommandText = @"SELECT     ISNULL(SUM(TotalDiscount), 0) AS TotalDiscount " +
                                             @" FROM         dbo.Invoice " +
                                             @" WHERE     (dbo.Invoice.InvoiceType = 'Y' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
                 else
                 {
@@ -405,7 +405,7 @@ namespace Telbelor
                                             @" FROM         dbo.Invoice INNER JOIN " +
                                             @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             @" WHERE     (dbo.Invoice.InvoiceType = 'Y' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
 
                 myCommand.Parameters.Clear();
@@ -450,7 +450,7 @@ namespace Telbelor
                     myCommand.CommandText = @"SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge " +
                                             @" FROM         dbo.Invoice " +
                                             @" WHERE     (dbo.Invoice.InvoiceType = 'Y' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
                 else
                 {
@@ -458,7 +458,7 @@ namespace Telbelor
                                             @" FROM         dbo.Invoice INNER JOIN " +
                                             @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             @" WHERE     (dbo.Invoice.InvoiceType = 'Y' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
                 }
 
                 myCommand.Parameters.Clear();
@@ -512,7 +512,7 @@ namespace Telbelor
                                             @" WHERE " +
                                             @" (dbo.Invoice.InvoiceType = 'F' OR " +
                                             @" dbo.Invoice.InvoiceType = 'R' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"') AND " +
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND " +
                                             @" (dbo.InvoiceItem.DiscountValue > 0) " + vWhere;
                 }
                 else
@@ -524,7 +524,7 @@ namespace Telbelor
                                             @" WHERE " +
                                             @" (dbo.Invoice.InvoiceType = 'F' OR " +
                                             @" dbo.Invoice.InvoiceType = 'R' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"') AND " +
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND " +
                                             @" (dbo.InvoiceItem.DiscountValue > 0) " + vWhere;
                 }
 
@@ -576,7 +576,7 @@ namespace Telbelor
                                             @" INNER JOIN dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
                                             @" WHERE " +
                                             @" (dbo.Invoice.InvoiceType = 'Y'  ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"') AND " +
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND " +
                                             @" (dbo.InvoiceItem.DiscountValue > 0) " + vWhere;
                 }
                 else
@@ -587,7 +587,7 @@ namespace Telbelor
                                             @" INNER JOIN dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             @" WHERE " +
                                             @" (dbo.Invoice.InvoiceType = 'Y'  ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"') AND " +
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND " +
                                             @" (dbo.InvoiceItem.DiscountValue > 0) " + vWhere;
                 }
 
@@ -640,7 +640,7 @@ namespace Telbelor
                                             @" WHERE " +
                                             @" (dbo.Invoice.InvoiceType = 'F' OR " +
                                             @" dbo.Invoice.InvoiceType = 'R' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"') AND " +
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND " +
                                             @" (TotalDiscount > 0) " + vWhere;
                 }
                 else
@@ -651,7 +651,7 @@ namespace Telbelor
                                             @" WHERE " +
                                             @" (dbo.Invoice.InvoiceType = 'F' OR " +
                                             @" dbo.Invoice.InvoiceType = 'R' ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"') AND " +
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND " +
                                             @" (TotalDiscount > 0) " + vWhere;
                 }
 
@@ -701,7 +701,7 @@ namespace Telbelor
                                             @" FROM         dbo.Invoice " +
                                             @" WHERE " +
                                             @" (dbo.Invoice.InvoiceType = 'Y'  ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"') AND " +
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND " +
                                             @" (TotalDiscount > 0) " + vWhere;
                 }
                 else
@@ -711,7 +711,7 @@ namespace Telbelor
                                             @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                                             @" WHERE " +
                                             @" (dbo.Invoice.InvoiceType = 'Y'  ) " +
-                                            @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"') AND " +
+                                            @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND " +
                                             @" (TotalDiscount > 0) " + vWhere;
                 }
 
@@ -771,7 +771,7 @@ namespace Telbelor
                     @" WHERE " +
                     @" (dbo.Invoice.InvoiceType = 'F' OR " +
                     @" dbo.Invoice.InvoiceType = 'R' ) " +
-                    @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                    @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
                 else
@@ -784,7 +784,7 @@ namespace Telbelor
                        @" WHERE " +
                        @" (dbo.Invoice.InvoiceType = 'F' OR " +
                        @" dbo.Invoice.InvoiceType = 'R' ) " +
-                       @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                       @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
 
@@ -849,7 +849,7 @@ namespace Telbelor
                     @" FROM         dbo.Invoice " +
                     @" WHERE " +
                     @" (dbo.Invoice.InvoiceType = 'Y' ) " +
-                    @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                    @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
                 else
@@ -861,7 +861,7 @@ namespace Telbelor
                        @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                        @" WHERE " +
                        @" (dbo.Invoice.InvoiceType = 'Y' ) " +
-                       @" AND (InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                       @" AND (InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
 
@@ -931,7 +931,7 @@ namespace Telbelor
                     @" WHERE " +
                     @" (dbo.Invoice.InvoiceType = 'F' OR " +
                     @" dbo.Invoice.InvoiceType = 'R' ) " +
-                    @" AND (dbo.Invoice.InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (dbo.Invoice.InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                    @" AND (dbo.Invoice.InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (dbo.Invoice.InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
                 else
@@ -943,7 +943,7 @@ namespace Telbelor
                        @" WHERE " +
                        @" (dbo.Invoice.InvoiceType = 'F' OR " +
                        @" dbo.Invoice.InvoiceType = 'R' ) " +
-                       @" AND (dbo.Invoice.InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (dbo.Invoice.InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                       @" AND (dbo.Invoice.InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (dbo.Invoice.InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
 
@@ -990,7 +990,7 @@ namespace Telbelor
                     @" FROM         dbo.Invoice " +
                     @" WHERE " +
                     @" (dbo.Invoice.InvoiceType = 'Y' ) " +
-                    @" AND (dbo.Invoice.InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (dbo.Invoice.InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                    @" AND (dbo.Invoice.InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (dbo.Invoice.InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
                 else
@@ -1001,7 +1001,7 @@ namespace Telbelor
                        @"  dbo.InvoiceVaseteh ON dbo.Invoice.InvoiceId = dbo.InvoiceVaseteh.InvoiceId " +
                        @" WHERE " +
                        @" (dbo.Invoice.InvoiceType = 'Y' ) " +
-                       @" AND (dbo.Invoice.InvoiceDate >= '" + System.Convert.ToString(_StartDate).Substring(0, 10) + @"') AND (dbo.Invoice.InvoiceDate <= '" + System.Convert.ToString(_EndDate).Substring(0, 10) + @"')" + vWhere;
+                       @" AND (dbo.Invoice.InvoiceDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"') AND (dbo.Invoice.InvoiceDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"')" + vWhere;
 
                 }
 

@@ -182,6 +182,35 @@ namespace Telbelor.Tests
                 shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
         }
 
+        // The same summary of the invoices, with its detail, where dates are written month first without leading zeros
+        // (en-US): the chosen user's sale and return of 1404/10/15 (2026-01-05), their counts and their credit parts.
+        [Fact]
+        public void SalesSummaryWithDetailInUsCulture()
+        {
+            int user = User();
+            Invoice('F', user, new DateTime(2026, 1, 5), 2, 30000);
+            Invoice('Y', user, new DateTime(2026, 1, 5), 1, 5000);
+            System.Data.DataSet shown = null;
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                using (var f = new KholaseForoshVaBarghastForm())
+                {
+                    Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                    Get<Control>(f, "maskedEditBox_StartDate").Text = "1404/10/15";
+                    Get<Control>(f, "maskedEditBox_EndDate").Text = "1404/10/15";
+                    Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
+                    Get<RadioButton>(f, "radioButton_Invoice").Checked = true;
+                    Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.KholasehFYWithDetailAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "ds"));
+                    Click(f, "uiButton1");
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(new[] { "فروش 1 60000 60000", "برگشت از فروش 1 5000 5000", "خالص 0 55000 55000" },
+                shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0") + " " + Convert.ToDecimal(r["SumFNesieh"]).ToString("0")));
+        }
+
         // The users' sales report: today's sales of the chosen user, item by item, in the layout-and-preview form's
         // preview.
         [Fact]
