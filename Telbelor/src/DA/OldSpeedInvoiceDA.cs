@@ -877,6 +877,7 @@ namespace Telbelor.DA
                 catch (Exception E)
                 {
                     MessageBox.Show(E.Message);
+                    return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                 }
             }
 
@@ -932,6 +933,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -984,6 +986,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1043,6 +1046,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1094,6 +1098,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1145,6 +1150,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1194,6 +1200,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1263,6 +1270,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1323,6 +1331,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1378,6 +1387,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1430,6 +1440,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1502,6 +1513,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1570,6 +1582,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1620,6 +1633,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1670,6 +1684,7 @@ namespace Telbelor.DA
                     catch (Exception E)
                     {
                         MessageBox.Show(E.Message);
+                        return new WinUI.Forms.DataSet.KholasehFYWithDetail_DataSet();
                     }
                 }
             }

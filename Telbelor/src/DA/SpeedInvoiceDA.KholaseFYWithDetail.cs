@@ -162,7 +162,8 @@ namespace Telbelor.DA
                     }
                 }
             }
-            // The invoice counts default to 0 and keep that value if their queries fail.
+            // The invoice counts default to 0. A failed query below shows its message and returns an
+            // empty dataset, so no summary is shown with its part as 0.
             int SumFew = 0;
             int SumFewb = 0;
             //تعداد فاکتور فروش
@@ -226,6 +227,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -284,6 +286,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -294,7 +297,7 @@ namespace Telbelor.DA
             dt.Tables["KholasehFYWithDetailDT"].Rows[1]["SumFew"] = SumFewb;
 
             // Invoice-level discount and charge totals, with sales and returns (the B suffix) kept
-            // apart. Each stays 0 if its query fails.
+            // apart. Each starts at 0.
             var TakhfifKolli = decimal.Zero;
             var TakhfifKolliB = decimal.Zero;
             var EzafatKolli = decimal.Zero;
@@ -359,6 +362,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -419,6 +423,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -477,6 +482,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -535,6 +541,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -608,6 +615,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -673,6 +681,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -736,6 +745,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -797,6 +807,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -879,6 +890,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -960,6 +972,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
@@ -1024,6 +1037,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
 
                 }
@@ -1083,6 +1097,7 @@ namespace Telbelor.DA
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        return new KholasehFYWithDetail_DataSet();
                     }
                 }
             }
