@@ -30,7 +30,7 @@ namespace Telbelor.DA
                    _ConSTR = "Data Source=" + serverName + "\\" + InstanceName + ";Initial Catalog=OnlineSales;Integrated Security=False;User Id=" + userId + ";Password=" + password + ";";
            }
        }
-       public void UpdateVatInAutoSabtSpeedInvoiceInDibal(int _ScaleNo, int _Receipt, string _Date)
+       public bool UpdateVatInAutoSabtSpeedInvoiceInDibal(int _ScaleNo, int _Receipt, string _Date)
        {
            using (SqlConnection myConnection = new SqlConnection(_ConSTR))
            {
@@ -45,10 +45,12 @@ namespace Telbelor.DA
                    {
                        myConnection.Open();
                        theCommand.ExecuteNonQuery();
+                       return true;
                    }
                    catch (Exception ex)
                    {
                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                       return false;
                    }
                }
            }

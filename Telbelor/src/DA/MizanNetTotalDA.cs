@@ -463,9 +463,10 @@ namespace Telbelor.DA
         }
         /// <summary>
         /// Marks every total of the scale as auto-invoiced and links it to the invoice. After that,
-        /// GetMizanNetTotalForAutoSabt no longer returns them. Errors are shown and not rethrown.
+        /// GetMizanNetTotalForAutoSabt no longer returns them. Errors are shown and not rethrown;
+        /// false tells the caller that the totals stay unmarked.
         /// </summary>
-        public void UpdateVatInAutoSabtSpeedInvoiceInDiji(int ScaleID, int SpeedInvoiceId)
+        public bool UpdateVatInAutoSabtSpeedInvoiceInDiji(int ScaleID, int SpeedInvoiceId)
         {
             using (SqlConnection theConnection = new SqlConnection(_ConSTR))
             {
@@ -483,11 +484,12 @@ namespace Telbelor.DA
                     {
                         theConnection.Open();
                         theCommand.ExecuteNonQuery();
-
+                        return true;
                     }
                     catch (Exception Err)
                     {
                         MessageBox.Show(Err.Message);
+                        return false;
                     }
                 }
             }

@@ -325,10 +325,12 @@ namespace Telbelor.WinUI.Lists
                     m_SpeedInvoice.StatusId = 1;
 
                     int Id_SpeedInvoice = m_SpeedInvoiceDA.Insert(m_SpeedInvoice);
-                    // The scale rows are marked only when Insert returns a positive id.
+                    // The scale rows are marked only when Insert returns a positive id. Rows left
+                    // unmarked would be invoiced again on the next tick, so their invoice is taken back.
                     if (Id_SpeedInvoice > 0)
                     {
-                        dibalScaleSalesDA.UpdateVatInAutoSabtSpeedInvoiceInDibal(ScaleNo, Receipt, date);
+                        if (!dibalScaleSalesDA.UpdateVatInAutoSabtSpeedInvoiceInDibal(ScaleNo, Receipt, date))
+                            m_SpeedInvoiceDA.Delete(Id_SpeedInvoice);
                     }
 
 
@@ -601,8 +603,10 @@ namespace Telbelor.WinUI.Lists
                     if (Id_SpeedInvoice > 0)
                     {
                         // Marks by scale id and the new invoice id, not by receipt number and
-                        // date.
-                        mizanNetTotalDA.UpdateVatInAutoSabtSpeedInvoiceInDiji(L1[index].ScaleID, Id_SpeedInvoice);
+                        // date. Totals left unmarked would be invoiced again on the next tick, so
+                        // their invoice is taken back.
+                        if (!mizanNetTotalDA.UpdateVatInAutoSabtSpeedInvoiceInDiji(L1[index].ScaleID, Id_SpeedInvoice))
+                            m_SpeedInvoiceDA.Delete(Id_SpeedInvoice);
                     }
 
 
