@@ -152,7 +152,8 @@ namespace Telbelor.Tests
         }
 
         // The sales and returns summary of the quick sales, with its detail, where dates are written month first without
-        // leading zeros (en-US): the chosen user's quick sale of 1404/10/15 (2026-01-05) is its sales.
+        // leading zeros (en-US): the chosen user's quick sale of 1404/10/15 (2026-01-05) is its sales, in the quick sales
+        // and in their archive alike.
         [Fact]
         public void QuickSalesSummaryWithDetailInUsCulture()
         {
@@ -161,25 +162,30 @@ namespace Telbelor.Tests
             int speed = (int)db.Scalar("INSERT INTO SpeedInvoice (BankAccountIdForCart, Bon, CustomerId, Description, Fcart, FewGuest, FNaghd, FNesieh, GerdShodeh, InvoiceType, Personeli, SaveFlag, SharjRFID, ShiftId, StartDate, StartTime, StatusId, SubTotalPrice, SumAvarez, SumMaliat, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId) " +
                 "VALUES (0, 0, @p0, N'', 0, 0, 50000, 0, 0, N'S', 0, 1, 0, 0, @p1, N'10:00', 1, 50000, 0, 0, 0, 0, 50000, 2, @p2) SELECT CAST(SCOPE_IDENTITY() AS int)", Customer("مشتري"), new DateTime(2026, 1, 5), user);
             db.Scalar("INSERT INTO SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, PurchasePrice, AvePurchasePrice) VALUES (@p0, @p1, @p2, @p3, 1, 1, 2, 2, 25000, 50000, 50000, 0, 0, 0, 0, 0, 0)", speed, anbar, p.ProductId, p.ProductCode);
-            System.Data.DataSet shown = null;
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-            try
+            db.Scalar("INSERT INTO OldSpeedInvoice (SpeedInvoiceId, CustomerId, DeskNumber, Description, Fcart, FNaghd, FNesieh, InvoiceType, StartDate, StartTime, StatusId, SubTotalPrice, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId, FewGuest) VALUES (@p0, @p1, 0, N'', 0, 50000, 0, N'S', @p2, N'10:00', 1, 50000, 0, 0, 50000, 2, @p3, 0)", speed, Customer("مشتري"), new DateTime(2026, 1, 5), user);
+            db.Scalar("INSERT INTO OldSpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, StartDate, StartTime) VALUES (@p0, @p1, @p2, @p3, 1, 1, 2, 2, 25000, 50000, 50000, 0, 0, 0, 0, @p4, N'10:00')", speed, anbar, p.ProductId, p.ProductCode, new DateTime(2026, 1, 5));
+            foreach (string source in new[] { "radioButton_SpeedInvoice", "radioButton_OldSpeedInvoice" })
             {
-                using (var f = new KholaseForoshVaBarghastForm())
+                System.Data.DataSet shown = null;
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                try
                 {
-                    Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
-                    Get<Control>(f, "maskedEditBox_StartDate").Text = "1404/10/15";
-                    Get<Control>(f, "maskedEditBox_EndDate").Text = "1404/10/15";
-                    Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
-                    Get<RadioButton>(f, "radioButton_SpeedInvoice").Checked = true;
-                    Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.KholasehFYWithDetailAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "ds"));
-                    Click(f, "uiButton1");
+                    using (var f = new KholaseForoshVaBarghastForm())
+                    {
+                        Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
+                        Get<Control>(f, "maskedEditBox_StartDate").Text = "1404/10/15";
+                        Get<Control>(f, "maskedEditBox_EndDate").Text = "1404/10/15";
+                        Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
+                        Get<RadioButton>(f, source).Checked = true;
+                        Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.KholasehFYWithDetailAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "ds"));
+                        Click(f, "uiButton1");
+                    }
                 }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
+                Assert.Equal(new[] { "فروش 50000", "برگشت از فروش 0", "خالص 50000" },
+                    shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
             }
-            finally { Thread.CurrentThread.CurrentCulture = culture; }
-            Assert.Equal(new[] { "فروش 50000", "برگشت از فروش 0", "خالص 50000" },
-                shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
         }
 
         // The same summary of the invoices, with its detail, where dates are written month first without leading zeros

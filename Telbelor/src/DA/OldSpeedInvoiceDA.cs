@@ -813,8 +813,8 @@ namespace Telbelor.DA
                      + "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceItem.StartTime "
                      + " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR "
                      + "  dbo.OldSpeedInvoice.InvoiceType = 'D') "
-                     + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                     + "  AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                     + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                     + "  AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                      + Criteria +
                         " union all " +
                       "SELECT     'برگشت از فروش' AS ColType,  0 AS SumFew,  isnull(SUM(dbo.OldSpeedInvoiceItem.SubTotalPrice) ,0) AS SumSubTotalPrice,  isnull(SUM(dbo.OldSpeedInvoiceItem.DiscountValue) ,0) AS SumTakhfifSatrii,  isnull(SUM(dbo.OldSpeedInvoiceItem.Maliat) ,0) AS SumMaliati, "
@@ -824,8 +824,8 @@ namespace Telbelor.DA
                      +  "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceItem.StartDate AND "
                      +  "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceItem.StartTime "
                      + " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) "
-                     + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                     + "  AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                     + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                     + "  AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
 
@@ -840,8 +840,8 @@ namespace Telbelor.DA
                      + "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime "
                      + " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR "
                      + "  dbo.OldSpeedInvoice.InvoiceType = 'D') "
-                     + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                     + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                     + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                     + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                      + Criteria +
                         " union all " +
                       "SELECT     'برگشت از فروش' AS ColType,  0 AS SumFew,  isnull(SUM(dbo.OldSpeedInvoiceItem.SubTotalPrice) ,0) AS SumSubTotalPrice,  isnull(SUM(dbo.OldSpeedInvoiceItem.DiscountValue) ,0) AS SumTakhfifSatrii,  isnull(SUM(dbo.OldSpeedInvoiceItem.Maliat) ,0) AS SumMaliati, "
@@ -854,8 +854,8 @@ namespace Telbelor.DA
                      + "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND "
                      + "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime "
                      + " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) "
-                     + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                     + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                     + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                     + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                      + Criteria + "";
 
                 myCommand.Parameters.Clear();
@@ -893,8 +893,8 @@ namespace Telbelor.DA
                         myCommand.CommandText = "SELECT  COUNT(SpeedInvoiceId) AS ForoshSumFew "
                         + " FROM         dbo.OldSpeedInvoice  "
                          + " WHERE     (InvoiceType = 'S' OR  InvoiceType = 'D') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                    + Criteria + "";
 
                     else
@@ -904,8 +904,8 @@ namespace Telbelor.DA
                     + "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND "
                     + "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime "
                           + " WHERE     (InvoiceType = 'S' OR  InvoiceType = 'D') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                    + Criteria + "";
 
 
@@ -948,8 +948,8 @@ namespace Telbelor.DA
                         myCommand.CommandText = "SELECT   COUNT(SpeedInvoiceId) AS BargashtazForoshSumFew "
                       + " FROM         dbo.OldSpeedInvoice  "
                      + " WHERE     (InvoiceType = 'W' ) "
-                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
                     else
                         myCommand.CommandText = "SELECT   COUNT(dbo.OldSpeedInvoice.SpeedInvoiceId) AS BargashtazForoshSumFew "
@@ -958,8 +958,8 @@ namespace Telbelor.DA
                      + "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND "
                      + "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime "
                          + " WHERE     (InvoiceType = 'W' ) "
-                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
                     myCommand.Parameters.Clear();
@@ -1008,8 +1008,8 @@ namespace Telbelor.DA
                         myCommand.CommandText = "SELECT     ISNULL(SUM(TotalDiscount), 0) AS TotalDiscount " +
                         " FROM         dbo.OldSpeedInvoice  WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR "
                         + "  dbo.OldSpeedInvoice.InvoiceType = 'D') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                    + Criteria + "";
 
                     else
@@ -1020,8 +1020,8 @@ namespace Telbelor.DA
                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
                              " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR "
                         + "  dbo.OldSpeedInvoice.InvoiceType = 'D') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
                     myCommand.Parameters.Clear();
@@ -1061,8 +1061,8 @@ namespace Telbelor.DA
                         myCommand.CommandText = "SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge" +
                         " FROM         dbo.OldSpeedInvoice  WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR "
                         + "  dbo.OldSpeedInvoice.InvoiceType = 'D') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                    + Criteria + "";
                     else
                         myCommand.CommandText = "SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge " +
@@ -1072,8 +1072,8 @@ namespace Telbelor.DA
                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
                              " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'S' OR "
                         + "  dbo.OldSpeedInvoice.InvoiceType = 'D') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
                     myCommand.Parameters.Clear();
                     if (_UserId > 0)
@@ -1113,8 +1113,8 @@ namespace Telbelor.DA
                     if (_VasetehId == 0)
                         myCommand.CommandText =  "SELECT     ISNULL(SUM(TotalDiscount), 0) AS TotalDiscount" +
                         " FROM         dbo.OldSpeedInvoice  WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) "
-                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                    + Criteria + "";
                     else
                         myCommand.CommandText = "SELECT     ISNULL(SUM(TotalDiscount), 0) AS TotalDiscount " +
@@ -1123,8 +1123,8 @@ namespace Telbelor.DA
                               "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND " +
                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
                              " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) "
-                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
                     myCommand.Parameters.Clear();
@@ -1164,8 +1164,8 @@ namespace Telbelor.DA
                     if (_VasetehId == 0)
                         myCommand.CommandText = "SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge" +
                         " FROM         dbo.OldSpeedInvoice  WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) "
-                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                      + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                    + Criteria + "";
                     else
                         myCommand.CommandText = "SELECT     ISNULL(SUM(TotalCharge), 0) AS TotalCharge " +
@@ -1174,8 +1174,8 @@ namespace Telbelor.DA
                               "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND " +
                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
                              " WHERE     (dbo.OldSpeedInvoice.InvoiceType = 'W' ) "
-                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
                     myCommand.Parameters.Clear();
@@ -1229,8 +1229,8 @@ namespace Telbelor.DA
             "  AND  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceItem.StartDate AND " +
             "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceItem.StartTime " +
             " WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
-            " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+            " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                       + " AND  (dbo.OldSpeedInvoiceItem.DiscountValue > 0) "
                     + Criteria + "";
                     else
@@ -1244,8 +1244,8 @@ namespace Telbelor.DA
             "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND " +
             "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
             " WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
-            " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+            " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                       + " AND  (dbo.OldSpeedInvoiceItem.DiscountValue > 0) "
                     + Criteria + "";
                     myCommand.Parameters.Clear();
@@ -1289,8 +1289,8 @@ namespace Telbelor.DA
             "  AND  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceItem.StartDate AND " +
             "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceItem.StartTime " +
             " WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W'  ) " +
-            " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+            " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                       + " AND  (dbo.OldSpeedInvoiceItem.DiscountValue > 0) "
                     + Criteria + "";
 
@@ -1304,8 +1304,8 @@ namespace Telbelor.DA
             "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND " +
             "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
             " WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W'  ) " +
-            " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+            " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                       + " AND  (dbo.OldSpeedInvoiceItem.DiscountValue > 0) "
                     + Criteria + "";
                     myCommand.Parameters.Clear();
@@ -1351,8 +1351,8 @@ namespace Telbelor.DA
                         myCommand.CommandText = "SELECT     COUNT(SpeedInvoiceId) AS SumFewInvoiceFWithTotalDiscount " +
             " FROM         (SELECT     SpeedInvoiceId, StartDate, StartTime  " +
             "  FROM         dbo.OldSpeedInvoice  "+
-            "  WHERE     (InvoiceType = 'S' OR InvoiceType = 'D') AND  (StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')  AND (TotalDiscount > 0)"
+            "  WHERE     (InvoiceType = 'S' OR InvoiceType = 'D') AND  (StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (TotalDiscount > 0)"
                       + Criteria + "" + "  GROUP BY SpeedInvoiceId, StartDate, StartTime" + ") AS derivedtbl_1 ";
                     else
                         myCommand.CommandText = "SELECT     COUNT(SpeedInvoiceId) AS SumFewInvoiceFWithTotalDiscount " +
@@ -1361,8 +1361,8 @@ namespace Telbelor.DA
             "  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND " +
             "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND " +
             "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime "+
-        " WHERE     (InvoiceType = 'S' OR InvoiceType = 'D') AND  (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')  AND (TotalDiscount > 0)"
+        " WHERE     (InvoiceType = 'S' OR InvoiceType = 'D') AND  (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (TotalDiscount > 0)"
                       + Criteria + "" + "  GROUP BY dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime" + ") AS derivedtbl_1 ";
                     myCommand.Parameters.Clear();
                     if (_UserId > 0)
@@ -1404,8 +1404,8 @@ namespace Telbelor.DA
                     if (_VasetehId == 0)
                         myCommand.CommandText = "SELECT     COUNT(SpeedInvoiceId) AS SumFewInvoiceYWithTotalDiscount " +
             " FROM         (SELECT     SpeedInvoiceId, StartDate, StartTime  " +
-            "  FROM         dbo.OldSpeedInvoice   WHERE     (InvoiceType = 'W') AND  (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')  AND (TotalDiscount > 0)"
+            "  FROM         dbo.OldSpeedInvoice   WHERE     (InvoiceType = 'W') AND  (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (TotalDiscount > 0)"
                       + Criteria + "" + "  GROUP BY SpeedInvoiceId, StartDate, StartTime" + ") AS derivedtbl_1 ";
                     else
                         myCommand.CommandText = "SELECT     COUNT(SpeedInvoiceId) AS SumFewInvoiceYWithTotalDiscount " +
@@ -1414,8 +1414,8 @@ namespace Telbelor.DA
                             "  dbo.OldSpeedInvoiceVaseteh ON dbo.OldSpeedInvoice.SpeedInvoiceId = dbo.OldSpeedInvoiceVaseteh.SpeedInvoiceId AND " +
                             "  dbo.OldSpeedInvoice.StartDate = dbo.OldSpeedInvoiceVaseteh.StartDate AND " +
                             "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
-                            "  WHERE     (InvoiceType = 'W') AND  (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                               + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "')  AND (TotalDiscount > 0)"
+                            "  WHERE     (InvoiceType = 'W') AND  (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                               + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND (TotalDiscount > 0)"
                               + Criteria + "" + "  GROUP BY dbo.OldSpeedInvoice.SpeedInvoiceId, dbo.OldSpeedInvoice.StartDate, dbo.OldSpeedInvoice.StartTime" + ") AS derivedtbl_1 ";
                     myCommand.Parameters.Clear();
                     if (_UserId > 0)
@@ -1460,8 +1460,8 @@ namespace Telbelor.DA
                         " ISNULL(SUM(Fcart), 0) AS SumFcart, " +
                         " 0 AS SumFCheck, ISNULL(SUM(FNesieh), 0) AS SumFNesieh " +
                         " FROM         dbo.OldSpeedInvoice  WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
-                      " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
                     else
                         myCommand.CommandText = "SELECT     ISNULL(SUM(FNaghd), 0) AS SumFNaghd, " +
@@ -1473,8 +1473,8 @@ namespace Telbelor.DA
            "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
 
                              "  WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
-                           " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                           " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
                     myCommand.Parameters.Clear();
@@ -1529,8 +1529,8 @@ namespace Telbelor.DA
            " ISNULL(SUM(Fcart), 0) AS SumYcart, " +
            " 0 AS SumYCheck, ISNULL(SUM(FNesieh), 0) AS SumYNesieh " +
            " FROM         dbo.OldSpeedInvoice  WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
-         " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+         " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
                     else
                         myCommand.CommandText = "SELECT     ISNULL(SUM(FNaghd), 0) AS SumYNaghd, " +
@@ -1542,8 +1542,8 @@ namespace Telbelor.DA
           "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
 
                             "  WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
-                          " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                          " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
                     myCommand.Parameters.Clear();
@@ -1596,8 +1596,8 @@ namespace Telbelor.DA
                     if (_VasetehId == 0)
                         myCommand.CommandText = "SELECT     ISNULL(SUM(GerdShodeh), 0) AS SumFGerdShodeh " +
                         " FROM         dbo.OldSpeedInvoice  WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
-                      " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
                     else
                         myCommand.CommandText = "SELECT     ISNULL(SUM(GerdShodeh), 0) AS SumFGerdShodeh " +
@@ -1607,8 +1607,8 @@ namespace Telbelor.DA
                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
 
                                 "  WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'D' ) " +
-                              " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                              " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
                     myCommand.Parameters.Clear();
@@ -1647,8 +1647,8 @@ namespace Telbelor.DA
                     if (_VasetehId == 0)
                         myCommand.CommandText = "SELECT     ISNULL(SUM(GerdShodeh), 0) AS SumYGerdShodeh " +
                         " FROM         dbo.OldSpeedInvoice  WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
-                      " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                      " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
                     else
                         myCommand.CommandText = "SELECT     ISNULL(SUM(GerdShodeh), 0) AS SumYGerdShodeh " +
@@ -1658,8 +1658,8 @@ namespace Telbelor.DA
                               "  dbo.OldSpeedInvoice.StartTime = dbo.OldSpeedInvoiceVaseteh.StartTime " +
 
                                 "  WHERE  (dbo.OldSpeedInvoice.InvoiceType = 'W' ) " +
-                              " AND (dbo.OldSpeedInvoice.StartDate >= '" + Convert.ToString(_StartDate).Substring(0, 10) + "') "
-                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + Convert.ToString(_EndDate).Substring(0, 10) + "') "
+                              " AND (dbo.OldSpeedInvoice.StartDate >= '" + _StartDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
+                       + " AND (dbo.OldSpeedInvoice.StartDate <= '" + _EndDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "') "
                     + Criteria + "";
 
                     myCommand.Parameters.Clear();
