@@ -565,12 +565,12 @@ namespace Telbelor.Tests
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var settings = new SoftwareSettingDA();
-            // no column count saved (0), as in a new company
-            var layout = new[] { ("FewColInRestMenu", 0), ("FontSizeInRestMenu", 9), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25), ("FewPrintCustomer", 1), ("FewPrintBoofeh", 2) };
+            // no column count or menu font saved (0, no name), as in a new company
+            var layout = new[] { ("FewColInRestMenu", 0), ("FontSizeInRestMenu", 0), ("ButtonWitdhInRestMenu", 100), ("HeightButtonInRestMenu", 25), ("FewPrintCustomer", 1), ("FewPrintBoofeh", 2) };
             var kept = layout.Select(x => (x.Item1, settings.GetIdByName(x.Item1))).ToArray();
             string font = settings.GetStringByName("FontNameInRestMenu");
             foreach (var (name, value) in layout) settings.UpdateId(name, value);
-            settings.UpdateString("FontNameInRestMenu", "Tahoma");
+            settings.UpdateString("FontNameInRestMenu", "");
             bool split = settings.GetBoolByName("RestFoodTafkik");
             // the order's slips go to this computer's cashier and buffet printers, a CUPS PDF queue on A4
             var pcs = new MyPcDefaultDA();

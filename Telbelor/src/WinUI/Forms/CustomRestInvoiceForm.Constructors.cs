@@ -403,6 +403,14 @@ namespace Telbelor.WinUI.Forms
                 // A setting of 0 (none saved) means 3 columns, as the settings page shows it.
                 if (_TotalFewCol == 0)
                     _TotalFewCol = 3;
+                // No font saved (no name or a size of 0) means black Tahoma 8, as the settings page shows it.
+                if (_FontName.Trim() == "" || _FontSize == 0)
+                {
+                    _FontName = "Tahoma";
+                    _FontStyle = "Regular";
+                    _FontSize = 8;
+                    _FontColor = Color.Black.ToArgb();
+                }
 
 
 
