@@ -120,10 +120,11 @@ namespace Telbelor.Tests
         }
 
         // The menu defined on its page (a category, a tab in it with two products on its buttons, shown on this
-        // computer; the layout saved where the sale screens read it), then a restaurant invoice as HomePage's
-        // restaurant invoices open it (RestInvoiceList(true) New -> InvoiceForm('R')): its category and tab show the
-        // two buttons; tapped as 1, 2, 1 the lines are 2 of the first and 1 of the second; paid in cash and saved
-        // (F11's button): the invoice and its lines read back.
+        // computer; the layout saved where the sale screens read it, then its column count as in a new company, 0,
+        // which is 3 a row, as the page shows it), then a restaurant invoice as HomePage's restaurant invoices open it
+        // (RestInvoiceList(true) New -> InvoiceForm('R')): its category and tab show the two buttons; tapped as 1, 2, 1
+        // the lines are 2 of the first and 1 of the second; paid in cash and saved (F11's button): the invoice and its
+        // lines read back.
         [Fact]
         public void RestaurantSaleFromTheMenuDefinedOnItsPage()
         {
@@ -139,10 +140,12 @@ namespace Telbelor.Tests
             bool one = pcs.GetBoolByName(Pc, "FewOneAtInvoice"), sum = pcs.GetBoolByName(Pc, "SumTekrariInOwnRow");
             pcs.UpdateBool(Pc, "FewOneAtInvoice", true);
             pcs.UpdateBool(Pc, "SumTekrariInOwnRow", true);
+            var settings = new SoftwareSettingDA();
             try
             {
                 Assert.True(new MyPcDefaultDA().GetBoolByName(Pc, "UseMenuInRestInvoice"));
-                Assert.Equal(3, new SoftwareSettingDA().GetIdByName("FewColInRestMenu"));
+                Assert.Equal(3, settings.GetIdByName("FewColInRestMenu"));
+                settings.UpdateId("FewColInRestMenu", 0);
                 var list = new Telbelor.WinUI.Lists.RestInvoiceList(true);
                 Show(list, () =>
                 {
@@ -176,6 +179,7 @@ namespace Telbelor.Tests
             {
                 pcs.UpdateBool(Pc, "FewOneAtInvoice", one);
                 pcs.UpdateBool(Pc, "SumTekrariInOwnRow", sum);
+                settings.UpdateId("FewColInRestMenu", 3);
                 Remove(tab, shenaseh, category);
             }
         }

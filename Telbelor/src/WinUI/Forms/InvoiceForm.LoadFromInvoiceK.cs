@@ -367,6 +367,9 @@ namespace Telbelor.WinUI.Forms
                 var newButtonHeight = m_SoftwareSettingDA.GetIdByName("HeightButtonInRestMenu");
 
                 var newFewCol = m_SoftwareSettingDA.GetIdByName("FewColInRestMenu");
+                // A setting of 0 (none saved) means 3 columns, as the settings page shows it.
+                if (newFewCol == 0)
+                    newFewCol = 3;
 
                 int buttonx;
                 // Every tab starts laying out its buttons from the first menu tab's Left and Top.
@@ -435,8 +438,7 @@ namespace Telbelor.WinUI.Forms
                     buttonx = buttonx + b.Size.Width + 3;
                     var mychect = 0;
                     // After every newFewCol buttons the layout wraps to a new row. With newFewCol
-                    // 4, the wrap comes after j = 3, 7 and so on. newFewCol must be positive,
-                    // since 0 throws on division.
+                    // 4, the wrap comes after j = 3, 7 and so on.
                     Math.DivRem(j + 1, newFewCol, out mychect);
                     if (mychect == 0)
                     {

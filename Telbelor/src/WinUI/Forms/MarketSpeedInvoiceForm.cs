@@ -196,6 +196,9 @@ namespace Telbelor.WinUI.Forms
                     var ButtonWitdh = m_SoftwareSettingDA.GetIdByName("ButtonWitdhInRestMenu");
                     var HeightButton = m_SoftwareSettingDA.GetIdByName("HeightButtonInRestMenu");
                     var FewCol = m_SoftwareSettingDA.GetIdByName("FewColInRestMenu");
+                    // A setting of 0 (none saved) means 3 columns, as the settings page shows it.
+                    if (FewCol == 0)
+                        FewCol = 3;
 
 
                     var _LocationX = tabControl1.TabPages[dt_tabName[tabi].Rest_ProductMenuId.ToString()].Left;
@@ -268,8 +271,6 @@ namespace Telbelor.WinUI.Forms
                         _LocationX = _LocationX + (b.Size.Width + 3);
 
                         var remainderOfDv1 = 0;
-                        // A FewCol of 0 makes Math.DivRem throw DivideByZeroException, which the
-                        // catch below absorbs, ending the menu after the first button.
                         Math.DivRem((i + 1), FewCol, out remainderOfDv1);
                         if (remainderOfDv1 == 0)
                         {

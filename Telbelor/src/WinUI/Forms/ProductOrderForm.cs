@@ -523,6 +523,9 @@ namespace Telbelor.WinUI.Forms
                         int _ButtonWitdh = m_SoftwareSettingDA.GetIdByName("ButtonWitdhInRestMenu");
                         int _HeightButton = m_SoftwareSettingDA.GetIdByName("HeightButtonInRestMenu");
                         int _FewCol = m_SoftwareSettingDA.GetIdByName("FewColInRestMenu");
+                        // A setting of 0 (none saved) means 3 columns, as the settings page shows it.
+                        if (_FewCol == 0)
+                            _FewCol = 3;
 
                         // Buttons start at the page's own Left and Top, not at 0,0, so the grid is
                         // offset by the page's position inside the tab control.
@@ -575,8 +578,7 @@ namespace Telbelor.WinUI.Forms
 
                             // Buttons are laid out in rows of _FewCol with a 3-pixel gap. Example:
                             // with _FewCol = 3, the 3rd button moves the next one to a new row, 3
-                            // pixels below. If _FewCol is 0, DivRem throws, and the empty catch
-                            // below stops building the remaining menu.
+                            // pixels below.
                             _X = _X + b.Size.Width + 3;
                             int _Reminder = 0;
                             Math.DivRem(j + 1, _FewCol, out _Reminder);

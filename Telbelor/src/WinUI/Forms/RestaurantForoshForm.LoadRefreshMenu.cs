@@ -443,9 +443,11 @@ namespace Telbelor.WinUI.Forms
                     string MyFontStyle = m_SoftwareSettingDA.GetStringByName("FontStyleInRestMenu");
                     int MyButtonWitdth = m_SoftwareSettingDA.GetIdByName("ButtonWitdhInRestMenu");
                     int MyButtonHeight = m_SoftwareSettingDA.GetIdByName("HeightButtonInRestMenu");
-                    // The number of columns per row. A value of 0 makes DivRem throw after the
-                    // first button of a tab, and the empty catch then stops the whole build.
+                    // The number of columns per row.
                     int MyFewCol = m_SoftwareSettingDA.GetIdByName("FewColInRestMenu");
+                    // A setting of 0 (none saved) means 3 columns, as the settings page shows it.
+                    if (MyFewCol == 0)
+                        MyFewCol = 3;
                     Button myButton;
                     int myLeft = myUITabPage.Left;
                     int myTop = myUITabPage.Top;
