@@ -132,7 +132,7 @@ namespace Telbelor.Tests
             string next = Unique("سند بعدي");
             var list = new SanadList();
             var grid = Get<DataGridView>(list, "dataGridView1");
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Cells["SanadId"].Value, id)).Cells["SanadId"];
+            Select(grid, "SanadId", id);
             Answer<ManualSanadForm>(f =>
             {
                 AnswerMessage(DialogResult.OK);
