@@ -317,7 +317,7 @@ namespace Telbelor.DA
                             catch (Exception e)
                             {
                                 System.Windows.Forms.MessageBox.Show(e.Message);
-                                return 0;
+                                return SefareshCakeId;
                             }
                         }
                         else
@@ -326,7 +326,7 @@ namespace Telbelor.DA
                                                      "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK,
                                                      System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
-                            return 0;
+                            return SefareshCakeId;
                         }
                     }
 
@@ -386,7 +386,7 @@ namespace Telbelor.DA
                         catch (Exception e)
                         {
                             System.Windows.Forms.MessageBox.Show(e.Message);
-                            return 0;
+                            return SefareshCakeId;
                         }
                     }
                     else
@@ -394,7 +394,7 @@ namespace Telbelor.DA
                         MsgBox.ShowMessageFarsi(0, "کاربر گرامی : \n\nجهت ثبت سند حسابداری برای سفارش کیک ، طرف حساب پیش فرض ، انتخاب نشده است ", " ",
                                                  "تایید", "", "", System.Windows.Forms.MessageBoxButtons.OK,
                                                  System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                        return 0;
+                        return SefareshCakeId;
                     }
 
                     #endregion
