@@ -527,9 +527,9 @@ namespace Telbelor
                                     // documents are rolled back and the method returns false.
                                     if ((IId + 1) != IId1)
                                     {
-                                        MessageBox.Show("بعلت ترافیک کاری ، لطفا دوباره ثبت نمایید");
                                         IsOk = false;
                                         T.Rollback();
+                                        MessageBox.Show("بعلت ترافیک کاری ، لطفا دوباره ثبت نمایید");
                                     }
                                     else
                                     {
