@@ -234,16 +234,16 @@ namespace Telbelor
                     }
                     catch (Exception mye)
                     {
-                        // If a month's query throws, the message is shown and nothing is added for
-                        // that month. The list then holds fewer than 12 values, and each later
-                        // value sits one place earlier than its month.
+                        // If a month's query throws, the message is shown and 0 is added for that
+                        // month, so each later value still sits at its month's index.
                         MessageBox.Show(mye.Message);
+                        myList.Add(0);
                     }
 
                 }
             }
 
-            // When every query succeeds, index 0 is month 1 and index 11 is month 12.
+            // Index 0 is month 1 and index 11 is month 12.
             return myList;
         }
         #endregion

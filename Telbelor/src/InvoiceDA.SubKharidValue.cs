@@ -202,6 +202,7 @@ namespace Telbelor
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
+                            myResult.Add(0);
                         }
                     }
                 }
