@@ -58,7 +58,8 @@ namespace Telbelor.Tests
 
         // InvoiceList's e-mail of a sale (the shop's Gmail account and its password typed in SoftWareSettingForm's security
         // page and saved): the invoice's PDF goes to the customer's address through smtp.gmail.com, whose stand-in gets
-        // the mail with the PDF attached, under a login with the account's user and the password typed.
+        // the mail with the PDF attached, under a login with the account's user and the password typed; sent again and
+        // cancelled while sending, it is not.
         [Fact]
         public void InvoiceEmailedWithItsPdf()
         {
@@ -94,6 +95,9 @@ namespace Telbelor.Tests
                 Show(list, () =>
                 {
                     Select(Get<DataGridView>(list, "dataGridView1"), "InvoiceId", id);
+                    Click(list, "EmailInvoice");
+                    // Sent again and cancelled while it is sending: it doesn't go out.
+                    Answer<EmailMessageForm>(f => { Click(f, "button1"); Until(() => Messages.Any(m => m.EndsWith("انصراف از ایمیل"))); });
                     Click(list, "EmailInvoice");
                 });
             }

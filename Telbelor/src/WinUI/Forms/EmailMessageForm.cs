@@ -16,6 +16,7 @@ namespace Telbelor.WinUI.Forms
         SoftwareSettingDA m_SoftwareSettingDA;
 
         MailMessage mail;
+        SmtpClient m_SmtpServer;
         string _PdfFile;
         string _EmailTO;
         string[] _EmailTOList;
@@ -262,6 +263,7 @@ namespace Telbelor.WinUI.Forms
             _UniqueID = " ایمیل فاکتور : ";
 
             // Send mail
+            m_SmtpServer = SmtpServer;
             SmtpServer.SendAsync(mail, _UniqueID);
 
             if (_Enseraf == true && mailSent == false)
@@ -377,6 +379,7 @@ namespace Telbelor.WinUI.Forms
                 _UniqueID = " ایمیل کالا : ";
             else
                 _UniqueID = "ایمیل تایید صندوق : ";
+            m_SmtpServer = SmtpServer;
             SmtpServer.SendAsync(mail, _UniqueID);
 
             if (_Enseraf == true && mailSent == false)
@@ -513,6 +516,7 @@ namespace Telbelor.WinUI.Forms
             _UniqueID = " ایمیل شخصی : ";
 
             // Send mail
+            m_SmtpServer = SmtpServer;
             SmtpServer.SendAsync(mail, _UniqueID);
 
             if (_Enseraf == true && mailSent==false)
@@ -523,12 +527,14 @@ namespace Telbelor.WinUI.Forms
         }
 
         /// <summary>
-        /// Only raises the flag. With no error, SendCompleted then shows the cancel text instead of
-        /// the success text.
+        /// Raises the flag and cancels the send still running. With no error, SendCompleted then
+        /// shows the cancel text instead of the success text.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
             _Enseraf = true;
+            if (m_SmtpServer != null && mailSent == false)
+                m_SmtpServer.SendAsyncCancel();
         }
 
         /// <summary>
