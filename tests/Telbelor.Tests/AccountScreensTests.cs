@@ -264,6 +264,10 @@ namespace Telbelor.Tests
                 Get<Control>(list, "maskedEditBox_Mosavi").Text = "1404/10/15";
                 Click(list, "button_Mosavi");
                 Assert.Equal(new[] { first, first + 1, first + 2 }, Shown(merged, "MergeSanad_Number").Select(int.Parse).OrderBy(x => x));
+                // The date typed in the search box as the grid shows it (Shamsi) finds its first row.
+                merged.CurrentCell = merged.Rows[2].Cells["MergeSanad_Number"];
+                Get<TextBox>(list, "textBox_StartWith").Text = "1404/10/15";
+                Assert.Equal(0, merged.CurrentRow.Index);
                 merged.CurrentCell = merged.Rows[2].Cells["MergeSanad_Number"];
                 db.Scalar("UPDATE Sanad SET MergeSanad_Number = 0 WHERE SanadId IN (@p0, @p1)", day[1], day[2]);
                 Call(list, "dataGridView1_ColumnHeaderMouseClick", merged, new DataGridViewCellMouseEventArgs(merged.Columns["MergeSanad_Number"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));

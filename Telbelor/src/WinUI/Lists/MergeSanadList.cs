@@ -176,7 +176,7 @@ namespace Telbelor.WinUI.Lists
             // Clearing the box therefore jumps to row 0.
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                if (Convert.ToString(dataGridView1.Rows[i].Cells[ColumnSearch].FormattedValue).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                 {
                     dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                     dataGridView1.FirstDisplayedScrollingRowIndex = i; break;
@@ -198,7 +198,7 @@ namespace Telbelor.WinUI.Lists
                     for (int i = 0; i < dataGridView1.RowCount; i++)
                     {
                         if (ColumnSearch == null){label_SearchValue.Text="تاریخ";ColumnSearch = "MergeSanad_Date";}
-                        if (dataGridView1.Rows[i].Cells[ColumnSearch].Value.ToString().StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
+                        if (Convert.ToString(dataGridView1.Rows[i].Cells[ColumnSearch].FormattedValue).StartsWith(SafeFarsiStr(textBox_StartWith.Text.Trim())))
                         {
                             dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[ColumnSearch];
                             dataGridView1.FirstDisplayedScrollingRowIndex = i; break;
