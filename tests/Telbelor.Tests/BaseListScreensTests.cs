@@ -474,6 +474,16 @@ namespace Telbelor.Tests
             var account = new BankAccountsDA().GetById(id);
             using (var list = Open(new BankAccountList()))
             {
+                // A second list opened, and the user back in the first one: its column menu hides (and shows again)
+                // its own column.
+                using (Open(new BankAccountList()))
+                {
+                    Call(list, "OnActivated", EventArgs.Empty);
+                    var menu = Get<ContextMenuStrip>(list, "contextMenuStrip1");
+                    Call(list, "contextMenuStrip1_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items["BankName"]));
+                    Assert.False(Grid(list).Columns["BankName"].Visible);
+                    Call(list, "contextMenuStrip1_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items["BankName"]));
+                }
                 Assert.True(Select(list, "AccountId", id));
                 Answer<BankAccountForm>(f => { Get<TextBox>(f, "textBox_BranchName").Text = "بازار"; Click(f, "uiButton2"); });
                 Click(list, "Edit_toolStripButton");

@@ -360,6 +360,7 @@ namespace Telbelor.WinUI.Lists
             // Restores the contains text kept in the static _ContainText; when the value differs,
             // setting Text fires textBox_Contain_TextChanged, which writes the same value back.
             this.textBox_Contain.Text = _ContainText;
+            this.Activated += delegate { dv = dataGridView1; };
 
             this.comboBox_Moien.Enabled = false;
             // When the database name has an underscore after its first character, new, edit,
@@ -939,8 +940,8 @@ namespace Telbelor.WinUI.Lists
         }
         BankAccountsDA m_BankAccountDA;
         /// <summary>
-        /// Static and reassigned by each constructor, so it refers to the grid of the most recently
-        /// created list; the search, key and menu handlers all act on it.
+        /// Static, set by each constructor and again whenever a list is activated, so it refers to
+        /// the grid of the list in use; the search, key and menu handlers and BankAccountForm act on it.
         /// </summary>
         public static DataGridView dv;
         public BankAccountsDATA BankAccount_Data;
