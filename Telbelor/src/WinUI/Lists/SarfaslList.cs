@@ -1709,7 +1709,7 @@ namespace Telbelor.WinUI.Lists
         }
         /// <summary>
         /// Enter here first steps the current row back up by one, so the row the user pressed Enter
-        /// on stays selected. The grid has already moved down by itself on Enter. In picker modes
+        /// on stays selected once the grid, after this handler, moves down by itself. In picker modes
         /// (panel1 visible) uiButton1 is then pressed with a space key, which loads Sarfasl_Data
         /// for the caller.
         /// </summary>
