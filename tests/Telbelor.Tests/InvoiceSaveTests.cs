@@ -455,7 +455,8 @@ namespace Telbelor.Tests
 
         // The distribution kits' unit dialog after a product is picked (a second unit of 12), with the seasonal discounts
         // on and the product's 10% discount running from yesterday to tomorrow, on a machine whose dates read 17/12/2569
-        // (th-TH): 2 in the second unit and 3 in the product's own unit write two lines, each with the 10% discount.
+        // (th-TH): 2 in the second unit and 3 in the product's own unit write two lines, each with the 10% discount; a
+        // Radin scale's receipt of 4 of it brought in next writes a third line with the discount too.
         [Fact]
         public void UnitDialogLinesGetSeasonalDiscount()
         {
@@ -466,6 +467,7 @@ namespace Telbelor.Tests
             long discount = Convert.ToInt64(db.Scalar("SELECT ISNULL(MAX(DiscountId), 0) + 1 FROM DiscountInSeasons"));
             db.Scalar("INSERT INTO DiscountInSeasons (DiscountId, DiscountType, DiscountTypeValue, DiscountPercent, FromDate, ToDate, isactive, DiscountBySalePrice) VALUES (@p0, 2, @p1, 10, @p2, @p3, 1, 0)", discount, p.ProductId, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
             int cust = Buyer(db, Unique("خريدار"));
+            db.Scalar("UPDATE Product SET PluNo = @p0 WHERE ProductId = @p0", p.ProductId);
             object setting = db.Scalar("SELECT BooleanValue FROM Setup1 WHERE Name = N'IsDiscountDate'");
             db.Scalar(setting == null ? "INSERT INTO Setup1 (Name, BooleanValue) VALUES (N'IsDiscountDate', 1)" : "UPDATE Setup1 SET BooleanValue = 1 WHERE Name = N'IsDiscountDate'");
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
@@ -487,9 +489,10 @@ namespace Telbelor.Tests
                     });
                     System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
                     Call(f, "ShowUOMAfterProductOkFormInPakhsh", new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), "ProductName");
+                    Call(f, "InsertProductsInGridXFromRadinRecieption", grid.RowCount - 1, new ReceiptHeaderDATA { TheReceiptDetail = new[] { new ReceiptDetailDATA { Product_id = p.ProductId, Price = 2000, Unit = 'Q', Weight_quantity = 4 } } });
                     System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                     var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (Convert.ToString(r.Cells["UOMId"].Value), Convert.ToString(r.Cells["Few"].Value), Convert.ToString(r.Cells["DiscountPercent"].Value))).ToArray();
-                    Assert.Equal(new[] { (uom.ToString(), "2", "10"), ("1", "3", "10") }, rows);
+                    Assert.Equal(new[] { (uom.ToString(), "2", "10"), ("1", "3", "10"), ("1", "4", "10") }, rows);
                 }
             }
             finally

@@ -1206,9 +1206,9 @@ namespace Telbelor.WinUI.Forms
                                 Telbelor.DA.DiscountInSeasonsDA _DiscountInSeasons = new Telbelor.DA.DiscountInSeasonsDA();
                                 string _DateNow = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                 // Active seasonal discounts are selected whose date range contains
-                                // today. Today's date is sent as the first 10 characters of the
-                                // converted date's string form.
-                                IList<Telbelor.Model.DTO.DiscountInSeasonsDTO> _ListOfDiscountInSeasons3 = _DiscountInSeasons.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(_DateNow).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(_DateNow).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                // today. Today's date is sent as yyyyMMdd in the invariant
+                                // culture, whatever the machine's date format.
+                                IList<Telbelor.Model.DTO.DiscountInSeasonsDTO> _ListOfDiscountInSeasons3 = _DiscountInSeasons.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(_DateNow).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(_DateNow).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                 bool isFind = false;
                                 for (int count3 = 0; count3 < _ListOfDiscountInSeasons3.Count; count3++)
                                 {
