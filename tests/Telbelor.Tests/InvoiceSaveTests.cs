@@ -330,13 +330,15 @@ namespace Telbelor.Tests
         }
 
         // InvoiceForm's "select from list" (its grid's menu): SelectProductFromListForm lists the products of the chosen
-        // store and group; the product added to the chosen lines and the list confirmed writes the sale's line, whose
-        // quantity and price are then typed; F3 saves the sale with it.
+        // store and group; the product (10 in stock, a 10% discount) added to the chosen lines and the list confirmed
+        // writes the sale's line of 10 with 10% off all 10; its quantity and price are then typed (3 at 2000, 10% off);
+        // F3 saves the sale.
         [Fact]
         public void SaleLineSelectedFromList()
         {
             if (SplashForm._Kit == null) SplashForm._Kit = "";
             var (anbar, p) = Product(db, Unique("لوبيا"), 2000);
+            db.Scalar("UPDATE Product SET PercentDiscount = 10 WHERE ProductId = @p0", p.ProductId);
             int cust = (int)db.Scalar("INSERT INTO Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, IsActive, Kharid, Foroosh) " +
                 "VALUES (N'0', N'', @p0, @p0, '103', '0001', '', '', '', '', 1, 1, 1) SELECT CAST(SCOPE_IDENTITY() AS int)", Unique("خريدار"));
             var list = new InvoiceList('F');
@@ -366,15 +368,16 @@ namespace Telbelor.Tests
                     Call(f, "SelectFromListMenu_Click", Field(f, "SelectFromListMenu"), EventArgs.Empty);
                     var grid = Get<GridEX>(f, "gridEX1");
                     Assert.Equal(p.ProductId.ToString(), Convert.ToString(grid.Rows[0].Cells["ProductId"].Value));
+                    Assert.Equal((2000m, 18000m), (Convert.ToDecimal(grid.Rows[0].Cells["DiscountValue"].Value), Convert.ToDecimal(grid.Rows[0].Cells["TotalPrice"].Value)));
                     Type(grid, 0, "Few", 3);
                     Type(grid, 0, "Price", 2000);
-                    Settle(6000);
+                    Settle(5400);
                     Click(f, "button2");
                 });
                 Call(list, "فاكتورفروشToolStripMenuItem_Click", Field(list, "NewFInvoice"), EventArgs.Empty);
             });
             var inv = new InvoiceDA().GetById((int)db.Scalar("SELECT MAX(InvoiceId) FROM Invoice WHERE CustomerId = @p0", cust));
-            Assert.Equal((p.ProductId, 3m, 6000m), (inv.InvoiceItem.Single().ProductId, inv.InvoiceItem.Single().Few, inv.TotalPrice));
+            Assert.Equal((p.ProductId, 3m, 5400m), (inv.InvoiceItem.Single().ProductId, inv.InvoiceItem.Single().Few, inv.TotalPrice));
             Assert.Equal(7m, Exist(p.ProductId, anbar));
         }
 

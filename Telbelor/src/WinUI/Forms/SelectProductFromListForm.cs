@@ -1489,11 +1489,11 @@ namespace Telbelor.WinUI.Forms
 
                                     myInvoiceItemDTO.price = myProduct_AnbarData.TheProduct.SalePrice;
                                     myInvoiceItemDTO.DiscountPercent = myProduct_AnbarData.TheProduct.PercentDiscount;
-                                    // The discount value is computed from one unit's sale price.
-                                    // Example: SalePrice 250000 and PercentDiscount 10 give
-                                    // DiscountValue 25000. At commit it is subtracted once from
-                                    // Few * price.
-                                    myInvoiceItemDTO.DiscountValue = myProduct_AnbarData.TheProduct.PercentDiscount * myProduct_AnbarData.TheProduct.SalePrice / 100;
+                                    // The discount value covers the whole line, Few units at the
+                                    // sale price. Example: Few 3, SalePrice 250000 and
+                                    // PercentDiscount 10 give DiscountValue 75000. At commit it is
+                                    // subtracted once from Few * price.
+                                    myInvoiceItemDTO.DiscountValue = myInvoiceItemDTO.Few * myProduct_AnbarData.TheProduct.PercentDiscount * myProduct_AnbarData.TheProduct.SalePrice / 100;
                                     break;
                                 case 'K':
 
@@ -1615,7 +1615,7 @@ namespace Telbelor.WinUI.Forms
                                     case 'F':
                                         myInvoiceItemDTO.price = myProduct_AnbarData.TheProduct.SalePrice;
                                         myInvoiceItemDTO.DiscountPercent = myProduct_AnbarData.TheProduct.PercentDiscount;
-                                        myInvoiceItemDTO.DiscountValue = myProduct_AnbarData.TheProduct.PercentDiscount * myProduct_AnbarData.TheProduct.SalePrice / 100;
+                                        myInvoiceItemDTO.DiscountValue = myInvoiceItemDTO.Few * myProduct_AnbarData.TheProduct.PercentDiscount * myProduct_AnbarData.TheProduct.SalePrice / 100;
                                         break;
                                     case 'K':
                                         int PhiTypeInKharid = m_SoftwareSettingDA.GetIdByName("PhiTypeInKharid");
@@ -1870,7 +1870,7 @@ namespace Telbelor.WinUI.Forms
                 myInvoiceItemData.DiscountPercent = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["DiscountPercent"].Value);
                 myInvoiceItemData.DiscountValue = Convert.ToDecimal(dataGridView_Down.Rows[i].Cells["DiscountValue"].Value);
                 // DiscountValue is subtracted once from the line subtotal. Continuing the example,
-                // DiscountValue 25000 gives TotalPrice 750000 - 25000 = 725000.
+                // DiscountValue 75000 gives TotalPrice 750000 - 75000 = 675000.
                 myInvoiceItemData.TotalPrice = myInvoiceItemData.SubTotalPrice - myInvoiceItemData.DiscountValue;
                 myInvoiceItemData.Description = Convert.ToString(dataGridView_Down.Rows[i].Cells["Description"].Value);
                 myInvoiceItemData.VasetehId = Convert.ToInt32(dataGridView_Down.Rows[i].Cells["VasetehId"].Value);
