@@ -459,7 +459,8 @@ namespace Telbelor.Tests
         // The distribution kits' unit dialog after a product is picked (a second unit of 12), with the seasonal discounts
         // on and the product's 10% discount running from yesterday to tomorrow, on a machine whose dates read 17/12/2569
         // (th-TH): 2 in the second unit and 3 in the product's own unit write two lines, each with the 10% discount; a
-        // Radin scale's receipt of 4 of it brought in next writes a third line with the discount too.
+        // Radin scale's receipt of 4 of it scanned in the grid next (the barcode reader and the Radin receipts on) writes
+        // a third line with the discount too.
         [Fact]
         public void UnitDialogLinesGetSeasonalDiscount()
         {
@@ -471,8 +472,17 @@ namespace Telbelor.Tests
             db.Scalar("INSERT INTO DiscountInSeasons (DiscountId, DiscountType, DiscountTypeValue, DiscountPercent, FromDate, ToDate, isactive, DiscountBySalePrice) VALUES (@p0, 2, @p1, 10, @p2, @p3, 1, 0)", discount, p.ProductId, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1));
             int cust = Buyer(db, Unique("خريدار"));
             db.Scalar("UPDATE Product SET PluNo = @p0 WHERE ProductId = @p0", p.ProductId);
-            object setting = db.Scalar("SELECT BooleanValue FROM Setup1 WHERE Name = N'IsDiscountDate'");
-            db.Scalar(setting == null ? "INSERT INTO Setup1 (Name, BooleanValue) VALUES (N'IsDiscountDate', 1)" : "UPDATE Setup1 SET BooleanValue = 1 WHERE Name = N'IsDiscountDate'");
+            int receipt = Convert.ToInt32(db.Scalar("SELECT ISNULL(MAX(RowID), 0) + 1 FROM ReceiptHeader"));
+            db.Scalar("INSERT INTO RadinScale (RadinScalIp, RdinScalePort, Workstation_number, Model) VALUES (N'10.0.0.9', 1, 97, 0)");
+            db.Scalar("INSERT INTO ReceiptHeader (BeforeScaned, Gorfeh_name, Receipt_no, RowID, Serial_no, Workstation_number) VALUES (0, 1, @p0 % 10000, @p0, 1234567, 97)", receipt);
+            db.Scalar("INSERT INTO ReceiptDetail (HeaderRowID, Item_no, Price, Product_id, Unit, Weight_quantity) VALUES (@p0, 1, 2000, @p1, N'Q', 4)", receipt, p.ProductId);
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower(), kit = SplashForm._Kit;
+            var names = new[] { "IsDiscountDate", "UseDijiBarCode", "UseTajmiOfRadin" };
+            var settings = names.Select(name => db.Scalar("SELECT BooleanValue FROM Setup1 WHERE Name = @p0", name)).ToArray();
+            foreach (var name in names) db.Scalar("IF EXISTS (SELECT * FROM Setup1 WHERE Name = @p0) UPDATE Setup1 SET BooleanValue = 1 WHERE Name = @p0 ELSE INSERT INTO Setup1 (Name, BooleanValue) VALUES (@p0, 1)", name);
+            var pcSettings = new[] { "DontShowSearchProduct", "UseBarcodeReader" }.ToDictionary(name => name, name => new MyPcDefaultDA().GetBoolByName(pc, name));
+            foreach (var name in pcSettings.Keys) new MyPcDefaultDA().UpdateBool(pc, name, true);
+            SplashForm._Kit = kit + " radin";
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
@@ -492,7 +502,12 @@ namespace Telbelor.Tests
                     });
                     System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
                     Call(f, "ShowUOMAfterProductOkFormInPakhsh", new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), "ProductName");
-                    Call(f, "InsertProductsInGridXFromRadinRecieption", grid.RowCount - 1, new ReceiptHeaderDATA { TheReceiptDetail = new[] { new ReceiptDetailDATA { Product_id = p.ProductId, Price = 2000, Unit = 'Q', Weight_quantity = 4 } } });
+                    string code = "1234567" + (receipt % 10000).ToString("0000") + "0197";
+                    grid.Row = grid.RowCount - 1;
+                    grid.Col = grid.RootTable.Columns["ProductCode"].Index;
+                    grid.SetValue("ProductCode", code);
+                    Call(f, "gridEX1_KeyPress", grid, new KeyPressEventArgs(code[0]));
+                    Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Enter));
                     System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                     var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (Convert.ToString(r.Cells["UOMId"].Value), Convert.ToString(r.Cells["Few"].Value), Convert.ToString(r.Cells["DiscountPercent"].Value))).ToArray();
                     Assert.Equal(new[] { (uom.ToString(), "2", "10"), ("1", "3", "10"), ("1", "4", "10") }, rows);
@@ -501,7 +516,11 @@ namespace Telbelor.Tests
             finally
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-                db.Scalar(setting == null ? "DELETE FROM Setup1 WHERE Name = N'IsDiscountDate'" : "UPDATE Setup1 SET BooleanValue = @p0 WHERE Name = N'IsDiscountDate'", setting ?? false);
+                SplashForm._Kit = kit;
+                for (int i = 0; i < names.Length; i++)
+                    db.Scalar(settings[i] == null ? "DELETE FROM Setup1 WHERE Name = @p0" : "UPDATE Setup1 SET BooleanValue = @p1 WHERE Name = @p0", names[i], settings[i] ?? false);
+                foreach (var setting in pcSettings) new MyPcDefaultDA().UpdateBool(pc, setting.Key, setting.Value);
+                db.Scalar("DELETE FROM RadinScale WHERE Workstation_number = 97");
                 db.Scalar("DELETE FROM DiscountInSeasons WHERE DiscountId = @p0", discount);
             }
         }

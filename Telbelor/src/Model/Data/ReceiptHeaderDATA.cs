@@ -9,7 +9,7 @@ namespace Telbelor.Model.Data
         public int Receipt_no { get; set; }
         public int RowID { get; set; }
         public int Serial_no { get; set; }
-        public IList<ReceiptDetailDATA> TheReceiptDetail { get; set; }
+        public IList<ReceiptDetailDATA> TheReceiptDetail { get; set; } = new List<ReceiptDetailDATA>();
         public int Workstation_number { get; set; }
     }
 }
