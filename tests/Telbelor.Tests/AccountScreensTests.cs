@@ -413,7 +413,7 @@ namespace Telbelor.Tests
 
         // CalcMaliatBarAvarezAfzoodehList's New (MohasebehMaliatAfzoodehForm): the value added tax of a period
         // between two dates computed from the sales tax account's credit (4030002, the program's default), saved
-        // and listed; its offset voucher recorded; its tax return printed (the list's "tax return" item); then deleted
+        // and listed, on a machine whose dates read 17/12/2569 (th-TH); its offset voucher recorded; its tax return printed (the list's "tax return" item); then deleted
         // from the list after its question.
         [Fact]
         public void ValueAddedTax()
@@ -432,7 +432,10 @@ namespace Telbelor.Tests
                 Call(f, "maskedEditBox_ToDate_Validated", Get<Control>(f, "maskedEditBox_ToDate"), EventArgs.Empty);
                 Click(f, "uiButton1");
             });
-            Click(list, "NewMaliatBarArzesheAfzoodeh");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try { Click(list, "NewMaliatBarArzesheAfzoodeh"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
             long id = Convert.ToInt64(db.Scalar("SELECT TaxAdvantageId FROM TaxAdvantage WHERE FromDate = @p0", new DateTime(2012, 3, 20)));
             var grid = Get<DataGridView>(list, "dataGridView1");
             Select(grid, "TaxAdvantageId", id);

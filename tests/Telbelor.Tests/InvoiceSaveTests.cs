@@ -458,9 +458,9 @@ namespace Telbelor.Tests
 
         // The distribution kits' unit dialog after a product is picked (a second unit of 12), with the seasonal discounts
         // on and the product's 10% discount running from yesterday to tomorrow, on a machine whose dates read 17/12/2569
-        // (th-TH): 2 in the second unit and 3 in the product's own unit write two lines, each with the 10% discount; a
-        // Radin scale's receipt of 4 of it scanned in the grid next (the barcode reader and the Radin receipts on) writes
-        // a third line with the discount too.
+        // (th-TH): 2 in the second unit and 3 in the product's own unit write two lines, each with the 10% discount; its
+        // code typed in the grid (its stock of 10 as the quantity) and a Radin scale's receipt of 4 of it scanned there
+        // (the barcode reader and the Radin receipts on) write a third and a fourth line with the discount too.
         [Fact]
         public void UnitDialogLinesGetSeasonalDiscount()
         {
@@ -502,15 +502,17 @@ namespace Telbelor.Tests
                     });
                     System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
                     Call(f, "ShowUOMAfterProductOkFormInPakhsh", new Product_AnbarDA().GetByAnbarIdProductId(anbar, p.ProductId), "ProductName");
-                    string code = "1234567" + (receipt % 10000).ToString("0000") + "0197";
-                    grid.Row = grid.RowCount - 1;
-                    grid.Col = grid.RootTable.Columns["ProductCode"].Index;
-                    grid.SetValue("ProductCode", code);
-                    Call(f, "gridEX1_KeyPress", grid, new KeyPressEventArgs(code[0]));
-                    Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Enter));
+                    foreach (string code in new[] { p.ProductCode, "1234567" + (receipt % 10000).ToString("0000") + "0197" })
+                    {
+                        grid.Row = grid.RowCount - 1;
+                        grid.Col = grid.RootTable.Columns["ProductCode"].Index;
+                        grid.SetValue("ProductCode", code);
+                        Call(f, "gridEX1_KeyPress", grid, new KeyPressEventArgs(code[0]));
+                        Call(f, "gridEX1_KeyDown", grid, new KeyEventArgs(Keys.Enter));
+                    }
                     System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                     var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (Convert.ToString(r.Cells["UOMId"].Value), Convert.ToString(r.Cells["Few"].Value), Convert.ToString(r.Cells["DiscountPercent"].Value))).ToArray();
-                    Assert.Equal(new[] { (uom.ToString(), "2", "10"), ("1", "3", "10"), ("1", "4", "10") }, rows);
+                    Assert.Equal(new[] { (uom.ToString(), "2", "10"), ("1", "3", "10"), ("1", "10", "10"), ("1", "4", "10") }, rows);
                 }
             }
             finally

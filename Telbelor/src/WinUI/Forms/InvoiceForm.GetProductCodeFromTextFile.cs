@@ -358,12 +358,10 @@ namespace Telbelor.WinUI.Forms
                                         DiscountInSeasonsDA m_DiscountInSeasonsDA = new DiscountInSeasonsDA();
                                         string myShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                         // Today's date is passed through MiladiToShamsi and back
-                                        // through ShamsiToMiladi, and the first ten characters of
-                                        // its string form are compared with FromDate and ToDate as
-                                        // text. The comparison therefore depends on that string
-                                        // starting with a date whose format the database accepts
-                                        // and orders correctly.
-                                        IList<DiscountInSeasonsDTO> Mylist = m_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(myShamsi).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(myShamsi).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                        // through ShamsiToMiladi, and sent as yyyyMMdd in the
+                                        // invariant culture to compare with FromDate and ToDate,
+                                        // whatever the machine's date format.
+                                        IList<DiscountInSeasonsDTO> Mylist = m_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(myShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(myShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                         bool IsFind = false;
                                         // Each listed rule is reloaded by its DiscountId to get
                                         // the full record, and a null result is skipped rather
@@ -1000,7 +998,7 @@ namespace Telbelor.WinUI.Forms
                                             {
                                                 DiscountInSeasonsDA m_DiscountInSeasonsDA = new DiscountInSeasonsDA();
                                                 string myShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                                                IList<DiscountInSeasonsDTO> Mylist = m_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(myShamsi).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(myShamsi).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                                IList<DiscountInSeasonsDTO> Mylist = m_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(myShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(myShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                                 bool IsFind = false;
                                                 for (int i2 = 0; i2 < Mylist.Count; i2++)
                                                 {

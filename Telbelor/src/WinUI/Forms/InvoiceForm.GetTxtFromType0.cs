@@ -162,10 +162,10 @@ public partial class InvoiceForm : Form
                 else if (this.m_SoftwareSettingDA.GetBoolByName("IsDiscountDate"))
                 {
                   string today = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
-                  // Today's date goes to Shamsi and back to Miladi, and the first ten characters
-                  // of that text are compared with FromDate and ToDate. Both ends are inclusive,
+                  // Today's date goes to Shamsi and back to Miladi, and is sent as yyyyMMdd in the
+                  // invariant culture to compare with FromDate and ToDate. Both ends are inclusive,
                   // and only rules with IsActive=1 are read.
-                  IList<DiscountInSeasonsDTO> discountInSeasonsDtoList = new DiscountInSeasonsDA().FindDTO(" Where (IsActive=1) AND ('" + this.m_CommonDA.ShamsiToMiladi(today).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + this.m_CommonDA.ShamsiToMiladi(today).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                  IList<DiscountInSeasonsDTO> discountInSeasonsDtoList = new DiscountInSeasonsDA().FindDTO(" Where (IsActive=1) AND ('" + this.m_CommonDA.ShamsiToMiladi(today).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + this.m_CommonDA.ShamsiToMiladi(today).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                   bool discountFound = false;
                   // Only the first rule that applies is used, in the order FindDTO returns them.
                   // Once discountFound is set, the loop stops, so any later rules that also match
@@ -515,7 +515,7 @@ public partial class InvoiceForm : Form
                   else if (this.m_SoftwareSettingDA.GetBoolByName("IsDiscountDate"))
                   {
                     string today = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
-                    IList<DiscountInSeasonsDTO> discountInSeasonsDtoList = new DiscountInSeasonsDA().FindDTO(" Where (IsActive=1) AND ('" + this.m_CommonDA.ShamsiToMiladi(today).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + this.m_CommonDA.ShamsiToMiladi(today).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                    IList<DiscountInSeasonsDTO> discountInSeasonsDtoList = new DiscountInSeasonsDA().FindDTO(" Where (IsActive=1) AND ('" + this.m_CommonDA.ShamsiToMiladi(today).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + this.m_CommonDA.ShamsiToMiladi(today).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                     bool discountFound = false;
                     for (int discountIndex = 0; discountIndex < discountInSeasonsDtoList.Count; ++discountIndex)
                     {

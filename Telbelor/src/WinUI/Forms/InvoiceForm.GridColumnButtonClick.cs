@@ -1693,13 +1693,11 @@ namespace Telbelor.WinUI.Forms
                                                 // first match ends the search.
                                                 var m_DiscountInSeasons = new DiscountInSeasonsDA();
                                                 var currentDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                                                // The date is compared as the first 10 characters of
-                                                // the converted DateTime's text. This relies on the
-                                                // text form that ToString produces under the running
-                                                // culture.
+                                                // The date is sent as yyyyMMdd in the invariant
+                                                // culture, whatever the machine's date format.
                                                 string myWhere = " Where (IsActive=1)" + " " +
-                                                    "AND" + " " + "('" + m_CommonDA.ShamsiToMiladi(currentDate).ToString().Substring(0, 10) + "' >= FromDate)"
-                                                    + " " + "AND" + " " + "('" + m_CommonDA.ShamsiToMiladi(currentDate).ToString().Substring(0, 10) + "' <= ToDate )" + " ";
+                                                    "AND" + " " + "('" + m_CommonDA.ShamsiToMiladi(currentDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate)"
+                                                    + " " + "AND" + " " + "('" + m_CommonDA.ShamsiToMiladi(currentDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate )" + " ";
                                                 var myList = m_DiscountInSeasons.FindDTO(myWhere);
                                                 bool checkDiscount = false;
                                                 for (int i = 0; i < myList.Count; i++)

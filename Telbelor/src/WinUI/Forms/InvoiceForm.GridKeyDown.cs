@@ -2715,7 +2715,7 @@ namespace Telbelor.WinUI.Forms
                                                         DiscountInSeasonsDA TempDis = new DiscountInSeasonsDA();
                                                         string currentDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                                         IList<DiscountInSeasonsDTO> _DiscountInSeasonsList = TempDis.FindDTO(" Where (IsActive=1) AND ('"
-                                                            + m_CommonDA.ShamsiToMiladi(currentDate).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(currentDate).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                                            + m_CommonDA.ShamsiToMiladi(currentDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(currentDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                                         bool AtLeastOneDiscountApply = false;
                                                         for (int i = 0; i < _DiscountInSeasonsList.Count; i++)
                                                         {

@@ -935,9 +935,9 @@ namespace Telbelor.WinUI.Forms
                                 DiscountInSeasonsDA discountInSeasonsDA = new DiscountInSeasonsDA();
                                 string todayShamsi = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
                                 // Only active seasonal discounts are read. The date compared with
-                                // FromDate and ToDate is the first ten characters of today's
-                                // converted date as text.
-                                IList<DiscountInSeasonsDTO> discountInSeasonsDTOs = discountInSeasonsDA.FindDTO(string.Concat(new string[] { " Where (IsActive=1) AND ('", this.m_CommonDA.ShamsiToMiladi(todayShamsi).ToString().Substring(0, 10), "' >= FromDate) AND ('", this.m_CommonDA.ShamsiToMiladi(todayShamsi).ToString().Substring(0, 10), "' <= ToDate ) " }));
+                                // FromDate and ToDate is today's converted date as yyyyMMdd in
+                                // the invariant culture.
+                                IList<DiscountInSeasonsDTO> discountInSeasonsDTOs = discountInSeasonsDA.FindDTO(string.Concat(new string[] { " Where (IsActive=1) AND ('", this.m_CommonDA.ShamsiToMiladi(todayShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), "' >= FromDate) AND ('", this.m_CommonDA.ShamsiToMiladi(todayShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), "' <= ToDate ) " }));
                                 bool discountFound = false;
                                 for (int m = 0; m < discountInSeasonsDTOs.Count; m++)
                                 {

@@ -1079,10 +1079,10 @@ namespace Telbelor.WinUI.Forms
                                 DA.DiscountInSeasonsDA _DiscountInSeasonsDA = new DA.DiscountInSeasonsDA();
                                 string _curdate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                 // Only active seasonal discounts are used, and only those whose
-                                // range contains today. Today is the first 10 characters of the
-                                // converted current date, compared as text against FromDate and
+                                // range contains today. Today is the converted current date as
+                                // yyyyMMdd in the invariant culture, compared against FromDate and
                                 // ToDate.
-                                IList<Telbelor.Model.DTO.DiscountInSeasonsDTO> _dis = _DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(_curdate).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(_curdate).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                IList<Telbelor.Model.DTO.DiscountInSeasonsDTO> _dis = _DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(_curdate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(_curdate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                 bool _FindDis = false;
                                 for (int j = 0; j < _dis.Count; j++)
                                 {

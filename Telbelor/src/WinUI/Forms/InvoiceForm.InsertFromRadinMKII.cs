@@ -1197,9 +1197,9 @@ namespace Telbelor.WinUI.Forms
                                 string myShamsiDate = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
 
                                 // Active discounts whose FromDate to ToDate range, inclusive at
-                                // both ends, contains today. Today is taken as the first 10
-                                // characters of the converted date's string, compared as text.
-                                IList<DiscountInSeasonsDTO> tmpDisDTOList = tmpDisDa.FindDTO(" Where (IsActive=1) AND ('" + (m_CommonDA.ShamsiToMiladi(myShamsiDate)).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + (m_CommonDA.ShamsiToMiladi(myShamsiDate)).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                // both ends, contains today. Today is sent as yyyyMMdd in the
+                                // invariant culture, whatever the machine's date format.
+                                IList<DiscountInSeasonsDTO> tmpDisDTOList = tmpDisDa.FindDTO(" Where (IsActive=1) AND ('" + (m_CommonDA.ShamsiToMiladi(myShamsiDate)).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + (m_CommonDA.ShamsiToMiladi(myShamsiDate)).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
 
                                 bool CheckFindData = false;
 

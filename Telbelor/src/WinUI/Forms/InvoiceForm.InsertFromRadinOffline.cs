@@ -336,15 +336,15 @@ namespace Telbelor.WinUI.Forms
                         {
                             // Seasonal discount mode. Only active rules whose FromDate–ToDate
                             // range contains today are loaded. Today is converted to Shamsi and
-                            // back, and the first 10 characters of that result are compared as
-                            // text against FromDate and ToDate.
+                            // back, and sent as yyyyMMdd in the invariant culture to compare
+                            // against FromDate and ToDate.
                             if (m_SoftwareSettingDA.GetBoolByName("IsDiscountDate"))
                             {
                                 DiscountInSeasonsDA myDiscountInSeasonsDA = new DiscountInSeasonsDA();
                                 string shamsitime;
                                 shamsitime = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                 IList<Telbelor.Model.DTO.DiscountInSeasonsDTO> myDiscountInSeasonsDTOList;
-                                myDiscountInSeasonsDTOList = myDiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(shamsitime).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(shamsitime).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                myDiscountInSeasonsDTOList = myDiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(shamsitime).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(shamsitime).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                 // The first rule that matches wins, and the loop stops on it.
                                 // Later matching rules are ignored, so the order of the returned
                                 // list decides which discount applies.

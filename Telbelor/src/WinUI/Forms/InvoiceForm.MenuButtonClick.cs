@@ -1279,14 +1279,14 @@ namespace Telbelor.WinUI.Forms
                                 if (m_SoftwareSettingDA.GetBoolByName("IsDiscountDate"))
                                 {
                                     // Seasonal discounts: active rows whose FromDate..ToDate range
-                                    // holds today, compared on the first 10 characters of the
-                                    // converted date. The first row that applies wins, and the
+                                    // holds today, the converted date sent as yyyyMMdd in the
+                                    // invariant culture. The first row that applies wins, and the
                                     // loop stops on BreakFlag.
                                     DiscountInSeasonsDA D = new DiscountInSeasonsDA();
                                     string vShamsiToday2 = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     IList<DiscountInSeasonsDTO> DD = D.FindDTO
                                     (
-                                        " Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(vShamsiToday2).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(vShamsiToday2).ToString().Substring(0, 10) + "' <= ToDate ) "
+                                        " Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(vShamsiToday2).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(vShamsiToday2).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) "
                                     );
                                     bool BreakFlag = false;
                                     //---

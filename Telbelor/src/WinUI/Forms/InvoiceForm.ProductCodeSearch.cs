@@ -1277,13 +1277,13 @@ namespace Telbelor.WinUI.Forms
                                         DiscountInSeasonsDA discountInSeasonsDA_ = new DiscountInSeasonsDA();
                                         string nowShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                         // Only seasonal discounts that are active and whose date
-                                        // range covers today are loaded. Dates are compared as the
-                                        // first 10 characters of the converted date string.
+                                        // range covers today are loaded. Today is sent as yyyyMMdd
+                                        // in the invariant culture.
                                         IList<DiscountInSeasonsDTO> discountInSeasonsDTO_ = discountInSeasonsDA_.FindDTO(
                                             " Where (IsActive=1) AND ('" +
-                                            m_CommonDA.ShamsiToMiladi(nowShamsi).ToString().Substring(0, 10) +
+                                            m_CommonDA.ShamsiToMiladi(nowShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                                             "' >= FromDate) AND ('" +
-                                            m_CommonDA.ShamsiToMiladi(nowShamsi).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                            m_CommonDA.ShamsiToMiladi(nowShamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                         bool foundedDiscount = false;
                                         for (int i = 0; i < discountInSeasonsDTO_.Count; i++)
                                         {

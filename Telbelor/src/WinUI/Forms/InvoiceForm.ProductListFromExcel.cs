@@ -378,11 +378,11 @@ namespace Telbelor.WinUI.Forms
                         else if (m_SoftwareSettingDA.GetBoolByName("IsDiscountDate") == true)
                         {
                             DiscountInSeasonsDA _DiscountInSeasonsDA = new DiscountInSeasonsDA();
-                            // Today is converted to the Shamsi calendar and back. The first 10
-                            // characters of the result are compared as text with FromDate and
-                            // ToDate, so the match depends on how that date prints.
+                            // Today is converted to the Shamsi calendar and back, and sent as
+                            // yyyyMMdd in the invariant culture to compare with FromDate and
+                            // ToDate, whatever the machine's date format.
                             string Shamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                            IList<DiscountInSeasonsDTO> _DiscountInSeasonsDTO = _DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(Shamsi).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(Shamsi).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                            IList<DiscountInSeasonsDTO> _DiscountInSeasonsDTO = _DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(Shamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(Shamsi).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
 
                             bool isDiscount = false;
                             // Active seasonal discounts are tried in the order returned. The first

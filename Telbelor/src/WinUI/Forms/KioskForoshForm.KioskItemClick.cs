@@ -1090,8 +1090,8 @@ namespace Telbelor.WinUI.Forms
                                             DiscountInSeasonsDA MDiscountDA = new DiscountInSeasonsDA();
                                             string MyDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                             IList<DiscountInSeasonsDTO> mLr = MDiscountDA.FindDTO(" Where (IsActive=1)" +
-                                            " AND ('" + m_CommonDA.ShamsiToMiladi(MyDate).ToString().Substring(0, 10) + "' >= FromDate)" +
-                                            " AND ('" + m_CommonDA.ShamsiToMiladi(MyDate).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                            " AND ('" + m_CommonDA.ShamsiToMiladi(MyDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate)" +
+                                            " AND ('" + m_CommonDA.ShamsiToMiladi(MyDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
 
                                             // The first rule that applies wins. The loop stops as
                                             // soon as one sets the discount, so the order of the
@@ -1268,8 +1268,8 @@ namespace Telbelor.WinUI.Forms
                                             DiscountInSeasonsDA MDiscountDA = new DiscountInSeasonsDA();
                                             string MyDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                             IList<DiscountInSeasonsDTO> mLr = MDiscountDA.FindDTO(" Where (IsActive=1)" +
-                                            " AND ('" + m_CommonDA.ShamsiToMiladi(MyDate).ToString().Substring(0, 10) + "' >= FromDate)" +
-                                            " AND ('" + m_CommonDA.ShamsiToMiladi(MyDate).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                            " AND ('" + m_CommonDA.ShamsiToMiladi(MyDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate)" +
+                                            " AND ('" + m_CommonDA.ShamsiToMiladi(MyDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
 
                                             bool falgchagetakhfif = false;
                                             for (int mlrIndex = 0; mlrIndex < mLr.Count; mlrIndex++)

@@ -1028,8 +1028,8 @@ namespace Telbelor.WinUI.Forms
                         var _Date = m_CommonDA.MiladiToShamsi(DateTime.Now);
                         // Fetches the active seasonal discounts whose FromDate..ToDate range
                         // contains today, both ends inclusive. Today is converted to Shamsi and
-                        // back, and the first 10 characters of the result are compared.
-                        var aDiscountInSeasons = aDiscountInSeasons_DA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(_Date).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(_Date).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                        // back, and sent as yyyyMMdd in the invariant culture.
+                        var aDiscountInSeasons = aDiscountInSeasons_DA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                         var _flagSetDiscount = false;
                         // Rules are tried in the order FindDTO returns them, because the query has
                         // no ORDER BY. The first rule that sets a discount wins and the loop

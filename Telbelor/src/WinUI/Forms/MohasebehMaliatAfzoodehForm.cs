@@ -566,8 +566,8 @@ namespace Telbelor.WinUI.Forms
             // date boxes. For typed dates, the Validating handlers have already made sure both are
             // complete, real calendar dates.
             var _SumMaliatPishPardakhti = m_SarfaslDA.SumBedBesOfSafasl(
-                " AND  (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) +
-                "')  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) +
+                " AND  (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
+                "')  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                 "') AND  (dbo.SanadDetail.Col_Code ='" + _col_code +
                 "') AND  (dbo.SanadDetail.Moien_Code ='" + _moien_code +
                 "') AND  (dbo.SanadDetail.Tafzili_Code ='" + _tafzili_code + "')");
@@ -585,8 +585,8 @@ namespace Telbelor.WinUI.Forms
             string _col_code2 = "", _moien_code2 = "", _tafzili_code2 = "";
             m_SarfaslDA.RetCol_Moein_TafziliOfSarfaslCode(_CodeSarfaslForAvarezKharida, out _col_code2, out _moien_code2, out _tafzili_code2);
             var _SumAvarezPishPardakhti = m_SarfaslDA.SumBedBesOfSafasl(
-                " AND  (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) +
-                "')  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) +
+                " AND  (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
+                "')  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                 "') AND  (dbo.SanadDetail.Col_Code ='" + _col_code2 +
                 "') AND  (dbo.SanadDetail.Moien_Code ='" + _moien_code2 +
                 "') AND  (dbo.SanadDetail.Tafzili_Code ='" + _tafzili_code2 + "')");
@@ -618,8 +618,8 @@ namespace Telbelor.WinUI.Forms
             // The collected side sums with SumBesBedOfSafasl instead of SumBedBesOfSafasl, and its
             // markers are reversed: positive reads 'بس', negative reads 'بد'.
             var _SumMaliatDaryafti = m_SarfaslDA.SumBesBedOfSafasl(
-                " AND  (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) +
-                "')  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) +
+                " AND  (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
+                "')  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
                 "') AND  (dbo.SanadDetail.Col_Code ='" + _col_code3 +
                 "') AND  (dbo.SanadDetail.Moien_Code ='" + _moien_code3 +
                 "') AND  (dbo.SanadDetail.Tafzili_Code ='" + _tafzili_code3 + "')");
@@ -634,8 +634,8 @@ namespace Telbelor.WinUI.Forms
             m_SarfaslDA.RetCol_Moein_TafziliOfSarfaslCode(_CodeSarfaslForAvarezDaryafti, out _col_code4, out _moien_code4, out _tafzili_code4);
 
             var _SumAvarezDaryafti = m_SarfaslDA.SumBesBedOfSafasl(
-    " AND  (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) +
-    "')  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) +
+    " AND  (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
+    "')  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
     "') AND  (dbo.SanadDetail.Col_Code ='" + _col_code4 +
     "') AND  (dbo.SanadDetail.Moien_Code ='" + _moien_code4 +
     "') AND  (dbo.SanadDetail.Tafzili_Code ='" + _tafzili_code4 + "')");
@@ -860,7 +860,7 @@ namespace Telbelor.WinUI.Forms
                     return;
                 }
                 //باید بازه زمانی در دوره های گذشته تکرار نداشته باشد
-                var _Res = m_TaxAdvantageDA.FindDTO(" WHERE   ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' <= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' >= FromDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' >= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' <= ToDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' <= ToDate   AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' >= ToDate )");
+                var _Res = m_TaxAdvantageDA.FindDTO(" WHERE   ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate   AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= ToDate )");
                 // Any match stops the save before Insert, and nothing is written.
                 if (_Res.Count > 0)
                 {
@@ -955,7 +955,7 @@ namespace Telbelor.WinUI.Forms
                 }
 
                 //باید بازه زمانی در دوره های گذشته تکرار نداشته باشد
-                var _Res = m_TaxAdvantageDA.FindDTOTekrariInBazeZamani(My_TaxAdvantageDATA.TaxAdvantageId, " WHERE   ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' <= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' >= FromDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' >= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' <= ToDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString().Substring(0, 10) + "' <= ToDate   AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString().Substring(0, 10) + "' >= ToDate )");
+                var _Res = m_TaxAdvantageDA.FindDTOTekrariInBazeZamani(My_TaxAdvantageDATA.TaxAdvantageId, " WHERE   ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) OR  ( '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_FromDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate   AND '" + m_CommonDA.ShamsiToMiladi(maskedEditBox_ToDate.Text).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= ToDate )");
                 if (_Res.Count > 0)
                 {
                     MsgBox.ShowMessageFarsi(0, "کاربر گرامی :" + "\n" + "\n" +

@@ -169,10 +169,10 @@ namespace Telbelor.WinUI.Forms
                                     DiscountInSeasonsDA der = new DiscountInSeasonsDA();
                                     string da = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     // Today's date goes from the Gregorian calendar to the Persian
-                                    // calendar and back, and its first 10 characters are compared
-                                    // as text against FromDate and ToDate. Both ends of the range
+                                    // calendar and back, and as yyyyMMdd in the invariant culture is
+                                    // compared against FromDate and ToDate. Both ends of the range
                                     // are inclusive, and only active promotions are fetched.
-                                    IList<DiscountInSeasonsDTO> result = der.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(da).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(da).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                    IList<DiscountInSeasonsDTO> result = der.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(da).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(da).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                     bool MyFom = false;
                                     // The promotions are tried in the order the query returns
                                     // them, and the first one that matches this product wins; the

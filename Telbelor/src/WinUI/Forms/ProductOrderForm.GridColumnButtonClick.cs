@@ -287,10 +287,10 @@ namespace Telbelor.WinUI.Forms
                                             string Tarikh = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                             // Only active seasonal discounts whose date range
                                             // holds today are loaded. Today goes from Gregorian to
-                                            // Shamsi and back, and the first 10 characters of the
-                                            // result are compared as text with FromDate and
+                                            // Shamsi and back, and the result as yyyyMMdd in the
+                                            // invariant culture is compared with FromDate and
                                             // ToDate.
-                                            IList<DiscountInSeasonsDTO> myDiscountInSeasonsDTO = myDiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(Tarikh).ToString().Substring(0, 10) + @"' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(Tarikh).ToString().Substring(0, 10) + @"' <= ToDate ) ");
+                                            IList<DiscountInSeasonsDTO> myDiscountInSeasonsDTO = myDiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(Tarikh).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(Tarikh).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + @"' <= ToDate ) ");
                                             bool AnjamShod = false;
                                             for (int LPP = 0; LPP < myDiscountInSeasonsDTO.Count; LPP++)
                                             {

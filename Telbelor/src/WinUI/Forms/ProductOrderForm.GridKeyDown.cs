@@ -378,11 +378,11 @@ namespace Telbelor.WinUI.Forms
 
                                                 DiscountInSeasonsDA m_DiscountInSeasonsDA = new DiscountInSeasonsDA();
                                                 // Today's date goes to Shamsi and back, and the
-                                                // first 10 characters of the result are compared as
-                                                // text with FromDate and ToDate. Both ends are
+                                                // result as yyyyMMdd in the invariant culture is
+                                                // compared with FromDate and ToDate. Both ends are
                                                 // inclusive.
                                                 string Today = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                                IList<DiscountInSeasonsDTO> m_DiscountInSeasonsDTOIList = m_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(Today).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(Today).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                                IList<DiscountInSeasonsDTO> m_DiscountInSeasonsDTOIList = m_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(Today).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(Today).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                                 bool IsDiscounted = false;
                                                 // Active seasonal discounts are tried in list order,
                                                 // and the first one that applies wins. A rule tied

@@ -328,7 +328,7 @@ namespace Telbelor.WinUI.Forms
                                                     DiscountInSeasonsDA DiscDa = new DiscountInSeasonsDA();
                                                     string CurrentDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-                                                    IList<DiscountInSeasonsDTO> TakhfifFasli = DiscDa.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(CurrentDate).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(CurrentDate).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                                    IList<DiscountInSeasonsDTO> TakhfifFasli = DiscDa.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(CurrentDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(CurrentDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                                     bool FindTakhfifFasli = false;
                                                     for (int i = 0; i < TakhfifFasli.Count; i++)
                                                     {
@@ -761,7 +761,7 @@ namespace Telbelor.WinUI.Forms
                                                     DiscountInSeasonsDA DiscDa = new DiscountInSeasonsDA();
                                                     string CurrentDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
 
-                                                    IList<DiscountInSeasonsDTO> TakhfifFasli = DiscDa.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(CurrentDate).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(CurrentDate).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                                                    IList<DiscountInSeasonsDTO> TakhfifFasli = DiscDa.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(CurrentDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(CurrentDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                                                     bool FindTakhfifFasli = false;
                                                     for (int i = 0; i < TakhfifFasli.Count; i++)
                                                     {

@@ -279,10 +279,10 @@ namespace Telbelor.WinUI.Forms
                         {
                             DiscountInSeasonsDA m_DiscountInSeasonsDA = new DiscountInSeasonsDA();
                             string TodayDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                            // Today is turned to the Shamsi calendar and back, and its first 10
-                            // characters are compared with FromDate and ToDate inside the query
-                            // text, so both ends of the season count as in season.
-                            IList<DiscountInSeasonsDTO> my_iListDiscountInSeasonsDTO = m_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(TodayDate).ToString().Substring(0, 10) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(TodayDate).ToString().Substring(0, 10) + "' <= ToDate ) ");
+                            // Today is turned to the Shamsi calendar and back, and as yyyyMMdd in
+                            // the invariant culture is compared with FromDate and ToDate inside
+                            // the query text, so both ends of the season count as in season.
+                            IList<DiscountInSeasonsDTO> my_iListDiscountInSeasonsDTO = m_DiscountInSeasonsDA.FindDTO(" Where (IsActive=1) AND ('" + m_CommonDA.ShamsiToMiladi(TodayDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' >= FromDate) AND ('" + m_CommonDA.ShamsiToMiladi(TodayDate).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate ) ");
                             bool isDiscount = false;
                             // The first active seasonal discount that matches wins, in the order
                             // the list returns them. A break inside a case leaves only the switch;
