@@ -165,37 +165,15 @@ namespace Telbelor.Tests
             db.Scalar("INSERT INTO OldSpeedInvoice (SpeedInvoiceId, CustomerId, DeskNumber, Description, Fcart, FNaghd, FNesieh, InvoiceType, StartDate, StartTime, StatusId, SubTotalPrice, TotalCharge, TotalDiscount, TotalPrice, TotalProduct, UserId, FewGuest) VALUES (@p0, @p1, 0, N'', 0, 50000, 0, N'S', @p2, N'10:00', 1, 50000, 0, 0, 50000, 2, @p3, 0)", speed, Customer("مشتري"), new DateTime(2026, 1, 5), user);
             db.Scalar("INSERT INTO OldSpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice, DiscountPercent, DiscountValue, Maliat, Avarez, StartDate, StartTime) VALUES (@p0, @p1, @p2, @p3, 1, 1, 2, 2, 25000, 50000, 50000, 0, 0, 0, 0, @p4, N'10:00')", speed, anbar, p.ProductId, p.ProductCode, new DateTime(2026, 1, 5));
             foreach (string source in new[] { "radioButton_SpeedInvoice", "radioButton_OldSpeedInvoice" })
-            {
-                System.Data.DataSet shown = null;
-                var culture = Thread.CurrentThread.CurrentCulture;
-                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                try
-                {
-                    using (var f = new KholaseForoshVaBarghastForm())
-                    {
-                        Get<ComboBox>(f, "comboBox_User").SelectedValue = user;
-                        Get<Control>(f, "maskedEditBox_StartDate").Text = "1404/10/15";
-                        Get<Control>(f, "maskedEditBox_EndDate").Text = "1404/10/15";
-                        Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
-                        Get<RadioButton>(f, source).Checked = true;
-                        Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.KholasehFYWithDetailAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "ds"));
-                        Click(f, "uiButton1");
-                    }
-                }
-                finally { Thread.CurrentThread.CurrentCulture = culture; }
                 Assert.Equal(new[] { "فروش 50000", "برگشت از فروش 0", "خالص 50000" },
-                    shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
-            }
+                    SummaryWithDetailInUsCulture(user, source).Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0")));
         }
 
-        // The same summary of the invoices, with its detail, where dates are written month first without leading zeros
-        // (en-US): the chosen user's sale and return of 1404/10/15 (2026-01-05), their counts and their credit parts.
-        [Fact]
-        public void SalesSummaryWithDetailInUsCulture()
+        // The sales and returns summary with its detail of the chosen user's 1404/10/15 (2026-01-05) from the chosen
+        // source (its radio button), run where dates are written month first without leading zeros (en-US): the rows its
+        // preview binds.
+        static System.Data.DataSet SummaryWithDetailInUsCulture(int user, string source)
         {
-            int user = User();
-            Invoice('F', user, new DateTime(2026, 1, 5), 2, 30000);
-            Invoice('Y', user, new DateTime(2026, 1, 5), 1, 5000);
             System.Data.DataSet shown = null;
             var culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
@@ -207,14 +185,25 @@ namespace Telbelor.Tests
                     Get<Control>(f, "maskedEditBox_StartDate").Text = "1404/10/15";
                     Get<Control>(f, "maskedEditBox_EndDate").Text = "1404/10/15";
                     Get<CheckBox>(f, "checkBox_WithDetail").Checked = true;
-                    Get<RadioButton>(f, "radioButton_Invoice").Checked = true;
+                    Get<RadioButton>(f, source).Checked = true;
                     Answer<Telbelor.WinUI.Forms.AdvancedPrintForm.KholasehFYWithDetailAdvancedPrintForm>(a => shown = Get<System.Data.DataSet>(a, "ds"));
                     Click(f, "uiButton1");
                 }
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
+            return shown;
+        }
+
+        // The same summary of the invoices, with its detail, where dates are written month first without leading zeros
+        // (en-US): the chosen user's sale and return of 1404/10/15 (2026-01-05), their counts and their credit parts.
+        [Fact]
+        public void SalesSummaryWithDetailInUsCulture()
+        {
+            int user = User();
+            Invoice('F', user, new DateTime(2026, 1, 5), 2, 30000);
+            Invoice('Y', user, new DateTime(2026, 1, 5), 1, 5000);
             Assert.Equal(new[] { "فروش 1 60000 60000", "برگشت از فروش 1 5000 5000", "خالص 0 55000 55000" },
-                shown.Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0") + " " + Convert.ToDecimal(r["SumFNesieh"]).ToString("0")));
+                SummaryWithDetailInUsCulture(user, "radioButton_Invoice").Tables["KholasehFYWithDetailDT"].Rows.Cast<DataRow>().Select(r => r["ColType"] + " " + Convert.ToDecimal(r["SumFew"]).ToString("0") + " " + Convert.ToDecimal(r["SumTotalPrice"]).ToString("0") + " " + Convert.ToDecimal(r["SumFNesieh"]).ToString("0")));
         }
 
         // The users' sales report: today's sales of the chosen user, item by item, in the layout-and-preview form's
