@@ -477,9 +477,8 @@ namespace Telbelor.Tests
             db.Scalar("INSERT INTO ReceiptHeader (BeforeScaned, Gorfeh_name, Receipt_no, RowID, Serial_no, Workstation_number) VALUES (0, 1, @p0 % 10000, @p0, 1234567, 97)", receipt);
             db.Scalar("INSERT INTO ReceiptDetail (HeaderRowID, Item_no, Price, Product_id, Unit, Weight_quantity) VALUES (@p0, 1, 2000, @p1, N'Q', 4)", receipt, p.ProductId);
             string pc = System.Net.Dns.GetHostName().Trim().ToLower(), kit = SplashForm._Kit;
-            var names = new[] { "IsDiscountDate", "UseDijiBarCode", "UseTajmiOfRadin" };
-            var settings = names.Select(name => db.Scalar("SELECT BooleanValue FROM Setup1 WHERE Name = @p0", name)).ToArray();
-            foreach (var name in names) db.Scalar("IF EXISTS (SELECT * FROM Setup1 WHERE Name = @p0) UPDATE Setup1 SET BooleanValue = 1 WHERE Name = @p0 ELSE INSERT INTO Setup1 (Name, BooleanValue) VALUES (@p0, 1)", name);
+            var settings = new[] { "IsDiscountDate", "UseDijiBarCode", "UseTajmiOfRadin" }.ToDictionary(name => name, name => new SoftwareSettingDA().GetBoolByName(name));
+            foreach (var name in settings.Keys) new SoftwareSettingDA().UpdateBool(name, true);
             var pcSettings = new[] { "DontShowSearchProduct", "UseBarcodeReader" }.ToDictionary(name => name, name => new MyPcDefaultDA().GetBoolByName(pc, name));
             foreach (var name in pcSettings.Keys) new MyPcDefaultDA().UpdateBool(pc, name, true);
             SplashForm._Kit = kit + " radin";
@@ -519,8 +518,7 @@ namespace Telbelor.Tests
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 SplashForm._Kit = kit;
-                for (int i = 0; i < names.Length; i++)
-                    db.Scalar(settings[i] == null ? "DELETE FROM Setup1 WHERE Name = @p0" : "UPDATE Setup1 SET BooleanValue = @p1 WHERE Name = @p0", names[i], settings[i] ?? false);
+                foreach (var setting in settings) new SoftwareSettingDA().UpdateBool(setting.Key, setting.Value);
                 foreach (var setting in pcSettings) new MyPcDefaultDA().UpdateBool(pc, setting.Key, setting.Value);
                 db.Scalar("DELETE FROM RadinScale WHERE Workstation_number = 97");
                 db.Scalar("DELETE FROM DiscountInSeasons WHERE DiscountId = @p0", discount);
